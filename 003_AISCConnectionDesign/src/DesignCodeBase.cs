@@ -281,7 +281,7 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
-				case SteelFrameConnectionElements.MomentConnectorTypes.NONE:
+				case SteelFrameConnectionElements.MomentConnectorTypes.None:
 					return AISCSpecifications.MomentConnectorTypes.NONE;
 				case SteelFrameConnectionElements.MomentConnectorTypes.SlipCritical:
 					return AISCSpecifications.MomentConnectorTypes.SlipCritical;

@@ -3,7 +3,6 @@ using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Units;
 using General.Core;
 
 namespace AISCConnectionDesignVM.Connections

@@ -6,12 +6,18 @@ namespace AISCSpecifications
         HeavySquare,
         Hexagonal,
         HeavyHexagonal,
+        GroutedTie,
+        HeadTypeB,
+        HeadTypeC,
+        HeadTypeD,
     };
 
     public enum BasePlateAxis
     {
         Major,
         Minor,
+        X,
+        Z,
     };
 
     /// <summary>
@@ -26,6 +32,8 @@ namespace AISCSpecifications
         F3043 = 4,
         A325M = 5,
         A490M = 6,
+        A_Inch = 7,
+        A588_Bolt = 8,
     };
 
     /// <summary>
@@ -61,6 +69,12 @@ namespace AISCSpecifications
         Brace,
         Gusset,
         BasePlate,
+        AnchorBolts,
+        DistributingElement,
+        Grating,
+        NonStructural,
+        Stair,
+        Structural,
     };
 
     public enum ConnectionTypes
@@ -68,6 +82,9 @@ namespace AISCSpecifications
         Unconnected,
         Bolted,
         Welded,
+        Simple,
+        SlipCritical,
+        Snug,
     };
 
     public enum EndPlateLimitingCase
@@ -84,6 +101,8 @@ namespace AISCSpecifications
         ShortSlot,
         LongSlot,
         Kidney,
+        StandardDrilled,
+        StandardPunched,
     };
 
     /// <summary>
@@ -104,6 +123,11 @@ namespace AISCSpecifications
         MomentEndPlate,
         DirectlyWelded,
         PrConnector,
+        NONE,
+        SlipCritical,
+        Snug,
+        Welded,
+        Wuf_w,
     };
 
     public enum SectionShapes
@@ -120,6 +144,10 @@ namespace AISCSpecifications
         Angle2Reversed,
         WideFlangeShape,
         MixedShape,
+        Square_Tube,
+        W_shape,
+        Rectangular,
+        Circular,
     };
 
     public enum BracedFrameType
@@ -139,7 +167,10 @@ namespace AISCSpecifications
         ToBeam,
         ToColumn,
         ToBoth,
-        ToBasePlate
+        ToBasePlate,
+        None,
+        ShearPlate,
+        BackingPlate,
     };
 
     /// <summary>
@@ -149,6 +180,8 @@ namespace AISCSpecifications
     {
         ParallelToForce,
         TransverseToForce,
+        Horizontal,
+        Vertical,
     };
 
     public enum WeldGroupType
@@ -162,6 +195,15 @@ namespace AISCSpecifications
         Rectangle,
         ISection,
         Circular,
+        GeneralBCFP_W,
+        GeneralBCF_P,
+        GeneralCornerWelds,
+        GeneralFinnedBCFPW,
+        SinglePlateW,
+        Unknown,
+        PlateW_BH,
+        PlateW_HSS,
+        PlateW_WT,
     };
 
     /// <summary>

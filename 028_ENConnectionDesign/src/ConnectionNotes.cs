@@ -6,6 +6,7 @@ namespace ENConnectionDesign
     /// </summary>
     public enum ConnectionNotes
     {
-        SuggestionToChangePlateDimensionsOrEnableStrainCompatibility
+        SuggestionToChangePlateDimensionsOrEnableStrainCompatibility,
+        None
     }
 }

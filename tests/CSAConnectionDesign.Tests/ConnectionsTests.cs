@@ -21,6 +21,8 @@ namespace CSAConnectionDesign.Tests
             database.AddBolt(bolts, database.AddTable(bolts, "Bolts", "", DataBaseElementType.Bolt), 1, "M20 A325M");
             int materials = database.AddDataBase("CSA", "", DataBaseElementType.Material);
             database.AddMaterial(materials, database.AddTable(materials, "Steel", "", DataBaseElementType.Material), 1, "350W", MaterialTypes.Steel);
+            int sections = database.AddDataBase("CSA", "", DataBaseElementType.Section);
+            database.AddSection(sections, database.AddTable(sections, "W", "", DataBaseElementType.Section), 1, "W310X39", SectionShapes.I);
             return database;
         }
 
@@ -62,6 +64,23 @@ namespace CSAConnectionDesign.Tests
             group.ArrangementType = ArrangementType.Custom;
             Assert.True(group.IsActive(10));
             Assert.False(group.IsActive(11));
+        }
+
+        [Fact]
+        public void CapPlateSlotDirectionNeedsSlottedHolesAndStiffenerSizesNeedStiffeners()
+        {
+            var cap = new CapPlateCC(Guid.NewGuid(), NewDatabase());
+            // Defaults: standard holes, no stiffeners.
+            Assert.False(cap.IsActive(19));
+            Assert.False(cap.IsActive(25));
+
+            cap.CapPlateBoltsBoltHT = HoleTypes.LongSlot;
+            Assert.True(cap.IsActive(19));
+            cap.CapPlateBoltsBoltHT = HoleTypes.Oversize;
+            Assert.False(cap.IsActive(19));
+
+            cap.Ns = CapPlateStiffeners.TwoStiffener;
+            Assert.True(cap.IsActive(25));
         }
     }
 }

@@ -2,6 +2,7 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Loads;
+using AASHTOConnectionDesign.Loads;
 
 namespace AASHTOConnectionDesign.Builders
 {

@@ -237,13 +237,13 @@ namespace AASHTOConnectionDesign.Connections
                 // A slot direction only matters for vertical slots, standard or oversize. Because
                 // the hole type is always inactive here, this field becomes editable only through
                 // a hole type set elsewhere, such as by CopyDataTo.
-                case 44 /*TopFlangeOutsidePlateSlotDirection*/: return (this.TopFlangeOutsidePlateHoleType == HoleTypes.VerticalSlot || this.TopFlangeOutsidePlateHoleType == HoleTypes.OversizeVerticalSlot);
+                case 44 /*TopFlangeOutsidePlateSlotDirection*/: return (this.TopFlangeOutsidePlateHoleType == HoleTypes.Sloted_V || this.TopFlangeOutsidePlateHoleType == HoleTypes.OversizeVerticalSlot);
                 case 45 /*TopFlangeInsidePlateMaterial*/: return (this.HasInteriorPlates);
                 case 46 /*TopFlangeInsidePlateThickness*/: return (this.HasInteriorPlates);
                 case 47 /*TopFlangeInsidePlateHoleType*/: return false;
                 // Inside plates need HasInteriorPlates as well as a vertical slot type. The
                 // outside plate has no such condition because it is always present.
-                case 48 /*TopFlangeInsidePlateSlotDirection*/: return ((this.HasInteriorPlates) && (TopFlangeInsidePlateHoleType == HoleTypes.VerticalSlot || this.TopFlangeInsidePlateHoleType == HoleTypes.OversizeVerticalSlot));
+                case 48 /*TopFlangeInsidePlateSlotDirection*/: return ((this.HasInteriorPlates) && (TopFlangeInsidePlateHoleType == HoleTypes.Sloted_V || this.TopFlangeInsidePlateHoleType == HoleTypes.OversizeVerticalSlot));
                 case 49 /*TopFlangeInsidePlateWidth*/: return (this.HasInteriorPlates);
 
                 // Top-flange bolt configuration
@@ -277,11 +277,11 @@ namespace AASHTOConnectionDesign.Connections
                 case 68 /*BottomFlangeOutsidePlateHoleType*/: return false;
                 // The bottom flange mirrors the top-flange rules: a vertical slot type is needed
                 // for the slot direction, and the interior plates gate every inside-plate field.
-                case 69 /*BottomFlangeOutsidePlateSlotDirection*/: return (this.BottomFlangeOutsidePlateHoleType == HoleTypes.VerticalSlot || this.BottomFlangeOutsidePlateHoleType == HoleTypes.OversizeVerticalSlot);
+                case 69 /*BottomFlangeOutsidePlateSlotDirection*/: return (this.BottomFlangeOutsidePlateHoleType == HoleTypes.Sloted_V || this.BottomFlangeOutsidePlateHoleType == HoleTypes.OversizeVerticalSlot);
                 case 70 /*BottomInsideFlangePlateMaterial*/: return (this.HasInteriorPlates);
                 case 71 /*BottomFlangeInsidePlateThickness*/: return (this.HasInteriorPlates);
                 case 72 /*BottomFlangeInsidePlateHoleType*/: return false;
-                case 73 /*BottomFlangeInsidePlateSlotDirection*/: return ((this.HasInteriorPlates) && (BottomFlangeInsidePlateHoleType == HoleTypes.VerticalSlot || this.BottomFlangeInsidePlateHoleType == HoleTypes.OversizeVerticalSlot));
+                case 73 /*BottomFlangeInsidePlateSlotDirection*/: return ((this.HasInteriorPlates) && (BottomFlangeInsidePlateHoleType == HoleTypes.Sloted_V || this.BottomFlangeInsidePlateHoleType == HoleTypes.OversizeVerticalSlot));
                 case 74 /*BottomFlangeInsidePlateWidth*/: return (this.HasInteriorPlates);
 
                 // Bottom-flange bolt configuration
@@ -312,9 +312,9 @@ namespace AASHTOConnectionDesign.Connections
                 // The beam's own flange holes follow the same rule as the splice plates: the slot
                 // direction is editable only for vertical slots. Their hole types are always
                 // read-only.
-                case 94 /*BeamTopFlangeBoltSlotDirection*/: return (this.BeamTopFlangeBoltHoleType == HoleTypes.VerticalSlot || this.BeamTopFlangeBoltHoleType == HoleTypes.OversizeVerticalSlot);
+                case 94 /*BeamTopFlangeBoltSlotDirection*/: return (this.BeamTopFlangeBoltHoleType == HoleTypes.Sloted_V || this.BeamTopFlangeBoltHoleType == HoleTypes.OversizeVerticalSlot);
                 case 95 /*BeamBottomFlangeBoltHoleType*/: return false;
-                case 96 /*BeamBottomFlangeBoltSlotDirection*/: return (this.BeamBottomFlangeBoltHoleType == HoleTypes.VerticalSlot || this.BeamBottomFlangeBoltHoleType == HoleTypes.OversizeVerticalSlot);
+                case 96 /*BeamBottomFlangeBoltSlotDirection*/: return (this.BeamBottomFlangeBoltHoleType == HoleTypes.Sloted_V || this.BeamBottomFlangeBoltHoleType == HoleTypes.OversizeVerticalSlot);
 
                 // Beam Girder shape
                 case 98 /*Beam TUB Girder cross-section*/: return this.IsTubGirder;

@@ -91,8 +91,8 @@ namespace AASHTOConnectionDesign.Connections
             DeckRebarMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Both flanges start with uniform bolts. The staggered fields below still get their
             // own defaults, so switching the configuration never finds them empty.
-            TopFlangeBoltConfiguration = FlangeSpliceBoltConfiguration.UniformBolts;
-            BottomFlangeBoltConfiguration = FlangeSpliceBoltConfiguration.UniformBolts;
+            TopFlangeBoltConfiguration = FlangeSpliceBoltConfiguration.Uniform;
+            BottomFlangeBoltConfiguration = FlangeSpliceBoltConfiguration.Uniform;
             LHybridFactorTopFlange = 1.0;
             LHybridFactorBottomFlange = 1.0;
             LNominalShearResistance = Quantity.ParsePersistenceString("45 kp");
@@ -103,11 +103,11 @@ namespace AASHTOConnectionDesign.Connections
             TopFlangeOutsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
             // The slot direction is stored even for normal holes, so it is already set if the hole
             // type is later changed to slotted.
-            TopFlangeOutsidePlateHoleType = HoleTypes.NormalHoles; //   Normal Slotted Oversized
+            TopFlangeOutsidePlateHoleType = HoleTypes.Standard; //   Normal Slotted Oversized
             TopFlangeOutsidePlateSlotDirection = SlotDirection.LongitudinalDirection;
             TopFlangeInsidePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopFlangeInsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
-            TopFlangeInsidePlateHoleType = HoleTypes.NormalHoles;      // Normal Slotted Oversized
+            TopFlangeInsidePlateHoleType = HoleTypes.Standard;      // Normal Slotted Oversized
             TopFlangeInsidePlateSlotDirection = SlotDirection.LongitudinalDirection;          // Longitudinal Direction
             TopFlangeInsidePlateWidth = Quantity.ParsePersistenceString("5.0 in");                        // Inches
             // The bolt name is the database default for every layout, top and bottom, uniform and
@@ -136,11 +136,11 @@ namespace AASHTOConnectionDesign.Connections
             TopFlangeStaggeredBoltsTransverseCrossoverDistance = Quantity.ParsePersistenceString("5.5 in");
             BottomFlangeOutsidePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             BottomFlangeOutsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
-            BottomFlangeOutsidePlateHoleType = HoleTypes.NormalHoles;      // Normal Slotted Oversized
+            BottomFlangeOutsidePlateHoleType = HoleTypes.Standard;      // Normal Slotted Oversized
             BottomFlangeOutsidePlateSlotDirection = SlotDirection.LongitudinalDirection; // Longitudinal Direction
             BottomInsideFlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             BottomFlangeInsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
-            BottomFlangeInsidePlateHoleType = HoleTypes.NormalHoles;          // Normal Slotted Oversized
+            BottomFlangeInsidePlateHoleType = HoleTypes.Standard;          // Normal Slotted Oversized
             BottomFlangeInsidePlateSlotDirection = SlotDirection.LongitudinalDirection; // Longitudinal Direction
             BottomFlangeInsidePlateWidth = Quantity.ParsePersistenceString("5.0 in");
             BottomFlangeUniformBolts = mDatabase.Bolts.Default.Name;
@@ -167,9 +167,9 @@ namespace AASHTOConnectionDesign.Connections
             BottomFlangeBoltLongitudinalDistanceToMemberEnd = Quantity.ParsePersistenceString("2.0 in");
             // The beam flange holes have their own hole type and slot direction, separate from the
             // splice plate holes set above.
-            BeamTopFlangeBoltHoleType = HoleTypes.NormalHoles;
+            BeamTopFlangeBoltHoleType = HoleTypes.Standard;
             BeamTopFlangeBoltSlotDirection = SlotDirection.LongitudinalDirection;
-            BeamBottomFlangeBoltHoleType = HoleTypes.NormalHoles;
+            BeamBottomFlangeBoltHoleType = HoleTypes.Standard;
             BeamBottomFlangeBoltSlotDirection = SlotDirection.LongitudinalDirection;
             // The tub girder flag defaults to true, and the tub properties below are always
             // filled, so they hold values even when the flag is later cleared.

@@ -6279,5 +6279,215 @@ namespace AISCConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("REPORT_VOY_00000001", resourceCulture);
             }
         }
+        
+        public static string LABEL_GON_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000001", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000002", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001A {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001B {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001C {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001E {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000021 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000021", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_0000001C {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_0000001C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000020 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000020", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000001", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000002", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000003 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000003", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000004", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000005 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000005", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000006 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000006", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000007", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000008", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000009 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000009", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000000A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000000A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000011 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000011", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000013 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000013", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000096 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000096", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000000ED {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000ED", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000017D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000017D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000018C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000018C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000018D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000018D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000018E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000018E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000190 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000190", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001B0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001B0", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000251 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000251", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000275 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000275", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000276 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000276", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000277 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000277", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_SCR_00000001 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SCR_00000001", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_SCR_00000002 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SCR_00000002", resourceCulture);
+            }
+        }
     }
 }

@@ -311,7 +311,7 @@ namespace JalsaLia.BS5950_00.Design
 		}
 		
 		private void ReportGeometryConnector () {
-			m_designer.ReportBegin (EParagraphType.Level2, LanguageReport.ExtendedEndPlate);
+			m_designer.ReportBegin (EParagraphType.GeometryCheck, LanguageReport.ExtendedEndPlate);
 			
 			try {
 				
@@ -350,7 +350,7 @@ namespace JalsaLia.BS5950_00.Design
 				return;
 			}
 			
-			m_designer.ReportBegin (EParagraphType.Level2, LanguageReport.Support);
+			m_designer.ReportBegin (EParagraphType.GeometryCheck, LanguageReport.Support);
 			
 			try {
 				
@@ -368,7 +368,7 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void ReportGeometryBeamSide () {
 			
-			m_designer.ReportBegin (EParagraphType.Level2, LanguageReport.Beam);
+			m_designer.ReportBegin (EParagraphType.GeometryCheck, LanguageReport.Beam);
 			
 			try {
 				m_designer.ReportCheck (LanguageReport.Description (BSWeldLocations.TopFlange), CheckTopFlangeWeldSize, DataType.Length);
@@ -380,7 +380,7 @@ namespace JalsaLia.BS5950_00.Design
 
 			if (m_isHaunched) {
 				
-				m_designer.ReportBegin (EParagraphType.Level2, LanguageReport.BeamHaunch);
+				m_designer.ReportBegin (EParagraphType.GeometryCheck, LanguageReport.BeamHaunch);
 				
 				try {
 					m_designer.ReportCheck (LanguageReport.Description (BSWeldLocations.HaunchFlange), CheckHaunchFlangeWeldSize, DataType.Length);
@@ -397,7 +397,7 @@ namespace JalsaLia.BS5950_00.Design
 		}
 		
 		private void ReportTensionZoneCapacities () {
-			m_designer.ReportBegin (EParagraphType.Level3, LanguageReport.TensionZone);
+			m_designer.ReportBegin (EParagraphType.DesignCapacity, LanguageReport.TensionZone);
 			
 			try {
 				
@@ -484,7 +484,7 @@ namespace JalsaLia.BS5950_00.Design
 				
 				m_designer.ReportIntermediateResult (string.Format (LanguageReport.FinalForceInBoltRow, (i + 1).ToString ()), PotencialResistanceCapacities.FinalPotencialForce (i), DataType.Force);
 				
-				m_designer.ReportBegin (EParagraphType.Level3, string.Empty);
+				m_designer.ReportBegin (EParagraphType.DesignCapacity, string.Empty);
 				
 				try {
 					
@@ -504,7 +504,7 @@ namespace JalsaLia.BS5950_00.Design
 		}
 
 		private void ReportCompressionZoneCapacities () {
-			m_designer.ReportBegin (EParagraphType.Level3, LanguageReport.CompressionZone);
+			m_designer.ReportBegin (EParagraphType.DesignCapacity, LanguageReport.CompressionZone);
 			
 			try {
 				
@@ -546,7 +546,7 @@ namespace JalsaLia.BS5950_00.Design
 		}
 		
 		private void ReportHorizontalShearZoneCapacities () {
-			m_designer.ReportBegin (EParagraphType.Level3, LanguageReport.HorizontalShearZone);
+			m_designer.ReportBegin (EParagraphType.DesignCapacity, LanguageReport.HorizontalShearZone);
 			
 			try {
 				if (m_isSpliceConnection) {
@@ -563,7 +563,7 @@ namespace JalsaLia.BS5950_00.Design
 		}
 		
 		private void ReportVerticalShearZoneCapacities () {
-			m_designer.ReportBegin (EParagraphType.Level3, LanguageReport.VerticalShearZone);
+			m_designer.ReportBegin (EParagraphType.DesignCapacity, LanguageReport.VerticalShearZone);
 			
 			try {
 				

@@ -114,7 +114,7 @@ namespace JalsaLia.BS5950_00.Design
 
         private bool GetIsDoublerStiffenerExist()
         {
-            return m_columnPanelZoneInfo.WebStiffenerType == WebStiffenerType.DOUBLER_PLATE;
+            return m_columnPanelZoneInfo.WebStiffenerType == WebStiffenerType.Doubler;
         }
 
         /// <summary>
@@ -218,12 +218,12 @@ namespace JalsaLia.BS5950_00.Design
         private bool GetIsTopTransverseStiffenersExist()
         {
             return m_columnPanelZoneInfo.TransverseStiffenersLocation == TransverseStiffenerLocation.Top ||
-                m_columnPanelZoneInfo.TransverseStiffenersLocation == TransverseStiffenerLocation.TopAndBottom;
+                m_columnPanelZoneInfo.TransverseStiffenersLocation == TransverseStiffenerLocation.Both;
         }
         private bool GetIsBottomTransverseStiffenersExist()
         {
             return m_columnPanelZoneInfo.TransverseStiffenersLocation == TransverseStiffenerLocation.Bottom ||
-                m_columnPanelZoneInfo.TransverseStiffenersLocation == TransverseStiffenerLocation.TopAndBottom;
+                m_columnPanelZoneInfo.TransverseStiffenersLocation == TransverseStiffenerLocation.Both;
         }
         private TransverseStiffenerLocation GetTransverseStiffenerLocation()
         {
@@ -277,7 +277,7 @@ namespace JalsaLia.BS5950_00.Design
         }
         private bool GetIsMorrisStiffenerExist()
         {
-            return m_columnPanelZoneInfo.WebStiffenerType == WebStiffenerType.MORRIS_ZONE;
+            return m_columnPanelZoneInfo.WebStiffenerType == WebStiffenerType.Morris;
         }
         private double GetMorrisStiffenerThickness()
         {
@@ -404,19 +404,19 @@ namespace JalsaLia.BS5950_00.Design
             switch (m_columnPanelZoneInfo.WebStiffenerType)
             {
 
-                case WebStiffenerType.NONE:
+                case WebStiffenerType.None:
                     {
                         return GetUnstiffenedColumnWebPanelInShear();
                     }
-                case WebStiffenerType.DOUBLER_PLATE:
+                case WebStiffenerType.Doubler:
                     {
                         return GetColumnWebPanelInShearWithSupplementaryPlates();
                     }
-                case WebStiffenerType.DIAGONAL_SHEAR_STIFFENER:
+                case WebStiffenerType.Diagonal:
                     {
                         return GetColumnWebPanelInShearWithDiagonalsStiffeners();
                     }
-                case WebStiffenerType.MORRIS_ZONE:
+                case WebStiffenerType.Morris:
                     {
                         return GetColumnWebPanelInShearWithMorrisStiffeners();
                     }
@@ -462,7 +462,7 @@ namespace JalsaLia.BS5950_00.Design
                 //Don't collect flange bending effective width warning if transverse stiffener descisionly exists
                 if (!m_columnPanelZoneInfo.IsTransverseStiffenerExist)
                 {
-                    m_designer.AddWarning(owner, CheckFlangeMinimumEffectiveWitdhAdequate(), WarningTypes.Exceeded);
+                    m_designer.AddWarning(owner, CheckFlangeMinimumEffectiveWitdhAdequate(), WarningTypes.Design);
                 }
                 //Transverse stiffeners aren't designed if beam forces coincides (to the other web ...)
                 if (m_transverseStiffenerDesign != null && !m_columnPanelZoneInfo.IsFlangeForcesCoincide)

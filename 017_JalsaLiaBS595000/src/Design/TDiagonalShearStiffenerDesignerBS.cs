@@ -1,3 +1,4 @@
+using General.Core;
 using System;
 using JalsaLia.BS5950_00.Loads;
 using ConnectionDesignFramework.Design;
@@ -162,7 +163,7 @@ namespace JalsaLia.BS5950_00.Design
 
         public void ReportDiagonalStiffenersCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.DiagonalStiffeners);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DiagonalStiffeners);
 
             try
             {

@@ -75,7 +75,7 @@ namespace JalsaLia.BS5950_00.Design
 
 		public void ReportGeometryDoubler()
 		{
-			m_designer.ReportBegin(EParagraphType.EParTable, LanguageStrings.LanguageReport.Doublers);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Doublers);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, CheckDoublerThickness, DataType.Length);

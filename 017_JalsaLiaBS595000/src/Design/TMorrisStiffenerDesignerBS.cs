@@ -1,3 +1,4 @@
+using General.Core;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;

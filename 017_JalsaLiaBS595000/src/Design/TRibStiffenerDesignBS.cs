@@ -175,9 +175,9 @@ namespace JalsaLia.BS5950_00.Design
         {
             // Capacities are reported only for the horizontal weld type. Any other weld type
             // produces no capacity paragraph at all.
-            if (m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.Horizontal)
+            if (m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.Fillet)
             {
-                m_designer.ReportBegin(EParagraphType.Capacity, GetStiffenerTitle());
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, GetStiffenerTitle());
                 try
                 {                    
                     // Each BoltRowExists(k) gates the check for the pair of rows k+1 and k+2.
@@ -214,7 +214,7 @@ namespace JalsaLia.BS5950_00.Design
         {
             // Adds the transverse stiffener length warning from the base design as a normal
             // warning.
-            m_designer.AddWarning(owner, m_transverseStiffener.WarningTransverseStiffenerLengthAdequate(), ConnectionDesignFramework.Design.WarningTypes.NormalWarning);
+            m_designer.AddWarning(owner, m_transverseStiffener.WarningTransverseStiffenerLengthAdequate(), ConnectionDesignFramework.Design.WarningTypes.Geometry);
         }
 
         public RRibStiffenerLocations Locations

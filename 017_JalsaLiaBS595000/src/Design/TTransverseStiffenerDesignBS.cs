@@ -71,12 +71,12 @@ namespace JalsaLia.BS5950_00.Design
 		/// </summary>
 		private bool GetIsTopTransverseStiffenersExist()
 		{
-			return m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.TopOnly || m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.TopAndBottom;
+			return m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.Top || m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.Both;
 		}
 
 		private bool GetIsBottomTransverseStiffenersExist()
 		{
-			return m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.BottomOnly || m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.TopAndBottom;
+			return m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.Bottom || m_transverseStiffenerInfo.Location == TransverseStiffenerLocation.Both;
 		}
 
 		/// <summary>
@@ -174,7 +174,7 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			// Begin and End are paired through finally, so the report nesting stays balanced even
 			// if a check throws.
-			m_designer.ReportBegin(EParagraphType.EParTable, GetStiffenerTitle());
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, GetStiffenerTitle());
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, m_transverseStiffener.CheckTransverseStiffenerWidth, DataType.Length);
@@ -189,9 +189,9 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			// The weld-to-web tension check is reported only for FillTransversal welds. No section
 			// is opened for any other weld type.
-			if (GetIsTopTransverseStiffenersExist() && m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.FillTransversal)
+			if (GetIsTopTransverseStiffenersExist() && m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.Fillet)
 			{
-				m_designer.ReportBegin(EParagraphType.ESubTitle, LanguageStrings.LanguageReport.TransverseStiffenersTop);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TransverseStiffenersTop);
 				try
 				{
 					ReportTopStiffenerWeldToColumnWebForTension();
@@ -201,9 +201,9 @@ namespace JalsaLia.BS5950_00.Design
 					m_designer.ReportEnd();
 				}
 			}
-			if (GetIsBottomTransverseStiffenersExist() && m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.FillTransversal)
+			if (GetIsBottomTransverseStiffenersExist() && m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.Fillet)
 			{
-				m_designer.ReportBegin(EParagraphType.ESubTitle, LanguageStrings.LanguageReport.TransverseStiffenersBottom);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TransverseStiffenersBottom);
 				try
 				{
 					ReportBottomStiffenerWeldToColumnWebForTension();
@@ -219,10 +219,10 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			if (GetIsTopTransverseStiffenersExist())
 			{
-				m_designer.ReportBegin(EParagraphType.ESubTitle, LanguageStrings.LanguageReport.TransverseStiffenersTop);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TransverseStiffenersTop);
 				try
 				{
-					if (m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.FillTransversal)
+					if (m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.Fillet)
 					{
 						ReportTopStiffenerWeldToColumnWebForCompression();
 					}
@@ -239,10 +239,10 @@ namespace JalsaLia.BS5950_00.Design
 			{
 				return;
 			}
-			m_designer.ReportBegin(EParagraphType.ESubTitle, LanguageStrings.LanguageReport.TransverseStiffenersBottom);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TransverseStiffenersBottom);
 			try
 			{
-				if (m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.FillTransversal)
+				if (m_transverseStiffenerInfo.BasicPlateInfo.WeldType == WeldTypeDraw.Fillet)
 				{
 					ReportBottomStiffenerWeldToColumnWebForCompression();
 				}
@@ -258,7 +258,7 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			// The base check returns null when the length is adequate. Otherwise it returns a
 			// warning code.
-			m_designer.AddWarning(owner, m_transverseStiffener.WarningTransverseStiffenerLengthAdequate(), WarningTypes.Connector);
+			m_designer.AddWarning(owner, m_transverseStiffener.WarningTransverseStiffenerLengthAdequate(), WarningTypes.Geometry);
 		}
 
 		public TransverseStiffenerLocation Location => m_transverseStiffenerInfo.Location;

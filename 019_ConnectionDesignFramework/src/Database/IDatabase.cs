@@ -255,7 +255,17 @@ namespace ConnectionDesignFramework.Database
         BoltGradeA394 = 63,
         BoltGradeA430 = 64,
         BoltGradeA450 = 65,
-        Group10K = 66
+        Group10K = 66,
+        A_Inch = 86,
+        F1554_36 = 87,
+        F1554_55 = 88,
+        F1554_105 = 89,
+        F1554_GrainA = 90,
+        F1554_GrainC = 91,
+        F1554_GrainD = 92,
+        INCH_75 = 93,
+        INCH_90 = 94,
+        INCH_100 = 95,
     }
 
     [ComVisible(true)]
@@ -315,6 +325,7 @@ namespace ConnectionDesignFramework.Database
         GB_ClassB = 5,
         GB_ClassC = 3,
         GB_ClassD = 6,
+        _90 = 25,
     }
 
     [ComVisible(true)]
@@ -374,7 +385,23 @@ namespace ConnectionDesignFramework.Database
         PFCQ,
         ChannelC,
         LipChannel,
-        KeyProfile
+        KeyProfile,
+        I_Unsymmetrical,
+        Elliptical,
+        Builtup,
+        boxed,
+        Rectangular,
+        Circular,
+        L5,
+        L4,
+        M,
+        S,
+        WW,
+        WOrHP,
+        W_shape,
+        SteelPipe,
+        LDouble,
+        BuiltupI
     }
 
     [ComVisible(true)]

@@ -10,6 +10,19 @@ namespace ConnectionDesignFramework.Design
 		/// </summary>
 		public const double Times1 = 1.0;
 
+		/// <summary>
+		/// The shared formatting tokens of an equation template's slots {0} to {5}, and the wrappers
+		/// of a value that is shown as the template's result.
+		/// </summary>
+		public const string strSubstitute = "~*s~";
+		public const string strResult = "~*S~";
+		public const string str_Unit1 = "~Unit1~";
+		public const string strSymbol = "~symbol~";
+		public const string strStartItal = "~*I~";
+		public const string strEndBold = "~*B~";
+		public const string strStartResult = "{2}[";
+		public const string strEndResult = "]{2}";
+
 		private static PriorityType ConvertEquationPriorityToPriority(EQuationPriority Priority)
 		{
 			switch(Priority)

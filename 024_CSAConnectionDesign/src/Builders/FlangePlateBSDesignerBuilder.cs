@@ -72,7 +72,7 @@ namespace CSAConnectionDesign.Builders
       double dLe;
       // For a rectangular HSS the edge distance is half the flange width, without subtracting the
       // bolt spread.
-      if (m_joint.BeamSection.Shape == SectionShapes.HSS_Rectangular) {
+      if (m_joint.BeamSection.Shape == SectionShapes.HSS_RECT) {
         dLe = CreateMemberInfo().MinFlangeWidth / 2.0;
       }
       else {
@@ -115,7 +115,7 @@ namespace CSAConnectionDesign.Builders
                                         sectionProperties,
                                         endConnectionPlate, m_joint.Setback);
       }
-      else if (m_joint.BeamSection.Shape == SectionShapes.HSS_Rectangular) {
+      else if (m_joint.BeamSection.Shape == SectionShapes.HSS_RECT) {
         // The HSS shape is treated as symmetric: both flanges use bf and tf, both k values use k,
         // and the clear depth is d less 2k.
         var RHS = new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf,
@@ -123,7 +123,7 @@ namespace CSAConnectionDesign.Builders
           m_joint.BeamSection.k, m_joint.BeamSection.k,
           m_joint.BeamSection.tw, m_joint.BeamSection.tw,
           (m_joint.BeamSection.d - 2.0 * m_joint.BeamSection.k));
-        var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_Rectangular,
+        var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT,
                                             m_joint.BeamSection.Area,
                                             m_joint.BeamSection.Ixx,
                                             m_joint.BeamSection.Sxx,

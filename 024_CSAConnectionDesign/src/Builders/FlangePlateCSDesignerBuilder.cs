@@ -138,14 +138,14 @@ namespace CSAConnectionDesign.Builders
                                         sectionProperties,
                                         endConnectionPlate, m_joint.Setback);
       }
-      else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_Rectangular) {
+      else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_RECT) {
         // The HSS shape is treated as symmetric, and the clear depth is d less 2k.
         var RHS = new SectionDimensionsInfo(m_joint.TopColumnSection.d, m_joint.TopColumnSection.bf, m_joint.TopColumnSection.bf,
           m_joint.TopColumnSection.tf, m_joint.TopColumnSection.tf,
           m_joint.TopColumnSection.k, m_joint.TopColumnSection.k,
           m_joint.TopColumnSection.tw, m_joint.TopColumnSection.tw,
           (m_joint.TopColumnSection.d - 2.0 * m_joint.TopColumnSection.k));
-        var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_Rectangular,
+        var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT,
                                             m_joint.TopColumnSection.Area,
                                             m_joint.TopColumnSection.Ixx,
                                             m_joint.TopColumnSection.Sxx,
@@ -186,13 +186,13 @@ namespace CSAConnectionDesign.Builders
                                         sectionProperties,
                                         endConnectionPlate, m_joint.Setback);
       }
-      else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_Rectangular) {
+      else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_RECT) {
         var RHS = new SectionDimensionsInfo(m_joint.BottomColumnSection.d, m_joint.BottomColumnSection.bf, m_joint.BottomColumnSection.bf,
           m_joint.BottomColumnSection.tf, m_joint.BottomColumnSection.tf,
           m_joint.BottomColumnSection.k, m_joint.BottomColumnSection.k,
           m_joint.BottomColumnSection.tw, m_joint.BottomColumnSection.tw,
           (m_joint.BottomColumnSection.d - 2.0 * m_joint.BottomColumnSection.k));
-        var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_Rectangular,
+        var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT,
                                             m_joint.BottomColumnSection.Area,
                                             m_joint.BottomColumnSection.Ixx,
                                             m_joint.BottomColumnSection.Sxx,

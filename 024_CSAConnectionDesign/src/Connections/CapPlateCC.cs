@@ -231,7 +231,7 @@ namespace CSAConnectionDesign.Connections
 			ColumnSection = mDatabase.Sections.DefaultI.Name;
 			ColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 
-			SupportOrientation = SupportOrientation.Web;
+			SupportOrientation = SupportOrientation.Transversal;
 
 			// Defaults mix inch and millimetre strings; each Quantity keeps the unit it was parsed
 			// with until it is converted.
@@ -244,17 +244,17 @@ namespace CSAConnectionDesign.Connections
 			Leh = Quantity.ParsePersistenceString("1.5 in");
 			Pf = Quantity.ParsePersistenceString("1.625 in");
 			SpaV = Quantity.ParsePersistenceString("3 in");
-			CapPlateBoltsBoltHT = HoleTypes.STD;
-			CapPlateBoltsBoltVertSlot = SlotDirection.Vert;
-			BeamPlateBoltsBoltHT = HoleTypes.STD;
-			BeamPlateBoltsBoltVertSlot = SlotDirection.Vert;
+			CapPlateBoltsBoltHT = HoleTypes.Standard;
+			CapPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+			BeamPlateBoltsBoltHT = HoleTypes.Standard;
+			BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 
 			ColumnWeld = mDatabase.Welds.Default.Name;
 			ColumnWeldSize = Quantity.ParsePersistenceString("6 mm");
 
 			// With no stiffeners, IsActive turns off the chamfer, thickness and width (PelriMex 25 to
 			// 27). Their defaults still apply if stiffeners are added later.
-			Ns = CapPlateStiffeners.None;
+			Ns = CapPlateStiffeners.ZeroStiffener;
 			Cc = Quantity.ParsePersistenceString("20 mm");
 			Ts = Quantity.ParsePersistenceString("20 mm");
 			bs = Quantity.ParsePersistenceString("50 mm");
@@ -349,7 +349,7 @@ namespace CSAConnectionDesign.Connections
 					if (string.IsNullOrWhiteSpace(ColumnSection)) return 0;
 					if (mDatabase.Sections[ColumnSection] == null) return 1;
 					// Columns may be W or HSS, but the beam in case 4 must be W.
-					if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS)) return 30;
+					if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 30;
 					break;
 				case 8:
 					if (string.IsNullOrWhiteSpace(ColumnPlateMaterial)) return 0;
@@ -467,15 +467,15 @@ namespace CSAConnectionDesign.Connections
 				
 				// Support orientation applies only to HSS columns. For W columns it is ignored in
 				// comparison and never read back from the joint.
-				case 9: return MatchesShape(ColumnSection, SectionShapes.HSS);
+				case 9: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 				// The beam plate thickness matters only for a built-up section.
 				case 11: return BuiltUp;
 
 				// Parameters affected by the hole type and the stiffeners
-				case 19: return CapPlateBoltsBoltHT == HoleTypes.LVert || CapPlateBoltsBoltHT == HoleTypes.SVert;
+				case 19: return CapPlateBoltsBoltHT == HoleTypes.LongSlot || CapPlateBoltsBoltHT == HoleTypes.ShortSlot;
 				// Slot direction matters only for vertical slotted holes, long or short. For
 				// standard holes it is ignored.
-				case 21: return BeamPlateBoltsBoltHT == HoleTypes.LVert || BeamPlateBoltsBoltHT == HoleTypes.SVert;
+				case 21: return BeamPlateBoltsBoltHT == HoleTypes.LongSlot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot;
 				// Ns is an enum compared with zero, so any stiffener option other than the zero
 				// value turns on PelriMex 25 to 27.
 				case 25: return Ns > 0;

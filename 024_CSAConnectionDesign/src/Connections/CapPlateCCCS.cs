@@ -9,6 +9,7 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.LanguageStrings;
+using General.DataRepository;
 
 namespace CSAConnectionDesign.Connections
 {
@@ -201,7 +202,7 @@ namespace CSAConnectionDesign.Connections
 					case 37:
 						if (!IsActive(23)) return EditionVariableData.CreateAsInvalid();
 						// Only the weld size carries a "/16" suffix.
-						return new EditionVariableData(23, ColumnWeldSize.ToUnitSystem().ToSmartString(), suffix: "/16");
+						return new EditionVariableData(23, ColumnWeldSize.ToUnitSystem().ToSmartString(), null, "/16");
 
 					// Thickness
 					case 66:
@@ -255,12 +256,12 @@ namespace CSAConnectionDesign.Connections
 
 		public bool CnxCapPlateHssBupCSA_Visible()
 		{
-			return MatchesShape(ColumnSection, SectionShapes.HSS) && BuiltUp;
+			return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BuiltUp;
 		}
 
 		public bool CnxCapPlateHssCSA_Visible()
 		{
-			return MatchesShape(ColumnSection, SectionShapes.HSS) && !BuiltUp;
+			return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && !BuiltUp;
 		}
 
 		/// <summary>
@@ -279,7 +280,7 @@ namespace CSAConnectionDesign.Connections
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{
 			IModelJointColumnCap ModCnx = ModelJoint as IModelJointColumnCap;
-			IModelJointDesignParametersCSA ModDes = ModelJoint.DesignParameters as IModelJointDesignParametersCSA;
+			IModelJointDesignCSA ModDes = ModelJoint.DesignParameters as IModelJointDesignCSA;
 
 			// List of errors
 			List<int> AuxErrors = new List<int>();

@@ -103,7 +103,7 @@ namespace ENConnectionDesign.Connections
             Leh = Quantity.ParsePersistenceString("30 mm");
             DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
             EndPlateBoltHT = HoleTypes.Standard;
-            EndPlateBoltVertSlot = SlotDirection.Normal;
+            EndPlateBoltVertSlot = SlotDirection.TransverseToForce;
         }
 
         /// <summary>

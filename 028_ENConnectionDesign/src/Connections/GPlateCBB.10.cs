@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
 using Bentley.Structural;
-using static SteelFrameConnectionElements.Plate;
 
 namespace ENConnectionDesign.Connections
 {

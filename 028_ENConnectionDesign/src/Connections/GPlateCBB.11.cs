@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
-using System.ComponentModel.DataAnnotations;
 
 namespace ENConnectionDesign.Connections
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Util = Bentley.Util;
 using ENConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Model;

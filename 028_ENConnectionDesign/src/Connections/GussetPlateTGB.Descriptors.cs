@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
-using static ENConnectionDesign.BaseENHelper;
 using ENConnectionDesign.Connections;
 
 namespace ENConnectionDesign.Connections

@@ -19,17 +19,17 @@ namespace ENConnectionDesign.Connections
 	#region Attributes
 
 	[ConnectionAttribute(
-		ID: "Bentley.EN.TubularMitredKneeBCF",
-		ImageID: "MKHSS",
-		HtmlHelpID: "HSSMitredKneeBCF.html",
-		Guid: "{02B4C511-C12B-4949-B06C-0B5A785F3F93}")]
-	[ENConnectionAttribute(
-		Classification: "Combined",
-		Component: "BeamToColumnFlange",
-		Alias: "Tubular mitred knee")]
+		ClassName: "Bentley.EN.TubularMitredKneeBCF",
+		Acronym: "MKHSS",
+		MainPageUrl: "HSSMitredKneeBCF.html",
+		FeatureID: "{02B4C511-C12B-4949-B06C-0B5A785F3F93}")]
+	[ENConnection(
+		ConnectorType: "Combined",
+		JointType: "BeamToColumnFlange",
+		Connector: "Tubular mitred knee")]
 	[ModelAttribute(
-		JointType: typeof(IModelJointBeamColumnFlange),
-		DesignParameters: typeof(IModelJointDesignSupportBeam))]
+		ModelJoint: typeof(IModelJointBeamColumnFlange),
+		ModelJointDesignParameters: typeof(IModelJointDesignSupportBeam))]
 	[DesignAttribute(
 		Joint: typeof(HSSMitredKneeJoint),
 		DesignParameters: typeof(DesignParametersEN))]
@@ -250,7 +250,7 @@ namespace ENConnectionDesign.Connections
 			this.BeamSection = mDatabase.Sections.DefaultHssRect.Name;
 			this.BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.BeamSlopeAngle = 0.0;
-			this.BeamRotation = SectionRotationAngle.Rotate0;
+			this.BeamRotation = SectionRotationAngle.Angle_0;
 			this.SupportSection = mDatabase.Sections.DefaultHssRect.Name;
 			this.SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -1007,7 +1007,7 @@ namespace ENConnectionDesign.Connections
 			joint.Weld = mDatabase.Welds[this.Weld];
 			joint.WeldSize = this.WeldSize.ToDouble();
 			// The column position is always set to T for this connection, whatever the inputs are.
-			joint.ColumnPositionType = JointType.T;
+			joint.ColumnPositionType = JointType.BeamToColumnFlange;
 			// UpdateData is called once, after every field has been assigned, so the joint
 			// recalculates from a complete set of inputs.
 			joint.UpdateData();

@@ -66,7 +66,7 @@ namespace ENConnectionDesign.LanguageStrings
             switch (p)
             {
 
-                case SteelFrameConnectionElements.CapPlateStiffeners.None:
+                case SteelFrameConnectionElements.CapPlateStiffeners.ZeroStiffener:
                     {
                         return ENStrings.DROPDOWN_SCR_0000001C;
                     }
@@ -95,19 +95,19 @@ namespace ENConnectionDesign.LanguageStrings
                     {
                         return ENStrings.DROPDOWN_JOA_00000001;
                     }
-                case SteelFrameConnectionElements.BraceRotationAngle.Zero_Deg:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle0:
                     {
                         return ENStrings.DROPDOWN_SER_00000001;
                     }
-                case SteelFrameConnectionElements.BraceRotationAngle.Ninty_Deg:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
                     {
                         return ENStrings.DROPDOWN_SER_00000002;
                     }
-                case SteelFrameConnectionElements.BraceRotationAngle.OneEighty_Deg:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle180:
                     {
                         return ENStrings.DROPDOWN_SER_00000003;
                     }
-                case SteelFrameConnectionElements.BraceRotationAngle.TwoSeventy_Deg:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle270:
                     {
                         return ENStrings.DROPDOWN_SER_00000004;
                     }

@@ -360,19 +360,19 @@ namespace ENConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.None:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Flush:
                     {
                         return ENStrings.DROPDOWN_SCR_0000003C;
                     }
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Extend_Top_Flange:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop:
                     {
                         return ENStrings.DROPDOWN_SCR_0000007E;
                     }
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Extend_Top_Bottom_Flange:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth:
                     {
                         return ENStrings.DROPDOWN_SCR_0000003E;
                     }
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Extend_Bottom_Flange:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBottom:
                     {
                         return ENStrings.DROPDOWN_SCR_0000006C;
                     }
@@ -593,11 +593,11 @@ namespace ENConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.AnchorTypes.Cast_In:
+                case SteelFrameConnectionElements.AnchorTypes.CAST_IN_PLACE:
                     {
                         return ENStrings.DROPDOWN_SCR_00000026;
                     }
-                case SteelFrameConnectionElements.AnchorTypes.Adhesive:
+                case SteelFrameConnectionElements.AnchorTypes.ADHESIVE:
                     {
                         return ENStrings.DROPDOWN_SCR_00000027;
                     }
@@ -616,7 +616,7 @@ namespace ENConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.AnchorHeadTypes.Round:
+                case SteelFrameConnectionElements.AnchorHeadTypes.Circular:
                     {
                         return ENStrings.DROPDOWN_SCR_00000029;
                     }
@@ -644,35 +644,35 @@ namespace ENConnectionDesign.LanguageStrings
             switch (p)
             {
 
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_3:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_3:
                     {
                         return ENStrings.DROPDOWN_SCR_0000002D;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_4:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_4:
                     {
                         return ENStrings.DROPDOWN_SCR_0000002E;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_5:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_5:
                     {
                         return ENStrings.DROPDOWN_SCR_0000002F;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_6:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_6:
                     {
                         return ENStrings.DROPDOWN_SCR_00000030;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_7:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_7:
                     {
                         return ENStrings.DROPDOWN_SCR_00000031;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_8:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_8:
                     {
                         return ENStrings.DROPDOWN_SCR_00000032;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_9:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_9:
                     {
                         return ENStrings.DROPDOWN_SCR_00000033;
                     }
-                case SteelFrameConnectionElements.ReinforcementBarSize.Number_10:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_10:
                     {
                         return ENStrings.DROPDOWN_SCR_00000034;
                     }
@@ -796,11 +796,11 @@ namespace ENConnectionDesign.LanguageStrings
             switch (p)
             {
 
-                case SteelFrameConnectionElements.EndTeeConnectorType.Weld:
+                case SteelFrameConnectionElements.EndTeeConnectorType.Welded:
                     {
                         return ENStrings.DROPDOWN_SCR_0000006F;
                     }
-                case SteelFrameConnectionElements.EndTeeConnectorType.Bolt:
+                case SteelFrameConnectionElements.EndTeeConnectorType.Bolted:
                     {
                         return ENStrings.DROPDOWN_SCR_00000070;
                     }
@@ -818,15 +818,15 @@ namespace ENConnectionDesign.LanguageStrings
                     {
                         return ENStrings.DROPDOWN_SCR_0000001C;
                     }
-                case SteelFrameConnectionElements.BasePlateDesignAxisOption.Both_Axes:
+                case SteelFrameConnectionElements.BasePlateDesignAxisOption.Both:
                     {
                         return ENStrings.DROPDOWN_SCR_00000003;
                     }
-                case SteelFrameConnectionElements.BasePlateDesignAxisOption.Major_Axis:
+                case SteelFrameConnectionElements.BasePlateDesignAxisOption.Major:
                     {
                         return ENStrings.DROPDOWN_SCR_00000004;
                     }
-                case SteelFrameConnectionElements.BasePlateDesignAxisOption.Minor_Axis:
+                case SteelFrameConnectionElements.BasePlateDesignAxisOption.Minor:
                     {
                         return ENStrings.DROPDOWN_SCR_00000005;
                     }

@@ -126,10 +126,10 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case HoleTypes.STANDAR_HOLE: return ISStrings.DROPDOWN_SER_0000003C;
-                case HoleTypes.OVERSIZED_HOLES: return ISStrings.DROPDOWN_SER_0000003D;
-                case HoleTypes.SHORT_SLOTTED_HOLES: return ISStrings.DROPDOWN_SER_0000003E;
-                case HoleTypes.LONG_SLOTTED_HOLES: return ISStrings.DROPDOWN_SER_0000003F;
+                case HoleTypes.Standard: return ISStrings.DROPDOWN_SER_0000003C;
+                case HoleTypes.Oversize: return ISStrings.DROPDOWN_SER_0000003D;
+                case HoleTypes.ShortSlot: return ISStrings.DROPDOWN_SER_0000003E;
+                case HoleTypes.LongSlot: return ISStrings.DROPDOWN_SER_0000003F;
                 case HoleTypes.NON_STANDARD_HOLES: return ISStrings.DROPDOWN_SER_00000059;
                 default: return string.Empty;
             }
@@ -138,7 +138,7 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case FilletArrangeType.NONE: return ISStrings.DROPDOWN_SER_00000019;
+                case FilletArrangeType.None: return ISStrings.DROPDOWN_SER_00000019;
                 case FilletArrangeType.FILLETS_TO_COVERPLATE: return ISStrings.DROPDOWN_SER_0000005A;
                 case FilletArrangeType.FILLETS_TO_FLANGE: return ISStrings.DROPDOWN_SER_0000005B;
                 case FilletArrangeType.FILLETS_TO_FLANGE_WITH_SHEARSTUDS: return ISStrings.DROPDOWN_SER_0000005C;
@@ -152,12 +152,12 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case GirderBeamAlignment.CENTERED: return ISStrings.DROPDOWN_SER_00000054;
+                case GirderBeamAlignment.Centered: return ISStrings.DROPDOWN_SER_00000054;
                 // DROPDOWN_SER_00000049 is shared with ISOLATED_ROOF_CONNECTION,
                 // TransverseStiffenerLocation.BeamSide and
                 // BuiltUpIFlangePosition.ChannelsToeToToe.
-                case GirderBeamAlignment.FLUSHED_TOP: return ISStrings.DROPDOWN_SER_00000049;
-                case GirderBeamAlignment.FLUSHED_BOTTOM: return ISStrings.DROPDOWN_SER_00000055;
+                case GirderBeamAlignment.Top: return ISStrings.DROPDOWN_SER_00000049;
+                case GirderBeamAlignment.Bottom: return ISStrings.DROPDOWN_SER_00000055;
                 default: return string.Empty;
             }
         }
@@ -166,7 +166,7 @@ namespace ISConnectionDesign.LanguageStrings
             switch (p)
             {
                 case MemberSectionType.I_SHAPE: return ISStrings.DROPDOWN_SER_00000036;
-                case MemberSectionType.HOLLOW_SECTION: return ISStrings.DROPDOWN_SER_00000060;
+                case MemberSectionType.HSS: return ISStrings.DROPDOWN_SER_00000060;
                 case MemberSectionType.BUILT_UP: return ISStrings.DROPDOWN_SER_00000037;
                 default: return string.Empty;
             }
@@ -186,11 +186,11 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case MomentConnectorTypes.DirectWelds:return ISStrings.DROPDOWN_SER_00000061;
+                case MomentConnectorTypes.DirectlyWelded:return ISStrings.DROPDOWN_SER_00000061;
                 case MomentConnectorTypes.DirectBolts:return ISStrings.DROPDOWN_SER_00000062;
                 case MomentConnectorTypes.WebShearPlateDirectWelds:return ISStrings.DROPDOWN_SER_0000004B;
                 case MomentConnectorTypes.WebShearPlateTensionBolts:return ISStrings.DROPDOWN_SER_0000004C;
-                case MomentConnectorTypes.FlangePlates:return ISStrings.DROPDOWN_SER_00000063;
+                case MomentConnectorTypes.FlangePlate:return ISStrings.DROPDOWN_SER_00000063;
                 default: return string.Empty;
             }
         }
@@ -198,7 +198,7 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case TransverseStiffenerLocation.NonePresent:return ISStrings.DROPDOWN_SER_00000019;
+                case TransverseStiffenerLocation.None:return ISStrings.DROPDOWN_SER_00000019;
                 case TransverseStiffenerLocation.BeamSide:return ISStrings.DROPDOWN_SER_00000049;
                 case TransverseStiffenerLocation.SupportSide:return ISStrings.DROPDOWN_SER_0000004A;
                 case TransverseStiffenerLocation.Both:return ISStrings.DROPDOWN_SER_0000004D;
@@ -223,7 +223,7 @@ namespace ISConnectionDesign.LanguageStrings
                 // Only two locations are listed; any other WebDoublerLocation value yields an
                 // empty string.
                 case WebDoublerLocation.SupportSide:return ISStrings.DROPDOWN_SER_00000050;
-                case WebDoublerLocation.BothSides:return ISStrings.DROPDOWN_SER_00000051;
+                case WebDoublerLocation.BothSide:return ISStrings.DROPDOWN_SER_00000051;
                 default: return string.Empty;
             }
         }
@@ -292,15 +292,15 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case BasePlateLocationOnSupport.SupportPlaceCenter: return ISStrings.DROPDOWN_SER_00000010;
-                case BasePlateLocationOnSupport.SupportPlaceTop: return ISStrings.DROPDOWN_SER_00000011;
-                case BasePlateLocationOnSupport.SupportPlaceTopLeft: return ISStrings.DROPDOWN_SER_00000012;
-                case BasePlateLocationOnSupport.SupportPlaceTopRight: return ISStrings.DROPDOWN_SER_00000013;
-                case BasePlateLocationOnSupport.SupportPlaceLeft: return ISStrings.DROPDOWN_SER_00000014;
-                case BasePlateLocationOnSupport.SupportPlaceBottom: return ISStrings.DROPDOWN_SER_00000015;
-                case BasePlateLocationOnSupport.SupportPlaceBottomLeft: return ISStrings.DROPDOWN_SER_00000016;
-                case BasePlateLocationOnSupport.SupportPlaceBottomRight: return ISStrings.DROPDOWN_SER_00000017;
-                case BasePlateLocationOnSupport.SupportPlaceRight: return ISStrings.DROPDOWN_SER_00000018;
+                case BasePlateLocationOnSupport.Center: return ISStrings.DROPDOWN_SER_00000010;
+                case BasePlateLocationOnSupport.TopCenter: return ISStrings.DROPDOWN_SER_00000011;
+                case BasePlateLocationOnSupport.TopLeft: return ISStrings.DROPDOWN_SER_00000012;
+                case BasePlateLocationOnSupport.TopRight: return ISStrings.DROPDOWN_SER_00000013;
+                case BasePlateLocationOnSupport.CenterLeft: return ISStrings.DROPDOWN_SER_00000014;
+                case BasePlateLocationOnSupport.BottomCenter: return ISStrings.DROPDOWN_SER_00000015;
+                case BasePlateLocationOnSupport.BottomLeft: return ISStrings.DROPDOWN_SER_00000016;
+                case BasePlateLocationOnSupport.BottomRight: return ISStrings.DROPDOWN_SER_00000017;
+                case BasePlateLocationOnSupport.CenterRight: return ISStrings.DROPDOWN_SER_00000018;
                 default: return string.Empty;
             }
         }
@@ -328,7 +328,7 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case AnchorHeadTypes.Round: return ISStrings.DROPDOWN_SER_00000026;
+                case AnchorHeadTypes.Circular: return ISStrings.DROPDOWN_SER_00000026;
                 case AnchorHeadTypes.RectangularAlongWebMajor: return ISStrings.DROPDOWN_SER_00000027;
                 case AnchorHeadTypes.RectangularPerpendicularToWebMajor: return ISStrings.DROPDOWN_SER_00000028;
                 case AnchorHeadTypes.Square: return ISStrings.DROPDOWN_SER_00000029;
@@ -411,8 +411,8 @@ namespace ISConnectionDesign.LanguageStrings
                 case BasePlateDesignAxisOption.AutoSelect: return ISStrings.DROPDOWN_SER_00000019;
                 case BasePlateDesignAxisOption.StrongAxis: return ISStrings.DROPDOWN_SER_00000003;
                 case BasePlateDesignAxisOption.WeakAxis: return ISStrings.DROPDOWN_SER_00000004;
-                case BasePlateDesignAxisOption.MajorAxis: return ISStrings.DROPDOWN_SER_00000005;
-                case BasePlateDesignAxisOption.MinorAxis: return ISStrings.DROPDOWN_SER_00000006;
+                case BasePlateDesignAxisOption.Major: return ISStrings.DROPDOWN_SER_00000005;
+                case BasePlateDesignAxisOption.Minor: return ISStrings.DROPDOWN_SER_00000006;
                 default: return string.Empty;
             }
         }
@@ -426,10 +426,10 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case GussetToBraceConnectors.DirectlyWelded:return ISStrings.REPORT_SER_0000030C;
+                case GussetToBraceConnectors.DirectlyFilletWelded:return ISStrings.REPORT_SER_0000030C;
                 case GussetToBraceConnectors.DirectlyBolted:return ISStrings.REPORT_SER_0000030D;
                 case GussetToBraceConnectors.WeldedHSS: return ISStrings.REPORT_SER_000003C1;
-                case GussetToBraceConnectors.EndTeeConnector: return ISStrings.REPORT_SER_000003C2;
+                case GussetToBraceConnectors.EndTee: return ISStrings.REPORT_SER_000003C2;
                 default: return string.Empty;
             }
         }
@@ -483,10 +483,10 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SectionRotationAngle.Zero: return ISStrings.DROPDOWN_SER_00000077;
-                case SectionRotationAngle.NinetyDegrees: return ISStrings.DROPDOWN_SER_00000078;
-                case SectionRotationAngle.OneHundredAndEightyDegrees: return ISStrings.DROPDOWN_SER_00000079;
-                case SectionRotationAngle.TwoHundredAndSeventyDegrees: return ISStrings.DROPDOWN_SER_0000007A;
+                case SectionRotationAngle.Angle_0: return ISStrings.DROPDOWN_SER_00000077;
+                case SectionRotationAngle.Angle_90: return ISStrings.DROPDOWN_SER_00000078;
+                case SectionRotationAngle.Angle_180: return ISStrings.DROPDOWN_SER_00000079;
+                case SectionRotationAngle.Angle_270: return ISStrings.DROPDOWN_SER_0000007A;
                 default: return string.Empty;
             }
         }
@@ -498,11 +498,11 @@ namespace ISConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case BraceRotationAngle.NotApplicable: return ISStrings.DROPDOWN_SER_0000007D;
-                case BraceRotationAngle.Zero: return ISStrings.DROPDOWN_SER_00000077;
-                case BraceRotationAngle.NinetyDegrees: return ISStrings.DROPDOWN_SER_00000078;
-                case BraceRotationAngle.OneHundredAndEightyDegrees: return ISStrings.DROPDOWN_SER_00000079;
-                case BraceRotationAngle.TwoHundredAndSeventyDegrees: return ISStrings.DROPDOWN_SER_0000007A;
+                case BraceRotationAngle.None: return ISStrings.DROPDOWN_SER_0000007D;
+                case BraceRotationAngle.Angle0: return ISStrings.DROPDOWN_SER_00000077;
+                case BraceRotationAngle.Angle90: return ISStrings.DROPDOWN_SER_00000078;
+                case BraceRotationAngle.Angle180: return ISStrings.DROPDOWN_SER_00000079;
+                case BraceRotationAngle.Angle270: return ISStrings.DROPDOWN_SER_0000007A;
                 default: return string.Empty;
             }
         }

@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.Connections {
       // The default friction coefficient. It is only used when slip resistance is considered (ID 9
       // active).
       this.FrictionCoefficient = 0.48;
-      this.WeldCategory = ConnectionDesignFramework.Joint.WeldingCategory.SP;
+      this.WeldCategory = WeldingCategory.SP;
       this.BeamSection = mDatabase.Sections.DefaultI.Name;
       this.BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       this.SkewAngle = 0;
@@ -1111,7 +1111,7 @@ namespace NZSConnectionDesign.Connections {
     public double FrictionCoefficient { get; set; }
 
     [DescriptorAttribute]
-    public ConnectionDesignFramework.Joint.WeldingCategory WeldCategory { get; set; }
+    public WeldingCategory WeldCategory { get; set; }
 
     [DescriptorAttribute]
     public string BeamSection { get; set; }

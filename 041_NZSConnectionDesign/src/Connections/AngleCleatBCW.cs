@@ -25,8 +25,8 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     [Connection("Bentley.NZS.AngleCleatBCW", "AC", "NZSAngleCleatBCW.html", "{4915F7C6-563B-49A4-9A3A-4B6F1A9EC9C6}")]
     [NZSConnection("Shear", "BeamToColumnWeb", "Angle Cleat")]
-    [ConnectionDesignFramework.Registry.Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamNZS), new Type[0])]
-    [ConnectionDesignFramework.Registry.Design(typeof(ClipAngleJoint), typeof(DesignParametersNZS), new Type[0])]
+    [ConnectionDesignFramework.Registry.Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamNZS))]
+    [ConnectionDesignFramework.Registry.Design(typeof(ClipAngleJoint), typeof(DesignParametersNZS))]
     public class AngleCleatBCW : SteelConnection, IAngleCleatBCW, IConnection
     {
         #region FIELDS

@@ -11,6 +11,7 @@ using Registry = ConnectionDesignFramework.Registry;
 
 namespace NZSConnectionDesign.Connections
 {
+	using Framework = ConnectionDesignFramework.Framework;
 	/// <summary>
 	/// Implementa la conexión de tipo BoltGroup
 	/// </summary>
@@ -99,7 +100,7 @@ namespace NZSConnectionDesign.Connections
 		{
 			// The base data is reset first so the values below override any base defaults.
 			base.ResetToDefaults();
-			AnalysisMethod = BoltGroupAnalysisMethod.ElasticMethod;
+			AnalysisMethod = BoltGroupAnalysisMethod.Elastic;
 			EdgeType = ElementEdgeType.Sheared;
 			IsCorrosionExposed = false;
 			ThreadsIncludedInShearPlane = true;
@@ -110,7 +111,7 @@ namespace NZSConnectionDesign.Connections
 			// Bolt and plate material defaults come from the database, so they always name
 			// existing entries.
 			Bolt = mDatabase.Bolts.Default.Name;
-			ArrangementType = SteelFrameConnectionElements.ArrangementType.Inline;
+			ArrangementType = SteelFrameConnectionElements.ArrangementType.Matrix;
 			Ncol = 2;
 			Nrow = 3;
 			// Default lengths are given as persistence strings in inches.
@@ -119,17 +120,17 @@ namespace NZSConnectionDesign.Connections
 			LeH = Quantity.ParsePersistenceString("2 in");
 			Lev = Quantity.ParsePersistenceString("2 in");
 			Staggered = false;
-			ShearPlanes = SteelFrameConnectionElements.ShearPlanes.OneShearPlanePerBoltRow;
+			ShearPlanes = SteelFrameConnectionElements.ShearPlanes.One;
 			PlateMaterial1 = mDatabase.Materials.DefaultSteel.Name;
 			PlateThickness1 = Quantity.ParsePersistenceString("0.5 in");
 			HoleType1 = HoleTypes.Standard;
 			VertSlot1 = SlotDirection.Vertical;
-			PlateType1 = PlateComponentType.Normal;
+			PlateType1 = PlateComponentType.Plate;
 			PlateMaterial2 = mDatabase.Materials.DefaultSteel.Name;
 			PlateThickness2 = Quantity.ParsePersistenceString("0.5 in");
 			HoleType2 = HoleTypes.Standard;
 			VertSlot2 = SlotDirection.Vertical;
-			PlateType2 = PlateComponentType.Normal;
+			PlateType2 = PlateComponentType.Plate;
 			OptimizeBolt = false;
 			MinCols = 1;
 			MaxCols = 4;
@@ -435,32 +436,32 @@ namespace NZSConnectionDesign.Connections
 					// The bolt coordinates spreadsheet (ID 12) applies only to staggered
 					// arrangements. The counts, spacings and optimisation limits apply only to
 					// inline ones.
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Staggered;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Custom;
 				case 13:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 14:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 15:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 16:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 19:
 					// The staggered option needs an inline layout with at least 2 columns and 3
 					// rows. The default 2x3 layout qualifies, while 2x2 does not.
-					return (ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline) && (Ncol > 1) && (Nrow > 2);
+					return (ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix) && (Ncol > 1) && (Nrow > 2);
 				case 24:
 					// The slot direction of plate 1 matters only for oversize or slotted holes.
 					return (HoleType1 == HoleTypes.Oversize) || (HoleType1 == HoleTypes.Slotted);
 				case 29:
 					return (HoleType2 == HoleTypes.Oversize) || (HoleType2 == HoleTypes.Slotted);
 				case 32:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 33:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 34:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				case 35:
-					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Inline;
+					return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
 				default:
 					return base.IsActive(ID);
 			}

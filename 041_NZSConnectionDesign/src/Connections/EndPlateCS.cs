@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.Connections
             ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
             tp = Quantity.ParsePersistenceString("60 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateComponentType = PlateComponentType.Normal;
+            PlateComponentType = PlateComponentType.Plate;
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("10 mm");
             BoltsOnFourSides = false;

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Registry;
 
 using SteelConnectionElements;
 
-using Dx = General.DxfDrawing.DxfConstants;
 using Bentley.Structural.Units;
 
 namespace NZSConnectionDesign.Connections

@@ -6,10 +6,6 @@ using ConnectionDesignFramework.Registry;
 
 namespace NZSConnectionDesign.Connections
 {
-    [ConnectionDesignFramework.Registry.Connection("Bentley.NZS.GussetPlateTGB", "TGB", "GPlateTGB_NZS.html", "{60C8A74A-11FC-42FB-A2B2-5DF3E5115403}")]
-    [NZSConnection("Gusset", "ChordBranches", "Gusset")]
-    [ConnectionDesignFramework.Registry.Model(typeof(IModelJointChordBranches), typeof(IModelJointDesignNZS))]
-    [ConnectionDesignFramework.Registry.Design(typeof(ConnectionDesignFramework.Joint.TrussGussetBranchesJoint), typeof(ConnectionDesignFramework.Joint.DesignParametersNZS))]
 
     public partial class GussetPlateTGB : SteelConnectionElements.SteelConnection, IGussetPlateTGB, IConnection
     {

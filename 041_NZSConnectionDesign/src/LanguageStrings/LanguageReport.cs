@@ -279,7 +279,7 @@ namespace NZSConnectionDesign.LanguageStrings
             // receive as a blank label, not as an error.
             switch (p)
             {
-                // Left shares its resource key with GirderBeamAlignment.AllignedToTheCenter,
+                // Left shares its resource key with GirderBeamAlignment.Centered,
                 // BuiltUpIFlangePosition.Top and TransverseStiffenerLocation.Top, so rewording it
                 // affects those labels too.
                 case ConnectionPosition.Left:
@@ -328,11 +328,11 @@ namespace NZSConnectionDesign.LanguageStrings
             // also used by ConnectionPosition.Left.
             switch (p)
             {
-                case GirderBeamAlignment.AllignedToTheTop:
+                case GirderBeamAlignment.Top:
                     return NZSStrings.DROPDOWN_CAR_00000011;
-                case GirderBeamAlignment.AllignedToTheCenter:
+                case GirderBeamAlignment.Centered:
                     return NZSStrings.DROPDOWN_CAR_00000006;
-                case GirderBeamAlignment.AllignedToTheBottom:
+                case GirderBeamAlignment.Bottom:
                     return NZSStrings.DROPDOWN_CAR_00000012;
             }
             return String.Empty;
@@ -433,9 +433,9 @@ namespace NZSConnectionDesign.LanguageStrings
             {
                 case BuiltUpIFlangePosition.None:
                     return NZSStrings.DROPDOWN_CAR_0000002A;
-                case BuiltUpIFlangePosition.Top:
+                case BuiltUpIFlangePosition.TopFlange:
                     return NZSStrings.DROPDOWN_CAR_00000006;
-                case BuiltUpIFlangePosition.Bottom:
+                case BuiltUpIFlangePosition.BottomFlange:
                     return NZSStrings.DROPDOWN_CAR_00000007;
             }
             return String.Empty;
@@ -458,7 +458,7 @@ namespace NZSConnectionDesign.LanguageStrings
                     return NZSStrings.DROPDOWN_CAR_00000006;
                 case TransverseStiffenerLocation.Bottom:
                     return NZSStrings.DROPDOWN_CAR_00000007;
-                case TransverseStiffenerLocation.BothFlanges:
+                case TransverseStiffenerLocation.Both:
                     return NZSStrings.DROPDOWN_CAR_00000058;
             }
             return String.Empty;
@@ -1250,9 +1250,9 @@ namespace NZSConnectionDesign.LanguageStrings
             // string.
             switch (p)
             {
-                case CapPlateStiffeners.None:
+                case CapPlateStiffeners.ZeroStiffener:
                     return NZSStrings.DROPDOWN_CAR_0000002A;
-                case CapPlateStiffeners.BothFlanges:
+                case CapPlateStiffeners.TwoStiffener:
                     return NZSStrings.DROPDOWN_GON_00000006;
             }
             return String.Empty;

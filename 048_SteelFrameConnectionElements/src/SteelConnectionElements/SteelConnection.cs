@@ -825,5 +825,14 @@ namespace SteelConnectionElements
         /// Database
         /// </summary>
         private readonly IConnectionDatabase m_database;
+
+        /// <summary>
+        /// A connection whose variables carry no checks of their own (the base plate connections)
+        /// reports no error for any of them.
+        /// </summary>
+        protected override int? HasError(int ID)
+        {
+            return null;
+        }
     }
 }

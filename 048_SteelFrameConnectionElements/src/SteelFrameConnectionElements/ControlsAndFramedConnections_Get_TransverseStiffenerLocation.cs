@@ -63,7 +63,8 @@ namespace SteelFrameConnectionElements
         Horizontal,
         Vertical,
         PerpendicularToEnd,
-        AlongTheFiller
+        AlongTheFiller,
+        Long,
     }
 
     public enum SpliceGirderAlignment

@@ -31,7 +31,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.L:
                     case SectionShapes.T2L:
                         return Section.T;
-                    case SectionShapes.HollowSection: 
+                    case SectionShapes.HSS_RECT: 
                         return Section.tf;
                     default:
                         throw new System.ArgumentException();
@@ -81,7 +81,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.T2L:
                         return 2 * ConnectedAngleLegLength;
                     case SectionShapes.I:
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         return Section.bf;
                     default:
                         throw new System.ArgumentException();
@@ -97,18 +97,14 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.L:
                     case SectionShapes.T2L:
                         return System.Math.Max(Section.a, Section.b);
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         return System.Math.Max(Section.bf, Section.d);
                     default:
                         throw new System.ArgumentException();
                 }
             }
         }
-        /// <summary>
-        /// This returns true for hollow sections, not for tee sections, so the name does not match
-        /// the test.
-        /// </summary>
-        public bool IsTeeSection { get { return Section.Shape == SectionShapes.HollowSection; } }
+        public bool IsTeeSection { get { return Section.Shape == SectionShapes.T; } }
     }
 
     /// <summary>

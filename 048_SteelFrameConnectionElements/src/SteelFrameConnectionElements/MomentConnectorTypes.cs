@@ -13,6 +13,12 @@ namespace SteelFrameConnectionElements
         MidHeight,
         Bottom,
         SidePlate,
-        ExtendedShearTab
+        ExtendedShearTab,
+        None,
+        SlipCritical,
+        Snug,
+        Welded,
+        Wuf_w,
+        Case6,
     }
 }

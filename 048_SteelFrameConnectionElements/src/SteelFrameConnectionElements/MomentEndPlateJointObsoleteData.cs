@@ -155,7 +155,7 @@ namespace SteelFrameConnectionElements
 		{
 			switch (HaunchSection.Shape)
 			{
-				case SectionShapes.WF:
+				case SectionShapes.WideFlangeShape:
 					return HaunchSection.tfBot;
 				case SectionShapes.I:
 					return HaunchSection.tf;

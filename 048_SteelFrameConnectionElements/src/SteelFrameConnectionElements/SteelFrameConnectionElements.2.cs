@@ -220,7 +220,14 @@ namespace SteelFrameConnectionElements
         Column,
         Brace,
         Gusset,
-        BasePlate
+        BasePlate,
+        AnchorBolts,
+        DistributingElement,
+        Grating,
+        NonStructural,
+        Stair,
+        Structural,
+        Girder,
     }
 
     /// <summary>
@@ -264,7 +271,11 @@ namespace SteelFrameConnectionElements
         HEADED,
         HEADED_AND_BENT,
         HOOKED,
-        THREADED_ROD
+        THREADED_ROD,
+        GroutedTie,
+        HeadTypeB,
+        HeadTypeC,
+        HeadTypeD,
     }
     public enum AdjacentBranchConfiguration
     {
@@ -322,7 +333,9 @@ namespace SteelFrameConnectionElements
         Slotted,
         OversizedOverlength,
         WShortSlotted,
-        WLongSlotted
+        WLongSlotted,
+        StandardDrilled,
+        StandardPunched,
     }
 
     /// <summary>
@@ -505,7 +518,19 @@ namespace SteelFrameConnectionElements
         Bolted = 1,
         Welded = 2,
         FlangePlate = 3,
-        EndPlate = 4
+        EndPlate = 4,
+        Simple = 5,
+        SlipCritical = 6,
+        Snug = 7,
+        DirectlyWelded = 8,
+        Rigid = 9,
+        BoltedEndPlate = 10,
+        notDefined = 11,
+        regular = 12,
+        STIFFENER_WELDED_T_CONNECTION = 13,
+        TypeBeamA = 14,
+        TypeBSeatA = 15,
+        WeldedPlate = 16,
     }
     public enum BraceConnectorType
     {
@@ -532,7 +557,20 @@ namespace SteelFrameConnectionElements
         HorizontalFilletWeld,
         VerticalPartialPenetrationWeld,
         HorizontalPartialPenetrationWeld,
-        TeeSingleSupportSingle
+        TeeSingleSupportSingle,
+        Slotted1,
+        Slotted2,
+        Welded,
+        Slitted1,
+        Slitted2,
+        Slitted3,
+        Bolted,
+        singleGusset,
+        pinnedConnection,
+        boltedSplice,
+        crushedAndGusseted,
+        crushedAndPinned,
+        crushedAndWelded,
     }
     public enum FilletArrangeType
     {
@@ -552,7 +590,12 @@ namespace SteelFrameConnectionElements
         CapPlateHSSplice,
         CapPlateSSplice,
         CompactSplice_HSS,
-        CompactSplice_H
+        CompactSplice_H,
+        EOStoEOS,
+        GeneralBCF_P,
+        GeneralFinnedBCFPW,
+        SinglePlateW,
+        PlateW_BH,
     }
     public enum FilletWeldGroupType
     {
@@ -578,7 +621,15 @@ namespace SteelFrameConnectionElements
         C_Composite,
         C_Transverse,
         C_Longitudinal,
-        C_Circular
+        C_Circular,
+        GeneralBCFP_W,
+        GeneralBCF_P,
+        GeneralCornerWelds,
+        GeneralFinnedBCFPW,
+        SinglePlateW,
+        PlateW_BH,
+        PlateW_HSS,
+        PlateW_WT,
     }
     /// <summary>
     /// Definition of the BasePlate Axis
@@ -586,7 +637,9 @@ namespace SteelFrameConnectionElements
     public enum BasePlateAxis
     {
         Major,
-        Minor
+        Minor,
+        X,
+        Z,
     }
     public enum HSSSpliceMomentBoltConfiguration
     {

@@ -53,12 +53,12 @@ namespace SteelFrameConnectionElements
                 switch (Section.Shape)
                 {
                     case SectionShapes.L:
-                    case SectionShapes.LongLegVerticalOneLeg:
-                    case SectionShapes.CruciformSection:
+                    case SectionShapes.Angle:
+                    case SectionShapes.Shape_XSection:
                         return Section.T;
                     case SectionShapes.T2L:
                         return 2 * Section.T;
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         return Section.tf;
                     case SectionShapes.T:
                     case SectionShapes.I:
@@ -87,11 +87,11 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.I2C:
                         return Section.tf;
                     case SectionShapes.L:
-                    case SectionShapes.LongLegVerticalOneLeg:
-                    case SectionShapes.CruciformSection:
+                    case SectionShapes.Angle:
+                    case SectionShapes.Shape_XSection:
                     case SectionShapes.T2L:
                         return Section.T;
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         switch (Rotation)
                         {
                             case BraceRotationAngle.Angle0:
@@ -170,7 +170,7 @@ namespace SteelFrameConnectionElements
                         return NotConnectedAngleLegLength;
                     case SectionShapes.T2L:
                         return 2 * NotConnectedAngleLegLength;
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         switch (m_rotation)
                         {
                             case BraceRotationAngle.Angle0:
@@ -187,12 +187,12 @@ namespace SteelFrameConnectionElements
                         return Section.bf;
                     case SectionShapes.I2C:
                         return 2 * Section.bf;
-                    case SectionShapes.LongLegVerticalOneLeg:
+                    case SectionShapes.Angle:
                         // A long leg vertical single leg has no angle shape check, so its legs are
                         // read straight from a and b.
                         return LongLegConnectedToGusset ? m_section.b : m_section.a;
                     case SectionShapes.C:
-                    case SectionShapes.CruciformSection:
+                    case SectionShapes.Shape_XSection:
                         return m_section.d;
                     default:
                         throw new System.ArgumentException();
@@ -212,7 +212,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.L:
                     case SectionShapes.T2L:
                         return ConnectedAngleLegLength;
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         switch (m_rotation)
                         {
                             case BraceRotationAngle.Angle0:
@@ -228,10 +228,10 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.I:
                     case SectionShapes.I2C:
                         return Section.d;
-                    case SectionShapes.LongLegVerticalOneLeg:
+                    case SectionShapes.Angle:
                         return LongLegConnectedToGusset ? m_section.a : m_section.b;
                     case SectionShapes.C:
-                    case SectionShapes.CruciformSection:
+                    case SectionShapes.Shape_XSection:
                         return m_section.d;
                     default:
                         throw new System.ArgumentException();
@@ -251,7 +251,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.L:
                     case SectionShapes.T2L:
                         return System.Math.Max(Section.a, Section.b);
-                    case SectionShapes.HollowSection:
+                    case SectionShapes.HSS_RECT:
                         return System.Math.Max(Section.bf, Section.d);
                     default:
                         throw new System.ArgumentException();

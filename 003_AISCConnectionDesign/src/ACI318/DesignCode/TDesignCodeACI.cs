@@ -995,27 +995,27 @@ namespace AISCConnectionDesign.ACI318.DesignCode
             // units.
             switch (BarSize)
             {
-                case ReinforcementBarSize.No3:
+                case ReinforcementBarSize.No_3:
                     return 0.11 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No4:
+                case ReinforcementBarSize.No_4:
                     return 0.2 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No5:
+                case ReinforcementBarSize.No_5:
                     return 0.31 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No6:
+                case ReinforcementBarSize.No_6:
                     return 0.44 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No7:
+                case ReinforcementBarSize.No_7:
                     return 0.6 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No8:
+                case ReinforcementBarSize.No_8:
                     return 0.79 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No9:
+                case ReinforcementBarSize.No_9:
                     return 1.0 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No10:
+                case ReinforcementBarSize.No_10:
                     return 1.27 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No11:
+                case ReinforcementBarSize.No_11:
                     return 1.56 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No14:
+                case ReinforcementBarSize.No_14:
                     return 2.25 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.No18:
+                case ReinforcementBarSize.No_18:
                     return 4.0 * GlobalUnitSystem.Length.In2;
                 // An unlisted bar size gives zero area. Any reinforcement strength built from it
                 // then also comes out as zero, not as an error.

@@ -482,8 +482,8 @@ namespace AISCConnectionDesign.AISC341.DesignCode
             // has to treat 0 as "not checked", not as zero capacity.
             switch (Plate.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.eI_Shape:
-                case ConnectionDesignFramework.Database.SectionShapes.eChannel:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
                     //ANSI / AISC 341 E3.3a.1(b)(2) Wing plates for C and I braces
                     if (Plate.nrow < 2)
                     {
@@ -499,15 +499,15 @@ namespace AISCConnectionDesign.AISC341.DesignCode
                     }
                     break;
                 // Hollow round and square braces are checked only on the inside areas.
-                case ConnectionDesignFramework.Database.SectionShapes.eHollowRound:
-                case ConnectionDesignFramework.Database.SectionShapes.eHollowSquare:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSSSquare:
                     //ANSI / AISC 341 E3.3a.1(b)(1) Gusset plate
                     // ANSI/AISC 360 J4.3(b)
                     returnValue = SeismicBlockShear(AntInside, AgvInside, AnvInside, 1, Fu, Fy, Rt, Ry, ConnectorNumber);
                     break;
                 // Tee braces are checked only on the outside areas, with no check on the row
                 // count.
-                case ConnectionDesignFramework.Database.SectionShapes.eTee:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     returnValue = SeismicBlockShear(AntOutside, AgvOutside, AnvOutside, 1, Fu, Fy, Rt, Ry, ConnectorNumber);
                     break;
                 // Any other brace shape gets 0 and no block shear value is worked out.

@@ -302,7 +302,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
             // When no welds are drawn, the capacity stays null rather than zero. The clear-width
             // cap above is then not used.
-            if (mDiagonalStiffenerInfo.WeldType == WeldTypeDraw.NoWelds)
+            if (mDiagonalStiffenerInfo.WeldType == WeldTypeDraw.None)
             {
                 return weldCapacity;
             }
@@ -331,7 +331,7 @@ namespace AISCConnectionDesign.AISC360.Design
             double? weldCapacity = null;
 
 
-            if (mDiagonalStiffenerInfo.WeldType == WeldTypeDraw.NoWelds)
+            if (mDiagonalStiffenerInfo.WeldType == WeldTypeDraw.None)
             {
                 return weldCapacity;
             }

@@ -16,7 +16,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         protected override MEPConnectionDesignType GetConnectionDesignBehavior()
         {
-            return MEPConnectionDesignType.DesignGuide4;
+            return MEPConnectionDesignType.AISC_DG4;
         }
         /// <summary>
         /// Moment strength of the tension bolts with no prying action, built from the bolt tensile

@@ -506,7 +506,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 				case FilletArrangeType.TopLateralBottom:
 					arrange.CWeld(1.0, Ltop / Lw, Lbot / Lw);
 					break;
-				case FilletArrangeType.Top:
+				case FilletArrangeType.Lateral:
 					arrange.CWeld(1.0, 0.0, 0.0);
 					break;
 				case FilletArrangeType.LateralBothSides:

@@ -867,7 +867,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             /// <summary>
             /// Spalling clearance.
             /// </summary>
-            Clearance_spo = 7
+            Clearance_spo = 7,
+            /// <summary>
+            /// Edge Distance.
+            /// </summary>
+            EdgeDistance = 8
         }
     }
 }

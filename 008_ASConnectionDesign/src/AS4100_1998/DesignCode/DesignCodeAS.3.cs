@@ -526,8 +526,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (ColShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.X:
-                case SectionShapes.Y:
+                case SectionShapes.C:
+                case SectionShapes.H_Shape:
                     Wweld = EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                     break;
                 case SectionShapes.HSS_RECT:
@@ -600,8 +600,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.X:
-                case SectionShapes.Y:
+                case SectionShapes.C:
+                case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bi, dc);
                 case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bi, d0);
@@ -614,9 +614,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Y:
+                case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_4ForI.Calc(dc, bc);
-                case SectionShapes.X:
+                case SectionShapes.C:
                     return EqBasePlateYieldinga_4ForPFC.Calc(dc, bc);
                 case SectionShapes.HSS_RECT:
                     // An RHS whose depth equals its width is treated as square, and only bc is
@@ -642,9 +642,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Y:
+                case SectionShapes.H_Shape:
                     return EqBasePlateYieldingkxForI.Calc(di,bi, dc, bc);
-                case SectionShapes.X:
+                case SectionShapes.C:
                     return EqBasePlateYieldingkxForPFC.Calc(di, bi, dc, bc);
                 case SectionShapes.HSS_RECT:
                     // Same square test as the a_4 cantilever. The kx factor and the a_4 cantilever
@@ -690,8 +690,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.X:
-                case SectionShapes.Y:
+                case SectionShapes.C:
+                case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bPLength, colLongDim);
                 case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bPLength, colLongDim);

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (colShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.PROF_C:
+                case SectionShapes.H_Shape:
                 case SectionShapes.C:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
                 case SectionShapes.HSS_RECT:
@@ -85,7 +85,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (colShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.PROF_C:
+                case SectionShapes.H_Shape:
                     a_5 = EqBasePlateYieldinga_5ForI.Calc(dc, bc);
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
                 case SectionShapes.C:
@@ -131,7 +131,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             double kx = 0;
             switch (colShape)
             {
-                case SectionShapes.PROF_C:
+                case SectionShapes.H_Shape:
                 case SectionShapes.C:
                 case SectionShapes.I:
                     kx = EqBasePlateYieldingkxForI.Calc(bpLength, bpWidth, coldepth, colwidth);
@@ -702,7 +702,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (ColShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.PROF_C:
+                case SectionShapes.H_Shape:
                 case SectionShapes.C:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSS_RECT:
@@ -878,22 +878,22 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // outside the listed cases default to 830 MPa.
             switch (grade)
             {
-                case BoltGrade.BT4:
-                case BoltGrade.BT8_8AE_A490AE_5CuCr:
+                case BoltGrade.GRADE4_6:
+                case BoltGrade.GRADE_250:
                     return 400 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT4A_B_C:
-                case BoltGrade.BT8_8A_A490A:
+                case BoltGrade.GRADE8_8:
+                case BoltGrade.GRADE_A307:
                     // The tensile strength for these grades is taken from the MAX_THICKNESS
                     // constant scaled by MPa, so changing that constant also changes these bolt
                     // strengths.
                     return MAX_THICKNESS * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT5:
+                case BoltGrade.GRADE8_8_3:
                     return MAX_THICKNESS * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT5_6_AE_B_8CuCr:
-                case BoltGrade.BT6AE_B_8AE_B_C:
+                case BoltGrade.GRADE_HIGH_STRENGTH:
+                case BoltGrade.GRADE4_8:
                     return 830 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT5_6A_B_C_D_E_F:
-                case BoltGrade.BT6A_B_8A_B_C_A490_D_F:
+                case BoltGrade.GRADE_F3125_g70:
+                case BoltGrade.GRADE10_9:
                     return 1000 * GlobalUnitSystem.Stress.MPa;
                 default:
                     return 830 * GlobalUnitSystem.Stress.MPa;
@@ -911,19 +911,19 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // listed here and equal to the tensile default.
             switch (grade)
             {
-                case BoltGrade.BT4:
-                case BoltGrade.BT8_8AE_A490AE_5CuCr:
+                case BoltGrade.GRADE4_6:
+                case BoltGrade.GRADE_250:
                     return 240 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT4A_B_C:
-                case BoltGrade.BT8_8A_A490A:
+                case BoltGrade.GRADE8_8:
+                case BoltGrade.GRADE_A307:
                     return 240 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT5:
+                case BoltGrade.GRADE8_8_3:
                     return 240 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT5_6_AE_B_8CuCr:
-                case BoltGrade.BT6AE_B_8AE_B_C:
+                case BoltGrade.GRADE_HIGH_STRENGTH:
+                case BoltGrade.GRADE4_8:
                     return 660 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.BT5_6A_B_C_D_E_F:
-                case BoltGrade.BT6A_B_8A_B_C_A490_D_F:
+                case BoltGrade.GRADE_F3125_g70:
+                case BoltGrade.GRADE10_9:
                     return 660 * GlobalUnitSystem.Stress.MPa;
                 default:
                     return 830 * GlobalUnitSystem.Stress.MPa;

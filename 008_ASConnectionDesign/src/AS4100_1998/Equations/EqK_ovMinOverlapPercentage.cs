@@ -17,12 +17,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Calc changes, change it here as well.
                 AddEquationToLog("{6} = {7} * (25) = {7} * (25) = {5}{8}{5}",
                         new[] {
-                                        {strSubstitute},
-                                        {strResult},
-                                        {str_Unit1},
-                                        {strSymbol},
-                                        {strStartItal},
-                                        {strEndBold},
+                                        strSubstitute,
+                                        strResult,
+                                        str_Unit1,
+                                        strSymbol,
+                                        strStartItal,
+                                        strEndBold,
                                         /*6*/NomenclatureTubular.DisplayName((Int32)EqNomenclature.N_136),
                                         /*7*/TimesFactor.ToSmartString(DataType.DataSI),
                                         /*8*/Result.ToSmartString(DataType.DataSI)
@@ -35,12 +35,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // not appear in this line.
                 AddEquationToLog("{6} = 25",
                         new[] {
-                                        {strSubstitute},
-                                        {strResult},
-                                        {str_Unit1},
-                                        {strSymbol},
-                                        {strStartItal},
-                                        {strEndBold},
+                                        strSubstitute,
+                                        strResult,
+                                        str_Unit1,
+                                        strSymbol,
+                                        strStartItal,
+                                        strEndBold,
                                         /*6*/NomenclatureTubular.DisplayName((Int32)EqNomenclature.N_136)
                         }, "DG27 Table 3.1");
             }

@@ -30,11 +30,11 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         /// </summary>
         private double GetBf()
         {
-            if (m_section.Shape == SectionShapes.AISC_I)
+            if (m_section.Shape == SectionShapes.I)
                 return m_section.bfTop;
-            else if (m_section.Shape == SectionShapes.WW_W)
+            else if (m_section.Shape == SectionShapes.HSS_RECT)
                 return m_section.b;
-            else if (m_section.Shape == SectionShapes.H)
+            else if (m_section.Shape == SectionShapes.HSS_CALVALIN)
                 return m_section.d;
 
             return m_section.Depth;
@@ -45,11 +45,11 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
             // For the non-AISC_I shapes, k is taken as 1.5 × T. For example, T = 10 gives k = 15.
             switch (m_section.Shape)
             {
-                case SectionShapes.AISC_I:
+                case SectionShapes.I:
                     return m_section.k;
-                case SectionShapes.WW_W:
+                case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
-                case SectionShapes.H:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     // Shapes other than the three listed give 0, which also drives R to 0.
@@ -60,11 +60,11 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.AISC_I:
+                case SectionShapes.I:
                     return m_section.tf;
-                case SectionShapes.WW_W:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
-                case SectionShapes.H:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -75,10 +75,10 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.AISC_I:
+                case SectionShapes.I:
                     return (m_section.tw);
-                case SectionShapes.WW_W:
-                case SectionShapes.H:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -172,7 +172,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
             {
                 // For an AISC_I shape the width comes through GetBf and not through this property,
                 // so this returns 0 for that shape.
-                if (m_section.Shape != SectionShapes.AISC_I)
+                if (m_section.Shape != SectionShapes.I)
                     return m_section.b;
                 return 0;
             }
@@ -183,7 +183,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
             {
                 // Only AISC_I sections give a tabulated k here; for other shapes k must come from
                 // R + Tf.
-                if (m_section.Shape == SectionShapes.AISC_I)
+                if (m_section.Shape == SectionShapes.I)
                     return m_section.k;
                 return 0;
             }

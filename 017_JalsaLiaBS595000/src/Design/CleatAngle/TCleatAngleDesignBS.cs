@@ -622,7 +622,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    // Only quarter joints, where the beam meets a supporting beam, set a minimum top cope.
 		    // It is the clearance to the support flange plus the offset of the beam top below the
 		    // girder top.
-		    if (m_jointType == JointType.Quarter)
+		    if (m_jointType == JointType.BeamToGirder)
 			    return GetMinimumCopeDepth() + m_cleats.DistanceTopGirder;
 		
 		    return 0.0;
@@ -633,7 +633,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    // For a quarter joint the bottom cope must clear the support bottom: the beam depth
 		    // less the part above the support's lower clearance line. Other joint types need no
 		    // minimum.
-		    if (m_jointType == JointType.Quarter)
+		    if (m_jointType == JointType.BeamToGirder)
 			    return m_beamPlate.Depth - (m_supportPlate.Depth + m_cleats.DistanceTopGirder - GetMinimumCopeDepth());
 		
 		    return 0.0;
@@ -872,11 +872,11 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    default:
 			    switch(m_jointType)
 			    {
-			    case JointType.Mid:
+			    case JointType.BeamToColumnWeb:
 				    return m_supportPlate.Tw;
-			    case JointType.Quarter:
+			    case JointType.BeamToGirder:
 				    return m_supportPlate.Tw;
-			    case JointType.Corner:
+			    case JointType.BeamToColumnFlange:
 				    return m_supportPlate.Tf;
 			    default:
 				    break;
@@ -918,7 +918,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 	
 	    protected double GetDistanceFromLastBoltToBottomSupportingBeamEdge()
 	    {
-		    if (m_jointType == JointType.Quarter)
+		    if (m_jointType == JointType.BeamToGirder)
 			    return m_supportPlate.Depth - GetDistanceFromFirstBoltToTopSupportingBeamEdge() - (m_supportBoltsRows - 1) * m_beamBolts.LongitudinalSpacing;
 		
 		    return 0.0;
@@ -931,7 +931,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    // Quarter joints measure to the supporting beam top through the cope and girder
 		    // offset. Column ends use the beam-side distance. Any other case is unbounded, so no
 		    // top edge limit applies.
-		    if (m_jointType == JointType.Quarter)
+		    if (m_jointType == JointType.BeamToGirder)
 			    distance = GetDistanceFromFirstBoltToTopSupportedBeamEdge() + m_notch.Dc1 + m_cleats.DistanceTopGirder;
 		    else if (m_designParameters.IsColumnEnd)
 			    distance = GetDistanceFromFirstBoltToTopSupportedBeamEdge();
@@ -953,7 +953,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportGeometryConnector()
 		{
-			m_designer.ReportBegin (EParagraphType.Summary, LanguageReport.Angle);
+			m_designer.ReportBegin (EParagraphType.GeometryCheck, LanguageReport.Angle);
 			// ReportEnd in finally keeps the ReportBegin/ReportEnd pairs balanced even when a
 			// check throws.
 			try
@@ -968,7 +968,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Summary, string.Format(LanguageReport.AngleSide, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleSide, LanguageReport.BeamSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckAngleBeamVerticalBoltSpacing, DataType.Length);
@@ -985,7 +985,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Summary, string.Format(LanguageReport.AngleSide, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleSide, LanguageReport.SupportSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckAngleSupportVerticalBoltSpacing, DataType.Length);
@@ -1000,7 +1000,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Summary, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
 			    if (GetBeamHasCoped())
@@ -1036,14 +1036,14 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
 	    private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Summary, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportVerticalBoltSpacing, DataType.Length);
                 m_designer.ReportCheck(LanguageReport.HorizontalBoltSpacing, CheckSupportHorizontalBoltSpacing, DataType.Length);
 					// The horizontal edge distance on the support is reported only for corner
 					// joints.
-					if (m_jointType == JointType.Corner)
+					if (m_jointType == JointType.BeamToColumnFlange)
 				        m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance, DataType.Length);
             }
             finally
@@ -1118,7 +1118,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 					ReportSupportingMemberWebLocalShearCapacityBothSides();
 					ReportSupportingMemberWebLocalBearingCapacityBothSides();
 			    }
-			    else if (m_jointType != JointType.Corner)
+			    else if (m_jointType != JointType.BeamToColumnFlange)
 			    {
 					ReportSupportingMemberWebLocalShearCapacityOneSide();
 					ReportSupportingMemberWebLocalBearingCapacityOneSide();
@@ -1162,7 +1162,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         {
 		    // Tying is reported only for angle supports or mid joints, and the paragraph is
 		    // skipped otherwise so that no empty section is written.
-		    if (!(m_supportPlate.Shape == SectionShapes.L || m_jointType == JointType.Mid))
+		    if (!(m_supportPlate.Shape == SectionShapes.L || m_jointType == JointType.BeamToColumnWeb))
 			    return;
 
             m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegritySupportSide);
@@ -1170,7 +1170,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
             {
 				if (m_supportPlate.Shape == SectionShapes.L)
 					ReportStructuralIntegritySupportingColumnWebTyingCapacity();
-				else if (m_jointType == JointType.Mid)
+				else if (m_jointType == JointType.BeamToColumnWeb)
 					ReportStructuralIntegritySupportingColumnWebTyingCapacity();
             }
             finally
@@ -1362,7 +1362,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 	    protected double? GetSupportingMemberWebLocalShearCapacity()
 	    {
 		    double Lh = m_designCode.GetSupportingMemberTopEndDistance(m_supportBolts.Diameter, GetDistanceFromFirstBoltToTopSupportingBeamEdge());
-		    double Le = m_designCode.GetSupportingMemberBottomEndDistance(m_jointType == JointType.Quarter, m_supportBolts.Diameter, GetDistanceFromLastBoltToBottomSupportingBeamEdge(), GetSupportBoltsSeparation());
+		    double Le = m_designCode.GetSupportingMemberBottomEndDistance(m_jointType == JointType.BeamToGirder, m_supportBolts.Diameter, GetDistanceFromLastBoltToBottomSupportingBeamEdge(), GetSupportBoltsSeparation());
 		    double vg = m_designCode.GetSupportingMemberWebShearArea(m_supportBoltsRows, m_supportPlate.Tw, m_supportBolts.LongitudinalSpacing, Lh, Le);
 		    double pycv = GetSupportDesignStrength();
 		    double yr = m_designCode.GetKeCoefficient(m_supportPlate.Fy, m_supportPlate.Fu, GetSupportConnectedThickness());
@@ -1370,7 +1370,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    double d0;
 		    // Non-column supports take the hole as the bolt diameter. Columns use the full hole
 		    // dimension, including the hole type and slot.
-		    if (m_supportPlate.Shape != SectionShapes.Column)
+		    if (m_supportPlate.Shape != SectionShapes.I)
 			    d0 = m_supportBolts.Diameter;
 		    else
 			    d0 = m_designCode.GetHoleDimension(m_supportBolts.Diameter, m_supportBolts.Prestressed, m_supportPlate.HoleType, true, m_supportPlate.SlotDirection);
@@ -1420,7 +1420,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    double capacity;
 		    // Non-column supports use flow-drill bolt tension capacity. Columns reduce the bolt
 		    // tension strength for prying from the angle geometry.
-		    if (m_supportPlate.Shape != SectionShapes.Column)
+		    if (m_supportPlate.Shape != SectionShapes.I)
 		    {
 			    double bearingBoltTensionCapacity = m_designCode.GetFlowDrillBoltTensionCapacity(m_supportBolts.Diameter, GetSupportConnectedThickness(), m_supportPlate.Fy);
 			    capacity = m_designCode.FlowDrillBoltTensionCapacityForExtremePrying(m_supportBoltsRows, bearingBoltTensionCapacity);
@@ -1549,7 +1549,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    sw.AddStructuralIntegrityWarning();
 
 			// A null code, returned when there is enough clearance, raises no warning.
-			m_designer.AddWarning(this, CheckAngleSupportBoltsTransversalPosition(), WarningTypes.ApproximatedCalculations);
+			m_designer.AddWarning(this, CheckAngleSupportBoltsTransversalPosition(), WarningTypes.Design);
         }
 
 	    void IDesignReport.CollectNotes()

@@ -681,7 +681,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private void ReportTensionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.TensionZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TensionZone);
             // The try/finally closes the report section even when a check throws, which keeps the
             // heading nesting balanced.
             try
@@ -696,7 +696,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private void ReportHorizontalShearZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.HorizontalShearZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.HorizontalShearZone);
             try
             {
                 ReportDesignerHorizontalShearZoneCapacities();
@@ -714,7 +714,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private void ReportCompressionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.CompressionZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CompressionZone);
             try
             {
                 ReportDesignerCompressionZoneCapacities();
@@ -734,7 +734,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                 !m_verticalStiffenerDesignInfo.HasVerticalStiffener
                 )
                 return;
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.VerticalShearZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.VerticalShearZone);
             try
             {
                 if (m_supportingMember.JointType == JointType.Horizontal_BCW)

@@ -1351,7 +1351,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		#region Report
 		private void ReportGeometryConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Block, LanguageStrings.LanguageReport.ShearPlate);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.ShearPlate);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, CheckPlateLength, DataType.SmallDimension);
@@ -1366,7 +1366,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportGeometryConnectorBeamSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Block, string.Format(LanguageStrings.LanguageReport.ShearPlateTitle, LanguageStrings.LanguageReport.BeamSide(m_location)));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageStrings.LanguageReport.ShearPlateTitle, LanguageStrings.LanguageReport.BeamSide(m_location)));
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalBoltSpacing, CheckPlateBeamVerticalBoltSpacing, DataType.SmallDimension);
@@ -1381,7 +1381,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportGeometryConnectorSupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Block, string.Format(LanguageStrings.LanguageReport.ShearPlateTitle, LanguageStrings.LanguageReport.SupportSide(m_location)));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageStrings.LanguageReport.ShearPlateTitle, LanguageStrings.LanguageReport.SupportSide(m_location)));
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckPlateWeldSize, DataType.SmallDimension);
@@ -1394,7 +1394,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportGeometryBeamSide()
 		{
-		    m_designer.ReportBegin(EParagraphType.Block, LanguageStrings.LanguageReport.BeamSide(m_location));
+		    m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.BeamSide(m_location));
 			try
 			{
 				if (IsBeamWebThicknessNeededToBeReported())
@@ -1435,7 +1435,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportGeometrySupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Block, LanguageStrings.LanguageReport.SupportSide(m_location));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.SupportSide(m_location));
 			try
 			{
                 if (m_supportPositionType != JointType.BCF)
@@ -1451,7 +1451,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.Beam);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Beam);
 			try
 			{
 				ReportBeamPlainShearCapacity();
@@ -1470,7 +1470,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportConnectorBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.PlateBeamSide);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.PlateBeamSide);
 			try
 			{
 				ReportBoltsBearingCapacity();
@@ -1487,7 +1487,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
         private void ReportStructuralIntegrityConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.StructuralIntegrityPlateSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 ReportPlateTensionCapacity();
@@ -1501,7 +1501,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private void ReportStructuralIntegrityBeamSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.StructuralIntegrityBeamSide);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegrityBeamSide);
 			try
 			{
 				ReportBeamWebNetTensionCapacity();
@@ -1518,7 +1518,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 			// Girder supports get no tying check on the support side.
 			if (m_supportPositionType != JointType.BG)
 			{
-				m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
 				try
 				{
 					if (m_support.Shape == SectionShapes.I && m_supportPositionType == JointType.BCW && !m_finPlate.StiffenPlate)
@@ -1537,7 +1537,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 	    private void ReportSupportSideCapacities()
 	    {
-			m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.Support);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Support);
 			try
 			{   
                 ReportSupportWebPunchingShearCapacity();

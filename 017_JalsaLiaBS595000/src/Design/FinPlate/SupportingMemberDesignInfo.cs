@@ -13,13 +13,13 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.bfTop;
                 // Hollow sections have no separate flanges, so the same wall dimensions serve as
                 // both top and bottom flange values.
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.d;
                 // Shapes not listed fall back to depth as width, while their thicknesses and k
                 // values come back as zero.
@@ -31,11 +31,11 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -45,11 +45,11 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.tfTop;
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                       return m_section.T;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                       return m_section.T;
                 default:
                       return 0;
@@ -59,11 +59,11 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                       return m_section.T;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                       return m_section.T;
                 default:
                       return 0;
@@ -74,11 +74,11 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.tw;
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -89,13 +89,13 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     // Hollow sections have no separate root dimension, so k is set to 1.5 times
                     // the wall thickness, e.g. T = 8 gives k = 12.
                     return 1.5 * m_section.T;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -106,11 +106,11 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I_section:
+                case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -151,10 +151,10 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             get
             {
-                if (Shape == SectionShapes.RECTANGULAR ||
-                    Shape == SectionShapes.ROUND)
+                if (Shape == SectionShapes.HSS_RECT ||
+                    Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Depth;
-                else if (Shape == SectionShapes.I_section)
+                else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
                 else
                     throw new ArgumentException("Only HSS or I Sections allowed");
@@ -165,10 +165,10 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
         {
             get
             {
-                if (Shape == SectionShapes.RECTANGULAR ||
-                    Shape == SectionShapes.ROUND)
+                if (Shape == SectionShapes.HSS_RECT ||
+                    Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Width;
-                else if (m_sectionI.FlangePosition == SteelFrameConnectionElements.BuiltUpIFlangePosition.Top)
+                else if (m_sectionI.FlangePosition == SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange)
                     return BfTop;
                 else
                     return BfBottom;

@@ -318,7 +318,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         /// </summary>
         private bool IsNonBearingSplice()
         {
-            return m_connector.SupportPositionType == JointType.Column && m_connector.BeamSetback > MathEx.ZERO;
+            return m_connector.SupportPositionType == JointType.ColumnSplice && m_connector.BeamSetback > MathEx.ZERO;
         }
 
         private bool IsFrictionGripBolts()
@@ -332,7 +332,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         /// </summary>
         private bool IncludeTieForce()
         {
-            return m_connector.SupportPositionType == JointType.Column && m_designParameters.ConsiderStructuralIntegrity;
+            return m_connector.SupportPositionType == JointType.ColumnSplice && m_designParameters.ConsiderStructuralIntegrity;
         }
 
         #endregion
@@ -412,7 +412,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         /// </summary>
         private bool GetIsConnectorVerticallyLocated()
         {
-            return m_connector.SupportPositionType == JointType.Column;
+            return m_connector.SupportPositionType == JointType.ColumnSplice;
         }
 
         private bool GetIsConnectorHorizontallyLocated()
@@ -618,7 +618,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         private SmallDimensionCheckConstrains CheckSupportTransvEdgeDistance()
         {
             double distMin = GetSupportTransvEdgeDistance();
-            double distMax = m_designParameters.ShearedEdges;
+            var distMax = m_designParameters.ShearedEdges;
             double fy = GetPlateMaterialFy();
             double t = m_connector.SupportSection.tfTop;
             double distMinGeom = m_designCode.GetMinimumBoltEdgeEndDistance(m_connector.BoltBeam, distMax);
@@ -782,7 +782,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
 
         protected bool IsBeamSpliceConnection()
         {
-            return m_connector.SupportPositionType == JointType.Beam;
+            return m_connector.SupportPositionType == JointType.BeamSplice;
         }
 
         #endregion
@@ -1036,7 +1036,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubProperty, global::JalsaLia.LanguageStrings.LanguageReport.TopFlangePlate(GetIsConnectorVerticallyLocated()));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::JalsaLia.LanguageStrings.LanguageReport.TopFlangePlate(GetIsConnectorVerticallyLocated()));
             try
             {
                 m_designer.ReportCheck(global::JalsaLia.LanguageStrings.LanguageReport.Thickness, CheckTopThicknessCoverPlate);
@@ -1050,7 +1050,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubProperty, global::JalsaLia.LanguageStrings.LanguageReport.BottomFlangePlate(GetIsConnectorVerticallyLocated()));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::JalsaLia.LanguageStrings.LanguageReport.BottomFlangePlate(GetIsConnectorVerticallyLocated()));
             try
             {
                 m_designer.ReportCheck(global::JalsaLia.LanguageStrings.LanguageReport.Thickness, CheckBottomThicknessCoverPlate);
@@ -1070,7 +1070,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
             if (!IsBeamSpliceConnection())
                 return;
 
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubProperty, global::JalsaLia.LanguageStrings.LanguageReport.BeamSide(m_connector.Location));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::JalsaLia.LanguageStrings.LanguageReport.BeamSide(m_connector.Location));
             try
             {
                 if (m_connector.PackingThickness > MathEx.ZERO)
@@ -1090,7 +1090,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
             if (IsBeamSpliceConnection())
                 return;
 
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubProperty, global::JalsaLia.LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::JalsaLia.LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
             try
             {
                 m_designer.ReportCheck(global::JalsaLia.LanguageStrings.LanguageReport.TransversalEdgeDistance, CheckSupportTransvEdgeDistance);
@@ -1105,7 +1105,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         {
             // The finally block closes the paragraph even when a report throws, so ReportBegin and
             // ReportEnd stay paired.
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubCapacity, global::JalsaLia.LanguageStrings.LanguageReport.TensionZone);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, global::JalsaLia.LanguageStrings.LanguageReport.TensionZone);
             try
             {
                 ReportBeamSpliceFlangeTension();
@@ -1148,7 +1148,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
 
         private void ReportCompressionZoneCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubCapacity, global::JalsaLia.LanguageStrings.LanguageReport.CompressionZone);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, global::JalsaLia.LanguageStrings.LanguageReport.CompressionZone);
             try
             {
                 ReportBeamSpliceFlangeCompression();

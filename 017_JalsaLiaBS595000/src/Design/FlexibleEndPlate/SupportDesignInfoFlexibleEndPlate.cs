@@ -41,7 +41,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
       m_jointType = jointType;
       // Must be set before the three helper calls below, since the width and thickness helpers
       // branch on it.
-      m_isHSSSection = section.Shape == SectionShapes.HSS;
+      m_isHSSSection = section.Shape == SectionShapes.HSS_RECT;
       m_thickestElement = section.ThickestElement;
       m_connectedThickness = GetConnectedThickness( section, jointType );
       m_connectedWidth = GetConnectedWidth( section, jointType );
@@ -57,15 +57,15 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
     private double GetConnectedWidth(Section section, JointType jointType)
     {
       // A weak-beam joint has no width limit. The infinite value makes any width comparison pass.
-      if (jointType == JointType.BeamToWeakBeam)
+      if (jointType == JointType.BeamToGirder)
         return MathEx.INFINITE;
       if (m_isHSSSection)
       {
-        if (jointType == JointType.BeamToStrongBeam)
+        if (jointType == JointType.BeamToColumnFlange)
           return section.a;
         return section.b;
       }
-      if (jointType == JointType.BeamToStrongBeam)
+      if (jointType == JointType.BeamToColumnFlange)
         return section.bf;
       // For non-HSS joints other than strong-beam ones, the width comes from section.T.
       return section.T;
@@ -75,7 +75,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
     {
       if (m_isHSSSection)
         return section.T;
-      if (jointType == JointType.BeamToWeakBeam || jointType == JointType.BeamToColumnWeb)
+      if (jointType == JointType.BeamToGirder || jointType == JointType.BeamToColumnWeb)
         return section.tw;
       return section.tf;
     }
@@ -87,8 +87,8 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
         case SectionShapes.I:
         case SectionShapes.BuiltupI:
           return section.d;
-        case SectionShapes.HSS:
-          if( jointType == JointType.BeamToStrongBeam )
+        case SectionShapes.HSS_RECT:
+          if( jointType == JointType.BeamToColumnFlange )
             return section.b;
           return section.a;
         case SectionShapes.L:

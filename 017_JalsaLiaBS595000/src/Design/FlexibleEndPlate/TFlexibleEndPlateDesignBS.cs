@@ -161,7 +161,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
         /// </summary>
         private bool GetHasOppositeConnectionOnWeb()
         {
-            return m_supportInfo.JointType != JointType.Beam_Beam &&
+            return m_supportInfo.JointType != JointType.BeamToColumnFlange &&
                    m_designParameters.HasOppositeConnectionOnWeb;
         }
 
@@ -228,21 +228,21 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
         /// </summary>
         private double GetSupportTopBoltEdgeDistance()
         {
-            if (m_supportInfo.JointType != JointType.Beam_Column)
+            if (m_supportInfo.JointType != JointType.BeamToGirder)
             {
                 return MathEx.INFINITE;
             }
 
             switch (m_plateInfo.BeamAlignment)
             {
-                case GirderBeamAlignment.TopAligned:
+                case GirderBeamAlignment.Centered:
                     // With the beam top-aligned, the plate is centred on the beam depth. For
                     // example, depth 400 and plate 220 give (400 − 220)/2 + 40 = 130 to the top
                     // bolt.
                     return (m_beamInfo.Depth - GetEndPlateLength()) / 2 + m_plateInfo.LeV;
-                case GirderBeamAlignment.TopPlateCopedGirder:
+                case GirderBeamAlignment.Top:
                     return m_plateInfo.LeV + m_beamInfo.TopCopeDepth;
-                case GirderBeamAlignment.DistanceFromTop:
+                case GirderBeamAlignment.Custom:
                     return m_plateInfo.DistTopGirder + m_plateInfo.LeV;
             }
 
@@ -252,7 +252,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private double GetSupportBottomBoltEdgeDistance()
         {
-            if (m_supportInfo.JointType != JointType.Beam_Column)
+            if (m_supportInfo.JointType != JointType.BeamToGirder)
             {
                 return MathEx.INFINITE;
             }
@@ -398,18 +398,18 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
         /// </summary>
         private double? GetMinimumTopCopeDepth()
         {
-            if (m_supportInfo.JointType != JointType.Beam_Column)
+            if (m_supportInfo.JointType != JointType.BeamToGirder)
             {
                 return null;
             }
 
             double minCopeDepth = GetMinimumCopeDepth();
 
-            if (m_supportInfo.JointType == JointType.Beam_Column)
+            if (m_supportInfo.JointType == JointType.BeamToGirder)
             {
                 switch (m_plateInfo.BeamAlignment)
                 {
-                    case GirderBeamAlignment.TopAligned:
+                    case GirderBeamAlignment.Centered:
                         if (MathEx.IsGreaterThan(m_beamInfo.Depth, m_supportInfo.Depth))
                         {
                             // A top-aligned beam deeper than the support needs extra cope equal to
@@ -418,7 +418,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
                         }
                         break;
                         
-                    case GirderBeamAlignment.DistanceFromTop:
+                    case GirderBeamAlignment.Custom:
                         // Min(0, ...) only ever adds a non-positive amount, so a positive distance
                         // from the top leaves the minimum unchanged.
                         minCopeDepth += Math.Min(0, m_plateInfo.DistTopGirder);
@@ -431,13 +431,13 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private double? GetMinimumBottomCopeDepth()
         {
-            if (m_supportInfo.JointType != JointType.Beam_Column)
+            if (m_supportInfo.JointType != JointType.BeamToGirder)
             {
                 return null;
             }
 
             // A support deeper than the beam, with a coped top plate, needs no bottom cope.
-            if (MathEx.IsGreaterThan(m_supportInfo.Depth, m_beamInfo.Depth) && m_plateInfo.BeamAlignment == GirderBeamAlignment.TopPlateCopedGirder)
+            if (MathEx.IsGreaterThan(m_supportInfo.Depth, m_beamInfo.Depth) && m_plateInfo.BeamAlignment == GirderBeamAlignment.Top)
             {
                 return 0;
             }
@@ -446,7 +446,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
             
             switch (m_plateInfo.BeamAlignment)
             {
-                case GirderBeamAlignment.TopPlateCopedGirder:
+                case GirderBeamAlignment.Top:
                     if (m_supportInfo.IsHSS)
                     {
                         // These alignments rely on the support's K, so an HSS support is rejected
@@ -461,7 +461,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
                     }
                     break;
                     
-                case GirderBeamAlignment.TopAligned:
+                case GirderBeamAlignment.Centered:
                     if (MathEx.IsGreaterThan(m_beamInfo.Depth, m_supportInfo.Depth))
                     {
                         if (m_supportInfo.IsHSS)
@@ -474,7 +474,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
                     }
                     break;
                     
-                case GirderBeamAlignment.DistanceFromTop:
+                case GirderBeamAlignment.Custom:
                     bottomCopeDepth += Math.Min(0, m_plateInfo.DistTopGirder);
                     break;
             }
@@ -556,7 +556,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Subchapter, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckPlateLength, DataType.Length);
@@ -573,7 +573,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
         }
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Subchapter, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlateSupportSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckPlateSupportVerticalBoltSpacing, DataType.Length);
@@ -588,7 +588,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Subchapter, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 // All four cope checks are reported when either notch exists. A cope of zero depth
@@ -614,13 +614,13 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Subchapter, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportVerticalBoltSpacing, DataType.Length);
                 m_designer.ReportCheck(LanguageReport.HorizontalBoltSpacing, CheckSupportHorizontalBoltSpacing, DataType.Length);
                 // The support horizontal edge distance is only reported for beam-to-beam joints.
-                if (m_supportInfo.JointType == JointType.Beam_Beam)
+                if (m_supportInfo.JointType == JointType.BeamToColumnFlange)
                 {
                     m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance, DataType.Length);
                 }
@@ -633,7 +633,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateBeamSide);
             try
             {
                 ReportFilletWeldsCapacity();
@@ -646,7 +646,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportBeamWebShearCapacityAtTheEndPlate();
@@ -667,7 +667,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateSupportSide);
             try
             {
                 ReportBoltGroupShearCapacity();
@@ -683,7 +683,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 ReportSupportingMemberWebShearCapacity();
@@ -697,7 +697,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportStructuralIntegrityConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.StructuralIntegrityPlateSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 ReportEndPlateTensionCapacity();
@@ -710,7 +710,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportStructuralIntegrityBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.StructuralIntegrityBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityBeamSide);
             try
             {
                 ReportBeamWebTensionCapacity();
@@ -724,13 +724,13 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
 
         private void ReportStructuralIntegritySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.StructuralIntegritySupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegritySupportSide);
             try
             {
                 ReportBoltsTensionCapacity();
                 // Web tying is reported only for a solid support on a column web. Wall tying is
                 // reported for every HSS support.
-                if (!m_supportInfo.IsHSS && m_supportInfo.JointType == JointType.Beam_ColumnWeb)
+                if (!m_supportInfo.IsHSS && m_supportInfo.JointType == JointType.BeamToColumnWeb)
                 {
                     ReportColumnWebTyingCapacity();
                 }
@@ -860,7 +860,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
                                                                     m_supportInfo.ConnectedThickness,
                                                                     GetSupportTopBoltEdgeDistance(),
                                                                     GetSupportBottomBoltEdgeDistance(),
-                                                                    OppositeConnectionApplies(), m_supportInfo.JointType == JointType.Beam_Column);
+                                                                    OppositeConnectionApplies(), m_supportInfo.JointType == JointType.BeamToGirder);
             double shearAreaNet = m_designCode.GetSupportingWebNetShearArea(GetSupportHoleDiameter(),
                                                                           m_supportInfo.ConnectedThickness, shearArea,
                                                                           m_boltRows, OppositeConnectionApplies());

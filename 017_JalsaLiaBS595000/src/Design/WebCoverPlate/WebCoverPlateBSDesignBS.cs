@@ -41,8 +41,8 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
             m_loads = Loads;
             // Both halves get the same loads, optimizer, design code and design parameters; only
             // bolts, plate, member and optimizable inputs differ per side.
-            m_leftDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsLeft, webPlateLeft, memberLeft, optimizableParametersLeft, DesignParameters, 1, SteelFrameConnectionElements.JointType.BeamClosure);
-            m_rightDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsRight, webPlateRight, memberRight, optimizableParametersRight, DesignParameters, 2, SteelFrameConnectionElements.JointType.BeamClosure);
+            m_leftDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsLeft, webPlateLeft, memberLeft, optimizableParametersLeft, DesignParameters, 1, SteelFrameConnectionElements.JointType.BeamSplice);
+            m_rightDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsRight, webPlateRight, memberRight, optimizableParametersRight, DesignParameters, 2, SteelFrameConnectionElements.JointType.BeamSplice);
             // Each half is checked against the weaker of the two members: area, top flange area
             // and depth each take the minimum over both sides, so a 300 and a 250 deep member give
             // 250 to both halves.

@@ -216,7 +216,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
         #region Reports
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subsection, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
 
             // ReportEnd runs in the finally block so that every ReportBegin is closed even when a
             // check throws, which keeps the report sections nested correctly.
@@ -248,7 +248,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subsection, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.CoverPlateLength,
@@ -283,7 +283,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.ShearPlate);
 
             try
             {
@@ -306,7 +306,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
         {
             // The section heading is Beam for a horizontal two-chord joint and Column for any
             // other joint type.
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity, m_positionType == SteelFrameConnectionElements.JointType.HorizontalTwoChords ?
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, m_positionType == SteelFrameConnectionElements.JointType.BeamSplice ?
                 LanguageReport.Beam : LanguageReport.Column);
 
             try

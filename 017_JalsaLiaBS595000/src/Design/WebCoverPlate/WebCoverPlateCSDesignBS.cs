@@ -39,8 +39,8 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
             m_designer = Designer;
             //-> Read Parameters
             m_loads = Loads;
-            m_topDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsTop, webPlateTop, memberTop, optimizableParametersTop, DesignParameters, 3, SteelFrameConnectionElements.JointType.ConcentricSplice);
-            m_bottomDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsBottom, webPlateBottom, memberBottom, optimizableParametersBottom, DesignParameters, 4, SteelFrameConnectionElements.JointType.ConcentricSplice);
+            m_topDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsTop, webPlateTop, memberTop, optimizableParametersTop, DesignParameters, 3, SteelFrameConnectionElements.JointType.ColumnSplice);
+            m_bottomDesign = new WebCoverPlateSplicesDesignBS(Loads, Designer, Optimizer, DesignCodeBS, boltsBottom, webPlateBottom, memberBottom, optimizableParametersBottom, DesignParameters, 4, SteelFrameConnectionElements.JointType.ColumnSplice);
             // Each half is checked against the weaker of the two members: area, top flange area
             // and depth each take the minimum over top and bottom, and depth is used both as web
             // effective length and as section depth.

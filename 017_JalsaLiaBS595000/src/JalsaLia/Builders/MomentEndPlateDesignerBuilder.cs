@@ -95,7 +95,7 @@ namespace JalsaLia.Builders
                 m_joint.CreateBeamInfo(),
                 m_joint.CreateSupportInfo(),
                 m_joint.CreateColumnPanelZoneInfo(),
-                MomentConnectorTypes.EndPlateBolted);
+                MomentConnectorTypes.MomentEndPlate);
 
             if (m_designParameters.HasOppositeConnection)
                 obj.AssignOppositeData(

@@ -90,7 +90,7 @@ namespace JalsaLia.Builders
                 0,
                 m_joint.TopPlateHoleType,
                 m_joint.TopPlateVertSlot,
-                ConnectionPosition.Left,
+                ConnectionPosition.CenterLocated,
                 m_joint.DoublePlate);
         }
 
@@ -130,7 +130,7 @@ namespace JalsaLia.Builders
                 0,
                 m_joint.BottomPlateHoleType,
                 m_joint.BottomPlateVertSlot,
-                ConnectionPosition.Left,
+                ConnectionPosition.CenterLocated,
                 m_joint.DoublePlate);
         }
 

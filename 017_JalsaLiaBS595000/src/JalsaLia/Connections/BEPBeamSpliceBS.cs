@@ -1738,35 +1738,35 @@ namespace JalsaLia.Connections
                         if (this.IsActive(22))
                         {
                             // Weld sizes carry an extra "z" argument that the other fields do not.
-                            return new EditionVariableData(22, this.BeamTopFlangeWeldSize.ToUnitSystem().ToSmartString(), "z");
+                            return new EditionVariableData(22, this.BeamTopFlangeWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                         }
 
                         break;
                     case 42: // beamBottomWeldSize
                         if (this.IsActive(25))
                         {
-                            return new EditionVariableData(25, this.BeamBottomFlangeWeldSize.ToUnitSystem().ToSmartString(), "z");
+                            return new EditionVariableData(25, this.BeamBottomFlangeWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                         }
 
                         break;
                     case 43: // beamWebWeldSize
                         if (this.IsActive(27))
                         {
-                            return new EditionVariableData(27, this.WebShearWeldSize.ToUnitSystem().ToSmartString(), "z");
+                            return new EditionVariableData(27, this.WebShearWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                         }
 
                         break;
                     case 102: // HaunchFlangeWeldSize
                         if (this.IsActive(30))
                         {
-                            return new EditionVariableData(30, this.HaunchFlangeWeldSize.ToUnitSystem().ToSmartString(), "z");
+                            return new EditionVariableData(30, this.HaunchFlangeWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                         }
 
                         break;
                     case 103: // HaunchToBeamWeldSize
                         if (this.IsActive(32))
                         {
-                            return new EditionVariableData(32, this.HaunchToBeamWeldSize.ToUnitSystem().ToSmartString(), "z");
+                            return new EditionVariableData(32, this.HaunchToBeamWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                         }
 
                         break;

@@ -83,7 +83,7 @@ namespace JalsaLia.Connections
       LeftBeamSkewAngle = 0.0;
       LeftBeamSlopeAngle = 0.0;
       IncludeLeftMiniHaunch = false;
-      LeftBeamConnectorType = MomentConnectorTypes.BoltedEndPlate;
+      LeftBeamConnectorType = MomentConnectorTypes.MomentEndPlate;
       LeftMiniHaunchSection = mDatabase.Sections.DefaultI.Name;
       LeftMiniHaunchInitialDepth = Quantity.ParsePersistenceString("80 mm");
       LeftMiniHaunchLength = Quantity.ParsePersistenceString("300 mm");

@@ -208,7 +208,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       Double = true;
       Angle = mDatabase.Sections.DefaultL.Name;
       CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-      PosC = ConnectionPosition.Inner;
+      PosC = ConnectionPosition.CenterLocated;
       // DistTopEdge is only active for the outer position, but the default position is Inner, so
       // this value is kept without being used until PosC changes.
       DistTopEdge = Quantity.ParsePersistenceString("80 mm");
@@ -351,7 +351,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       case 18: 
           if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
           else if (mDatabase.Sections[SupportSection] == null) return 1;
-          else if (!MatchesShape(SupportSection, CFS.I, CFS.RHS)) return 7;
+          else if (!MatchesShape(SupportSection, CFS.I, CFS.HSS_RECT)) return 7;
           break;
       case 19:
           if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -387,7 +387,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       case 32: if (!(BeamSidePlateLev.ToDouble() > 0)) return 6; break;
       case 33: if (!(BeamSidePlateLeh.ToDouble() > 0)) return 6; break;
       case 38:
-          if (!MatchesShape(SupportSection, CFS.RHS) || SupportPlateBoltsBolted != ConnectionTypes.Welded)
+          if (!MatchesShape(SupportSection, CFS.HSS_RECT) || SupportPlateBoltsBolted != ConnectionTypes.Welded)
               if (!MatchesShape(SupportSection, CFS.I)) return 13;
           break;
       case 39: 
@@ -514,7 +514,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       {
       case 10: return false;
       case 21: return false;
-      case 25: return (PosC == ConnectionPosition.Outter);
+      case 25: return (PosC == ConnectionPosition.TopLocated);
       case 26: return false;
       case 27: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
       case 28: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
@@ -529,12 +529,12 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       // Slot direction only matters for long slotted holes, whether horizontal or vertical. The
       // same rule is used for the other three hole sets.
       case 35: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
-            (BeamPlateBoltsBoltHT == HoleTypes.LongHorz ||
-            BeamPlateBoltsBoltHT == HoleTypes.LongVert));
+            (BeamPlateBoltsBoltHT == HoleTypes.ShortSlot ||
+            BeamPlateBoltsBoltHT == HoleTypes.LongSlot));
       case 36: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
       case 37: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
-            (BeamSidePlateBoltHT == HoleTypes.LongHorz ||
-            BeamSidePlateBoltHT == HoleTypes.LongVert));
+            (BeamSidePlateBoltHT == HoleTypes.ShortSlot ||
+            BeamSidePlateBoltHT == HoleTypes.LongSlot));
       case 38: return false;
       case 39: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
       case 40: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
@@ -543,12 +543,12 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       case 43: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
       case 44: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
       case 45: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted &&
-            (SupportPlateBoltsBoltHT == HoleTypes.LongHorz ||
-            SupportPlateBoltsBoltHT == HoleTypes.LongVert));
+            (SupportPlateBoltsBoltHT == HoleTypes.ShortSlot ||
+            SupportPlateBoltsBoltHT == HoleTypes.LongSlot));
       case 46: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
       case 47: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted &&
-            (SupSidePlateBoltHT == HoleTypes.LongHorz ||
-            SupSidePlateBoltHT == HoleTypes.LongVert));
+            (SupSidePlateBoltHT == HoleTypes.ShortSlot ||
+            SupSidePlateBoltHT == HoleTypes.LongSlot));
       default: return base.IsActive(ID);
       }
       }
@@ -644,7 +644,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       //
       J.BeamConnectionType = BeamPlateBoltsBolted;
       J.SupportConnectionType = SupportPlateBoltsBolted;
-      J.SupportPositionType = JointType.SteelBeam;
+      J.SupportPositionType = JointType.BeamToColumnFlange;
 
       // Bolts
       J.AngleSupportNcol = 1;
@@ -1037,7 +1037,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    public bool CnxCleatDoubleAngle_Visible() { return Double && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
    public bool CnxCleatSingleAngle_Visible() { return !Double && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
    public bool CnxCleatAngleBCF_Visible() { return MatchesShape(SupportSection, CFS.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
-   public bool CnxCleatAngleRHSBCF_Visible() { return MatchesShape(SupportSection, CFS.RHS) && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
+   public bool CnxCleatAngleRHSBCF_Visible() { return MatchesShape(SupportSection, CFS.HSS_RECT) && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
 
    /// <summary>
    /// A cope counts only when both its depth and its length are positive. When both copes are
@@ -1048,7 +1048,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    public bool CnxDoubleNotched_Visible() { return (Dc1.ToDouble() > 0 && Ct.ToDouble() > 0 && Dc2.ToDouble() > 0 && Cb.ToDouble() > 0); }
 
    public bool ConnectorAngleLength_Visible() { return (BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted); }
-   public bool DistTopEdge_Visible() { return (PosC != ConnectionPosition.Outter); }
+   public bool DistTopEdge_Visible() { return (PosC != ConnectionPosition.TopLocated); }
 
    #endregion  
    

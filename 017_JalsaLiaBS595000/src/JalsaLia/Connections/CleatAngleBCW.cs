@@ -122,7 +122,7 @@ namespace JalsaLia.Connections
             Double = true;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Centered;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("80 mm");
             BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -485,7 +485,7 @@ namespace JalsaLia.Connections
                 case (int)BSVariables.CleatAngleBCW_Double: return false;
                 // The top-edge distance matters only when the position is measured from the top
                 // edge.
-                case (int)BSVariables.CleatAngleBCW_DistTopEdge: return PosC == ConnectionPosition.DistTopEdge;
+                case (int)BSVariables.CleatAngleBCW_DistTopEdge: return PosC == ConnectionPosition.TopLocated;
                 case (int)BSVariables.CleatAngleBCW_BeamPlateBoltsBolted: return false;
                 case (int)BSVariables.CleatAngleBCW_BeamPlateBoltsBolt: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case (int)BSVariables.CleatAngleBCW_BeamPlateBoltsNcol: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -964,7 +964,7 @@ namespace JalsaLia.Connections
         /// This is true when the position is not measured from the top edge, the opposite of when
         /// IsActive enables DistTopEdge.
         /// </summary>
-        public bool DistTopEdge_Visible() => PosC != ConnectionPosition.DistTopEdge;
+        public bool DistTopEdge_Visible() => PosC != ConnectionPosition.TopLocated;
         #endregion
 
         #region Restrictions

@@ -843,15 +843,15 @@ namespace JalsaLia.Connections
 					case 36: return IsActive(14) ? new EditionVariableData(14, SupportPlateMaterial, null, null) : EditionVariableData.CreateAsInvalid();
 					// The weld-size entries pass the extra "z" argument, which the other size
 					// entries do not.
-					case 40: return IsActive(18) ? new EditionVariableData(18, BeamFlangeWeldSize.ToUnitSystem().ToSmartString(), "z") : EditionVariableData.CreateAsInvalid();
+					case 40: return IsActive(18) ? new EditionVariableData(18, BeamFlangeWeldSize.ToUnitSystem().ToSmartString(), "z", null) : EditionVariableData.CreateAsInvalid();
 					case 67: return IsActive(23) ? new EditionVariableData(23, Ls.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
 					case 68: return IsActive(24) ? new EditionVariableData(24, Bs.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
 					case 69: return IsActive(25) ? new EditionVariableData(25, CcLength.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
 					case 66: return IsActive(27) ? new EditionVariableData(27, Ts.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
-					case 70: return IsActive(31) ? new EditionVariableData(31, StiffenersWeldSize.ToUnitSystem().ToSmartString(), "z") : EditionVariableData.CreateAsInvalid();
+					case 70: return IsActive(31) ? new EditionVariableData(31, StiffenersWeldSize.ToUnitSystem().ToSmartString(), "z", null) : EditionVariableData.CreateAsInvalid();
 					case 71: return IsActive(36) ? new EditionVariableData(36, WebStiffenerTp.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
 					case 72: return IsActive(40) ? new EditionVariableData(40, DoublersExtensionLength.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
-					case 73: return IsActive(45) ? new EditionVariableData(45, WebStiffenerWeldSize.ToUnitSystem().ToSmartString(), "z") : EditionVariableData.CreateAsInvalid();
+					case 73: return IsActive(45) ? new EditionVariableData(45, WebStiffenerWeldSize.ToUnitSystem().ToSmartString(), "z", null) : EditionVariableData.CreateAsInvalid();
 					default: throw new ArgumentException();
 				}
 			throw new ArgumentException();

@@ -131,7 +131,7 @@ namespace JalsaLia.Connections
             return 19;
           break;
         case 4:
-          if (!base.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HollowSection))
+          if (!base.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
             return 4;
           if (!base.IsAngleLessThan(this.SlopeAngle, 45))
             return 2;
@@ -359,15 +359,15 @@ namespace JalsaLia.Connections
 			
       // The support is always treated as a column. The beam web uses the default weld drawing, and
       // the flanges are always drawn as groove welds.
-      newJoint.SupportPositionType = JointType.Column;
+      newJoint.SupportPositionType = JointType.BeamToColumnWeb;
       // The names are resolved through the database at this point. A name that is not found still
       // gets passed on, which is why HasError should be clear before design.
       newJoint.SupportSection = mDatabase.Sections[SupportSection];
       newJoint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
       newJoint.BeamSection = mDatabase.Sections[BeamSection];
       newJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
-      newJoint.BeamWebWeldType = WeldTypeDraw.Default;
-      newJoint.BeamFlangeWeldType = WeldTypeDraw.Groove;
+      newJoint.BeamWebWeldType = WeldTypeDraw.Fillet;
+      newJoint.BeamFlangeWeldType = WeldTypeDraw.FullPenetration;
       newJoint.SlopeAngle = SlopeAngle;
       newJoint.HorizontalEccentricity = ConnEccHrz.ToDouble();
 
@@ -599,7 +599,7 @@ namespace JalsaLia.Connections
     public bool cnxDWeldedFlangesFlangeHss_Visible() {
       // This is true only for a hollow support, the opposite of the I-shape test that controls the
       // plate and weld inputs.
-      return base.MatchesShape(this.SupportSection, SectionShapes.HollowSection);
+      return base.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
     }
 
     /// <summary>

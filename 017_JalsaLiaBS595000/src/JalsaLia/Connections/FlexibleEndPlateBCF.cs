@@ -78,7 +78,7 @@ namespace JalsaLia.Connections
             ColumnEnd = false;
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial= mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.ToFlange;
+            PosC = ConnectionPosition.CenterLocated;
             // DistTopEdge is only active when PosC is ToWeb, so with this default position the
             // value is kept but not edited or compared.
             DistTopEdge= Quantity.ParsePersistenceString("70 mm");
@@ -462,7 +462,7 @@ namespace JalsaLia.Connections
                 case 23:
                     {
                         // The distance to the top edge is editable only for a web connection.
-                        return PosC == ConnectionPosition.ToWeb;
+                        return PosC == ConnectionPosition.TopLocated;
                     }
                 case 33:
                     {
@@ -632,7 +632,7 @@ namespace JalsaLia.Connections
             // Implementing interface: IModelJointSupportBeamBsColumnFlangeOrWeb
             /* 15*/ joint.SupportConnectionType = ConnectionTypes.Bolted;
             /* 16*/ joint.SupportSection = mDatabase.Sections[SupportSection];
-            /* 17*/ joint.SupportPositionType = JointType.Inner;
+            /* 17*/ joint.SupportPositionType = JointType.BeamToColumnFlange;
             /* 18*/ joint.EndPlateSupportNcol = 2;
             // Implementing interface: IModelJointDesignSupportBeamBS
             /* 19*/ joint.BeamSection = mDatabase.Sections[BeamSection];
@@ -945,7 +945,7 @@ namespace JalsaLia.Connections
                             case 11:
                                 {
                                     if (IsActive(25))
-                                        return new EditionVariableData(25, EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), "z");
+                                        return new EditionVariableData(25, EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                                     else
                                         break;
                                 }

@@ -75,7 +75,7 @@ namespace JalsaLia.Connections
             ColumnEnd = false;
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Neutral;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("70 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -87,9 +87,9 @@ namespace JalsaLia.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("40 mm");
             SupportPlateBoltHT = HoleTypes.Standard;
-            SupportPlateBoltVertSlot = SlotDirection.OutToIn;
+            SupportPlateBoltVertSlot = SlotDirection.Vertical;
             EndPlateBoltHT = HoleTypes.Standard;
-            EndPlateBoltVertSlot = SlotDirection.OutToIn;
+            EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
         #region Access Data
@@ -302,7 +302,7 @@ namespace JalsaLia.Connections
             {
                 // DistTopEdge is only editable and compared when the connection sits at the top
                 // position.
-                case 24: return (PosC == ConnectionPosition.Top);
+                case 24: return (PosC == ConnectionPosition.TopLocated);
                 // The slot direction only matters for slotted holes. With standard holes it is
                 // inactive, so EqualData ignores it and AcquireData does not overwrite it.
                 case 34: return (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot);
@@ -592,7 +592,7 @@ namespace JalsaLia.Connections
                 36 => IsActive(19) ? new EditionVariableData(19, SupportPlateMaterial) : EditionVariableData.CreateAsInvalid(),
                 50 => IsActive(21) ? new EditionVariableData(21, tp.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid(),
                 54 => IsActive(22) ? new EditionVariableData(22, EndPlateMaterial) : EditionVariableData.CreateAsInvalid(),
-                11 => IsActive(26) ? new EditionVariableData(26, EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), "z") : EditionVariableData.CreateAsInvalid(),
+                11 => IsActive(26) ? new EditionVariableData(26, EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), "z", null) : EditionVariableData.CreateAsInvalid(),
                 30 => IsActive(27) ? new EditionVariableData(27, Bolt) : EditionVariableData.CreateAsInvalid(),
                 26 => IsActive(29) ? new EditionVariableData(29, SpaH.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid(),
                 25 => IsActive(30) ? new EditionVariableData(30, SpaV.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid(),

@@ -72,7 +72,7 @@ namespace JalsaLia.Connections
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Inner;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("70 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -84,9 +84,9 @@ namespace JalsaLia.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("40 mm");
             SupportPlateBoltHT = HoleTypes.Standard;
-            SupportPlateBoltVertSlot = SlotDirection.Normal;
+            SupportPlateBoltVertSlot = SlotDirection.Vertical;
             EndPlateBoltHT = HoleTypes.Standard;
-            EndPlateBoltVertSlot = SlotDirection.Normal;
+            EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
         /// <summary>
         /// Reports how many data PelriMex the framework should iterate. VariableName gives labels for
@@ -315,14 +315,14 @@ namespace JalsaLia.Connections
             {
                 // The distance to the top of the girder only applies when the beam is placed
                 // eccentrically.
-                case 14: return centered == GirderBeamAlignment.Eccentric;//DistTopGirder
+                case 14: return centered == GirderBeamAlignment.Custom;//DistTopGirder
                 // DistTopEdge is only an input when the connection position is Centered. For other
                 // positions it is not offered.
-                case 24: return PosC == ConnectionPosition.Centered;//DistTopEdge
+                case 24: return PosC == ConnectionPosition.TopLocated;//DistTopEdge
                 // Slot direction only means something for slotted hole types, so it is offered
                 // only for obround and mill holes.
-                case 34: return SupportPlateBoltHT == HoleTypes.ObroundHole || SupportPlateBoltHT == HoleTypes.MillHole;//SupportPlateBoltVertSlot
-                case 36: return EndPlateBoltHT == HoleTypes.ObroundHole || EndPlateBoltHT == HoleTypes.MillHole;//EndPlateBoltVertSlot
+                case 34: return SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot;//SupportPlateBoltVertSlot
+                case 36: return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;//EndPlateBoltVertSlot
             }
             return base.IsActive(ID);
         }
@@ -395,7 +395,7 @@ namespace JalsaLia.Connections
             joint.SupportSection = mDatabase.Sections[SupportSection];
             // The support is always bolted to the top flange with two bolt columns. None of these
             // three settings is exposed as an input.
-            joint.SupportPositionType = JointType.TopFlange;
+            joint.SupportPositionType = JointType.BeamToGirder;
             joint.EndPlateSupportNcol = 2;
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
@@ -601,7 +601,7 @@ namespace JalsaLia.Connections
                     case 54: return IsActive(22) ? new EditionVariableData(22, EndPlateMaterial) : EditionVariableData.CreateAsInvalid();
                     // The weld size entry carries the extra "z" argument, which none of the other
                     // entries pass.
-                    case 11: return IsActive(26) ? new EditionVariableData(26, EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), "z") : EditionVariableData.CreateAsInvalid();
+                    case 11: return IsActive(26) ? new EditionVariableData(26, EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), "z", null) : EditionVariableData.CreateAsInvalid();
                     case 30: return IsActive(27) ? new EditionVariableData(27, Bolt) : EditionVariableData.CreateAsInvalid();
                     case 26: return IsActive(29) ? new EditionVariableData(29, SpaH.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();
                     case 25: return IsActive(30) ? new EditionVariableData(30, SpaV.ToUnitSystem().ToSmartString()) : EditionVariableData.CreateAsInvalid();

@@ -1261,11 +1261,11 @@ namespace JalsaLia.Connections
                             break;
                         // The weld sizes (18, 21, 34, 48) pass an extra "z" argument; the other
                         // values do not.
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(18, BeamFlangeWeldSize.ToUnitSystem().ToSmartString(), "z");
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(18, BeamFlangeWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                     case 43:
                         if (!IsActive(21))
                             break;
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(21, BeamWebWeldSize.ToUnitSystem().ToSmartString(), "z");
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(21, BeamWebWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                     case 67:
                         if (!IsActive(26))
                             break;
@@ -1285,7 +1285,7 @@ namespace JalsaLia.Connections
                     case 70:
                         if (!IsActive(34))
                             break;
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(34, StiffenersWeldSize.ToUnitSystem().ToSmartString(), "z");
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(34, StiffenersWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                     case 71:
                         if (!IsActive(39))
                             break;
@@ -1297,7 +1297,7 @@ namespace JalsaLia.Connections
                     case 73:
                         if (!IsActive(48))
                             break;
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(48, WebStiffenerWeldSize.ToUnitSystem().ToSmartString(), "z");
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(48, WebStiffenerWeldSize.ToUnitSystem().ToSmartString(), "z", null);
                     default:
                         Debug.Assert(false);
                         throw new ArgumentException();

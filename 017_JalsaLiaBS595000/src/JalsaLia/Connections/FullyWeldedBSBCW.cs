@@ -129,7 +129,7 @@ namespace JalsaLia.Connections
         /// True only when the support section is hollow. Description_Visible covers the I-section
         /// case.
         /// </summary>
-        public bool cnxDWeldedFlangesFlangeHss_Visible() => MatchesShape(SupportSection, SectionShapes.Hollow);
+        public bool cnxDWeldedFlangesFlangeHss_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_RECT);
 
         /// <summary>
         /// Returns an error code for a data ID, or null when the value passes. Codes used here: 0
@@ -160,7 +160,7 @@ namespace JalsaLia.Connections
                 break;
 
                 case 4:
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Hollow)) return 4;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 4;
                     if (!IsAngleLessThan(SlopeAngle, 45)) return 2;
                 break;
 
@@ -394,15 +394,15 @@ namespace JalsaLia.Connections
             // This is an "as" cast, so DesignParameters may be of another type or null.
             // IsColumnEnd is then only set on the joint.
             var designParams = DesignParameters as DesignParametersBS;
-            DWJoint.SupportPositionType = JointType.Column;
+            DWJoint.SupportPositionType = JointType.BeamToColumnWeb;
             DWJoint.SupportSection = mDatabase.Sections[SupportSection];
             DWJoint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             DWJoint.BeamSection = mDatabase.Sections[BeamSection];
             DWJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             // The weld types and the vertical stiffener are fixed for this connection and are not
             // user values.
-            DWJoint.BeamFlangeWeldType = WeldTypeDraw.FullPenetrationBevel;
-            DWJoint.BeamWebWeldType = WeldTypeDraw.FullPenetrationBevel;
+            DWJoint.BeamFlangeWeldType = WeldTypeDraw.FullPenetration;
+            DWJoint.BeamWebWeldType = WeldTypeDraw.FullPenetration;
             DWJoint.HasVerticalStiffener = true;
             DWJoint.SlopeAngle = SlopeAngle;
             DWJoint.HorizontalEccentricity = ConnEccHrz.ToDouble();

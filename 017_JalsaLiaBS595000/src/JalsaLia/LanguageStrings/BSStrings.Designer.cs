@@ -3,8 +3,9 @@ namespace JalsaLia.LanguageStrings {
     
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
-    ///   It holds the keys whose text a caller's comment gives; the report tables name their
-    ///   headings by key, and a key this class lacks gives an empty heading.
+    ///   It holds the keys whose text a caller's comment gives, and the other keys callers name
+    ///   (no text known: they read null); the report tables name their headings by key, and a key
+    ///   this class lacks gives an empty heading.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [DebuggerNonUserCodeAttribute()]
@@ -910,6 +911,1149 @@ namespace JalsaLia.LanguageStrings {
         public static string LABEL_SCR_0000000B {
             get {
                 return ResourceManager.GetString("LABEL_SCR_0000000B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_DEP_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000001", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_0000000C {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_MAR_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000001", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_MAR_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000002", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000010 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000010", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000013 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000013", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000014 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000014", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000015 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000015", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000016 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000016", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000017 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000017", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000018 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000018", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000001A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000001A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000001B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000001B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000022 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000022", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000023 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000023", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000024 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000024", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000025 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000025", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000026 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000026", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000027 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000027", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000028 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000028", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000002A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000002A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000002B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000002B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000002C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000002C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000002D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000002D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000002E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000002E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000002F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000002F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000030 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000030", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000031 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000031", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000033 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000033", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000034 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000034", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000035 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000035", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000036 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000036", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000037 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000037", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000038 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000038", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000039 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000039", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000003A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000003A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000058 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000058", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000060 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000060", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000061 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000061", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000063 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000063", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000065 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000065", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000066 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000066", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000006C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000006C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000006D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000006D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000006E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000006E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000006F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000006F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000070 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000070", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000071 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000071", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000079 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000079", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000007A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000007A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000007B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000007B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000007D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000007D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000007E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000007E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000007F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000007F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000080 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000080", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000081 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000081", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000082 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000082", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000083 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000083", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000084 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000084", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000085 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000085", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000086 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000086", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000087 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000087", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000088 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000088", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000089 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000089", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000008A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000008A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000008B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000008B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000008C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000008C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000008D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000008D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000008E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000008E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000008F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000008F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000090 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000090", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000091 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000091", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000092 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000092", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000093 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000093", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000094 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000094", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000009E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000009E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000009F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000009F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000A7 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000A7", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000A8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000A8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000AA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000AA", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000AB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000AB", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000BB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000BB", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000BC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000BC", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000D8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000D8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000D9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000D9", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000DA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000DA", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000DB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000DB", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000DC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000DC", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000DD {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000DD", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000DE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000DE", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000DF {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000DF", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000E0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E0", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000E1 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E1", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000E4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E4", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000E5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E5", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000E6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E6", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000E7 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E7", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F2 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F2", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F3 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F3", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F4", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F5", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F6", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F7 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F7", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F9", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000FA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000FA", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000FB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000FB", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000FC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000FC", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000FD {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000FD", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000FE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000FE", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000FF {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000FF", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000100 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000100", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000113 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000113", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000114 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000114", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000115 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000115", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000116 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000116", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000117 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000117", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000118 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000118", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000119 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000119", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000011A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000011A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000011E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000011E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000011F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000011F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000120 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000120", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000121 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000121", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000122 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000122", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000123 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000123", resourceCulture);
             }
         }
     }

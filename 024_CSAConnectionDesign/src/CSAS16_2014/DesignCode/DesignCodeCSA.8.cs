@@ -1078,7 +1078,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <summary>
         /// Equation D-1, (D-2)
         /// </summary>
-        public double WeldCapacityForFillets(double weldSize, double weldLength, double weldXu, double loadAngle, double weldMw, int filletsNumber)
+        public double WeldCapacityForFillets(double weldSize, double weldLength, double weldXu, double loadAngle, double weldMw = 1, int filletsNumber = 1)
         {
             // Throat area is the effective throat from the leg size times the weld length.
             double aw = E.EqWeldAw.Calc(E.EqWeldEffectiveThroat.Calc(weldSize), weldLength);

@@ -2644,7 +2644,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private void DrawDxfDrawLeftBeamFlangeStiffenersDXF(IDxf Dxf, RViewPositionsDXF viewPositions, int Index)
         {
-            TBeamFlangeStiffenerDXF aux = new TBeamFlangeStiffenerDXF(Dxf, GetBeamTopStiffenerInfo(), GetLeftBeamBottomStiffenerInfo(), GetLeftBeamInfo().ProjectedDepth, PlateThickness, GetBeamFlangeStiffenersLocation(IsLeftHaunched()), viewPositions, OnDxfVariable, LeftSide: true);
+            TBeamFlangeStiffenerDXF aux = new TBeamFlangeStiffenerDXF(Dxf, GetBeamTopStiffenerInfo(), GetLeftBeamBottomStiffenerInfo(), GetLeftBeamInfo().ProjectedDepth, PlateThickness, GetBeamFlangeStiffenersLocation(IsLeftHaunched()), viewPositions, OnDxfVariable, Inverted: true);
             aux.AssignVerticalEccentricity(-GetAlignmentDifferencesBetweenBothBeams());
             aux.DrawDxf();
         }

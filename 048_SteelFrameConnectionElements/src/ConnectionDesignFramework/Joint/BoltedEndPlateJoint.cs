@@ -646,7 +646,8 @@ namespace ConnectionDesignFramework.Joint
                 {
                     switch (this.PlateBehaviour)
                     {
-                        case MEPConnectionDesignType.AISC:
+                        case MEPConnectionDesignType.AISC_DG4:
+                        case MEPConnectionDesignType.AISC_DG16:
                         case MEPConnectionDesignType.AS:
                         case MEPConnectionDesignType.NZS:
                             length += 2.0 * this.DoublersExtensionLength;
@@ -1153,9 +1154,9 @@ namespace ConnectionDesignFramework.Joint
                     // A flange-plate connector on the opposite beam enters with negative
                     // thickness, so the stiffener offset moves the other way.
                     return -this.LeftConnectorThickness;
-                case MomentConnectorTypes.EndPlateExtended:
-                case MomentConnectorTypes.EndPlateFlush:
-                case MomentConnectorTypes.Splice:
+                case MomentConnectorTypes.MomentEndPlate:
+                case MomentConnectorTypes.DirectlyWelded:
+                case MomentConnectorTypes.PrConnector:
                     return FlangeThickness;
                 default:
                     return 0.0;
@@ -1786,7 +1787,7 @@ namespace ConnectionDesignFramework.Joint
 
         private void AssignConnectionElements(TConnectionElementList ConnectionElementList)
         {
-            TElementsCollector elementsCollector = new TElementsCollector(this.GetBoltGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily), SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide), this.GetWeldGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily), SteelFrameConnectionElements.LanguageStrings.ElementLocations.BeamSide, this.CreateWeldsSectionILengthsInfo()), this.GetPlateGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily), SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide));
+            TElementsCollector elementsCollector = new TElementsCollector(this.GetBoltGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Default), SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide), this.GetWeldGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Default), SteelFrameConnectionElements.LanguageStrings.ElementLocations.BeamSide, this.CreateWeldsSectionILengthsInfo()), this.GetPlateGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Default), SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide));
             elementsCollector.Collect(ConnectionElementList);
             if (this.SupportSection.Shape != SectionShapes.I)
                 return;
@@ -1812,7 +1813,7 @@ namespace ConnectionDesignFramework.Joint
                 this.WebStiffenerWidth,
                 this.CreateHorizontalMorrisGeometry().Length,
                 this.CreateDiagonalMorrisGeometry().Length,
-                SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily),
+                SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Default),
                 SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide).PanelStiffenersPartsCollector(ConnectionElementList);
         }
 

@@ -486,10 +486,10 @@ namespace ConnectionDesignFramework.Joint
                     // thickness is returned negative and pushes the stiffener offset the other
                     // way.
                     return -this.LeftConnectorThickness;
-                case MomentConnectorTypes.BoltedAngles:
-                case MomentConnectorTypes.WeldedAngles:
-                case MomentConnectorTypes.TeeSection:
-                    // Angles and tees bear on the flange, so the flange thickness itself is used.
+                case MomentConnectorTypes.MomentEndPlate:
+                case MomentConnectorTypes.DirectlyWelded:
+                case MomentConnectorTypes.PrConnector:
+                    // End plates, direct welds and PR connectors bear on the flange, so the flange thickness itself is used.
                     return FlangeThickness;
                 default:
                     return 0;
@@ -540,7 +540,7 @@ namespace ConnectionDesignFramework.Joint
                 verticalOffset += (RightArm - LeftArm) / 2 - (GetOppositeBeamDepth() / MathEx.CosDeg(GetOppositeBeamSlopeAngle()) - PanelZoneStiffenerLength) / 2;
                 if (this.DoublersFlush)
                 {
-                    if (this.TransverseStiffenersLocation != TransverseStiffenerLocation.ShopUpperFlange)
+                    if (this.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                     {
                         // Flush doublers sit against the lower continuity plate, so they move up
                         // by half its thickness. With fillet stiffener welds they also move by the
@@ -580,7 +580,7 @@ namespace ConnectionDesignFramework.Joint
                 double aux = Math.Max(RightArm, LeftArm);
                 if (this.DoublersFlush)
                 {
-                    if (this.TransverseStiffenersLocation != TransverseStiffenerLocation.ShopUpperFlange)
+                    if (this.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                     {
                         // Flush doublers fit between the continuity plates, so the plate thickness
                         // comes off the arm. With fillet stiffener welds, twice the weld size

@@ -31,11 +31,11 @@ namespace ConnectionDesignFramework.Joint
 
         private RViewPositionsDXF GetViewPositionDXF() =>
             new RViewPositionsDXF(
-                top: GetPositionTop(),
-                bottom: GetPositionBottom(),
-                left: GetPositionLeft(),
-                right: GetPositionRight(),
-                detailingHorizontalOffset: GetDetailingHorizontalOffset());
+                Top: GetPositionTop(),
+                Bottom: GetPositionBottom(),
+                Left: GetPositionLeft(),
+                Right: GetPositionRight(),
+                DetailingHorizontalOffset: GetDetailingHorizontalOffset());
 
         /// <summary>
         /// The detailing view sits to the left of the left view position by the sum of both beam
@@ -253,15 +253,15 @@ namespace ConnectionDesignFramework.Joint
 
             m_leftBeamDrawing = new SectionIBeamDxfDrawing(
                 Dxf: Dxf,
-                memberData: JointData.LeftBeamData,
-                onDXFVariable: OnDxfVariable);
+                Data: JointData.LeftBeamData,
+                OnDxfVariable: OnDxfVariable);
             if (IsLeftTapered())
                 m_leftBeamDrawing.TaperedData = m_jointData.LeftBeamTaperedData;
 
             m_rightBeamDrawing = new SectionIBeamDxfDrawing(
                 Dxf: Dxf,
-                memberData: JointData.RightBeamData,
-                onDXFVariable: OnDxfVariable);
+                Data: JointData.RightBeamData,
+                OnDxfVariable: OnDxfVariable);
             if (IsTapered())
                 m_rightBeamDrawing.TaperedData = m_jointData.RightBeamTaperedData;
 
@@ -269,10 +269,8 @@ namespace ConnectionDesignFramework.Joint
             if (IsLeftHaunched()) {
                 m_leftHaunchDrawing = new THaunchDXF(
                     Dxf: Dxf,
-                    haunchData: JointData.LeftBeamHaunchData,
-                    onDXFVariable: OnDxfVariable,
-                    horizontalScaleFactor: 1,
-                    slopeAngle: 0.0
+                    HaunchData: JointData.LeftBeamHaunchData,
+                    OnDXFVariable: OnDxfVariable
                 );
                  // The vertical offset is half the depth divided by the cosine of the slope. For
                  // example, depth 400 at 60 degrees gives 400. The horizontal offset uses the
@@ -283,14 +281,10 @@ namespace ConnectionDesignFramework.Joint
             }
 
             if (IsHaunched()) {
-                // The right haunch is drawn with a horizontal scale factor of 2 and the left with
-                // 1.
                 m_rightHaunchDrawing = new THaunchDXF(
                     Dxf: Dxf,
-                    haunchData: JointData.RightBeamHaunchData,
-                    onDXFVariable: OnDxfVariable,
-                    horizontalScaleFactor: 2,
-                    slopeAngle: 0.0
+                    HaunchData: JointData.RightBeamHaunchData,
+                    OnDXFVariable: OnDxfVariable
                 );
                 // As for the left haunch, the right haunch takes the left beam's lateral
                 // eccentricity as its offset.

@@ -653,8 +653,8 @@ namespace SteelFrameConnectionElements.Connector
 			// the symbol leader from the plate end (variable 514).
 			if (m_weldInfo.WeldsBeamArrangeF == FilletArrangeType.Full)
 			{
-				m_dxf.cdxfLeader(pointTopRight, new xyz(effectivePlateLength, pointTopRight.y + GlobalUnitSystem.Length.In), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength));
-				m_dxf.cdxfLeader(pointBottomRight, new xyz(effectivePlateLength, pointBottomRight.y - GlobalUnitSystem.Length.In), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength));
+				m_dxf.cdxfLeader(new xyz[] { pointTopRight, new xyz(effectivePlateLength, pointTopRight.y + GlobalUnitSystem.Length.In), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength) });
+				m_dxf.cdxfLeader(new xyz[] { pointBottomRight, new xyz(effectivePlateLength, pointBottomRight.y - GlobalUnitSystem.Length.In), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength) });
 			}
 			DrawDxfWeldFilletBasic(new [] {new xyz(effectivePlateLength, 0), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength)}, m_location, 514, 2);
 			m_dxf.PopAttrib();
@@ -677,7 +677,7 @@ namespace SteelFrameConnectionElements.Connector
 
 			m_dxf.PushAttrib();
 			SetWeldedProperties();
-			m_dxf.cdxfLeader(pointBottomRight, new xyz(effectivePlateLength, pointBottomRight.y - GlobalUnitSystem.Length.In), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength));
+			m_dxf.cdxfLeader(new xyz[] { pointBottomRight, new xyz(effectivePlateLength, pointBottomRight.y - GlobalUnitSystem.Length.In), GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength) });
 			DrawDxfWeldFilletBasic(new [] {pointTopRight, GetWeldRightBeamSideForDetailingTopBottomBeamStartPoint(pointTopRight, effectivePlateLength)}, m_location, 543, 2);
 			m_dxf.PopAttrib();
 		}
@@ -912,7 +912,7 @@ namespace SteelFrameConnectionElements.Connector
 		/// </summary>
 		private void DrawLateralViewInsidePlates(PlateDrawingInfo? insidePlate)
 		{
-			if (insidePlate.Value.CornerClipLocation != CornerClipLocations.None)
+			if (insidePlate.Value.CornerClipLocation != CornerClip.None)
 			{
 				m_dxf.cdxfGeneralPlateWithCornerTop(insidePlate.Value.Width * 2.0, insidePlate.Value.Thickness, insidePlate.Value.CornerClipLength, insidePlate.Value.CornerClipWidth, Utilities.ToCornerClipType(insidePlate.Value.CornerClipLocation));
 			}
@@ -1136,7 +1136,7 @@ namespace SteelFrameConnectionElements.Connector
 			{
 				if (insidePlate != null)
 				{
-					if (m_insideTopPlate.Value.CornerClipLocation != CornerClipLocations.None)
+					if (m_insideTopPlate.Value.CornerClipLocation != CornerClip.None)
 					{
 						m_dxf.cdxfGeneralPlateWithCornerTop(insidePlate.Value.Length * 2.0, insidePlate.Value.Thickness, insidePlate.Value.CornerClipLength, insidePlate.Value.CornerClipWidth, Utilities.ToCornerClipType(insidePlate.Value.CornerClipLocation));
 					}
@@ -1150,7 +1150,7 @@ namespace SteelFrameConnectionElements.Connector
 			{
 				if (insidePlate != null)
 				{
-					if (m_insideBottomPlate.Value.CornerClipLocation != CornerClipLocations.None)
+					if (m_insideBottomPlate.Value.CornerClipLocation != CornerClip.None)
 					{
 						m_dxf.cdxfGeneralPlateWithCornerTop(insidePlate.Value.Length * 2.0, insidePlate.Value.Thickness, insidePlate.Value.CornerClipLength, insidePlate.Value.CornerClipWidth, Utilities.ToCornerClipType(insidePlate.Value.CornerClipLocation));
 					}

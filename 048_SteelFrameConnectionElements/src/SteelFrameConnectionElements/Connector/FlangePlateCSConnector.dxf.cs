@@ -400,7 +400,7 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PushAttrib();
             // The dimension style is changed inside PushAttrib/PopAttrib so later dimensions keep
             // their own style.
-            mDxf.DimStyle(DxfDrawing.EDimStyles.Drawing1);
+            mDxf.DimStyle(DxfDrawing.EDimStyles.TextOutSide);
 
             RDimensionValues dimValues = new global::SteelFrameConnectionElements.Drawing.Dxf.RDimensionValues(mDxf, GetCompleteDimensionID(81), (topMember ? -1 : 1) * MathEx.Max(mTopMembersInfo.BeamSection.d, mBottomMembersInfo.BeamSection.d) / 2, 0.0);
             dimValues.DrawInY((topMember ? 1 : -1) * plateLength, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, location, varName);
@@ -954,8 +954,8 @@ namespace SteelFrameConnectionElements.Connector
 
             RDimensionValues plateSpaHDimValues = new RDimensionValues(mDxf, GetCompleteDimensionID(44), 0.0, -GetGageSpaH(plateNcol, plateSpaH));
             plateSpaHDimValues.AssignTextForSectionDimension(plateNcol - 1, GetGageSpaH(plateNcol, plateSpaH));
-            // Only this dimension uses the Drawing1 style. It is reset by the caller's PopAttrib.
-            plateSpaHDimValues.Style = DxfDrawing.EDimStyles.Drawing1;
+            // Only this dimension uses the TextOutSide style. It is reset by the caller's PopAttrib.
+            plateSpaHDimValues.Style = DxfDrawing.EDimStyles.TextOutSide;
             plateSpaHDimValues.DrawInY(GetGageSpaH(plateNcol, plateSpaH), -3 * GlobalUnitSystem.Length.In, OnDxfVariable, location, varName);
         }
         private void DrawDxfDetailingTopBottomMemberDimensions(ConnectionTypes connectionType, double plateLength, double plateWidth, double plateLeV, double plateLeH, double plateSpaV, double plateSpaH, int plateNcol, int plateNrow, int varNameLeH, int varNameLeV, int varNameSpaH, int varNameSpaV, int location)

@@ -1,4 +1,5 @@
 using static Bentley.Structural.Units.GlobalUnitSystem;
+using Bentley.Structural.Units;
 
 namespace SteelFrameConnectionElements.Connector
 {
@@ -72,8 +73,8 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.cdxfLeaderHyphen(
                 GetCompleteCommandID(6),
                 GetPlateDimensionTopViewPointPlateSecMat(),
-                3 * Length.In,
-                -5 * Length.In,
+                3 * GlobalUnitSystem.Length.In,
+                -5 * GlobalUnitSystem.Length.In,
                 OnDxfVariable,
                 new int[] { 0 },
                 new int[] { 36 },
@@ -123,8 +124,8 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.cdxfLeaderHyphen(
                 GetCompleteCommandID(7),
                 GetTeeDimensionLateralViewSecMatStartPoint(),
-                3 * Length.In,
-                -5 * Length.In,
+                3 * GlobalUnitSystem.Length.In,
+                -5 * GlobalUnitSystem.Length.In,
                 OnDxfVariable,
                 new int[] { 0, 0 },
                 new int[] { 58, 54 });
@@ -173,7 +174,8 @@ namespace SteelFrameConnectionElements.Connector
                 BracketSupport.b,
                 BracketLength,
                 GetTeeFrontViewDistanceXToConnectorTw(),
-                BracketSupport.b - GetTeeFrontViewDistanceXToConnectorTw());
+                BracketSupport.b - GetTeeFrontViewDistanceXToConnectorTw(),
+                false);
         }
 
         // weld details in front view
@@ -327,7 +329,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetSupportSectionBf() / 2);
             dim.DrawInY(
                 -PlateSetback,
-                7 * Length.In,
+                7 * GlobalUnitSystem.Length.In,
                 OnDxfVariable,
                 (int)Location,
                 82);
@@ -343,7 +345,7 @@ namespace SteelFrameConnectionElements.Connector
                 BracketSupport.b / 2 - BracketLeH);
             dim.DrawInY(
                 -BracketSpaH,
-                Section.d + 2 * Length.In,
+                Section.d + 2 * GlobalUnitSystem.Length.In,
                 OnDxfVariable,
                 (int)Location,
                 26);
@@ -358,7 +360,7 @@ namespace SteelFrameConnectionElements.Connector
                 BracketSupport.tp,
                 -BracketSupport.b / 2);
             // The edge distance is drawn without a variable tag.
-            dim.DrawInY(BracketLeH, -(Section.d + 8 * Length.In));
+            dim.DrawInY(BracketLeH, -(Section.d + 8 * GlobalUnitSystem.Length.In));
         }
 
         // draw tee length dims in lateral view of tee
@@ -373,11 +375,11 @@ namespace SteelFrameConnectionElements.Connector
             // plain.
             if (IsBracketBolted())
             {
-                dim.DrawInY(-BracketLength, 5 * Length.In);
+                dim.DrawInY(-BracketLength, 5 * GlobalUnitSystem.Length.In);
             }
             else
             {
-                dim.DrawInY(-BracketLength, 5 * Length.In, OnDxfVariable, (int)Location, 51);
+                dim.DrawInY(-BracketLength, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 51);
             }
         }
 
@@ -389,7 +391,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(15),
                 PlateThickness,
                 -BracketLength / 2);
-            dim.DrawInX(-PlateThickness, 5 * Length.In, OnDxfVariable, (int)Location, 77);
+            dim.DrawInX(-PlateThickness, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 77);
         }
 
         // weld details for tee front view
@@ -397,17 +399,17 @@ namespace SteelFrameConnectionElements.Connector
         {
             Dxf.PushMatrix();
             Dxf.Translate(BracketSupport.b / 2, 0);
-            dxfWeldedForGeneralSupportFrontal(Dxf, BracketSupport, 2);
+            dxfWeldedForGeneralSupportFrontal(Dxf, BracketSupport, 2, false);
             dxfWeldFilletBasic(
                 Dxf,
                 new MathExtensions.XYZ.xyz[]
                 {
                     MathExtensions.XYZ.xyz.ZERO,
-                    new MathExtensions.XYZ.xyz(4 * Length.In, 5 * Length.In)
+                    new MathExtensions.XYZ.xyz(4 * GlobalUnitSystem.Length.In, 5 * GlobalUnitSystem.Length.In)
                 },
                 (int)Location,
                 37,
-                EWeldLoadSide.Left);
+                2);
             Dxf.PopMatrix();
         }
 
@@ -417,7 +419,7 @@ namespace SteelFrameConnectionElements.Connector
             // Uses the same bf/2 - setback offset as the welded plate in the front view, so the
             // weld sits on the plate edge.
             Dxf.Translate(SupportPlate.Section.bf / 2 - PlateSetback, 0);
-            dxfWeldedForGeneralSupportFrontal(Dxf, BracketSupport, 2);
+            dxfWeldedForGeneralSupportFrontal(Dxf, BracketSupport, 2, false);
             Dxf.PopMatrix();
         }
 
@@ -429,7 +431,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(16),
                 GetBracketPlateWidthTotal(),
                 BracketLength / 2);
-            dim.DrawInX(-PlateWidth, -8 * Length.In, OnDxfVariable, (int)Location, 79);
+            dim.DrawInX(-PlateWidth, -8 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 79);
         }
 
         // plate front view dims for start width
@@ -440,7 +442,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(17),
                 GetSupportSectionBf() / 2 + PlateStartWidth,
                 -BracketLength / 2);
-            dim.DrawInX(-PlateStartWidth, 3 * Length.In, OnDxfVariable, (int)Location, 80);
+            dim.DrawInX(-PlateStartWidth, 3 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 80);
         }
 
         // plate front view dims for length (bolted and welded)
@@ -454,11 +456,11 @@ namespace SteelFrameConnectionElements.Connector
             // Only the welded length is tied to variable 78.
             if (IsBracketBolted())
             {
-                dim.DrawInY(BracketLength, -8 * Length.In);
+                dim.DrawInY(BracketLength, -8 * GlobalUnitSystem.Length.In);
             }
             else
             {
-                dim.DrawInY(BracketLength, -8 * Length.In, OnDxfVariable, (int)Location, 78);
+                dim.DrawInY(BracketLength, -8 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 78);
             }
         }
 
@@ -470,7 +472,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(19),
                 GetBracketPlateWidthTotal(),
                 BracketLength / 2 - PlateStartLength);
-            dim.DrawInY(PlateStartLength, -5 * Length.In, OnDxfVariable, (int)Location, 81);
+            dim.DrawInY(PlateStartLength, -5 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 81);
         }
 
         // plate front view dims for welded length
@@ -483,7 +485,7 @@ namespace SteelFrameConnectionElements.Connector
                 -BracketLength / 2);
             // PreText must be set before DrawInX to appear in the label.
             dim.PreText = GetWeldLengthLabel();
-            dim.DrawInX(-HorizontalFilletsLength, 8 * Length.In, OnDxfVariable, (int)Location, 83);
+            dim.DrawInX(-HorizontalFilletsLength, 8 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 83);
         }
 
         // draw bolts at support side for bolted bracket in front view
@@ -570,8 +572,8 @@ namespace SteelFrameConnectionElements.Connector
                 dxfBoltedSupportInfo(
                     Dxf,
                     GetFrontDimensionBoltedStartPoint(),
-                    -7 * Length.In,
-                    5 * Length.In,
+                    -7 * GlobalUnitSystem.Length.In,
+                    5 * GlobalUnitSystem.Length.In,
                     BracketNrow * BracketNcol);
             }
         }

@@ -216,7 +216,7 @@ namespace SteelFrameConnectionElements.Connector{
         private void DrawDXFTopPlate_DrawAngleL(IDxf Dxf, double Angle)
         {
             Dxf.PushAll();
-            if (SupportPositionType == JointType.AngleSection)
+            if (SupportPositionType == JointType.BeamToColumnWeb)
                 Dxf.LineStyle(LineStyles.DashDot);
             // Dividing by the cosine of the skew keeps the perpendicular offset at half the plate
             // thickness. For example, a 10 thick plate at a 60° skew gives 5 / 0.5 = 10 along the

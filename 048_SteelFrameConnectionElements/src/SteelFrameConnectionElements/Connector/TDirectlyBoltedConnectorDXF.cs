@@ -19,7 +19,7 @@ namespace SteelFrameConnectionElements.Connector
             // over into the views drawn after it.
             UpdateDxf(Dxf);
             Dxf.PushAll();
-            Dxf.TextJustify(HorizontalTextAlignment.HTA_Center, VerticalTextAlignment.Bottom);
+            Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
             Dxf.Translate(0, TitleVerticalOffset());
             Dxf.dxfMainTitleViews(ConnectorTitle());
             Dxf.dxfTitleForView(GetLateralConnectorTitle());
@@ -77,17 +77,11 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (BeamPlate.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.UNPS:
-                case ConnectionDesignFramework.Database.SectionShapes.UPE:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
                     return 1.8 * BeamPlate.Section.a + (6.0 * Bentley.Structural.Units.GlobalUnitSystem.Length.In);
-                case ConnectionDesignFramework.Database.SectionShapes.W:
+                case ConnectionDesignFramework.Database.SectionShapes.WideFlangeShape:
                     return 5 * BeamPlate.b + 6.0 * Bentley.Structural.Units.GlobalUnitSystem.Length.In;
-                case ConnectionDesignFramework.Database.SectionShapes.CUPROTEC:
-                case ConnectionDesignFramework.Database.SectionShapes.HE:
-                case ConnectionDesignFramework.Database.SectionShapes.HW:
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.INP:
-                case ConnectionDesignFramework.Database.SectionShapes.IPE:
                     return 1.8 * BeamPlate.b + (6.0 * Bentley.Structural.Units.GlobalUnitSystem.Length.In);
                 default:
                     throw new ArgumentException("Unknown section shape");
@@ -152,8 +146,7 @@ namespace SteelFrameConnectionElements.Connector
             }
 
             // Only channel sections get the vertical edge-distance dimension.
-            if ((BeamPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.UPE) ||
-              (BeamPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.UNPS))
+            if (BeamPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.C)
             {
                 Dxf.PushMatrix();
                 // At 0° or 90°, within MathEx.ZERO, the view is flipped, so the edge distance is

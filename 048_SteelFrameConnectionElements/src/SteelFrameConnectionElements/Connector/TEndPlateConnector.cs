@@ -404,10 +404,10 @@ namespace SteelFrameConnectionElements.Connector
             base.FillSupportPlate();
 
             // For a bolted support plate, edge distances it does not govern are set to infinity so
-            // that their checks never control. Round HSS supports have no governing edge in either
+            // that their checks never control. Girder supports have no governing edge in either
             // direction.
             if (SupportPlate.PlateType == ConnectionTypes.Bolted)
-                if (SupportPositionType != SupportPositions.HSSRoundSupport)
+                if (SupportPositionType != JointType.BeamToGirder)
                 {
                     SupportPlate.LeV = MathEx.INFINITE;
                     // The support-side LeH is the edge left after centring the end-plate bolt

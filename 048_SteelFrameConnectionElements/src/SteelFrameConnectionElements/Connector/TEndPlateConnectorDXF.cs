@@ -177,7 +177,7 @@ namespace SteelFrameConnectionElements.Connector
             // PopAttrib.
             Dxf.PushAttrib();
             Dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
-            Dxf.TextDirection(DxfDrawing.EStackedTextDirection.LEFT);
+            Dxf.TextDirection(DxfDrawing.EStackedTextDirection.Upwards);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
             Dxf.cdxfLeaderHyphen(GetCompleteCommandID((int)ECommandPelrimex.END_PLATE_SUPPORT_LABEL), A, B.x, B.y, OnDxfVariable, new int[1], new int[] { (int)ECommandPelrimex.ORTHOGONAL_DIMENSION_TEXT_LAYER }, sText);
             Dxf.PopAttrib();

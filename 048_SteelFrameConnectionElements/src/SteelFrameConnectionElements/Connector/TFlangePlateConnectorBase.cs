@@ -402,7 +402,7 @@ namespace SteelFrameConnectionElements.Connector
         public override void AdjustGeometry()
         {
             // The base geometry adjustment runs only for beam-to-column joints.
-            if (SupportPositionType == JointType.Beam2Col)
+            if (SupportPositionType == JointType.BeamToColumnFlange || SupportPositionType == JointType.BeamToColumnWeb)
             {
                 base.AdjustGeometry();
             }

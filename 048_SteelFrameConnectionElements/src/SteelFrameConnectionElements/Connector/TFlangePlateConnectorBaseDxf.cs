@@ -427,7 +427,7 @@ namespace SteelFrameConnectionElements.Connector
         protected void DrawTopDetailingTitle(IDxf Dxf,xyz Position, string Title)
         {
             Dxf.PushAll();
-            Dxf.Begin(EElement.StackedText);
+            Dxf.Begin(EElement.Text);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
             Dxf.TextDirection(EStackedTextDirection.Unstacked);
             Dxf.Text(Title);
@@ -460,7 +460,7 @@ namespace SteelFrameConnectionElements.Connector
         protected void DrawBottomDetailingTitle(IDxf Dxf, xyz Position)
         {
             Dxf.PushAll();
-            Dxf.Begin(EElement.StackedText);
+            Dxf.Begin(EElement.Text);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
             Dxf.TextDirection(EStackedTextDirection.Unstacked);
             Dxf.Text(GetBottomConnectorTitle());

@@ -179,7 +179,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             //Base x
             RDimensionValues BaseX = new RDimensionValues(Dxf, GetCompleteDimensionID(64), 0.0, -(GetBaseY() / 2 + BeamSectionTf));
-            BaseX.Style = DxfDrawing.EDimStyles.Dims_In_Out;
+            BaseX.Style = DxfDrawing.EDimStyles.TextOutSide;
             BaseX.DrawInX(GetBaseX(), -3 * GlobalUnitSystem.Length.In);
         }
 
@@ -250,7 +250,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             //Base x
             RDimensionValues BaseX = new RDimensionValues(Dxf, GetCompleteDimensionID(68), 0.0, -(GetBaseY() / 2 + BeamSectionTf));
-            BaseX.Style = DxfDrawing.EDimStyles.Dims_In_Out;
+            BaseX.Style = DxfDrawing.EDimStyles.TextOutSide;
             BaseX.DrawInX(GetBaseX(), -3 * GlobalUnitSystem.Length.In);
         }
 

@@ -47,12 +47,12 @@ namespace SteelFrameConnectionElements.Design
       mDesigner.ReportDataTable(LanguageReport.Loads, mLoads);
 
       #region Dimension paragraph
-      mDesigner.ReportBegin(EParagraphType.chapter, LanguageReport.Dimensions);
+      mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
       // ReportEnd sits in finally so each ReportBegin is closed even if a section report throws,
       // keeping the chapter nesting balanced.
       try
       {
-        foreach (var member in mDesigns) mReportTools.ReportSection(EParagraphType.chapter, member);
+        foreach (var member in mDesigns) mReportTools.ReportSection(EParagraphType.GeometryCheck, member);
       }
       finally
       {
@@ -67,10 +67,10 @@ namespace SteelFrameConnectionElements.Design
       #endregion
 
       #region Capacity paragraph
-      mDesigner.ReportBegin(EParagraphType.subchapter, LanguageReport.Capacities);
+      mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
       try
       {
-        foreach (var member in mDesigns) mReportTools.ReportSection(EParagraphType.subchapter, member);
+        foreach (var member in mDesigns) mReportTools.ReportSection(EParagraphType.DesignCapacity, member);
 
         // The overall maximum ratio is printed inside the capacity subchapter, after all member
         // sections.

@@ -129,6 +129,14 @@ namespace SteelFrameConnectionElements.LanguageStrings
         /// 77, gives an empty string, never an exception. Callers cannot tell an unknown code from
         /// Default by the result.
         /// </summary>
+        /// <summary>
+        /// Codes that name one element rather than a location; Description has no text for them.
+        /// </summary>
+        public static class UniqueDescriptions
+        {
+            public const int Element = 78;
+        }
+
         public static string Name(int Index)
         {
             // Each returned literal must stay spelled exactly like its constant, because the text

@@ -102,7 +102,7 @@ namespace SteelFrameConnectionElements.Members
 
 		protected override bool GetIsDouble()
 		{
-			return SectionShape == SectionShapes.C_________Double;
+			return SectionShape == SectionShapes.I2C;
 		}
 
 		protected override void DrawBrace(Id3d d3d, bool MembersVisible)

@@ -93,7 +93,7 @@ namespace SteelFrameConnectionElements.Members
             d3d.RotateAboutY(-Sign * 90);
             d3d.RotateAboutZ(Rotation);
 
-            d3d.DrawAngle(Angle.a, Angle.b, Angle.t, Angle.k, GetDrawingLength(), SteelFrameConnectionElements.Drawing._3D.AngleType.Member);
+            d3d.DrawAngle(Angle.a, Angle.b, Angle.t, Angle.k, GetDrawingLength(), SteelFrameConnectionElements.AngleType.Member);
             d3d.PopMatrix();
         }
         private void DrawBrace_DrawBraceReinforcement(Id3d d3d, double Sign, bool MembersVisible)
@@ -132,7 +132,7 @@ namespace SteelFrameConnectionElements.Members
         /// </summary>
         protected override double GetRotation()
         {
-            if (IsDouble)
+            if (IsDoubleBrace)
             {
                 if (m_longSideOverGusset)
                 {
@@ -321,7 +321,7 @@ namespace SteelFrameConnectionElements.Members
         }
         protected override double GetRadiusOfGyrationYY()
         {
-            if (!IsDouble) return base.GetRadiusOfGyrationYY();
+            if (!IsDoubleBrace) return base.GetRadiusOfGyrationYY();
 
             // The gap includes the gusset plate plus reinforcement on both faces, which is why the
             // reinforcement thickness is doubled.
@@ -348,7 +348,7 @@ namespace SteelFrameConnectionElements.Members
             DrawBrace_DrawOneSideL(d3d, DrawBrace_GetInvertedSign(), MembersVisible);
             // The second angle of a double pair is drawn with the opposite side sign, on the other
             // face of the gusset.
-            if (!IsDouble) return;
+            if (!IsDoubleBrace) return;
 
             DrawBrace_DrawOneSideL(d3d, -DrawBrace_GetInvertedSign(), MembersVisible);
         }

@@ -160,7 +160,7 @@ namespace SteelFrameConnectionElements.Members
             d3d.RotateAboutY(90);
             d3d.Translate(0, -Section.d / 2 - GetSectionCG(), GetDrawingLength() / 2);
 
-            d3d.DrawSectionT(Section.d, Section.bf, Section.tw, Section.tf, Section.k, GetDrawingLength(), SteelFrameConnectionElements.Drawing._3D.SectionType.Member);
+            d3d.DrawSectionT(Section.d, Section.bf, Section.tw, Section.tf, Section.k, GetDrawingLength(), SteelFrameConnectionElements.SectionType.Member);
             d3d.PopMatrix();
         }
         private void DrawBraceReinforcement(Id3d d3d)

@@ -196,9 +196,9 @@ namespace SteelFrameConnectionElements.Members {
             double Result;
             // Con empalmes, area basada en alma del perfil
             if (WithSplicePlates) {
-                // Uniform-thickness shapes use the top flange dimensions, and other shapes the
+                // Unsymmetrical I shapes use the top flange dimensions, and other shapes the
                 // general bf and tf.
-                if (SectionDimentions.Shape == SectionShapes.UniformThickness) Result = SectionDimentions.bfTop * SectionDimentions.tfTop;
+                if (SectionDimentions.Shape == SectionShapes.I_Unsymmetrical) Result = SectionDimentions.bfTop * SectionDimentions.tfTop;
                 else Result = SectionDimentions.bf * SectionDimentions.tf;
             }
             // Sin empalmes, area transmitida por la mitad del perfil

@@ -34,7 +34,7 @@ namespace SteelTrussConnectionElements.Design
             if (m_loads != null) m_designer.ReportDataTable(LanguageReport.Loads, m_loads);
 
             // Report geometry
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             // Each ReportBegin is closed in finally, so an exception inside a section still leaves
             // the report structure balanced.
             try
@@ -48,7 +48,7 @@ namespace SteelTrussConnectionElements.Design
             }
 
             // Report applicability
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.ApplicabilityLimits);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ApplicabilityLimits);
             try
             {
                 m_design.ReportApplicability();
@@ -59,7 +59,7 @@ namespace SteelTrussConnectionElements.Design
             }
 
             // Report capacities
-            m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
             // The critical capacity is tracked only within the capacities chapter, and is popped
             // even if reporting throws.
             m_designer.PushCriticalCapacity();

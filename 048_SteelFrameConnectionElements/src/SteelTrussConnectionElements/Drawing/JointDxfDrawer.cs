@@ -114,7 +114,7 @@ namespace SteelTrussConnectionElements.Drawing
 
             SetMemberDimensionsLayer(() =>
             {
-                m_dxf.Begin(EElement.AG);
+                m_dxf.Begin(EElement.ArrowArcs);
                 try
                 {
                     if (mirror)
@@ -180,7 +180,7 @@ namespace SteelTrussConnectionElements.Drawing
                 MathUtils.Swap(ref rotMax, ref rotMaxInvert);
             }
 
-            m_dxf.Begin(EElement.AR);
+            m_dxf.Begin(EElement.Arcs);
             try
             {
                 m_dxf.Angles(rotMin, rotMax, EArrowPosition.None);
@@ -480,7 +480,7 @@ namespace SteelTrussConnectionElements.Drawing
             if (DSegment3d.IntersectXY(segment1, segment2, out _, out var p1, out _, out _))
             {
                 // If the segments are parallel, the origin is returned instead.
-                return new DPoint2d(p1);
+                return new DPoint2d(p1.X, p1.Y);
             }
 
             return DPoint2d.Zero;
@@ -616,7 +616,7 @@ namespace SteelTrussConnectionElements.Drawing
         {
             void DrawSectionPoints(IReadOnlyList<DPoint3d> points)
             {
-                m_dxf.Begin(EElement.PY);
+                m_dxf.Begin(EElement.LineLoop);
                 try
                 {
                     foreach (var point in points)
@@ -733,7 +733,7 @@ namespace SteelTrussConnectionElements.Drawing
 
             SetMemberPropertiesLayer(() =>
             {
-                m_dxf.Begin(EElement.LE);
+                m_dxf.Begin(EElement.Lines);
                 try
                 {
                     // Lines are split on CR or LF with empties dropped, so "a\r\nb" gives two text
@@ -1184,7 +1184,7 @@ namespace SteelTrussConnectionElements.Drawing
                 var pointX = minX + deltaPoint;
                 var weldDelta = deltaPoint / 4;
 
-                m_dxf.Begin(EElement.LE);
+                m_dxf.Begin(EElement.Lines);
                 try
                 {
                     m_dxf.Vertex(pointX, desY);
@@ -1276,7 +1276,7 @@ namespace SteelTrussConnectionElements.Drawing
                 // The plate is centred on the middle of the weld span along the chord.
                 var deltaX = (minX + maxX) / 2;
 
-                m_dxf.Begin(EElement.PY);
+                m_dxf.Begin(EElement.LineLoop);
                 try
                 {
                     // The flange plate is drawn on top of the chord face with the cover plate's
@@ -1309,7 +1309,7 @@ namespace SteelTrussConnectionElements.Drawing
 
             var deltaX = (minX + maxX) / 2;
 
-            m_dxf.Begin(EElement.PY);
+            m_dxf.Begin(EElement.LineLoop);
             try
             {
                 m_dxf.Vertex(deltaX - length / 2, -m_chordJoint.Depth / 2);

@@ -358,7 +358,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // bgiven keeps the caller's report setting. For AASHTOLegacy2012 and later codes,
             // output here is turned off for the whole call and restored at the end.
             bool bgiven = ReferencesStorage.Enabled;
-            if (m_designCode.DesignCode() >= DesignCodeEnum.AASHTOLegacy2012)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 ReferencesStorage.Enabled = false;
             }
@@ -548,7 +548,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 mServiceLoadDetails.Add(bottom);
             }
 
-            if (m_designCode.DesignCode() >= DesignCodeEnum.AASHTOLegacy2012)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 ReferencesStorage.Enabled = bgiven;
             }

@@ -34,7 +34,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // From AASHTO2005 the factored stress is multiplied by the net area to give a
                 // force. Earlier editions return the stress itself, so the unit of the result
                 // depends on the edition.
-                if (tempPrameter1 >= DesignCode.AASHTO2005)
+                if (tempPrameter1 >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     fbt_pg = GetNetSectionInnerTopPlate()
                         * m_designCode.FactoredTensileFlexureYeidingStressOnNetSection(TopPlate.funInnerPlate, m_member.Parameters.HoleReductionFactor);
@@ -60,7 +60,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // axial-force sign, so this can return null only before AASHTO2005.
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }
@@ -69,7 +69,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
 
                 double fbt_pg;
-                if (tempPrameter1 >= DesignCode.AASHTO2005)
+                if (tempPrameter1 >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     // For compression on AASHTO2005 and later, the effective area is capped at
                     // 0.85 of the gross inner plate area. Example: gross 10.0 and net 9.0 give
@@ -98,7 +98,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 var tempPrameter1 = m_designCode.DesignCode();
                 double fbt_pg;
-                if (tempPrameter1>= DesignCode.AASHTO2005)
+                if (tempPrameter1>= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     fbt_pg = GetNetSectionInnerBottomPlate()
                     * m_designCode.FactoredTensileFlexureYeidingStressOnNetSection(BottomPlate.funInnerPlate, m_member.Parameters.HoleReductionFactor);
@@ -120,7 +120,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftTopFlange, true);
             }
@@ -141,7 +141,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftTopFlange, true);
             }
@@ -161,7 +161,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }
@@ -181,7 +181,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }
@@ -258,7 +258,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool factoredFlangeBendingStresses;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 // Older editions run the flange check only when the factored top flange bending
                 // stress is zero or positive. Zero counts as passing.
@@ -277,7 +277,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 var fu_sp = LeftBeam.funPGTop;
                 var fu_member = m_member.fynPGTop;
                 double fbt;
-                if (tempPrameter1 >= DesignCode.AASHTO2005)
+                if (tempPrameter1 >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     // From AASHTO2005 the equation result is scaled by an to give a force. Older
                     // editions report the raw equation value.
@@ -308,7 +308,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 var fu_sp = LeftBeam.funPGTop;
                 var fu_member = m_member.fynPGTop;
                 double fbt;
-                if (tempPrameter1 >= DesignCode.AASHTO2005)
+                if (tempPrameter1 >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     fbt = an * Equations.EqNetToGrossFlangeArea.Calc(an, ag, fu_sp, fu_member);
                 }
@@ -330,7 +330,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool factoredFlangeBendingStresses;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 factoredFlangeBendingStresses = FactoredFlangeBendingStresses(LeftBeam, FlangeLocation.LeftBottomFlange, true) >= 0;
             }
@@ -346,7 +346,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 var fu_member = m_member.fynPGBot;
 
                 double fbt;
-                if (tempPrameter1 >= DesignCode.AASHTO2005)
+                if (tempPrameter1 >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     fbt = an * Equations.EqNetToGrossFlangeArea.Calc(an, ag, fu_sp, fu_member);
                 }
@@ -375,7 +375,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 var fu_member = m_member.fynPGBot;
 
                 double fbt;
-                if (tempPrameter1 >= DesignCode.AASHTO2005)
+                if (tempPrameter1 >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     fbt = an * Equations.EqNetToGrossFlangeArea.Calc(an, ag, fu_sp, fu_member);
                 }
@@ -434,7 +434,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftTopFlange, true);
             }
@@ -528,7 +528,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }
@@ -617,7 +617,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftTopFlange, true);
             }
@@ -706,7 +706,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }
@@ -831,7 +831,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftTopFlange, true);
             }
@@ -944,7 +944,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // allowable-stress method below does not skip it.
             var tempPrameter1 = m_designCode.DesignCode();
             bool natureOfAxialForce = true;
-            if (tempPrameter1 < DesignCode.AASHTO2005)
+            if (tempPrameter1 < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 natureOfAxialForce = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }

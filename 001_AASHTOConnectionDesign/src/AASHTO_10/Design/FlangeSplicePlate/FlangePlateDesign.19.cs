@@ -143,7 +143,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // With centerlines aligned, each outer face is offset by half the depth difference.
             // For example, DepthL 1200 and DepthR 1250 give a 25 filler on the left at top and
             // bottom, and 0 on the right.
-            if (BeamToBeamConnectionPosition == SpliceGirderAlignment.centerLine)
+            if (BeamToBeamConnectionPosition == SpliceGirderAlignment.Centered)
             {
                 m_topOuterFillerPlateThickness = (DepthR / 2) - (DepthL / 2);
                 if (m_topOuterFillerPlateThickness < 0)
@@ -184,7 +184,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     { m_bottomInnerFillerPlateThicknessOS = 0; }
                 }
             }
-            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.topOutside)
+            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.OutsideTopFlange)
             {
                 // Top outer faces are flush here, so no top outer filler is needed. The bottom
                 // outer faces differ by the full depth difference.
@@ -222,7 +222,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     { m_bottomInnerFillerPlateThicknessOS = 0; }
                 }
             }
-            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.bottomInside)
+            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.InsideBottomFlange)
             {
                 // This branch has no top inner filler. The top outer filler covers the flange
                 // thickness difference.
@@ -257,7 +257,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     { m_bottomInnerFillerPlateThicknessOS = 0; }
                 }
             }
-            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.topInside)
+            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.InsideTopFlange)
             {
                 // The top outer filler takes the full depth difference. No bottom outer filler is
                 // needed in this branch.
@@ -291,7 +291,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     { m_bottomInnerFillerPlateThicknessOS = 0; }
                 }
             }
-            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.bottomOutside)
+            else if (BeamToBeamConnectionPosition == SpliceGirderAlignment.OutsideBottomFlange)
             {
                 // The top outer gap is measured from the inside face of the bottom flange, so
                 // depth minus bottom flange thickness is compared for the two girders.
@@ -348,7 +348,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         /// </summary>
         public void AddCapacitiesForTopPlateThicknesOptimization(CapacityInfo procedures)
         {
-            if (m_designCode.DesignCode() < DesignCodeData.AASHTODesignCode.AASHTO_10_LRFD_2017_1) 
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8) 
             {
                 // The gross section checks for the inner and outer plates, for both tension and
                 // compression, are added only at location 1 under the older codes.
@@ -423,7 +423,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         /// </summary>
         public void AddCapacitiesForBottomPlateThicknesOptimization(CapacityInfo procedures)
         {
-            if (m_designCode.DesignCode() < DesignCodeData.AASHTODesignCode.AASHTO_10_LRFD_2017_1)
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 if (Location == 1)
                 {

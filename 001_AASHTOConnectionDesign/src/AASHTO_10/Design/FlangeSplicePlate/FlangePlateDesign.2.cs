@@ -17,25 +17,25 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange,
                                              GetTopOuterPlateFatigueStressRange,
-                                             LanguageEnum.FatigueOnTopOuterPlate, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangeOuterPlateFatigueResistance, m_location);
         }
         protected RCapacity ReportFatigueOnTopInnerPlate()
         {
             return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange,
                                              GetTopInnerPlateFatigueStressRange,
-                                             LanguageEnum.FatigueOnTopInnerPlate, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangeInnerPlateFatigueResistance, m_location);
         }
         protected RCapacity ReportFatigueOnBottomOuterPlate()
         {
             return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange,
                                              GetBottomOuterPlateFatigueStressRange,
-                                             LanguageEnum.FatigueOnBottomOuterPlate, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangeOuterPlateFatigueResistance, m_location);
         }
         protected RCapacity ReportFatigueOnBottomInnerPlate()
         {
             return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange,
                                              GetBottomInnerPlateFatigueStressRange,
-                                             LanguageEnum.FatigueOnBottomInnerPlate, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangeInnerPlateFatigueResistance, m_location);
         }
         #endregion
 
@@ -50,7 +50,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopInnerSplicePlateBlockShearRuptureAllowableStressNeg,
                                              GetCombinedBlockShearStressTopInnerPlateNeg,
-                                             LanguageEnum.TopInnerSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopInnerSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
         }
 
         /// <summary>
@@ -62,21 +62,21 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopInnerSplicePlateBlockShearRuptureCapacityNeg,
                                              GetTensileForceForBlockShearCheckTopInnerPlateNeg,
-                                             LanguageEnum.TopInnerSplicePlateBlockShearRuptureCapacityNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopInnerSplicePlateBlockShearRuptureCapacityNeg, m_location);
         }
 
         protected RCapacity ReportTopOuterSplicePlateBlockShearRuptureAllowableStressPos()
         {
             return m_designer.ReportCapacity(GetTopOuterSplicePlateBlockShearRuptureAllowableStressPos,
                                              GetCombinedBlockShearStressTopOuterPlatePos,
-                                             LanguageEnum.TopOuterSplicePlateBlockShearRuptureAllowableStressPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopOuterSplicePlateBlockShearRuptureAllowableStressPos, m_location);
         }
 
         protected RCapacity ReportTopOuterSplicePlateBlockShearRuptureCapacityPos()
         {
             return m_designer.ReportCapacity(GetTopOuterSplicePlateBlockShearRuptureCapacityPos,
                                              GetTensileForceForBlockShearCheckTopOuterPlatePos,
-                                             LanguageEnum.TopOuterSplicePlateBlockShearRuptureCapacityPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopOuterSplicePlateBlockShearRuptureCapacityPos, m_location);
         }
         /// <summary>
         /// This check reuses the positive-bending capacity delegate but pairs it with GetTOuterTop
@@ -87,14 +87,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
                 return m_designer.ReportCapacity(GetTopOuterSplicePlateBlockShearRuptureCapacityPos,
                                                  GetTOuterTop,
-                                                 LanguageEnum.ConnectionCapTOuterTop, m_location);
+                                                 LanguageStrings.CapacityDescriptors.TopOuterSplicePlateBlockShearRuptureCapacityLRFD8, m_location);
         }
         protected RCapacity ReportTopOuterSplicePlateBlockShearRuptureAllowableStressNeg()
         {
 
             return m_designer.ReportCapacity(GetTopOuterSplicePlateBlockShearRuptureAllowableStressNeg,
                                              GetCombinedBlockShearStressTopOuterPlateNeg,
-                                             LanguageEnum.TopOuterSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopOuterSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
         }
 
         protected RCapacity ReportTopOuterSplicePlateBlockShearRuptureCapacityNeg()
@@ -108,12 +108,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 return m_designer.ReportCapacity(GetTopOuterSplicePlateBlockShearRuptureCapacityNeg,
                                                  GetTOuterTop,
-                                                 LanguageEnum.TopOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
+                                                 LanguageStrings.CapacityDescriptors.TopOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
             }
 
             return m_designer.ReportCapacity(GetTopOuterSplicePlateBlockShearRuptureCapacityNeg,
                                              GetTensileForceForBlockShearCheckTopOuterPlateNeg,
-                                             LanguageEnum.TopOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
         }
 
         /// <summary>
@@ -125,14 +125,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos,
                                              GetCombinedBlockShearStressTopFlangePlatePos,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateBlockShearRuptureCapacityFailureMode1Pos()
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureCapacityFailureMode1Pos,
                                              GetTensileForceForBlockShearCheckTopFlangePlatePos,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureCapacityFailureMode1Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureCapacityFailureMode1Pos, m_location);
         }
 
         /// <summary>
@@ -145,21 +145,21 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             
                 return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureCapacityFailureMode1Pos,
                                                  GetPfyTop,
-                                                 LanguageEnum.PfyBlockShearTopFlange, m_location);
+                                                 LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureCapacityFailureMode1LRFD8, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos()
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos,
                                              GetCombinedBlockShearStressTopFlangePlatePos,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateBlockShearRuptureCapacityFailureMode2Pos()
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureCapacityFailureMode2Pos,
                                              GetTensileForceForBlockShearCheckTopFlangePlatePos,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureCapacityFailureMode2Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureCapacityFailureMode2Pos, m_location);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             
                 return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureCapacityFailureMode2Pos,
                                              GetPfyTop,
-                                             LanguageEnum.PfyBlockShearTopFlangeFailureMode2, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureCapacityFailureMode2LRFD8, m_location);
         }
 
 
@@ -179,42 +179,42 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg,
                                              GetCombinedBlockShearStressTopFlangePlateNeg,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateBlockShearRuptureCapacityFailureMode1Neg()
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureCapacityFailureMode1Neg,
                                              GetTensileForceForBlockShearCheckTopFlangePlateNeg,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureCapacityFailureMode1Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureCapacityFailureMode1Neg, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg()
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg,
                                              GetCombinedBlockShearStressTopFlangePlateNeg,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateBlockShearRuptureCapacityFailureMode2Neg()
         {
             return m_designer.ReportCapacity(GetTopFlangePlateBlockShearRuptureCapacityFailureMode2Neg,
                                              GetTensileForceForBlockShearCheckTopFlangePlateNeg,
-                                             LanguageEnum.TopFlangePlateBlockShearRuptureCapacityFailureMode2Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopFlangePlateBlockShearRuptureCapacityFailureMode2Neg, m_location);
         }
 
         protected RCapacity ReportBottomInnerSplicePlateBlockShearRuptureAllowableStressPos()
         {
             return m_designer.ReportCapacity(GetBottomInnerSplicePlateBlockShearRuptureAllowableStressPos,
                                              GetCombinedBlockShearStressBottomInnerPlatePos,
-                                             LanguageEnum.BottomInnerSplicePlateBlockShearRuptureAllowableStressPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomInnerSplicePlateBlockShearRuptureAllowableStressPos, m_location);
         }
 
         protected RCapacity ReportBottomInnerSplicePlateBlockShearRuptureCapacityPos()
         {
             return m_designer.ReportCapacity(GetBottomInnerSplicePlateBlockShearRuptureCapacityPos,
                                              GetTensileForceForBlockShearCheckBottomInnerPlatePos,
-                                             LanguageEnum.BottomInnerSplicePlateBlockShearRuptureCapacityPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomInnerSplicePlateBlockShearRuptureCapacityPos, m_location);
         }
 
         /// <summary>
@@ -226,34 +226,34 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
                 return m_designer.ReportCapacity(GetBottomInnerSplicePlateBlockShearRuptureCapacityPos,
                                              GetTInnerBot,
-                                             LanguageEnum.ConnectionCapTInnerBot, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomInnerSplicePlateBlockShearRuptureCapacityLRFD8, m_location);
         }
         protected RCapacity ReportBottomInnerSplicePlateBlockShearRuptureAllowableStressNeg()
         {
             return m_designer.ReportCapacity(GetBottomInnerSplicePlateBlockShearRuptureAllowableStressNeg,
                                              GetCombinedBlockShearStressBottomInnerPlateNeg,
-                                             LanguageEnum.BottomInnerSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomInnerSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
         }
 
         protected RCapacity ReportBottomInnerSplicePlateBlockShearRuptureCapacityNeg()
         {
             return m_designer.ReportCapacity(GetBottomInnerSplicePlateBlockShearRuptureCapacityNeg,
                                              GetTensileForceForBlockShearCheckBottomInnerPlateNeg,
-                                             LanguageEnum.BottomInnerSplicePlateBlockShearRuptureCapacityNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomInnerSplicePlateBlockShearRuptureCapacityNeg, m_location);
         }
 
         protected RCapacity ReportBottomOuterSplicePlateBlockShearRuptureAllowableStressPos()
         {
             return m_designer.ReportCapacity(GetBottomOuterSplicePlateBlockShearRuptureAllowableStressPos,
                                              GetCombinedBlockShearStressBottomOuterPlatePos,
-                                             LanguageEnum.BottomOuterSplicePlateBlockShearRuptureAllowableStressPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomOuterSplicePlateBlockShearRuptureAllowableStressPos, m_location);
         }
 
         protected RCapacity ReportBottomOuterSplicePlateBlockShearRuptureCapacityPos()
         {
             return m_designer.ReportCapacity(GetBottomOuterSplicePlateBlockShearRuptureCapacityPos,
                                              GetTensileForceForBlockShearCheckBottomOuterPlatePos,
-                                             LanguageEnum.BottomOuterSplicePlateBlockShearRuptureCapacityPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomOuterSplicePlateBlockShearRuptureCapacityPos, m_location);
         }
 
         /// <summary>
@@ -266,14 +266,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
          
                 return m_designer.ReportCapacity(GetBottomOuterSplicePlateBlockShearRuptureCapacityPos,
                                                  GetTOuterBot,
-                                                 LanguageEnum.ConnectionCapTOuterBot, m_location);
+                                                 LanguageStrings.CapacityDescriptors.BottomOuterSplicePlateBlockShearRuptureCapacityLRFD8, m_location);
         }
 
         protected RCapacity ReportBottomOuterSplicePlateBlockShearRuptureAllowableStressNeg()
         {
             return m_designer.ReportCapacity(GetBottomOuterSplicePlateBlockShearRuptureAllowableStressNeg,
                                              GetCombinedBlockShearStressBottomOuterPlateNeg,
-                                             LanguageEnum.BottomOuterSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomOuterSplicePlateBlockShearRuptureAllowableStressNeg, m_location);
         }
 
         protected RCapacity ReportBottomOuterSplicePlateBlockShearRuptureCapacityNeg()
@@ -286,26 +286,26 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 return m_designer.ReportCapacity(GetBottomOuterSplicePlateBlockShearRuptureCapacityNeg,
                                                  GetTOuterBot,
-                                                 LanguageEnum.BottomOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
+                                                 LanguageStrings.CapacityDescriptors.BottomOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
             }
 
             return m_designer.ReportCapacity(GetBottomOuterSplicePlateBlockShearRuptureCapacityNeg,
                                              GetTensileForceForBlockShearCheckBottomOuterPlateNeg,
-                                             LanguageEnum.BottomOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomOuterSplicePlateBlockShearRuptureCapacityNeg, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos,
                                              GetCombinedBlockShearStressBottomFlangePlatePos,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Pos, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureCapacityFailureMode1Pos()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureCapacityFailureMode1Pos,
                                              GetTensileForceForBlockShearCheckBottomFlangePlatePos,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureCapacityFailureMode1Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureCapacityFailureMode1Pos, m_location);
         }
 
         /// <summary>
@@ -317,20 +317,20 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             
                 return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureCapacityFailureMode1Pos,
                                                  GetPfyBot,
-                                                 LanguageEnum.PfyBlockShearBottomFlange, m_location);
+                                                 LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureCapacityFailureMode1LRFD8, m_location);
         }
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos,
                                              GetCombinedBlockShearStressBottomFlangePlatePos,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Pos, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureCapacityFailureMode2Pos()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureCapacityFailureMode2Pos,
                                              GetTensileForceForBlockShearCheckBottomFlangePlatePos,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureCapacityFailureMode2Pos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureCapacityFailureMode2Pos, m_location);
         }
 
         /// <summary>
@@ -342,35 +342,35 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
            
                 return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureCapacityFailureMode2Pos,
                                                  GetPfyBot,
-                                                 LanguageEnum.PfyBlockShearBottomFlangeFailureMode2, m_location);
+                                                 LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureCapacityFailureMode2LRFD8, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg,
                                              GetCombinedBlockShearStressBottomFlangePlateNeg,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode1Neg, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureCapacityFailureMode1Neg()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureCapacityFailureMode1Neg,
                                              GetTensileForceForBlockShearCheckBottomFlangePlateNeg,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureCapacityFailureMode1Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureCapacityFailureMode1Neg, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg,
                                              GetCombinedBlockShearStressBottomFlangePlateNeg,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureAllowableStressFailureMode2Neg, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateBlockShearRuptureCapacityFailureMode2Neg()
         {
             return m_designer.ReportCapacity(GetBottomFlangePlateBlockShearRuptureCapacityFailureMode2Neg,
                                              GetTensileForceForBlockShearCheckBottomFlangePlateNeg,
-                                             LanguageEnum.BottomFlangePlateBlockShearRuptureCapacityFailureMode2Neg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomFlangePlateBlockShearRuptureCapacityFailureMode2Neg, m_location);
         }
         #endregion
 
@@ -383,7 +383,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopFactoredBoltShearResistancePos,
                                              GetMaxBoltShearTopPos,
-                                             LanguageEnum.BoltShearTopPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceBoltShearResistancePos, m_location);
         }
         /// <summary>
         /// Here the capacity is the total factored bolt shear resistance for the whole top
@@ -395,19 +395,19 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTotalTopFactoredBoltShearResistancePos,
                                                  GetMaxPfyDoubleShearTop,
-                                                 LanguageEnum.ConnectionCapPfyDoubleShearTop, m_location);
+                                                 LanguageStrings.CapacityDescriptors.TopSpliceBoltShearResistanceLRFD8, m_location);
         }
         protected RCapacity ReportBoltShearTopNeg()
         {
             return m_designer.ReportCapacity(GetTopFactoredBoltShearResistanceNeg,
                                              GetMaxBoltShearTopNeg,
-                                             LanguageEnum.BoltShearTopNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceBoltShearResistanceNeg, m_location);
         }
         protected RCapacity ReportBoltShearBottomPos()
         {
             return m_designer.ReportCapacity(GetBottomFactoredBoltShearResistancePos,
                                              GetMaxBoltShearBottomPos,
-                                             LanguageEnum.BoltShearBottomPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceBoltShearResistancePos, m_location);
         }
         /// <summary>
         /// This is the bottom counterpart of the total-resistance bolt shear check, paired with
@@ -417,13 +417,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTotalBottomFactoredBoltShearResistancePos,
                                                  GetMaxPfyDoubleShearBot,
-                                                 LanguageEnum.ConnectionCapPfyDoubleShearBottom, m_location);
+                                                 LanguageStrings.CapacityDescriptors.BottomSpliceBoltShearResistanceLRFD8, m_location);
         }
         protected RCapacity ReportBoltShearBottomNeg()
         {
             return m_designer.ReportCapacity(GetBottomFactoredBoltShearResistanceNeg,
                                              GetMaxBoltShearBottomNeg,
-                                             LanguageEnum.BoltShearBottomNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceBoltShearResistanceNeg, m_location);
         }
         /// <summary>
         /// The total factored bearing resistance on the top flange is compared with the same
@@ -434,14 +434,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTotalFactoredBearResistanceOnTopFlange,
                                              GetPfyTop,
-                                             LanguageEnum.ConnectionCapTotalFactoredBearResistanceOnTopFlange, m_location);
+                                             LanguageStrings.CapacityDescriptors.TotalBearResistanceOnTopFlangeLRFD8, m_location);
         }
 
         protected RCapacity ReportTotalBearResistanceOnBottomFlangeLRFD8()
         {
             return m_designer.ReportCapacity(GetTotalFactoredBearResistanceOnBottomFlange,
                                              GetPfyBot,
-                                             LanguageEnum.ConnectionCapTotalFactoredBearResistanceOnBottomFlange, m_location);
+                                             LanguageStrings.CapacityDescriptors.TotalBearResistanceOnBottomFlangeLRFD8, m_location);
         }
 
         /// <summary>
@@ -453,28 +453,28 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTotalFactoredBearResistanceOnTopInnerPlates,
                                              GetTInnerTop,
-                                             LanguageEnum.ConnectionCapTotalFactoredBearResistanceOnTopInner, m_location);
+                                             LanguageStrings.CapacityDescriptors.TotalBearResistanceOnTopInnerPlatesRFD8, m_location);
         }
 
         protected RCapacity ReportTotalBearResistanceOnBottomInnerPlatesLRFD8()
         {
             return m_designer.ReportCapacity(GetTotalFactoredBearResistanceOnBottomInnerPlates,
                                              GetTInnerBot,
-                                             LanguageEnum.ConnectionCapTotalFactoredBearResistanceOnBottomInner, m_location);
+                                             LanguageStrings.CapacityDescriptors.TotalBearResistanceOnBottomInnerPlatesRFD8, m_location);
         }
 
         protected RCapacity ReportTotalBearResistanceOnTopOuterPlatesLRFD8()
         {
             return m_designer.ReportCapacity(GetTotalFactoredBearResistanceOnTopOuterPlates,
                                              GetTOuterTop,
-                                             LanguageEnum.ConnectionCapTotalFactoredBearResistanceOnTopOuter, m_location);
+                                             LanguageStrings.CapacityDescriptors.TotalBearResistanceOnTopOuterPlatesLRFD8, m_location);
         }
 
         protected RCapacity ReportTotalBearResistanceOnBottomOuterPlatesLRFD8()
         {
             return m_designer.ReportCapacity(GetTotalFactoredBearResistanceOnBottomOuterPlates,
                                              GetTOuterBot,
-                                             LanguageEnum.ConnectionCapTotalFactoredBearResistanceOnBottomOuter, m_location);
+                                             LanguageStrings.CapacityDescriptors.TotalBearResistanceOnBottomOuterPlatesLRFD8, m_location);
         }
 
         /// <summary>
@@ -486,56 +486,56 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopFactoredBoltBearingOnSplicePlateResistance,
                                              GetMaxBoltSBearingForceOnSplicePlateTopPos,
-                                             LanguageEnum.BoltBearingOnSplicePlateTopPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceBoltBearingResistanceOnSplicePlatePos, m_location);
         }
 
         protected RCapacity ReportBoltSBearingForceOnFlangePlateTopPos()
         {
             return m_designer.ReportCapacity(GetTopFactoredBoltBearingOnFlangePlateResistance,
                                              GetMaxBoltSBearingForceOnFlangePlateTopPos,
-                                             LanguageEnum.BoltBearingOnFlangePlateTopPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceBoltBearingResistanceOnFlangePlatePos, m_location);
         }
 
         protected RCapacity ReportMaxBoltSBearingForceOnSplicePlateTopNeg()
         {
             return m_designer.ReportCapacity(GetTopFactoredBoltBearingOnSplicePlateResistance,
                                              GetMaxBoltSBearingForceOnSplicePlateTopNeg,
-                                             LanguageEnum.BoltBearingOnSplicePlateTopNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceBoltBearingResistanceOnSplicePlateNeg, m_location);
         }
 
         protected RCapacity ReportBoltSBearingForceOnFlangePlateTopNeg()
         {
             return m_designer.ReportCapacity(GetTopFactoredBoltBearingOnFlangePlateResistance,
                                              GetMaxBoltSBearingForceOnFlangePlateTopNeg,
-                                             LanguageEnum.BoltBearingOnFlangePlateTopNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceBoltBearingResistanceOnFlangePlateNeg, m_location);
         }
 
         protected RCapacity ReportBoltSBearingForceOnSplicePlateBottomPos()
         {
             return m_designer.ReportCapacity(GetBottomFactoredBoltBearingOnSplicePlateResistance,
                                              GetMaxBoltSBearingForceOnSplicePlateBottomPos,
-                                             LanguageEnum.BoltBearingOnSplicePlateBottomPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceBoltBearingResistanceOnSplicePlatePos, m_location);
         }
 
         protected RCapacity ReportBoltSBearingForceOnFlangePlateBottomPos()
         {
             return m_designer.ReportCapacity(GetBottomFactoredBoltBearingOnFlangePlateResistance,
                                              GetMaxBoltSBearingForceOnFlangePlateBottomPos,
-                                             LanguageEnum.BoltBearingOnFlangePlateBottomPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceBoltBearingResistanceOnFlangePlatePos, m_location);
         }
 
         protected RCapacity ReportBoltSBearingForceOnSplicePlateBottomNeg()
         {
             return m_designer.ReportCapacity(GetBottomFactoredBoltBearingOnSplicePlateResistance,
                                              GetMaxBoltSBearingForceOnSplicePlateBottomNeg,
-                                             LanguageEnum.BoltBearingOnSplicePlateBottomNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceBoltBearingResistanceOnSplicePlateNeg, m_location);
         }
 
         protected RCapacity ReportBoltSBearingForceOnFlangePlateBottomNeg()
         {
             return m_designer.ReportCapacity(GetBottomFactoredBoltBearingOnFlangePlateResistance,
                                              GetMaxBoltSBearingForceOnFlangePlateBottomNeg,
-                                             LanguageEnum.BoltBearingOnFlangePlateBottomNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceBoltBearingResistanceOnFlangePlateNeg, m_location);
         }
 
 
@@ -549,28 +549,28 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             return m_designer.ReportCapacity(GetTopBoltedSplicePlateFactoredSlipResistance,
                                              GetTopGetMaxBoltShearCausingSlipPos,
-                                             LanguageEnum.TopPlateSlipPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceSlipResistancePos, m_location);
         }
 
         protected RCapacity ReportTopGetMaxBoltShearCausingSlipNeg()
         {
             return m_designer.ReportCapacity(GetTopBoltedSplicePlateFactoredSlipResistance,
                                              GetTopGetMaxBoltShearCausingSlipNeg,
-                                             LanguageEnum.TopPlateSlipNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.TopSpliceSlipResistanceNeg, m_location);
         }
 
         protected RCapacity ReportBottomGetMaxBoltShearCausingSlipPos()
         {
             return m_designer.ReportCapacity(GetBottomBoltedSplicePlateFactoredSlipResistance,
                                              GetBottomGetMaxBoltShearCausingSlipPos,
-                                             LanguageEnum.BottomPlateSlipPos, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceSlipResistancePos, m_location);
         }
 
         protected RCapacity ReportBottomGetMaxBoltShearCausingSlipNeg()
         {
             return m_designer.ReportCapacity(GetBottomBoltedSplicePlateFactoredSlipResistance,
                                              GetBottomGetMaxBoltShearCausingSlipNeg,
-                                             LanguageEnum.BottomPlateSlipNeg, m_location);
+                                             LanguageStrings.CapacityDescriptors.BottomSpliceSlipResistanceNeg, m_location);
         }
         /// <summary>
         /// Unlike the other members, this one does not report a capacity. It runs the demand

@@ -23,7 +23,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // Codes earlier than the 2020 edition get the detailed positive/negative check list
             // built here. The 2020 edition and later go through AllChecksForLRFD8Optimizatio, so a
             // new check for recent codes belongs there, not in this branch.
-            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2020)
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 // Inner and outer splice plate checks apply only at location 1. Elsewhere only the
                 // flange plate itself and the bolt group checks are kept.
@@ -230,7 +230,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             checks.Reset();
             // Same edition split as the top flange. Unlike the top list, the pre-2020 bottom list
             // has no location filter, so splice plate checks are always added.
-            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2020)
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 checks.AddCheckInteger(this.CheckNumberOfBoltColumnsBottom);
                 checks.AddCapacity(this.ReportYieldingFlexureOnGrossSectionInnerBottomPlatePositive);

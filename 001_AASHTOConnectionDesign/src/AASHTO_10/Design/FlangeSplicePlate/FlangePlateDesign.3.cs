@@ -230,13 +230,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // AreaOfFlange returns for these flag settings.
                 designForces.HorizontalForce = m_designCode.FlangeDesignForce(
                     deltaFcf,
-                    AreaOfFlange(FlangeLocation.LeftTopFlange, false, false, true));
+                    AreaOfFlange((int)FlangeLocation.LeftTopFlange, false, false, true));
             }
             else
             {
                 designForces.HorizontalForce = m_designCode.FlangeDesignForce(
                     deltaFcf,
-                    AreaOfFlange(FlangeLocation.LeftBottomFlange, false, false, true));
+                    AreaOfFlange((int)FlangeLocation.LeftBottomFlange, false, false, true));
             }
 
             // The details record keeps the unsplit force range, and the per-plate shares are
@@ -249,9 +249,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // shares come from the same total, so they must be computed after HorizontalForce
                 // is set.
                 designForces.HorizontalForceOuterPlate = OuterPlateForce(
-                    FlangeLocation.LeftTopFlange, designForces.HorizontalForce);
+                    (int)FlangeLocation.LeftTopFlange, designForces.HorizontalForce);
                 designForces.HorizontalForceInnerPlate = InnerPlateForce(
-                    FlangeLocation.LeftTopFlange, designForces.HorizontalForce);
+                    (int)FlangeLocation.LeftTopFlange, designForces.HorizontalForce);
 
                 if (ReferencesStorage.Enabled)
                 {
@@ -276,9 +276,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             else
             {
                 designForces.HorizontalForceOuterPlate = OuterPlateForce(
-                    FlangeLocation.LeftBottomFlange, designForces.HorizontalForce);
+                    (int)FlangeLocation.LeftBottomFlange, designForces.HorizontalForce);
                 designForces.HorizontalForceInnerPlate = InnerPlateForce(
-                    FlangeLocation.LeftBottomFlange, designForces.HorizontalForce);
+                    (int)FlangeLocation.LeftBottomFlange, designForces.HorizontalForce);
 
                 if (ReferencesStorage.Enabled)
                 {
@@ -460,7 +460,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 // Code editions older than the 9th are not computed or cached. They get a fresh
                 // default DesignForcesLRFD8 on every read.
-                if (m_designCode.DesignCode() >= DesignCode.SpecificationsType.AASHTO_LRFD_9th_2020)
+                if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     if (!m_StrengthDesignForcesLRFD8.HasValue || m_loads.ID != m_LastDesignID)
                     {
@@ -502,7 +502,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             get
             {
-                if (m_designCode.DesignCode() >= DesignCode.SpecificationsType.AASHTO_LRFD_9th_2020)
+                if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     if (!m_ServiceDesignForcesLRFD8.HasValue || m_loads.ID != m_LastDesignID)
                     {

@@ -274,7 +274,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             // Positive live load is fixed here, so MomentLLPos is the only live load moment used
             // below.
-            bool isComposite = IsSectionCompositeInLLCombination(member, IsPositive : true);
+            bool isComposite = IsSectionCompositeInLLCombination(member, isPositive : true);
 
             if (ReferencesStorage.Enabled)
             {

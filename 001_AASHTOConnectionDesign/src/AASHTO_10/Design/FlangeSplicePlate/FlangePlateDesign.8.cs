@@ -32,7 +32,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // For AASHTO 2015 LRFD and later, this method writes nothing to the calculation
             // report. Every ReferencesStorage.Enabled check below then sees false until the final
             // restore.
-            if (m_designCode.DesignCode() >= Code.AASHTO2015LRFD)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 ReferencesStorage.Enabled = false;
             }
@@ -481,9 +481,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             if (ReferencesStorage.Enabled == true)
             {
-                ReferencesStorage.AddEquation(string.Format("Controlling Flange is {0}{1}{0} and non-controlling flange is {0}{2}{0}", ReferenceItemObj.B, DesignCodeAASHTO.FlangeLocationToString(controlFlange), DesignCodeAASHTO.FlangeLocationToString(controlFlangeOpp)));
-                ReferencesStorage.AddEquation(string.Format("Controlling Flange stress, f_cf = {0}{1}{0}; Oppsite side, f_cf, opposite = {0}{2}{0}", ReferenceItemObj.B, Quantity.FromF_PER_L2(fcf, ForceUnit.Kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fncf, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
-                ReferencesStorage.AddEquation(string.Format("non-controlling flange stress, f_ncf = {0}{1}{0}; Oppsite side, f_ncf, opposite = {0}{2}{0}", ReferenceItemObj.B, Quantity.FromF_PER_L2(fcfOpp, ForceUnit.Kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fnCfOpp, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
+                ReferencesStorage.AddEquation(string.Format("Controlling Flange is {0}{1}{0} and non-controlling flange is {0}{2}{0}", EquationStyles.BOLD, DesignCodeAASHTO.FlangeLocationToString(controlFlange), DesignCodeAASHTO.FlangeLocationToString(controlFlangeOpp)));
+                ReferencesStorage.AddEquation(string.Format("Controlling Flange stress, f_cf = {0}{1}{0}; Oppsite side, f_cf, opposite = {0}{2}{0}", EquationStyles.BOLD, Quantity.FromF_PER_L2(fcf, ForceUnit.Kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fncf, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
+                ReferencesStorage.AddEquation(string.Format("non-controlling flange stress, f_ncf = {0}{1}{0}; Oppsite side, f_ncf, opposite = {0}{2}{0}", EquationStyles.BOLD, Quantity.FromF_PER_L2(fcfOpp, ForceUnit.Kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fnCfOpp, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
             }
 
 
@@ -576,8 +576,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     obj1.HorizontalForceInnerPlate = InnerPlateForce(3, obj1.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
 
 
@@ -591,7 +591,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     // when both are true.
                     if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.Moment, DataType.Moment).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.Moment, DataType.Moment).ToSmartString()));
                         ReferencesStorage.AddEquation(string.Format(""));
                     }
 
@@ -637,8 +637,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     obj2.HorizontalForceInnerPlate = InnerPlateForce(4, obj2.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
                     obj2.Moment = FactoredLateralBendingBottomUnderPosFlexure(false, false);
                     obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
@@ -685,8 +685,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     obj1.HorizontalForceInnerPlate = InnerPlateForce(3, obj1.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
                     // For negative flexure, the composite check is made with false, paired with
                     // the negative live-load lateral moment below.
@@ -695,7 +695,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     obj1.Moment = FactoredLateralBendingTopUnderNegFlexure(isSectionCompositeInLLCombination, false);
                     if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.Moment, DataType.Moment).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.Moment, DataType.Moment).ToSmartString()));
                         ReferencesStorage.AddEquation(string.Format(""));
                     }
 
@@ -737,8 +737,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     obj2.HorizontalForceInnerPlate = InnerPlateForce(4, obj2.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
 
                     obj2.Moment = FactoredLateralBendingBottomUnderNegFlexure(false, false);
@@ -785,8 +785,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 obj1.HorizontalForceInnerPlate = InnerPlateForce(4, obj1.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
                 // This bottom moment is taken before the composite check and never depends on it.
@@ -834,15 +834,15 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 obj2.HorizontalForceInnerPlate = InnerPlateForce(3, obj2.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
                 obj2.Moment = FactoredLateralBendingTopUnderPosFlexure(isSectionCompositeInLLCombination, false);
                 obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
                 if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}\n", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.Moment, DataType.Moment).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.Moment, DataType.Moment).ToSmartString()));
                     ReferencesStorage.AddEquation(string.Format(""));
                 }
 
@@ -888,8 +888,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 obj1.HorizontalForceInnerPlate = InnerPlateForce(4, obj1.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
                 obj1.Moment = FactoredLateralBendingBottomUnderNegFlexure(false, false);
@@ -934,15 +934,15 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 obj2.HorizontalForceInnerPlate = InnerPlateForce(3, obj2.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
                 obj2.Moment = FactoredLateralBendingTopUnderNegFlexure(isSectionCompositeInLLCombination, false);
                 obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
                 if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", ReferenceItemObj.B, QuantityExtensions.FromDataType(obj2.Moment, DataType.Moment).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.Moment, DataType.Moment).ToSmartString()));
                     ReferencesStorage.AddEquation(string.Format(""));
                 }
 
@@ -990,7 +990,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             }
             // This final restore, applied only for 2015 and later, brings back the caller's
             // logging state that was switched off at the start.
-            if (m_designCode.DesignCode() >= Code.AASHTO2015LRFD)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 ReferencesStorage.Enabled = loggingValue;
             }

@@ -85,7 +85,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
         private double? GetTopFlangePlateBlockShearRuptureCapacityFailureMode2Pos() {
 
             bool bb = true;
-            if (m_designCode.DesignCode() < Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 bb = GetNatureOfAxialForce(FlangeLocation.LeftTopFlange, true);
             }
             if (bb) {
@@ -194,7 +194,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
         /// </summary>
         private double? GetBottomFlangePlateBlockShearRuptureCapacityFailureMode2Pos() {
             bool bb = true;
-            if (m_designCode.DesignCode() < Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 bb = GetNatureOfAxialForce(FlangeLocation.LeftBottomFlange, true);
             }
             if (bb) {
@@ -244,7 +244,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
         /// null.
         /// </summary>
         private double? GetTotalTopFactoredBoltShearResistancePos() {
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 double? total_bolt_resistance = GetTopFactoredBoltShearResistancePos();
                 double total = TopBolts.Rows * TopBolts.Columns * (total_bolt_resistance.HasValue ? total_bolt_resistance.Value : 0.0);
 
@@ -323,7 +323,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
 
             var lessThanYeild = false;
             // LRFD96 and later always treat the flange stress as within yield.
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 lessThanYeild = true;
             } else {
                 var LFstresses = new double[2];
@@ -361,7 +361,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
         /// equation is recorded.
         /// </summary>
         private double? GetTotalTopFactoredBoltShearResistanceNeg() {
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 int N = TopBolts.Rows * TopBolts.Columns;
                 var boltResistance = GetTopFactoredBoltShearResistanceNeg();
                 if (!boltResistance.HasValue) {
@@ -419,7 +419,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
                                                                                TopBolts.Grade, TopBolts.Diameter, consider_interior_plate);
 
             var lessThanYeild = false;
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 lessThanYeild = true;
             } else {
                 var LFstresses = new double[2];
@@ -451,7 +451,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
         /// for LRFD96 and later, with null counting as 0.
         /// </summary>
         private double? GetTotalBottomFactoredBoltShearResistancePos() {
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 double? total_bolt_resistance = GetBottomFactoredBoltShearResistancePos();
                 double total = BottomBolts.Rows * BottomBolts.Columns * (total_bolt_resistance.HasValue ? total_bolt_resistance.Value : 0.0);
 
@@ -521,7 +521,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
                                                                                BottomBolts.Grade, BottomBolts.Diameter, consider_interior_plate);
 
             var lessThanYeild = false;
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 lessThanYeild = true;
             } else {
                 var LFstresses = new double[2];
@@ -558,7 +558,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
         /// per-bolt value as 0.
         /// </summary>
         private double? GetTotalBottomFactoredBoltShearResistanceNeg() {
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 double? total_bolt_resistance = GetBottomFactoredBoltShearResistanceNeg();
                 double total = BottomBolts.Rows * BottomBolts.Columns * (total_bolt_resistance.HasValue ? total_bolt_resistance.Value : 0.0);
                 if (ReferencesStorage.Enabled) {
@@ -624,7 +624,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate {
                                                                                BottomBolts.Grade, BottomBolts.Diameter, consider_interior_plate);
 
             var lessThanYeild = false;
-            if (m_designCode.DesignCode() >= Code.AASHTOLRFD96) {
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8) {
                 lessThanYeild = true;
             } else {
                 var LFstresses = new double[2];

@@ -326,7 +326,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // design force from GetPfyTop under report item 157. Earlier editions compare it
             // against the combined gross-section stress under item 28, so the same check appears
             // under a different item number depending on the selected code year.
-            if (m_designCode.DesignCode() >= AASHTOCodeYears.AASHTO2010_2ndED_2014)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 return m_designer.ReportCapacity(
                     GetTopFlangePlateYieldingCapacityPos,

@@ -555,7 +555,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             // From LRFD_8 onward, strength and service details are reported with the LRFD_8
             // routines. Older design codes use the earlier design and service reports.
-            if (m_designCode.DesignCode() >= EDesignCode.LRFD_8)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 m_LeftDesign.ReportStrengthLoadDetails_LRFD_8();
                 m_LeftDesign.ReportServiceLoadDetails_LRFD_8();
@@ -568,7 +568,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             m_rightDesign.Report();
 
-            if (m_designCode.DesignCode() >= EDesignCode.LRFD_8)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 m_rightDesign.ReportStrengthLoadDetails_LRFD_8();
                 m_rightDesign.ReportServiceLoadDetails_LRFD_8();
@@ -579,7 +579,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             }
 
             // Fatigue details are reported only for design codes before LRFD_8.
-            if (m_designCode.DesignCode() < EDesignCode.LRFD_8)
+            if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             m_rightDesign.ReportFatigueLoadDetails();
         }
 

@@ -315,7 +315,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         private double TopFlangeBendingStressesNegFlexure(MemberDesignInfo member, FlangeLocation flangeLoc, SideOfBeam WhichSide)
         {
             // Eq. 6.10.1.1-1  (Top)
-            bool isComposite = IsSectionCompositeInLLCombination(member);
+            bool isComposite = IsSectionCompositeInLLCombination(member, false);
             if (ReferencesStorage.Enabled == true)
             {
                 ReferencesStorage.AddEquation("", "", PriorityType.Low);

@@ -303,7 +303,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             // From AASHTO_L1_2014 onward a force capacity is returned: plate area over
             // (2·PlateWidth + Gap)/2 times the factored stress. Older codes return the factored
             // stress alone, so the units differ by code version.
-            if (m_designCode.DesignCode() >= EDesignCode.AASHTO_L1_2014)
+            if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 double Fy = (m_webPlate.DoublePlate ? 2 : 1) * m_webPlate.PlateThickness * (2.0 * PlateWidth + LeftBeam.Gap) / 2 * m_designCode.FactoredFlexureYeidingStress(m_webPlate.fyn);
                 return Fy;
@@ -423,13 +423,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             // Only the Top position adds DistanceTopGirder to the top clearance, taking the larger
             // value. Mid-depth and any other position use the fixed clearances, so those two
             // branches give the same result.
-            if (m_webPlate.ConnectionPosition == ConnectionPosition.AtMidDepth)
+            if (m_webPlate.ConnectionPosition == ConnectionPosition.CenterLocated)
                 return new SmallDimensionCheckConstrains(
                            EqPlateHeight.Calc(m_webPlate.VerticalEdgeDistance, BoltsRows, m_bolts.LongitudinalSpacing), null,
                            EqMaxPlateHeight.Calc(clearDepth,
                                                  /*Fixed variable*/m_member.Parameters.MinTopClearance,
                                                  /*Fixed variable*/m_member.Parameters.MinBottomClearance));
-            else if (m_webPlate.ConnectionPosition == ConnectionPosition.Top)
+            else if (m_webPlate.ConnectionPosition == ConnectionPosition.TopLocated)
                 return new SmallDimensionCheckConstrains(
                            EqPlateHeight.Calc(m_webPlate.VerticalEdgeDistance, BoltsRows, m_bolts.LongitudinalSpacing), null,
                            EqMaxPlateHeight.Calc(clearDepth,
@@ -638,7 +638,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 // WebPlate section.
                 if (Location == 1)
                 {
-                    if (m_designCode.DesignCode() >= EDesignCode.AASHTO_L1_2014)
+                    if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                     {
                         CopyAlreadyLoggedLoadIs();
                         rCap = ReportFactoredShearYieldingOnGrossAreaOfSplicePlateLRFD8();
@@ -695,7 +695,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 
                 // Code versions from AASHTO_L1_2014 on use single combined LRFD8 checks logged as
                 // positive. Older versions report positive and negative flexure separately.
-                if (m_designCode.DesignCode() >= EDesignCode.AASHTO_L1_2014)
+                if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     CopyAlreadyLoggedLoadIs();
                     rCap = ReportTotalBoltBearingResistanceLRFD8();
@@ -751,7 +751,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                         SaveOnlyCriticalLoadIdAsLoggedToNegative(rCap);
                     }
                 }
-                if (m_designCode.DesignCode() >= EDesignCode.AASHTO_L1_2014)
+                if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     CopyAlreadyLoggedLoadIs();
                     rCap = ReportSlipResistanceOfBoltLRFD8();
@@ -772,7 +772,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     SaveOnlyCriticalLoadIdAsLoggedToNegative(rCap);
                 }
 
-                if (m_designCode.DesignCode() < EDesignCode.AASHTO_L1_2014)
+                if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     if (Location == 1)
                     {
@@ -786,7 +786,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     }
                 }
 
-                if (m_designCode.DesignCode() < EDesignCode.AASHTO_L1_2014)
+                if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
                     CopyAlreadyLoggedLoadIs();
                     rCap = ReportFatigueResistanceOfTopSide();

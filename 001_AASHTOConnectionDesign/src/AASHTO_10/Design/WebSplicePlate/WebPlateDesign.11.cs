@@ -193,7 +193,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             return EqPlateHeight.Calc(m_webPlate.VerticalEdgeDistance, Rows, spacing);
          else if (m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.Left)
             return EqPlateHeight.Calc(m_webPlate.VerticalEdgeDistance, Rows, spacing);
-         else if (m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.Top)
+         else if (m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.TopLocated)
             return EqPlateHeight.Calc(m_webPlate.VerticalEdgeDistance, Rows, spacing);
          else
             return EqPlateHeight.Calc(m_webPlate.VerticalEdgeDistance, Rows, m_bolts.LongitudinalSpacing);
@@ -228,7 +228,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             // clearance.
             return EqMaxPlateHeight.Calc(webHeight, Math.Max(m_member.DistanceTopGirder, m_member.Parameters.MinTopClearance), m_member.Parameters.MinBottomClearance);
          }
-         else if (m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.Top)
+         else if (m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.TopLocated)
          {
             return EqMaxPlateHeight.Calc(webHeight, m_member.Parameters.MinTopClearance, m_member.Parameters.MinBottomClearance);
 

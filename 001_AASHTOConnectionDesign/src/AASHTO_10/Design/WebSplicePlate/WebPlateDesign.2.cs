@@ -24,7 +24,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                         // Codes older than Year2012008to2014Code never compute these forces. They
                         // get default(StrengthDesignForcesLRFD8) instead, so callers cannot tell
                         // "not applicable" from a real zero result.
-                        if (m_designCode.DesignCode() >= AASHTOCode.Year2012008to2014Code)
+                        if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                     {
                         // The cache is refreshed when it is empty or when m_loads now points at a
                         // different load case. m_LastDesignID is shared with R_SER_II_LRFD_8, so
@@ -80,7 +80,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 			        {
                         // For codes older than Year2012008to2014Code the getter returns 0.0
                         // without touching the cache.
-                        if (m_designCode.DesignCode() >= AASHTOCode.Year2012008to2014Code)
+                        if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                     {
                         if (!m_R_SER_II_LRFD_8.HasValue || m_loads.ID != m_LastDesignID)
 				        {
@@ -187,7 +187,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     // Long-term loads (DC2, DW, FSW) use the 3n section. Each stress must be taken
                     // right after this call and before the next recalculation, which overwrites
                     // CompositeSxxMidFlangeThicknessTop.
-                    member.CalculateCompositeSectionProperties(appliedShearForceCombo: 3.0);
+                    member.CalculateCompositeSectionProperties(factor: 3.0);
             #region REF - REF:FACTORED_4
                     if (ReferencesStorage.Enabled)
                     {
@@ -214,7 +214,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     // For a non-composite case the long-term loads use a steel plus rebar section,
                     // again with the 3n factor.
-                    member.CalculateCompositeSectionProperties(appliedShearForceCombo: 3.0, applyRebar: true);
+                    member.CalculateCompositeSectionProperties(factor: 3.0, includeSteelRebarOnly: true);
             #region REF - REF:FACTORED_4
                     if (ReferencesStorage.Enabled)
                     {
@@ -425,7 +425,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     // Every stress in this block is read right after the 3n recalculation. Moving
                     // a read past the n recalculation below would silently change its section.
-                    member.CalculateCompositeSectionProperties(appliedShearForceCombo: 3.0);
+                    member.CalculateCompositeSectionProperties(factor: 3.0);
             #region REF - REF:FACTORED_4
                     if (ReferencesStorage.Enabled)
                     {
@@ -450,7 +450,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 }
                 else
                 {
-                    member.CalculateCompositeSectionProperties(appliedShearForceCombo: 3.0, applyRebar: true);
+                    member.CalculateCompositeSectionProperties(factor: 3.0, includeSteelRebarOnly: true);
             #region REF - REF:FACTORED_4
                     if (ReferencesStorage.Enabled)
                     {

@@ -140,7 +140,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 Quantity q = Vu.FromDataType(DataType.Shear);
                 // The {0} placeholder holds the bold marker that wraps the resulting value in the
                 // report.
-                ReferencesStorage.AddEquation(string.Format("Factored shear under negative LL = {1} = {0}{2}{0}\n", bold, StrEquation, q.ToSmartString()), "");
+                ReferencesStorage.AddEquation(string.Format("Factored shear under negative LL = {1} = {0}{2}{0}\n", EquationStyles.BOLD, StrEquation, q.ToSmartString()), "");
             }
             return Vu;
         }
@@ -305,10 +305,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     controllingFlange = (FlangeLocation)(controllingFlange == FlangeLocation.LeftTopFlange ? FlangeLocation.RightTopFlange : FlangeLocation.RightBottomFlange);
                     noControllingFlange = (FlangeLocation)(noControllingFlange == FlangeLocation.LeftTopFlange ? FlangeLocation.RightTopFlange : FlangeLocation.RightBottomFlange);
                 }
-                ReferencesStorage.AddEquation(string.Format("Controlling Flange is {0}{1}{0} and non-controlling flange is {0}{2}{0}", bold, DesignCodeAASHTO.FlangeLocationToString(controllingFlange), DesignCodeAASHTO.FlangeLocationToString(noControllingFlange)), "");
+                ReferencesStorage.AddEquation(string.Format("Controlling Flange is {0}{1}{0} and non-controlling flange is {0}{2}{0}", EquationStyles.BOLD, DesignCodeAASHTO.FlangeLocationToString(controllingFlange), DesignCodeAASHTO.FlangeLocationToString(noControllingFlange)), "");
                 var f_sUnit = Quantity.FromF_PER_L2(f_cf, ForceUnit.Kip, LengthUnit.Inch);
                 var f_osUnit = Quantity.FromF_PER_L2(f_ncf, ForceUnit.Kip, LengthUnit.Inch);
-                ReferencesStorage.AddEquation(string.Format("Controlling Flange stress, f_s = {0}{1}{0} and non-controlling flange stress, f_os = {0}{2}{0}", bold, f_sUnit.ToSmartString(), f_osUnit.ToSmartString()), "");
+                ReferencesStorage.AddEquation(string.Format("Controlling Flange stress, f_s = {0}{1}{0} and non-controlling flange stress, f_os = {0}{2}{0}", EquationStyles.BOLD, f_sUnit.ToSmartString(), f_osUnit.ToSmartString()), "");
             }
             if (PositiveFlexure)
             {
@@ -732,7 +732,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
         private double GetFatigueStressRangeAtTopSide()
         {
             //First Calcutaion will be for Positive flexure and then for negative flexure
-            var TopTension = CalculateFatigueLoad(PositiveFlexure: true);
+            var TopTension = CalculateFatigueLoad(isAtTopSide: true);
             // The load ID is marked as logged only while reporting is on, so later service
             // calculations skip repeating its equations.
             if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
@@ -744,7 +744,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 
         private double GetFatigueStressRangeAtBottomSide()
         {
-            var BotTension = CalculateFatigueLoad(PositiveFlexure: false);
+            var BotTension = CalculateFatigueLoad(isAtTopSide: false);
             if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
             {
                 LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
@@ -763,7 +763,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             // This comparison relies on the DesignCode enum values rising with code year. From
             // 2012 onward the result is the whole group's resistance; earlier codes return the
             // value from BoltedConnectionFactoredResistance directly.
-            if ((int)m_designCode.DesignCode() >= (int)DesignCodeAASHTO.DesignCode.Year_2012)
+            if ((int)m_designCode.DesignCode() >= (int)AASHTODesignCode.AASHTO_10_LRFD_2017_8)
             {
                 double? Rr = m_designCode.BoltedConnectionFactoredResistance(m_bolts.Grade, Rn, 1.0, ShearPlaneLocation, LoadDeformationIsAConcern);
                 // The total is rows times columns times the per-bolt Rr. A null Rr counts as zero.
@@ -772,7 +772,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 // TotalResistance = nr * nc * Rr
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Total resistance = {1} * {2} * {3} = {0}{4}{0}", bold, BoltsRows, BoltsColumns, (Rr??0d).FromDataType(DataType.Force).ToSmartString(), TotalResistance.FromDataType(DataType.Force).ToSmartString()), "6.13.6.1.3c");
+                    ReferencesStorage.AddEquation(string.Format("Total resistance = {1} * {2} * {3} = {0}{4}{0}", EquationStyles.BOLD, BoltsRows, BoltsColumns, (Rr??0d).FromDataType(DataType.Force).ToSmartString(), TotalResistance.FromDataType(DataType.Force).ToSmartString()), "6.13.6.1.3c");
                 }
                 return TotalResistance;
             }

@@ -71,133 +71,133 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		/// </summary>
 		protected RCapacity ReportTotalBoltBearingResistanceLRFD8()
 		{
-			return m_designer.ReportCapacity(GetTotalBoltBearingResistanceLRFD8, GetRSTRILRFD8, (int)WebPlateDesignReferences.TotalBoltBearingResistance_LRFD8, m_location);
+			return m_designer.ReportCapacity(GetTotalBoltBearingResistanceLRFD8, GetRSTRILRFD8, (int)LanguageStrings.CapacityDescriptors.TotalBoltBearingResistanceLRFD8, m_location);
 		}
 
 		protected RCapacity ReportBoltBearingOnWebResultantPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityResultant,
-				GetBoltMaximumResultantBeringForceOnWebPlatePositiveFlexure, (int)WebPlateDesignReferences.BoltBearingOnWebResultantPositiveFlexure, m_location);
+				GetBoltMaximumResultantBeringForceOnWebPlatePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateRestPosFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebResultantNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityResultant, 
-				GetBoltMaximumResultantBeringForceOnWebPlateNegativeFlexure, (int)WebPlateDesignReferences.BoltBearingOnWebResultantNegativeFlexure, m_location);
+				GetBoltMaximumResultantBeringForceOnWebPlateNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateRestNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebHorizontalPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityHorizontal,
-				GetBoltHorizontalForcePositiveFlexure, (int)WebPlateDesignReferences.BoltBearingOnWebHorizontalPositiveFlexure, m_location);
+				GetBoltHorizontalForcePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateHorzPosFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebHorizontalNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityHorizontal,
-				GetBoltHorizontalForceNegativeFlexure, (int)WebPlateDesignReferences.BoltBearingOnWebHorizontalNegativeFlexure, m_location);
+				GetBoltHorizontalForceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateHorzNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebVerticalPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityVertical,
-				GetBoltVerticalForcePositiveFlexure, (int)WebPlateDesignReferences.BoltBearingOnWebVerticalPositiveFlexure, m_location);
+				GetBoltVerticalForcePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateVertPosFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebVerticalNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityVertical,
-				GetBoltVerticalForceNegativeFlexure, (int)WebPlateDesignReferences.BoltBearingOnWebVerticalNegativeFlexure, m_location);
+				GetBoltVerticalForceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateVertNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnSplicePlateCapacity,
-				GetBoltMaximumResultantShearOnSplicePositiveFlexure, (int)WebPlateDesignReferences.BoltBearingOnSplicePlatePositiveFlexure, m_location);
+				GetBoltMaximumResultantShearOnSplicePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlatePosFlex, m_location);
 		}
 
 		protected RCapacity ReportBoltBearingOnSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnSplicePlateCapacity,
-				GetBoltMaximumResultantShearOnSpliceNegativeFlexure, (int)WebPlateDesignReferences.BoltBearingOnSplicePlateNegativeFlexure, m_location);
+				GetBoltMaximumResultantShearOnSpliceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlateNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBlockShearAldaDorOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)WebPlateDesignReferences.BlockShearAldaDorOfSplicePlatePositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BlockShearAldaDorOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportBlockShearAldaDorOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)WebPlateDesignReferences.BlockShearAldaDorOfSplicePlateNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BlockShearAldaDorOfSplicePlateNegFlex, m_location);
 
 		}
 
 		protected RCapacity ReportBlockShearAldaDorOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetVrLRFD8,
-				(int)WebPlateDesignReferences.BlockShearAldaDorOfSplicePlateLRFD8, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BlockShearAldaDorOfWebSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetFlexuralYieldingofSplicePlateCapacity, GetFlexuralYieldingOnGrossSectionOfSplicePlatePositiveFlexure,
-				(int)WebPlateDesignReferences.FlexuralYieldingofSplicePlatePositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.FlexuralYieldingofSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetFlexuralYieldingofSplicePlateCapacity, GetFlexuralYieldingOnGrossSectionOfSplicePlateNegativeFlexure,
-				(int)WebPlateDesignReferences.FlexuralYieldingofSplicePlateNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.FlexuralYieldingofSplicePlateNegFlex, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetFlexuralYieldingofSplicePlateCapacity, GetVrLRFD8,
-				(int)WebPlateDesignReferences.FlexuralYieldingofSplicePlateLRFD8, m_location);
+				(int)LanguageStrings.CapacityDescriptors.FlexuralYieldingofWebSplicePlateLRFD8, m_location);
 		}
 
 		protected RCapacity ReportFactoredShearYieldingOnGrossAreaOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearYieldingCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)WebPlateDesignReferences.FactoredShearYieldingOnGrossAreaOfSplicePlatePositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.ShearYieldingOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportFactoredShearYieldingOnGrossAreaOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearYieldingCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)WebPlateDesignReferences.FactoredShearYieldingOnGrossAreaOfSplicePlateNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.ShearYieldingOfSplicePlateNegFlex, m_location);
 		}
 
 		protected RCapacity ReportFactoredShearYieldingOnGrossAreaOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearYieldingCapacity, GetVrLRFD8,
-				(int)WebPlateDesignReferences.FactoredShearYieldingOnGrossAreaOfSplicePlateLRFD8, m_location);
+				(int)LanguageStrings.CapacityDescriptors.ShearYieldingWebSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportFactoredShearRuptureOnNetAreaOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearRuptureCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)WebPlateDesignReferences.FactoredShearRuptureOnNetAreaOfSplicePlatePositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportFactoredShearRuptureOnNetAreaOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearRuptureCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)WebPlateDesignReferences.FactoredShearRuptureOnNetAreaOfSplicePlateNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlateNegFlex, m_location);
 		}
 
 		protected RCapacity ReportFactoredShearRuptureOnNetAreaOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearRuptureCapacity, GetVrLRFD8,
-				(int)WebPlateDesignReferences.FactoredShearRuptureOnNetAreaOfSplicePlateLRFD8, m_location);
+				(int)LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportSlipResistanceOfBoltPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltSlipCapacity,
 				GetBoltMaximumResultantShearServicePositiveFlexure,
-				(int)WebPlateDesignReferences.SlipResistanceOfBoltPositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltPosFlex, m_location);
 		}
 		protected RCapacity ReportSlipResistanceOfBoltNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltSlipCapacity,
 				GetBoltMaximumResultantShearServiceNegativeFlexure,
-				(int)WebPlateDesignReferences.SlipResistanceOfBoltNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltNegFlex, m_location);
 		}
 		/// <summary>
 		/// This LRFD8 check compares the total slip resistance of the bolt group with the SER-II
@@ -208,34 +208,34 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		{
 			return m_designer.ReportCapacity(GetTotalBoltsSlipCapacity,
 			GetRSerIILRFD8,
-			(int)WebPlateDesignReferences.SlipResistanceOfBoltLRFD8, m_location);
+			(int)LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltsLRFD8, m_location);
 		}
 		protected RCapacity ReportShearResistanceOfBoltLRFD8()
 		{
 			return m_designer.ReportCapacity(GetShearCapacityOfBolt,
 			GetRSTRILRFD8,
-			(int)WebPlateDesignReferences.ShearResistanceOfBoltLRFD8, m_location);
+			(int)LanguageStrings.CapacityDescriptors.TotalShearResistanceOfBoltsLRFD8, m_location);
 		}
 
 		protected RCapacity ReportPermanentDeflectionOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetLocalYieldingLimitOfPlateCapacity, GetShearServicePositiveFlexure,
-				(int)WebPlateDesignReferences.PermanentDeflectionOfSplicePlatePositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.PermanentDeflectionOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportPermanentDeflectionOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetLocalYieldingLimitOfPlateCapacity, GetShearServiceNegativeFlexure,
-				(int)WebPlateDesignReferences.PermanentDeflectionOfSplicePlateNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.PermanentDeflectionOfSplicePlateNegFlex, m_location);
 		}
 		protected RCapacity ReportShearResistanceOfBoltsPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetShearCapacityOfBolt, GetBoltMaximumResultantShearOnWebPositiveFlexure,
-				(int)WebPlateDesignReferences.ShearResistanceOfBoltsPositiveFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BoltShearCapacityPosFlex, m_location);
 		}
 		protected RCapacity ReportShearResistanceOfBoltsNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetShearCapacityOfBolt, GetBoltMaximumResultantShearOnWebNegativeFlexure,
-				(int)WebPlateDesignReferences.ShearResistanceOfBoltsNegativeFlexure, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BoltShearCapacityNegFlex, m_location);
 		}
 
 		/// <summary>
@@ -245,13 +245,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		protected RCapacity ReportFatigueResistanceOfTopSide()
 		{
 			return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange, GetFatigueStressRangeAtTopSide,
-				(int)WebPlateDesignReferences.FatigueStressRangeAtTopSide, m_location);
+				(int)LanguageStrings.CapacityDescriptors.TopSideWebPlateFatigueResistance, m_location);
 		}
 
 		protected RCapacity ReportFatigueResistanceOfBottomSide()
 		{
 			return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange, GetFatigueStressRangeAtBottomSide,
-				(int)WebPlateDesignReferences.FatigueStressRangeAtBottomSide, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BottomSideWebPlateFatigueResistance, m_location);
 		}
 
 		/// <summary>
@@ -361,7 +361,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				// stress evaluation. The negative-flexure flag in the non-composite branch selects
 				// a different property set, so the later reads of CompositeIxx and CompositeCG
 				// depend on this call being made first.
-				LeftBeam.CalculateCompositeSectionProperties(1, negativeFlexure: false);
+				LeftBeam.CalculateCompositeSectionProperties(1, includeSteelRebarOnly: false);
 				if (ReferencesStorage.Enabled)
 				{
 					ReferencesStorage.AddEquation(string.Format("Stress at the {0} side of the web splice due to LL Positive:", isAtTopSide ? "top" : "bottom"));
@@ -385,7 +385,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 			}
 			else
 			{
-				LeftBeam.CalculateCompositeSectionProperties(1, negativeFlexure: true);
+				LeftBeam.CalculateCompositeSectionProperties(1, includeSteelRebarOnly: true);
 				if (ReferencesStorage.Enabled)
 				{
 					ReferencesStorage.AddEquation(string.Format("Stress at the {0} side of the web splice due to LL Positive:", isAtTopSide ? "top" : "bottom"));
@@ -431,7 +431,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 			double flexuralBeamStressPositiveFlexureBottom;
 			if (isCompositeInLLCombinationNegative == true)
 			{
-				LeftBeam.CalculateCompositeSectionProperties(1, negativeFlexure: false);
+				LeftBeam.CalculateCompositeSectionProperties(1, includeSteelRebarOnly: false);
 				if (ReferencesStorage.Enabled)
 				{
 					ReferencesStorage.AddEquation(string.Format("Stress at the {0} side of the web splice due to LL Negative:", isAtTopSide ? "top" : "bottom"));
@@ -451,7 +451,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 			}
 			else
 			{
-				LeftBeam.CalculateCompositeSectionProperties(1, negativeFlexure: true);
+				LeftBeam.CalculateCompositeSectionProperties(1, includeSteelRebarOnly: true);
 				if (ReferencesStorage.Enabled)
 				{
 					ReferencesStorage.AddEquation(string.Format("Stress at the {0} side of the web splice due to LL Negative:", isAtTopSide ? "top" : "bottom"));

@@ -490,14 +490,14 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
         {
             get
             {
-                return m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.TubeRectangular ? m_section.Width : m_supportI.bfBot;
+                return m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT ? m_section.Width : m_supportI.bfBot;
             }
         }
         public double Depth
         {
             get
             {
-                return m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.TubeRectangular ? m_section.Depth : m_supportI.D;
+                return m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT ? m_section.Depth : m_supportI.D;
             }
         }
         public double FreeDepthBetweenFillets

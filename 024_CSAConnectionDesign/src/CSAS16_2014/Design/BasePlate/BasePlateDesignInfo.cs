@@ -308,7 +308,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         /// </summary>
         public void Report(String reportTitle)
         {
-            m_designer.ReportBegin(EParagraphType.Title3, reportTitle);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, reportTitle);
             try
             {
                 ReportConcreteBearing();

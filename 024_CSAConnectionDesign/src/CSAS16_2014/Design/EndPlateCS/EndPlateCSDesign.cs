@@ -721,7 +721,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         /// </summary>
         private void ReportMemberCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSubSection, LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Column);
             try
             {
                 ReportTensionYieldingCapacity();
@@ -738,7 +738,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         /// </summary>
         private void ReportEndPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSubSection, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlate);
             try
             {
                 ReportPlateCapacity();
@@ -984,7 +984,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         /// </summary>
         void SteelFrameConnectionElements.Design.IDesignReport.ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 // Checks are reported only for the shapes they apply to; this matches the shape
@@ -1003,7 +1003,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
                                         DataType.Thickness);
                 if (!IsRectangularSection())
                     m_designer.ReportCheck(LanguageReport.NumberOfBolts, CheckBoltsNumber,
-                                            IntDataType.BoltsNumber);
+                                            IntDataType.None);
 
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckPlateWeldSize,
                                             DataType.Length);
@@ -1033,7 +1033,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         {
             // A null warning number means nothing is added.
             m_designer.AddWarning(this, CheckIsTensionOnlyMember(), 
-                                   WarningTypes.TensionOnlyMember);
+                                   WarningTypes.Design);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
       //Design both top and bottom beams with the same information
       m_symmetricDesign = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode, flangePlate,
         beamInfo, bolts, holesPlate, holesBeam, optimizableInfo,
-        JointType.BeamSplicedSymmetric, location);
+        JointType.BeamSplice, location);
 
       m_loads = loads;
 

@@ -79,12 +79,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate {
             m_designCode = designCode;
             
             m_topDesigner = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode, topFlangePlate, topColumnInfo,
-                topBolts, topHolesPlate, topHolesColumn, optimizableInfo, JointType.MomentSplice, 3);
+                topBolts, topHolesPlate, topHolesColumn, optimizableInfo, JointType.ColumnSplice, 3);
             m_topDesigner.BoltRows = optimizableInfo.BoltRows;
             m_topDesigner.PlateThickness = optimizableInfo.PlateThickness;
 
             m_bottomDesigner = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode, bottomFlangePlate, bottomColumnInfo,
-                bottomBolts, bottomHolesPlate, bottomHolesColumn, optimizableInfo, JointType.MomentSplice, 4);
+                bottomBolts, bottomHolesPlate, bottomHolesColumn, optimizableInfo, JointType.ColumnSplice, 4);
             m_bottomDesigner.BoltRows = optimizableInfo.BoltRows;
             m_bottomDesigner.PlateThickness = optimizableInfo.PlateThickness;
 

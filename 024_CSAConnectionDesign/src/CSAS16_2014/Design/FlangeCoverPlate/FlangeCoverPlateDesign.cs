@@ -212,7 +212,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private bool IsVerticallyLoaded()
         {
-            return m_jointType == JointType.Vertical;
+            return m_jointType == JointType.ColumnSplice;
         }
         
         /// <summary>
@@ -1428,7 +1428,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
         {
             // Every ReportBegin is closed in a finally block, so an exception does not leave a
             // report paragraph open.
-            m_designer.ReportBegin(EParagraphType.Bolts, LanguageReport.FlangePlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.FlangePlate);
             try
             {
                 ReportWeldGroupCapacity();
@@ -1441,7 +1441,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportTopPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Bolts, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
             try
             {
                 ReportTopFlangePlateBoltShearCapacity();
@@ -1460,7 +1460,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportBottomPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Bolts, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
             try
             {
                 ReportBottomFlangePlateBoltShearCapacity();
@@ -1479,7 +1479,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportMemberCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Bolts, LanguageReport.Member(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Member(IsVerticallyLoaded()));
             try
             {
                 ReportTopMemberFlangeBearingCapacity();
@@ -1495,7 +1495,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportTopInteriorPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Bolts, LanguageReport.TopInteriorFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopInteriorFlangePlate(IsVerticallyLoaded()));
             try
             {
                 ReportTopInteriorPlateBearingCapacity();
@@ -1512,7 +1512,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportBottomInteriorPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Bolts, LanguageReport.BottomInteriorFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomInteriorFlangePlate(IsVerticallyLoaded()));
             try
             {
                 ReportBottomInteriorPlateBearingCapacity();
@@ -1529,7 +1529,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportGeometryPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.Plate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Plate);
             try
             {
                 // The gauge check only applies with at least two columns. The spacing check
@@ -1565,7 +1565,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportGeometryInteriorPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.InteriorPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.InteriorPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.InteriorPlateTransversalDistanceInside, CheckInteriorPlateTransversalEdgeDistanceInside, DataType.SteelforcesDouble);
@@ -1579,7 +1579,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
 
         private void ReportGeometryMember()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.TopFlangeLongitudinalEdgeDistance, CheckTopFlangeLongitudinalEdgeDistance, DataType.SteelforcesDouble);
@@ -1883,7 +1883,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
         }
         void IDesignReport.CollectWarnings()
         {
-            m_designer.AddWarning(this, CheckBoltGradeForSplicesSlipResistance(), global::ConnectionDesignFramework.Design.WarningTypes.Grade);
+            m_designer.AddWarning(this, CheckBoltGradeForSplicesSlipResistance(), global::ConnectionDesignFramework.Design.WarningTypes.Design);
         }
 
         void IDesignReport.CollectNotes()

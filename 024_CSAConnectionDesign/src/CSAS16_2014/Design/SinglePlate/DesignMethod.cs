@@ -273,7 +273,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
                 // For a built-up section with a single flange on top, the top flange sets the
                 // width; otherwise the bottom flange does.
-                if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.SingleFlangeOnTop)
+                if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     return BfTop;
 
                 return BfBottom;

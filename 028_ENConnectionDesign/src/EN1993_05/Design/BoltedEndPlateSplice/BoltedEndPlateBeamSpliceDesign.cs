@@ -9,7 +9,6 @@ using SteelFrameConnectionElements.Optimization;
 using ENConnectionDesign.EN1993_05.Design.BoltedEndPlate;
 using ENConnectionDesign.Loads;
 using LanguageReport = ENConnectionDesign.LanguageStrings.LanguageReport;
-using LanguageOptimization = SteelFrameConnectionElements.LanguageStrings.LanguageOptimization;
 using BeamInfo = ENConnectionDesign.EN1993_05.Design.BoltedEndPlate.BeamInfo;
 
 namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlateSplice

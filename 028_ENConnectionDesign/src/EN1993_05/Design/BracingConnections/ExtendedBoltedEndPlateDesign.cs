@@ -15,7 +15,6 @@ using ENConnectionDesign.EN1993_05.Design.BoltedEndPlate;
 using General.Core;
 using ENConnectionDesign.Loads;
 using LanguageReport = ENConnectionDesign.LanguageStrings.LanguageReport;
-using LanguageOptimization = SteelFrameConnectionElements.LanguageStrings.LanguageOptimization;
 using BeamInfo = ENConnectionDesign.EN1993_05.Design.BoltedEndPlate.BeamInfo;
 
 namespace ENConnectionDesign.EN1993_05.Design.BracingConnections

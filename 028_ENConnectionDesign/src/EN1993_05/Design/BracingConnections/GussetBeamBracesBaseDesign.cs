@@ -12,7 +12,6 @@ using General.Data;
 using EquationNomenclature = ENConnectionDesign.LanguageStrings.EquationNomenclature;
 using LanguageReportElements = SteelFrameConnectionElements.LanguageStrings.LanguageReport;
 using LanguageReportMain = ENConnectionDesign.LanguageStrings.LanguageReport;
-using LanguageOptimization = SteelFrameConnectionElements.LanguageStrings.LanguageOptimization;
 using ENConnectionDesign.Loads;
 
 namespace ENConnectionDesign.EN1993_05.Design.BracingConnections

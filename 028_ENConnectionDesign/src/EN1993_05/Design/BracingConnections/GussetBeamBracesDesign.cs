@@ -15,7 +15,6 @@ using EquationNomenclature = ENConnectionDesign.LanguageStrings.EquationNomencla
 using IDesign = ConnectionDesignFramework.Framework.IDesign;
 using LanguageReportElements = SteelFrameConnectionElements.LanguageStrings.LanguageReport;
 using LanguageReportMain = ENConnectionDesign.LanguageStrings.LanguageReport;
-using LanguageOptimization = SteelFrameConnectionElements.LanguageStrings.LanguageOptimization;
 using ENConnectionDesign.Loads;
 
 namespace ENConnectionDesign.EN1993_05.Design.BracingConnections

@@ -61,16 +61,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 switch (m_headType)
                 {
-                    case AnchorHeadTypes.SquareHead:
+                    case AnchorHeadTypes.Square:
                         return m_fasteners.SquareHeadSize;
 
-                    case AnchorHeadTypes.HeavySquareHead:
+                    case AnchorHeadTypes.HeavySquare:
                         return m_fasteners.HeavySquareHeadSize;
 
-                    case AnchorHeadTypes.HexHead:
+                    case AnchorHeadTypes.Hexagonal:
                         return m_fasteners.HexHeadSize;
 
-                    case AnchorHeadTypes.HeavyHexHead:
+                    case AnchorHeadTypes.HeavyHexagonal:
                         return m_fasteners.HeavyHexHeadSize;
 
                     default:
@@ -106,16 +106,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 switch (m_headType)
                 {
-                    case AnchorHeadTypes.SquareHead:
+                    case AnchorHeadTypes.Square:
                         return m_fasteners.SquareHeadSize;
 
-                    case AnchorHeadTypes.HeavySquareHead:
+                    case AnchorHeadTypes.HeavySquare:
                         return m_fasteners.HeavySquareHeadSize;
 
-                    case AnchorHeadTypes.HexHead:
+                    case AnchorHeadTypes.Hexagonal:
                         return m_fasteners.HexHeadSize;
 
-                    case AnchorHeadTypes.HeavyHexHead:
+                    case AnchorHeadTypes.HeavyHexagonal:
                         return m_fasteners.HeavyHexHeadSize;
 
                     default:

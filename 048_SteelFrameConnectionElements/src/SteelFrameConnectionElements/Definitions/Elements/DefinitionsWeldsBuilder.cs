@@ -27,12 +27,12 @@ namespace SteelFrameConnectionElements.Definitions.Elements
             return new RWeldInfo(Data.Weld, Data.WeldType, Data.WeldSize, PlateThickness);
         }
 
-        public static RWeldInfo CreateWeldInfo(RWeldData Data)
+        public static RWeldInfo CreateWeldInfo(this RWeldData Data)
         {
             return new RWeldInfo(Data.Weld, Data.WeldType, Data.WeldSize);
         }
 
-        public static RWeldInfo CreateWeldInfo(RWeldData Data, double PlateThickness)
+        public static RWeldInfo CreateWeldInfo(this RWeldData Data, double PlateThickness)
         {
             return new RWeldInfo(Data.Weld, Data.WeldType, Data.WeldSize, PlateThickness);
         }

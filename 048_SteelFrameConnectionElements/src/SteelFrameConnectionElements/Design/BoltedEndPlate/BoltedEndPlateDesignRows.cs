@@ -737,7 +737,7 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
 
 		private void ReportCompressionZone()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Normal, m_compression.Description);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, m_compression.Description);
 			try
 			{
 				foreach (Resistance resistance in m_compression)
@@ -751,17 +751,17 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
 
 		private void ReportTensionZoneTStubs()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Normal, m_languageReport.TensionZoneTStubs);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, m_languageReport.TensionZoneTStubs);
 			try
 			{
 				foreach (RowResistances resistances in m_rowResistances)
 				{
-					m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Normal, resistances.Description);
+					m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, resistances.Description);
 					try
 					{
 						foreach (ResistancesList resistance in resistances)
 						{
-							m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Normal, resistance.Description);
+							m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, resistance.Description);
 							try
 							{
 								foreach (Resistance result in resistance)

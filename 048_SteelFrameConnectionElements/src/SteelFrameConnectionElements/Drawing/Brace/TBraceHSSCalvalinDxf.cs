@@ -41,17 +41,17 @@ namespace SteelFrameConnectionElements.Drawing.Brace
                 // throws.
                 switch (pc.ConnectionType)   
                 {
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.Tee:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.TeeWithForkPlates:
+                    case HollowSectionEndConnectionType.Tee:
+                    case HollowSectionEndConnectionType.TeeWithForkPlates:
                         return pc.ConnectedMemberSetback + pc.TeeFlangeThickness;
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.Slotted:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.SlottedWithForkPlates:
+                    case HollowSectionEndConnectionType.Slotted:
+                    case HollowSectionEndConnectionType.SlottedWithForkPlates:
                         return pc.ConnectedMemberSetback;
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.TeeWithCoverPlates:
+                    case HollowSectionEndConnectionType.TeeWithCoverPlates:
                          return pc.CoverPlatesSpliceGap + pc.ConnectedMemberSetback + pc.BoltedLength + pc.TeeFlangePlateThickness;
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.SlottedWithCoverPlates:
+                    case HollowSectionEndConnectionType.SlottedWithCoverPlates:
                          return pc.CoverPlatesSpliceGap + pc.ConnectedMemberSetback + pc.BoltedLength;
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.Flattened:
+                    case HollowSectionEndConnectionType.Flattened:
                         return -pc.BoltedLength;
                     default:
                         throw new ArgumentException();
@@ -90,15 +90,15 @@ namespace SteelFrameConnectionElements.Drawing.Brace
             if (GetDirectlyConnector() is Connector.BoltedRoundPlateConnector)
                 switch ((GetDirectlyConnector() as Connector.BoltedRoundPlateConnector).ConnectionType)
                 {
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.Tee:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.TeeWithForkPlates:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.Slotted:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.SlottedWithForkPlates:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.TeeWithCoverPlates:
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.SlottedWithCoverPlates:
+                    case HollowSectionEndConnectionType.Tee:
+                    case HollowSectionEndConnectionType.TeeWithForkPlates:
+                    case HollowSectionEndConnectionType.Slotted:
+                    case HollowSectionEndConnectionType.SlottedWithForkPlates:
+                    case HollowSectionEndConnectionType.TeeWithCoverPlates:
+                    case HollowSectionEndConnectionType.SlottedWithCoverPlates:
                         Dxf.dxfMemberHSSCircular(GetDrawingLength(), sec.d, sec.T);
                         break;
-                    case ConnectionDesignFramework.Database.HollowSectionEndConnectionType.Flattened:
+                    case HollowSectionEndConnectionType.Flattened:
                         // The attribute state is saved around the member geometry style so the
                         // flattened outline does not change later drawing.
                         Dxf.PushAttrib();

@@ -298,7 +298,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                     case SectionShapes.I2C: { DrawBraceI_C_I2C_Shape(branchData); break; }
                     case SectionShapes.HSS_CALVALIN: { DrawBranchHSSCalvalin(branchData); break; }
                     case SectionShapes.HSS_RECT: { DrawBranchHSSRect(branchData); break; }
-                    case SectionShapes.Round: { DrawBranchRoundBar(branchData); break; }
+                    case SectionShapes.ROUND_BAR: { DrawBranchRoundBar(branchData); break; }
                     default: throw new ArgumentException();
                 }
             }
@@ -349,7 +349,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         /// </summary>
         private void DrawDimension(double size, MathExtensions.XYZ.xyz m_pointA, MathExtensions.XYZ.xyz m_pointB)
         {
-            m_dxf.DimStyle(EDimStyles.eDimStyle0_00);
+            m_dxf.DimStyle(EDimStyles.TextNormal);
             m_dxf.DimSize(size);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
             m_dxf.Begin(EElement.Dim);

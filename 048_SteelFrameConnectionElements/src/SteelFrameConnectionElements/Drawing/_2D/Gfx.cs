@@ -45,7 +45,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 
         public void ConcavePolygon(XYZ[] p)
         {
-            mDxf.Begin(DxfDrawing.EElement.CONCAVE_POLYGON);
+            mDxf.Begin(DxfDrawing.EElement.Solid);
             foreach (XYZ v in p)
             {
                 mDxf.Vertex(v.x, v.y);

@@ -58,7 +58,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 		}
 
 		/// <summary>
-		/// Tapered sections take the left edge from border 1 and the right edge from border 0;
+		/// Double channel sections take the left edge from border 1 and the right edge from border 0;
 		/// other shapes not listed give 0.
 		/// </summary>
 		double GetSectionWidth()
@@ -67,13 +67,13 @@ namespace SteelFrameConnectionElements.Drawing._2D
 			double Result = 0;
 			switch (mValues.ColumnSection.Shape)
 			{
-				case ConnectionDesignFramework.Database.SectionShapes.Cold:
-				case ConnectionDesignFramework.Database.SectionShapes.Hot:
-				case ConnectionDesignFramework.Database.SectionShapes.Keller:
-				case ConnectionDesignFramework.Database.SectionShapes.LStiffner:
+				case ConnectionDesignFramework.Database.SectionShapes.I:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+				case ConnectionDesignFramework.Database.SectionShapes.L:
 					Result = GetXmax(0) - GetXmin(0);
 					break;
-				case ConnectionDesignFramework.Database.SectionShapes.Tapered:
+				case ConnectionDesignFramework.Database.SectionShapes.I2C:
 					Result = GetXmax(0) - GetXmin(1);
 					break;
 			}
@@ -320,23 +320,23 @@ namespace SteelFrameConnectionElements.Drawing._2D
 				SteelFrameConnectionElements.Definitions.Graphics.RColumnSection withBlock = mValues.ColumnSection;
 				switch (withBlock.Shape)
 				{
-					case ConnectionDesignFramework.Database.SectionShapes.Cold :
+					case ConnectionDesignFramework.Database.SectionShapes.I :
 						mDrawer.Polygon(border[0]);
 						break;
-					case ConnectionDesignFramework.Database.SectionShapes.Hot :
-					case ConnectionDesignFramework.Database.SectionShapes.Keller :
+					case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT :
+					case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN :
 						for (int i = 0; i <= border[0].Length - 2; i++)
 						{
 							mDrawer.Quad(border[0][i], border[1][i], border[1][i + 1], border[0][i + 1]);
 						}
 						break;
-					case ConnectionDesignFramework.Database.SectionShapes.Tapered :
+					case ConnectionDesignFramework.Database.SectionShapes.I2C :
 						mDrawer.Polygon(border[0]);
 						mDrawer.Polygon(border[1]);
 						break;
-					// L-stiffener borders are shifted left by half the section width so the shape
+					// Angle borders are shifted left by half the section width so the shape
 					// sits centred on the column position.
-					case ConnectionDesignFramework.Database.SectionShapes.LStiffner :
+					case ConnectionDesignFramework.Database.SectionShapes.L :
 						mDrawer.Translate((-GetSectionWidth() / 2), 0);
 						mDrawer.Polygon(border[0]);
 						break;
@@ -366,7 +366,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 			Definitions.Graphics.RColumnSection section = mValues.ColumnSection;
 			mDrawer.PushMatrix();
 			mDrawer.Translate(section.ColumnTransversal, section.ColumnLongitudinal);
-			if (section.Shape == ConnectionDesignFramework.Database.SectionShapes.LStiffner)
+			if (section.Shape == ConnectionDesignFramework.Database.SectionShapes.L)
 			{
 				mDrawer.Translate((-GetSectionWidth() / 2), 0);
 			}

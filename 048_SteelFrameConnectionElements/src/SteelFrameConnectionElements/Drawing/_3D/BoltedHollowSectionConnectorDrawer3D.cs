@@ -311,7 +311,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     m_d3d.SectionHSSCalvalinWelded(connector.BranchInPlaneDepth, connector.WeldsToBrace.Size);
                     break;
                 // An undefined shape draws no brace weld.
-                case ConnectionDesignFramework.Database.SectionShapes.NotDefined:
+                case ConnectionDesignFramework.Database.SectionShapes.Unclassified:
                 default:
                     break;
             }

@@ -194,7 +194,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             // the drawing methods skip it.
             if (m_insidePlate.HasValue)
             {
-                if (m_insidePlate.Value.CornerClipLocation != CornerClipLocation.None)
+                if (m_insidePlate.Value.CornerClipLocation != CornerClip.None)
                     m_insidePlateContour = PlateConstructors.CreateRectangleWithCornerClips(m_insidePlate.Value.Length, m_insidePlate.Value.Width,
                                                                                       m_insidePlate.Value.CornerClipLength,
                                                                                       m_insidePlate.Value.CornerClipWidth,

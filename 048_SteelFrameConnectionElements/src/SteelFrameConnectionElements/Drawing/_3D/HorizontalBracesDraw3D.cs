@@ -105,10 +105,10 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     case ConnectionDesignFramework.Database.SectionShapes.L:
                         DrawBraceAngleShape(braceData);
                         break;
-                    case ConnectionDesignFramework.Database.SectionShapes.AISC_WShapesTee2:
+                    case ConnectionDesignFramework.Database.SectionShapes.T:
                         DrawBraceTeeShape(braceData);
                         break;
-                    case ConnectionDesignFramework.Database.SectionShapes.TeeTeeBabel2L:
+                    case ConnectionDesignFramework.Database.SectionShapes.T2L:
                         DrawBraceT2LShape(braceData);
                         break;
                     default:

@@ -360,7 +360,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     case SectionShapes.L:
                         DrawBranchAngleShape(branch);
                         break;
-                    case SectionShapes.Shape_ChannelT:
+                    case SectionShapes.T:
                         DrawBranchTeeShape(branch);
                         break;
                     case SectionShapes.T2L:

@@ -1,0 +1,26 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace AASHTOConnectionDesign.AASHTO_10.Equations
+{
+    /// <summary>
+    /// Horizontal force on the extreme bolt of a web splice bolt group: R_h = H/(n_r*n_c) + M*y/I_p
+    /// (the horizontal force shared by every bolt plus the moment's share at the outermost row, y
+    /// from the group centroid, I_p the polar moment of inertia of the group). No moment lever adds
+    /// nothing.
+    /// </summary>
+    public class EqBoltHorizontalForce : EqEquation
+    {
+        public static double Calc(double H, int n_r, int n_c, double M, double y, double I_p)
+        {
+            double result = H / (n_r * n_c) + (M * y == 0 ? 0 : M * y / I_p);
+            if (IsLogginActive())
+                AddEquationToLog("R_h = H/(n_r*n_c) + M*y/I_p = {6}/({7}*{8}) + {9}*{10}/{11} = {5}{12}{5}",
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                        H.ToSmartString(DataType.Force, "{2}[", "]{2}"), n_r.ToString(), n_c.ToString(),
+                        M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), y.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
+                        I_p.ToSmartString(DataType.SectionArea, "{2}[", "]{2}"), result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "C6.13.6.1.4b");
+            return result;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using ASConnectionDesign.AS4100_1998.DesignCode;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Joint;
+using Xunit;
+
+namespace ASConnectionDesign.Tests
+{
+    public class DesignCodeASTests
+    {
+        private readonly DesignCodeAS m_code;
+
+        public DesignCodeASTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ASConnectionDesign.Tests");
+            m_code = new DesignCodeAS(new DesignParametersAS());
+        }
+
+        [Fact]
+        public void BoltNominalTensileStressFollowsTheGradeTable()
+        {
+            // 0.75 f_uf: 8.8 row 830 MPa gives 622.5; 10.9 row 1000 MPa gives 750; the 500 MPa row
+            // (MAX_THICKNESS) gives 375; a grade the table lacks takes 830 MPa.
+            Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.GRADE_HIGH_STRENGTH), 9);
+            Assert.Equal(750, m_code.GetBoltFt(BoltGrade.GRADE10_9), 9);
+            Assert.Equal(375, m_code.GetBoltFt(BoltGrade.GRADE8_8), 9);
+            Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.A325), 9);
+        }
+
+        [Fact]
+        public void BasePlateCantileverA4DependsOnTheColumnShape()
+        {
+            // PFC: 0.33*sqrt(2*300*150) = 99; I-type: 0.25*sqrt(400*100) = 50; an angle column throws.
+            Assert.Equal(99, m_code.GetCantilevera_4(300, 150, SectionShapes.C), 9);
+            Assert.Equal(50, m_code.GetCantilevera_4(400, 100, SectionShapes.H_Shape), 9);
+            Assert.Throws<ArgumentException>(() => m_code.GetCantilevera_4(400, 100, SectionShapes.L));
+        }
+
+        [Fact]
+        public void ColumnWebDoublerLengthsPastTheFlanges()
+        {
+            // Bolted end plate: 2.5*k_c = 50 at the tension flange, t_i + 5*k_c = 112 at the
+            // compression flange; otherwise k_c = 20 and 5*k_c = 100.
+            Assert.Equal(50, m_code.ColumnWebDoublerTensionFlangeMinimumLength(true, 20), 9);
+            Assert.Equal(20, m_code.ColumnWebDoublerTensionFlangeMinimumLength(false, 20), 9);
+            Assert.Equal(112, m_code.ColumnWebDoublerCompressionFlangeMinimumLength(true, 12, 20), 9);
+            Assert.Equal(100, m_code.ColumnWebDoublerCompressionFlangeMinimumLength(false, 12, 20), 9);
+        }
+    }
+}

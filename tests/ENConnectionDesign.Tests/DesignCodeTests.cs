@@ -1,0 +1,37 @@
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Joint;
+using ENConnectionDesign.EN1993_05.DesignCode;
+using Xunit;
+
+namespace ENConnectionDesign.Tests
+{
+    public class DesignCodeTests
+    {
+        public DesignCodeTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ENConnectionDesign.Tests");
+        }
+
+        [Fact]
+        public void MinimumYieldStrength_FallsWithThicknessBandOfTheGrade()
+        {
+            var code = new DesignCodeEN(new DesignParametersEN());
+            // EN 10025-2 S355 (N/mm2 = MPa here): t <= 16 gives 355, 16 < t <= 40 gives 345, 40 < t <= 63 gives 335.
+            Assert.Equal(355.0, code.MinimumYieldStrength(16, 355), 6);
+            Assert.Equal(345.0, code.MinimumYieldStrength(40, 355), 6);
+            Assert.Equal(335.0, code.MinimumYieldStrength(50, 355), 6);
+            // A nominal 275 picks the S275 table: 41 mm lies in the 40..63 band, 255.
+            Assert.Equal(255.0, code.MinimumYieldStrength(41, 275), 6);
+        }
+    }
+}
