@@ -176,6 +176,14 @@ namespace ConnectionDesignFramework.Design
 				return;
 			mCollector.AddWarning(Owner, Warning.Value, WarningType);
 		}
+
+		/// <summary>
+		/// A warning of kind Geometry; a null warning adds nothing.
+		/// </summary>
+		public void AddWarning(object Owner, int? Warning)
+		{
+			AddWarning(Owner, Warning, WarningTypes.Geometry);
+		}
 		
 		/// <summary>
 		/// The calculator reduces the warning function over the load cases to one nullable ID. A

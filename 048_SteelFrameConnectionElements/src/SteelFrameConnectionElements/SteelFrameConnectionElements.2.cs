@@ -479,7 +479,11 @@ namespace SteelFrameConnectionElements
         Square,
         SquareEndRect,
         RectEndSquare,
-        Rect
+        Rect,
+        G3by4_2Rows,
+        G3by4_1Row,
+        G2by4_2Rows,
+        G2by4_1Row
     }
     public enum ExtendedEndPlateForms
     {

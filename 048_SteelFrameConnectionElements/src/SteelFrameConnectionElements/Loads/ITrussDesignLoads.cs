@@ -19,7 +19,7 @@ namespace SteelFrameConnectionElements.Loads
 		CalculatedLoads = 6,
 		ManualLoads = 7,
 		PreviousCalculatedLoads = 8,
-		Amplified = 6
+		Amplified = 9
 	}
 
 	/// <summary>
