@@ -266,6 +266,13 @@ namespace ConnectionDesignFramework.Database
         INCH_75 = 93,
         INCH_90 = 94,
         INCH_100 = 95,
+        A325_Slip = 96,
+        A490_Slip = 97,
+        Grade2 = 98,
+        Grade5 = 99,
+        Grade8 = 100,
+        Grade8_3 = 101,
+        Grade9 = 102
     }
 
     [ComVisible(true)]

@@ -1,6 +1,10 @@
 namespace SteelFrameConnectionElements
 {
-    public enum ShearKeyType { None, Lug, Stub };
+    public enum ShearKeyType { None, Lug, Stub, Steel,
+        Square,
+        Triangular,
+        PerpendicularToBeamWebBehindColumnFlange,
+        ParallelToBeamWebBehindColumnFlange };
 
     public enum StiffenerTypes { Angle, Tee, Plate };
 

@@ -1,6 +1,10 @@
 namespace SteelFrameConnectionElements
 {
-    public enum TransverseStiffenerLocation { None, Top, Bottom, Both };
+    public enum TransverseStiffenerLocation { None, Top, Bottom, Both,
+        Interior_Only,
+        TopFlange_BottomFlange_And_Interior,
+        BeamSide,
+        SupportSide };
     /// <summary>
     /// The first members are imperial bar numbers and the members ending in mm are metric sizes.
     /// Their ordinal values follow declaration order, so new sizes should go at the end.
@@ -48,13 +52,23 @@ namespace SteelFrameConnectionElements
         H20,
         H25,
         H30,
-        H35
+        H35,
+        M11,
+        M28,
+        SIZE10,
+        SIZE13,
+        SIZE16,
+        SIZE19,
+        SIZE22,
+        SIZE25,
+        SIZE29,
+        SIZE32
     }
     /// <summary>
     /// Only quarter turns are represented.
     /// </summary>
     public enum Rotation { Angle0, Angle90, Angle180, Angle270 };
-    public enum SeatConnectorType { SeatingAngle, SeatingTee, None, Bolted };
+    public enum SeatConnectorType { SeatingAngle, SeatingTee, None, Bolted, Standard, Angle };
 
     public enum SlotDirection
     {
@@ -65,6 +79,8 @@ namespace SteelFrameConnectionElements
         PerpendicularToEnd,
         AlongTheFiller,
         Long,
+        AlongTheBeam,
+        PerpendicularToTheBeam
     }
 
     public enum SpliceGirderAlignment

@@ -20,5 +20,17 @@ namespace SteelFrameConnectionElements
         Welded,
         Wuf_w,
         Case6,
+        Flush_End_Plate,
+        Bolted_Web_Side_Plate,
+        Fin_Plate,
+        Bolted_Top_And_Bottom_Cover_Plates,
+        Extended_End_Plate,
+        Bolted_Web,
+        Bottom_Web,
+        Bottom_Web_Double,
+        Bottom_Web_Double_Combined,
+        DirectBolts,
+        WebShearPlateDirectWelds,
+        WebShearPlateTensionBolts
     }
 }

@@ -72,7 +72,15 @@ namespace SteelFrameConnectionElements
         SplicePlate,
         DirectlyFilletWelded,
         ExtendedPlate,
-        EndTee
+        EndTee,
+        None,
+        Plate,
+        WS2Angles,
+        GussetUsesBolts,
+        BoltedBrace_WeldedGusset,
+        WeldedBrace_BoltedGusset,
+        None_Welded,
+        WeldedHSS
     }
     /// <summary>
     /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
@@ -97,7 +105,16 @@ namespace SteelFrameConnectionElements
         CenterLocated = 1,
         BottomLocated = 2,
         Flushed = 3,
-        Both = 4
+        Both = 4,
+        Left = 5,
+        Right = 6,
+        BothSides = 7,
+        Supported_Ext_Bolt_Web = 8,
+        Supporting_Ext_Bolt_Out = 9,
+        Supporting_Ext_Bolt_In = 10,
+        ISOLATED_ROOF_CONNECTION = 11,
+        ISOLATED_SPLICE_CONNECTION = 12,
+        ISOLATED_FLOOR_CONNECTION = 13
     }
 
     /// <summary>
@@ -242,7 +259,17 @@ namespace SteelFrameConnectionElements
         BoltedEndPlate,
         DirectlyBolted,
         Tee,
-        SBP
+        SBP,
+        Plate,
+        RHS,
+        CHS,
+        WS2Angles,
+        Bolt,
+        Weld,
+        ConcentricDoubleClevis,
+        ConcentricDoubleClevisSlotted,
+        ConcentricDoubleClevisWithDoblers,
+        Direct
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -276,11 +303,19 @@ namespace SteelFrameConnectionElements
         HeadTypeB,
         HeadTypeC,
         HeadTypeD,
+        Round,
+        Dog,
+        Arch,
+        Straight,
+        RectangularAlongWebMajor,
+        RectangularPerpendicularToWebMajor
     }
     public enum AdjacentBranchConfiguration
     {
         Gapped,
         Overlapped,
+        Standard_Adjacent_Branches,
+        Staggered_Adjacent_Branches
     };
     public enum AnchorReinforcementType
     {
@@ -299,7 +334,13 @@ namespace SteelFrameConnectionElements
         HookedJ,
         CAST_IN_PLACE,
         ADHESIVE,
-        WITHOUT_ADHESIVE
+        WITHOUT_ADHESIVE,
+        SingleBoltAnchors,
+        BoltGroupAnchors,
+        ThreadedAnchors,
+        Cast_In_Screwed,
+        Nut,
+        Hooked
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -312,7 +353,10 @@ namespace SteelFrameConnectionElements
     public enum BoltGroupAnalysisMethod
     {
         Elastic,
-        InstantaneousCenter
+        InstantaneousCenter,
+        Uniform,
+        ShearDependent,
+        Simple
     }
 
     public enum HoleTypes
@@ -336,6 +380,8 @@ namespace SteelFrameConnectionElements
         WLongSlotted,
         StandardDrilled,
         StandardPunched,
+        Manual,
+        NON_STANDARD_HOLES
     }
 
     /// <summary>
@@ -396,7 +442,11 @@ namespace SteelFrameConnectionElements
         /// the columns could be modified.
         /// </summary>
         Custom,
-        RAdial
+        RAdial,
+        Individual,
+        Torsional,
+        PatternA,
+        PatternB
     }
     /// <summary>
     /// Upper-case names differ from the other enums; renaming them would change any text written
@@ -464,7 +514,12 @@ namespace SteelFrameConnectionElements
         Both,
         Biaxial,
         Diagonal = 4,
-        MajorDesignDiagonalCheck = 5
+        MajorDesignDiagonalCheck = 5,
+        LowStrength = 6,
+        Major_Axis_and_Moment = 7,
+        AutoSelect = 8,
+        StrongAxis = 9,
+        WeakAxis = 10
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -483,7 +538,14 @@ namespace SteelFrameConnectionElements
         G3by4_2Rows,
         G3by4_1Row,
         G2by4_2Rows,
-        G2by4_1Row
+        G2by4_1Row,
+        LimitedValue,
+        Inner,
+        Outer,
+        Both,
+        TwoByTwo,
+        ThreeByThree,
+        FourByFour
     }
     public enum ExtendedEndPlateForms
     {
@@ -535,6 +597,13 @@ namespace SteelFrameConnectionElements
         TypeBeamA = 14,
         TypeBSeatA = 15,
         WeldedPlate = 16,
+        Shear = 17,
+        FrictionGrip = 18,
+        Bearing = 19,
+        Extended_Both_Ways = 20,
+        WELDED_UNSTIFFENED_EXTENDED_ONE_WAY = 21,
+        WELDED_STIFFENED_EXTENDED_ONE_WAY = 22,
+        WELDED_STIFFENED_EXTENDED_TWO_WAY = 23
     }
     public enum BraceConnectorType
     {
@@ -575,6 +644,27 @@ namespace SteelFrameConnectionElements
         crushedAndGusseted,
         crushedAndPinned,
         crushedAndWelded,
+        Standard,
+        Asymmetric,
+        Cleat,
+        CleatLocatedByRBracket,
+        CleatAndRBracket,
+        CleatAndRBracketAndGusset,
+        CleatPlateAndGussetPlate,
+        HSS_End_Plate,
+        HSS_End_Tee,
+        HSS_Cap_Plate,
+        HSS_Section_Extn,
+        HSS_Diaphragm_Plate,
+        HSS_Section_Splice,
+        HSS_Extended_Cap_Plate,
+        ExtendedEndPlate,
+        MoementConnection,
+        TeeSlotted,
+        GussetPlateWelded,
+        GussetPlateU_Shaped,
+        WeldedBeamCheckMyersonJunction,
+        CapPlate
     }
     public enum FilletArrangeType
     {
@@ -600,6 +690,24 @@ namespace SteelFrameConnectionElements
         GeneralFinnedBCFPW,
         SinglePlateW,
         PlateW_BH,
+        Longitudinal,
+        TransverseAxial,
+        Transverse,
+        LongitudinalTransverseAxial,
+        BothSides,
+        TransverseLongitudinal,
+        Top,
+        Double_Top,
+        BottomWeb,
+        Doublebottom_Doubleweb,
+        Double,
+        Double_Combined,
+        FILLETS_TO_COVERPLATE,
+        FILLETS_TO_FLANGE,
+        FILLETS_TO_FLANGE_WITH_SHEARSTUDS,
+        SHEAR_UP_SHEAR_DOWN_PLATES,
+        FLANGE_WELD_CUT_STAR,
+        FILLETS_TO_WEB
     }
     public enum FilletWeldGroupType
     {
@@ -634,6 +742,21 @@ namespace SteelFrameConnectionElements
         PlateW_BH,
         PlateW_HSS,
         PlateW_WT,
+        A1,
+        B1,
+        B2,
+        C1,
+        C2,
+        D1,
+        E1,
+        E2,
+        Rectangular_C,
+        Rectangular_C_Reverse,
+        Rectangular_L,
+        Rectangular_L_Reverse,
+        Rectangular_Box,
+        Rectangular_Box_Partial,
+        Shape_T
     }
     /// <summary>
     /// Definition of the BasePlate Axis
@@ -650,7 +773,11 @@ namespace SteelFrameConnectionElements
         FourBolts,
         EightBolts,
         Null,
-        DoubleRow
+        DoubleRow,
+        Single_Vertical_Bolt,
+        Double_Vertical_Bolts,
+        Symmetrical,
+        Asymmetrical
     }
 
     public enum FlangeSpliceBoltConfiguration
@@ -665,7 +792,11 @@ namespace SteelFrameConnectionElements
         Rolled,
         Builtup,
         Bolted,
-        Welded
+        Welded,
+        Standard,
+        Asymmetric,
+        Congested,
+        Uncongested
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -690,7 +821,10 @@ namespace SteelFrameConnectionElements
         /// </summary>
         None = 0,
         TopFlange = 1,
-        BottomFlange = 2
+        BottomFlange = 2,
+        ChannelsBackToBack = 3,
+        ChannelsToeToToe = 4,
+        PlatesWelded = 5
     }
     public enum MEPBoltConfiguration
     {
@@ -750,7 +884,11 @@ namespace SteelFrameConnectionElements
         OuterFlange,
         InnerFlange,
         BothFlangesFull,
-        BothFlangesPartial
+        BothFlangesPartial,
+        LeftOnly,
+        RightOnly,
+        BothSides,
+        OneIsNRequired
     }
 
     public enum CVRBracesAvailable
@@ -772,7 +910,8 @@ namespace SteelFrameConnectionElements
         Angle90,
         Angle180,
         Angle270,
-        None
+        None,
+        Angle45
     }
     public enum ChordConnectedFaceLocation
     {
@@ -788,7 +927,11 @@ namespace SteelFrameConnectionElements
         LAPPED_HSS_LAPPED_INSIDE,
         LAPPED_HSS_LAPPED_OUTSIDE,
         BUTT_HSS_BUTT_INSIDE,
-        BUTT_HSS_BUTT_OUTSIDE
+        BUTT_HSS_BUTT_OUTSIDE,
+        NonePresent,
+        None_ButFlnageExtension,
+        Left,
+        Both
     }
 
     public enum GirderBeamAlignment
@@ -796,7 +939,10 @@ namespace SteelFrameConnectionElements
         Centered,
         Top,
         Custom,
-        Bottom
+        Bottom,
+        Girder,
+        Beam,
+        Girder_And_Beam
     }
 
     public enum BracketConnectorTypes
@@ -818,7 +964,8 @@ namespace SteelFrameConnectionElements
         /// The Bottom Portion of the Column has two Stiffeners
         /// </summary>
         TwoStiffener = 2,
-        Welds = 3
+        Welds = 3,
+        Diagonal = 4
     }
 
     public enum AngleLocation
@@ -826,7 +973,11 @@ namespace SteelFrameConnectionElements
         Top,
         Side,
         DagLengthFlanges,
-        DagLengthNoFlanges
+        DagLengthNoFlanges,
+        ColumnFlange,
+        SupportOrBeamWeb,
+        Inner,
+        Outer
     }
 
     /// <summary>
@@ -869,7 +1020,25 @@ namespace SteelFrameConnectionElements
         ES,
         EM,
         SM,
-        ESM
+        ESM,
+        LeftFree,
+        Centre,
+        OneFlexuralEdge,
+        TwoFlexuralEdges,
+        ThreeFlexuralEdges,
+        RightFree,
+        BottomFree,
+        TopFree,
+        OutBoardEnd,
+        Take_off_Bot_Flange,
+        Sidelight_Mid,
+        Short_Grout_Pad,
+        Direct_Pad_On_Wall,
+        Direct_Pad_On_Top_Of_Bot_Flg,
+        Anchor_Rod_With_Columns,
+        Anchor_Rod_With_Beams,
+        Curb_Angle,
+        Shoulder_Angle
     }
 
     /// <summary>
@@ -912,7 +1081,14 @@ namespace SteelFrameConnectionElements
         Longitudinal,
         Transversal,
         BothDirections,
-        DoubleFlange
+        DoubleFlange,
+        FlangesParallel,
+        FlangesNormal,
+        BothCombined,
+        X_Axis,
+        Y_Axis,
+        ParallelToColumnWeb,
+        PerpendicularToColumnWeb
     }
 
     /// <summary>
@@ -935,6 +1111,15 @@ namespace SteelFrameConnectionElements
         ChannelStiffened,
         FourAnchorsRectangle,
         EightAnchorsRectangle,
-        FourAnchorsTrapezoidal
+        FourAnchorsTrapezoidal,
+        None,
+        Standard,
+        Mushroom,
+        Mono,
+        Quadri,
+        Bi,
+        Rectangular,
+        LShape,
+        TShape
     }
 }

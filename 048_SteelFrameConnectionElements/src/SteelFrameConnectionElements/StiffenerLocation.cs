@@ -10,6 +10,18 @@ namespace SteelFrameConnectionElements
         AtBolts_2_3,
         AtBolts_3_4,
         AtBolts_4_5,
-        AtBolts_5_6
+        AtBolts_5_6,
+        Double_Single,
+        Single_Double,
+        Both_Single,
+        Flange_Double,
+        Web_Double,
+        Both_Double,
+        NonePresent,
+        BeamSide,
+        BeamSideInterior,
+        SupportSide,
+        SupportSideInterior,
+        BothSides
     }
 }

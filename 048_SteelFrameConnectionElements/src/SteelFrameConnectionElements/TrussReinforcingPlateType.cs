@@ -7,6 +7,8 @@ namespace SteelFrameConnectionElements
         /// </summary>
         None = -1,
         Flange = 0,
-        Side = 1
+        Side = 1,
+        Perpendicular = 2,
+        Parallel = 3
     }
 }

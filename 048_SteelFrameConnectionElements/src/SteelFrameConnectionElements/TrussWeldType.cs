@@ -12,6 +12,8 @@ namespace SteelFrameConnectionElements
         Equal = 3,
         LargerShop = 4,
         LargerSite = 5,
-        FullBevel = 6
+        FullBevel = 6,
+        None = 7,
+        Butt = 8
     }
 }

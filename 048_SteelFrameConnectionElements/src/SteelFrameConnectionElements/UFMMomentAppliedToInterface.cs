@@ -1,5 +1,12 @@
 namespace SteelFrameConnectionElements
 {
-    public enum UFMMomentAppliedToInterface { ToBeam, ToColumn, ToBoth, ToBasePlate, Equilibrium, BeamRigid, ColumnRigid, Flexible, ColumnIsRigidRotation, BeamIsRigidRotation, MajorAxis, Vector, MinorAxis, NormalOutOfPlane, None, ShearPlate, BackingPlate, };
+    public enum UFMMomentAppliedToInterface { ToBeam, ToColumn, ToBoth, ToBasePlate, Equilibrium, BeamRigid, ColumnRigid, Flexible, ColumnIsRigidRotation, BeamIsRigidRotation, MajorAxis, Vector, MinorAxis, NormalOutOfPlane, None, ShearPlate, BackingPlate, BasePlate, BothPlates, TopPlate,
+        Top_Weld_Line,
+        Bottom_Weld_Line,
+        CG,
+        IC,
+        TopFlanges,
+        BottomFlanges,
+        BothFlanges };
 
 }

@@ -1,4 +1,11 @@
 namespace SteelFrameConnectionElements
 {
-    public enum WebStiffenerType { None, Doubler, Diagonal, Morris, Horizontal, Auto };
+    public enum WebStiffenerType { None, Doubler, Diagonal, Morris, Horizontal, Auto, Plate, ByFormula,
+        Transverse,
+        LDoubler,
+        RibPlate,
+        Single,
+        Double,
+        PairedRibbed,
+        Ribbed };
 }

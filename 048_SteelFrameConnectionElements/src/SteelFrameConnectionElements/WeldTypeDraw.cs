@@ -17,6 +17,11 @@ namespace SteelFrameConnectionElements
         LARGER_SHOP = 9,
         LARGER_SITE = 10,
         Fillet_Weld_One_Side = 11,
-        CHSBranchChord = 12 }
+        CHSBranchChord = 12,
+        Butt = 13,
+        Bevel = 14,
+        Partial_Bevel = 15,
+        FinPlate = 16,
+        Groove = 17 }
 
 }

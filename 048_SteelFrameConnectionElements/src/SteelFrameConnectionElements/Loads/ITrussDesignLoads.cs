@@ -19,7 +19,9 @@ namespace SteelFrameConnectionElements.Loads
 		CalculatedLoads = 6,
 		ManualLoads = 7,
 		PreviousCalculatedLoads = 8,
-		Amplified = 9
+		Amplified = 9,
+		StabilityRequired = 10,
+		StrengthRequired = 11
 	}
 
 	/// <summary>
