@@ -1894,7 +1894,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.Begin(DxfDrawing.EElement.Text);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
             dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Middle);
-            dxf.TextDirection(DxfDrawing.EStackedTextDirection.CDxfStackedDirectionToLeft);
+            dxf.TextDirection(DxfDrawing.EStackedTextDirection.Unstacked);
             dxf.Text(text);
             dxf.Vertex(position.x, position.y + yOffset);
             dxf.End();

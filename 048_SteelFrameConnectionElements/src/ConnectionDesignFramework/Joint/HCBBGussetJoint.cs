@@ -248,7 +248,7 @@ namespace ConnectionDesignFramework.Joint
         private double RightBeamLongitudinalEccentricity()
         {
 
-            if (m_column.Orientation == SupportOrientation.EndOrientation)
+            if (m_column.Orientation == SupportOrientation.Longitudinal)
                  return m_column.SectionDepth / 2;
             else if (m_column.Section.Shape == SectionShapes.I)
                 return m_column.Section.tw / 2;
@@ -263,7 +263,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double FrontBeamLongitudinalEccentricity()
         {
-            if (m_column.Orientation == SupportOrientation.EndOrientation)
+            if (m_column.Orientation == SupportOrientation.Longitudinal)
             {
                 if (m_column.Section.Shape == SectionShapes.I)
                     return m_column.Section.tw / 2;
@@ -348,7 +348,7 @@ namespace ConnectionDesignFramework.Joint
             // With a diagonal cut on the column side, the column clearance is always used.
             if (m_gusset.ConsiderDiagonalCutOnColumnSide)
                 deltaz = ColumnRightSideDepth() / 2 + m_gusset.ColumnClearance;
-            else if (ColumnOrientation == SupportOrientation.EndOrientation)
+            else if (ColumnOrientation == SupportOrientation.Longitudinal)
                 deltaz = ColumnRightSideDepth() / 2 + m_gusset.FlangeSideOffset;
             else
                 deltaz = ColumnRightSideDepth() / 2 + m_gusset.ColumnClearance;
@@ -360,7 +360,7 @@ namespace ConnectionDesignFramework.Joint
             // offset.
             if (m_gusset.ConsiderDiagonalCutOnColumnSide)
                 deltax = ColumnFrontSideDepth() / 2 + m_gusset.ColumnClearance;
-            else if (ColumnOrientation == SupportOrientation.EndOrientation)
+            else if (ColumnOrientation == SupportOrientation.Longitudinal)
                 deltax = ColumnFrontSideDepth() / 2 + m_gusset.ColumnClearance;
             else
                 deltax = ColumnFrontSideDepth() / 2 + m_gusset.FlangeSideOffset;
@@ -405,7 +405,7 @@ namespace ConnectionDesignFramework.Joint
             double flangeSideClearance;
             // The front beam uses the column clearance at end orientation and the flange side
             // offset otherwise. This is the opposite of the right beam.
-            if (ColumnOrientation == SupportOrientation.EndOrientation)
+            if (ColumnOrientation == SupportOrientation.Longitudinal)
                 flangeSideClearance = m_gusset.ColumnClearance;
             else
                 flangeSideClearance = m_gusset.FlangeSideOffset;
@@ -421,7 +421,7 @@ namespace ConnectionDesignFramework.Joint
         private double RightBeamGussetConnectorEccentricity()
         {
             double flangeSideClearance;
-            if (ColumnOrientation == SupportOrientation.EndOrientation)
+            if (ColumnOrientation == SupportOrientation.Longitudinal)
                 flangeSideClearance = m_gusset.FlangeSideOffset;
             else
                 flangeSideClearance = m_gusset.ColumnClearance;
@@ -553,14 +553,14 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double ColumnFrontSideDepth()
         {
-            if (m_column.Orientation == SupportOrientation.EndOrientation)
+            if (m_column.Orientation == SupportOrientation.Longitudinal)
                 return m_column.SectionWidth;
             return m_column.SectionDepth;
         }
 
         private double ColumnRightSideDepth()
         {
-            if (m_column.Orientation == SupportOrientation.EndOrientation)
+            if (m_column.Orientation == SupportOrientation.Longitudinal)
                 return m_column.SectionDepth;
             return m_column.SectionWidth;
         }
@@ -734,7 +734,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public double DistanceFromOriginToGussetAtRightBeamSide()
         {
-            if (m_column.Orientation == SupportOrientation.EndOrientation)
+            if (m_column.Orientation == SupportOrientation.Longitudinal)
                 return ColumnRightSideDepth() / 2 +
                     this.m_frontBeam.HorizontalEccentricity +
                     this.FrontRightGussetFlangeSideOffset;
@@ -749,7 +749,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public double DistanceFromOriginToGussetAtFrontBeamSide()
         {
-            if (m_column.Orientation == SupportOrientation.EndOrientation)
+            if (m_column.Orientation == SupportOrientation.Longitudinal)
                 return -ColumnFrontSideDepth() / 2 -
                                             this.m_rightBeam.HorizontalEccentricity -
                                             this.FrontRightGussetColumnClearance;
@@ -984,7 +984,7 @@ namespace ConnectionDesignFramework.Joint
             d3d.PushMatrix();
             try
             {
-                if (m_column.Orientation == SupportOrientation.EndOrientation)
+                if (m_column.Orientation == SupportOrientation.Longitudinal)
                 {
                     d3d.Translate(ColumnRightSideDepth() / 2, 0, 0);
                     TSupport3DDrawing ColumnDrawing = new TSupport3DDrawing(d3d, columnInfo, JointType.BeamToColumnFlange);
@@ -1373,12 +1373,12 @@ namespace ConnectionDesignFramework.Joint
             try
             {
                 JointType joint;
-                if (m_column.Orientation == SupportOrientation.EndOrientation)
+                if (m_column.Orientation == SupportOrientation.Longitudinal)
                     joint = JointType.BeamToColumnFlange;
                 else
                     joint = JointType.BeamToColumnWeb;
                 TSupportDxfDrawing column = new TSupportDxfDrawing(dxf, this.ColumnDrawingInfo(), joint, false, OnDxfVariable);
-                if (m_column.Orientation == SupportOrientation.EndOrientation)
+                if (m_column.Orientation == SupportOrientation.Longitudinal)
                     dxf.Translate(ColumnRightSideDepth() / 2, 0);
                 else
                 {
@@ -1472,7 +1472,7 @@ namespace ConnectionDesignFramework.Joint
                 // Dimension offset is five times the column clearance, clamped to 2–4 in. Example:
                 // 0.5 in gives 2.5 in, and 1 in gives 4 in.
                 double dimPosition = Math.Min(Math.Max(m_gusset.ColumnClearance * 5, 2 * GlobalUnitSystem.Length.In), 4 * GlobalUnitSystem.Length.In);
-                if (m_column.Orientation == SupportOrientation.EndOrientation)
+                if (m_column.Orientation == SupportOrientation.Longitudinal)
                 {
                     if (HasRightBeam)
                     {
@@ -1782,7 +1782,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.Begin(DxfDrawing.EElement.Text);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
             dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Middle);
-            dxf.TextDirection(DxfDrawing.EStackedTextDirection.ETwoDirections);
+            dxf.TextDirection(DxfDrawing.EStackedTextDirection.Unstacked);
             dxf.Text(text);
             dxf.Vertex(position.x, position.y + positionFromTop);
             dxf.End();
@@ -1993,7 +1993,7 @@ namespace ConnectionDesignFramework.Joint
                         DrawGirderDXF(dxf, RightBeamDrawingInfo(), DxfDrawingView.Lateral);
                         if (!m_rightBeamCA.IsDoubleAngle && m_rightBeamCA.LocatedAtTop)
                             dxf.FlipHorizontal();
-                        if(ColumnOrientation == SupportOrientation.EndOrientation)
+                        if(ColumnOrientation == SupportOrientation.Longitudinal)
                             DrawDXFHorizontalClipAngleLateralView(dxf, this.m_rightBeamCA, this.m_rightBeam, GussetLengthOnRightBeam(), m_gusset.Thickness);
                         else
                             DrawDXFHorizontalClipAngleLateralView(dxf, this.m_rightBeamCA, this.m_rightBeam, GussetLengthOnFrontBeam(), m_gusset.Thickness);
@@ -2052,7 +2052,7 @@ namespace ConnectionDesignFramework.Joint
                     else
                     {
                         dxf.Translate(0, -m_frontBeam.FlangeWidth - m_frontBeam.Depth);
-                        if(ColumnOrientation == SupportOrientation.EndOrientation)
+                        if(ColumnOrientation == SupportOrientation.Longitudinal)
                             DrawDXFHorizontalClipAngleLateralView(dxf, this.m_frontBeamCA, this.m_frontBeam, GussetLengthOnFrontBeam(), m_gusset.Thickness);
                             else
                         DrawDXFHorizontalClipAngleLateralView(dxf, this.m_frontBeamCA, this.m_frontBeam, GussetLengthOnRightBeam(), m_gusset.Thickness);
@@ -3982,8 +3982,8 @@ namespace ConnectionDesignFramework.Joint
             coordinates[3] = AddWorkingPointEccentricity(coordinates[3]);
 
             coordinates[4] = new xyz(yMin + L2, HorizontalAxis()); // eastern point
-            Bentley.GeometryNET.DSegment3d firstEdge = new Bentley.GeometryNET.DSegment3d(coordinates[1].x, coordinates[1].y, coordinates[2].x, coordinates[2].y);
-            Bentley.GeometryNET.DSegment3d axisLine = new Bentley.GeometryNET.DSegment3d(coordinates[0].x, coordinates[0].y, coordinates[0].x, coordinates[2].y);
+            Bentley.GeometryNET.DSegment3d firstEdge = new Bentley.GeometryNET.DSegment3d(coordinates[1].x, coordinates[1].y, 0, coordinates[2].x, coordinates[2].y, 0);
+            Bentley.GeometryNET.DSegment3d axisLine = new Bentley.GeometryNET.DSegment3d(coordinates[0].x, coordinates[0].y, 0, coordinates[0].x, coordinates[2].y, 0);
 
             Bentley.GeometryNET.DPoint3d intersectionPoint, detachPoint;
             double param0, param1;
@@ -4025,8 +4025,8 @@ namespace ConnectionDesignFramework.Joint
             // Point 4 starts beyond the column along the front edge and is trimmed back by the
             // intersection below.
             coordinates[4] = new xyz(VerticalAxis(), HorizontalAxis() * CosSkewAngle() / SinSkewAngle() + shiftAlongX - this.FrontRightBraceWorkingPointZ); // beyond the column
-            Bentley.GeometryNET.DSegment3d firstEdge = new Bentley.GeometryNET.DSegment3d(coordinates[4].x, coordinates[4].y, coordinates[3].x, coordinates[3].y);
-            Bentley.GeometryNET.DSegment3d axisLine = new Bentley.GeometryNET.DSegment3d(coordinates[0].x, coordinates[0].y, coordinates[3].x, coordinates[0].y);
+            Bentley.GeometryNET.DSegment3d firstEdge = new Bentley.GeometryNET.DSegment3d(coordinates[4].x, coordinates[4].y, 0, coordinates[3].x, coordinates[3].y, 0);
+            Bentley.GeometryNET.DSegment3d axisLine = new Bentley.GeometryNET.DSegment3d(coordinates[0].x, coordinates[0].y, 0, coordinates[3].x, coordinates[0].y, 0);
 
             Bentley.GeometryNET.DPoint3d intersectionPoint, detachPoint;
             double param0, param1;
