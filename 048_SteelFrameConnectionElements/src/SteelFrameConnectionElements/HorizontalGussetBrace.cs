@@ -31,7 +31,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.L:
                     case SectionShapes.T2L:
                         return Section.T;
-                    case SectionShapes.HSS_RECT: 
+                    case SectionShapes.T: 
                         return Section.tf;
                     default:
                         throw new System.ArgumentException();
@@ -81,7 +81,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.T2L:
                         return 2 * ConnectedAngleLegLength;
                     case SectionShapes.I:
-                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.T:
                         return Section.bf;
                     default:
                         throw new System.ArgumentException();
@@ -97,7 +97,7 @@ namespace SteelFrameConnectionElements
                     case SectionShapes.L:
                     case SectionShapes.T2L:
                         return System.Math.Max(Section.a, Section.b);
-                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.T:
                         return System.Math.Max(Section.bf, Section.d);
                     default:
                         throw new System.ArgumentException();

@@ -124,12 +124,6 @@ namespace SteelFrameConnectionElements.LanguageStrings
         public const int ConnectionBranch_Interaction8 = 77;
 
         /// <summary>
-        /// Returns the constant's identifier as plain, untranslated text. For example, 19 gives
-        /// "RightColumn". Any code without a case, including Default and any value below 0 or above
-        /// 77, gives an empty string, never an exception. Callers cannot tell an unknown code from
-        /// Default by the result.
-        /// </summary>
-        /// <summary>
         /// Codes that name one element rather than a location; Description has no text for them.
         /// </summary>
         public static class UniqueDescriptions
@@ -137,6 +131,12 @@ namespace SteelFrameConnectionElements.LanguageStrings
             public const int Element = 78;
         }
 
+        /// <summary>
+        /// Returns the constant's identifier as plain, untranslated text. For example, 19 gives
+        /// "RightColumn". Any code without a case, including Default and any value below 0 or above
+        /// 77, gives an empty string, never an exception. Callers cannot tell an unknown code from
+        /// Default by the result.
+        /// </summary>
         public static string Name(int Index)
         {
             // Each returned literal must stay spelled exactly like its constant, because the text
