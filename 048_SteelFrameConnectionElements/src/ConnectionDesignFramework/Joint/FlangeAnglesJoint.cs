@@ -7,6 +7,7 @@ using MathExtensions;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Drawing.BoltedPlate;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Definitions.Graphics;
