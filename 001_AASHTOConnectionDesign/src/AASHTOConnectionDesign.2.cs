@@ -33,7 +33,7 @@ namespace AASHTOConnectionDesign.Framework
         {
             Registry.RegisterTextProvider(typeof(TextProvider));
             var builder = new Builders.AASHTO_10_Designer();
-            Registry.RegisterConnection<FlangeSplicePlate, LoadsV2M3Ax, BeamFlangeSpliceJoint, DesignParametersAASHTO>(builder.DesignFlangeSplicePlate);
+            // Not registered yet: FlangeSplicePlate (BeamFlangeSpliceJoint), whose connection class waits on its Properties ID class.
             Registry.RegisterConnection<WebSplicePlate, LoadsV2M3Ax, BSShearPlateJoint, DesignParametersAASHTO>(builder.DesignWebSplicePlate);
         }
 

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Collections;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using AISCConnectionDesign.LanguageStrings;

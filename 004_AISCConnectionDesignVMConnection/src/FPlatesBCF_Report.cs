@@ -6,10 +6,8 @@ using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 
 using General.Core;
-using General.Controls.Builder;
 using Bentley.Structural.Units;
 
-using AISCConnectionDesign.ControlsJoint;
 
 namespace AISCConnectionDesignVM.Connections
 {

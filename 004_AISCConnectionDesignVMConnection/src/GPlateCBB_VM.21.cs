@@ -1,6 +1,7 @@
 using System;
 
 using AISCConnectionDesign;
+using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using SteelFrameConnectionElements;

@@ -1,4 +1,5 @@
 using AISCConnectionDesign;
+using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Attributes;

@@ -1,4 +1,5 @@
 using AISCConnectionDesign;
+using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.ControlsBuilder;

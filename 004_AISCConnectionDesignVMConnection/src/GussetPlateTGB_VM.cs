@@ -1,4 +1,5 @@
 using AISCConnectionDesign;
+using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

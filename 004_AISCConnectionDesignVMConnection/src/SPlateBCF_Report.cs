@@ -2,7 +2,6 @@ using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.UtilityFunctions;
 using General.Core;
 using Bentley.Structural.Units;
 

@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Units;
 using General.Core;
 
 namespace AISCConnectionDesignVM.Connections

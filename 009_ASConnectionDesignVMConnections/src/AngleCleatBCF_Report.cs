@@ -3,7 +3,6 @@ using ASConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Options;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 

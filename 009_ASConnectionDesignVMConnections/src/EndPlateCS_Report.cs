@@ -1,9 +1,7 @@
-using ConnectionDesignFramework.CDFFramework;
 using ASConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ASConnectionDesign.MarkingLabel;
 using Bentley.Structural.Units;
 using General.Core;
 using LanguageStrings = ASConnectionDesign.LanguageStrings;

@@ -1,12 +1,6 @@
 using ASConnectionDesign.Connections;
-using ConnectionDesignFramework.Connections;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Code;
-using ConnectionDesignFramework.Geometry3D;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Materials;
-using ConnectionDesignFramework.Sections;
-using Bentley.Str.Units;
 namespace ASConnectionDesignVM.Connections
 {
     public partial class GPlateCBB_Report :IConnectionDataReport

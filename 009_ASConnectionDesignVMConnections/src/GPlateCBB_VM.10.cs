@@ -1,13 +1,11 @@
+using LanguageStrings = ASConnectionDesign.LanguageStrings;
 using System;
 
 using ASConnectionDesign;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Library;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.UI;
-using ConnectionDesignFramework.Validation;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;

@@ -1,18 +1,13 @@
 using ASConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.Controls.ConnectionControlBuilder;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using Serilog;
 using Bentley.Structural.Units;
-using General.Logging;
 using System;
-using General.Constants;
-using ConnectionDesignFramework.FailureAndWarning;
 using System.Windows;
-using ConnectionDesignFramework.Analysis;
 using ASConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 

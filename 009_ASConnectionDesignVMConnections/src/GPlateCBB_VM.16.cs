@@ -1,20 +1,13 @@
 using System;
 using ASConnectionDesign.Connections;
-using ASConnectionDesign.Connections.Parameters;
-using ASConnectionDesign.Connections.Routines;
-using ASConnectionDesign.Counting;
-using ASConnectionDesign.Report;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using ASConnectionDesignVM.Diagrams.DisplaySettings.Connection;
-using ASConnectionDesignVM.GTMessageViewers;
 using ASConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using ucs = ASConnectionDesignVM.Diagrams.Base.Connection.Graphics;
 
 namespace ASConnectionDesignVM.Connections
 {

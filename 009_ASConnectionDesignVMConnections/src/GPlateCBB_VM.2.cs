@@ -1,9 +1,7 @@
 using ASConnectionDesign.Connections;
-using ASConnectionDesignVM.Connections.Support;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;

@@ -1,11 +1,8 @@
 using ASConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Report;
-using ConnectionDesignFramework.UI;
 using General.Core;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Computing;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using System;

@@ -2,8 +2,6 @@ using ASConnectionDesign.Connections;
 using ASConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Language;
-using ConnectionDesignFramework.ViewModel;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.ControlsBuilder;

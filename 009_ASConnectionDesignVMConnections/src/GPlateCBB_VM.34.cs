@@ -1,35 +1,16 @@
 using System;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.FrameworkVM;
 using ClientConnection = ASConnectionDesign.Connections;
 using General.DesktopControls.PropertyEditor;
+using PropertyEditor = General.DesktopControls.PropertyEditor;
 using ASConnectionDesign.LanguageStrings;
-using Bentley.Structural.Drawing.Connection.Enumerations;
-using Bentley.Structural.RuleData.Interface.Enums;
 using Bentley.Structural.Units;
 using ASConnectionDesign;
 using General.Core;
-using Bentley.Structural.Steel.RuleDefinition;
-using Bentley.Structural.Steel.RuleManager;
-using Bentley.Structural.Model;
-using Bentley.Structural.Steel.Language;
 using Bentley.Structural;
-using Bentley.Structural.Drawing.Model;
-using Bentley.Structural.Drawing.Connection.Elements;
 using SteelFrameConnectionElements;
-using ASConnectionDesign.Member;
-using Bentley.Structural.Connection.Element;
-using Bentley.Structural.Drawing.Connection.Configuration;
-using Bentley.Structural.Drawing.Connection;
-using Bentley.Structural.Drawing.Geometry;
-using Bentley.Structural.Steel.Member;
-using General.Steel.Member;
-using Bentley.Structural.Math;
-using Bentley.Structural.Steel.Analysis.ModelBuilder;
-using Bentley.Structural.Steel.Connection.Analysis;
 using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM;
-using General.DrawingElementBuilders;
 
 namespace ASConnectionDesignVM.Connections
 {

@@ -5,14 +5,9 @@ using General.DesktopControls.PropertyEditor;
 using Q = General.Core.QuantitySpecificationsAttribute;
 
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
-using ConnectionDesignFramework.Elements.Standards;
-using ConnectionDesignFramework.Elements.Fabrication;
-using ConnectionDesignFramework.Elements.Geometry;
 
 
 using ASConnectionDesign.Connections;
-using ASConnectionDesign.Elements.Geometry;
 
 namespace ASConnectionDesignVM.Connections
 {

@@ -1,6 +1,5 @@
 using System;
 
-using ConnectionDesignFramework.Framework.PropertyViewModel;
 
 using General.Core;
 

@@ -2,9 +2,6 @@ using ConnectionDesignFramework.Reports;
 using ASConnectionDesign.Connections;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Design;
-using Bentley.Str.Units;
-using ConnectionDesignFramework.Connections;
-using ConnectionDesignFramework.Material;
 
 namespace ASConnectionDesignVM.Connections
 {

@@ -1,3 +1,4 @@
+using LanguageStrings = ASConnectionDesign.LanguageStrings;
 using System;
 using Bentley.Structural.Units;
 using General.Core;

@@ -1,13 +1,10 @@
 using ASConnectionDesign.Connections;
-using ASConnectionDesign.DesignParameters;
 using ASConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Diagram;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using GeneralControls;
 using System;
 using System.Linq;
 using SteelFrameConnectionElements;

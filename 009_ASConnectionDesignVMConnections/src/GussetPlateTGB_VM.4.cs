@@ -2,21 +2,17 @@ using System;
 using System.Resources;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Mathematical;
-using General.Imaging;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
 using ASConnectionDesign.LanguageStrings;
 using ASConnectionDesign.Connections;
-using ASConnectionDesign.Engineering;
 
 
 
 using MultiplicityApplicabilityTypes=ConnectionDesignFramework.Framework.MultiplicityApplicabilityTypes;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using MessageEventArgs=General.DesktopControls.Messages.MessageEventArgs;
 using ConnectionDesignFramework;
 
 
@@ -26,7 +22,6 @@ using Length = Bentley.Structural.Units.Length;
 using Area = Bentley.Structural.Units.Area;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ASConnectionDesign.Database;
 
 namespace ASConnectionDesignVM.Connections
 {

@@ -1,25 +1,15 @@
-using ASConnectionDesign.Properties;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utilities;
-using ConnectionDesignFramework.Validation;
 using ConnectionDesignFrameworkVM;
-using General.ArticlesHandler;
 using General.ControlsBuilder;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.IServerCom;
 using SteelFrameConnectionElements;
-using SteelFrameDrawingElements.Elements;
-using SteelFrameDrawingElements.Elements.DetailItem;
-using SteelFrameTools;
 using System;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Bentley.Structural.Units;
 using ConnectionDescription = ConnectionDesignFramework.ConnectionDescription;
-using ConnectionDesign = CommitedRelease.ASConnectionDesign;
-using ASConnectionDesignVM.Connections.Regions;
 using ASConnectionDesign.LanguageStrings;
 
 namespace ASConnectionDesignVM.Connections

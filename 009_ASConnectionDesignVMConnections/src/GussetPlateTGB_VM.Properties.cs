@@ -5,8 +5,6 @@ using ASConnectionDesign.Loads;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Serialization;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;

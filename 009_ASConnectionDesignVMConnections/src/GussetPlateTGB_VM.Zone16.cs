@@ -2,7 +2,6 @@
    using General.DesktopControls.PropertyEditor;
    using Bentley.Structural.Units;
    using ConnectionDesignFramework.Framework;
-   using ConnectionDesignFramework.Utilities;
    using ConnectionDesignFrameworkVM;
    using SteelFrameConnectionElements;
    using System;

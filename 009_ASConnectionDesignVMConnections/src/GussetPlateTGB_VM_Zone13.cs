@@ -1,3 +1,4 @@
+using LanguageStrings = ASConnectionDesign.LanguageStrings;
 namespace ASConnectionDesignVM.Connections
 {
     using System;

@@ -87,7 +87,7 @@ namespace ASConnectionDesignVM.Connections
     /// Indexing values of the properties: 1 to 2 spans Axial and V2.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_0000000C), typeof(ASStrings), column1:1, column2:2)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_0000000C), typeof(ASStrings), StartColumnIndex: 1, EndColumnIndex: 2)]
     public class LoadsSerV2AxRecord_VM
     {
         string mDescription;
@@ -264,9 +264,9 @@ namespace ASConnectionDesignVM.Connections
     /// Renumbering an Indexing value moves a column out of its heading group.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000012), typeof(ASStrings), column1:1, column2:3)]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000013), typeof(ASStrings), column1:4, column2:6)]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000005), typeof(ASStrings), column1:7, column2:7)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000012), typeof(ASStrings), StartColumnIndex: 1, EndColumnIndex: 3)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000013), typeof(ASStrings), StartColumnIndex: 4, EndColumnIndex: 6)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000005), typeof(ASStrings), StartColumnIndex: 7, EndColumnIndex: 7)]
     public class LoadsStiffenerERecord_VM
     {
         string mDescription;
@@ -513,10 +513,10 @@ namespace ASConnectionDesignVM.Connections
     /// ColV2. LoadType at 7 falls under no group heading.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000004), typeof(ASStrings), column1: 0, column2: 0)]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000012), typeof(ASStrings), column1: 1, column2: 2)]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000013), typeof(ASStrings), column1: 3, column2: 4)]
-    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000005), typeof(ASStrings), column1: 5, column2: 6)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000004), typeof(ASStrings), StartColumnIndex: 0, EndColumnIndex: 0)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000012), typeof(ASStrings), StartColumnIndex: 1, EndColumnIndex: 2)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000013), typeof(ASStrings), StartColumnIndex: 3, EndColumnIndex: 4)]
+    [ColumnGroupHeading(nameof(ASStrings.LABEL_SER_00000005), typeof(ASStrings), StartColumnIndex: 5, EndColumnIndex: 6)]
     public class LoadsStiffenerMRecord_VM
     {
         string mDescription;

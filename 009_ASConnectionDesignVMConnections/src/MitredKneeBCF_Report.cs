@@ -1,11 +1,9 @@
 using ConnectionDesignFramework.Reports;
 using ASConnectionDesign.Connections;
-using ConnectionDesignFramework.Hardware;
 using ConnectionDesignFramework.Joint;
 using ASConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using General.Core;
-using ConnectionDesignFramework.Hardware.Catalog;
 
 namespace ASConnectionDesignVM.Connections
 {

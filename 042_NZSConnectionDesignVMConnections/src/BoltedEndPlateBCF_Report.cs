@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.General;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Joint;
 using General.Core;

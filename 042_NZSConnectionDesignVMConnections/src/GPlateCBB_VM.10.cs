@@ -1,5 +1,4 @@
 using System;
-using Bentley.Structural.Analysis;
 using Bentley.Structural.Units;
 using ADB = ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;

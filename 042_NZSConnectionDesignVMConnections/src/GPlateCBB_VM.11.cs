@@ -11,7 +11,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.ConnectionXml;
 
 
 namespace NZSConnectionDesignVM.Connections

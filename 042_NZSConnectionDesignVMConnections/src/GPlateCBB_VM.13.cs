@@ -1,18 +1,14 @@
 using System;
 
-using ConnectionDesignFramework.Detailing;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utilities;
 
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.LanguageStrings;
-using NZSConnectionDesignVM.Conditions;
 
 using ConnectionDesignFrameworkVM;
 
 using Bentley.Structural.Units;
-using NZSConnectionDesignVM.DesignChecks.Reports;
 
 namespace NZSConnectionDesignVM.Connections
 {

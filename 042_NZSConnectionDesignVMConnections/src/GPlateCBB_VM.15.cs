@@ -3,15 +3,11 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Integration;
-using ConnectionDesignFramework.Messages;
 using ConnectionDesignFrameworkVM.Database;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.Framework;
 using NZSConnectionDesign.LanguageStrings;
-using NZSConnectionDesignVM.Database;
-using NZSConnectionDesignVM.Framework;
 using SteelFrameConnectionElements;
 using General.Core;
 

@@ -1,30 +1,14 @@
 namespace NZSConnectionDesignVM.Connections
 {
     using ConnectionDesignFramework.Database;
-    using ConnectionDesignFramework.Reporting;
-    using ConnectionDesignFramework.Structures;
-    using ConnectionDesignFramework.Utility;
-    using ConnectionDesignFramework.CodeCheck;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFrameworkVM;
     using ConnectionDesignFrameworkVM.Database;
-    using General.Base.Support;
     using General.ControlsBuilder;
     using General.Core;
     using General.DesktopControls.PropertyEditor;
-    using General.Editor.Commands;
-    using General.Editor.Commands.EditorCommands;
-    using General.Editor.Commands.GroupCommands;
-    using General.Editor.Commands.PropertyCommands;
-    using General.Editor.Commands.PropertyGroupCommands;
-    using General.Editor.Commands.SelectionCommands;
-    using General.Editor.Commands.SelectionCommands.VM;
-    using General.Reports;
-    using General.Tools;
     using NZSConnectionDesign;
     using NZSConnectionDesign.Connections;
-    using Bentley.Global.PropertyAddIn;
-    using Bentley.Str.Units;
     using Bentley.Structural.Units;
     using System;
     using System.Runtime;

@@ -1,14 +1,10 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ProfileTranslator;
-using ConnectionDesignFramework.Validation;
-using ConnectionDesignFramework.XmlHandling;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.XsdHandling;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;

@@ -4,14 +4,11 @@ using NZSConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Messages;
 using Bentley.Structural.Units;
 using General.Core;
 using General;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Database.Extension;
 using ConnectionDesignFrameworkVM.Database;
-using NZSConnectionDesignVM.StructuralProfileDB;
 
 namespace NZSConnectionDesignVM.Connections
 {

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.Desktop.Utilities;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.LanguageStrings;

@@ -5,13 +5,10 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework;
-using NZSConnectionDesignProperties.Connections;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Database.Internal;
-using ConnectionDesignFramework.Properties;
 using General.DesktopControls;
 using Bentley.Structural.Units;
 

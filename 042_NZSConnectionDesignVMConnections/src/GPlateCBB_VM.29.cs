@@ -3,11 +3,8 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 
 using SteelFrameConnectionElements;
-using NZSConnectionDesignVM.Database;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.LanguageStrings;
-using NZSConnectionDesignVM.Connections.Segments;
-using NZSConnectionDesignVM.Connections.Zones;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;

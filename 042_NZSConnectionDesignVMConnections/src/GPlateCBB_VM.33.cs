@@ -9,7 +9,6 @@ using General.DesktopControls;
 using General.Core;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;
-using NZSConnectionDesign.Connections.NZS;
 using ConnectionDesignFramework.Database;
 
 namespace NZSConnectionDesignVM.Connections

@@ -1,9 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Description;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Systems;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFrameworkVM;
@@ -13,8 +11,6 @@ using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
-using IVModel = ConnectionDesignFramework.Framework.IVisualization3DModel;
-using IV = SteelFrameConnectionElements.Visual.Visualization3D;
 
 namespace NZSConnectionDesignVM.Connections
 {

@@ -3,20 +3,13 @@ using System;
 using System.Windows.Controls;
 using System.Windows;
 using System.Xml.Serialization;
-using System.ComponentModel.DataAnnotations;
-using Bentley.Structural.Representation;
-using Bentley.Engineering.API.Drawings;
 using Bentley.Structural.Units;
 using General.Core;
-using NZSConnectionDesign.OperationsAndRules.Interfaces;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.LanguageStrings;
 using General.DesktopControls.PropertyEditor;
-using Bentley.Structural.Services.Dxfgs.GraphicsSupport;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.FrameworkVM;
-using ConnectionDesignFramework.Diagnostic;
 using NZSConnectionDesign.Connections;
 
 namespace NZSConnectionDesignVM.Connections

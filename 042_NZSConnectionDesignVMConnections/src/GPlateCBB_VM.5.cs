@@ -1,5 +1,4 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Controls;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;

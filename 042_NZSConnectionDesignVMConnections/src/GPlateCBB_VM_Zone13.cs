@@ -2,13 +2,10 @@ using System;
 using NZSConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 
-using ConnectionDesignFramework.DataSelection;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
 
-using General.Controls.ControlTypeRegistration;
-using General.Controls.PropertyIndicator;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;

@@ -1,12 +1,5 @@
-using General.Code.Functions;
-using General.Maths.Geometry.Lines2d;
 using NZSConnectionDesign.Connections;
-using iTab = ConnectionDesignFramework.Reports.iTab;
-using iData = ConnectionDesignFramework.Reports.iData;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Materials;
-using Bentley.Str.Units;
-using ConnectionDesignFramework.Global.Database;
 
 namespace NZSConnectionDesignVM.Connections {
 	public partial class GussetPlateTGB_Report : IConnectionDataReport {

@@ -4,7 +4,6 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using SteelFrameConnectionElements;
-using static ConnectionDesignFramework.Framework.Enums;
 using NZSConnectionDesign.LanguageStrings;
 namespace NZSConnectionDesignVM.Connections {
     public partial class GussetPlateTGB_VM : IConnectionViewModel {

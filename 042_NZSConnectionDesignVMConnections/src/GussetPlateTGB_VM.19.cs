@@ -13,7 +13,6 @@ using General.DesktopControls.PropertyEditor;
 using General.DesktopControls;
 using General.Core;
 
-using NZSConnectionDesign.Database;
 using NZSConnectionDesign.Connections;
 
 using NZSConnectionDesign.LanguageStrings;

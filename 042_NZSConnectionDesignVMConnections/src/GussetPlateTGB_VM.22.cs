@@ -2,13 +2,9 @@ using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DTO;
-using ConnectionDesignFramework.DTO.Elements;
-using ConnectionDesignFramework.Drawings;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 
-using General.Controls.MessageBoxE;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;

@@ -1,18 +1,13 @@
 using System;
-using General.Controls;
 using Bentley.Structural.Units;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.VM;
 using SteelFrameConnectionElements;
 using SFUnits = Bentley.Structural.Units;
 using NZSConnectionDesign;
-using ConnectionDesignFramework.Framework.Visualization;
-using ConnectionDesignFramework.ViewModels;
-using ConnectionDesignFramework.Parameters;
 
 namespace NZSConnectionDesignVM.Connections
 {

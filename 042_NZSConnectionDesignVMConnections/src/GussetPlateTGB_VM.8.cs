@@ -1,12 +1,10 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Messaging;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;
 using NZSConnectionDesign.Connections;
-using NZSConnectionDesignVM.Widgets;
 using System;
 using System.Windows;
 using NZSConnectionDesign.LanguageStrings;

@@ -6,12 +6,8 @@ using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Graphics.Cache;
-using ConnectionDesignFramework.Graphics.Model;
 using General.Core;
 using System.Windows;
-using ConnectionDesignFramework.Graphics.Contracts;
-using ConnectionDesignFramework.Graphics.Cache.Connection;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 

@@ -13,8 +13,8 @@ namespace NZSConnectionDesignVM.Connections
     /// As such it contains the attributes that allow a dataGridView to be constructed.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_0000017E, typeof(NZSStrings), 0, 0)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_00000042, typeof(NZSStrings), 1, 5)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_0000017E", typeof(NZSStrings), 0, 0)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_00000042", typeof(NZSStrings), 1, 5)]
     public class LoadsAxV2V3M2M3Record_VM
     {
         /// <summary>
@@ -51,7 +51,7 @@ namespace NZSConnectionDesignVM.Connections
         /// the second spans indexes 1 to 5 over the five load values.
         /// </summary>
         [Indexing(0)]
-        [Column(NZSStrings.LABEL_CAR_0000017F, typeof(NZSStrings), Width = 110)]
+        [Column("LABEL_CAR_0000017F", typeof(NZSStrings), Width = 110)]
         public string Description
         {
             get { return mDescription; }
@@ -65,7 +65,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(1)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity ColAxial
         {
@@ -79,7 +79,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(2)]
-        [Column(NZSStrings.LABEL_CAR_00000181, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_CAR_00000181", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity ColV2
         {
@@ -92,7 +92,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(3)]
-        [Column(NZSStrings.LABEL_CAR_00000182, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_CAR_00000182", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity ColV3
         {
@@ -109,7 +109,7 @@ namespace NZSConnectionDesignVM.Connections
         /// separate from the field order above.
         /// </summary>
         [Indexing(4)]
-        [Column(NZSStrings.LABEL_CAR_00000183, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_CAR_00000183", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.FORCE_LENGTH)]
         public Quantity ColM22
         {
@@ -122,7 +122,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(5)]
-        [Column(NZSStrings.LABEL_CAR_00000184, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_CAR_00000184", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.FORCE_LENGTH)]
         public Quantity ColM33
         {

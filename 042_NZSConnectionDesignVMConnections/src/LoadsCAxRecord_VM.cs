@@ -13,7 +13,7 @@ namespace NZSConnectionDesignVM.Connections
     /// As such it contains the attributes that allow a dataGridView to be constructed.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_00000042, typeof(NZSStrings), 1, 1)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_00000042", typeof(NZSStrings), 1, 1)]
     public class LoadsCAxRecord_VM
     {
         /// <summary>
@@ -48,7 +48,7 @@ namespace NZSConnectionDesignVM.Connections
         /// to 1; the description and load type have no group heading.
         /// </summary>
         [Indexing(0)]
-        [Column(NZSStrings.LABEL_CAR_0000017F, typeof(NZSStrings), Width = 110)]
+        [Column("LABEL_CAR_0000017F", typeof(NZSStrings), Width = 110)]
         public string Description
         {
             get { return mDescription; }
@@ -62,7 +62,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(1)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 100)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 100)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity Axial
         {
@@ -75,7 +75,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(2)]
-        [Column(NZSStrings.LABEL_CAR_0000018D, typeof(NZSStrings), Width = 100)]
+        [Column("LABEL_CAR_0000018D", typeof(NZSStrings), Width = 100)]
         public int LoadType
         {
             get { return mLoadType; }

@@ -13,14 +13,14 @@ namespace NZSConnectionDesignVM.Connections
     /// As such it contains the attributes that allow a dataGridView to be constructed.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_0000017E, typeof(NZSStrings), 0, 0)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_00000152, typeof(NZSStrings), 1, 3)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_00000151, typeof(NZSStrings), 4, 6)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_00000042, typeof(NZSStrings), 7, 10)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_SER_00000001, typeof(NZSStrings), 11, 11)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_SER_00000002, typeof(NZSStrings), 12, 12)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_SER_00000003, typeof(NZSStrings), 13, 13)]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_SER_00000004, typeof(NZSStrings), 14, 14)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_0000017E", typeof(NZSStrings), 0, 0)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_00000152", typeof(NZSStrings), 1, 3)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_00000151", typeof(NZSStrings), 4, 6)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_00000042", typeof(NZSStrings), 7, 10)]
+    [ColumnGroupHeadingAttribute("LABEL_SER_00000001", typeof(NZSStrings), 11, 11)]
+    [ColumnGroupHeadingAttribute("LABEL_SER_00000002", typeof(NZSStrings), 12, 12)]
+    [ColumnGroupHeadingAttribute("LABEL_SER_00000003", typeof(NZSStrings), 13, 13)]
+    [ColumnGroupHeadingAttribute("LABEL_SER_00000004", typeof(NZSStrings), 14, 14)]
     public class LoadsCBBRecord_VM
     {
         /// <summary>
@@ -84,7 +84,7 @@ namespace NZSConnectionDesignVM.Connections
         /// heading range moved too.
         /// </summary>
         [Indexing(0)]
-        [Column(NZSStrings.LABEL_CAR_0000017F, typeof(NZSStrings), Width = 110)]
+        [Column("LABEL_CAR_0000017F", typeof(NZSStrings), Width = 110)]
         public string Description
         {
             get { return mDescription; }
@@ -97,7 +97,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(1)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity Axial
         {
@@ -112,7 +112,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(2)]
-        [Column(NZSStrings.LABEL_CAR_00000181, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000181", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity V2
         {
@@ -125,7 +125,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(3)]
-        [Column(NZSStrings.LABEL_CAR_00000184, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000184", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE_LENGTH)]
         public Quantity M33
         {
@@ -142,7 +142,7 @@ namespace NZSConnectionDesignVM.Connections
         /// above a column tells apart, for example, the left beam's axial load from the column's.
         /// </summary>
         [Indexing(4)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity LeftBeamAxial
         {
@@ -155,7 +155,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(5)]
-        [Column(NZSStrings.LABEL_CAR_00000181, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000181", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity LeftBeamV2
         {
@@ -168,7 +168,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(6)]
-        [Column(NZSStrings.LABEL_CAR_00000184, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000184", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE_LENGTH)]
         public Quantity LeftBeamM3
         {
@@ -185,7 +185,7 @@ namespace NZSConnectionDesignVM.Connections
         /// listed after ColM3.
         /// </summary>
         [Indexing(7)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity ColAxial
         {
@@ -198,7 +198,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(8)]
-        [Column(NZSStrings.LABEL_CAR_00000181, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000181", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity ColV2
         {
@@ -211,7 +211,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(9)]
-        [Column(NZSStrings.LABEL_CAR_00000184, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000184", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE_LENGTH)]
         public Quantity ColM3
         {
@@ -228,7 +228,7 @@ namespace NZSConnectionDesignVM.Connections
         /// index 5; in this grid they sit in reverse order, M3 before M2.
         /// </summary>
         [Indexing(10)]
-        [Column(NZSStrings.LABEL_CAR_00000183, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000183", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE_LENGTH)]
         public Quantity ColM2
         {
@@ -245,7 +245,7 @@ namespace NZSConnectionDesignVM.Connections
         /// per brace, so all four share the axial label.
         /// </summary>
         [Indexing(11)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity Brace1Axial
         {
@@ -258,7 +258,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(12)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity Brace2Axial
         {
@@ -271,7 +271,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(13)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity Brace3Axial
         {
@@ -284,7 +284,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(14)]
-        [Column(NZSStrings.LABEL_CAR_00000180, typeof(NZSStrings), Width = 50)]
+        [Column("LABEL_CAR_00000180", typeof(NZSStrings), Width = 50)]
         [QuantitySpecifications(DataType.FORCE)]
         public Quantity Brace4Axial
         {

@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Steel.Controls.Tables;
 using General.Core;
 using General.ControlsBuilder.Annotations;
 using NZSConnectionDesign.Connections;

@@ -12,7 +12,7 @@ namespace NZSConnectionDesignVM.Connections
     /// As such it contains the attributes that allow a dataGridView to be constructed.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_0000017B, typeof(NZSStrings), 0, 1)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_0000017B", typeof(NZSStrings), 0, 1)]
     public class heBPAnchorGeometryRecord_VM
     {
         /// <summary>
@@ -37,7 +37,7 @@ namespace NZSConnectionDesignVM.Connections
         /// applies.
         /// </summary>
         [Indexing(0)]
-        [Column(NZSStrings.LABEL_CAR_0000017C, typeof(NZSStrings))]
+        [Column("LABEL_CAR_0000017C", typeof(NZSStrings))]
         [QuantitySpecifications(DataType.LENGTH)]
         public Quantity XCoord
         {
@@ -51,7 +51,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(1)]
-        [Column(NZSStrings.LABEL_CAR_0000017D, typeof(NZSStrings))]
+        [Column("LABEL_CAR_0000017D", typeof(NZSStrings))]
         [QuantitySpecifications(DataType.LENGTH)]
         public Quantity YCoord
         {

@@ -12,7 +12,7 @@ namespace NZSConnectionDesignVM.Connections
     /// As such it contains the attributes that allow a dataGridView to be constructed.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeadingAttribute(NZSStrings.LABEL_CAR_0000017B, typeof(NZSStrings), 0, 1)]
+    [ColumnGroupHeadingAttribute("LABEL_CAR_0000017B", typeof(NZSStrings), 0, 1)]
     public class heBoltsCoordinatesRecord_VM
     {
         /// <summary>
@@ -38,7 +38,7 @@ namespace NZSConnectionDesignVM.Connections
         /// coordinates sit under one heading.
         /// </summary>
         [Indexing(0)]
-        [Column(NZSStrings.LABEL_GON_0000001C, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_GON_0000001C", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.LENGTH)]
         public Quantity XCoord
         {
@@ -53,7 +53,7 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         [Indexing(1)]
-        [Column(NZSStrings.LABEL_GON_0000001D, typeof(NZSStrings), Width = 60)]
+        [Column("LABEL_GON_0000001D", typeof(NZSStrings), Width = 60)]
         [QuantitySpecifications(DataType.LENGTH)]
         public Quantity YCoord
         {

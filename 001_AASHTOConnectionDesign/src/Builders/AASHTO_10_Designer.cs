@@ -38,10 +38,10 @@ namespace AASHTOConnectionDesign.Builders
                 // Only a DEI row whose description contains "FINAL" counts, in any letter case.
                 // For example, "Final stage" qualifies but "Construction" does not.
                 case 159: // CUTSSYSWeb
-                    return (loadType == DesignLoadType.DEI) && loadDescription.ToUpper().Contains("FINAL");
+                    return (loadType == DesignLoadType.Design) && loadDescription.ToUpper().Contains("FINAL");
                 // Every other capacity uses strength rows, meaning DEI or LLPlusI.
                 default:
-                    return (loadType == DesignLoadType.DEI || loadType == DesignLoadType.LLPlusI);
+                    return (loadType == DesignLoadType.Design || loadType == DesignLoadType.LLPlusI);
             }
         }
         /// <summary>
@@ -68,9 +68,9 @@ namespace AASHTOConnectionDesign.Builders
                     return loadType == DesignLoadType.LL;
                 case 151:  // CUTSSYSFlange 
                 case 156:  // CUTSSYSTension 
-                    return (loadType == DesignLoadType.DEI) && loadDescription.ToUpper().Contains("FINAL");
+                    return (loadType == DesignLoadType.Design) && loadDescription.ToUpper().Contains("FINAL");
                 default:
-                    return (loadType == DesignLoadType.DEI || loadType == DesignLoadType.LLPlusI);
+                    return (loadType == DesignLoadType.Design || loadType == DesignLoadType.LLPlusI);
             }
         }
         #endregion

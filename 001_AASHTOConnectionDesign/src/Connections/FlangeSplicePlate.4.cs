@@ -247,31 +247,31 @@ namespace AASHTOConnectionDesign.Connections
                 case 49 /*TopFlangeInsidePlateWidth*/: return (this.HasInteriorPlates);
 
                 // Top-flange bolt configuration
-                case 50 /*TopFlangeUniformBolts*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 50 /*TopFlangeUniformBolts*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
                 // TwoSides enables both the uniform group here and the staggered group below.
                 // OneSide enables only this group, and OneSidedStaggered enables only the
                 // staggered one.
-                case 51 /*TopFlangeUniformBoltNrows*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 52 /*TopFlangeUniformBoltNcols*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 53 /*TopFlangeUniformBoltLongitudinalSpacing*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 51 /*TopFlangeUniformBoltNrows*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 52 /*TopFlangeUniformBoltNcols*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 53 /*TopFlangeUniformBoltLongitudinalSpacing*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
                 // Transverse spacing exists only between rows, so a single row (Nrows of 1 or
                 // less) leaves it disabled. For example, 2 rows use one transverse spacing, while
                 // 1 row uses none.
-                case 54 /*TopFlangeUniformBoltTransversalSpacing*/: return ((this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides) && (this.TopFlangeUniformBoltNrows > 1));
-                case 55 /*TopFlangeUniformBoltLongitudinalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 56 /*TopFlangeUniformBoltTransversalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 57 /*TopFlangeUniformBoltTransversalCrossoverDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 54 /*TopFlangeUniformBoltTransversalSpacing*/: return ((this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined) && (this.TopFlangeUniformBoltNrows > 1));
+                case 55 /*TopFlangeUniformBoltLongitudinalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 56 /*TopFlangeUniformBoltTransversalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 57 /*TopFlangeUniformBoltTransversalCrossoverDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
 
-                case 58 /*TopFlangeStaggeredBolts*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 59 /*TopFlangeStaggeredBoltNrows*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 60 /*TopFlangeStaggeredBoltNcols*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 61 /*TopFlangeStaggeredBoltLongitudinalSpacing*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 58 /*TopFlangeStaggeredBolts*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 59 /*TopFlangeStaggeredBoltNrows*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 60 /*TopFlangeStaggeredBoltNcols*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 61 /*TopFlangeStaggeredBoltLongitudinalSpacing*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
                 // This follows the same rule as the uniform group: a staggered group with one row
                 // has no transverse spacing to edit.
-                case 62 /*TopFlangeStaggeredBoltTransversalSpacing*/: return ((this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides) && (this.TopFlangeStaggeredBoltNrows > 1));
-                case 63 /*TopFlangeStaggeredBoltLongitudinalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 64 /*TopFlangeStaggeredBoltTransversalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 65 /*TopFlangeStaggeredBoltTransversalCrossoverDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 62 /*TopFlangeStaggeredBoltTransversalSpacing*/: return ((this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined) && (this.TopFlangeStaggeredBoltNrows > 1));
+                case 63 /*TopFlangeStaggeredBoltLongitudinalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 64 /*TopFlangeStaggeredBoltTransversalEdgeDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 65 /*TopFlangeStaggeredBoltTransversalCrossoverDistance*/: return (this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.TopFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
 
                 // Bottom flange splice plate parameters
                 case 68 /*BottomFlangeOutsidePlateHoleType*/: return false;
@@ -285,27 +285,27 @@ namespace AASHTOConnectionDesign.Connections
                 case 74 /*BottomFlangeInsidePlateWidth*/: return (this.HasInteriorPlates);
 
                 // Bottom-flange bolt configuration
-                case 75 /*BottomFlangeUniformBolts*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 76 /*BottomFlangeUniformBoltNrows*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 77 /*BottomFlangeUniformBoltNcols*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 78 /*BottomFlangeUniformBoltLongitudinalSpacing*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 75 /*BottomFlangeUniformBolts*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 76 /*BottomFlangeUniformBoltNrows*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 77 /*BottomFlangeUniformBoltNcols*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 78 /*BottomFlangeUniformBoltLongitudinalSpacing*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
                 // The transverse spacing is enabled only for more than one uniform row on the
                 // bottom flange.
-                case 79 /*BottomFlangeUniformBoltTransversalSpacing*/: return ((this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides) && (this.BottomFlangeUniformBoltNrows > 1));
-                case 80 /*BottomFlangeUniformBoltLongitudinalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 81 /*BottomFlangeUniformBoltTransversalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 82 /*BottomFlangeUniformBoltTransversalCrossoverDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSide || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 79 /*BottomFlangeUniformBoltTransversalSpacing*/: return ((this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined) && (this.BottomFlangeUniformBoltNrows > 1));
+                case 80 /*BottomFlangeUniformBoltLongitudinalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 81 /*BottomFlangeUniformBoltTransversalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 82 /*BottomFlangeUniformBoltTransversalCrossoverDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Uniform || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
 
-                case 83 /*BottomFlangeStaggeredBolts*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 84 /*BottomFlangeStaggeredBoltNrows*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 85 /*BottomFlangeStaggeredBoltNcols*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 86 /*BottomFlangeStaggeredBoltLongitudinalSpacing*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 83 /*BottomFlangeStaggeredBolts*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 84 /*BottomFlangeStaggeredBoltNrows*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 85 /*BottomFlangeStaggeredBoltNcols*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 86 /*BottomFlangeStaggeredBoltLongitudinalSpacing*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
                 // The transverse spacing is enabled only for more than one staggered row on the
                 // bottom flange.
-                case 87 /*BottomFlangeStaggeredBoltTransversalSpacing*/: return ((this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides) && (this.BottomFlangeStaggeredBoltNrows > 1));
-                case 88 /*BottomFlangeStaggeredBoltLongitudinalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 89 /*BottomFlangeStaggeredBoltTransversalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
-                case 90 /*BottomFlangeStaggeredBoltTransversalCrossoverDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.OneSidedStaggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.TwoSides);
+                case 87 /*BottomFlangeStaggeredBoltTransversalSpacing*/: return ((this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined) && (this.BottomFlangeStaggeredBoltNrows > 1));
+                case 88 /*BottomFlangeStaggeredBoltLongitudinalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 89 /*BottomFlangeStaggeredBoltTransversalEdgeDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
+                case 90 /*BottomFlangeStaggeredBoltTransversalCrossoverDistance*/: return (this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Staggered || this.BottomFlangeBoltConfiguration == FlangeSpliceBoltConfiguration.Combined);
 
                 // Beam Design Parameters Conditions
                 case 93 /*BeamTopFlangeBoltHoleType*/: return false;

@@ -104,11 +104,11 @@ namespace AASHTOConnectionDesign.Connections
             // The slot direction is stored even for normal holes, so it is already set if the hole
             // type is later changed to slotted.
             TopFlangeOutsidePlateHoleType = HoleTypes.Standard; //   Normal Slotted Oversized
-            TopFlangeOutsidePlateSlotDirection = SlotDirection.LongitudinalDirection;
+            TopFlangeOutsidePlateSlotDirection = SlotDirection.AlongTheBeam;
             TopFlangeInsidePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopFlangeInsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
             TopFlangeInsidePlateHoleType = HoleTypes.Standard;      // Normal Slotted Oversized
-            TopFlangeInsidePlateSlotDirection = SlotDirection.LongitudinalDirection;          // Longitudinal Direction
+            TopFlangeInsidePlateSlotDirection = SlotDirection.AlongTheBeam;          // Longitudinal Direction
             TopFlangeInsidePlateWidth = Quantity.ParsePersistenceString("5.0 in");                        // Inches
             // The bolt name is the database default for every layout, top and bottom, uniform and
             // staggered.
@@ -137,11 +137,11 @@ namespace AASHTOConnectionDesign.Connections
             BottomFlangeOutsidePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             BottomFlangeOutsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
             BottomFlangeOutsidePlateHoleType = HoleTypes.Standard;      // Normal Slotted Oversized
-            BottomFlangeOutsidePlateSlotDirection = SlotDirection.LongitudinalDirection; // Longitudinal Direction
+            BottomFlangeOutsidePlateSlotDirection = SlotDirection.AlongTheBeam; // Longitudinal Direction
             BottomInsideFlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             BottomFlangeInsidePlateThickness = Quantity.ParsePersistenceString("0.75 in");
             BottomFlangeInsidePlateHoleType = HoleTypes.Standard;          // Normal Slotted Oversized
-            BottomFlangeInsidePlateSlotDirection = SlotDirection.LongitudinalDirection; // Longitudinal Direction
+            BottomFlangeInsidePlateSlotDirection = SlotDirection.AlongTheBeam; // Longitudinal Direction
             BottomFlangeInsidePlateWidth = Quantity.ParsePersistenceString("5.0 in");
             BottomFlangeUniformBolts = mDatabase.Bolts.Default.Name;
             BottomFlangeUniformBoltNrows = 2;
@@ -168,9 +168,9 @@ namespace AASHTOConnectionDesign.Connections
             // The beam flange holes have their own hole type and slot direction, separate from the
             // splice plate holes set above.
             BeamTopFlangeBoltHoleType = HoleTypes.Standard;
-            BeamTopFlangeBoltSlotDirection = SlotDirection.LongitudinalDirection;
+            BeamTopFlangeBoltSlotDirection = SlotDirection.AlongTheBeam;
             BeamBottomFlangeBoltHoleType = HoleTypes.Standard;
-            BeamBottomFlangeBoltSlotDirection = SlotDirection.LongitudinalDirection;
+            BeamBottomFlangeBoltSlotDirection = SlotDirection.AlongTheBeam;
             // The tub girder flag defaults to true, and the tub properties below are always
             // filled, so they hold values even when the flag is later cleared.
             IsTubGirder = true;

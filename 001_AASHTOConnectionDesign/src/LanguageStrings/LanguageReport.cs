@@ -62,7 +62,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
             switch (p)
             {
                 // The same resource is shared with WeldTypeDraw.Default,
-                // FilletArrangeType.All_Around and BuiltUpIFlangePosition.CenteredOnWeb, so
+                // FilletArrangeType.WrapAllAround and BuiltUpIFlangePosition.CenteredOnWeb, so
                 // editing it changes all four labels.
                 case ConnectionTypes.Single_Angle:
                     return AASHTOStrings.DROPDOWN_JOA_00000001;
@@ -126,7 +126,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case FilletArrangeType.All_Around:
+                case FilletArrangeType.WrapAllAround:
                     return AASHTOStrings.DROPDOWN_JOA_00000001;
 
                 case FilletArrangeType.Only_One_Line:
@@ -179,10 +179,10 @@ namespace AASHTOConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case MemberSectionType.Rolled:
+                case MemberSectionType.IRolled:
                     return AASHTOStrings.DROPDOWN_JOA_00000023;
 
-                case MemberSectionType.Built_Up:
+                case MemberSectionType.BUILT_UP:
                     return AASHTOStrings.DROPDOWN_JOA_00000024;
 
                 case MemberSectionType.Combined:
@@ -199,7 +199,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
             {
                 case SteelFrameConnectionElements.WeldTypeDraw.Default:
                     return AASHTOStrings.DROPDOWN_JOA_00000001;
-                case SteelFrameConnectionElements.WeldTypeDraw.FIL:
+                case SteelFrameConnectionElements.WeldTypeDraw.Fillet:
                     return AASHTOStrings.DROPDOWN_JOA_00000033;
                 case SteelFrameConnectionElements.WeldTypeDraw.CJP_BoxFlag:
                     return AASHTOStrings.DROPDOWN_JOA_00000034;
@@ -233,10 +233,10 @@ namespace AASHTOConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SlotDirection.Parallel_to_Beam:
+                case SlotDirection.AlongTheBeam:
                     return AASHTOStrings.DROPDOWN_JOA_00000089;
 
-                case SlotDirection.Perpendicular_to_Beam:
+                case SlotDirection.PerpendicularToTheBeam:
                     return AASHTOStrings.DROPDOWN_JOA_0000008A;
 
                 default:

@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private BeamDWDesignInfo CreateBeamDWDesignInfo()
         {
-            return new BeamDWDesignInfo(m_joint.BeamSection, m_joint.BeamFlangePosition, m_joint.BeamMaterial, m_joint.BeamFlangeWeldType, HoleTypes.STD, SlotDirection.NONE,
+            return new BeamDWDesignInfo(m_joint.BeamSection, m_joint.BeamFlangePosition, m_joint.BeamMaterial, m_joint.BeamFlangeWeldType, HoleTypes.Standard, SlotDirection.NONE,
                                         m_joint.SlopeAngle, m_joint.SkewAngle, m_joint.Setback, m_joint.HorizontalEccentricity, m_joint.TopCopeDepth, m_joint.TopCopeLength);
         } 
         private SupportDesignInfo CreateSupportDesignInfo()
@@ -119,7 +119,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private StiffenerTransverseDesignerAISC CreateTransverseStiffenerDesignerAISC()
         {
-            if (m_joint.TransverseStiffenersLocation == TransverseStiffenerLocation.NONE)
+            if (m_joint.TransverseStiffenersLocation == TransverseStiffenerLocation.None)
                 return null;
 
             StiffenerTransverseDesignerAISC transverseStiffenerDesigner = new StiffenerTransverseDesignerAISC(m_columnPanelZoneLoads, m_designer, m_optimizer, m_designCodeAISC,
@@ -142,7 +142,7 @@ namespace AISCConnectionDesign.Builders
 
             // The stiffener checks need to know the doubler thickness, but only when the web
             // reinforcement is a doubler plate.
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                 transverseStiffenerDesigner.AssingDoublerThickness(m_joint.DoublerStiffenerInfo.Thickness);
 
 
@@ -159,7 +159,7 @@ namespace AISCConnectionDesign.Builders
                                                                                                         m_joint.SupportMemberInfo, MaxBeamDepth());
             // A caller only builds this designer when the web stiffener type is
             // DIAGONAL_STIFFENERS, so this doubler branch never runs from this class.
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                 diagonalStiffenerDesigner.AssingDoublerThickness(m_joint.DoublerStiffenerInfo.Thickness);
 
             return diagonalStiffenerDesigner;
@@ -226,7 +226,7 @@ namespace AISCConnectionDesign.Builders
 
                 // This mirrors CreateTransverseStiffenerDesignerAISC but uses the seismic loads
                 // and code, so a change to one path should be matched in the other.
-                if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NONE)
+                if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                 {
                     AISC341.Design.StiffenerTransverseDesignerAISCSeismic transStig341Designer = new AISC341.Design.StiffenerTransverseDesignerAISCSeismic(m_seismicLoads, 
                                             m_designer, m_optimizer, m_designCodeAISCSeismic, m_designParameters, m_joint.SkewAngle,
@@ -242,18 +242,18 @@ namespace AISCConnectionDesign.Builders
                                   Math.Min(m_joint.SupportSection.bfTop, m_joint.SupportSection.bfBot), Math.Min(m_joint.SupportSection.tfTop, m_joint.SupportSection.tfBot),
                                   m_joint.SupportSection.tw);
 
-                    if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+                    if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                         transStig341Designer.AssingDoublerThickness(m_joint.DoublerStiffenerInfo.Thickness);
 
                     seismicColumnPanelZoner.TransverseStiffenerDesignerAISC = transStig341Designer;
                 }
-                if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+                if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                     seismicColumnPanelZoner.DoublerStiffenerDesignerAISC = new AISC341.Design.StiffenerWebDoublerPlateDesignerAISCSeismic(m_designer, m_optimizer, 
                                                                            m_designCodeAISCSeismic, m_designParameters, m_joint.DoublerStiffenerInfo, m_joint.SupportMemberInfo);
 
                 // Doubler plates and diagonal stiffeners exclude each other because both depend on
                 // the single WebPanelZoneStiffenersType value.
-                if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DIAGONAL_STIFFENERS)
+                if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                 {
                     AISC341.Design.DiagonalStiffenersDesignerAISCSeismic diagonalStiffenerDesigner = new AISC341.Design.DiagonalStiffenersDesignerAISCSeismic(m_seismicLoads, 
                                                                                   m_designer, m_optimizer, m_designCodeAISCSeismic, m_designParameters, m_joint.SkewAngle, 
@@ -261,7 +261,7 @@ namespace AISCConnectionDesign.Builders
 
                     // This is inside the DIAGONAL_STIFFENERS branch, so the doubler assignment can
                     // never be reached.
-                    if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+                    if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                         diagonalStiffenerDesigner.AssingDoublerThickness(m_joint.DoublerStiffenerInfo.Thickness);
 
                     seismicColumnPanelZoner.DiagonalStiffenersDesignerAISC = diagonalStiffenerDesigner;
@@ -287,13 +287,13 @@ namespace AISCConnectionDesign.Builders
             if (m_designParameters.HasOppositeConnection)
                 columnPanelZoneDesigner.AssignOppositeData(m_joint.OppositeBeamMemberInfo, m_joint.OppositeConnectorInfo);
 
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                 columnPanelZoneDesigner.DoublerStiffenerDesignerAISC = CreateDoublerStiffenerDesignerAISC();
 
-            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NONE)
+            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                 columnPanelZoneDesigner.TransverseStiffenerDesignerAISC = CreateTransverseStiffenerDesignerAISC();
 
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DIAGONAL_STIFFENERS)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                 columnPanelZoneDesigner.DiagonalStiffenersDesignerAISC = CreateDiagonalStiffenerDesignerAISC();
 
             directlyWelded.ColumnPanelZoneDesigner = columnPanelZoneDesigner;
@@ -320,13 +320,13 @@ namespace AISCConnectionDesign.Builders
             if (m_designParameters.HasOppositeConnection)
                 columnPanelZoneDesigner.AssignOppositeData(m_joint.OppositeBeamMemberInfo, m_joint.OppositeConnectorInfo);
 
-            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NONE)
+            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                 columnPanelZoneDesigner.TransverseStiffenerDesignerAISC = CreateTransverseStiffenerDesignerAISC();
 
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER_PLATE)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                 columnPanelZoneDesigner.DoublerStiffenerDesignerAISC = CreateDoublerStiffenerDesignerAISC();
 
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DIAGONAL_STIFFENERS)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                 columnPanelZoneDesigner.DiagonalStiffenersDesignerAISC = CreateDiagonalStiffenerDesignerAISC();
 
             designer.ColumnPanelZoneDesigner = columnPanelZoneDesigner;

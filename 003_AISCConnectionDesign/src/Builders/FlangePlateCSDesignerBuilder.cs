@@ -108,7 +108,7 @@ namespace AISCConnectionDesign.Builders
 		{
 			return new SupportDesignInfo(
 				m_joint.BottomColumnSection,
-				SteelFrameConnectionElements.BuiltUpIFlangePosition.Top,
+				SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange,
 				m_joint.BottomColumnMaterial,
 				m_joint.ColumnHoleType,
 				m_joint.ColumnVertSlot,

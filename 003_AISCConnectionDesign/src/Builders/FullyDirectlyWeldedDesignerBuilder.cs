@@ -77,7 +77,7 @@ namespace AISCConnectionDesign.Builders
             if(m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                 colDesigner.TransverseStiffenerDesignerAISC = CreateTransverseStiffenerDesignerAISC();
 
-            if(m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
+            if(m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                 colDesigner.DiagonalStiffenersDesignerAISC = CreateDiagonalStiffenerDesignerAISC();
 
             design.ColumnPanelZoneDesigner = colDesigner;
@@ -169,7 +169,7 @@ namespace AISCConnectionDesign.Builders
             // Bolt hole type, slot direction and the last two values are fixed here, since a
             // directly welded beam has no bolts.
             return new BeamDWDesignInfo(m_joint.BeamSection, m_joint.BeamFlangePosition, m_joint.BeamMaterial,
-                            m_joint.BeamTopFlangeWeldType, HoleTypes.STDBoltHole, SlotDirection.Direction11, 
+                            m_joint.BeamTopFlangeWeldType, HoleTypes.Standard, SlotDirection.Direction11, 
                             m_joint.SlopeAngle, m_joint.SkewAngle, m_joint.Setback, m_joint.HorizontalEccentricity, 0, 0);
         }
 

@@ -110,7 +110,7 @@ namespace AISCConnectionDesign.Builders
 
             // Only W and HSS shapes are filled in. Any other shape falls through with the default
             // dims and props, and no error is raised.
-            if (m_joint.TopColumnSection.Shape == SectionShapes.WShapes)
+            if (m_joint.TopColumnSection.Shape == SectionShapes.W_shape)
             {
                 // Se for um perfil I
                 var sectionI = new SectionIInfo(m_joint.TopColumnSection, m_joint.TopColumnFlangePosition);
@@ -130,7 +130,7 @@ namespace AISCConnectionDesign.Builders
                 );
 
                 props = new SectionPropertiesInfo(
-                    SectionShapes.WShapes,
+                    SectionShapes.W_shape,
                     sectionI.Area,
                     sectionI.Ixx,
                     sectionI.SxxTop,
@@ -184,7 +184,7 @@ namespace AISCConnectionDesign.Builders
 
             // Same shape handling as the top column. Shapes other than W and HSS keep the default
             // dims and props.
-            if (m_joint.BottomColumnSection.Shape == SectionShapes.WShapes)
+            if (m_joint.BottomColumnSection.Shape == SectionShapes.W_shape)
             {
                 // Se for um perfil I
                 var sectionI = new SectionIInfo(m_joint.BottomColumnSection, m_joint.BottomColumnFlangePosition);
@@ -202,7 +202,7 @@ namespace AISCConnectionDesign.Builders
                 );
 
                 props = new SectionPropertiesInfo(
-                    SectionShapes.WShapes,
+                    SectionShapes.W_shape,
                     sectionI.Area,
                     sectionI.Ixx,
                     sectionI.SxxTop,

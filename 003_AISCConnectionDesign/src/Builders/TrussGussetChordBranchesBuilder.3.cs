@@ -612,7 +612,7 @@ namespace AISCConnectionDesign.Builders
             {
                 // Only the 0° and 180° rotations keep the tabulated section area; every other
                 // rotation value takes the formula below.
-                if ( m_joint.UpperLeftBranchRotation == SteelFrameConnectionElements.BraceRotationAngle.Zero
+                if ( m_joint.UpperLeftBranchRotation == SteelFrameConnectionElements.BraceRotationAngle.Angle0
                      || m_joint.UpperLeftBranchRotation == SteelFrameConnectionElements.BraceRotationAngle.OneHundredEighty )
                 {
                     area = m_joint.UpperLeftBranchSection.Area;

@@ -495,7 +495,7 @@ namespace AISCConnectionDesign.Builders
             {
                 // An angle at 0 or 180 degrees uses the tabulated area. Other rotations use (2b -
                 // t) * t, so b = 4 and t = 0.5 give 3.75.
-                if (m_joint.LowerRightBranchRotation == BraceRotationAngle._0 || m_joint.LowerRightBranchRotation == BraceRotationAngle._180)
+                if (m_joint.LowerRightBranchRotation == BraceRotationAngle._0 || m_joint.LowerRightBranchRotation == BraceRotationAngle.Angle180)
                     return m_joint.LowerRightBranchSection.Area;
 
                 else

@@ -517,7 +517,7 @@ namespace AISCConnectionDesign.Builders
 
 		private bool IsHollowSectionBranch(SectionShapes shape)
 		{
-			return shape == SectionShapes.HSSRect || shape == SectionShapes.HSS_CALVALIN;
+			return shape == SectionShapes.HSS_RECT || shape == SectionShapes.HSS_CALVALIN;
 		}
 
 		private bool IsAngleSection(SectionShapes shape)
@@ -549,7 +549,7 @@ namespace AISCConnectionDesign.Builders
 			case SectionShapes.WTShape:
 				return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - 2.0 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
 			case SectionShapes.HSS_CALVALIN:
-			case SectionShapes.HSSRect:
+			case SectionShapes.HSS_RECT:
 			case SectionShapes.DoubleAngleSLLBB:
 				// Hollow sections and SLLBB double angles keep an edge distance lev at each side.
 				// Any other shape throws ArgumentException.

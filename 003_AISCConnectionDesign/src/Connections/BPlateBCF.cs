@@ -133,89 +133,89 @@ namespace AISCConnectionDesign.Connections
 				case 3:
 					// Corrosion exposure only matters when at least one side of the plate is
 					// bolted.
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt || this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted || this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 18:
 					// SumEcc applies only to a single plate. When Double is true it is ignored.
 					return this.Double != true;
 				case 20:
 					// Length is an input only when both the beam side and the support side are
 					// welded.
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 				case 24:
 					// DistTopEdge is used only for a right-beam position.
 					return this.PosC == ConnectionPosition.RightBeam;
 				case 26:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 27:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 28:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 29:
 					// Horizontal spacing needs at least two bolt columns. With BeamPlateBoltsNcol
 					// equal to 1 it has no meaning.
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && this.BeamPlateBoltsNcol > 1;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.BeamPlateBoltsNcol > 1;
 				case 30:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 31:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 32:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 33:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 34:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
 				case 35:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 36:
 					// The slot direction applies only when the hole type is a short or long slot.
 					// A Standard hole hides it.
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && (this.BeamPlateBoltsBoltHT == HoleTypes.Short_slot || this.BeamPlateBoltsBoltHT == HoleTypes.Long_slot);
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.BeamPlateBoltsBoltHT == HoleTypes.ShortSlot || this.BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
 				case 37:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 38:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && (this.BeamSidePlateBoltHT == HoleTypes.Short_slot || this.BeamSidePlateBoltHT == HoleTypes.Long_slot);
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.BeamSidePlateBoltHT == HoleTypes.ShortSlot || this.BeamSidePlateBoltHT == HoleTypes.LongSlot);
 				case 39:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
 				case 40:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
 				case 41:
-					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
 				case 43:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 44:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 45:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 46:
 					// This is the support-side match of ID 29: horizontal spacing only when
 					// SupportPlateBoltsNcol > 1.
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && this.SupportPlateBoltsNcol > 1;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsNcol > 1;
 				case 47:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 48:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 49:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 50:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 51:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 				case 52:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 53:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && (this.SupportPlateBoltsBoltHT == HoleTypes.Short_slot || this.SupportPlateBoltsBoltHT == HoleTypes.Long_slot);
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted && (this.SupportPlateBoltsBoltHT == HoleTypes.ShortSlot || this.SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
 				case 54:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 55:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && (this.SupSidePlateBoltHT == HoleTypes.Short_slot || this.SupSidePlateBoltHT == HoleTypes.Long_slot);
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted && (this.SupSidePlateBoltHT == HoleTypes.ShortSlot || this.SupSidePlateBoltHT == HoleTypes.LongSlot);
 				case 56:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 				case 57:
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 				case 58:
 					// The support horizontal fillet length applies to a welded support side, and
 					// only for a single plate.
-					return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld && this.Double != true;
+					return this.SupportPlateBoltsBolted == ConnectionTypes.Welded && this.Double != true;
 				default: return base.IsActive(ID);
 			}
 		}
@@ -1215,27 +1215,27 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool cnxBentPlateSupBoltDoub_Visible()
 		{
-			return this.Double == true && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+			return this.Double == true && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 		}
 		public bool cnxBentPlateSupWeldDoub_Visible()
 		{
-			return this.Double == true && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+			return this.Double == true && this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 		}
 		public bool cnxBentPlateSupBoltSing_Visible()
 		{
-			return this.Double == false && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+			return this.Double == false && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 		}
 		public bool cnxBentPlateSupWeldSing_Visible()
 		{
-			return this.Double == false && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+			return this.Double == false && this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 		}
 		public bool cnxBentPlateColFlangeBolt_Visible()
 		{
-			return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt;
+			return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 		}
 		public bool cnxBentPlateColFlangeWeld_Visible()
 		{
-			return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld;
+			return this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
 		}
 		/// <summary>
 		/// A top-only cope needs both Dc1 and Ct above zero, and the bottom cope incomplete. For
@@ -1279,19 +1279,19 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool BentPlateTotalWidth_Visible()
 		{
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted)
 			{
 				return true;
 			}
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Welded)
 			{
 				return true;
 			}
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Welded)
 			{
 				return true;
 			}
-			if(this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt)
+			if(this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted)
 			{
 				return true;
 			}
@@ -1303,15 +1303,15 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool BentPlateLength_Visible()
 		{
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted)
 			{
 				return true;
 			}
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Welded)
 			{
 				return true;
 			}
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted)
 			{
 				return true;
 			}
@@ -1319,11 +1319,11 @@ namespace AISCConnectionDesign.Connections
 		}
 		public bool WidthToTheBeam_Visible()
 		{
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted)
 			{
 				return true;
 			}
-			if (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted_by_weld)
+			if (this.BeamPlateBoltsBolted == ConnectionTypes.Welded)
 			{
 				return true;
 			}
@@ -1331,11 +1331,11 @@ namespace AISCConnectionDesign.Connections
 		}
 		public bool WidthToTheSupport_Visible()
 		{
-			if (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_bolt)
+			if (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted)
 			{
 				return true;
 			}
-			if (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld)
+			if (this.SupportPlateBoltsBolted == ConnectionTypes.Welded)
 			{
 				return true;
 			}
@@ -1408,7 +1408,7 @@ namespace AISCConnectionDesign.Connections
 			RadioCur = Quantity.ParsePersistenceString("1 in");
 			PosC = ConnectionPosition.LeftBeam;
 			DistTopEdge = Quantity.ParsePersistenceString("3 in");
-			BeamPlateBoltsBolted = ConnectionTypes.Bolted_by_bolt;
+			BeamPlateBoltsBolted = ConnectionTypes.Bolted;
 			BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			BeamPlateBoltsNcol = 1;
 			// Two rows is the least that HasError accepts for a bolt group, since fewer than 2
@@ -1428,7 +1428,7 @@ namespace AISCConnectionDesign.Connections
 			BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
 			// The default weld size is 3, shown as 3/16.
 			BeamPlateWeldsWeldD = 3;
-			SupportPlateBoltsBolted = ConnectionTypes.Bolted_by_bolt;
+			SupportPlateBoltsBolted = ConnectionTypes.Bolted;
 			SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			SupportPlateBoltsNcol = 1;
 			SupportPlateBoltsNrow = 2;
@@ -1752,7 +1752,7 @@ namespace AISCConnectionDesign.Connections
 				case 42:
 					// A C-shape support is accepted only with a welded support side, while a
 					// W-shape support accepts either type. The && binds tighter than the ||.
-					if (!(MatchesShape(SupportSection, SectionShapes.C) && SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld || MatchesShape(SupportSection, SectionShapes.I)))
+					if (!(MatchesShape(SupportSection, SectionShapes.C) && SupportPlateBoltsBolted == ConnectionTypes.Welded || MatchesShape(SupportSection, SectionShapes.I)))
 					{
 						return 49;
 					}

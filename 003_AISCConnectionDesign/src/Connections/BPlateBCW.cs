@@ -257,7 +257,7 @@ namespace AISCConnectionDesign.Connections
             RadioCur = Quantity.ParsePersistenceString("1 in");
             PosC = ConnectionPosition.JtInBeamEdge;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = ConnectionTypes.Bolts;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             BeamPlateBoltsNcol = 1;
             // Two rows is the smallest count that HasError cases 29 and 46 accept, so the default
@@ -278,7 +278,7 @@ namespace AISCConnectionDesign.Connections
             // Weld size is counted in sixteenths, as ObtainEditionVariableData shows with its
             // "/16" suffix. The value 3 therefore reads as 3/16.
             BeamPlateWeldsWeldD = 3;
-            SupportPlateBoltsBolted = ConnectionTypes.Bolts;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNcol = 1;
             SupportPlateBoltsNrow = 2;
@@ -538,7 +538,7 @@ namespace AISCConnectionDesign.Connections
                     }
                 case 43:
                     {
-                        if (!(MatchesShape(SupportSection, SectionShapes.I) && this.SupportPlateBoltsBolted == ConnectionTypes.Weld))
+                        if (!(MatchesShape(SupportSection, SectionShapes.I) && this.SupportPlateBoltsBolted == ConnectionTypes.Welded))
                             if (!(MatchesShape(SupportSection, SectionShapes.I))) return 49;
                         break;
                     }
@@ -709,56 +709,56 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 // Corrosion exposure applies only when at least one side of the plate is bolted.
-                case 3: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts || this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
+                case 3: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted || this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
                 // Summing eccentricity applies only to a single plate.
                 case 20: return (!this.Double);
                 // The plate length input (21) applies only when both sides are welded.
-                case 21: return (this.BeamPlateBoltsBolted == ConnectionTypes.Weld && this.SupportPlateBoltsBolted == ConnectionTypes.Weld);
+                case 21: return (this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 // Distance to the top edge applies only when the connection sits in the beam
                 // flange position.
                 case 25: return (this.PosC == ConnectionPosition.JtInBeamFlange);
 
-                case 27: return this.BeamPlateBoltsBolted == ConnectionTypes.Bolts;
-                case 28: return this.BeamPlateBoltsBolted == ConnectionTypes.Bolts;
-                case 29: return this.BeamPlateBoltsBolted == ConnectionTypes.Bolts;
+                case 27: return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 28: return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 29: return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Horizontal spacing matters only with more than one bolt column. With one column
                 // the value is neither compared nor acquired.
-                case 30: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts && this.BeamPlateBoltsNcol > 1);
-                case 31: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 32: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 33: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 34: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts);
+                case 30: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.BeamPlateBoltsNcol > 1);
+                case 31: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 32: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 33: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 34: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // The plate width to the support (35) applies only when the beam side is welded.
                 // The bolted case uses the distance in 34 instead.
-                case 35: return (this.BeamPlateBoltsBolted == ConnectionTypes.Weld);
-                case 36: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts);
+                case 35: return (this.BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 36: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // Slot direction applies only to slotted or oversized holes. A standard hole has
                 // no direction.
-                case 37: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts) && (this.BeamPlateBoltsBoltHT == HoleTypes.Slotted || this.BeamPlateBoltsBoltHT == HoleTypes.Oversized);
-                case 38: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 39: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts) && (this.BeamSidePlateBoltHT == HoleTypes.Slotted || this.BeamSidePlateBoltHT == HoleTypes.Oversized);
-                case 40: return (this.BeamPlateBoltsBolted == ConnectionTypes.Weld);
-                case 41: return (this.BeamPlateBoltsBolted == ConnectionTypes.Weld);
-                case 42: return (this.BeamPlateBoltsBolted == ConnectionTypes.Weld);
+                case 37: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted) && (this.BeamPlateBoltsBoltHT == HoleTypes.Slotted || this.BeamPlateBoltsBoltHT == HoleTypes.Oversize);
+                case 38: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 39: return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted) && (this.BeamSidePlateBoltHT == HoleTypes.Slotted || this.BeamSidePlateBoltHT == HoleTypes.Oversize);
+                case 40: return (this.BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 41: return (this.BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 42: return (this.BeamPlateBoltsBolted == ConnectionTypes.Welded);
 
-                case 44: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 45: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 46: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 47: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts && this.SupportPlateBoltsNcol > 1);
-                case 48: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 49: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 50: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 51: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 52: return (this.SupportPlateBoltsBolted == ConnectionTypes.Weld);
-                case 53: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 54: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts) && (this.SupportPlateBoltsBoltHT == HoleTypes.Slotted || this.SupportPlateBoltsBoltHT == HoleTypes.Oversized);
-                case 55: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
-                case 56: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolts) && (this.SupSidePlateBoltHT == HoleTypes.Slotted || this.SupSidePlateBoltHT == HoleTypes.Oversized);
-                case 57: return (this.SupportPlateBoltsBolted == ConnectionTypes.Weld);
-                case 58: return (this.SupportPlateBoltsBolted == ConnectionTypes.Weld);
+                case 44: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 45: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 46: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 47: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsNcol > 1);
+                case 48: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 49: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 50: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 51: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 52: return (this.SupportPlateBoltsBolted == ConnectionTypes.Welded);
+                case 53: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 54: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) && (this.SupportPlateBoltsBoltHT == HoleTypes.Slotted || this.SupportPlateBoltsBoltHT == HoleTypes.Oversize);
+                case 55: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 56: return (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) && (this.SupSidePlateBoltHT == HoleTypes.Slotted || this.SupSidePlateBoltHT == HoleTypes.Oversize);
+                case 57: return (this.SupportPlateBoltsBolted == ConnectionTypes.Welded);
+                case 58: return (this.SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 // Horizontal fillet length on the support side applies only to a welded single
                 // plate.
-                case 59: return (this.SupportPlateBoltsBolted == ConnectionTypes.Weld) && !this.Double;
+                case 59: return (this.SupportPlateBoltsBolted == ConnectionTypes.Welded) && !this.Double;
             }
             return base.IsActive(ID);
         }
@@ -1431,32 +1431,32 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool cnxBentPlateSupBoltDoub_Visible()
         {
-            return this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Bolts;
+            return this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool cnxBentPlateSupWeldDoub_Visible()
         {
-            return this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Weld;
+            return this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         public bool cnxBentPlateSupBoltSing_Visible()
         {
-            return !this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Bolts;
+            return !this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool cnxBentPlateSupWeldSing_Visible()
         {
-            return !this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Weld;
+            return !this.Double && this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         public bool cnxBentPlateColWebBolt_Visible()
         {
-            return this.BeamPlateBoltsBolted == ConnectionTypes.Bolts;
+            return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool cnxBentPlateColWebWeld_Visible()
         {
-            return this.BeamPlateBoltsBolted == ConnectionTypes.Weld;
+            return this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
         /// <summary>
         /// Shows the top-cope picture when dc1 and ct are both positive and the bottom cope is not
@@ -1505,10 +1505,10 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool BentPlateTotalWidth_Visible()
         {
-            return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts && this.SupportPlateBoltsBolted == ConnectionTypes.Bolts) ||
-                    (this.BeamPlateBoltsBolted == ConnectionTypes.Weld && this.SupportPlateBoltsBolted == ConnectionTypes.Weld) ||
-                    (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts && this.SupportPlateBoltsBolted == ConnectionTypes.Weld) ||
-                    (this.BeamPlateBoltsBolted == ConnectionTypes.Weld && this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
+            return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) ||
+                    (this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Welded) ||
+                    (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Welded) ||
+                    (this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
         }
         /// <summary>
         /// Hidden only when both sides are welded, which is the case where IsActive makes the
@@ -1516,19 +1516,19 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool BentPlateLength_Visible()
         {
-            return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts && this.SupportPlateBoltsBolted == ConnectionTypes.Bolts) ||
-                    (this.BeamPlateBoltsBolted == ConnectionTypes.Bolts && this.SupportPlateBoltsBolted == ConnectionTypes.Weld) ||
-                    (this.BeamPlateBoltsBolted == ConnectionTypes.Weld && this.SupportPlateBoltsBolted == ConnectionTypes.Bolts);
+            return (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) ||
+                    (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted && this.SupportPlateBoltsBolted == ConnectionTypes.Welded) ||
+                    (this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Bolted);
         }
         public bool WidthToTheBeam_Visible()
         {
-            return this.BeamPlateBoltsBolted == ConnectionTypes.Bolts ||
-                    this.BeamPlateBoltsBolted == ConnectionTypes.Weld;
+            return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted ||
+                    this.BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
         public bool WidthToTheSupport_Visible()
         {
-            return this.SupportPlateBoltsBolted == ConnectionTypes.Bolts ||
-                    this.SupportPlateBoltsBolted == ConnectionTypes.Weld;
+            return this.SupportPlateBoltsBolted == ConnectionTypes.Bolted ||
+                    this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         /// <summary>

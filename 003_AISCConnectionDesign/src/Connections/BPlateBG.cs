@@ -839,12 +839,12 @@ namespace AISCConnectionDesign.Connections
                     // bolted beam leg. With standard holes it is inactive, and so it is ignored by
                     // EqualData and AcquireData.
                     return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) &&
-                        (BeamPlateBoltsBoltHT == HoleTypes.OverSized || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
+                        (BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 40:
                     return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 41:
                     return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) &&
-                        (BeamSidePlateBoltHT == HoleTypes.OverSized || BeamSidePlateBoltHT == HoleTypes.LongSlot);
+                        (BeamSidePlateBoltHT == HoleTypes.Oversize || BeamSidePlateBoltHT == HoleTypes.LongSlot);
                 case 42:
                     return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 43:
@@ -880,13 +880,13 @@ namespace AISCConnectionDesign.Connections
                     return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 56:
                     return (SupportPlateBoltsBolted == ConnectionTypes.Bolted) &&
-                        (SupportPlateBoltsBoltHT == HoleTypes.OverSized || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
+                        (SupportPlateBoltsBoltHT == HoleTypes.Oversize || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
 
                 case 57:
                     return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 58:
                     return (SupportPlateBoltsBolted == ConnectionTypes.Bolted) &&
-                        (SupSidePlateBoltHT == HoleTypes.OverSized || SupSidePlateBoltHT == HoleTypes.LongSlot);
+                        (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.LongSlot);
 
                 case 59:
                     return SupportPlateBoltsBolted == ConnectionTypes.Welded;

@@ -68,10 +68,10 @@ namespace AISCConnectionDesign.Connections
             Setback = Quantity.ParsePersistenceString("0.5 in");
             LbeamSection = mDatabase.Sections.DefaultI.Name;
             LbeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            LeftBeamFlangePosition = BuiltUpIFlangePosition.Top;
+            LeftBeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             RBeamSection = mDatabase.Sections.DefaultI.Name;
             RbeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            RightBeamFlangePosition = BuiltUpIFlangePosition.Top;
+            RightBeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             SymmetricalAngles = true;
             ShortSideOnBeam = true;
             LeftCAngleAngle = mDatabase.Sections.DefaultL.Name;
@@ -79,7 +79,7 @@ namespace AISCConnectionDesign.Connections
             RightCAngleAngle = mDatabase.Sections.DefaultL.Name;
             // With PosC = Center, DistTopEdge (ID 20) is inactive. The 2.5 in default is only used
             // when PosC is Top.
-            PosC = ConnectionPosition.Center;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("2.5 in");
             LBeamPlateBoltsBolted = ConnectionTypes.Bolted;
             LbeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -229,7 +229,7 @@ namespace AISCConnectionDesign.Connections
                 case 8: 
 					if (string.IsNullOrWhiteSpace(LbeamSection)) return 56;
 					if (mDatabase.Sections[LbeamSection] == null) return 55;
-					if (!MatchesShape(LbeamSection, SectionShapes.Wshape)) return 33;
+					if (!MatchesShape(LbeamSection, SectionShapes.W_shape)) return 33;
 				break;
                 case 9: 
 					if (string.IsNullOrWhiteSpace(LbeamPlateMaterial)) return 56;
@@ -238,18 +238,18 @@ namespace AISCConnectionDesign.Connections
 				break;
                 // This shape check runs even though ID 10 is never active. It reports a non-W left
                 // beam under a second code, 22, in addition to code 33 on ID 8.
-                case 10: if (!MatchesShape(LbeamSection, SectionShapes.Wshape)) return 22; break;
+                case 10: if (!MatchesShape(LbeamSection, SectionShapes.W_shape)) return 22; break;
                 case 11: 
 					if (string.IsNullOrWhiteSpace(RBeamSection)) return 56;
 					if (mDatabase.Sections[RBeamSection] == null) return 55;
-					if (!MatchesShape(RBeamSection, SectionShapes.Wshape)) return 33;
+					if (!MatchesShape(RBeamSection, SectionShapes.W_shape)) return 33;
 				break;
                 case 12: 
 					if (string.IsNullOrWhiteSpace(RbeamPlateMaterial)) return 56;
 					if (mDatabase.Materials[RbeamPlateMaterial] == null) return 55;
 					if (!ValidMaterial(RbeamPlateMaterial)) return 45;
 				break;
-                case 13: if (!MatchesShape(RBeamSection, SectionShapes.Wshape)) return 22; break;
+                case 13: if (!MatchesShape(RBeamSection, SectionShapes.W_shape)) return 22; break;
                 case 16: 
 					if (string.IsNullOrWhiteSpace(LeftCAngleAngle)) return 56;
 					if (mDatabase.Sections[LeftCAngleAngle] == null) return 55;
@@ -833,7 +833,7 @@ namespace AISCConnectionDesign.Connections
                 // With symmetrical angles, the right angle follows the left, so only the left
                 // section can be edited.
                 case 18: return !SymmetricalAngles;
-                case 20: return PosC == ConnectionPosition.Top;
+                case 20: return PosC == ConnectionPosition.TopLocated;
                 case 22: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 23: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 24: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -846,9 +846,9 @@ namespace AISCConnectionDesign.Connections
                 case 29: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // The slot direction applies only to short or long slotted holes. A standard hole
                 // hides it.
-                case 30: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted && (LbeamPlateBoltsBoltHT == HoleTypes.Short || LbeamPlateBoltsBoltHT == HoleTypes.Long);
+                case 30: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted && (LbeamPlateBoltsBoltHT == HoleTypes.ShortSlot || LbeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 31: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 32: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted && (LBeamSidePlateBoltsBoltHT == HoleTypes.Short || LBeamSidePlateBoltsBoltHT == HoleTypes.Long);
+                case 32: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted && (LBeamSidePlateBoltsBoltHT == HoleTypes.ShortSlot || LBeamSidePlateBoltsBoltHT == HoleTypes.LongSlot);
                 // The weld fields apply only when the side is welded, and the bolt fields (PelriMex 22
                 // to 32) only when it is bolted. A side never shows both at once.
                 case 33: return LBeamPlateBoltsBolted == ConnectionTypes.Welded;
@@ -861,15 +861,15 @@ namespace AISCConnectionDesign.Connections
                 case 41: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 42: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 43: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 44: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted && (RbeamPlateBoltsBoltHT == HoleTypes.Short || RbeamPlateBoltsBoltHT == HoleTypes.Long);
+                case 44: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted && (RbeamPlateBoltsBoltHT == HoleTypes.ShortSlot || RbeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 45: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 46: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted && (RBeamSidePlateBoltsBoltHT == HoleTypes.Short || RBeamSidePlateBoltsBoltHT == HoleTypes.Long);
+                case 46: return RbeamPlateBoltsBolted == ConnectionTypes.Bolted && (RBeamSidePlateBoltsBoltHT == HoleTypes.ShortSlot || RBeamSidePlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 47: return RbeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 48: return RbeamPlateBoltsBolted == ConnectionTypes.Welded;
                 // The support bolt group has no bolted/welded switch. Only spacing H and the slot
                 // direction depend on other values.
                 case 52: return SupSideplateBoltsNcol > 1;
-                case 57: return SupsideplateBoltsBoltHT == HoleTypes.Short || SupsideplateBoltsBoltHT == HoleTypes.Long;
+                case 57: return SupsideplateBoltsBoltHT == HoleTypes.ShortSlot || SupsideplateBoltsBoltHT == HoleTypes.LongSlot;
                 default: return base.IsActive(ID);
             }
         }

@@ -97,11 +97,11 @@ namespace AISCConnectionDesign.Connections
       ShearPlanes = ShearPlanes.Two;
       PlateMaterial1 = mDatabase.Materials.DefaultSteel.Name;
       PlateThickness1 = Quantity.ParsePersistenceString("0.5 in");
-      HoleType1 = HoleTypes.STD;
+      HoleType1 = HoleTypes.Standard;
       VertSlot1 = SlotDirection.Vertical;
       PlateMaterial2 = mDatabase.Materials.DefaultSteel.Name;
       PlateThickness2 = Quantity.ParsePersistenceString("0.5 in");
-      HoleType2 = HoleTypes.STD;
+      HoleType2 = HoleTypes.Standard;
       VertSlot2 = SlotDirection.Vertical;
       OptimizeBolt = false;
       // The default limits of 1 to 4 columns and 2 to 12 rows satisfy the range checks in
@@ -415,8 +415,8 @@ namespace AISCConnectionDesign.Connections
       if (ID == 17) return ArrangementType == ArrangementType.Regular && Ncol > 1 && Nrow > 2;
       // The slot direction matters only for short or long slotted holes. For STD holes it is
       // inactive, so it is neither compared nor acquired.
-      if (ID == 22) return HoleType1 == HoleTypes.SSLOTTED || HoleType1 == HoleTypes.LSLOTTED;
-      if (ID == 26) return HoleType2 == HoleTypes.SSLOTTED || HoleType2 == HoleTypes.LSLOTTED;
+      if (ID == 22) return HoleType1 == HoleTypes.ShortSlot || HoleType1 == HoleTypes.LongSlot;
+      if (ID == 26) return HoleType2 == HoleTypes.ShortSlot || HoleType2 == HoleTypes.LongSlot;
       if (ID == 28) return ArrangementType == ArrangementType.Regular;
       if (ID == 29) return ArrangementType == ArrangementType.Regular;
       if (ID == 30) return ArrangementType == ArrangementType.Regular;

@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.Connections
 
             ECL = Quantity.ParsePersistenceString("13 in"); 
                 
-            Bolted = ConnectionTypes.BOLTED;
+            Bolted = ConnectionTypes.Bolted;
 
             Bolt =  mDatabase.Bolts.Default.Name;
 
@@ -174,13 +174,13 @@ namespace AISCConnectionDesign.Connections
                 
             Leh = Quantity.ParsePersistenceString("1.5 in");
 
-            BPlateBoltHT = HoleTypes.STD;
+            BPlateBoltHT = HoleTypes.Standard;
 
-            BplateBoltVertSlot = SlotDirection.VERT;
+            BplateBoltVertSlot = SlotDirection.Vertical;
 
-            SupportPlateBoltHT = HoleTypes.STD;
+            SupportPlateBoltHT = HoleTypes.Standard;
 
-            SupportPlateBoltVertSlot = SlotDirection.VERT;
+            SupportPlateBoltVertSlot = SlotDirection.Vertical;
 
             Weld = mDatabase.Welds.Default.Name;
 
@@ -392,37 +392,37 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 case 3:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 10:
-                    return Bolted == ConnectionTypes.WELDED;
+                    return Bolted == ConnectionTypes.Welded;
                 case 16:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 17:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 18:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 19:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 20:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 21:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 22:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 23:
-                    return Bolted == ConnectionTypes.BOLTED && (BPlateBoltHT == HoleTypes.SSL || BPlateBoltHT == HoleTypes.LSL);
+                    return Bolted == ConnectionTypes.Bolted && (BPlateBoltHT == HoleTypes.ShortSlot || BPlateBoltHT == HoleTypes.LongSlot);
                 case 24:
-                    return Bolted == ConnectionTypes.BOLTED;
+                    return Bolted == ConnectionTypes.Bolted;
                 case 25:
-                    return Bolted == ConnectionTypes.BOLTED && (SupportPlateBoltHT == HoleTypes.SSL || SupportPlateBoltHT == HoleTypes.LSL);
+                    return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot);
                 case 26:
-                    return Bolted == ConnectionTypes.WELDED;
+                    return Bolted == ConnectionTypes.Welded;
                 case 27:
-                    return Bolted == ConnectionTypes.WELDED;
+                    return Bolted == ConnectionTypes.Welded;
                 case 28:
-                    return Bolted == ConnectionTypes.WELDED;
+                    return Bolted == ConnectionTypes.Welded;
                 case 29:
-                    return Bolted == ConnectionTypes.WELDED;
+                    return Bolted == ConnectionTypes.Welded;
 
             }
             return base.IsActive(ID);
@@ -770,12 +770,12 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxBracketPlate_welded_Visible()
         {
-            return Bolted == ConnectionTypes.WELDED;
+            return Bolted == ConnectionTypes.Welded;
         }
 
         public bool CnxBracketPlate_bolted_Visible()
         {
-            return Bolted != ConnectionTypes.WELDED;
+            return Bolted != ConnectionTypes.Welded;
         }
 
         /// <summary>
@@ -784,7 +784,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool BracketNcol_Visible()
         {
-            return Bolted == ConnectionTypes.BOLTED && Bolted != ConnectionTypes.WELDED;
+            return Bolted == ConnectionTypes.Bolted && Bolted != ConnectionTypes.Welded;
         }
 
 

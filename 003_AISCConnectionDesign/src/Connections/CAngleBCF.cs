@@ -48,8 +48,8 @@ namespace AISCConnectionDesign.Connections
             SlopeAngle = 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("0.5 in");
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
-            Rotation = SectionRotationAngle.Zero;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
 
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
@@ -59,7 +59,7 @@ namespace AISCConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -69,7 +69,7 @@ namespace AISCConnectionDesign.Connections
             PosC = ConnectionPosition.WebCentered;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
 
-            BeamPlateBoltsBolted = ConnectionTypes.Bolt;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 
             // These defaults give two rows in one column on each side, which meets the HasError
@@ -84,11 +84,11 @@ namespace AISCConnectionDesign.Connections
             BeamSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
 
-            BeamPlateBoltsBoltHT = HoleTypes.Std;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
 
             BeamPlateBoltsBoltVertSlot = SlotDirection.Perpendicular;
 
-            BeamSidePlateBoltHT = HoleTypes.Std;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
 
             BeamSidePlateBoltVertSlot = SlotDirection.Perpendicular;
 
@@ -97,7 +97,7 @@ namespace AISCConnectionDesign.Connections
             // Three sixteenths, in the same integer units that HasError and the edition data use.
             BeamPlateWeldsWeldD = 3;
 
-            SupportPlateBoltsBolted = ConnectionTypes.Bolt;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 
             SupportPlateBoltsNcol = 1;
@@ -110,11 +110,11 @@ namespace AISCConnectionDesign.Connections
             SupSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             SupSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
 
-            SupportPlateBoltsBoltHT = HoleTypes.Std;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
 
             SupportPlateBoltsBoltVertSlot = SlotDirection.Perpendicular;
 
-            SupSidePlateBoltHT = HoleTypes.Std;
+            SupSidePlateBoltHT = HoleTypes.Standard;
 
             SupSidePlateBoltVertSlot = SlotDirection.Perpendicular;
 
@@ -328,7 +328,7 @@ namespace AISCConnectionDesign.Connections
                 case 43:
                     // Passes for any I-shaped support, or for an HSS support only when the support
                     // side is welded. A bolted HSS support, or any other shape, returns 49.
-                    if (!(MatchesShape(SupportSection, SectionShapes.HSS) && SupportPlateBoltsBolted == ConnectionTypes.Weld) &&
+                    if (!(MatchesShape(SupportSection, SectionShapes.HSS) && SupportPlateBoltsBolted == ConnectionTypes.Welded) &&
                         !MatchesShape(SupportSection, SectionShapes.I))
                         return 49;
                     break;
@@ -484,7 +484,7 @@ namespace AISCConnectionDesign.Connections
             {
                 // ID 3 matters only when at least one side is bolted, so a connection welded on
                 // both sides ignores it.
-                case 3: return BeamPlateBoltsBolted == ConnectionTypes.Bolt || SupportPlateBoltsBolted == ConnectionTypes.Bolt;
+                case 3: return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 8: return MatchesShape(BeamSection, SectionShapes.I);
                 case 9: return MatchesShape(BeamSection, SectionShapes.I);
                 // ID 12 is never active, so BeamFlangePosition is never compared in EqualData and
@@ -495,38 +495,38 @@ namespace AISCConnectionDesign.Connections
                 case 21: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 // The angle length is a separate input only when both sides are welded. When
                 // either side is bolted, ConnectorAngleLength_Visible is true instead.
-                case 26: return BeamPlateBoltsBolted == ConnectionTypes.Weld && SupportPlateBoltsBolted == ConnectionTypes.Weld;
+                case 26: return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 28: return PosC == ConnectionPosition.AngleLegCentered;
-                case 30: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 31: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 32: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
+                case 30: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 31: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 32: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // The horizontal spacing only has meaning between bolt columns, so it is inactive
                 // for a single column even when the side is bolted.
-                case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolt && BeamPlateBoltsNcol > 1;
-                case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
+                case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1;
+                case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Slot direction only applies to slotted holes, either Slot or ShortSlot. For
                 // standard holes it is inactive, so EqualData and AcquireData skip it.
-                case 38: return BeamPlateBoltsBolted == ConnectionTypes.Bolt && (BeamPlateBoltsBoltHT == HoleTypes.Slot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
-                case 39: return BeamPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 40: return BeamPlateBoltsBolted == ConnectionTypes.Bolt && (BeamSidePlateBoltHT == HoleTypes.Slot || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
-                case 41: return BeamPlateBoltsBolted == ConnectionTypes.Weld;
-                case 42: return BeamPlateBoltsBolted == ConnectionTypes.Weld;
-                case 44: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 45: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 47: return SupportPlateBoltsBolted == ConnectionTypes.Bolt && SupportPlateBoltsNcol > 1;
-                case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 51: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 52: return SupportPlateBoltsBolted == ConnectionTypes.Bolt && (SupportPlateBoltsBoltHT == HoleTypes.Slot || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
-                case 53: return SupportPlateBoltsBolted == ConnectionTypes.Bolt;
-                case 54: return SupportPlateBoltsBolted == ConnectionTypes.Bolt && (SupSidePlateBoltHT == HoleTypes.Slot || SupSidePlateBoltHT == HoleTypes.ShortSlot);
-                case 55: return SupportPlateBoltsBolted == ConnectionTypes.Weld;
-                case 56: return SupportPlateBoltsBolted == ConnectionTypes.Weld;
+                case 38: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                case 39: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 40: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slot || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
+                case 41: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
+                case 42: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
+                case 44: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 45: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 47: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1;
+                case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 51: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 52: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slot || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                case 53: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 54: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slot || SupSidePlateBoltHT == HoleTypes.ShortSlot);
+                case 55: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
+                case 56: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
 
                 // PelriMex with no case here, such as 2, 4 and 5, fall back to the base class rule.
                 default: return base.IsActive(ID);
@@ -1072,22 +1072,22 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxClipAngleColFlangeBolt_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolt;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool CnxClipAngleColFlangeWeld_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Weld;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         public bool CnxClipAngleColFlangeBoltHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS) && BeamPlateBoltsBolted == ConnectionTypes.Bolt;
+            return MatchesShape(SupportSection, SectionShapes.HSS) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool CnxClipAngleColFlangeWeldHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS) && BeamPlateBoltsBolted == ConnectionTypes.Weld;
+            return MatchesShape(SupportSection, SectionShapes.HSS) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         /// <summary>
@@ -1096,22 +1096,22 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxClipAngleSupBoltDoub_Visible()
         {
-            return Double && SupportPlateBoltsBolted == ConnectionTypes.Bolt;
+            return Double && SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool CnxClipAngleSupWeldDoub_Visible()
         {
-            return Double && SupportPlateBoltsBolted == ConnectionTypes.Weld;
+            return Double && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         public bool CnxClipAngleSupBoltSing_Visible()
         {
-            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Bolt;
+            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool CnxClipAngleSupWeldSing_Visible()
         {
-            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Weld;
+            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         /// <summary>
@@ -1139,7 +1139,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool ConnectorAngleLength_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.Bolt || SupportPlateBoltsBolted == ConnectionTypes.Bolt;
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool DistTopEdge_Visible()

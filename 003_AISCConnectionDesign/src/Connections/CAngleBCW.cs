@@ -53,8 +53,8 @@ namespace AISCConnectionDesign.Connections
             SlopeAngle = 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("0.5 in");
-            BeamFlangePosition = BuiltUpIFlangePosition.TOP;
-            Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Zero_degrees;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
             Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -62,15 +62,15 @@ namespace AISCConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.TOP;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
             ShortSideOnBeam = true;
             Double = true;
             Length = Quantity.ParsePersistenceString("5.5 in");
-            PosC = ConnectionPosition.CENTER;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = ConnectionTypes.BOLTED;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             BeamPlateBoltsNcol = 1;
             BeamPlateBoltsNrow = 2;
@@ -78,13 +78,13 @@ namespace AISCConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             BeamSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            BeamPlateBoltsBoltHT = HoleTypes.STANDARD;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SlotDirection.PARALLEL_TO_WEB;
-            BeamSidePlateBoltHT = HoleTypes.STANDARD;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.PARALLEL_TO_WEB;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldD = 3;
-            SupportPlateBoltsBolted = ConnectionTypes.BOLTED;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNcol = 1;
             SupportPlateBoltsNrow = 2;
@@ -92,9 +92,9 @@ namespace AISCConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             SupSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             SupSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            SupportPlateBoltsBoltHT = HoleTypes.STANDARD;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot = SlotDirection.PARALLEL_TO_WEB;
-            SupSidePlateBoltHT = HoleTypes.STANDARD;
+            SupSidePlateBoltHT = HoleTypes.Standard;
             SupSidePlateBoltVertSlot = SlotDirection.PARALLEL_TO_WEB;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldD = 3;
@@ -210,7 +210,7 @@ namespace AISCConnectionDesign.Connections
                 case 17: return (Ct.ToDouble() >= 0.0 ? default(int?) : 26);
                 case 18: return (Dc2.ToDouble() >= 0.0 ? default(int?) : 26);
                 case 19: return (Cb.ToDouble() >= 0.0 ? default(int?) : 26);
-                case 20: return (string.IsNullOrWhiteSpace(SupportSection) ? 56 : mDatabase.Sections[SupportSection] == null ? 55 : (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HssRectangular) ? 32 : default(int?)));
+                case 20: return (string.IsNullOrWhiteSpace(SupportSection) ? 56 : mDatabase.Sections[SupportSection] == null ? 55 : (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT) ? 32 : default(int?)));
                 case 21: return (string.IsNullOrWhiteSpace(SupportPlateMaterial) ? 56 : mDatabase.Materials[SupportPlateMaterial] == null ? 55 : (!ValidMaterial(SupportPlateMaterial) ? 45 : default(int?)));
                 case 24: return (string.IsNullOrWhiteSpace(Angle) ? 56 : mDatabase.Sections[Angle] == null ? 55 : (!ValidSection(Angle) ? 46 : default(int?)));
                 case 25: return (string.IsNullOrWhiteSpace(CangleMaterial) ? 56 : mDatabase.Materials[CangleMaterial] == null ? 55 : (!ValidMaterial(CangleMaterial) ? 45 : default(int?)));
@@ -230,7 +230,7 @@ namespace AISCConnectionDesign.Connections
                 // Weld size is a whole number greater than zero. It is shown with a "/16" suffix
                 // in the spreadsheet editor, so the default 3 reads as 3/16.
                 case 44: return (BeamPlateWeldsWeldD > 0 ? default(int?) : 27);
-                case 45: return ((!MatchesShape(SupportSection, SectionShapes.HssRectangular) || SupportPlateBoltsBolted != ConnectionTypes.WELDED) && !MatchesShape(SupportSection, SectionShapes.I)) ? 49 : default(int?);
+                case 45: return ((!MatchesShape(SupportSection, SectionShapes.HSS_RECT) || SupportPlateBoltsBolted != ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.I)) ? 49 : default(int?);
                 case 46: return (string.IsNullOrWhiteSpace(SupportPlateBoltsBolt) ? 56 : mDatabase.Bolts[SupportPlateBoltsBolt] == null ? 55 : (!ValidBolt(SupportPlateBoltsBolt) ? 37 : default(int?)));
                 case 47: return (SupportPlateBoltsNcol >= 1 ? default(int?) : 28);
                 case 48: return (SupportPlateBoltsNrow >= 2 ? default(int?) : 31);
@@ -332,7 +332,7 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 // Corrosion exposure applies only when at least one side of the angle is bolted.
-                case 3: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED || SupportPlateBoltsBolted == ConnectionTypes.BOLTED) ;
+                case 3: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted) ;
                 // The transverse-load plate strength option applies only to an I-shaped column and
                 // only under the 2005 and 2010 code editions listed. Under the default 2016 LRFD
                 // code it is hidden, so EqualData ignores it.
@@ -351,39 +351,39 @@ namespace AISCConnectionDesign.Connections
                 // Angle length becomes an input only when both sides are welded. With bolts on
                 // either side it is not compared or read back here, and
                 // ConnectorAngleLength_Visible then shows the length in the sketch instead.
-                case 28: return (BeamPlateBoltsBolted == ConnectionTypes.WELDED && SupportPlateBoltsBolted == ConnectionTypes.WELDED);
+                case 28: return (BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 // The distance from the top edge is an input only for a free position. For the
                 // other positions the sketch shows it instead, through DistTopEdge_Visible.
                 case 30: return (PosC == ConnectionPosition.FREE);
-                case 32: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 33: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 34: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
+                case 32: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 33: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 34: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // Horizontal bolt spacing only matters with more than one bolt column. With a
                 // single column it is not compared or edited.
-                case 35: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED && BeamPlateBoltsNcol > 1);
-                case 36: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 37: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 38: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 39: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
+                case 35: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1);
+                case 36: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 37: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 38: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 39: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // Slot direction only matters for oversized or short-slotted holes.
-                case 40: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED && (BeamPlateBoltsBoltHT == HoleTypes.OVERSIZED || BeamPlateBoltsBoltHT == HoleTypes.SHORT_SLOTTED));
-                case 41: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 42: return (BeamPlateBoltsBolted == ConnectionTypes.BOLTED && (BeamSidePlateBoltHT == HoleTypes.OVERSIZED || BeamSidePlateBoltHT == HoleTypes.SHORT_SLOTTED));
-                case 43: return (BeamPlateBoltsBolted == ConnectionTypes.WELDED);
-                case 44: return (BeamPlateBoltsBolted == ConnectionTypes.WELDED);
-                case 46: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 47: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 48: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 49: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED && SupportPlateBoltsNcol > 1);
-                case 50: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 51: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 52: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 53: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 54: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED && (SupportPlateBoltsBoltHT == HoleTypes.OVERSIZED || SupportPlateBoltsBoltHT == HoleTypes.SHORT_SLOTTED));
-                case 55: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED);
-                case 56: return (SupportPlateBoltsBolted == ConnectionTypes.BOLTED && (SupSidePlateBoltHT == HoleTypes.OVERSIZED || SupSidePlateBoltHT == HoleTypes.SHORT_SLOTTED));
-                case 57: return (SupportPlateBoltsBolted == ConnectionTypes.WELDED);
-                case 58: return (SupportPlateBoltsBolted == ConnectionTypes.WELDED);
+                case 40: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot));
+                case 41: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 42: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Oversize || BeamSidePlateBoltHT == HoleTypes.ShortSlot));
+                case 43: return (BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 44: return (BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 46: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 47: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 48: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 49: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1);
+                case 50: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 51: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 52: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 53: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 54: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Oversize || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot));
+                case 55: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 56: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.ShortSlot));
+                case 57: return (SupportPlateBoltsBolted == ConnectionTypes.Welded);
+                case 58: return (SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 default: return base.IsActive(ID);
             }
         }
@@ -1052,20 +1052,20 @@ namespace AISCConnectionDesign.Connections
         public bool CnxClipAngleColWebBolt_Visible()
         {
             return MatchesShape(SupportSection, SectionShapes.I)
-                && BeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxClipAngleColWebWeld_Visible()
         {
             return MatchesShape(SupportSection, SectionShapes.I)
-                && BeamPlateBoltsBolted == ConnectionTypes.WELDED;
+                && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
         public bool CnxClipAngleColFlangeBoltHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HssRectangular) && BeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxClipAngleColFlangeWeldHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HssRectangular) && BeamPlateBoltsBolted == ConnectionTypes.WELDED;
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
         /// <summary>
         /// Support sketches depend only on single or double angle and on whether the support side
@@ -1073,19 +1073,19 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxClipAngleSupBoltDoub_Visible()
         {
-            return Double && SupportPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return Double && SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxClipAngleSupWeldDoub_Visible()
         {
-            return Double && SupportPlateBoltsBolted == ConnectionTypes.WELDED;
+            return Double && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
         public bool CnxClipAngleSupBoltSing_Visible()
         {
-            return !Double && SupportPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxClipAngleSupWeldSing_Visible()
         {
-            return !Double && SupportPlateBoltsBolted == ConnectionTypes.WELDED;
+            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
         /// <summary>
         /// Only the top cope is drawn when its depth and length are both positive and the bottom
@@ -1105,7 +1105,7 @@ namespace AISCConnectionDesign.Connections
         }
         public bool ConnectorAngleLength_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.BOLTED || SupportPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool DistTopEdge_Visible()
         {

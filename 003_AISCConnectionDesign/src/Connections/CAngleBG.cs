@@ -59,7 +59,7 @@ namespace AISCConnectionDesign.Connections
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("0.5 in");
             BeamFlangePosition = BuiltUpIFlangePosition.Up;
-            Rotation = SectionRotationAngle.Deg000;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
             Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -72,9 +72,9 @@ namespace AISCConnectionDesign.Connections
             ShortSideOnBeam = true;
             Double = true;
             Length = Quantity.ParsePersistenceString("5.5 in");
-            PosC = ConnectionPosition.CP_Top;
+            PosC = ConnectionPosition.TopLocated;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = ConnectionTypes.CT_Bolted;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             // One column keeps BeamPlateBoltsSpaH inactive. Its 5.5 in value takes effect only if
             // Ncol is raised above 1.
@@ -84,15 +84,15 @@ namespace AISCConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             BeamSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            BeamPlateBoltsBoltHT = HoleTypes.HT_STD;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.SD_Horizontal;
-            BeamSidePlateBoltHT = HoleTypes.HT_STD;
-            BeamSidePlateBoltVertSlot = SlotDirection.SD_Horizontal;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
+            BeamSidePlateBoltVertSlot = SlotDirection.Horizontal;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             // Weld size is held in sixteenths of an inch: 3 means 3/16 in, as shown by the "/16"
             // suffix in the editor.
             BeamPlateWeldsWeldD = 3;
-            SupportPlateBoltsBolted = ConnectionTypes.CT_Bolted;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNcol = 1;
             SupportPlateBoltsNrow = 2;
@@ -100,10 +100,10 @@ namespace AISCConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             SupSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             SupSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            SupportPlateBoltsBoltHT = HoleTypes.HT_STD;
-            SupportPlateBoltsBoltVertSlot = SlotDirection.SD_Horizontal;
-            SupSidePlateBoltHT = HoleTypes.HT_STD;
-            SupSidePlateBoltVertSlot = SlotDirection.SD_Horizontal;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
+            SupportPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
+            SupSidePlateBoltHT = HoleTypes.Standard;
+            SupSidePlateBoltVertSlot = SlotDirection.Horizontal;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldD = 3;
         }
@@ -410,7 +410,7 @@ namespace AISCConnectionDesign.Connections
                         return 27;
                     break;
                 case 46:
-                    if (!MatchesShape(SupportSection, SectionShapes.S_HP) || (SupportPlateBoltsBolted != ConnectionTypes.CT_Welded))
+                    if (!MatchesShape(SupportSection, SectionShapes.S_HP) || (SupportPlateBoltsBolted != ConnectionTypes.Welded))
                     {
                         if (!MatchesShape(SupportSection, SectionShapes.S_I))
                             return 49;
@@ -562,7 +562,7 @@ namespace AISCConnectionDesign.Connections
                 case 4:
                     // Corrosion exposure matters only when at least one leg is bolted. With both
                     // legs welded it is ignored.
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted || SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 6:
                     // Active only for an I-shaped support under the four listed codes. The default
                     // code, AISC_16_LRFD, is not among them, so this option is inactive on a new
@@ -585,66 +585,66 @@ namespace AISCConnectionDesign.Connections
                     return false;
                 case 29:
                     // The angle length input is active only when both legs are welded.
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Welded && SupportPlateBoltsBolted == ConnectionTypes.CT_Welded;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 // Active only when the connection is placed in the middle. DistTopEdge_Visible
                 // uses the opposite condition for its picture.
                 case 31:
-                    return PosC == ConnectionPosition.CP_Middle;
+                    return PosC == ConnectionPosition.CenterLocated;
                 case 33:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 34:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 35:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Horizontal spacing only exists when there is more than one column of bolts.
                 case 36:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted && BeamPlateBoltsNcol > 1;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1;
                 case 37:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 38:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 39:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 40:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Slot direction applies only to long-slotted or short-slotted holes. For standard
                 // or oversized holes the slot setting is ignored and not compared.
                 case 41:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted && (BeamPlateBoltsBoltHT == HoleTypes.HT_LSL || BeamPlateBoltsBoltHT == HoleTypes.HT_SSL);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.LongSlot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
                 case 42:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 43:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted && (BeamSidePlateBoltHT == HoleTypes.HT_LSL || BeamSidePlateBoltHT == HoleTypes.HT_SSL);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.LongSlot || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
                 case 44:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Welded;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 45:
-                    return BeamPlateBoltsBolted == ConnectionTypes.CT_Welded;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 47:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 48:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 49:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 50:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted && SupportPlateBoltsNcol > 1;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1;
                 case 51:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 52:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 53:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 54:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 55:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted && (SupportPlateBoltsBoltHT == HoleTypes.HT_LSL || SupportPlateBoltsBoltHT == HoleTypes.HT_SSL);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.LongSlot || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
                 case 56:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 57:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted && (SupSidePlateBoltHT == HoleTypes.HT_LSL || SupSidePlateBoltHT == HoleTypes.HT_SSL);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.LongSlot || SupSidePlateBoltHT == HoleTypes.ShortSlot);
                 case 58:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Welded;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 59:
-                    return SupportPlateBoltsBolted == ConnectionTypes.CT_Welded;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 default:
                     return base.IsActive(ID);
             }
@@ -1678,37 +1678,37 @@ namespace AISCConnectionDesign.Connections
         {
             // The girder bolt picture needs an I-shaped support and a bolted beam leg. For a non-I
             // support neither the bolted nor the welded picture applies.
-            return MatchesShape(SupportSection, SectionShapes.S_I) && BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+            return MatchesShape(SupportSection, SectionShapes.S_I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
     
         // Cnx_ClipAngle_Girder_Weld
         public bool CnxClipAngleGirderWeld_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.S_I) && BeamPlateBoltsBolted == ConnectionTypes.CT_Welded;
+            return MatchesShape(SupportSection, SectionShapes.S_I) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
     
         // Cnx_ClipAngleSup_Bolt_Doub
         public bool CnxClipAngleSupBoltDoub_Visible()
         {
-            return Double && SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+            return Double && SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
     
         // Cnx_ClipAngleSup_Weld_Doub
         public bool CnxClipAngleSupWeldDoub_Visible()
         {
-            return Double && SupportPlateBoltsBolted == ConnectionTypes.CT_Welded;
+            return Double && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
     
         // Cnx_ClipAngleSup_Bolt_Sing
         public bool CnxClipAngleSupBoltSing_Visible()
         {
-            return !Double && SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
     
         // Cnx_ClipAngleSup_Weld_Sing
         public bool CnxClipAngleSupWeldSing_Visible()
         {
-            return !Double && SupportPlateBoltsBolted == ConnectionTypes.CT_Welded;
+            return !Double && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
     
         // Cnx_CopedSup
@@ -1738,13 +1738,13 @@ namespace AISCConnectionDesign.Connections
         {
             // The angle length picture is shown when either leg is bolted, while the length input
             // itself (ID 29) is active only when both legs are welded.
-            return BeamPlateBoltsBolted == ConnectionTypes.CT_Bolted || SupportPlateBoltsBolted == ConnectionTypes.CT_Bolted;
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
     
         // Dist_Top_Edge
         public bool DistTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.CP_Middle;
+            return PosC != ConnectionPosition.CenterLocated;
         }
         
         #endregion

@@ -158,7 +158,7 @@ namespace AISCConnectionDesign.Connections
 			            return 56;
 			        if (mDatabase.Sections[ColumnSection] == null)
 			            return 55;
-			        if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HollowCircular))
+			        if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
 				        return 32;
                     break;
                 case 10:
@@ -305,16 +305,16 @@ namespace AISCConnectionDesign.Connections
             {
                 case 11:
                     // Support orientation only matters for a hollow circular column.
-                    return MatchesShape(ColumnSection, SectionShapes.HollowCircular);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
                 case 13:
                     // A separate beam plate thickness only applies to a built-up beam.
                     return BuiltUp;
                 case 21:
                     // Slot direction only matters when the cap plate holes are slotted or
                     // oversized, and not for standard holes.
-                    return CapPlateBoltsBoltHT == HoleTypes.Slotted || CapPlateBoltsBoltHT == HoleTypes.Oversized;
+                    return CapPlateBoltsBoltHT == HoleTypes.Slotted || CapPlateBoltsBoltHT == HoleTypes.Oversize;
                 case 23:
-                    return BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.Oversized;
+                    return BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.Oversize;
                 case 27:
                     // Chamfer, thickness, width and yield stress of the stiffeners (PelriMex 27 to 30)
                     // apply only when Ns has an integer value above zero.
@@ -787,12 +787,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool CnxCapPlateHssBup_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HollowCircular) && BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BuiltUp;
         }
 
         public bool CnxCapPlateHss_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HollowCircular) && !BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && !BuiltUp;
         }
 
         /// <summary>

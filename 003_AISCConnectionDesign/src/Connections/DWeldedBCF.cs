@@ -289,7 +289,7 @@ namespace AISCConnectionDesign.Connections
             HingeLocationDistance = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in");
             LengthBetweenSupports = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 ft");
             GravityPlasticHingeShear = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 kp");
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             // Left Beam
             LeftBeamSection = mDatabase.Sections.DefaultI.Name;
@@ -312,7 +312,7 @@ namespace AISCConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultHssRect.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             IsColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             // Stiffeners
             TransverseStiffenersLocation = TransverseStiffenerLocation.None;
@@ -329,7 +329,7 @@ namespace AISCConnectionDesign.Connections
             StiffenersWeldD = 3;
 
             // Panel Zone Stiffeners Data
-            WebPanelZoneStiffenersType = WebStiffenerType.NoStiffeners;
+            WebPanelZoneStiffenersType = WebStiffenerType.None;
             DoublerLocation = WebDoublerLocation.NotApplicable;
             DoublersFlush = false;
             WebStiffenerWidth = Bentley.Structural.Units.Quantity.ParsePersistenceString("5 in");
@@ -971,7 +971,7 @@ namespace AISCConnectionDesign.Connections
                            && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 55:
                     return MatchesShape(SupportSection, SectionShapes.I)
-                           && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners;
+                           && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 56:
                     return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
@@ -980,17 +980,17 @@ namespace AISCConnectionDesign.Connections
                            && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 58:
                     return MatchesShape(SupportSection, SectionShapes.I)
-                           && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners;
+                           && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 59:
                     return MatchesShape(SupportSection, SectionShapes.I)
-                           && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners;
+                           && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 60:
                     return MatchesShape(SupportSection, SectionShapes.I)
-                           && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners
+                           && WebPanelZoneStiffenersType != WebStiffenerType.None
                            && WebStiffenerWeldType == WeldTypeDraw.Demand;
                 case 61:
                     return MatchesShape(SupportSection, SectionShapes.I)
-                           && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners
+                           && WebPanelZoneStiffenersType != WebStiffenerType.None
                            && WebStiffenerWeldType == WeldTypeDraw.Demand;
                 default:
                     return base.IsActive(ID);

@@ -148,14 +148,14 @@ namespace AISCConnectionDesign.Connections
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("0.5 in");
 
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             SupportSection = mDatabase.Sections.DefaultHssRect.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 
             IsColumnEnd = false;
 
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             ExtensionPlateTp = Quantity.ParsePersistenceString("0.75 in");
             ExtensionPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -624,7 +624,7 @@ namespace AISCConnectionDesign.Connections
 
             aDWJoint.BeamSection             = mDatabase.Sections[BeamSection];
             aDWJoint.BeamMaterial            = mDatabase.Materials[BeamPlateMaterial];
-            aDWJoint.BeamFlangeWeldType      = WeldTypeDraw.FilletWelded;
+            aDWJoint.BeamFlangeWeldType      = WeldTypeDraw.Fillet;
             aDWJoint.BeamWebWeldType         = WeldTypeDraw.Bolted;
             aDWJoint.SkewAngle               = SkewAngle;
             aDWJoint.SlopeAngle              = SlopeAngle;

@@ -520,7 +520,7 @@ namespace AISCConnectionDesign.Connections
                 case 22:
                     return Bolted == ConnectionTypes.Welded || MatchesShape(SupportSection, SectionShapes.Wide);
                 case 26:
-                    return PosC == ConnectionPosition.Top;
+                    return PosC == ConnectionPosition.TopLocated;
                 case 30:
                     return Bolted == ConnectionTypes.Bolted;
                 case 31:
@@ -538,11 +538,11 @@ namespace AISCConnectionDesign.Connections
                 case 37:
                     // The slot direction matters only for slotted or oversized holes in a bolted
                     // connection.
-                    return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.Slotted || SupportPlateBoltHT == HoleTypes.Oversized);
+                    return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.Slotted || SupportPlateBoltHT == HoleTypes.Oversize);
                 case 38:
                     return Bolted == ConnectionTypes.Bolted;
                 case 39:
-                    return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.Oversized);
+                    return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.Oversize);
                 case 40:
                     return Bolted == ConnectionTypes.Welded;
                 case 41:

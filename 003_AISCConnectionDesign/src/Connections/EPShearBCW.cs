@@ -51,7 +51,7 @@ namespace AISCConnectionDesign.Connections
             // HasError since it accepts zero.
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             BeamFlangePosition = BuiltUpIFlangePosition.Inner;
-            Rotation = SectionRotationAngle.Rotation0;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
             Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -75,9 +75,9 @@ namespace AISCConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("3 in");
             Lev = Quantity.ParsePersistenceString("1.25 in");
             Leh = Quantity.ParsePersistenceString("1.25 in");
-            SupportPlateBoltHT = HoleTypes.StandardHole;
+            SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.Vertical;
-            EndPlateBoltHT = HoleTypes.StandardHole;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Vertical;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldD = 2;
@@ -341,7 +341,7 @@ namespace AISCConnectionDesign.Connections
                 case 22: return false;
                 case 23: return Bolted == ConnectionTypes.Welded;
                 case 24: return Bolted == ConnectionTypes.Welded;
-                case 28: return PosC == ConnectionPosition.Top;
+                case 28: return PosC == ConnectionPosition.TopLocated;
                 case 32: return Bolted == ConnectionTypes.Bolted;
                 case 33: return Bolted == ConnectionTypes.Bolted;
                 case 34: return Bolted == ConnectionTypes.Bolted;
@@ -351,9 +351,9 @@ namespace AISCConnectionDesign.Connections
                 case 38: return Bolted == ConnectionTypes.Bolted;
                 // Slot direction matters only for oversize or short-slot holes, so it is compared
                 // and read only then.
-                case 39: return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.OversizeHole || SupportPlateBoltHT == HoleTypes.ShortSlotHole);
+                case 39: return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.OversizeHole || SupportPlateBoltHT == HoleTypes.ShortSlot);
                 case 40: return Bolted == ConnectionTypes.Bolted;
-                case 41: return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.OversizeHole || EndPlateBoltHT == HoleTypes.ShortSlotHole);
+                case 41: return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.OversizeHole || EndPlateBoltHT == HoleTypes.ShortSlot);
                 case 42: return Bolted == ConnectionTypes.Welded;
                 case 43: return Bolted == ConnectionTypes.Welded;
                 // PelriMex not listed here, among them 2, 4, 6, 7, 12, 27 and 31, fall back to the base

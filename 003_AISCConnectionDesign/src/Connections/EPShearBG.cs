@@ -49,7 +49,7 @@ namespace AISCConnectionDesign.Connections {
             centered = SteelFrameConnectionElements.GirderBeamAlignment.CentroidsTFAligned;
             DistTopGirder = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
             BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.CenteredAligned;
-            Rotation = SectionRotationAngle.Angle0;
+            Rotation = SectionRotationAngle.Angle_0;
             // Zero cope depths and lengths mean an uncoped beam, which matches the visibility
             // rules that require both values to be above zero.
             Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in");
@@ -63,7 +63,7 @@ namespace AISCConnectionDesign.Connections {
             B = Bentley.Structural.Units.Quantity.ParsePersistenceString("8 in");
             tp = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Centered;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
             DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 in");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             // 2 sixteenths of an inch, that is 1/8 in, the same as the support weld below.
@@ -452,11 +452,11 @@ namespace AISCConnectionDesign.Connections {
             case 39:
                 // The slot direction matters only for short- or long-slotted holes. Standard holes
                 // hide it, and EqualData and AcquireData then skip it as well.
-                return Bolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupportPlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotted || SupportPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotted);
+                return Bolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupportPlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || SupportPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
             case 40:
                 return Bolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
             case 41:
-                return Bolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotted || EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotted);
+                return Bolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
             case 42:
                 // The support weld fields are used only when the connection is welded. The
                 // end-plate weld fields, PelriMex 29 and 30, follow the base class rules.

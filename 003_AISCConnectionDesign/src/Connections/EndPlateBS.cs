@@ -46,7 +46,7 @@ namespace AISCConnectionDesign.Connections
             ConsiderAsMomentEndPlate = false;
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamRotation = SectionRotationAngle.Deg_0;
+            BeamRotation = SectionRotationAngle.Angle_0;
             // Default lengths are parsed from persistence strings in millimetres, e.g. a 60 mm
             // plate and 70 mm bolt spacing.
             tp = Quantity.ParsePersistenceString("60 mm");
@@ -68,7 +68,7 @@ namespace AISCConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("30 mm");
             Leh = Quantity.ParsePersistenceString("30 mm");
             DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-            EndPlateBoltHT = HoleTypes.StandardHole;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -125,7 +125,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 55;
-                    if (!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSSRect))
+                    if (!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_RECT))
                         return 90;
                     if (ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.I))
                         return 90;
@@ -282,7 +282,7 @@ namespace AISCConnectionDesign.Connections
                 case 20:
                     // Number of bolts is an input only for a rectangular HSS section that is not a
                     // moment end plate.
-                    return (!ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSSRect));
+                    return (!ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT));
                 case 21:
                     return MatchesShape(BeamSection, SectionShapes.I);
                 case 22:
@@ -292,7 +292,7 @@ namespace AISCConnectionDesign.Connections
                 case 27:
                     // The slot direction only matters for slotted holes; with a standard hole it
                     // is inactive, so it is neither compared nor read back from the joint.
-                    return EndPlateBoltHT == HoleTypes.ShortSlotHole || EndPlateBoltHT == HoleTypes.LongSlotHole;
+                    return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;
             }
             return base.IsActive(ID);
         }
@@ -648,7 +648,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool AISCCSAEndPlateBeamSpliceCalvalin_Visible()
         {
-            return (MatchesShape(BeamSection, SectionShapes.HSSRect));
+            return (MatchesShape(BeamSection, SectionShapes.HSS_RECT));
         }
         
         /// <summary>

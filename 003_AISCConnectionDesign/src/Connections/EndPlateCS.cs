@@ -275,7 +275,7 @@ namespace AISCConnectionDesign.Connections
 
                 case 23:
                     // The slot direction is only meaningful for slotted holes.
-                    return EndPlateBoltHT == HoleTypes.Short_Slotted || EndPlateBoltHT == HoleTypes.Long_Slotted;
+                    return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;
                 default:
                     return base.IsActive(ID);
             }

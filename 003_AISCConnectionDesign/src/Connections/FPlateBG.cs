@@ -47,12 +47,12 @@ namespace AISCConnectionDesign.Connections
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             SkewAngle = 0;
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("1 in");
             Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("4.5 in");
             MemberSection = mDatabase.Sections.DefaultI.Name;
             MemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             TopFPlateL = Bentley.Structural.Units.Quantity.ParsePersistenceString("7.5 in");
             TopFPlateB = Bentley.Structural.Units.Quantity.ParsePersistenceString("5 in");
             TopFPlateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
@@ -64,9 +64,9 @@ namespace AISCConnectionDesign.Connections
             FPlateTopFPlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("1.5 in");
             FPlateTopFPlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("1.5 in");
             FPlateTopef = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
-            FPBeamPlateBoltsBoltHT = HoleTypes.HoleSTD;
+            FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
             FPBeamPlateBoltsBoltVertSlot = SlotDirection.Transversal;
-            TopFPlateBoltsBoltHT = HoleTypes.HoleSTD;
+            TopFPlateBoltsBoltHT = HoleTypes.Standard;
             TopFPlateBoltsBoltVertSlot = SlotDirection.Transversal;
             FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             FPlateArrangeF = FilletArrangeType.Default;
@@ -358,9 +358,9 @@ namespace AISCConnectionDesign.Connections
                 case 28: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // The slot direction matters only for short- or long-slotted holes; with standard
                 // holes the field stays disabled.
-                case 29: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.HoleSSL || FPBeamPlateBoltsBoltHT == HoleTypes.HoleLSL);
+                case 29: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 30: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 31: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.HoleSSL || TopFPlateBoltsBoltHT == HoleTypes.HoleLSL);
+                case 31: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 32: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 33: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 34: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;

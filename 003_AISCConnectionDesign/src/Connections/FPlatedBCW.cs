@@ -89,7 +89,7 @@ namespace AISCConnectionDesign.Connections
 
             TopFPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 
-            FPlateBeamPlateBoltsBolted = ConnectionTypes.BOLTED;
+            FPlateBeamPlateBoltsBolted = ConnectionTypes.Bolted;
 
             FPlateBeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 
@@ -511,41 +511,41 @@ namespace AISCConnectionDesign.Connections
         {
         switch (ID)
         {
-            case 3: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+            case 3: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 4: return MatchesShape(SupportSection, SectionShapes.I);
             case 9: return MatchesShape(SupportSection, SectionShapes.I);
             case 10: return MatchesShape(SupportSection, SectionShapes.I);
             case 12: return false;
             case 15: return MatchesShape(SupportSection, SectionShapes.I);
             case 16: return false;
-            case 17: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
-            case 18: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
-            case 20: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
-            case 21: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
+            case 17: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            case 18: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            case 20: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            case 21: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 23: return MatchesShape(SupportSection, SectionShapes.Tubular);
             case 24: return MatchesShape(SupportSection, SectionShapes.Tubular);
-            case 27: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 28: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 29: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 30: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED && FPlateBeamPlateBoltsNrow > 1;
-            case 31: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 32: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 33: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 34: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 35: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 36: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 37: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 38: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (FPBeamPlateBoltsBoltHT == HoleTypes.VSSL || FPBeamPlateBoltsBoltHT == HoleTypes.VLSL);
-            case 39: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 40: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (TopFPlateBoltsBoltHT == HoleTypes.VSSL || TopFPlateBoltsBoltHT == HoleTypes.VLSL);
-            case 41: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
-            case 42: return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (BottomFPlateBoltsBoltHT == HoleTypes.VSSL || BottomFPlateBoltsBoltHT == HoleTypes.VLSL);
-            case 43: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
-            case 44: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD && MatchesShape(SupportSection, SectionShapes.I);
-            case 45: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
-            case 46: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
-            case 47: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD && FPlateArrangeF == FilletArrangeType.TensionAndCompression && MatchesShape(SupportSection, SectionShapes.I);
-            case 48: return FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
+            case 27: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 28: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 29: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 30: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && FPlateBeamPlateBoltsNrow > 1;
+            case 31: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 32: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 33: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 34: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 35: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 36: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 37: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 38: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.VSSL || FPBeamPlateBoltsBoltHT == HoleTypes.VLSL);
+            case 39: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 40: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.VSSL || TopFPlateBoltsBoltHT == HoleTypes.VLSL);
+            case 41: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            case 42: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (BottomFPlateBoltsBoltHT == HoleTypes.VSSL || BottomFPlateBoltsBoltHT == HoleTypes.VLSL);
+            case 43: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            case 44: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.I);
+            case 45: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            case 46: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            case 47: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && FPlateArrangeF == FilletArrangeType.TensionAndCompression && MatchesShape(SupportSection, SectionShapes.I);
+            case 48: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 51: return MatchesShape(SupportSection, SectionShapes.I);
             case 52: return MatchesShape(SupportSection, SectionShapes.I);
             case 55: return MatchesShape(SupportSection, SectionShapes.I);
@@ -630,7 +630,7 @@ namespace AISCConnectionDesign.Connections
 
             DesignJoint_Ax.SupportPositionType = JointType.On;
 
-            DesignJoint_Ax.SupportConnectionType = ConnectionTypes.SLWELD;
+            DesignJoint_Ax.SupportConnectionType = ConnectionTypes.Welded;
 
             DesignJoint_Ax.BeamConnectionType = FPlateBeamPlateBoltsBolted;
 
@@ -1098,42 +1098,42 @@ namespace AISCConnectionDesign.Connections
         public bool CnxFlangeplateBoltHss_Visible()
         {
 
-            return MatchesShape(SupportSection, SectionShapes.Tubular) && FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return MatchesShape(SupportSection, SectionShapes.Tubular) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxFlangeplateWeldHss_Visible()
         {
 
-            return MatchesShape(SupportSection, SectionShapes.Tubular) && FPlateBeamPlateBoltsBolted != ConnectionTypes.BOLTED;
+            return MatchesShape(SupportSection, SectionShapes.Tubular) && FPlateBeamPlateBoltsBolted != ConnectionTypes.Bolted;
         }
         public bool CnxFlangeplatewebBolt_Visible()
         {
 
-            return MatchesShape(SupportSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return MatchesShape(SupportSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxFlangeplatewebWeld_Visible()
         {
 
-            return MatchesShape(SupportSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.SLWELD;
+            return MatchesShape(SupportSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
         public bool TopFlangePlateWidth_Visible()
         {
 
-            return FPlateBeamPlateBoltsBolted != ConnectionTypes.SLWELD;
+            return FPlateBeamPlateBoltsBolted != ConnectionTypes.Welded;
         }
         public bool BottomFlangePlateWidth_Visible()
         {
 
-            return FPlateBeamPlateBoltsBolted != ConnectionTypes.SLWELD;
+            return FPlateBeamPlateBoltsBolted != ConnectionTypes.Welded;
         }
         public bool FlangePlateBeamNcol_Visible()
         {
 
-            return FPlateBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+            return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool BottomFlangePlateDistToBeamEdge_Visible()
         {
 
-            return FPlateBeamPlateBoltsBolted != ConnectionTypes.BOLTED;
+            return FPlateBeamPlateBoltsBolted != ConnectionTypes.Bolted;
         }
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

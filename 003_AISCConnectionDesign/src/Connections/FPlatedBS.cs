@@ -78,7 +78,7 @@ namespace AISCConnectionDesign.Connections
       this.Section = this.mDatabase.Sections.DefaultI.Name;
       this.beamPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
       this.Setback = Quantity.ParsePersistenceString("0.5 in");
-      this.BeamFlangePosition = BuiltUpIFlangePosition.Bottom;
+      this.BeamFlangePosition = BuiltUpIFlangePosition.BottomFlange;
       this.Rotation = SectionRotationAngle.Angle_0;
       this.TopFPlateL = Quantity.ParsePersistenceString("16 in");
       this.TopFPlateB = Quantity.ParsePersistenceString("4.5 in");
@@ -434,17 +434,17 @@ namespace AISCConnectionDesign.Connections
         case 31:
           // The slot direction only matters when the hole type is oversize or slotted. Standard
           // holes hide it. The same rule applies to the top and bottom plate bolts below.
-          return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.FPBeamPlateBoltsBoltHT == HoleTypes.OverSize ||
+          return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.FPBeamPlateBoltsBoltHT == HoleTypes.Oversize ||
                                                                                 this.FPBeamPlateBoltsBoltHT == HoleTypes.Slotted);
         case 32:
           return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         case 33:
-          return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.TopFPlateBoltsBoltHT == HoleTypes.OverSize ||
+          return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.TopFPlateBoltsBoltHT == HoleTypes.Oversize ||
                                                                                 this.TopFPlateBoltsBoltHT == HoleTypes.Slotted);
         case 34:
           return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         case 35:
-          return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.BottomFPlateBoltsBoltHT == HoleTypes.OverSize ||
+          return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.BottomFPlateBoltsBoltHT == HoleTypes.Oversize ||
                                                                                 this.BottomFPlateBoltsBoltHT == HoleTypes.Slotted);
         case 36:
           return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;

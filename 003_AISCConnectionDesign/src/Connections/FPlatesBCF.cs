@@ -64,7 +64,7 @@ namespace AISCConnectionDesign.Connections
       this.SlopeAngle = 0.0;
       this.Setback = Quantity.ParsePersistenceString("0.5 in");
       this.ConnEccHrz = Quantity.ParsePersistenceString("0 in");
-      this.BeamFlangePosition = BuiltUpIFlangePosition.Bottom;
+      this.BeamFlangePosition = BuiltUpIFlangePosition.BottomFlange;
       this.HingeLocationDistance = Quantity.ParsePersistenceString("0 in");
       this.LengthBetweenSupports = Quantity.ParsePersistenceString("10 ft");
       this.GravityPlasticHingeShear = Quantity.ParsePersistenceString("0 kp");
@@ -86,7 +86,7 @@ namespace AISCConnectionDesign.Connections
       this.SupportSection = mDatabase.Sections.DefaultHssRect.Name;
       this.SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       this.ColumnEnd = false;
-      this.SupportFlangePosition = BuiltUpIFlangePosition.Bottom;
+      this.SupportFlangePosition = BuiltUpIFlangePosition.BottomFlange;
       this.TopFPlateL = Quantity.ParsePersistenceString("7.5 in");
       this.TopFPlateB = Quantity.ParsePersistenceString("5 in");
       this.TopFPlateTp = Quantity.ParsePersistenceString("0.25 in");
@@ -119,8 +119,8 @@ namespace AISCConnectionDesign.Connections
       this.BottomFPlateWeldsWeldD = 2;
       this.TopWeldSetback = Quantity.ParsePersistenceString("2 in");
       this.BottomWeldSetback = Quantity.ParsePersistenceString("2 in");
-      this.TopFlangePlateWeldType = WeldTypeDraw.Fillets;
-      this.BottomFlangePlateWeldType = WeldTypeDraw.Fillets;
+      this.TopFlangePlateWeldType = WeldTypeDraw.Fillet;
+      this.BottomFlangePlateWeldType = WeldTypeDraw.Fillet;
       this.MemberPlateWeldsWeld = mDatabase.Welds.Default.Name;
       this.MemberPlateWeldsWeldD = 2;
       this.BottomMemberPlateWeldsWeld = mDatabase.Welds.Default.Name;
@@ -134,7 +134,7 @@ namespace AISCConnectionDesign.Connections
       this.CcWidth = Quantity.ParsePersistenceString("1 in");
       this.Ts = Quantity.ParsePersistenceString("0.5 in");
       this.StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-      this.StiffenerWeldType = WeldTypeDraw.Fillets;
+      this.StiffenerWeldType = WeldTypeDraw.Fillet;
       this.StiffenersWeld = mDatabase.Welds.Default.Name;
       this.StiffenersWeldD = 3;
       this.WebPanelZoneStiffenersType = WebStiffenerType.None;
@@ -145,7 +145,7 @@ namespace AISCConnectionDesign.Connections
       this.WebStiffenerCcLength = Quantity.ParsePersistenceString("1 in");
       this.WebStiffenerCcWidth = Quantity.ParsePersistenceString("1 in");
       this.WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-      this.WebStiffenerWeldType = WeldTypeDraw.Fillets;
+      this.WebStiffenerWeldType = WeldTypeDraw.Fillet;
       this.WebStiffenerWeld = mDatabase.Welds.Default.Name;
       this.WebStiffenerWeldD = 3;
     }
@@ -1257,15 +1257,15 @@ namespace AISCConnectionDesign.Connections
         // The slot direction matters only for oversized holes, or for the slot-or-oversize hole
         // type.
         case 60:
-          return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.FPBeamPlateBoltsBoltHT == HoleTypes.OversizedHoles || this.FPBeamPlateBoltsBoltHT == HoleTypes.SlotIfPerpendicularSW_otherwiseOversize);
+          return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.FPBeamPlateBoltsBoltHT == HoleTypes.Oversize || this.FPBeamPlateBoltsBoltHT == HoleTypes.SlotIfPerpendicularSW_otherwiseOversize);
         case 61:
           return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         case 62:
-          return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.TopFPlateBoltsBoltHT == HoleTypes.OversizedHoles || this.TopFPlateBoltsBoltHT == HoleTypes.SlotIfPerpendicularSW_otherwiseOversize);
+          return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.TopFPlateBoltsBoltHT == HoleTypes.Oversize || this.TopFPlateBoltsBoltHT == HoleTypes.SlotIfPerpendicularSW_otherwiseOversize);
         case 63:
           return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         case 64:
-          return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.BottomFPlateBoltsBoltHT == HoleTypes.OversizedHoles || this.BottomFPlateBoltsBoltHT == HoleTypes.SlotIfPerpendicularSW_otherwiseOversize);
+          return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.BottomFPlateBoltsBoltHT == HoleTypes.Oversize || this.BottomFPlateBoltsBoltHT == HoleTypes.SlotIfPerpendicularSW_otherwiseOversize);
         case 65:
           return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
         case 66:
@@ -1285,13 +1285,13 @@ namespace AISCConnectionDesign.Connections
         // The support-side fillet weld inputs apply when the plate weld type is fillets. On an HSS
         // support they always apply, whatever the weld type.
         case 73:
-          return this.TopFlangePlateWeldType == WeldTypeDraw.Fillets || !this.MatchesShape(this.SupportSection, SectionShapes.I);
+          return this.TopFlangePlateWeldType == WeldTypeDraw.Fillet || !this.MatchesShape(this.SupportSection, SectionShapes.I);
         case 74:
-          return this.TopFlangePlateWeldType == WeldTypeDraw.Fillets || !this.MatchesShape(this.SupportSection, SectionShapes.I);
+          return this.TopFlangePlateWeldType == WeldTypeDraw.Fillet || !this.MatchesShape(this.SupportSection, SectionShapes.I);
         case 75:
-          return this.BottomFlangePlateWeldType == WeldTypeDraw.Fillets || !this.MatchesShape(this.SupportSection, SectionShapes.I);
+          return this.BottomFlangePlateWeldType == WeldTypeDraw.Fillet || !this.MatchesShape(this.SupportSection, SectionShapes.I);
         case 76:
-          return this.BottomFlangePlateWeldType == WeldTypeDraw.Fillets || !this.MatchesShape(this.SupportSection, SectionShapes.I);
+          return this.BottomFlangePlateWeldType == WeldTypeDraw.Fillet || !this.MatchesShape(this.SupportSection, SectionShapes.I);
         case 77:
           return this.MatchesShape(this.SupportSection, SectionShapes.I);
         case 78:
@@ -1315,9 +1315,9 @@ namespace AISCConnectionDesign.Connections
         case 86:
           return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 87:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None && this.StiffenerWeldType == WeldTypeDraw.Fillets;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None && this.StiffenerWeldType == WeldTypeDraw.Fillet;
         case 88:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None && this.StiffenerWeldType == WeldTypeDraw.Fillets;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None && this.StiffenerWeldType == WeldTypeDraw.Fillet;
         case 89:
           return this.MatchesShape(this.SupportSection, SectionShapes.I);
         case 90:
@@ -1325,21 +1325,21 @@ namespace AISCConnectionDesign.Connections
         case 91:
           return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         case 92:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         case 93:
           return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 94:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         case 95:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         case 96:
           return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 97:
           return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 98:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.WebStiffenerWeldType == WeldTypeDraw.Fillets;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.WebStiffenerWeldType == WeldTypeDraw.Fillet;
         case 99:
-          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.WebStiffenerWeldType == WeldTypeDraw.Fillets;
+          return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.WebStiffenerWeldType == WeldTypeDraw.Fillet;
         default:
           return base.IsActive(ID);
       }
@@ -2472,7 +2472,7 @@ namespace AISCConnectionDesign.Connections
 
     public bool cnxDiagonalStiffener_Visible()
     {
-      return this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     public bool cnxDoubler_Visible()
@@ -2490,7 +2490,7 @@ namespace AISCConnectionDesign.Connections
     public bool PanelZoneDiagonalStiffenerDescription_Visible()
     {
       if (this.MatchesShape(this.SupportSection, SectionShapes.I))
-        return this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+        return this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
       return false;
     }
 

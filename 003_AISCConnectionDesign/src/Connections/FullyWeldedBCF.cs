@@ -381,23 +381,23 @@ namespace AISCConnectionDesign.Connections
       SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       IsColumnEnd = false;
       SupportFlangePosition = BuiltUpIFlangePosition.Center;
-      BeamTopFlangeWeldType = WeldTypeDraw.FilletWeld;
+      BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
       BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
       // The default of 4 is shown as 4/16, which equals one quarter of an inch.
       BeamTopFlangeWeldD = 4;
-      BeamBottomFlangeWeldType = WeldTypeDraw.FilletWeld;
+      BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
       BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
       BeamBottomFlangeWeldD = 4;
       WebShearWeld = mDatabase.Welds.Default.Name;
       WebShearWeldD = 4;
-      HaunchFlangeWeldType = WeldTypeDraw.FilletWeld;
+      HaunchFlangeWeldType = WeldTypeDraw.Fillet;
       HaunchFlangeWeld = mDatabase.Welds.Default.Name;
       HaunchFlangeWeldD = 4;
       HaunchToBeamWeld = mDatabase.Welds.Default.Name;
       HaunchToBeamWeldD = 4;
       // With no transverse stiffener, IsActive switches off the stiffener inputs 55 to 65, so
       // their defaults stay unused until a location is chosen.
-      TransverseStiffenersLocation = TransverseStiffenerLocation.NoTransverseStiffener;
+      TransverseStiffenersLocation = TransverseStiffenerLocation.None;
       IsFullDepth = false;
       IsSloped = false;
       Ls = Quantity.ParsePersistenceString("6 in");
@@ -406,11 +406,11 @@ namespace AISCConnectionDesign.Connections
       CcWidth = Quantity.ParsePersistenceString("1 in");
       Ts = Quantity.ParsePersistenceString("0.5 in");
       StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-      StiffenerWeldType = WeldTypeDraw.FilletWeld;
+      StiffenerWeldType = WeldTypeDraw.Fillet;
       StiffenersWeld = mDatabase.Welds.Default.Name;
       StiffenersWeldD = 3;
       // With no web stiffener, IsActive switches off the panel zone inputs 67 to 76.
-      WebPanelZoneStiffenersType = WebStiffenerType.NoWebStiffener;
+      WebPanelZoneStiffenersType = WebStiffenerType.None;
       DoublerLocation = WebDoublerLocation.OnColumnWeb;
       DoublersFlush = false;
       WebStiffenerWidth = Quantity.ParsePersistenceString("5 in");
@@ -418,7 +418,7 @@ namespace AISCConnectionDesign.Connections
       WebStiffenerCcLength = Quantity.ParsePersistenceString("1 in");
       WebStiffenerCcWidth = Quantity.ParsePersistenceString("1 in");
       WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-      WebStiffenerWeldType = WeldTypeDraw.FilletWeld;
+      WebStiffenerWeldType = WeldTypeDraw.Fillet;
       WebStiffenerWeld = mDatabase.Welds.Default.Name;
       WebStiffenerWeldD = 3;
       #endregion
@@ -812,45 +812,45 @@ namespace AISCConnectionDesign.Connections
         case 36: return false;
         case 39: return MatchesShape(SupportSection, SectionShapes.I);
         case 40: return MatchesShape(SupportSection, SectionShapes.I) && IsBuiltUpSectionSymmetric(SupportSection) == false;
-        case 42: return BeamTopFlangeWeldType == WeldTypeDraw.FilletWeld;
-        case 43: return BeamTopFlangeWeldType == WeldTypeDraw.FilletWeld;
-        case 45: return BeamBottomFlangeWeldType == WeldTypeDraw.FilletWeld;
-        case 46: return BeamBottomFlangeWeldType == WeldTypeDraw.FilletWeld;
+        case 42: return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
+        case 43: return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
+        case 45: return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
+        case 46: return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
         case 49: return BeamType == MemberSectionType.Haunched;
-        case 50: return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.FilletWeld;
-        case 51: return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.FilletWeld;
+        case 50: return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
+        case 51: return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
         case 52: return BeamType == MemberSectionType.Haunched;
         case 53: return BeamType == MemberSectionType.Haunched;
         case 54: return MatchesShape(SupportSection, SectionShapes.I);
-        case 55: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 55: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         // The sloped option is active only for full-depth stiffeners when there is an opposite
         // connection. The length in case 57 is active only when the stiffeners are not full depth.
-        case 56: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && HasOppositeConnection && IsFullDepth;
-        case 57: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && !IsFullDepth;
-        case 58: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 59: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 60: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 61: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 62: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 63: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 56: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
+        case 57: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
+        case 58: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+        case 59: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+        case 60: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+        case 61: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+        case 62: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+        case 63: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         // The weld name and size follow the weld type: they are active only for a fillet weld, in
         // the same way as the flange welds in cases 42 to 46.
-        case 64: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && StiffenerWeldType == WeldTypeDraw.FilletWeld;
-        case 65: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+        case 64: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
+        case 65: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
         case 66: return MatchesShape(SupportSection, SectionShapes.I);
         case 67: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         case 68: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         // Diagonal stiffeners and doublers switch on different inputs. Thickness, material and
         // weld type (70, 73 and 74) are active for either type, as long as the type is not
         // NoWebStiffener.
-        case 69: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
-        case 70: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
-        case 71: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
-        case 72: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
-        case 73: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
-        case 74: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
-        case 75: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
-        case 76: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+        case 69: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+        case 70: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+        case 71: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+        case 72: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+        case 73: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+        case 74: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+        case 75: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
+        case 76: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
         // PelriMex not listed here, including the group headings 1, 2 and 4, fall back to the base
         // class rule.
         default: return base.IsActive(ID);
@@ -1475,14 +1475,14 @@ namespace AISCConnectionDesign.Connections
     {
       // The size is visible when the weld type is anything other than fillet, which is the reverse
       // of IsActive cases 43 and 46.
-      return BeamTopFlangeWeldType != WeldTypeDraw.FilletWeld;
+      return BeamTopFlangeWeldType != WeldTypeDraw.Fillet;
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
     // Method parameter(s): 
     public Boolean BeamBottomFlangeWeldD_Visible()
     {
-      return BeamBottomFlangeWeldType != WeldTypeDraw.FilletWeld;
+      return BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
@@ -1491,14 +1491,14 @@ namespace AISCConnectionDesign.Connections
     {
       // Both conditions must hold: the beam is not haunched and the haunch flange weld is not a
       // fillet weld.
-      return (BeamType != MemberSectionType.Haunched) && (HaunchFlangeWeldType != WeldTypeDraw.FilletWeld);
+      return (BeamType != MemberSectionType.Haunched) && (HaunchFlangeWeldType != WeldTypeDraw.Fillet);
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
     // Method parameter(s): 
     public Boolean cnxTransverseStiffeners_Visible()
     {
-      return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+      return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
@@ -1506,7 +1506,7 @@ namespace AISCConnectionDesign.Connections
     public Boolean TransStiffenerDescription_Visible()
     {
       return MatchesShape(SupportSection, SectionShapes.I) &&
-        (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener);
+        (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
@@ -1516,7 +1516,7 @@ namespace AISCConnectionDesign.Connections
       // The stiffener length is hidden when the panel zone uses a doubler, even if transverse
       // stiffeners are present.
       return MatchesShape(SupportSection, SectionShapes.I) &&
-        (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener) &&
+        (TransverseStiffenersLocation != TransverseStiffenerLocation.None) &&
         (WebPanelZoneStiffenersType != WebStiffenerType.Doubler);
     }
 
@@ -1524,7 +1524,7 @@ namespace AISCConnectionDesign.Connections
     // Method parameter(s): 
     public Boolean cnxDiagonalStiffener_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
@@ -1547,7 +1547,7 @@ namespace AISCConnectionDesign.Connections
     public Boolean PanelZoneDiagonalStiffenerDescription_Visible()
     {
       return MatchesShape(SupportSection, SectionShapes.I) &&
-        (WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener);
+        (WebPanelZoneStiffenersType == WebStiffenerType.Diagonal);
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)

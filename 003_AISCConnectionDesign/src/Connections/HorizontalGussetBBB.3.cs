@@ -130,13 +130,13 @@ namespace AISCConnectionDesign.Connections
                 case 57:
                     // Shown only for short or long slotted holes in the member. Any other hole
                     // type hides it.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.Short_Slotted || this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 58:
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 59:
                     // This is the same slotted-hole rule as ID 57, but it reads the hole type in
                     // the angle, not in the member.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.Short_Slotted || this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 60:
                     return (this.HorizontalMembersTopAligned == false && false);
                 case 61:
@@ -163,11 +163,11 @@ namespace AISCConnectionDesign.Connections
                 case 70:
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 71:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.Short_Slotted || this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 72:
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 73:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.Short_Slotted || this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 74:
                     // PelriMex 74 and 75 are the welded counterparts of the bolted support-side
                     // options. For a Beam connector, exactly one of these two groups is shown.
@@ -183,13 +183,13 @@ namespace AISCConnectionDesign.Connections
                     return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true);
                 case 78:
                     // Shown only when the gusset holes are short or long slotted.
-                    return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (RightBeamToGussetGussetHoleType == HoleTypes.Short_Slotted || RightBeamToGussetGussetHoleType == HoleTypes.Long_Slotted));
+                    return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (RightBeamToGussetGussetHoleType == HoleTypes.ShortSlot || RightBeamToGussetGussetHoleType == HoleTypes.LongSlot));
                 case 79:
                     return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true);
                 case 80:
                     // This reads the hole type on the beam side, as opposed to the gusset side
                     // checked in ID 78.
-                    return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (RightBeamToGussetHoleType == HoleTypes.Short_Slotted || RightBeamToGussetHoleType == HoleTypes.Long_Slotted));
+                    return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (RightBeamToGussetHoleType == HoleTypes.ShortSlot || RightBeamToGussetHoleType == HoleTypes.LongSlot));
                 case 81:
                     return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true);
                 case 82:
@@ -258,11 +258,11 @@ namespace AISCConnectionDesign.Connections
                 case 107:
                     // These front-beam slotted-hole checks follow the same rule as side-beam PelriMex
                     // 57 and 59.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.Short_Slotted || this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 108:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 109:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.Short_Slotted || this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 110:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && false);
                 case 111:
@@ -289,11 +289,11 @@ namespace AISCConnectionDesign.Connections
                 case 120:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 121:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.Short_Slotted || this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 122:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 123:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.Short_Slotted || this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 124:
                     // PelriMex 124 and 125 are the welded support-side options for the front beam.
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
@@ -306,11 +306,11 @@ namespace AISCConnectionDesign.Connections
                 case 127:
                     return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true));
                 case 128:
-                    return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (FrontBeamToGussetGussetHoleType == HoleTypes.Short_Slotted || FrontBeamToGussetGussetHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (FrontBeamToGussetGussetHoleType == HoleTypes.ShortSlot || FrontBeamToGussetGussetHoleType == HoleTypes.LongSlot)));
                 case 129:
                     return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true));
                 case 130:
-                    return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (FrontBeamToGussetHoleType == HoleTypes.Short_Slotted || FrontBeamToGussetHoleType == HoleTypes.Long_Slotted)));
+                    return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true && (FrontBeamToGussetHoleType == HoleTypes.ShortSlot || FrontBeamToGussetHoleType == HoleTypes.LongSlot)));
                 case 131:
                     return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true));
                 case 132:
@@ -332,10 +332,10 @@ namespace AISCConnectionDesign.Connections
                 // shape.
                 case 139:
                     // Shown only when the brace holes in the gusset are short or long slotted.
-                    return (FrontRightBraceGussetHoleType == HoleTypes.Short_Slotted || FrontRightBraceGussetHoleType == HoleTypes.Long_Slotted);
+                    return (FrontRightBraceGussetHoleType == HoleTypes.ShortSlot || FrontRightBraceGussetHoleType == HoleTypes.LongSlot);
                 case 141:
                     // This is the same rule as ID 139, but for the holes in the brace itself.
-                    return (FrontRightBraceHoleType == HoleTypes.Short_Slotted || FrontRightBraceHoleType == HoleTypes.Long_Slotted);
+                    return (FrontRightBraceHoleType == HoleTypes.ShortSlot || FrontRightBraceHoleType == HoleTypes.LongSlot);
                 case 144:
                     // These need at least two rows (ID 144) or at least two columns (ID 145) in
                     // the brace bolt group. With a single row or a single column they are hidden.

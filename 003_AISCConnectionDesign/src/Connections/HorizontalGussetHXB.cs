@@ -481,9 +481,9 @@ namespace AISCConnectionDesign.Connections
                 // A slot direction only applies to short or long slotted holes. For any other hole
                 // type, the direction is ignored.
                 case 42:
-                    return FrontRightBraceGussetHoleType == HoleTypes.ShortSlotted || FrontRightBraceGussetHoleType == HoleTypes.LongSlotted;
+                    return FrontRightBraceGussetHoleType == HoleTypes.ShortSlot || FrontRightBraceGussetHoleType == HoleTypes.LongSlot;
                 case 44:
-                    return FrontRightBraceHoleType == HoleTypes.ShortSlotted || FrontRightBraceHoleType == HoleTypes.LongSlotted;
+                    return FrontRightBraceHoleType == HoleTypes.ShortSlot || FrontRightBraceHoleType == HoleTypes.LongSlot;
                 // Spacing needs at least two bolts along that direction. With a single row or
                 // column, the spacing value is ignored.
                 case 47:
@@ -496,9 +496,9 @@ namespace AISCConnectionDesign.Connections
                 case 50:
                     return MatchesShape(FrontRightBraceSection, SectionShapes.L);
                 case 53:
-                    return RearRightBraceGussetHoleType == HoleTypes.ShortSlotted || RearRightBraceGussetHoleType == HoleTypes.LongSlotted;
+                    return RearRightBraceGussetHoleType == HoleTypes.ShortSlot || RearRightBraceGussetHoleType == HoleTypes.LongSlot;
                 case 55:
-                    return RearRightBraceHoleType == HoleTypes.ShortSlotted || RearRightBraceHoleType == HoleTypes.LongSlotted;
+                    return RearRightBraceHoleType == HoleTypes.ShortSlot || RearRightBraceHoleType == HoleTypes.LongSlot;
                 case 58:
                     return RearRightBraceNrows > 1;
                 case 59:
@@ -506,9 +506,9 @@ namespace AISCConnectionDesign.Connections
                 case 61:
                     return MatchesShape(RearRightBraceSection, SectionShapes.L);
                 case 64:
-                    return RearLeftBraceGussetHoleType == HoleTypes.ShortSlotted || RearLeftBraceGussetHoleType == HoleTypes.LongSlotted;
+                    return RearLeftBraceGussetHoleType == HoleTypes.ShortSlot || RearLeftBraceGussetHoleType == HoleTypes.LongSlot;
                 case 66:
-                    return RearLeftBraceHoleType == HoleTypes.ShortSlotted || RearLeftBraceHoleType == HoleTypes.LongSlotted;
+                    return RearLeftBraceHoleType == HoleTypes.ShortSlot || RearLeftBraceHoleType == HoleTypes.LongSlot;
                 case 69:
                     return RearLeftBraceNrows > 1;
                 case 70:
@@ -516,9 +516,9 @@ namespace AISCConnectionDesign.Connections
                 case 72:
                     return MatchesShape(RearLeftBraceSection, SectionShapes.L);
                 case 75:
-                    return FrontLeftBraceGussetHoleType == HoleTypes.ShortSlotted || FrontLeftBraceGussetHoleType == HoleTypes.LongSlotted;
+                    return FrontLeftBraceGussetHoleType == HoleTypes.ShortSlot || FrontLeftBraceGussetHoleType == HoleTypes.LongSlot;
                 case 77:
-                    return FrontLeftBraceHoleType == HoleTypes.ShortSlotted || FrontLeftBraceHoleType == HoleTypes.LongSlotted;
+                    return FrontLeftBraceHoleType == HoleTypes.ShortSlot || FrontLeftBraceHoleType == HoleTypes.LongSlot;
                 case 80:
                     return FrontLeftBraceNrows > 1;
                 case 81:

@@ -82,7 +82,7 @@ namespace AISCConnectionDesign.Connections
             SlopeAngle = 0.0;
             IncludeStiffener = false;
             StiffenerThickness = Quantity.ParsePersistenceString("0.25 in");
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             HaunchSection = mDatabase.Sections.DefaultI.Name;
             HaunchInitialDepth = Quantity.ParsePersistenceString("10 in");
@@ -129,7 +129,7 @@ namespace AISCConnectionDesign.Connections
             SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
 
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             BEPlateType = ExtendedPlateConfiguration.FourBoltUnStiffenedFin;
             FourBoltsEndPlate = MEPBoltConfiguration.FourBoltExtended;

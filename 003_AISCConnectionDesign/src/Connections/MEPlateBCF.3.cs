@@ -91,7 +91,7 @@ namespace AISCConnectionDesign.Connections
 				case 57: return PlateBehaviour == MEPConnectionDesignType.Extended;
 				case 58: return PlateBehaviour == MEPConnectionDesignType.Flush;
 				// Only oversized and horizontal holes show this field. Other hole types hide it.
-				case 62: return EndPlateBoltsBoltHT == HoleTypes.Oversized || EndPlateBoltsBoltHT == HoleTypes.Horizontal;
+				case 62: return EndPlateBoltsBoltHT == HoleTypes.Oversize || EndPlateBoltsBoltHT == HoleTypes.Horizontal;
 				// Shows for every extended layout except four bolts stiffened.
 				case 63: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.FourBoltsStiffened;
 				// The two fields for each flange weld, 65/66 and 68/69, show only for complete
@@ -111,7 +111,7 @@ namespace AISCConnectionDesign.Connections
 				case 81: return FourBoltsEndPlate == MEPBoltConfiguration.Offset_4_3_4_3 && PlateBehaviour == MEPConnectionDesignType.Flush;
 				case 84: return PlateBehaviour == MEPConnectionDesignType.Flush;
 				case 85: return PlateBehaviour == MEPConnectionDesignType.Flush;
-				case 87: return ColumnPlateBoltsBoltHT == HoleTypes.Oversized || ColumnPlateBoltsBoltHT == HoleTypes.Horizontal;
+				case 87: return ColumnPlateBoltsBoltHT == HoleTypes.Oversize || ColumnPlateBoltsBoltHT == HoleTypes.Horizontal;
 				case 88: return MatchesShape(SupportSection, SectionShapes.Box);
 				case 89: return MatchesShape(SupportSection, SectionShapes.Box);
 				// Hides both two-bolt layouts, whether stiffened or not.

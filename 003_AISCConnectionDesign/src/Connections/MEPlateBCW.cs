@@ -58,7 +58,7 @@ namespace AISCConnectionDesign.Connections
             // as "1.0 in", so they do not depend on the current unit system.
             Tp = Quantity.ParsePersistenceString("1.0 in");
             EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            EndPlateBoltsBoltHT = HoleTypes.STD;
+            EndPlateBoltsBoltHT = HoleTypes.Standard;
             EndPlateBoltsBoltVertSlot = SlotDirection.LONG;
             BeamTopFlangeWeldType = WeldTypeDraw.FILLET;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
@@ -70,7 +70,7 @@ namespace AISCConnectionDesign.Connections
             WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldD = 4;
             Bolt = mDatabase.Bolts.Default.Name;
-            ColumnPlateBoltsBoltHT = HoleTypes.STD;
+            ColumnPlateBoltsBoltHT = HoleTypes.Standard;
             ColumnPlateBoltsBoltVertSlot = SlotDirection.LONG;
             SpaH = Quantity.ParsePersistenceString("5.5 in");
             SpaV = Quantity.ParsePersistenceString("2.5 in");
@@ -248,7 +248,7 @@ namespace AISCConnectionDesign.Connections
                         // The support must be a rectangular HSS, which matches the default set in
                         // AssignDefaultVariablesValue. IsActive also uses this shape test to
                         // decide whether the column end plate thickness is shown.
-                        if (!MatchesShape(SupportSection, SectionShapes.HSSRect))
+                        if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT))
                             return 43;
                         break;
                         
@@ -482,7 +482,7 @@ namespace AISCConnectionDesign.Connections
                 case Data.COLUMN_END_PLATE_TP:
                     // The column end plate thickness depends on the current SupportSection, so
                     // this result can change whenever the support section changes.
-                    return MatchesShape(SupportSection, SectionShapes.HSSRect);
+                    return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
                 default:
                     return base.IsActive(ID);
             }

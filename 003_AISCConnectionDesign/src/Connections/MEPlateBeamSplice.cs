@@ -175,7 +175,7 @@ namespace AISCConnectionDesign.Connections
             BeamFinalDepth = Quantity.ParsePersistenceString("10 in");
             BeamLength = Quantity.ParsePersistenceString("10 ft");
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            RightBeamFlangePosition = BuiltUpIFlangePosition.Top;
+            RightBeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             HaunchSection = mDatabase.Sections.DefaultI.Name;
             HaunchInitialDepth = Quantity.ParsePersistenceString("10 in");
             HaunchFinalDepth = Quantity.ParsePersistenceString("0 in");
@@ -187,7 +187,7 @@ namespace AISCConnectionDesign.Connections
             LeftBeamFinalDepth = Quantity.ParsePersistenceString("10 in");
             LeftBeamLength = Quantity.ParsePersistenceString("10 ft");
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-            LeftBeamFlangePosition = BuiltUpIFlangePosition.Top;
+            LeftBeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             LeftHaunchSection = mDatabase.Sections.DefaultI.Name;
             LeftHaunchInitialDepth = Quantity.ParsePersistenceString("10 in");
             LeftHaunchFinalDepth = Quantity.ParsePersistenceString("0 in");
@@ -197,7 +197,7 @@ namespace AISCConnectionDesign.Connections
             BEPlateType = (ExtendedPlateConfiguration)3;
             Tp = Quantity.ParsePersistenceString("1.0 in");
             EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            EndPlateBoltsBoltHT = HoleTypes.STD;
+            EndPlateBoltsBoltHT = HoleTypes.Standard;
             // The default hole type is standard, so this slot direction is inactive (ID 39 needs
             // LSL or LSS) until the hole type changes. The value is still saved and copied.
             EndPlateBoltsBoltVertSlot = SlotDirection.LongHoleHorizontal;
@@ -957,7 +957,7 @@ namespace AISCConnectionDesign.Connections
                     return !IsApex && LeftBeamType == MemberSectionType.Haunched;
                 // The slot direction matters only for the two long-slot hole types.
                 case 39:
-                    return EndPlateBoltsBoltHT == HoleTypes.LSL || EndPlateBoltsBoltHT == HoleTypes.LSS;
+                    return EndPlateBoltsBoltHT == HoleTypes.LongSlot || EndPlateBoltsBoltHT == HoleTypes.LSS;
                 // This is the only use of value 3 to hide FlushExtensionDistance. AssingData still
                 // sends the value to the joint as both flush distances.
                 case 40:

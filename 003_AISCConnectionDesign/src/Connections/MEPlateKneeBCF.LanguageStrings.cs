@@ -77,12 +77,12 @@ namespace AISCConnectionDesign.Connections
 			SlopeAngle = 0.0000;
 			IncludeBeamStiffener = false;
 			BeamStiffenerThickness = Quantity.ParsePersistenceString("0.25 in");
-			BeamFlangePosition = BuiltUpIFlangePosition.Top;
+			BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
 			SupportInitialDepth = Quantity.ParsePersistenceString("20 in");
 			SupportFinalDepth = Quantity.ParsePersistenceString("10 in");
 			SupportLength = Quantity.ParsePersistenceString("10 ft");
-			SupportFlangePosition = BuiltUpIFlangePosition.Bottom;
+			SupportFlangePosition = BuiltUpIFlangePosition.BottomFlange;
 			IsColumEnd = true;
 			BEPlateType = ExtendedPlateConfiguration.ExtendedBoth;
 			Tp = Quantity.ParsePersistenceString("1.0 in");
@@ -583,7 +583,7 @@ namespace AISCConnectionDesign.Connections
 				case 28:
 					// Slot direction is meaningful only for slotted holes, short or long. For
 					// standard and oversized holes, the slot direction is hidden.
-					return this.EndPlateBoltsBoltHT == HoleTypes.ShortSlotted || this.EndPlateBoltsBoltHT == HoleTypes.LongSlotted;
+					return this.EndPlateBoltsBoltHT == HoleTypes.ShortSlot || this.EndPlateBoltsBoltHT == HoleTypes.LongSlot;
 				case 29:
 					// The flush extension distance is used for every plate type except
 					// ExtendedBoth.
@@ -599,7 +599,7 @@ namespace AISCConnectionDesign.Connections
 				case 36:
 					return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
 				case 43:
-					return this.ColumnPlateBoltsBoltHT == HoleTypes.ShortSlotted || this.ColumnPlateBoltsBoltHT == HoleTypes.LongSlotted;
+					return this.ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot || this.ColumnPlateBoltsBoltHT == HoleTypes.LongSlot;
 				case 46:
 					// The outer top bolt-to-flange distance exists only when the plate extends
 					// above the top flange, that is, ExtendedTop or ExtendedBoth.

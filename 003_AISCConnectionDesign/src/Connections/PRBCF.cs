@@ -125,9 +125,9 @@ namespace AISCConnectionDesign.Connections
             BeamPlateLev = Quantity.ParsePersistenceString("1.5 in");
             BeamPlateLeh = Quantity.ParsePersistenceString("1.5 in");
             TopLBoltsbeamBoltHT = HoleTypes.Standard;
-            TopLBoltsbeamBoltVertSlot = SlotDirection.VerticalSlot;
+            TopLBoltsbeamBoltVertSlot = SlotDirection.Vertical;
             PRBeamPlateBoltsBoltHT = HoleTypes.Standard;
-            PRBeamPlateBoltsBoltVertSlot = SlotDirection.VerticalSlot;
+            PRBeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             Weldbeam = mDatabase.Welds.Default.Name;
             WeldbeamD = 2;
             Arrange = FilletArrangeType.AlsoUnderneath;
@@ -141,13 +141,13 @@ namespace AISCConnectionDesign.Connections
             TopLPlateLev = Quantity.ParsePersistenceString("1.5 in");
             TopLPlateLeh = Quantity.ParsePersistenceString("1.5 in");
             TopLPlateBoltsBoltHT = HoleTypes.Standard;
-            TopLPlateBoltsBoltVertSlot = SlotDirection.VerticalSlot;
+            TopLPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             ColumnPlateBoltsBoltHT = HoleTypes.Standard;
-            ColumnPlateBoltsBoltVertSlot = SlotDirection.VerticalSlot;
+            ColumnPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 
             // Without stiffeners, PelriMex 65 to 75 are off for I-shaped columns. Their defaults below
             // are still saved, copied and sent to the joint.
-            TransverseStiffenersLocation = TransverseStiffenerLocation.ColumnWithoutStiffener;
+            TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth = false;
             IsSloped = false;
             Ls = Quantity.ParsePersistenceString("6 in");
@@ -384,7 +384,7 @@ namespace AISCConnectionDesign.Connections
                 case 5:
                     // ID 5 is the seismic flag, but this check tests the column shape. A non-I
                     // column reports code 22 against that input.
-                    if (!MatchesShape(SupportSection, SectionShapes.Ibeam))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 22;
 
                     break;
@@ -395,7 +395,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null)
                         return 55;
 
-                    if (!MatchesShape(BeamSection, SectionShapes.Ibeam))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 33;
                     break;
                 case 12:
@@ -424,7 +424,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[LeftBeamSection] == null)
                         return 55;
 
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.Ibeam))
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.I))
                         return 33;
                     break;
                 case 15:
@@ -505,7 +505,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null)
                         return 55;
 
-                    if (!MatchesShape(SupportSection, SectionShapes.Ibeam))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 33;
                     break;
                 case 29:
@@ -915,7 +915,7 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 case 3:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 4:
                     // Corrosion exposure depends on the beam-side connection being fully bolted.
                     return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
@@ -927,44 +927,44 @@ namespace AISCConnectionDesign.Connections
                     // All opposite-beam inputs (PelriMex 14 to 27) need both an opposite connection and
                     // an I-shaped column. Turning either off drops them from comparison and
                     // read-back.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
                 case 15:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
                 case 16:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
                 case 17:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
                 case 18:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
                 case 19:
                     // The connector thickness applies to every opposite-beam connector type except
                     // SMF.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && !(LeftBeamConnectorType == MomentConnectorTypes.SMF);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && !(LeftBeamConnectorType == MomentConnectorTypes.SMF);
                 case 20:
                     // The weld size applies only to IMF, not to every type other than SMF.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && LeftBeamConnectorType == MomentConnectorTypes.IMF;
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && LeftBeamConnectorType == MomentConnectorTypes.IMF;
                 case 21:
                     // RBS applies only to an SMF opposite connector under seismic provisions in a
                     // frame that is not OMF. PelriMex 22 to 24 also need LeftIsRBS.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 22:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 23:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 24:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 25:
                     // The hinge location is the complement of the RBS case under seismic
                     // provisions. It applies when the connector is not SMF, or when it is SMF but
                     // either has no RBS or sits in an OMF frame. So under seismic provisions,
                     // exactly one of "RBS dimensions" and "hinge location" is active.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions && (LeftBeamConnectorType != MomentConnectorTypes.SMF || LeftBeamConnectorType == MomentConnectorTypes.SMF && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && (LeftBeamConnectorType != MomentConnectorTypes.SMF || LeftBeamConnectorType == MomentConnectorTypes.SMF && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
                 case 26:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions;
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions;
                 case 27:
                     // The gravity hinge shear is excluded for OMF frames, while the length between
                     // supports (ID 26) is not.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.Ibeam) && SeismicProvisions && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 33:
                     // PelriMex 33 and 35 (angle section and short-side orientation) apply to angles
                     // only. ID 34 (tee section) applies to tees only.
@@ -1001,11 +1001,11 @@ namespace AISCConnectionDesign.Connections
                 case 47:
                     // The slot direction matters only for short or long slotted holes. The same
                     // rule is used for PelriMex 49, 61 and 63.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && (TopLBoltsbeamBoltHT == HoleTypes.SlottedShort || TopLBoltsbeamBoltHT == HoleTypes.SlottedLong);
+                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && (TopLBoltsbeamBoltHT == HoleTypes.ShortSlot || TopLBoltsbeamBoltHT == HoleTypes.LongSlot);
                 case 48:
                     return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
                 case 49:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && (PRBeamPlateBoltsBoltHT == HoleTypes.SlottedShort || PRBeamPlateBoltsBoltHT == HoleTypes.SlottedLong);
+                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && (PRBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || PRBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 50:
                     return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
                 case 51:
@@ -1020,63 +1020,63 @@ namespace AISCConnectionDesign.Connections
                     // This follows the 4-column rule for the second support-side spacing.
                     return TopLPlateBoltsNcol == 4;
                 case 61:
-                    return TopLPlateBoltsBoltHT == HoleTypes.SlottedShort || TopLPlateBoltsBoltHT == HoleTypes.SlottedLong;
+                    return TopLPlateBoltsBoltHT == HoleTypes.ShortSlot || TopLPlateBoltsBoltHT == HoleTypes.LongSlot;
                 case 63:
-                    return ColumnPlateBoltsBoltHT == HoleTypes.SlottedShort || ColumnPlateBoltsBoltHT == HoleTypes.SlottedLong;
+                    return ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot || ColumnPlateBoltsBoltHT == HoleTypes.LongSlot;
                 case 64:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 65:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 66:
                     // Sloped stiffeners need stiffeners, an opposite beam and full depth.
                     // Stiffener length (ID 67) applies only when the stiffeners are not full
                     // depth.
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.ColumnWithoutStiffener && HasOppositeConnection && IsFullDepth;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
                 case 67:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.ColumnWithoutStiffener && !IsFullDepth;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
                 case 68:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 69:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 70:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 71:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 72:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 73:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
                 case 74:
                     // The stiffener weld and its size apply only when the weld type is ByClicking.
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.ColumnWithoutStiffener && StiffenerWeldType == WeldTypeDraw.ByClicking;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.ByClicking;
                 case 75:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.ColumnWithoutStiffener && StiffenerWeldType == WeldTypeDraw.ByClicking;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.ByClicking;
                 case 76:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 77:
                     // Doubler location and flush (PelriMex 77 and 78) apply to doublers only. Width and
                     // corner clips (PelriMex 79, 81 and 82) apply to diagonals only. Thickness,
                     // material and weld type (PelriMex 80, 83 and 84) apply to any type other than
                     // None.
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 78:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 79:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 80:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(WebPanelZoneStiffenersType == WebStiffenerType.None);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(WebPanelZoneStiffenersType == WebStiffenerType.None);
                 case 81:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 82:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 83:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(WebPanelZoneStiffenersType == WebStiffenerType.None);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(WebPanelZoneStiffenersType == WebStiffenerType.None);
                 case 84:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(WebPanelZoneStiffenersType == WebStiffenerType.None);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !(WebPanelZoneStiffenersType == WebStiffenerType.None);
                 case 85:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.ByClicking;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.ByClicking;
                 case 86:
-                    return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.ByClicking;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.ByClicking;
 
                 default:
                     return base.IsActive(ID);
@@ -2285,12 +2285,12 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool cnxTransverseStiffeners_Visible()
         {
-            return !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+            return !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
         }
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener);
+            return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None);
         }
 
         /// <summary>
@@ -2300,7 +2300,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool TransStiffenerLength_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Ibeam) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.ColumnWithoutStiffener) && !(WebPanelZoneStiffenersType == WebStiffenerType.Doubler);
+            return MatchesShape(SupportSection, SectionShapes.I) && !(TransverseStiffenersLocation == TransverseStiffenerLocation.None) && !(WebPanelZoneStiffenersType == WebStiffenerType.Doubler);
         }
 
         public bool cnxDiagonalStiffener_Visible()
@@ -2315,12 +2315,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
 
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Ibeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
 
         public bool PanelZoneStiffenerWidth_Visible()

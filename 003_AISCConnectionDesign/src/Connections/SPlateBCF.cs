@@ -67,7 +67,7 @@ namespace AISCConnectionDesign.Connections
             SupportFlangePosition = BuiltUpIFlangePosition.Center;
             plateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Center;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopPlateEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("2.5 in");
             Bolt = mDatabase.Bolts.Default.Name;
             // Two rows is the smallest count that HasError accepts for Nrow.
@@ -240,7 +240,7 @@ namespace AISCConnectionDesign.Connections
                     #region  SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                     if (mDatabase.Sections[SupportSection] == null) return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_Rect, SectionShapes.HSS_Round)) return 42;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 42;
                     break;
                 #endregion
                 case 22:
@@ -421,19 +421,19 @@ namespace AISCConnectionDesign.Connections
                 // from the joint.
                 case 15: return false;
                 case 16: return MatchesShape(BeamSection, SectionShapes.S);
-                case 23: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_Rect, SectionShapes.HSS_Round);
+                case 23: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN);
                 // The support flange position matters only for a W support that is not a symmetric
                 // built-up section.
                 case 24: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
-                case 28: return PosC == ConnectionPosition.Top;
+                case 28: return PosC == ConnectionPosition.TopLocated;
                 case 31: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.Eccentric;
                 // Horizontal spacing needs at least two columns. With Ncol = 1 there is no second
                 // column to space.
                 case 32: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.Eccentric && Ncol > 1;
                 case 37: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.Eccentric;
                 // The slot direction applies only to slotted holes; standard holes have none.
-                case 39: return PlateBoltsHT == HoleTypes.ShortSlotted || PlateBoltsHT == HoleTypes.LongSlotted;
-                case 41: return BeamPlateBoltsHT == HoleTypes.ShortSlotted || BeamPlateBoltsHT == HoleTypes.LongSlotted;
+                case 39: return PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot;
+                case 41: return BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT == HoleTypes.LongSlot;
                 default: return base.IsActive(ID);
             }
         }
@@ -820,13 +820,13 @@ namespace AISCConnectionDesign.Connections
         /// Visibility Method
         /// </summary>
         /// <returns>visible</returns>
-        public bool CnxSinglePlateColFlangeHSSRect_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_Rect); }
+        public bool CnxSinglePlateColFlangeHSSRect_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
 
         /// <summary>
         /// Visibility Method
         /// </summary>
         /// <returns>visible</returns>
-        public bool CnxSinglePlateColFlangeHSSCalvalin_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_Round); }
+        public bool CnxSinglePlateColFlangeHSSCalvalin_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
 
         /// <summary>
         /// Visibility Method

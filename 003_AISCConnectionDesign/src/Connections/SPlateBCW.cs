@@ -197,7 +197,7 @@ namespace AISCConnectionDesign.Connections
 	    SkewAngle = 0;
 	    SlopeAngle = 0;
       ConnEcc = Quantity.ParsePersistenceString("0 in");
-	    BeamFlangePosition = BuiltUpIFlangePosition.TOP;
+	    BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 	    Rotation = SectionRotationAngle.NONE;
 	    BeamBraced = false;
       Dc1 = Quantity.ParsePersistenceString("0 in");
@@ -207,7 +207,7 @@ namespace AISCConnectionDesign.Connections
       SupportSection = mDatabase.Sections.DefaultI.Name;
 	    SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 	    ColumnEnd = false;
-	    SupportFlangePosition = BuiltUpIFlangePosition.TOP;
+	    SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 	    SinglePlateType = SinglePlateTypes.STANDARD;
       plateTp = Quantity.ParsePersistenceString("0.25 in");
 	    PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -223,9 +223,9 @@ namespace AISCConnectionDesign.Connections
       Leh = Quantity.ParsePersistenceString("1.25 in");
       A = Quantity.ParsePersistenceString("3 in");
       DistXCgP = Quantity.ParsePersistenceString("0 in");
-	    PlateBoltsHT = HoleTypes.STANDARD;
+	    PlateBoltsHT = HoleTypes.Standard;
 	    PlateBoltsVertSlot = SlotDirection.LONG_VERTICAL;
-	    BeamPlateBoltsHT = HoleTypes.STANDARD;
+	    BeamPlateBoltsHT = HoleTypes.Standard;
 	    BeamPlateBoltsVertSlot = SlotDirection.LONG_VERTICAL;
       Weld = mDatabase.Welds.Default.Name;
 	    // The weld size is an integer count of sixteenths; the edition view shows it with a "/16"
@@ -459,7 +459,7 @@ namespace AISCConnectionDesign.Connections
       case 28: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND);
       case 29: return false;
       case 30: return (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I);
-      case 34: return PosC == ConnectionPosition.TOP;
+      case 34: return PosC == ConnectionPosition.TopLocated;
       // The column count is editable under the two-case eccentricity method, or for an extended
       // plate on an I-shape support.
       case 37: return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I));
@@ -467,8 +467,8 @@ namespace AISCConnectionDesign.Connections
 	  case 38: return ((CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) && (Ncol > 1)) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I) && (Ncol > 1));
       case 43: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE;
       // The slot direction applies only to slotted or oversized holes.
-      case 45: return (PlateBoltsHT == HoleTypes.SLOTTED) || (PlateBoltsHT == HoleTypes.OVERSIZED);
-      case 47: return (BeamPlateBoltsHT == HoleTypes.SLOTTED) || (BeamPlateBoltsHT == HoleTypes.OVERSIZED);
+      case 45: return (PlateBoltsHT == HoleTypes.SLOTTED) || (PlateBoltsHT == HoleTypes.Oversize);
+      case 47: return (BeamPlateBoltsHT == HoleTypes.SLOTTED) || (BeamPlateBoltsHT == HoleTypes.Oversize);
       default: return base.IsActive(ID);
       }
     }

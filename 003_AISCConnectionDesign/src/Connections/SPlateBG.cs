@@ -503,11 +503,11 @@ namespace AISCConnectionDesign.Connections
 
                 case 0x2C: //'PlateBoltsVertSlot'
                     // A slot direction is meaningful only for slotted or oversized holes.
-                    return PlateBoltsHT == HoleTypes.Slotted || PlateBoltsHT == HoleTypes.OverSized;
+                    return PlateBoltsHT == HoleTypes.Slotted || PlateBoltsHT == HoleTypes.Oversize;
 
 
                 case 0x2E: //'BeamPlateBoltsVertSlot'
-                    return BeamPlateBoltsHT == HoleTypes.Slotted || BeamPlateBoltsHT == HoleTypes.OverSized;
+                    return BeamPlateBoltsHT == HoleTypes.Slotted || BeamPlateBoltsHT == HoleTypes.Oversize;
 
                 default:
                     return base.IsActive(ID);

@@ -79,19 +79,19 @@ namespace AISCConnectionDesign.Connections
             LMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 
             LeftBeamFlangePosition = BuiltUpIFlangePosition.Right;
-            LeftBeamRotation = SectionRotationAngle.Rotation0;
+            LeftBeamRotation = SectionRotationAngle.Angle_0;
             RMemberSection = mDatabase.Sections.DefaultI.Name;
 
             RMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 
             RightBeamFlangePosition = BuiltUpIFlangePosition.Right;
-            RightBeamRotation = SectionRotationAngle.Rotation0;
+            RightBeamRotation = SectionRotationAngle.Angle_0;
             PlateTp = Quantity.ParsePersistenceString("0.25 in");
 
             LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 
             SymmetricalConnection = true;
-            PosC = ConnectionPosition.Centered;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("2.5 in");
             PlateNp = false;
             WeldSetBack = Quantity.ParsePersistenceString("0 in");
@@ -487,7 +487,7 @@ namespace AISCConnectionDesign.Connections
                 case 15: return MatchesShape(RMemberSection, SectionShapes.MShape);
                 // The distance to the top edge only applies when the connection is placed at the
                 // top. Centered, the default, ignores it.
-                case 20: return PosC == ConnectionPosition.Top;
+                case 20: return PosC == ConnectionPosition.TopLocated;
                 // Weld setback applies only to an unsymmetrical connection in which at least one
                 // side is welded.
                 case 22: return (LMemberPlateBoltsBolted == ConnectionTypes.Welded || RMemberPlateBoltsBolted == ConnectionTypes.Welded) && !SymmetricalConnection;
@@ -507,10 +507,10 @@ namespace AISCConnectionDesign.Connections
                 // Slot direction only matters for slotted or oversized holes. For standard holes,
                 // the default, it is inactive.
                 case 32: return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted)) &&
-                        (LMemberPlateBoltsBoltHT == HoleTypes.Slotted || LMemberPlateBoltsBoltHT == HoleTypes.OverSized);
+                        (LMemberPlateBoltsBoltHT == HoleTypes.Slotted || LMemberPlateBoltsBoltHT == HoleTypes.Oversize);
                 case 33: return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 34: return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted))
-                        && (LPlateBoltsBoltHT == HoleTypes.Slotted || LPlateBoltsBoltHT == HoleTypes.OverSized);
+                        && (LPlateBoltsBoltHT == HoleTypes.Slotted || LPlateBoltsBoltHT == HoleTypes.Oversize);
                 // The weld inputs apply only when the left side is welded. They are the complement
                 // of the bolt inputs above.
                 case 35: return LMemberPlateBoltsBolted == ConnectionTypes.Welded || (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Welded);
@@ -535,11 +535,11 @@ namespace AISCConnectionDesign.Connections
                 case 47: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 48: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 49: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted
-                            && (RMemberPlateBoltsBoltHT == HoleTypes.Slotted || RMemberPlateBoltsBoltHT == HoleTypes.OverSized);
+                            && (RMemberPlateBoltsBoltHT == HoleTypes.Slotted || RMemberPlateBoltsBoltHT == HoleTypes.Oversize);
                 case 50: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 51: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted
-                            && (RPlateBoltsBoltHT == HoleTypes.Slotted || RPlateBoltsBoltHT == HoleTypes.OverSized);
+                            && (RPlateBoltsBoltHT == HoleTypes.Slotted || RPlateBoltsBoltHT == HoleTypes.Oversize);
 
                 case 52: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded;
                 case 53: return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded;

@@ -81,7 +81,7 @@ namespace AISCConnectionDesign.Connections
             LPlateB = Quantity.ParsePersistenceString("5.5 in");
             RPlateB = Quantity.ParsePersistenceString("5.5 in");
             Weldsetback = Quantity.ParsePersistenceString("0 in");
-            LMemberPlateBoltsBolted = ConnectionTypes.BOLTED;
+            LMemberPlateBoltsBolted = ConnectionTypes.Bolted;
             LMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             LMemberPlateBoltsNcol = 2;
             LMemberPlateBoltsNrow = 3;
@@ -92,16 +92,16 @@ namespace AISCConnectionDesign.Connections
             // efL must stay above zero, otherwise HasError(27) flags it. The same rule applies to
             // efR through HasError(43).
             efL = Quantity.ParsePersistenceString("1.75 in");
-            LPlateBoltsBoltHT = HoleTypes.STANDARD;
+            LPlateBoltsBoltHT = HoleTypes.Standard;
             LPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
-            LMemberPlateBoltsBoltHT = HoleTypes.STANDARD;
+            LMemberPlateBoltsBoltHT = HoleTypes.Standard;
             LmemberPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
             LMemberPlateWeldsArrangef = FilletArrangeType.DOUBLE_SIDED;
             LMemberPlateWeldsWeld = mDatabase.Welds.Default.Name;
             // Weld size is an integer count of sixteenths. The editor shows it with a "/16"
             // suffix, so the default 3 means 3/16.
             LMemberPlatePlateWeldsWeldD = 3;
-            RMemberPlateBoltsBolted = ConnectionTypes.BOLTED;
+            RMemberPlateBoltsBolted = ConnectionTypes.Bolted;
             RMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             RMemberPlateBoltsNcol = 2;
             RMemberPlateBoltsNrow = 3;
@@ -110,9 +110,9 @@ namespace AISCConnectionDesign.Connections
             RPlateLev = Quantity.ParsePersistenceString("1.25 in");
             RPlateLeh = Quantity.ParsePersistenceString("1.25 in");
             efR = Quantity.ParsePersistenceString("1.75 in");
-            RPlateBoltsBoltHT = HoleTypes.STANDARD;
+            RPlateBoltsBoltHT = HoleTypes.Standard;
             RPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
-            RMemberPlateBoltsBoltHT = HoleTypes.STANDARD;
+            RMemberPlateBoltsBoltHT = HoleTypes.Standard;
             RmemberPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
             RMemberPlateWeldsArrangef = FilletArrangeType.DOUBLE_SIDED;
             RMemberPlatePlateWeldsWeld = mDatabase.Welds.Default.Name;
@@ -532,8 +532,8 @@ namespace AISCConnectionDesign.Connections
             {
                 // The field applies if either side is bolted.
                 case 3:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED ||
-                           RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted ||
+                           RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 8:
                     return MatchesShape(TopColumnSection, SectionShapes.I) &&
@@ -548,122 +548,122 @@ namespace AISCConnectionDesign.Connections
                 // top and a bolted bottom. ID 17 is the mirror case.
                 case 16:
                     return !SymmetricalConnection &&
-                           RMemberPlateBoltsBolted == ConnectionTypes.BOLTED && LMemberPlateBoltsBolted == ConnectionTypes.WELDED;
+                           RMemberPlateBoltsBolted == ConnectionTypes.Bolted && LMemberPlateBoltsBolted == ConnectionTypes.Welded;
 
                 case 17:
                     return !SymmetricalConnection &&
-                           LMemberPlateBoltsBolted == ConnectionTypes.BOLTED && RMemberPlateBoltsBolted == ConnectionTypes.WELDED;
+                           LMemberPlateBoltsBolted == ConnectionTypes.Bolted && RMemberPlateBoltsBolted == ConnectionTypes.Welded;
 
                 case 18:
-                    return ((LMemberPlateBoltsBolted == ConnectionTypes.WELDED && LMemberPlateWeldsArrangef == FilletArrangeType.NONE) || (RMemberPlateBoltsBolted == ConnectionTypes.WELDED && RMemberPlateWeldsArrangef == FilletArrangeType.NONE)) && !SymmetricalConnection;
+                    return ((LMemberPlateBoltsBolted == ConnectionTypes.Welded && LMemberPlateWeldsArrangef == FilletArrangeType.NONE) || (RMemberPlateBoltsBolted == ConnectionTypes.Welded && RMemberPlateWeldsArrangef == FilletArrangeType.NONE)) && !SymmetricalConnection;
                 case 19:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 20:
                     // With a symmetrical connection the top side settings apply to both sides, so
                     // they stay active even when the top is welded.
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 21:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 22:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 23:
                     // Horizontal spacing only matters when there is more than one bolt column.
                     // With the default of 2 columns it is active.
-                    return (LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection) && LMemberPlateBoltsNcol > 1;
+                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && LMemberPlateBoltsNcol > 1;
 
                 case 24:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 25:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 26:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 27:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 28:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 29:
                     // The slot direction applies only to oversize or slotted holes. With a
                     // standard hole it is ignored.
-                    return (LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection) && (LPlateBoltsBoltHT == HoleTypes.OVERSIZE || LPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && (LPlateBoltsBoltHT == HoleTypes.Oversize || LPlateBoltsBoltHT == HoleTypes.SLOTTED);
 
                 case 30:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 31:
-                    return (LMemberPlateBoltsBolted == ConnectionTypes.BOLTED || SymmetricalConnection) && (LMemberPlateBoltsBoltHT == HoleTypes.OVERSIZE || LMemberPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && (LMemberPlateBoltsBoltHT == HoleTypes.Oversize || LMemberPlateBoltsBoltHT == HoleTypes.SLOTTED);
 
                 case 32:
                     // The top weld fields only apply for a welded top in an unsymmetrical
                     // connection. In symmetrical mode the bolted top settings stand for both
                     // sides.
-                    return LMemberPlateBoltsBolted == ConnectionTypes.WELDED && !SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Welded && !SymmetricalConnection;
 
                 case 33:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.WELDED && !SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Welded && !SymmetricalConnection;
 
                 case 34:
-                    return LMemberPlateBoltsBolted == ConnectionTypes.WELDED && !SymmetricalConnection;
+                    return LMemberPlateBoltsBolted == ConnectionTypes.Welded && !SymmetricalConnection;
 
                 case 35:
                     // All bottom side fields (PelriMex 35 to 50) are inactive in symmetrical mode,
                     // because the top side values stand for both.
-                    return !SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 36:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 37:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 38:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 39:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED && RMemberPlateBoltsNcol > 1;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted && RMemberPlateBoltsNcol > 1;
 
                 case 40:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 41:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 42:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 43:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 44:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 45:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED &&
-                           (RPlateBoltsBoltHT == HoleTypes.OVERSIZE || RPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted &&
+                           (RPlateBoltsBoltHT == HoleTypes.Oversize || RPlateBoltsBoltHT == HoleTypes.SLOTTED);
 
                 case 46:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 47:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED &&
-                           (RMemberPlateBoltsBoltHT == HoleTypes.OVERSIZE || RMemberPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted &&
+                           (RMemberPlateBoltsBoltHT == HoleTypes.Oversize || RMemberPlateBoltsBoltHT == HoleTypes.SLOTTED);
 
                 case 48:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.WELDED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded;
 
                 case 49:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.WELDED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded;
 
                 case 50:
-                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.WELDED;
+                    return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded;
 
                 default:
                     return base.IsActive(ID);
@@ -1594,7 +1594,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxBSColumnPlateB_Visible()
         {
-            return (LMemberPlateBoltsBolted == ConnectionTypes.BOLTED) && (RMemberPlateBoltsBolted == ConnectionTypes.BOLTED);
+            return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted) && (RMemberPlateBoltsBolted == ConnectionTypes.Bolted);
         }
 
         /// <summary>
@@ -1603,10 +1603,10 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxBSColumnPlateBW_Visible()
         {
-            return (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.BOLTED && RMemberPlateBoltsBolted == ConnectionTypes.WELDED) ||
-                   (SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED && LMemberPlateBoltsBolted == ConnectionTypes.WELDED) ||
-                   (!SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.WELDED && LMemberPlateBoltsBolted == ConnectionTypes.BOLTED) ||
-                   (!SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.WELDED && RMemberPlateBoltsBolted == ConnectionTypes.BOLTED);
+            return (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted && RMemberPlateBoltsBolted == ConnectionTypes.Welded) ||
+                   (SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted && LMemberPlateBoltsBolted == ConnectionTypes.Welded) ||
+                   (!SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded && LMemberPlateBoltsBolted == ConnectionTypes.Bolted) ||
+                   (!SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Welded && RMemberPlateBoltsBolted == ConnectionTypes.Bolted);
         }
 
         /// <summary>
@@ -1614,7 +1614,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxBSColumnPlateW_Visible()
         {
-            return (LMemberPlateBoltsBolted == ConnectionTypes.WELDED && RMemberPlateBoltsBolted == ConnectionTypes.WELDED);
+            return (LMemberPlateBoltsBolted == ConnectionTypes.Welded && RMemberPlateBoltsBolted == ConnectionTypes.Welded);
         }
         #endregion
     }

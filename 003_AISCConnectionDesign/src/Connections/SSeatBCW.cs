@@ -659,7 +659,7 @@ namespace AISCConnectionDesign.Connections
 					// Slot direction applies only to short or long slotted holes. With standard
 					// holes it stays inactive even when the bolt group is active.
 					if ((Stiffener == StiffenerTypes.d814in3in8in || (Stiffener == StiffenerTypes.d14in34dBW && Bolted == ConnectionTypes.Bolted)))
-						if (SangleHT == HoleTypes.Short || SangleHT == HoleTypes.Long)
+						if (SangleHT == HoleTypes.ShortSlot || SangleHT == HoleTypes.LongSlot)
 							return MatchesShape(SupportSection, SectionShapes.I);
 						else
 							return false;
@@ -672,7 +672,7 @@ namespace AISCConnectionDesign.Connections
 				//-----------
 				case 34:
 					if ((Stiffener == StiffenerTypes.d814in3in8in || (Stiffener == StiffenerTypes.d14in34dBW && Bolted == ConnectionTypes.Bolted)))
-						if (BoltsBoltHT == HoleTypes.Short || BoltsBoltHT == HoleTypes.Long)
+						if (BoltsBoltHT == HoleTypes.ShortSlot || BoltsBoltHT == HoleTypes.LongSlot)
 							return MatchesShape(SupportSection, SectionShapes.I);
 						else
 							return false;

@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.Connections
             SlopeAngle = 0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("0.5 in");
-            Rotation = SectionRotationAngle.Angle0;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
             Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -86,9 +86,9 @@ namespace AISCConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             BeamSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            BeamPlateBoltsBoltHT = HoleTypes.STD;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SlotDirection.LongVert;
-            BeamSidePlateBoltHT = HoleTypes.STD;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.LongVert;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldD = 3;
@@ -99,9 +99,9 @@ namespace AISCConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             SupSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             SupSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            SupportPlateBoltsBoltHT = HoleTypes.STD;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot = SlotDirection.LongVert;
-            SupSidePlateBoltHT = HoleTypes.STD;
+            SupSidePlateBoltHT = HoleTypes.Standard;
             SupSidePlateBoltVertSlot = SlotDirection.LongVert;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldD = 3;
@@ -196,7 +196,7 @@ namespace AISCConnectionDesign.Connections
                 case 8: 
                     if (String.IsNullOrWhiteSpace(BeamSection)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Sections[BeamSection] == null) return (Int32)ValidationErrors.NoRow;
-                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.I_Shaped, SectionShapes.HSS_Round }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
+                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.I_Shaped, SectionShapes.HSS_CALVALIN }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
                 case 9:
                     if (String.IsNullOrWhiteSpace(BeamPlateMaterial)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Materials[BeamPlateMaterial] == null) return (Int32)ValidationErrors.NoRow;
@@ -363,13 +363,13 @@ namespace AISCConnectionDesign.Connections
                 // SlopeAngle is always inactive, so EqualData, AcquireData and
                 // ObtainEditionVariableData never use it. AssingData still passes it to the joint.
                 case 10: return false;
-                case 13: return MatchesShape(BeamSection, SectionShapes.HSS_Round);
+                case 13: return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
                 case 20: return MatchesShape(SupportSection, SectionShapes.I_Shaped);
                 case 23: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection &&
                                 SupportPlateBoltsBolted == ConnectionTypes.FieldConnection; 
                 // DistTopEdge applies only when the tee is placed from the top edge. Its
                 // positive-value check in HasError belongs to the same ID.
-                case 25: return PosC == ConnectionPosition.TopEdge ? true : false;
+                case 25: return PosC == ConnectionPosition.TopLocated ? true : false;
                 
                 case 27: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false;
                 case 28: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false;
@@ -384,10 +384,10 @@ namespace AISCConnectionDesign.Connections
                 // The slot direction applies only to short-slotted or oversized holes. The same
                 // pattern is used for PelriMex 37, 48 and 50.
                 case 35: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && 
-				    ( BeamPlateBoltsBoltHT == HoleTypes.WSTB || BeamPlateBoltsBoltHT == HoleTypes.OVSIZE); 
+				    ( BeamPlateBoltsBoltHT == HoleTypes.WSTB || BeamPlateBoltsBoltHT == HoleTypes.Oversize); 
                 case 36: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection;
                 case 37: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection &&
-				    ( BeamSidePlateBoltHT == HoleTypes.WSTB || BeamSidePlateBoltHT == HoleTypes.OVSIZE); 
+				    ( BeamSidePlateBoltHT == HoleTypes.WSTB || BeamSidePlateBoltHT == HoleTypes.Oversize); 
                 case 38: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection;
                 case 39: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection;
                 case 40: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection;
@@ -398,9 +398,9 @@ namespace AISCConnectionDesign.Connections
                 case 45: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
                 case 46: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
                 case 47: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 48: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection && ( SupportPlateBoltsBoltHT == HoleTypes.WSTB || SupportPlateBoltsBoltHT == HoleTypes.OVSIZE); 
+                case 48: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection && ( SupportPlateBoltsBoltHT == HoleTypes.WSTB || SupportPlateBoltsBoltHT == HoleTypes.Oversize); 
                 case 49: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 50: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection && ( SupSidePlateBoltHT == HoleTypes.WSTB || SupSidePlateBoltHT == HoleTypes.OVSIZE); 
+                case 50: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection && ( SupSidePlateBoltHT == HoleTypes.WSTB || SupSidePlateBoltHT == HoleTypes.Oversize); 
                 case 51: return SupportPlateBoltsBolted == ConnectionTypes.FieldConnection; 
                 case 52: return SupportPlateBoltsBolted == ConnectionTypes.FieldConnection;
                 default: return base.IsActive(ID);

@@ -83,7 +83,7 @@ namespace AISCConnectionDesign.Connections
             Tee = mDatabase.Sections.DefaultT.Name;
             CTeeMaterial = mDatabase.Materials.DefaultSteel.Name;
             Length = Quantity.ParsePersistenceString("5.5 in");
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Top;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.TopLocated;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
             // The bolted/welded choice on each leg decides which of the following fields are
             // active. See IsActive.
@@ -99,10 +99,10 @@ namespace AISCConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             BeamSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.STD;
-            BeamPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.VERTICAL;
-            BeamSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.STD;
-            BeamSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.VERTICAL;
+            BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
+            BeamPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
+            BeamSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
+            BeamSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             // Weld sizes are whole sixteenths of an inch: 3 means 3/16 in. The edition text adds
             // the "/16" suffix and HasError requires a value greater than zero.
@@ -114,10 +114,10 @@ namespace AISCConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             SupSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             SupSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
-            SupportPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.STD;
-            SupportPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.VERTICAL;
-            SupSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.STD;
-            SupSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.VERTICAL;
+            SupportPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
+            SupportPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
+            SupSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
+            SupSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldD = 3;
         }
@@ -549,11 +549,11 @@ namespace AISCConnectionDesign.Connections
                 // A slot direction only applies to slotted holes, whether short (SSL) or long
                 // (LSL). Standard holes have no direction.
                 case 36:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.SSL || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LSL);
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 case 37:
                     return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 38:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.SSL || BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LSL);
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 // Weld inputs for the beam leg are active only when it is welded, and are the
                 // reverse of the bolt inputs above.
                 case 39:
@@ -570,11 +570,11 @@ namespace AISCConnectionDesign.Connections
                     // support column to the joint.
                     return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 49:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.SSL || SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LSL);
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 case 50:
                     return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 51:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.SSL || SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LSL);
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 case 52:
                 case 53:
                     return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;

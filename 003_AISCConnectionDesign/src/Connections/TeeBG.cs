@@ -85,7 +85,7 @@ namespace AISCConnectionDesign.Connections
             // after switching to DistanceFromTopOfGirder.
             centered = GirderBeamAlignment.TopOfBeamAndGirder;
             DistTopGirder = Quantity.ParsePersistenceString("2 in");
-            Rotation = SectionRotationAngle.Degree_000;
+            Rotation = SectionRotationAngle.Angle_0;
 
             // All cope dimensions start at zero, which means an uncoped beam. None of the coped
             // Visible functions is true with these values.
@@ -571,11 +571,11 @@ namespace AISCConnectionDesign.Connections
                 case 37: //BeamPlateBoltsBoltVertSlot
                     // Slot direction is only meaningful for slotted or oversized holes. Standard
                     // holes ignore it.
-                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.Oversized);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.Oversize);
                 case 38: //BeamSidePlateBoltHT
                     return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 39: //BeamSidePlateBoltVertSlot
-                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slotted || BeamSidePlateBoltHT == HoleTypes.Oversized);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slotted || BeamSidePlateBoltHT == HoleTypes.Oversize);
                 case 40: //BeamPlateWeldsWeld
                     // Weld inputs are active only when the beam side is welded. Bolt inputs and
                     // weld inputs on the same side are mutually exclusive.
@@ -597,11 +597,11 @@ namespace AISCConnectionDesign.Connections
                 case 49: //SupportPlateBoltsBoltHT
                     return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 50: //SupportPlateBoltsBoltVertSlot
-                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slotted || SupportPlateBoltsBoltHT == HoleTypes.Oversized);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slotted || SupportPlateBoltsBoltHT == HoleTypes.Oversize);
                 case 51: //SupSidePlateBoltHT
                     return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 52: //SupSidePlateBoltVertSlot
-                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slotted || SupSidePlateBoltHT == HoleTypes.Oversized);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slotted || SupSidePlateBoltHT == HoleTypes.Oversize);
                 case 53: //SupportPlateWeldsWeld
                     return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 54: //SupportPlateWeldsWeldD

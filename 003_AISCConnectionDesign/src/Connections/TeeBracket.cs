@@ -480,7 +480,7 @@ namespace AISCConnectionDesign.Connections
                     }
                 case 19:
                     {
-                        return Bolted == ConnectionTypes.Bolted && (BPlateBoltHT == HoleTypes.Short || BPlateBoltHT == HoleTypes.Oversized);
+                        return Bolted == ConnectionTypes.Bolted && (BPlateBoltHT == HoleTypes.ShortSlot || BPlateBoltHT == HoleTypes.Oversize);
                     }
                 case 20:
                     {
@@ -488,7 +488,7 @@ namespace AISCConnectionDesign.Connections
                     }
                 case 21:
                     {
-                        return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.Short || SupportPlateBoltHT == HoleTypes.Oversized);
+                        return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.Oversize);
                     }
                 case 22:
                     {

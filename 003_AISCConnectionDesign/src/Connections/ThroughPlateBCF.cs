@@ -103,8 +103,8 @@ namespace AISCConnectionDesign.Connections
       // Lengths are parsed from persistence strings, so each default carries its unit, inches.
       // Values read back from the joint later keep that unit through Quantity.FromSample.
       Setback = Quantity.ParsePersistenceString("0.5 in");
-      BeamFlangePosition = BuiltUpIFlangePosition.flangePositionTop;
-      Rotation = SectionRotationAngle.ANGLE0;
+      BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+      Rotation = SectionRotationAngle.Angle_0;
       Dc1 = Quantity.ParsePersistenceString("0 in");
       Ct = Quantity.ParsePersistenceString("0 in");
       Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -126,9 +126,9 @@ namespace AISCConnectionDesign.Connections
       Leh = Quantity.ParsePersistenceString("1.25 in");
       A = Quantity.ParsePersistenceString("3 in");
       DistXCgP = Quantity.ParsePersistenceString("0 in");
-      PlateBoltsHT = HoleTypes.STD;
+      PlateBoltsHT = HoleTypes.Standard;
       PlateBoltsVertSlot = SlotDirection.Vertical;
-      BeamPlateBoltsHT = HoleTypes.STD;
+      BeamPlateBoltsHT = HoleTypes.Standard;
       BeamPlateBoltsVertSlot = SlotDirection.Vertical;
       Weld = mDatabase.Welds.Default.Name;
       // Weld size in sixteenths of an inch, matching the "/16" suffix shown when editing. The
@@ -461,9 +461,9 @@ namespace AISCConnectionDesign.Connections
         case 33:
           // Slot direction applies only to oversized or short-slotted holes. Standard holes have
           // no direction.
-          return PlateBoltsHT == HoleTypes.OVS || PlateBoltsHT == HoleTypes.SSL;
+          return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.ShortSlot;
         case 35:
-          return BeamPlateBoltsHT == HoleTypes.OVS || BeamPlateBoltsHT == HoleTypes.SSL;
+          return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.ShortSlot;
         default:
           return base.IsActive(ID);
       }

@@ -52,7 +52,7 @@ namespace AISCConnectionDesign.Connections {
 			SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			plateTp = Quantity.ParsePersistenceString("0.25 in");
 			PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-			PosC = ConnectionPosition.Centered;
+			PosC = ConnectionPosition.CenterLocated;
 			DistTopPlateEdge = Quantity.ParsePersistenceString("2.5 in");
 			Bolt = mDatabase.Bolts.Default.Name;
 			Nrow = 2;
@@ -63,9 +63,9 @@ namespace AISCConnectionDesign.Connections {
 			Leh = Quantity.ParsePersistenceString("1.25 in");
 			A = Quantity.ParsePersistenceString("3 in");
 			DistXCgP = Quantity.ParsePersistenceString("0 in");
-			PlateBoltsHT = HoleTypes.StandardHole;
+			PlateBoltsHT = HoleTypes.Standard;
 			PlateBoltsVertSlot = SlotDirection.SlotPerpToLoad;
-			BeamPlateBoltsHT = HoleTypes.StandardHole;
+			BeamPlateBoltsHT = HoleTypes.Standard;
 			BeamPlateBoltsVertSlot = SlotDirection.SlotPerpToLoad;
 			Weld = mDatabase.Welds.Default.Name;
 			WeldD = 3;
@@ -329,9 +329,9 @@ namespace AISCConnectionDesign.Connections {
 					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && MatchesShape(SupportSection,SectionShapes.RectTubular,SectionShapes.CalvalinTubular);
 				case 33:
 					// Slot direction applies only to oversized or slotted holes.
-					return PlateBoltsHT == HoleTypes.Over || PlateBoltsHT == HoleTypes.Slotted;
+					return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted;
 				case 35:
-					return BeamPlateBoltsHT == HoleTypes.Over || BeamPlateBoltsHT== HoleTypes.Slotted;
+					return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT== HoleTypes.Slotted;
 				default :
 					return base.IsActive(ID);
 			}

@@ -76,7 +76,7 @@ namespace AISCConnectionDesign.Connections
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             BeamSlopeAngle = 0.0;
-            BeamRotation = SectionRotationAngle.Zero;
+            BeamRotation = SectionRotationAngle.Angle_0;
             SupportSection = mDatabase.Sections.DefaultHssRect.Name;
             SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -132,7 +132,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null) return 55;
                     // Only rectangular or round hollow sections are accepted for the beam; any
                     // other shape found in the database returns error 68.
-                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HssRound)) return 68;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 68;
                     break;
 
                 case 5:
@@ -463,8 +463,8 @@ namespace AISCConnectionDesign.Connections
             // Each of these four visibility checks needs the beam and the support to share a shape
             // and tests the plate flag, so for any given inputs at most one returns true.
             return IncludeStiffeningPlate && 
-                   MatchesShape(BeamSection, SectionShapes.HssRound) &&
-                   MatchesShape(SupportSection, SectionShapes.HssRound);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         //--------------------------------------------------------------------------------------------------------------------------
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
@@ -477,8 +477,8 @@ namespace AISCConnectionDesign.Connections
         public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
         {
             return !IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HssRound) &&
-                   MatchesShape(SupportSection, SectionShapes.HssRound);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         //--------------------------------------------------------------------------------------------------------------------------
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()

@@ -413,13 +413,13 @@ namespace AISCConnectionDesign.Connections
 			SeatPlateMaterial=this.mDatabase.Materials.DefaultSteel.Name;
 			SeatShortSideOnBeam=true;
 			SeatC=Quantity.ParsePersistenceString("8 in");
-			SeatBoltsbeamBolted=SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			SeatBoltsbeamBolted=SteelFrameConnectionElements.ConnectionTypes.Bolted;
 			SeatBoltsbeamBolt=this.mDatabase.Bolts.Default.Name;
 			SeatBoltsbeamNcol=2;
 			SeatBoltsbeamSpah=Quantity.ParsePersistenceString("3.0 in");
 			SeatWeldsbeamWeld=this.mDatabase.Welds.Default.Name;
 			SeatWeldsbeamWeldD=2;
-			SeatPlateBoltsBolted=SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
+			SeatPlateBoltsBolted=SteelFrameConnectionElements.ConnectionTypes.Welded;
 			SeatPlateBoltsBolt=this.mDatabase.Bolts.Default.Name;
 			Nrow=1;
 			SeatPlateBoltsNcol=2;
@@ -438,7 +438,7 @@ namespace AISCConnectionDesign.Connections
 			TopPlateMaterial=this.mDatabase.Materials.DefaultSteel.Name;
 			TopC=Quantity.ParsePersistenceString("4 in");
 			TopShortSideOnBeam=true;
-			TopBoltsbeamBolted=SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			TopBoltsbeamBolted=SteelFrameConnectionElements.ConnectionTypes.Bolted;
 			TopBoltsbeamBolt=this.mDatabase.Bolts.Default.Name;
 			TopBoltsbeamNcol=2;
 			TopBoltsbeamSpah=Quantity.ParsePersistenceString("3.0 in");
@@ -446,7 +446,7 @@ namespace AISCConnectionDesign.Connections
 			TopLev=Quantity.ParsePersistenceString("1.5 in");
 			TopWeldsbeam=this.mDatabase.Welds.Default.Name;
 			TopWeldsbeamWeldD=2;
-			TopPlateBoltsBolted=SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
+			TopPlateBoltsBolted=SteelFrameConnectionElements.ConnectionTypes.Welded;
 			TopPlateBoltsBolt=this.mDatabase.Bolts.Default.Name;
 			TopPlateBoltsNcol=2;
 			TopPlateBoltsSpah=Quantity.ParsePersistenceString("3.0 in");
@@ -600,7 +600,7 @@ namespace AISCConnectionDesign.Connections
 						return 47;
 					break;
 				case 21:if(!(SeatWeldsbeamWeldD > 0)) return 27; break;
-				case 22:if(!(MatchesShape(SupportSection,SectionShapes.HSS) && SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat) && !MatchesShape(SupportSection,SectionShapes.I)) return 49;  break;
+				case 22:if(!(MatchesShape(SupportSection,SectionShapes.HSS) && SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded) && !MatchesShape(SupportSection,SectionShapes.I)) return 49;  break;
 				case 23:
 					if(string.IsNullOrWhiteSpace(SeatPlateBoltsBolt))
 						return 56;
@@ -661,7 +661,7 @@ namespace AISCConnectionDesign.Connections
 						return 47;
 					break;
 				case 48:if(!(TopWeldsbeamWeldD > 0)) return 27; break;
-				case 49:if(!(MatchesShape(SupportSection,SectionShapes.HSS) && TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat) && !MatchesShape(SupportSection,SectionShapes.I)) return 49;  break;
+				case 49:if(!(MatchesShape(SupportSection,SectionShapes.HSS) && TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded) && !MatchesShape(SupportSection,SectionShapes.I)) return 49;  break;
 				case 50:
 					if(string.IsNullOrWhiteSpace(TopPlateBoltsBolt))
 						return 56;
@@ -764,42 +764,42 @@ namespace AISCConnectionDesign.Connections
 		{
 			switch (ID)
 			{
-				case 3:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat || TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+				case 3:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted || TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 				case 8:return MatchesShape(SupportSection,SectionShapes.I);
-				case 15:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 17:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 18:return  SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat ;
-				case 19:return  SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 20:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 21:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 23:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 24:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 25:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 26:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 27:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 28:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat && Nrow > 1;
-				case 29:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat ;
-				case 30:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat ;
-				case 31:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat && (SeatPlateBoltHT==SteelFrameConnectionElements.HoleTypes.Oversized || SeatPlateBoltHT==SteelFrameConnectionElements.HoleTypes.ShortSlots);
-				case 32:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat ;
-				case 33:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat && (SupportPlateBoltHT==SteelFrameConnectionElements.HoleTypes.Oversized || SupportPlateBoltHT==SteelFrameConnectionElements.HoleTypes.ShortSlots);
-				case 34:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 35:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 39:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat && TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat || TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 42:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 43:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 44:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 45:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 46:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 47:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 48:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 50:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 51:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 52:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 53:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 54:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
-				case 55:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
-				case 56:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat;
+				case 15:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 17:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 18:return  SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted ;
+				case 19:return  SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 20:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 21:return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 23:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 24:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 25:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 26:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 27:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 28:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && Nrow > 1;
+				case 29:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted ;
+				case 30:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted ;
+				case 31:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SeatPlateBoltHT==SteelFrameConnectionElements.HoleTypes.Oversize || SeatPlateBoltHT==SteelFrameConnectionElements.HoleTypes.ShortSlot);
+				case 32:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted ;
+				case 33:return  SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupportPlateBoltHT==SteelFrameConnectionElements.HoleTypes.Oversize || SupportPlateBoltHT==SteelFrameConnectionElements.HoleTypes.ShortSlot);
+				case 34:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 35:return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 39:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded || TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 42:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 43:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 44:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 45:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 46:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 47:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 48:return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 50:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 51:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 52:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 53:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 54:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
+				case 55:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
+				case 56:return TopPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
 			}
 			return base.IsActive(ID);
 		}
@@ -1243,37 +1243,37 @@ namespace AISCConnectionDesign.Connections
 		#region Visible methods
 		public bool CnxSeatedUnstB_Visible()
 		{
-			return MatchesShape(SupportSection,SectionShapes.I) && SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			return MatchesShape(SupportSection,SectionShapes.I) && SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 		}
 
 		public bool CnxSeatedUnstWHss_Visible()
 		{
-			return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.WeldedFormat && MatchesShape(SupportSection,SectionShapes.HSS);
+			return SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && MatchesShape(SupportSection,SectionShapes.HSS);
 		}
 
 		public bool CnxSeatedUnstW_Visible()
 		{
-			return MatchesShape(SupportSection, SectionShapes.I) && !(SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat);
+			return MatchesShape(SupportSection, SectionShapes.I) && !(SeatPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
 		}
 
 		public bool SeatAngleBeamNrow_Visible()
 		{
-			return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 		}
 
 		public bool SeatAngleBeamLeH_Visible()
 		{
-			return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 		}
 
 		public bool SeatAngleBeamLeV_Visible()
 		{
-			return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			return SeatBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 		}
 
 		public bool TopAngleBeamNrow_Visible()
 		{
-			return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.BoltedFormat;
+			return TopBoltsbeamBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 		}
 		#endregion
 

@@ -399,9 +399,9 @@ namespace AISCConnectionDesign.Connections
 				case 31: return SeatPlateBoltsBolted == ConnectionTypes.Bolted;//"Support Hole Type:"
 				// The slot direction is shown only for oversized or slotted holes. Standard holes
 				// have no direction.
-				case 32: return SeatPlateBoltsBolted == ConnectionTypes.Bolted && (SeatPlateBoltHT == HoleTypes.OverSized || SeatPlateBoltHT == HoleTypes.Slotted);//"Support Hole Slotted Dir:"
+				case 32: return SeatPlateBoltsBolted == ConnectionTypes.Bolted && (SeatPlateBoltHT == HoleTypes.Oversize || SeatPlateBoltHT == HoleTypes.Slotted);//"Support Hole Slotted Dir:"
 				case 33: return SeatPlateBoltsBolted == ConnectionTypes.Bolted;//"Beam Hole Type:"
-				case 34: return SeatPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.OverSized || SupportPlateBoltHT == HoleTypes.Slotted);//"Beam Hole Slotted Dir:"
+				case 34: return SeatPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.Oversize || SupportPlateBoltHT == HoleTypes.Slotted);//"Beam Hole Slotted Dir:"
 				case 35: return SeatPlateBoltsBolted == ConnectionTypes.Welded;//"Weld Connector:"
 				case 36: return SeatPlateBoltsBolted == ConnectionTypes.Welded;//"Weld Size:"
 				// This is true whenever the top angle is welded to the beam, whatever the support

@@ -95,9 +95,9 @@ namespace AISCConnectionDesign.Connections
 			Leh = Quantity.ParsePersistenceString("1.5 in");
 			Spav = Quantity.ParsePersistenceString("3 in");
 			Lev = Quantity.ParsePersistenceString("1.5 in");
-			SeatPlateBoltHT = HoleTypes.STD;
+			SeatPlateBoltHT = HoleTypes.Standard;
 			SeatPlateBoltVertSlot = SlotDirection.Long;
-			SupportPlateBoltHT = HoleTypes.STD;
+			SupportPlateBoltHT = HoleTypes.Standard;
 			SupportPlateBoltVertSlot = SlotDirection.Long;
 			SeatPlateWeldsWeld = mDatabase.Welds.Default.Name;
 			SeatPlateWeldsWeldD = 2;

@@ -46,7 +46,7 @@ namespace AISCConnectionDesign.LanguageStrings
         public const string ForceID = "REPORT_GON_00000003";
         public const string AngleID = "REPORT_JOA_00000007";
         /// <summary>
-        /// XID names the same member that BoltThreads.X maps to in its Description, so the column
+        /// XID names the same member that BoltThreads.Excluded maps to in its Description, so the column
         /// heading and the thread label share one text.
         /// </summary>
         public const string XID = "REPORT_SCR_000004E3";
@@ -175,9 +175,9 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.HoleTypes.Std:
+                case SteelFrameConnectionElements.HoleTypes.Standard:
                     return AISCStrings.DROPDOWN_JOA_00000005;
-                case SteelFrameConnectionElements.HoleTypes.OverSize:
+                case SteelFrameConnectionElements.HoleTypes.Oversize:
                     return AISCStrings.DROPDOWN_JOA_00000006;
                 case SteelFrameConnectionElements.HoleTypes.ShortSlot:
                     return AISCStrings.DROPDOWN_JOA_00000007;
@@ -220,7 +220,7 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ConnectionTypes.None:
+                case SteelFrameConnectionElements.ConnectionTypes.Unconnected:
                     return AISCStrings.DROPDOWN_JOA_00000001;
                 case SteelFrameConnectionElements.ConnectionTypes.Two_Angle:
                     return AISCStrings.DROPDOWN_JOA_0000000E;
@@ -286,11 +286,11 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.GirderBeamAlignment.Top_Flanges:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                     return AISCStrings.DROPDOWN_JOA_00000019;
                 case SteelFrameConnectionElements.GirderBeamAlignment.On_the_side:
                     return AISCStrings.DROPDOWN_JOA_00000010;
-                case SteelFrameConnectionElements.GirderBeamAlignment.Bottom_Flanges:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                     return AISCStrings.DROPDOWN_JOA_0000001A;
 
                 default:
@@ -466,7 +466,7 @@ namespace AISCConnectionDesign.LanguageStrings
             {
                 case SteelFrameConnectionElements.WeldTypeDraw.None:
                     return AISCStrings.DROPDOWN_JOA_00000001;
-                case SteelFrameConnectionElements.WeldTypeDraw.CJP:
+                case SteelFrameConnectionElements.WeldTypeDraw.FullPenetration:
                     return AISCStrings.DROPDOWN_JOA_00000033;
                 case SteelFrameConnectionElements.WeldTypeDraw.Flux_Cored:
                     return AISCStrings.DROPDOWN_JOA_00000034;
@@ -540,29 +540,29 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_4_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1_4:
                     return AISCStrings.DROPDOWN_JOA_000000A6;
-                case SteelFrameConnectionElements.AnchorDiameterSize._3_8_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_3_8:
                     return AISCStrings.DROPDOWN_JOA_000000A7;
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_2_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1_2:
                     return AISCStrings.DROPDOWN_JOA_000000A8;
-                case SteelFrameConnectionElements.AnchorDiameterSize._5_8_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_5_8:
                     return AISCStrings.DROPDOWN_JOA_000000A9;
-                case SteelFrameConnectionElements.AnchorDiameterSize._3_4_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_3_4:
                     return AISCStrings.DROPDOWN_JOA_000000AA;
-                case SteelFrameConnectionElements.AnchorDiameterSize._7_8_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_7_8:
                     return AISCStrings.DROPDOWN_JOA_000000AB;
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1:
                     return AISCStrings.DROPDOWN_JOA_00000046;
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_1_8_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1_1_8:
                     return AISCStrings.DROPDOWN_JOA_000000AC;
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_1_4_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1_1_4:
                     return AISCStrings.DROPDOWN_JOA_000000AD;
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_1_2_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1_1_2:
                     return AISCStrings.DROPDOWN_JOA_000000AE;
-                case SteelFrameConnectionElements.AnchorDiameterSize._1_3_4_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_1_3_4:
                     return AISCStrings.DROPDOWN_JOA_000000AF;
-                case SteelFrameConnectionElements.AnchorDiameterSize._2_in:
+                case SteelFrameConnectionElements.AnchorDiameterSize.D_2:
                     return AISCStrings.DROPDOWN_JOA_000000B0;
                 case SteelFrameConnectionElements.AnchorDiameterSize.None:
                     return AISCStrings.DROPDOWN_JOA_000000B1;
@@ -787,13 +787,13 @@ namespace AISCConnectionDesign.LanguageStrings
             {
                 case SteelFrameConnectionElements.BraceRotationAngle.None:
                     return AISCStrings.DROPDOWN_JOA_0000006E;
-                case SteelFrameConnectionElements.BraceRotationAngle._45:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle45:
                     return AISCStrings.DROPDOWN_JOA_0000006F;
-                case SteelFrameConnectionElements.BraceRotationAngle._90:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
                     return AISCStrings.DROPDOWN_JOA_00000070;
                 case SteelFrameConnectionElements.BraceRotationAngle._135:
                     return AISCStrings.DROPDOWN_JOA_00000071;
-                case SteelFrameConnectionElements.BraceRotationAngle._180:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle180:
                     return AISCStrings.DROPDOWN_JOA_00000072;
 
                 default:
@@ -832,11 +832,11 @@ namespace AISCConnectionDesign.LanguageStrings
 
             switch (p)
             {
-                case SteelFrameConnectionElements.BuiltUpIFlangePosition.NotIncluded:
+                case SteelFrameConnectionElements.BuiltUpIFlangePosition.None:
                     return AISCStrings.DROPDOWN_JOA_00000001;
-                case SteelFrameConnectionElements.BuiltUpIFlangePosition.Top:
+                case SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange:
                     return AISCStrings.DROPDOWN_JOA_00000076;
-                case SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom:
+                case SteelFrameConnectionElements.BuiltUpIFlangePosition.BottomFlange:
                     return AISCStrings.DROPDOWN_JOA_00000077;
 
                 default:
@@ -937,14 +937,14 @@ namespace AISCConnectionDesign.LanguageStrings
 
         /// <summary>
         /// Only None and TopSingle have text. TopSingle shares DROPDOWN_JOA_00000084 with
-        /// ShearPlanes.Double.
+        /// ShearPlanes.Two.
         /// </summary>
         public static string Description(this SteelFrameConnectionElements.CapPlateStiffeners p)
         {
 
             switch (p)
             {
-                case SteelFrameConnectionElements.CapPlateStiffeners.None:
+                case SteelFrameConnectionElements.CapPlateStiffeners.ZeroStiffener:
                     return AISCStrings.DROPDOWN_JOA_00000001;
                 case SteelFrameConnectionElements.CapPlateStiffeners.TopSingle:
                     return AISCStrings.DROPDOWN_JOA_00000084;
@@ -1019,9 +1019,9 @@ namespace AISCConnectionDesign.LanguageStrings
 
             switch (p)
             {
-                case ConnectionDesignFramework.Database.BoltThreads.N:
+                case ConnectionDesignFramework.Database.BoltThreads.NotExcluded:
                     return AISCStrings.REPORT_SCR_000004E2;
-                case ConnectionDesignFramework.Database.BoltThreads.X:
+                case ConnectionDesignFramework.Database.BoltThreads.Excluded:
                     return AISCStrings.REPORT_SCR_000004E3;
                 default:
                     return string.Empty;
@@ -1123,27 +1123,27 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_3:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_3:
                     return AISCStrings.DROPDOWN_SCR_00000005;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_4:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_4:
                     return AISCStrings.DROPDOWN_SCR_00000006;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_5:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_5:
                     return AISCStrings.DROPDOWN_SCR_00000007;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_6:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_6:
                     return AISCStrings.DROPDOWN_SCR_00000008;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_7:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_7:
                     return AISCStrings.DROPDOWN_SCR_00000009;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_8:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_8:
                     return AISCStrings.DROPDOWN_SCR_0000000A;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_9:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_9:
                     return AISCStrings.DROPDOWN_SCR_0000000B;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_10:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_10:
                     return AISCStrings.DROPDOWN_SCR_0000000C;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_11:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_11:
                     return AISCStrings.DROPDOWN_SCR_0000000D;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_14:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_14:
                     return AISCStrings.DROPDOWN_SCR_0000000E;
-                case SteelFrameConnectionElements.ReinforcementBarSize.Bar_18:
+                case SteelFrameConnectionElements.ReinforcementBarSize.No_18:
                     return AISCStrings.DROPDOWN_SCR_0000000F;
                 default:
                     return string.Empty;
@@ -1303,9 +1303,9 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ShearPlanes.Single:
+                case SteelFrameConnectionElements.ShearPlanes.One:
                     return AISCStrings.DROPDOWN_GON_00000003;
-                case SteelFrameConnectionElements.ShearPlanes.Double:
+                case SteelFrameConnectionElements.ShearPlanes.Two:
                     return AISCStrings.DROPDOWN_JOA_00000084;
 
                 default:
@@ -1366,7 +1366,7 @@ namespace AISCConnectionDesign.LanguageStrings
 
         /// <summary>
         /// The labels here are shifted against BraceRotationAngle: None takes the key that
-        /// BraceRotationAngle._45 uses, and _90, _180 and _270 take the keys of _90, _135 and _180
+        /// BraceRotationAngle.Angle45 uses, and _90, _180 and _270 take the keys of _90, _135 and _180
         /// there. Both methods draw on the same strings, so editing one of these keys changes both
         /// lists.
         /// </summary>
@@ -1374,13 +1374,13 @@ namespace AISCConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case ConnectionDesignFramework.Database.SectionRotationAngle.None:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0:
                     return AISCStrings.DROPDOWN_JOA_0000006F;
-                case ConnectionDesignFramework.Database.SectionRotationAngle._90:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_90:
                     return AISCStrings.DROPDOWN_JOA_00000070;
-                case ConnectionDesignFramework.Database.SectionRotationAngle._180:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_180:
                     return AISCStrings.DROPDOWN_JOA_00000071;
-                case ConnectionDesignFramework.Database.SectionRotationAngle._270:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_270:
                     return AISCStrings.DROPDOWN_JOA_00000072;
 
                 default:

@@ -539,7 +539,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 
 		protected override void ReportGeometryBeamSide()
 		{
-			ReportBegin(EParagraphType.ptTable, GetReportGeometryBeamSide());
+			ReportBegin(EParagraphType.GeometryCheck, GetReportGeometryBeamSide());
 			try
 			{
 				// The maximum depth row is left out when no depth check exists.
@@ -562,7 +562,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		/// </summary>
 		protected override void ReportGeometryConnectorSide()
 		{
-			ReportBegin(EParagraphType.ptTable, LanguageReport.FlangePlateData);
+			ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangePlateData);
 			try
 			{
 				ReportCheck(LanguageReport.ElectrodeTensileStrengthToSupport, GetTopFlangeSupportElectrodeTensileStrengthCheck, DataType.dtStrength);
@@ -572,7 +572,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 			{
 				ReportEnd();
 			}
-			ReportBegin(EParagraphType.ptTable, LanguageReport.TopFlangePlateData);
+			ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TopFlangePlateData);
 			try
 			{
 				ReportCheck(LanguageReport.FlangePlateThickness, GetSeismicTopFlangePlateThicknessCheck, DataType.dtDimension);
@@ -582,7 +582,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 			{
 				ReportEnd();
 			}
-			ReportBegin(EParagraphType.ptTable, LanguageReport.BottomFlangePlateData);
+			ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BottomFlangePlateData);
 			try
 			{
 				ReportCheck(LanguageReport.FlangePlateThickness, GetSeismicBottomFlangePlateThicknessCheck, DataType.dtDimension);

@@ -190,7 +190,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
         /// </summary>
         protected Requirement GetGrooveWeldStatusRequirement(WeldTypeDraw WeldType)
         {
-            ArrayList GrooveWelds = new ArrayList(new WeldTypeDraw[] { WeldTypeDraw.GrooveWeld });
+            ArrayList GrooveWelds = new ArrayList(new WeldTypeDraw[] { WeldTypeDraw.Groove });
             if (GrooveWelds.Contains(WeldType))
                 return new Requirement(
                     LanguageReport.WeldType,
@@ -424,7 +424,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
         {
             if (GetSupportMaxDepthCheck() == null)
                 return;
-            ReportBegin(EParagraphType.h3, LanguageReport.Support);
+            ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             // The finally block closes the paragraph opened by ReportBegin even if reporting
             // throws.
             try
@@ -491,7 +491,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
                 return;
             }
 
-            ReportBegin(EParagraphType.h3, GetReportPrecalificationTitle());
+            ReportBegin(EParagraphType.GeometryCheck, GetReportPrecalificationTitle());
             try
             {
                 ReportGeometryBeamSide();

@@ -104,7 +104,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
 		protected override void ReportGeometryConnectorSide()
 		{
-			ReportBegin(EParagraphType.section, LanguageReport.FlangePlate);
+			ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangePlate);
 			try
 			{
 				ReportCheck(LanguageReport.BoltGroupLength, CheckBoltGroupLength, DataType.Distance);
@@ -149,10 +149,10 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 			// permissible text lists the same two types and must be kept in step with this array.
 			IsChecked = new ArrayList(new HoleTypes[2]
 			{
-				HoleTypes.standard,
+				HoleTypes.Standard,
 				HoleTypes.longSlottedShort
 			}).Contains(CurrentHoleType);
-			Permissible = $"{LanguageReport.Description(HoleTypes.standard)}, {LanguageReport.Description(HoleTypes.longSlottedShort)}";
+			Permissible = $"{LanguageReport.Description(HoleTypes.Standard)}, {LanguageReport.Description(HoleTypes.longSlottedShort)}";
 		}
 
 		private Requirement GetConnectorPermissibleMaterialRequirement()
@@ -183,7 +183,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 		{
 			// The array holds one default HoleTypes value, so the check passes only for the enum's
 			// zero value while the permissible text shows standard.
-			return new Requirement(LanguageReport.HoleType, LanguageReport.Description(HoleType), LanguageReport.Description(HoleTypes.standard), new ArrayList(new HoleTypes[1]).Contains(HoleType));
+			return new Requirement(LanguageReport.HoleType, LanguageReport.Description(HoleType), LanguageReport.Description(HoleTypes.Standard), new ArrayList(new HoleTypes[1]).Contains(HoleType));
 		}
 
 		protected override void GetBoltGradeChecked(Bolt Bolt, out string Permissible, out bool IsChecked)
@@ -196,7 +196,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
 		private Requirement GetBoltThreadsExcludedRequirement()
 		{
-			return new Requirement(LanguageReport.BoltThreadsOnShearPlane, LanguageReport.Description(m_platesInfo.BoltThreads), LanguageReport.Description(BoltThreads.cannotBeInShearPlane), m_platesInfo.BoltThreads == BoltThreads.cannotBeInShearPlane);
+			return new Requirement(LanguageReport.BoltThreadsOnShearPlane, LanguageReport.Description(m_platesInfo.BoltThreads), LanguageReport.Description(BoltThreads.Excluded), m_platesInfo.BoltThreads == BoltThreads.Excluded);
 		}
 
 		private Requirement GetIdenticalPlatesRequirement()

@@ -181,7 +181,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
         protected override bool CheckPrequalificationAvailable()
         {
-            bool checkSupportSection = m_supportSection.Shape != SectionShapes.Round;
+            bool checkSupportSection = m_supportSection.Shape != SectionShapes.Circular;
             bool checkFrameAvailability = new ArrayList(new[] { MomentFrameType.IMF, MomentFrameType.SMF }).Contains(m_designParameters.FramingSystem);
 
             return checkSupportSection && checkFrameAvailability;
@@ -203,7 +203,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
         protected override void ReportGeometryConnectorSide()
         {
             // The finally block ensures the subsection is always closed, even when a check throws.
-            ReportBegin(EParagraphType.SubSection, LanguageReport.ExtendedEndPlate);
+            ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ExtendedEndPlate);
             try
             {
                 ReportCheck(LanguageReport.Thickness, GetPlateThicknessCheck, DataType.Length);

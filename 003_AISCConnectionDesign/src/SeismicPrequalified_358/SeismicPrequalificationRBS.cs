@@ -107,7 +107,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
         protected override bool CheckPrequalificationAvailable()
         {
-            bool checkSupportSection = m_supportSection.Shape != SectionShapes.Round;
+            bool checkSupportSection = m_supportSection.Shape != SectionShapes.Circular;
             bool checkFrameAvailability = new ArrayList(new[] { MomentFrameType.IMF, MomentFrameType.SMF }).Contains(m_designParameters.FramingSystem);
             bool checkBeamDogBone = m_plasticHingeDesignInfo.HasDogBone;
 

@@ -100,7 +100,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
         protected override bool CheckPrequalificationAvailable()
         {
-            bool checkSupportSection = m_supportSection.Shape != SectionShapes.Round;
+            bool checkSupportSection = m_supportSection.Shape != SectionShapes.Circular;
             // ArrayList.Contains compares boxed enum values with Equals, so a matching framing
             // system is found even though each value is boxed.
             bool checkFrameAvailability = new ArrayList(new[] { MomentFrameType.IMF, MomentFrameType.SMF }).Contains(m_designParameters.FramingSystem);

@@ -46,7 +46,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 		{
 			// Included threads are left out of the grade text; any other thread condition is
 			// appended after a space.
-			if (Threads == BoltThreads.included)
+			if (Threads == BoltThreads.NotExcluded)
 			{
 				return LanguageReport.Description(Grade);
 			}
@@ -91,7 +91,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 			// Only a full-penetration weld passes; any other weld type is reported as fillet.
 			bool isFullPenetration = new ArrayList(new WeldTypeDraw[1]
 			{
-				WeldTypeDraw.fullPenetration
+				WeldTypeDraw.FullPenetration
 			}).Contains(WeldType);
 			if (isFullPenetration)
 			{
@@ -142,10 +142,10 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 			}
 			// Each ReportBegin is paired with a ReportEnd in a finally block, so nesting stays
 			// balanced even if a check throws.
-			ReportBegin(EParagraphType.section, GetReportPrecalificationTitle());
+			ReportBegin(EParagraphType.GeometryCheck, GetReportPrecalificationTitle());
 			try
 			{
-				ReportBegin(EParagraphType.section, LanguageReport.Beam);
+				ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Beam);
 				try
 				{
 					ReportGeometryBeamSide();
@@ -154,7 +154,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 				{
 					ReportEnd();
 				}
-				ReportBegin(EParagraphType.section, LanguageReport.Support);
+				ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
 				try
 				{
 					ReportGeometrySupportSide();
@@ -177,7 +177,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 			// Nothing is written at all when prequalification does not apply.
 			if (CheckPrequalificationAvailable())
 			{
-				ReportDataTableTypified(LanguageReport.PermissibleValues, GetPermisibleValuesDataTable(), EDataTableType.permisibleValues);
+				ReportDataTableTypified(LanguageReport.PermissibleValues, GetPermisibleValuesDataTable(), EDataTableType.PermissiveValues);
 				ReportProtectedZone();
 			}
 		}

@@ -194,7 +194,10 @@ namespace ConnectionDesignFramework.Design
 			AddWarning(owner, mCalculator.CriticalWarning(warningFunction), warningType);
 		}
 		
-		public virtual void ReportIntermediateResult(string description, double value, RDesignLog designLog, General.Core.DataType dataType)
+		/// <summary>
+		/// A value reported without a data type is a force (the end-plate T-stub and compression resistances).
+		/// </summary>
+		public virtual void ReportIntermediateResult(string description, double value, RDesignLog designLog, General.Core.DataType dataType = General.Core.DataType.Force)
 		{
 		}
 		

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Visualization;
 using ConnectionDesignFrameworkVM;
 using ConnectionGraphics;
 using General.Core;

@@ -35,6 +35,36 @@ namespace General.DesktopControls.ModelImage
 			var pan = new DVector2d(Width / 2 - (centerX - PanDelta.X) * factor, Height / 2 - (centerY - PanDelta.Y) * factor);
 			return new Configuration3D(pan, ViewMatrix, ZoomFactor * factor);
 		}
+
+		/// <summary>
+		/// The image dragged by Delta screen pixels.
+		/// </summary>
+		internal Configuration3D Pan(Vector Delta)
+		{
+			return new Configuration3D(new DVector2d(PanDelta.X + Delta.X, PanDelta.Y + Delta.Y), ViewMatrix, ZoomFactor);
+		}
+
+		/// <summary>
+		/// The zoom multiplied by Factor, keeping the model point under the screen point Center
+		/// where it is.
+		/// </summary>
+		internal Configuration3D ZoomAt(Point Center, double Factor)
+		{
+			var pan = new DVector2d(Center.X - (Center.X - PanDelta.X) * Factor, Center.Y - (Center.Y - PanDelta.Y) * Factor);
+			return new Configuration3D(pan, ViewMatrix, ZoomFactor * Factor);
+		}
+
+		/// <summary>
+		/// The view turned by a drag of Delta screen pixels, AngleStep degrees per pixel: a
+		/// horizontal drag turns it about the screen's vertical axis, a vertical drag about the
+		/// screen's horizontal axis, so the model follows the pointer. The view matrix holds by rows
+		/// the screen right, up and towards-the-viewer directions, and screen Y grows downwards.
+		/// </summary>
+		internal Configuration3D Rotate(Vector Delta, double AngleStep)
+		{
+			DMatrix3d turn = DMatrix3d.Rotation(0, Angle.FromDegrees(Delta.Y * AngleStep)) * DMatrix3d.Rotation(1, Angle.FromDegrees(Delta.X * AngleStep));
+			return new Configuration3D(PanDelta, turn * ViewMatrix, ZoomFactor);
+		}
 	}
 
 	public class Configuration3DEventArgs : RoutedEventArgs

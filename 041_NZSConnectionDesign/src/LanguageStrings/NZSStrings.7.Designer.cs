@@ -2038,5 +2038,101 @@ namespace NZSConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("REPORT_SER_000001BF", resourceCulture);
             }
         }
+
+        public static string LABEL_CAR_0000017E {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000017E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_0000017F {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000017F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000180 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000180", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000181 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000181", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_0000018D {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000018D", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000003 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000003", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000004", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000005 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000005", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000006 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000006", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000007", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000008", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000097 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000097", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000098 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000098", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000099 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000099", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000009B {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000009B", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000009C {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000009C", resourceCulture);
+            }
+        }
     }
 }

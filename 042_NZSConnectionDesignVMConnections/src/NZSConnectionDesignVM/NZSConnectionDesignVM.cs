@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesignVM.Connections;
-using ConnectionDesignFramework.Help;
 using ConnectionDesignFramework.Registry;
 
 

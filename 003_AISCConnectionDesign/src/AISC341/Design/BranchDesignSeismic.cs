@@ -283,7 +283,7 @@ namespace AISCConnectionDesign.AISC341.Design
         /// </summary>
         protected override void ReportBranchCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Component, LanguageReport.Brace);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Brace);
             try
             {
                 ReportBranchTensionYielding();

@@ -116,7 +116,7 @@ namespace AISCConnectionDesign.AISC341.Design
             {
                 // Uses the top flange position, while CreateClipAngleBeamDesignInfo reads the same
                 // section with the bottom flange.
-                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.Top, false, 0, 0, Connector.Material);
+                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.TopFlange, false, 0, 0, Connector.Material);
             }
         }
 
@@ -376,7 +376,7 @@ namespace AISCConnectionDesign.AISC341.Design
             }
             else
             {
-                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.Top, false, 0, 0, Connector.Material);
+                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.TopFlange, false, 0, 0, Connector.Material);
             }
         }
 

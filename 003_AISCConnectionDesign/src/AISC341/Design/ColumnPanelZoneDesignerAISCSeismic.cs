@@ -85,7 +85,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 && m_connectorInfo.ConnectorType != MomentConnectorTypes.EightStiffenersExtendedEndPlate 
                 && m_designParameters.FramingSystem != MomentFrameType.OMF)
             {
-                m_designer.ReportBegin(EParagraphType.STEP, LanguageReport.SupportSide(GetLocation()));
+                m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(GetLocation()));
                 // ReportEnd runs in finally so the step opened by ReportBegin is always closed,
                 // even if the check throws.
                 try

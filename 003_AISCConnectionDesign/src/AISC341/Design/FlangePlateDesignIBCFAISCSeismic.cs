@@ -218,7 +218,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	private void ReportSeismicDemands()
 	{
-		m_designer.ReportBegin(EParagraphType.SubSection2, LanguageReport.SeismicForces);
+		m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeismicForces);
 		try
 		{
 			// The demand values are listed only when a frame type is set. FramingSystem 0 still
@@ -356,7 +356,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	private void ReportSeismicCapacitiesBoltedAISC358()
 	{
-		m_designer.ReportBegin(EParagraphType.SubSection2, LanguageReport.TopFlangePlateData);
+		m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopFlangePlateData);
 		try
 		{
 			ReportSeismicTopBoltShearCapacity();
@@ -368,7 +368,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 		{
 			m_designer.ReportEnd();
 		}
-		m_designer.ReportBegin(EParagraphType.SubSection2, LanguageReport.BottomFlangePlateData);
+		m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomFlangePlateData);
 		try
 		{
 			ReportSeismicBottomBoltShearCapacity();
@@ -380,7 +380,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 		{
 			m_designer.ReportEnd();
 		}
-		m_designer.ReportBegin(EParagraphType.SubSection2, LanguageReport.Beam);
+		m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
 		try
 		{
 			ReportSeismicBeamTopFlangeBlockShearAISC358();
@@ -394,7 +394,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	private void ReportSeismicCapacitiesWeldedAISC358()
 	{
-		m_designer.ReportBegin(EParagraphType.SubSection2, LanguageReport.FlangePlate);
+		m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.FlangePlate);
 		try
 		{
 			ReportSeismicTopFlangePlateWeldCapacity();
@@ -779,7 +779,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 		{
 			return;
 		}
-		m_designer.ReportBegin(EParagraphType.SubSection2, LanguageReport.SeismicProvisions);
+		m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeismicProvisions);
 		try
 		{
 			if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)

@@ -73,7 +73,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_beamDesignInfo.MaterialFy,
                 m_beamDesignInfo.MaterialFu,
                 m_beamDesignInfo.MaterialRy,
-                0, ConnectionTypes.MomentEndPlate, HoleTypes.STD, m_boltsDesignInfo.NrCols, SlotDirection.Horizontal, false);
+                0, ConnectionTypes.MomentEndPlate, HoleTypes.Standard, m_boltsDesignInfo.NrCols, SlotDirection.Horizontal, false);
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace AISCConnectionDesign.AISC341.Design
         /// </summary>
         public double SeismicMpr(RBeamIInfo Beam, RBeamToColumnConnectorInfo Connector, RPlasticHingeInfo PlasticHinge)
         {
-            if (Connector.ConnectorType == MomentConnectorTypes.DirectWelded)
+            if (Connector.ConnectorType == MomentConnectorTypes.DirectlyWelded)
             {
                 return m_designCode.SeismicMprForDW(m_frameType, Beam.MaterialFy, Beam.MaterialFu, Beam.MaterialRy, Beam.Section.d, Beam.Section.tfTop, Beam.Section.Zxx, PlasticHinge.RBSc, PlasticHinge.HasDogBone);
             }

@@ -66,7 +66,7 @@ namespace AISCConnectionDesign.AISC341.Design
         /// </summary>
         protected override double GetRightTopTensionFlangeForce()
         {
-            if (mConnectorType == MomentConnectorTypes.SidePlateConnection)
+            if (mConnectorType == MomentConnectorTypes.SidePlate)
             {
                 return mLoads.PufTopTension();
             }
@@ -78,7 +78,7 @@ namespace AISCConnectionDesign.AISC341.Design
 
         protected override double GetRightBottomTensionFlangeForce()
         {
-            if (mConnectorType == MomentConnectorTypes.SidePlateConnection)
+            if (mConnectorType == MomentConnectorTypes.SidePlate)
             {
                 return mLoads.PufBottomTension();
             }
@@ -90,7 +90,7 @@ namespace AISCConnectionDesign.AISC341.Design
 
         protected override double GetRightTopCompressionFlangeForce()
         {
-            if (mConnectorType == MomentConnectorTypes.SidePlateConnection)
+            if (mConnectorType == MomentConnectorTypes.SidePlate)
             {
                 return mLoads.PufTopCompression();
             }
@@ -102,7 +102,7 @@ namespace AISCConnectionDesign.AISC341.Design
 
         protected override double GetRightBottomCompressionFlangeForce()
         {
-            if (mConnectorType == MomentConnectorTypes.SidePlateConnection)
+            if (mConnectorType == MomentConnectorTypes.SidePlate)
             {
                 return mLoads.PufBottomCompression();
             }

@@ -53,7 +53,7 @@ namespace AISCConnectionDesign.AISC341.Design
         protected void ReportWeldDimensionGeometry(string Description, IntegerCheckDelegate GeometryProcedure)
         {
             // Integer-valued checks are reported with the Textual data type.
-            m_designer.ReportCheck(Description, GeometryProcedure, IntDataType.Textual);
+            m_designer.ReportCheck(Description, GeometryProcedure, IntDataType.None);
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace AISCConnectionDesign.AISC360.Analysis
                 return 0;
 
             double ymin, ymax, xmin, xmax;
-            m_basePlate.OpeningPoints.LimitsXY(out ymin, out ymax, out xmin, out xmax);
+            MathXYZ.LimitsXY(m_basePlate.OpeningPoints, out ymin, out ymax, out xmin, out xmax);
             // The opening is measured as its y extent only.
             return Math.Abs(ymax - ymin);
         }

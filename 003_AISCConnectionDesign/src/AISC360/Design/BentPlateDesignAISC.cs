@@ -1004,7 +1004,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportConnectorBeamSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Subsection,
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity,
                                   LanguageStrings.LanguageReport.BentPlateBeamSide);
             // ReportEnd sits in finally so every ReportBegin is closed, even if a check throws.
             try
@@ -1028,7 +1028,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportConnectorSupportSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Subsection,
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity,
                                   LanguageStrings.LanguageReport.BentPlateSupportSide);
             try
             {
@@ -1049,7 +1049,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportBeamSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Subsection,
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity,
                                   LanguageStrings.LanguageReport.Beam);
             try
             {
@@ -1071,7 +1071,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportSupportSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Subsection,
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity,
                                   LanguageStrings.LanguageReport.Support);
             try
             {
@@ -1098,7 +1098,7 @@ namespace AISCConnectionDesign.AISC360.Design
         // GEOMETRY
         private void ReportGeometryConnector()
         {
-            mDesigner.ReportBegin(EParagraphType.Section,
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck,
                                   LanguageStrings.LanguageReport
                                       .BentPlate);
             try
@@ -1114,7 +1114,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnectorBeamSide()
         {
-            mDesigner.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.BentPlateBeamSide);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.BentPlateBeamSide);
             try
             {
                 if (mConnector.BentPlateBeam.PlateType == ConnectionTypes.Bolted)
@@ -1135,7 +1135,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnectorSupportSide()
         {
-            mDesigner.ReportBegin(EParagraphType.Section,
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck,
                                   LanguageStrings.LanguageReport.BentPlateSupportSide);
             try
             {
@@ -1157,7 +1157,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void  ReportGeometryBeamSide()
         {
-            mDesigner.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.Beam);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Beam);
             try
             {
                 if (mConnector.BeamPlate.HasCoped)
@@ -1179,7 +1179,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void  ReportGeometrySupportSide()
         {
-            mDesigner.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.Support);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Support);
             try
             {
                 if (mConnector.SupportPlate.PlateType == ConnectionTypes.Bolted)
@@ -1207,7 +1207,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryWeldedConnectorBeamSide()
         {
-            mDesigner.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckBeamWeldSize, IntDataType.Integer);
+            mDesigner.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckBeamWeldSize, IntDataType.None);
             // The weld-length check is reported only when the code gives a minimum length.
             if(CheckFilletWeldLengthAtBeam().MinValue.HasValue)
                 mDesigner.ReportCheck(LanguageStrings.LanguageReport.WeldLength, CheckFilletWeldLengthAtBeam, DataType.Length);
@@ -1224,7 +1224,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryWeldedConnectorSupportSide()
         {
-            mDesigner.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.Integer);
+            mDesigner.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.None);
             if (CheckFilletWeldLengthAtSupport().MinValue.HasValue)
                 mDesigner.ReportCheck(LanguageStrings.LanguageReport.WeldLength, CheckFilletWeldLengthAtSupport, DataType.Length);
         }

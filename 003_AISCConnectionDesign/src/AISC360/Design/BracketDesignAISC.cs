@@ -477,7 +477,7 @@ namespace AISCConnectionDesign.AISC360.Design
         #region Report Geometry
         private void ReportGeometryConnector()
         {
-            mDesigner.ReportBegin(EParagraphType.Header2,
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck,
                                   mConnector.BracketType == BracketConnectorTypes.Tee
                                       ? LanguageReport.BracketTee
                                       : LanguageReport.BracketPlate);
@@ -505,7 +505,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 {
                     mDesigner.ReportCheck(LanguageReport.WeldSize,
                                           CheckBracketWeldSize,
-                                          IntDataType.WeldSize);
+                                          IntDataType.WeldD);
                 }
 
                 if (mConnector.BracketType == BracketConnectorTypes.Plate)
@@ -552,7 +552,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // support-side geometry.
             if (mConnector.BracketSupport.PlateType == ConnectionTypes.Bolted)
             {
-                mDesigner.ReportBegin(EParagraphType.Header2, LanguageReport.SupportSide(mConnector.Location));
+                mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(mConnector.Location));
                 try
                 {
                     mDesigner.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportLeH, DataType.Distance);
@@ -574,7 +574,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // Bolt, bearing, block shear and rupture checks run only for bolted support sides. A
             // welded support side reports the weld group instead. Yielding and free-edge checks
             // follow in either case.
-            mDesigner.ReportBegin(EParagraphType.Header3, mConnector.BracketType == BracketConnectorTypes.Tee ? LanguageReport.BracketTee 
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, mConnector.BracketType == BracketConnectorTypes.Tee ? LanguageReport.BracketTee 
                                                                                                                : LanguageReport.BracketPlate);
             try
             {
@@ -639,7 +639,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // reported, which means bolted brackets only.
             if (mConnector.BracketSupport.PlateType == ConnectionTypes.Bolted)
             {
-                mDesigner.ReportBegin(EParagraphType.Header3, LanguageReport.SupportSide(mConnector.Location));
+                mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(mConnector.Location));
                 try
                 {
                     ReportSupportBoltBearing();

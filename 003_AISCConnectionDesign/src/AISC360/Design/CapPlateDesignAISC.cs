@@ -89,7 +89,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, CapPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, CapPlate);
             try
             {
                 m_designer.ReportCheck(BoltDiameter, CheckCapPlateBoltDiameter, DataType.Double);
@@ -111,7 +111,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, Beam);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, Beam);
             try
             {
                 m_designer.ReportCheck(TransversalEdgeDistance, CheckBeamVerticalEdgeDistance, DataType.Double);
@@ -124,11 +124,11 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, PlateSupportSide);
             try
             {
                 m_designer.ReportCheck(BoltDistanceToTensionMemberFlange, CheckCapPlateBoltDistanceToTensionFlange, DataType.Double);
-                m_designer.ReportCheck(WeldSize, CheckCapPlateWeldSize, IntDataType.WeldSize);
+                m_designer.ReportCheck(WeldSize, CheckCapPlateWeldSize, IntDataType.WeldD);
             }
             finally
             {
@@ -142,7 +142,7 @@ namespace AISCConnectionDesign.AISC360.Design
             if (m_connector.StiffenerNumber < CapPlateStiffeners.OnSupportSide)
                 return;
 
-            m_designer.ReportBegin(EParagraphType.Subtitle, TransverseStiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, TransverseStiffeners);
             try
             {
                 m_designer.ReportCheck(Width, CheckStiffenersWidth, DataType.Double);
@@ -506,7 +506,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subsubtitle, Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Beam);
             try
             {
                 ReportBeamFlexuralStrength();
@@ -528,7 +528,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subsubtitle, CapPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, CapPlate);
             try
             {
                 ReportCapPlateBendingPryingAction();
@@ -546,7 +546,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subsubtitle, Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Support);
             try
             {
                 //Support Side Capacities

@@ -534,7 +534,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Comprobation, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
             try {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckAngleLongitudinalEdgeDistance, DataType.eDT_PipeInternalDiamter);
                 m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckAngleLongitudinalSpacing, DataType.eDT_PipeInternalDiamter);
@@ -546,7 +546,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Comprobation, string.Format(LanguageReport.AngleTitle, LanguageReport.Brace));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.Brace));
             try {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleEdgeDistanceAtBraceFlange, DataType.eDT_PipeInternalDiamter);
             }
@@ -557,7 +557,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Comprobation, string.Format(LanguageReport.AngleTitle, LanguageReport.Gusset));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.Gusset));
             try {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransverseEdgeDistanceAtGusset, DataType.eDT_PipeInternalDiamter);
             }
@@ -578,7 +578,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, string.Format(LanguageReport.AngleTitle, LanguageReport.Brace));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleTitle, LanguageReport.Brace));
             try {
                 ReportBoltShearStrength();
                 ReportRevisedBoltStrength();
@@ -594,7 +594,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             try {
                 ReportBoltBearingAtBrace();
                 ReportBlockShearRuptureOfClawAngleAtBraceFlange();
@@ -607,7 +607,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try {
                 ReportBoltBearingAtGusset();
                 ReportBlockShearRuptureOfClawAngleAtGusset();

@@ -583,7 +583,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private void ReportGeometryConnector()
           {
-               m_designer.ReportBegin(EParagraphType.Subsection, LanguageStrings.LanguageReport.Angle);
+               m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Angle);
                try
                {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.LongitudinalEdgeDistance, CheckAngleLeH, General.Core.DataType.Dimension);
@@ -597,7 +597,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private void ReportGeometryConnectorBeamSide()
           {
-               m_designer.ReportBegin(EParagraphType.Subsection, string.Format(LanguageStrings.LanguageReport.AngleTitle, LanguageStrings.LanguageReport.Brace));
+               m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageStrings.LanguageReport.AngleTitle, LanguageStrings.LanguageReport.Brace));
                try
                {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TransversalEdgeDistance, CheckBeamLeV, General.Core.DataType.Dimension);
@@ -610,7 +610,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private void ReportGeometryConnectorSupportSide()
           {
-               m_designer.ReportBegin(EParagraphType.Subsection, string.Format(LanguageStrings.LanguageReport.AngleTitle, LanguageStrings.LanguageReport.Gusset));
+               m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageStrings.LanguageReport.AngleTitle, LanguageStrings.LanguageReport.Gusset));
                try
                {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TransversalEdgeDistance, CheckSupportLeV, General.Core.DataType.Dimension);
@@ -631,7 +631,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private void ReportConnectorBeamSideCapacities()
           {
-               m_designer.ReportBegin(EParagraphType.Subsubsection, string.Format(LanguageStrings.LanguageReport.AngleTitle, LanguageStrings.LanguageReport.Brace));
+               m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageStrings.LanguageReport.AngleTitle, LanguageStrings.LanguageReport.Brace));
                try
                {
                     ReportBoltShearStrength();
@@ -649,7 +649,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private void ReportBeamSideCapacities()
           {
-               m_designer.ReportBegin(EParagraphType.Subsubsection, LanguageStrings.LanguageReport.BeamSide(m_connector.Location));
+               m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BeamSide(m_connector.Location));
                try
                {
                     ReportBoltBearingAtBrace();
@@ -664,7 +664,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private void ReportSupportSideCapacities()
           {
-               m_designer.ReportBegin(EParagraphType.Subsubsection, LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
+               m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
                try
                {
                     ReportBoltBearingAtGusset();

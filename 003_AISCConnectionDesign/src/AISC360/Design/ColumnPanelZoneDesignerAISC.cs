@@ -682,7 +682,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportLeftBeamSideCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Group, LanguageReport.SupportLeftSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.SupportLeftSide);
             try
             {
                 // Flange local bending is not reported for unstiffened bolted end plates; there
@@ -733,7 +733,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportRightBeamSideCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Group, LanguageReport.SupportRightSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.SupportRightSide);
             try
             {
                 if (m_connectorType != MomentConnectorTypes.BoltedUnstiffened)
@@ -880,7 +880,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 m_diagonalStiffenersDesignerAISC.DiagonalStiffenerWeldType == WeldTypeDraw.Fillet))
             {
 
-                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Geometry, LanguageReport.Support);
+                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Support);
                 try
                 {
 

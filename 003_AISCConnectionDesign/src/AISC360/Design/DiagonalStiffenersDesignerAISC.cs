@@ -405,7 +405,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         public virtual void ReportDiagonalStiffenerCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.MajorHeader, LanguageReport.DiagonalStiffeners);
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DiagonalStiffeners);
             // ReportEnd runs in finally, so the major header opened above is closed even if a
             // capacity check throws.
             try

@@ -435,7 +435,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         public void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Detail, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.PlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckShearPlateBeamLeV, General.Core.DataType.DistanceInput);
@@ -454,7 +454,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
         public void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Detail, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, ConnectionDesignFramework.Design.IntDataType.IntegerInput);
@@ -466,7 +466,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
         public void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Resume, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateBeamSide);
             try
             {
                 ReportShearPlateBoltCapacity();
@@ -492,7 +492,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
         public void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Resume, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
             try
             {
                 ReportShearPlateWeldCapacity();
@@ -504,7 +504,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
         public void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Resume, GetBeamSideReportTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, GetBeamSideReportTitle());
             try
             {
                 ReportBeamBearingCapacity();
@@ -535,7 +535,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // them.
             if (m_jointType != JointType.HSS)
             {
-                m_designer.ReportBegin(EParagraphType.Resume, GetSupportSideReportTitle());
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, GetSupportSideReportTitle());
                 try
                 {
                     ReportSupportRuptureStrengthAtWelds();

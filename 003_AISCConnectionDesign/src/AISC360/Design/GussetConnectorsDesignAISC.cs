@@ -100,7 +100,7 @@ namespace AISCConnectionDesign.AISC360.Design
                                               Connector.BeamPlate.Material,
                                               Connector.SlopeAngle,
                                               Connector.SkewAngle,
-                                              BuiltUpIFlangePosition.Top,
+                                              BuiltUpIFlangePosition.TopFlange,
                                               false, 0, 0,
                                               Connector.Material) :
                 new SteelFrameConnectionElements.Design.BeamIDesignInfo(true,
@@ -210,7 +210,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // The section is read as a W shape taken from its bottom flange, while the
                 // BeamIDesignInfo above uses its top flange.
                 var Info = new SteelFrameConnectionElements.Design.SectionIInfo(connector.BeamPlate.Section,
-                                                           BuiltUpIFlangePosition.Bottom);
+                                                           BuiltUpIFlangePosition.BottomFlange);
                 dims = new SectionDimensionsInfo(
                        Info.d,
                        Info.bfTop,
@@ -301,7 +301,7 @@ namespace AISCConnectionDesign.AISC360.Design
                                               Connector.BeamPlate.Material,
                                               Connector.SlopeAngle,
                                               Connector.SkewAngle,
-                                              BuiltUpIFlangePosition.Top,
+                                              BuiltUpIFlangePosition.TopFlange,
                                               false, 0, 0,
                                               Connector.Material) :
                 new SteelFrameConnectionElements.Design.BeamIDesignInfo(true,
@@ -396,7 +396,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 index == ConnectorPosition.Special1 || index == ConnectorPosition.Special2))
             {
                 var Info = new SteelFrameConnectionElements.Design.SectionIInfo(connector.BeamPlate.Section,
-                                                           BuiltUpIFlangePosition.Bottom);
+                                                           BuiltUpIFlangePosition.BottomFlange);
                 dims = new SectionDimensionsInfo(
                        Info.d,
                        Info.bfTop,

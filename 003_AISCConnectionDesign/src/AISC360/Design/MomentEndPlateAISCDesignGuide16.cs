@@ -446,7 +446,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // included or excluded. Every other grade or thread setting keeps the full minimum
                 // pretension, even when snug-tight bolts are selected.
                 if ((m_boltsDesignInfo.Bolt.Grade == BoltGrade.A325 || m_boltsDesignInfo.Bolt.Grade == BoltGrade.A325MB) &&
-                    (m_boltsDesignInfo.Bolt.Threads == BoltThreads.Incl || m_boltsDesignInfo.Bolt.Threads == BoltThreads.Excl))
+                    (m_boltsDesignInfo.Bolt.Threads == BoltThreads.NotExcluded || m_boltsDesignInfo.Bolt.Threads == BoltThreads.Excluded))
                     return pretension * GetPretensionReductionFactorForSnugTightenedBolts();
             }
 

@@ -467,7 +467,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         private void ReportBeamSideCapacitiesReportBoltedSide() {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             // The finally keeps every ReportBegin matched by a ReportEnd, even when a capacity
             // throws.
             try {
@@ -494,7 +494,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 str = LanguageReport.MomentTeeSupportSide;
             }
 
-            m_designer.ReportBegin(EParagraphType.Geometry, str);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, str);
             try {
                 m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckTopConnectorSupportSpaH);
             } finally {
@@ -512,7 +512,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 str = LanguageReport.MomentTeeBeamSide;
             }
 
-            m_designer.ReportBegin(EParagraphType.Geometry, str);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, str);
             try {
                 if (m_connector.PRConnectorBeam.PlateType == ConnectionTypes.Bolted) {
                     ReportGeometryConnectorBeamSideBoltedSide();
@@ -549,7 +549,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 str = LanguageReport.MomentTeeBeamSide;
             }
 
-            m_designer.ReportBegin(EParagraphType.Capacities, str);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, str);
 
             try {
                 ReportTopConnectorBeamTensionYielding();
@@ -576,7 +576,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 str = LanguageReport.MomentTeeSupportSide;
             }
 
-            m_designer.ReportBegin(EParagraphType.Capacities, str);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, str);
 
             try {
                 ReportTopConnectorSupportShearYielding();
@@ -594,7 +594,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // same support leg.
                 mColumnPanelZoneDesigner.BearingLengthTop = GetBearingLength();
                 mColumnPanelZoneDesigner.BearingLengthBottom = GetBearingLength();
-                m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.Support);
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
 
                 try {
                     mColumnPanelZoneDesigner.ReportColumnPanelZoneCapacities();

@@ -1043,7 +1043,7 @@ namespace AISCConnectionDesign.AISC360.Design
 		/// </summary>
 		private void ReportConnectorBeamSideCapacities()
 		{
-            m_designer.ReportBegin(EParagraphType.Row, LanguageStrings.LanguageReport.TeeBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TeeBeamSide);
             try
             {
                 switch (m_connector.TeeBeam.PlateType)
@@ -1064,7 +1064,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
 		private void ReportConnectorSupportSideCapacities()
 		{
-            m_designer.ReportBegin(EParagraphType.Row, LanguageStrings.LanguageReport.TeeSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TeeSupportSide);
             try
             {
                 switch (m_connector.TeeSupport.PlateType)
@@ -1085,7 +1085,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Row, LanguageStrings.LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Beam);
             try
             {
                 if (m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted)
@@ -1121,7 +1121,7 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			if(m_connector.TeeSupport.PlateType == ConnectionTypes.Bolted)
 			{
-				m_designer.ReportBegin( EParagraphType.Row, LanguageStrings.LanguageReport.Support );
+				m_designer.ReportBegin( EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Support );
 				try
 				{
 					ReportSupportBearingCapacity();
@@ -1135,7 +1135,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageStrings.LanguageReport.Tee);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Tee);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, new DoubleCheckDelegate(CheckTeeLength), DataType.SECTION_THICKNESS);
@@ -1148,7 +1148,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageStrings.LanguageReport.TeeBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.TeeBeamSide);
             try
             {
                 if (m_connector.TeeBeam.PlateType == ConnectionTypes.Bolted)
@@ -1168,7 +1168,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnectorSupportSide() 
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageStrings.LanguageReport.TeeSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.TeeSupportSide);
             try
             {
                 if (m_connector.TeeSupport.PlateType == ConnectionTypes.Bolted)
@@ -1188,7 +1188,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
 		private void ReportGeometryBeamSide()
 		{
-			m_designer.ReportBegin( EParagraphType.Heading, LanguageStrings.LanguageReport.Beam );
+			m_designer.ReportBegin( EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Beam );
 			try
 			{
 				if (m_connector.BeamPlate.HasCoped == true)
@@ -1217,7 +1217,7 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			if(m_connector.SupportPlate.PlateType == ConnectionTypes.Bolted)
 			{
-				m_designer.ReportBegin( EParagraphType.Heading, LanguageStrings.LanguageReport.Support );
+				m_designer.ReportBegin( EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Support );
 				try
 				{
 					ReportGeometryBoltedSupportSide();

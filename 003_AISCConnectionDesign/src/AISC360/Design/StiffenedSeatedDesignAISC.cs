@@ -736,7 +736,7 @@ namespace AISCConnectionDesign.AISC360.Design
         // </summary>
         private void ReportGeometryConnector()
         {
-            mDesigner.ReportBegin(EParagraphType.RST, LanguageReport.Stiffener);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Stiffener);
             // ReportEnd runs in finally so each ReportBegin stays paired even if a check throws.
             try
             {
@@ -766,7 +766,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 mDesigner.ReportEnd();
             }
 
-            mDesigner.ReportBegin(EParagraphType.RST, LanguageReport.TopAngleSupportSide);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TopAngleSupportSide);
             try
             {
                 mDesigner.ReportCheck(LanguageReport.TopAngleThickness, CheckTopAngleThickness, DataType.INCH_POINT_16);
@@ -792,7 +792,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             if (mConnector.SupportPlate.PlateType == ConnectionTypes.Bolted)
             {
-                mDesigner.ReportBegin(EParagraphType.RST, LanguageReport.Support);
+                mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
                 try
                 {
                     mDesigner.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportLeH, DataType.INCH_POINT_16);
@@ -821,7 +821,7 @@ namespace AISCConnectionDesign.AISC360.Design
         // </summary>
         private void ReportConnectorSupportSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.SST, LanguageReport.StiffenerSupportSide);
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StiffenerSupportSide);
             try
             {
                 ReportStiffenerTopSideBearing();
@@ -907,7 +907,7 @@ namespace AISCConnectionDesign.AISC360.Design
         // </summary>
         private void ReportBeamSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.SST, LanguageReport.Beam);
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportBeamLocalWebYielding();
@@ -928,7 +928,7 @@ namespace AISCConnectionDesign.AISC360.Design
             {
                 return;
             }
-            mDesigner.ReportBegin(EParagraphType.SST, LanguageReport.Support);
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 // The web capacity applies to column web supports only. HSS supports take the face

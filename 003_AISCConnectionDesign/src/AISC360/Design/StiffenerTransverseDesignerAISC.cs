@@ -235,7 +235,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private void ReportTopTransverseStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection,LanguageReport.TransverseStiffenersTop);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,LanguageReport.TransverseStiffenersTop);
             try
             {
                 ReportTopTransverseStiffenerTensileStrength();
@@ -255,7 +255,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
         private void ReportBottomTransverseStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.TransverseStiffenersBottom);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TransverseStiffenersBottom);
             try
             {
                 ReportBottomTransverseStiffenerTensileStrength();
@@ -556,7 +556,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
         public virtual void ReportGeometryTransverseStiffener()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.TransverseStiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TransverseStiffeners);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckTransverseStiffenerLength, DataType.GeomLength);
@@ -570,7 +570,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // size check.
                 if (GetStiffenerBasicInfo().WeldType == WeldTypeDraw.DemandWeld)
                 {
-                    m_designer.ReportCheck(LanguageReport.WeldSize, CheckTransverseStiffenerWeldSize, IntDataType.WeldSize);
+                    m_designer.ReportCheck(LanguageReport.WeldSize, CheckTransverseStiffenerWeldSize, IntDataType.WeldD);
                 }
             }
             finally

@@ -49,7 +49,7 @@ namespace AISCConnectionDesign.AISC360.Design
                                                                   mSupportMemberInfo.MaterialE, mSupportMemberInfo.MaterialFy);
             // Only a bevel weld adds the beveling limit, and the larger of the two governs, so a
             // fillet-welded doubler is checked against shear buckling alone.
-            if (mDoublerStiffenerInfo.WeldType == WeldTypeDraw.eBevel)
+            if (mDoublerStiffenerInfo.WeldType == WeldTypeDraw.Bevel)
                 vArea = Math.Max(vArea, mDesignCode.GetMinimumDoublerThicknessForProperBeveling(mSupportMemberInfo.SectionK,
                                                       mSupportMemberInfo.ConnectedThickness, mDesignCode.GetEncroachment(mSupportMemberInfo.ConnectedThickness,
                                                       mSupportMemberInfo.SectionK, mSupportMemberInfo.SectionShape)));
@@ -99,7 +99,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // ReportBegin opens a heading that must be closed; the finally block makes sure
             // ReportEnd runs even if the check throws, so later sections keep their nesting.
-            mDesigner.ReportBegin(EParagraphType.eHeading2,LanguageReport.Doublers);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck,LanguageReport.Doublers);
             try
             {
                 mDesigner.ReportCheck(LanguageReport.RecommendedThicknessForBevelingAndOrWelding, CheckDoublerThickness, DataType.eLength);  

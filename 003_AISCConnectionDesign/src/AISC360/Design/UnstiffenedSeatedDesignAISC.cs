@@ -374,7 +374,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryConnector()
         {
-            mDesigner.ReportBegin(EParagraphType.Content2, AISCConnectionDesign.LanguageStrings.LanguageReport.SeatAngleSupportSide);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, AISCConnectionDesign.LanguageStrings.LanguageReport.SeatAngleSupportSide);
 
             // Each ReportBegin is paired with ReportEnd in a finally block, so report sections
             // stay balanced even if a check throws.
@@ -388,7 +388,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 }
                 else
                 {
-                    mDesigner.ReportCheck(AISCConnectionDesign.LanguageStrings.LanguageReport.WeldSize, CheckSeatAngleSupportWeldSize, IntDataType.WeldSize);
+                    mDesigner.ReportCheck(AISCConnectionDesign.LanguageStrings.LanguageReport.WeldSize, CheckSeatAngleSupportWeldSize, IntDataType.WeldD);
 
                     // The weld length check is reported only when the design code gives a minimum
                     // length for this weld size.
@@ -407,11 +407,11 @@ namespace AISCConnectionDesign.AISC360.Design
             // geometry checks on the beam side here.
             if (mConnector.SeatAngleBeam.PlateType == ConnectionTypes.Welded)
             {
-                mDesigner.ReportBegin(EParagraphType.Content2, AISCConnectionDesign.LanguageStrings.LanguageReport.SeatAngleBeamSide);
+                mDesigner.ReportBegin(EParagraphType.GeometryCheck, AISCConnectionDesign.LanguageStrings.LanguageReport.SeatAngleBeamSide);
 
                 try
                 {
-                    mDesigner.ReportCheck(AISCConnectionDesign.LanguageStrings.LanguageReport.WeldSize, CheckSeatAngleBeamWeldSize, IntDataType.WeldSize);
+                    mDesigner.ReportCheck(AISCConnectionDesign.LanguageStrings.LanguageReport.WeldSize, CheckSeatAngleBeamWeldSize, IntDataType.WeldD);
                 }
                 finally
                 {
@@ -419,7 +419,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 }
             }
 
-            mDesigner.ReportBegin(EParagraphType.Content2, AISCConnectionDesign.LanguageStrings.LanguageReport.TopAngleSupportSide);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, AISCConnectionDesign.LanguageStrings.LanguageReport.TopAngleSupportSide);
 
             try
             {
@@ -436,7 +436,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             if (mConnector.SupportPlate.PlateType == ConnectionTypes.Bolted)
             {
-                mDesigner.ReportBegin(EParagraphType.Content2, AISCConnectionDesign.LanguageStrings.LanguageReport.SupportSide(mConnector.Location));
+                mDesigner.ReportBegin(EParagraphType.GeometryCheck, AISCConnectionDesign.LanguageStrings.LanguageReport.SupportSide(mConnector.Location));
                 try
                 {
                     mDesigner.ReportCheck(AISCConnectionDesign.LanguageStrings.LanguageReport.HorizontalEdgeDistance, CheckSupportLeH, DataType.NumberWhithDimension);
@@ -452,7 +452,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             if (mConnector.BeamPlate.PlateType == ConnectionTypes.Bolted)
             {
-                mDesigner.ReportBegin(EParagraphType.Content2, AISCConnectionDesign.LanguageStrings.LanguageReport.BeamSide(mConnector.Location));
+                mDesigner.ReportBegin(EParagraphType.GeometryCheck, AISCConnectionDesign.LanguageStrings.LanguageReport.BeamSide(mConnector.Location));
                 try
                 {
                     mDesigner.ReportCheck(AISCConnectionDesign.LanguageStrings.LanguageReport.VerticalEdgeDistance, CheckBeamLeV, DataType.NumberWhithDimension);
@@ -467,7 +467,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportConnectorSupportSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Content3, AISCConnectionDesign.LanguageStrings.LanguageReport.SeatAngleSupportSide);
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, AISCConnectionDesign.LanguageStrings.LanguageReport.SeatAngleSupportSide);
 
             try
             {
@@ -488,7 +488,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportBeamSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Content3, AISCConnectionDesign.LanguageStrings.LanguageReport.BeamSide(mConnector.Location));
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, AISCConnectionDesign.LanguageStrings.LanguageReport.BeamSide(mConnector.Location));
 
             try
             {
@@ -503,7 +503,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportSupportSideCapacities()
         {
-            mDesigner.ReportBegin(EParagraphType.Content3, AISCConnectionDesign.LanguageStrings.LanguageReport.SupportSide(mConnector.Location));
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, AISCConnectionDesign.LanguageStrings.LanguageReport.SupportSide(mConnector.Location));
 
             try
             {

@@ -104,7 +104,7 @@ namespace AISCConnectionDesign.AISC360.Design
         public void OptimizeBoltColumns()
         {
             // Bolt layout is optimized only for bolted plates.
-            if (m_plate.ConnectionType != ConnectionTypes.TBolted) return;
+            if (m_plate.ConnectionType != ConnectionTypes.Bolted) return;
 
             CapacityInfo capInfo = new CapacityInfo();
             capInfo.Reset();
@@ -121,7 +121,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         public void OptimizeBoltRows(UpdateDataDelegate update)
         {
-            if (m_plate.ConnectionType != ConnectionTypes.TBolted) return;
+            if (m_plate.ConnectionType != ConnectionTypes.Bolted) return;
 
             CapacityInfo capInfo = new CapacityInfo();
             capInfo.Reset();
@@ -310,7 +310,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // For bolted plates, the width is the edge distance, plus the column spacings, plus
             // the edge distance toward the splice centre. For example, 1.5 + 1 * 3 + 1.5 = 6. For
             // welded plates it is WidthToEdge.
-            return m_plate.ConnectionType == ConnectionTypes.TBolted ? m_plate.HorizontalEdgeDistance +
+            return m_plate.ConnectionType == ConnectionTypes.Bolted ? m_plate.HorizontalEdgeDistance +
                (BoltsColumns - 1) * m_bolts.TransverseSpacing + m_bolts.LongitudinalEdgeDistanceTowardsSpliceCentre : m_plate.WidthToEdge;
         }
      
@@ -318,13 +318,13 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (m_plate.ConnectionPosition)
             {
-                case ConnectionPosition.Top:
+                case ConnectionPosition.TopLocated:
                     // For the Top position, the usable height is the smaller section depth minus
                     // the distance from the top edge and minus the top k distance. Any other
                     // position besides Middle and TwoThirds throws, so every limit that depends on
                     // height fails for that position.
                     return m_smallerSectionDepth - m_plate.DistanceBeamTopEdge - m_smallerSectionKTop;
-                case ConnectionPosition.Middle:
+                case ConnectionPosition.CenterLocated:
                 case ConnectionPosition.TwoThirds:
                     return m_designCode.GetShearPlateMaximumLengthDueMember(m_smallerSectionDepth, m_smallerSectionKTop, m_smallerSectionKBottom, 0, 0);
                 default:
@@ -371,7 +371,7 @@ namespace AISCConnectionDesign.AISC360.Design
         { 
             // The bolted minimum is the plate length for two rows. The welded minimum is a quarter
             // of the member depth.
-            return m_plate.ConnectionType == ConnectionTypes.TBolted ? 
+            return m_plate.ConnectionType == ConnectionTypes.Bolted ? 
                 GetCalculatedBoltedPlateLength(GetMinimumNumberOfBoltRows(),m_plate.VerticalTopEdgeDistance,m_plate.VerticalBottomEdgeDistance) : 0.25 * m_member.Depth;
         }
 
@@ -578,7 +578,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // ReportEnd sits in the finally block so every ReportBegin is closed, even if a check
             // throws.
-            m_designer.ReportBegin(EParagraphType.Element, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
            
             try 
             {                
@@ -606,7 +606,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryMemberSide()
         {         
-            m_designer.ReportBegin(EParagraphType.Element, GetMemberSideReportTitle());
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, GetMemberSideReportTitle());
           
             try
             {
@@ -628,12 +628,12 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, GetMemberSideReportTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, GetMemberSideReportTitle());
       
             try 
             {               
                 // Welded plates report rupture at the welds instead of bolt bearing and net shear.
-                if (m_plate.ConnectionType == ConnectionTypes.TBolted)
+                if (m_plate.ConnectionType == ConnectionTypes.Bolted)
                 {                    
                     ReportMemberWebBearingCapacity();
                     ReportMemberWebShearYielding();
@@ -653,13 +653,13 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearPlate);
           
             try 
             {
                 // Welded plates report only weld capacity, gross shear yielding and flexural
                 // yielding. Rupture checks on bolt holes do not apply to them.
-                if (m_plate.ConnectionType == ConnectionTypes.TBolted)
+                if (m_plate.ConnectionType == ConnectionTypes.Bolted)
                 {                 
                     ReportShearPlateBoltCapacity();
                     ReportShearPlateBearingCapacity();
@@ -764,7 +764,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // For bolted plates, the eccentricity is the edge distance toward the splice
                 // centre, plus half the bolt group width, plus half the gap. For example, 1.5 + (1
                 // * 3) / 2 + 0.5 / 2 = 3.25.
-                if (m_plate.ConnectionType == ConnectionTypes.TBolted) return m_bolts.LongitudinalEdgeDistanceTowardsSpliceCentre + ((BoltsColumns - 1) * m_bolts.TransverseSpacing / 2) + m_member.Gap / 2;
+                if (m_plate.ConnectionType == ConnectionTypes.Bolted) return m_bolts.LongitudinalEdgeDistanceTowardsSpliceCentre + ((BoltsColumns - 1) * m_bolts.TransverseSpacing / 2) + m_member.Gap / 2;
 
                 // For welded plates, the eccentricity is the plate width minus the x centroid of
                 // the weld group, plus half the gap.

@@ -414,7 +414,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// The incoming value only takes effect for a beam framing into the web of an IW column;
+        /// The incoming value only takes effect for a beam framing into the web of an I column;
         /// every other case forces both the beam and the beam plate setback to zero. Both are
         /// cleared first, so a previous value never survives a change of support.
         /// </summary>
@@ -422,7 +422,7 @@ namespace ConnectionDesignFramework.Joint
         {
             Beam.Setback = 0;
             GetBeamPlate().Setback = 0; 
-            if (FConnector.SupportPositionType == JointType.BeamToColumnWeb && Support.Section.Shape == SectionShapes.IW)
+            if (FConnector.SupportPositionType == JointType.BeamToColumnWeb && Support.Section.Shape == SectionShapes.I)
             {
                 Beam.Setback = Value;
                 GetBeamPlate().Setback = Value;

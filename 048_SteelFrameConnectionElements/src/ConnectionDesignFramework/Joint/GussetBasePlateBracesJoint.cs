@@ -1005,7 +1005,7 @@ namespace ConnectionDesignFramework.Joint
         /// <param name="d3d">Instance of <see cref="Id3d"/>.</param>
         private void DrawBasePlateConnector(Id3d d3d)
         {
-            TBasePlateConnector3D connector3D = m_basePlateJointData.Create3DDrawer(GetSupport().Section,
+            TConnectorBase connector3D = m_basePlateJointData.Create3DDrawer(GetSupport().Section,
                                                                                     GetSupport().InPlaneDepth,
                                                                                     GetSupport().PositionType,
                                                                                     MemberSectionType.Prismatic,

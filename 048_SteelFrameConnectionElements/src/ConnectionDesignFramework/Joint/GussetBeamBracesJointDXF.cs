@@ -8,7 +8,6 @@ using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using static System.Math;
 using ConnectionDesignFramework.Registry;
-using DxfDrawing = global::DxfDrawing;
 using SteelFrameConnectionElements.Drawing._3D;
 
 namespace ConnectionDesignFramework.Joint

@@ -1063,7 +1063,7 @@ namespace ConnectionDesignFramework.Joint {
 			dxf.Begin(DxfDrawing.EElement.Text);
 			dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
 			dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.BaseLine);
-			dxf.TextDirection(DxfDrawing.EStackedTextDirection.Left);
+			dxf.TextDirection(DxfDrawing.EStackedTextDirection.Unstacked);
 			dxf.Text(text);
 			dxf.Vertex(position.x + offsetX, position.y + offsetY);
 			dxf.End();

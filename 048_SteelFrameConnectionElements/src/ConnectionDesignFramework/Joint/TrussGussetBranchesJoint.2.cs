@@ -2,23 +2,12 @@ using MathExtensions.XYZ;
 using System;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using static ConnectionDesignFramework.Database.AngleSectionComponentLocation;
-using static ConnectionDesignFramework.Database.Database;
 using static ConnectionDesignFramework.Database.SectionShapes;
-using static ConnectionDesignFramework.Misc.Misc;
-using static SteelFrameConnectionElements.BraceBearingDirection;
-using static SteelFrameConnectionElements.BraceBearingPoint;
-using static SteelFrameConnectionElements.BraceBearingType;
 using static SteelFrameConnectionElements.BraceConnectorType;
 using static SteelFrameConnectionElements.BraceRotationAngle;
-using static SteelFrameConnectionElements.BraceType;
 using static SteelFrameConnectionElements.ConnectionTypes;
-using static SteelFrameConnectionElements.GussetPlateType;
 using static SteelFrameConnectionElements.HollowSectionEndConnectionType;
 using static SteelFrameConnectionElements.TrussBranchPosition;
-using static SteelFrameConnectionElements.TrussTopBotChordPosition;
-using static SteelFrameConnectionElements.TrussVertDiagPosition;
-using static SteelFrameConnectionElements.TrussWebMember;
 
 
 namespace ConnectionDesignFramework.Joint

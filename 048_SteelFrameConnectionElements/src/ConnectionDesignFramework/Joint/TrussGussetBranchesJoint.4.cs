@@ -2,13 +2,14 @@ using System.Linq;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using System;
-using Drawing = SteelFrameConnectionElements.Drawing;
 using Drawing3d = SteelFrameConnectionElements.Drawing._3D;
 using static Bentley.Structural.Units.UnitConverter;
 using xyz = MathExtensions.XYZ.xyz;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using Drawing = SteelFrameConnectionElements.Drawing;
+
     /// <summary>
     /// Class TrussGussetBranchesJoint
     /// </summary>

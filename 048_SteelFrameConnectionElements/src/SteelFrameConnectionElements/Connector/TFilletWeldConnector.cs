@@ -77,7 +77,8 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			ArrayList ls = new ArrayList();
 			ls.Add(SectionShapes.C);
-			ls.Add(SectionShapes.Closed);
+			ls.Add(SectionShapes.HSS_RECT);
+			ls.Add(SectionShapes.HSS_CALVALIN);
 			ls.Add(SectionShapes.I);
 			ls.Add(SectionShapes.T);
 
@@ -89,16 +90,16 @@ namespace SteelFrameConnectionElements.Connector
 			if (IsMemberCenteredAboutTheGusset())
 				return 1.0;
 
-			// Example: In or Re, not inverted, single connector gives -1; the same with a double
+			// Example: UpperRight or LowerLeft, not inverted, single connector gives -1; the same with a double
 			// connector gives +1.
 			switch (Location)
 			{
-				case LocationDescriptors.In:
-				case LocationDescriptors.Re:
+				case LocationDescriptors.UpperRight:
+				case LocationDescriptors.LowerLeft:
 					return (this.Inverted ? -1.0 : 1.0) * (this.DoubleConnector ? 1.0 : -1.0);
 
-				case LocationDescriptors.Er:
-				case LocationDescriptors.La:
+				case LocationDescriptors.UpperLeft:
+				case LocationDescriptors.LowerRight:
 					return this.Inverted ? 1.0 : -1.0;
 				default:
 					return 1.0;
@@ -168,12 +169,12 @@ namespace SteelFrameConnectionElements.Connector
 
 			switch (Location)
 			{
-				case LocationDescriptors.In:
-				case LocationDescriptors.Re:
+				case LocationDescriptors.UpperRight:
+				case LocationDescriptors.LowerLeft:
 					return this.Inverted ? -1.0 : 1.0;
 
-				case LocationDescriptors.Er:
-				case LocationDescriptors.La:
+				case LocationDescriptors.UpperLeft:
+				case LocationDescriptors.LowerRight:
 					return (this.Inverted ? 1.0 : -1.0) * (this.DoubleConnector ? 1.0 : -1.0);
 				default:
 					return 1.0;

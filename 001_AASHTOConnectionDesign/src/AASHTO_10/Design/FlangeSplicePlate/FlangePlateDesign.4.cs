@@ -38,7 +38,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             // DC1 acts on the steel section alone, so it uses the bare-steel modulus for the
             // chosen flange face. It is read before any composite properties are computed.
-            double Sxx = flangeLoc == FlangeLocation.Top ? member.SxxTopFlangeTop : member.SxxBotFlangeBottom;
+            double Sxx = flangeLoc == FlangeLocation.LeftTopFlange ? member.SxxTopFlangeTop : member.SxxBotFlangeBottom;
             double sDC1 = EqVerticalBendingStress.Calc(m_loads.MomentDC1, Sxx);
 
             double sDC2;
@@ -51,7 +51,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // whatever the previous call on this member left behind.
                 member.CalculateCompositeSectionProperties(3.0, false);
 
-                Sxx = flangeLoc == FlangeLocation.Top ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
+                Sxx = flangeLoc == FlangeLocation.LeftTopFlange ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
 
                 if (ReferencesStorage.Enabled)
                 {
@@ -81,7 +81,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // Composite* properties.
                 member.CalculateCompositeSectionProperties(3.0, true);
 
-                Sxx = flangeLoc == FlangeLocation.Top ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
+                Sxx = flangeLoc == FlangeLocation.LeftTopFlange ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
 
                 if (ReferencesStorage.Enabled)
                 {
@@ -113,7 +113,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // this call.
                 member.CalculateCompositeSectionProperties(1.0, false);
 
-                Sxx = flangeLoc == FlangeLocation.Top ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
+                Sxx = flangeLoc == FlangeLocation.LeftTopFlange ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
 
                 if (ReferencesStorage.Enabled)
                 {
@@ -128,7 +128,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 member.CalculateCompositeSectionProperties(1.0, true);
 
-                Sxx = flangeLoc == FlangeLocation.Top ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
+                Sxx = flangeLoc == FlangeLocation.LeftTopFlange ? member.CompositeSxxTopFlangeTop : member.CompositeSxxBotFlangeBottom;
 
                 if (ReferencesStorage.Enabled)
                 {

@@ -118,7 +118,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
 		private void ReportGeometryConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.Angle);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Angle);
 			try
 			{
 				// The length check is reported only after ConsiderCheckAngleLength was called.
@@ -135,7 +135,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 		}
 		private void ReportGeometryConnectorMainSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 								   string.Format(LanguageStrings.LanguageReport.AngleTitle,
 												 m_mainSideDescription));
 			try
@@ -163,7 +163,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 		}
 		private void ReportGeometryConnectorAttachedSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 								   string.Format(LanguageStrings.LanguageReport.AngleTitle,
 												 m_attachedSideDescription));
 			try
@@ -188,7 +188,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
 		private void ReportGeometryMainSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 								   m_mainSideDescription);
 			try
 			{
@@ -207,7 +207,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 		}
 		private void ReportGeometryAttachedSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 								   m_attachedSideDescription);
 			try
 			{
@@ -222,7 +222,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
 		private void ReportConnectorMainSideCapacities()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity,
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
 								   string.Format(LanguageStrings.LanguageReport.AngleTitle,
 												 m_mainSideDescription));
 			try
@@ -241,7 +241,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 		}
 		private void ReportConnectorAttachedSideCapacities()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity,
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
 								   string.Format(LanguageStrings.LanguageReport.AngleTitle,
 												 m_attachedSideDescription));
 			try
@@ -261,7 +261,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
 		private void ReportMainSideCapacities()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity, m_mainSideDescription);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, m_mainSideDescription);
 			try
 			{
 				if(IsMainSideBolted())
@@ -278,7 +278,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 		}
 		private void ReportAttachedSideCapacities()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity, m_attachedSideDescription);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, m_attachedSideDescription);
 			try
 			{
 				if(IsAttachedSideBolted())

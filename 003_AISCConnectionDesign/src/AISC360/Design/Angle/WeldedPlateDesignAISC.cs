@@ -340,7 +340,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 		/// </summary>
 		public void ReportGeometryTensionShear (bool ductilityApplies, bool checkSideWelds)
 		{
-			m_designer.ReportCheck (LanguageReport.WeldSize, CheckWeldSize, IntDataType.Integer);
+			m_designer.ReportCheck (LanguageReport.WeldSize, CheckWeldSize, IntDataType.None);
 			if (checkSideWelds) {
 				m_designer.ReportCheck (LanguageReport.WeldLength, CheckFilletWeldLengthAtSupport, DataType.Double);
 			}
@@ -351,7 +351,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
 		public void ReportGeometryShearOnly ()
 		{
-			m_designer.ReportCheck (LanguageReport.WeldSize, CheckWeldSize, IntDataType.Integer);
+			m_designer.ReportCheck (LanguageReport.WeldSize, CheckWeldSize, IntDataType.None);
 		}
 
 		public void ReportCapacitiesTensionShear ()

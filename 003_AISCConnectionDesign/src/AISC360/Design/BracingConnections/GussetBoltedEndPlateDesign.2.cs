@@ -617,7 +617,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
         /// </summary>
         void ReportEndPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 ReportBoltsShearStrength();
@@ -634,7 +634,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 
         void ReportGussetPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Gusset);
             try
             {
                 ReportGussetShearYieldingAtEndPlateInterface();
@@ -648,7 +648,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 
         void ReportBeamCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Beam);
             try
             {
                 ReportBeamWebShearYieldingAtEndPlateInterface();
@@ -662,7 +662,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 
         void ReportGussetToEndPlateWeldCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Welds);
             try
             {
                 ReportGussetToEndPlateWeldCapacity();
@@ -676,7 +676,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 
         void ReportColumnSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Support);
             try
             {
                 ReportSupportBoltsBearingCapacity();
@@ -891,7 +891,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 ReportGeometryBoltsAndPlate();

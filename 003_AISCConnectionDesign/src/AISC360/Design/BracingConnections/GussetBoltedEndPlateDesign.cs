@@ -648,7 +648,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
     /// </summary>
     private double GetStiffenedBearingDimension()
     {
-      if (m_beamFlangeWeldType == SteelFrameConnectionElements.WeldTypeDraw.PJP)
+      if (m_beamFlangeWeldType == SteelFrameConnectionElements.WeldTypeDraw.PartialPenetration)
       {
         return m_beamTf + 2 * m_beamFlangeWeldSize;
       }
@@ -703,7 +703,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
     /// </summary>
     private void ReportColumnCompressionZoneCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Capacity, AISCConnectionDesign.LanguageStrings.LanguageReport.Column);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, AISCConnectionDesign.LanguageStrings.LanguageReport.Column);
       try
       {
         ReportColumnWebShearCapacity();

@@ -463,7 +463,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         {
             // A Tee at rotation Zero or OneHalfPi is treated like an I, with clawed flange and web
             // connections. Other rotations are treated as directly bolted or welded.
-            if (m_branch.Rotation == BraceRotationAngle.Zero || m_branch.Rotation == BraceRotationAngle.OneHalfPi)
+            if (m_branch.Rotation == BraceRotationAngle.Angle0 || m_branch.Rotation == BraceRotationAngle.Angle270)
             {
                 double netAreaClawedMemberFlange = 0.0;
                 double netAreaClawedMemberWeb = 0.0;
@@ -721,7 +721,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         private double GetReinforcementNetAreaTT()
         {
-            if (m_branch.Rotation == BraceRotationAngle.Zero || m_branch.Rotation == BraceRotationAngle.OneHalfPi)
+            if (m_branch.Rotation == BraceRotationAngle.Angle0 || m_branch.Rotation == BraceRotationAngle.Angle270)
                 return GetReinforcementNetAreaII();
             else
                 return m_designCode.DirectlyBoltedMemberNetArea(GetReinforcementArea(), m_directlyBoltedInfo.BoltDiameter, 0, m_reinforcementInfo.Thickness, m_branch.Shape, m_directlyBoltedInfo.HoleType, m_directlyBoltedInfo.SlotDirection);
@@ -793,7 +793,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         private double GetReinforcementAreaXbarTT()
         {
-            if (m_branch.Rotation == BraceRotationAngle.Zero || m_branch.Rotation == BraceRotationAngle.OneHalfPi)
+            if (m_branch.Rotation == BraceRotationAngle.Angle0 || m_branch.Rotation == BraceRotationAngle.Angle270)
                 return GetReinforcementAreaXbarII();
 
             return GetReinforcementAreaXbarCBraceFlange();
@@ -1016,7 +1016,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         protected virtual void ReportBranchCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTopic, LanguageReport.Brace);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Brace);
             try
             { ReportBranchTensionYielding();
               ReportBranchTensionRupture();
@@ -1029,7 +1029,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         private void ReportGussetCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTopic, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Gusset);
             try
             {
                 ReportGussetWhitmoreTensileYielding();
@@ -1075,7 +1075,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
             // The last argument is true when the branch is rotated by HalfPi or
             // OnePointFiveHalfPi.
-            if (m_designCode.IsConnectionLengthPermissible(m_branch.Shape, m_branch.InPlaneDepth, m_branch.OutOfPlaneWidth, m_hollowBoltedMemberInfo.WeldedLength, m_branch.Rotation == BraceRotationAngle.HalfPi || m_branch.Rotation == BraceRotationAngle.OnePointFiveHalfPi))
+            if (m_designCode.IsConnectionLengthPermissible(m_branch.Shape, m_branch.InPlaneDepth, m_branch.OutOfPlaneWidth, m_hollowBoltedMemberInfo.WeldedLength, m_branch.Rotation == BraceRotationAngle.Angle90 || m_branch.Rotation == BraceRotationAngle.OnePointFiveHalfPi))
                 return null;
 
             return (int)EMessageKey.BranchConnectionLengthMayProduceDistortion;
@@ -1259,7 +1259,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
             ReportRequiredStrength();
 
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             try
             {
                 ReportGeometryBraceSide();
@@ -1276,7 +1276,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(EParagraphType.SubTopic, LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
             // Push and pop bracket the capacities, so the ratio reported inside the bracket covers
             // only this branch's checks. The pop in the finally block keeps the stack balanced if
             // a check throws.

@@ -1428,7 +1428,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
         {
             // ReportEnd is in finally so the report section is always closed, even if a capacity
             // call throws.
-            m_designer.ReportBegin(EParagraphType.Header_2, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
 
             try
             {
@@ -1446,7 +1446,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Header_2, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
 
             try
             {
@@ -1464,7 +1464,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Header_2, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
 
             try
             {
@@ -1485,7 +1485,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             // Truss-web supports report no support side capacities at all.
             if (m_jointType == JointType.BeamToTrussWeb) return;
 
-            m_designer.ReportBegin(EParagraphType.Header_2, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
 
             try
             {
@@ -1525,7 +1525,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Header_1, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
 
             try
             {
@@ -1546,7 +1546,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Header_1, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
 
             try
             {
@@ -1564,7 +1564,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Header_1, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
 
             try
             {
@@ -1582,7 +1582,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Header_1, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
 
             try
             {
@@ -1612,7 +1612,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Header_1, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
 
             try
             {

@@ -190,7 +190,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			// Round supports pick the alternate applicability limit for the maximum yield stress
 			// check.
-			return m_supportDesignInfo.Shape == SectionShapes.Round;
+			return m_supportDesignInfo.Shape == SectionShapes.Circular;
 		}
 
 
@@ -211,7 +211,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 					}
 					throw new System.ArgumentException("Wrong joint type for this connection");
 
-				case SectionShapes.Round: return m_supportDesignInfo.HSSThickness;
+				case SectionShapes.Circular: return m_supportDesignInfo.HSSThickness;
 				case SectionShapes.Square: return m_supportDesignInfo.HSSThickness;
 			}
 			throw new System.ArgumentException("Wrong joint type for this connection");
@@ -390,7 +390,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
 			// ReportBegin is paired with ReportEnd in finally so a throwing check still closes the
 			// paragraph.
-			m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.ExtensionPlate);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ExtensionPlate);
 
 			try
 			{
@@ -433,7 +433,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 				m_fullyWeldedFlangesWebDesigner.ReportGeometry();
 			if (m_jointType == JointType.TJoint)
 			{
-				m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.ExtentionPlate);
+				m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ExtentionPlate);
 				try
 				{
 					m_designer.ReportCheck(LanguageReport.Thickness, CheckExtentionPlateThickness, General.Core.DataType.Length);
@@ -456,11 +456,11 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		void ReportGeometrySupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.Support);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
 
 			try
 			{
-				if (m_supportDesignInfo.Shape == SectionShapes.Round
+				if (m_supportDesignInfo.Shape == SectionShapes.Circular
 					|| m_supportDesignInfo.Shape == SectionShapes.Square)
 				{
 					m_designer.ReportCheck(LanguageReport.TransverseSlenderness, CheckTransverseSupportWallSlenderness, General.Core.DataType.NoUnits);
@@ -515,7 +515,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			// Only square HSS supports have wall capacities reported here.
 			if (m_supportDesignInfo.Shape == SectionShapes.Square)
 			{
-				m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SupportSide(m_location));
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
 				try
 				{
 					ReportSupportSideCapacitiesReportHSSCapacities();
@@ -568,7 +568,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 				// capacities are computed.
 				m_columnPanelZoneDesigner.BearingLengthTop = m_beamDesignInfo.tfTop;
 				m_columnPanelZoneDesigner.BearingLengthBottom = m_beamDesignInfo.tfBot;
-				m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.Support);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
 				try
 				{
 					m_columnPanelZoneDesigner.ReportColumnPanelZoneCapacities();

@@ -77,7 +77,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch
         #region IDesign
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.eParagraphHeading2, LanguageReport.Brace);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Brace);
             try
             {
                 ReportGeometryBraceSide();
@@ -338,7 +338,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch
 
         void ReportConnectorMemberSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.eParagraphHeading3, LanguageReport.Branch);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Branch);
             try
             {
                 ReportTotalWeldDesignStrength();
@@ -353,7 +353,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch
 
         void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.eParagraphHeading3, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Gusset);
             try
             {
                 ReportBlockShearRuptureAtGusset();

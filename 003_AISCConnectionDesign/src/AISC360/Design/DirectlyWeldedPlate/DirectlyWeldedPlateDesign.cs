@@ -210,7 +210,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Gusset);
             try { ReportGeometryGussetSide(); }
             finally { m_designer.ReportEnd(); }
         }
@@ -700,7 +700,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
         private void ReportGussetSideCapacities()
         {
 
-            m_designer.ReportBegin(EParagraphType.SubSubTitle, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Gusset);
             try
             {
                 ReportGussetMemberInterfaceTensileYielding();
@@ -716,7 +716,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
         private void ReportSupportSideCapacities()
         {
 
-            m_designer.ReportBegin(EParagraphType.SubSubTitle, LanguageReport.Chord);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Chord);
             try
             {
                 ReportMemberWeldBlockShear();

@@ -887,7 +887,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Second, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckEndPlateLength);
@@ -900,10 +900,10 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Second, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlateBeamSide);
             try
             {
-                m_designer.ReportCheck(LanguageReport.WeldSize, CheckBeamWeldSize, IntDataType.WeldSize);
+                m_designer.ReportCheck(LanguageReport.WeldSize, CheckBeamWeldSize, IntDataType.WeldD);
                 // The weld-length row is shown only when the code gives a minimum for this weld
                 // size.
                 if (CheckFilletWeldLengthAtBeam().MinValue.HasValue)
@@ -917,7 +917,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Second, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlateSupportSide);
             try
             {
                 if (m_endPlateInfo.SupportPlateType == ConnectionTypes.Bolted)
@@ -937,7 +937,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
             if (!GetIsCoped())
                 return;
 
-            m_designer.ReportBegin(EParagraphType.Second, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Beam);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TopCopeLength, CheckTopCopeLength);
@@ -953,7 +953,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Second, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try
             {
                 if (m_endPlateInfo.SupportPlateType == ConnectionTypes.Bolted)
@@ -975,7 +975,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportGeometryWeldedConnectorSupportSide()
         {
-            m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.WeldSize);
+            m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.WeldD);
             if (CheckFilletWeldLengthAtSupport().MinValue.HasValue)
                 m_designer.ReportCheck(LanguageReport.WeldLength, CheckFilletWeldLengthAtSupport);
         }
@@ -991,7 +991,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Third, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateBeamSide);
             try
             {
                 ReportEndPlateBeamWeldCapacity();
@@ -1004,7 +1004,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Third, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateSupportSide);
             try
             {
                 if (m_endPlateInfo.SupportPlateType == ConnectionTypes.Bolted)
@@ -1037,7 +1037,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Third, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 if (m_endPlateInfo.BeamPlateType == ConnectionTypes.Welded)
@@ -1067,7 +1067,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Third, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 switch (m_endPlateInfo.SupportPlateType)

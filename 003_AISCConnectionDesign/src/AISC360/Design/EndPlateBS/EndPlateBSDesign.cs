@@ -199,7 +199,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
 
         private void ReportGeometryEndPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 // Check plate thickness.
@@ -215,7 +215,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
                     m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckBoltsVerticalEdgeDistance, DataType.Double);
                 }
                 // Check weld size.
-                m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldSize);
+                m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldD);
             }
             finally { m_designer.ReportEnd(); }
         }
@@ -257,7 +257,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
         #region Report capacities methods
         private void ReportAxialOnlyMember()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportTensionYieldingCapacity();
@@ -268,7 +268,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
 
         private void ReportAxialOnlyEndPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlate);
             try
             {
                 ReportPlateCapacity();
@@ -345,7 +345,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
         #region Bending Moment and Tension Report
         private void ReportCapacitiesBendingMomentAndAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.BendingMomentAxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BendingMomentAxialTension);
             try
             {
                 ReportMomentDC3BoltsInTension();
@@ -360,7 +360,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
 
         private void ReportCapacitiesShear()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.Shear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Shear);
             try
             {
                 ReportMomentDC7BoltsInShear();

@@ -492,7 +492,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
         private void ReportMemberCapacities()
         {
             // ReportEnd in finally keeps the Begin/End pairs balanced if a capacity throws.
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageStrings.LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Column);
             try
             {
                 ReportTensionYieldingCapacity();
@@ -506,7 +506,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
 
         private void ReportEndPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 ReportPlateCapacity();
@@ -591,7 +591,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
 
         void IDesignReport.ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry,LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck,LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 // The thickness range check is reported only for circular plates.
@@ -606,7 +606,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
                 
                 if(!IsRectangularSection())
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.NumberOfBolts, CheckBoltsNumber, IntDataType.Number);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.NumberOfBolts, CheckBoltsNumber, IntDataType.None);
                 }
 
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalBoltSpacing, CheckBoltsSpacing,    DataType.Length);
@@ -625,7 +625,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
 
         void IDesignReport.CollectWarnings()
         {
-            m_designer.AddWarning(this, CheckIsTensionOnlyMember(), WarningTypes.NonGoverning);
+            m_designer.AddWarning(this, CheckIsTensionOnlyMember(), WarningTypes.Design);
         }
 
         void IDesignReport.CollectNotes()

@@ -23,9 +23,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 switch (m_flangePosition)
                 {
                     case BuiltUpIFlangePosition.None:
-                    case BuiltUpIFlangePosition.Top:
+                    case BuiltUpIFlangePosition.TopFlange:
                         return m_section.tfTop;
-                    case BuiltUpIFlangePosition.Bottom:
+                    case BuiltUpIFlangePosition.BottomFlange:
                         return m_section.tfBot;
                     // Any other enum value, such as an undefined cast integer, fails here. The
                     // exception comes out of the property getter, not the constructor, so a bad
@@ -48,9 +48,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 switch (m_flangePosition)
                 {
                     case BuiltUpIFlangePosition.None:
-                    case BuiltUpIFlangePosition.Top:
+                    case BuiltUpIFlangePosition.TopFlange:
                         return m_section.tfBot;
-                    case BuiltUpIFlangePosition.Bottom:
+                    case BuiltUpIFlangePosition.BottomFlange:
                         return m_section.tfTop;
                     default:
                         throw new ArgumentException("Wrong flange position");
@@ -70,9 +70,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 switch (m_flangePosition)
                 {
                     case BuiltUpIFlangePosition.None:
-                    case BuiltUpIFlangePosition.Top:
+                    case BuiltUpIFlangePosition.TopFlange:
                         return m_section.bfTop;
-                    case BuiltUpIFlangePosition.Bottom:
+                    case BuiltUpIFlangePosition.BottomFlange:
                         return m_section.bfBot;
                     default:
                         throw new ArgumentException("Wrong flange position");
@@ -92,9 +92,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 switch (m_flangePosition)
                 {
                     case BuiltUpIFlangePosition.None:
-                    case BuiltUpIFlangePosition.Top:
+                    case BuiltUpIFlangePosition.TopFlange:
                         return m_section.bfBot;
-                    case BuiltUpIFlangePosition.Bottom:
+                    case BuiltUpIFlangePosition.BottomFlange:
                         return m_section.bfTop;
                     default:
                         throw new ArgumentException("Wrong flange position");

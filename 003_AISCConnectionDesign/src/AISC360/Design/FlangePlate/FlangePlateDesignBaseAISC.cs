@@ -782,7 +782,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportGeometryConnectorBeamSideReportBoltedSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.PlateBeamSide);
             try
             {
                 if (m_boltsRows > 1)
@@ -794,7 +794,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             {
                 m_designer.ReportEnd();
             }
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.TopFlangePlateData);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.TopFlangePlateData);
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckTopFlangePlateBeamLeV, General.Core.DataType.Length);
@@ -806,7 +806,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             }
             if (m_jointType != JointType.BeamGirderFlanges)
             {
-                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.BottomFlangePlateData);
+                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.BottomFlangePlateData);
                 try
                 {
                     m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckBottomFlangePlateBeamLeV, General.Core.DataType.Length);
@@ -821,13 +821,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportGeometryConnectorBeamSideReportWeldedSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.PlateBeamSide);
             try
             {
-                m_designer.ReportCheck(LanguageReport.BeamSideTopFlangePlateWeldSize, CheckBeamTopFlangePlateWeldSize, ConnectionDesignFramework.Design.IntDataType.WeldSize); 
+                m_designer.ReportCheck(LanguageReport.BeamSideTopFlangePlateWeldSize, CheckBeamTopFlangePlateWeldSize, ConnectionDesignFramework.Design.IntDataType.WeldD); 
                 if (m_jointType != JointType.BeamGirderFlanges)
                     m_designer.ReportCheck(LanguageReport.BeamSideBottomFlangePlateWeldSize, CheckBeamBottomFlangePlateWeldSize, 
-                        ConnectionDesignFramework.Design.IntDataType.WeldSize);
+                        ConnectionDesignFramework.Design.IntDataType.WeldD);
             }
             finally
             {
@@ -858,7 +858,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 {
                     if (!IsValidFlangePlateSupportSectionHSS())
                     {
-                        m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.Support);
+                        m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Support);
                         try
                         {
                             m_designer.ReportCheck(LanguageReport.Thickness, CheckSupportThickness, General.Core.DataType.Length);
@@ -1834,7 +1834,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportBeamSideTopFlange()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.TopPlateBeamSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.TopPlateBeamSide);
             try
             {
                 ReportTopFlangePlateCompressionStrength();
@@ -1856,7 +1856,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportBeamSideBottomFlange()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.BottomPlateBeamSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.BottomPlateBeamSide);
             try
             {
                 if (m_jointType != JointType.BeamGirderFlanges)
@@ -1890,7 +1890,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected virtual void ReportSupportSideTopFlange()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.TopPlateSupportSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.TopPlateSupportSide);
             try
             {
                 if (!GetTopFlangeFullPenetrationWeld())
@@ -1906,7 +1906,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected virtual void ReportSupportSideBottomFlange()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.BottomPlateSupportSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.BottomPlateSupportSide);
             try
             {
                 if (!GetBottomFlangeFullPenetrationWeld())
@@ -1926,7 +1926,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.Beam);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
@@ -1953,7 +1953,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 m_columnPanelZoneDesigner.BearingLengthTop = bearingLengthTop;
                 m_columnPanelZoneDesigner.BearingLengthBottom = bearinglengthBottom;
 
-                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.Support);
+                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.Support);
                 try
                 {
                     m_columnPanelZoneDesigner.ReportColumnPanelZoneCapacities();
@@ -1972,7 +1972,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Welded)
             {
-                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.FlangePlate);
+                m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.FlangePlate);
                 try
                 {
                     m_designer.ReportCheck(LanguageReport.Thickness, CheckBeamThickness, General.Core.DataType.Length);
@@ -1986,14 +1986,14 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected virtual void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.PlateSupportSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TopFlangePlateWeldSize, CheckSupportTopFlangePlateWeldSize, 
-                    ConnectionDesignFramework.Design.IntDataType.WeldSize);
+                    ConnectionDesignFramework.Design.IntDataType.WeldD);
                 if (m_jointType != JointType.BeamGirderFlanges)
                     m_designer.ReportCheck(LanguageReport.BottomFlangePlateWeldSize, CheckSupportBottomFlangePlateWeldSize, 
-                        ConnectionDesignFramework.Design.IntDataType.WeldSize);
+                        ConnectionDesignFramework.Design.IntDataType.WeldD);
             }
             finally
             {
@@ -2014,7 +2014,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             if (!ReportGeometryBeamSideReportBeamTitle())
                 return;
 
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Design, LanguageReport.Beam);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Beam);
             try
             {
                 if (HasTopCope() && m_jointType == JointType.BeamGirderFlanges)

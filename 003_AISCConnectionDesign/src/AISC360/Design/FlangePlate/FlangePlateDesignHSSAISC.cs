@@ -531,7 +531,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected override void ReportSupportSideBottomFlange()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Headline3, LanguageReport.BottomPlateSupportSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.BottomPlateSupportSide);
             // The try/finally ensures that ReportEnd always closes the headline opened above, even
             // if a check throws.
             try
@@ -549,7 +549,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected override void ReportSupportSideTopFlange()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Headline3, LanguageReport.TopPlateSupportSide);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.TopPlateSupportSide);
             try
             {
                 // These run in report order: weld, wall shear, compression and then tension. The
@@ -568,7 +568,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         // Ru/(Rn/Omega) for weld group to supporting member
         protected override void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Headline3, LanguageReport.Support);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 // A single support-side check covers shear in the HSS wall under the larger flange

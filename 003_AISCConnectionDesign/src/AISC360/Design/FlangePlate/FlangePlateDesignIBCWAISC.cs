@@ -236,7 +236,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         /// </summary>
         protected override void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Part, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try {
                 m_designer.ReportCheck(LanguageReport.FlangeThickness, this.CheckSupportFlangeThickness, DataType.Length);
                 m_designer.ReportCheck(LanguageReport.WebThickness, this.CheckSupportWebThickness, DataType.Length);

@@ -246,7 +246,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         /// </summary>
         protected override void ReportSupportSideBottomFlange()
         {
-            m_designer.ReportBegin(EParagraphType.Detail, LanguageReport.SupportPlateBar);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportPlateBar);
             try
             {
                 this.ReportBottomFlangePlatePenetrationWeldCapacity();

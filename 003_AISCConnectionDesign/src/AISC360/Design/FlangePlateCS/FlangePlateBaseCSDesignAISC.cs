@@ -111,12 +111,12 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		#region Checks
 		bool IsConnectionSideBolted()
 		{
-			return m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION;
+			return m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
 		}
 
 		bool IsConnectionSideWelded()
 		{
-			return m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED_CONNECTION;
+			return m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
 		}
 		#endregion
 
@@ -129,13 +129,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		/// </summary>
 		double GetDistanceGaxialForce()
 		{
-			if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+			if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
 				if(m_location == 3)
 				{
 					return m_boltInfo.TransverseSpacing;
 				}
-				if(m_oppositeInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+				if(m_oppositeInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 				{
 					return m_oppositeInfo.BoltTransverseSpacing;
 				}
@@ -473,7 +473,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		double GetLengthOfCompression()
 		{
 			double length;
-			if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+			if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
 				length = m_plateInfo.EdgeDistance + m_supportInfo.SetBack / 2.0;
 			}
@@ -487,7 +487,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 			}
 
 			double length2;
-			if(m_oppositeInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+			if(m_oppositeInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
 				length2 = m_oppositeInfo.EdgeDistance + m_supportInfo.SetBack / 2.0;
 			}
@@ -696,14 +696,14 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		#region Reporting Section
 		void ReportGeometryConnectorSupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.SubSectionParagraph, LanguageReport.FlangePlate);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangePlate);
 			try
 			{
-				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 				{
 					ReportGeometryConnectorSupportSideReportBoltedSide();
 				}
-				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED_CONNECTION)
+				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 				{
 					ReportGeometryConnectorSupportSideReportWeldedSide();
 				}
@@ -716,14 +716,14 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 
 		void ReportGeometrySupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.SubSectionParagraph, LanguageReport.Support);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
 			try
 			{
-				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 				{
 					ReportGeometrySupportSideReportBoltedSide();
 				}
-				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED_CONNECTION)
+				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 				{
 					ReportGeometrySupportSideReportWeldedSide();
 				}
@@ -736,14 +736,14 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 
 		void ReportConnectorSupportSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.SubSubSectionParagraph, LanguageReport.FlangePlate);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.FlangePlate);
 			try
 			{
-				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 				{
 					ReportConnectorSupportSideCapacitiesReportBoltedSide();
 				}
-				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED_CONNECTION)
+				if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 				{
 					ReportConnectorSupportSideCapacitiesReportWeldedSide();
 				}
@@ -759,9 +759,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		{
 			// The support capacities section is opened only for a bolted side. A welded side adds
 			// no support capacities.
-			if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED_CONNECTION)
+			if(m_plateInfo.ConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
-				m_designer.ReportBegin(EParagraphType.SubSubSectionParagraph, LanguageReport.Support);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
 				try
 				{
 					ReportSupportSideCapacitiesReportBoltedSide();

@@ -484,20 +484,20 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
 
         void ReportGeometryConnector()
         {
-            this.m_designer.ReportBegin(EParagraphType.SubSection, LanguageStrings.LanguageReport.ExtentionPlate);
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.ExtentionPlate);
             try
             {
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.SupportTopFlangeWeldSize,
-                    new IntegerCheckDelegate(CheckTopFlangeWeldSize), ConnectionDesignFramework.Design.IntDataType.Integer);
+                    new IntegerCheckDelegate(CheckTopFlangeWeldSize), ConnectionDesignFramework.Design.IntDataType.None);
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.SupportBottomFlangeWeldSize,
-                    new IntegerCheckDelegate(CheckBottomFlangeWeldSize), ConnectionDesignFramework.Design.IntDataType.Integer);
+                    new IntegerCheckDelegate(CheckBottomFlangeWeldSize), ConnectionDesignFramework.Design.IntDataType.None);
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.SupportTopWebWeldSize,
-                    new IntegerCheckDelegate(CheckWebWeldSize), ConnectionDesignFramework.Design.IntDataType.Integer);
+                    new IntegerCheckDelegate(CheckWebWeldSize), ConnectionDesignFramework.Design.IntDataType.None);
                 // The haunch minimum-size checks are shown only for haunched beams.
                 if (IsHaunchedBeam())
                 {
-                    m_designer.ReportCheck("Haunch flange weld size", new IntegerCheckDelegate(CheckHaunchFlangeWeldSize), IntDataType.Integer);
-                    m_designer.ReportCheck("Haunch web weld size", new IntegerCheckDelegate(CheckHaunchWebWeldSize), IntDataType.Integer);
+                    m_designer.ReportCheck("Haunch flange weld size", new IntegerCheckDelegate(CheckHaunchFlangeWeldSize), IntDataType.None);
+                    m_designer.ReportCheck("Haunch web weld size", new IntegerCheckDelegate(CheckHaunchWebWeldSize), IntDataType.None);
                 }
             }
 
@@ -509,7 +509,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
 
         void ReportWeldsAndFlangesCapacities()
 		{
-            this.m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.SupportSide(m_location));
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.SupportSide(m_location));
 			try
 			{
 
@@ -536,7 +536,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
 			// Without that call m_haunch is unset.
 			if (IsHaunchedBeam())
 			{
-				this.m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.BeamHaunch);
+				this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BeamHaunch);
 				try
 				{
 					ReportHaunchFlangeTensionYielding();

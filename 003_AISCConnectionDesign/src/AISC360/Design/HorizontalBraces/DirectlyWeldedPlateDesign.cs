@@ -444,7 +444,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         #region Reporting        
         private void ReportGussetSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Gusset);
             try
             {
                 ReportGussetMemberInterfaceTensileYielding();
@@ -461,7 +461,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         }
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 ReportMemberWeldBlockShear();
@@ -533,7 +533,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         #region IDesign Members
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Fieldsubtitle, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Gusset);
             try
             {
                 ReportGeometryGussetSide();

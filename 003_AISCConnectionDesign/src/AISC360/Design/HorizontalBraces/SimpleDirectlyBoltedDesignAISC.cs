@@ -437,7 +437,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         /// </summary>
         void ReportConnectorMemberSideCapacities()
         {
-            this.m_designer.ReportBegin(EParagraphType.ConnectorCheckResults, LanguageStrings.LanguageReport.Member);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Member);
             try
             {
                 ReportBoltCapacity();
@@ -461,7 +461,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         /// </summary>
         void ReportConnectorGussetSideCapacities()
         {
-            this.m_designer.ReportBegin(EParagraphType.ConnectorCheckResults, LanguageStrings.LanguageReport.Gusset);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Gusset);
             try
             {
                 if (this.m_checkGussetDirectlyToMemberFlange)
@@ -487,7 +487,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         /// </summary>
         void ReportGeometryMemberSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.InformVariables, LanguageStrings.LanguageReport.Member);
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Member);
             try
             {
                 if (!this.m_checkGussetDirectlyToMemberFlange)
@@ -509,7 +509,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 
         void ReportGeometryGussetSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.InformVariables, LanguageStrings.LanguageReport.Gusset);
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Gusset);
             try
             {
                 if (this.m_checkGussetDirectlyToMemberFlange)

@@ -343,7 +343,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                     }
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.Round:
+                case SectionShapes.Circular:
                     return m_supportInfo.HSSThickness;
 
                 default:
@@ -419,7 +419,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
         private bool GetProperApplicabilityLimitsToReportForLastDesignCode()
         {
-            return m_supportInfo.Shape == SectionShapes.Round;
+            return m_supportInfo.Shape == SectionShapes.Circular;
         }
 
         /// <summary>
@@ -657,14 +657,14 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             if(!m_plateInfo.IsConnectedToGussetPlate)
                 switch (m_plateInfo.ConnectionPosition)
                 {
-                    case ConnectionPosition.Middle:
+                    case ConnectionPosition.CenterLocated:
                         return m_designCode.GetShearPlateMaximumLengthDueMember(m_beamInfo.Depth, m_beamInfo.Ktop, m_beamInfo.Kbottom, m_copeInfo.dc1, m_copeInfo.dc2);
-                    case ConnectionPosition.Top:
+                    case ConnectionPosition.TopLocated:
                         // Top position: the depth minus the top edge distance, minus the larger of
                         // the k distance and the top cope depth, so the plate clears both the
                         // fillet and the cope.
                         return m_beamInfo.Depth - m_plateInfo.DistTopEdge - Math.Max(m_beamInfo.Ktop, m_copeInfo.dc1);
-                    case ConnectionPosition.Bottom:
+                    case ConnectionPosition.BottomLocated:
                         return m_designCode.GetShearPlateMaximumLengthDueMember(m_beamInfo.Depth, m_beamInfo.Ktop, m_beamInfo.Kbottom, m_copeInfo.dc1, m_copeInfo.dc2);
                     default:
                         throw new ArgumentException("Unknown connection position");
@@ -842,7 +842,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         protected bool IsHollowSectionSupport()
         {
             // True only for rectangular and round hollow sections.
-            return new ArrayList(new object[] { SectionShapes.HSS_RECT, SectionShapes.Round }).Contains(m_supportInfo.Shape);
+            return new ArrayList(new object[] { SectionShapes.HSS_RECT, SectionShapes.Circular }).Contains(m_supportInfo.Shape);
         }
 
         protected virtual string GetBeamSideReportTitle()
@@ -1015,7 +1015,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// <returns></returns>
         protected double GetBoltFactorDueToRowsNumber()
         {
-            return m_designCode.GetShearPlateBoltFactor(m_boltsRows, m_plateInfo.HoleType == HoleTypes.StandardHole);
+            return m_designCode.GetShearPlateBoltFactor(m_boltsRows, m_plateInfo.HoleType == HoleTypes.Standard);
         }
 
         /// <summary>
@@ -2017,7 +2017,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         {
             // These ratio and end-distance checks apply only to round HSS and return null
             // otherwise.
-            if (m_supportInfo.Shape != SectionShapes.Round)
+            if (m_supportInfo.Shape != SectionShapes.Circular)
                 return null;
 
             return new SmallDimensionCheckConstrains(m_designCode.HSSDiameterToThicknessRatio(m_supportInfo.HSSCirDiameter, m_supportInfo.HSSThickness), null,
@@ -2026,7 +2026,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
         protected SmallDimensionCheckConstrains CheckDiameterToThicknessRatioShearLoad()
         {
-            if (m_supportInfo.Shape != SectionShapes.Round)
+            if (m_supportInfo.Shape != SectionShapes.Circular)
                 return null;
             
             return new SmallDimensionCheckConstrains(m_designCode.HSSDiameterToThicknessRatio(m_supportInfo.HSSCirDiameter, m_supportInfo.HSSThickness), null,
@@ -2035,7 +2035,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
         protected SmallDimensionCheckConstrains CheckEndDistanceForRoundHSSWithLongitudinalPlate()
         {
-            if (m_supportInfo.Shape != SectionShapes.Round)
+            if (m_supportInfo.Shape != SectionShapes.Circular)
                 return null;
 
             var endDistance = m_designCode.RoundHSSWithBranchPlateMinimumDistanceToEnd(m_supportInfo.HSSCirDiameter,
@@ -2138,7 +2138,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                     // limit, so there is no minimum.
                     supportLimitThickness = m_designCode.SupportHSSRectangularLimitThickness(SupportWidth(),supportThickness,m_supportInfo.Fy,m_supportInfo.E);
                     break;
-                case SectionShapes.Round:
+                case SectionShapes.Circular:
                     supportLimitThickness = m_designCode.SupportHSSCircularLimitThickness(m_supportInfo.D, m_supportInfo.Fy, m_supportInfo.E);
                     break;
                 default:
@@ -2192,7 +2192,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         {
             if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
-                m_designer.ReportBegin(EParagraphType.Subheading, GetBeamSideReportTitle());
+                m_designer.ReportBegin(EParagraphType.GeometryCheck, GetBeamSideReportTitle());
                 try
                 {
                     // Shear plate does not have vertical edge distance

@@ -422,7 +422,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
 		private void ReportGeometryConnector()
 		{
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
             try
             {
                 /* NOTE: Section P.2 AISC 13th, requires Up<0.9Fyt=0.9x36=32.4 ksi.
@@ -442,7 +442,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 // skipped once the plate behaves like an extended plate.
                 if (AreDimensionalLimitationsForConventionalSinglePlateApply() && !VerifyConventionalPlateBehavesLikeExtended())
                 {
-                    m_designer.ReportCheck(LanguageReport.NumberOfBolts, CheckNumberOfBolts, IntDataType.Integer);
+                    m_designer.ReportCheck(LanguageReport.NumberOfBolts, CheckNumberOfBolts, IntDataType.None);
                     m_designer.ReportCheck(LanguageReport.DistanceFromBoltLineToWeldLine, CheckDistanceFromBoltLineToWeldLine, DataType.SmallDimension);
                     m_designer.ReportCheck(LanguageReport.MinimumPlateOrBeamWebThickness, CheckShearPlateOrBeamWebThickness, DataType.SmallDimension);
                 }
@@ -462,7 +462,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 			{
 				if (!IsSpliceConnection()) 
 				{
-					if (m_supportInfo.Shape == SectionShapes.Rectangular || m_supportInfo.Shape == SectionShapes.Round)
+					if (m_supportInfo.Shape == SectionShapes.Rectangular || m_supportInfo.Shape == SectionShapes.Circular)
 						m_designer.ReportCheck(LanguageReport.ThicknessToPrecludePunchingHSSWall, CheckShearPlateThicknessForHSSSupport, DataType.SmallDimension); 
 				}
 
@@ -492,13 +492,13 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 			}
 			else 
 			{
-				m_designer.ReportCheck(LanguageReport.WeldSize, CheckBeamWeldSize, IntDataType.WeldSize); 
+				m_designer.ReportCheck(LanguageReport.WeldSize, CheckBeamWeldSize, IntDataType.WeldD); 
 			}
 		}
 
 		private void ReportGeometrySupportSide()
 		{
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try
             {
                 if (IsHollowSectionSupport())
@@ -519,7 +519,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                                 case SectionShapes.Rectangular:
                                     m_designer.ReportCheck(LanguageReport.EndDistanceForHSSWithLongitudinalPlate, CheckEndDistanceForRectangularHSSWithLongitudinalPlate, DataType.SmallDimension); 
                                     break;
-                                case SectionShapes.Round:
+                                case SectionShapes.Circular:
                                     m_designer.ReportCheck(LanguageReport.EndDistanceForHSSWithLongitudinalPlate, CheckEndDistanceForRoundHSSWithLongitudinalPlate, DataType.SmallDimension); 
                                     break;
                                 default:
@@ -531,7 +531,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                     m_designer.ReportCheck(LanguageReport.MaximumYieldStress, CheckSupportMaterialFy, DataType.Stress); 
                     m_designer.ReportCheck(LanguageReport.YieldStressToTensileStressRatio, CheckSupportMaterialFyFuRatio, DataType.None); 
                 }
-                m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.WeldSize); 
+                m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.WeldD); 
 
                 // The weld length is reported only for a welded support side whose check defines a
                 // minimum.
@@ -549,7 +549,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
 		private void ReportConnectorSupportSideCapacities()
 		{
-            m_designer.ReportBegin(EParagraphType.Verification, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
 			try
 			{
 				ReportShearPlateSupportWeldCapacity(); 
@@ -575,7 +575,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
 		private void ReportSupportSideCapacities()
 		{
-            m_designer.ReportBegin(EParagraphType.Verification, GetSupportSideReportTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, GetSupportSideReportTitle());
             try
 			{
 				// WARNING NO WIDE FLANGE supports can use this procedures.
@@ -827,7 +827,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                     {
                         return null;
                     }
-                case SectionShapes.Round:
+                case SectionShapes.Circular:
                     return m_designCode.HSSCalvalinChordPlastification(m_supportInfo.Fy, m_supportInfo.HSSThickness, m_supportInfo.HSSCirDiameter,
                          GetSinglePlateLength(), Qf);
                 default:
@@ -1082,7 +1082,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 		protected virtual void ReportBeamSideCapacities()
 		{
 
-            m_designer.ReportBegin(EParagraphType.Verification, GetBeamSideReportTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, GetBeamSideReportTitle());
             try 
 			{
 				if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted) 
@@ -1120,7 +1120,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 		/// </summary>
 		protected virtual void ReportConnectorBeamSideCapacities()
 		{
-            m_designer.ReportBegin(EParagraphType.Verification, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearPlate);
             try 
 			{
 				if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted) 
@@ -1268,7 +1268,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             {
                 m_designer.AddNote(LanguageReport.Description(ConnectionNotes.SinglePlateDesignedWithConventionalConfigurationCriteria));
             }
-            if (m_supportInfo.Shape == SectionShapes.Round || m_supportInfo.Shape == SectionShapes.Rectangular)
+            if (m_supportInfo.Shape == SectionShapes.Circular || m_supportInfo.Shape == SectionShapes.Rectangular)
             {
                 if (!CheckSupportMinThickness().Passes)
                 {

@@ -5,6 +5,7 @@ using System.Data.SqlTypes;
 using System.Linq;
 using SteelFrameConnectionElements.Design;
 using MathExtensions;
+using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesign.AISC360.Design.SplicePlates
@@ -429,7 +430,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
 
         private void ReportSplicePlatesCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Check, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.SplicePlates);
             try
             {
                 ReportBoltCapacity();
@@ -455,7 +456,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
 
         private void ReportBraceCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Check, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             try 
             {
                 ReportBracePlateBlockShear();
@@ -469,7 +470,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
 
         private void ReportGussetCapacities()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Check, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try 
             {
                 ReportGussetPlateBlockShear();
@@ -507,7 +508,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.MemberInfo, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.SplicePlates);
             try 
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckPlateTransversalEdgeDistance, General.Core.DataType.Length);

@@ -168,7 +168,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         {
             // Rupture of the support wall at the welds only applies when the plate is welded to
             // the support.
-            if (m_plateInfo.SupportSideConnectionType != ConnectionTypes.Weld)
+            if (m_plateInfo.SupportSideConnectionType != ConnectionTypes.Welded)
                 return null;
             return m_designer.ReportCapacity(GetSupportRuptureStrengthAtWelds, GetSupportRuptureRequiredStrengthAtWelds,
                 257, m_location);
@@ -191,7 +191,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             // The depth used depends on how the beam frames into a rectangular HSS: the dimension
             // across the plate's path is picked per joint type. Any other joint type or section
             // shape throws, so callers such as RuWeld fail rather than use a wrong depth.
-            if (m_supportInfo.Shape == SectionShapes.HSSRec)
+            if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 switch (m_jointType)
                 {
                     case JointType.PerpendicularToWebOfRectHSSSupport:
@@ -203,7 +203,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
                 }
             else
             {
-                if (m_supportInfo.Shape == SectionShapes.HSSCir)
+                if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
                     return m_supportInfo.HSSCirDiameter;
                 throw new ArgumentException("Section shape not supported on this connection");
             }
@@ -236,7 +236,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
             // ReportEnd sits in finally so every ReportBegin is closed even when a check throws.
             // Without it, the report sections would stay unbalanced.
             try
@@ -250,7 +250,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         }
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.PlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckShearPlateBeamLeV, DataType.Dimension);
@@ -266,12 +266,12 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         }
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try
             {
                 m_designer.ReportCheck(LanguageReport.MaximumYieldStress, CheckSupportMaterialFy, DataType.Pressure);
                 m_designer.ReportCheck(LanguageReport.YieldStressToTensileStressRatio, CheckSupportMaterialFyFuRatio, DataType.Number);
-                m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.Number);
+                m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, IntDataType.None);
             }
             finally
             {
@@ -280,7 +280,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         }
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateBeamSide);
             try
             {
                 ReportShearPlateBoltCapacity();
@@ -301,7 +301,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         }
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
             try
             {
                 ReportShearPlateWeldCapacity();
@@ -314,7 +314,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
         }
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, GetBeamSideReportTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, GetBeamSideReportTitle());
             try
             {
                 ReportBeamBearingCapacity();
@@ -348,7 +348,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             // type.
             if(m_jointType !=  JointType.ThroughPlateAtHSSSupport)
             {
-                m_designer.ReportBegin(EParagraphType.Capacity, GetSupportSideReportTitle());
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, GetSupportSideReportTitle());
                 try
                 {
                     ReportSupportRuptureStrengthAtWelds();
@@ -388,7 +388,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             // Wall plastification is only evaluated for rectangular HSS carrying a nonzero axial
             // load. Circular supports and zero axial load return null, which leaves the capacity
             // out of the report.
-            if (Math.Abs(m_loads.Axial()) < ZERO || m_supportInfo.Shape != SectionShapes.HSSRec)
+            if (Math.Abs(m_loads.Axial()) < ZERO || m_supportInfo.Shape != SectionShapes.HSS_RECT)
                 return null;
             return m_designCode.HSSRectWallPlastificationForThroughPlateConnections(
                 m_supportInfo.Shape, m_supportInfo.Area, m_supportInfo.Syy, m_supportInfo.Sxx, m_supportInfo.HSSThickness,
@@ -537,10 +537,10 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             // The local variable only ever holds one limit. Shapes other than rectangular or
             // circular HSS leave it null, so the check has no upper bound.
             double? m_SupportMaxThickness = null;
-            if (m_supportInfo.Shape == SectionShapes.HSSRec)
+            if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 m_SupportMaxThickness = m_designCode.SupportHSSRectangularLimitThickness(SupportWidth(),
                                                         m_supportInfo.HSSThickness, m_supportInfo.Fy, m_supportInfo.E);
-            if (m_supportInfo.Shape == SectionShapes.HSSCir)
+            if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
                 m_SupportMaxThickness = m_designCode.SupportHSSCircularLimitThickness(m_supportInfo.HSSCirDiameter, m_supportInfo.Fy, m_supportInfo.E);
             // The support wall thickness is checked against the maximum only. No minimum is given.
             return new SmallDimensionCheckConstrains(m_supportInfo.HSSThickness, null,m_SupportMaxThickness);

@@ -39,7 +39,7 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
 
         double QuarterDiameterOfWhasher(double widthAcrossCorners);
 
-        double DesignResistanceOfTstubFlangePryingMode1(double m, double n, double ew, object p1, object p2);
+        double DesignResistanceOfTstubFlangePryingMode1(double m, double n, double ew, object p1, object p2 = null);
 
         object PlasticMomentResistanceMode1(double sumleff1, double tf, double fyn);
 

@@ -206,7 +206,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// <summary>
         /// Invert swaps which side of the polygon edges the dimensions are placed on.
         /// </summary>
-        void cdxfPolygonDimensions(int Location, xyz[] VertexPoints, bool Invert);
+        void cdxfPolygonDimensions(int Location, xyz[] VertexPoints, bool Invert = false);
 
         void cdxfSlantedBox(double XSide, double YSide, double Angle, double Setback, bool IsDashedInLeft);
 

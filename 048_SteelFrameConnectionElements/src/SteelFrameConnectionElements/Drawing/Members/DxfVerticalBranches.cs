@@ -243,8 +243,8 @@ namespace SteelFrameConnectionElements.Drawing.Members
                                 branch.InPlaneDepth,
                                 branch.Section.tf,
                                 GetTeeRotationForDrawing(branch.Rotation),
-                                flip: false,
-                                continuous: false);
+                                false,
+                                false);
                             break;
                         }
                     case BraceRotationAngle.Angle90:

@@ -491,8 +491,8 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
             // Text direction and justification are set inside PushAttrib/PopAttrib so they apply
             // only to this leader.
             m_dxf.PushAttrib();
-            m_dxf.TextDirection(EStackedTextDirection.TextDirectionLeftTop_ToBottomRight);
-            m_dxf.TextJustify (HorizontalTextAlignment.AlignTextLeft, VerticalTextAlignment.Bottom);
+            m_dxf.TextDirection(EStackedTextDirection.Unstacked);
+            m_dxf.TextJustify (HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             double sign;
             if (clawAngle.HasTopClawAngle)
             {
@@ -978,7 +978,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         {
             m_dxf.PushAttrib();
             m_dxf.FontWeights(FontWeights.Bold);
-            m_dxf.FontStyle(FontStyles.NormalItalic);
+            m_dxf.FontStyle(FontStyles.Italic);
             m_dxf.cdxfVariables(startPos, m_onDxfVariable, location, varsName);
             m_dxf.PopAttrib();
         }
