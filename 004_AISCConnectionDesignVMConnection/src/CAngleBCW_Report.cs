@@ -5,6 +5,7 @@ using AISCConnectionDesign.LanguageStrings;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
+using General.Core;
 
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Joint;

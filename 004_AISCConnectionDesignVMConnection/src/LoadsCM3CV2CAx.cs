@@ -11,7 +11,7 @@ using General.DesktopControls;
 namespace AISCConnectionDesignVM.Connections
 {
     [Serializable]
-    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings))]
+    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings), 0, 0)]
     [ColumnGroupHeading("LABEL_SCR_00000005", typeof(AISCStrings), 1, 3)]
     public class LoadsCM3CV2CAxRecord_VM
     {

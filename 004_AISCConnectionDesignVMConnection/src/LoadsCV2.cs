@@ -14,7 +14,7 @@ namespace AISCConnectionDesignVM.Connections
     /// A single shear column plus a load type chosen from a two-entry list.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings))]
+    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings), 0, 0)]
     [ColumnGroupHeading("LABEL_SCR_00000005", typeof(AISCStrings), 1, 1)]
     public class LoadsCV2Record_VM
     {

@@ -15,7 +15,7 @@ namespace AISCConnectionDesignVM.Connections
     /// heading from 4 to 7.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings))]
+    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings), 0, 0)]
     [ColumnGroupHeading("LABEL_SCR_00000003", typeof(AISCStrings), 1, 3)]
     [ColumnGroupHeading("LABEL_SCR_0000000B", typeof(AISCStrings), 4, 4)]
     [ColumnGroupHeading("LABEL_SCR_0000000C", typeof(AISCStrings), 5, 5)]

@@ -14,7 +14,7 @@ namespace AISCConnectionDesignVM.Connections
     /// One brace axial force per load case plus the load type.
     /// </summary>
     [Serializable]
-    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings))]
+    [ColumnGroupHeading("LABEL_SCR_00000001", typeof(AISCStrings), 0, 0)]
     [ColumnGroupHeading("LABEL_SER_0000001B", typeof(AISCStrings), 1, 1)]
     public class LoadsHCBBRecord_VM
     {

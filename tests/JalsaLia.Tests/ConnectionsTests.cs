@@ -103,5 +103,27 @@ namespace JalsaLia.Tests
             flanges.SupportSection = "L 90x90x8";
             Assert.False(flanges.IsDataValid());
         }
+
+        [Fact]
+        public void BEPBeamSpliceBSAsksHaunchInputsOnlyForAHaunchedBeam()
+        {
+            var connection = new BEPBeamSpliceBS(Guid.NewGuid(), NewDatabase());
+            Assert.True(connection.IsDataValid());
+            // A prismatic beam takes the mini-haunch option; the haunch section and the haunch
+            // bolt rows are not asked.
+            Assert.True(connection.IsActive(8));
+            Assert.False(connection.IsActive(12));
+            Assert.False(connection.IsActive(49));
+            connection.BeamType = MemberSectionType.Haunched;
+            Assert.False(connection.IsActive(8));
+            Assert.True(connection.IsActive(12));
+            Assert.True(connection.IsActive(49));
+
+            // The outer bottom distance belongs to a plate extended both ways on a beam without haunch.
+            connection.BeamType = MemberSectionType.Prismatic;
+            Assert.False(connection.IsActive(48));
+            connection.BEPlateType = ExtendedPlateConfiguration.ExtendedBoth;
+            Assert.True(connection.IsActive(48));
+        }
     }
 }

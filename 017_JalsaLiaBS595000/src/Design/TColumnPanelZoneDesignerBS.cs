@@ -457,7 +457,7 @@ namespace JalsaLia.BS5950_00.Design
         /// </summary>
         public void CollectWebPanelZoneWarnings(object owner)
         {
-            if (m_momentConnectorType == MomentConnectorTypes.INFLEXIBLE)
+            if (m_momentConnectorType == MomentConnectorTypes.DirectlyWelded)
             {
                 //Don't collect flange bending effective width warning if transverse stiffener descisionly exists
                 if (!m_columnPanelZoneInfo.IsTransverseStiffenerExist)
@@ -520,7 +520,7 @@ namespace JalsaLia.BS5950_00.Design
         public void ReportTensionZoneCapacities()
         {
             //Column flange bending and web tension if moment connection type isn't a rigid one
-            if (m_momentConnectorType != MomentConnectorTypes.RIGID)
+            if (m_momentConnectorType != MomentConnectorTypes.MomentEndPlate)
             {
                 ReportColumnFlangeBending();
                 ReportColumnWebTension();
@@ -549,7 +549,7 @@ namespace JalsaLia.BS5950_00.Design
         public void ReportCompressionZoneCapacities()
         {
             //Column web crushing and web buckling if moment connection type isn't a rigid one
-            if (m_momentConnectorType != MomentConnectorTypes.RIGID)
+            if (m_momentConnectorType != MomentConnectorTypes.MomentEndPlate)
             {
                 ReportColumnWebCrushing();
                 ReportColumnWebBuckling();

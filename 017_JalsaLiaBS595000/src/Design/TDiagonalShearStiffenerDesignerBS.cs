@@ -33,12 +33,12 @@ namespace JalsaLia.BS5950_00.Design
 
         protected RCapacity ReportDiagonalStiffenerTensionCapacity()
         {
-            return m_designer.ReportCapacity(GetDiagonalStiffenerTensionCapacity, GetSuperfluousShearForceInTension, LanguageReport.DiagStiffenerTensionTss, GetLocation());
+            return m_designer.ReportCapacity(GetDiagonalStiffenerTensionCapacity, GetSuperfluousShearForceInTension, CapacityDescriptors.DiagonalStiffenerTension, GetLocation());
         }
 
         protected RCapacity ReportDiagonalStiffenerCompressionCapacity()
         {
-            return m_designer.ReportCapacity(GetDiagonalStiffenerCompressionCapacity, GetSuperfluousShearForceInCompression, LanguageReport.DiagStiffenerCompressionTss, GetLocation());
+            return m_designer.ReportCapacity(GetDiagonalStiffenerCompressionCapacity, GetSuperfluousShearForceInCompression, CapacityDescriptors.DiagonalStiffenerCompression, GetLocation());
         }
 
         /// <summary>

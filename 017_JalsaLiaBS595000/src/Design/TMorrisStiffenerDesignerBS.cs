@@ -29,7 +29,7 @@ namespace JalsaLia.BS5950_00.Design
         protected RCapacity ReportStiffenerWeldToColumnWebForTension()
         {
             // The horizontal weld to the web is checked against the tension taken between bolts.
-            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebForTension, GetTension, LanguageReport.Stiffener_Weld_to_Column_Web_for_tension, GetLocation());
+            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebForTension, GetTension, CapacityDescriptors.MorrisStiffenerWeldTension, GetLocation());
         }
 
         protected double? GetStiffenerWeldToColumnWebForTension()

@@ -1,4 +1,5 @@
 using System;
+using General.Core;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using JalsaLia.BS5950_00.DesignCode;
@@ -34,27 +35,27 @@ namespace JalsaLia.BS5950_00.Design
         /// </summary>
         protected RCapacity ReportStiffenerWeldToColumnWebForTensionBtRow1_2()
         {
-            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow1_2, LanguageReport.Forces_btw_Row_1_2, GetLocation());
+            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow1_2, CapacityDescriptors.RibStiffenerWeldTensionBT_Row_1_2, GetLocation());
         }
 
         protected RCapacity ReportStiffenerWeldToColumnWebForTensionBtRow2_3()
         {
-            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow2_3, LanguageReport.Forces_btw_Row_2_3, GetLocation());
+            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow2_3, CapacityDescriptors.RibStiffenerWeldTensionBT_Row_2_3, GetLocation());
         }
 
         protected RCapacity ReportStiffenerWeldToColumnWebForTensionBtRow3_4()
         {
-            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow3_4, LanguageReport.Forces_btw_Row_3_4, GetLocation());
+            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow3_4, CapacityDescriptors.RibStiffenerWeldTensionBT_Row_3_4, GetLocation());
         }
 
         protected RCapacity ReportStiffenerWeldToColumnWebForTensionBtRow4_5()
         {
-            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow4_5, LanguageReport.Forces_btw_Row_4_5, GetLocation());
+            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow4_5, CapacityDescriptors.RibStiffenerWeldTensionBT_Row_4_5, GetLocation());
         }
 
         protected RCapacity ReportStiffenerWeldToColumnWebForTensionBtRow5_6()
         {
-            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow5_6, LanguageReport.Forces_btw_Row_5_6, GetLocation());
+            return m_designer.ReportCapacity(GetStiffenerWeldToColumnWebTension, GetTensionBtRow5_6, CapacityDescriptors.RibStiffenerWeldTensionBT_Row_5_6, GetLocation());
         }
 
         string GetStiffenerTitle()

@@ -84,7 +84,7 @@ namespace ConnectionDesignFramework.Design
 
 		#region Constructor and Destructor
 
-		public IntegerCheckConstrains(int Value, int? MinValue, int? MaxValue)
+		public IntegerCheckConstrains(int Value, int? MinValue, int? MaxValue = null)
 		{
 			mValue = Value;
 			mMinValue = MinValue;

@@ -609,7 +609,7 @@ namespace ENConnectionDesign.Connections
     private void AssignDefaultVariablesValue()
     {
       base.ResetToDefaults();
-      AnalysisMethod = SteelFrameConnectionElements.BoltGroupAnalysisMethod.BoltEachRow;
+      AnalysisMethod = SteelFrameConnectionElements.BoltGroupAnalysisMethod.Simple;
       ShearPlanePassesThroughBoltThreads = true;
       PryingFactor = 1.0;
       ConsiderSlipResistanceAtBeam = false;
@@ -775,7 +775,7 @@ namespace ENConnectionDesign.Connections
         // The coordinates table (ID 40) applies only to the staggered arrangement. The count,
         // spacing and optimiser-range fields apply only to the matrix one.
         case 40:
-          return ArrangementType == SteelFrameConnectionElements.ArrangementType.Staggered;
+          return ArrangementType == SteelFrameConnectionElements.ArrangementType.Custom;
         case 41:
           return ArrangementType == SteelFrameConnectionElements.ArrangementType.Matrix;
         case 42:

@@ -112,9 +112,9 @@ using ConnectionDesignFramework.Registry;
 			this.BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
 			this.BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
 			// Holes default to standard, so the slot-direction inputs start inactive.
-			this.BeamPlateBoltsBoltHT = HoleTypes.std;
+			this.BeamPlateBoltsBoltHT = HoleTypes.Standard;
 			this.BeamPlateBoltsBoltVertSlot = SlotDirection.horizontal;
-			this.BeamSidePlateBoltHT = HoleTypes.std;
+			this.BeamSidePlateBoltHT = HoleTypes.Standard;
 			this.BeamSidePlateBoltVertSlot = SlotDirection.horizontal;
 			this.SupportPlateBoltsBolted = ConnectionTypes.Bolted;
 			this.SupportCentreOfPressure = Quantity.ParsePersistenceString("25 mm");
@@ -123,9 +123,9 @@ using ConnectionDesignFramework.Registry;
 			this.SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
 			this.SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
 			this.SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
-			this.SupportPlateBoltsBoltHT = HoleTypes.std;
+			this.SupportPlateBoltsBoltHT = HoleTypes.Standard;
 			this.SupportPlateBoltsBoltVertSlot = SlotDirection.horizontal;
-			this.SupSidePlateBoltHT = HoleTypes.std;
+			this.SupSidePlateBoltHT = HoleTypes.Standard;
 			this.SupSidePlateBoltVertSlot = SlotDirection.horizontal;
 		}
 

@@ -94,9 +94,9 @@ namespace ISConnectionDesign.Connections
       BeamPlateBoltsSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
       BeamSidePlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
       BeamSidePlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
-      BeamPlateBoltsBoltHT = HoleTypes.STD;
+      BeamPlateBoltsBoltHT = HoleTypes.Standard;
       BeamPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
-      BeamSidePlateBoltHT = HoleTypes.STD;
+      BeamSidePlateBoltHT = HoleTypes.Standard;
       BeamSidePlateBoltVertSlot = SlotDirection.Horizontal;
       SupportPlateBoltsBolted = ConnectionTypes.Bolted;
       SupportCentreOfPressure = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
@@ -107,9 +107,9 @@ namespace ISConnectionDesign.Connections
       SupportPlateBoltsSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
       SupSidePlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
       SupSidePlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
-      SupportPlateBoltsBoltHT = HoleTypes.STD;
+      SupportPlateBoltsBoltHT = HoleTypes.Standard;
       SupportPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
-      SupSidePlateBoltHT = HoleTypes.STD;
+      SupSidePlateBoltHT = HoleTypes.Standard;
       SupSidePlateBoltVertSlot = SlotDirection.Horizontal;
     }
 
@@ -777,12 +777,12 @@ namespace ISConnectionDesign.Connections
           // The slot direction applies only when the hole type is OVS or LS. With STD holes, the
           // default, it stays inactive.
           return BeamPlateBoltsBolted == ConnectionTypes.Bolted
-                 && (BeamPlateBoltsBoltHT == HoleTypes.OVS || BeamPlateBoltsBoltHT == HoleTypes.LS);
+                 && (BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.LS);
         case 44:
           return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         case 45:
           return BeamPlateBoltsBolted == ConnectionTypes.Bolted
-                 && (BeamSidePlateBoltHT == HoleTypes.OVS || BeamSidePlateBoltHT == HoleTypes.LS);
+                 && (BeamSidePlateBoltHT == HoleTypes.Oversize || BeamSidePlateBoltHT == HoleTypes.LS);
         case 46:
           return false;
         case 47:
@@ -801,12 +801,12 @@ namespace ISConnectionDesign.Connections
           return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 54:
           return SupportPlateBoltsBolted == ConnectionTypes.Bolted
-                 && (SupportPlateBoltsBoltHT == HoleTypes.OVS || SupportPlateBoltsBoltHT == HoleTypes.LS);
+                 && (SupportPlateBoltsBoltHT == HoleTypes.Oversize || SupportPlateBoltsBoltHT == HoleTypes.LS);
         case 55:
           return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 56:
           return SupportPlateBoltsBolted == ConnectionTypes.Bolted
-                 && (SupSidePlateBoltHT == HoleTypes.OVS || SupSidePlateBoltHT == HoleTypes.LS);
+                 && (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.LS);
       }
 
       // Any ID without a case here takes the base rule. That covers PelriMex 2 to 8, 11 to 14, 18, 19,

@@ -93,9 +93,9 @@ namespace ISConnectionDesign.Connections
             this.SpaV = Quantity.ParsePersistenceString("70 mm");
             this.Lev = Quantity.ParsePersistenceString("40 mm");
             this.Leh = Quantity.ParsePersistenceString("40 mm");
-            this.SupportPlateBoltHT = HoleTypes.STD;
+            this.SupportPlateBoltHT = HoleTypes.Standard;
             this.SupportPlateBoltVertSlot = SlotDirection.Below;
-            this.EndPlateBoltHT = HoleTypes.STD;
+            this.EndPlateBoltHT = HoleTypes.Standard;
             this.EndPlateBoltVertSlot = SlotDirection.Below;
         }
         /// <summary>
@@ -365,8 +365,8 @@ namespace ISConnectionDesign.Connections
                 case 36: return this.FullDepthEndPlate;
                 case 38: return !this.FullDepthEndPlate;
                 // A vertical slot direction applies only to short or long slotted holes.
-                case 41: return SupportPlateBoltHT == HoleTypes.SSL || SupportPlateBoltHT == HoleTypes.LSL;
-                case 43: return EndPlateBoltHT == HoleTypes.SSL || EndPlateBoltHT == HoleTypes.LSL;
+                case 41: return SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot;
+                case 43: return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;
                 default: return base.IsActive(ID);
             }
         }

@@ -188,9 +188,9 @@ namespace ISConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltHT = HoleTypes.StandardHole;
+            SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.Vertical;
-            EndPlateBoltHT = HoleTypes.StandardHole;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -523,8 +523,8 @@ namespace ISConnectionDesign.Connections
                 case 39: return !FullDepthEndPlate;
                 // The slot direction matters only for oversized or slotted holes. Case 42 follows
                 // the support-side holes and case 44 follows the end-plate holes.
-                case 42: return SupportPlateBoltHT == HoleTypes.OVERSIZED || SupportPlateBoltHT == HoleTypes.SLOTTED;
-                case 44: return EndPlateBoltHT == HoleTypes.OVERSIZED || EndPlateBoltHT == HoleTypes.SLOTTED;
+                case 42: return SupportPlateBoltHT == HoleTypes.Oversize || SupportPlateBoltHT == HoleTypes.Slotted;
+                case 44: return EndPlateBoltHT == HoleTypes.Oversize || EndPlateBoltHT == HoleTypes.Slotted;
             }
             return base.IsActive(ID);
         }

@@ -73,7 +73,7 @@ namespace ISConnectionDesign.Connections
             // returns 6 otherwise). All of the defaults below are greater than zero.
             Tp = Quantity.ParsePersistenceString("10 mm");
             TopFPlateBoltsBolt = mDatabase.Bolts.Default.Name;
-            TopColumnPlateBoltsBoltHT = HoleTypes.StandardHole;
+            TopColumnPlateBoltsBoltHT = HoleTypes.Standard;
             TopColumnPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
             // Each side defaults to 3 rows at 75 mm vertical spacing with 60 mm edge distances.
             // The rows then span 2 × 75 = 150 mm, plus 60 mm at each end, which gives 270 mm.
@@ -89,7 +89,7 @@ namespace ISConnectionDesign.Connections
             TopFPlateLev = Quantity.ParsePersistenceString("60 mm");
             TopFPlateLeh = Quantity.ParsePersistenceString("60 mm");
             Topef = Quantity.ParsePersistenceString("75 mm");
-            TopFPlateBoltsBoltHT = HoleTypes.StandardHole;
+            TopFPlateBoltsBoltHT = HoleTypes.Standard;
             TopFPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
             BotFPlateBoltsBolted = ConnectionTypes.Bolted;
             BotFPlateBoltsNrow = 3;
@@ -98,7 +98,7 @@ namespace ISConnectionDesign.Connections
             BotFPlateLev = Quantity.ParsePersistenceString("60 mm");
             BotFPlateLeh = Quantity.ParsePersistenceString("60 mm");
             Botef = Quantity.ParsePersistenceString("75 mm");
-            BotColumnPlateBoltsBoltHT = HoleTypes.StandardHole;
+            BotColumnPlateBoltsBoltHT = HoleTypes.Standard;
             BotColumnPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
         }
 

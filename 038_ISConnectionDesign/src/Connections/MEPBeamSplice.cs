@@ -837,7 +837,7 @@ namespace ISConnectionDesign.Connections
                 return BEPlateType != ExtendedPlateConfiguration.flush;
             // Slot direction only matters for short or long slotted holes.
             if (ID == 47)
-                return EndPlateBoltsBoltHT == HoleTypes.ShortSlotted || EndPlateBoltsBoltHT == HoleTypes.LongSlotted;
+                return EndPlateBoltsBoltHT == HoleTypes.ShortSlot || EndPlateBoltsBoltHT == HoleTypes.LongSlot;
             if (ID == 48)
                 return BEPlateType != ExtendedPlateConfiguration.flush;
             if (ID == 51)

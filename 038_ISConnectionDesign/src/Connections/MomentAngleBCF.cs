@@ -124,10 +124,10 @@ namespace ISConnectionDesign.Connections {
             this.BeamBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             this.AngleBeamBoltsLeH = Quantity.ParsePersistenceString("50 mm");
             this.AngleBeamBoltsLeV = Quantity.ParsePersistenceString("50 mm");
-            this.AngleBeamBoltsHoleType = HoleTypes.StandardSize;
+            this.AngleBeamBoltsHoleType = HoleTypes.Standard;
             this.AngleBeamBoltsVertSlot = SlotDirection.Vertical;
 
-            this.BeamBoltsHoleType = HoleTypes.StandardSize;
+            this.BeamBoltsHoleType = HoleTypes.Standard;
             this.BeamBoltsVertSlot = SlotDirection.Vertical;
 
             ///
@@ -138,10 +138,10 @@ namespace ISConnectionDesign.Connections {
             this.SupportBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
             this.AngleSupportBoltsLeH = Quantity.ParsePersistenceString("50 mm");
             this.AngleSupportBoltsLeV = Quantity.ParsePersistenceString("50 mm");
-            this.AngleSupportBoltsHoleType = HoleTypes.StandardSize;
+            this.AngleSupportBoltsHoleType = HoleTypes.Standard;
             this.AngleSupportBoltsVertSlot = SlotDirection.Vertical;
 
-            this.SupportBoltsHoleType = HoleTypes.StandardSize;
+            this.SupportBoltsHoleType = HoleTypes.Standard;
             this.SupportBoltsVertSlot = SlotDirection.Vertical;
 
 
@@ -695,16 +695,16 @@ namespace ISConnectionDesign.Connections {
                 case 45:
                     // The slot direction PelriMex (45, 47, 53, 55) apply only to oversized or
                     // short-slotted holes, not to standard holes.
-                    return this.AngleBeamBoltsHoleType == HoleTypes.Oversized || this.AngleBeamBoltsHoleType == HoleTypes.ShortSlottedHole;
+                    return this.AngleBeamBoltsHoleType == HoleTypes.Oversize || this.AngleBeamBoltsHoleType == HoleTypes.ShortSlot;
 
                 case 47:
-                    return this.BeamBoltsHoleType == HoleTypes.Oversized || this.BeamBoltsHoleType == HoleTypes.ShortSlottedHole;
+                    return this.BeamBoltsHoleType == HoleTypes.Oversize || this.BeamBoltsHoleType == HoleTypes.ShortSlot;
                                         
                 case 53:
-                    return this.AngleSupportBoltsHoleType == HoleTypes.Oversized || this.AngleSupportBoltsHoleType == HoleTypes.ShortSlottedHole;
+                    return this.AngleSupportBoltsHoleType == HoleTypes.Oversize || this.AngleSupportBoltsHoleType == HoleTypes.ShortSlot;
 
                 case 55:
-                    return this.SupportBoltsHoleType == HoleTypes.Oversized || this.SupportBoltsHoleType == HoleTypes.ShortSlottedHole;
+                    return this.SupportBoltsHoleType == HoleTypes.Oversize || this.SupportBoltsHoleType == HoleTypes.ShortSlot;
 
                 case 56:
                     return this.MatchesShape(this.SupportSection, SectionShapes.I);

@@ -104,9 +104,9 @@ namespace ISConnectionDesign.Connections
                 SupportBoltsSpaV = Quantity.ParsePersistenceString("60 mm");
                 AngleSupportBoltsLeH = Quantity.ParsePersistenceString("50 mm");
                 AngleSupportBoltsLeV = Quantity.ParsePersistenceString("50 mm");
-                AngleSupportBoltsHoleType = HoleTypes.STD;
+                AngleSupportBoltsHoleType = HoleTypes.Standard;
                 AngleSupportBoltsVertSlot = SlotDirection.Horizontal;
-                SupportBoltsHoleType = HoleTypes.STD;
+                SupportBoltsHoleType = HoleTypes.Standard;
                 SupportBoltsVertSlot = SlotDirection.Horizontal;
                 SupportWeld = mDatabase.Welds.Default.Name;
                 SupportWeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -797,11 +797,11 @@ namespace ISConnectionDesign.Connections
                     return SupportConnectionType == ConnectionTypes.Bolted;
                 case 38:
                     // Slot direction applies only to slotted holes. With STD holes it is inactive.
-                    return SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.HorizSlot || AngleSupportBoltsHoleType == HoleTypes.VertSlot);
+                    return SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.Sloted_H || AngleSupportBoltsHoleType == HoleTypes.Sloted_V);
                 case 39:
                     return SupportConnectionType == ConnectionTypes.Bolted;
                 case 40:
-                    return SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.HorizSlot || SupportBoltsHoleType == HoleTypes.VertSlot);
+                    return SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.Sloted_H || SupportBoltsHoleType == HoleTypes.Sloted_V);
                 case 41:
                     return SupportConnectionType == ConnectionTypes.Welded;
                 case 42:

@@ -779,11 +779,11 @@ namespace ISConnectionDesign.Connections
 				// Slot direction matters only for oversize or standard-slot holes. Round holes
 				// hide it.
 				case 38: 
-					return SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.OverSize || AngleSupportBoltsHoleType == HoleTypes.StandardSlot);
+					return SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.Oversize || AngleSupportBoltsHoleType == HoleTypes.StandardSlot);
 				case 39: 
 					return SupportConnectionType == ConnectionTypes.Bolted;
 				case 40: 
-					return SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.OverSize || SupportBoltsHoleType == HoleTypes.StandardSlot);
+					return SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.Oversize || SupportBoltsHoleType == HoleTypes.StandardSlot);
 				case 41: 
 					return SupportConnectionType == ConnectionTypes.Welded;
 				case 42: 

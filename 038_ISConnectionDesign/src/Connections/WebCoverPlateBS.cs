@@ -505,8 +505,8 @@ namespace ISConnectionDesign.Connections
                     // Horizontal spacing needs at least two columns.
                     case 29: return (LMemberPlateBoltsNcol > 1);
                     // Slot direction is used only for slotted or oversized holes.
-                    case 34: return(LMemberPlateBoltsBoltHT==HoleTypes.Slotted || LMemberPlateBoltsBoltHT==HoleTypes.Oversized);
-                    case 36: return(LPlateBoltsBoltHT==HoleTypes.Slotted || LPlateBoltsBoltHT==HoleTypes.Oversized);
+                    case 34: return(LMemberPlateBoltsBoltHT==HoleTypes.Slotted || LMemberPlateBoltsBoltHT==HoleTypes.Oversize);
+                    case 36: return(LPlateBoltsBoltHT==HoleTypes.Slotted || LPlateBoltsBoltHT==HoleTypes.Oversize);
                     // With a symmetrical connection the right side follows the left, so all
                     // right-side inputs are inactive.
                     case 38: return(!SymmetricalConnection);
@@ -518,9 +518,9 @@ namespace ISConnectionDesign.Connections
                     case 43: return(!SymmetricalConnection);
                     case 44: return(!SymmetricalConnection);
                     case 45: return(!SymmetricalConnection);
-                    case 46: return(!SymmetricalConnection && (RMemberPlateBoltsBoltHT == HoleTypes.Slotted || RMemberPlateBoltsBoltHT == HoleTypes.Oversized));
+                    case 46: return(!SymmetricalConnection && (RMemberPlateBoltsBoltHT == HoleTypes.Slotted || RMemberPlateBoltsBoltHT == HoleTypes.Oversize));
                     case 47: return(!SymmetricalConnection);
-                    case 48: return(!SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.Slotted || RPlateBoltsBoltHT == HoleTypes.Oversized));
+                    case 48: return(!SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.Slotted || RPlateBoltsBoltHT == HoleTypes.Oversize));
                     case 49: return(!SymmetricalConnection);
                     default : return (base.IsActive(ID));
                 }

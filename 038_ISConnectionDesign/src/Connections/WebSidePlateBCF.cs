@@ -549,10 +549,10 @@ namespace ISConnectionDesign.Connections
                 // The slot direction applies only to slotted or oversized holes; standard holes
                 // have no direction.
                 case 39:
-                    return PlateBoltsHT == HoleTypes.Slotted || PlateBoltsHT == HoleTypes.Oversized;
+                    return PlateBoltsHT == HoleTypes.Slotted || PlateBoltsHT == HoleTypes.Oversize;
 
                 case 41:
-                    return BeamPlateBoltsHT == HoleTypes.Slotted || BeamPlateBoltsHT == HoleTypes.Oversized;
+                    return BeamPlateBoltsHT == HoleTypes.Slotted || BeamPlateBoltsHT == HoleTypes.Oversize;
 
                 // Any ID without a case here uses the base class rule.
                 default:

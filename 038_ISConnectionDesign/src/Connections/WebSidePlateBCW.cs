@@ -91,9 +91,9 @@ namespace ISConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
             A = Quantity.ParsePersistenceString("50 mm");
-            PlateBoltsHT = HoleTypes.StandardHoles;
+            PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.Horizontal;
-            BeamPlateBoltsHT = HoleTypes.StandardHoles;
+            BeamPlateBoltsHT = HoleTypes.Standard;
             BeamPlateBoltsVertSlot = SlotDirection.Horizontal;
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -564,9 +564,9 @@ namespace ISConnectionDesign.Connections
                 case 43:
                     // Slot direction only applies to oversized or slotted holes. With standard
                     // holes it is hidden and ignored.
-                    return PlateBoltsHT == HoleTypes.OversizedHoles || PlateBoltsHT == HoleTypes.SlottedHoles;
+                    return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted;
                 case 45:
-                    return BeamPlateBoltsHT == HoleTypes.OversizedHoles || BeamPlateBoltsHT == HoleTypes.SlottedHoles;
+                    return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.Slotted;
             }
             return base.IsActive(ID);
         }

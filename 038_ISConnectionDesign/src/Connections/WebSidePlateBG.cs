@@ -94,9 +94,9 @@ namespace ISConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
             A = Quantity.ParsePersistenceString("50 mm");
-            PlateBoltsHT = HoleTypes.STANDARD;
+            PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.VERTICAL;
-            BeamPlateBoltsHT = HoleTypes.STANDARD;
+            BeamPlateBoltsHT = HoleTypes.Standard;
             BeamPlateBoltsVertSlot = SlotDirection.VERTICAL;
 
 
@@ -471,9 +471,9 @@ namespace ISConnectionDesign.Connections
                 case 43:
                     // Slot direction is relevant only for short or long slotted holes, on both the
                     // plate and the beam.
-                    return PlateBoltsHT == HoleTypes.SHORTSLOT || PlateBoltsHT == HoleTypes.LONGSLOT;
+                    return PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot;
                 case 45:
-                    return BeamPlateBoltsHT == HoleTypes.SHORTSLOT || BeamPlateBoltsHT == HoleTypes.LONGSLOT;
+                    return BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT == HoleTypes.LongSlot;
             }
 
 

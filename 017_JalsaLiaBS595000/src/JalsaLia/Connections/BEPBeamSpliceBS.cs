@@ -51,7 +51,7 @@ namespace JalsaLia.Connections
             this.IsCorrosionExposed = false;
             this.ShearedEdges = false;
             this.SlopeAngle = 0.0;
-            this.BeamType = SteelFrameConnectionElements.MemberSectionType.I;
+            this.BeamType = SteelFrameConnectionElements.MemberSectionType.Prismatic;
             // Defaults read from mDatabase, so the constructor must assign mDatabase before this
             // runs.
             this.BeamSection = this.mDatabase.Sections.DefaultI.Name;
@@ -66,7 +66,7 @@ namespace JalsaLia.Connections
             // only changes through AssignModelData.
             this.HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
             this.HaunchLength = Quantity.ParsePersistenceString("200 mm");
-            this.BEPlateType = ExtendedPlateConfiguration.FlushFlangesOneWay;
+            this.BEPlateType = ExtendedPlateConfiguration.ExtendedTop;
             this.Tp = Quantity.ParsePersistenceString("20 mm");
             this.EndplateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
             this.FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
@@ -247,7 +247,7 @@ namespace JalsaLia.Connections
                     {
                         return 1;
                     }
-                    else if (!this.MatchesShape(this.MiniHaunchSection, SectionShapes.I, SectionShapes.TShape))
+                    else if (!this.MatchesShape(this.MiniHaunchSection, SectionShapes.I, SectionShapes.T))
                     {
                         return 9;
                     }
@@ -278,7 +278,7 @@ namespace JalsaLia.Connections
                     {
                         return 1;
                     }
-                    else if (!this.MatchesShape(this.HaunchSection, SectionShapes.I, SectionShapes.TShape))
+                    else if (!this.MatchesShape(this.HaunchSection, SectionShapes.I, SectionShapes.T))
                     {
                         return 9;
                     }
@@ -490,9 +490,9 @@ namespace JalsaLia.Connections
 
                     break;
                 case 45:
-                    if ((this.InnerBottomBoltRow <= 0 || this.BeamType != MemberSectionType.I) &&
-                        this.BeamType != MemberSectionType.HSSRHS &&
-                        (this.BeamType != MemberSectionType.I || !this.IncludeMiniHaunch))
+                    if ((this.InnerBottomBoltRow <= 0 || this.BeamType != MemberSectionType.Prismatic) &&
+                        this.BeamType != MemberSectionType.Haunched &&
+                        (this.BeamType != MemberSectionType.Prismatic || !this.IncludeMiniHaunch))
                     {
                         return 16;
                     }
@@ -644,26 +644,26 @@ namespace JalsaLia.Connections
             switch (ID)
             {
                 case 8:
-                    return this.BeamType == MemberSectionType.I;
+                    return this.BeamType == MemberSectionType.Prismatic;
                 case 9:
-                    return this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch;
+                    return this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch;
                 case 10:
-                    return this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch;
+                    return this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch;
                 case 11:
-                    return this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch;
+                    return this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch;
                 case 12:
-                    return this.BeamType == MemberSectionType.HSSRHS;
+                    return this.BeamType == MemberSectionType.Haunched;
                 case 13:
-                    return this.BeamType == MemberSectionType.HSSRHS;
+                    return this.BeamType == MemberSectionType.Haunched;
                 // ID 14 is never active, so HaunchFinalDepth is never compared, acquired from the
                 // joint or edited, although it is still saved and sent to the joint.
                 case 14: // Haunch final depth
                     return false;
                 case 15:
-                    return this.BeamType == MemberSectionType.HSSRHS;
+                    return this.BeamType == MemberSectionType.Haunched;
                 // The flush extension distance is hidden only for the both-ways plate.
                 case 19:
-                    return this.BEPlateType != ExtendedPlateConfiguration.FlushFlangesBothWays;
+                    return this.BEPlateType != ExtendedPlateConfiguration.ExtendedBoth;
                 case 21:
                     // If the weld is a full penetration just welded, there is no weld to define
                     return this.BeamTopFlangeWeldType != WeldTypeDraw.FullPenetration;
@@ -676,34 +676,34 @@ namespace JalsaLia.Connections
                 case 25:
                     return this.BeamBottomFlangeWeldType != WeldTypeDraw.FullPenetration;
                 case 28:
-                    return this.BeamType == MemberSectionType.HSSRHS ||
-                           (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch);
+                    return this.BeamType == MemberSectionType.Haunched ||
+                           (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch);
                 case 29:
                     // A haunch flange weld name and size exist only for fillet welds, on top of
                     // the haunch condition.
-                    return this.HaunchFlangeWeldType == WeldTypeDraw.Fillet && (this.BeamType == MemberSectionType.HSSRHS || 
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch));
+                    return this.HaunchFlangeWeldType == WeldTypeDraw.Fillet && (this.BeamType == MemberSectionType.Haunched || 
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch));
                 case 30:
-                    return this.HaunchFlangeWeldType == WeldTypeDraw.Fillet && (this.BeamType == MemberSectionType.HSSRHS ||
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch));
+                    return this.HaunchFlangeWeldType == WeldTypeDraw.Fillet && (this.BeamType == MemberSectionType.Haunched ||
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch));
                 case 31:
-                    return this.BeamType == MemberSectionType.HSSRHS ||
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch);
+                    return this.BeamType == MemberSectionType.Haunched ||
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch);
                 case 32:
-                    return this.BeamType == MemberSectionType.HSSRHS ||
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch);
+                    return this.BeamType == MemberSectionType.Haunched ||
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch);
                 // The second horizontal spacing applies only to exactly 4 bolt columns.
                 case 35:
                     return this.BoltColumns == 4;
                 // A slot direction matters only for slotted hole types.
                 case 37:
-                    return this.EndPlateBoltsBoltHT == HoleTypes.OvershortSlot ||
-                           this.EndPlateBoltsBoltHT == HoleTypes.Slot;
+                    return this.EndPlateBoltsBoltHT == HoleTypes.ShortSlot ||
+                           this.EndPlateBoltsBoltHT == HoleTypes.LongSlot;
                 // Lev and the outer top distance drop out only for a plain flush end plate.
                 case 39:
-                    return this.BEPlateType != ExtendedPlateConfiguration.FlushEndPlate;
+                    return this.BEPlateType != ExtendedPlateConfiguration.Flush;
                 case 41:
-                    return this.BEPlateType != ExtendedPlateConfiguration.FlushEndPlate;
+                    return this.BEPlateType != ExtendedPlateConfiguration.Flush;
                 // A vertical spacing needs at least two rows, so it is active only when the row
                 // count is above 1; ID 46 needs at least one row.
                 case 44:
@@ -715,23 +715,23 @@ namespace JalsaLia.Connections
                 // The outer bottom distance appears only for a both-ways plate on a beam without
                 // any haunch. With a haunch, ID 52 takes its place.
                 case 48:
-                    return this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays &&
-                        this.BeamType != MemberSectionType.HSSRHS &&
-                        (this.BeamType != MemberSectionType.I || !this.IncludeMiniHaunch);
+                    return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+                        this.BeamType != MemberSectionType.Haunched &&
+                        (this.BeamType != MemberSectionType.Prismatic || !this.IncludeMiniHaunch);
                 case 49:
-                    return this.BeamType == MemberSectionType.HSSRHS ||
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch);
+                    return this.BeamType == MemberSectionType.Haunched ||
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch);
                 case 50:
-                    return this.BeamType == MemberSectionType.HSSRHS ||
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch);
+                    return this.BeamType == MemberSectionType.Haunched ||
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch);
                 case 51:
-                    return (this.BeamType == MemberSectionType.HSSRHS || (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)) && this.InnerHaunchBoltRow > 1;
+                    return (this.BeamType == MemberSectionType.Haunched || (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)) && this.InnerHaunchBoltRow > 1;
                 // The outer haunch distance needs both a both-ways plate and a haunch, which makes
                 // it the counterpart of ID 48.
                 case 52:
-                    return this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays &&
-                        (this.BeamType == MemberSectionType.HSSRHS ||
-                        (this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch));
+                    return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+                        (this.BeamType == MemberSectionType.Haunched ||
+                        (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch));
                     
                 default:
                     // PelriMex without a case here, such as 1 to 7 and 16 to 18, fall back to the base
@@ -1106,7 +1106,7 @@ namespace JalsaLia.Connections
 
             // The plate behaviour is fixed to Combined here, matching the BSConnection attribute,
             // and is not user input.
-            joint.PlateBehaviour = MEPConnectionDesignType.Combined;
+            joint.PlateBehaviour = MEPConnectionDesignType.BS;
             // The bottom flush extension reuses the single FlushExtensionDistance; there is no
             // separate bottom input.
             joint.BottomFlushExtensionDistance = this.FlushExtensionDistance.ToDouble();
@@ -1966,7 +1966,7 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxExtEPlateBSMEPSpliceFlush_Visible()
         {
-            return this.BEPlateType == ExtendedPlateConfiguration.FlushEndPlate && this.BeamType == MemberSectionType.I && !this.IncludeMiniHaunch && this.BoltColumns == 2;
+            return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && !this.IncludeMiniHaunch && this.BoltColumns == 2;
         }
 
         /// <summary>
@@ -1975,7 +1975,7 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxExtEPlateBSMEPSpliceOneWay_Visible()
         {
-            return this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesOneWay && this.BeamType == MemberSectionType.I && !this.IncludeMiniHaunch && this.BoltColumns == 2;
+            return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && !this.IncludeMiniHaunch && this.BoltColumns == 2;
         }
 
         /// <summary>
@@ -1984,7 +1984,7 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxExtEPlateBSMEPSpliceBothWays_Visible()
         {
-            return this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays && this.BeamType == MemberSectionType.I && !this.IncludeMiniHaunch && this.BoltColumns == 2;
+            return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && !this.IncludeMiniHaunch && this.BoltColumns == 2;
         }
 
         /// <summary>
@@ -1995,14 +1995,14 @@ namespace JalsaLia.Connections
         {
             // Simple I beam with haunch  ---------//
             //-----------------Flush--------------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushEndPlate && this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)
+            if (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)
             {
                 return true;
             }
             
             // Haunched or HSS  ----------//
             // -----------Flush----------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushEndPlate && this.BeamType != MemberSectionType.I && this.BoltColumns == 2)
+            if (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType != MemberSectionType.Prismatic && this.BoltColumns == 2)
             {
                 return true;
             }
@@ -2016,14 +2016,14 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxMEPHaunchedBSMEPSpliceOneWay_Visible()
         {
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesOneWay && this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)
             {
                 return true;
             }
 
             // Haunched or HSS  ----------//
             // ------One way-plate--------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesOneWay && this.BeamType != MemberSectionType.I && this.BoltColumns == 2)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType != MemberSectionType.Prismatic && this.BoltColumns == 2)
             {
                 return true;
             }
@@ -2037,14 +2037,14 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxMEPHaunchedBSMEPSpliceBothWays_Visible()
         {
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays && this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)
             {
                 return true;
             }
 
             // Haunched or HSS  ----------------//
             // ---------Both Way-plate----------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays && this.BeamType != MemberSectionType.I && this.BoltColumns == 2)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType != MemberSectionType.Prismatic && this.BoltColumns == 2)
             {
                 return true;
             }
@@ -2058,7 +2058,7 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxExtEPlateBSMEPSpliceFlush4Col_Visible()
         {
-            return this.BEPlateType == ExtendedPlateConfiguration.FlushEndPlate && this.BeamType == MemberSectionType.I && !this.IncludeMiniHaunch && this.BoltColumns == 4;
+            return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && !this.IncludeMiniHaunch && this.BoltColumns == 4;
         }
 
         /// <summary>
@@ -2067,7 +2067,7 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxExtEPlateBSMEPSpliceOneWay4Col_Visible()
         {
-            return this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesOneWay && this.BeamType == MemberSectionType.I && !this.IncludeMiniHaunch && this.BoltColumns == 4;
+            return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && !this.IncludeMiniHaunch && this.BoltColumns == 4;
         }
 
         /// <summary>
@@ -2076,7 +2076,7 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxExtEPlateBSMEPSpliceBothWays4Col_Visible()
         {
-            return this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays && this.BeamType == MemberSectionType.I && !this.IncludeMiniHaunch && this.BoltColumns == 4;
+            return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && !this.IncludeMiniHaunch && this.BoltColumns == 4;
         }
 
         /// <summary>
@@ -2087,14 +2087,14 @@ namespace JalsaLia.Connections
         {
             // Simple I beam with haunch  ---------//
             //-----------------Flush--------------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushEndPlate && this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)
+            if (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)
             {
                 return true;
             }
 
             // Haunched or HSS  ----------//
             // -----------Flush----------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushEndPlate && this.BeamType != MemberSectionType.I && this.BoltColumns == 4)
+            if (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType != MemberSectionType.Prismatic && this.BoltColumns == 4)
             {
                 return true;
             }
@@ -2108,14 +2108,14 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxMEPHaunchedBSMEPSpliceOneWay4Col_Visible()
         {
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesOneWay && this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)
             {
                 return true;
             }
 
             // Haunched or HSS  ----------//
             // ------One way-plate--------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesOneWay && this.BeamType != MemberSectionType.I && this.BoltColumns == 4)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType != MemberSectionType.Prismatic && this.BoltColumns == 4)
             {
                 return true;
             }
@@ -2129,14 +2129,14 @@ namespace JalsaLia.Connections
         /// <returns>True for visiblity</returns>
         public bool cnxMEPHaunchedBSMEPSpliceBothWays4Col_Visible()
         {
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays && this.BeamType == MemberSectionType.I && this.IncludeMiniHaunch)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch)
             {
                 return true;
             }
 
             // Haunched or HSS  ----------------//
             // ---------Both Way-plate----------//
-            if (this.BEPlateType == ExtendedPlateConfiguration.FlushFlangesBothWays && this.BeamType != MemberSectionType.I && this.BoltColumns == 4)
+            if (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType != MemberSectionType.Prismatic && this.BoltColumns == 4)
             {
                 return true;
             }
@@ -2157,18 +2157,18 @@ namespace JalsaLia.Connections
         {
             IModelJointBeamSplice i = ModelJoint as IModelJointBeamSplice;
 
-            IModelDesign design = ModelJoint.DesignParameters;
+            var design = ModelJoint.DesignParameters;
 
             List<int> errors = new List<int>();
 
             // Both beams are checked separately, so a joint where both beams are circular hollow
             // sections lists error 26 twice; error 23 repeats the same way.
-            if (i.LeftBeam.MemberType == MemberSectionType.HSSCHS)
+            if (i.LeftBeam.MemberType == MemberSectionType.Tapered)
             {
                 errors.Add(26);
             }
 
-            if (i.RightBeam.MemberType == MemberSectionType.HSSCHS)
+            if (i.RightBeam.MemberType == MemberSectionType.Tapered)
             {
                 errors.Add(26);
             }

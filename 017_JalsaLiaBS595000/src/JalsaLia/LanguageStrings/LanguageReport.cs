@@ -90,8 +90,6 @@ namespace JalsaLia.LanguageStrings
         public static string CopeLengthToSpanLengthRatio => Get("CopeLengthToSpanLengthRatio");
         public static string CoverPlateLength => Get("CoverPlateLength");
         public static string DesignCode => Get("DesignCode");
-        public static string DiagStiffenerCompressionTss => Get("DiagStiffenerCompressionTss");
-        public static string DiagStiffenerTensionTss => Get("DiagStiffenerTensionTss");
         public static string DiagonalStiffeners => Get("DiagonalStiffeners");
         public static string Doublers => Get("Doublers");
         public static string EndPlate => Get("EndPlate");
@@ -102,11 +100,6 @@ namespace JalsaLia.LanguageStrings
         public static string FinalForceInBoltRow => Get("FinalForceInBoltRow");
         public static string FlangeWidth => Get("FlangeWidth");
         public static string FlushExtensionLength => Get("FlushExtensionLength");
-        public static string Forces_btw_Row_1_2 => Get("Forces_btw_Row_1_2");
-        public static string Forces_btw_Row_2_3 => Get("Forces_btw_Row_2_3");
-        public static string Forces_btw_Row_3_4 => Get("Forces_btw_Row_3_4");
-        public static string Forces_btw_Row_4_5 => Get("Forces_btw_Row_4_5");
-        public static string Forces_btw_Row_5_6 => Get("Forces_btw_Row_5_6");
         public static string HalfCoverSpliceLength => Get("HalfCoverSpliceLength");
         public static string HorizontalBoltSpacing => Get("HorizontalBoltSpacing");
         public static string HorizontalEdgeDistance => Get("HorizontalEdgeDistance");
@@ -119,7 +112,6 @@ namespace JalsaLia.LanguageStrings
         public static string RibStiffeners => Get("RibStiffeners");
         public static string ShearPlate => Get("ShearPlate");
         public static string ShearPlateTitle => Get("ShearPlateTitle");
-        public static string Stiffener_Weld_to_Column_Web_for_tension => Get("Stiffener_Weld_to_Column_Web_for_tension");
         public static string StructuralIntegrityAngleSide => Get("StructuralIntegrityAngleSide");
         public static string StructuralIntegrityBeamSide => Get("StructuralIntegrityBeamSide");
         public static string StructuralIntegrityPlateSide => Get("StructuralIntegrityPlateSide");

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Design
         {
             // A null delegate means the check is not applicable, so no warning is raised.
             if (m_compatibilityMethod != null && !m_compatibilityMethod())
-                return (int)MessagesTypes.GloballyIncompatibleMembers;
+                return LanguageStrings.ConnectionWarnings.MembersAreNotCompatible;
 
             return null;
         }
@@ -33,7 +33,7 @@ namespace ISConnectionDesign.IS800_07.Design
         private int? CheckConnectorFitInBeam()
         {
             if (m_fitInBeamMethod != null && !m_fitInBeamMethod())
-                return (int)MessagesTypes.ConnectorDoesNotFit;
+                return LanguageStrings.ConnectionWarnings.ConnectorDoesNotFitOnBeam;
 
             return null;
         }
@@ -45,14 +45,14 @@ namespace ISConnectionDesign.IS800_07.Design
             return 
                 WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) 
                     ? null
-                    : (int?)(int)MessagesTypes.ConnectorDoesNotFitInSupport;
+                    : (int?)LanguageStrings.ConnectionWarnings.ConnectorWidthDoesNotFitOnSupport;
         }
 
         private int? CheckConnectionSupportsMoment()
         {
             // Any in-plane moment at or above the minimum counts as nonzero, and a shear-only
             // connection is then flagged. The absolute value makes negative moments count too.
-            return System.Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment ? null : (int?)(int)MessagesTypes.MomentNotZeroInShearConnection;
+            return System.Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment ? null : (int?)LanguageStrings.ConnectionWarnings.ConnectionDoesNotSupportMoments;
         }
 
         /// <summary>

@@ -197,7 +197,7 @@ namespace ConnectionDesignFramework.Joint
                     return GetUpperRightAngleBranchHorizontalEccentricity();
                 }
                 // Branch static with T data for chord and gusset
-                if (UpperRightBranchSection.Shape == SectionShapes.Teleno && UpperRightBranchRotation == BraceRotationAngle.Angle90)
+                if (UpperRightBranchSection.Shape == SectionShapes.T && UpperRightBranchRotation == BraceRotationAngle.Angle90)
                 {
                     // A tee rotated 90° sits on the opposite face from the default case, which is
                     // why this returns the negative half thickness.
@@ -251,7 +251,7 @@ namespace ConnectionDesignFramework.Joint
                     return GetUpperAngleBranchHorizontalEccentricity();
                 }
                 // Branch static with T data for chord and gusset
-                if (UpperBranchSection.Shape == SectionShapes.Teleno && UpperBranchRotation == BraceRotationAngle.Angle90)
+                if (UpperBranchSection.Shape == SectionShapes.T && UpperBranchRotation == BraceRotationAngle.Angle90)
                 {
                     return Convert.ToDouble(-UpperGussetThickness / 2);
                 }
@@ -294,7 +294,7 @@ namespace ConnectionDesignFramework.Joint
                     return GetUpperLeftAngleBranchHorizontalEccentricity();
                 }
                 // Branch static with T data for chord and gusset
-                if (UpperLeftBranchSection.Shape == SectionShapes.Teleno && UpperLeftBranchRotation == BraceRotationAngle.Angle90)
+                if (UpperLeftBranchSection.Shape == SectionShapes.T && UpperLeftBranchRotation == BraceRotationAngle.Angle90)
                 {
                     return Convert.ToDouble(-UpperGussetThickness / 2);
                 }
@@ -337,7 +337,7 @@ namespace ConnectionDesignFramework.Joint
                     return GetLowerLeftAngleBranchHorizontalEccentricity();
                 }
                 // Branch static with T data for chord and gusset
-                if (LowerLeftBranchSection.Shape == SectionShapes.Teleno && LowerLeftBranchRotation == BraceRotationAngle.Angle90)
+                if (LowerLeftBranchSection.Shape == SectionShapes.T && LowerLeftBranchRotation == BraceRotationAngle.Angle90)
                 {
                     // A tee rotated 90° lies on the negative face of the lower gusset.
                     return Convert.ToDouble(-LowerGussetThickness / 2);
@@ -383,7 +383,7 @@ namespace ConnectionDesignFramework.Joint
                     return GetLowerAngleBranchHorizontalEccentricity();
                 }
                 // Branch static with T data for chord and gusset
-                if (LowerBranchSection.Shape == SectionShapes.Teleno && LowerBranchRotation == BraceRotationAngle.Angle90)
+                if (LowerBranchSection.Shape == SectionShapes.T && LowerBranchRotation == BraceRotationAngle.Angle90)
                 {
                     return Convert.ToDouble(-LowerGussetThickness / 2);
                 }
@@ -426,7 +426,7 @@ namespace ConnectionDesignFramework.Joint
                     return GetLowerRightAngleBranchHorizontalEccentricity();
                 }
                 // Branch static with T data for chord and gusset
-                if (LowerRightBranchSection.Shape == SectionShapes.Teleno && LowerRightBranchRotation == BraceRotationAngle.Angle90)
+                if (LowerRightBranchSection.Shape == SectionShapes.T && LowerRightBranchRotation == BraceRotationAngle.Angle90)
                 {
                     return Convert.ToDouble(-LowerGussetThickness / 2);
                 }

@@ -1,5 +1,6 @@
 namespace ConnectionDesignFramework.Joint
 {
+    using Database;
     using System;
     
     public partial class TrussGussetBranchesJoint : SteelFrameJoint
@@ -724,7 +725,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 throw new ArgumentException();
             }
-            else if (UpperRightBranchSection.Shape == SectionShapes.TUBE)
+            else if (UpperRightBranchSection.Shape == SectionShapes.L)
             {
                 // For TUBE the pairing is the reverse of T. With OSLonBeamSide true, TUBE uses
                 // Case2 while T uses Case1, so the sign flips between the two shapes.
@@ -770,7 +771,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 throw new ArgumentException();
             }
-            else if (UpperBranchSection.Shape == SectionShapes.TUBE)
+            else if (UpperBranchSection.Shape == SectionShapes.L)
             {
                 if ((UpperBranchOSLonBeamSide && UpperBranchLongSideOverGusset) || (UpperBranchOSLonBeamSide && !UpperBranchLongSideOverGusset))
                 {
@@ -811,7 +812,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 throw new ArgumentException();
             }
-            else if (UpperLeftBranchSection.Shape == SectionShapes.TUBE)
+            else if (UpperLeftBranchSection.Shape == SectionShapes.L)
             {
                 if ((UpperLeftBranchOSLonBeamSide && UpperLeftBranchLongSideOverGusset) || (UpperLeftBranchOSLonBeamSide && !UpperLeftBranchLongSideOverGusset))
                 {
@@ -852,7 +853,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 throw new ArgumentException();
             }
-            else if (LowerLeftBranchSection.Shape == SectionShapes.TUBE)
+            else if (LowerLeftBranchSection.Shape == SectionShapes.L)
             {
                 if ((LowerLeftBranchOSLonBeamSide && LowerLeftBranchLongSideOverGusset) || (LowerLeftBranchOSLonBeamSide && !LowerLeftBranchLongSideOverGusset))
                 {

@@ -624,10 +624,10 @@ namespace ConnectionDesignFramework.Joint
             // The branch is added at angle 0 so every detail view draws the member in the same
             // fixed orientation, whatever its real slope. The connectors below are also added at
             // 0.0 so they line up with it.
-            dxfMember.AddBranch(this.UpperRightBranchGeometry(this.GetBranchDrawingLength(drawPropperLength: true)), 0);
+            dxfMember.AddBranch(this.UpperRightBranchGeometry(this.GetBranchDrawingLength(includeConnectionDetails: true)), 0);
             // The upper right, upper and upper left views pass 5, 6 and 7 here and to their
             // connector drawers. Each member and its connector use the same value.
-            dxfMember.DrawLateralView(ViewType.Lateral, includeDimension: true, 5);
+            dxfMember.DrawLateralView(ViewType.Lateral, includeDimensions: true, 5);
 
             // The connection kinds are tested in a fixed order and only the first match is drawn.
             // A branch that satisfies more than one predicate shows only the earliest kind. A
@@ -638,33 +638,33 @@ namespace ConnectionDesignFramework.Joint
                 drawer.AddConnector(this.UpperRightDirectlyBoltedBoltGroup(), 0.0);
                 // Only the directly bolted drawer receives a lev flip. The flip depends on the
                 // angle orientation flags, so other connection kinds are drawn without one.
-                drawer.DrawLateralView(includeDimension: true, 5, flipLevPosition: this.FlipUpperRightBranchLevPosition());
+                drawer.DrawLateralView(includeDimensions: true, 5, flip: this.FlipUpperRightBranchLevPosition());
             }
             else if (this.IsUpperRightBranchDirectlyWeldedToGusset())
             {
                 DirectlyWeldedFilletConnectorDrawerDXF drawer = new DirectlyWeldedFilletConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperRightDirectlyWeldedFillets(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 5);
+                drawer.DrawLateralView(includeDimensions: true, 5);
             }
             else if (this.IsUpperRightBranchWithClawOrSplicePlate())
             {
                 ClawAngleAndSplicePlateConnectorDrawerDXF drawer = new ClawAngleAndSplicePlateConnectorDrawerDXF(dxf, OnDxfVariable);
                 // Claw angle and splice connectors get the same drawing length as the branch
                 // geometry. Otherwise the plates would not line up with the member drawn above.
-                drawer.AddConnector(this.UpperRightClawAngleAndSpliceConnector(this.GetBranchDrawingLength(drawPropperLength: true)), 0.0);
-                drawer.DrawLateralView(DrawingConnectionDetail.Separeted, includeDimension: true, 5);
+                drawer.AddConnector(this.UpperRightClawAngleAndSpliceConnector(this.GetBranchDrawingLength(includeConnectionDetails: true)), 0.0);
+                drawer.DrawLateralView(DrawingConnectionDetail.Separeted, includeDimensions: true, 5);
             }
             else if (this.IsUpperRightBranchHollowBolted())
             {
                 BoltedHollowSectionConnectorDrawerDXF drawer = new BoltedHollowSectionConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperRightBoltedHollowSectionConnector(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 5);
+                drawer.DrawLateralView(includeDimensions: true, 5);
             }
             else if (this.IsUpperRightBranchTieRodBolted())
             {
                 BoltedTieRodConnectorDrawerDXF drawer = new BoltedTieRodConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperRightBoltedTieRodConnector(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 5);
+                drawer.DrawLateralView(includeDimensions: true, 5);
             }
 
             dxf.PopAll();
@@ -677,38 +677,38 @@ namespace ConnectionDesignFramework.Joint
 
             DxfVerticalBranches dxfMember = new DxfVerticalBranches(dxf, OnDxfVariable);
             dxf.MemberGeometry();
-            dxfMember.AddBranch(this.UpperBranchGeometry(this.GetBranchDrawingLength(drawPropperLength: true)), 0);
-            dxfMember.DrawLateralView(ViewType.Lateral, includeDimension: true, 6);
+            dxfMember.AddBranch(this.UpperBranchGeometry(this.GetBranchDrawingLength(includeConnectionDetails: true)), 0);
+            dxfMember.DrawLateralView(ViewType.Lateral, includeDimensions: true, 6);
 
             if (this.IsUpperBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C())
             {
                 DirectlyBoltedConnectorDrawerDXF drawer = new DirectlyBoltedConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperDirectlyBoltedBoltGroup(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 6, flipLevPosition: this.FlipUpperBranchLevPosition());
+                drawer.DrawLateralView(includeDimensions: true, 6, flip: this.FlipUpperBranchLevPosition());
             }
             else if (this.IsUpperBranchDirectlyWeldedToGusset())
             {
                 DirectlyWeldedFilletConnectorDrawerDXF drawer = new DirectlyWeldedFilletConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperDirectlyWeldedFillets(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 6);
+                drawer.DrawLateralView(includeDimensions: true, 6);
             }
             else if (this.IsUpperBranchWithClawOrSplicePlate())
             {
                 ClawAngleAndSplicePlateConnectorDrawerDXF drawer = new ClawAngleAndSplicePlateConnectorDrawerDXF(dxf, OnDxfVariable);
-                drawer.AddConnector(this.UpperClawAngleAndSpliceConnector(this.GetBranchDrawingLength(drawPropperLength: true)), 0.0);
-                drawer.DrawLateralView(DrawingConnectionDetail.Separeted, includeDimension: true, 6);
+                drawer.AddConnector(this.UpperClawAngleAndSpliceConnector(this.GetBranchDrawingLength(includeConnectionDetails: true)), 0.0);
+                drawer.DrawLateralView(DrawingConnectionDetail.Separeted, includeDimensions: true, 6);
             }
             else if (this.IsUpperBranchHollowBolted())
             {
                 BoltedHollowSectionConnectorDrawerDXF drawer = new BoltedHollowSectionConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperBoltedHollowSectionConnector(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 6);
+                drawer.DrawLateralView(includeDimensions: true, 6);
             }
             else if (this.IsUpperBranchTieRodBolted())
             {
                 BoltedTieRodConnectorDrawerDXF drawer = new BoltedTieRodConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperBoltedTieRodConnector(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 6);
+                drawer.DrawLateralView(includeDimensions: true, 6);
             }
 
             dxf.PopAll();
@@ -721,38 +721,38 @@ namespace ConnectionDesignFramework.Joint
 
             DxfVerticalBranches dxfMember = new DxfVerticalBranches(dxf, OnDxfVariable);
             dxf.MemberGeometry();
-            dxfMember.AddBranch(this.UpperLeftBranchGeometry(this.GetBranchDrawingLength(drawPropperLength: true)), 0);
-            dxfMember.DrawLateralView(ViewType.Lateral, includeDimension: true, 7);
+            dxfMember.AddBranch(this.UpperLeftBranchGeometry(this.GetBranchDrawingLength(includeConnectionDetails: true)), 0);
+            dxfMember.DrawLateralView(ViewType.Lateral, includeDimensions: true, 7);
 
             if (this.IsUpperLeftBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C())
             {
                 DirectlyBoltedConnectorDrawerDXF drawer = new DirectlyBoltedConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperLeftDirectlyBoltedBoltGroup(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 7, flipLevPosition: this.FlipUpperLeftBranchLevPosition());
+                drawer.DrawLateralView(includeDimensions: true, 7, flip: this.FlipUpperLeftBranchLevPosition());
             }
             else if (this.IsUpperLeftBranchDirectlyWeldedToGusset())
             {
                 DirectlyWeldedFilletConnectorDrawerDXF drawer = new DirectlyWeldedFilletConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperLeftDirectlyWeldedFillets(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 7);
+                drawer.DrawLateralView(includeDimensions: true, 7);
             }
             else if (this.IsUpperLeftBranchWithClawOrSplicePlate())
             {
                 ClawAngleAndSplicePlateConnectorDrawerDXF drawer = new ClawAngleAndSplicePlateConnectorDrawerDXF(dxf, OnDxfVariable);
-                drawer.AddConnector(this.UpperLeftClawAngleAndSpliceConnector(this.GetBranchDrawingLength(drawPropperLength: true)), 0.0);
-                drawer.DrawLateralView(DrawingConnectionDetail.Separeted, includeDimension: true, 7);
+                drawer.AddConnector(this.UpperLeftClawAngleAndSpliceConnector(this.GetBranchDrawingLength(includeConnectionDetails: true)), 0.0);
+                drawer.DrawLateralView(DrawingConnectionDetail.Separeted, includeDimensions: true, 7);
             }
             else if (this.IsUpperLeftBranchHollowBolted())
             {
                 BoltedHollowSectionConnectorDrawerDXF drawer = new BoltedHollowSectionConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperLeftBoltedHollowSectionConnector(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 7);
+                drawer.DrawLateralView(includeDimensions: true, 7);
             }
             else if (this.IsUpperLeftBranchTieRodBolted())
             {
                 BoltedTieRodConnectorDrawerDXF drawer = new BoltedTieRodConnectorDrawerDXF(dxf, OnDxfVariable);
                 drawer.AddConnector(this.UpperLeftBoltedTieRodConnector(), 0.0);
-                drawer.DrawLateralView(includeDimension: true, 7);
+                drawer.DrawLateralView(includeDimensions: true, 7);
             }
 
             dxf.PopAll();

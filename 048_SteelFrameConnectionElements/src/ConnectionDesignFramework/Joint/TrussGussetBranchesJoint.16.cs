@@ -7,6 +7,8 @@ using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
+
 	public partial class TrussGussetBranchesJoint : SteelFrameJoint
 	{
 		private void AddUpperBranchSplicePlateBolts(TConnectionElementList connectionElementList)
@@ -220,7 +222,7 @@ namespace ConnectionDesignFramework.Joint
 		private void AddUpperLeftBranchDirectlyBoltedBolts(TConnectionElementList connectionElementList, double boltLength, string individualElementLocation)
 		{
 			string boltName = UpperLeftBranchDirectlyBoltedBolt.Name;
-			string boltGrade = UpperLeftBranchDirectlyBoltedBolt.Grade;
+			BoltGrade boltGrade = UpperLeftBranchDirectlyBoltedBolt.Grade;
 			double boltDiameter = UpperLeftBranchDirectlyBoltedBolt.Diameter;
 			connectionElementList.AddBoltGroup(boltName, boltGrade, UpperLeftBranchDirectlyBoltedNrow, UpperLeftBranchDirectlyBoltedNcol, boltLength, boltDiameter, LanguageStrings.LocationDescriptors.Description(7), individualElementLocation);
 		}

@@ -79,21 +79,21 @@ namespace ConnectionDesignFramework.Joint
         private void AddUpperLeftBranchDirectlyWeldedWelds(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddWeldGroup(
-                weldName: UpperLeftBranchDirectlyWeldedWeld.Name,
-                weldType: ConnectionGraphics.ConnectionElements.SteelConnectionElements.WeldType.Fillet,
-                fexx: UpperLeftBranchDirectlyWeldedWeld.Fexx,
-                size: UpperLeftBranchDirectlyWeldedHeelL,
-                weldSize: UpperLeftBranchDirectlyWeldedWeldSize,
-                description: LocationDescriptors.Description(7),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: UpperLeftBranchDirectlyWeldedWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: UpperLeftBranchDirectlyWeldedWeld.Fexx,
+                Length: UpperLeftBranchDirectlyWeldedHeelL,
+                WeldSize: UpperLeftBranchDirectlyWeldedWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(7),
+                ElementLocation: ElementLocations.BeamSide);
             connectionElementList.AddWeldGroup(
-                weldName: UpperLeftBranchDirectlyWeldedWeld.Name,
-                weldType: ConnectionGraphics.ConnectionElements.SteelConnectionElements.WeldType.Fillet,
-                fexx: UpperLeftBranchDirectlyWeldedWeld.Fexx,
-                size: UpperLeftBranchDirectlyWeldedToeL,
-                weldSize: UpperLeftBranchDirectlyWeldedWeldSize,
-                description: LocationDescriptors.Description(7),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: UpperLeftBranchDirectlyWeldedWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: UpperLeftBranchDirectlyWeldedWeld.Fexx,
+                Length: UpperLeftBranchDirectlyWeldedToeL,
+                WeldSize: UpperLeftBranchDirectlyWeldedWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(7),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -103,14 +103,14 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerLeftBranchDirectlyBoltedBolts(TConnectionElementList connectionElementList, Double boltLength, string individualElementLocation)
         {
             connectionElementList.AddBoltGroup(
-                boltName: LowerLeftBranchDirectlyBoltedBolt.Name,
-                boltGrade: LowerLeftBranchDirectlyBoltedBolt.Grade,
-                rows: LowerLeftBranchDirectlyBoltedNrow,
-                columns: LowerLeftBranchDirectlyBoltedNcol,
-                length: boltLength,
-                diameter: LowerLeftBranchDirectlyBoltedBolt.Diameter,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: individualElementLocation);
+                BoltName: LowerLeftBranchDirectlyBoltedBolt.Name,
+                BoltGrade: LowerLeftBranchDirectlyBoltedBolt.Grade,
+                RowCount: LowerLeftBranchDirectlyBoltedNrow,
+                ColumnCount: LowerLeftBranchDirectlyBoltedNcol,
+                Length: boltLength,
+                Diameter: LowerLeftBranchDirectlyBoltedBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: individualElementLocation);
         }
 
         /// <summary>
@@ -123,25 +123,25 @@ namespace ConnectionDesignFramework.Joint
             // The grip is the gusset plus two angle thicknesses. For example, a 12 gusset with 10
             // angles gives a bolt length of 32.
             connectionElementList.AddBoltGroup(
-                boltName: LowerLeftBranchClawAnglesBolt.Name,
-                boltGrade: LowerLeftBranchClawAnglesBolt.Grade,
-                rows: LowerLeftBranchClawAnglesNrow,
-                columns: 1,
-                length: LowerGussetThickness + 2 * LowerLeftBranchClawAnglesSection.T,
-                diameter: LowerLeftBranchClawAnglesBolt.Diameter,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom);
+                BoltName: LowerLeftBranchClawAnglesBolt.Name,
+                BoltGrade: LowerLeftBranchClawAnglesBolt.Grade,
+                RowCount: LowerLeftBranchClawAnglesNrow,
+                ColumnCount: 1,
+                Length: LowerGussetThickness + 2 * LowerLeftBranchClawAnglesSection.T,
+                Diameter: LowerLeftBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom);
             // The grip is one angle thickness plus the branch flange. For example, 10 + 15 gives
             // 25.
             connectionElementList.AddBoltGroup(
-                boltName: LowerLeftBranchClawAnglesBolt.Name,
-                boltGrade: LowerLeftBranchClawAnglesBolt.Grade,
-                rows: LowerLeftBranchClawAnglesNrow,
-                columns: 2,
-                length: LowerLeftBranchClawAnglesSection.T + LowerLeftBranchSection.tf,
-                diameter: LowerLeftBranchClawAnglesBolt.Diameter,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
+                BoltName: LowerLeftBranchClawAnglesBolt.Name,
+                BoltGrade: LowerLeftBranchClawAnglesBolt.Grade,
+                RowCount: LowerLeftBranchClawAnglesNrow,
+                ColumnCount: 2,
+                Length: LowerLeftBranchClawAnglesSection.T + LowerLeftBranchSection.tf,
+                Diameter: LowerLeftBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
         }
 
         /// <summary>
@@ -154,23 +154,23 @@ namespace ConnectionDesignFramework.Joint
             // plates. For example, with a gusset of 12, a web of 10 and double 8 plates, the
             // length is 12 + 16 = 28.
             connectionElementList.AddBoltGroup(
-                boltName: LowerLeftBranchSplicePlatesBolt.Name,
-                boltGrade: LowerLeftBranchSplicePlatesBolt.Grade,
-                rows: LowerLeftBranchSplicePlatesNrow,
-                columns: LowerLeftBranchSplicePlatesNcol,
-                length: Math.Max(LowerGussetThickness, LowerLeftBranchSection.tw) + LowerLeftBranchSplicePlatesT * (LowerLeftBranchSplicePlatesDouble ? 2 : 1),
-                diameter: LowerLeftBranchSplicePlatesBolt.Diameter,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.SupportSide);
+                BoltName: LowerLeftBranchSplicePlatesBolt.Name,
+                BoltGrade: LowerLeftBranchSplicePlatesBolt.Grade,
+                RowCount: LowerLeftBranchSplicePlatesNrow,
+                ColumnCount: LowerLeftBranchSplicePlatesNcol,
+                Length: Math.Max(LowerGussetThickness, LowerLeftBranchSection.tw) + LowerLeftBranchSplicePlatesT * (LowerLeftBranchSplicePlatesDouble ? 2 : 1),
+                Diameter: LowerLeftBranchSplicePlatesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.SupportSide);
             connectionElementList.AddBoltGroup(
-                boltName: LowerLeftBranchSplicePlatesBolt.Name,
-                boltGrade: LowerLeftBranchSplicePlatesBolt.Grade,
-                rows: LowerLeftBranchSplicePlatesNrow,
-                columns: LowerLeftBranchSplicePlatesNcol,
-                length: Math.Max(LowerGussetThickness, LowerLeftBranchSection.tw) + LowerLeftBranchSplicePlatesT * (LowerLeftBranchSplicePlatesDouble ? 2 : 1),
-                diameter: LowerLeftBranchSplicePlatesBolt.Diameter,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                BoltName: LowerLeftBranchSplicePlatesBolt.Name,
+                BoltGrade: LowerLeftBranchSplicePlatesBolt.Grade,
+                RowCount: LowerLeftBranchSplicePlatesNrow,
+                ColumnCount: LowerLeftBranchSplicePlatesNcol,
+                Length: Math.Max(LowerGussetThickness, LowerLeftBranchSection.tw) + LowerLeftBranchSplicePlatesT * (LowerLeftBranchSplicePlatesDouble ? 2 : 1),
+                Diameter: LowerLeftBranchSplicePlatesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -181,12 +181,12 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerLeftBranchClawAngle(TConnectionElementList connectionElementList, Boolean topLocated)
         {
             connectionElementList.AddSection(
-                sectionName: LowerLeftBranchClawAnglesSection.Name,
-                materialName: LowerLeftBranchClawAnglesMaterial.Name,
-                length: GetGussetBranchConnectorLength(LowerLeftBranchClawAnglesNrow, LowerLeftBranchClawAnglesSpaH, LowerLeftBranchClawAnglesLeH, LowerLeftBranchSetBack),
-                shape: LowerLeftBranchClawAnglesSection.Shape,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
+                SectionName: LowerLeftBranchClawAnglesSection.Name,
+                MaterialName: LowerLeftBranchClawAnglesMaterial.Name,
+                Length: GetGussetBranchConnectorLength(LowerLeftBranchClawAnglesNrow, LowerLeftBranchClawAnglesSpaH, LowerLeftBranchClawAnglesLeH, LowerLeftBranchSetBack),
+                Shape: LowerLeftBranchClawAnglesSection.Shape,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
         }
 
         /// <summary>
@@ -199,13 +199,13 @@ namespace ConnectionDesignFramework.Joint
             var length = GetGussetBranchConnectorLength(LowerLeftBranchSplicePlatesNcol, LowerLeftBranchSplicePlatesSpaH, LowerLeftBranchSplicePlatesLeH, LowerLeftBranchSetBack);
             var width = GetGussetBranchConnectorWidth(LowerLeftBranchSplicePlatesNrow, LowerLeftBranchSplicePlatesSpaV, LowerLeftBranchSplicePlatesLeV);
             connectionElementList.AddPlate(
-                materialName: LowerLeftBranchSplicePlatesMaterial.Name,
-                description: PlateTools.BuildPlateDescription(length, width, thickness),
-                length: length,
-                width: width,
-                thickness: thickness,
-                localDescription: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BothMembers);
+                MaterialName: LowerLeftBranchSplicePlatesMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(length, width, thickness),
+                Length: length,
+                Width: width,
+                Thickness: thickness,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BothMembers);
         }
 
         /// <summary>
@@ -217,12 +217,12 @@ namespace ConnectionDesignFramework.Joint
             double length = GetLowerLeftBranchHollowAttachedConnectionLength();
             double width = GetLowerLeftBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(plateMaterialName,
-                description: PlateTools.BuildPlateDescription(length, width, thickness),
-                length: length,
-                width: width,
-                thickness: thickness,
-                localDescription: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                Description: PlateTools.BuildPlateDescription(length, width, thickness),
+                Length: length,
+                Width: width,
+                Thickness: thickness,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -235,13 +235,13 @@ namespace ConnectionDesignFramework.Joint
             var length = GetLowerLeftBranchHollowAttachedConnectionLength();
             var width = GetLowerLeftBranchTieRodAttachedConnectionWidth();
             connectionElementList.AddPlate(
-                materialName: LowerLeftBranchDirectlyBoltedTieRodPlateMaterial.Name,
-                description: PlateTools.BuildPlateDescription(length, width, thickness),
-                length: length,
-                width: width,
-                thickness: thickness,
-                localDescription: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: LowerLeftBranchDirectlyBoltedTieRodPlateMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(length, width, thickness),
+                Length: length,
+                Width: width,
+                Thickness: thickness,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -253,12 +253,12 @@ namespace ConnectionDesignFramework.Joint
             double length = LowerLeftBranchVerticalData().OutOfPlaneWidth + 2 * LowerLeftBranchDirectlyBoltedEndWeldSize + LowerLeftBranchDirectlyBoltedEndPlateBraceWeldClearance;
             double width = GetLowerLeftBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(plateMaterialName,
-                 description: PlateTools.BuildPlateDescription(length, width, LowerLeftBranchDirectlyBoltedEndTeeFlangePlateThickness),
-                 length: length,
-                 width: width,
-                 thickness: LowerLeftBranchDirectlyBoltedEndTeeFlangePlateThickness,
-                 localDescription: LocationDescriptors.Description(9),
-                 individualElementLocation: ElementLocations.BeamSide);
+                 Description: PlateTools.BuildPlateDescription(length, width, LowerLeftBranchDirectlyBoltedEndTeeFlangePlateThickness),
+                 Length: length,
+                 Width: width,
+                 Thickness: LowerLeftBranchDirectlyBoltedEndTeeFlangePlateThickness,
+                 ConnectorLocation: LocationDescriptors.Description(9),
+                 ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -271,12 +271,12 @@ namespace ConnectionDesignFramework.Joint
             double length = 2 * GetBoltedLengthOverGusset(LowerLeftBranchDirectlyBoltedNcol, LowerLeftBranchDirectlyBoltedSpaH, LowerLeftBranchDirectlyBoltedLeH) + LowerLeftBranchDirectlyBoltedCoverPlatesSpliceGap;
             double width = GetLowerLeftBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(LowerLeftBranchDirectlyBoltedCoverPlatesMaterial.Name,
-                description: PlateTools.BuildPlateDescription(length, width, LowerLeftBranchDirectlyBoltedCoverPlatesThickness),
-                length: length,
-                width: width,
-                thickness: LowerLeftBranchDirectlyBoltedCoverPlatesThickness,
-                localDescription: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                Description: PlateTools.BuildPlateDescription(length, width, LowerLeftBranchDirectlyBoltedCoverPlatesThickness),
+                Length: length,
+                Width: width,
+                Thickness: LowerLeftBranchDirectlyBoltedCoverPlatesThickness,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         //Add plates
@@ -330,13 +330,13 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerLeftBranchStemToCapWelds(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddWeldGroup(
-                weldName: LowerLeftBranchDirectlyBoltedEndWeld.Name,
-                weldType: GetWeldTypeFromWeldTypeDraw(LowerLeftBranchDirectlyBoltedTeeStemFlangeWeldType),
-                fexx: LowerLeftBranchDirectlyBoltedEndWeld.Fexx,
-                size: 2 * GetLowerLeftBranchHollowAttachedConnectionWidth(),
-                weldSize: LowerLeftBranchDirectlyBoltedTeeStemFlangeWeldSize,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSideTop);
+                WeldName: LowerLeftBranchDirectlyBoltedEndWeld.Name,
+                WeldType: GetWeldTypeFromWeldTypeDraw(LowerLeftBranchDirectlyBoltedTeeStemFlangeWeldType),
+                WeldFexx: LowerLeftBranchDirectlyBoltedEndWeld.Fexx,
+                Length: 2 * GetLowerLeftBranchHollowAttachedConnectionWidth(),
+                WeldSize: LowerLeftBranchDirectlyBoltedTeeStemFlangeWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSideTop);
         }
         /// <summary>
         /// The cap-to-branch fillet runs around the whole branch section perimeter, which is
@@ -345,13 +345,13 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerLeftBranchCapToBranchWelds(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddWeldGroup(
-                weldName: LowerLeftBranchDirectlyBoltedEndWeld.Name,
-                weldType: ConnectionGraphics.ConnectionElements.SteelConnectionElements.WeldType.Fillet,
-                fexx: LowerLeftBranchDirectlyBoltedEndWeld.Fexx,
-                size: GetBranchSectionPerimeter(LowerLeftBranchSection.Shape, LowerLeftBranchSection.Depth, LowerLeftBranchSection.Width),
-                weldSize: LowerLeftBranchDirectlyBoltedEndWeldSize,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSideTop);
+                WeldName: LowerLeftBranchDirectlyBoltedEndWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: LowerLeftBranchDirectlyBoltedEndWeld.Fexx,
+                Length: GetBranchSectionPerimeter(LowerLeftBranchSection.Shape, LowerLeftBranchSection.Depth, LowerLeftBranchSection.Width),
+                WeldSize: LowerLeftBranchDirectlyBoltedEndWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSideTop);
         }
         /// <summary>
         /// The total weld size is the number of fillets times the weld length. The leg size always
@@ -360,13 +360,13 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerLeftBranchSlottedWelds(TConnectionElementList connectionElementList, double weldLength, double weldFexx, string weldName, double numberOfFillets)
         {
             connectionElementList.AddWeldGroup(
-                weldName: weldName,
-                weldType: ConnectionGraphics.ConnectionElements.SteelConnectionElements.WeldType.Fillet,
-                fexx: weldFexx,
-                size: numberOfFillets * weldLength,
-                weldSize: LowerLeftBranchDirectlyBoltedEndWeldSize,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: weldName,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: weldFexx,
+                Length: numberOfFillets * weldLength,
+                WeldSize: LowerLeftBranchDirectlyBoltedEndWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         private void AddLowerLeftBranchHollowConnectorWelds(TConnectionElementList connectionElementList)
@@ -421,21 +421,21 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerLeftBranchDirectlyWeldedWelds(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddWeldGroup(
-                weldName: LowerLeftBranchDirectlyWeldedWeld.Name,
-                weldType: ConnectionGraphics.ConnectionElements.SteelConnectionElements.WeldType.Fillet,
-                fexx: LowerLeftBranchDirectlyWeldedWeld.Fexx,
-                size: LowerLeftBranchDirectlyWeldedHeelL,
-                weldSize: LowerLeftBranchDirectlyWeldedWeldSize,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: LowerLeftBranchDirectlyWeldedWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: LowerLeftBranchDirectlyWeldedWeld.Fexx,
+                Length: LowerLeftBranchDirectlyWeldedHeelL,
+                WeldSize: LowerLeftBranchDirectlyWeldedWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
             connectionElementList.AddWeldGroup(
-                weldName: LowerLeftBranchDirectlyWeldedWeld.Name,
-                weldType: ConnectionGraphics.ConnectionElements.SteelConnectionElements.WeldType.Fillet,
-                fexx: LowerLeftBranchDirectlyWeldedWeld.Fexx,
-                size: LowerLeftBranchDirectlyWeldedToeL,
-                weldSize: LowerLeftBranchDirectlyWeldedWeldSize,
-                description: LocationDescriptors.Description(9),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: LowerLeftBranchDirectlyWeldedWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: LowerLeftBranchDirectlyWeldedWeld.Fexx,
+                Length: LowerLeftBranchDirectlyWeldedToeL,
+                WeldSize: LowerLeftBranchDirectlyWeldedWeldSize,
+                ConnectorLocation: LocationDescriptors.Description(9),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
 
@@ -443,14 +443,14 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerBranchDirectlyBoltedBolts(TConnectionElementList connectionElementList, Double boltLength, string individualElementLocation)
         {
             connectionElementList.AddBoltGroup(
-                boltName: LowerBranchDirectlyBoltedBolt.Name,
-                boltGrade: LowerBranchDirectlyBoltedBolt.Grade,
-                rows: LowerBranchDirectlyBoltedNrow,
-                columns: LowerBranchDirectlyBoltedNcol,
-                length: boltLength,
-                diameter: LowerBranchDirectlyBoltedBolt.Diameter,
-                description: LocationDescriptors.Description(8),
-                individualElementLocation: individualElementLocation);
+                BoltName: LowerBranchDirectlyBoltedBolt.Name,
+                BoltGrade: LowerBranchDirectlyBoltedBolt.Grade,
+                RowCount: LowerBranchDirectlyBoltedNrow,
+                ColumnCount: LowerBranchDirectlyBoltedNcol,
+                Length: boltLength,
+                Diameter: LowerBranchDirectlyBoltedBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: individualElementLocation);
         }
 
         /// <summary>
@@ -461,23 +461,23 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerBranchClawAngleBolts(TConnectionElementList connectionElementList, Boolean topLocated)
         {
             connectionElementList.AddBoltGroup(
-                boltName: LowerBranchClawAnglesBolt.Name,
-                boltGrade: LowerBranchClawAnglesBolt.Grade,
-                rows: LowerBranchClawAnglesNrow,
-                columns: 1,
-                length: LowerGussetThickness + 2 * LowerBranchClawAnglesSection.T,
-                diameter: LowerBranchClawAnglesBolt.Diameter,
-                description: LocationDescriptors.Description(8),
-                individualElementLocation: topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom);
+                BoltName: LowerBranchClawAnglesBolt.Name,
+                BoltGrade: LowerBranchClawAnglesBolt.Grade,
+                RowCount: LowerBranchClawAnglesNrow,
+                ColumnCount: 1,
+                Length: LowerGussetThickness + 2 * LowerBranchClawAnglesSection.T,
+                Diameter: LowerBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom);
             connectionElementList.AddBoltGroup(
-                boltName: LowerBranchClawAnglesBolt.Name,
-                boltGrade: LowerBranchClawAnglesBolt.Grade,
-                rows: LowerBranchClawAnglesNrow,
-                columns: 2,
-                length: LowerBranchClawAnglesSection.T + LowerBranchSection.tf,
-                diameter: LowerBranchClawAnglesBolt.Diameter,
-                description: LocationDescriptors.Description(8),
-                individualElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
+                BoltName: LowerBranchClawAnglesBolt.Name,
+                BoltGrade: LowerBranchClawAnglesBolt.Grade,
+                RowCount: LowerBranchClawAnglesNrow,
+                ColumnCount: 2,
+                Length: LowerBranchClawAnglesSection.T + LowerBranchSection.tf,
+                Diameter: LowerBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
         }
 
         /// <summary>
@@ -487,23 +487,23 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerBranchSplicePlateBolts(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddBoltGroup(
-                boltName: LowerBranchSplicePlatesBolt.Name,
-                boltGrade: LowerBranchSplicePlatesBolt.Grade,
-                rows: LowerBranchSplicePlatesNrow,
-                columns: LowerBranchSplicePlatesNcol,
-                length: Math.Max(LowerGussetThickness, LowerBranchSection.tw) + LowerBranchSplicePlatesT * (LowerBranchSplicePlatesDouble ? 2 : 1),
-                diameter: LowerBranchSplicePlatesBolt.Diameter,
-                description: LocationDescriptors.Description(8),
-                individualElementLocation: ElementLocations.SupportSide);
+                BoltName: LowerBranchSplicePlatesBolt.Name,
+                BoltGrade: LowerBranchSplicePlatesBolt.Grade,
+                RowCount: LowerBranchSplicePlatesNrow,
+                ColumnCount: LowerBranchSplicePlatesNcol,
+                Length: Math.Max(LowerGussetThickness, LowerBranchSection.tw) + LowerBranchSplicePlatesT * (LowerBranchSplicePlatesDouble ? 2 : 1),
+                Diameter: LowerBranchSplicePlatesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: ElementLocations.SupportSide);
             connectionElementList.AddBoltGroup(
-                boltName: LowerBranchSplicePlatesBolt.Name,
-                boltGrade: LowerBranchSplicePlatesBolt.Grade,
-                rows: LowerBranchSplicePlatesNrow,
-                columns: LowerBranchSplicePlatesNcol,
-                length: Math.Max(LowerGussetThickness, LowerBranchSection.tw) + LowerBranchSplicePlatesT * (LowerBranchSplicePlatesDouble ? 2 : 1),
-                diameter: LowerBranchSplicePlatesBolt.Diameter,
-                description: LocationDescriptors.Description(8),
-                individualElementLocation: ElementLocations.BeamSide);
+                BoltName: LowerBranchSplicePlatesBolt.Name,
+                BoltGrade: LowerBranchSplicePlatesBolt.Grade,
+                RowCount: LowerBranchSplicePlatesNrow,
+                ColumnCount: LowerBranchSplicePlatesNcol,
+                Length: Math.Max(LowerGussetThickness, LowerBranchSection.tw) + LowerBranchSplicePlatesT * (LowerBranchSplicePlatesDouble ? 2 : 1),
+                Diameter: LowerBranchSplicePlatesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
 
@@ -511,12 +511,12 @@ namespace ConnectionDesignFramework.Joint
         private void AddLowerBranchClawAngle(TConnectionElementList connectionElementList, Boolean topLocated)
         {
             connectionElementList.AddSection(
-                sectionName: LowerBranchClawAnglesSection.Name,
-                materialName: LowerBranchClawAnglesMaterial.Name,
-                length: GetGussetBranchConnectorLength(LowerBranchClawAnglesNrow, LowerBranchClawAnglesSpaH, LowerBranchClawAnglesLeH, LowerBranchSetBack),
-                shape: LowerBranchClawAnglesSection.Shape,
-                description: LocationDescriptors.Description(8),
-                individualElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
+                SectionName: LowerBranchClawAnglesSection.Name,
+                MaterialName: LowerBranchClawAnglesMaterial.Name,
+                Length: GetGussetBranchConnectorLength(LowerBranchClawAnglesNrow, LowerBranchClawAnglesSpaH, LowerBranchClawAnglesLeH, LowerBranchSetBack),
+                Shape: LowerBranchClawAnglesSection.Shape,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom);
         }
 
         //Add plates
@@ -525,13 +525,13 @@ namespace ConnectionDesignFramework.Joint
             var length = GetGussetBranchConnectorLength(LowerBranchSplicePlatesNcol, LowerBranchSplicePlatesSpaH, LowerBranchSplicePlatesLeH, LowerBranchSetBack);
             var width = GetGussetBranchConnectorWidth(LowerBranchSplicePlatesNrow, LowerBranchSplicePlatesSpaV, LowerBranchSplicePlatesLeV);
             connectionElementList.AddPlate(
-                materialName: LowerBranchSplicePlatesMaterial.Name,
-                description: PlateTools.BuildPlateDescription(length, width, LowerBranchSplicePlatesT),
-                length: length,
-                width: width,
-                thickness: LowerBranchSplicePlatesT,
-                localDescription: LocationDescriptors.Description(8),
-                individualElementLocation: ElementLocations.BothMembers);
+                MaterialName: LowerBranchSplicePlatesMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(length, width, LowerBranchSplicePlatesT),
+                Length: length,
+                Width: width,
+                Thickness: LowerBranchSplicePlatesT,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: ElementLocations.BothMembers);
         }
 
         private void AddLowerBranchEndStemPlate(TConnectionElementList connectionElementList, double thickness, string plateMaterialName)
@@ -539,12 +539,12 @@ namespace ConnectionDesignFramework.Joint
             double length = GetLowerBranchHollowAttachedConnectionLength();
             double width = GetLowerBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(plateMaterialName,
-                description: PlateTools.BuildPlateDescription(length, width, thickness),
-                length: length,
-                width: width,
-                thickness: thickness,
-                localDescription: LocationDescriptors.Description(8),
-                individualElementLocation: ElementLocations.BeamSide);
+                Description: PlateTools.BuildPlateDescription(length, width, thickness),
+                Length: length,
+                Width: width,
+                Thickness: thickness,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         private void AddLowerBranchEndStemPlateTieRod(TConnectionElementList connectionElementList)
@@ -553,13 +553,13 @@ namespace ConnectionDesignFramework.Joint
             var length = GetLowerBranchHollowAttachedConnectionLength();
             var width = GetLowerBranchTieRodAttachedConnectionWidth();
             connectionElementList.AddPlate(
-                materialName: LowerBranchDirectlyBoltedTieRodPlateMaterial.Name,
-                description: PlateTools.BuildPlateDescription(length, width, thickness),
-                length: length,
-                width: width,
-                thickness: thickness,
-                localDescription: LocationDescriptors.Description(8),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: LowerBranchDirectlyBoltedTieRodPlateMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(length, width, thickness),
+                Length: length,
+                Width: width,
+                Thickness: thickness,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -570,12 +570,12 @@ namespace ConnectionDesignFramework.Joint
             double length = LowerBranchVerticalData().OutOfPlaneWidth + 2 * LowerBranchDirectlyBoltedEndWeldSize + LowerBranchDirectlyBoltedEndPlateBraceWeldClearance;
             double width = GetLowerBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(plateMaterialName,
-                 description: PlateTools.BuildPlateDescription(length, width, LowerBranchDirectlyBoltedEndTeeFlangePlateThickness),
-                 length: length,
-                 width: width,
-                 thickness: LowerBranchDirectlyBoltedEndTeeFlangePlateThickness,
-                 localDescription: LocationDescriptors.Description(8),
-                 individualElementLocation: ElementLocations.BeamSide);
+                 Description: PlateTools.BuildPlateDescription(length, width, LowerBranchDirectlyBoltedEndTeeFlangePlateThickness),
+                 Length: length,
+                 Width: width,
+                 Thickness: LowerBranchDirectlyBoltedEndTeeFlangePlateThickness,
+                 ConnectorLocation: LocationDescriptors.Description(8),
+                 ElementLocation: ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -586,13 +586,13 @@ namespace ConnectionDesignFramework.Joint
             var length = 2 * GetBoltedLengthOverGusset(LowerBranchDirectlyBoltedNcol, LowerBranchDirectlyBoltedSpaH, LowerBranchDirectlyBoltedLeH) + LowerBranchDirectlyBoltedCoverPlatesSpliceGap;
             var width = GetLowerBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(
-                materialName: LowerBranchDirectlyBoltedCoverPlatesMaterial.Name,
-                description: PlateTools.BuildPlateDescription(length, width, LowerBranchDirectlyBoltedCoverPlatesThickness),
-                length: length,
-                width: width,
-                thickness: LowerBranchDirectlyBoltedCoverPlatesThickness,
-                localDescription: LocationDescriptors.Description(8),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: LowerBranchDirectlyBoltedCoverPlatesMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(length, width, LowerBranchDirectlyBoltedCoverPlatesThickness),
+                Length: length,
+                Width: width,
+                Thickness: LowerBranchDirectlyBoltedCoverPlatesThickness,
+                ConnectorLocation: LocationDescriptors.Description(8),
+                ElementLocation: ElementLocations.BeamSide);
         }
     }
 }

@@ -11,6 +11,8 @@ using SteelFrameConnectionElements.Elements;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
+
     /// <summary>
     /// Class for the generation of the joints between the branches (diagonals) of a truss and both gussets.
     /// 
@@ -74,7 +76,7 @@ namespace ConnectionDesignFramework.Joint
                 if (this.UpperRightBranchIorTWithConnectorNearGussetInsideEdge())
                 {
                     //claw angles for the inside of the T branch
-                    if ((this.UpperRightBranchSection.Shape == SectionShapes.Angleset) && (this.UpperRightBranchWithAngles))
+                    if ((this.UpperRightBranchSection.Shape == SectionShapes.T) && (this.UpperRightBranchWithAngles))
                     {
                         // Inside claw angles are drawn only when the section is an angle set with
                         // angles chosen. A plate option on the same branch can add a second set in
@@ -173,7 +175,7 @@ namespace ConnectionDesignFramework.Joint
                 if (this.UpperBranchIorTWithConnectorNearGussetInsideEdge())
                 {
                     //claw angles for the inside of the T branch
-                    if ((this.UpperBranchSection.Shape == SectionShapes.Angleset) && (this.UpperBranchWithAngles))
+                    if ((this.UpperBranchSection.Shape == SectionShapes.T) && (this.UpperBranchWithAngles))
                     {
                         this.AddUpperBranchClawAngleBolts(connectionElementList, true);
                         this.AddUpperBranchClawAngle(connectionElementList, true);
@@ -245,7 +247,7 @@ namespace ConnectionDesignFramework.Joint
                 if (this.UpperLeftBranchIorTWithConnectorNearGussetInsideEdge())
                 {
                     //claw angles for the inside of the T branch
-                    if ((this.UpperLeftBranchSection.Shape == SectionShapes.Angleset) && (this.UpperLeftBranchWithAngles))
+                    if ((this.UpperLeftBranchSection.Shape == SectionShapes.T) && (this.UpperLeftBranchWithAngles))
                     {
                         this.AddUpperLeftBranchClawAngleBolts(connectionElementList, true);
                         this.AddUpperLeftBranchClawAngle(connectionElementList, true);
@@ -316,7 +318,7 @@ namespace ConnectionDesignFramework.Joint
                 if (this.LowerLeftBranchIorTWithConnectorNearGussetInsideEdge())
                 {
                     //claw angles for the inside of the T branch
-                    if ((this.LowerLeftBranchSection.Shape == SectionShapes.Angleset) && (this.LowerLeftBranchWithAngles))
+                    if ((this.LowerLeftBranchSection.Shape == SectionShapes.T) && (this.LowerLeftBranchWithAngles))
                     {
                         this.AddLowerLeftBranchClawAngleBolts(connectionElementList, true);
                         this.AddLowerLeftBranchClawAngle(connectionElementList, true);
@@ -387,7 +389,7 @@ namespace ConnectionDesignFramework.Joint
                 if (this.LowerBranchIorTWithConnectorNearGussetInsideEdge())
                 {
                     //claw angles for the inside of the T branch
-                    if ((this.LowerBranchSection.Shape == SectionShapes.Angleset) && (this.LowerBranchWithAngles))
+                    if ((this.LowerBranchSection.Shape == SectionShapes.T) && (this.LowerBranchWithAngles))
                     {
                         this.AddLowerBranchClawAngleBolts(connectionElementList, true);
                         this.AddLowerBranchClawAngle(connectionElementList, true);
@@ -458,7 +460,7 @@ namespace ConnectionDesignFramework.Joint
                 if (this.LowerRightBranchIorTWithConnectorNearGussetInsideEdge())
                 {
                     //claw angles for the inside of the T branch
-                    if ((this.LowerRightBranchSection.Shape == SectionShapes.Angleset) && (this.LowerRightBranchWithAngles))
+                    if ((this.LowerRightBranchSection.Shape == SectionShapes.T) && (this.LowerRightBranchWithAngles))
                     {
                         this.AddLowerRightBranchClawAngleBolts(connectionElementList, true);
                         this.AddLowerRightBranchClawAngle(connectionElementList, true);

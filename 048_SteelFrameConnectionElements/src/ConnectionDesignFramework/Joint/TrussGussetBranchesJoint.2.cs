@@ -154,7 +154,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Inverted zed sections share the angle rules here, so their rotation comes from the
             // leg flags rather than the stored rotation value.
-            return shape == AngleSection || shape == InvZedSection;
+            return shape == L || shape == I2C;
         }
 
         /// <summary>
@@ -187,17 +187,17 @@ namespace ConnectionDesignFramework.Joint
             // SectionShapes value must be added to all six of these switches.
             switch (UpperRightBranchSection.Shape)
             {
-                case ISection:
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case RoundRod:
+                case I:
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case T:
+                case T2L:
+                case C:
+                case ROUND_BAR:
                     return UpperRightBranchRotation;
 
-                case AngleSection:
-                case InvZedSection:
+                case L:
+                case I2C:
                     return GetAngleBranchRotation(
                         UpperRightBranchLongSideOverGusset, 
                         UpperRightBranchOSLonBeamSide);
@@ -212,17 +212,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperBranchSection.Shape)
             {
-                case ISection:
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case RoundRod:
+                case I:
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case T:
+                case T2L:
+                case C:
+                case ROUND_BAR:
                     return UpperBranchRotation;
 
-                case AngleSection:
-                case InvZedSection:
+                case L:
+                case I2C:
                     return GetAngleBranchRotation(
                         UpperBranchLongSideOverGusset,
                         UpperBranchOSLonBeamSide);
@@ -236,17 +236,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperLeftBranchSection.Shape)
             {
-                case ISection:
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case RoundRod:
+                case I:
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case T:
+                case T2L:
+                case C:
+                case ROUND_BAR:
                     return UpperLeftBranchRotation;
 
-                case AngleSection:
-                case InvZedSection:
+                case L:
+                case I2C:
                     return GetAngleBranchRotation(
                         UpperLeftBranchLongSideOverGusset,
                         UpperLeftBranchOSLonBeamSide);
@@ -260,17 +260,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerLeftBranchSection.Shape)
             {
-                case ISection:
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case RoundRod:
+                case I:
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case T:
+                case T2L:
+                case C:
+                case ROUND_BAR:
                     return LowerLeftBranchRotation;
 
-                case AngleSection:
-                case InvZedSection:
+                case L:
+                case I2C:
                     return GetAngleBranchRotation(
                         LowerLeftBranchLongSideOverGusset,
                         LowerLeftBranchOSLonBeamSide);
@@ -284,17 +284,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerBranchSection.Shape)
             {
-                case ISection:
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case RoundRod:
+                case I:
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case T:
+                case T2L:
+                case C:
+                case ROUND_BAR:
                     return LowerBranchRotation;
 
-                case AngleSection:
-                case InvZedSection:
+                case L:
+                case I2C:
                     return GetAngleBranchRotation(
                         LowerBranchLongSideOverGusset,
                         LowerBranchOSLonBeamSide);
@@ -308,17 +308,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerRightBranchSection.Shape)
             {
-                case ISection:
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case RoundRod:
+                case I:
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case T:
+                case T2L:
+                case C:
+                case ROUND_BAR:
                     return LowerRightBranchRotation;
 
-                case AngleSection:
-                case InvZedSection:
+                case L:
+                case I2C:
                     return GetAngleBranchRotation(
                         LowerRightBranchLongSideOverGusset,
                         LowerRightBranchOSLonBeamSide);
@@ -335,8 +335,8 @@ namespace ConnectionDesignFramework.Joint
         /// <returns></returns>
         private bool IsHollowSectionBranch(SectionShapes shape)
         {
-            return shape == HollowRectangularSection
-            || shape == HollowCircularSection;
+            return shape == HSS_RECT
+            || shape == HSS_CALVALIN;
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace ConnectionDesignFramework.Joint
             // This is true for a hollow branch that is bolted by any end type, whether direct,
             // slotted, flattened or tee. The cover plate check below narrows it to tee ends.
             return HasUpperRightBranch && IsHollowSectionBranch(UpperRightBranchSection.Shape)
-                && UpperRightBranchDirectlyWelded == Bolted;
+                && UpperRightBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace ConnectionDesignFramework.Joint
         private bool IsUpperBranchHollowBolted()
         {
             return HasUpperBranch && IsHollowSectionBranch(UpperBranchSection.Shape)
-                && UpperBranchDirectlyWelded == Bolted;
+                && UpperBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ namespace ConnectionDesignFramework.Joint
         private bool IsUpperLeftBranchHollowBolted()
         {
             return HasUpperLeftBranch && IsHollowSectionBranch(UpperLeftBranchSection.Shape)
-                && UpperLeftBranchDirectlyWelded == Bolted;
+                && UpperLeftBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace ConnectionDesignFramework.Joint
         private bool IsLowerLeftBranchHollowBolted()
         {
             return HasLowerLeftBranch && IsHollowSectionBranch(LowerLeftBranchSection.Shape)
-                && LowerLeftBranchDirectlyWelded == Bolted;
+                && LowerLeftBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace ConnectionDesignFramework.Joint
         private bool IsLowerBranchHollowBolted()
         {
             return HasLowerBranch && IsHollowSectionBranch(LowerBranchSection.Shape)
-                && LowerBranchDirectlyWelded == Bolted;
+                && LowerBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace ConnectionDesignFramework.Joint
         private bool IsLowerRightBranchHollowBolted()
         {
             return HasLowerRightBranch && IsHollowSectionBranch(LowerRightBranchSection.Shape)
-                && LowerRightBranchDirectlyWelded == Bolted;
+                && LowerRightBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -640,8 +640,8 @@ namespace ConnectionDesignFramework.Joint
             // A rod counts as a bolted tie rod only when it is also marked Bolted. Compare the
             // direct bolted HSS or rod check, which returns true for any rod.
             return HasUpperRightBranch
-                && UpperRightBranchSection.Shape == RoundRod
-                && UpperRightBranchDirectlyWelded == Bolted;
+                && UpperRightBranchSection.Shape == ROUND_BAR
+                && UpperRightBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -652,8 +652,8 @@ namespace ConnectionDesignFramework.Joint
         private bool IsUpperBranchTieRodBolted()
         {
             return HasUpperBranch
-                && UpperBranchSection.Shape == RoundRod
-                && UpperBranchDirectlyWelded == Bolted;
+                && UpperBranchSection.Shape == ROUND_BAR
+                && UpperBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -664,8 +664,8 @@ namespace ConnectionDesignFramework.Joint
         private bool IsUpperLeftBranchTieRodBolted()
         {
             return HasUpperLeftBranch
-                && UpperLeftBranchSection.Shape == RoundRod
-                && UpperLeftBranchDirectlyWelded == Bolted;
+                && UpperLeftBranchSection.Shape == ROUND_BAR
+                && UpperLeftBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -676,8 +676,8 @@ namespace ConnectionDesignFramework.Joint
         private bool IsLowerLeftBranchTieRodBolted()
         {
             return HasLowerLeftBranch
-                && LowerLeftBranchSection.Shape == RoundRod
-                && LowerLeftBranchDirectlyWelded == Bolted;
+                && LowerLeftBranchSection.Shape == ROUND_BAR
+                && LowerLeftBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -688,8 +688,8 @@ namespace ConnectionDesignFramework.Joint
         private bool IsLowerBranchTieRodBolted()
         {
             return HasLowerBranch
-                && LowerBranchSection.Shape == RoundRod
-                && LowerBranchDirectlyWelded == Bolted;
+                && LowerBranchSection.Shape == ROUND_BAR
+                && LowerBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -700,8 +700,8 @@ namespace ConnectionDesignFramework.Joint
         private bool IsLowerRightBranchTieRodBolted()
         {
             return HasLowerRightBranch
-                && LowerRightBranchSection.Shape == RoundRod
-                && LowerRightBranchDirectlyWelded == Bolted;
+                && LowerRightBranchSection.Shape == ROUND_BAR
+                && LowerRightBranchDirectlyWelded == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Only the shape is tested. Whether a claw angle or splice plate is used also depends
             // on the connector type, which the callers check.
-            return shape == ISection;
+            return shape == I;
         }
 
         /// <summary>
@@ -786,27 +786,27 @@ namespace ConnectionDesignFramework.Joint
             // differently.
             if (IsBranchTDirectlyConnected(shape, rotation))
             {
-                return connectionType == Welded;
+                return connectionType == ConnectionTypes.Welded;
             }
 
             switch (shape)
             {
-                case ISection:
-                case RoundRod:
+                case I:
+                case ROUND_BAR:
                     return false;
 
-                case TeeSection:
+                case T:
                     // A tee reaching this point is at 0 or 180, so this returns false. Such a tee
                     // connects through a claw angle or splice plate instead.
                     return IsBranchTDirectlyConnected(shape, rotation);
 
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                case AngleSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case InvZedSection:
-                    return connectionType == Welded;
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                case L:
+                case T2L:
+                case C:
+                case I2C:
+                    return connectionType == ConnectionTypes.Welded;
 
                 default:
                     // Any shape not listed throws rather than defaulting to false.
@@ -829,30 +829,30 @@ namespace ConnectionDesignFramework.Joint
             // connection type before the switch.
             if (IsBranchTDirectlyConnected(shape, rotation))
             {
-                return connectionType == Bolted;
+                return connectionType == ConnectionTypes.Bolted;
             }
 
             switch (shape)
             {
-                case HollowCircularSection:
-                case HollowRectangularSection:    // not insured for hollow sections
-                case RoundRod:
+                case HSS_CALVALIN:
+                case HSS_RECT:    // not insured for hollow sections
+                case ROUND_BAR:
                     // Hollow sections and rods are handled by the flattened and HSS or rod checks,
                     // so they never count as T, L, T2L, C or I2C bolted.
                     return false;
 
-                case ISection:
+                case I:
                     return braceConnectorType == BoltedOnWeb;
 
-                case TeeSection:
+                case T:
                     // At this point the tee is at 0 or 180, so this returns false.
                     return IsBranchTDirectlyConnected(shape, rotation);
 
-                case AngleSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case InvZedSection:
-                    return connectionType == Bolted;
+                case L:
+                case T2L:
+                case C:
+                case I2C:
+                    return connectionType == ConnectionTypes.Bolted;
 
                 default:
                     throw new ArgumentException();
@@ -877,9 +877,9 @@ namespace ConnectionDesignFramework.Joint
 
             // Only rectangular hollow sections can be flattened here. Circular ones always return
             // false.
-            if (shape == HollowRectangularSection)
+            if (shape == HSS_RECT)
             {
-                return connectionType == Bolted
+                return connectionType == ConnectionTypes.Bolted
                         && hssEndConnectionType == Flattened;
             }
             else
@@ -899,21 +899,21 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (shape)
             {
-                case RoundRod:
+                case ROUND_BAR:
                     // A rod returns true whatever its connection type, unlike the tie rod checks,
                     // which also need Bolted.
                     return true;
 
-                case HollowCircularSection:
-                case HollowRectangularSection:
-                    return connectionType == Bolted;
+                case HSS_CALVALIN:
+                case HSS_RECT:
+                    return connectionType == ConnectionTypes.Bolted;
 
-                case ISection:
-                case AngleSection:
-                case TeeSection:
-                case DoubleAngleSection:
-                case ChannelSection:
-                case InvZedSection:
+                case I:
+                case L:
+                case T:
+                case T2L:
+                case C:
+                case I2C:
                     // Open sections are never part of the HSS or rod bolted group.
                     return false;
 
@@ -937,7 +937,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case Angle0:
                 case Angle180:
-                    return shape == TeeSection;
+                    return shape == T;
 
                 case Angle90:
                 case Angle270:
@@ -968,7 +968,7 @@ namespace ConnectionDesignFramework.Joint
 
                 case Angle90:
                 case Angle270:
-                    return shape == TeeSection;
+                    return shape == T;
 
                 default:
                     throw new ArgumentException();

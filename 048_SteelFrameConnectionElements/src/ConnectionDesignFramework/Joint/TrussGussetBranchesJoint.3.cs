@@ -156,12 +156,12 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperRightBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_RECT:
-                case SectionShapes.GeneralSection:
-                case SectionShapes.CatalogueSection:
-                    return null;
-                case SectionShapes.Circular:
+                case SectionShapes.T:
                 case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
+                    return null;
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(UpperRightBranchDirectlyBoltedNrow,
@@ -176,7 +176,7 @@ namespace ConnectionDesignFramework.Joint
                         return depthExtension;
                     }
                 case SectionShapes.L:
-                case SectionShapes.ChannelTube:
+                case SectionShapes.T2L:
                     return UpperRightBranchDirectlyBoltedLeV;
             }
 
@@ -189,12 +189,12 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_RECT:
-                case SectionShapes.GeneralSection:
-                case SectionShapes.CatalogueSection:
-                    return null;
-                case SectionShapes.Circular:
+                case SectionShapes.T:
                 case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
+                    return null;
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(UpperBranchDirectlyBoltedNrow,
@@ -204,7 +204,7 @@ namespace ConnectionDesignFramework.Joint
                         return depthExtension;
                     }
                 case SectionShapes.L:
-                case SectionShapes.ChannelTube:
+                case SectionShapes.T2L:
                     return UpperBranchDirectlyBoltedLeV;
             }
 
@@ -216,12 +216,12 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperLeftBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_RECT:
-                case SectionShapes.GeneralSection:
-                case SectionShapes.CatalogueSection:
-                    return null;
-                case SectionShapes.Circular:
+                case SectionShapes.T:
                 case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
+                    return null;
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(UpperLeftBranchDirectlyBoltedNrow,
@@ -231,7 +231,7 @@ namespace ConnectionDesignFramework.Joint
                         return depthExtension;
                     }
                 case SectionShapes.L:
-                case SectionShapes.ChannelTube:
+                case SectionShapes.T2L:
                     return UpperLeftBranchDirectlyBoltedLeV;
             }
 
@@ -247,12 +247,12 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerLeftBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_RECT:
-                case SectionShapes.GeneralSection:
-                case SectionShapes.CatalogueSection:
-                    return null;
-                case SectionShapes.Circular:
+                case SectionShapes.T:
                 case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
+                    return null;
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(LowerLeftBranchDirectlyBoltedNrow,
@@ -262,7 +262,7 @@ namespace ConnectionDesignFramework.Joint
                         return depthExtension;
                     }
                 case SectionShapes.L:
-                case SectionShapes.ChannelTube:
+                case SectionShapes.T2L:
                     return LowerLeftBranchDirectlyBoltedLeV;
             }
 
@@ -274,12 +274,12 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_RECT:
-                case SectionShapes.GeneralSection:
-                case SectionShapes.CatalogueSection:
-                    return null;
-                case SectionShapes.Circular:
+                case SectionShapes.T:
                 case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
+                    return null;
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(LowerBranchDirectlyBoltedNrow,
@@ -289,7 +289,7 @@ namespace ConnectionDesignFramework.Joint
                         return depthExtension;
                     }
                 case SectionShapes.L:
-                case SectionShapes.ChannelTube:
+                case SectionShapes.T2L:
                     return LowerBranchDirectlyBoltedLeV;
             }
 
@@ -301,12 +301,12 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerRightBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_RECT:
-                case SectionShapes.GeneralSection:
-                case SectionShapes.CatalogueSection:
-                    return null;
-                case SectionShapes.Circular:
+                case SectionShapes.T:
                 case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
+                    return null;
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(LowerRightBranchDirectlyBoltedNrow,
@@ -316,7 +316,7 @@ namespace ConnectionDesignFramework.Joint
                         return depthExtension;
                     }
                 case SectionShapes.L:
-                case SectionShapes.ChannelTube:
+                case SectionShapes.T2L:
                     return LowerRightBranchDirectlyBoltedLeV;
             }
 
@@ -462,7 +462,7 @@ namespace ConnectionDesignFramework.Joint
                     // && binds tighter than ||, so this reads as (!a && b) || (a && !b), which is
                     // a XOR of the two flags.
                     return !UpperRightBranchOSLonBeamSide && UpperRightBranchLongSideOverGusset || UpperRightBranchOSLonBeamSide && !UpperRightBranchLongSideOverGusset;
-                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                     return GetUpperRightBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -475,7 +475,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.L:
                     return !UpperBranchOSLonBeamSide && UpperBranchLongSideOverGusset || UpperBranchOSLonBeamSide && !UpperBranchLongSideOverGusset;
-                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                     return GetUpperBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -488,7 +488,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.L:
                     return !UpperLeftBranchOSLonBeamSide && UpperLeftBranchLongSideOverGusset || UpperLeftBranchOSLonBeamSide && !UpperLeftBranchLongSideOverGusset;
-                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                     return GetUpperLeftBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -501,7 +501,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.L:
                     return !LowerLeftBranchOSLonBeamSide && LowerLeftBranchLongSideOverGusset || LowerLeftBranchOSLonBeamSide && !LowerLeftBranchLongSideOverGusset;
-                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                     return GetLowerLeftBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -514,7 +514,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.L:
                     return !LowerBranchOSLonBeamSide && LowerBranchLongSideOverGusset || LowerBranchOSLonBeamSide && !LowerBranchLongSideOverGusset;
-                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                     return GetLowerBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -527,7 +527,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.L:
                     return !LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset || LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset;
-                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                     return GetLowerRightBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;

@@ -734,7 +734,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool UpperRightBranchIorTWithConnectorNearGussetInsideEdge()
         {
-            return this.UpperRightBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.UpperRightBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchIWithClawAngleOrSPlicePlate(this.UpperRightBranchSection.Shape) ||
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.UpperRightBranchSection.Shape, this.GetUpperRightBranchRotationAngle()) &&
@@ -744,7 +744,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool UpperBranchIorTWithConnectorNearGussetInsideEdge()
         {
-            return this.UpperBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.UpperBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchIWithClawAngleOrSPlicePlate(this.UpperBranchSection.Shape) ||
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.UpperBranchSection.Shape, this.GetUpperBranchRotationAngle()) &&
@@ -753,7 +753,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool UpperLeftBranchIorTWithConnectorNearGussetInsideEdge()
         {
-            return this.UpperLeftBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.UpperLeftBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchIWithClawAngleOrSPlicePlate(this.UpperLeftBranchSection.Shape) ||
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.UpperLeftBranchSection.Shape, this.GetUpperLeftBranchRotationAngle()) &&
@@ -762,7 +762,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool LowerLeftBranchIorTWithConnectorNearGussetInsideEdge()
         {
-            return this.LowerLeftBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.LowerLeftBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchIWithClawAngleOrSPlicePlate(this.LowerLeftBranchSection.Shape) ||
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.LowerLeftBranchSection.Shape, this.GetLowerLeftBranchRotationAngle()) &&
@@ -771,7 +771,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool LowerBranchIorTWithConnectorNearGussetInsideEdge()
         {
-            return this.LowerBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.LowerBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchIWithClawAngleOrSPlicePlate(this.LowerBranchSection.Shape) ||
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.LowerBranchSection.Shape, this.GetLowerBranchRotationAngle()) &&
@@ -780,7 +780,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool LowerRightBranchIorTWithConnectorNearGussetInsideEdge()
         {
-            return this.LowerRightBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.LowerRightBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchIWithClawAngleOrSPlicePlate(this.LowerRightBranchSection.Shape) ||
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.LowerRightBranchSection.Shape, this.GetLowerRightBranchRotationAngle()) &&
@@ -791,7 +791,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Unlike the inside-edge check, all three conditions must hold. Only a T section can
             // qualify here.
-            return this.UpperRightBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.UpperRightBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
 
                 IsBranchTWithClawAngleOrSPlicePlate(this.UpperRightBranchSection.Shape, this.GetUpperRightBranchRotationAngle()) &&
                 IsUpperRightBranchIsTeeWithClawAngleOutsideGusset();
@@ -799,35 +799,35 @@ namespace ConnectionDesignFramework.Joint
 
         private bool UpperBranchTWithConnectorNearGussetOutsideEdge()
         {
-            return this.UpperBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.UpperBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchTWithClawAngleOrSPlicePlate(this.UpperBranchSection.Shape, this.GetUpperBranchRotationAngle()) &&
                 IsUpperBranchIsTeeWithClawAngleOutsideGusset();
         }
 
         private bool UpperLeftBranchTWithConnectorNearGussetOutsideEdge()
         {
-            return this.UpperLeftBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.UpperLeftBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchTWithClawAngleOrSPlicePlate(this.UpperLeftBranchSection.Shape, this.GetUpperLeftBranchRotationAngle()) &&
                 IsUpperLeftBranchIsTeeWithClawAngleOutsideGusset();
         }
 
         private bool LowerLeftBranchTWithConnectorNearGussetOutsideEdge()
         {
-            return this.LowerLeftBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.LowerLeftBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchTWithClawAngleOrSPlicePlate(this.LowerLeftBranchSection.Shape, this.GetLowerLeftBranchRotationAngle()) &&
                 IsLowerLeftBranchIsTeeWithClawAngleOutsideGusset();
         }
 
         private bool LowerBranchTWithConnectorNearGussetOutsideEdge()
         {
-            return this.LowerBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.LowerBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchTWithClawAngleOrSPlicePlate(this.LowerBranchSection.Shape, this.GetLowerBranchRotationAngle()) &&
                 IsLowerBranchIsTeeWithClawAngleOutsideGusset();
         }
 
         private bool LowerRightBranchTWithConnectorNearGussetOutsideEdge()
         {
-            return this.LowerRightBranchConnectorType == BoltArrangementOption.AlongRigidMemberOrForceDirection &&
+            return this.LowerRightBranchConnectorType == BraceConnectorType.ClawAnglesAndWebPlates &&
                 IsBranchTWithClawAngleOrSPlicePlate(this.LowerRightBranchSection.Shape, this.GetLowerRightBranchRotationAngle()) &&
                 IsLowerRightBranchIsTeeWithClawAngleOutsideGusset();
         }

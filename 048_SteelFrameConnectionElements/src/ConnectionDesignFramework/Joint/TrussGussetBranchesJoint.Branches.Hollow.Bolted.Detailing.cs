@@ -388,8 +388,8 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (shape)
             {
-                case Database.SectionShapes.ClosedBox:
-                case Database.SectionShapes.Circular:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
                     // A flattened end gives width Ag / (2t). For example, Ag 3000 and t 10 give
                     // 150. Ag and t must not be null on this path, because Nullable.Value throws
                     // InvalidOperationException on null.
@@ -404,7 +404,7 @@ namespace ConnectionDesignFramework.Joint
                         d + 2.0 * ws.Value + 2.0 * clearance.Value);
                 // An octagonal section is sized by the bolt pattern alone. It does not use Ag, t,
                 // ws or clearance, so null values are harmless here.
-                case Database.SectionShapes.Octagonal:
+                case Database.SectionShapes.ROUND_BAR:
                     return 2.0 * Lev + (nrow - 1) * spa;
                 // Any other shape has no width rule.
                 default:

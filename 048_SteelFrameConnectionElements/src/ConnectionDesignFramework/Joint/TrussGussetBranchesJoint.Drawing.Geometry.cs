@@ -14,7 +14,7 @@ namespace ConnectionDesignFramework.Joint
             // The bolt grip is the lower gusset thickness plus the tie-rod plate thickness, the
             // two plies the bolts pass through.
             return new BoltedTieRodDrawingInfo(
-                        boltGroup: new SteelFrameConnectionElements.Drawing._3D.RBoltsGroup(GetLowerTieRodBoltGroupInsertionPoint(),
+                        bolts: new SteelFrameConnectionElements.Drawing._3D.RBoltsGroup(GetLowerTieRodBoltGroupInsertionPoint(),
                                                                                             LowerBranchDirectlyBoltedNcol,
                                                                                             LowerBranchDirectlyBoltedNrow,
                                                                                             LowerBranchDirectlyBoltedBolt.Diameter,
@@ -27,17 +27,17 @@ namespace ConnectionDesignFramework.Joint
                                                             LowerBranchDirectlyBoltedLeH,
                                                             LowerBranchDirectlyBoltedLeV,
                                                             LowerBranchDirectlyBoltedTieRodSetback),
-                        welds: new WeldsDrawingInfo(
+                        weldsToBrace: new WeldsDrawingInfo(
                                             LowerBranchDirectlyBoltedTieRodWeldSize,
                                             LowerBranchDirectlyBoltedTieRodWeldLength,
                                             LowerBranchVerticalData().InPlaneDepth,
                                             0,
                                             SteelFrameConnectionElements.WeldTypeDraw.Fillet),
-                        lowerGussetThk: LowerGussetThickness,
-                        Setback: GetLowerBranchTotalSetback(),
-                        offset: GetLowerBranchOffsetToWP(),
-                        sectionDepth: LowerBranchVerticalData().InPlaneDepth,
-                        dy: -LowerGussetWorkingPointY);
+                        gussetThickness: LowerGussetThickness,
+                        branchTotalSetback: GetLowerBranchTotalSetback(),
+                        connectorOffset: GetLowerBranchOffsetToWP(),
+                        branchInPlaneDepth: LowerBranchVerticalData().InPlaneDepth,
+                        offsetToOriginY: -LowerGussetWorkingPointY);
         }
 
         private BoltedTieRodDrawingInfo LowerRightBoltedTieRodConnector()
@@ -45,7 +45,7 @@ namespace ConnectionDesignFramework.Joint
             // This builds the same connector as the lower branch, using the lower-right branch's
             // bolt, plate and weld data against the lower gusset.
             return new BoltedTieRodDrawingInfo(
-                        boltGroup: new SteelFrameConnectionElements.Drawing._3D.RBoltsGroup(GetLowerRightTieRodBoltGroupInsertionPoint(),
+                        bolts: new SteelFrameConnectionElements.Drawing._3D.RBoltsGroup(GetLowerRightTieRodBoltGroupInsertionPoint(),
                                                                                             LowerRightBranchDirectlyBoltedNcol,
                                                                                             LowerRightBranchDirectlyBoltedNrow,
                                                                                             LowerRightBranchDirectlyBoltedBolt.Diameter,
@@ -58,17 +58,17 @@ namespace ConnectionDesignFramework.Joint
                                                             LowerRightBranchDirectlyBoltedLeH,
                                                             LowerRightBranchDirectlyBoltedLeV,
                                                             LowerRightBranchDirectlyBoltedTieRodSetback),
-                        welds: new WeldsDrawingInfo(
+                        weldsToBrace: new WeldsDrawingInfo(
                                             LowerRightBranchDirectlyBoltedTieRodWeldSize,
                                             LowerRightBranchDirectlyBoltedTieRodWeldLength,
                                             LowerRightBranchVerticalData().InPlaneDepth,
                                             0,
                                             SteelFrameConnectionElements.WeldTypeDraw.Fillet),
-                        lowerGussetThk: LowerGussetThickness,
-                        Setback: GetLowerRightBranchTotalSetback(),
-                        offset: GetLowerRightBranchOffsetToWP(),
-                        sectionDepth: LowerRightBranchVerticalData().InPlaneDepth,
-                        dy: -LowerGussetWorkingPointY);
+                        gussetThickness: LowerGussetThickness,
+                        branchTotalSetback: GetLowerRightBranchTotalSetback(),
+                        connectorOffset: GetLowerRightBranchOffsetToWP(),
+                        branchInPlaneDepth: LowerRightBranchVerticalData().InPlaneDepth,
+                        offsetToOriginY: -LowerGussetWorkingPointY);
         }
 
         private void CalculateExtremeUpperGussetCoordinatesX(out double maxRightX, out double minLeftX)

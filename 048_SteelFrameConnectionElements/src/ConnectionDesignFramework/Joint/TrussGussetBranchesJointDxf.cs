@@ -66,18 +66,18 @@ namespace ConnectionDesignFramework.Joint
             double gap_bottom_C3 = verticalGaps_Column3.ContainsKey(NineViewPositions.BottomRight) ? verticalGaps_Column3[NineViewPositions.BottomRight] : 0;
 
             return new NineViewDXFPositions(
-                totalDeltaTextInFigure_C1: lowerLeftDeltaVertical + GetDetailingFirstRowDeltaSpacing_Column2(gap_top_C2),
-                totalDeltaFigureFigure_C1: lowerLeftDeltaVertical + GetDetailingSecondRowDeltaSpacing_Column2(gap_mid_C2),
-                totalDeltaFigureText_C1: lowerLeftDeltaVertical + GetDetailingThirdRowDeltaSpacing_Column2(gap_bottom_C2),
-                totalDeltaTextInFigure_C2: lowerLeftDeltaVertical + lowerLeftDeltaHorizontal + GetDetailingFirstRowDeltaSpacing_Column3(gap_top_C3),
-                totalDeltaFigureInFigure_C2: lowerLeftDeltaVertical + lowerLeftDeltaHorizontal + GetDetailingSecondRowDeltaSpacing_Column3(gap_mid_C3),
-                totalDeltaFigureText_C2: lowerLeftDeltaVertical + lowerLeftDeltaHorizontal + GetDetailingThirdRowDeltaSpacing_Column3(gap_bottom_C3),
-                mainGussetViewWidth: mainGussetHeight,
-                mainGussetViewHeight: mainGussetViewHeight,
-                mainGussetLineWidth: mainGussetWidth,
-                mainGussetLineHeight: mainGussetLineHeight,
-                spaceRowsView12: baseEmptySpace,
-                spaceRowsView13: spaceRowsView13
+                topCenterHorizontalOffset: lowerLeftDeltaVertical + GetDetailingFirstRowDeltaSpacing_Column2(gap_top_C2),
+                middleCenterHorizontalOffset: lowerLeftDeltaVertical + GetDetailingSecondRowDeltaSpacing_Column2(gap_mid_C2),
+                bottomCenterHorizontalOffset: lowerLeftDeltaVertical + GetDetailingThirdRowDeltaSpacing_Column2(gap_bottom_C2),
+                topRightHorizontalOffset: lowerLeftDeltaVertical + lowerLeftDeltaHorizontal + GetDetailingFirstRowDeltaSpacing_Column3(gap_top_C3),
+                middleRightHorizontalOffset: lowerLeftDeltaVertical + lowerLeftDeltaHorizontal + GetDetailingSecondRowDeltaSpacing_Column3(gap_mid_C3),
+                bottomRightHorizontalOffset: lowerLeftDeltaVertical + lowerLeftDeltaHorizontal + GetDetailingThirdRowDeltaSpacing_Column3(gap_bottom_C3),
+                firstVerticalOffset: mainGussetHeight,
+                secondVerticalOffset: mainGussetViewHeight,
+                firstColumnVerticalDelta1: mainGussetWidth,
+                firstColumnVerticalDelta2: mainGussetLineHeight,
+                secondColumnVerticalDelta: baseEmptySpace,
+                thirdColumnVerticalDelta: spaceRowsView13
                 );
         }
 
@@ -301,14 +301,14 @@ namespace ConnectionDesignFramework.Joint
         private void AddUpperRightBranchDirectlyBoltedBolts(TConnectionElementList connectionElementList, double boltLength, string individualElementLocation)
         {
             connectionElementList.AddBoltGroup(
-                description: UpperRightBranchDirectlyBoltedBolt.Name,
-                grade: UpperRightBranchDirectlyBoltedBolt.Grade,
-                nRow: UpperRightBranchDirectlyBoltedNrow,
-                nCol: UpperRightBranchDirectlyBoltedNcol,
-                length: boltLength,
-                diameter: UpperRightBranchDirectlyBoltedBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: individualElementLocation);
+                BoltName: UpperRightBranchDirectlyBoltedBolt.Name,
+                BoltGrade: UpperRightBranchDirectlyBoltedBolt.Grade,
+                RowCount: UpperRightBranchDirectlyBoltedNrow,
+                ColumnCount: UpperRightBranchDirectlyBoltedNcol,
+                Length: boltLength,
+                Diameter: UpperRightBranchDirectlyBoltedBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: individualElementLocation);
         }
 
         private void AddUpperRightBranchClawAngleBolts(TConnectionElementList connectionElementList, bool topLocated)
@@ -317,62 +317,62 @@ namespace ConnectionDesignFramework.Joint
             // it. Its grip is the gusset thickness plus two angle thicknesses. For example, a 0.5
             // gusset with 0.375 angles gives 1.25.
             connectionElementList.AddBoltGroup(
-                description: UpperRightBranchClawAnglesBolt.Name,
-                grade: UpperRightBranchClawAnglesBolt.Grade,
-                nRow: UpperRightBranchClawAnglesNrow,
-                nCol: 1,
-                length: UpperGussetThickness + 2 * UpperRightBranchClawAnglesSection.T,
-                diameter: UpperRightBranchClawAnglesBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: (topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom));
+                BoltName: UpperRightBranchClawAnglesBolt.Name,
+                BoltGrade: UpperRightBranchClawAnglesBolt.Grade,
+                RowCount: UpperRightBranchClawAnglesNrow,
+                ColumnCount: 1,
+                Length: UpperGussetThickness + 2 * UpperRightBranchClawAnglesSection.T,
+                Diameter: UpperRightBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: (topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom));
 
             // The second group has two columns through one angle leg and the branch flange only.
             // Its grip is therefore a single angle thickness plus tf.
             connectionElementList.AddBoltGroup(
-                description: UpperRightBranchClawAnglesBolt.Name,
-                grade: UpperRightBranchClawAnglesBolt.Grade,
-                nRow: UpperRightBranchClawAnglesNrow,
-                nCol: 2,
-                length: UpperRightBranchClawAnglesSection.T + UpperRightBranchSection.tf,
-                diameter: UpperRightBranchClawAnglesBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: (topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom));
+                BoltName: UpperRightBranchClawAnglesBolt.Name,
+                BoltGrade: UpperRightBranchClawAnglesBolt.Grade,
+                RowCount: UpperRightBranchClawAnglesNrow,
+                ColumnCount: 2,
+                Length: UpperRightBranchClawAnglesSection.T + UpperRightBranchSection.tf,
+                Diameter: UpperRightBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: (topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom));
         }
 
         private void AddUpperRightBranchSplicePlateBolts(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddBoltGroup(
-                description: UpperRightBranchSplicePlatesBolt.Name,
-                grade: UpperRightBranchSplicePlatesBolt.Grade,
-                nRow: UpperRightBranchSplicePlatesNrow,
-                nCol: UpperRightBranchSplicePlatesNcol,
-                length: Math.Max(UpperGussetThickness, UpperRightBranchSection.tw) + UpperRightBranchSplicePlatesT * (UpperRightBranchSplicePlatesDouble ? 2.0 : 1),
-                diameter: UpperRightBranchSplicePlatesBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.SupportSide);
+                BoltName: UpperRightBranchSplicePlatesBolt.Name,
+                BoltGrade: UpperRightBranchSplicePlatesBolt.Grade,
+                RowCount: UpperRightBranchSplicePlatesNrow,
+                ColumnCount: UpperRightBranchSplicePlatesNcol,
+                Length: Math.Max(UpperGussetThickness, UpperRightBranchSection.tw) + UpperRightBranchSplicePlatesT * (UpperRightBranchSplicePlatesDouble ? 2.0 : 1),
+                Diameter: UpperRightBranchSplicePlatesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.SupportSide);
 
             // This group is identical to the support-side group but is listed separately for the
             // beam side. Each side of the splice is counted as its own group.
             connectionElementList.AddBoltGroup(
-                description: UpperRightBranchSplicePlatesBolt.Name,
-                grade: UpperRightBranchSplicePlatesBolt.Grade,
-                nRow: UpperRightBranchSplicePlatesNrow,
-                nCol: UpperRightBranchSplicePlatesNcol,
-                length: Math.Max(UpperGussetThickness, UpperRightBranchSection.tw) + UpperRightBranchSplicePlatesT * (UpperRightBranchSplicePlatesDouble ? 2.0 : 1),
-                diameter: UpperRightBranchSplicePlatesBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                BoltName: UpperRightBranchSplicePlatesBolt.Name,
+                BoltGrade: UpperRightBranchSplicePlatesBolt.Grade,
+                RowCount: UpperRightBranchSplicePlatesNrow,
+                ColumnCount: UpperRightBranchSplicePlatesNcol,
+                Length: Math.Max(UpperGussetThickness, UpperRightBranchSection.tw) + UpperRightBranchSplicePlatesT * (UpperRightBranchSplicePlatesDouble ? 2.0 : 1),
+                Diameter: UpperRightBranchSplicePlatesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         private void AddUpperRightBranchClawAngle(TConnectionElementList connectionElementList, bool topLocated)
         {
             connectionElementList.AddSection(
-                connectorName: UpperRightBranchClawAnglesSection.Name,
-                materialName: UpperRightBranchClawAnglesMaterial.Name,
-                elementLength: GetGussetBranchConnectorLength(UpperRightBranchClawAnglesNrow, UpperRightBranchClawAnglesSpaH, UpperRightBranchClawAnglesLeH, UpperRightBranchSetBack),
-                sectionProfile: UpperRightBranchClawAnglesSection.Shape,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: (topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom));
+                SectionName: UpperRightBranchClawAnglesSection.Name,
+                MaterialName: UpperRightBranchClawAnglesMaterial.Name,
+                Length: GetGussetBranchConnectorLength(UpperRightBranchClawAnglesNrow, UpperRightBranchClawAnglesSpaH, UpperRightBranchClawAnglesLeH, UpperRightBranchSetBack),
+                Shape: UpperRightBranchClawAnglesSection.Shape,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: (topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom));
         }
 
         /// <summary>
@@ -384,13 +384,13 @@ namespace ConnectionDesignFramework.Joint
             double width = GetGussetBranchConnectorLength(UpperRightBranchSplicePlatesNcol, UpperRightBranchSplicePlatesSpaH, UpperRightBranchSplicePlatesLeH, UpperRightBranchSetBack);
             double height = GetGussetBranchConnectorWidth(UpperRightBranchSplicePlatesNrow, UpperRightBranchSplicePlatesSpaV, UpperRightBranchSplicePlatesLeV);
             connectionElementList.AddPlate(
-                materialName: UpperRightBranchSplicePlatesMaterial.Name,
-                plateDescription: PlateTools.BuildPlateDescription(width, height, UpperRightBranchSplicePlatesT),
-                plateWidth: width,
-                plateHeight: height,
-                plateThickness: UpperRightBranchSplicePlatesT,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BothMembers);
+                MaterialName: UpperRightBranchSplicePlatesMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(width, height, UpperRightBranchSplicePlatesT),
+                Length: width,
+                Width: height,
+                Thickness: UpperRightBranchSplicePlatesT,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BothMembers);
         }
 
         private void AddUpperRightBranchEndStemPlate(TConnectionElementList connectionElementList, double thickness, string plateMaterialName)
@@ -401,13 +401,13 @@ namespace ConnectionDesignFramework.Joint
             // used for the description. Swapping one without the other would make the listed
             // dimensions disagree with the description.
             connectionElementList.AddPlate(
-                materialName: plateMaterialName,
-                plateDescription: PlateTools.BuildPlateDescription(height, width, thickness),
-                plateWidth: height,
-                plateHeight: width,
-                plateThickness: thickness,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: plateMaterialName,
+                Description: PlateTools.BuildPlateDescription(height, width, thickness),
+                Length: height,
+                Width: width,
+                Thickness: thickness,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
         /// <summary>
         /// The tie rod plate takes its length from the hollow connection and its width from the tie
@@ -419,13 +419,13 @@ namespace ConnectionDesignFramework.Joint
             double width = GetUpperRightBranchTieRodAttachedConnectionWidth();
             double sideStemTubePlateThickness = UpperRightBranchDirectlyBoltedTieRodPlateThickness;
             connectionElementList.AddPlate(
-                materialName: UpperRightBranchDirectlyBoltedTieRodPlateMaterial.Name,
-                plateDescription: PlateTools.BuildPlateDescription(height, width, sideStemTubePlateThickness),
-                plateWidth: height,
-                plateHeight: width,
-                plateThickness: sideStemTubePlateThickness,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: UpperRightBranchDirectlyBoltedTieRodPlateMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(height, width, sideStemTubePlateThickness),
+                Length: height,
+                Width: width,
+                Thickness: sideStemTubePlateThickness,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
         private void AddUpperRightBranchEndCapPlate(TConnectionElementList connectionElementList, string plateMaterialName)
         {
@@ -434,13 +434,13 @@ namespace ConnectionDesignFramework.Joint
             double height = UpperRightBranchVerticalData().OutOfPlaneWidth + 2.0 * UpperRightBranchDirectlyBoltedEndWeldSize + UpperRightBranchDirectlyBoltedEndPlateBraceWeldClearance;
             double width = GetUpperRightBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(
-                materialName: plateMaterialName,
-                plateDescription: PlateTools.BuildPlateDescription(height, width, UpperRightBranchDirectlyBoltedEndTeeFlangePlateThickness),
-                plateWidth: height,
-                plateHeight: width,
-                plateThickness: UpperRightBranchDirectlyBoltedEndTeeFlangePlateThickness,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: plateMaterialName,
+                Description: PlateTools.BuildPlateDescription(height, width, UpperRightBranchDirectlyBoltedEndTeeFlangePlateThickness),
+                Length: height,
+                Width: width,
+                Thickness: UpperRightBranchDirectlyBoltedEndTeeFlangePlateThickness,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
         private void AddUpperRightBranchEndConnectorCoverPlate(TConnectionElementList connectionElementList)
         {
@@ -449,13 +449,13 @@ namespace ConnectionDesignFramework.Joint
             double height = 2.0 * GetBoltedLengthOverGusset(UpperRightBranchDirectlyBoltedNcol, UpperRightBranchDirectlyBoltedSpaH, UpperRightBranchDirectlyBoltedLeH) + UpperRightBranchDirectlyBoltedCoverPlatesSpliceGap;
             double width = GetUpperRightBranchHollowAttachedConnectionWidth();
             connectionElementList.AddPlate(
-                materialName: UpperRightBranchDirectlyBoltedCoverPlatesMaterial.Name,
-                plateDescription: PlateTools.BuildPlateDescription(height, width, UpperRightBranchDirectlyBoltedCoverPlatesThickness),
-                plateWidth: height,
-                plateHeight: width,
-                plateThickness: UpperRightBranchDirectlyBoltedCoverPlatesThickness,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                MaterialName: UpperRightBranchDirectlyBoltedCoverPlatesMaterial.Name,
+                Description: PlateTools.BuildPlateDescription(height, width, UpperRightBranchDirectlyBoltedCoverPlatesThickness),
+                Length: height,
+                Width: width,
+                Thickness: UpperRightBranchDirectlyBoltedCoverPlatesThickness,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         private void AddUpperRightBranchHollowConnectorPlates(TConnectionElementList connectionElementList)
@@ -505,26 +505,26 @@ namespace ConnectionDesignFramework.Joint
         private void AddUpperRightBranchStemToCapWelds(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddWeldGroup(
-                description: UpperRightBranchDirectlyBoltedEndWeld.Name,
-                weldType: GetWeldTypeFromWeldTypeDraw(UpperRightBranchDirectlyBoltedTeeStemFlangeWeldType),
-                fexx: UpperRightBranchDirectlyBoltedEndWeld.Fexx,
-                size: UpperRightBranchDirectlyBoltedTeeStemFlangeWeldSize,
-                length: 2 * GetUpperRightBranchHollowAttachedConnectionWidth(),
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSideTop);
+                WeldName: UpperRightBranchDirectlyBoltedEndWeld.Name,
+                WeldType: GetWeldTypeFromWeldTypeDraw(UpperRightBranchDirectlyBoltedTeeStemFlangeWeldType),
+                WeldFexx: UpperRightBranchDirectlyBoltedEndWeld.Fexx,
+                Length: UpperRightBranchDirectlyBoltedTeeStemFlangeWeldSize,
+                WeldSize: 2 * GetUpperRightBranchHollowAttachedConnectionWidth(),
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSideTop);
 
         }
 
         private void AddUpperRightBranchCapToBranchWelds(TConnectionElementList connectionElementList)
         {
             connectionElementList.AddWeldGroup(
-                description: UpperRightBranchDirectlyBoltedEndWeld.Name,
-                weldType: SteelConnectionElements.WeldType.Fillet,
-                fexx: UpperRightBranchDirectlyBoltedEndWeld.Fexx,
-                size: UpperRightBranchDirectlyBoltedEndWeldSize,
-                length: GetBranchSectionPerimeter(UpperRightBranchSection.Shape, UpperRightBranchSection.Depth, UpperRightBranchSection.Width),
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSideTop);
+                WeldName: UpperRightBranchDirectlyBoltedEndWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: UpperRightBranchDirectlyBoltedEndWeld.Fexx,
+                Length: UpperRightBranchDirectlyBoltedEndWeldSize,
+                WeldSize: GetBranchSectionPerimeter(UpperRightBranchSection.Shape, UpperRightBranchSection.Depth, UpperRightBranchSection.Width),
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSideTop);
         }
 
         /// <summary>
@@ -534,13 +534,13 @@ namespace ConnectionDesignFramework.Joint
         private void AddUpperRightBranchSlottedWelds(TConnectionElementList connectionElementList, double weldLength, double weldFexx, string weldName, double numberOfFillets)
         {
             connectionElementList.AddWeldGroup(
-                description: weldName,
-                weldType: SteelConnectionElements.WeldType.Fillet,
-                fexx: weldFexx,
-                size: UpperRightBranchDirectlyBoltedEndWeldSize,
-                length: numberOfFillets * weldLength,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: weldName,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: weldFexx,
+                Length: UpperRightBranchDirectlyBoltedEndWeldSize,
+                WeldSize: numberOfFillets * weldLength,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
 
@@ -583,22 +583,22 @@ namespace ConnectionDesignFramework.Joint
             // The heel and toe welds of the directly welded branch are listed as two separate
             // groups with their own lengths and a shared size.
             connectionElementList.AddWeldGroup(
-                description: UpperRightBranchDirectlyWeldedWeld.Name,
-                weldType: SteelConnectionElements.WeldType.Fillet,
-                fexx: UpperRightBranchDirectlyWeldedWeld.Fexx,
-                size: UpperRightBranchDirectlyWeldedWeldSize,
-                length: UpperRightBranchDirectlyWeldedHeelL,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: UpperRightBranchDirectlyWeldedWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: UpperRightBranchDirectlyWeldedWeld.Fexx,
+                Length: UpperRightBranchDirectlyWeldedWeldSize,
+                WeldSize: UpperRightBranchDirectlyWeldedHeelL,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
 
             connectionElementList.AddWeldGroup(
-                description: UpperRightBranchDirectlyWeldedWeld.Name,
-                weldType: SteelConnectionElements.WeldType.Fillet,
-                fexx: UpperRightBranchDirectlyWeldedWeld.Fexx,
-                size: UpperRightBranchDirectlyWeldedWeldSize,
-                length: UpperRightBranchDirectlyWeldedToeL,
-                locationDescription: LocationDescriptors.Description(5),
-                individualElementLocation: ElementLocations.BeamSide);
+                WeldName: UpperRightBranchDirectlyWeldedWeld.Name,
+                WeldType: SteelConnectionElements.WeldType.Fillet,
+                WeldFexx: UpperRightBranchDirectlyWeldedWeld.Fexx,
+                Length: UpperRightBranchDirectlyWeldedWeldSize,
+                WeldSize: UpperRightBranchDirectlyWeldedToeL,
+                ConnectorLocation: LocationDescriptors.Description(5),
+                ElementLocation: ElementLocations.BeamSide);
         }
 
         #endregion
@@ -607,37 +607,37 @@ namespace ConnectionDesignFramework.Joint
         private void AddUpperBranchDirectlyBoltedBolts(TConnectionElementList connectionElementList, double boltLength, string individualElementLocation)
         {
             connectionElementList.AddBoltGroup(
-                description: UpperBranchDirectlyBoltedBolt.Name,
-                grade: UpperBranchDirectlyBoltedBolt.Grade,
-                nRow: UpperBranchDirectlyBoltedNrow,
-                nCol: UpperBranchDirectlyBoltedNcol,
-                length: boltLength,
-                diameter: UpperBranchDirectlyBoltedBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(6),
-                individualElementLocation: individualElementLocation);
+                BoltName: UpperBranchDirectlyBoltedBolt.Name,
+                BoltGrade: UpperBranchDirectlyBoltedBolt.Grade,
+                RowCount: UpperBranchDirectlyBoltedNrow,
+                ColumnCount: UpperBranchDirectlyBoltedNcol,
+                Length: boltLength,
+                Diameter: UpperBranchDirectlyBoltedBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(6),
+                ElementLocation: individualElementLocation);
         }
 
         private void AddUpperBranchClawAngleBolts(TConnectionElementList connectionElementList, bool topLocated)
         {
             connectionElementList.AddBoltGroup(
-                description: UpperBranchClawAnglesBolt.Name,
-                grade: UpperBranchClawAnglesBolt.Grade,
-                nRow: UpperBranchClawAnglesNrow,
-                nCol: 1,
-                length: UpperGussetThickness + 2.0 * UpperBranchClawAnglesSection.T,
-                diameter: UpperBranchClawAnglesBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(6),
-                individualElementLocation: (topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom));
+                BoltName: UpperBranchClawAnglesBolt.Name,
+                BoltGrade: UpperBranchClawAnglesBolt.Grade,
+                RowCount: UpperBranchClawAnglesNrow,
+                ColumnCount: 1,
+                Length: UpperGussetThickness + 2.0 * UpperBranchClawAnglesSection.T,
+                Diameter: UpperBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(6),
+                ElementLocation: (topLocated ? ElementLocations.SupportSideTop : ElementLocations.SupportSideBottom));
 
             connectionElementList.AddBoltGroup(
-                description: UpperBranchClawAnglesBolt.Name,
-                grade: UpperBranchClawAnglesBolt.Grade,
-                nRow: UpperBranchClawAnglesNrow,
-                nCol: 2,
-                length: UpperBranchClawAnglesSection.T + UpperBranchSection.tf,
-                diameter: UpperBranchClawAnglesBolt.Diameter,
-                locationDescription: LocationDescriptors.Description(6),
-                individualElementLocation: (topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom));
+                BoltName: UpperBranchClawAnglesBolt.Name,
+                BoltGrade: UpperBranchClawAnglesBolt.Grade,
+                RowCount: UpperBranchClawAnglesNrow,
+                ColumnCount: 2,
+                Length: UpperBranchClawAnglesSection.T + UpperBranchSection.tf,
+                Diameter: UpperBranchClawAnglesBolt.Diameter,
+                ConnectorLocation: LocationDescriptors.Description(6),
+                ElementLocation: (topLocated ? ElementLocations.BeamSideTop : ElementLocations.BeamSideBottom));
         }
 
         #endregion

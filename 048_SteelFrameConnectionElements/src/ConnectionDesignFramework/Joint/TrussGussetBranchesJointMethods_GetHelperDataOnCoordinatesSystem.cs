@@ -15,7 +15,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetLowerBranchSectionMidPointToCentroidDistance()
 		{
-			if (LowerBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (LowerBranchSection.Shape == SectionShapes.T)
 			{
 				// Both halves of this test share LowerBranchOSLonBeamSide, so
 				// LowerBranchLongSideOverGusset does not change the result. Only the
@@ -54,7 +54,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (LowerBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (LowerBranchSection.Shape == SectionShapes.L)
 			{
 				// A tee swaps the angle's rules. With the outstanding leg on the beam side it uses
 				// Case2 and a positive sign, which is the angle's off-beam-side formula.
@@ -99,7 +99,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetLowerRightBranchSectionMidPointToCentroidDistance()
 		{
-			if (LowerRightBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (LowerRightBranchSection.Shape == SectionShapes.T)
 			{
 				if ((LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset) || (LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset))
 				{
@@ -130,7 +130,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (LowerRightBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (LowerRightBranchSection.Shape == SectionShapes.L)
 			{
 				if ((LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset) || (LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset))
 				{
@@ -172,7 +172,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetUpperRightBranchSectionCentroidPositionFactor()
 		{
-			if (UpperRightBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (UpperRightBranchSection.Shape == SectionShapes.T)
 			{
 				// Angle with the outstanding leg on the beam side gives +1. A tee in the same
 				// setup gives -1, which matches the sign swap in the mid-point distance methods.
@@ -189,7 +189,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (UpperRightBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (UpperRightBranchSection.Shape == SectionShapes.L)
 			{
 				// Tee values are the opposite of the angle values for the same flag. Changing one
 				// shape's sign without the other breaks that symmetry.
@@ -219,7 +219,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetUpperBranchSectionCentroidPositionFactor()
 		{
-			if (UpperBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (UpperBranchSection.Shape == SectionShapes.T)
 			{
 				if ((UpperBranchOSLonBeamSide && UpperBranchLongSideOverGusset) || (UpperBranchOSLonBeamSide && !UpperBranchLongSideOverGusset))
 				{
@@ -234,7 +234,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (UpperBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (UpperBranchSection.Shape == SectionShapes.L)
 			{
 				if ((UpperBranchOSLonBeamSide && UpperBranchLongSideOverGusset) || (UpperBranchOSLonBeamSide && !UpperBranchLongSideOverGusset))
 				{
@@ -260,7 +260,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetUpperLeftBranchSectionCentroidPositionFactor()
 		{
-			if (UpperLeftBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (UpperLeftBranchSection.Shape == SectionShapes.T)
 			{
 				if ((UpperLeftBranchOSLonBeamSide && UpperLeftBranchLongSideOverGusset) || (UpperLeftBranchOSLonBeamSide && !UpperLeftBranchLongSideOverGusset))
 				{
@@ -275,7 +275,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (UpperLeftBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (UpperLeftBranchSection.Shape == SectionShapes.L)
 			{
 				if ((UpperLeftBranchOSLonBeamSide && UpperLeftBranchLongSideOverGusset) || (UpperLeftBranchOSLonBeamSide && !UpperLeftBranchLongSideOverGusset))
 				{
@@ -301,7 +301,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetLowerLeftBranchSectionCentroidPositionFactor()
 		{
-			if (LowerLeftBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (LowerLeftBranchSection.Shape == SectionShapes.T)
 			{
 				if ((LowerLeftBranchOSLonBeamSide && LowerLeftBranchLongSideOverGusset) || (LowerLeftBranchOSLonBeamSide && !LowerLeftBranchLongSideOverGusset))
 				{
@@ -316,7 +316,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (LowerLeftBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (LowerLeftBranchSection.Shape == SectionShapes.L)
 			{
 				if ((LowerLeftBranchOSLonBeamSide && LowerLeftBranchLongSideOverGusset) || (LowerLeftBranchOSLonBeamSide && !LowerLeftBranchLongSideOverGusset))
 				{
@@ -343,7 +343,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetLowerBranchSectionCentroidPositionFactor()
 		{
-			if (LowerBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (LowerBranchSection.Shape == SectionShapes.T)
 			{
 				if ((LowerBranchOSLonBeamSide && LowerBranchLongSideOverGusset) || (LowerBranchOSLonBeamSide && !LowerBranchLongSideOverGusset))
 				{
@@ -358,7 +358,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (LowerBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (LowerBranchSection.Shape == SectionShapes.L)
 			{
 				if ((LowerBranchOSLonBeamSide && LowerBranchLongSideOverGusset) || (LowerBranchOSLonBeamSide && !LowerBranchLongSideOverGusset))
 				{
@@ -384,7 +384,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private double GetLowerRightBranchSectionCentroidPositionFactor()
 		{
-			if (LowerRightBranchSection.Shape == SectionShapes.ShapedX_AngleBluff)
+			if (LowerRightBranchSection.Shape == SectionShapes.T)
 			{
 				if ((LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset) || (LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset))
 				{
@@ -399,7 +399,7 @@ namespace ConnectionDesignFramework.Joint
 					throw new ArgumentException();
 				}
 			}
-			else if (LowerRightBranchSection.Shape == SectionShapes.ShapedX_TeeBluff)
+			else if (LowerRightBranchSection.Shape == SectionShapes.L)
 			{
 				if ((LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset) || (LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset))
 				{

@@ -19,8 +19,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 		{
 			// This outer heading stays open across both flange subsections and is closed by the
 			// second ReportEnd after the bottom flange.
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Tension Yielding on Net Section");
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Top Flange Splice");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Tension Yielding on Net Section");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Top Flange Splice");
 			// Edition checks compare enum values, so they depend on the AASHTODesignCode members
 			// being declared in edition order. Everything below AASHTO_10_LRFD_2017_8 counts as an
 			// older edition.
@@ -33,7 +33,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// This ReportEnd runs for every edition, so the Top Flange Splice heading is written
 			// even when no check is reported under it.
 			m_designer.ReportEnd();
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Bottom Flange Splice");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bottom Flange Splice");
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
 				ReportYieldingFlexureOnNetSectionBottomFlangePlatePositive();
@@ -45,8 +45,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// subsection.
 			m_designer.ReportEnd();
 
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Block Shear Rupture under Tension");
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Top Flange Splice");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Block Shear Rupture under Tension");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Top Flange Splice");
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
 				// Every check follows the same three steps: copy the load pelrimex logged so far, run
@@ -95,7 +95,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			m_designer.ReportEnd();
 
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Bottom Flange Splice");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bottom Flange Splice");
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
 				CopyAlreadyLoggedLoadIs();
@@ -143,14 +143,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// block.
 			if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				m_designer.ReportBegin(EParagraphType.SubTitle2, @"Bolt Shear Resistance");
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Top Flange");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, @"Bolt Shear Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Top Flange");
 				CopyAlreadyLoggedLoadIs();
 				var rCapacity = ReportBoltShearTopLRFD8();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
 				m_designer.ReportEnd();
 
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bottom Flange");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bottom Flange");
 				CopyAlreadyLoggedLoadIs();
 				rCapacity = ReportBoltShearBottomLRFD8();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
@@ -161,7 +161,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 				// In the newer edition, the top and bottom bearing checks share one heading per
 				// plate layer, with no separate top and bottom subsections.
-				m_designer.ReportBegin(EParagraphType.SubTitle2, ("Bolt Bearing Resistance on Flanges"));
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, ("Bolt Bearing Resistance on Flanges"));
 				CopyAlreadyLoggedLoadIs();
 				rCapacity = ReportTotalBearResistanceOnTopFlangeLRFD8();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
@@ -170,7 +170,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
 				m_designer.ReportEnd();
 
-				m_designer.ReportBegin(EParagraphType.SubTitle2, ("Bolt Bearing Resistance on Inner Plates"));
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, ("Bolt Bearing Resistance on Inner Plates"));
 				CopyAlreadyLoggedLoadIs();
 				rCapacity = ReportTotalBearResistanceOnTopInnerPlatesLRFD8();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
@@ -179,7 +179,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
 				m_designer.ReportEnd();
 
-				m_designer.ReportBegin(EParagraphType.SubTitle2, ("Bolt Bearing Resistance on Outer Plates"));
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, ("Bolt Bearing Resistance on Outer Plates"));
 				CopyAlreadyLoggedLoadIs();
 				rCapacity = ReportTotalBearResistanceOnTopOuterPlatesLRFD8();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
@@ -192,8 +192,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			{
 				// Older editions check bearing on the flange plates for both signs, and each sign
 				// is saved to its own store.
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bolt Bearing Resistance");
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Top Flange Splice");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bolt Bearing Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Top Flange Splice");
 				CopyAlreadyLoggedLoadIs();
 				var rCapacity = ReportBoltSBearingForceOnFlangePlateTopPos();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
@@ -201,7 +201,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				rCapacity = ReportBoltSBearingForceOnFlangePlateTopNeg();
 				SaveOnlyCriticalLoadIdAsLoggedToNegative(rCapacity);
 				m_designer.ReportEnd();
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bottom Flange Splice");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bottom Flange Splice");
 				CopyAlreadyLoggedLoadIs();
 				rCapacity = ReportBoltSBearingForceOnFlangePlateBottomPos();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity);
@@ -214,8 +214,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			// This heading stays open across all top splice plate subsections until the ReportEnd
 			// just before Bottom Splice Plates.
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Top Splice Plates");
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Tension Yielding on Gross Section");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Top Splice Plates");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Tension Yielding on Gross Section");
 			// Splice plate checks run only when Location is 2. For any other value, each
 			// subsection heading is still written, but it is left empty.
 			if (Location == 2)
@@ -247,7 +247,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			}
 
 			m_designer.ReportEnd();
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Tension Yielding on Net Section");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Tension Yielding on Net Section");
 			if (Location == 2)
 			{
 				if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
@@ -292,7 +292,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			}
 
 			m_designer.ReportEnd();
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Compression Yielding on Gross Section");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Compression Yielding on Gross Section");
 			if (Location == 2)
 			{
 				if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
@@ -327,7 +327,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			}
 
 			m_designer.ReportEnd();
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Block Shear Rupture under Tension");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Block Shear Rupture under Tension");
 			if (Location == 2)
 			{
 				if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
@@ -374,7 +374,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// Location, while slip is reported for every Location.
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bolt Bearing Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bolt Bearing Resistance");
 				if (Location == 2)
 				{
 					CopyAlreadyLoggedLoadIs();
@@ -386,7 +386,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				}
 
 				m_designer.ReportEnd();
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bolt Slip Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bolt Slip Resistance");
 				// Slip is checked for both signs, and each result is saved to the matching store.
 				CopyAlreadyLoggedLoadIs();
 				var rCapacity1 = ReportTopGetMaxBoltShearCausingSlipPos();
@@ -401,7 +401,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// earlier, per flange.
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				m_designer.ReportBegin(EParagraphType.SubTitle2, @"Bolt Shear Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, @"Bolt Shear Resistance");
 				if (Location == 2)
 				{
 					CopyAlreadyLoggedLoadIs();
@@ -419,7 +419,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
 				m_designer.ReportBegin(
-					EParagraphType.SubTitle2, "Fatigue Resistance");
+					EParagraphType.DesignCapacity, "Fatigue Resistance");
 				if (Location == 2)
 				{
 					CopyAlreadyLoggedLoadIs();
@@ -439,8 +439,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			// The bottom splice plate sections repeat the top plate sequence and its edition and
 			// Location gating, with the same section order.
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Bottom Splice Plates");
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Tension Yielding on Gross Section");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bottom Splice Plates");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Tension Yielding on Gross Section");
 			if (Location == 2)
 			{
 				if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
@@ -471,7 +471,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			m_designer.ReportEnd();
 
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Tension Yielding on Net Section");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Tension Yielding on Net Section");
 			if (Location == 2)
 			{
 				if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
@@ -514,7 +514,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			m_designer.ReportEnd();
 			m_designer.ReportBegin(
-				EParagraphType.SubTitle2,
+				EParagraphType.DesignCapacity,
 				"Compression Yielding on Gross Section");
 			if (Location == 2)
 			{
@@ -552,7 +552,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			}
 
 			m_designer.ReportEnd();
-			m_designer.ReportBegin(EParagraphType.SubTitle2, "Block Shear Rupture under Tension");
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Block Shear Rupture under Tension");
 			if (Location == 2)
 			{
 				if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
@@ -598,7 +598,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// depends on Location being 2.
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bolt Bearing Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bolt Bearing Resistance");
 				if (Location == 2)
 				{
 					CopyAlreadyLoggedLoadIs();
@@ -610,7 +610,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				}
 
 				m_designer.ReportEnd();
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bolt Slip Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bolt Slip Resistance");
 				CopyAlreadyLoggedLoadIs();
 				var rCapacity1 = ReportBottomGetMaxBoltShearCausingSlipPos();
 				SaveOnlyCriticalLoadIdAsLoggedToPositive(rCapacity1);
@@ -622,7 +622,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Bolt Shear Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Bolt Shear Resistance");
 				if (Location == 2)
 				{
 					CopyAlreadyLoggedLoadIs();
@@ -638,7 +638,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				m_designer.ReportBegin(EParagraphType.SubTitle2, "Fatigue Resistance");
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, "Fatigue Resistance");
 				if (Location == 2)
 				{
 					CopyAlreadyLoggedLoadIs();

@@ -21,13 +21,13 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
         // Top Flange Splice
         // 
 
-        m_designer.ReportBegin(EParagraphType.Rubrique, "Top Flange Splice");
+        m_designer.ReportBegin(EParagraphType.GeometryCheck, "Top Flange Splice");
         // The finally block always closes the flange heading, even when a check throws, so the
         // report nesting stays balanced. An exception between the two inner begin and end calls
         // leaves the inner section open.
         try
         {
-            m_designer.ReportBegin(EParagraphType.Rubrique, $"Splice Plates:");
+            m_designer.ReportBegin(EParagraphType.Text, $"Splice Plates:");
             // TopSplicePlateLength holds half the plate length, one side of the splice, so the
             // full plate is twice this value.
             m_designer.ReportText($"Length: {Quantity.FromL(2*TopSplicePlateLength, GlobalUnitSystem.Length.Unit).ToSmartString()}");
@@ -88,10 +88,10 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
         // Bottom Flange Splice
         // 
 
-        m_designer.ReportBegin(EParagraphType.Rubrique, "Bottom Flange Splice");
+        m_designer.ReportBegin(EParagraphType.GeometryCheck, "Bottom Flange Splice");
         try
         {
-            m_designer.ReportBegin(EParagraphType.Rubrique, $"Splice Plates:");
+            m_designer.ReportBegin(EParagraphType.Text, $"Splice Plates:");
             // BottomSplicePlateLength is the half length per side; the reported plate length
             // doubles it.
             m_designer.ReportText($"Length: {Quantity.FromL(2*BottomSplicePlateLength, GlobalUnitSystem.Length.Unit).ToSmartString()}");

@@ -534,7 +534,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
         /// </summary>
         private void ReportGeometryChecks()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeader, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.WebPlate);
             // ReportEnd must pair with ReportBegin even if a check throws. Otherwise the report's
             // section nesting stays open.
             try // To ensure that if error happenes in writing of reports then the ReportEnd is called. (for robustness)
@@ -630,7 +630,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             // throws.
             try// To ensure that if error happens in writing of reports then the ReportEnd is called. (for robustness)
             {
-                m_designer.ReportBegin(EParagraphType.SubSubHeader, LanguageReport.WebPlate);
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WebPlate);
 
                 RCapacity rCap = null;
 
@@ -691,7 +691,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 // block closes the bolts section, so every Begin has exactly one End.
                 m_designer.ReportEnd();
 
-                m_designer.ReportBegin(EParagraphType.SubSubHeader, LanguageReport.WebBolts);
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WebBolts);
 
                 // Code versions from AASHTO_L1_2014 on use single combined LRFD8 checks logged as
                 // positive. Older versions report positive and negative flexure separately.

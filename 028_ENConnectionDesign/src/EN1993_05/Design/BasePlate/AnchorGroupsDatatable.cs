@@ -87,12 +87,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             switch (Index)
             {
                 case 0:
-                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.EcdtInteger, GetIDColumn());  //ID            
+                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Integer, GetIDColumn());  //ID            
                 case 1:
                 case 2:
-                    return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.EcdtSize, GetQuantityColumn(Index)); //X,Y
+                    return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.Quantity, GetQuantityColumn(Index)); //X,Y
                 case 3:
-                    return new DesignDataColumm<string[]>(mTitles[Index], EColumnDataType.EcdtString, mAnchors);
+                    return new DesignDataColumm<string[]>(mTitles[Index], EColumnDataType.String, mAnchors);
                 default:
                     // An index outside 0 to 3 gives null, not an exception.
                     return null;

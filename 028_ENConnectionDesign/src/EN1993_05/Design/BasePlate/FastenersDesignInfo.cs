@@ -65,9 +65,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate {
 						return m_fasteners.SquareHeadSize;
 					case AnchorHeadTypes.HeavySquare:
 						return m_fasteners.HeavySquareHeadSize;
-					case AnchorHeadTypes.Hex:
+					case AnchorHeadTypes.Hexagonal:
 						return m_fasteners.HexHeadSize;
-					case AnchorHeadTypes.HeavyHex:
+					case AnchorHeadTypes.HeavyHexagonal:
 						return m_fasteners.HeavyHexHeadSize;
 					// Any unlisted head type falls back to the square head size.
 					default:

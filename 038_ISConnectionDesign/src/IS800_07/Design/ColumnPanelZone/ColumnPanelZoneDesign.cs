@@ -81,7 +81,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             // The stiffener spacing is the panel depth only when both top and bottom stiffeners
             // exist; zero tells the resistance formula that the web is unstiffened.
-            if (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.TopAndBottom)
+            if (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both)
             {
                 return m_panelZoneInfo.ColumnPanelZoneDepth;
             }
@@ -91,7 +91,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             double PanelShearNominalStregth = m_designCode.UnstiffenedNominalPanelZoneShearResistance(m_panelZoneInfo.ClearDepthColumn, m_panelZoneInfo.twc, GetColumnFyw(),
                                                         m_panelZoneInfo.Ec, m_panelZoneInfo.PoissonRatio, GetShearArea(), GetTransverseStiffenerSpacing(),
-                                                       m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.TopAndBottom);
+                                                       m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both);
             double PanelShearDesignStregth = m_designCode.CrossSectionDesignShearStregth(PanelShearNominalStregth);
             return PanelShearDesignStregth;
 
@@ -100,7 +100,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             // Two-sided doublers count twice. For example, two 10 mm plates give an added
             // thickness of 20 mm, while one plate gives 10 mm.
-            double tePlate = (m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.TwoSided ? 2 : 1) * m_supplementaryWebPlatesDesigner.Thickness;
+            double tePlate = (m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.BothSide ? 2 : 1) * m_supplementaryWebPlatesDesigner.Thickness;
             double PanelShearNominalStregth = m_designCode.StiffenedNominalPanelZoneShearResistance(GetShearArea(), m_supplementaryWebPlatesDesigner.DesignWidth, tePlate, GetColumnFyw());
             double PanelShearDesignStregth = m_designCode.CrossSectionDesignShearStregth(PanelShearNominalStregth);
             return PanelShearDesignStregth;
@@ -115,12 +115,12 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             switch (m_panelZoneInfo.WebStiffenerType)
             {
-                case WebStiffenerType.No:
+                case WebStiffenerType.None:
                     return m_panelZoneInfo.twc;
-                case WebStiffenerType.Supplementary:
+                case WebStiffenerType.Doubler:
                     // Only supplementary web plates change the effective web thickness; opposed
                     // and bilateral stiffeners keep the bare twc.
-                    return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates((m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.OneSided),
+                    return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates((m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.OneSide),
                                                                                             m_panelZoneInfo.twc);
                 case WebStiffenerType.Opposed:
                     return m_panelZoneInfo.twc;
@@ -147,12 +147,12 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         public bool HasTopStiffener()
         {
             return (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Top) ||
-                   (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.TopAndBottom);
+                   (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both);
         }
         public bool HasBottomStiffener()
         {
             return (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Bottom) ||
-                   (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.TopAndBottom);
+                   (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both);
         }
         public double? GetColumnWebPanelShearResistance()
         {
@@ -164,9 +164,9 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
 			}
             switch (m_panelZoneInfo.WebStiffenerType)
             {
-                case WebStiffenerType.No:
+                case WebStiffenerType.None:
                    return UnstiffenedColumnWebPanelShearRersistance();
-                case WebStiffenerType.Supplementary:
+                case WebStiffenerType.Doubler:
                    return StiffenedColumnWebPanelShearRersistance();
                 case WebStiffenerType.Opposed:
                     // Opposed and bilateral stiffeners have no panel shear check, so null is
@@ -186,7 +186,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             // The doubler area counts only one plate thickness here, even when the plates are
             // two-sided.
-            double shearArea = GetShearArea() + ((m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Supplementary) ? (m_supplementaryWebPlatesDesigner.DesignWidth * m_supplementaryWebPlatesDesigner.Thickness) : 0.0);
+            double shearArea = GetShearArea() + ((m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Doubler) ? (m_supplementaryWebPlatesDesigner.DesignWidth * m_supplementaryWebPlatesDesigner.Thickness) : 0.0);
             double Fy = GetColumnFy();
             // The load spreads through the end plate on both sides, so it uses twice the plate
             // thickness; a 20 mm plate gives ZP = 40 mm.

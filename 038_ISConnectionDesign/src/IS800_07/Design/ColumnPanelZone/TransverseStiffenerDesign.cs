@@ -46,7 +46,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerNetTensionResistance,
                                              GetTopTensionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerTopNetTensionalResistanceOfStiffener,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerTensionResistance,
                                              GetLocation());
         }
 
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerCompressionCrossSectionalResistance,
                                              GetTopCompressionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerTopCompressionCrossSectionalResistanceOfStiffener,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerCompressionCrossSectionalResistance,
                                              GetLocation());
         }
 
@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerCompressionFlexuralBucklingResistance,
                                              GetTopCompressionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerTopCompressiveFlexuralBucklingResistanceOfStiffener,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerFlexuralBucklingResistance,
                                              GetLocation());
         }
 
@@ -73,7 +73,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerPartialDepthShearResistance,
                                              GetTopTensionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerTopShearResistanceOfPartialDepthStiffener,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerShearResistance,
                                              GetLocation());
         }
 
@@ -81,7 +81,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerPartialDepthLocalShearResistanceAtColumnWeb,
                                              GetTopTensionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerTopLocalShearResistanceAtColumnWebOfPartialDepthStiffener,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerLocalShearResistanceAtColumnWeb,
                                              GetLocation());
         }
 
@@ -89,7 +89,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerFullDepthBearingResistanceAtFlange,
                                              GetTopCompressionForce,
-                                             (int)EAISC16ConnectionDesignTitles.ColumnPanelZoneTopStiffenerBearingResistance,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerCompressionBearingResistanceAtFlange,
                                              GetLocation());
         }
 
@@ -100,7 +100,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(TopStiffenerWeldCapacity,
                                              GetTopStiffenerFilletWeldStressDemand,
-                                             (int)EAISC16ConnectionDesignTitles.ColumnPanelZoneTopStiffenerWeldCapacity,
+                                             LanguageStrings.CapacityDescriptors.TopStiffenerWeldCapacity,
                                              GetLocation());
         }
 
@@ -108,7 +108,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerNetTensionResistance,
                                              GetBottomTensionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerBottomNetTensionalResistanceOfStiffener,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerTensionResistance,
                                              GetLocation());
         }
 
@@ -116,7 +116,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerCompressionCrossSectionalResistance,
                                              GetBottomCompressionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerBottomCompressionCrossSectionalResistanceOfStiffener,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerCompressionCrossSectionalResistance,
                                              GetLocation());
         }
 
@@ -124,7 +124,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerCompressionFlexuralBucklingResistance,
                                              GetBottomCompressionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerBottomCompressiveFlexuralBucklingResistanceOfStiffener,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerFlexuralBucklingResistance,
                                              GetLocation());
         }
 
@@ -132,7 +132,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerPartialDepthShearResistance,
                                              GetBottomTensionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerBottomShearResistanceOfPartialDepthStiffener,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerShearResistance,
                                              GetLocation());
         }
 
@@ -140,7 +140,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerPartialDepthLocalShearResistanceAtColumnWeb,
                                              GetBottomTensionForce,
-                                             (int)EAISC16ConnectionDesignTitles.TransverseStiffenerBottomLocalShearResistanceAtColumnWebOfPartialDepthStiffener,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerLocalShearResistanceAtColumnWeb,
                                              GetLocation());
         }
 
@@ -148,7 +148,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerFullDepthBearingResistanceAtFlange,
                                              GetBottomCompressionForce,
-                                             (int)EAISC16ConnectionDesignTitles.ColumnPanelZoneBottomStiffenerBearingResistance,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerCompressionBearingResistanceAtFlange,
                                              GetLocation());
         }
 
@@ -156,7 +156,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             return m_designer.ReportCapacity(BottomStiffenerWeldCapacity,
                                              GetBottomStiffenerFilletWeldStressDemand,
-                                             (int)EAISC16ConnectionDesignTitles.ColumnPanelZoneBottomStiffenerWeldCapacity,
+                                             LanguageStrings.CapacityDescriptors.BottomStiffenerWeldCapacity,
                                              GetLocation());
         }
 
@@ -316,14 +316,14 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         /// </summary>
         private bool HasTopStiffener()
         {
-            return m_stiffener.Location == TransverseStiffenerLocation.TOP ||
-                   m_stiffener.Location == TransverseStiffenerLocation.TOPBOTTOM;
+            return m_stiffener.Location == TransverseStiffenerLocation.Top ||
+                   m_stiffener.Location == TransverseStiffenerLocation.Both;
         }
 
         private bool HasBottomStiffener()
         {
-            return m_stiffener.Location == TransverseStiffenerLocation.BOTTOM ||
-                   m_stiffener.Location == TransverseStiffenerLocation.TOPBOTTOM;
+            return m_stiffener.Location == TransverseStiffenerLocation.Bottom ||
+                   m_stiffener.Location == TransverseStiffenerLocation.Both;
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         /// </summary>
         private double? StiffenerWeldCapacity()
         {
-            if (m_stiffener.WeldType != WeldTypeDraw.PLUG)
+            if (m_stiffener.WeldType != WeldTypeDraw.Plug)
             {
                 return m_designCode.FilletWeldDesignStrength(System.Math.Min(GetWeakerPartFu(), m_panelZoneInfo.fuc));
             }
@@ -733,7 +733,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.GEOMETRY, LanguageStrings.LanguageReport.TransverseStiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.TransverseStiffeners);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, CheckWidth, DataType.GEOMETRICLENGTH);
@@ -771,7 +771,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             get 
             { 
-                if( m_stiffener.Location == TransverseStiffenerLocation.BOTTOM )
+                if( m_stiffener.Location == TransverseStiffenerLocation.Bottom )
                 {
                     return null; // Bottom stiffener only
                 }
@@ -808,7 +808,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             get
             {
-                if ( m_stiffener.Location == TransverseStiffenerLocation.TOP )
+                if ( m_stiffener.Location == TransverseStiffenerLocation.Top )
                 {
                     return null; // Top stiffener only
                 }
@@ -849,7 +849,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             get 
             {
-                if( m_stiffener.Location == TransverseStiffenerLocation.BOTTOM )
+                if( m_stiffener.Location == TransverseStiffenerLocation.Bottom )
                 {
                     return null; // Bottom stiffener only
                 }
@@ -862,7 +862,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             get
             {
-                if( m_stiffener.Location == TransverseStiffenerLocation.TOP )
+                if( m_stiffener.Location == TransverseStiffenerLocation.Top )
                 {
                     return null; // Top stiffener only
                 }

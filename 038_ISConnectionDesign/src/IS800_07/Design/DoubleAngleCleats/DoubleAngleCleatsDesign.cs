@@ -812,13 +812,13 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       holeType = m_cleatAngles.BeamSideHoleType;
       slotDirection = m_cleatAngles.BeamSideVertSlot;
 
-      if(m_cleatAngles.BeamSideHoleType == HoleTypes.L || m_cleatAngles.BeamSideHoleType == HoleTypes.O || m_cleatAngles.BeamSideHoleType == HoleTypes.S )
+      if(m_cleatAngles.BeamSideHoleType == HoleTypes.LongSlot || m_cleatAngles.BeamSideHoleType == HoleTypes.Oversize || m_cleatAngles.BeamSideHoleType == HoleTypes.ShortSlot )
       {
         holeType = m_cleatAngles.BeamSideHoleType;
         slotDirection = m_cleatAngles.BeamSideVertSlot;
       }
 
-      if(m_beam.HoleType == HoleTypes.L || m_beam.HoleType == HoleTypes.O || m_beam.HoleType == HoleTypes.S )
+      if(m_beam.HoleType == HoleTypes.LongSlot || m_beam.HoleType == HoleTypes.Oversize || m_beam.HoleType == HoleTypes.ShortSlot )
       {
         holeType = m_beam.HoleType;
         slotDirection = m_beam.SlotDirection;
@@ -830,13 +830,13 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       holeType = m_cleatAngles.SupportSideHoleType;
       slotDirection = m_cleatAngles.SupportSideVertSlot;
 
-      if(m_cleatAngles.SupportSideHoleType == HoleTypes.L || m_cleatAngles.SupportSideHoleType == HoleTypes.O || m_cleatAngles.SupportSideHoleType == HoleTypes.S )
+      if(m_cleatAngles.SupportSideHoleType == HoleTypes.LongSlot || m_cleatAngles.SupportSideHoleType == HoleTypes.Oversize || m_cleatAngles.SupportSideHoleType == HoleTypes.ShortSlot )
       {
         holeType = m_cleatAngles.SupportSideHoleType;
         slotDirection = m_cleatAngles.SupportSideVertSlot;
       }
 
-      if(m_support.HoleType == HoleTypes.L || m_support.HoleType == HoleTypes.O || m_support.HoleType == HoleTypes.S )
+      if(m_support.HoleType == HoleTypes.LongSlot || m_support.HoleType == HoleTypes.Oversize || m_support.HoleType == HoleTypes.ShortSlot )
       {
         holeType = m_support.HoleType;
         slotDirection = m_support.SlotDirection;

@@ -441,7 +441,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             get
             {
-                if (Shape == SectionShapes.RectHSS || Shape == SectionShapes.SquareHSS)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSSSquare)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -458,9 +458,9 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             get
             {
-                if (Shape == SectionShapes.RectHSS || Shape == SectionShapes.SquareHSS)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSSSquare)
                     return m_section.Width;
-                else if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.Top)
+                else if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     return GetBfTop();
                 else
                     return GetBfBottom();
@@ -485,9 +485,9 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfTop;
-                case SectionShapes.RectHSS:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSSSquare:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -500,9 +500,9 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.RectHSS:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSSSquare:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -519,8 +519,8 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.RectHSS:
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSSSquare:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -533,8 +533,8 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.RectHSS:
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSSSquare:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -547,9 +547,9 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.RectHSS:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSSSquare:
                     return m_section.T;
                 default:
                     return 0;
@@ -562,9 +562,9 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.RectHSS:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSSSquare:
                     return m_section.T;
                 default:
                     return 0;
@@ -580,8 +580,8 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tw;
-                case SectionShapes.RectHSS:
-                case SectionShapes.SquareHSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSSSquare:
                     return m_section.T;
                 default:
                     return 0;
