@@ -1,3 +1,5 @@
+using ISConnectionDesign.IS800_07;
+
 namespace ISConnectionDesign
 {
     /// <summary>

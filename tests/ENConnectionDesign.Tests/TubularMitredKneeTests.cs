@@ -1,4 +1,6 @@
 using System;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
 using ENConnectionDesign.Connections;
 using Xunit;
@@ -7,6 +9,22 @@ namespace ENConnectionDesign.Tests
 {
     public class TubularMitredKneeTests
     {
+        // HasError reads its quantities in the global unit system, so the test sets it itself rather
+        // than rely on another test class having run first.
+        public TubularMitredKneeTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ENConnectionDesign.Tests");
+        }
+
         [Fact]
         public void NonPositiveBoltPreloadReductionFactorMakesTheDataInvalid()
         {

@@ -1,8 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using AISCConnectionDesign.Connections;
-using static AISCConnectionDesign.Data.DesignParametersUnits_AISC;
-using static AISCConnectionDesign.Data.DesignParameters_AISC;
 using AISCConnectionDesign.AISC341.DesignCode;
 using MathExtensions;
 

@@ -7,9 +7,7 @@ using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ScreentipManager = ConnectionDesignFramework.Screentip.ScreentipManager;
 using Bentley.GeometryNET;
-using Table = ConnectionDesignFramework.Table;
 using XElement = System.Xml.Linq.XElement;
 
 

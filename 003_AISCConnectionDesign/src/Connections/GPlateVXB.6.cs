@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Registry;
 using General.Core;
 using SteelConnectionElements;
 using System;
-using static AISCConnectionDesign.Design.LoadCaseSignificance.LoadCaseType;
 using static AISCConnectionDesign.LanguageStrings.LanguageReport;
 
 namespace AISCConnectionDesign.Connections

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
-using static SteelConnectionElements.GussetPlates.SteelGussetPlate;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -166,7 +166,7 @@ namespace ISConnectionDesign.Builders
                 CreateBeamDesignInfo(), CreateSupportingMemberDesignInfo(),
                 CreateWeldDesignInfo(), CreateNotchDesignInfo(), CreateOptimizableParameters(),
                 CreateGeometricLimits(), m_joint.SupportPositionType, new GetBooleanDelegate(m_joint.CheckMembersCompatibility), new GetBooleanDelegate(m_joint.CheckConnectorFitInBeam),
-                m_designParameters.ConsiderSlipResistanceAtBeam, m_joint.IsBeamEndInsideSupport);
+                m_designParameters.ConsiderSlipResistanceAtBeam, m_joint.IsBeamEndInsideSupport, m_location);
 
 
             // The handler copies the four optimised values (plate thickness, bolt columns, bolt

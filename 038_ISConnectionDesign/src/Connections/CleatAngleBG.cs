@@ -82,7 +82,7 @@ namespace ISConnectionDesign.Connections
       Double = true;
       Angle = mDatabase.Sections.DefaultL.Name;
       CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-      PosC = ConnectionPosition.Middle;
+      PosC = ConnectionPosition.CenterLocated;
       DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("80 mm");
       BeamPlateBoltsBolted = ConnectionTypes.Bolted;
       BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;

@@ -546,7 +546,7 @@ namespace ISConnectionDesign.Connections {
 				// The distance to the top edge is only used for a centred connection on a
 				// partial-depth plate.
 				case (31):
-					return (this.PosC==ConnectionPosition.Center) && (!this.FullDepthEndPlate);
+					return (this.PosC==ConnectionPosition.CenterLocated) && (!this.FullDepthEndPlate);
 				case (37):
 					return this.FullDepthEndPlate;
 				case (39):

@@ -516,7 +516,7 @@ namespace ISConnectionDesign.Connections
                 case 30: return !FullDepthEndPlate;
                 // The distance from the top edge applies only to a connection placed at the top of
                 // a partial-depth plate.
-                case 31: return PosC == ConnectionPosition.Top && !FullDepthEndPlate;
+                case 31: return PosC == ConnectionPosition.TopLocated && !FullDepthEndPlate;
                 // The distance from the inner top bolt to the beam flange replaces the vertical
                 // edge distance on full-depth plates. Cases 37 and 39 are mutually exclusive.
                 case 37: return FullDepthEndPlate;

@@ -78,7 +78,7 @@ namespace ISConnectionDesign.Connections
                 // even though they receive values below.
                 SymmetricalConnection = true;
                 PlateNp = true;
-                PosC = ConnectionPosition.Center;
+                PosC = ConnectionPosition.CenterLocated;
                 DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
                 LMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
                 // Default left bolt group is 1 column by 3 rows. At 70 mm vertical spacing the

@@ -84,7 +84,7 @@ namespace ISConnectionDesign.Connections
             SupportFlangePosition = BuiltUpIFlangePosition.FirstPosition;
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Center;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopPlateEdge = Quantity.ParsePersistenceString("50 mm");
             Bolt = mDatabase.Bolts.Default.Name;
             // The default two rows by one column meets the rules in HasError, which need at least
@@ -540,7 +540,7 @@ namespace ISConnectionDesign.Connections
                 // The distance to the top plate edge is used only when the connection sits at the
                 // top position.
                 case 29:
-                    return PosC == ConnectionPosition.Top;
+                    return PosC == ConnectionPosition.TopLocated;
 
                 // Horizontal bolt spacing is meaningful only with more than one column.
                 case 34:

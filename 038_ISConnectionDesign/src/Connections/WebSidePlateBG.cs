@@ -82,7 +82,7 @@ namespace ISConnectionDesign.Connections
 
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.CENTERED;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopPlateEdge = Quantity.ParsePersistenceString("50 mm");
 
             Bolt = mDatabase.Bolts.Default.Name;
@@ -463,7 +463,7 @@ namespace ISConnectionDesign.Connections
                 case 29:
                     return false;
                 case 33:
-                    return PosC == ConnectionPosition.FROM_TOP;
+                    return PosC == ConnectionPosition.TopLocated;
                 case 38:
                     // Horizontal bolt spacing applies only when there is more than one bolt
                     // column.

@@ -37,6 +37,29 @@ namespace ISConnectionDesign.IS800_07
             return DisplayName(Symbol);
         }
 
+        /// <summary>
+        /// The indexed symbol table (what the report's symbol list reads through EquationNomenclature):
+        /// its text is not in this part, so it lists no symbol and none is ever marked used.
+        /// </summary>
+        public static int Count()
+        {
+            return 0;
+        }
+
+        public static string Description(int Index)
+        {
+            return string.Empty;
+        }
+
+        public static bool IsUsed(int Index)
+        {
+            return false;
+        }
+
+        public static void ClearUsed()
+        {
+        }
+
         public enum EKeys
         {
             A_gt,

@@ -91,11 +91,12 @@ namespace SteelFrameConnectionElements
                     {
                         var Type = (HSSbrace.DirectlyConnector as BoltedRoundPlateConnector).ConnectionType;
                         // The four listed bolted-round-plate connection types mark the brace as
-                        // concentric; every other type marks it eccentric.
-                        if (Type == HollowSectionEndConnectionType.Above
-                            || Type == HollowSectionEndConnectionType.Below
-                            || Type == HollowSectionEndConnectionType.FixedWithEaccentricity
-                            || Type == HollowSectionEndConnectionType.BoltedBelow)
+                        // concentric (the fork and cover plate ends, whose two plates put the gusset on the brace axis, as
+                        // BoltedRoundPlateConnector draws them); every other type marks it eccentric.
+                        if (Type == HollowSectionEndConnectionType.TeeWithForkPlates
+                            || Type == HollowSectionEndConnectionType.SlottedWithForkPlates
+                            || Type == HollowSectionEndConnectionType.TeeWithCoverPlates
+                            || Type == HollowSectionEndConnectionType.SlottedWithCoverPlates)
                         {
                             (GetConnector(Index) as TDirectlyWeldedPlateConnector).BraceConcentricToPlate = true;
                         }

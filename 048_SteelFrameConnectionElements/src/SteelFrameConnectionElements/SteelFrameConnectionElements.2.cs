@@ -381,7 +381,8 @@ namespace SteelFrameConnectionElements
         StandardDrilled,
         StandardPunched,
         Manual,
-        NON_STANDARD_HOLES
+        NON_STANDARD_HOLES,
+        OvalSlotted
     }
 
     /// <summary>

@@ -7,6 +7,10 @@ namespace AISCConnectionDesign.AISC341.Design
     using ConnectionDesignFramework.Joint;
     using SteelFrameConnectionElements.Plates;
     using MathExtensions;
+    using AISCConnectionDesign.AISC341.DesignCode;
+    using AISCConnectionDesign.AISC360.Design;
+    using AISCConnectionDesign.AISC360.DesignCode;
+    using AISCConnectionDesign.Loads;
 
     
     /// <summary>

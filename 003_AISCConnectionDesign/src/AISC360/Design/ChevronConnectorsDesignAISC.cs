@@ -4,6 +4,7 @@ using AISCConnectionDesign.Design;
 
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
 
 using General.Core;

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Plates;
 using ConnectionDesignFramework.Database;
-using static AISCConnectionDesign.LanguageStrings.LanguageBoltCapEngine;
 using ConnectionDesignFramework.Design;
 using static MathExtensions.MathEx;
 using Bentley.Structural.Units;

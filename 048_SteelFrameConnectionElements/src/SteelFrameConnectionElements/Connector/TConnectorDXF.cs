@@ -22,6 +22,16 @@ namespace SteelFrameConnectionElements.Connector
     public abstract class TConnectorDXF : TConnector
     {
         /// <summary>
+        /// Location codes of a connector pair at a column splice: the top and bottom plates take the
+        /// Top and Bottom location descriptors, as FlangePlateCSJoint describes its plates.
+        /// </summary>
+        public static class ConnectorLocation
+        {
+            public const int TopConnector = LanguageStrings.LocationDescriptors.Top;
+            public const int BottomConnector = LanguageStrings.LocationDescriptors.Bottom;
+        }
+
+        /// <summary>
         /// Property for set a new custom DXF manager
         /// </summary>
         public ConnectionDesignFramework.Framework.TOnDxfVariable OnDxfVariable

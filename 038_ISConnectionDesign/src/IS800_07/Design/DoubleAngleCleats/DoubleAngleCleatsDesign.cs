@@ -670,13 +670,13 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     {
       switch( m_cleatAngles.ConnectionPosition )
       {
-        case ConnectionPosition.Bottom:
+        case ConnectionPosition.BottomLocated:
           // In the bottom position, the angle sits above the larger of the bottom k dimension and
           // the bottom cope depth.
           return m_beam.ProjectedDepth - Math.Max( m_beam.ProjectedKBotDimension, m_notch.dnb ) - GetAngleLength() + m_cleatAngles.SupportSideLeV;
-        case ConnectionPosition.Middle:
+        case ConnectionPosition.CenterLocated:
           return ( m_beam.ProjectedDepth / 2 ) - ( GetAngleLength() / 2 ) + m_cleatAngles.SupportSideLeV;
-        case ConnectionPosition.Top:
+        case ConnectionPosition.TopLocated:
           // In the top position, the angle starts below the largest of the chosen top edge
           // distance, the top k dimension and the top cope depth.
           return GetMaxDistanceBetweenEdgeTopAndCopeDepthAndKdimension() + m_cleatAngles.SupportSideLeV;
@@ -967,7 +967,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       else
       {
         minLength = m_designCode.ConnectorMimimumLength( m_beam.Depth );
-        maxLength = m_designCode.ConnectorMaximumLength( m_cleatAngles.ConnectionPosition == ConnectionPosition.Top, m_beam.Depth, m_cleatAngles.TopEdgeDistanceForTopConnectionPosition, m_notch.dnt, m_notch.dnb, m_beam.KTop, m_beam.KBottom );
+        maxLength = m_designCode.ConnectorMaximumLength( m_cleatAngles.ConnectionPosition == ConnectionPosition.TopLocated, m_beam.Depth, m_cleatAngles.TopEdgeDistanceForTopConnectionPosition, m_notch.dnt, m_notch.dnb, m_beam.KTop, m_beam.KBottom );
       }
 
       return new SmallDimensionCheckConstrains( GetAngleLength(), minLength, maxLength );

@@ -203,11 +203,11 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			{
 				// Bottom position: half the projected web between the K dimensions goes down, half
 				// the plate length comes back up, and the plate is lifted above any bottom cope.
-				case ConnectionPosition.Bottom: return (-(m_beam.Depth - m_beam.KTop - m_beam.KBottom) / m_beam.SlopeAngle.CosDeg()) / 2 + (GetEndPlateLength()) / 2 + GetVerticalTranslateDueBottomCopeDepth() + GetBeamVerticalEccentricityForDrawing();
-				case ConnectionPosition.Center: return 0 + GetBeamVerticalEccentricityForDrawing();
+				case ConnectionPosition.BottomLocated: return (-(m_beam.Depth - m_beam.KTop - m_beam.KBottom) / m_beam.SlopeAngle.CosDeg()) / 2 + (GetEndPlateLength()) / 2 + GetVerticalTranslateDueBottomCopeDepth() + GetBeamVerticalEccentricityForDrawing();
+				case ConnectionPosition.CenterLocated: return 0 + GetBeamVerticalEccentricityForDrawing();
 				// Top position: the plate hangs below the largest of the top edge distance,
 				// projected top K and top cope depth.
-				case ConnectionPosition.Top: return m_beam.Depth / m_beam.SlopeAngle.CosDeg() / 2 - (GetEndPlateLength()) / 2 - GetMaxDistanceBetweenEdgeTopAndCopeDepthAndKdimension() + GetBeamVerticalEccentricityForDrawing();
+				case ConnectionPosition.TopLocated: return m_beam.Depth / m_beam.SlopeAngle.CosDeg() / 2 - (GetEndPlateLength()) / 2 - GetMaxDistanceBetweenEdgeTopAndCopeDepthAndKdimension() + GetBeamVerticalEccentricityForDrawing();
 				default: throw new ArgumentException("Invalid connection position");
 			}
 		}
@@ -581,7 +581,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private double GetAvailableBeamWebHeight()
 		{
-			return m_designCode.ConnectorMaximumLength(m_endPlate.ConnectionPosition == ConnectionPosition.Top, m_beam.Depth, m_endPlate.TopEdgeDistanceForTopConnectionPosition, m_notch.dnt, m_notch.dnb, m_beam.KTop, m_beam.KBottom);
+			return m_designCode.ConnectorMaximumLength(m_endPlate.ConnectionPosition == ConnectionPosition.TopLocated, m_beam.Depth, m_endPlate.TopEdgeDistanceForTopConnectionPosition, m_notch.dnt, m_notch.dnb, m_beam.KTop, m_beam.KBottom);
 		}
 
 		private SmallDimensionCheckConstrains CheckPlateLength()
@@ -1103,13 +1103,13 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		{
 			switch (m_endPlate.ConnectionPosition)
 			{
-				case ConnectionPosition.Bottom:
+				case ConnectionPosition.BottomLocated:
 					// Bottom position: the plate's top bolt sits a plate length above the larger
 					// of the bottom K and bottom cope, then one edge distance down.
 					return m_beam.ProjectedDepth - Math.Max(m_beam.ProjectedKBotDimension, m_notch.dnb) - GetEndPlateLength() + m_endPlate.VerticalEdgeDistance;
-				case ConnectionPosition.Center: // Tambien para flush move es centrado y mismo resultado.
+				case ConnectionPosition.CenterLocated: // Tambien para flush move es centrado y mismo resultado.
 					return m_beam.ProjectedDepth / 2 - (GetEndPlateLength() / 2) + m_endPlate.VerticalEdgeDistance;
-				case ConnectionPosition.Top:
+				case ConnectionPosition.TopLocated:
 					// Desde el máximo para que considere el notch o el K o la edge distance definida por el usuario. Si es ml el mayor es el de usuario
 					return GetMaxDistanceBetweenEdgeTopAndCopeDepthAndKdimension() + m_endPlate.VerticalEdgeDistance;
 			}

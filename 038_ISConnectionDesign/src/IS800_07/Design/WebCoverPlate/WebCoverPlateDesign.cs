@@ -538,7 +538,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         double GetAvailableBeamWebHeight()
         {
-            return m_designCode.ConnectorMaximumLength(m_webPlate.ConnectionPosition == ConnectionPosition.Top,
+            return m_designCode.ConnectorMaximumLength(m_webPlate.ConnectionPosition == ConnectionPosition.TopLocated,
                                                        m_smallerDepth, m_webPlate.DistanceBeamTopEdge,
                                                        0.0, 0.0,
                                                        m_smallerKTop, m_smallerKBottom);

@@ -60,7 +60,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltsShearCapacity, 
                                              GetMaximumBoltShearLoad,
-                                             (int)WebSidePlateReportCapacityChecks.BoltGroupShear,
+                                             (int)CapacityDescriptors.BoltGroupShear,
                                              m_location);
         }
 
@@ -72,7 +72,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltsSlipResistance,
                                              GetMaximumBoltShearLoad,
-                                             (int)WebSidePlateReportCapacityChecks.BoltsSlip,
+                                             (int)CapacityDescriptors.BoltSlipResistance,
                                              m_location);
         }
 
@@ -84,7 +84,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltsPlateBearingCapacity,
                                              GetMaximumBoltShearLoad,
-                                             (int)WebSidePlateReportCapacityChecks.BoltsPlateBearing,
+                                             (int)CapacityDescriptors.BoltBearing,
                                              m_location);
         }
 
@@ -96,7 +96,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltBeamWebBearingCapacity,
                                              GetMaximumBoltShearLoad,
-                                             (int)WebSidePlateReportCapacityChecks.BoltsBeamBearing,
+                                             (int)CapacityDescriptors.BeamWebBoltBearing,
                                              m_location);
         }
 
@@ -108,7 +108,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateShearAtGrossSection,
                                              GetDesignShear, 
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorShearGrossSection,
+                                             (int)CapacityDescriptors.ConnectorGrossShear,
                                              m_location);
         }
 
@@ -120,7 +120,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateShearAtNetSection,
                                              GetDesignShear, 
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorShearNetSection,
+                                             (int)CapacityDescriptors.ConnectorNetShear,
                                              m_location);
         }
 
@@ -132,7 +132,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateBlockShearCapacity,
                                              GetDesignShear, 
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorBlockShear,
+                                             (int)CapacityDescriptors.ConnectorBlockTearing,
                                              m_location);
         }
 
@@ -144,7 +144,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateBendingCapacityDueShear,
                                              GetRequiredMoment,
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorFlexureDueShear,
+                                             (int)CapacityDescriptors.ConnectorShearDueBending,
                                              m_location);
         }
 
@@ -156,7 +156,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateLateralTorsionalBucklingCapacity,
                                              GetRequiredMoment,
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorLTB,
+                                             (int)CapacityDescriptors.ConnectorLateralTorsionalBuckling,
                                              m_location);
         }
 
@@ -168,7 +168,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebShearGrossSectionCapacity,
                                              GetDesignShear,
-                                             (int)WebSidePlateReportCapacityChecks.BeamWebShearGrossSection, 
+                                             (int)CapacityDescriptors.BeamWebGrossShear, 
                                              m_location);
         }
 
@@ -180,7 +180,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebShearNetSectionCapacity,
                                              GetDesignShear,
-                                             (int)WebSidePlateReportCapacityChecks.BeamWebShearNetSection, 
+                                             (int)CapacityDescriptors.BeamWebNetShear, 
                                              m_location);
         }
 
@@ -192,7 +192,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebBlockShearCapacity,
                                              GetDesignShear,
-                                             (int)WebSidePlateReportCapacityChecks.BeamWebBlockShear, 
+                                             (int)CapacityDescriptors.BeamWebBlockShear, 
                                              m_location);
         }
 
@@ -204,7 +204,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamShearAndBendingInteractionAtSecondLineOfBolts,
                                              GetMomentAtSecondColumnOfBoltsShearActingAtSupportFace,
-                                             (int)WebSidePlateReportCapacityChecks.BeamShearBendingSecondColumn,
+                                             (int)CapacityDescriptors.BeamShearBendingInteractionAt_2nd_LineBolts,
                                              m_location);
         }
 
@@ -216,7 +216,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamShearAndBendingInteractionAtNotch,
                                              GetMomentAtNotchShearActingAtSupportFace,
-                                             (int)WebSidePlateReportCapacityChecks.BeamShearBendingAtNotch,
+                                             (int)CapacityDescriptors.BeamShearBendingInteractionAtNotch,
                                              m_location);
         }
 
@@ -228,7 +228,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetFilletWeldStressResistance,
                                              GetFilletWeldStressDemand,
-                                             (int)WebSidePlateReportCapacityChecks.FilletWeldResultant, 
+                                             (int)CapacityDescriptors.ConnectorFilletWeldCapacity, 
                                              m_location);
         }
 
@@ -240,7 +240,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetSupportWebLocalShearCapacityOneSide,
                                              GetDesignShear, 
-                                             (int)WebSidePlateReportCapacityChecks.SupportWebLocalShearCapacityOneSide,
+                                             (int)CapacityDescriptors.SupportLocalShearOneSide,
                                              m_location);
         }
 
@@ -252,7 +252,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetSupportWebPunchingShearCapacity,
                                              GetDesignShear, 
-                                             (int)WebSidePlateReportCapacityChecks.SupportWebPunchingShearCapacity,
+                                             (int)CapacityDescriptors.SupportWebPunchingShear,
                                              m_location);
         }
 
@@ -264,7 +264,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetSupportWebLocalShearCapacityBothSides,
                                              GetTotalSupportShearForce,
-                                             (int)WebSidePlateReportCapacityChecks.SupportWebLocalShearCapacityTwoSides, 
+                                             (int)CapacityDescriptors.SupportLocalShearBothSides, 
                                              m_location);
         }
 
@@ -276,7 +276,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateNetAreaTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorNetTension, 
+                                             (int)CapacityDescriptors.ConnectorNetAreaTension, 
                                              m_location);
         }
 
@@ -287,7 +287,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateBlockTearingTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.ConnectorBlockTension, 
+                                             (int)CapacityDescriptors.ConnectorBlockTearingTension, 
                                              m_location);
         }
 
@@ -299,7 +299,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebNetAreaTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.BeamWebNetTension, 
+                                             (int)CapacityDescriptors.BeamWebNetAreaTension, 
                                              m_location);
         }
 
@@ -311,7 +311,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebBlockTearingTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.BeamWebBlockTension, 
+                                             (int)CapacityDescriptors.BeamWebBlockTearingTension, 
                                              m_location);
         }
 
@@ -323,7 +323,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetRolledColumnWebTyingCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.RolledSectionWebTying,
+                                             (int)CapacityDescriptors.SupportWebTying,
                                              m_location);
         }
 
@@ -335,7 +335,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetRHSColumnWallTyingCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.RHSSectionWallTying,
+                                             (int)CapacityDescriptors.SupportRectangularWallTying,
                                              m_location);
         }
 
@@ -347,7 +347,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetCHSColumnWallTyingCapacity,
                                              GetDesignAxialForce,
-                                             (int)WebSidePlateReportCapacityChecks.CHSSectionWallTying,
+                                             (int)CapacityDescriptors.SupportCircularWallTying,
                                              m_location);
         }
         #endregion
@@ -472,17 +472,17 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             // The minimum cope depths only apply to beam to girder joints. Null leaves the check
             // without a lower bound.
-            if (m_jointType != JointType.BG)
+            if (m_jointType != JointType.BeamToGirder)
             {
                 return null;
             }
             double notchDepth = this.GetMinimumNotchDepth();
             // This is always true here because of the early return above.
-            if (m_jointType == JointType.BG)
+            if (m_jointType == JointType.BeamToGirder)
             {
                 switch (m_beam.GirderAlignment)
                 {
-                    case GirderBeamAlignment.BothFlangeTops:
+                    case GirderBeamAlignment.Top:
                         // With the flange tops level, a beam deeper than the girder is coped by
                         // half the depth difference.
                         if (MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
@@ -503,7 +503,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         private double? GetMinimumBottomNotchDepth()
         {
-            if (m_jointType != JointType.BG)
+            if (m_jointType != JointType.BeamToGirder)
             {
                 return null;
             }
@@ -530,7 +530,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
                         notchDepth = m_beam.Depth - (m_support.Depth - 1.5 * m_support.TfTop);
                     }
                     break;
-                case GirderBeamAlignment.BothFlangeTops:
+                case GirderBeamAlignment.Top:
                     if (MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
                     {
                         if (m_support.Shape != SectionShapes.Rolled) throw new InvalidOperationException("Support should have an I shaped section");
@@ -555,7 +555,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             }
             // The plate length is limited by the clear web height left between the copes and the
             // fillets.
-            return m_designCode.ConnectorMaximumLength(m_webSidePlate.ConnectionPosition == ConnectionPosition.BothFlangeTops,
+            return m_designCode.ConnectorMaximumLength(m_webSidePlate.ConnectionPosition == ConnectionPosition.TopLocated,
                                                        m_beam.Depth, m_webSidePlate.DistanceBeamTopEdge, m_notch.dnt, m_notch.dnb,
                                                        m_beam.KTop, m_beam.KBottom);
         }
@@ -701,12 +701,12 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         bool IsSupportIShaped()
         {
-            return !new ArrayList() { SectionShapes.Hollow, SectionShapes.Solid }.Contains(m_support.Shape);
+            return !new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(m_support.Shape);
         }
 
         bool IsPunchableSupportingMember()
         {
-            return new ArrayList() { SectionShapes.Rolled, SectionShapes.Hollow, SectionShapes.Solid }.Contains(m_support.Shape);
+            return new ArrayList() { SectionShapes.Rolled, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(m_support.Shape);
         }
 
         bool ThicknessToPreventShearPunchingApply()
@@ -716,12 +716,12 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             // for column flange joints.
             switch (m_jointType)
             {
-                case JointType.BG:
-                case JointType.BCW:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return this.IsPunchableSupportingMember() ;
-                case JointType.BCF:
+                case JointType.BeamToColumnFlange:
                     return !this.IsSupportIShaped();
-                case JointType.None:
+                case JointType.Empty:
                 default:
                     return false;
             }
@@ -729,7 +729,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         double GetSupportWebWeldLineToFlangeEdgeLength()
         {
-            if (m_jointType == JointType.BCW || m_jointType == JointType.BG)
+            if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.BeamToGirder)
             {
                 // This is the distance from the web weld line out to the wider flange tip. It is
                 // added to the lever arm when the plate reaches past the flanges.
@@ -744,7 +744,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             // joints includes the stretch of plate between the flanges.
             if(!m_insideSupport)
             { 
-                if (m_jointType == JointType.BCW || m_jointType == JointType.BG)
+                if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.BeamToGirder)
                 {
                     return m_bolts.DistanceToWeldLine + this.GetSupportWebWeldLineToFlangeEdgeLength();
                 }
@@ -1123,7 +1123,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         /// </summary>    
         double? GetRolledColumnWebTyingCapacity()
         { 
-            if (m_support.Shape == SectionShapes.Rolled && m_jointType == JointType.BCW)
+            if (m_support.Shape == SectionShapes.Rolled && m_jointType == JointType.BeamToColumnWeb)
             {
                 // Web tying is only checked on unstiffened rolled column webs.
                 if (!m_webSidePlate.StiffenPlate)
@@ -1142,7 +1142,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         /// </summary>   
         double? GetRHSColumnWallTyingCapacity()
         {
-            if ((m_support.Shape == SectionShapes.Hollow) && (m_jointType != JointType.BG))
+            if ((m_support.Shape == SectionShapes.HSS_RECT) && (m_jointType != JointType.BeamToGirder))
             {
                 return m_designCode.DesignFinPlateRHSColumnWallTyingResistance(this.GetSupportFu(), m_support.Tw, m_support.BfBottom,
                                                                                this.GetPlateLength(), this.PlateThickness, this.WeldSize);
@@ -1155,7 +1155,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         /// </summary>
         double? GetCHSColumnWallTyingCapacity()
         {
-            if ((m_support.Shape == SectionShapes.Solid) && (m_jointType != JointType.BG))
+            if ((m_support.Shape == SectionShapes.HSS_CALVALIN) && (m_jointType != JointType.BeamToGirder))
             {
                 return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(this.GetSupportFu(), m_support.Tw, m_support.Depth, this.GetPlateLength());
             }
@@ -1382,14 +1382,14 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             switch (m_jointType)
             {
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     // A girder web is taken as unbounded in width for the warnings.
                     return MathEx.INFINITE;
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_support.FreeDepth;
-                case JointType.BCF:
+                case JointType.BeamToColumnFlange:
                     return m_support.Width;
-                case JointType.None:
+                case JointType.Empty:
                 default:
                     // Other joint types are not handled. This throws while warnings are being
                     // collected.

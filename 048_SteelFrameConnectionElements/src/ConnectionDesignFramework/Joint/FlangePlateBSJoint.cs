@@ -1,0 +1,25 @@
+using System;
+using SteelFrameConnectionElements.Drawing._3D;
+using SteelFrameConnectionElements.Drawing.Dxf;
+
+namespace ConnectionDesignFramework.Joint {
+    /// <summary>
+    /// Beam splice with flange cover plates, the joint the flange cover plate beam splice
+    /// connections design (their [Design] attribute and registration name it). All its data and
+    /// drawing is in DeprecatedFlangePlateBSJoint; this class renders it as the sibling
+    /// DeprecatedBSShearPlateJoint does.
+    /// </summary>
+    [Serializable]
+    public class FlangePlateBSJoint : DeprecatedFlangePlateBSJoint {
+        [Registry.Rendering3DMethodAttribute()]
+        public void Render3D(Id3d d3d, bool DrawMembers) {
+            if (DrawMembers) DrawMembersAndConnectors(d3d);
+            else DrawConnectors(d3d);
+        }
+
+        [Registry.RenderingDxfMethodAttribute()]
+        public void RenderDxf(IDxf Dxf, int Index) {
+            DrawDxf(Dxf, Index);
+        }
+    }
+}
