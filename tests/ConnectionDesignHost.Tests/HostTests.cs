@@ -28,6 +28,8 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains("Catalogue: 10 records", output);
             Assert.Contains("Loaded SteelFrameConnectionElements.Framework.SteelFrameConnectionElements", output);
             Assert.Contains("Frame joint types: BeamSplice, ColumnBase, BeamColumnFlange,", output);
+            Assert.Contains("Loaded AASHTOConnectionDesign.Framework.AASHTOConnectionDesign", output);
+            Assert.Contains("Bentley.AASHTO.WebSplicePlate", output);
             Assert.Contains("Error: Connection class does not exist: Sample.NotRegistered", output);
         }
 

@@ -17,6 +17,8 @@ namespace AISCConnectionDesign.Connections
 
         IQuantityColumn LeftBeamAxial { get; }
 
+        IQuantityColumn LeftBeamM3 { get; }
+
         IQuantityColumn ColAxial { get; }
 
         IQuantityColumn ColV2 { get; }

@@ -21,6 +21,9 @@ namespace AISCConnectionDesign.Connections
         [QuantitySpecifications(DataType.Qdouble)]
         Bentley.Structural.Units.Quantity LeftBeamAxial { get; set; }
 
+        [QuantitySpecifications(DataType.QdoubleMoment)]
+        Bentley.Structural.Units.Quantity LeftBeamM3 { get; set; }
+
         [QuantitySpecifications(DataType.Qdouble)]
         Bentley.Structural.Units.Quantity ColAxial { get; set; }
 

@@ -73,6 +73,16 @@ namespace AISCConnectionDesign.Connections
 			this[Row].LeftBeamAxial = Value;
 		}
 
+		private Quantity GetLeftBeamM3(int Row)
+		{
+			return this[Row].LeftBeamM3;
+		}
+
+		private void SetLeftBeamM3(int Row, Quantity Value)
+		{
+			this[Row].LeftBeamM3 = Value;
+		}
+
 		private Quantity GetColAxial(int Row)
 		{
 			return this[Row].ColAxial;
@@ -136,6 +146,7 @@ namespace AISCConnectionDesign.Connections
 			Descriptor.AddColumn("V2", DataValueType.Quantity);
 			Descriptor.AddColumn("M33", DataValueType.Quantity);
 			Descriptor.AddColumn("LeftBeamAxial", DataValueType.Quantity);
+			Descriptor.AddColumn("LeftBeamM3", DataValueType.Quantity);
 			Descriptor.AddColumn("ColAxial", DataValueType.Quantity);
 			Descriptor.AddColumn("ColV2", DataValueType.Quantity);
 			Descriptor.AddColumn("ColM33", DataValueType.Quantity);
@@ -158,6 +169,7 @@ namespace AISCConnectionDesign.Connections
 				target[row].V2 = record.V2;
 				target[row].M33 = record.M33;
 				target[row].LeftBeamAxial = record.LeftBeamAxial;
+				target[row].LeftBeamM3 = record.LeftBeamM3;
 				target[row].ColAxial = record.ColAxial;
 				target[row].ColV2 = record.ColV2;
 				target[row].ColM33 = record.ColM33;
@@ -229,6 +241,19 @@ namespace AISCConnectionDesign.Connections
 					mLeftBeamAxial = new CQuantityColumn(new DGetCellValue<Quantity>(GetLeftBeamAxial), new DSetCellValue<Quantity>(SetLeftBeamAxial));
 				}
 				return mLeftBeamAxial;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn LeftBeamM3
+		{
+			get
+			{
+				if (mLeftBeamM3 == null)
+				{
+					mLeftBeamM3 = new CQuantityColumn(new DGetCellValue<Quantity>(GetLeftBeamM3), new DSetCellValue<Quantity>(SetLeftBeamM3));
+				}
+				return mLeftBeamM3;
 			}
 		}
 
@@ -334,6 +359,7 @@ namespace AISCConnectionDesign.Connections
 		private IQuantityColumn mV2;
 		private IQuantityColumn mM33;
 		private IQuantityColumn mLeftBeamAxial;
+		private IQuantityColumn mLeftBeamM3;
 		private IQuantityColumn mColAxial;
 		private IQuantityColumn mColV2;
 		private IQuantityColumn mColM33;
@@ -353,6 +379,8 @@ namespace AISCConnectionDesign.Connections
 
 		public Quantity LeftBeamAxial { get; set; }
 
+		public Quantity LeftBeamM3 { get; set; }
+
 		public Quantity ColAxial { get; set; }
 
 		public Quantity ColV2 { get; set; }
@@ -370,6 +398,7 @@ namespace AISCConnectionDesign.Connections
 			V2 = (0.0).FromDataType(DataType.Qdouble);
 			M33 = (0.0).FromDataType(DataType.QdoubleMoment);
 			LeftBeamAxial = (0.0).FromDataType(DataType.Qdouble);
+			LeftBeamM3 = (0.0).FromDataType(DataType.QdoubleMoment);
 			ColAxial = (0.0).FromDataType(DataType.Qdouble);
 			ColV2 = (0.0).FromDataType(DataType.Qdouble);
 			ColM33 = (0.0).FromDataType(DataType.QdoubleMoment);

@@ -262,7 +262,7 @@ namespace ASConnectionDesign.LanguageStrings
             {
                 case SteelFrameConnectionElements.ConnectionPosition.Left:
                     return ASStrings.DROPDOWN_SER_00000008;
-                case SteelFrameConnectionElements.ConnectionPosition.Center:
+                case SteelFrameConnectionElements.ConnectionPosition.CenterLocated:
                     return ASStrings.DROPDOWN_SER_0000000A;
                 case SteelFrameConnectionElements.ConnectionPosition.Right:
                     return ASStrings.DROPDOWN_SER_00000009;
@@ -280,15 +280,15 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.HoleTypes.SSL:
+                case SteelFrameConnectionElements.HoleTypes.ShortSlot:
                     return ASStrings.DROPDOWN_SER_0000000D;
-                case SteelFrameConnectionElements.HoleTypes.LSL:
+                case SteelFrameConnectionElements.HoleTypes.LongSlot:
                     return ASStrings.DROPDOWN_SER_0000000E;
                 case SteelFrameConnectionElements.HoleTypes.NSL:
                     return ASStrings.DROPDOWN_SER_0000000F;
-                case SteelFrameConnectionElements.HoleTypes.OVER:
+                case SteelFrameConnectionElements.HoleTypes.Oversize:
                     return ASStrings.DROPDOWN_SER_00000010;
-                case SteelFrameConnectionElements.HoleTypes.STD:
+                case SteelFrameConnectionElements.HoleTypes.Standard:
                     return ASStrings.DROPDOWN_SER_00000072;
                 default:
                     return string.Empty;
@@ -338,7 +338,7 @@ namespace ASConnectionDesign.LanguageStrings
                 // BuiltUpIFlangePosition.Middle. The three lists share one translated string.
                 case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                     return ASStrings.DROPDOWN_SER_00000013;
-                case SteelFrameConnectionElements.GirderBeamAlignment.Middle:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Centered:
                     return ASStrings.DROPDOWN_SER_00000008;
                 case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                     return ASStrings.DROPDOWN_SER_00000014;
@@ -827,7 +827,7 @@ namespace ASConnectionDesign.LanguageStrings
                     return ASStrings.DROPDOWN_SER_00000037;
                 case SteelFrameConnectionElements.AnchorHeadTypes.NutBolt:
                     return ASStrings.DROPDOWN_SER_00000038;
-                case SteelFrameConnectionElements.AnchorHeadTypes.ThreadedRod:
+                case SteelFrameConnectionElements.AnchorHeadTypes.THREADED_ROD:
                     return ASStrings.DROPDOWN_SER_00000039;
                 case SteelFrameConnectionElements.AnchorHeadTypes.Square:
                     return ASStrings.DROPDOWN_SER_0000003A;
@@ -913,9 +913,9 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.GussetToBraceConnectors.NONE:
+                case SteelFrameConnectionElements.GussetToBraceConnectors.None:
                     return ASStrings.REPORT_SER_00000396;
-                case SteelFrameConnectionElements.GussetToBraceConnectors.WELD:
+                case SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded:
                     return ASStrings.REPORT_SER_00000397;
                 case SteelFrameConnectionElements.GussetToBraceConnectors.TOP_BOT:
                     return ASStrings.REPORT_SER_0000050D;
@@ -935,7 +935,7 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.GussetConnectorType.NONE:
+                case SteelFrameConnectionElements.GussetConnectorType.None:
                     return ASStrings.DROPDOWN_SER_0000002A;
                 case SteelFrameConnectionElements.GussetConnectorType.TOP_BOT:
                     return ASStrings.DROPDOWN_SER_00000086;
@@ -1065,9 +1065,9 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.SeatConnectorType.ANGLE:
+                case SteelFrameConnectionElements.SeatConnectorType.SeatingAngle:
                     return ASStrings.DROPDOWN_SER_00000087;
-                case SteelFrameConnectionElements.SeatConnectorType.TEE:
+                case SteelFrameConnectionElements.SeatConnectorType.SeatingTee:
                     // TEE reuses the key shown for HollowSectionEndConnectionType.None.
                     return ASStrings.DROPDOWN_SER_00000064;
                 default:
@@ -1134,9 +1134,9 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ShearPlanes.Single:
+                case SteelFrameConnectionElements.ShearPlanes.One:
                     return ASStrings.DROPDOWN_GON_00000005;
-                case SteelFrameConnectionElements.ShearPlanes.Double:
+                case SteelFrameConnectionElements.ShearPlanes.Two:
                     return ASStrings.DROPDOWN_GON_00000006;
                 default:
                     return string.Empty;
@@ -1153,9 +1153,9 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.BoltGroupAnalysisMethod.InstantaneousCenterOfRotation:
+                case SteelFrameConnectionElements.BoltGroupAnalysisMethod.InstantaneousCenter:
                     return ASStrings.DROPDOWN_GON_00000001;
-                case SteelFrameConnectionElements.BoltGroupAnalysisMethod.ElasticCGBased:
+                case SteelFrameConnectionElements.BoltGroupAnalysisMethod.Elastic:
                     return ASStrings.DROPDOWN_GON_00000002;
                 default:
                     return string.Empty;
@@ -1173,13 +1173,13 @@ namespace ASConnectionDesign.LanguageStrings
             {
                 // _90 maps to 8A and _180 to 89, so the key order is not the angle order. The
                 // brace rotation overload uses the same mapping.
-                case ConnectionDesignFramework.Database.SectionRotationAngle._0:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0:
                     return ASStrings.DROPDOWN_SER_00000088;
-                case ConnectionDesignFramework.Database.SectionRotationAngle._90:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_90:
                     return ASStrings.DROPDOWN_SER_0000008A;
-                case ConnectionDesignFramework.Database.SectionRotationAngle._180:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_180:
                     return ASStrings.DROPDOWN_SER_00000089;
-                case ConnectionDesignFramework.Database.SectionRotationAngle._270:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_270:
                     return ASStrings.DROPDOWN_SER_0000008B;
                 default:
                     return string.Empty;
@@ -1199,13 +1199,13 @@ namespace ASConnectionDesign.LanguageStrings
                 // SectionRotationAngle, so both lists always show the same angle text.
                 case SteelFrameConnectionElements.BraceRotationAngle.Auto:
                     return ASStrings.DROPDOWN_SER_00000091;
-                case SteelFrameConnectionElements.BraceRotationAngle._0:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle0:
                     return ASStrings.DROPDOWN_SER_00000088;
-                case SteelFrameConnectionElements.BraceRotationAngle._90:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
                     return ASStrings.DROPDOWN_SER_0000008A;
-                case SteelFrameConnectionElements.BraceRotationAngle._180:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle180:
                     return ASStrings.DROPDOWN_SER_00000089;
-                case SteelFrameConnectionElements.BraceRotationAngle._270:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle270:
                     return ASStrings.DROPDOWN_SER_0000008B;
                 default:
                     return string.Empty;
@@ -1333,11 +1333,11 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.TrussWeldType.FilletWeld:
+                case SteelFrameConnectionElements.TrussWeldType.Fillet:
                     return ASStrings.DROPDOWN_SER_0000002F;
-                case SteelFrameConnectionElements.TrussWeldType.CJP:
+                case SteelFrameConnectionElements.TrussWeldType.FullPenetration:
                     return ASStrings.DROPDOWN_SER_00000030;
-                case SteelFrameConnectionElements.TrussWeldType.PJP:
+                case SteelFrameConnectionElements.TrussWeldType.PartialPenetration:
                     return ASStrings.DROPDOWN_SER_00000077;
             }
 
@@ -1374,7 +1374,7 @@ namespace ASConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.CapPlateStiffeners.None:
+                case SteelFrameConnectionElements.CapPlateStiffeners.ZeroStiffener:
                     return ASStrings.DROPDOWN_SER_0000002A;
                 case SteelFrameConnectionElements.CapPlateStiffeners.TransverseZ:
                     return ASStrings.DROPDOWN_GON_00000006;

@@ -272,7 +272,8 @@ namespace ConnectionDesignFramework.Database
         Grade5 = 99,
         Grade8 = 100,
         Grade8_3 = 101,
-        Grade9 = 102
+        Grade9 = 102,
+        Default = 103
     }
 
     [ComVisible(true)]

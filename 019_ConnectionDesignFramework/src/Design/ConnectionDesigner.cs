@@ -154,7 +154,7 @@ namespace ConnectionDesignFramework.Design
 				ProcessDoubleCheck(tmpCheck);
 		}
 		
-		public void ReportCheck(string Description, IntegerCheckDelegate IntegerCheck, IntDataType DataType)
+		public void ReportCheck(string Description, IntegerCheckDelegate IntegerCheck, IntDataType DataType = IntDataType.None)
 		{
 			if (mCollector == null)
 				return;

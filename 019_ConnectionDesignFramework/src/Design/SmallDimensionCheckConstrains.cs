@@ -22,7 +22,7 @@ namespace ConnectionDesignFramework.Design
 		/// <summary>
 		/// The default tolerance is 0.1 mm in current units.
 		/// </summary>
-		public SmallDimensionCheckConstrains(double Value, double? MinValue, double? MaxValue = null) : this(Value, MinValue, MaxValue, 0.1 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm) { }
+		public SmallDimensionCheckConstrains(double Value, double? MinValue = null, double? MaxValue = null) : this(Value, MinValue, MaxValue, 0.1 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm) { }
 		/// <summary>
 		/// Returns null when neither bound is given, so callers get no check object at all.
 		/// </summary>

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         bool HasTopBranches()
         {
-            return m_branchesOrientations[1] == BranchOrientation.TopBranch;
+            return m_branchesOrientations[1] == BranchOrientation.Top;
         }
 
         TubularMemberDesignInfo CreateChordDesignInfo()

@@ -7,7 +7,11 @@ namespace SteelFrameConnectionElements
         NotConsidered,
         Vertical,
         Horizontal,
-        BeamAligned
+        BeamAligned,
+        TopFlange,
+        BottomFlange,
+        Right,
+        Left,
     }
 
 }

@@ -6,6 +6,6 @@ namespace SteelFrameConnectionElements
         PerpendicularToBeamWebBehindColumnFlange,
         ParallelToBeamWebBehindColumnFlange };
 
-    public enum StiffenerTypes { Angle, Tee, Plate };
+    public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial, };
 
 }

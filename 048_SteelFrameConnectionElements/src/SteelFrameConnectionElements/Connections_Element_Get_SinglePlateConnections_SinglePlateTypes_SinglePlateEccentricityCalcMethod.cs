@@ -1,6 +1,6 @@
 namespace SteelFrameConnectionElements
 {
-    public enum SinglePlateTypes { Standard, Extended }
-    public enum SinglePlateEccentricityCalcMethod { AISC_05, Manual };
+    public enum SinglePlateTypes { Standard, Extended, LongitudinalPlate, ShortTransversalPlate, }
+    public enum SinglePlateEccentricityCalcMethod { AISC_05, Manual, UserDefined, CoupledWithDesignCriterion, };
 
 }

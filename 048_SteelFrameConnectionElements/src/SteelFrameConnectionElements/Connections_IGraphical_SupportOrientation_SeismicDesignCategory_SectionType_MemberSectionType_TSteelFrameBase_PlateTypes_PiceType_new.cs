@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace SteelFrameConnectionElements
 {
     [Guid("B2A2F59F-42B3-4943-8BB0-3B449197DCAB"), ComVisible(true)]
-    public enum SupportOrientation { Longitudinal, Transversal, Vertical, Horizontal, FollowBeam, Normal };
+    public enum SupportOrientation { Longitudinal, Transversal, Vertical, Horizontal, FollowBeam, Normal, Parallel, Perpendicular, };
 
 
     [Guid("6D41EFBF-F496-4917-AD51-85B7830CA193"), ComVisible(true)]
@@ -30,7 +30,11 @@ namespace SteelFrameConnectionElements
 		Single_Angle,
 		HSS_Rectangular,
 		I_SHAPE,
-		BUILT_UP };
+		BUILT_UP,
+		I_Section,
+		H_Section,
+		HSS_Section,
+		Combined };
 
 
     [Guid("719E15A7-6D5C-4D2E-9071-2864D18C9FB1"), ComVisible(true)]

@@ -4,7 +4,10 @@ namespace SteelFrameConnectionElements
         Interior_Only,
         TopFlange_BottomFlange_And_Interior,
         BeamSide,
-        SupportSide };
+        SupportSide,
+        Both_Sides,
+        One_Side,
+        Alternated, };
     /// <summary>
     /// The first members are imperial bar numbers and the members ending in mm are metric sizes.
     /// Their ordinal values follow declaration order, so new sizes should go at the end.
@@ -80,7 +83,10 @@ namespace SteelFrameConnectionElements
         AlongTheFiller,
         Long,
         AlongTheBeam,
-        PerpendicularToTheBeam
+        PerpendicularToTheBeam,
+        Longitudinal,
+        Transverse,
+        NONE
     }
 
     public enum SpliceGirderAlignment
@@ -89,7 +95,12 @@ namespace SteelFrameConnectionElements
         OutsideTopFlange,
         InsideTopFlange,
         InsideBottomFlange,
-        OutsideBottomFlange
+        OutsideBottomFlange,
+        Inline,
+        Case1,
+        Case2,
+        Case3,
+        Case4
     }
 
 }

@@ -7,6 +7,9 @@ namespace SteelFrameConnectionElements
         BS,
         AS,
         NZS,
-        CSA
+        CSA,
+        Unstiffened_MEP,
+        Stiffened_MEP,
+        Web_Gusset_MEP,
     }
 }

@@ -31,6 +31,10 @@ namespace SteelFrameConnectionElements
         Bottom_Web_Double_Combined,
         DirectBolts,
         WebShearPlateDirectWelds,
-        WebShearPlateTensionBolts
+        WebShearPlateTensionBolts,
+        FYP,
+        RBS,
+        BFP,
+        WUF_Single,
     }
 }

@@ -1,5 +1,5 @@
 namespace SteelFrameConnectionElements
 {
-    public enum PRConnectorType { Angle, Tee };
+    public enum PRConnectorType { Angle, Tee, None, Stiffened, };
 
 }

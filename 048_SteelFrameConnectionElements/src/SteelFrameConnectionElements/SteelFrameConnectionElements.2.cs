@@ -80,7 +80,11 @@ namespace SteelFrameConnectionElements
         BoltedBrace_WeldedGusset,
         WeldedBrace_BoltedGusset,
         None_Welded,
-        WeldedHSS
+        WeldedHSS,
+        FYWSingle,
+        FYWDouble,
+        StiffenedWTTadded,
+        HSSToGusset,
     }
     /// <summary>
     /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
@@ -114,7 +118,17 @@ namespace SteelFrameConnectionElements
         Supporting_Ext_Bolt_In = 10,
         ISOLATED_ROOF_CONNECTION = 11,
         ISOLATED_SPLICE_CONNECTION = 12,
-        ISOLATED_FLOOR_CONNECTION = 13
+        ISOLATED_FLOOR_CONNECTION = 13,
+        On_the_side = 14,
+        On_the_flange = 15,
+        On_the_top = 16,
+        BelowTopFlange = 17,
+        InlineTopFlanges = 18,
+        InlineBottomFlanges = 19,
+        Web = 20,
+        Beam = 21,
+        Column = 22,
+        Coped = 23
     }
 
     /// <summary>
@@ -269,7 +283,12 @@ namespace SteelFrameConnectionElements
         ConcentricDoubleClevis,
         ConcentricDoubleClevisSlotted,
         ConcentricDoubleClevisWithDoblers,
-        Direct
+        Direct,
+        WTStem,
+        Double_Angle,
+        HSS,
+        HSSMiterFlange,
+        HSS_Web_Attachment,
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -278,6 +297,8 @@ namespace SteelFrameConnectionElements
     {
         Manual,
         Automatic,
+        Vertical,
+        HorizontalAndVerticalDistances,
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -308,7 +329,11 @@ namespace SteelFrameConnectionElements
         Arch,
         Straight,
         RectangularAlongWebMajor,
-        RectangularPerpendicularToWebMajor
+        RectangularPerpendicularToWebMajor,
+        Standard,
+        Extra,
+        Smaller,
+        Thinner,
     }
     public enum AdjacentBranchConfiguration
     {
@@ -322,7 +347,9 @@ namespace SteelFrameConnectionElements
         Primary,
         Supplementary,
         Beam,
-        BeamBetweenAnchors
+        BeamBetweenAnchors,
+        BarsAndReinf,
+        SuppliedAnchorReinf,
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -340,7 +367,10 @@ namespace SteelFrameConnectionElements
         ThreadedAnchors,
         Cast_In_Screwed,
         Nut,
-        Hooked
+        Hooked,
+        Bolt,
+        HeadedStud,
+        Headed3in1Hole,
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -382,7 +412,10 @@ namespace SteelFrameConnectionElements
         StandardPunched,
         Manual,
         NON_STANDARD_HOLES,
-        OvalSlotted
+        OvalSlotted,
+        StandAndSlot,
+        OversizeVerticalSlot,
+        Default
     }
 
     /// <summary>
@@ -447,7 +480,9 @@ namespace SteelFrameConnectionElements
         Individual,
         Torsional,
         PatternA,
-        PatternB
+        PatternB,
+        Rectangular,
+        General,
     }
     /// <summary>
     /// Upper-case names differ from the other enums; renaming them would change any text written
@@ -501,7 +536,8 @@ namespace SteelFrameConnectionElements
         M85 = 31,
         M90 = 32,
         M95 = 33,
-        M100 = 34
+        M100 = 34,
+        None = 35,
     };
     public enum BasePlateDesignAxisOption
     {
@@ -520,7 +556,8 @@ namespace SteelFrameConnectionElements
         Major_Axis_and_Moment = 7,
         AutoSelect = 8,
         StrongAxis = 9,
-        WeakAxis = 10
+        WeakAxis = 10,
+        Independent = 12,
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -546,7 +583,12 @@ namespace SteelFrameConnectionElements
         Both,
         TwoByTwo,
         ThreeByThree,
-        FourByFour
+        FourByFour,
+        DirectlyEmbedded,
+        Anchors,
+        FilledDuct,
+        Pedestal,
+        ASIFilledDuct,
     }
     public enum ExtendedEndPlateForms
     {
@@ -604,17 +646,26 @@ namespace SteelFrameConnectionElements
         Extended_Both_Ways = 20,
         WELDED_UNSTIFFENED_EXTENDED_ONE_WAY = 21,
         WELDED_STIFFENED_EXTENDED_ONE_WAY = 22,
-        WELDED_STIFFENED_EXTENDED_TWO_WAY = 23
+        WELDED_STIFFENED_EXTENDED_TWO_WAY = 23,
+        Two_Angle = 24,
+        TeeConnection = 25,
+        Single_Angle = 26,
+        Double_Angle = 27,
+        Un_Stiffened_Seated = 28
     }
     public enum BraceConnectorType
     {
         ClawAnglesAndWebPlates,
-        BoltedOnWeb
+        BoltedOnWeb,
+        Square,
+        Sloped,
     }
     public enum BearingStressCalcMethod
     {
         EffectiveArea,
-        CompleteArea
+        CompleteArea,
+        FixedAt075TimesFpcOrFypsi,
+        UserEnteredValue,
     }
     public enum HollowSectionEndConnectionType
     {
@@ -665,7 +716,14 @@ namespace SteelFrameConnectionElements
         GussetPlateWelded,
         GussetPlateU_Shaped,
         WeldedBeamCheckMyersonJunction,
-        CapPlate
+        CapPlate,
+        Plate,
+        TeeSection,
+        CircularHollowSection,
+        SquareHollowSection,
+        RectangularHollowSection,
+        AlternateHollowSection,
+        HBeamSection,
     }
     public enum FilletArrangeType
     {
@@ -708,7 +766,19 @@ namespace SteelFrameConnectionElements
         FILLETS_TO_FLANGE_WITH_SHEARSTUDS,
         SHEAR_UP_SHEAR_DOWN_PLATES,
         FLANGE_WELD_CUT_STAR,
-        FILLETS_TO_WEB
+        FILLETS_TO_WEB,
+        T_Connection,
+        Two_Angles,
+        Two_Plates,
+        Plate_Angle,
+        Plate,
+        Angle,
+        Only_One_Line,
+        Flip_Plate,
+        Only_One_Line_and_Flip_Plate,
+        Custom,
+        Fillet_D_Left,
+        Fillet_I_Right
     }
     public enum FilletWeldGroupType
     {
@@ -757,7 +827,15 @@ namespace SteelFrameConnectionElements
         Rectangular_L_Reverse,
         Rectangular_Box,
         Rectangular_Box_Partial,
-        Shape_T
+        Shape_T,
+        TopAndBottom_LongLegs,
+        Three_Sided_FourSided,
+        C_Shaped_Two_Vertical_One_Horizontal,
+        TopAndBottom_ShortLegs,
+        Welding_BothSides,
+        FourSides,
+        TwoSides_LongLegs,
+        GenericShape,
     }
     /// <summary>
     /// Definition of the BasePlate Axis
@@ -778,14 +856,19 @@ namespace SteelFrameConnectionElements
         Single_Vertical_Bolt,
         Double_Vertical_Bolts,
         Symmetrical,
-        Asymmetrical
+        Asymmetrical,
+        Variable_45,
+        Variable_90,
     }
 
     public enum FlangeSpliceBoltConfiguration
     {
         Uniform,
         Staggered,
-        Combined
+        Combined,
+        Web_Alignment,
+        IncreaseWebEdgeDistance,
+        DecreaseFlangeEdgeDistance
     }
 
     public enum EndTeeConnectorType
@@ -797,7 +880,9 @@ namespace SteelFrameConnectionElements
         Standard,
         Asymmetric,
         Congested,
-        Uncongested
+        Uncongested,
+        With_Pair_of_Holes,
+        With_a_Centered_Hole,
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -810,7 +895,9 @@ namespace SteelFrameConnectionElements
     public enum BasePlateAnchorsOptimization
     {
         MinDistToEdge,
-        InitialPosition
+        InitialPosition,
+        Automatic,
+        UserDefined,
     }
 
     [ComVisible(true)]
@@ -825,12 +912,17 @@ namespace SteelFrameConnectionElements
         BottomFlange = 2,
         ChannelsBackToBack = 3,
         ChannelsToeToToe = 4,
-        PlatesWelded = 5
+        PlatesWelded = 5,
+        CenteredOnWeb = 6,
+        RightAlignedWithWebCenterline = 7,
+        LeftAlignedWithWebCenterline = 8
     }
     public enum MEPBoltConfiguration
     {
         Four,
-        Eight
+        Eight,
+        OneBoltPerRow,
+        TwoBoltsPerRow,
     }
 
     /// <summary>
@@ -840,7 +932,10 @@ namespace SteelFrameConnectionElements
     {
         WithoutGusset,
         GussetBetweenBolts,
-        GussetInsideBolts
+        GussetInsideBolts,
+        Full,
+        Top,
+        Bottom,
     }
 
 
@@ -896,7 +991,10 @@ namespace SteelFrameConnectionElements
     {
         Both,
         Left,
-        Right
+        Right,
+        Alternated,
+        Diagonal,
+        Horizontal,
     }
 
     [ComVisible(true)]
@@ -912,7 +1010,8 @@ namespace SteelFrameConnectionElements
         Angle180,
         Angle270,
         None,
-        Angle45
+        Angle45,
+        _135,
     }
     public enum ChordConnectedFaceLocation
     {
@@ -932,7 +1031,11 @@ namespace SteelFrameConnectionElements
         NonePresent,
         None_ButFlnageExtension,
         Left,
-        Both
+        Both,
+        Four_Bolt_Unstiffened,
+        Four_Bolt_Stiffened,
+        Eight_Bolt_Stiffened,
+        Eight_Bolt_Unstiffened,
     }
 
     public enum GirderBeamAlignment
@@ -943,7 +1046,11 @@ namespace SteelFrameConnectionElements
         Bottom,
         Girder,
         Beam,
-        Girder_And_Beam
+        Girder_And_Beam,
+        On_the_side,
+        Inline,
+        Right,
+        Left
     }
 
     public enum BracketConnectorTypes
@@ -966,7 +1073,8 @@ namespace SteelFrameConnectionElements
         /// </summary>
         TwoStiffener = 2,
         Welds = 3,
-        Diagonal = 4
+        Diagonal = 4,
+        TopSingle = 5,
     }
 
     public enum AngleLocation
@@ -978,7 +1086,8 @@ namespace SteelFrameConnectionElements
         ColumnFlange,
         SupportOrBeamWeb,
         Inner,
-        Outer
+        Outer,
+        Bottom,
     }
 
     /// <summary>
@@ -1039,7 +1148,16 @@ namespace SteelFrameConnectionElements
         Anchor_Rod_With_Columns,
         Anchor_Rod_With_Beams,
         Curb_Angle,
-        Shoulder_Angle
+        Shoulder_Angle,
+        Centered,
+        Front,
+        Back,
+        Right,
+        Left,
+        FrontRight,
+        FrontLeft,
+        BackRight,
+        BackLeft,
     }
 
     /// <summary>
@@ -1055,7 +1173,9 @@ namespace SteelFrameConnectionElements
         /// <summary>
         /// Linear pressure distribution
         /// </summary>
-        Linear
+        Linear,
+        Parabolic,
+        InPlaneOfTheBendingAssumingALinearPressureDistribution,
     }
 
     /// <summary>
@@ -1071,7 +1191,8 @@ namespace SteelFrameConnectionElements
         /// <summary>
         /// Circular shaped plate
         /// </summary>
-        Circular
+        Circular,
+        Rounded,
     }
 
     /// <summary>
@@ -1089,7 +1210,9 @@ namespace SteelFrameConnectionElements
         X_Axis,
         Y_Axis,
         ParallelToColumnWeb,
-        PerpendicularToColumnWeb
+        PerpendicularToColumnWeb,
+        Parallel,
+        Perpendicular,
     }
 
     /// <summary>
@@ -1121,6 +1244,9 @@ namespace SteelFrameConnectionElements
         Bi,
         Rectangular,
         LShape,
-        TShape
+        TShape,
+        Type_I,
+        Type_II,
+        Type_III,
     }
 }

@@ -7,6 +7,10 @@ namespace SteelFrameConnectionElements
         IC,
         TopFlanges,
         BottomFlanges,
-        BothFlanges };
+        BothFlanges,
+        Brace_and_GussetsWithoutEndPlate,
+        GussetAndEndPlate,
+        OnlyGirder,
+        LocatedAtColum, };
 
 }

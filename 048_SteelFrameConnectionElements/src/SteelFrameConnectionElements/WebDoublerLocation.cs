@@ -3,6 +3,8 @@ namespace SteelFrameConnectionElements
     public enum WebDoublerLocation { OneSide, BothSide, Full, Strip, Left, Right,
         Top_Bottom,
         Top_Middle_Bottom,
-        SupportSide };
+        SupportSide,
+        Top,
+        Bottom, };
 
 }

@@ -7,5 +7,6 @@ namespace SteelFrameConnectionElements
         Single,
         Double,
         PairedRibbed,
-        Ribbed };
+        Ribbed,
+        Double_diagonal, };
 }

@@ -22,6 +22,11 @@ namespace SteelFrameConnectionElements
         Bevel = 14,
         Partial_Bevel = 15,
         FinPlate = 16,
-        Groove = 17 }
+        Groove = 17,
+        Flux_Cored = 19,
+        SMAW = 20,
+        Default = 21,
+        CJP_BoxFlag = 22,
+        PJP_BoxFlag = 23 }
 
 }

@@ -688,7 +688,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, Language.LanguageReport.Welds); //{Geometry}
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, Language.LanguageReport.Welds); //{Geometry}
             try
             {
                 m_designer.ReportCheck(Language.LanguageReport.WeldSize, CheckWeldSize); //{ Weld_Size }
@@ -704,7 +704,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void DesignCheckNo3_ChordFacePlastification()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, Language.LanguageReport.YTX_DESIGN_CHECK_3);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Language.LanguageReport.YTX_DESIGN_CHECK_3);
             try
             {
                 ReportChordFacePlastification();
@@ -720,7 +720,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void DesignCheckNo4_ChordSidewallFailure()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, Language.LanguageReport.YTX_DESIGN_CHECK_4);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Language.LanguageReport.YTX_DESIGN_CHECK_4);
             try
             {
                 ReportChordSideWallFailure();
@@ -736,7 +736,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void DesignCheckNo5_ChordPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, Language.LanguageReport.YTX_DESIGN_CHECK_5);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Language.LanguageReport.YTX_DESIGN_CHECK_5);
             try
             {
                 ReportChordPunchingShear();
@@ -752,7 +752,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void DesignCheckNo6_BranchCapacityDueToLocalYielding()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, Language.LanguageReport.YTX_DESIGN_CHECK_6);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Language.LanguageReport.YTX_DESIGN_CHECK_6);
             try
             {
                 ReportBranchCapacityDueToLocalYielding();
@@ -768,7 +768,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void DesignCheckNo7_WeldToHSSMember()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, Language.LanguageReport.YTX_DESIGN_CHECK_7);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Language.LanguageReport.YTX_DESIGN_CHECK_7);
             try
             {
                 ReportWeldToHSSMember();
@@ -784,7 +784,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void DesignCheckNo8_ChordShearCapacity()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, Language.LanguageReport.YTX_DESIGN_CHECK_8);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, Language.LanguageReport.YTX_DESIGN_CHECK_8);
             try
             {
                 ReportChordShearCapacityDueToBranchAxial();

@@ -21,7 +21,15 @@ namespace SteelFrameConnectionElements.Loads
 		PreviousCalculatedLoads = 8,
 		Amplified = 9,
 		StabilityRequired = 10,
-		StrengthRequired = 11
+		StrengthRequired = 11,
+		DC = 12,
+		LL = 13,
+		LLPlusI = 14,
+		ShearConnectionStrength = 15,
+		ShearConnectionFinalStrength = 16,
+		SlipCritical = 17,
+		Critical = 18,
+		Ultimate = 19
 	}
 
 	/// <summary>

@@ -345,7 +345,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
         #region Geometry
         private void ReportGeometryBolts()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.Bolts);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Bolts);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BoltDiameter, CheckBoltDiameter, DataType.Length);
@@ -362,7 +362,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Welds);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, DataType.Length);
@@ -375,7 +375,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         private void ReportGeometryPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.HSSMK_PlateYieldStress, CheckPlateYieldStress, DataType.Pressure);
@@ -389,7 +389,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         private void ReportGeometryMembers()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Beam);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.HSSMK_BeamYieldStress, CheckBeamYieldStress, DataType.Pressure);

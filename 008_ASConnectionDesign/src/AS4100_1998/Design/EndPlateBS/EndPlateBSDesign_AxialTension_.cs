@@ -15,7 +15,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
         /// </summary>
         private void ReportCapacitiesAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.AxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTension);
             try
             {
                 ReportDC3BoltsInTension();
@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         private void ReportCapacitiesAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.AxialCompression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialCompression);
             try
             {
                 ReportDC7WeldsInCompression();
@@ -48,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
         /// </summary>
         private void ReportCapacitiesAxialTensionAndBending()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.AxialTensionAndBending);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTensionAndBending);
             try
             {
                 ReportDC8BoltsInTensionAndBending();

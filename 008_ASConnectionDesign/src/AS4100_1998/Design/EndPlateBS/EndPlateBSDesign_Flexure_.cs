@@ -16,7 +16,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
         /// </summary>
         private void ReportCapacitiesBendingMomentAndAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BendingMomentAxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BendingMomentAxialTension);
             try
             {
                 ReportMomentDC3BoltsInTension();
@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         private void ReportCapacitiesShear()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.Shear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Shear);
             try
             {
                 ReportMomentDC7BoltsInShear();

@@ -761,7 +761,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private void ReportGeometryConnectorEndPlate()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Geometry, LanguageReport.EndPlate);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.EndPlate);
 
       try
       {
@@ -778,7 +778,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private void ReportGeometryConnectorBearingPad()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Geometry, LanguageReport.BearingPad);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.BearingPad);
       try
       {
         m_designer.ReportCheck(LanguageReport.BearingPadDepth, CheckBearingPadLength, General.Core.DataType.Length);
@@ -798,7 +798,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
       if (GetBearingPadAlternative() != BearingPadAlternative.A)
         return;
 
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Geometry, LanguageReport.BeamSide(m_location));
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
       try
       {
         m_designer.ReportCheck(LanguageReport.BeamRotation, CheckBeamRotation, General.Core.DataType.Angle);

@@ -815,7 +815,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 ReportGeometryBoltsAndPlate();

@@ -493,7 +493,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
 
         void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, string.Format(LanguageReport.AngleTitle, LanguageReport.Angle));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleTitle, LanguageReport.Angle));
             try
             {
                 ReportBoltShearCapacity();
@@ -512,7 +512,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
 
         void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             try
             {
                 ReportBoltBearingAtBrace();
@@ -525,7 +525,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         }
         void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 ReportBoltBearingAtGusset();

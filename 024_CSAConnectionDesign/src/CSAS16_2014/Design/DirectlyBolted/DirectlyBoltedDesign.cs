@@ -2200,7 +2200,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportCommonBoltedCapacities()
             {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BraceBoltedSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceBoltedSide);
             try
                 {
                 ReportBoltCapacity();
@@ -2218,7 +2218,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportWeldsCapacities()
             {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Welds);
             try
                 {
                 ReportSlottedPlateWeldDesignStrength();
@@ -2234,7 +2234,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportTeeCapPlateCapacities()
             {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.EndTeeConnection);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndTeeConnection);
             try
                 {
                 ReportTeeFlangeShearYielding();
@@ -2248,7 +2248,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportGussetCapacities()
             {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.GussetBoltedSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.GussetBoltedSide);
             try
                 {
                 ReportBoltBearingAtGusset();
@@ -2262,7 +2262,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportHollowSectionBraceCapacities()
             {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BraceSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceSide);
             try
                 {
                 ReportSlottedBraceHSSShearYielding();
@@ -2278,7 +2278,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportCoverPlatesCapacities()
             {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.CoverPlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CoverPlates);
             try
                 {
                 ReportBoltBearingAtCoverPlate();

@@ -193,7 +193,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
 
         void WeldedBraceCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.WeldedBrace);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WeldedBrace);
 
             // ReportEnd is in a finally block, so the paragraph opened by ReportBegin is closed
             // even if a check throws.
@@ -215,7 +215,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.WeldedBrace);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.WeldedBrace);
 
             try
             {

@@ -512,7 +512,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         } 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(Reports.EParagraphType.Capacity, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlateBeamSide);
             try
             {
                 ReportEndPlateBeamWeldCapacity();
@@ -696,7 +696,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         }
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(Reports.EParagraphType.Capacity, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlateSupportSide);
             try
             {
                 ReportEndPlateBoltCapacity();

@@ -1057,36 +1057,36 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_upperRightBranchDirectlyBoltedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyBolted),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperRightBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_upperRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperRightBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperRightBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.ClawAngle),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperRightBranchClawAngleDesigner.Report();
             }
 
             if (m_upperRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.SplicePlate),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperRightBranchSplicePlateDesigner.Report();
             }
 
@@ -1095,7 +1095,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_upperRightBranchDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset,
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperRightBranchDesigner.Report();
             }
         }
@@ -1105,43 +1105,43 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_upperBranchDirectlyBoltedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyBolted),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_upperBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.ClawAngle),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperBranchClawAngleDesigner.Report();
             }
 
             if (m_upperBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.SplicePlate),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperBranchSplicePlateDesigner.Report();
             }
 
             if (m_upperBranchDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset,
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperBranchDesigner.Report();
             }
         }
@@ -1151,43 +1151,43 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_upperLeftBranchDirectlyBoltedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyBolted),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperLeftBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_upperLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperLeftBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperLeftBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.ClawAngle),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperLeftBranchClawAngleDesigner.Report();
             }
 
             if (m_upperLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.SplicePlate),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperLeftBranchSplicePlateDesigner.Report();
             }
 
             if (m_upperLeftBranchDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset,
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperLeftBranchDesigner.Report();
             }
         }
@@ -1200,9 +1200,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_upperGussetDirectlyWeldedPlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(21),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetConnectorType.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetConnectorType.DirectlyWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_upperGussetDirectlyWeldedPlateDesigner.Report();
             }
         }
@@ -1212,43 +1212,43 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_lowerLeftBranchDirectlyBoltedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyBolted),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerLeftBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_lowerLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerLeftBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerLeftBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.ClawAngle),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerLeftBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.SplicePlate),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerLeftBranchSplicePlateDesigner.Report();
             }
 
             if (m_lowerLeftBranchDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset,
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerLeftBranchDesigner.Report();
             }
         }
@@ -1258,43 +1258,43 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_lowerBranchDirectlyBoltedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyBolted),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_lowerBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.ClawAngle),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.SplicePlate),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerBranchSplicePlateDesigner.Report();
             }
 
             if (m_lowerBranchDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset,
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerBranchDesigner.Report();
             }
         }
@@ -1304,43 +1304,43 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_lowerRightBranchDirectlyBoltedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyBolted),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerRightBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_lowerRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.DirectlyFilletWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerRightBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerRightBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.ClawAngle),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerRightBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetToBraceConnectors.SplicePlate),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerRightBranchSplicePlateDesigner.Report();
             }
 
             if (m_lowerRightBranchDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset,
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerRightBranchDesigner.Report();
             }
         }
@@ -1353,9 +1353,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches
             if (m_lowerGussetDirectlyWeldedPlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(22),
-                    ConnectionDesignFramework.Reports.ETitleType.Station);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetConnectorType.Welded),
-                    ConnectionDesignFramework.Reports.ETitleType.Description);
+                    ConnectionDesignFramework.Reports.ETitleType.Title);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(SteelFrameConnectionElements.GussetConnectorType.DirectlyWelded),
+                    ConnectionDesignFramework.Reports.ETitleType.SubTitle);
                 m_lowerGussetDirectlyWeldedPlateDesigner.Report();
             }
         }

@@ -424,7 +424,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
 
         private void ReportBeamFlangeWeldsCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BeamFlangeWelds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamFlangeWelds);
             try
             {
                 if (m_flangeHasFilletWeld)
@@ -445,7 +445,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
 
         private void ReportBeamWebWeldsCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BeamWebWelds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamWebWelds);
             try
             {
                 if (m_webHasFilletWeld)
@@ -467,7 +467,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
 
             try
             {
@@ -563,7 +563,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.SupportSide(Location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(Location));
             try
             {
                 if (m_flangeHasFilletWeld)

@@ -85,11 +85,11 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
          this.m_designer = designer;
          this.m_optimizer = optimizer;
          this.m_designCode = designCodeEN;
-         this.m_leftDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCodeEN, boltsLeft, webPlateLeft, memberLeft, 1, JointType.WEB, slipResistanceApplicable);
+         this.m_leftDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCodeEN, boltsLeft, webPlateLeft, memberLeft, 1, JointType.BeamSplice, slipResistanceApplicable);
          this.m_leftDesign.PlateThickness = optimizableParameters.PlateThickness;
          this.m_leftDesign.BoltsColumns = optimizableParameters.LeftBoltsColumns;
          this.m_leftDesign.BoltsRows = optimizableParameters.LeftBoltsRows;
-         this.m_rightDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCodeEN, boltsRight, webPlateRight, memberRight, 2, JointType.WEB, slipResistanceApplicable);
+         this.m_rightDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCodeEN, boltsRight, webPlateRight, memberRight, 2, JointType.BeamSplice, slipResistanceApplicable);
          this.m_rightDesign.PlateThickness = optimizableParameters.PlateThickness;
          this.m_rightDesign.BoltsColumns = optimizableParameters.RightBoltsColumns;
          this.m_rightDesign.BoltsRows = optimizableParameters.RightBoltsRows;

@@ -82,8 +82,8 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
          this.m_optimizer = optimizer;
          this.m_designCode = designCode;
          // Unlike the web splice, these are built as flange joints.
-         this.m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, 3, JointType.FLANGE, slipResistanceApplicable);
-         this.m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, 4, JointType.FLANGE, slipResistanceApplicable);
+         this.m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, 3, JointType.ColumnSplice, slipResistanceApplicable);
+         this.m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, 4, JointType.ColumnSplice, slipResistanceApplicable);
          this.m_topDesign.AssignPackingThickness(this.GetTopTotalPackingThickness(memberTop.Tw, memberBottom.Tw));
          this.m_topDesign.PlateThickness = optimizableParameters.PlateThickness;
          // The top side takes the Left bolt parameters and the bottom side takes the Right ones.

@@ -214,7 +214,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetBoltShearCapacity,
                                              GetBoltMaximumResultantShear,
-                                             ShearCapacities.BoltsShear,
+                                             CapacityDescriptors.BoltShear,
                                              Location);
         }
 
@@ -222,7 +222,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetBoltsSlipResistance,
                                              GetBoltMaximumResultantShear,
-                                             ShearCapacities.BoltsSlip,
+                                             CapacityDescriptors.BoltSlipResistance,
                                              Location);
         }
 
@@ -230,7 +230,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetSingleBoltPlateShearDirectionBearingCapacity,
                                              GetBoltForceComponentDueToShear,
-                                             ShearCapacities.BoltsPlateShearDirectionBearing,
+                                             CapacityDescriptors.BoltVerticalBearing,
                                              Location);
         }
 
@@ -238,7 +238,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetSingleBoltPlateAxialDirectionBearingCapacity,
                                              GetBoltForceComponentDueToAxial,
-                                             ShearCapacities.BoltsPlateAxialDirectionBearing,
+                                             CapacityDescriptors.BoltHorizontalBearing,
                                              Location);
         }
 
@@ -246,7 +246,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetBoltBearingInteractionMaximumRatio,
                                              GetBoltPlateBearingInteraction,
-                                             ShearCapacities.BoltsPlateBearingInteraction,
+                                             CapacityDescriptors.BoltBearingInteraction,
                                              Location);
         }
 
@@ -254,7 +254,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateGrossShearCapacity,
                                              GetDesignShear,
-                                             ShearCapacities.PlateGrossShearYielding,
+                                             CapacityDescriptors.ConnectorGrossShear,
                                              Location);
         }
 
@@ -262,7 +262,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateNetShearCapacity,
                                              GetDesignShear,
-                                             ShearCapacities.PlateNetShearRuptur,
+                                             CapacityDescriptors.ConnectorNetShear,
                                              Location);
         }
 
@@ -270,7 +270,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateBlockTearingCapacity,
                                              GetDesignShear,
-                                             ShearCapacities.PlateBlockTearing,
+                                             CapacityDescriptors.ConnectorBlockTearing,
                                              Location);
         }
 
@@ -278,7 +278,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateLateralTorsionalBucklingCapacity,
                                              GetMomentDueToShear,
-                                             ShearCapacities.PlateLtbUnbracedBending,
+                                             CapacityDescriptors.ConnectorLateralTorsionalBuckling,
                                              Location);
         }
 
@@ -286,7 +286,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateBendingResistance,
                                              GetMomentDueToShear,
-                                             ShearCapacities.PlateBending,
+                                             CapacityDescriptors.ConnectorBending,
                                              Location);
         }
 
@@ -294,7 +294,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateNetAreaTensionCapacity,
                                              GetDesignWebAxial,
-                                             TensionCapacities.PlateNetAreaTension,
+                                             CapacityDescriptors.ConnectorNetAreaTension,
                                              Location);
         }
 
@@ -302,7 +302,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateBlockTearingTensionCapacity,
                                              GetDesignWebAxial,
-                                             TensionCapacities.PlateBlockTearingTension,
+                                             CapacityDescriptors.ConnectorBlockTearingTension,
                                              Location);
         }
 
@@ -310,7 +310,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateGrossAreaTensionCapacity,
                                              GetDesignWebAxial,
-                                             TensionCapacities.PlateGrossAreaTension,
+                                             CapacityDescriptors.ConnectorGrossTension,
                                              Location);
         }
 
@@ -318,7 +318,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateAxialCompressionCapacity,
                                              GetDesignWebAxial,
-                                             AxialCapacities.PlateAxialRequiredSigleAngelForces,
+                                             CapacityDescriptors.ConnectorCompression,
                                              Location);
         }
 
@@ -326,7 +326,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetSingleBoltMemberWebShearDirectionBearingCapacity,
                                              GetBoltForceComponentDueToShear,
-                                             ShearCapacities.BoltsWebShearDirectionBearing,
+                                             CapacityDescriptors.BoltBeamWebVerticalBearing,
                                              Location);
         }
 
@@ -334,7 +334,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetSingleBoltMemberWebAxialDirectionBearingCapacity,
                                              GetBoltForceComponentDueToAxial,
-                                             ShearCapacities.BoltsWebAxialDirectionBearing,
+                                             CapacityDescriptors.BoltBeamWebHorizontalBearing,
                                              Location);
         }
 
@@ -342,7 +342,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetBoltBearingInteractionMaximumRatio,
                                              GetBoltMemberBearingInteraction,
-                                             ShearCapacities.BoltsWebBearingInteraction,
+                                             CapacityDescriptors.BoltBeamWebBearingInteraction,
                                              Location);
         }
 
@@ -350,7 +350,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetMemberWebShearGrossAreaCapacity,
                                              GetDesignShear,
-                                             ShearCapacities.BeamWebGrossShearYielding,
+                                             CapacityDescriptors.BeamWebGrossShear,
                                              Location);
         }
 
@@ -358,7 +358,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetMemberWebNetShearAreaCapacity,
                                              GetDesignShear,
-                                             ShearCapacities.BeamWebNetShearRupture,
+                                             CapacityDescriptors.BeamWebNetShear,
                                              Location);
         }
 
@@ -366,7 +366,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetMemberWebNetAreaTensionCapacity,
                                              GetDesignWebAxial,
-                                             TensionCapacities.BeamWebNetAreaTension,
+                                             CapacityDescriptors.BeamWebNetAreaTension,
                                              Location);
         }
 
@@ -374,7 +374,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetMemberWebBlockTearingTensionCapacity,
                                              GetDesignWebAxial,
-                                             TensionCapacities.BeamWebBlockTearingTension,
+                                             CapacityDescriptors.BeamWebBlockTearingTension,
                                              Location);
         }
 
@@ -382,7 +382,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetPlateMinimumShearResistanceMajorAxis,
                                              GetPlateRequiredShearResistanceMajorAxis,
-                                             AxialCapacities.PlateMinimumShearCapacityMajorAxis,
+                                             CapacityDescriptors.WebCoverMinimumShearResistanceMajorAxis,
                                              Location);
         }
 
@@ -390,7 +390,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             return m_designer.ReportCapacity(GetBoltsMinimumShearResistanceMajorAxis,
                                              GetBoltRequiredShearResistanceMajorAxis,
-                                             AxialCapacities.BoltsMinimumShearCapacityMajorAxis,
+                                             CapacityDescriptors.WebCoverBoltsMinimumShearResistanceMajorAxis,
                                              Location);
         }
 
@@ -431,9 +431,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             switch (m_jointType)
             {
-                case JointType.Horizontal:
+                case JointType.BeamSplice:
                     return (BoltsRows - 1) * m_bolts.LongitudinalSpacing;
-                case JointType.Vertical:
+                case JointType.ColumnSplice:
                     return (BoltsColumns - 1) * m_bolts.TransverseSpacing;
                 default:
                     throw new ArgumentException();
@@ -1068,7 +1068,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         string MemberTitle()
         {
-            return m_jointType == JointType.Vertical ? LanguageReport.Column : LanguageReport.Beam;
+            return m_jointType == JointType.ColumnSplice ? LanguageReport.Column : LanguageReport.Beam;
         }
 
         void ReportConnectorCapacities()
