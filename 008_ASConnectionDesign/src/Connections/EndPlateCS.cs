@@ -90,8 +90,8 @@ namespace ASConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("30 mm");
             Leh = Quantity.ParsePersistenceString("30 mm");
             DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-            EndPlateBoltHT = HoleTypes.HoleStandard;
-            EndPlateBoltVertSlot = SlotDirection.DirectionV;
+            EndPlateBoltHT = HoleTypes.Standard;
+            EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace ASConnectionDesign.Connections
                         return 1;
                     // Only I-shaped and circular hollow sections are accepted. Any other shape
                     // reports 54.
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.Calvalin))
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
                         return 54;
                     break;
 
@@ -371,7 +371,7 @@ namespace ASConnectionDesign.Connections
                     return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
 
                 case 18:
-                    return MatchesShape(ColumnSection, SectionShapes.Calvalin);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
 
                 case 19:
                     return MatchesShape(ColumnSection, SectionShapes.I);
@@ -385,7 +385,7 @@ namespace ASConnectionDesign.Connections
                 case 25:
                     // The slot orientation only matters for slotted or oversized holes. For
                     // standard holes it is hidden and is not compared.
-                    return EndPlateBoltHT == HoleTypes.HoleSlot || EndPlateBoltHT == HoleTypes.HoleOverSized;
+                    return EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.Oversize;
 
                 default:
                     return base.IsActive(ID);
@@ -749,7 +749,7 @@ namespace ASConnectionDesign.Connections
         public bool ASNZSEPColumnSpliceCalvalin_Visible()
         {
             // A section that is neither I-shaped nor circular makes all three checks false.
-            return MatchesShape(ColumnSection, SectionShapes.Calvalin);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>

@@ -273,7 +273,11 @@ namespace ConnectionDesignFramework.Database
         Grade8 = 100,
         Grade8_3 = 101,
         Grade9 = 102,
-        Default = 103
+        Default = 103,
+        Grade1 = 104,
+        Grade2h = 105,
+        Grade3b = 106,
+        Grade4 = 107
     }
 
     [ComVisible(true)]

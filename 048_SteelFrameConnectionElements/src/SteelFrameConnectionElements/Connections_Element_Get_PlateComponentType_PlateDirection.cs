@@ -1,6 +1,6 @@
 namespace SteelFrameConnectionElements
 {
-    public enum PlateComponentType { Plate, FlatBar, Section, EndPlate, Angle, Pad, BackingBar, SpacingFiller };
+    public enum PlateComponentType { Plate, FlatBar, Section, EndPlate, Angle, Pad, BackingBar, SpacingFiller, TopFlange, BottomFlange };
 
     public enum PlateDirection
     {

@@ -4,7 +4,8 @@ namespace SteelFrameConnectionElements
         Square,
         Triangular,
         PerpendicularToBeamWebBehindColumnFlange,
-        ParallelToBeamWebBehindColumnFlange };
+        ParallelToBeamWebBehindColumnFlange,
+        Automatic };
 
     public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial, };
 

@@ -34,7 +34,10 @@ namespace SteelFrameConnectionElements
 		I_Section,
 		H_Section,
 		HSS_Section,
-		Combined };
+		Combined,
+		Roll,
+		Corrugated,
+		Symm };
 
 
     [Guid("719E15A7-6D5C-4D2E-9071-2864D18C9FB1"), ComVisible(true)]

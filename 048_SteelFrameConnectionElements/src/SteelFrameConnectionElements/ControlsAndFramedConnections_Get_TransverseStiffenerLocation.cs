@@ -7,7 +7,10 @@ namespace SteelFrameConnectionElements
         SupportSide,
         Both_Sides,
         One_Side,
-        Alternated, };
+        Alternated,
+        Automatic,
+        Tension,
+        Compression };
     /// <summary>
     /// The first members are imperial bar numbers and the members ending in mm are metric sizes.
     /// Their ordinal values follow declaration order, so new sizes should go at the end.
@@ -86,7 +89,8 @@ namespace SteelFrameConnectionElements
         PerpendicularToTheBeam,
         Longitudinal,
         Transverse,
-        NONE
+        NONE,
+        Transversal
     }
 
     public enum SpliceGirderAlignment

@@ -36,5 +36,10 @@ namespace SteelFrameConnectionElements
         RBS,
         BFP,
         WUF_Single,
+        FlangeAndWeb,
+        Flanges,
+        FlangesNoPenetration,
+        FlangesWithPenetration,
+        Web
     }
 }

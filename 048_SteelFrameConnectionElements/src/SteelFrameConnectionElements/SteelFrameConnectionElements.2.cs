@@ -85,6 +85,8 @@ namespace SteelFrameConnectionElements
         FYWDouble,
         StiffenedWTTadded,
         HSSToGusset,
+        TOP_BOT,
+        LEFT_RIGHT
     }
     /// <summary>
     /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
@@ -289,6 +291,10 @@ namespace SteelFrameConnectionElements
         HSS,
         HSSMiterFlange,
         HSS_Web_Attachment,
+        TOP_BOT,
+        LEFT_RIGHT,
+        ANGLE_SEAT_TYPE,
+        ANGLE_CLAW_TYPE
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -334,13 +340,17 @@ namespace SteelFrameConnectionElements
         Extra,
         Smaller,
         Thinner,
+        RoundStem,
+        NutBolt
     }
     public enum AdjacentBranchConfiguration
     {
         Gapped,
         Overlapped,
         Standard_Adjacent_Branches,
-        Staggered_Adjacent_Branches
+        Staggered_Adjacent_Branches,
+        BearBear,
+        Bear
     };
     public enum AnchorReinforcementType
     {
@@ -371,6 +381,7 @@ namespace SteelFrameConnectionElements
         Bolt,
         HeadedStud,
         Headed3in1Hole,
+        Rebar
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -415,7 +426,8 @@ namespace SteelFrameConnectionElements
         OvalSlotted,
         StandAndSlot,
         OversizeVerticalSlot,
-        Default
+        Default,
+        NSL
     }
 
     /// <summary>
@@ -483,6 +495,8 @@ namespace SteelFrameConnectionElements
         PatternB,
         Rectangular,
         General,
+        VerticalHorizontal,
+        HorizontalVertical
     }
     /// <summary>
     /// Upper-case names differ from the other enums; renaming them would change any text written
@@ -589,6 +603,9 @@ namespace SteelFrameConnectionElements
         FilledDuct,
         Pedestal,
         ASIFilledDuct,
+        P4Rc,
+        P4Pr,
+        P6
     }
     public enum ExtendedEndPlateForms
     {
@@ -616,7 +633,14 @@ namespace SteelFrameConnectionElements
         Type3 = 17,
         Type3R = 18,
         Type3E = 19,
-        Type4 = 20
+        Type4 = 20,
+        First4Rows = 21,
+        First3Rows = 22,
+        First2Rows = 23,
+        First1Row = 24,
+        Last4Rows = 25,
+        Last3Rows = 26,
+        Last2Rows = 27
     }
     public enum ConnectionTypes
     {
@@ -651,7 +675,10 @@ namespace SteelFrameConnectionElements
         TeeConnection = 25,
         Single_Angle = 26,
         Double_Angle = 27,
-        Un_Stiffened_Seated = 28
+        Un_Stiffened_Seated = 28,
+        Automatic = 29,
+        Manual = 30,
+        AldaDor = 31
     }
     public enum BraceConnectorType
     {
@@ -659,6 +686,8 @@ namespace SteelFrameConnectionElements
         BoltedOnWeb,
         Square,
         Sloped,
+        HSSMember,
+        ClawAngle
     }
     public enum BearingStressCalcMethod
     {
@@ -724,6 +753,13 @@ namespace SteelFrameConnectionElements
         RectangularHollowSection,
         AlternateHollowSection,
         HBeamSection,
+        None,
+        NonCircularFlange,
+        Center,
+        OverlapTop,
+        OverlapBottom,
+        OverlapBoth,
+        AngleSingleSided
     }
     public enum FilletArrangeType
     {
@@ -778,7 +814,13 @@ namespace SteelFrameConnectionElements
         Only_One_Line_and_Flip_Plate,
         Custom,
         Fillet_D_Left,
-        Fillet_I_Right
+        Fillet_I_Right,
+        Pass,
+        Skip,
+        SkipLeft,
+        SkipLeftPass,
+        SkipRight,
+        SkipRightPass
     }
     public enum FilletWeldGroupType
     {
@@ -836,6 +878,14 @@ namespace SteelFrameConnectionElements
         FourSides,
         TwoSides_LongLegs,
         GenericShape,
+        NoneNone,
+        XNone,
+        XX,
+        YNone,
+        YY,
+        XY,
+        YX,
+        ZZ
     }
     /// <summary>
     /// Definition of the BasePlate Axis
@@ -859,6 +909,8 @@ namespace SteelFrameConnectionElements
         Asymmetrical,
         Variable_45,
         Variable_90,
+        TwoColumns,
+        OneColumn
     }
 
     public enum FlangeSpliceBoltConfiguration
@@ -883,6 +935,8 @@ namespace SteelFrameConnectionElements
         Uncongested,
         With_Pair_of_Holes,
         With_a_Centered_Hole,
+        MODIFIED_END_TEE,
+        END_TEE
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -915,7 +969,10 @@ namespace SteelFrameConnectionElements
         PlatesWelded = 5,
         CenteredOnWeb = 6,
         RightAlignedWithWebCenterline = 7,
-        LeftAlignedWithWebCenterline = 8
+        LeftAlignedWithWebCenterline = 8,
+        Auto = 9,
+        Middle = 10,
+        Inside = 11
     }
     public enum MEPBoltConfiguration
     {
@@ -984,7 +1041,11 @@ namespace SteelFrameConnectionElements
         LeftOnly,
         RightOnly,
         BothSides,
-        OneIsNRequired
+        OneIsNRequired,
+        Both,
+        Tension,
+        Compression,
+        PanelZone
     }
 
     public enum CVRBracesAvailable
@@ -1012,6 +1073,7 @@ namespace SteelFrameConnectionElements
         None,
         Angle45,
         _135,
+        Auto
     }
     public enum ChordConnectedFaceLocation
     {
@@ -1036,6 +1098,10 @@ namespace SteelFrameConnectionElements
         Four_Bolt_Stiffened,
         Eight_Bolt_Stiffened,
         Eight_Bolt_Unstiffened,
+        First2Rows,
+        Last2Rows,
+        Middle2Rows,
+        Middle4Rows
     }
 
     public enum GirderBeamAlignment
@@ -1075,6 +1141,7 @@ namespace SteelFrameConnectionElements
         Welds = 3,
         Diagonal = 4,
         TopSingle = 5,
+        TransverseZ = 6
     }
 
     public enum AngleLocation
@@ -1088,6 +1155,8 @@ namespace SteelFrameConnectionElements
         Inner,
         Outer,
         Bottom,
+        Both,
+        Web
     }
 
     /// <summary>
@@ -1158,6 +1227,14 @@ namespace SteelFrameConnectionElements
         FrontLeft,
         BackRight,
         BackLeft,
+        Exterior,
+        Interior,
+        End,
+        Middle,
+        ExteriorCorner,
+        InteriorCorner,
+        EndCorner,
+        MiddleCorner
     }
 
     /// <summary>
@@ -1213,6 +1290,9 @@ namespace SteelFrameConnectionElements
         PerpendicularToColumnWeb,
         Parallel,
         Perpendicular,
+        ParallelBeamFlange,
+        ParallelBeamWeb,
+        UsingWebTransverseStiffeners
     }
 
     /// <summary>
@@ -1248,5 +1328,7 @@ namespace SteelFrameConnectionElements
         Type_I,
         Type_II,
         Type_III,
+        Trapezoidal,
+        Triangular
     }
 }

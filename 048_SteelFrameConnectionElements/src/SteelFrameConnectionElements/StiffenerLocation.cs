@@ -22,6 +22,12 @@ namespace SteelFrameConnectionElements
         BeamSideInterior,
         SupportSide,
         SupportSideInterior,
-        BothSides
+        BothSides,
+        TopTension,
+        TopCompression,
+        BottomTension,
+        BottomCompression,
+        BothTension,
+        BothCompression
     }
 }

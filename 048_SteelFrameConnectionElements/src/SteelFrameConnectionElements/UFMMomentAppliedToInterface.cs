@@ -11,6 +11,9 @@ namespace SteelFrameConnectionElements
         Brace_and_GussetsWithoutEndPlate,
         GussetAndEndPlate,
         OnlyGirder,
-        LocatedAtColum, };
+        LocatedAtColum,
+        Center,
+        OutsideFlange,
+        InsideFlange };
 
 }

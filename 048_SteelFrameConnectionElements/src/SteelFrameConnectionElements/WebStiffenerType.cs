@@ -8,5 +8,9 @@ namespace SteelFrameConnectionElements
         Double,
         PairedRibbed,
         Ribbed,
-        Double_diagonal, };
+        Double_diagonal,
+        SingleSided,
+        DoubleSided,
+        PairSingleSided,
+        PairDoubleSided };
 }
