@@ -16,7 +16,7 @@ namespace ConnectionDesignHost
     {
         static readonly Dictionary<string, DataBaseElementType> Kinds = new Dictionary<string, DataBaseElementType>
         {
-            { "Steel", DataBaseElementType.Material }, { "SectionI", DataBaseElementType.Section },
+            { "Steel", DataBaseElementType.Material }, { "Concrete", DataBaseElementType.Material }, { "SectionI", DataBaseElementType.Section },
             { "SectionL", DataBaseElementType.Section }, { "SectionHSSRect", DataBaseElementType.Section },
             { "Bolt", DataBaseElementType.Bolt }, { "Weld", DataBaseElementType.Weld },
         };
@@ -65,7 +65,7 @@ namespace ConnectionDesignHost
                     int id = int.Parse(record[0], CultureInfo.InvariantCulture);
                     switch (kind)
                     {
-                        case DataBaseElementType.Material: Database.AddMaterial(db, tb, id, record[1], MaterialTypes.Steel); break;
+                        case DataBaseElementType.Material: Database.AddMaterial(db, tb, id, record[1], table.Key == "Concrete" ? MaterialTypes.Concrete : MaterialTypes.Steel); break;
                         case DataBaseElementType.Section: Database.AddSection(db, tb, id, record[1], Shapes[table.Key]); break;
                         case DataBaseElementType.Bolt: Database.AddBolt(db, tb, id, record[1]); break;
                         case DataBaseElementType.Weld: Database.AddWeld(db, tb, id, record[1]); break;
@@ -150,7 +150,11 @@ namespace ConnectionDesignHost
 
         // The catalogue holds no concrete, T, round, channel, round-bar or anchor records: the
         // framework asks for them only for connections whose members use such a record.
-        public void GetMaterialConcrete(int ID, string Name, out double Fc, out double E) { throw NotInCatalogue(Name); }
+        public void GetMaterialConcrete(int ID, string Name, out double Fc, out double E)
+        {
+            string[] r = Record("Concrete", Name);
+            Fc = V(r, 2); E = V(r, 3);
+        }
         public void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf, out double k, out double k1) { throw NotInCatalogue(Name); }
         public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t) { throw NotInCatalogue(Name); }
         public void GetSectionC(int ID, string Name, out double d, out double tw, out double bf, out double tf, out double k) { throw NotInCatalogue(Name); }

@@ -9,6 +9,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
 using UnitConversions;
+using Bentley.Structural.UnitsApi1;
+using General.Core;
 
 namespace ConnectionDesignHost
 {
@@ -26,6 +28,13 @@ namespace ConnectionDesignHost
             {
                 var cdf = new CDF();
                 cdf.Configuration.Units = EUnits.N_mm;
+                // The quantities of the connections' data and load tables read the global unit system,
+                // which the host application establishes: the same N and mm.
+                BaseUnitSystem.Set("ConnectionDesignHost", UnitSystems.SI, new UnitSystemSpec
+                {
+                    Angle = AngleUnit.Degree, Force = ForceUnit.Newton, Length = LengthUnit.Millimeter, Mass = MassUnit.Kilogram,
+                    TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius, TemperatureChange = TemperatureChangeUnit.Celsius, Time = TimeUnit.Second
+                });
                 cdf.Configuration.Culture = "en-US";
                 cdf.Configuration.ReportImagesFolderPath = Path.GetTempPath();
                 Console.WriteLine("Connection design framework {0}", cdf.FrameworkVersion);
