@@ -1,6 +1,7 @@
 using AISCSpecifications.AISC360._2005.Equations;
 using AISCSpecifications.AISC360._2010;
 using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
 using Xunit;
 
 namespace AISCSpecifications.Tests
@@ -12,6 +13,21 @@ namespace AISCSpecifications.Tests
     [Collection("GlobalUnitSystem")]
     public class SpecificationChangesTests
     {
+        public SpecificationChangesTests()
+        {
+            // The filler thickness limits are written in inches of the global unit system.
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Kip,
+                Length = LengthUnit.Inch,
+                Mass = MassUnit.Pound,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit,
+                TemperatureChange = TemperatureChangeUnit.Fahrenheit,
+                Time = TimeUnit.Second,
+            }, "AISCSpecifications.Tests");
+        }
+
         [Fact]
         public void FillerReductionAppliesOnlyAboveAQuarterInch()
         {

@@ -413,7 +413,8 @@ namespace ConnectionDesignFramework.Database
         W_shape,
         SteelPipe,
         LDouble,
-        BuiltupI
+        BuiltupI,
+        Tub
     }
 
     [ComVisible(true)]
