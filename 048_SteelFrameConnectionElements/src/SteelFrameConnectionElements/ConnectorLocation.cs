@@ -1,11 +1,14 @@
 namespace SteelFrameConnectionElements
 {
     /// <summary>
-    /// Location code of a joint's connector: offsets its dxf command ids and picks its location
-    /// descriptor. The main side is code 0, the LocationDescriptors default.
+    /// Location codes of a joint's connector: offset its dxf command ids and pick its location
+    /// descriptor. The main side is code 0, the LocationDescriptors default; BOTTOMFLANGE2/3 are the
+    /// top and bottom plates of a connector pair at a column splice, as FlangePlateCSJoint gives them.
     /// </summary>
-    public enum ConnectorLocation
+    public static class ConnectorLocation
     {
-        MainSide = 0
+        public const int MainSide = 0;
+        public const int BOTTOMFLANGE2 = SteelFrameConnectionElements.Connector.TConnectorDXF.ConnectorLocation.TopConnector;
+        public const int BOTTOMFLANGE3 = SteelFrameConnectionElements.Connector.TConnectorDXF.ConnectorLocation.BottomConnector;
     }
 }

@@ -26,8 +26,8 @@ namespace ConnectionDesignFramework.Joint
     public class BoltedEndPlateJoint : SteelFrameJoint
     {
         private const int totalRibsNumber = 5;
-        private BeamData m_beamData;
-        private BeamData m_oppositeBeamData;
+        protected BeamData m_beamData;
+        protected BeamData m_oppositeBeamData;
         private RWeldData m_topFlangeWeldData;
         private RWeldData m_bottomFlangeWeldData;
         private RWeldData m_webWeldData;
@@ -2608,7 +2608,7 @@ namespace ConnectionDesignFramework.Joint
         /// Mutable struct held in fields. Calls through m_beamData act on the field itself, but a
         /// copy taken into a local would not write back.
         /// </summary>
-        private struct BeamData
+        protected struct BeamData
         {
             private double m_slopeAngle;
             private double m_cosSlopeAngle;

@@ -218,7 +218,7 @@ namespace SteelFrameConnectionElements.Connector
                 case SectionShapes.I:
                     return SupportPlate.Section.tw;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.Built_upShape:
+                case SectionShapes.Builtup:
                     return SupportPlate.Section.T;
                 default:
                     throw new ArgumentException("Invalid section shape");
@@ -803,7 +803,7 @@ namespace SteelFrameConnectionElements.Connector
                     return GetSupportSection().d;
                 case SectionShapes.HSS_RECT:
                     return GetSupportSection().a;
-                case SectionShapes.Built_upShape:
+                case SectionShapes.Builtup:
                     return GetSupportSection().d;
                 case SectionShapes.Tub:
                     return GetSupportSection().d;
@@ -825,7 +825,7 @@ namespace SteelFrameConnectionElements.Connector
                     return 2*GetSupportSection().bf;
                 case SectionShapes.HSS_RECT:
                     return GetSupportSection().b;
-                case SectionShapes.Built_upShape:
+                case SectionShapes.Builtup:
                     return GetSupportSection().d;
                 default:
                     return 0;
@@ -844,7 +844,7 @@ namespace SteelFrameConnectionElements.Connector
                     return m_beamPlate.L + m_supportPlate.Section.d;
                 case SectionShapes.HSS_RECT:
                     return m_beamPlate.L + Math.Max(m_supportPlate.Section.a, m_supportPlate.Section.b);
-                case SectionShapes.Built_upShape:
+                case SectionShapes.Builtup:
                     return m_beamPlate.L + m_supportPlate.Section.d;
                 default:
                     return 0;

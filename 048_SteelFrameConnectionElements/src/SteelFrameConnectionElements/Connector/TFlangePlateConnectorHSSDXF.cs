@@ -53,7 +53,7 @@ namespace SteelFrameConnectionElements.Connector {
             // The 0100 style is applied only on the unrotated call; the 90° call keeps the current
             // style. Rotation is compared against a tolerance, not exact zero.
             if (Math.Abs(Rotate) < MathEx.ZERO)
-                Dxf.DimStyle(DxfDrawing.EDimStyles.DimStyle0100);
+                Dxf.DimStyle(DxfDrawing.EDimStyles.TextNormal);
 
             // Measures the extra width from the support edge down to the plate's outer edge.
             Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(193), (int)Location, 80, new xyz(0, 0), new xyz(0, -FlangePlateExtraWidth), 3 * UnitSystem.Length.In);
@@ -83,7 +83,7 @@ namespace SteelFrameConnectionElements.Connector {
             Dxf.PushMatrix();
             // Placed at the plate tip and measured downward across the full plate width.
             Dxf.Translate(FlangePlateExtraWidth + TopFPLength, TopFPWidth / 2);
-            RDimensionValues Dim = new RDimensionValues(Dxf, GetCompleteDimensionID(58), 0, 0, DxfDrawing.EDimStyles.DimStyle0100);
+            RDimensionValues Dim = new RDimensionValues(Dxf, GetCompleteDimensionID(58), 0, 0, DxfDrawing.EDimStyles.TextNormal);
             if(IsTopFlangePlateBolted()) {
                 Dim.DrawInY(-TopFPWidth, 7 * UnitSystem.Length.In);
             } else {
@@ -93,7 +93,7 @@ namespace SteelFrameConnectionElements.Connector {
         }
 
         private void DrawTopDimensionSideWidth (IDxf Dxf) {
-            RDimensionValues Dim = new RDimensionValues(Dxf, GetCompleteDimensionID(59), FlangePlateExtraWidth + TopFPLength, TopFPWidth / 2, DxfDrawing.EDimStyles.DimStyle0100);
+            RDimensionValues Dim = new RDimensionValues(Dxf, GetCompleteDimensionID(59), FlangePlateExtraWidth + TopFPLength, TopFPWidth / 2, DxfDrawing.EDimStyles.TextNormal);
             // Spans from the flange-plate edge out to the plate's outer edge. Example: base 10,
             // extra width 2 and TopFPWidth 8 give 2 + 5 - 4 = 3.
             Dim.DrawInY(FlangePlateExtraWidth + GetBaseY() / 2 - TopFPWidth / 2, -5 * UnitSystem.Length.In);
@@ -113,7 +113,7 @@ namespace SteelFrameConnectionElements.Connector {
         private void DrawBottomDimensionWidth (IDxf Dxf) {
             Dxf.PushMatrix();
             Dxf.Translate(FlangePlateExtraWidth + BottomFPLength, BottomFPWidth / 2);
-            RDimensionValues Dim = new  RDimensionValues(Dxf, GetCompleteDimensionID(61), 0, 0, DxfDrawing.EDimStyles.DimStyle0100);
+            RDimensionValues Dim = new  RDimensionValues(Dxf, GetCompleteDimensionID(61), 0, 0, DxfDrawing.EDimStyles.TextNormal);
             if(IsBottomFlangePlateBolted()) {
                 Dim.DrawInY(-BottomFPWidth, 7 * UnitSystem.Length.In);
             } else {
@@ -123,7 +123,7 @@ namespace SteelFrameConnectionElements.Connector {
         }
 
         private void DrawBottomDimensionSideWidth (IDxf Dxf) {
-            RDimensionValues Dim = new RDimensionValues(Dxf, GetCompleteDimensionID(62), FlangePlateExtraWidth + BottomFPLength, BottomFPWidth / 2, DxfDrawing.EDimStyles.DimStyle0100);
+            RDimensionValues Dim = new RDimensionValues(Dxf, GetCompleteDimensionID(62), FlangePlateExtraWidth + BottomFPLength, BottomFPWidth / 2, DxfDrawing.EDimStyles.TextNormal);
             
             Dim.DrawInY(FlangePlateExtraWidth + GetBaseY() / 2 - BottomFPWidth / 2, -5 * UnitSystem.Length.In);
         }
