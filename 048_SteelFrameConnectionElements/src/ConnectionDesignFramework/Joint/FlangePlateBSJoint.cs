@@ -11,6 +11,12 @@ namespace ConnectionDesignFramework.Joint {
     /// </summary>
     [Serializable]
     public class FlangePlateBSJoint : DeprecatedFlangePlateBSJoint {
+        /// <summary>
+        /// Moment arm of the flange plates: the distance between the beam flanges' centre lines, as
+        /// the connector works it out.
+        /// </summary>
+        public double DistanceBetweenFlanges => Connector.DistanceBetweenFlanges;
+
         [Registry.Rendering3DMethodAttribute()]
         public void Render3D(Id3d d3d, bool DrawMembers) {
             if (DrawMembers) DrawMembersAndConnectors(d3d);

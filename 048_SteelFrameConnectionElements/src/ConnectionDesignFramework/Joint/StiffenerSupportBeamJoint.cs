@@ -25,10 +25,15 @@ namespace ConnectionDesignFramework.Joint
             m_stiffenerConnector = new TColumnPanelZoneDxf(GetBeamPlate(), GetSupportPlate());
         }
 
-        protected TColumnPanelZoneDxf GetStiffenerConnector()
+        public TColumnPanelZoneDxf GetStiffenerConnector()
         {
             return m_stiffenerConnector;
         }
+
+        /// <summary>
+        /// Slope of the opposite (left) beam, which the panel-zone connector holds.
+        /// </summary>
+        public double LeftBeamSlopeAngle => m_stiffenerConnector.LeftBeamSlopeAngle;
 
         /// <summary>
         /// Offset of the right beam's top stiffener line from the beam top: the flange thickness,
