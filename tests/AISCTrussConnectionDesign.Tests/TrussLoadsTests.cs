@@ -44,6 +44,29 @@ namespace AISCTrussConnectionDesign.Tests
         }
 
         [Fact]
+        public void RotatedChordLoadsTakeTheQuarterTurnSigns()
+        {
+            // The host's model joint, made by the structural type's truss factory, chord turned a
+            // negative quarter turn (270): shear comes from Vr and moment from Mt, only the moment negated.
+            var cdf = new ConnectionDesignFramework.CDF();
+            var elements = (SteelFrameConnectionElements.ISteelFrameConnectionElements)cdf.LoadStructuralType(
+                typeof(SteelFrameConnectionElements.BranchOrientation).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
+            var loadsData = elements.TrussModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "D", DesignLoadType.Design);
+            var joint = elements.TrussModelJointFactory.CreateModelJointTubularChordBranches(1, loadsData, SteelFrameConnectionElements.BranchOrientation.TopRight);
+            joint.Chord.Rotation = SteelFrameConnectionElements.BraceRotationAngle.Angle270;
+            joint.Chord.LeftForces.Vr[0] = 3.0;
+            joint.Chord.LeftForces.Mt[0] = 5.0;
+            var sheet = new LoadsChordBranches("Loads");
+
+            var conversor = typeof(LoadsChordBranches).Assembly.GetType("ConnectionDesignFramework.Model.ModelJointForcesConversorAISCTruss");
+            conversor.GetMethod("ChordBranches").Invoke(null, new object[] { joint, null, sheet });
+
+            Assert.Equal(Quantity.FromF(3.0, ForceUnit.Newton).Value, sheet.LeftChordShear[0].Value, 9);
+            Assert.Equal(Quantity.FromF_L(-5.0, ForceUnit.Newton, LengthUnit.Millimeter).Value, sheet.LeftChordMoment[0].Value, 9);
+        }
+
+        [Fact]
         public void MomentJointLoadsFollowTheCursor()
         {
             var cursor = new LoadsCursor();

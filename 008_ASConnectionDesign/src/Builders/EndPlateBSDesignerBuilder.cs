@@ -85,7 +85,7 @@ namespace ASConnectionDesign.Builders
         {
             // Any rotation other than None is passed on as a half turn.
             return new MemberHSSInfo(m_joint.BeamSection, m_joint.BeamMaterial, (m_joint.BeamRotation == 
-                SectionRotationAngle.None)?  Rotation.None : Rotation.HalfTurn);
+                SectionRotationAngle.Angle_0)?  Rotation.Angle0 : Rotation.Angle180);
         }
         #endregion
 

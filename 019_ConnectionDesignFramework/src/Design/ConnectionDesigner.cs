@@ -143,7 +143,7 @@ namespace ConnectionDesignFramework.Design
 		/// Subclasses are notified only when the collector returns a check object. A null result
 		/// skips ProcessDoubleCheck.
 		/// </summary>
-		public void ReportCheck(string Description, DoubleCheckDelegate DoubleCheck, General.Core.DataType DataType)
+		public void ReportCheck(string Description, DoubleCheckDelegate DoubleCheck, General.Core.DataType DataType = General.Core.DataType.Length)
 		{
 			if (mCollector == null)
 				return;

@@ -796,7 +796,7 @@ namespace CSAConnectionDesign.Builders
 				joint.BeamTopFlangeWeldType, joint.BeamTopFlangeWeldSize, joint.BeamBottomFlangeWeldType, joint.BeamBottomFlangeWeldSize, joint.WebStiffenerWeldType,
 						joint.WebStiffenerWeldSize, 0, joint.TransverseStiffenersLocation, joint.WebPanelZoneStiffenersType,
 				joint.BeamFlangePosition, joint.SupportFlangePosition, joint.HasOppositeBeam, joint.SlopeAngle, joint.RightArm, joint.LeftArm,
-				SteelFrameConnectionElements.MomentConnectorTypes.EndPlated, joint.LeftBeamConnectorType, boltedEndPlateInfo, joint.ColumnEndDistance,
+				SteelFrameConnectionElements.MomentConnectorTypes.MomentEndPlate, joint.LeftBeamConnectorType, boltedEndPlateInfo, joint.ColumnEndDistance,
 				joint.WebPanelZoneStiffenersType == WebStiffenerType.DoublerPlates, joint.WebStiffenerTp, 0, 0
 				, tcl: joint.LeftConnectorThickness, isSeismicFrame: designParameters.SeismicProvisions);
 
@@ -812,7 +812,7 @@ namespace CSAConnectionDesign.Builders
 
 				//instance
 				var stiffenersDesign = new TransverseStiffenersDesign(loadsDesignerDone, objects.Designer, objects.DesignCode, stiffenersInfo, panelZoneInfo,
-										SteelFrameConnectionElements.MomentConnectorTypes.EndPlated);
+										SteelFrameConnectionElements.MomentConnectorTypes.MomentEndPlate);
 
 				// The panel zone design gets a stiffener designer only when stiffeners are
 				// located. Otherwise the property stays unset.
@@ -1256,7 +1256,7 @@ namespace CSAConnectionDesign.Builders
 							loadIndex => loads.Description[loadIndex],
 							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
 			// Convert the loads to those required by the Kneedesigner design.
-			var beamApplyCorrection = joint.BeamRotation == SectionRotationAngle.Rotation90;
+			var beamApplyCorrection = joint.BeamRotation == SectionRotationAngle.Angle_90;
 			var supportApplyCorrection = joint.ColumnPositionType == SteelFrameConnectionElements.JointType.InlineBeamToColumn;
 			// Create design loads from the ones
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsMitredKneeHSS(cursor, loads, joint.GetAngleBetweenMembers(), joint.GetSupportDepth(), joint.GetBeamDepth(), beamApplyCorrection);

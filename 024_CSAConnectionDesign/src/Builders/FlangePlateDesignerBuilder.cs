@@ -89,7 +89,7 @@ namespace CSAConnectionDesign.Builders
             // always applied.
             const bool checkMemberDepthForFlangePlates = true;
             var supportInfo = new SupportInfo(m_joint.SupportMaterial, m_joint.SupportSection, checkMemberDepthForFlangePlates,
-                m_joint.SupportPositionType == JointType.ColumnWeb);
+                m_joint.SupportPositionType == JointType.BeamToColumnWeb);
             return supportInfo;
         }
         private PlateInfo TopPlateInfo()
@@ -213,7 +213,7 @@ namespace CSAConnectionDesign.Builders
                 design.AssignWeldedInfo(BeamFilletsWeldsInfo());
 
             // Panel-zone checks are attached only when the beam frames into a column web.
-            if (m_joint.SupportPositionType == JointType.ColumnWeb)
+            if (m_joint.SupportPositionType == JointType.BeamToColumnWeb)
                 design.ColumnPanelZoneDesigner = CreateColumnPanelZoneDesigner();
 
             // Runs after the optimizer finishes and overwrites the joint's sizes with the

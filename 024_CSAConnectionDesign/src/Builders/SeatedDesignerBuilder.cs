@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.Builders
 
         private SupportInfo SupportDesignInfo()
         {
-            return new SupportInfo(m_joint.SupportMaterial, m_joint.SupportSection, m_joint.SupportFlangePosition == BuiltUpIFlangePosition.CenteredFarApart, m_joint.SupportPositionType == JointType.ColumnWeb);
+            return new SupportInfo(m_joint.SupportMaterial, m_joint.SupportSection, m_joint.SupportFlangePosition == BuiltUpIFlangePosition.CenteredFarApart, m_joint.SupportPositionType == JointType.BeamToColumnWeb);
         }
         private AngleDesignInfo AngleDesignInfo()
         {

@@ -272,7 +272,7 @@ namespace CSAConnectionDesign.Builders
         {
             switch (m_joint.SupportPositionType)
             {
-                case SteelFrameConnectionElements.JointType.GirderWeb:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
                 case SteelFrameConnectionElements.JointType.GirderFlange:
                     // When the beam end sits inside the girder, the weld line is the reference, so
                     // no flange offset is added.
@@ -285,7 +285,7 @@ namespace CSAConnectionDesign.Builders
                     // value is measured from the flange edge. For example, bfTop = 200 and tw = 10
                     // give 100 - 5 = 95, so a DistanceBoltLineWeldLine of 60 returns 155.
                     return m_joint.SupportSection.bfTop / 2d - m_joint.SupportSection.tw / 2d + m_joint.DistanceBoltLineWeldLine;
-                case SteelFrameConnectionElements.JointType.ColumnFlange:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     return m_joint.DistanceBoltLineWeldLine;
                 default:
                     // Only girder web, girder flange and column flange supports are handled. Any
@@ -451,7 +451,7 @@ namespace CSAConnectionDesign.Builders
             // The fit-in-girder check is attached only when the beam frames into a girder web. For
             // girder flange and column flange supports, FitInGirderCheck is left as the design
             // object sets it by default.
-            if (this.m_joint.SupportPositionType == JointType.GirderWeb)
+            if (this.m_joint.SupportPositionType == JointType.BeamToGirder)
             {
                 webSidePlateDesign.FitInGirderCheck = new GetBooleanDelegate(m_joint.CheckConnectorFitInGirder);
             }

@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.Builders
    switch (m_joint.UpperRightBranchSection.Shape)
    {
     case SectionShapes.L:
-    case SectionShapes.RectHollow:
+    case SectionShapes.HSS_RECT:
     case SectionShapes.HSS_CALVALIN:
     case SectionShapes.WideFlangeAttachedToItsStem:
     case SectionShapes.WTFlush:
@@ -274,7 +274,7 @@ namespace CSAConnectionDesign.Builders
      // 100 and a thickness of 10 leave 100 − 15 = 85.
      return UpperRightBranchVerticalData().InPlaneDepth - 1.5 * UpperRightBranchVerticalData().OutstandingLegThickness;
 
-    case SectionShapes.RectHollow:
+    case SectionShapes.HSS_RECT:
      // Rectangular hollow sections keep their full in-plane depth, with nothing taken off.
      return UpperRightBranchVerticalData().InPlaneDepth;
 
@@ -407,7 +407,7 @@ namespace CSAConnectionDesign.Builders
      case SectionShapes.L:
      case SectionShapes.DoubleAngleLopSidedWithInterlocking:
      case SectionShapes.DoubleAngleShortLegsTogetherWithInterlocking:
-     case SectionShapes.RectHollow:
+     case SectionShapes.HSS_RECT:
      case SectionShapes.HSS_CALVALIN:
      case SectionShapes.WideFlangeAttachedToItsStem:
       return UpperRightBranchVerticalData().ConnectedThickness;
@@ -663,7 +663,7 @@ namespace CSAConnectionDesign.Builders
    {
     case SectionShapes.WTFlush:
     case SectionShapes.L:
-    case SectionShapes.RectHollow:
+    case SectionShapes.HSS_RECT:
     case SectionShapes.HSS_CALVALIN:
     case SectionShapes.WideFlangeAttachedToItsStem:
     case SectionShapes.WTTaped:
@@ -881,7 +881,7 @@ namespace CSAConnectionDesign.Builders
      // For example, a depth of 100 and a thickness of 10 give 85.
      return UpperBranchVerticalData().InPlaneDepth - 1.5 * UpperBranchVerticalData().OutstandingLegThickness;
 
-    case SectionShapes.RectHollow:
+    case SectionShapes.HSS_RECT:
      return UpperBranchVerticalData().InPlaneDepth;
 
     case SectionShapes.SingleTieRod:

@@ -65,8 +65,8 @@ namespace CSAConnectionDesign.Builders {
             // throw.
             switch (m_joint.UpperBranchSection.Shape) {
                 case SectionShapes.I:
-                case SectionShapes.RECTANGULAR_HSS:
-                case SectionShapes.ROUND_HSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.T:
                 case SectionShapes.C:
                 case SectionShapes.NMWS:
@@ -252,8 +252,8 @@ namespace CSAConnectionDesign.Builders {
         case SectionShapes.DOUBLE_OPPOSED_L:
           return UpperLeftBranchVerticalData().InPlaneDepth;
 
-        case SectionShapes.RECTANGULAR_HSS:
-        case SectionShapes.ROUND_HSS:
+        case SectionShapes.HSS_RECT:
+        case SectionShapes.HSS_CALVALIN:
           // Hollow sections use the attached connection width only when bolted. Otherwise they use
           // the in-plane depth.
           if (m_joint.UpperLeftBranchIsHollowBolted)
@@ -397,8 +397,8 @@ namespace CSAConnectionDesign.Builders {
           // for transverse bolting.
           return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
 
-        case SectionShapes.RECTANGULAR_HSS:
-        case SectionShapes.ROUND_HSS:
+        case SectionShapes.HSS_RECT:
+        case SectionShapes.HSS_CALVALIN:
           if (m_joint.UpperLeftBranchIsHollowBolted)
             return m_joint.UpperLeftBranchHollowAttachedConnectionWidth;
           else
@@ -493,8 +493,8 @@ namespace CSAConnectionDesign.Builders {
             // Welded ends take the thickness from the section. Other shapes throw.
             switch (m_joint.UpperLeftBranchSection.Shape) {
                 case SectionShapes.I:
-                case SectionShapes.RECTANGULAR_HSS:
-                case SectionShapes.ROUND_HSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.T:
                 case SectionShapes.C:
                 case SectionShapes.NMWS:

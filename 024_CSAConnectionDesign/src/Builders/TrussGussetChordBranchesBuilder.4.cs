@@ -36,8 +36,8 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.TwoL_LLBB:
                 case SectionShapes.TwoL_SLBB:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_Round:
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerLeftBranchIsHollowBolted)
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
                     else
@@ -204,8 +204,8 @@ namespace CSAConnectionDesign.Builders {
                         - LowerLeftBranchVerticalData().OutstandingLegThickness;
                 // Welded hollow sections return null because no transverse bolting length applies
                 // to them. The same holds for unbolted TwoL_BB below.
-                case SectionShapes.HSS_Round:
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerLeftBranchIsHollowBolted)
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
                     else
@@ -320,8 +320,8 @@ namespace CSAConnectionDesign.Builders {
                 switch (m_joint.LowerLeftBranchSection.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.HSS_Round:
-                    case SectionShapes.HSS_Rect:
+                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_RECT:
                     case SectionShapes.TwoC_o:
                     case SectionShapes.L:
                     case SectionShapes.TwoL_LLBB:
@@ -533,8 +533,8 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.TwoL_LLBB:
                 case SectionShapes.TwoL_SLBB:
                     return LowerBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_Round:
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerBranchIsHollowBolted)
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
                     else
@@ -698,8 +698,8 @@ namespace CSAConnectionDesign.Builders {
                     return
                         LowerBranchVerticalData().InPlaneDepth
                         - LowerBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.HSS_Round:
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerBranchIsHollowBolted)
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
                     else

@@ -231,7 +231,7 @@ namespace CSAConnectionDesign.Builders
                 // is NONE.
                 designer.AssignWeldsInfoInfoForLowerBranchDirectlyBolted(new DirectlyBoltedWeldsInfo(GetLowerBranchTabPlateToBraceWeldStrength(),
                                                                                                      m_joint.LowerBranchDirectlyBoltedTieRodWeldClearance,
-                                                                                                     WeldTypeDraw.NONE));
+                                                                                                     WeldTypeDraw.None));
             }
 
             // This is kept separate from the weld switch above because cover plates apply to a
@@ -393,7 +393,7 @@ namespace CSAConnectionDesign.Builders
                                                                                         m_joint.LowerBranchSection.tw,
                                                                                         m_joint.LowerBranchSection.tf,
                                                                                         GetLowerBranchBottomFlangeThickness(),
-                                                                                        m_joint.LowerBranchSection.Shape == SectionShapes.RectangularHollowSection ? m_joint.LowerBranchSection.kTop : m_joint.LowerBranchSection.k,
+                                                                                        m_joint.LowerBranchSection.Shape == SectionShapes.HSS_RECT ? m_joint.LowerBranchSection.kTop : m_joint.LowerBranchSection.k,
                                                                                         GetLowerBranchBottomK(),
                                                                                         m_joint.LowerBranchSection.Area,
                                                                                         m_joint.LowerBranchSplicePlatesLeH,

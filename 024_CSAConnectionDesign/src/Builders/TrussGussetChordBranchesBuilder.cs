@@ -522,7 +522,7 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private void POnReportUpperGussetChordInterfaceLoadEquations()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectorDesignProcess, LanguageStrings.LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageStrings.LanguageReport.BraceInterfaceForces);
             try
             {
                 for (int loadIndex = 0; loadIndex < m_designer.LoadsCursor.Count; loadIndex++)
@@ -568,7 +568,7 @@ namespace CSAConnectionDesign.Builders
 
         private void POnReportLowerGussetChordInterfaceLoadEquations()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectorDesignProcess, LanguageStrings.LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageStrings.LanguageReport.BraceInterfaceForces);
             try
             {
                 for (int loadIndex = 0; loadIndex < m_designer.LoadsCursor.Count; loadIndex++)

@@ -159,28 +159,28 @@ namespace CSAConnectionDesign.Connections
 			EndPlateLeV = Quantity.ParsePersistenceString("40 mm");
 			EndPlateLeH = Quantity.ParsePersistenceString("35 mm");
 			EndPlateSpaH = Quantity.ParsePersistenceString("140 mm");
-			EndPlateHoleType = HoleTypes.HTStandard;
+			EndPlateHoleType = HoleTypes.Standard;
 			EndPlateVertSlot = SlotDirection.VerticalDir;
 			// Because the default flange weld is a groove weld, the flange weld name and size (PelriMex
 			// 30 and 31) start out inactive.
-			FlangeWeldType = WeldTypeDraw.WTGroove;
+			FlangeWeldType = WeldTypeDraw.Groove;
 			FlangeWeld = mDatabase.Welds.Default.Name;
 			FlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
-			WebWeldType = WeldTypeDraw.WTFillet;
+			WebWeldType = WeldTypeDraw.Fillet;
 			WebWeld = mDatabase.Welds.Default.Name;
 			WebWeldSize = Quantity.ParsePersistenceString("8 mm");
-			TopBoltConfiguration = BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt;
-			TopBoltConfigurationSeismic = BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt;
+			TopBoltConfiguration = BEPBoltConfiguration.Unstiffened4Extended;
+			TopBoltConfigurationSeismic = BEPBoltConfiguration.Unstiffened4Extended;
 			TopBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 			OuterTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			InnerTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
-			BottomBoltConfiguration = BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt;
-			BottomBoltConfigurationSeismic = BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt;
+			BottomBoltConfiguration = BEPBoltConfiguration.Unstiffened4Extended;
+			BottomBoltConfigurationSeismic = BEPBoltConfiguration.Unstiffened4Extended;
 			BottomBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 			OuterBottomBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			InnerBottomBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			ThicknessOfStiffener = Quantity.ParsePersistenceString("10 mm");
-			StiffenerWeldType = WeldTypeDraw.WTFillet;
+			StiffenerWeldType = WeldTypeDraw.Fillet;
 			StiffenerWeld = mDatabase.Welds.Default.Name;
 			StiffenerWeldSize = Quantity.ParsePersistenceString("5 mm");
 			BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -583,25 +583,25 @@ namespace CSAConnectionDesign.Connections
 				// Vertical plate edge distance is needed unless both the top and bottom
 				// configurations are flush. A flush top with an extended bottom keeps it active.
 				case 24:
-					return (TopBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened2FlushBolt
-					        && TopBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened4FlushBolt)
-						|| (BottomBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened2FlushBolt
-						    && BottomBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened4FlushBolt);
+					return (TopBoltConfigurationValue != BEPBoltConfiguration.Unstiffened2Flush
+					        && TopBoltConfigurationValue != BEPBoltConfiguration.Unstiffened4Flush)
+						|| (BottomBoltConfigurationValue != BEPBoltConfiguration.Unstiffened2Flush
+						    && BottomBoltConfigurationValue != BEPBoltConfiguration.Unstiffened4Flush);
 				// Slot direction only matters for oversize or double-size holes; standard holes
 				// ignore it.
 				case 28:
-					return EndPlateHoleType == HoleTypes.HTOverSize
+					return EndPlateHoleType == HoleTypes.Oversize
 						|| EndPlateHoleType == HoleTypes.HTDoubleSize;
 				// Weld name and size are entered only for fillet welds. Other weld types leave PelriMex
 				// 30, 31, 33 and 34 inactive.
 				case 30:
-					return FlangeWeldType == WeldTypeDraw.WTFillet;
+					return FlangeWeldType == WeldTypeDraw.Fillet;
 				case 31:
-					return FlangeWeldType == WeldTypeDraw.WTFillet;
+					return FlangeWeldType == WeldTypeDraw.Fillet;
 				case 33:
-					return WebWeldType == WeldTypeDraw.WTFillet;
+					return WebWeldType == WeldTypeDraw.Fillet;
 				case 34:
-					return WebWeldType == WeldTypeDraw.WTFillet;
+					return WebWeldType == WeldTypeDraw.Fillet;
 				case 35:
 					return !SeismicProvisions;
 				case 36:
@@ -610,57 +610,57 @@ namespace CSAConnectionDesign.Connections
 				// per side, which in this list includes the four-bolt flush case. The bottom rule
 				// (ID 42) mirrors it.
 				case 37:
-					return TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened8ExtendedBolt 
-					       || TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						   || TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened6ExtendedBolt
-						   || TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4FlushBolt;
+					return TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened8Extended 
+					       || TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						   || TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened6Extended
+						   || TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Flush;
 				// Bolt-to-flange distances are not used for the two- or four-bolt flush
 				// configurations. The bottom rule (ID 43) mirrors this.
 				case 38:
-					return TopBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened2FlushBolt
-						   && TopBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened4FlushBolt;
+					return TopBoltConfigurationValue != BEPBoltConfiguration.Unstiffened2Flush
+						   && TopBoltConfigurationValue != BEPBoltConfiguration.Unstiffened4Flush;
 				case 40:
 					return !SeismicProvisions;
 				case 41:
 					return SeismicProvisions;
 				case 42:
-					return BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened8ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened6ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4FlushBolt;
+					return BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened8Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened6Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Flush;
 				case 43:
-					return BottomBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened2FlushBolt
-						   && BottomBoltConfigurationValue != BEPBoltConfiguration.BEPUnstiffened4FlushBolt;
+					return BottomBoltConfigurationValue != BEPBoltConfiguration.Unstiffened2Flush
+						   && BottomBoltConfigurationValue != BEPBoltConfiguration.Unstiffened4Flush;
 				// Stiffener inputs apply when either the top or the bottom uses a stiffened
 				// configuration. The stiffener weld name and size (47, 48) also require a fillet
 				// stiffener weld.
 				case 45:
-					return TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt;
+					return TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended;
 				case 46:
-					return TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt;
+					return TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended;
 				case 47:
-					return StiffenerWeldType == WeldTypeDraw.WTFillet
-						   && (TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt);
+					return StiffenerWeldType == WeldTypeDraw.Fillet
+						   && (TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended);
 				case 48:
-					return StiffenerWeldType == WeldTypeDraw.WTFillet
-						   && (TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						       || TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						       || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						       || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt);
+					return StiffenerWeldType == WeldTypeDraw.Fillet
+						   && (TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						       || TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						       || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						       || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended);
 				case 49:
-					return TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-						   || BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt;
+					return TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+						   || BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended;
 			}
 			return base.IsActive(ID);
 		}
@@ -1308,38 +1308,38 @@ namespace CSAConnectionDesign.Connections
 		/// </summary>
 		public bool CSABEPBSUnstiffened2Flush_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened2FlushBolt
-			        || (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened2FlushBolt && BoltColumns == 2));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened2Flush
+			        || (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened2Flush && BoltColumns == 2));
 		}
 
 		public bool CSABEPBSUnstiffened4Flush_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4FlushBolt
-				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4FlushBolt && BoltColumns == 2));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Flush
+				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Flush && BoltColumns == 2));
 		}
 
 		public bool CSABEPBSUnstiffened4Extended_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt
-				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt && BoltColumns == 2));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Extended
+				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Extended && BoltColumns == 2));
 		}
 
 		public bool CSABEPBSStiffened4Extended_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-			        || (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt && BoltColumns == 2));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+			        || (BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended && BoltColumns == 2));
 		}
 
 		public bool CSABEPBSUnstiffened6Extended_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened6ExtendedBolt
-				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened6ExtendedBolt && BoltColumns == 2));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened6Extended
+				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened6Extended && BoltColumns == 2));
 		}
 
 		public bool CSABEPBSUnstiffened8Extended_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened8ExtendedBolt
-				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened8ExtendedBolt && BoltColumns == 2));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened8Extended
+				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened8Extended && BoltColumns == 2));
 		}
 
 		/// <summary>
@@ -1348,14 +1348,14 @@ namespace CSAConnectionDesign.Connections
 		/// </summary>
 		public bool CSABEPBSStiffened8Extended_Visible()
 		{
-			return (!SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)
-				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)) && (BoltColumns == 2));
+			return (!SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)
+				|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)) && (BoltColumns == 2));
 		}
 
 		public bool CSABEPBSStiffened8ExtendedSeismic_Visible()
 		{
-			return (SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)) && (BoltColumns == 2));
+			return (SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)) && (BoltColumns == 2));
 		}
 
 		/// <summary>
@@ -1369,50 +1369,50 @@ namespace CSAConnectionDesign.Connections
 
 		public bool CSABEPBSUnstiffened2Flush4Col_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened2FlushBolt
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened2FlushBolt && BoltColumns == 4));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened2Flush
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened2Flush && BoltColumns == 4));
 		}
 
 		public bool CSABEPBSUnstiffened4Flush4Col_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4FlushBolt
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4FlushBolt && BoltColumns == 4));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Flush
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Flush && BoltColumns == 4));
 		}
 
 		public bool CSABEPBSUnstiffened4Extended4Col_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened4ExtendedBolt && BoltColumns == 4));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Extended
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened4Extended && BoltColumns == 4));
 		}
 
 		public bool CSABEPBSStiffened4Extended4Col_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened4ExtendedBolt && BoltColumns == 4));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened4Extended && BoltColumns == 4));
 		}
 
 		public bool CSABEPBSUnstiffened6Extended4Col_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened6ExtendedBolt
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened6ExtendedBolt && BoltColumns == 4));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened6Extended
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened6Extended && BoltColumns == 4));
 		}
 
 		public bool CSABEPBSUnstiffened8Extended4Col_Visible()
 		{
-			return (TopBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened8ExtendedBolt
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPUnstiffened8ExtendedBolt && BoltColumns == 4));
+			return (TopBoltConfigurationValue == BEPBoltConfiguration.Unstiffened8Extended
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Unstiffened8Extended && BoltColumns == 4));
 		}
 
 		public bool CSABEPBSStiffened8Extended4Col_Visible()
 		{
-			return (!SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)) && (BoltColumns == 4));
+			return (!SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)) && (BoltColumns == 4));
 		}
 
 		public bool CSABEPBSStiffened8ExtendedSeismic4Col_Visible()
 		{
-			return (SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)
-					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.BEPStiffened8ExtendedBolt)) && (BoltColumns == 4));
+			return (SeismicProvisions && ((TopBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)
+					|| (BottomBoltConfigurationValue == BEPBoltConfiguration.Stiffened8Extended)) && (BoltColumns == 4));
 		}
 
 		public bool CSABEPHaunched4Col_Visible()

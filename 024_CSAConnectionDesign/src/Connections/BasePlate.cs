@@ -1258,15 +1258,15 @@ namespace CSAConnectionDesign.Connections {
         }
 
         public bool BasePlateShapeHSSRectWithoutStiffener_Visible() {
-            return (MatchesShape(ColumnSection, SectionShapes.HSSRect) && BasePlateConnectionType==BasePlateType.I_BasePlate);
+            return (MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType==BasePlateType.I_BasePlate);
         }
 
         public bool BasePlateShapeHSSRectWithPlateStiffener_Visible() {
-            return (MatchesShape(ColumnSection, SectionShapes.HSSRect) && BasePlateConnectionType==BasePlateType.T_StiffenedBasePlate);
+            return (MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType==BasePlateType.T_StiffenedBasePlate);
         }
 
         public bool BasePlateShapeHSSRectWithChannelStiffener_Visible() {
-            return (MatchesShape(ColumnSection, SectionShapes.HSSRect) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate);
+            return (MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate);
         }
 
         /// <summary>

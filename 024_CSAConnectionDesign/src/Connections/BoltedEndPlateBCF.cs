@@ -124,7 +124,7 @@ namespace CSAConnectionDesign.Connections
             SpaH = Quantity.ParsePersistenceString("140 mm");
             LeV = Quantity.ParsePersistenceString("40 mm");
             LeH = Quantity.ParsePersistenceString("35 mm");
-            EndPlateBoltsBoltHT = HoleTypes.StdHoles;
+            EndPlateBoltsBoltHT = HoleTypes.Standard;
             EndPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             
             // The seismic and non-seismic configurations are both set. Which one applies is
@@ -154,7 +154,7 @@ namespace CSAConnectionDesign.Connections
             WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldSize = Quantity.ParsePersistenceString("8 mm");
             
-            ColumnPlateBoltsBoltHT = HoleTypes.StdHoles;
+            ColumnPlateBoltsBoltHT = HoleTypes.Standard;
             ColumnPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             ThicknessOfStiffener = Quantity.ParsePersistenceString("10 mm");
             BeamStiffenerWeldType = WeldTypeDraw.Groove;
@@ -982,7 +982,7 @@ namespace CSAConnectionDesign.Connections
                     return (TopBoltConfigurationValue != BEPBoltConfiguration.Two && TopBoltConfigurationValue != BEPBoltConfiguration.Four) || (BottomBoltConfigurationValue != BEPBoltConfiguration.Two && BottomBoltConfigurationValue != BEPBoltConfiguration.Four);
                 case 49:
                     // The slot direction applies only to oversized or short-slotted holes.
-                    return EndPlateBoltsBoltHT == HoleTypes.OverSizedHoles || EndPlateBoltsBoltHT == HoleTypes.ShortSlottedHoles;
+                    return EndPlateBoltsBoltHT == HoleTypes.Oversize || EndPlateBoltsBoltHT == HoleTypes.ShortSlot;
                 case 50:
                     // PelriMex 50 and 51 are mutually exclusive, so only the configuration matching the
                     // current SeismicProvisions is compared and read back.
@@ -1021,7 +1021,7 @@ namespace CSAConnectionDesign.Connections
                 case 68:
                     return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Groove;
                 case 72:
-                    return ColumnPlateBoltsBoltHT == HoleTypes.OverSizedHoles || ColumnPlateBoltsBoltHT == HoleTypes.ShortSlottedHoles;
+                    return ColumnPlateBoltsBoltHT == HoleTypes.Oversize || ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot;
                 case 73:
                     // PelriMex 73 to 77 (the beam stiffener inputs) apply when either side uses
                     // SeismicSix or StiffenedEight.
@@ -1439,7 +1439,7 @@ namespace CSAConnectionDesign.Connections
             Jt.WebStiffenerWeldSize = WebStiffenerWeldSize.ToDouble();
 
             // IMPORTANT: Set all the data that cannot be selected in this connection
-            Jt.SupportPositionType = JointType.Beam_Column_Flange;
+            Jt.SupportPositionType = JointType.BeamToColumnFlange;
             // These values are fixed for this connection type, whatever the user entered. They are
             // set before UpdateData so the joint is rebuilt with them in place.
             Jt.PlateBehaviour = SteelFrameConnectionElements.MEPConnectionDesignType.FreeStanding;

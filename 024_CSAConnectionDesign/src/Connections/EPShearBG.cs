@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.Connections
             centered = GirderBeamAlignment.Centered;
             DistTopGirder = Quantity.ParsePersistenceString("5 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.Top;
-            Rotation = SectionRotationAngle.Radians0;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");

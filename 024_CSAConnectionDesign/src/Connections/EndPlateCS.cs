@@ -526,7 +526,7 @@ namespace CSAConnectionDesign.Connections
                 // A slot direction only has meaning for slotted holes; for standard or oversized
                 // holes it stays inactive and is neither compared nor offered for editing.
                 case (int)MemberVariables.EndPlateCSAVariables.BoltVertSlot:
-                    return EndPlateBoltHT == HoleTypes.LongSlotted || EndPlateBoltHT == HoleTypes.ShortSlotted;
+                    return EndPlateBoltHT == HoleTypes.LongSlot || EndPlateBoltHT == HoleTypes.ShortSlot;
                 default:
                     break;
             }

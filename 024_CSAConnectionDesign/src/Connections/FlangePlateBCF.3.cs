@@ -205,7 +205,7 @@ namespace CSAConnectionDesign.Connections
         case 29:
           return BeamConnectionType == ConnectionTypes.Bolted;
         case 30:
-          return BeamConnectionType == ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.H_SLOTTED || BeamHoleType == HoleTypes.V_SLOTTED);
+          return BeamConnectionType == ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Sloted_H || BeamHoleType == HoleTypes.Sloted_V);
         case 31:
           return BeamConnectionType == ConnectionTypes.Bolted;
         case 32:
@@ -225,7 +225,7 @@ namespace CSAConnectionDesign.Connections
           return BeamConnectionType == ConnectionTypes.Bolted;
         case 40:
           return BeamConnectionType == ConnectionTypes.Bolted
-            && (TopFlangePlateBeamHoleType == HoleTypes.H_SLOTTED || TopFlangePlateBeamHoleType== HoleTypes.V_SLOTTED);
+            && (TopFlangePlateBeamHoleType == HoleTypes.Sloted_H || TopFlangePlateBeamHoleType== HoleTypes.Sloted_V);
         case 41:
           // The top plate weld name applies to any welded connection. For a bolted connection it
           // applies only when the plate-to-support weld is a fillet.
@@ -248,7 +248,7 @@ namespace CSAConnectionDesign.Connections
           return BeamConnectionType == ConnectionTypes.Bolted;
         case 52:
           return BeamConnectionType == ConnectionTypes.Bolted
-            && (BottomFlangePlateBeamHoleType == HoleTypes.H_SLOTTED || BottomFlangePlateBeamHoleType == HoleTypes.V_SLOTTED);
+            && (BottomFlangePlateBeamHoleType == HoleTypes.Sloted_H || BottomFlangePlateBeamHoleType == HoleTypes.Sloted_V);
         case 53:
           return BeamConnectionType == ConnectionTypes.Welded || BottomFlangePlateWeldType == WeldTypeDraw.Fillet;
         case 54:
@@ -290,13 +290,13 @@ namespace CSAConnectionDesign.Connections
         case 72:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && !DoublersFlush;
         case 73:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         case 74:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 75:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         case 76:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         case 77:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 78:
@@ -929,7 +929,7 @@ namespace CSAConnectionDesign.Connections
 
       // These joint settings are fixed for this connection type rather than taken from user input.
       // Two bolt columns are always used, and the column end distance is always applied in design.
-      joint.SupportPositionType = JointType.ColumnFlange;
+      joint.SupportPositionType = JointType.BeamToColumnFlange;
       joint.FlangePlateBeamNcol = 2;
       joint.ColumnEndDistanceApplyInDesign = true;
 
@@ -1867,7 +1867,7 @@ namespace CSAConnectionDesign.Connections
 
     public bool cnxDiagonalStiffener_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     public bool cnxDoubler_Visible()
@@ -1882,7 +1882,7 @@ namespace CSAConnectionDesign.Connections
 
     public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     public bool PanelZoneStiffenerWidth_Visible()

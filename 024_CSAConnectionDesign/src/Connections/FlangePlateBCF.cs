@@ -78,7 +78,7 @@ namespace CSAConnectionDesign.Connections
       // cnxFlangePlateCalc
       this.BoltsBeam =mDatabase.Bolts.Default.Name;
       this.FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
-      this.BeamHoleType = HoleTypes.STD;
+      this.BeamHoleType = HoleTypes.Standard;
       this.BeamVertSlot = SlotDirection.Vertical;
       // Two rows is the default, which makes the vertical spacing input (ID 33) active, because
       // that input requires more than one row.
@@ -92,7 +92,7 @@ namespace CSAConnectionDesign.Connections
       this.TopFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
       this.TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
       this.TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-      this.TopFlangePlateBeamHoleType = HoleTypes.STD;
+      this.TopFlangePlateBeamHoleType = HoleTypes.Standard;
       this.TopFlangePlateBeamVertSlot = SlotDirection.Vertical;
       this.TopFlangePlateWeld = mDatabase.Welds.Default.Name;
       this.WeldsBeamArrangeF= FilletArrangeType.Outside;
@@ -106,7 +106,7 @@ namespace CSAConnectionDesign.Connections
       this.BottomFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
       this.BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
       this.BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-      this.BottomFlangePlateBeamHoleType = HoleTypes.STD;
+      this.BottomFlangePlateBeamHoleType = HoleTypes.Standard;
       this.BottomFlangePlateBeamVertSlot = SlotDirection.Vertical;
       this.BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
       this.BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");

@@ -340,7 +340,7 @@ namespace CSAConnectionDesign.Connections
 			FlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			BoltsBeam = mDatabase.Bolts.Default.Name;
 			FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
-			BeamHoleType = HoleTypes.STD;
+			BeamHoleType = HoleTypes.Standard;
 			BeamVertSlot = SlotDirection.Vertical;
 			// Two rows is the default, which keeps FlangePlateBeamSpaV (ID 21) active. That field
 			// is only active when the row count is above one.
@@ -352,7 +352,7 @@ namespace CSAConnectionDesign.Connections
 			TopFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
 			TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
 			TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-			TopFlangePlateBeamHoleType = HoleTypes.STD;
+			TopFlangePlateBeamHoleType = HoleTypes.Standard;
 			TopFlangePlateBeamVertSlot = SlotDirection.Vertical;
 			TopFlangePlateWeld = mDatabase.Welds.Default.Name;
 			// This default only takes effect for fully welded connections, because ID 30 is active
@@ -368,7 +368,7 @@ namespace CSAConnectionDesign.Connections
 			BottomFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
 			BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
 			BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-			BottomFlangePlateBeamHoleType = HoleTypes.STD;
+			BottomFlangePlateBeamHoleType = HoleTypes.Standard;
 			BottomFlangePlateBeamVertSlot = SlotDirection.Vertical;
 			BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
 			BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -962,7 +962,7 @@ namespace CSAConnectionDesign.Connections
                 case 18:
                     // The slot direction only matters for slotted holes, here SSL or LSL, and only
                     // when the connection is bolted.
-                    return BeamConnectionType == ConnectionTypes.BoltedFlange && (BeamHoleType == HoleTypes.SSL || BeamHoleType== HoleTypes.LSL);
+                    return BeamConnectionType == ConnectionTypes.BoltedFlange && (BeamHoleType == HoleTypes.ShortSlot || BeamHoleType== HoleTypes.LongSlot);
                 case 19:
                     return BeamConnectionType == ConnectionTypes.BoltedFlange;
                 case 20:
@@ -980,7 +980,7 @@ namespace CSAConnectionDesign.Connections
                 case 27:
                     return BeamConnectionType == ConnectionTypes.BoltedFlange;
                 case 28:
-                    return BeamConnectionType == ConnectionTypes.BoltedFlange && (TopFlangePlateBeamHoleType == HoleTypes.SSL || TopFlangePlateBeamHoleType == HoleTypes.LSL);
+                    return BeamConnectionType == ConnectionTypes.BoltedFlange && (TopFlangePlateBeamHoleType == HoleTypes.ShortSlot || TopFlangePlateBeamHoleType == HoleTypes.LongSlot);
                 case 30:
                     return BeamConnectionType == ConnectionTypes.FullWeld;
                 case 31:
@@ -1000,7 +1000,7 @@ namespace CSAConnectionDesign.Connections
                 case 39:
                     return BeamConnectionType == ConnectionTypes.BoltedFlange;
                 case 40:
-                    return BeamConnectionType == ConnectionTypes.BoltedFlange && (BottomFlangePlateBeamHoleType == HoleTypes.SSL || BottomFlangePlateBeamHoleType == HoleTypes.LSL);
+                    return BeamConnectionType == ConnectionTypes.BoltedFlange && (BottomFlangePlateBeamHoleType == HoleTypes.ShortSlot || BottomFlangePlateBeamHoleType == HoleTypes.LongSlot);
                 case 42:
                     return BeamConnectionType == ConnectionTypes.FullWeld;
                 case 44:

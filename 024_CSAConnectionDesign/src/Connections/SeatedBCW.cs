@@ -84,7 +84,7 @@ namespace CSAConnectionDesign.Connections
 		    TeeSeatPlateThickness = Quantity.ParsePersistenceString("12 mm");
 		    TeePlateVerticalDepth = Quantity.ParsePersistenceString("100 mm");
 		    TeePlateVerticalThickness = Quantity.ParsePersistenceString("12 mm");
-		    SupportConnectionType = ConnectionTypes.WELD;
+		    SupportConnectionType = ConnectionTypes.Welded;
 		    SupportBolts = mDatabase.Bolts.Default.Name;
 		    // One row by two columns. With a single row, the vertical spacing at ID 34 stays
 		    // inactive; see IsActive.
@@ -94,9 +94,9 @@ namespace CSAConnectionDesign.Connections
 		    SupportBoltsSpaV = Quantity.ParsePersistenceString("60 mm");
 		    AngleSupportBoltsLeH = Quantity.ParsePersistenceString("50 mm");
 		    AngleSupportBoltsLeV = Quantity.ParsePersistenceString("50 mm");
-		    AngleSupportBoltsHoleType = HoleTypes.STANDARD;
+		    AngleSupportBoltsHoleType = HoleTypes.Standard;
 		    AngleSupportBoltsVertSlot = SlotDirection.BOTH;
-		    SupportBoltsHoleType = HoleTypes.STANDARD;
+		    SupportBoltsHoleType = HoleTypes.Standard;
 		    SupportBoltsVertSlot = SlotDirection.BOTH;
 		    SupportWeld = mDatabase.Welds.Default.Name;
 		    SupportWeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -107,7 +107,7 @@ namespace CSAConnectionDesign.Connections
 		    TopAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
 		    TopAngleLengthWhenWelded = Quantity.ParsePersistenceString("4 in");
 		    TopAngleShortSideOnBeam = true;
-		    TopAngleBeamConnectionType = ConnectionTypes.BOLT;
+		    TopAngleBeamConnectionType = ConnectionTypes.Bolted;
 		    TopAngleBeamBolts = mDatabase.Bolts.Default.Name;
 		    // Two columns is the smallest count HasError accepts for top angle bolts; see PelriMex 52
 		    // and 60.
@@ -117,7 +117,7 @@ namespace CSAConnectionDesign.Connections
 		    TopAngleBeamBoltsLeV = Quantity.ParsePersistenceString("50 mm");
 		    TopAngleBeamWeld = mDatabase.Welds.Default.Name;
 		    TopAngleBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
-		    TopAngleSupportConnectionType = ConnectionTypes.WELD;
+		    TopAngleSupportConnectionType = ConnectionTypes.Welded;
 		    TopAngleSupportBolts = mDatabase.Bolts.Default.Name;
 		    TopAngleSupportBoltsNcol = 2;
 		    TopAngleSupportBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
@@ -350,7 +350,7 @@ namespace CSAConnectionDesign.Connections
 					if(!(SeatStiffenerWeldSize.ToDouble() > 0)) return 2;
 					break;
 				case 29:
-					if (!(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.TEE_WELDED) && !(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.WELD) && !MatchesShape(SupportSection, SectionShapes.I)) return 33;
+					if (!(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.TEE_WELDED) && !(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.I)) return 33;
 					break;
 				case 30:
 					if(String.IsNullOrWhiteSpace(SupportBolts)) return 0;
@@ -430,7 +430,7 @@ namespace CSAConnectionDesign.Connections
 					if(!(TopAngleBeamWeldSize.ToDouble()>0)) return 5;
 					break;
 				case 58:
-					if((!MatchesShape(SupportSection, SectionShapes.I) || TopAngleSupportConnectionType != ConnectionTypes.WELD) && !MatchesShape(SupportSection, SectionShapes.I)) return 33;
+					if((!MatchesShape(SupportSection, SectionShapes.I) || TopAngleSupportConnectionType != ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.I)) return 33;
 					break;
 				case 59:
 					if(String.IsNullOrWhiteSpace(TopAngleSupportBolts)) return 0;
@@ -574,7 +574,7 @@ namespace CSAConnectionDesign.Connections
 				case 4:
         			// Thread inclusion is active only when the seat is a welded angle that is
         			// bolted to the support.
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 7:
         			return MatchesShape(SupportSection, SectionShapes.I);
 				case 9:
@@ -590,7 +590,7 @@ namespace CSAConnectionDesign.Connections
 				case 17:
         			return ConnectorType == SeatConnectorType.ANGLE_WELDED;
 				case 18:
-        			return SupportConnectionType == ConnectionTypes.WELD && ConnectorType == SeatConnectorType.ANGLE_WELDED;
+        			return SupportConnectionType == ConnectionTypes.Welded && ConnectorType == SeatConnectorType.ANGLE_WELDED;
 				case 19:
         			return false;
 				case 20:
@@ -616,69 +616,69 @@ namespace CSAConnectionDesign.Connections
 				case 29:
         			return ConnectorType == SeatConnectorType.ANGLE_WELDED;
 				case 30:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 31:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 32:
         			return false;
 				case 33:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 34:
         			// Vertical spacing matters only with more than one row, so the default of one
         			// row hides it.
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.BOLT && SupportBoltsNrow > 1);
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && SupportBoltsNrow > 1);
 				case 35:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 36:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 37:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 38:
         			// The slot direction is active only for the two long slot hole types. The same
         			// rule applies to the support holes at ID 40.
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.BOLT && (AngleSupportBoltsHoleType == HoleTypes.SLOT_LONG || AngleSupportBoltsHoleType == HoleTypes.SLOT_LONG_STD));
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.LongSlot || AngleSupportBoltsHoleType == HoleTypes.SLOT_LONG_STD));
 				case 39:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 40:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.BOLT && (SupportBoltsHoleType == HoleTypes.SLOT_LONG || SupportBoltsHoleType == HoleTypes.SLOT_LONG_STD));
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.LongSlot || SupportBoltsHoleType == HoleTypes.SLOT_LONG_STD));
 				case 41:
         			// The support weld applies to an angle welded to the support, or to any tee. A
         			// tee never uses support bolts.
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.WELD || ConnectorType == SeatConnectorType.TEE_WELDED;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.TEE_WELDED;
 				case 42:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.WELD || ConnectorType == SeatConnectorType.TEE_WELDED;
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.TEE_WELDED;
 				case 48:
         			// The first clause is contained in the second. The field is active whenever
         			// the beam side of the top angle is welded, whatever the support side is.
-        			return TopAngleBeamConnectionType == ConnectionTypes.WELD && TopAngleSupportConnectionType == ConnectionTypes.WELD || TopAngleBeamConnectionType == ConnectionTypes.WELD;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Welded && TopAngleSupportConnectionType == ConnectionTypes.Welded || TopAngleBeamConnectionType == ConnectionTypes.Welded;
 				case 51:
-        			return TopAngleBeamConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 				case 52:
-        			return TopAngleBeamConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 				case 53:
-        			return TopAngleBeamConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 				case 54:
-        			return TopAngleBeamConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 				case 55:
-        			return TopAngleBeamConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 				case 56:
-        			return TopAngleBeamConnectionType == ConnectionTypes.WELD;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Welded;
 				case 57:
-        			return TopAngleBeamConnectionType == ConnectionTypes.WELD;
+        			return TopAngleBeamConnectionType == ConnectionTypes.Welded;
 				case 59:
-        			return TopAngleSupportConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 				case 60:
-        			return TopAngleSupportConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 				case 61:
-        			return TopAngleSupportConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 				case 62:
-        			return TopAngleSupportConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 				case 63:
-        			return TopAngleSupportConnectionType == ConnectionTypes.BOLT;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 				case 64:
-        			return TopAngleSupportConnectionType == ConnectionTypes.WELD;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 				case 65:
-        			return TopAngleSupportConnectionType == ConnectionTypes.WELD;
+        			return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 			}
 			
 			return base.IsActive(ID);
@@ -843,7 +843,7 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
             casted.BeamBoltsNrow = 1;
             casted.SymmetricAngleConfiguration = false;
             casted.UseSimplifiedBeamSideGeometry = true;
-            casted.BeamConnectionType = ConnectionTypes.BOLT;
+            casted.BeamConnectionType = ConnectionTypes.Bolted;
              // Must run last, after every field and fixed value is in place, so the joint
              // recomputes from the complete data.
              casted.UpdateData();
@@ -1249,7 +1249,7 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
         /// </summary>
         public bool ASSeatingAngleBolted_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.BOLT && ConnectorType == SeatConnectorType.ANGLE_WELDED;
+            return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.ANGLE_WELDED;
         }
 
         public bool ASSeatingTee_Visible()
@@ -1263,7 +1263,7 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
         /// </summary>
         public bool ASSeatingAngleWelded_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType != ConnectionTypes.BOLT && ConnectorType == SeatConnectorType.ANGLE_WELDED;
+            return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType != ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.ANGLE_WELDED;
         }
         
         /// <summary>
@@ -1272,7 +1272,7 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
         /// </summary>
         public bool TopAngleBeamBoltsNrow_Visible()
         {
-            return TopAngleBeamConnectionType == ConnectionTypes.BOLT;
+            return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
         }
         
         #endregion

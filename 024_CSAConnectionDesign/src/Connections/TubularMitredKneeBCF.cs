@@ -55,7 +55,7 @@ namespace CSAConnectionDesign.Connections
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             BeamSlopeAngle = 0;
-            BeamRotation = SectionRotationAngle.Degree0;            
+            BeamRotation = SectionRotationAngle.Angle_0;            
 
             SupportSection = mDatabase.Sections.DefaultHssRect.Name;
             SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -116,7 +116,7 @@ namespace CSAConnectionDesign.Connections
                     // section.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0; // Empty label
                     else if (mDatabase.Sections[BeamSection] == null) return 1; // Invalid article
-                    else if (!MatchesShape(BeamSection, SectionShapes.HSSRect, SectionShapes.HSS_CALVALIN)) return 60; // Invalid article shape
+                    else if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 60; // Invalid article shape
                     break;
 
                 case 4:
@@ -217,7 +217,7 @@ namespace CSAConnectionDesign.Connections
                 case 6:  // Rotation
                     // A rotation applies only to a rectangular beam, so for a round beam the
                     // rotation is neither compared nor read back from the joint.
-                    return MatchesShape(BeamSection, SectionShapes.HSSRect);
+                    return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
 
                 // Plate material and sizes matter only when a stiffening plate is included. The
                 // weld inputs (13, 14) stay active either way.
@@ -442,8 +442,8 @@ namespace CSAConnectionDesign.Connections
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
         {
             return IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSSRect) &&
-                   MatchesShape(SupportSection, SectionShapes.HSSRect);
+                   MatchesShape(BeamSection, SectionShapes.HSS_RECT) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
@@ -456,8 +456,8 @@ namespace CSAConnectionDesign.Connections
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()
         {
             return !IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSSRect) &&
-                   MatchesShape(SupportSection, SectionShapes.HSSRect);
+                   MatchesShape(BeamSection, SectionShapes.HSS_RECT) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         /// <summary>

@@ -132,7 +132,7 @@ namespace CSAConnectionDesign.Connections
         case 3:
           if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
           if (mDatabase.Sections[BeamSection] == null) return 1;
-          if (!MatchesShape(SupportSection, SectionShapes.HSSRectangle, SectionShapes.HSS_CALVALIN)) return 60;
+          if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 60;
           break;
         case 4:
           if (string.IsNullOrWhiteSpace(BeamMaterial)) return 0;
@@ -315,7 +315,7 @@ namespace CSAConnectionDesign.Connections
       BeamSection = mDatabase.Sections.DefaultHssRect.Name;
       BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
       BeamSlopeAngle = 0;
-      BeamRotation = SectionRotationAngle.Rotation_0;
+      BeamRotation = SectionRotationAngle.Angle_0;
       SupportSection = mDatabase.Sections.DefaultHssRect.Name;
       SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
       PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -409,9 +409,9 @@ namespace CSAConnectionDesign.Connections
     /// support share the same circular or rectangular shape; any other mix shows none.
     /// </summary>
     public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
-    public bool AISC_CSAHSSMitredStiffenedRect_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSSRectangle) && MatchesShape(SupportSection, SectionShapes.HSSRectangle); }
+    public bool AISC_CSAHSSMitredStiffenedRect_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
     public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
-    public bool AISC_CSAHSSMitredUnstiffenedRect_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSSRectangle) && MatchesShape(SupportSection, SectionShapes.HSSRectangle); }
+    public bool AISC_CSAHSSMitredUnstiffenedRect_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
 
     /// <summary>
     /// Rotation only applies to a rectangular beam, and the plate material and sizes only when a
@@ -421,7 +421,7 @@ namespace CSAConnectionDesign.Connections
     {
       switch (ID)
       {
-        case 6: return MatchesShape(BeamSection, SectionShapes.HSSRectangle);
+        case 6: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
         case 9: return IncludeStiffeningPlate;
         case 10: return IncludeStiffeningPlate;
         case 11: return IncludeStiffeningPlate;

@@ -43,7 +43,7 @@ namespace CSAConnectionDesign.Loads
                 this.m_designCode.EdgeForces(this.m_gussetInfo.MomentProvidedBy, 1.0 / m_braces[braceIndex].TanAngle, 
                                         m_braces[braceIndex].eb, m_braces[braceIndex].ec, m_braces[braceIndex].BetaBar, 
                                         m_braces[braceIndex].AlphaBar, m_loads.BraceAxial(braceIndex),
-                                        this.m_gussetInfo.MomentProvidedBy != UFMMomentAppliedToInterface.PLATE ? m_braces[braceIndex].dV : 0.0, 
+                                        this.m_gussetInfo.MomentProvidedBy != UFMMomentAppliedToInterface.None ? m_braces[braceIndex].dV : 0.0, 
                                         out Hb, out Hc, out Vb, out Vc, out Mb, out Mc);
             else if (m_braces[braceIndex].ConnectorToBeam != null && m_braces[braceIndex].BetaBar < m_braces[braceIndex].GussetSetBackBeam + MathEx.ZERO)
             {

@@ -35,7 +35,7 @@ namespace AISCTrussConnectionDesign.Builders
         /// </summary>
         private bool HasTopBranches()
         {
-            return m_branchesOrientations[1] == BranchOrientation.Downwards;
+            return m_branchesOrientations[1] == BranchOrientation.Top;
         }
 
         private bool HasBottomKBranches()

@@ -58,7 +58,7 @@ namespace AISCTrussConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case TrussReinforcingPlateType.NoReinforcingPlate: return AISCTrussStrings.DROPDOWN_SER_0000000A;
+                case TrussReinforcingPlateType.None: return AISCTrussStrings.DROPDOWN_SER_0000000A;
                 case TrussReinforcingPlateType.ExternalPlate: return AISCTrussStrings.DROPDOWN_SER_0000000B;
                 case TrussReinforcingPlateType.InternalPlate: return AISCTrussStrings.DROPDOWN_SER_0000000C;
                 default: return string.Empty;
@@ -69,11 +69,11 @@ namespace AISCTrussConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case TrussWeldType.FilletAllAround: return AISCTrussStrings.DROPDOWN_SER_0000000D;
+                case TrussWeldType.Fillet: return AISCTrussStrings.DROPDOWN_SER_0000000D;
                 // The resource keys are not in enum order: the partial-joint fillet uses 0F and
                 // the groove uses 0E. Swapping them would mislabel the weld options.
-                case TrussWeldType.FilletPartialJoint: return AISCTrussStrings.DROPDOWN_SER_0000000F;
-                case TrussWeldType.GroovePartialJoint: return AISCTrussStrings.DROPDOWN_SER_0000000E;
+                case TrussWeldType.FullBevel: return AISCTrussStrings.DROPDOWN_SER_0000000F;
+                case TrussWeldType.PartialPenetration: return AISCTrussStrings.DROPDOWN_SER_0000000E;
                 default: return string.Empty;
             }
         }

@@ -15,16 +15,16 @@ namespace ConnectionDesignFramework.Model
   internal static class ModelJointForcesConversorAISCTruss
   {
     /// <summary>
-    /// Maps a rotation to the sign applied to moments taken from the swapped axis: only NEG flips
-    /// the sign, and every other rotation, including unlisted ones, keeps it at 1.
+    /// Maps a rotation to the sign applied to moments taken from the swapped axis: only Angle270
+    /// (the negative quarter turn) flips the sign, and every other rotation keeps it at 1.
     /// </summary>
     private static double GetSignX(SteelFrameConnectionElements.BraceRotationAngle rotation)
     {
       switch (rotation)
       {
-        case SteelFrameConnectionElements.BraceRotationAngle.NEG:
+        case SteelFrameConnectionElements.BraceRotationAngle.Angle270:
           return -1.0;
-        case SteelFrameConnectionElements.BraceRotationAngle.POS:
+        case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
           return 1.0;
       }
       return 1.0;
@@ -32,15 +32,16 @@ namespace ConnectionDesignFramework.Model
 
     /// <summary>
     /// Maps a rotation to the sign applied to shears and out-of-plane moments taken from the
-    /// swapped axis: only POSNEG flips the sign, and every other rotation keeps it at 1.
+    /// swapped axis: only Angle90 (the positive quarter turn) flips the sign, and every other
+    /// rotation keeps it at 1. A quarter turn negates exactly one of the two swapped components.
     /// </summary>
     private static double GetSignY(SteelFrameConnectionElements.BraceRotationAngle rotation)
     {
       switch (rotation)
       {
-        case SteelFrameConnectionElements.BraceRotationAngle.MINUSNEG:
+        case SteelFrameConnectionElements.BraceRotationAngle.Angle270:
           return 1.0;
-        case SteelFrameConnectionElements.BraceRotationAngle.POSNEG:
+        case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
           return -1.0;
       }
       return 1.0;

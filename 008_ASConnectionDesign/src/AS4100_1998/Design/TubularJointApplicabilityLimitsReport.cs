@@ -374,7 +374,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportYieldStress()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Optional, LanguageStrings.LanguageReport.MemberYieldStress);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.MemberYieldStress);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.Branch, CheckBranchYieldStress, DataType.stress_MPa);
@@ -389,7 +389,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void ReportConnectionGeometry()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Optional, LanguageStrings.LanguageReport.ConnectionGeometry);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.ConnectionGeometry);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BranchDepthChordDepthRatio, CheckBranchDepthChordDepthRatio, DataType.Empty);
@@ -471,15 +471,15 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void ReportSectionsClass()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Optional, LanguageStrings.LanguageReport.MemberClass);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.MemberClass);
             try
             {
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.ChordSectionClass, CheckChordSectionClass, IntDataType.Empty);
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.BranchSectionClass, CheckBranchSectionClass, IntDataType.Empty);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.ChordSectionClass, CheckChordSectionClass, IntDataType.None);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.BranchSectionClass, CheckBranchSectionClass, IntDataType.None);
                 if ((m_connectionType == TubularConnectionType.Truss_K_overlap) &&
                     (m_secondBranchAssigned))
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.BranchSection2Class, CheckBranch2SectionClass, IntDataType.Empty);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.BranchSection2Class, CheckBranch2SectionClass, IntDataType.None);
                 }
             }
             finally
@@ -497,7 +497,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportCHSMemberGeometry()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Optional, LanguageStrings.LanguageReport.CHSMemberGeometry);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.CHSMemberGeometry);
             try
             {
 
@@ -520,7 +520,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportRHSMemberGeometry()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Optional, LanguageStrings.LanguageReport.RHSMemberGeometry);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.RHSMemberGeometry);
             try
             {
                 if (!m_chord.IsRoundSection)

@@ -237,7 +237,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             // the design width.
             if (m_reinforcedChord)
             {
-                if (m_reinforcement.Type == TrussReinforcingPlateType.AddKerf)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                     return m_reinforcement.Width;
                 else
                     return m_chord.SectionWidth;
@@ -252,7 +252,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
             if (m_reinforcedChord)
             {
-                if (m_reinforcement.Type == TrussReinforcingPlateType.AddKerf)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 {
                     // For AddKerf under tension the plate alone is taken as the flange wall; in
                     // compression or near-zero force the combined reinforced thickness is used.
@@ -274,7 +274,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
             if (m_reinforcedChord)
             {
-                if (m_reinforcement.Type == TrussReinforcingPlateType.AddKerf)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 {
                     // Paired with the wall thickness rule: in tension the plate's yield stress
                     // governs, otherwise the chord's.
@@ -296,7 +296,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 // Only SideWall reinforcement thickens the side walls used in the chord shear
                 // area.
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SideWall)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side)
                   return  m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
                 return m_chord.Thickness;
             }
@@ -356,13 +356,13 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 // factor; compression uses the form factor chi for local buckling.
                 if (IsBranchCurrentInTension())
                 {
-                    var tensionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.Round);
+                    var tensionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
                     var capacityInAxTension = m_designCode.KGapSectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), tensionFactor, m_branch.SectionArea, GetBranchFu());
                     return m_designCode.KGapCHSBranchLocalYieldingTension(capacityInAxTension);
                 }
-                var chi = m_designCode.CompressiveFormFactorForCHS(m_branch.SectionDepth, m_branch.Thickness, m_branch.SectionArea, GetBranchFy());
-                var capacityInCompr = m_designCode.KGapSectionCapacityInAxialCompression(chi, m_branch.SectionArea, GetBranchFy());
-                return m_designCode.KGapCHSBranchLocalYieldingCompression(capacityInCompr);
+                var chiCHS = m_designCode.CompressiveFormFactorForCHS(m_branch.SectionDepth, m_branch.Thickness, m_branch.SectionArea, GetBranchFy());
+                var capacityInComprCHS = m_designCode.KGapSectionCapacityInAxialCompression(chiCHS, m_branch.SectionArea, GetBranchFy());
+                return m_designCode.KGapCHSBranchLocalYieldingCompression(capacityInComprCHS);
             }
             // Rectangular section
             double be = m_designCode.KGapRHSEffectiveFaceWidthBe(m_chord.SectionWidth, m_chord.Thickness, GetChordFy(), GetBranchFy(), m_branch.Thickness,
@@ -472,7 +472,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         }
         private void DesignCheckNo3_ChordFacePlastification()
         {
-            m_designer.ReportBegin(EParagraphType.Subparagraph, LanguageReport.KGAP_DESIGN_CHECK_3);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_3);
             try
             {
                 ReportChordFacePlastification();
@@ -484,7 +484,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         }
         private void DesignCheckNo4_ChordPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.Subparagraph, LanguageReport.KGAP_DESIGN_CHECK_4);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_4);
             try
             {
                 ReportChordPunchingShear();
@@ -496,7 +496,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         }
         private void DesignCheckNo5_BranchCapacityDueToLocalYielding()
         {
-            m_designer.ReportBegin(EParagraphType.Subparagraph, LanguageReport.KGAP_DESIGN_CHECK_5);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_5);
             try
             {
                 ReportBranchCapacityDueToLocalYielding();
@@ -508,7 +508,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         }
         private void DesignCheckNo6_WeldToHSSMember()
         {
-            m_designer.ReportBegin(EParagraphType.Subparagraph, LanguageReport.KGAP_DESIGN_CHECK_6);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_6);
             try
             {
                 ReportWeldToHSSMember();
@@ -520,7 +520,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         }
         private void DesignCheckNo7_ChordShearCapacity()
         {
-            m_designer.ReportBegin(EParagraphType.Subparagraph, LanguageReport.KGAP_DESIGN_CHECK_7);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_7);
             try
             {
                 ReportChordShearCapacityDueToBranchAxial();
@@ -608,7 +608,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         public void CollectWarnings()
         {
             if(ChordFaceStressRatioExceedsUnity())
-                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.CannotBeDesigned);
+                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.Design);
         }
         public void CollectNotes()
         {

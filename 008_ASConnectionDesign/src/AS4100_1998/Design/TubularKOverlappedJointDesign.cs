@@ -1047,7 +1047,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void DesignCheckNo3_CapacityDueToLocalYieldingOfOverlappingBranch()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeading, LanguageReport.KOVERLAP_DESIGN_CHECK_3);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_3);
             try
             {
                 ReportCapacityDueToLocalYieldingOfOverlappingBranch();
@@ -1060,7 +1060,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void DesignCheckNo4_CapacityDueToLocalYieldingOfChord()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeading, LanguageReport.KOVERLAP_DESIGN_CHECK_4);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_4);
             try
             {
                 ReportCapacityDueToLocalYieldingOfChord();
@@ -1073,7 +1073,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void DesignCheckNo5_CapacityDueToBranchShear()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeading, LanguageReport.KOVERLAP_DESIGN_CHECK_5);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_5);
             try
             {
                 ReportCapacityDueToBranchShear();
@@ -1086,7 +1086,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void DesignCheckNo6_WeldToHSSMembers()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeading, LanguageReport.KOVERLAP_DESIGN_CHECK_6);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_6);
             try
             {
                 ReportCapacityOfWeldsToOverlappedBranch();

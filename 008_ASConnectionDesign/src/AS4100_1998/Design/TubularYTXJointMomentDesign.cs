@@ -240,7 +240,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         return m_chord.SectionWidth;
       }
 
-      if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Reinforced)
+      if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
       {
         return m_reinforcement.Width;
       }
@@ -272,7 +272,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         return m_chord.Thickness;
       }
 
-      if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Reinforced)
+      if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
       {
         if (MathEx.IsGreaterThan(branchAxial, DesignCodeAS.ToleranceForForces()))
         {
@@ -295,7 +295,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         return GetChordFy();
       }
 
-      if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Reinforced)
+      if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
       {
         if (MathEx.IsGreaterThan(branchAxial, DesignCodeAS.ToleranceForForces()))
         {
@@ -508,7 +508,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
     private void DesignCheckNo9_ChordFacePlastification()
     {
-      m_designer.ReportBegin(EParagraphType.SubSubDesignParagraph, LanguageReport.YTX_DESIGN_CHECK_9);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_9);
       try
       {
         ReportChordFacePlastification();
@@ -521,7 +521,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
     private void DesignCheckNo10_ChordSidewallFailure()
     {
-      m_designer.ReportBegin(EParagraphType.SubSubDesignParagraph, LanguageReport.YTX_DESIGN_CHECK_10);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_10);
       try
       {
         ReportChordSideWallFailure();
@@ -534,7 +534,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
     private void DesignCheckNo11_ChordPunchingShear()
     {
-      m_designer.ReportBegin(EParagraphType.SubSubDesignParagraph, LanguageReport.YTX_DESIGN_CHECK_11);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_11);
       try
       {
         ReportChordPunchingShear();
@@ -547,7 +547,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
     private void DesignCheckNo12_BranchCapacityDueToLocalYielding()
     {
-      m_designer.ReportBegin(EParagraphType.SubSubDesignParagraph, LanguageReport.YTX_DESIGN_CHECK_12);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_12);
       try
       {
         ReportBranchCapacityDueToLocalYielding();
@@ -560,7 +560,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
     private void DesignCheckNo13_WeldToHSSMember()
     {
-      m_designer.ReportBegin(EParagraphType.SubSubDesignParagraph, LanguageReport.YTX_DESIGN_CHECK_13);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_13);
       try
       {
         ReportWeldToHSSMember();
@@ -643,7 +643,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
       if (ChordFaceStressRatioExceedsUnity())
       {
         m_designer.AddWarning(this, CheckChordCanResistInputForces(),
-          WarningTypes.InconsistentLoadOrDimension);
+          WarningTypes.Design);
       }
     }
 

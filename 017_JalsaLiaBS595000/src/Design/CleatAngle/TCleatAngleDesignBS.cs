@@ -1019,8 +1019,8 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
 			    if (IsBeamLateralTorsionalBucklingApplicable())
 			    {
-					m_designer.ReportCheck(LanguageReport.CopeLengthToSpanLengthRatio, CheckCopeLengthToSpanLength);
-					m_designer.ReportCheck(LanguageReport.CopeDepthToBeamDepthRatio, CheckCopeDepthToBeamDepth);
+					m_designer.ReportCheck(LanguageReport.CopeLengthToSpanLengthRatio, CheckCopeLengthToSpanLength, DataType.Ratio);
+					m_designer.ReportCheck(LanguageReport.CopeDepthToBeamDepthRatio, CheckCopeDepthToBeamDepth, DataType.Ratio);
 			    }
             }
             finally

@@ -175,11 +175,11 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
         {
             switch (m_supportingMember.JointType)
             {
-                case JointType.Horizontal_BCW:
+                case JointType.BeamToColumnWeb:
                     // For a web joint, the usable width is the clear depth between the fillets.
                     // Example: depth 300 with KTop 30 gives 300 - 2*30 = 240.
                     return m_supportingMember.Depth - 2 * m_supportingMember.KTop; 
-                case JointType.Horizontal_BCF:
+                case JointType.BeamToColumnFlange:
                     return m_supportingMember.bfTop;
                 default:
                     // Only flange and web joints are handled. Any other joint type stops the
@@ -214,7 +214,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             result = m_beamMember.Depth - m_beamMember.tfTop;
             // When the web has no full penetration butt weld, the flange weld leg is also taken
             // off the available distance.
-            if (m_weldDesignInfo.BeamWebWeldType != WeldTypeDraw.CompletePenetrationButtWeld)
+            if (m_weldDesignInfo.BeamWebWeldType != WeldTypeDraw.FullPenetration)
                 result -= BeamFlangeWeldSize;
             return result;
         }
@@ -321,8 +321,8 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
         {
             // For a web joint the flange force goes through the extension plate, so the fillet is
             // judged against the plate thickness, not the beam flange.
-            if (m_supportingMember.JointType == JointType.Horizontal_BCW)
-                return m_designCode.IsWeldFullStrength(WeldTypeDraw.FilletWeld, 
+            if (m_supportingMember.JointType == JointType.BeamToColumnWeb)
+                return m_designCode.IsWeldFullStrength(WeldTypeDraw.Fillet, 
                                                     m_designCode.GetFilletWeldThickness(BeamFlangeWeldSize), FlangeExtensionPlateThickness);
             return m_designCode.IsWeldFullStrength(m_weldDesignInfo.BeamFlangeWeldType,
                                                 m_designCode.GetFilletWeldThickness(BeamFlangeWeldSize), m_beamMember.tfTop);
@@ -330,8 +330,8 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private bool IsWebWeldFullStrength()
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCW)
-                return m_designCode.IsWeldFullStrength(WeldTypeDraw.FilletWeld,
+            if (m_supportingMember.JointType == JointType.BeamToColumnWeb)
+                return m_designCode.IsWeldFullStrength(WeldTypeDraw.Fillet,
                                                     m_designCode.GetFilletWeldThickness(BeamWebWeldSize), FlangeExtensionPlateThickness);
             return m_designCode.IsWeldFullStrength(m_weldDesignInfo.BeamWebWeldType,
                                                 m_designCode.GetFilletWeldThickness(BeamWebWeldSize), m_beamMember.tw);
@@ -382,21 +382,21 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
         /// </summary>
         private double GetBeamFlangeWeldSize()
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 return BeamFlangeWeldSize;
             return  ExtensionWeldSize;
         }
 
         private bool GetValidBeamFlangeWeldSize()
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 return BeamFlangeWeldSize < 2 * m_beamMember.tfTop;
             return ExtensionWeldSize < 2 * m_beamMember.tfTop;
         }
 
         private void SetBeamFlangeWeldSize(double Value)
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 BeamFlangeWeldSize = Value;
             else
                 ExtensionWeldSize = Value;
@@ -404,7 +404,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private double GetBeamWebWeldSize()
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 return BeamWebWeldSize;
             // For a web joint, the web weld being sized is the vertical stiffener weld.
             return VerticalStiffenerWebWeldSize;
@@ -412,14 +412,14 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private bool GetValidBeamWebWeldSize()
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 return BeamWebWeldSize < 2 * m_beamMember.tw;
             return VerticalStiffenerWebWeldSize < 2 * m_beamMember.tw;
         }
 
         private void SetBeamWebWeldSize(double Value)
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 BeamWebWeldSize = Value;
             else
                 VerticalStiffenerWebWeldSize = Value;
@@ -431,11 +431,11 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             inf.Reset();
             // For partial penetration flange welds, the fusion face stress checks also limit the
             // size. Without them only the throat capacity would control.
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
             {
                 inf.AddCapacity(ReportBeamFlangeWeldCapacityTension);
                 inf.AddCapacity(ReportBeamFlangeWeldCapacityCompression);
-                if (m_weldDesignInfo.BeamFlangeWeldType == WeldTypeDraw.PartialPenetrationButtWeld)
+                if (m_weldDesignInfo.BeamFlangeWeldType == WeldTypeDraw.PartialPenetration)
                 {
                     inf.AddCapacity(ReportWeldTensileStressCapacityFusionFace1Tension);
                     inf.AddCapacity(ReportWeldTensileStressCapacityFusionFace2Tension);
@@ -461,11 +461,11 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             CapacityInfo inf = new CapacityInfo();
             inf.Reset();
             // With no web weld type or a full-strength web weld, there is nothing to size.
-            if (m_weldDesignInfo.BeamWebWeldType == WeldTypeDraw.Unknown)
+            if (m_weldDesignInfo.BeamWebWeldType == WeldTypeDraw.None)
                 return;
             if (IsWebWeldFullStrength())
                 return;
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 inf.AddCapacity(ReportBeamWebWeldCapacity);
             else
                 inf.AddCapacity(ReportExtensionWeldTocolumnWebCapacity);
@@ -482,7 +482,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             // mm steps.
             DimensionInfo dim = new DimensionInfo("tp", 50 * GlobalUnitSystem.Length.mm, 6 * GlobalUnitSystem.Length.mm, 2 * GlobalUnitSystem.Length.mm);
             // Only web joints have an extension plate, so flange joints skip this step.
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 return;
             inf.Reset();
             inf.AddCapacity(ReportExtensionCrushingCapacity);
@@ -509,7 +509,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             // Any weld type other than fillet or partial penetration leaves the capacity null.
             switch (m_weldDesignInfo.BeamFlangeWeldType)
             {
-                case WeldTypeDraw.FilletWeld:
+                case WeldTypeDraw.Fillet:
                     result = m_designCode.WeldFilletCapacity(
                         weakerMaterial.Fy,
                         weakerMaterial.Fu,
@@ -517,7 +517,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                         BeamFlangeWeldSize,
                         m_designCode.GetBeamFlangeWeldLength(m_beamMember.bfTop));
                     break;
-                case WeldTypeDraw.PartialPenetrationButtWeld:
+                case WeldTypeDraw.PartialPenetration:
                     result = m_designCode.WeldPartialPenetrationCapacity(
                         weakerMaterial.Fy,
                         weakerMaterial.Fu,
@@ -537,7 +537,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                                                    m_beamMember.Material);
             switch (m_weldDesignInfo.BeamWebWeldType)
             {
-                case WeldTypeDraw.FilletWeld:
+                case WeldTypeDraw.Fillet:
                     result = m_designCode.WeldFilletCapacity(
                         weakerMaterial.Fy,
                         weakerMaterial.Fu,
@@ -545,7 +545,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                         BeamWebWeldSize,
                         2 * (m_beamMember.Depth - (m_beamMember.TopNotch - m_beamMember.BottomNotch)));
                     break;
-                case WeldTypeDraw.PartialPenetrationButtWeld:
+                case WeldTypeDraw.PartialPenetration:
                     result = m_designCode.WeldPartialPenetrationCapacity(
                         weakerMaterial.Fy,
                         weakerMaterial.Fu,
@@ -625,7 +625,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private void ReportDesignerTensionZoneCapacities()
         {
-            if (m_supportingMember.JointType == JointType.Horizontal_BCW)
+            if (m_supportingMember.JointType == JointType.BeamToColumnWeb)
             {
                 ReportExtensionTensionCapacity();
                 ReportExtensionWeldToColumnFlangeCapacityTension();
@@ -633,14 +633,14 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             }
             ReportBeamFlangeTensionCapacity();
             ReportBeamFlangeWeldCapacityTension();
-            if (m_weldDesignInfo.BeamFlangeWeldType == WeldTypeDraw.PartialPenetrationButtWeld)
+            if (m_weldDesignInfo.BeamFlangeWeldType == WeldTypeDraw.PartialPenetration)
             {
                 ReportWeldTensileStressCapacityFusionFace1Tension();
                 ReportWeldTensileStressCapacityFusionFace2Tension();
                 ReportWeldShearStressCapacityFusionFace2Tension();
             }
-            if (m_supportingMember.Shape == SectionShapes.RolledI)
-                if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.Shape == SectionShapes.I)
+                if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 {
                     m_columnWebPanelDesigner.BeamFlangeBendingEffectiveWidth =
                                    GetBeamFlangeBendingEffectiveWidth();
@@ -650,7 +650,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
 
         private void ReportDesignerCompressionZoneCapacities()
         {        
-            if (m_supportingMember.JointType == JointType.Horizontal_BCW)
+            if (m_supportingMember.JointType == JointType.BeamToColumnWeb)
             {
                 ReportExtensionCrushingCapacity();
                 ReportExtensionbucklingCapacity();
@@ -659,14 +659,14 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             }
             ReportBeamFlangeCompressionCapacity();
             ReportBeamFlangeWeldCapacityCompression();
-            if (m_weldDesignInfo.BeamFlangeWeldType == WeldTypeDraw.PartialPenetrationButtWeld)
+            if (m_weldDesignInfo.BeamFlangeWeldType == WeldTypeDraw.PartialPenetration)
             {
                 ReportWeldTensileStressCapacityFusionFace1Compression();
                 ReportWeldTensileStressCapacityFusionFace2Compression();
                 ReportWeldShearStressCapacityFusionFace2Compression();
             }
-            if (m_supportingMember.Shape == SectionShapes.RolledI)
-                if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.Shape == SectionShapes.I)
+                if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 {
                     // The panel designer must receive the column end distance before it reports
                     // compression.
@@ -700,9 +700,9 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             try
             {
                 ReportDesignerHorizontalShearZoneCapacities();
-                if (m_supportingMember.Shape == SectionShapes.RolledI)
+                if (m_supportingMember.Shape == SectionShapes.I)
                 {
-                    if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+                    if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                         m_columnWebPanelDesigner.ReportHorizontalShearZoneCapacities();
                 }
             }
@@ -729,7 +729,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
         {
             // No vertical shear section is reported unless there is a non-full-strength web weld
             // of known type and a vertical stiffener.
-            if (m_weldDesignInfo.BeamWebWeldType == WeldTypeDraw.Unknown || 
+            if (m_weldDesignInfo.BeamWebWeldType == WeldTypeDraw.None || 
                 IsWebWeldFullStrength() || 
                 !m_verticalStiffenerDesignInfo.HasVerticalStiffener
                 )
@@ -737,7 +737,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
             m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.VerticalShearZone);
             try
             {
-                if (m_supportingMember.JointType == JointType.Horizontal_BCW)
+                if (m_supportingMember.JointType == JointType.BeamToColumnWeb)
                     ReportExtensionWeldTocolumnWebCapacity();
                 else
                     ReportBeamWebWeldCapacity();
@@ -842,11 +842,11 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                                                                     m_fitInBeamMethod, m_limits, m_supportingMember.JointType,
                                                                      GetSupportWidth(), m_designParameters);
             warnings.AddCompatibilityWarnings();
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 m_designer.AddWarning(this, CheckBeamFlangeInSupport());
-            if (m_supportingMember.JointType == JointType.Horizontal_BCW)
+            if (m_supportingMember.JointType == JointType.BeamToColumnWeb)
                 m_designer.AddWarning(this, CheckMinimumExtensionWeldToColumnFlangesLength());
-            if (m_supportingMember.JointType == JointType.Horizontal_BCF)
+            if (m_supportingMember.JointType == JointType.BeamToColumnFlange)
                 if (m_columnWebPanelDesigner != null)
                     m_columnWebPanelDesigner.CollectWebPanelZoneWarnings(this);
         }

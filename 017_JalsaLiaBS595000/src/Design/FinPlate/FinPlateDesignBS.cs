@@ -1423,8 +1423,8 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 				}
 				if (IsBeamLateralTorsionalBucklingApplicable())
 				{
-					m_designer.ReportCheck(LanguageStrings.LanguageReport.CopeLengthToSpanLengthRatio, CheckCopeLengthToSpanLength);
-					m_designer.ReportCheck(LanguageStrings.LanguageReport.CopeDepthToBeamDepthRatio, CheckCopeDepthToBeamDepth);
+					m_designer.ReportCheck(LanguageStrings.LanguageReport.CopeLengthToSpanLengthRatio, CheckCopeLengthToSpanLength, DataType.Ratio);
+					m_designer.ReportCheck(LanguageStrings.LanguageReport.CopeDepthToBeamDepthRatio, CheckCopeDepthToBeamDepth, DataType.Ratio);
 				}
 			}
 			finally
@@ -1441,7 +1441,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                 if (m_supportPositionType != JointType.BCF)
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.ThicknessToPreventPunchingShearFailure, CheckSupportWebThicknessToPreventPunchingShear, DataType.SmallDimension);
 				if (IsColumnWebDepthToThicknessRatioApplicable())
-					m_designer.ReportCheck(LanguageStrings.LanguageReport.ColumnWebDepthToThicknessRatio, CheckColumnWebDepthToTickness);	
+					m_designer.ReportCheck(LanguageStrings.LanguageReport.ColumnWebDepthToThicknessRatio, CheckColumnWebDepthToTickness, DataType.Ratio);	
 			}
 			finally
 			{

@@ -147,7 +147,7 @@ namespace JalsaLia.Builders
 
             // A transverse stiffener designer is created only when the joint has transverse
             // stiffeners; otherwise the property is left unset.
-            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener)
+            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                 obj.TransverseStiffenerDesign = CreateTransverseStiffenerDesignBS();
 
             // Doubler and diagonal are checked separately, but a stiffener type holds one value,
@@ -218,7 +218,8 @@ namespace JalsaLia.Builders
                 CreateWeldDesingInfo(),
                 this.GetConnectorLimits(m_joint),
                 new GetBooleanDelegate(m_joint.CheckMembersCompatibility),
-                new GetBooleanDelegate(m_joint.CheckConnectorFitInBeam));
+                new GetBooleanDelegate(m_joint.CheckConnectorFitInBeam),
+                m_joint.Location);
 
             var panelZoneDesignerBS = CreateColumnPanelZoneDesignerBS();
             dwdesignerBS.ColumnWebPanelDesigner = panelZoneDesignerBS;

@@ -102,7 +102,7 @@ namespace JalsaLia.Builders
                     m_joint.CreateOppositeBeamInfo(),
                     m_joint.CreateOppositeConnectorInfo());
 
-            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener)
+            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                 obj.TransverseStiffenerDesign = CreateTransverseStiffenerDesignBS();
 
             // Only one web panel stiffener designer is attached, matching the joint's stiffener

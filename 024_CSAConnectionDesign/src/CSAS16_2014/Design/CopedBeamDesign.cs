@@ -103,7 +103,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         public void ReportGeometricChecks()
         {
-            m_designer.ReportBegin(EParagraphType.BlockTitle, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             // The try/finally makes ReportEnd always close the block that ReportBegin opened, even
             // if a check throws.
             try
@@ -176,7 +176,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         public void ReportBeamCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.BlockDetail, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             // The order of these calls sets the order of the items in the report.
             try
             {

@@ -135,7 +135,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         {
             // ReportEnd in the finally block keeps the heading begin and end paired even if a
             // check throws.
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 if (m_isBolted)
@@ -162,7 +162,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         public void ReportSupportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading4, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 // Bolted supports are checked for bearing, welded ones for rupture at the welds,

@@ -559,7 +559,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportLoadsEquilibriumWarning(List<string> notes)
         {
-            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubchapterTitle);
+            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
             m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
             foreach(var note in notes)
             {
@@ -570,7 +570,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportMomentsPresentInJointWarning()
         {
-            m_designer.ReportTitle(LanguageReport.Warning, ETitleType.SubchapterTitle);
+            m_designer.ReportTitle(LanguageReport.Warning, ETitleType.SubTitle);
             m_designer.ReportText(LanguageReport.MomentsPresentInJointAreNotSupported);
             m_designer.ReportText(string.Empty);
         }
@@ -584,7 +584,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch2TrussRatio, SimpleFunctionDelegate branch3TrussRatio, SimpleFunctionDelegate branch4TrussRatio,
                                SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio, SimpleFunctionDelegate branch3WeldRatio, SimpleFunctionDelegate branch4WeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Subchapter_2, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 ReportBranch1Interaction(branch1TrussRatio);
@@ -1217,7 +1217,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 // MomentsPresentInJoint has just returned true, and
                 // CheckMomentsPresentInFourBranchJoint evaluates it again. Value is not null as
                 // long as the second evaluation gives the same result.
-                m_designer.AddWarning(this, CheckMomentsPresentInFourBranchJoint().Value, WarningTypes.Warning);
+                m_designer.AddWarning(this, CheckMomentsPresentInFourBranchJoint().Value, WarningTypes.Design);
                 ReportMomentsPresentInJointWarning();
             }
 

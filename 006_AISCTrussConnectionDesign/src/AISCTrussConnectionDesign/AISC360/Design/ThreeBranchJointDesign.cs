@@ -647,7 +647,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                     break;
                                 // Only branch 3 is ever designed as a single T, Y or X branch; T
                                 // results for other branches are ignored.
-                                case ConnectionType.T:
+                                case ConnectionType.X:
                                     if (branch3Results != null)
                                     {
                                         m_branch3XLoads.Assign(m_designer.LoadsCursor.CurrentID, m_loads.Description,
@@ -810,7 +810,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             SimpleFunctionDelegate branch2WeldRatio,
             SimpleFunctionDelegate branch3WeldRatio)
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Section, LanguageReport.Interaction);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 ReportBranch1Interaction(branch1TrussRatio);
@@ -1410,7 +1410,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // passed to the classifier.
             if (MomentsPresentInJoint())
             {
-                m_designer.AddWarning(this, CheckMomentsPresentInThreeBranchJoint(), WarningTypes.Other);
+                m_designer.AddWarning(this, CheckMomentsPresentInThreeBranchJoint(), WarningTypes.Design);
 
                 ReportMomentsPresentInJointWarning();
             }

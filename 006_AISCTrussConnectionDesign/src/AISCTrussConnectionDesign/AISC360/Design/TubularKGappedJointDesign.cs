@@ -207,7 +207,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // Rectangular chords only; calling this for a round chord throws.
             if (m_chord.IsRoundSection)
                 throw new ArgumentException();
-            else if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Extension)
+            else if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 return m_reinforcement.Thickness;
             else
                 return m_chord.Thickness;
@@ -217,7 +217,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             if (m_chord.IsRoundSection)
                 throw new ArgumentException();
-            else if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Extension)
+            else if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 return m_reinforcement.Fyn;
             else
                 return m_chord.Fyn;
@@ -231,7 +231,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             if (m_chord.IsRoundSection)
                 throw new ArgumentException();
-            else if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Wrapping)
+            else if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 return m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
             else
                 return m_chord.Thickness;
@@ -548,7 +548,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportLimitsOfApplicabilityForChord()
         {
-            m_designer.ReportBegin(EParagraphType.SmallTitle, LanguageReport.Chord);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Chord);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LargerWallSlenderness, CheckChordLargerWallSlenderness, DataType.Double);
@@ -570,7 +570,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportLimitsOfApplicabilityForBranch()
         {
-            m_designer.ReportBegin(EParagraphType.SmallTitle, LanguageReport.Branch);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Branch);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LargerWallSlenderness, CheckBranchLargerWallSlenderness, DataType.Double);
@@ -598,7 +598,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.SmallTitle, LanguageReport.Weld);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Weld);
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldD);
@@ -612,7 +612,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportCapacitiesBranch()
         {
-            m_designer.ReportBegin(EParagraphType.Title3, LanguageReport.Branch);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Branch);
             try
             {
                 ReportChordWallPlastification();
@@ -628,7 +628,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         void ReportWeldCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Title3, LanguageReport.Branch);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Branch);
             try
             {
                 ReportBranchToChordWeldCapacity();

@@ -826,7 +826,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         #region Report
         void ReportLimitsOfApplicabilityForChord()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeader, LanguageStrings.LanguageReport.Chord);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Chord);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.LargerWallSlenderness, CheckChordLargerWallSlenderness, DataType.None);
@@ -848,7 +848,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
         void ReportLimitsOfApplicabilityForOverlappedBranch()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeader, LanguageStrings.LanguageReport.OverlappedBranch);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.OverlappedBranch);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.LargerWallSlenderness, CheckOverlappedBranchLargerWallSlenderness, DataType.None);
@@ -870,7 +870,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
         void ReportLimitsOfApplicabilityForOverlappingBranch()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeader, LanguageStrings.LanguageReport.OverlappingBranch);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.OverlappingBranch);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.LargerWallSlenderness, CheckOverlappingBranchLargerWallSlenderness, DataType.None);
@@ -892,7 +892,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
         void ReportCommonKJointApplicabilityLimits()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeader, LanguageStrings.LanguageReport.CommonOverlappedKApplicability);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.CommonOverlappedKApplicability);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.JointEccentricity, CheckJointEccentricity, DataType.None);
@@ -918,7 +918,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
         void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeader, LanguageStrings.LanguageReport.Weld);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Weld);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldD);
@@ -934,7 +934,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         void ReportCapacitiesOverlappedBranch()
         {
-            m_designer.ReportBegin(EParagraphType.SubSubHeader, LanguageStrings.LanguageReport.OverlappedBranch);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.OverlappedBranch);
             try
             {
                 ReportChordWallPlastificationOverlappedBranch();
@@ -949,7 +949,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
         void ReportCapacitiesOverlappingBranch()
         {
-            m_designer.ReportBegin(EParagraphType.SubSubHeader, LanguageStrings.LanguageReport.OverlappingBranch);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.OverlappingBranch);
             try
             {
                 ReportChordWallPlastificationOverlappingBranch();

@@ -314,7 +314,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private void ReportBranch(TubularMemberDesignInfo branch, string branchDescription)
         {
-            m_designer.ReportBegin(EParagraphType.EPara_Expanded, branchDescription);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, branchDescription);
             try
             {
                 // The round or rectangular branch rules are chosen from the stored branch, not the
@@ -362,7 +362,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             // The chord paragraph is always written before the branch paragraph and is closed in
             // finally so nesting stays balanced if a check throws.
-            m_designer.ReportBegin(EParagraphType.EPara_Expanded, LanguageReport.Chord);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Chord);
             try
             {
                 if (m_chord.IsRoundSection)

@@ -301,7 +301,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             if (m_chord.IsRoundSection)
                 throw new ArgumentException();
             // Side-wall plates thicken the walls for every load sign, unlike flange plates.
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.SideWalls)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 return m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
             return m_chord.Thickness;
         }
@@ -515,10 +515,10 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.Weld);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Weld);
             try
             {
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, IntDataType.Default);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, IntDataType.None);
             }
             finally
             {
@@ -595,7 +595,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public void ReportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection, LanguageStrings.LanguageReport.Branch);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Branch);
             try
             {
                 // The report order here fixes the order of limit states in the design report;

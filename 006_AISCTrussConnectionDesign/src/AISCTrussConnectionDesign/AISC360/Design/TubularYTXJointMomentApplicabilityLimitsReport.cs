@@ -223,7 +223,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // ReportBegin opens a paragraph that must always be closed. The finally block
             // guarantees ReportEnd even if a check throws, so later sections do not nest inside
             // this one.
-            m_designer.ReportBegin(ConnectionDesignFrameworkReports.EParagraphType.Stretch, branchDescription);
+            m_designer.ReportBegin(ConnectionDesignFrameworkReports.EParagraphType.GeometryCheck, branchDescription);
             try
             {
                 if (m_branch.IsRoundSection)
@@ -260,7 +260,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private void ReportChord()
         {
-            m_designer.ReportBegin(ConnectionDesignFrameworkReports.EParagraphType.Stretch, Strings.Chord);
+            m_designer.ReportBegin(ConnectionDesignFrameworkReports.EParagraphType.GeometryCheck, Strings.Chord);
             try
             {
                 if (m_chord.IsRoundSection)

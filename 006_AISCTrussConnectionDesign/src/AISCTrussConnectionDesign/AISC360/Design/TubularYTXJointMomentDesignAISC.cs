@@ -342,7 +342,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
             // Rectangular (non-round) chords only. A round chord throws ArgumentException, so
             // callers must branch on IsRoundSection first.
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.CFT)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
             {
                 // With a CFT plate and a branch axial force inside the tolerance, only the plate
                 // thickness is used. With any non-negligible axial force, tension or compression,
@@ -362,7 +362,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             {
                 throw new ArgumentException();
             }
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.CFT)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
             {
                 // The plate's yield stress replaces the chord's only for branch tension above the
                 // tolerance. Compression and near-zero axial force keep the chord Fy, whatever the
@@ -384,7 +384,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
             // Only CSW plates thicken the side wall. CFT plates affect the flange through the two
             // methods above.
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.CSW)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Side)
             {
                 return m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
             }
@@ -782,7 +782,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public void ReportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.FilledSubParagraph, LanguageReport.InPlane);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.InPlane);
             try
             {
                 // The report order must match the ratio methods, except that rectangular chords
@@ -806,7 +806,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 // closed, even when a capacity report throws.
                 m_designer.ReportEnd();
             }
-            m_designer.ReportBegin(EParagraphType.FilledSubParagraph, LanguageReport.OutOfPlane);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.OutOfPlane);
             try
             {
                 if (m_chord.IsRoundSection)
@@ -870,12 +870,12 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Heading1, LanguageReport.Weld);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Weld);
             try
             {
                 m_designer.ReportCheck(
                     LanguageReport.WeldSize, CheckWeldSize, 
-                    IntDataType.DoF);
+                    IntDataType.WeldD);
             }
             finally
             {

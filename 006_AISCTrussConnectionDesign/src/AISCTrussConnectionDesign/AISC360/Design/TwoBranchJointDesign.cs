@@ -551,7 +551,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private void ReportCommonKJointApplicabilityLimits()
         {
-            m_designer.ReportBegin(EParagraphType.BestFit, LanguageReport.ApplicabilityLimitsKGapped);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ApplicabilityLimitsKGapped);
             try
             {
                 m_designer.ReportCheck(LanguageReport.JointEccentricity, CheckJointEccentricity, DataType.RatioType);
@@ -574,15 +574,15 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private void ReportChordReinforcementChecks()
         {   
-            m_designer.ReportBegin(EParagraphType.BestFit, LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Reinforcement);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckReinforcingPlateLength, DataType.Dimension);
-                if (m_reinforcement.Type == TrussReinforcingPlateType.BottomChord)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 {
                     m_designer.ReportCheck(LanguageReport.Width, CheckReinforcingFlangePlateWidth, DataType.Dimension);
                 }
-                if (m_reinforcement.Type == TrussReinforcingPlateType.Vertical)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 {
                     m_designer.ReportCheck(LanguageReport.Width, CheckReinforcingSidePlateWidth, DataType.Dimension);
                 }
@@ -797,7 +797,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private void ReportLoadsEquilibriumWarning(List<string> notes)
         {
-            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubSection);
+            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
             m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
             foreach(string note in notes) {
                 m_designer.ReportText(note);

@@ -79,7 +79,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedSplice
         {
             // The finally block always closes the report section, even when a capacity check
             // throws.
-            m_designer.ReportBegin(EParagraphType.End, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 // The order here sets the order of lines in the report. Top and bottom compression
@@ -250,7 +250,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedSplice
 
         public void CollectWarnings()
         {
-            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.GeometricExceedLimits);
+            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.Geometry);
         }
 
         public void Report()

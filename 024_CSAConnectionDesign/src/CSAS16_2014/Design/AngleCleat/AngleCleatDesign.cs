@@ -101,7 +101,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         #region Connector Capacity Reports
         void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Title3, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
             try
             {
                 if (m_angleInfo.HasBoltedBeam)
@@ -286,7 +286,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
 
         void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Title3, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
             try
             {
                 if (m_angleInfo.HasBoltedSupport)
@@ -1135,7 +1135,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         #region Connector
         void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Title2, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
             try
             {
                 // The length check is reported only for a non-continuous W-shape beam that is not
@@ -1199,7 +1199,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         #region Connector Details
         void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Title2, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.BeamSide(m_location)));
             try
             {
                 if (m_angleInfo.HasBoltedBeam)
@@ -1236,7 +1236,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
 
         void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Title2, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.SupportSide(m_location)));
             try
             {
                 if (m_angleInfo.HasBoltedSupport)

@@ -113,7 +113,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             m_designer.ReportTitle(LanguageReport.Anchors);
 
             // begin paragraph for reporting anchor dimensions
-            m_designer.ReportBegin(EParagraphType.Verification, LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             // ReportEnd sits in finally so the paragraph opened by ReportBegin is closed even if a
             // geometry check throws.
             try
@@ -126,7 +126,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             }
 
             // begin paragraph for anchor capacities
-            m_designer.ReportBegin(EParagraphType.Details, LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
             // Push and pop must stay paired. The finally block pops the critical load ID and ends
             // the paragraph even when a report call throws.
             m_designer.PushCriticalCapacity();  // Push critic load ID
@@ -138,7 +138,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 CollectDesignWarnings();
                 // report warnings
 
-                m_designer.ReportWarnings(this, WarningTypes.DesignWarnings);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
 
                 // report critical ratio
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
@@ -154,7 +154,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         // report anchor geometry checks
         private void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Verification, LanguageReport.Anchors);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Anchors);
             try
             {
                 m_designer.ReportCheck(LanguageReport.AnchorSpacing, CheckAnchorMinimumSpacing, DataType.Length);
@@ -446,47 +446,47 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             if (GetAreAnchorsInsideConcreteSupport())
             {
                 // design code warnings
-                m_designer.AddWarning(this, CheckMaximumCompressiveStrength(), WarningTypes.DesignWarnings);
+                m_designer.AddWarning(this, CheckMaximumCompressiveStrength(), WarningTypes.Design);
                 if (m_designCode.SeismicProvisions)
                 {
                     switch (m_designCode.AnchorTensionSeismicRequirementsOption)
                     {
                         case AnchorTensionSeismicRequirements.a:
                             m_designer.AddWarning(this, CheckAnchorComplyWithTensionSeismicRequirementsOption_A(),
-                                WarningTypes.DesignWarnings);
+                                WarningTypes.Design);
                             break;
 
                         case AnchorTensionSeismicRequirements.b:
-                            m_designer.AddWarning(this, CheckTensileDuctileMechanism(), WarningTypes.DesignWarnings);
+                            m_designer.AddWarning(this, CheckTensileDuctileMechanism(), WarningTypes.Design);
                             break;
 
                         case AnchorTensionSeismicRequirements.c:
-                            m_designer.AddWarning(this, CheckTensileNonYieldingMechanism(), WarningTypes.DesignWarnings);
+                            m_designer.AddWarning(this, CheckTensileNonYieldingMechanism(), WarningTypes.Design);
                             break;
 
                         case AnchorTensionSeismicRequirements.d:
-                            m_designer.AddWarning(this, CheckAmplifiedSeismicLoadComboExists(), WarningTypes.DesignWarnings);
+                            m_designer.AddWarning(this, CheckAmplifiedSeismicLoadComboExists(), WarningTypes.Design);
                             break;
                     }
 
                     switch (m_designCode.AnchorShearSeismicRequirementsOption)
                     {
                         case AnchorShearSeismicRequirements.a:
-                            m_designer.AddWarning(this, CheckShearDuctileMechanism(), WarningTypes.DesignWarnings);
+                            m_designer.AddWarning(this, CheckShearDuctileMechanism(), WarningTypes.Design);
                             break;
 
                         case AnchorShearSeismicRequirements.b:
-                            m_designer.AddWarning(this, CheckShearNonYieldingMechanism(), WarningTypes.DesignWarnings);
+                            m_designer.AddWarning(this, CheckShearNonYieldingMechanism(), WarningTypes.Design);
                             break;
 
                         case AnchorShearSeismicRequirements.c:
-                            m_designer.AddWarning(this, CheckAmplifiedSeismicLoadComboExists(), WarningTypes.DesignWarnings);
+                            m_designer.AddWarning(this, CheckAmplifiedSeismicLoadComboExists(), WarningTypes.Design);
                             break;
                     }
                 }
             }
             else
-                m_designer.AddWarning(this, CheckAnchorDesignValid(), WarningTypes.DesignWarnings);
+                m_designer.AddWarning(this, CheckAnchorDesignValid(), WarningTypes.Design);
         }
 
         #region Check Valid Options

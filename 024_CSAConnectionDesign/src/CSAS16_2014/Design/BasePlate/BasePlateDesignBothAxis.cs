@@ -600,7 +600,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 		public bool ReportFailedLoadCases()
 		{
 			bool mFailedLoadCases = false;
-			m_designer.ReportBegin( EParagraphType.SECTION, LanguageReport.AnalisysErrors );
+			m_designer.ReportBegin( EParagraphType.Text, LanguageReport.AnalisysErrors );
 			try
 			{
 				if( IsMajorAxisAnalysisValid() )
@@ -614,7 +614,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 					{
 						lTitle = LanguageReport.Description( BasePlateDesignAxisOption.MajorAxis );
 					}
-					m_designer.ReportBegin( EParagraphType.SECTION, lTitle );
+					m_designer.ReportBegin( EParagraphType.Text, lTitle );
 					try
 					{
 						mFailedLoadCases = m_objectsProvider.ReportedFailedLoadCaseMajorAxis();
@@ -629,7 +629,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 				if( IsMinorAxisAnalysisValid() )
 				{
-					m_designer.ReportBegin( EParagraphType.SECTION, LanguageReport.Description( BasePlateDesignAxisOption.MinorAxis ) );
+					m_designer.ReportBegin( EParagraphType.Text, LanguageReport.Description( BasePlateDesignAxisOption.MinorAxis ) );
 					try
 					{
 						// The minor-axis call is placed first in the OR so that it always runs and
@@ -649,7 +649,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			if( mFailedLoadCases )
 			{
-				m_designer.ReportBegin( EParagraphType.SECTION, SteelFrameConnectionElements.LanguageStrings.LanguageReport.Notes );
+				m_designer.ReportBegin( EParagraphType.Text, SteelFrameConnectionElements.LanguageStrings.LanguageReport.Notes );
 				try
 				{
 					m_designer.ReportText( LanguageReport.Description( ConnectionNotes.SuggestionToChangePlateDimensionsOrEnableStrainCompatibility ) );

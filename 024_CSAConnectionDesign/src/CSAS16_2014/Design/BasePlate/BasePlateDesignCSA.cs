@@ -109,8 +109,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.C:
                 case SectionShapes.C:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
-                case SectionShapes.HSS_Rect:
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.HollowSectionThickness;
                 default:
                     // Only I, C, U and HSS shapes are supported. Any other shape fails here,
@@ -272,10 +272,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     case SectionShapes.C:
                         AddBendingLinesForCColumn(Result);
                         break;
-                    case SectionShapes.HSS_Rect:
+                    case SectionShapes.HSS_RECT:
                         AddBendingLineForHSSRectColumn(Result);
                         break;
-                    case SectionShapes.HSS_Round:
+                    case SectionShapes.HSS_CALVALIN:
                         AddBendingLineForHSSRoundColumn(Result);
                         break;
                 }
@@ -433,11 +433,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     // Half the circumference of a round HSS is counted as web weld and half as
                     // flange weld, so their sum equals the full perimeter.
                     return Math.PI * m_column.Radius;
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     // The straight weld along each side excludes the 1.5t corner cut at both ends.
                     // For example, Depth 200 and t 8 give 2 × (200 - 24) = 352.
                     return 2.0 * (m_column.Depth - 3.0 * m_column.HollowSectionThickness);
@@ -456,9 +456,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     return Math.PI * m_column.Radius;
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     return 2.0 * (m_column.Width - 3.0 * m_column.HollowSectionThickness);
                 case SectionShapes.C:
                     // When only external flange faces are welded, each flange counts once.
@@ -486,9 +486,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case BasePlateAxis.Strong:
+                case BasePlateAxis.Major:
                     return GetWebWeldsLength();
-                case BasePlateAxis.Weak:
+                case BasePlateAxis.Minor:
                     return GetFlangesWeldsLength();
                 default:
                     return 0.0;
@@ -499,10 +499,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     // A round HSS uses the full perimeter in tension: 2πr.
                     return Math.PI * m_column.Radius * 2.0;
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     return GetFlangesWeldsLength() + GetWebWeldsLength();
                 default:
                     // For open shapes, only the flange welds resist axial tension.
@@ -513,9 +513,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case BasePlateAxis.Strong:
+                case BasePlateAxis.Major:
                     return GetWeldsInertiaGetWeldsInertiaStrongAxis();
-                case BasePlateAxis.Weak:
+                case BasePlateAxis.Minor:
                     return GetWeldsInertiaGetWeldsInertiaWeakAxis();
                 default:
                     return 0.0;
@@ -526,9 +526,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.Radius;
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.C:
@@ -556,9 +556,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.GetSectionRoundHSSWeldsInertia(m_column.Radius * 2.0);
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.GetSectionRectHSSWeldsInertiaStrongAxis(m_column.Width, m_column.Depth
                             , 1.5 * m_column.HollowSectionThickness);
                 case SectionShapes.C:
@@ -597,9 +597,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.GetSectionRoundHSSWeldsInertia(m_column.Radius * 2.0);
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.GetSectionRectHSSWeldsInertiaWeakAxis(m_column.Width, m_column.Depth
                             , 1.5 * m_column.HollowSectionThickness);
                 case SectionShapes.C:
@@ -631,11 +631,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             switch ((HSSConnectionLocation)m_location)
             {
                 case HSSConnectionLocation.StrongBasePlate:
-                    return BasePlateAxis.Strong;
+                    return BasePlateAxis.Major;
                 case HSSConnectionLocation.WeakBasePlate:
-                    return BasePlateAxis.Weak;
+                    return BasePlateAxis.Minor;
                 default:
-                    return BasePlateAxis.Strong;
+                    return BasePlateAxis.Major;
             }
         }
 
@@ -652,16 +652,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
-                        case BasePlateAxis.Strong:
+                        case BasePlateAxis.Major:
                             return 0.8;
-                        case BasePlateAxis.Weak:
+                        case BasePlateAxis.Minor:
                             return 0.95;
                         default:
                             return 0.0;
                     }
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     return 0.95;
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     return 0.8;
                 default:
                     return 0.0;
@@ -672,9 +672,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case BasePlateAxis.Strong:
+                case BasePlateAxis.Major:
                     return m_column.Depth;
-                case BasePlateAxis.Weak:
+                case BasePlateAxis.Minor:
                     return m_column.MaxWidth;
                 default:
                     return 0;
@@ -690,16 +690,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
-                        case BasePlateAxis.Strong:
+                        case BasePlateAxis.Major:
                             return 0.95;
-                        case BasePlateAxis.Weak:
+                        case BasePlateAxis.Minor:
                             return 0.80;
                         default:
                             return 0.0;
                     }
-                case SectionShapes.HSS_Rect:
+                case SectionShapes.HSS_RECT:
                     return 0.95;
-                case SectionShapes.HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     return 0.80;
                 default:
                     return 0.0;
@@ -710,9 +710,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case BasePlateAxis.Strong:
+                case BasePlateAxis.Major:
                     return m_column.MaxWidth;
-                case BasePlateAxis.Weak:
+                case BasePlateAxis.Minor:
                     return m_column.Depth;
                 default:
                     return 0;
@@ -1276,7 +1276,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         #endregion
         private void ReportGeometryBasePlate()
         {
-            m_designer.ReportBegin(EParagraphType.Header2, LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BasePlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.BasePlateLongDim, m_geometricChecks.CheckPlateLongitudinalDimension, DataType.Dimension);
@@ -1293,7 +1293,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void ReportGeometryColumnSide()
         {
-            m_designer.ReportBegin(EParagraphType.Header2, LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Column);
             try
             {
                 m_designer.ReportCheck(LanguageReport.ColumnWeldSize, m_geometricChecks.CheckColumnToBasePlateWeldSize, DataType.Dimension);
@@ -1312,7 +1312,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void ReportConcreteSupportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Header3, LanguageReport.ConcreteBase(m_concreteSupport.IsPedestal));
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.ConcreteBase(m_concreteSupport.IsPedestal));
             try
             {
                 ReportSupportConcreteBearing();
@@ -1335,7 +1335,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void ReportBasePlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Header3, LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BasePlate);
             try
             {
                 ReportBasePlateFlexuralYieldingAtBearing();
@@ -1366,7 +1366,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void ReportConnectorColumnSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Header3, LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Column);
 
             try
             {
@@ -1374,7 +1374,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
                 // Rectangular HSS columns get a single combined axial and shear weld check. Other
                 // shapes get separate checks.
-                if (m_column.Shape == SectionShapes.HSS_Rect)
+                if (m_column.Shape == SectionShapes.HSS_RECT)
                     ReportBasePlateElasticWeldInteractionForHSSColumns();
                 else
                 {
@@ -1457,7 +1457,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             CollectWarnings();
 
             m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})", ETitleType.Header1);
-            m_designer.ReportBegin(EParagraphType.Header2, LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             try
             {
                 ReportGeometry();
@@ -1467,7 +1467,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 m_designer.ReportEnd();
             }
-            m_designer.ReportBegin(EParagraphType.Header3, LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
             // The critical-capacity scope is popped in finally, so ReportRatio sees only the
             // capacities reported inside this section.
             m_designer.PushCriticalCapacity();

@@ -173,7 +173,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private void ReportConnectorEndPlateCapacities()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.EndPlate);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
       try
       {
@@ -189,7 +189,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private void ReportConnectorBearingPadCapacities()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.BearingPad);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Text, LanguageReport.BearingPad);
 
       try
       {
@@ -202,7 +202,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private void ReportBeamCapacities()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.BeamSide(m_location));
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Text, LanguageReport.BeamSide(m_location));
       try
       {
       }
@@ -215,7 +215,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private void ReportSupportCapacities()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.SupportSide(m_location));
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Text, LanguageReport.SupportSide(m_location));
 
       try
       {
@@ -543,7 +543,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
     {
       // Each design check opens its own paragraph and always closes it in finally, so an exception
       // in a check cannot leave the report unbalanced.
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.EndPlate);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
       try
       {
@@ -562,7 +562,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
     /// </summary>
     private void ReportDesignCheckNo5()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.EndPlate);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
       try
       {
@@ -580,7 +580,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
     /// </summary>
     private void ReportDesignCheckNo7()
     {
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.EndPlate);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
       try
       {
@@ -602,7 +602,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
       if (m_jointType != JointType.BeamToColumnWeb)
         return;
 
-      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Connector, LanguageReport.EndPlate);
+      m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
       try
       {

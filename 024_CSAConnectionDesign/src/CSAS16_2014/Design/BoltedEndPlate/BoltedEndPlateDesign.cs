@@ -1001,7 +1001,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             if (RunNoEquations(GetPcf_top) < Force)
                 return null;
 
-            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.NoWeld)
+            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.None)
             {
                 return null;
             }
@@ -1020,7 +1020,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             if (RunNoEquations(GetPcf_bot) < Force)
                 return null;
 
-            if (m_geometry.BottomFlange.WeldType == WeldTypeDraw.NoWeld)
+            if (m_geometry.BottomFlange.WeldType == WeldTypeDraw.None)
             {
                 return null;
             }
@@ -1035,7 +1035,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
         private double? GetWebShearWeldCapacity()
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.NoWeld)
+            if (m_geometry.WebWeldType == WeldTypeDraw.None)
             {
                 return null;
             }
@@ -1052,7 +1052,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
         private double? GetWebWeldStrength()
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.NoWeld)
+            if (m_geometry.WebWeldType == WeldTypeDraw.None)
             {
                 return null;
             }
@@ -1067,7 +1067,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
         private void ReportEndPlateAndBoltDesign()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.EndPlateAndBoltDesign);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateAndBoltDesign);
             try
             {
                 ReportBoltMomentCapacity();
@@ -1097,7 +1097,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             if (m_panelZone == null)
                 return;
 
-            m_designer.ReportBegin(EParagraphType.Heading3, "Column-Side Design");
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, "Column-Side Design");
             try
             {
                 ReportBoltBearingColumnFlangeCapacity();
@@ -1229,8 +1229,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         private void OptimizeFlangeWelds()
         {
             // With neither flange welded there is nothing to size, and this stage is skipped.
-            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.NoWeld &&
-                m_geometry.BottomFlange.WeldType == WeldTypeDraw.NoWeld)
+            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.None &&
+                m_geometry.BottomFlange.WeldType == WeldTypeDraw.None)
             {
                 return;
             }
@@ -1257,7 +1257,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         private void OptimizeWebWelds()
         {
             // With no web weld, the web weld sizing is skipped.
-            if (m_geometry.WebWeldType == WeldTypeDraw.NoWeld)
+            if (m_geometry.WebWeldType == WeldTypeDraw.None)
             {
                 return;
             }
@@ -1322,7 +1322,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
         void IDesignReport.ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.BeamDepth,
@@ -1347,7 +1347,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             }
             finally { m_designer.ReportEnd(); }
 
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.TopBeamFlange);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TopBeamFlange);
             try
             {
                 m_designer.ReportCheck(LanguageReport.ThicknessOfBeamFlange,
@@ -1368,7 +1368,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             }
             finally { m_designer.ReportEnd(); }
 
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.BottomBeamFlange);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BottomBeamFlange);
             try
             {
                 m_designer.ReportCheck(LanguageReport.ThicknessOfBeamFlange,
@@ -1389,7 +1389,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             }
             finally { m_designer.ReportEnd(); }
 
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.Stiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Stiffeners);
             try
             {
                 // This check returns null when no flange is stiffened.

@@ -105,14 +105,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             {
                 switch (GetConfiguration())
                 {
-                    case BEPBoltConfiguration.Standard4ES:
-                    case BEPBoltConfiguration.Standard4EP:
-                    case BEPBoltConfiguration.Standard4IS:
-                    case BEPBoltConfiguration.Extended8ES:
-                    case BEPBoltConfiguration.Extended8EP:
+                    case BEPBoltConfiguration.Unstiffened2Flush:
+                    case BEPBoltConfiguration.Unstiffened4Flush:
+                    case BEPBoltConfiguration.Unstiffened4Extended:
+                    case BEPBoltConfiguration.Unstiffened8Extended:
+                    case BEPBoltConfiguration.Unstiffened6Extended:
                         return false;
-                    case BEPBoltConfiguration.Stiffened4IS:
-                    case BEPBoltConfiguration.Stiffened8IS:
+                    case BEPBoltConfiguration.Stiffened4Extended:
+                    case BEPBoltConfiguration.Stiffened8Extended:
                         return true;
                     default:
                         throw new ArgumentException();
@@ -151,17 +151,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             {
                 switch (GetConfiguration())
                 {
-                    case BEPBoltConfiguration.Standard4ES:
-                    case BEPBoltConfiguration.Standard4EP:
+                    case BEPBoltConfiguration.Unstiffened2Flush:
+                    case BEPBoltConfiguration.Unstiffened4Flush:
                         return 0;
-                    case BEPBoltConfiguration.Standard4IS:
-                    case BEPBoltConfiguration.Stiffened4IS:                   
-                    case BEPBoltConfiguration.Extended8ES:
-                    case BEPBoltConfiguration.Extended8EP:
+                    case BEPBoltConfiguration.Unstiffened4Extended:
+                    case BEPBoltConfiguration.Stiffened4Extended:                   
+                    case BEPBoltConfiguration.Unstiffened8Extended:
+                    case BEPBoltConfiguration.Unstiffened6Extended:
                         return 1;               
                     // Under seismic provisions this layout switches from one outer and three inner
                     // rows to two and two. The total stays at four rows per flange.
-                    case BEPBoltConfiguration.Stiffened8IS:
+                    case BEPBoltConfiguration.Stiffened8Extended:
                         if (!SeismicProvisions)
                         {
                             return 1;
@@ -178,16 +178,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             {
                 switch (GetConfiguration())
                 {
-                    case BEPBoltConfiguration.Standard4ES:
-                    case BEPBoltConfiguration.Standard4IS:
-                    case BEPBoltConfiguration.Stiffened4IS:
+                    case BEPBoltConfiguration.Unstiffened2Flush:
+                    case BEPBoltConfiguration.Unstiffened4Extended:
+                    case BEPBoltConfiguration.Stiffened4Extended:
                         return 1;
-                    case BEPBoltConfiguration.Standard4EP:
-                    case BEPBoltConfiguration.Extended8EP:
+                    case BEPBoltConfiguration.Unstiffened4Flush:
+                    case BEPBoltConfiguration.Unstiffened6Extended:
                         return 2;
-                    case BEPBoltConfiguration.Extended8ES:
+                    case BEPBoltConfiguration.Unstiffened8Extended:
                         return 3;                 
-                    case BEPBoltConfiguration.Stiffened8IS:
+                    case BEPBoltConfiguration.Stiffened8Extended:
                         if (!SeismicProvisions)
                         {
                             return 3;
@@ -270,10 +270,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.StandardSection:
-                case MemberSectionType.General:
+                case MemberSectionType.Prismatic:
+                case MemberSectionType.Tapered:
                     return BeamSection.tfBot;
-                case MemberSectionType.HaunchedSection:
+                case MemberSectionType.Haunched:
                     return HaunchSection.GetTfBot();
                 default:
                     throw new ArgumentException();
@@ -283,10 +283,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.StandardSection:
-                case MemberSectionType.General:
+                case MemberSectionType.Prismatic:
+                case MemberSectionType.Tapered:
                     return BeamSection.bfBot;
-                case MemberSectionType.HaunchedSection:
+                case MemberSectionType.Haunched:
                     return HaunchSection.GetBfBot();
                 default:
                     throw new ArgumentException();
@@ -301,11 +301,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             // A general section uses the given depth unchanged, with no slope projection.
             switch (BeamType)
             {
-                case MemberSectionType.StandardSection:
+                case MemberSectionType.Prismatic:
                     return BeamSection.d / TopFlange.Angle.CosDeg();
-                case MemberSectionType.General:
+                case MemberSectionType.Tapered:
                     return BeamInitialDepth;
-                case MemberSectionType.HaunchedSection:
+                case MemberSectionType.Haunched:
                     // Adds the haunch depth to the sloped beam depth.
                     return BeamSection.d / TopFlange.Angle.CosDeg() + GetHaunchInitialDepth();
                 default:
@@ -316,11 +316,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.StandardSection:
+                case MemberSectionType.Prismatic:
                     return BeamSection.d / TopFlange.Angle.CosDeg();
-                case MemberSectionType.General:
+                case MemberSectionType.Tapered:
                     return BeamInitialDepth;
-                case MemberSectionType.HaunchedSection:
+                case MemberSectionType.Haunched:
                     return BeamSection.d / TopFlange.Angle.CosDeg() + GetHaunchInitialDepth();
                 default:
                     throw new ArgumentException();
@@ -464,11 +464,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.StandardSection:
+                case MemberSectionType.Prismatic:
                     return BeamSection.T / TopFlange.Angle.CosDeg() / 2;
-                case MemberSectionType.General:
+                case MemberSectionType.Tapered:
                     return BeamInitialDepth / 2;
-                case MemberSectionType.HaunchedSection:
+                case MemberSectionType.Haunched:
                     return (BeamSection.T / TopFlange.Angle.CosDeg() + GetHaunchInitialDepth() - HaunchSection.GetKBot() / BottomFlange.Angle.CosDeg()) / 2;
                 default:
                     throw new ArgumentException();

@@ -68,7 +68,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     #region Helper Methods for Design
     private bool IsBoltedPlateForHollowSection()
     {
-      return (new ArrayList(new SectionShapes[] { SectionShapes.RoundHollowSection, SectionShapes.RectangularHollowSection }).Contains(m_brace.Shape));
+      return (new ArrayList(new SectionShapes[] { SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT }).Contains(m_brace.Shape));
     }
     private bool IsTieRodConnector()
     {
@@ -101,8 +101,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           switch (m_brace.Shape)
           {
             case (SectionShapes.I):
-            case (SectionShapes.RectangularHollowSection):
-            case (SectionShapes.RoundHollowSection):
+            case (SectionShapes.HSS_RECT):
+            case (SectionShapes.HSS_CALVALIN):
             case (SectionShapes.TShape):
             case (SectionShapes.C):
             case (SectionShapes.DoubleC):
@@ -234,8 +234,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
           }
 
-        case SectionShapes.RoundHollowSection:
-        case SectionShapes.RectangularHollowSection:
+        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_RECT:
           if (m_braceIsBoltedToGusset)
           {
             // A bolted hollow brace needs the hollow bolted info assigned first, or it throws.
@@ -282,7 +282,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     {
       switch (m_brace.Shape)
       {
-        case SectionShapes.RectangularHollowSection:
+        case SectionShapes.HSS_RECT:
           if (m_braceIsBoltedToGusset)
           {
             if (!m_hollowBoltedMemberAdditionalInfoAssigned)
@@ -307,7 +307,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           else
             return m_designCode.ShearLagFactorForRectHSS(m_brace.OutOfPlaneDepth, m_brace.InPlaneDepth, Math.Max(m_weldedBraceInfo.WeldLengthHeel, m_weldedBraceInfo.WeldLengthToe));
 
-        case SectionShapes.RoundHollowSection:
+        case SectionShapes.HSS_CALVALIN:
           if (m_braceIsBoltedToGusset)
           {
             if (!m_hollowBoltedMemberAdditionalInfoAssigned)
@@ -499,7 +499,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
     private void ReportBraceCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Format3, LanguageReport.BraceSide);
+      m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BraceSide);
       // ReportEnd runs in finally so the begin and end paragraph calls stay paired even if a
       // capacity throws.
       try
@@ -514,7 +514,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     }
     private void ReportGussetCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Format3, LanguageReport.GussetSide);
+      m_designer.ReportBegin(EParagraphType.Text, LanguageReport.GussetSide);
       try
       {
         ReportGussetTensileYielding();
@@ -590,7 +590,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     #region IDesign Members
     public void ReportGeometry()
     {
-      m_designer.ReportBegin(EParagraphType.Format2, LanguageReport.BraceSide);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BraceSide);
       try
       {
         ReportGeometryBrace();

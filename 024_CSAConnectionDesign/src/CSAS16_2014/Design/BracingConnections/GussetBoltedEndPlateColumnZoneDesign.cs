@@ -108,7 +108,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             // The try/finally keeps ReportEnd paired with ReportBegin even when a capacity check
             // throws, so the report nesting stays balanced.
-            m_designer.ReportBegin(EParagraphType.NewLine, LanguageReport.PanelZoneElements);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PanelZoneElements);
             try
             {
                 // All three checks compare against the same beam flange compressive force and are

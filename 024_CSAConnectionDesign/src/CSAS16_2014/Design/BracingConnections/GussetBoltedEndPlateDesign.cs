@@ -490,7 +490,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         private void ReportGussetToEndPlateLocalCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.GussetSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.GussetSide);
             try
             {
                 ReportGussetToEndPlateLocalShearCapacity();
@@ -504,7 +504,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         private void ReportEndPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 ReportEndPlateShearYielding();
@@ -520,7 +520,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
         private void ReportBoltCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.Bolts);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Bolts);
             try
             {
                 ReportBoltsShearStrength();
@@ -535,7 +535,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
         private void ReportGussetToEndPlateWeldCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Welds);
             try
             {
                 ReportGussetToEndPlateWeldCapacity();
@@ -550,7 +550,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         private void ReportBeamWebToEndPlateLocalCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, "Beam");
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, "Beam");
             try
             {
                 ReportBeamWebToEndPlateLocalShearCapacity();
@@ -564,7 +564,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         private void ReportColumnSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.ColumnSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ColumnSide);
             try
             {
                 ReportSupportTensionCapacityPryingAction();

@@ -211,7 +211,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                     case SectionShapes.C:
                         return TubeEnd.BeamPlate.Section.tf;
 
-                    case SectionShapes.RectHollow:
+                    case SectionShapes.HSS_RECT:
                     case SectionShapes.HSS_RECT:
                         return TubeEnd.BeamSectionTw;
 

@@ -505,8 +505,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 location = GetBeamEndPlateZoneLocation(index);
             else
                 location = GetConnector(index).Location;
-            m_designer.ReportTitle(LocationDescriptors.Description(location), ETitleType.ReportHeader);
-            m_designer.ReportTitle(global::CSAConnectionDesign.LanguageStrings.LanguageReport.Description(GetConnectorType(index)), ETitleType.ReportSubHeader);
+            m_designer.ReportTitle(LocationDescriptors.Description(location), ETitleType.MainTitle);
+            m_designer.ReportTitle(global::CSAConnectionDesign.LanguageStrings.LanguageReport.Description(GetConnectorType(index)), ETitleType.SubTitle);
         }
     }
 }

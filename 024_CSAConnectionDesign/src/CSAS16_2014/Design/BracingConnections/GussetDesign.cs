@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             if (m_distributedLoads == null)
                 return;
-            m_designer.ReportBegin(EParagraphType.Equations, global::CSAConnectionDesign.LanguageStrings.LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.Equation, global::CSAConnectionDesign.LanguageStrings.LanguageReport.BraceInterfaceForces);
 
             try
             {

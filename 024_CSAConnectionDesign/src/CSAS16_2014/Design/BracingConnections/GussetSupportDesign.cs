@@ -49,7 +49,7 @@ namespace  CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             // chapter is opened.
             if (m_distributedLoads == null) return;
 
-            m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BraceInterfaceForces);
 
             // The finally block closes the chapter even if reporting an equation throws, so report
             // sections stay paired.

@@ -278,7 +278,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
       {
          // Each ReportBegin must be paired with ReportEnd, so the finally block closes the table
          // even if a capacity call throws.
-         m_designer.ReportBegin(EParagraphType.Table, LanguageReport.Column);
+         m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Column);
 
          try
          {
@@ -287,7 +287,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
          }
          finally { m_designer.ReportEnd(); }
 
-         m_designer.ReportBegin(EParagraphType.Table, LanguageReport.EndPlate);
+         m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
          try 
          {
@@ -559,7 +559,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
          this.ReportBoltMomentCapacity();
          this.ReportPlateMomentCapacity();
 
-         m_designer.ReportBegin(EParagraphType.Table, LanguageReport.Beam);
+         m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Beam);
          try
          {
             this.ReportBeamFlexuralYielding();
@@ -567,7 +567,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
          }
          finally { m_designer.ReportEnd(); }
 
-         m_designer.ReportBegin(EParagraphType.Table, LanguageReport.Plate);
+         m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Plate);
          try
          {
             this.ReportPlateBendingPryingAction();
@@ -598,7 +598,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
 
         void ReportGeometryISection()
         {
-            m_designer.ReportBegin(EParagraphType.SubTable, LanguageReport.Plate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Plate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, this.CheckPlateLongitudinalEdgeDistance, DataType.Length);
@@ -607,7 +607,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
             finally { m_designer.ReportEnd(); }
 
 
-            m_designer.ReportBegin(EParagraphType.SubTable, LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Column);
             // Column geometry checks for I-sections are empty, so this subtable opens and closes
             // with no rows.
             try
@@ -650,7 +650,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
         
         void ReportGeometryHSSSection()
         {
-            m_designer.ReportBegin(EParagraphType.SubTable, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
 
             try
             {

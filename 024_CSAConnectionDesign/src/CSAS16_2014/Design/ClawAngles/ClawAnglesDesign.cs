@@ -430,7 +430,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         {
             // Each report section opens in a try block so ReportEnd always closes the paragraph,
             // even if a check throws.
-            m_designer.ReportBegin(EParagraphType.Plate, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckAngleLongitudinalEdgeDistance);
@@ -443,7 +443,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         }
         void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Plate, string.Format(LanguageReport.AngleTitle, LanguageReport.BraceSide));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.BraceSide));
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransversalEdgeDistanceBraceSide);
@@ -455,7 +455,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         }
         void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Plate, string.Format(LanguageReport.AngleTitle, LanguageReport.GussetSide));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.GussetSide));
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransversalEdgeDistanceGussetSide);
@@ -467,7 +467,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         }
         void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Plate, string.Format(LanguageReport.AngleTitle, LanguageReport.Brace));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.Brace));
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckBraceLongitudinalEdgeDistance);
@@ -480,7 +480,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         }
         void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Plate, string.Format(LanguageReport.AngleTitle, LanguageReport.Gusset));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.AngleTitle, LanguageReport.Gusset));
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckGussetLongitudinalEdgeDistance);
@@ -688,8 +688,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         public void CollectWarnings() {
             // Both geometry warnings go through AddWarning. A null code from either check means
             // that check passed.
-            m_designer.AddWarning(this, CheckBoltsAreInsideGusset(), WarningTypes.CheckGeometry);
-            m_designer.AddWarning(this, CheckBoltsAngleValidPositions(), WarningTypes.CheckGeometry);
+            m_designer.AddWarning(this, CheckBoltsAreInsideGusset(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, CheckBoltsAngleValidPositions(), WarningTypes.Geometry);
         }
 
         public void ReportCapacities()

@@ -202,7 +202,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         {
             // An unwelded stiffener yields no flange-weld capacity, so the framework can skip that
             // ratio.
-            if (m_stiffener.WeldType == WeldTypeDraw.NotWelded)
+            if (m_stiffener.WeldType == WeldTypeDraw.None)
             {
                 return null;
             }
@@ -244,7 +244,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         // -------------------       
         public void ReportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubParagraph, LanguageReport.DiagonalStiffeners);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DiagonalStiffeners);
             try
             {
                 // The member checked follows the bottom flange state from the governing moment

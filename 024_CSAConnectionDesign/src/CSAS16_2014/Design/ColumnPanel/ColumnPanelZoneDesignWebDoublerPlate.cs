@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         // -------------------                        
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.Doublers);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Doublers);
             try
             {
                 

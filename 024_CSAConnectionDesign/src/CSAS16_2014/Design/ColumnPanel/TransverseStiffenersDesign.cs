@@ -138,7 +138,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         {
             if ( m_stiffener.Location == TransverseStiffenerLocation.Top )
                 return true;
-            if ( m_stiffener.Location == TransverseStiffenerLocation.TopAndBottom )
+            if ( m_stiffener.Location == TransverseStiffenerLocation.Both )
                 return true;
             return false;
         }
@@ -146,7 +146,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         {
             if ( m_stiffener.Location == TransverseStiffenerLocation.Bottom )
                 return true;
-            if ( m_stiffener.Location == TransverseStiffenerLocation.TopAndBottom )
+            if ( m_stiffener.Location == TransverseStiffenerLocation.Both )
                 return true;
             return false;
         }
@@ -450,7 +450,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         private double? GetStiffenerEndWeldCapacity()
         {
             // When there is no weld, null is returned and no capacity is reported.
-            if ( m_stiffener.WeldType != WeldTypeDraw.NoWeld )
+            if ( m_stiffener.WeldType != WeldTypeDraw.None )
             {
                 double dimension = m_stiffener.Width;
                 if (dimension > GetColumnFlangeInteriorClearWidth())
@@ -469,7 +469,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         /// </summary>
         private double? GetStiffenerWebYieldCapacity()
         {
-            if ( m_stiffener.WeldType != WeldTypeDraw.NoWeld )
+            if ( m_stiffener.WeldType != WeldTypeDraw.None )
             {
                 double dimension = m_stiffener.Length;
                 double weldLength = dimension - 2.0 * m_stiffener.CornerSnipe;
@@ -485,7 +485,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         /// </summary>
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Body, LanguageReport.TransverseStiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TransverseStiffeners);
             try
             {
                 m_designer.ReportCheck(LanguageReport.MaxStiffenerLength, CheckMaxTransverseStiffenerLength, DataType.TransverseStiffenerLength);
@@ -499,7 +499,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
 
         private void ReportTopStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SmallBold, LanguageReport.TransverseStiffenersTop);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TransverseStiffenersTop);
             try
             {
                 ReportTopTransverseStiffenerTensionCapacity();
@@ -514,7 +514,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         }
         private void ReportBottomStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SmallBold, LanguageReport.TransverseStiffenersBottom);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TransverseStiffenersBottom);
             try
             {
                 ReportBottomTransverseStiffenerTensionCapacity();
@@ -536,7 +536,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         {
             switch (m_panelZoneInfo.TransverseStiffenerLocation)
             {
-                case TransverseStiffenerLocation.NoStiffener:
+                case TransverseStiffenerLocation.None:
                     break;
                 case TransverseStiffenerLocation.Top:
                     ReportTopStiffenerCapacities();
@@ -544,7 +544,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
                 case TransverseStiffenerLocation.Bottom:
                     ReportBottomStiffenerCapacities();
                     break;
-                case TransverseStiffenerLocation.TopAndBottom:
+                case TransverseStiffenerLocation.Both:
                     ReportTopStiffenerCapacities();
                     ReportBottomStiffenerCapacities();
                     break;

@@ -1715,7 +1715,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             var gapPlatesThickness = IsForkedPlateConnector() ? 2*GetTabPlateThickness() + m_gusset.Thickness : GetTabPlateThickness();
             // Each side of the stem adds one weld leg, so the bearing length grows by twice the
             // weld size.
-            var weldSize = m_welds.TeeStemToFlangeWeldType == WeldTypeDraw.NoWeld ? 0 : 2.0*m_teeTabPlateToCapWeldSize.Value;
+            var weldSize = m_welds.TeeStemToFlangeWeldType == WeldTypeDraw.None ? 0 : 2.0*m_teeTabPlateToCapWeldSize.Value;
             // When 5 cap thicknesses plus the gap exceed the brace width, the dispersed length no
             // longer fits the wall and the check is not reported.
             if (5.0*capPlateThickness + gapPlatesThickness > m_brace.OutOfPlaneWidth + DesignCodeCSA.ToleranceForLengths())
@@ -1765,7 +1765,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 {
                 return null;
                 }
-            if (m_welds.TeeStemToFlangeWeldType == WeldTypeDraw.NoWeld)
+            if (m_welds.TeeStemToFlangeWeldType == WeldTypeDraw.None)
                 {
                 return null;
                 }
@@ -2125,7 +2125,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportGeometryBoltedBraceOrTabPlateSide()
             {
-            m_designer.ReportBegin(EParagraphType.Element, LanguageReport.BraceBoltedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BraceBoltedSide);
             try
                 {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckBoltTransverseEdgeDistance);
@@ -2147,7 +2147,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportGeometryBoltedGussetSide()
             {
-            m_designer.ReportBegin(EParagraphType.Element, LanguageReport.GussetBoltedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.GussetBoltedSide);
             try
                 {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckGussetLongitudinalEdgeDistance);
@@ -2161,7 +2161,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private void ReportGeometryWeldedBrace()
             {
-            m_designer.ReportBegin(EParagraphType.Element, LanguageReport.BraceWeldedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BraceWeldedSide);
             try
                 {
                 if (IsBoltedPlateForHollowSection())

@@ -412,7 +412,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             // Nothing is reported for a plate whose length is within tolerance.
             if (m_gusset.Length > DesignTolerances.Length)
             {
-                m_designer.ReportBegin(EParagraphType.Subsection, LanguageReport.BeamSide(m_location));
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
                 try
                 {
                     ReportGussetYieldingNormalStress();
@@ -430,7 +430,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
 
         private void ReportMemberSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 if (IsSupportChordPlastificationApplies())
@@ -499,7 +499,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.GussetSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.GussetSide);
             try
             {
                 ReportGeometryGussetSide();

@@ -127,7 +127,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(Reports.EParagraphType.PreformatedText, LanguageReport.EndPlate);
+            m_designer.ReportBegin(Reports.EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckEndPlateLength, DataType.Length);
@@ -139,7 +139,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         }
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(Reports.EParagraphType.PreformatedText, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(Reports.EParagraphType.GeometryCheck, LanguageReport.EndPlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckBeamWeldSize, DataType.Length);
@@ -151,7 +151,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         }
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(Reports.EParagraphType.PreformatedText, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(Reports.EParagraphType.GeometryCheck, LanguageReport.EndPlateSupportSide);
             try
             {
                 // The horizontal edge distance is reported only for the EndPlate joint type.

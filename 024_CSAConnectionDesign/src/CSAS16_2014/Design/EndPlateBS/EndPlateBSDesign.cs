@@ -46,7 +46,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private void ReportAxialOnlyMember()
         {
-            m_designer.ReportBegin(EParagraphType.Small, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
 
             try
             {
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private void ReportAxialOnlyEndPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Small, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlate);
 
             try
             {
@@ -251,7 +251,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private void ReportCapacitiesBendingMomentAndAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Small, LanguageReport.BendingMomentAxialTension);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BendingMomentAxialTension);
 
             try
             {
@@ -269,7 +269,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private void ReportCapacitiesShear()
         {
-            m_designer.ReportBegin(EParagraphType.Small, LanguageReport.Shear);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Shear);
 
             try
             {
@@ -907,7 +907,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private void ReportGeometryEndPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Medium, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
 
             try
             {

@@ -128,7 +128,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportGeometrySeismic()
         {
-            m_designer.ReportBegin(EParagraphType.Chapter,
+            m_designer.ReportBegin(EParagraphType.GeometryCheck,
                 LanguageReport.SeismicValidityLimits);
             try
             {
@@ -183,7 +183,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportSeismicPlateBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageReport.PlateBeamSide);
             try
             {
@@ -264,7 +264,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportSeismicPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageReport.Plate);
             try
             {
@@ -328,7 +328,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportSeismicBeamCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                                     LanguageReport.Beam);
             try
             {
@@ -1076,7 +1076,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportPlateBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                                     LanguageReport.PlateBeamSide);
             try
             {
@@ -1103,7 +1103,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportPlateSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                                     LanguageReport.PlateSupportSide);
             try
             {
@@ -1118,7 +1118,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                                     LanguageReport.Plate);
             try
             {
@@ -1138,7 +1138,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportBeamCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                                     LanguageReport.Beam);
             try
             {
@@ -1669,7 +1669,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportGeometryConnectorBeamSideReportBoltedSide()
         {
-            m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.FlangePlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangePlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckBoltTransversalSpacing,DataType.Length);
@@ -1687,7 +1687,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportGeometryConnectorBeamSideReportWeldedSide()
         {
-            m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.FlangePlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangePlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TopPlateWeldSize, CheckTopPlateBeamWeldSize,DataType.Length);
@@ -1701,7 +1701,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.FlangePlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangePlateSupportSide);
 
             try
             {
@@ -1730,7 +1730,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
         {
             if (m_isBolted)
             {
-                m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.Beam);
+                m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Beam);
                 try
                 {
                     m_designer.ReportCheck(LanguageReport.TopLongitudinalEdgeDistance, CheckTopFlangeLongitudinalEdgeDistance,DataType.Length);

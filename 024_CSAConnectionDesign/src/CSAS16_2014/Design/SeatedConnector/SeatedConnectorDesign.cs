@@ -303,7 +303,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportBeamCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent, LanguageReport.Beam);
+			m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Beam);
 			// ReportEnd sits in finally so each ReportBegin is closed even when a capacity throws.
 			try
 			{
@@ -317,7 +317,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportSupportCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent, LanguageReport.Column);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Column);
 			try
 			{
 				// A tee gets the HSS face check, when it can be evaluated, and the web check; an
@@ -343,7 +343,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportAngleCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent, LanguageReport.Angle);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Angle);
 			try
 			{
 				ReportAngleBendingCapacity();
@@ -364,7 +364,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportTeeCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent, LanguageReport.SeatTee);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeatTee);
 			try
 			{
 				ReportStiffenerTopSideBearing();
@@ -796,7 +796,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportGeometryAngle()
 		{
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent, String.Format(LanguageReport.Angle));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, String.Format(LanguageReport.Angle));
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.SeatAngleLegToBeam, CheckAngleLegToBeam);
@@ -825,7 +825,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportGeometryTee()
 		{
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 				String.Format(LanguageReport.SeatTee));
 			try
 			{
@@ -861,7 +861,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 		private void ReportGeometrySupportSide()
 		{
 			if (!m_isBolted) return;
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 				String.Format(LanguageReport.Support));
 			try
 			{
@@ -898,7 +898,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 		{
 			// Angle hole checks apply only to the bolted angle.
 			if (!m_isBolted) return;
-			m_designer.ReportBegin(EParagraphType.ConnectionComponent,
+			m_designer.ReportBegin(EParagraphType.GeometryCheck,
 				String.Format(LanguageReport.AngleTitle,
 					LanguageReport.SupportSide(m_location)));
 			try

@@ -57,7 +57,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.SubStep, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckShearPlateLength, DataType.DistValue);
@@ -91,7 +91,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.SubStep, LanguageReport.ShearPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckShearPlateBeamLeV, DataType.DistValue);
@@ -128,7 +128,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.SubStep, LanguageReport.ShearPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlateSupportSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, DataType.DistValue);
@@ -156,7 +156,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.SubStep, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try
             {
                 if (IsHollowSectionSupport())
@@ -254,7 +254,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CalculationStep, LanguageReport.ShearPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearPlateBeamSide);
             try
             {
                 ReportShearPlateBoltCapacity();
@@ -624,7 +624,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CalculationStep, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
             try
             {
                 ReportShearPlateSupportWeldCapacity();
@@ -662,7 +662,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private void ReportSupportTransverselyLoadedCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CalculationStep, LanguageReport.SupportTransverselyLoaded);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportTransverselyLoaded);
             try
             {
                 if (SupportPlateTransverselyLoadedDesigner() != null)
@@ -750,9 +750,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             // give null, which makes the Value call above throw.
             switch (m_jointType)
             {
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.Depth;
-                case JointType.BeamColumnFlange:
+                case JointType.BeamToColumnFlange:
                     return m_supportInfo.Width;
             }
             return null;
@@ -797,9 +797,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case JointType.BeamCantileveredWeb:
                     return MathEx.INFINITE; // Infinite width for cantilever.
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.FreeDepth;
-                case JointType.BeamColumnFlange:
+                case JointType.BeamToColumnFlange:
                     return m_supportInfo.Width;
                 default:
                     // Only cantilevered web, column web and column flange joints are supported
@@ -824,12 +824,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
             switch (m_jointType)
             {
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                 case JointType.BeamCantileveredWeb:
                     info = m_supportInfo;
                     return info.tw;
-                case JointType.BeamColumnFlange:
-                case JointType.BeamGirder:
+                case JointType.BeamToColumnFlange:
+                case JointType.BeamToGirder:
                     info = m_supportInfo;
                     return info.tfTop;
             }
@@ -1107,7 +1107,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             warnings.AddCompatibilityWarnings();
 
             // Local warnings
-            m_designer.AddWarning(this, CheckConnectionMoment(), WarningTypes.connectionWarning);
+            m_designer.AddWarning(this, CheckConnectionMoment(), WarningTypes.Design);
         }
 
         private int? CheckConnectionMoment()

@@ -393,7 +393,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SplicePlates);
             try {
                 ReportBoltCapacity();
                 ReportSplicePlateBearing();
@@ -409,7 +409,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BeamSide(m_location));
             try {
                 ReportBracePlateBearing();
                 if (IsBraceBlockShearApplicable())
@@ -422,7 +422,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.SupportSide(m_location));
             try {
                 ReportGussetPlateBearing();
                 // Gusset block shear is reported only when there is more than one longitudinal
@@ -437,7 +437,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SplicePlates);
             try {
                 // The check names and the edge-distance or spacing they pass are crossed over;
                 // each label shows the value of the other direction.

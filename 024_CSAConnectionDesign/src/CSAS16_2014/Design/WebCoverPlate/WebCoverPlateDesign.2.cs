@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
         {
             // ReportEnd sits in finally so the section closes even when a check throws, and later
             // sections stay at the right level.
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
 
             try
             {
@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
         private void ReportGeometryConnectorMemberSide()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.ShearPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlateBeamSide);
 
             try
             {
@@ -173,7 +173,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
         private void ReportGeometryMemberSide()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Member(IsColumnSplice()));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Member(IsColumnSplice()));
 
             try
             {
@@ -389,7 +389,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
         private void ReportMemberSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.Member(IsColumnSplice()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Member(IsColumnSplice()));
 
             try
             {
@@ -409,7 +409,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
         private void ReportConnectorMemberSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearPlate);
 
             try
             {

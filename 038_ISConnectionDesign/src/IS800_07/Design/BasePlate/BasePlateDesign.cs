@@ -1556,7 +1556,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         #region Report paragraph and items
         private void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.CheckSubheader, LanguageStrings.LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.BasePlate);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BasePlateLongDim, this.CheckPlateLongitudinalDimension, DataType.POSITIVE_LENGTH);
@@ -1583,7 +1583,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
         private void ReportColumnSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.NormalParagraph, LanguageStrings.LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Column);
             try
             {
                 this.ReportColumnWeldResistance();
@@ -1596,7 +1596,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
         private void ReportBasePlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.NormalParagraph, LanguageStrings.LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BasePlate);
             try
             {
                 this.ReportBasePlateFlexuralYieldingAtBearing();
@@ -1615,7 +1615,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
         private void ReportBaseCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.NormalParagraph, LanguageStrings.LanguageReport.ConcreteBase(m_concreteSupport.isPedestal));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.ConcreteBase(m_concreteSupport.isPedestal));
             try
             {
                 this.ReportConcreteBaseBearingResistace();
@@ -1677,7 +1677,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
             m_designer.ReportTitle(string.Format("{0} ({1})", LanguageStrings.LanguageReport.BasePlate, m_designCode.Description), ETitleType.SubSubheading);
 
-            this.m_designer.ReportBegin(EParagraphType.CheckSubheader, LanguageStrings.LanguageReport.Dimensions);
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Dimensions);
             try
             {
                 this.ReportGeometry();
@@ -1690,7 +1690,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(EParagraphType.NormalParagraph, LanguageStrings.LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Capacities);
 
             m_designer.PushCriticalCapacity();
             try

@@ -1701,7 +1701,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private void ReportGeometry()
     {
-      m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.Anchors);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Anchors);
       try
       {
         m_designer.ReportCheck(LanguageReport.AnchorSpacing, CheckAnchorMinimumSpacing, DataType.Length);
@@ -1785,7 +1785,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     public void Report()
     {
       m_designer.ReportTitle(LanguageReport.Anchors, ETitleType.ConnectionElement);
-      m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.Dimensions);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
       try
       {
         ReportGeometry();
@@ -1794,7 +1794,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       {
         m_designer.ReportEnd();
       }
-      m_designer.ReportBegin(EParagraphType.SubHeading, SteelFrameConnectionElements.LanguageStrings.LanguageReport.Capacities);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, SteelFrameConnectionElements.LanguageStrings.LanguageReport.Capacities);
       // The critical capacity state is pushed before the checks and popped in finally, so the
       // ratio reported is limited to this element's checks.
       m_designer.PushCriticalCapacity();

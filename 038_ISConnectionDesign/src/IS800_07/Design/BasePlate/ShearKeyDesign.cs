@@ -480,7 +480,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         /// </summary>
         public void Report()
         {
-            m_designer.ReportBegin(EParagraphType.Evaluation, LanguageReport.ShearKey);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearKey);
             try
             {
                 ReportShearKeyBearingResistance();

@@ -604,7 +604,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
         void ReportBraceCapacities()
         {
             // ReportEnd runs in finally so the heading section is closed even when a check throws.
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.BraceSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceSide);
             try
             {
                 ReportBraceTensionYielding();
@@ -619,7 +619,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
         void ReportGussetCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.GussetSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.GussetSide);
             try
             {
                 ReportGussetTensileYielding();

@@ -61,7 +61,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             if (m_distributedLoads == null)
                 return;
 
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Bi_hidden, LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Text, LanguageReport.BraceInterfaceForces);
             try
             {
                 for (int i = 0; i < m_designer.LoadsCursor.Count; i++)

@@ -358,7 +358,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Section, LanguageReport.Doublers);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Doublers);
             // ReportEnd runs in finally so the report section is closed even when a check throws.
             try
             {

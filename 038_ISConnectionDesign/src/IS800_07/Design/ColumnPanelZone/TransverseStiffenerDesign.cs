@@ -682,7 +682,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         /// </summary>
         private void ReportTopStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.PROCEDURE, LanguageStrings.LanguageReport.TransverseStiffenersTop);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TransverseStiffenersTop);
             try
             {
                 ReportTopStiffenerTensionResistance();
@@ -701,7 +701,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
 
         private void ReportBottomStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.PROCEDURE, LanguageStrings.LanguageReport.TransverseStiffenersBottom);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TransverseStiffenersBottom);
             try
             {
                 ReportBottomStiffenerTensionResistance();

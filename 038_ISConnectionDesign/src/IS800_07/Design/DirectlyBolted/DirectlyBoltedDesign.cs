@@ -2153,7 +2153,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportGeometryBoltedBraceOrTabPlateSide()
         {
-            m_designer.ReportBegin(EParagraphType.Note, LanguageReport.BraceBoltedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BraceBoltedSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckBoltTransverseEdgeDistance, DataType.Length);
@@ -2177,7 +2177,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportGeometryBoltedGussetSide()
         {
-            m_designer.ReportBegin(EParagraphType.Note, LanguageReport.GussetBoltedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.GussetBoltedSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckGussetLongitudinalEdgeDistance, DataType.Length);
@@ -2191,7 +2191,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportGeometryWeldedBrace()
         {
-            m_designer.ReportBegin(EParagraphType.Note, LanguageReport.BraceWeldedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BraceWeldedSide);
             try
             {
                 if (IsBoltedPlateForHollowSection())
@@ -2228,7 +2228,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportCommonBoltedCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BraceBoltedSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceBoltedSide);
             try
             {
                 ReportBoltCapacity();
@@ -2249,7 +2249,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportWeldsCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Welds);
             try
             {
                 ReportSlottedPlateWeldDesignStrength();
@@ -2265,7 +2265,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportTeeCapPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.EndTeeConnection);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndTeeConnection);
             try
             {
                 ReportTeeFlangeShearYielding();
@@ -2279,7 +2279,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportGussetCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.GussetBoltedSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.GussetBoltedSide);
             try
             {
                 ReportBoltBearingAtGusset();
@@ -2293,7 +2293,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportHollowSectionBraceCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BraceSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceSide);
             try
             {
                 ReportSlottedBraceHSSShearYielding();
@@ -2309,7 +2309,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private void ReportCoverPlatesCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.CoverPlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CoverPlates);
             try
             {
                 ReportBoltBearingAtCoverPlate();

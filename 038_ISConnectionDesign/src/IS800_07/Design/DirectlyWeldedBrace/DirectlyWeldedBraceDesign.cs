@@ -206,7 +206,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 		/// </summary>
 		private void WeldedBraceCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Solution, LanguageReport.WeldedBrace);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WeldedBrace);
 			try
 			{
 				ReportWeldDesignStrength();
@@ -241,7 +241,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 
 		public void ReportGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.Parameters, LanguageReport.WeldedBrace);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.WeldedBrace);
 			try
 			{
 				ReportGeometryBraceSide();

@@ -658,7 +658,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate
         {
             if (m_gusset.Length > DesignTolerances.Length)
             {
-                m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.BeamSide(m_location));
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
                 try
                 {
                     ReportGussetYieldingNormalStress();
@@ -684,7 +684,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate
         /// </summary>
         void ReportMemberSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 if (IsSupportChordPlastificationApplies())
@@ -772,7 +772,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate
 
         public void ReportGeometry()
         {           
-            m_designer.ReportBegin(EParagraphType.Title, LanguageReport.GussetSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.GussetSide);
             try
             {               
                 ReportGeometryGussetSide();

@@ -1909,7 +1909,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     #region Report Methods
     void ReportConnectorBeamSideCapacities()
     {
-      m_designer.ReportBegin( EParagraphType.Section, LanguageReport.AngleBeamSide );
+      m_designer.ReportBegin( EParagraphType.DesignCapacity, LanguageReport.AngleBeamSide );
       try
       {
 
@@ -1930,7 +1930,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportBeamSideCapacities()
     {
-      m_designer.ReportBegin( EParagraphType.Section, LanguageReport.Beam );
+      m_designer.ReportBegin( EParagraphType.DesignCapacity, LanguageReport.Beam );
 
       try
       {
@@ -1957,7 +1957,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportConnectorSupportSideCapacities()
     {
-      m_designer.ReportBegin( EParagraphType.Section, LanguageReport.AngleSupportSide );
+      m_designer.ReportBegin( EParagraphType.DesignCapacity, LanguageReport.AngleSupportSide );
 
       try
       {
@@ -1979,7 +1979,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportSupportSideCapacities()
     {
-      m_designer.ReportBegin( EParagraphType.Section, LanguageReport.Support );
+      m_designer.ReportBegin( EParagraphType.DesignCapacity, LanguageReport.Support );
 
       try
       {
@@ -2013,7 +2013,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportGeometryConnector()
     {
-      m_designer.ReportBegin( EParagraphType.Subsection, LanguageReport.Angle );
+      m_designer.ReportBegin( EParagraphType.GeometryCheck, LanguageReport.Angle );
 
       try
       {
@@ -2027,7 +2027,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportGeometryConnectorBeamSide()
     {
-      m_designer.ReportBegin( EParagraphType.Subsection, string.Format( LanguageReport.AngleSide, LanguageReport.BeamSide( m_location ) ) );
+      m_designer.ReportBegin( EParagraphType.GeometryCheck, string.Format( LanguageReport.AngleSide, LanguageReport.BeamSide( m_location ) ) );
 
       try
       {
@@ -2054,7 +2054,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportGeometryConnectorSupportSide()
     {
-      m_designer.ReportBegin( EParagraphType.Subsection, string.Format( LanguageReport.AngleSide, LanguageReport.SupportSide( m_location ) ) );
+      m_designer.ReportBegin( EParagraphType.GeometryCheck, string.Format( LanguageReport.AngleSide, LanguageReport.SupportSide( m_location ) ) );
 
       try
       {
@@ -2078,7 +2078,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportGeometryBeamSide()
     {
-      m_designer.ReportBegin( EParagraphType.Subsection, LanguageReport.BeamSide( m_location ) );
+      m_designer.ReportBegin( EParagraphType.GeometryCheck, LanguageReport.BeamSide( m_location ) );
 
       try
       {
@@ -2117,7 +2117,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     void ReportGeometrySupportSide()
     {
-      m_designer.ReportBegin( EParagraphType.Subsection, LanguageReport.SupportSide( m_location ) );
+      m_designer.ReportBegin( EParagraphType.GeometryCheck, LanguageReport.SupportSide( m_location ) );
 
       try
       {

@@ -1315,7 +1315,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportConnectorBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Content, LanguageReport.PlateBeamSide);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateBeamSide);
 			try
 			{
 				ReportBeamWeldCapacity();
@@ -1328,7 +1328,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Content, LanguageReport.Beam);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
 			try
 			{
 				ReportBeamWebShearGrossSectionCapacityAtBeamSide();
@@ -1343,7 +1343,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportConnectorSupportSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Content, LanguageReport.PlateSupportSide);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
 			try
 			{
 				ReportBoltsGroupShearCapacityAtSupportSide();
@@ -1365,7 +1365,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportSupportSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Content, LanguageReport.Support);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
 			try
 			{
 				// Cortante y bearing
@@ -1401,7 +1401,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportGeometryConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Title, LanguageReport.EndPlate);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
 			try
 			{
 				// A full-depth plate's length is covered by the full-depth warnings, so the length
@@ -1426,7 +1426,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		}
 		private void ReportGeometryConnectorSupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Title, LanguageReport.EndPlateSupportSide);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlateSupportSide);
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckEndPlateVerticalBoltSpacing, DataType.Length);
@@ -1444,7 +1444,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportGeometryBeamSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Title, LanguageReport.BeamSide(m_location));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
 			try
 			{
 				if (IsBeamNotched())
@@ -1463,7 +1463,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private void ReportGeometrySupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Title, LanguageReport.SupportSide(m_location));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportVerticalBoltSpacing, DataType.Length);

@@ -1240,7 +1240,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionCaption, LanguageReport.FlangeCoverPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangeCoverPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.BoltDiameter, CheckBoltDiameterWithPackingThickness);
@@ -1253,7 +1253,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportGeometryTopConnector()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionCaption, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
             try
             {
                 m_designer.ReportCheck(LanguageReport.Thickness, this.CheckTopFlangePlateThickness);
@@ -1275,7 +1275,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportGeometryBottomConnector()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionCaption, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
             try
             {
                 m_designer.ReportCheck(LanguageReport.Thickness, this.CheckBottomFlangePlateThickness);
@@ -1297,7 +1297,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
         
         private void ReportGeometryMember()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionCaption, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.TopFlangeLongitudinalEdgeDistance, this.CheckMemberTopLongitudinalInternalEdgeDistance);
@@ -1333,7 +1333,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportBoltsCommonCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.FlangeCoverPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.FlangeCoverPlate);
             try
             {
                 this.ReportBoltsShearCapacity();
@@ -1347,7 +1347,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportTopConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
             try
             {
                 this.ReportTopBoltsFlangePlateBearingCapacity();
@@ -1364,7 +1364,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportBottomConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
             try
             {
                 this.ReportBottomBoltsFlangePlateBearingCapacity();
@@ -1381,7 +1381,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportTopInteriorConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.TopInteriorFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopInteriorFlangePlate(IsVerticallyLoaded()));
             try
             {
                 this.ReportInteriorPlateCompressionAtMemberTopFlange();
@@ -1397,7 +1397,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportBottomInteriorConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.BottomInteriorFlangePlate(IsVerticallyLoaded()));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomInteriorFlangePlate(IsVerticallyLoaded()));
             try
             {
                 this.ReportInteriorPlateCompressionAtMemberBottomFlange();
@@ -1413,7 +1413,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportMemberCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, GetMemberTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, GetMemberTitle());
             try
             {
                 this.ReportTopBoltsMemberFlangeBearingCapacity();
@@ -1429,7 +1429,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportMinimumResistancesMajorAxis()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.MinimumFlangePlateCapacitiesMajor);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MinimumFlangePlateCapacitiesMajor);
             try
             {
                 this.ReportPlateMinimumBendingResistanceMajorAxis();
@@ -1443,7 +1443,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
 
         private void ReportMinimumResistancesMinorAxis()
         {
-            m_designer.ReportBegin(EParagraphType.Truss, LanguageReport.MinimumFlangePlateCapacitiesMinor);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MinimumFlangePlateCapacitiesMinor);
             try
             {
                 this.ReportPlateMinimumBendingResistanceMinorAxis();

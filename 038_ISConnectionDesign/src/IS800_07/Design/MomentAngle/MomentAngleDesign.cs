@@ -617,7 +617,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportGeometryConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Item3, LanguageStrings.LanguageReport.MomentAngle);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.MomentAngle);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, CheckAngleLength);
@@ -636,7 +636,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportGeometryConnectorBeamSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Item3, LanguageStrings.LanguageReport.MomentAngleBeamSide);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.MomentAngleBeamSide);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.LongitudinalEdgeDistance, CheckAngleBeamLeV);
@@ -677,7 +677,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportGeometryConnectorSupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Item3, LanguageStrings.LanguageReport.MomentAngleSupportSide);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.MomentAngleSupportSide);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalEdgeDistance, CheckAngleSupportLeV);
@@ -696,7 +696,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportGeometryBeamSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Item3, LanguageStrings.LanguageReport.Beam);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Beam);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.LongitudinalEdgeDistance, CheckBeamLeV);
@@ -716,7 +716,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportGeometrySupportSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Item3, LanguageStrings.LanguageReport.Support);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Support);
 			try
 			{
 				m_designer.ReportCheck(LanguageStrings.LanguageReport.TransversalEdgeDistance, CheckSupportLeH);
@@ -888,7 +888,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportConnectorCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Item4, LanguageStrings.LanguageReport.MomentAngle);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.MomentAngle);
 			try
 			{
 				ReportAngleMomentCapacity();
@@ -901,7 +901,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportConnectorBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Item4, LanguageStrings.LanguageReport.MomentAngleBeamSide);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.MomentAngleBeamSide);
 			try
 			{
 				ReportAngleBeamBoltShearCapacity();
@@ -922,7 +922,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportConnectorSupportSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Item4, LanguageStrings.LanguageReport.MomentAngleSupportSide);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.MomentAngleSupportSide);
 			try
 			{
 				ReportAngleSupportBoltTensionCapacity();
@@ -935,7 +935,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Item4, LanguageStrings.LanguageReport.Beam);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Beam);
 			try
 			{
 				ReportBeamTopFlangeBoltBearingCapacity();
@@ -951,7 +951,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private void ReportSupportSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Item4, LanguageStrings.LanguageReport.Support);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Support);
 			try
 			{
 				m_columnPanelZoneDesigner.ReportColumnPanelZoneCapacities();

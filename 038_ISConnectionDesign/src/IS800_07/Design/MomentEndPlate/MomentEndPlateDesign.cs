@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
 
         private void ReportCompressionCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Normal, LanguageReport.CompressionZoneCapacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CompressionZoneCapacities);
             try
             {
                 ReportBeamTopFlangeAndWebCompressionResistance();
@@ -1163,7 +1163,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
         #region Report geometry
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.ExtendedEndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ExtendedEndPlate);
             try
             {
                 if (m_geometry.InternalBoltsTop.Count > 1)
@@ -1188,7 +1188,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 if (!IsBeamSplice())

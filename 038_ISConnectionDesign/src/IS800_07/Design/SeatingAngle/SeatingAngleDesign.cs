@@ -433,7 +433,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             if (m_support.IsSeatAngleBolted)
             {
-                m_designer.ReportBegin(EParagraphType.Check, LanguageReport.Support);
+                m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
                 try
                 {
                     m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckSupportLeH);
@@ -449,7 +449,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             if (m_beam.IsSeatAngleBolted)
             {
-                m_designer.ReportBegin(EParagraphType.Check, LanguageReport.Beam);
+                m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Beam);
                 try
                 {
                     m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckBeamLeH);
@@ -468,7 +468,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         /// </summary>
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.SeatingAngleSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SeatingAngleSupportSide);
             try
             {
                 if (m_support.IsSeatAngleBolted)
@@ -493,7 +493,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.SeatingAngleBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SeatingAngleBeamSide);
             try
             {
                 if (m_beam.IsSeatAngleBolted)
@@ -516,7 +516,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         #region Report Capacities
         private void ReportConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SeatingAngle);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeatingAngle);
             try
             {
                 ReportSeatAngleMomentCapacity(); 
@@ -529,7 +529,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 if (m_support.IsSeatAngleBolted)
@@ -545,7 +545,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SeatingAngleSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeatingAngleSupportSide);
             try
             {
                 if (m_support.IsSeatAngleBolted)
@@ -573,7 +573,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportBeamWebShearAtGrossSection();
@@ -586,7 +586,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SeatingAngleBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeatingAngleBeamSide);
             try
             {
                 ReportAngleOutstandingLegShearAtGrossSection();

@@ -1027,7 +1027,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
         {
             // ReportBegin must always be paired with ReportEnd, so the end runs in finally even
             // when a check throws.
-            m_designer.ReportBegin(EParagraphType.ConnectionMember, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.WebPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckPlateLength, DataType.Integer);
@@ -1050,7 +1050,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         void ReportGeometryMemberSide()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionMember, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsWebLongitudinalSpacing, DataType.Integer);
@@ -1073,7 +1073,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         void ReportConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionDesign, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WebPlate);
             try
             {
                 ReportBoltsSlipCapacity();
@@ -1099,7 +1099,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         void ReportMemberCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionDesign, MemberTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, MemberTitle());
             try
             {
                 ReportBoltsMemberWebShearDirectionBearingCapacity();
@@ -1118,7 +1118,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         void ReportMinimumResistanceMajorAxis()
         {
-            m_designer.ReportBegin(EParagraphType.ConnectionDesign, LanguageReport.MinimumWebPlateCapacitiesMajor);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MinimumWebPlateCapacitiesMajor);
             try
             {
                 ReportPlateMinimumShearResistanceMajorAxis();

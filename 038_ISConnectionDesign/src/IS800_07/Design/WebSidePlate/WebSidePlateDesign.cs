@@ -1408,7 +1408,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Two, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 if (!this.m_webSidePlate.IsConnectedToGusset)
@@ -1438,7 +1438,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Two, string.Format(LanguageReport.ShearPlateTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.ShearPlateTitle, LanguageReport.SupportSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckPlateWeldSize, DataType.Millimeter);
@@ -1451,7 +1451,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Two, string.Format(LanguageReport.ShearPlateTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.ShearPlateTitle, LanguageReport.BeamSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckPlateVerticalEdgeDistance, DataType.Millimeter);
@@ -1470,7 +1470,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Two, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckPlateLength, DataType.Millimeter);
@@ -1485,7 +1485,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Three, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 this.ReportSupportWebLocalShearCapacityOneSide();
@@ -1503,7 +1503,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportPlateSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Three, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
             try
             {
                 this.ReportSupportWeldCapacity();
@@ -1516,7 +1516,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Three, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 //BOLTS (BEARING ASIGN)
@@ -1545,7 +1545,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         void ReportPlateBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Three, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateBeamSide);
             
             try
             {
