@@ -78,20 +78,20 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckBranchYieldStress()
         {
             return new SmallDimensionCheckConstrains(
-                actual: GetBranchFy(),
-                lowerBound: null,
-                upperBound: Math.Min(GetChordFy(), m_designCode.GeneralMaxFy()),
-                tolerance: DesignCodeNZS.ToleranceForStresses()
+                Value: GetBranchFy(),
+                MinValue: null,
+                MaxValue: Math.Min(GetChordFy(), m_designCode.GeneralMaxFy()),
+                Tolerance: DesignCodeNZS.ToleranceForStresses()
             );
         }
 
         private SmallDimensionCheckConstrains CheckChordYieldStress()
         {
             return new SmallDimensionCheckConstrains(
-                actual: GetChordFy(),
-                lowerBound: null, 
-                upperBound: m_designCode.GeneralMaxFy(),
-                tolerance: DesignCodeNZS.ToleranceForStresses()
+                Value: GetChordFy(),
+                MinValue: null, 
+                MaxValue: m_designCode.GeneralMaxFy(),
+                Tolerance: DesignCodeNZS.ToleranceForStresses()
             );
         }
 
@@ -102,9 +102,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckBranchDepthChordDepthRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.CHSBranch_DepthRatio(m_branch.SectionDepth, m_chord.SectionDepth),
-                lowerBound: m_designCode.CHSBranch_MinDepthRatio(),
-                upperBound: m_designCode.CHSBranch_MaxDepthRatio()
+                Value: m_designCode.CHSBranch_DepthRatio(m_branch.SectionDepth, m_chord.SectionDepth),
+                MinValue: m_designCode.CHSBranch_MinDepthRatio(),
+                MaxValue: m_designCode.CHSBranch_MaxDepthRatio()
             );
         }
 
@@ -115,9 +115,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckBranchesDepthsRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.K_ovBranchesDepthRatio(m_branch.SectionDepth, m_secondBranch.SectionDepth),
-                lowerBound: m_designCode.K_ovBranchesDimsMinRatio(),
-                upperBound: m_designCode.K_ovBranchesDimsMaxRatio()
+                Value: m_designCode.K_ovBranchesDepthRatio(m_branch.SectionDepth, m_secondBranch.SectionDepth),
+                MinValue: m_designCode.K_ovBranchesDimsMinRatio(),
+                MaxValue: m_designCode.K_ovBranchesDimsMaxRatio()
             );
         }
 
@@ -127,9 +127,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckBranchesThicknesses()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_branch.Thickness,
-                lowerBound: null,
-                upperBound: m_secondBranch.Thickness
+                Value: m_branch.Thickness,
+                MinValue: null,
+                MaxValue: m_secondBranch.Thickness
             );
         }
 
@@ -139,18 +139,18 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckBranchThickness()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_branch.Thickness,
-                lowerBound: null,
-                upperBound: m_designCode.CHSBranch_MaxThickness(m_chord.Thickness)
+                Value: m_branch.Thickness,
+                MinValue: null,
+                MaxValue: m_designCode.CHSBranch_MaxThickness(m_chord.Thickness)
             );
         }
 
         private SmallDimensionCheckConstrains CheckSecondBranchThickness()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_secondBranch.Thickness,
-                lowerBound: null,
-                upperBound: m_designCode.CHSBranch_MaxThickness(m_chord.Thickness)
+                Value: m_secondBranch.Thickness,
+                MinValue: null,
+                MaxValue: m_designCode.CHSBranch_MaxThickness(m_chord.Thickness)
             );
         }
 
@@ -161,9 +161,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckRHSBranchWidthToChordWidthRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordRectBranchWidthRatio(branchWidth: m_branch.SectionWidth, chordWidth: m_chord.SectionWidth),
-                lowerBound: m_designCode.ChordRectBranchMinWidthRatio(chordWidth: m_chord.SectionWidth, chordThickness: m_chord.Thickness),
-                upperBound: null
+                Value: m_designCode.ChordRectBranchWidthRatio(bi: m_branch.SectionWidth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.ChordRectBranchMinWidthRatio(b0: m_chord.SectionWidth, t0: m_chord.Thickness),
+                MaxValue: null
             );
         }
 
@@ -175,9 +175,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordCalvalinBranchWidthRatio(branchWidth: m_branch.SectionDepth, chordWidth: m_chord.SectionWidth),
-                lowerBound: m_designCode.ChordCalvalinBranchMinWidthRatio(chordWidth: m_chord.SectionWidth, chordThickness: m_chord.Thickness),
-                upperBound: m_designCode.ChordCalvalinBranchMaxWidthRatio()
+                Value: m_designCode.ChordCalvalinBranchWidthRatio(di: m_branch.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.ChordCalvalinBranchMinWidthRatio(b0: m_chord.SectionWidth, t0: m_chord.Thickness),
+                MaxValue: m_designCode.ChordCalvalinBranchMaxWidthRatio()
             );
         }
 
@@ -188,45 +188,45 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatioKov_1()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordCalvalinBranchWidthRatio(branchWidth: m_branch.SectionDepth, chordWidth: m_chord.SectionWidth),
-                lowerBound: m_designCode.K_ChordCalvalinBranchMinWidthRatio(),
-                upperBound: null
+                Value: m_designCode.ChordCalvalinBranchWidthRatio(di: m_branch.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.K_ChordCalvalinBranchMinWidthRatio(),
+                MaxValue: null
             );
         }
 
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatioKov_2()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordCalvalinBranchWidthRatio(branchWidth: m_secondBranch.SectionDepth, chordWidth: m_chord.SectionWidth),
-                lowerBound: m_designCode.K_ChordCalvalinBranchMinWidthRatio(),
-                upperBound: null
+                Value: m_designCode.ChordCalvalinBranchWidthRatio(di: m_secondBranch.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.K_ChordCalvalinBranchMinWidthRatio(),
+                MaxValue: null
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranchWidthToChordWidthRatioKov_1()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordRectBranchWidthRatio(branchWidth: m_branch.SectionWidth, chordWidth: m_chord.SectionWidth),
-                lowerBound: m_designCode.K_ChordRectBranchMinWidthRatio(),
-                upperBound: null
+                Value: m_designCode.ChordRectBranchWidthRatio(bi: m_branch.SectionWidth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.K_ChordRectBranchMinWidthRatio(),
+                MaxValue: null
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranchWidthToChordWidthRatioKov_2()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordRectBranchWidthRatio(branchWidth: m_secondBranch.SectionWidth, chordWidth: m_chord.SectionWidth),
-                lowerBound: m_designCode.K_ChordRectBranchMinWidthRatio(),
-                upperBound: null
+                Value: m_designCode.ChordRectBranchWidthRatio(bi: m_secondBranch.SectionWidth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.K_ChordRectBranchMinWidthRatio(),
+                MaxValue: null
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranchesWidthsRatioKov()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.K_ovRHSBranchesWidthRatio(m_branch.SectionWidth, m_secondBranch.SectionWidth),
-                lowerBound: m_designCode.K_ChordRectBranchMinWidthRatio(),
-                upperBound: null
+                Value: m_designCode.K_ovRHSBranchesWidthRatio(m_branch.SectionWidth, m_secondBranch.SectionWidth),
+                MinValue: m_designCode.K_ChordRectBranchMinWidthRatio(),
+                MaxValue: null
             );
         }
 
@@ -236,9 +236,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckBranchSlopeAngle()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_branch.SlopeAngle,
-                lowerBound: m_designCode.MinimumBranchSlopeAngle(),
-                upperBound: null
+                Value: m_branch.SlopeAngle,
+                MinValue: m_designCode.MinimumBranchSlopeAngle(),
+                MaxValue: null
             );
         }
 
@@ -265,7 +265,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
             // The comparison is against Truss_XLike_T only, so any other enum value, including the
             // K types, gets the Y/T maximum.
-            if (m_connectionType == TubularConnectionType.Truss_XLike_T)
+            if (m_connectionType == TubularConnectionType.Truss_X)
             {
                 maxLimit = m_designCode.ChordDoubleGammaRatioMaxX();
             }
@@ -275,9 +275,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             }
 
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.ChordDoubleGammaRatio(gammaRatio),
-                lowerBound: null, 
-                upperBound: maxLimit);
+                Value: m_designCode.ChordDoubleGammaRatio(gammaRatio),
+                MinValue: null, 
+                MaxValue: maxLimit);
         }
 
         /// <summary>
@@ -298,24 +298,24 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_chord.IsRoundSection)
             {
                 return new IntegerCheckConstrains(
-                    actual: m_designCode.TubularCHSSectionEurocodeClass(
-                        diameter: m_chord.SectionDepth, 
-                        chordThickness: m_chord.Thickness, 
-                        chordStrength: GetChordFy()),
-                    lowerBound: null, 
-                    upperBound: GetEurocodeMaximumClass());
+                    Value: m_designCode.TubularCHSSectionEurocodeClass(
+                        d: m_chord.SectionDepth, 
+                        t: m_chord.Thickness, 
+                        fy: GetChordFy()),
+                    MinValue: null, 
+                    MaxValue: GetEurocodeMaximumClass());
             }
             else
             {
                 return new IntegerCheckConstrains(
-                    actual: m_designCode.TubularRHSSectionEurocodeClass(
-                        memberWidth: m_chord.SectionWidth,
-                        memberDepth : m_chord.SectionDepth, 
-                        thickness: m_chord.Thickness, 
-                        filletRadious: m_chord.Radious, 
-                        strength: GetChordFy()),
-                    lowerBound: null,
-                    upperBound: GetEurocodeMaximumClass());
+                    Value: m_designCode.TubularRHSSectionEurocodeClass(
+                        b: m_chord.SectionWidth,
+                        d : m_chord.SectionDepth, 
+                        t: m_chord.Thickness, 
+                        ro: m_chord.Radious, 
+                        fy: GetChordFy()),
+                    MinValue: null,
+                    MaxValue: GetEurocodeMaximumClass());
             }
         }
 
@@ -324,24 +324,24 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_branch.IsRoundSection)
             {
                 return new IntegerCheckConstrains(
-                    actual: m_designCode.TubularCHSSectionEurocodeClass(
-                        diameter: m_branch.SectionDepth,
-                        chordThickness: m_branch.Thickness,
-                        chordStrength: GetBranchFy()),
-                    lowerBound: null,
-                    upperBound: GetEurocodeMaximumClass());
+                    Value: m_designCode.TubularCHSSectionEurocodeClass(
+                        d: m_branch.SectionDepth,
+                        t: m_branch.Thickness,
+                        fy: GetBranchFy()),
+                    MinValue: null,
+                    MaxValue: GetEurocodeMaximumClass());
             }
             else
             {
                 return new IntegerCheckConstrains(
-                    actual: m_designCode.TubularRHSSectionEurocodeClass(
-                        memberWidth: m_branch.SectionWidth,
-                        memberDepth : m_branch.SectionDepth,
-                        thickness: m_branch.Thickness,
-                        filletRadious: m_branch.Radious,
-                        strength: GetBranchFy()),
-                    lowerBound: null,
-                    upperBound: GetEurocodeMaximumClass());
+                    Value: m_designCode.TubularRHSSectionEurocodeClass(
+                        b: m_branch.SectionWidth,
+                        d : m_branch.SectionDepth,
+                        t: m_branch.Thickness,
+                        ro: m_branch.Radious,
+                        fy: GetBranchFy()),
+                    MinValue: null,
+                    MaxValue: GetEurocodeMaximumClass());
             }
         }
 
@@ -350,24 +350,24 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_secondBranch.IsRoundSection)
             {
                 return new IntegerCheckConstrains(
-                    actual: m_designCode.TubularCHSSectionEurocodeClass(
-                        diameter: m_secondBranch.SectionDepth,
-                        chordThickness: m_secondBranch.Thickness,
-                        chordStrength: GetSecondBranchFy()),
-                    lowerBound: null,
-                    upperBound: GetEurocodeMaximumClass());
+                    Value: m_designCode.TubularCHSSectionEurocodeClass(
+                        d: m_secondBranch.SectionDepth,
+                        t: m_secondBranch.Thickness,
+                        fy: GetSecondBranchFy()),
+                    MinValue: null,
+                    MaxValue: GetEurocodeMaximumClass());
             }
             else
             {
                 return new IntegerCheckConstrains(
-                    actual: m_designCode.TubularRHSSectionEurocodeClass(
-                        memberWidth: m_secondBranch.SectionWidth,
-                        memberDepth: m_secondBranch.SectionDepth,
-                        thickness: m_secondBranch.Thickness,
-                        filletRadious: m_secondBranch.Radious,
-                        strength: GetSecondBranchFy()),
-                    lowerBound: null,
-                    upperBound: GetEurocodeMaximumClass());
+                    Value: m_designCode.TubularRHSSectionEurocodeClass(
+                        b: m_secondBranch.SectionWidth,
+                        d: m_secondBranch.SectionDepth,
+                        t: m_secondBranch.Thickness,
+                        ro: m_secondBranch.Radious,
+                        fy: GetSecondBranchFy()),
+                    MinValue: null,
+                    MaxValue: GetEurocodeMaximumClass());
             }
         }
 
@@ -378,27 +378,27 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckCHSBranchTensionDepthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.CHSDepthToThicknessTension(diameter: m_branch.SectionDepth, thickness: m_branch.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.CHSMaxDepthToThicknessTension()
+                Value: m_designCode.CHSDepthToThicknessTension(d1: m_branch.SectionDepth, t1: m_branch.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.CHSMaxDepthToThicknessTension()
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSChordWidthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSChordWidthToThickness(width: m_chord.SectionWidth, thickness: m_chord.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.RHSChordMaxWidthToThickness()
+                Value: m_designCode.RHSChordWidthToThickness(b0: m_chord.SectionWidth, t0: m_chord.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.RHSChordMaxWidthToThickness()
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSChordDepthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.MemberWebDepthToThickness(webDepth: m_chord.SectionDepth, thickness: m_chord.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.RHSChordMaxDepthToThickness()
+                Value: m_designCode.MemberWebDepthToThickness(d0: m_chord.SectionDepth, t0: m_chord.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.RHSChordMaxDepthToThickness()
             );
         }
 
@@ -408,53 +408,53 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckRHSChordDepthToWidth()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSChordDepthToWidth(depth: m_chord.SectionDepth, width: m_chord.SectionWidth),
-                lowerBound: m_designCode.RHSChordMinDepthToWidth(),
-                upperBound: m_designCode.RHSChordMaxDepthToWidth()
+                Value: m_designCode.RHSChordDepthToWidth(d0: m_chord.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.RHSChordMinDepthToWidth(),
+                MaxValue: m_designCode.RHSChordMaxDepthToWidth()
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranchWidthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSBranchWidthToThickness(width: m_branch.SectionWidth, thickness: m_branch.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.RHSBranchMaxWidthToThickness()
+                Value: m_designCode.RHSBranchWidthToThickness(bi: m_branch.SectionWidth, ti: m_branch.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.RHSBranchMaxWidthToThickness()
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranchDepthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSBranchDepthToThickness(depth: m_branch.SectionDepth, thickness: m_branch.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.RHSBranchMaxDepthToThickness()
+                Value: m_designCode.RHSBranchDepthToThickness(di: m_branch.SectionDepth, ti: m_branch.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.RHSBranchMaxDepthToThickness()
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranchDepthToWidth()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSBranchDepthToWidth(depth: m_branch.SectionDepth, width: m_branch.SectionWidth),
-                lowerBound: m_designCode.RHSBranchMinDepthToWidth(),
-                upperBound: m_designCode.RHSBranchMaxDepthToWidth());
+                Value: m_designCode.RHSBranchDepthToWidth(di: m_branch.SectionDepth, bi: m_branch.SectionWidth),
+                MinValue: m_designCode.RHSBranchMinDepthToWidth(),
+                MaxValue: m_designCode.RHSBranchMaxDepthToWidth());
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranch2WidthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSBranchWidthToThickness(width: m_secondBranch.SectionWidth, thickness: m_secondBranch.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.RHSBranchMaxWidthToThickness()
+                Value: m_designCode.RHSBranchWidthToThickness(bi: m_secondBranch.SectionWidth, ti: m_secondBranch.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.RHSBranchMaxWidthToThickness()
             );
         }
 
         private SmallDimensionCheckConstrains CheckRHSBranch2DepthToThicknessRatio()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSBranchDepthToThickness(depth: m_secondBranch.SectionDepth, thickness: m_secondBranch.Thickness),
-                lowerBound: null,
-                upperBound: m_designCode.RHSBranchMaxDepthToThickness()
+                Value: m_designCode.RHSBranchDepthToThickness(di: m_secondBranch.SectionDepth, ti: m_secondBranch.Thickness),
+                MinValue: null,
+                MaxValue: m_designCode.RHSBranchMaxDepthToThickness()
             );
         }
 
@@ -462,9 +462,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckRHSBranch2DepthToWidth()
         {
             return new SmallDimensionCheckConstrains(
-                actual: m_designCode.RHSBranchDepthToWidth(depth: m_secondBranch.SectionDepth, width: m_secondBranch.SectionWidth),
-                lowerBound: m_designCode.RHSBranchMinDepthToWidth(),
-                upperBound: m_designCode.RHSBranchMaxDepthToWidth());
+                Value: m_designCode.RHSBranchDepthToWidth(di: m_secondBranch.SectionDepth, bi: m_secondBranch.SectionWidth),
+                MinValue: m_designCode.RHSBranchMinDepthToWidth(),
+                MaxValue: m_designCode.RHSBranchMaxDepthToWidth());
         }
 
 
@@ -475,11 +475,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             // Each ReportBegin is paired with a ReportEnd in a finally block. This keeps the
             // paragraph nesting balanced even if a check throws.
-            m_designer.ReportBegin(paragraphType: EParagraphType.Check, paragraphTitle: LanguageReport.MemberYieldStress);
+            m_designer.ReportBegin(Paragraph: EParagraphType.GeometryCheck, Name: LanguageReport.MemberYieldStress);
             try
             {
-                m_designer.ReportCheck(name: LanguageReport.Branch, checkDelegate: CheckBranchYieldStress, dataType: DataType.Stress);
-                m_designer.ReportCheck(name: LanguageReport.Chord, checkDelegate: CheckChordYieldStress, dataType: DataType.Stress);
+                m_designer.ReportCheck(Description: LanguageReport.Branch, DoubleCheck: CheckBranchYieldStress, DataType: DataType.Stress);
+                m_designer.ReportCheck(Description: LanguageReport.Chord, DoubleCheck: CheckChordYieldStress, DataType: DataType.Stress);
             }
             finally
             {
@@ -489,10 +489,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void ReportConnectionGeometry()
         {
-            m_designer.ReportBegin(paragraphType: EParagraphType.Check, paragraphTitle: LanguageReport.ConnectionGeometry);
+            m_designer.ReportBegin(Paragraph: EParagraphType.GeometryCheck, Name: LanguageReport.ConnectionGeometry);
             try
             {
-                m_designer.ReportCheck(name: LanguageReport.BranchDepthChordDepthRatio, checkDelegate: CheckBranchDepthChordDepthRatio);
+                m_designer.ReportCheck(Description: LanguageReport.BranchDepthChordDepthRatio, DoubleCheck: CheckBranchDepthChordDepthRatio, DataType: DataType.Ratio);
                 // The second-branch checks run only when the joint is a K overlap joint and a
                 // second branch has been assigned. A K overlap joint with no second branch falls
                 // through to the single-branch checks. Every other second-branch check in this
@@ -500,7 +500,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 // would otherwise read an unset field.
                 if (m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                 {
-                    m_designer.ReportCheck(name: LanguageReport.BranchesDepthsRatio, checkDelegate: CheckBranchesDepthsRatio);
+                    m_designer.ReportCheck(Description: LanguageReport.BranchesDepthsRatio, DoubleCheck: CheckBranchesDepthsRatio, DataType: DataType.Ratio);
                 }
 
                 // A round chord only limits branch thickness against the chord thickness. The
@@ -508,12 +508,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 // by the branch's own shape.
                 if (m_chord.IsRoundSection)
                 {
-                    m_designer.ReportCheck(name: LanguageReport.BranchThickness, checkDelegate: CheckBranchThickness, dataType: DataType.Length);
+                    m_designer.ReportCheck(Description: LanguageReport.BranchThickness, DoubleCheck: CheckBranchThickness, DataType: DataType.Length);
 
                     if (m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                     {
-                        m_designer.ReportCheck(name: LanguageReport.SecondBranchThickness, checkDelegate: CheckSecondBranchThickness, dataType: DataType.Length);
-                        m_designer.ReportCheck(name: LanguageReport.BranchesThicknesses, checkDelegate: CheckBranchesThicknesses, dataType: DataType.Length);
+                        m_designer.ReportCheck(Description: LanguageReport.SecondBranchThickness, DoubleCheck: CheckSecondBranchThickness, DataType: DataType.Length);
+                        m_designer.ReportCheck(Description: LanguageReport.BranchesThicknesses, DoubleCheck: CheckBranchesThicknesses, DataType: DataType.Length);
                     }
                 }
                 else
@@ -525,12 +525,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                     {
                         if (m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                         {
-                            m_designer.ReportCheck(name: LanguageReport.Branch1DepthToChordWidth, checkDelegate: CheckCHSBranchWidthToChordWidthRatioKov_1);
-                            m_designer.ReportCheck(name: LanguageReport.Branch2DepthToChordWidth, checkDelegate: CheckCHSBranchWidthToChordWidthRatioKov_2);
+                            m_designer.ReportCheck(Description: LanguageReport.Branch1DepthToChordWidth, DoubleCheck: CheckCHSBranchWidthToChordWidthRatioKov_1, DataType: DataType.Ratio);
+                            m_designer.ReportCheck(Description: LanguageReport.Branch2DepthToChordWidth, DoubleCheck: CheckCHSBranchWidthToChordWidthRatioKov_2, DataType: DataType.Ratio);
                         }
                         else
                         {
-                            m_designer.ReportCheck(name: LanguageReport.BranchDepthToChordWidth, checkDelegate: CheckCHSBranchWidthToChordWidthRatio);
+                            m_designer.ReportCheck(Description: LanguageReport.BranchDepthToChordWidth, DoubleCheck: CheckCHSBranchWidthToChordWidthRatio, DataType: DataType.Ratio);
                         }
                         
                     }
@@ -538,14 +538,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                     {
                         if (m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                         {
-                            m_designer.ReportCheck(name: LanguageReport.Branch1WidthToChordWidth, checkDelegate: CheckRHSBranchWidthToChordWidthRatioKov_1);
-                            m_designer.ReportCheck(name: LanguageReport.Branch2WidthToChordWidth, checkDelegate: CheckRHSBranchWidthToChordWidthRatioKov_2);
+                            m_designer.ReportCheck(Description: LanguageReport.Branch1WidthToChordWidth, DoubleCheck: CheckRHSBranchWidthToChordWidthRatioKov_1, DataType: DataType.Ratio);
+                            m_designer.ReportCheck(Description: LanguageReport.Branch2WidthToChordWidth, DoubleCheck: CheckRHSBranchWidthToChordWidthRatioKov_2, DataType: DataType.Ratio);
 
-                            m_designer.ReportCheck(name: LanguageReport.BranchDepths, checkDelegate: CheckRHSBranchesWidthsRatioKov);
+                            m_designer.ReportCheck(Description: LanguageReport.BranchDepths, DoubleCheck: CheckRHSBranchesWidthsRatioKov, DataType: DataType.Ratio);
                         }
                         else
                         {
-                            m_designer.ReportCheck(name: LanguageReport.BranchWidthToChordWidth, checkDelegate: CheckRHSBranchWidthToChordWidthRatio);
+                            m_designer.ReportCheck(Description: LanguageReport.BranchWidthToChordWidth, DoubleCheck: CheckRHSBranchWidthToChordWidthRatio, DataType: DataType.Ratio);
                         }
 
                     }
@@ -553,15 +553,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
                     if (m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                     {
-                        m_designer.ReportCheck(name: LanguageReport.Branch1Thickness, checkDelegate: CheckBranchThickness, dataType: DataType.Length);
-                        m_designer.ReportCheck(name: LanguageReport.Branch2Thickness, checkDelegate: CheckSecondBranchThickness, dataType: DataType.Length);
-                        m_designer.ReportCheck(name: LanguageReport.BranchesThicknesses, checkDelegate: CheckBranchesThicknesses, dataType: DataType.Length);
+                        m_designer.ReportCheck(Description: LanguageReport.Branch1Thickness, DoubleCheck: CheckBranchThickness, DataType: DataType.Length);
+                        m_designer.ReportCheck(Description: LanguageReport.Branch2Thickness, DoubleCheck: CheckSecondBranchThickness, DataType: DataType.Length);
+                        m_designer.ReportCheck(Description: LanguageReport.BranchesThicknesses, DoubleCheck: CheckBranchesThicknesses, DataType: DataType.Length);
                     }
 
                 }
 
-                m_designer.ReportCheck(name: LanguageReport.BraceSlopeAngle, checkDelegate: CheckBranchSlopeAngle, dataType: DataType.Angle);
-                m_designer.ReportCheck(name: LanguageReport.ChordDoubleWidthToThicknessRatio, checkDelegate: CheckChordDoubleGammaRatio);
+                m_designer.ReportCheck(Description: LanguageReport.BraceSlopeAngle, DoubleCheck: CheckBranchSlopeAngle, DataType: DataType.Angle);
+                m_designer.ReportCheck(Description: LanguageReport.ChordDoubleWidthToThicknessRatio, DoubleCheck: CheckChordDoubleGammaRatio, DataType: DataType.Ratio);
 
             }
             finally
@@ -572,14 +572,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void ReportSectionsClass()
         {
-            m_designer.ReportBegin(paragraphType: EParagraphType.Check, paragraphTitle: LanguageReport.MemberClass);
+            m_designer.ReportBegin(Paragraph: EParagraphType.GeometryCheck, Name: LanguageReport.MemberClass);
             try
             {
-                m_designer.ReportCheck(name: LanguageReport.ChordSectionClass, checkDelegate: CheckChordSectionClass);
-                m_designer.ReportCheck(name: LanguageReport.BranchSectionClass, checkDelegate: CheckBranchSectionClass);
+                m_designer.ReportCheck(Description: LanguageReport.ChordSectionClass, IntegerCheck: CheckChordSectionClass);
+                m_designer.ReportCheck(Description: LanguageReport.BranchSectionClass, IntegerCheck: CheckBranchSectionClass);
                 if(m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                 {
-                    m_designer.ReportCheck(name: LanguageReport.BranchSection2Class, checkDelegate:  CheckBranch2SectionClass);
+                    m_designer.ReportCheck(Description: LanguageReport.BranchSection2Class, IntegerCheck: CheckBranch2SectionClass);
                 }
             }
             finally
@@ -589,14 +589,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
         private void ReportCHSMemberGeometry()
         {
-            m_designer.ReportBegin(paragraphType: EParagraphType.Check, paragraphTitle: LanguageReport.CHSMemberGeometry);
+            m_designer.ReportBegin(Paragraph: EParagraphType.GeometryCheck, Name: LanguageReport.CHSMemberGeometry);
             try
             {
                 // The paragraph is opened even when this condition is false, so the report can
                 // contain an empty CHS geometry section.
                 if (m_branch.IsRoundSection && m_considerBranchTension)
                 {
-                    m_designer.ReportCheck(name: LanguageReport.TensionBranchDepthToThicknessRatio, checkDelegate: CheckCHSBranchTensionDepthToThicknessRatio);
+                    m_designer.ReportCheck(Description: LanguageReport.TensionBranchDepthToThicknessRatio, DoubleCheck: CheckCHSBranchTensionDepthToThicknessRatio, DataType: DataType.Ratio);
                 }
             }
             finally
@@ -607,32 +607,32 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void ReportRHSMemberGeometry()
         {
-            m_designer.ReportBegin(paragraphType: EParagraphType.Check, paragraphTitle: LanguageReport.RHSMemberGeometry);
+            m_designer.ReportBegin(Paragraph: EParagraphType.GeometryCheck, Name: LanguageReport.RHSMemberGeometry);
             try
             {
                 // Width-to-thickness, depth-to-thickness and depth-to-width limits apply only to
                 // rectangular members. Round members are skipped here.
                 if(!m_chord.IsRoundSection)
                 {
-                    m_designer.ReportCheck(name: LanguageReport.ChordWidthToThicknessRatio, checkDelegate: CheckRHSChordWidthToThicknessRatio);
-                    m_designer.ReportCheck(name: LanguageReport.ChordDepthToThicknessRatio, checkDelegate: CheckRHSChordDepthToThicknessRatio);
-                    m_designer.ReportCheck(name: LanguageReport.ChordDepthToWidthRatio, checkDelegate: CheckRHSChordDepthToWidth);
+                    m_designer.ReportCheck(Description: LanguageReport.ChordWidthToThicknessRatio, DoubleCheck: CheckRHSChordWidthToThicknessRatio, DataType: DataType.Ratio);
+                    m_designer.ReportCheck(Description: LanguageReport.ChordDepthToThicknessRatio, DoubleCheck: CheckRHSChordDepthToThicknessRatio, DataType: DataType.Ratio);
+                    m_designer.ReportCheck(Description: LanguageReport.ChordDepthToWidthRatio, DoubleCheck: CheckRHSChordDepthToWidth, DataType: DataType.Ratio);
                 }
 
                 if(!m_branch.IsRoundSection)
                 {
-                    m_designer.ReportCheck(name: LanguageReport.BranchWidthToThicknessRatio, checkDelegate: CheckRHSBranchWidthToThicknessRatio);
-                    m_designer.ReportCheck(name: LanguageReport.BranchDepthToThicknessRatio, checkDelegate: CheckRHSBranchDepthToThicknessRatio);
-                    m_designer.ReportCheck(name: LanguageReport.BranchDepthToWidthRatio, checkDelegate: CheckRHSBranchDepthToWidth);
+                    m_designer.ReportCheck(Description: LanguageReport.BranchWidthToThicknessRatio, DoubleCheck: CheckRHSBranchWidthToThicknessRatio, DataType: DataType.Ratio);
+                    m_designer.ReportCheck(Description: LanguageReport.BranchDepthToThicknessRatio, DoubleCheck: CheckRHSBranchDepthToThicknessRatio, DataType: DataType.Ratio);
+                    m_designer.ReportCheck(Description: LanguageReport.BranchDepthToWidthRatio, DoubleCheck: CheckRHSBranchDepthToWidth, DataType: DataType.Ratio);
                 }
 
                 if(m_connectionType == TubularConnectionType.Truss_K_overlap && m_secondBranchAssigned)
                 {
                     if(!m_branch.IsRoundSection)
                     {
-                        m_designer.ReportCheck(name: LanguageReport.Branch2WidthToThicknessRatio, checkDelegate: CheckRHSBranch2WidthToThicknessRatio);
-                        m_designer.ReportCheck(name: LanguageReport.Branch2DepthToThicknessRatio, checkDelegate: CheckRHSBranch2DepthToThicknessRatio);
-                        m_designer.ReportCheck(name: LanguageReport.Branch2DepthToWidthRatio, checkDelegate: CheckRHSBranch2DepthToWidth);
+                        m_designer.ReportCheck(Description: LanguageReport.Branch2WidthToThicknessRatio, DoubleCheck: CheckRHSBranch2WidthToThicknessRatio, DataType: DataType.Ratio);
+                        m_designer.ReportCheck(Description: LanguageReport.Branch2DepthToThicknessRatio, DoubleCheck: CheckRHSBranch2DepthToThicknessRatio, DataType: DataType.Ratio);
+                        m_designer.ReportCheck(Description: LanguageReport.Branch2DepthToWidthRatio, DoubleCheck: CheckRHSBranch2DepthToWidth, DataType: DataType.Ratio);
                     }
                 }
             }

@@ -352,7 +352,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             }
             
             //if chord is member is reinforced
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.PlateReinforcement)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
             {
                 return m_reinforcement.Width;
             }
@@ -371,7 +371,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 return m_chord.Thickness;
             }
             //if chord is member is reinforced
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.PlateReinforcement)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
             {
                 //in tension - use full reinforcement plate thickness
                 if (branchAxial.IsGreaterThan(DesignCodeNZS.ToleranceForForces()))
@@ -394,7 +394,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 return GetChordFy();
             }
             //if chord is member is reinforced
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.PlateReinforcement)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
             {
                 //in tension - use reinforcement plate yield stress
                 return branchAxial.IsGreaterThan(DesignCodeNZS.ToleranceForForces())
@@ -414,7 +414,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 return m_chord.Thickness;
             }
             //if chord is member is reinforced
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.SideWallReinforcement)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Side)
             {
                 return m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
             }
@@ -672,7 +672,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             // ReportEnd sits in finally so each ReportBegin is closed even if the capacity report
             // throws. Each DesignCheck method below follows the same pattern.
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.KGAP_DESIGN_CHECK_3);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_3);
             try
             {
                 ReportChordFacePlastification();
@@ -685,7 +685,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         void DesignCheckNo4_ChordPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.KGAP_DESIGN_CHECK_4);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_4);
             try
             {
                 ReportChordPunchingShear();
@@ -698,7 +698,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         void DesignCheckNo5_BranchCapacityDueToLocalYielding()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.KGAP_DESIGN_CHECK_5);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_5);
             try
             {
                 ReportBranchCapacityDueToLocalYielding();
@@ -711,7 +711,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         void DesignCheckNo6_WeldToHSSMember()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.KGAP_DESIGN_CHECK_6);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_6);
             try
             {
                 ReportWeldToHSSMember();
@@ -724,7 +724,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         void DesignCheckNo7_ChordShearCapacity()
         {
-            m_designer.ReportBegin(EParagraphType.Calculation, LanguageReport.KGAP_DESIGN_CHECK_7);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KGAP_DESIGN_CHECK_7);
             try
             {
                 // Both chord shear checks are reported in a single paragraph, with the branch

@@ -1076,7 +1076,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 		/// </summary>
 		private void DesignCheckNo3_CapacityDueToLocalYieldingOfOverlappingBranch()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.KOVERLAP_DESIGN_CHECK_3);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_3);
 			try
 			{
 				ReportCapacityDueToLocalYieldingOfOverlappingBranch();
@@ -1092,7 +1092,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 		/// </summary>
 		private void DesignCheckNo4_CapacityDueToLocalYieldingOfChord()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.KOVERLAP_DESIGN_CHECK_4);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_4);
 			try
 			{
 				ReportCapacityDueToLocalYieldingOfChord();
@@ -1108,7 +1108,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 		/// </summary>
 		private void DesignCheckNo5_CapacityDueToBranchShear()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.KOVERLAP_DESIGN_CHECK_5);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_5);
 			try
 			{
 				ReportCapacityDueToBranchShear();
@@ -1124,7 +1124,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 		/// </summary>
 		private void DesignCheckNo6_WeldToHSSMembers()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.KOVERLAP_DESIGN_CHECK_6);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.KOVERLAP_DESIGN_CHECK_6);
 			try
 			{
 				// The overlapped weld is reported before the overlapping weld, in the same order

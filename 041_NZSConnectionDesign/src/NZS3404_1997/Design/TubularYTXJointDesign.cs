@@ -12,6 +12,7 @@ using NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches;
 using SteelFrameConnectionElements.Design;
 using SteelTrussConnectionElements.Design;
 using MathExtensions;
+using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design
 {
@@ -41,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             var applicabilityReport = new TubularJointApplicabilityLimitsReport(
                 m_designer,
                 m_designCode,
-                m_isXJoint ? TubularConnectionType.XJoint : TubularConnectionType.YTJoint,
+                m_isXJoint ? TubularConnectionType.Truss_X : TubularConnectionType.Truss_Y,
                 m_chord,
                 m_branch,
                 ConsiderBranchAxialTensionLoad());
@@ -51,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.SecondaryTitle, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Welds);
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, DataType.NeverRedundant);
@@ -419,7 +420,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_reinforcedChord)
             {
                 // if chord is reinforced with side wall plate
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SideWall)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 {
                     return m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
                 }
@@ -842,11 +843,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // reinforcement.
             if (m_reinforcedChord && (m_reinforcement.Type == TrussReinforcingPlateType.Flange))
             {
-                m_designer.AddWarning(this, CheckReinforcingPlateWidthAdequacy(), WarningTypes.DesignCheck);
+                m_designer.AddWarning(this, CheckReinforcingPlateWidthAdequacy(), WarningTypes.Design);
             }
             if (ChordFaceStressRatioExceedsUnity())
             {
-                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.InputError);
+                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.Design);
             }
         }
         #endregion
@@ -870,7 +871,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo3_ChordFacePlastification()
         {
-            m_designer.ReportBegin(EParagraphType.SubsecondaryTitle, LanguageReport.YTX_DESIGN_CHECK_3);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_3);
             try
             {
                 ReportChordFacePlastification();
@@ -883,7 +884,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo4_ChordSidewallFailure()
         {
-            m_designer.ReportBegin(EParagraphType.SubsecondaryTitle, LanguageReport.YTX_DESIGN_CHECK_4);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_4);
             try
             {                
                 ReportChordSideWallFailure();
@@ -896,7 +897,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo5_ChordPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.SubsecondaryTitle, LanguageReport.YTX_DESIGN_CHECK_5);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_5);
             try
             {                
                 ReportChordPunchingShear();
@@ -909,7 +910,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo6_BranchCapacityDueToLocalYielding()
         {
-            m_designer.ReportBegin(EParagraphType.SubsecondaryTitle, LanguageReport.YTX_DESIGN_CHECK_6);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_6);
             try
             {                
                 ReportBranchCapacityDueToLocalYielding();
@@ -922,7 +923,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo7_WeldToHSSMember()
         {
-            m_designer.ReportBegin(EParagraphType.SubsecondaryTitle, LanguageReport.YTX_DESIGN_CHECK_7);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_7);
             try
             {                
                 ReportWeldToHSSMember();
@@ -935,7 +936,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo8_ChordShearCapacity()
         {
-            m_designer.ReportBegin(EParagraphType.SubsecondaryTitle, LanguageReport.YTX_DESIGN_CHECK_8);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_8);
             try
             {
                 ReportChordShearCapacityDueToBranchAxial();

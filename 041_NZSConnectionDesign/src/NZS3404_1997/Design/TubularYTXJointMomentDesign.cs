@@ -247,7 +247,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
             // Only a hollow-section reinforcement replaces the chord width; other plate types
             // leave the chord's own width in use.
-            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Hollow_Section)
+            if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 return m_reinforcement.Width;
 
             return m_chord.SectionWidth;
@@ -267,7 +267,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_chord.IsRoundSection)
                 return m_chord.Thickness;
 
-            if ((m_reinforcedChord) && (m_reinforcement.Type == TrussReinforcingPlateType.Hollow_Section))
+            if ((m_reinforcedChord) && (m_reinforcement.Type == TrussReinforcingPlateType.Flange))
             {
                 // With the branch in tension only the reinforcement wall is counted; otherwise the
                 // chord and reinforcement combine into one wall thickness.
@@ -283,7 +283,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             if (m_chord.IsRoundSection)
                 return GetChordFy();
-            if ((m_reinforcedChord) && (m_reinforcement.Type == TrussReinforcingPlateType.Hollow_Section))
+            if ((m_reinforcedChord) && (m_reinforcement.Type == TrussReinforcingPlateType.Flange))
             {
                 // Paired with the wall thickness choice above, so that yield stress and thickness
                 // always refer to the same wall.
@@ -543,7 +543,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
         private void DesignCheckNo9_ChordFacePlastification()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.YTX_DESIGN_CHECK_9);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_9);
             try
             {
                 ReportChordFacePlastification();
@@ -555,7 +555,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
         private void DesignCheckNo10_ChordSidewallFailure()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.YTX_DESIGN_CHECK_10);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_10);
             try
             {
                 ReportChordSideWallFailure();
@@ -567,7 +567,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
         private void DesignCheckNo11_ChordPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.YTX_DESIGN_CHECK_11);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_11);
             try
             {
                 ReportChordPunchingShear();
@@ -579,7 +579,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
         private void DesignCheckNo12_BranchCapacityDueToLocalYielding()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.YTX_DESIGN_CHECK_12);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_12);
             try
             {
                 ReportBranchCapacityDueToLocalYielding();
@@ -592,7 +592,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void DesignCheckNo13_WeldToHSSMember()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageReport.YTX_DESIGN_CHECK_13);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.YTX_DESIGN_CHECK_13);
             try
             {
                 ReportWeldToHSSMember();
@@ -665,7 +665,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         public void CollectWarnings()
         {
             if (ChordFaceStressRatioExceedsUnity())
-                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.InfoMessage);
+                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.Design);
         }
 
         public int Location => m_location;

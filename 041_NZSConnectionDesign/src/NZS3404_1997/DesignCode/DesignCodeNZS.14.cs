@@ -429,7 +429,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode {
         /// Built-up members are made from plate, so they use the plate tables. Rolled members use
         /// the section tables.
         /// </summary>
-        public double MinimumYieldStressMembers(double t, double fyn, bool isBuiltUpSection) {
+        public double MinimumYieldStressMembers(double t, double fyn, bool isBuiltUpSection = false) {
             return isBuiltUpSection ? MinimumYieldStressForPlates(t, fyn) : MinimumYieldStressForSections(t, fyn);
         }
 
@@ -444,7 +444,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode {
             throw new ArgumentException();
         }
 
-        public double TensileStrengthMembers(double t, double fyn, bool isBuiltUpSection) {
+        public double TensileStrengthMembers(double t, double fyn, bool isBuiltUpSection = false) {
             return isBuiltUpSection ? TensileStrengthForPlates(t, fyn) : TensileStrengthForSections(t, fyn);
         }
 

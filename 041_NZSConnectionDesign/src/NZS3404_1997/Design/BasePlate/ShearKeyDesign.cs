@@ -140,7 +140,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         /// </summary>
         private double? GetTransversalWeldCapacity()
         {
-            if (m_shearLugWeld.WeldType == WeldTypeDraw.LinearFillet)
+            if (m_shearLugWeld.WeldType == WeldTypeDraw.Fillet)
             {
                 var WeldPerLength = m_designCode.FilletWeldCapacityPerUnitLength(
                     m_shearLugWeld.Fu, m_shearLugWeld.Size);
@@ -212,7 +212,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         public void Report(string reportTitle)
         {
-            m_designer.ReportBegin(EParagraphType.Indent1, reportTitle);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, reportTitle);
 
             // The finally block makes ReportEnd run even if a check throws, so the section opened
             // by ReportBegin is always closed.

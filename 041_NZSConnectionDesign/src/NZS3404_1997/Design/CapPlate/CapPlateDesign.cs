@@ -133,6 +133,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
                                           dimensionInfo);
         }
 
+        /// <summary>
+        /// The support weld is sized on the three weld capacities (tension, compression, tension
+        /// with bending), trying 6 mm upward.
+        /// </summary>
+        private void OptimizeWeldSize()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportDC4WeldsInTension);
+            capacities.AddCapacity(ReportDC7WeldsInCompression);
+            capacities.AddCapacity(ReportDC9WeldsInTensionAndBending);
+            m_optimizer.OptimizeWeldSize(null, () => m_connector.SupportWeldSize, (value) => m_connector.SupportWeldSize = value, () => true,
+                                         capacities, new double[] { 6 * GlobalUnitSystem.Length.mm, 8 * GlobalUnitSystem.Length.mm, 10 * GlobalUnitSystem.Length.mm, 12 * GlobalUnitSystem.Length.mm });
+        }
+
         #region  Reports
         public void ReportGeometry()
         {
@@ -172,7 +187,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportGeometryBolts()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Bolts);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Bolts);
 
             try
             {
@@ -192,7 +207,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Welds);
 
             try
             {
@@ -206,7 +221,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportGeometryPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
 
             try
             {
@@ -221,7 +236,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportGeometryMembers()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Column);
 
             try
             {
@@ -380,7 +395,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportCapacitiesAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Option, LanguageReport.AxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTension);
 
             try
             {
@@ -398,7 +413,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
         private void ReportCapacitiesAxialCompression()
         {
             // This uses the axial tension heading even though the compression check is reported.
-            m_designer.ReportBegin(EParagraphType.Option, LanguageReport.AxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTension);
 
             try
             {
@@ -412,7 +427,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportCapacitiesAxialTensionAndBending()
         {
-            m_designer.ReportBegin(EParagraphType.Option, LanguageReport.AxialTensionAndBending);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTensionAndBending);
 
             try
             {
@@ -947,7 +962,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             var cumulativeTuInRows = new double?[RowsInEP_m.Count];
             for (var i = 0; i < RowsInEP_m.Count; i++)
             {
-                ReferencesStorage.AddEquation($"~*B~~*U~Bolt Row {i + 1} Design Capacity~*U~ →~*B~", string.Empty, PriorityType.Important);
+                ReferencesStorage.AddEquation($"~*B~~*U~Bolt Row {i + 1} Design Capacity~*U~ →~*B~", string.Empty, PriorityType.High);
                 // End Plate Yielding.
                 var m_pri = RowsInEP_m[i]; // [mm] - Await for Gusset. 
                 var m3 = m_plate.DistanceToColumnEdge; // [mm]
@@ -1035,7 +1050,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
 
         private void ReportISectionBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Option, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Beam);
             try
             {
             }
@@ -1048,7 +1063,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             // BoltRowCapacity calls made in this report decide it; the warning after the block
             // reads the result.
             m_rigidity = null;
-            m_designer.ReportBegin(EParagraphType.Option, LanguageReport.WBC_DC1_ConnectionDesignStrengthLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WBC_DC1_ConnectionDesignStrengthLimits);
             try
             {
                 ReportConnectionDesignMomentCapacity();
@@ -1059,7 +1074,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             finally { m_designer.ReportEnd(); }
             // Warning 40 is raised only when some bolt row capacity call set the flag to false; a
             // null flag (no row evaluated) or true raises no warning.
-            m_designer.AddWarning(this, m_rigidity == false ? (int?)40 : null, WarningTypes.Capacity);
+            m_designer.AddWarning(this, m_rigidity == false ? (int?)40 : null, WarningTypes.Design);
         }
 
         private void ReportISectionSupportSideCapacities()

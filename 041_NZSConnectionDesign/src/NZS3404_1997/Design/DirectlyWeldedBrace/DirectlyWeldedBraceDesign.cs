@@ -110,8 +110,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
         case SectionShapes.C:
         case SectionShapes.T:
           return false;
-        case SectionShapes.HollowRect:          
-        case SectionShapes.HollowRound:
+        case SectionShapes.HSS_RECT:          
+        case SectionShapes.HSS_CALVALIN:
         case SectionShapes.I:
         case SectionShapes.L:
           return true;
@@ -337,7 +337,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
     public void ReportGeometry()
     {
       // ReportEnd sits in finally so the paragraph is always closed, even if a check throws.
-      m_designer.ReportBegin(EParagraphType.CheckList, N.DC1_DetailingRequirements);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, N.DC1_DetailingRequirements);
 
       try
       {
@@ -351,7 +351,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
 
     void DesignCheck_BlockShear()
     {
-      m_designer.ReportBegin(EParagraphType.BeginFunction,
+      m_designer.ReportBegin(EParagraphType.DesignCapacity,
         N.BRAC_X_DesignDirectlyWeldedBraceBlockShear);
       try
       {
@@ -365,7 +365,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
 
     void DesignCheck_WeldCapacity()
     {
-      m_designer.ReportBegin(EParagraphType.BeginFunction, N.BRAC_Y_DesignDirectlyWeldedBraceWelds);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, N.BRAC_Y_DesignDirectlyWeldedBraceWelds);
       try
       {
         ReportWeldDesignStrength();
@@ -388,7 +388,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
     /// </summary>
     public void CollectWarnings()
     {
-      m_designer.AddWarning(this, CheckBraceProperlyWeldedToGusset(), WarningTypes.HOLLOW_SECTION_BRACE);
+      m_designer.AddWarning(this, CheckBraceProperlyWeldedToGusset(), WarningTypes.Geometry);
     }
     Nullable<int> CheckBraceProperlyWeldedToGusset()
     {

@@ -205,7 +205,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
         {
             // XSteel counts as hollow here, so every hollow-section check also runs for it unless
             // it is excluded explicitly.
-            return m_member.Shape == SectionShapes.Hss || m_member.Shape == SectionShapes.XSteel;
+            return m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CALVALIN;
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
                     // Example: depth 300 and k 25 give 300 - 50 = 250.
                     return m_member.Depth - 2 * m_member.SectionK;
 
-                case SectionShapes.Hss:
+                case SectionShapes.HSS_RECT:
                     // For Hss, the wall the plate is welded to picks depth or width. Example:
                     // depth 300 and thickness 10 give 300 - 30 = 270.
                     if (m_interfaceConnectedToWeb)
@@ -391,7 +391,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
                 return null;
 
             // Punching shear is checked only for XSteel, not for Hss.
-            if (m_member.Shape != SectionShapes.XSteel)
+            if (m_member.Shape != SectionShapes.HSS_CALVALIN)
                 return null;
 
             return m_designCode.HSSMemberLocallyNetForcesPunchingShearStrength(GetMemberFy(), m_member.Thickness, m_gusset.Thickness);
@@ -491,7 +491,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
                 return null;
 
             // XSteel is excluded from wall tying; it is covered by punching shear.
-            if (m_member.Shape == SectionShapes.XSteel)
+            if (m_member.Shape == SectionShapes.HSS_CALVALIN)
                 return null;
 
             if (m_interfaceConnectionToBeam)
@@ -581,7 +581,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
         private double GetHSSMemberLocallyFaceYieldingInteractionRatio()
         {
             // The XSteel formula takes no plate thickness, unlike the rectangular one below.
-            if (m_member.Shape == SectionShapes.XSteel)
+            if (m_member.Shape == SectionShapes.HSS_CALVALIN)
             {
                 // Function for calculating SHS / CHS is different from RHS
                 return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteractionCalvalin(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColMoment(), m_gusset.Length);
@@ -623,7 +623,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
         /// </summary>
         private void DesignCheck_CapacityOfWeldToSupportingMember()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_AB_DesignWeldsToSupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_AB_DesignWeldsToSupportingMember);
             try
             {
                 ReportSupportingMemberYBraceTensionWeldCapacity();
@@ -636,7 +636,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfWeldsToHSSMemberCompression()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_D_DesignWeldsToMemberCompression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_D_DesignWeldsToMemberCompression);
             try
             {
                 ReportSupportingMemberYBraceCompressionWeldCapacity();
@@ -649,7 +649,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyLocalShear()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_Q_DesignHSSMemberLocallyLocalShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_Q_DesignHSSMemberLocallyLocalShear);
             try
             {
                 ReportHSSMemberCleatLocallyLocalShearCapacity();
@@ -662,7 +662,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyFaceYielding()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_R_DesignHSSMemberLocallyFaceYielding);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_R_DesignHSSMemberLocallyFaceYielding);
 
             try
             {
@@ -676,7 +676,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfGussetPlateSectionYield()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_S_DesignGussetSectionYield);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_S_DesignGussetSectionYield);
             try
             {
                 ReportGussetEdgeSectionYieldCapacity();
@@ -689,7 +689,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfWeldToHSSSupportingMember()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_T_DesignGussetWeldToSupport);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_T_DesignGussetWeldToSupport);
             try
             {
                 ReportSupportingMemberGussetWeldCapacity();
@@ -702,7 +702,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberEdgeLocallyLocalShear()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_W_DesignHSSMemberEdgeLocallyLocalShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_W_DesignHSSMemberEdgeLocallyLocalShear);
             try
             {
                 ReportHSSMemberEdgeLocallyLocalShearCapacity();
@@ -715,7 +715,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyChordFaceYielding()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_U_DesignHSSMemberLocallyChordFaceYielding);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_U_DesignHSSMemberLocallyChordFaceYielding);
             try
             {
                 ReportHSSMemberLocallyFaceYieldingInteractionCapacity();
@@ -728,7 +728,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_V_DesignHSSMemberLocallyPunchingShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_V_DesignHSSMemberLocallyPunchingShear);
             try
             {
                 ReportHSSMemberLocallyPunchingShearCapacity();
@@ -741,7 +741,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_LocalCapacityOfGussetPlateToMember()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.GussetSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.GussetSide);
             try
             {
                 // Shear and tension come first; the combined ratio recomputes them itself.
@@ -757,7 +757,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfColumnWeb()
         {
-            m_designer.ReportBegin(EParagraphType.Heading, LanguageReport.BRAC_AA_DesignColumnWebCapacity);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_AA_DesignColumnWebCapacity);
             try
             {
                 ReportColumnWebLocalShearCapacity();
@@ -780,7 +780,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.SubHeading, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryGussetSide();
@@ -851,7 +851,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
                 dataTable = m_loads.DataTable;
             }
 
-            IDesignReport report = new SimpleDesignTemplate(m_designer, this, dataTable);
+            SimpleDesignTemplate report = new SimpleDesignTemplate(m_designer, this, dataTable);
             report.Report();
         }
 

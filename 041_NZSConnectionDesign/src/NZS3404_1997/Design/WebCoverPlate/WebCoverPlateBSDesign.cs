@@ -116,7 +116,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
                                                       boltsLeft, webPlateLeft, memberLeft,
                                                       limits, leftConnectorFitInBeamCheck,
                                                       1,
-                                                      JointType.ProgettazioneAppoggiataAppoggiata);
+                                                      JointType.BeamSplice);
             m_leftDesign.PlateThickness = optimizableParameters.PlateThickness;
             m_leftDesign.BoltsColumns = optimizableParameters.LeftBoltsColumns;
             m_leftDesign.BoltsRows = optimizableParameters.LeftBoltsRows;
@@ -129,7 +129,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
                                                        boltsRight, webPlateRight, memberRight,
                                                        limits, rightConnectorFitInBeamCheck,
                                                        2,
-                                                       JointType.ProgettazioneAppoggiataAppoggiata);
+                                                       JointType.BeamSplice);
             m_rightDesign.PlateThickness = optimizableParameters.PlateThickness;
             m_rightDesign.BoltsColumns = optimizableParameters.RightBoltsColumns;
             m_rightDesign.BoltsRows = optimizableParameters.RightBoltsRows;

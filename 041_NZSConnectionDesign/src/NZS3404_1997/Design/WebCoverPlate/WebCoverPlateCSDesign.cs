@@ -104,8 +104,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 			m_designCode = designCode;
 
 			//Design top and bot web cover 
-			m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, limits, topConnectorFitInBeamCheck, 3, SteelFrameConnectionElements.JointType.WebCoverPlate);
-			m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, limits, bottomConnectorFitInBeamCheck, 4, SteelFrameConnectionElements.JointType.WebCoverPlate);
+			m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, limits, topConnectorFitInBeamCheck, 3, SteelFrameConnectionElements.JointType.ColumnSplice);
+			m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, limits, bottomConnectorFitInBeamCheck, 4, SteelFrameConnectionElements.JointType.ColumnSplice);
 
 			// Packing must be assigned before the optimized sizes so each design knows its own
 			// packing; only the thinner web side gets a non-zero value.
