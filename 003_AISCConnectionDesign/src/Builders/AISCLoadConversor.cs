@@ -543,7 +543,7 @@ namespace AISCConnectionDesign.Builders
                 // The design-load objects are also built with considerSeismicProvisions. The same
                 // flag must be passed here, or the cursor and the load set will disagree about
                 // which rows exist.
-                if (considerSeismicProvisions == false && LoadType(loadIndex) == SteelFrameConnectionElements.Loads.DesignLoadType.SeismicDesign) continue;
+                if (considerSeismicProvisions == false && LoadType(loadIndex) == SteelFrameConnectionElements.Loads.DesignLoadType.Seismic) continue;
                 loadsCursor.Add(loadIndex, LoadDescription(loadIndex));
             }
             return loadsCursor;
@@ -1060,9 +1060,9 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private static DoubleDelegate GetFlangeForceForMomentFrame(SteelFrameConnectionElements.MomentConnectorTypes connectorType, ConnectionDesignFramework.Joint.DesignParametersAISC designParameters, DoubleDelegate FlangeForce)
         {
-            if (connectorType != SteelFrameConnectionElements.MomentConnectorTypes.ExtendedEndPlate &&
-            connectorType != SteelFrameConnectionElements.MomentConnectorTypes.FlushEndPlate &&
-            connectorType != SteelFrameConnectionElements.MomentConnectorTypes.DirectWeld) return null;
+            if (connectorType != SteelFrameConnectionElements.MomentConnectorTypes.Extended_End_Plate &&
+            connectorType != SteelFrameConnectionElements.MomentConnectorTypes.Flush_End_Plate &&
+            connectorType != SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded) return null;
 
             switch (designParameters.FramingSystem)
             {
@@ -1269,26 +1269,26 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 SteelFrameConnectionElements.Loads.DesignLoadType loadDesiynType = (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex];
 
-                if (loadDesiynType == SteelFrameConnectionElements.Loads.DesignLoadType.SeismicDesign)
+                if (loadDesiynType == SteelFrameConnectionElements.Loads.DesignLoadType.Seismic)
                 {
                     loads.Assign(localIndex,
                             sheetLoads.Description[loadIndex],
-                            Axial: includeTensionEQLoads ? sheetLoads.ColAxial[loadIndex].ToDouble() : 0,
-                            V2: includeShearEQLoads ? sheetLoads.ColV2[loadIndex].ToDouble() : 0,
-                            V3: includeShearEQLoads ? sheetLoads.ColV3[loadIndex].ToDouble() : 0,
-                            M22: includeTensionEQLoads ? sheetLoads.ColM22[loadIndex].ToDouble() : 0,
-                            M33: includeTensionEQLoads ? sheetLoads.ColM33[loadIndex].ToDouble() : 0,
+                            ColAxial: includeTensionEQLoads ? sheetLoads.ColAxial[loadIndex].ToDouble() : 0,
+                            ColV2: includeShearEQLoads ? sheetLoads.ColV2[loadIndex].ToDouble() : 0,
+                            ColV3: includeShearEQLoads ? sheetLoads.ColV3[loadIndex].ToDouble() : 0,
+                            ColM22: includeTensionEQLoads ? sheetLoads.ColM22[loadIndex].ToDouble() : 0,
+                            ColM33: includeTensionEQLoads ? sheetLoads.ColM33[loadIndex].ToDouble() : 0,
                             loadDesiynType);
                 }
                 else
                 {
                     loads.Assign(localIndex,
                             sheetLoads.Description[loadIndex],
-                            Axial: sheetLoads.ColAxial[loadIndex].ToDouble(),
-                            V2: sheetLoads.ColV2[loadIndex].ToDouble(),
-                            V3: sheetLoads.ColV3[loadIndex].ToDouble(),
-                            M22: sheetLoads.ColM22[loadIndex].ToDouble(),
-                            M33: sheetLoads.ColM33[loadIndex].ToDouble(),
+                            ColAxial: sheetLoads.ColAxial[loadIndex].ToDouble(),
+                            ColV2: sheetLoads.ColV2[loadIndex].ToDouble(),
+                            ColV3: sheetLoads.ColV3[loadIndex].ToDouble(),
+                            ColM22: sheetLoads.ColM22[loadIndex].ToDouble(),
+                            ColM33: sheetLoads.ColM33[loadIndex].ToDouble(),
                             loadDesiynType);
                 }
             }
@@ -1361,11 +1361,11 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 loads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             Axial: sheetLoads.ColAxial[loadIndex].ToDouble(),
-                             V2: sheetLoads.ColV2[loadIndex].ToDouble(),
-                             V3: sheetLoads.ColV3[loadIndex].ToDouble(),
-                             M22: sheetLoads.ColM22[loadIndex].ToDouble(),
-                             M33: sheetLoads.ColM33[loadIndex].ToDouble(),
+                             ColAxial: sheetLoads.ColAxial[loadIndex].ToDouble(),
+                             ColV2: sheetLoads.ColV2[loadIndex].ToDouble(),
+                             ColV3: sheetLoads.ColV3[loadIndex].ToDouble(),
+                             ColM22: sheetLoads.ColM22[loadIndex].ToDouble(),
+                             ColM33: sheetLoads.ColM33[loadIndex].ToDouble(),
                              Brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
                              Brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
                              (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex]);
@@ -1384,18 +1384,18 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 designLoads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             Axial: sheetLoads.Axial[loadIndex].ToDouble(),
-                             V2: sheetLoads.V2[loadIndex].ToDouble(),
-                             M33: sheetLoads.M33[loadIndex].ToDouble(),
-                             LeftBeamAxial: sheetLoads.LeftBeamAxial[loadIndex].ToDouble(),
-                             LeftBeamV2: sheetLoads.LeftBeamV2[loadIndex].ToDouble(),
-                             LeftBeamM3: sheetLoads.LeftBeamM3[loadIndex].ToDouble(),
-                             ColAxial: sheetLoads.ColAxial[loadIndex].ToDouble(),
-                             ColV2: sheetLoads.ColV2[loadIndex].ToDouble(),
-                             Brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
-                             Brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
-                             Brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
-                             Brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
+                             rightAxial: sheetLoads.Axial[loadIndex].ToDouble(),
+                             rightV2: sheetLoads.V2[loadIndex].ToDouble(),
+                             rightM33: sheetLoads.M33[loadIndex].ToDouble(),
+                             leftAxial: sheetLoads.LeftBeamAxial[loadIndex].ToDouble(),
+                             leftV2: sheetLoads.LeftBeamV2[loadIndex].ToDouble(),
+                             leftM33: sheetLoads.LeftBeamM3[loadIndex].ToDouble(),
+                             colAxial: sheetLoads.ColAxial[loadIndex].ToDouble(),
+                             colV2: sheetLoads.ColV2[loadIndex].ToDouble(),
+                             brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
+                             brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
+                             brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
+                             brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
                              (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex]);
             }
         }
@@ -1410,13 +1410,13 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 designLoads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             Axial: sheetLoads.Axial[loadIndex].ToDouble(),
-                             V2: sheetLoads.V2[loadIndex].ToDouble(),
-                             M33: sheetLoads.M33[loadIndex].ToDouble(),
-                             Brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
-                             Brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
-                             Brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
-                             Brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
+                             axial: sheetLoads.Axial[loadIndex].ToDouble(),
+                             v2: sheetLoads.V2[loadIndex].ToDouble(),
+                             m33: sheetLoads.M33[loadIndex].ToDouble(),
+                             brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
+                             brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
+                             brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
+                             brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
                              (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex]);
             }
         }
@@ -1429,10 +1429,10 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 loads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             Brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
-                             Brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
-                             Brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
-                             Brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
+                             brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
+                             brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
+                             brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
+                             brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
                              (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex]);
             }
             return loads;
@@ -1446,10 +1446,10 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 loads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             Brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
-                             Brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
-                             Brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
-                             Brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
+                             brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
+                             brace2Axial: sheetLoads.Brace2Axial[loadIndex].ToDouble(),
+                             brace3Axial: sheetLoads.Brace3Axial[loadIndex].ToDouble(),
+                             brace4Axial: sheetLoads.Brace4Axial[loadIndex].ToDouble(),
                              (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex]);
             }
             return loads;
@@ -1463,7 +1463,7 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 loads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             Brace1Axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
+                             axial: sheetLoads.Brace1Axial[loadIndex].ToDouble(),
                              (SteelFrameConnectionElements.Loads.DesignLoadType)sheetLoads.LoadType[loadIndex]);
             }
             return loads;
@@ -1480,11 +1480,11 @@ namespace AISCConnectionDesign.Builders
                 int loadIndex = loadsCursor.ID(localIndex);
                 loads.Assign(localIndex,
                              sheetLoads.Description[loadIndex],
-                             ePu: sheetLoads.EccentricityX[loadIndex].ToDouble(),
-                             eMz: sheetLoads.EccentricityZ[loadIndex].ToDouble(),
-                             Vu: sheetLoads.Shear[loadIndex].ToDouble(),
-                             theta: sheetLoads.Angle[loadIndex].ToDouble(),
-                             Nu: sheetLoads.Axial[loadIndex].ToDouble());
+                             eccentricityX: sheetLoads.EccentricityX[loadIndex].ToDouble(),
+                             eccentricityZ: sheetLoads.EccentricityZ[loadIndex].ToDouble(),
+                             shear: sheetLoads.Shear[loadIndex].ToDouble(),
+                             angle: sheetLoads.Angle[loadIndex].ToDouble(),
+                             axial: sheetLoads.Axial[loadIndex].ToDouble());
             }
             return loads;
         }

@@ -16,6 +16,9 @@ namespace ConnectionDesignFramework.Framework
         public EditionVariableData(int id, string value) : this(id, value, null, null)
         {
         }
+        public EditionVariableData(int id, string value, string prefix) : this(id, value, prefix, null)
+        {
+        }
 
         #endregion
         #region Properties
