@@ -116,7 +116,7 @@ namespace ENConnectionDesign.Connections
 			this.Double = true;
 			this.Angle = mDatabase.Sections.DefaultL.Name;
 			this.CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-			this.PosC = ConnectionPosition.Below;
+			this.PosC = ConnectionPosition.BottomLocated;
 			this.DistTopEdge = Quantity.ParsePersistenceString("80 mm");
 			this.BeamPlateBoltsBolted = ConnectionTypes.Bolted;
 			this.BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -127,9 +127,9 @@ namespace ENConnectionDesign.Connections
 			this.BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
 			this.BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
 			this.BeamPlateBoltsBoltHT = HoleTypes.Standard;
-			this.BeamPlateBoltsBoltVertSlot = SlotDirection.VerticalOutwards;
+			this.BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 			this.BeamSidePlateBoltHT = HoleTypes.Standard;
-			this.BeamSidePlateBoltVertSlot = SlotDirection.VerticalOutwards;
+			this.BeamSidePlateBoltVertSlot = SlotDirection.Vertical;
 			this.SupportPlateBoltsBolted = ConnectionTypes.Bolted;
 			this.SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			this.SupportPlateBoltsNrow = 2;
@@ -137,9 +137,9 @@ namespace ENConnectionDesign.Connections
 			this.SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
 			this.SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
 			this.SupportPlateBoltsBoltHT = HoleTypes.Standard;
-			this.SupportPlateBoltsBoltVertSlot = SlotDirection.VerticalOutwards;
+			this.SupportPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 			this.SupSidePlateBoltHT = HoleTypes.Standard;
-			this.SupSidePlateBoltVertSlot = SlotDirection.VerticalOutwards;
+			this.SupSidePlateBoltVertSlot = SlotDirection.Vertical;
 		}
 		#endregion
 
@@ -926,8 +926,8 @@ namespace ENConnectionDesign.Connections
 					return (false);
 
 				case 61:
-					// Distance from the top edge is needed only when the angle position is Above.
-					return (PosC == ConnectionPosition.Above);
+					// Distance from the top edge is needed only when the angle position is TopLocated.
+					return (PosC == ConnectionPosition.TopLocated);
 
 				case 62:
 					return (false);
@@ -2416,7 +2416,7 @@ namespace ENConnectionDesign.Connections
 
 		public bool DistTopEdge_Visible()
 		{
-			return PosC != ConnectionPosition.Above;
+			return PosC != ConnectionPosition.TopLocated;
 		}
 		#endregion
 

@@ -512,9 +512,9 @@ namespace ENConnectionDesign.Connections
             BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
             BeamPlateBoltsBoltHT = HoleTypes.Standard;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.VERTICALSLOT;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             BeamSidePlateBoltHT = HoleTypes.Standard;
-            BeamSidePlateBoltVertSlot = SlotDirection.VERTICALSLOT;
+            BeamSidePlateBoltVertSlot = SlotDirection.Vertical;
             SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNrow = 2;
@@ -522,9 +522,9 @@ namespace ENConnectionDesign.Connections
             SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
             SupportPlateBoltsBoltHT = HoleTypes.Standard;
-            SupportPlateBoltsBoltVertSlot = SlotDirection.VERTICALSLOT;
+            SupportPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             SupSidePlateBoltHT = HoleTypes.Standard;
-            SupSidePlateBoltVertSlot = SlotDirection.VERTICALSLOT;
+            SupSidePlateBoltVertSlot = SlotDirection.Vertical;
         }
 
         /// <summary>
@@ -718,7 +718,7 @@ namespace ENConnectionDesign.Connections
                 case Variables.BeamSection:
                     if (String.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.SHAPE_H)) return 45;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.H_Shape)) return 45;
                     if ((!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) &&
                         !(Math.Abs(SkewAngle) < 1d)) ||
                         (!(Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) &&
@@ -982,13 +982,13 @@ namespace ENConnectionDesign.Connections
                 case Variables.BeamFlangePosition:
                     return false;
                 case Variables.Rotation:
-                    return MatchesShape(BeamSection, SectionShapes.SHAPE_H);
+                    return MatchesShape(BeamSection, SectionShapes.H_Shape);
                 case Variables.SupportFlangePosition:
                     return false;
                 case Variables.Double:
                     return false;
                 case Variables.DistTopEdge:
-                    return PosC == ConnectionPosition.Flange;
+                    return PosC == ConnectionPosition.TopLocated;
                 case Variables.BeamPlateBoltsBolted:
                     return false;
                 case Variables.BeamPlateBoltsBolt:
@@ -1244,7 +1244,7 @@ namespace ENConnectionDesign.Connections
             x.SupportConnectionType = SupportPlateBoltsBolted;
             // This connection always describes a T-type joint with a single bolt column on the
             // support leg, so these values are fixed and have no variable behind them.
-            x.SupportPositionType = JointType.T_TYPE;
+            x.SupportPositionType = JointType.BeamToColumnWeb;
             x.AngleSupportNcol = 1;
             x.ShortSideOnBeam = false;
             x.BeamSection = mDatabase.Sections[BeamSection];
@@ -1817,9 +1817,9 @@ namespace ENConnectionDesign.Connections
         public Boolean ENDoubleNotched_Visible() { return Dc1.ToDouble() > 0.0d && Ct.ToDouble() > 0.0d && Dc2.ToDouble() > 0.0d && Cb.ToDouble() > 0.0d; }
         public Boolean ConnectorAngleLength_Visible() { return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted; }
         /// <summary>
-        /// The distance is shown for web and other positions and hidden only for Flange.
+        /// The distance is shown for web and other positions and hidden only for TopLocated.
         /// </summary>
-        public Boolean DistTopEdge_Visible() { return PosC != ConnectionPosition.Flange; }
+        public Boolean DistTopEdge_Visible() { return PosC != ConnectionPosition.TopLocated; }
 
         /// <summary>
         /// Checks whether a model joint can use this connection. 17 means the members are not

@@ -688,7 +688,7 @@ namespace ENConnectionDesign.Connections
             TheJoint.WeldSize = WeldSize.ToDouble();
             // A beam-to-column-web connection always places the column in-web, whatever the joint
             // held before.
-            TheJoint.ColumnPositionType = JointType.InWeb;
+            TheJoint.ColumnPositionType = JointType.BeamToColumnWeb;
             // UpdateData is called last so the joint recomputes from the complete set of inputs.
             // Moving it earlier would let it work on a mix of old and new values.
             TheJoint.UpdateData();
@@ -1060,7 +1060,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
-            IModelDesignParameters DesignParameters = ModelJoint.DesignParameters;
+            var DesignParameters = ModelJoint.DesignParameters;
             System.Collections.Generic.List<int> lstErrors = new System.Collections.Generic.List<int>();
             Errors = lstErrors.ToArray();
             return lstErrors.Count == 0;

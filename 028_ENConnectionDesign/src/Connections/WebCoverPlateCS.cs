@@ -983,10 +983,10 @@ namespace ENConnectionDesign.Connections
 			// unknown key.
 			Cast_Joint.TopColumnSection = mDatabase.Sections[TopColumnSection];
 			Cast_Joint.BottomColumnSection = mDatabase.Sections[BotColumnSection];
-			// Both columns are always sent as connection type Type2 with centered members, and
+			// Both columns are always sent as connection type Bolted with centered members, and
 			// these settings hold nothing that could change that.
-			Cast_Joint.TopColumnConnectionType = SteelFrameConnectionElements.ConnectionTypes.Type2;
-			Cast_Joint.BottomColumnConnectionType = SteelFrameConnectionElements.ConnectionTypes.Type2;
+			Cast_Joint.TopColumnConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
+			Cast_Joint.BottomColumnConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
 			Cast_Joint.CenteredMembers = true;
 			Cast_Joint.DoublePlate = PlateNp;
 			Cast_Joint.TopColumnMaterial = mDatabase.Materials[TopColumnPlateMaterial];

@@ -114,7 +114,7 @@ namespace ENConnectionDesign.EN1993_05.Design
             HorizontalEdgeDistance = 0.0;
             VerticalEdgeDistance = 0.0;
             HoleType = HoleTypes.Standard;
-            SlotDirection = SlotDirection.X;
+            SlotDirection = SlotDirection.Horizontal;
             GirderAlignment = girderAlignment;
             DistanceTopGirder = distanceTopGirder;
             Gap = 0.0;

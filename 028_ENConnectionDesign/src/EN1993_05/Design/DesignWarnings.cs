@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_05.Design
         /// <param name="boltGrade">The bolt grade.</param>
         public void AddBoltWarnings(BoltGrade boltGrade)
         {
-            m_designer.AddWarning(m_owner, CheckAllowableBoltGrade(boltGrade), WarningTypes.Normal);
+            m_designer.AddWarning(m_owner, CheckAllowableBoltGrade(boltGrade), WarningTypes.Design);
         }
     }
 

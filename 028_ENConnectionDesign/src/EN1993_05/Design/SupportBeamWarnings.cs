@@ -86,12 +86,12 @@ namespace ENConnectionDesign.EN1993_05.Design
         {
             // The check is passed as a delegate rather than its result, so the designer decides
             // when to evaluate it.
-            m_designer.AddCritialWarning(m_owner, CheckConnectionSupportsMoment, WarningTypes.InformOnly);
+            m_designer.AddCritialWarning(m_owner, CheckConnectionSupportsMoment, WarningTypes.Design);
         }
 
         public void AddStructuralIntegrityWarning()
         {
-            m_designer.AddWarning(m_owner, CheckStructuralIntegrityRequired(), WarningTypes.InformOnly);
+            m_designer.AddWarning(m_owner, CheckStructuralIntegrityRequired(), WarningTypes.Design);
         }
         #endregion
     }

@@ -171,7 +171,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
 
         private void ReportGeometryBraceSide()
         {
-            m_designer.ReportBegin(EParagraphType.HEADER2, LanguageReport.BraceSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BraceSide);
             // ReportEnd sits in finally so a failing check still closes the open report section
             // and keeps headers balanced.
             try
@@ -187,7 +187,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
 
         private void ReportGussetSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.HEADER3, LanguageReport.GussetSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.GussetSide);
             try
             {
                 ReportGussetPlateRuptureDueToWelds();
@@ -201,7 +201,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
 
         private void ReportBraceSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.HEADER3, LanguageReport.BraceSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceSide);
             try
             {
                 ReportWeldDesignStrength();

@@ -107,7 +107,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         /// </summary>
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.eSection, LanguageReport.Doublers);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Doublers);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Thickness, CheckSupplementaryWebPlateThickness, DataType.eDouble);

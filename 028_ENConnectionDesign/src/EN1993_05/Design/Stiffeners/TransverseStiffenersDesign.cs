@@ -369,7 +369,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         }
         private void ReportTopStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.eSubSection, LanguageReport.TransverseStiffenersTop);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TransverseStiffenersTop);
             try
             {
                 ReportTopStiffenerTensionResistance();
@@ -386,7 +386,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
 
         private void ReportBottomStiffenerCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.eSubSection, LanguageReport.TransverseStiffenersBottom);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TransverseStiffenersBottom);
             try
             {
                 ReportBottomStiffenerTensionResistance();
@@ -420,7 +420,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         /// </summary>
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.eSection, LanguageReport.TransverseStiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TransverseStiffeners);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Width, CheckWidth, DataType.eDouble);
