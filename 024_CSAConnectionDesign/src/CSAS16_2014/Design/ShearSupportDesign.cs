@@ -142,7 +142,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                 {
                     // The support edge distance is checked only for strong-axis and
                     // double-bolts-angle table joints.
-                    if (m_jointType == JointType.ShearStrongAxis || m_jointType == JointType.ShearTableDoubleBoltsAngle)
+                    if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.ShearTableDoubleBoltsAngle)
                         m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportLeH
                             , DataType.Length);
                 }
@@ -171,7 +171,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                     ReportSupportBearingCapacity();
                 else
                     ReportSupportRuptureStrengthAtWelds();
-                if (m_jointType == JointType.ShearStrongAxis || m_jointType == JointType.ShearTableDoubleBoltsAngle)
+                if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.ShearTableDoubleBoltsAngle)
                 {
                     // Web crippling applies only to wide-flange supports in the joint types that
                     // have a horizontal edge distance check.
@@ -235,7 +235,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             var angleConnection = false;
             // Weak-axis and double-welds-angle table joints are passed as angle connections, which
             // changes the required rupture strength at the welds.
-            if (m_jointType == JointType.ShearWeakAxis || m_jointType == JointType.ShearTableDoubleWeldsAngle)
+            if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.ShearTableDoubleWeldsAngle)
                 angleConnection = true;
             // The required strength comes from the minimum required weld size, not the size
             // actually given, so a larger weld does not raise the demand on the support.
@@ -291,12 +291,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                 , m_loads.ColumnAxial(), GetMomentAccordingToCurrentAxis(), m_supportInfo.Area, availableStress, IsMinorAxis() ? m_supportInfo.Syy : m_supportInfo.Sxx);
             switch (m_supportInfo.Shape)
             {
-                case SectionShapes.TubularRound:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return m_designCode.HSSCalvalinChordPlastification(m_supportInfo.Fy, m_supportInfo.HSSThickness, m_supportInfo.HSSDiameter
                             , m_connectorDepthOnSupport, qf);
                     }
-                case SectionShapes.TubularSquare:
+                case SectionShapes.HSS_RECT:
                     {
                         // The rectangular plastification formula applies only while the wall
                         // slenderness (wall width / HSS thickness) is at most 40; above that null
@@ -333,11 +333,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             // table joints on hollow sections fail here.
             switch (m_jointType)
             {
-                case JointType.ShearWeakAxis:
+                case JointType.BeamToColumnWeb:
                     {
                         return m_loads.ColumnM22();
                     }
-                case JointType.ShearStrongAxis:
+                case JointType.BeamToColumnFlange:
                     {
                         return m_loads.ColumnM33();
                     }
@@ -356,11 +356,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         {
             switch (m_jointType)
             {
-                case JointType.ShearWeakAxis:
+                case JointType.BeamToColumnWeb:
                     {
                         return true;
                     }
-                case JointType.ShearStrongAxis:
+                case JointType.BeamToColumnFlange:
                     {
                         return false;
                     }

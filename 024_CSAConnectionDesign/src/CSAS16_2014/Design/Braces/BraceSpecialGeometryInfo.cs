@@ -166,7 +166,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                         return m_section.d;
                     case SectionShapes.L:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.a : m_section.b;
-                    case SectionShapes.L:
+                    case SectionShapes.Angle:
                     case SectionShapes.I:
                     case SectionShapes.C:
                         return m_section.d;
@@ -197,7 +197,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                         return m_section.d;
                     case SectionShapes.L:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.b : m_section.a;
-                    case SectionShapes.L:
+                    case SectionShapes.Angle:
                     case SectionShapes.I:
                     case SectionShapes.C:
                         return m_section.bf;

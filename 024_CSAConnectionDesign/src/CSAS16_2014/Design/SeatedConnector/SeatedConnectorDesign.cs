@@ -175,7 +175,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 		{
 			int boltRows = m_boltRows;
 			double area = m_bolts.Area;
-			double grade = m_bolts.Grade;
+			BoltGrade grade = m_bolts.Grade;
 			double d = m_bolts.Diameter;
 			double value = m_designCode.UnstiffenedSeatBoltCombined(boltRows, area, grade, d);
 			return value;
@@ -869,9 +869,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 				// Vertical spacing exists only with more than one bolt row.
 				if (m_boltRows > 1)
 				{
-					m_designer.ReportCheck<SmallDimensionCheckConstrains>(LanguageReport.VerticalBoltSpacing, CheckSupportSpaV);
+					m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportSpaV);
 				}
-				m_designer.ReportCheck<SmallDimensionCheckConstrains>(LanguageReport.HorizontalBoltSpacing, CheckSupportSpaH);
+				m_designer.ReportCheck(LanguageReport.HorizontalBoltSpacing, CheckSupportSpaH);
 			}
 			finally
 			{
