@@ -57,5 +57,18 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(112, m_code.ColumnWebDoublerCompressionFlangeMinimumLength(true, 12, 20), 9);
             Assert.Equal(100, m_code.ColumnWebDoublerCompressionFlangeMinimumLength(false, 12, 20), 9);
         }
+
+        [Fact]
+        public void BearingPadCapacitiesAndWeldLength()
+        {
+            // Bearing: 0.9*(1.25*250*20*100) = 562500. Pad: 0.9*min(250*100*20, 0.5*250*30*100)
+            // = 337500; with d = 50 the first term governs: 0.9*500000 = 450000.
+            Assert.Equal(562500, m_code.BearingPadBearingCapacity(250, 20, 100), 6);
+            Assert.Equal(337500, m_code.BearingPadCompressionAndShearCapacity(250, 100, 20, 30), 6);
+            Assert.Equal(450000, m_code.BearingPadCompressionAndShearCapacity(250, 100, 20, 50), 6);
+            // Pad weld: 2*200 + 150 = 550 across the bottom, else 2*200 = 400.
+            Assert.Equal(550, m_code.BearingPadWeldLength(true, 200, 150), 9);
+            Assert.Equal(400, m_code.BearingPadWeldLength(false, 200, 150), 9);
+        }
     }
 }

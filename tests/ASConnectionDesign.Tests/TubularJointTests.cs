@@ -106,5 +106,21 @@ namespace ASConnectionDesign.Tests
                 new TubularWeldDesignInfo(482.6, 8, TrussWeldType.Fillet), 0, "1");
             Assert.Equal(941.07993 / 1310.39897, joint.GetBranchWeldMomentRatioInPlane(), 6);
         }
+
+        [Fact]
+        public void YTJointWeldRatioIsBranchAxialOverTheWeldCapacity()
+        {
+            // RHS branch at 90 degrees on an RHS chord (T joint), 8 mm fillet, SP: be = 88.65 as above;
+            // lw = F1 * (2 * 152.4 / sin 90 + 2 * 88.65 - 4 * 8.865) = 446.64; capacity 446.64 * 1310.399 = 585276.6 N.
+            var cursor = new LoadsCursor();
+            cursor.Add(1, "1.2G+1.5Q");
+            cursor.Current = 0;
+            var loads = new TrussSingleBranchLoadsAS(cursor);
+            loads.Assign(0, "1.2G+1.5Q", 0, 0, 0, 200e3, DesignLoadType.Ultimate);
+            var joint = new TubularYTXJointDesign(new ConnectionDesigner(null, new CapacitySolicitationCalculator(cursor)),
+                new DesignCodeAS(new DesignParametersAS { WeldCategory = WeldingCategory.SP }), loads, false, false, Rhs(0), Rhs(90),
+                new TubularWeldDesignInfo(482.6, 8, TrussWeldType.Fillet), 0, "1");
+            Assert.Equal(200e3 / 585276.597, joint.GetWeldForceRatio(), 6);
+        }
     }
 }

@@ -6,7 +6,6 @@ using SteelFrameConnectionElements.Calculators;
 using System;
 using Database = ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using Message = ConnectionDesignFramework.Messaging;
 
 namespace ASConnectionDesign.Builders
 {

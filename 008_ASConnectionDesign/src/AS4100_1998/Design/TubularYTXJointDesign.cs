@@ -363,7 +363,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             if (m_chord.IsRoundSection)
                 return m_chord.Thickness;
-            else if (m_reinforcedChord && m_reinforcement.Type == SteelFrameConnectionElements.TrussReinforcingPlateType.Web)
+            else if (m_reinforcedChord && m_reinforcement.Type == SteelFrameConnectionElements.TrussReinforcingPlateType.Side)
                 return m_designCode.ReinforcedWallThickness(m_chord.Thickness, m_reinforcement.Thickness);
             else
                 return m_chord.Thickness;
@@ -563,7 +563,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 double branchCapacity;
                 if (IsBranchInTension())
                 {
-                    tenCorFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS);
+                    tenCorFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_RECT);
                     branchTensionCapacity = m_designCode.SectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), tenCorFactor, m_branch.SectionArea, GetBranchFu());
                     branchCapacity = m_designCode.RHSBranchLocalYieldingTension(webShapeFactorF1, GetBranchFy(), m_branch.Thickness, lbEff, branchTensionCapacity);
                 }
@@ -676,7 +676,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             // This type is only ever reported as either X or K. T and Y joints are passed as K.
             TubularJointApplicabilityLimitsReport report = new TubularJointApplicabilityLimitsReport(m_designer, m_designCode,
-                                                                                                     m_isXJoint ? TubularConnectionType.X : TubularConnectionType.K,
+                                                                                                     m_isXJoint ? TubularConnectionType.Truss_X : TubularConnectionType.Truss_K_gap,
                                                                                                      m_chord, m_branch, ConsiderBranchAxialTensionLoad());
             report.Report();
         }
@@ -890,11 +890,11 @@ namespace ASConnectionDesign.AS4100_1998.Design
             // The reinforcement null check must come first. m_reinforcement is only set through
             // AssignReinforcementInfo.
             if (m_reinforcedChord && m_reinforcement.Type == SteelFrameConnectionElements.TrussReinforcingPlateType.Flange)
-                m_designer.AddWarning(this, CheckReinforcingPlateWidthAdequacy(), WarningTypes.Libraries);
+                m_designer.AddWarning(this, CheckReinforcingPlateWidthAdequacy(), WarningTypes.Design);
             // Checks all load cases. Warning code 54 is then added once per joint, not once per
             // case.
             if (ChordFaceStressRatioExceedsUnity())
-                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.Truss);
+                m_designer.AddWarning(this, CheckChordCanResistInputForces(), WarningTypes.Design);
         }
 
         /// <summary>

@@ -1329,6 +1329,62 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			return EqBearingPadEndPlateMinimumVerticalWeldLength.Calc(db);
 		}
+
+		/// <summary>
+		/// Clause 5.13.3: bearing capacity of the pad interface.
+		/// </summary>
+		public double BearingPadBearingCapacity(double fyb, double tb, double bb)
+		{
+			return EqBearingPadBearingCapacity.Calc(PhiYielding, fyb, tb, bb);
+		}
+
+		public double BearingPadInterfaceThickness(double ti, double tj)
+		{
+			return EqBearingPadInterfaceThickness.Calc(ti, tj);
+		}
+
+		public double BearingPadInterfaceYieldStress(double fyi, double fyj)
+		{
+			return EqBearingPadInterfaceYieldStress.Calc(fyi, fyj);
+		}
+
+		public double BearingPadInterfaceWidth(double bi, double bj)
+		{
+			return EqBearingPadInterfaceWidth.Calc(bi, bj);
+		}
+
+		public double BearingPadEndPlateSectionArea(double bi, double ti)
+		{
+			return EqBearingPadEndPlateArea.Calc(bi, ti);
+		}
+
+		/// <summary>
+		/// DG6 Part D Sec. D6: compression and shear capacity of the pad.
+		/// </summary>
+		public double BearingPadCompressionAndShearCapacity(double fyj, double bj, double tj, double dj)
+		{
+			return EqBearingPadCompressionShearCapacity.Calc(PhiYielding, fyj, bj, tj, dj);
+		}
+
+		public double BearingPadWeldToEndPlateLength(bool weldAcrossBeamFlanges, double dew, double bi, double twb)
+		{
+			return weldAcrossBeamFlanges ? EqBearingPadEndPlateWeldLengthAcrossBeamFlanges.Calc(dew, bi, twb) : EqBearingPadEndPlateWeldLength.Calc(dew);
+		}
+
+		public double BearingPadWeldLength(bool weldAcrossBottomPad, double dj, double bw)
+		{
+			return weldAcrossBottomPad ? EqBearingPadWeldLengthAcrossBottomPad.Calc(dj, bw) : EqBearingPadWeldLength.Calc(dj);
+		}
+
+		public double BearingPadSupportShearEccentricity(double dj)
+		{
+			return EqBearingPadSupportShearEccentricity.Calc(dj);
+		}
+
+		public double BearingPadSupportShearTransferDepth(double dj, double eb)
+		{
+			return EqBearingPadSupportShearTransferDepth.Calc(dj, eb);
+		}
 		#endregion BearingPlates
 	}
 }

@@ -83,9 +83,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
         {
             switch (m_jointType)
             {
-                case JointType.BeamColumnFlange: return MathEx.INFINITE;
-                case JointType.BeamColumnWeb: return m_support.FreeDepth;
-                case JointType.BeamGirder: return m_support.Width;
+                case JointType.BeamToColumnFlange: return MathEx.INFINITE;
+                case JointType.BeamToColumnWeb: return m_support.FreeDepth;
+                case JointType.BeamToGirder: return m_support.Width;
                 default: throw new ArgumentException("Only BCF BCW BG joints considered");
             }
         }
@@ -99,9 +99,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
         {
             switch (m_jointType)
             {
-                case JointType.BeamColumnFlange: return m_support.Tw;
-                case JointType.BeamColumnWeb: return m_support.Tw;
-                case JointType.BeamGirder: return m_support.TfBottom;
+                case JointType.BeamToColumnFlange: return m_support.Tw;
+                case JointType.BeamToColumnWeb: return m_support.Tw;
+                case JointType.BeamToGirder: return m_support.TfBottom;
             }
             return 0;
         }
@@ -129,9 +129,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
         {
             switch (m_jointType)
             {
-                case JointType.BeamColumnFlange: return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BeamColumnWeb: return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BeamGirder: return m_designCode.MinimumYieldStressMembers(m_support.TfTop, m_support.Fyn, m_support.IsBuiltUp);
+                case JointType.BeamToColumnFlange: return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
+                case JointType.BeamToColumnWeb: return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
+                case JointType.BeamToGirder: return m_designCode.MinimumYieldStressMembers(m_support.TfTop, m_support.Fyn, m_support.IsBuiltUp);
             }
             throw new ArgumentException("Invalid joint type");
         }
@@ -293,7 +293,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private double GetBoltHoleDimension()
         {
-            return m_designCode.BoltHoleDimension(m_supportBolts.Diameter, HoleTypes.Std, true, SlotDirection.Longitudinal);
+            return m_designCode.BoltHoleDimension(m_supportBolts.Diameter, HoleTypes.Standard, true, SlotDirection.Longitudinal);
         }
 
 
@@ -346,7 +346,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
         /// </summary>
         double GetDesignShearSupportLocalCapacities()
         {
-            if (m_jointType == JointType.BeamGirder || !m_designCode.HasOppositeConnectionOnWeb)
+            if (m_jointType == JointType.BeamToGirder || !m_designCode.HasOppositeConnectionOnWeb)
                 return m_loads.Shear();
 
             return m_designCode.EndPlateSupportingTotalShearBothSides(m_loads.Shear(), 1, m_loads.LeftShear(), 1);
@@ -445,7 +445,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             // The try/finally pairs every ReportBegin with a ReportEnd, even when a capacity
             // calculation throws, so report sections stay balanced. The same pattern is used in
             // each of the report methods below.
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC2_DesignShearCapacityOfBeamWeb);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC2_DesignShearCapacityOfBeamWeb);
             try
             {
                 ReportBeamWebShearCapacity();
@@ -458,7 +458,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private void ReportDesignCheckNo3()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC3_DesignBearingCapacityInterface);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC3_DesignBearingCapacityInterface);
             try
             {
                 ReportBearingAtInterfaceCapacity();
@@ -471,7 +471,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private void ReportDesignCheckNo4()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC4_DesignCapacityEndPlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC4_DesignCapacityEndPlates);
             try
             {
                 ReportEndPlateCompressionCapacity();
@@ -484,7 +484,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private void ReportDesignCheckNo5()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC5_DesignCapacityBearingPad);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC5_DesignCapacityBearingPad);
             try
             {
                 ReportBearingPadCompressionAndShearCapacity();
@@ -497,7 +497,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private void ReportDesignCheckNo6()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC6_DesignCapacityWeldEndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC6_DesignCapacityWeldEndPlate);
             try
             {
                 ReportEndPlateWeldCapacity();
@@ -510,7 +510,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private void ReportDesignCheckNo7()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC7_DesignCapacityWeldBearingPad);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC7_DesignCapacityWeldBearingPad);
             try
             {
                 ReportBearingPadWeldCapacity();
@@ -526,10 +526,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
         /// </summary>
         private void ReportDesignCheckNo9()
         {
-            if (m_jointType != JointType.BeamColumnWeb)
+            if (m_jointType != JointType.BeamToColumnWeb)
                 return;
 
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageStrings.LanguageReport.BPad_DC9_LocalCapacitySupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BPad_DC9_LocalCapacitySupportingMember);
             try
             {
                 ReportLocalShearDesignCapacity();
@@ -542,7 +542,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.OperationSection, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.EndPlateDepth, CheckEndPlateLength, DataType.GeomLength);
@@ -566,7 +566,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             if (GetBearingPadAlternative() != BearingPadAlternative.A)
                 return;
 
-            m_designer.ReportBegin(EParagraphType.OperationSection, LanguageStrings.LanguageReport.EP_DC8_BeamRotationCheck);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.EP_DC8_BeamRotationCheck);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamRotation, CheckBeamRotation, DataType.None);
@@ -714,7 +714,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
         {
             // Misplaced bolts are raised as an error. The detailing checks further down are added
             // only as notes.
-            m_designer.AddWarning(this, CheckBoltsInInvalidLocation(), WarningTypes.Error);
+            m_designer.AddWarning(this, CheckBoltsInInvalidLocation(), WarningTypes.Geometry);
 
             // The support width depends on the joint type. An unsupported joint type throws from
             // here while warnings are collected.

@@ -129,7 +129,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         public bool IsMemberHollowSection()
         {
-            return (m_member.Shape == SectionShapes.rhs || m_member.Shape == SectionShapes.chs) ? true : false;
+            return (m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CALVALIN) ? true : false;
         }
         #region Member, gusset, geometrical parameters
         private double GetGussetPlateFy()
@@ -169,7 +169,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
         {
             if (m_member.Shape == SectionShapes.I)
                 return m_member.Depth - 2 * m_member.SectionK;
-            else if (m_member.Shape == SectionShapes.rhs)
+            else if (m_member.Shape == SectionShapes.HSS_RECT)
                 return (m_interfaceConnectedToWeb) ? m_member.Depth - 3 * m_member.Thickness : m_member.Width - 3 * m_member.Thickness;
             else
                 throw new ArgumentException("Invalid section shape");
@@ -276,7 +276,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
         {
             // The punching shear check runs only for circular hollow sections. The first condition
             // is implied by the second.
-            if (!IsMemberHollowSection() || m_member.Shape != SectionShapes.chs)
+            if (!IsMemberHollowSection() || m_member.Shape != SectionShapes.HSS_CALVALIN)
                 return null;
             return m_designCode.HSSMemberLocallyNetForcesPunchingShearStrength(GetMemberFy(), m_member.Thickness, m_gusset.Thickness);
         }
@@ -348,7 +348,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
         {
             // Wall tying covers only rectangular hollow columns. Circular sections and beam
             // interfaces return null.
-            if (!IsMemberHollowSection() || m_member.Shape == SectionShapes.chs || m_interfaceConnectionToBeam)
+            if (!IsMemberHollowSection() || m_member.Shape == SectionShapes.HSS_CALVALIN || m_interfaceConnectionToBeam)
                 return null;
             return m_designCode.ColumnWallTyingResistanceWebSidePlate(GetMemberFu(), m_member.Thickness, m_gusset.Length, m_gusset.Thickness, WeldSize, GetHollowSupportWidth());
         }
@@ -399,7 +399,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
             // Circular and rectangular sections use different interaction formulas. Only the
             // rectangular one takes the plate thickness. This also depends on the loads being
             // SupportBeamDesignLoadsDWPlateAS.
-            if (m_member.Shape == SectionShapes.chs)
+            if (m_member.Shape == SectionShapes.HSS_CALVALIN)
                 return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteractionCalvalin(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateAS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateAS).ColMoment(), m_gusset.Length);
             else
                 return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteraction(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateAS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateAS).ColMoment(), m_gusset.Length, m_gusset.Thickness);
@@ -419,7 +419,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Landmark, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             // ReportEnd is in a finally block so each ReportBegin is closed even if a check
             // throws, which keeps the report nesting balanced.
             try
@@ -434,7 +434,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfWeldToSupportingMember()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_AB_DesignWeldsToSupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_AB_DesignWeldsToSupportingMember);
             try
             {
                 ReportSupportingMemberYBraceTensionWeldCapacity();
@@ -447,7 +447,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfWeldsToHSSMemberCompression()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_D_DesignWeldsToMemberCompression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_D_DesignWeldsToMemberCompression);
             try
             {
                 ReportSupportingMemberYBraceCompressionWeldCapacity();
@@ -460,7 +460,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyLocalShear()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_Q_DesignHSSMemberLocallyLocalShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_Q_DesignHSSMemberLocallyLocalShear);
             try
             {
                 ReportHSSMemberCleatLocallyLocalShearCapacity();
@@ -473,7 +473,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyFaceYielding()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_R_DesignHSSMemberLocallyFaceYielding);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_R_DesignHSSMemberLocallyFaceYielding);
             try
             {
                 ReportHSSMemberLocallyFaceYieldingCapacity();
@@ -486,7 +486,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfGussetPlateSectionYield()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_S_DesignGussetSectionYield);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_S_DesignGussetSectionYield);
             try
             {
                 ReportGussetEdgeSectionYieldCapacity();
@@ -499,7 +499,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfWeldToHSSSupportingMember()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_T_DesignGussetWeldToSupport);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_T_DesignGussetWeldToSupport);
             try
             {
                 ReportSupportingMemberGussetWeldCapacity();
@@ -512,7 +512,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberEdgeLocallyLocalShear()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_W_DesignHSSMemberEdgeLocallyLocalShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_W_DesignHSSMemberEdgeLocallyLocalShear);
             try
             {
                 ReportHSSMemberEdgeLocallyLocalShearCapacity();
@@ -525,7 +525,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyChordFaceYielding()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_U_DesignHSSMemberLocallyChordFaceYielding);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_U_DesignHSSMemberLocallyChordFaceYielding);
             try
             {
                 ReportHSSMemberLocallyFaceYieldingInteractionCapacity();
@@ -538,7 +538,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfHSSMemberLocallyPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_V_DesignHSSMemberLocallyPunchingShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_V_DesignHSSMemberLocallyPunchingShear);
             try
             {
                 ReportHSSMemberLocallyPunchingShearCapacity();
@@ -551,7 +551,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private void DesignCheck_CapacityOfColumnWeb()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_AA_DesignColumnWebCapacity);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_AA_DesignColumnWebCapacity);
             try
             {
                 ReportColumnWebLocalShearCapacity();

@@ -172,32 +172,32 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		private double GetBoltPlateTransversalHoleSize()
 		{
-			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_plate.HoleType, isLongitudinalSize: false, m_plate.SlotDirection);
+			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_plate.HoleType, VerticalStress: false, m_plate.SlotDirection);
 		}
 
 		private double GetBoltPlateLongitudinalHoleSize()
 		{
-			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_plate.HoleType, isLongitudinalSize: true, m_plate.SlotDirection);
+			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_plate.HoleType, VerticalStress: true, m_plate.SlotDirection);
 		}
 
 		private double GetBoltBraceTransversalHoleSize()
 		{
-			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_brace.HoleType, isLongitudinalSize: false, m_brace.SlotDirection);
+			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_brace.HoleType, VerticalStress: false, m_brace.SlotDirection);
 		}
 
 		private double GetBoltBraceLongitudinalHoleSize()
 		{
-			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_brace.HoleType, isLongitudinalSize: true, m_brace.SlotDirection);
+			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_brace.HoleType, VerticalStress: true, m_brace.SlotDirection);
 		}
 
 		private double GetBoltGussetTransversalHoleSize()
 		{
-			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_gusset.HoleType, isLongitudinalSize: false, m_gusset.SlotDirection);
+			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_gusset.HoleType, VerticalStress: false, m_gusset.SlotDirection);
 		}
 
 		private double GetBoltGussetLongitudinalHoleSize()
 		{
-			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_gusset.HoleType, isLongitudinalSize: true, m_gusset.SlotDirection);
+			return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_gusset.HoleType, VerticalStress: true, m_gusset.SlotDirection);
 		}
 
 		private double GetPlateWidth()
@@ -223,9 +223,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 			// inherits the exception.
 			switch (m_brace.Shape)
 			{
-			case SectionShapes.sWX:
+			case SectionShapes.I:
 				return false;
-			case SectionShapes.sC:
+			case SectionShapes.C:
 				return true;
 			default:
 				throw new ArgumentException("Brace section shape not allowed");
@@ -519,7 +519,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		private void DesignCheckBoltsShearAndBearingAndTearOut()
 		{
-			m_designer.ReportBegin(EParagraphType.eSubParagraph, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
 			try
 			{
 				ReportBoltShearCapacity();
@@ -539,7 +539,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		private void DesignCheckAxialTension()
 		{
-			m_designer.ReportBegin(EParagraphType.eSubParagraph, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Axial_Tension);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Axial_Tension);
 			try
 			{
 				ReportSplicePlateTensionYielding();
@@ -553,7 +553,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		private void DesignCheckBlockShear()
 		{
-			m_designer.ReportBegin(EParagraphType.eSubParagraph, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Block_Shear);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Block_Shear);
 			try
 			{
 				ReportBlockShearRuptureAtSplicePlate();
@@ -568,7 +568,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		private void DesignCheckAxialCompression()
 		{
-			m_designer.ReportBegin(EParagraphType.eSubParagraph, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Axial_Compression);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ASConnectionDesign.LanguageStrings.LanguageReport.BRAC_CLAW_Axial_Compression);
 			try
 			{
 				ReportSplicePlateBuckling();
@@ -806,7 +806,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		public void ReportGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.eParagraph, global::ASConnectionDesign.LanguageStrings.LanguageReport.DC1_DetailingRequirements);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ASConnectionDesign.LanguageStrings.LanguageReport.DC1_DetailingRequirements);
 			try
 			{
 				ReportGeometrySplicePlate();
