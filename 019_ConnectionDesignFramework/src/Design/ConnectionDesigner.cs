@@ -187,9 +187,10 @@ namespace ConnectionDesignFramework.Design
 		
 		/// <summary>
 		/// The calculator reduces the warning function over the load cases to one nullable ID. A
-		/// null result adds nothing.
+		/// null result adds nothing. A critical warning depends on the loads, so without a type it is a
+		/// design warning.
 		/// </summary>
-		public void AddCritialWarning(object owner, WarningFunctionDelegate warningFunction, WarningTypes warningType)
+		public void AddCritialWarning(object owner, WarningFunctionDelegate warningFunction, WarningTypes warningType = WarningTypes.Design)
 		{
 			AddWarning(owner, mCalculator.CriticalWarning(warningFunction), warningType);
 		}
