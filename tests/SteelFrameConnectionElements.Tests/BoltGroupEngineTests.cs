@@ -1,5 +1,3 @@
-using Bentley.Structural.Units;
-using Bentley.Structural.UnitsApi1;
 using SteelFrameConnectionElements.Calculators;
 using Xunit;
 
@@ -10,16 +8,7 @@ namespace SteelFrameConnectionElements.Tests
         public BoltGroupEngineTests()
         {
             // The load-deformation curve of the engine is written in inches.
-            GlobalUnitSystem.Set(new UnitSystemSpec
-            {
-                Angle = AngleUnit.Degree,
-                Force = ForceUnit.Kip,
-                Length = LengthUnit.Inch,
-                Mass = MassUnit.Kilogram,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
-                TemperatureChange = TemperatureChangeUnit.Celsius,
-                Time = TimeUnit.Second,
-            }, "SteelFrameConnectionElements.Tests");
+            KipInchUnits.Set();
         }
 
         // One line of four bolts at 3 in, a vertical load at ex from the line, phiRn = 1.

@@ -1,6 +1,4 @@
 using System;
-using Bentley.Structural.Units;
-using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Joint;
 using Xunit;
 
@@ -12,16 +10,7 @@ namespace SteelFrameConnectionElements.Tests
         {
             // The end-plate joint sizes its haunch weld in the global unit system, which the host
             // establishes before it builds joints.
-            GlobalUnitSystem.Set(new UnitSystemSpec
-            {
-                Angle = AngleUnit.Degree,
-                Force = ForceUnit.Kip,
-                Length = LengthUnit.Inch,
-                Mass = MassUnit.Kilogram,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
-                TemperatureChange = TemperatureChangeUnit.Celsius,
-                Time = TimeUnit.Second,
-            }, "SteelFrameConnectionElements.Tests");
+            KipInchUnits.Set();
         }
 
         [Fact]
