@@ -1,3 +1,5 @@
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
 using CSAConnectionDesign.CSAS16_2014.Design;
 using Xunit;
@@ -9,6 +11,21 @@ namespace CSAConnectionDesign.Tests
     /// </summary>
     public class CopedBeamTests
     {
+        public CopedBeamTests()
+        {
+            // The section's tolerances are lengths of the global unit system, which the host establishes.
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "CSAConnectionDesign.Tests");
+        }
+
         static CopedBeamDesign NewBeam(CopeInfo cope)
         {
             var beam = new CopedBeamDesignInfo(new MaterialSteel(0, 0, 1, "350W", null), cope,
