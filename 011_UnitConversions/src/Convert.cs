@@ -28,10 +28,8 @@ namespace UnitConversions {
         }
 
         public static double Area {
-            // Casts EArea directly to EUnits instead of calling GetFactor(EArea). The result
-            // therefore depends on the two enums sharing numeric values, and is squared because
-            // area is length squared.
-            get { double LengthFactor = UnitConversions.Length.Factor((EUnits)mUnits.Area); return 1 / (LengthFactor * LengthFactor); }
+            // GetFactor(EArea) squares the length factor, as area is length squared.
+            get { return 1 / GetFactor(mUnits.Area); }
         }
 
         public static double Moment {

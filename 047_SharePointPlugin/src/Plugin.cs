@@ -187,7 +187,7 @@ namespace SharePointPlugin
                     YammerAuthentication yamAuth = new YammerAuthentication();
                     // Implicit OAuth flow: the token comes back in the redirect and is read after
                     // Show returns. It stays null if the window closes early.
-                    string url = "https://www.yammer.com/dialog/oauth?client_id=" + PluginConfigManager.yammerClientID + "&redirect_uri=" + PluginConfigManager.yammerRedirectUrl + "&response_type=token";
+                    string url = PluginConfigManager.yammerUrl + "/dialog/oauth?client_id=" + PluginConfigManager.yammerClientID + "&redirect_uri=" + PluginConfigManager.yammerRedirectUrl + "&response_type=token";
                     yamAuth.Show(url);
                     PluginConfigManager.accessToken = yamAuth.accessToken;
                 }
@@ -199,6 +199,7 @@ namespace SharePointPlugin
         }
         public void Login(string username, string password)
         {
+            loginUsingCredentials(username, password);
         }
         private void loginUsingCredentials(string username, string password)
         {
@@ -360,7 +361,7 @@ namespace SharePointPlugin
             List<YammerGroupProductMapping> yammerGroupProducts = new List<YammerGroupProductMapping>();
             try
             {
-                string yammerMappingDocUrl = "https://www.yammer.com/api/v1/uploaded_files/" + PluginConfigManager.yammerFileID + "/download";
+                string yammerMappingDocUrl = PluginConfigManager.yammerUrl + "/api/v1/uploaded_files/" + PluginConfigManager.yammerFileID + "/download";
                 string resultMappingContent = MakeGetRequest(yammerMappingDocUrl, PluginConfigManager.accessToken);
                 if (!string.IsNullOrEmpty(resultMappingContent))
                 {
@@ -927,10 +928,10 @@ namespace SharePointPlugin
             try
             {
                 s_logger.Info("In GetCompletePost method of Yammer.");
-                string jsonresult = MakeGetRequest("https://www.yammer.com/api/v1/users/current.json", PluginConfigManager.accessToken);
+                string jsonresult = MakeGetRequest(PluginConfigManager.yammerUrl + "/api/v1/users/current.json", PluginConfigManager.accessToken);
                 YammerUser user = jsonresult != string.Empty ? SerializedJson<YammerUser>.GetInstanceFromJson(jsonresult) : new YammerUser();
                 string result = string.Empty;
-                string threadUrl = "https://www.yammer.com/api/v1/messages/in_thread/" + messageId + ".json";
+                string threadUrl = PluginConfigManager.yammerUrl + "/api/v1/messages/in_thread/" + messageId + ".json";
                 string yammerBaseUrl = threadUrl;
                 result = MakeGetRequest(yammerBaseUrl, authHeader: PluginConfigManager.accessToken);
                 RootObject myDeserializedClass = JsonConvert.DeserializeObject<RootObject>(result);
@@ -1006,7 +1007,7 @@ namespace SharePointPlugin
             string returnResult = string.Empty;
             try
             {
-                string yammerBaseUrl = "https://www.yammer.com/api/v1/messages/liked_by/current.json?message_id=" + messageId;
+                string yammerBaseUrl = PluginConfigManager.yammerUrl + "/api/v1/messages/liked_by/current.json?message_id=" + messageId;
                 returnResult = MakePostRequest("POST", yammerBaseUrl, yammerAction: "like", body: "", messageId: messageId, authHeader: PluginConfigManager.accessToken);
             }
             catch (Exception ex)
@@ -1021,7 +1022,7 @@ namespace SharePointPlugin
             string returnResult = string.Empty;
             try
             {
-                string yammerBaseUrl = "https://www.yammer.com/api/v1/messages/liked_by/current.json?message_id=" + messageId;
+                string yammerBaseUrl = PluginConfigManager.yammerUrl + "/api/v1/messages/liked_by/current.json?message_id=" + messageId;
                 returnResult = MakePostRequest("DELETE", yammerBaseUrl, yammerAction: "unlike", body: "", messageId: messageId, authHeader: PluginConfigManager.accessToken);
             }
             catch (Exception ex)
@@ -1036,7 +1037,7 @@ namespace SharePointPlugin
             string returnResult = string.Empty;
             try
             {
-                string yammerBaseUrl = "https://www.yammer.com/api/v1/messages.json";
+                string yammerBaseUrl = PluginConfigManager.yammerUrl + "/api/v1/messages.json";
                 returnResult = MakePostRequest("POST", yammerBaseUrl, yammerAction: "reply", body: body, messageId: messageId, authHeader: PluginConfigManager.accessToken);
             }
             catch (Exception ex)
@@ -1052,7 +1053,7 @@ namespace SharePointPlugin
 
             try
             {
-                string yammerBaseUrl = "https://www.yammer.com/api/v1/messages/in_group/";
+                string yammerBaseUrl = PluginConfigManager.yammerUrl + "/api/v1/messages/in_group/";
                 string jsonResult = string.Empty;
                 bool yammerValid = true;
                 if (!string.IsNullOrEmpty(PluginConfigManager.accessToken))
@@ -1121,7 +1122,7 @@ namespace SharePointPlugin
             try
             {
                 string result = string.Empty;
-                string yammerUserUrl = "https://www.yammer.com/api/v1/users/" + senderId + ".json";
+                string yammerUserUrl = PluginConfigManager.yammerUrl + "/api/v1/users/" + senderId + ".json";
                 result = MakeGetRequest(yammerUserUrl, authHeader: PluginConfigManager.accessToken);
                 // A failed request returns "", which makes Parse throw; the name then stays empty.
                 var jsonObject = Newtonsoft.Json.Linq.JObject.Parse(result);
@@ -1141,7 +1142,7 @@ namespace SharePointPlugin
             try
             {
 
-                string yammerBaseUrl = "https://www.yammer.com/api/v1/search.json?search=";
+                string yammerBaseUrl = PluginConfigManager.yammerUrl + "/api/v1/search.json?search=";
                 // The keyword is appended without URL encoding, so spaces, '&' or '#' change the
                 // query.
                 yammerBaseUrl = yammerBaseUrl + keyword;
@@ -1215,7 +1216,7 @@ namespace SharePointPlugin
             string returnGroupName = string.Empty;
             try
             {
-                string yammerGroupUrl = "https://www.yammer.com/api/v1/groups/" + groupId + ".json";
+                string yammerGroupUrl = PluginConfigManager.yammerUrl + "/api/v1/groups/" + groupId + ".json";
                 string result = MakeGetRequest(yammerGroupUrl, authHeader: PluginConfigManager.accessToken);
                 if (!string.IsNullOrEmpty(result))
                 {

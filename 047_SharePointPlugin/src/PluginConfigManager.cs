@@ -34,6 +34,8 @@ namespace SharePointPlugin
         public static string moduleDescription;
         public static string[] SharePointSupportedDoc = new string[0];
         public static string[] SharePointSupportedVideo = new string[0];
+        // The Yammer address every call and the sign-in page go to.
+        public static string yammerUrl = "https://www.yammer.com";
         public static string yammerClientID;
         public static string yammerRedirectUrl;
         public static string yammerFileID;
@@ -72,6 +74,7 @@ namespace SharePointPlugin
             moduleDescription = Read("ModuleDescription", moduleDescription);
             SharePointSupportedDoc = ReadList("SharePointSupportedDoc", SharePointSupportedDoc);
             SharePointSupportedVideo = ReadList("SharePointSupportedVideo", SharePointSupportedVideo);
+            yammerUrl = Read("YammerUrl", yammerUrl);
             yammerClientID = Read("YammerClientID", yammerClientID);
             yammerRedirectUrl = Read("YammerRedirectUrl", yammerRedirectUrl);
             yammerFileID = Read("YammerFileID", yammerFileID);

@@ -187,6 +187,26 @@ namespace General.GraphicsCore.Tests
         }
 
         [Fact]
+        public void GdiBitmap_CarriesTheTextsOnTheFrame()
+        {
+            var gc = new GraphicsCoreGDI();
+            gc.DCSize = new DPoint2d(100, 100);
+            gc.Background = RGBAColor.White;
+            IDrawingCore drawing = gc;
+            drawing.SetFont(RGBAColor.Black, 20.0);
+            // The origin lies at the frame's centre, (50, 50), as in the test above. Left and Top:
+            // the text starts at the anchor and hangs below it.
+            drawing.DrawText("WW", P(0, 0, 0), HorizontalTextAlignment.Left, VerticalTextAlignment.Top);
+
+            using (var bitmap = gc.CreateBitmap())
+            {
+                var dark = Enumerable.Range(0, 100 * 100).Where(i => bitmap.GetPixel(i % 100, i / 100).R < 128).ToArray();
+                Assert.NotEmpty(dark);
+                Assert.All(dark, i => Assert.True(i % 100 >= 50 && i / 100 >= 50, "dark pixel at " + i % 100 + ", " + i / 100));
+            }
+        }
+
+        [Fact]
         public void MeshColors_AreInterpolatedFromTheSevenColourScale()
         {
             var gc = new Core();

@@ -65,16 +65,19 @@ namespace RAMConnectionIsmFilter.Tests
             File.WriteAllText(log, "stale");
             IIsmApi api = IsmEntryPoint.GetIsmApi();
 
-            // The implementation loads the filter by path and class name and runs it on the model it reads.
-            IIsmModel model = api.ReadRepositoryWithoutUi("Model.ism", typeof(CFilter).Assembly.Location, typeof(CFilter).FullName,
+            // The implementation reads the model from the file, loads the filter by path and class name
+            // and runs it on the model.
+            IIsmModel model = api.ReadRepositoryWithoutUi(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Repository.txt"),
+                typeof(CFilter).Assembly.Location, typeof(CFilter).FullName,
                 "-OmissionPath=\"" + log + "\" -ConsiderLoads=true -SyncMembersAlignment=false -SyncSteelConnections=true");
 
-            // Worked out by hand from the stand-in's model: B2 has three points, B3 is a force member
-            // (not counted), B4 has no location; F2 is an opening, F3 has no use; no material type is kept.
-            IIsmCurveMember member = Assert.Single(model.GetCurveMembers());
-            Assert.Equal("B1", member.Id);
-            Assert.Equal(new[] { "Features", "SteelConnectionTagAtStart" }, member.DefinedProperties().OrderBy(p => p));
-            Assert.Equal("F1", Assert.Single(member.Features).Id);
+            // Worked out by hand from Repository.txt: B2 has three points, B3 is a force member (not
+            // counted), B4 has no location; F2 is an opening, F3 has no use; no material type is kept.
+            IIsmCurveMember[] members = model.GetCurveMembers().ToArray();
+            Assert.Equal(new[] { "B1", "B5" }, members.Select(m => m.Id));
+            Assert.Equal(new[] { "Features", "SteelConnectionTagAtStart" }, members[0].DefinedProperties().OrderBy(p => p));
+            Assert.Equal("F1", Assert.Single(members[0].Features).Id);
+            Assert.Equal("BasePlate", Assert.Single(members[1].SteelConnectionTagAtEnd));
             Assert.Empty(model.GetSteels());
             Assert.Equal(new[] { "CurveMemberInvalid=1", "CurveMemberLocationMoreThan2Points=1", "FeatureAdditionDifferentUseKind=2" },
                 File.ReadAllLines(log).OrderBy(l => l));

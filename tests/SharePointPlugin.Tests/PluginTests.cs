@@ -6,6 +6,7 @@ using Microsoft.SharePoint.Client;
 using PluginContract;
 using SharePointPlugin;
 using Xunit;
+using Yammer;
 
 namespace SharePointPlugin.Tests
 {
@@ -216,6 +217,66 @@ namespace SharePointPlugin.Tests
             // No sign-in cookie has been set, so the site refuses the request.
             m_site.RequireSignIn = true;
             Assert.False(Start().TestPluginCookie());
+        }
+
+        [Fact]
+        public void Login_WithNameAndPassword_SignsIn_AWrongPasswordIsRefused()
+        {
+            m_site.RequireSignIn = true;
+            m_site.AddAccount("ada@contoso.com", "Girder-2024");
+            IPluginCA plugin = Start();
+
+            plugin.Login("ada@contoso.com", "wrong");
+            Assert.False(plugin.TestPluginCookie());
+            plugin.Login("ada@contoso.com", "Girder-2024");
+            Assert.True(plugin.TestPluginCookie());
+        }
+
+        private static IPluginCA StartWithYammer(YammerServer yammer, params KeyValuePair<string, string>[] extra)
+        {
+            yammer.AddUser(1, "Ada Lovelace", "ada-token");
+            yammer.AddUser(2, "Grace Hopper");
+            yammer.AddUser(3, "Alan Turing");
+            return Start("DocumentLibrary", extra.Concat(new[] { new KeyValuePair<string, string>("YammerUrl", yammer.Url), new KeyValuePair<string, string>("AccessToken", "ada-token") }).ToArray());
+        }
+
+        [Fact]
+        public void YammerReplyAndLike_AreReadBackInTheThread()
+        {
+            using (YammerServer yammer = new YammerServer())
+            {
+                IPluginCA plugin = StartWithYammer(yammer);
+                YammerMessage question = yammer.Post(2, 501, "Which bolt grade?");
+
+                Assert.Equal("Created", plugin.ReplyYammerPost(question.Id.ToString(), "8.8, as the catalogue gives."));
+                Assert.Equal("Created", plugin.LikeYammerPost(question.Id.ToString()));
+
+                // Newest first: the reply (message 2, by the token's user, Ada), then the question,
+                // liked once, by the signed-in user.
+                Assert.Equal(new[] { "2|1|1|Ada Lovelace|8.8, as the catalogue gives.|0|False", "1||1|Grace Hopper|Which bolt grade?|1|True" },
+                    plugin.GetCompletePost("1").Select(p => p.MessageID + "|" + p.RepliedToID + "|" + p.ThreadId + "|" + p.Author + "|" + p.Description + "|" + p.LikedBy + "|" + p.IsLiked));
+            }
+        }
+
+        [Fact]
+        public void YammerPosts_OfTheProductsGroup_NameTheNotifiedUsers()
+        {
+            using (YammerServer yammer = new YammerServer())
+            {
+                IPluginCA plugin = StartWithYammer(yammer, new KeyValuePair<string, string>("YammerFileID", "9001"));
+                yammer.AddGroup(501, "Structural users");
+                yammer.AddFile(9001, "1001_Structural,501\n1002_Connection,502");
+                YammerMessage question = yammer.Post(2, 501, "Which bolt grade?", null, 1);
+                yammer.Post(3, 0, "8.8.", question.Id);
+                yammer.Post(3, 501, "Update 2 is out.", null, 2, 1);
+                yammer.Post(2, 502, "Elsewhere.");
+
+                Assert.Equal(new[] { "1001|501", "1002|502" }, plugin.GetYammerGroupProductMapping("1001").Select(m => m.ProductID + "|" + m.YammerGroupID));
+                // Group 501 of product 1001, one post a thread, newest first; one notified user is
+                // named, more give "and N more".
+                Assert.Equal(new[] { "3|Alan Turing => Grace Hopper and 1 more|Structural users", "1|Grace Hopper => Ada Lovelace|Structural users" },
+                    plugin.getYammerData().Select(p => p.MessageID + "|" + p.Title + "|" + p.GroupName));
+            }
         }
 
         [Fact]

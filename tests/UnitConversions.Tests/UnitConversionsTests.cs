@@ -28,6 +28,26 @@ namespace UnitConversions.Tests
         }
 
         [Fact]
+        public void AreaFactorTurnsCurrentUnitsIntoTheDisplayArea()
+        {
+            Units.Current = EUnits.N_mm;
+            IValueUnits saved = Convert.ValueUnit;
+            try
+            {
+                // SI shows mm^2: mm^2 to mm^2 is 1.
+                Convert.ValueUnit = DefaultValueUnitsBuilder.CreateUnitsSI();
+                Assert.Equal(1.0, Convert.Area, 9);
+                // US shows in^2: 1 mm^2 = 1 / 25.4^2 in^2 = 0.00155 in^2.
+                Convert.ValueUnit = DefaultValueUnitsBuilder.CreateUnitsUS();
+                Assert.Equal(1.0 / (25.4 * 25.4), Convert.Area, 9);
+            }
+            finally
+            {
+                Convert.ValueUnit = saved;
+            }
+        }
+
+        [Fact]
         public void UnknownUnitLabelFallsBackToNewtonMillimetre()
         {
             Assert.Equal(EUnits.N_mm, Units.StringToEUnits("furlong"));

@@ -226,7 +226,15 @@ namespace SteelFrameConnectionElements
         TopLeft = 4,
         BottomLeft = 8,
         Bottom = 16,
-        BottomRight = 32
+        BottomRight = 32,
+        Left = 64,
+        Right = 128,
+        A = 256,
+        D = 512,
+        PlusX = 1024,
+        MinusX = 2048,
+        PlusZ = 4096,
+        MinusZ = 8192
     }
 
     [ComVisible(true)]
@@ -350,7 +358,9 @@ namespace SteelFrameConnectionElements
         Standard_Adjacent_Branches,
         Staggered_Adjacent_Branches,
         BearBear,
-        Bear
+        Bear,
+        Count,
+        Adjacent
     };
     public enum AnchorReinforcementType
     {

@@ -9,6 +9,8 @@ namespace SteelFrameConnectionElements
         Flange = 0,
         Side = 1,
         Perpendicular = 2,
-        Parallel = 3
+        Parallel = 3,
+        ExternalPlate = 4,
+        InternalPlate = 5
     }
 }

@@ -1,8 +1,10 @@
-// Stand-in for the installed ISM implementation: the API, its in-memory model and the objects in it,
-// with only the members that the filter and its tests call.
+// Stand-in for the installed ISM implementation: the API, the model it reads from a plain text
+// repository file and the objects in it, with only the members that the filter and its tests call.
 using Bentley.Structural.Ism.Api_8_1;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -17,12 +19,12 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
         public void BuildCaches() { }
 
         /// <summary>
-        /// Every path reads the one model that the stand-in holds. The filter, when named, is loaded
-        /// by path and class name and run on the model before it is handed back.
+        /// Reads the model from the repository file at the path (see Model.Read). The filter, when
+        /// named, is loaded by path and class name and run on the model before it is handed back.
         /// </summary>
         public Model ReadRepositoryWithoutUi(string repositoryPath, string filterDllPath, string filterClassName, string filterInitializer)
         {
-            Model model = Model.Sample();
+            Model model = Model.Read(repositoryPath);
             if (filterDllPath != null)
             {
                 Type type = Assembly.LoadFrom(filterDllPath).GetType(filterClassName, true);
@@ -41,31 +43,67 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
         public Model() : base(typeof(IIsmModel)) { }
 
         /// <summary>
-        /// Members B1 (two points, shear tab, opening and a feature with no use), B2 (three points),
-        /// B3 (a force member) and B4 (no location); steel S1 used by all four, steel S2 by none.
+        /// Reads a repository file in the stand-in's own plain text format: one object a line, its
+        /// type (an IsmObjectType name) and ID, then its properties as Name=value, each read as the
+        /// type that the object's interface gives it: an object, or a list of them, by ID; a curve
+        /// as x,y,z points split by ';'; a list of texts split by ','; else an enum name, a number
+        /// or a text. Blank lines and lines starting with '#' are skipped. For example:
+        ///     Steel S1
+        ///     CurveMember B1 Material=S1 Location=0,0,0;6,0,0 Features=F1
+        ///     FeatureAddition F1 Use=ShearTab
         /// </summary>
-        public static Model Sample()
+        public static Model Read(string path)
         {
             Model model = new Model();
-            Item s1 = model.Add(typeof(IIsmSteel), IsmObjectType.Steel, "S1");
-            model.Add(typeof(IIsmSteel), IsmObjectType.Steel, "S2");
-
-            Item b1 = model.AddMember("B1", s1, new Curve(0, 0, 0, 6, 0, 0));
-            b1.Properties["SteelConnectionTagAtStart"] = new List<string> { "ShearTab" };
-            List<Item> features = new List<Item>();
-            b1.Properties["Features"] = features;
-            foreach (var use in new IsmFeatureAdditionUse?[] { IsmFeatureAdditionUse.ShearTab, IsmFeatureAdditionUse.Opening, null })
+            var values = new List<Tuple<Item, PropertyInfo, string>>();
+            foreach (string line in File.ReadAllLines(path))
             {
-                Item feature = model.Add(typeof(IIsmFeatureAddition), IsmObjectType.FeatureAddition, "F" + (features.Count + 1));
-                feature.Properties["Member"] = b1;
-                if (use != null) feature.Properties["Use"] = use;
-                features.Add(feature);
+                string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0 || words[0].StartsWith("#")) continue;
+
+                Type face = typeof(IIsmObject).Assembly.GetType(typeof(IIsmObject).Namespace + ".IIsm" + words[0], true);
+                Item item = model.Add(face, (IsmObjectType)Enum.Parse(typeof(IsmObjectType), words[0]), words[1]);
+                foreach (string[] pair in words.Skip(2).Select(word => word.Split(new[] { '=' }, 2)))
+                {
+                    PropertyInfo property = new[] { face }.Concat(face.GetInterfaces()).Select(t => t.GetProperty(pair[0])).FirstOrDefault(p => p != null);
+                    if (property == null) throw new FormatException(words[0] + " has no property " + pair[0]);
+                    values.Add(Tuple.Create(item, property, pair[1]));
+                }
             }
 
-            model.AddMember("B2", s1, new Curve(0, 0, 0, 3, 0, 1, 6, 0, 0));
-            model.AddMember("B3", s1, new Curve(0, 0, 0, 0, 6, 0)).Properties["LoadResistance"] = IsmLoadResistance.ForceMember;
-            model.AddMember("B4", s1, null);
+            // Values are read once every object is in, so a line may name an object further down.
+            foreach (var value in values)
+                value.Item1.Properties[value.Item2.Name] = model.Value(value.Item2.PropertyType, value.Item3);
+
+            // A sub-object listed by an object (a member's features) is held by it: see RemoveObject.
+            foreach (Item holder in model.mObjects)
+            {
+                foreach (Item sub in holder.Properties.Values.OfType<List<Item>>().SelectMany(list => list).Where(o => o.Proxy is IIsmSubObject))
+                    sub.Properties["Member"] = holder;
+            }
             return model;
+        }
+
+        private object Value(Type type, string text)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            Type element = type.IsGenericType ? type.GetGenericArguments()[0] : null;
+            if (type == typeof(IIsmCurve3D))
+                return new Curve(text.Split(';', ',').Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToArray());
+            if (typeof(IIsmObject).IsAssignableFrom(type))
+                return Find(text);
+            if (element != null && typeof(IIsmObject).IsAssignableFrom(element))
+                return text.Split(',').Select(Find).ToList();
+            if (element == typeof(string))
+                return text.Split(',').ToList();
+            if (type.IsEnum)
+                return Enum.Parse(type, text);
+            return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        private Item Find(string id)
+        {
+            return mObjects.FirstOrDefault(o => o.Id == id) ?? throw new FormatException("No object has the ID " + id);
         }
 
         private Item Add(Type face, IsmObjectType type, string id)
@@ -73,14 +111,6 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
             Item item = new Item(face, type, id) { Model = this };
             mObjects.Add(item);
             return item;
-        }
-
-        private Item AddMember(string id, Item material, Curve location)
-        {
-            Item member = Add(typeof(IIsmCurveMember), IsmObjectType.CurveMember, id);
-            member.Properties["Material"] = material;
-            if (location != null) member.Properties["Location"] = location;
-            return member;
         }
 
         public List<Item> GetObjects() { return mObjects.ToList(); }

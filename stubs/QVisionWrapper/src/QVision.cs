@@ -1,9 +1,11 @@
 // Stand-in for General.QVisionWrapper.QVision, the renderer that part 037 (General.GraphicsCore)
-// draws through. It paints nothing: it hands out handles and records what it is given (elements
+// draws through. It renders nothing: it hands out handles and records what it is given (elements
 // with their transform, material and primitives, the elements assigned to the view, materials,
-// clips and camera), so the drawing core can run and its output can be read back.
+// clips and camera), so the drawing core can run and its output can be read back. A painted frame
+// is a blank bitmap of the view's size in its background colour.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using Bentley.GeometryNET;
 
 namespace General.QVisionWrapper
@@ -81,6 +83,8 @@ namespace General.QVisionWrapper
         private readonly Dictionary<nint, QvElement> m_elements = new Dictionary<nint, QvElement>();
         private readonly Stack<int> m_clips = new Stack<int>();
         private nint m_viewMatSymb;
+        private DPoint2d m_dcSize;
+        private CsQVrgb m_background;
 
         public QVision()
         {
@@ -248,7 +252,12 @@ namespace General.QVisionWrapper
 
         // View
 
-        public int cs_qv_assignDC(nint hView, DPoint2d size, DPoint2d origin, DPoint2d area, CsQVrgb background) => 0;
+        public int cs_qv_assignDC(nint hView, DPoint2d size, DPoint2d origin, DPoint2d area, CsQVrgb background)
+        {
+            m_dcSize = size;
+            m_background = background;
+            return 0;
+        }
 
         public int cs_qv_defineCamera(nint hView, DPoint3d position, DPoint3d direction, DPoint3d up, double left, double right, double bottom, double top,
             double near, double far, double focalLength, bool perspective)
@@ -294,12 +303,18 @@ namespace General.QVisionWrapper
         }
 
         /// <summary>
-        /// Paints nothing: the bitmap handle given back is zero.
+        /// Paints none of the elements: the handle given back is a blank frame of the assigned size,
+        /// filled with the background colour.
         /// </summary>
         public int cs_qv_paintFrame(nint hView, CsQvBuffer buffer, DPoint2d? origin, DPoint2d? size, out nint hBitmap)
         {
             PaintedFrames++;
-            hBitmap = IntPtr.Zero;
+            using (var frame = new Bitmap((int)m_dcSize.X, (int)m_dcSize.Y))
+            {
+                using (var graphics = Graphics.FromImage(frame))
+                    graphics.Clear(Color.FromArgb((int)Math.Round(255 * m_background.Red), (int)Math.Round(255 * m_background.Green), (int)Math.Round(255 * m_background.Blue)));
+                hBitmap = frame.GetHbitmap();
+            }
             return 0;
         }
 
