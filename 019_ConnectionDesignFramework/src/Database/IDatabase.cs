@@ -414,7 +414,9 @@ namespace ConnectionDesignFramework.Database
         SteelPipe,
         LDouble,
         BuiltupI,
-        Tub
+        Tub,
+        HSS,
+        RectangularSr
     }
 
     [ComVisible(true)]

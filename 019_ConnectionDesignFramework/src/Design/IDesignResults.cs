@@ -19,7 +19,13 @@ namespace ConnectionDesignFramework.Design
         /// A warning which relates to design procedures (e.g. pl_t is greater than one assumed in the code's design
         /// recommendation or test, or it's thinner than the sheet steel.
         /// </summary>
-        Design
+        Design,
+
+        Warning,
+
+        Note,
+        NonCritical,
+        PotentialProblem
     }
 
     /// <summary>

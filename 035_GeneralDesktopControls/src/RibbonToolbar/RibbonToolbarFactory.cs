@@ -20,6 +20,8 @@ using Telerik.Windows.Controls.RibbonView;
 
 namespace General.DesktopControls.RibbonToolbar
 {
+    using TextboxWithPopup = General.DesktopControls.TextboxWithPopup.TextboxWithPopup;
+
     public class RibbonToolbarFactory
     {
         /// <summary>
@@ -175,7 +177,7 @@ namespace General.DesktopControls.RibbonToolbar
             ResourceDictionary dictionary = new ResourceDictionary();
             // The dictionary is loaded anew for each combo box. A missing style key gives a null
             // style, so the default look applies.
-            dictionary.Source = new Uri("/Bentley.SXP.DesktopControls;component/ControlArray/Resources/ControlArrayResourceDictionary.xaml", UriKind.Relative);
+            dictionary.Source = new Uri("/General.DesktopControls;component/ControlArray/Resources/ControlArrayResourceDictionary.xaml", UriKind.Relative);
 
             ComboBox comboBox = new ComboBox();
             // Items must expose Key and Value. The Value is shown, while the Key is what
@@ -316,7 +318,7 @@ namespace General.DesktopControls.RibbonToolbar
             ResourceDictionary dictionary = new ResourceDictionary();
             // The dictionary is loaded once per menu and supplies the header template shared by
             // all of its entries.
-            dictionary.Source = new Uri("/Bentley.SXP.DesktopControls;component/RibbonToolbar/Resources/RibbonResourceDictionary.xaml", UriKind.Relative);
+            dictionary.Source = new Uri("/General.DesktopControls;component/RibbonToolbar/Resources/RibbonResourceDictionary.xaml", UriKind.Relative);
 
             RadContextMenu contextMenuDropDowns = new RadContextMenu();
             contextMenuDropDowns.StaysOpen = true;
@@ -696,10 +698,10 @@ namespace General.DesktopControls.RibbonToolbar
                     return (CreateTextBoxWithPopUp(item as IEditBoxItem));
 
                 case RibbonItemType.SplitButton:
-                    return (CreateSplit(item as RibbonSplitToggleItem));
+                    return (CreateSplit(item as RibbonSplitButtonItem));
 
                 case RibbonItemType.SplitToggle:
-                    return (CreateSplit(item as RibbonSplitButtonItem));
+                    return (CreateSplit(item as RibbonSplitToggleItem));
 
                 case RibbonItemType.ToggleButton:
                     // A toggle flagged as a checkbox is built as a plain CheckBox with the same
@@ -988,11 +990,11 @@ namespace General.DesktopControls.RibbonToolbar
                         break;
 
                     case RibbonItemType.SplitButton:
-                        radItemList.Add(this.CreateSplit(item as RibbonSplitToggleItem));
+                        radItemList.Add(this.CreateSplit(item as RibbonSplitButtonItem));
                         break;
 
                     case RibbonItemType.SplitToggle:
-                        radItemList.Add(this.CreateSplit(item as RibbonSplitButtonItem));
+                        radItemList.Add(this.CreateSplit(item as RibbonSplitToggleItem));
                         break;
 
                     case RibbonItemType.ToggleButton:

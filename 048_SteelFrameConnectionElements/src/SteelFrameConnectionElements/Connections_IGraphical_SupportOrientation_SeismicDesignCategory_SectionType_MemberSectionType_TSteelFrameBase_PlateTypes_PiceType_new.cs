@@ -37,7 +37,11 @@ namespace SteelFrameConnectionElements
 		Combined,
 		Roll,
 		Corrugated,
-		Symm };
+		Symm,
+		RolledSection,
+		Split,
+		TTop,
+		TBottom };
 
 
     [Guid("719E15A7-6D5C-4D2E-9071-2864D18C9FB1"), ComVisible(true)]

@@ -11,5 +11,6 @@ namespace SteelFrameConnectionElements
         Unstiffened_MEP,
         Stiffened_MEP,
         Web_Gusset_MEP,
+        NotApply,
     }
 }

@@ -40,6 +40,12 @@ namespace SteelFrameConnectionElements
         Flanges,
         FlangesNoPenetration,
         FlangesWithPenetration,
-        Web
+        Web,
+        CTTransverseStiffenerBearing,
+        CTDiagonalStiffener,
+        CTDoubler,
+        CutrefinedFlange,
+        TopAndBottomFlangeOnlyWithStiffeners,
+        BoltedAngle
     }
 }

@@ -36,7 +36,20 @@ namespace SteelFrameConnectionElements
         ChordBranches,
         T_Joint,
         CornerJoint,
-        ContinousBeam
+        ContinousBeam,
+        Interior,
+        Exterior,
+        KneeInterior,
+        KneeExterior,
+        Sleeve,
+        MainBeamSupport,
+        BeamToColumn,
+        GirderFlange,
+        BeamCantileveredWeb,
+        End,
+        MITER_BACK,
+        ShearTableDoubleBoltsAngle,
+        ShearTableDoubleWeldsAngle
     };
 
     /// <summary>
@@ -160,7 +173,9 @@ namespace SteelFrameConnectionElements
         Left_Top = 15,
         Right = 16,
         Right_Bottom = 17,
-        Right_Top = 18
+        Right_Top = 18,
+        Web = 19,
+        WebSide = 20
     }
 
     /// <summary>
@@ -269,6 +284,7 @@ namespace SteelFrameConnectionElements
         Stair,
         Structural,
         Girder,
+        Branch,
     }
 
     /// <summary>
@@ -830,7 +846,10 @@ namespace SteelFrameConnectionElements
         SkipLeft,
         SkipLeftPass,
         SkipRight,
-        SkipRightPass
+        SkipRightPass,
+        SidesAndTopTail,
+        WebSidePlate,
+        Outside
     }
     public enum FilletWeldGroupType
     {
@@ -982,7 +1001,8 @@ namespace SteelFrameConnectionElements
         LeftAlignedWithWebCenterline = 8,
         Auto = 9,
         Middle = 10,
-        Inside = 11
+        Inside = 11,
+        CenteredFarApart = 12
     }
     public enum MEPBoltConfiguration
     {
@@ -1083,7 +1103,10 @@ namespace SteelFrameConnectionElements
         None,
         Angle45,
         _135,
-        Auto
+        Auto,
+        nhtnt1,
+        nhtnt2,
+        nhtnt3
     }
     public enum ChordConnectedFaceLocation
     {
@@ -1111,7 +1134,11 @@ namespace SteelFrameConnectionElements
         First2Rows,
         Last2Rows,
         Middle2Rows,
-        Middle4Rows
+        Middle4Rows,
+        ExtendedEndPlate,
+        ExtendedUnStiffenedEndPlate,
+        Unstiffened,
+        FourBoltsExtendedUnstiffenedΙΙ
     }
 
     public enum GirderBeamAlignment

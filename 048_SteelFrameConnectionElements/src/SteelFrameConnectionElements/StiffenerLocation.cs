@@ -28,6 +28,8 @@ namespace SteelFrameConnectionElements
         BottomTension,
         BottomCompression,
         BothTension,
-        BothCompression
+        BothCompression,
+        Both,
+        In
     }
 }

@@ -5,6 +5,8 @@ namespace SteelFrameConnectionElements
         Top_Middle_Bottom,
         SupportSide,
         Top,
-        Bottom, };
+        Bottom,
+        SingleCenter,
+        Adjacent, };
 
 }

@@ -12,5 +12,6 @@ namespace SteelFrameConnectionElements
         SingleSided,
         DoubleSided,
         PairSingleSided,
-        PairDoubleSided };
+        PairDoubleSided,
+        DoublerDiagonal };
 }

@@ -27,6 +27,8 @@ namespace SteelFrameConnectionElements
         SMAW = 20,
         Default = 21,
         CJP_BoxFlag = 22,
-        PJP_BoxFlag = 23 }
+        PJP_BoxFlag = 23,
+        FilletDouble = 24,
+        ShopWeld = 25 }
 
 }

@@ -17,6 +17,17 @@ namespace ConnectionDesignFramework.Joint {
         /// </summary>
         public double DistanceBetweenFlanges => Connector.DistanceBetweenFlanges;
 
+        /// <summary>
+        /// Flange position of the left (opposite) beam, which the BeamFlangePosition setter keeps
+        /// equal to the right beam's.
+        /// </summary>
+        public SteelFrameConnectionElements.BuiltUpIFlangePosition LeftBeamFlangePosition => GetBeamLeft().BeamFlangePosition;
+
+        /// <summary>
+        /// Location code of the connector, as the other joints hold it (SinglePlateJoint.Location).
+        /// </summary>
+        public int Location { get; set; }
+
         [Registry.Rendering3DMethodAttribute()]
         public void Render3D(Id3d d3d, bool DrawMembers) {
             if (DrawMembers) DrawMembersAndConnectors(d3d);

@@ -799,6 +799,17 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
+        /// Clear distance from a support bolt line to the support edge: the bolt lines stand
+        /// EndPlateSupportSpaH apart about the beam centre line (as ClipAngleJoint.SupportLeH).
+        /// </summary>
+        public double SupportLeH => SupportSection.Width / 2 - GetEndPlateSupportSpaH() / 2;
+
+        /// <summary>
+        /// Location code of the connector, as the other joints hold it (SinglePlateJoint.Location).
+        /// </summary>
+        public int Location { get; set; }
+
+        /// <summary>
         /// Gets or sets the first bolt beam flange hole distance
         /// </summary>
         public double InnerTopBoltBeamFlangeDistance
