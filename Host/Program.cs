@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using UnitConversions;
 using Bentley.Structural.UnitsApi1;
@@ -43,24 +46,27 @@ namespace ConnectionDesignHost
                 catalogue.PushInto(cdf.Database);
                 Console.WriteLine("Catalogue: {0} records", catalogue.Count);
 
-                LoadComponents(cdf, folder);
+                List<object> components = LoadComponents(cdf, folder);
                 Console.WriteLine("Registered connection classes: {0}", cdf.Classes.Count);
                 for (int i = 0; i < cdf.Classes.Count; i++)
                     Console.WriteLine("  {0} ({1})", cdf.Classes[i].ClassName, cdf.Classes[i].ModelJointName);
 
-                if (args.Length > 0)
+                if (args.Length > 0 && Path.GetExtension(args[0]) == ".ctx")
                     Design(cdf, args[0]);
+                else if (args.Length > 0)
+                    Design(cdf, new ModelFile(args[0]), components, args.Length > 1 ? args[1] : null);
                 return 0;
             }
             catch (Exception e)
             {
-                Console.WriteLine("Error: {0}", e.Message);
+                Console.WriteLine("Error: {0}", e.GetBaseException().Message);
                 return 1;
             }
         }
 
-        static void LoadComponents(CDF Cdf, string Folder)
+        static List<object> LoadComponents(CDF Cdf, string Folder)
         {
+            var components = new List<object>();
             foreach (string raw in File.ReadAllLines(Path.Combine(Folder, "components.txt")))
             {
                 string line = raw.Trim();
@@ -75,12 +81,14 @@ namespace ConnectionDesignHost
                 }
                 object component = words[0] == "structural" ? Cdf.LoadStructuralType(path, words[2]) : Cdf.LoadComponent(path, words[2]);
                 Console.WriteLine("Loaded {0}", words[2]);
+                components.Add(component);
                 if (component is ISteelFrameConnectionElements elements)
                 {
                     ListJointTypes("Frame", elements.ModelJointFactory.GetType());
                     ListJointTypes("Truss", elements.TrussModelJointFactory.GetType());
                 }
             }
+            return components;
         }
 
         /// <summary>
@@ -101,10 +109,78 @@ namespace ConnectionDesignHost
         {
             IConnections connections = Cdf.Factory.CreateConnectionsList();
             Guid id = connections.LoadCtx(FileName);
-            IDesignResults results = connections.Design(id);
-            Console.WriteLine("{0}: {1}, critical ratio {2} (load {3})", connections.ClassData(id).ClassName, results.Status,
+            if (PrintResults(connections, id, "Connection"))
+                connections.DesignReport(id, new ConsoleReport());
+        }
+
+        /// <summary>
+        /// Designs (optimizes first where the connection says so) and prints the results; a
+        /// connection whose load table is empty is not designed and is reported as such.
+        /// </summary>
+        static bool PrintResults(IConnections Connections, Guid ID, string Title)
+        {
+            if (Connections[ID].Optimize)
+                Connections.Optimize(ID);
+            IDesignResults results = Connections.Design(ID);
+            if (results == null)
+            {
+                Console.WriteLine("{0}: {1}: no loads, not designed", Title, Connections.ClassData(ID).ClassName);
+                return false;
+            }
+            Console.WriteLine("{0}: {1}: {2}, critical ratio {3} (load {4})", Title, Connections.ClassData(ID).ClassName, results.Status,
                 results.CriticalRatio.ToString("0.000", CultureInfo.InvariantCulture), results.CriticalLoad);
-            connections.DesignReport(id, new ConsoleReport());
+            return true;
+        }
+
+        /// <summary>
+        /// Builds the model's joints, assigns its templates to them through the assigner, designs
+        /// each assigned connection, reports them through the reporter and, given a folder, writes
+        /// their drawings there.
+        /// </summary>
+        static void Design(CDF Cdf, ModelFile Model, List<object> Components, string DxfFolder)
+        {
+            IModelJointCollection joints = Model.Joints(Cdf.Factory.CreateModelJointCollection(),
+                Components.OfType<ISteelFrameConnectionElements>().First(), Components);
+            IConnections connections = Cdf.Factory.CreateConnectionsList();
+            // Each joint is designed under its own loads (assigned individually).
+            IAssignmentResults assigned = Cdf.Factory.CreateAssigner(connections).Assign(Model.Templates(Cdf.Factory.CreateConnectionsList()), true, joints, null);
+            IReporter reporter = Cdf.Factory.CreateReporter(connections);
+            var all = new List<Guid>();
+            for (int i = 0; i < assigned.Count; i++)
+            {
+                IModelJointAssignmentResults joint = assigned[i];
+                for (int e = 0; joint.Errors != null && e < joint.Errors.Count; e++)
+                    Console.WriteLine("Joint {0}: {1}", joint.ModelJointID, joint.Errors[e]);
+                for (int c = 0; joint.Connections != null && c < joint.Connections.Count; c++)
+                {
+                    Guid id = joint.Connections[c].ID;
+                    all.Add(id);
+                    if (PrintResults(connections, id, "Joint " + joint.ModelJointID))
+                        reporter.Include(id);
+                }
+            }
+            var report = new ConsoleReport();
+            try
+            {
+                reporter.DataAndDesign(report, report);
+            }
+            catch (ReporterException e) when (e.InnerException is ConnectionViewModelNotInstantiatedByBuilderException)
+            {
+                // The data report's classes are registered by the design code's view-model component.
+                Console.WriteLine("No data report: {0}", e.InnerException.Message);
+                reporter.Design(report);
+            }
+            // Each connection's drawings, one DXF file a diagram (one where the connection names none).
+            foreach (Guid id in DxfFolder == null ? new List<Guid>() : all)
+            {
+                string[] names = connections.RenderDxfNames(id);
+                for (int d = 0; d < connections.ConnectorCount(id); d++)
+                {
+                    string file = Path.Combine(Directory.CreateDirectory(DxfFolder).FullName, string.Format("{0}-{1}.dxf", all.IndexOf(id) + 1, d + 1));
+                    connections.ExportToDXF(id, d, file);
+                    Console.WriteLine("Drawing {0}: {1}", names == null ? connections.ClassData(id).ClassName : names[d], file);
+                }
+            }
         }
     }
 }

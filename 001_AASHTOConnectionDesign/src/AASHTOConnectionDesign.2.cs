@@ -27,14 +27,16 @@ namespace AASHTOConnectionDesign.Framework
 
         /// <summary>
         /// Both splices take the V2M3Ax load set; the connections read their geometry from the
-        /// model joint themselves, so no load conversor is registered.
+        /// model joint themselves, and one conversor fills that load set for both from a beam
+        /// splice joint and the joint design that IAASHTOModelJointFactory hands out.
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
             Registry.RegisterTextProvider(typeof(TextProvider));
             var builder = new Builders.AASHTO_10_Designer();
-            // Not registered yet: FlangeSplicePlate (BeamFlangeSpliceJoint), whose connection class waits on its Properties ID class.
+            Registry.RegisterConnection<FlangeSplicePlate, LoadsV2M3Ax, BeamFlangeSpliceJoint, DesignParametersAASHTO>(builder.DesignFlangeSplicePlate);
             Registry.RegisterConnection<WebSplicePlate, LoadsV2M3Ax, BSShearPlateJoint, DesignParametersAASHTO>(builder.DesignWebSplicePlate);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeam, LoadsV2M3Ax>(ModelJointForcesConversorAASHTO.V2M3Ax);
         }
 
         /// <summary>

@@ -11,16 +11,17 @@ namespace AASHTOConnectionDesign.Tests
     public class ComponentTests
     {
         [Fact]
-        public void LoadedComponentRegistersTheWebSplicePlate()
+        public void LoadedComponentRegistersBothSplicePlates()
         {
             var cdf = new CDF();
             cdf.LoadStructuralType(typeof(BSShearPlateJoint).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
             object component = cdf.LoadComponent(typeof(Framework.AASHTOConnectionDesign).Assembly.Location, "AASHTOConnectionDesign.Framework.AASHTOConnectionDesign");
 
             Assert.IsType<Framework.AASHTOConnectionDesign>(component);
-            Assert.Equal(1, cdf.Classes.Count);
-            Assert.Equal("Bentley.AASHTO.WebSplicePlate", cdf.Classes[0].ClassName);
-            Assert.Equal("WCP", cdf.Classes[0].Acronym);
+            Assert.Equal(2, cdf.Classes.Count);
+            Assert.Equal("Bentley.AASHTO.FlangeSplicePlate", cdf.Classes[0].ClassName);
+            Assert.Equal("Bentley.AASHTO.WebSplicePlate", cdf.Classes[1].ClassName);
+            Assert.Equal("WCP", cdf.Classes[1].Acronym);
             Assert.Equal("ConnectionDesignFramework.Model.IModelJointBeamSplice", cdf.Classes[0].ModelJointTypeName);
         }
     }

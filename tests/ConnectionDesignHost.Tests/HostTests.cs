@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignHost;
@@ -9,7 +11,7 @@ namespace ConnectionDesignHost.Tests
 {
     public class HostTests
     {
-        static int RunStart(out string Output, params string[] Args)
+        internal static int RunStart(out string Output, params string[] Args)
         {
             TextWriter console = Console.Out;
             var output = new StringWriter();
@@ -25,12 +27,61 @@ namespace ConnectionDesignHost.Tests
             int code = RunStart(out output, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "unregistered.ctx"));
 
             Assert.Equal(1, code);
-            Assert.Contains("Catalogue: 11 records", output);
+            Assert.Contains("Catalogue: 13 records", output);
             Assert.Contains("Loaded SteelFrameConnectionElements.Framework.SteelFrameConnectionElements", output);
             Assert.Contains("Frame joint types: BeamSplice, ColumnBase, BeamColumnFlange,", output);
             Assert.Contains("Loaded AASHTOConnectionDesign.Framework.AASHTOConnectionDesign", output);
             Assert.Contains("Bentley.AASHTO.WebSplicePlate", output);
             Assert.Contains("Error: Connection class does not exist: Sample.NotRegistered", output);
+        }
+
+        internal static string Sample(string Name) { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", Name); }
+
+        internal static double CriticalRatio(string Output, string ClassName = "Bentley.AASHTO.WebSplicePlate")
+        {
+            Match status = Regex.Match(Output, @"Joint 1: " + Regex.Escape(ClassName) + @": (\w+), critical ratio ([0-9.]+) \(load \d+\)");
+            Assert.True(status.Success, Output);
+            return double.Parse(status.Groups[2].Value, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void StartDesignsTheSampleModelJointsThroughTheAssignerAndReportsThem()
+        {
+            string output;
+            Assert.Equal(0, RunStart(out output, Sample("aashto.txt")));
+            double ratio = CriticalRatio(output);
+            // The critical ratio is the report's largest capacity ratio (bolt shear under Strength I),
+            // below 1, so the connection is OK.
+            Assert.Contains(string.Format(CultureInfo.InvariantCulture, "ratio {0:0.000}", ratio), output);
+            Assert.Contains("Joint 1: Bentley.AASHTO.WebSplicePlate: OK,", output);
+            Assert.Contains("Combination Factor [Service] - Service II, Eta = 1", output);
+
+            // The same model with every force doubled (factors and limit states kept) is more loaded.
+            string doubled = Path.GetTempFileName();
+            File.WriteAllText(doubled, Regex.Replace(File.ReadAllText(Sample("aashto.txt")), @"\b((?:Vt|Mr|V2|M33)\w*)=([0-9.e]+)",
+                m => m.Groups[1].Value + "=" + (2 * double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture)).ToString("R", CultureInfo.InvariantCulture)));
+            Assert.Equal(0, RunStart(out output, doubled));
+            Assert.True(CriticalRatio(output) > ratio, output);
+        }
+
+        [Fact]
+        public void AModelSectionTheCatalogueLacksEndsInTheConnectionsOwnError()
+        {
+            string file = Path.GetTempFileName(), output;
+            File.WriteAllText(file, File.ReadAllText(Sample("aashto.txt")).Replace("W14X90", "W99X999"));
+
+            Assert.Equal(0, RunStart(out output, file));
+            // The web splice plate (acronym WCP, on a beam splice) rejects both members' sections.
+            Assert.Contains("Joint 1: WCP (BS): ", output);
+            Assert.DoesNotContain("critical ratio", output);
+        }
+
+        [Fact]
+        public void AConnectionFileWithoutLoadsIsReportedAsSuch()
+        {
+            string output;
+            Assert.Equal(0, RunStart(out output, Sample("noloads.ctx")));
+            Assert.Contains("Connection: Bentley.AASHTO.WebSplicePlate: no loads, not designed", output);
         }
 
         [Fact]

@@ -25,7 +25,12 @@ namespace ConnectionDesignFramework.Design
 
         Note,
         NonCritical,
-        PotentialProblem
+        PotentialProblem,
+        Error,
+        FinalDesign,
+        INVALID_INPUT,
+        Informative,
+        Width,
     }
 
     /// <summary>

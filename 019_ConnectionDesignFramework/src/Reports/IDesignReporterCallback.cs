@@ -82,7 +82,13 @@ namespace ConnectionDesignFramework.Reports
     {
         MainTitle,
         Title,
-        SubTitle
+        SubTitle,
+        ConnectionElement,
+        Ititle2,
+        Ititle3,
+        Normal,
+        Section,
+        SubSubheading,
     }
 
     /// <summary>

@@ -12,6 +12,8 @@ namespace SteelFrameConnectionElements
         BottomFlange,
         Right,
         Left,
+        Up,
+        Down,
     }
 
 }

@@ -5,7 +5,13 @@ namespace SteelFrameConnectionElements
         Triangular,
         PerpendicularToBeamWebBehindColumnFlange,
         ParallelToBeamWebBehindColumnFlange,
-        Automatic };
+        Automatic, 
+        Pocket,
+        SHEAR_LUG,
+        ShearLug,
+        ShearStub,
+        WeldedShearLugs,
+        WeldedStubs,};
 
     public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial, };
 

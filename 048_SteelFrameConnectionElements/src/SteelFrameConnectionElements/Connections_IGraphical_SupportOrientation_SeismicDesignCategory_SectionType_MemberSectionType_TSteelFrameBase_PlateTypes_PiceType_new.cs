@@ -41,7 +41,16 @@ namespace SteelFrameConnectionElements
 		RolledSection,
 		Split,
 		TTop,
-		TBottom };
+		TBottom, 
+		Built_up_I,
+		Channel,
+		HShape,
+		Haunches,
+		IBeam,
+		KSectionBeam,
+		Standard,
+		WBeam,
+		WShape,};
 
 
     [Guid("719E15A7-6D5C-4D2E-9071-2864D18C9FB1"), ComVisible(true)]

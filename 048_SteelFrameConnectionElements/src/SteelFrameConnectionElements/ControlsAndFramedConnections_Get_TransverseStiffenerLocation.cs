@@ -68,7 +68,8 @@ namespace SteelFrameConnectionElements
         SIZE22,
         SIZE25,
         SIZE29,
-        SIZE32
+        SIZE32,
+        FivedEights,
     }
     /// <summary>
     /// Only quarter turns are represented.
@@ -90,7 +91,15 @@ namespace SteelFrameConnectionElements
         Longitudinal,
         Transverse,
         NONE,
-        Transversal
+        Transversal,
+        BearingVertical,
+        Below,
+        Normal,
+        Parallel,
+        Perpendicular,
+        Short,
+        SlottedLong,
+        VerticalSlot,
     }
 
     public enum SpliceGirderAlignment
@@ -104,7 +113,8 @@ namespace SteelFrameConnectionElements
         Case1,
         Case2,
         Case3,
-        Case4
+        Case4,
+        AlignToOutsideFace
     }
 
 }

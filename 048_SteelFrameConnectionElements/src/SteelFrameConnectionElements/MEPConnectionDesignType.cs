@@ -12,5 +12,6 @@ namespace SteelFrameConnectionElements
         Stiffened_MEP,
         Web_Gusset_MEP,
         NotApply,
+        BeamSplice,
     }
 }

@@ -46,6 +46,7 @@ namespace SteelFrameConnectionElements
         CTDoubler,
         CutrefinedFlange,
         TopAndBottomFlangeOnlyWithStiffeners,
-        BoltedAngle
+        BoltedAngle,
+        Slope,
     }
 }

@@ -49,7 +49,27 @@ namespace SteelFrameConnectionElements
         End,
         MITER_BACK,
         ShearTableDoubleBoltsAngle,
-        ShearTableDoubleWeldsAngle
+        ShearTableDoubleWeldsAngle,
+        Beam,
+        BeamtoBeam,
+        BeamtoCFlaneWeb,
+        Beamtoweb,
+        Bolted,
+        BottomFlange,
+        CleatedWeb,
+        Column,
+        ColumnFlangeToBeamFlange,
+        Cut,
+        Direct,
+        Flange,
+        Girder,
+        JOINT_ONLY,
+        SteelOfSteel,
+        SupportFlange,
+        SupportTypeAngle,
+        TypeB_FCP,
+        TypeCS,
+        WeldWeb,
     };
 
     /// <summary>
@@ -99,7 +119,9 @@ namespace SteelFrameConnectionElements
         StiffenedWTTadded,
         HSSToGusset,
         TOP_BOT,
-        LEFT_RIGHT
+        LEFT_RIGHT,
+        BoltedAngle,
+        WeldedBraceMember,
     }
     /// <summary>
     /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
@@ -143,7 +165,18 @@ namespace SteelFrameConnectionElements
         Web = 20,
         Beam = 21,
         Column = 22,
-        Coped = 23
+        Coped = 23,
+        Along,
+        FarSide,
+        Inner,
+        Inside,
+        NearSide,
+        OnBeamWeb,
+        OnFlange,
+        Outer,
+        Outside_Face,
+        Outstand,
+        User,
     }
 
     /// <summary>
@@ -175,7 +208,30 @@ namespace SteelFrameConnectionElements
         Right_Bottom = 17,
         Right_Top = 18,
         Web = 19,
-        WebSide = 20
+        WebSide = 20,
+        BottomBeamLeft,
+        BottomBeamRight,
+        BottomLeft,
+        BottomLeftBeam,
+        BottomLeftColumn,
+        BottomRight,
+        BottomRightBeam,
+        BottomRightColumn,
+        EndPlate,
+        LeftBottom,
+        LeftSide,
+        LeftTop,
+        RightBottom,
+        RightGusset,
+        RightSide,
+        RightTop,
+        TopGusset,
+        TopLeft,
+        TopLeftBeam,
+        TopLeftColumn,
+        TopRight,
+        TopRightBeam,
+        TopRightColumn,
     }
 
     /// <summary>
@@ -209,7 +265,19 @@ namespace SteelFrameConnectionElements
         Left,
         Up,
         Right,
-        Down
+        Down,
+        BottomLeft,
+        BottomRight,
+        LeftBottom,
+        LeftBrace,
+        LeftTop,
+        LowerBrace,
+        RightBottom,
+        RightTop,
+        TopLeft,
+        TopRight,
+        UpperBrace,
+        UpperLeftBrace,
     }
 
     /// <summary>
@@ -318,7 +386,14 @@ namespace SteelFrameConnectionElements
         TOP_BOT,
         LEFT_RIGHT,
         ANGLE_SEAT_TYPE,
-        ANGLE_CLAW_TYPE
+        ANGLE_CLAW_TYPE,
+        Bolted,
+        ColumnCleat,
+        ConnectorAngles,
+        DirectlyWeldedPlate,
+        ShearAxialConnection,
+        ShearConnection,
+        Welded,
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -329,6 +404,8 @@ namespace SteelFrameConnectionElements
         Automatic,
         Vertical,
         HorizontalAndVerticalDistances,
+        ByAccountingForKValues,
+        ByMacro,
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -365,7 +442,8 @@ namespace SteelFrameConnectionElements
         Smaller,
         Thinner,
         RoundStem,
-        NutBolt
+        NutBolt,
+        Nut,
     }
     public enum AdjacentBranchConfiguration
     {
@@ -407,7 +485,8 @@ namespace SteelFrameConnectionElements
         Bolt,
         HeadedStud,
         Headed3in1Hole,
-        Rebar
+        Rebar,
+        Cast,
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -453,7 +532,24 @@ namespace SteelFrameConnectionElements
         StandAndSlot,
         OversizeVerticalSlot,
         Default,
-        NSL
+        NSL,
+        nhtnt1,
+        nhtnt2,
+        nhtnt3,
+        LS,
+        LSlt,
+        NonStandardHoleOrthogoslot,
+        NonStandardHoleParallelSlot,
+        OversizeSlip,
+        Round,
+        ShortOrLongSlip,
+        SlottedIn,
+        Slt,
+        StandardSlot,
+        Standatdry,
+        StandatdryOverSize,
+        VerticalSlotOversized,
+        VerticalSlotStandard,
     }
 
     /// <summary>
@@ -598,6 +694,11 @@ namespace SteelFrameConnectionElements
         StrongAxis = 9,
         WeakAxis = 10,
         Independent = 12,
+        AUTOMATIC,
+        AUTOMATIC_OPTIMUM,
+        LongitudinalAxis,
+        ResultantAxis,
+        TransversalAxis,
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -631,7 +732,10 @@ namespace SteelFrameConnectionElements
         ASIFilledDuct,
         P4Rc,
         P4Pr,
-        P6
+        P6,
+        GraphicallyDetermined,
+        ParallelSides,
+        RadialLines,
     }
     public enum ExtendedEndPlateForms
     {
@@ -704,7 +808,14 @@ namespace SteelFrameConnectionElements
         Un_Stiffened_Seated = 28,
         Automatic = 29,
         Manual = 30,
-        AldaDor = 31
+        AldaDor = 31,
+        EndplateEndCol,
+        LargeAngle,
+        Shop,
+        SmallAngle,
+        SplicePlate,
+        Web,
+        WeldedByTopFlangeOnly,
     }
     public enum BraceConnectorType
     {
@@ -721,6 +832,9 @@ namespace SteelFrameConnectionElements
         CompleteArea,
         FixedAt075TimesFpcOrFypsi,
         UserEnteredValue,
+        AllBearingSurface,
+        EFFECTIVE_AREA,
+        GROSS_AREA,
     }
     public enum HollowSectionEndConnectionType
     {
@@ -785,7 +899,39 @@ namespace SteelFrameConnectionElements
         OverlapTop,
         OverlapBottom,
         OverlapBoth,
-        AngleSingleSided
+        AngleSingleSided,
+        BoltedDoublePlateCoverPlates,
+        BoltedDoublePlateForked,
+        BoltedSinglePlate,
+        BoltedSinglePlateFlattenedHSS,
+        ClawAngle,
+        DirectBolted,
+        DoubleForked,
+        EndPlateBolted,
+        EndPlateBoltedWithCoverPlates,
+        EndPlateBoltedWithSplice,
+        Forked,
+        GussetPocketed,
+        GussetPocketedNotched,
+        GussetSplit,
+        GussetSplitNotched,
+        HSSFlattened,
+        OpenSlottednotolerance,
+        OpenSlottedwithtolerance,
+        OpenperforatedforPSplateconnection,
+        PartialOpened,
+        SingleBarThroughSlot,
+        SingleRoundPipe,
+        SlottedBoltedWithCoverPlates,
+        SlottedBoltedWithSplice,
+        SlottedEndPlate,
+        Straight,
+        StraightCut,
+        TeeWelded,
+        WeldedDoublePlate,
+        WeldedDoublePlateCoverPlates,
+        WeldedDoublePlateForked,
+        WeldedEndPlate,
     }
     public enum FilletArrangeType
     {
@@ -849,7 +995,8 @@ namespace SteelFrameConnectionElements
         SkipRightPass,
         SidesAndTopTail,
         WebSidePlate,
-        Outside
+        Outside,
+        DoubleSided,
     }
     public enum FilletWeldGroupType
     {
@@ -925,6 +1072,8 @@ namespace SteelFrameConnectionElements
         Minor,
         X,
         Z,
+        YY,
+        ZZ,
     }
     public enum HSSSpliceMomentBoltConfiguration
     {
@@ -965,7 +1114,12 @@ namespace SteelFrameConnectionElements
         With_Pair_of_Holes,
         With_a_Centered_Hole,
         MODIFIED_END_TEE,
-        END_TEE
+        END_TEE,
+        BuiltUp,
+        NotSlotted,
+        RolledShapeTee,
+        Single,
+        Slotted,
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -981,6 +1135,7 @@ namespace SteelFrameConnectionElements
         InitialPosition,
         Automatic,
         UserDefined,
+        None,
     }
 
     [ComVisible(true)]
@@ -1002,7 +1157,20 @@ namespace SteelFrameConnectionElements
         Auto = 9,
         Middle = 10,
         Inside = 11,
-        CenteredFarApart = 12
+        CenteredFarApart = 12,
+        Central,
+        Default,
+        FirstPosition,
+        FlangeToLeft,
+        Matching,
+        Outside,
+        ReallyUpper,
+        Right,
+        RightLower,
+        Symmetrcial,
+        TOP,
+        Top,
+        TopAndBottomFlange,
     }
     public enum MEPBoltConfiguration
     {
@@ -1104,9 +1272,8 @@ namespace SteelFrameConnectionElements
         Angle45,
         _135,
         Auto,
-        nhtnt1,
-        nhtnt2,
-        nhtnt3
+        TwoCoupledDownRotations,
+        TwoCoupledUpRotations,
     }
     public enum ChordConnectedFaceLocation
     {
@@ -1138,7 +1305,11 @@ namespace SteelFrameConnectionElements
         ExtendedEndPlate,
         ExtendedUnStiffenedEndPlate,
         Unstiffened,
-        FourBoltsExtendedUnstiffenedΙΙ
+        FourBoltsExtendedUnstiffenedΙΙ,
+        FlushBolted,
+        flush,
+        oneWay,
+        stiffened,
     }
 
     public enum GirderBeamAlignment
@@ -1153,7 +1324,19 @@ namespace SteelFrameConnectionElements
         On_the_side,
         Inline,
         Right,
-        Left
+        Left,
+        ALONG_MEMBER_EDGE,
+        BeamFlangeLeft,
+        BeamTopAboveSupport,
+        BeamTopBelowSupport,
+        CentroidAligned,
+        Customized,
+        Flush,
+        FlushTop,
+        NotFlushTop,
+        TOPFLANGE,
+        TopAligned,
+        eccentric,
     }
 
     public enum BracketConnectorTypes
@@ -1193,7 +1376,9 @@ namespace SteelFrameConnectionElements
         Outer,
         Bottom,
         Both,
-        Web
+        Web,
+        NP,
+        Undefined,
     }
 
     /// <summary>
@@ -1271,7 +1456,12 @@ namespace SteelFrameConnectionElements
         ExteriorCorner,
         InteriorCorner,
         EndCorner,
-        MiddleCorner
+        MiddleCorner,
+        OnColumnBelow,
+        OnSideofSupport,
+        OnTopofThisSupport,
+        OtherConfiguration,
+        OtherConfigurationBeam,
     }
 
     /// <summary>
@@ -1290,6 +1480,7 @@ namespace SteelFrameConnectionElements
         Linear,
         Parabolic,
         InPlaneOfTheBendingAssumingALinearPressureDistribution,
+        Exact,
     }
 
     /// <summary>
@@ -1329,7 +1520,13 @@ namespace SteelFrameConnectionElements
         Perpendicular,
         ParallelBeamFlange,
         ParallelBeamWeb,
-        UsingWebTransverseStiffeners
+        UsingWebTransverseStiffeners,
+        DownSide,
+        LongitudinalAxis,
+        PARALLEL_TO_MAJOR_AXIS,
+        PARALLEL_TO_MINOR_AXIS,
+        UpSide,
+        Width,
     }
 
     /// <summary>
@@ -1366,6 +1563,9 @@ namespace SteelFrameConnectionElements
         Type_II,
         Type_III,
         Trapezoidal,
-        Triangular
+        Triangular,
+        WithChannels,
+        WithStiffeners,
+        WithoutStiffeners,
     }
 }

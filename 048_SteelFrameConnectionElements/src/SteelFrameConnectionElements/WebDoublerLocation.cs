@@ -7,6 +7,8 @@ namespace SteelFrameConnectionElements
         Top,
         Bottom,
         SingleCenter,
-        Adjacent, };
+        Adjacent, 
+        None,
+        PanelZone,};
 
 }

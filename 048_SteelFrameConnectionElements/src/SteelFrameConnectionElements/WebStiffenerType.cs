@@ -13,5 +13,9 @@ namespace SteelFrameConnectionElements
         DoubleSided,
         PairSingleSided,
         PairDoubleSided,
-        DoublerDiagonal };
+        DoublerDiagonal,
+        Bilateral,
+        Both,
+        Continuity,
+        Opposed };
 }

@@ -29,6 +29,12 @@ namespace SteelFrameConnectionElements
         CJP_BoxFlag = 22,
         PJP_BoxFlag = 23,
         FilletDouble = 24,
-        ShopWeld = 25 }
+        ShopWeld = 25, 
+        FilletWeld,
+        FilletWelded,
+        FlareBevel,
+        FullJointPenetration,
+        SingleWeldSinglePlate,
+        Welded,}
 
 }

@@ -9,9 +9,9 @@ namespace ConnectionDesignFramework.Model
     /// </summary>
     public class AASHTOModelJointFactory : IAASHTOModelJointFactory
     {
-        public IModelJointDesignSupportBeam CreateModelJointDesignSupportBeamMomentAASHTO()
+        public IModelJointDesignSupportBeam CreateModelJointDesignSupportBeamMomentAASHTO(int loadConditionsCount)
         {
-            return new ModelJointDesignSupportBeam();
+            return new ModelJointDesignSupportBeam(loadConditionsCount);
         }
     }
 }

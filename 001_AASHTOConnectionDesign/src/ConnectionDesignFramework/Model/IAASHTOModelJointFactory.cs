@@ -11,7 +11,11 @@ namespace ConnectionDesignFramework.Model
     [ComVisible(true)]
     public interface IAASHTOModelJointFactory
     {
+        /// <summary>
+        /// The joint design's beam holds one entry per load condition in each force array, as the
+        /// other codes' support-beam factories size theirs.
+        /// </summary>
         [DispId(1)]
-        IModelJointDesignSupportBeam CreateModelJointDesignSupportBeamMomentAASHTO();
+        IModelJointDesignSupportBeam CreateModelJointDesignSupportBeamMomentAASHTO(int loadConditionsCount);
     }
 }

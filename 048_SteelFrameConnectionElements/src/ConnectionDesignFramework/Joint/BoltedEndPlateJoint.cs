@@ -994,7 +994,7 @@ namespace ConnectionDesignFramework.Joint
                 + this.GetPlateLengthAboveBeamFlange() + this.GetPlateLengthBelowBeamFlange();
         }
 
-        private double GetBoltLength()
+        protected double GetBoltLength()
         {
             RSupportInfo rsupportInfo = this.CreateSupportInfo();
             return this.PlateThickness + (rsupportInfo.SectionIsHSS ? this.ConnectionPlateThickness : rsupportInfo.ConnectedThickness);
@@ -1386,6 +1386,43 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private bool MorrisStiffenerApplies() => this.WebPanelZoneStiffenersType == WebStiffenerType.Morris && (this.MorrisStiffenerLocation == StiffenerLocation.AtFlange || this.MorrisStiffenerLocation == StiffenerLocation.AtBolts_1_2 && this.InnerTopBoltNRow > 1 || this.MorrisStiffenerLocation == StiffenerLocation.AtBolts_2_3 && this.InnerTopBoltNRow > 2 || this.MorrisStiffenerLocation == StiffenerLocation.AtBolts_3_4 && this.InnerTopBoltNRow > 3 || this.MorrisStiffenerLocation == StiffenerLocation.AtBolts_4_5 && this.InnerTopBoltNRow > 4 || this.MorrisStiffenerLocation == StiffenerLocation.AtBolts_5_6 && this.InnerTopBoltNRow > 5);
 
+        #region Design infos (the AISC moment end-plate designs read these)
+        public BeamFlangeStiffenerLocation BeamFlangeStiffenersLocation => this.GetBeamFlangeStiffenersLocation();
+
+        /// <summary>
+        /// Distance from the column face to the beam's plastic hinge (AISC 358 extended end plate):
+        /// with stiffeners at both flanges the stiffener length plus the plate thickness, else the
+        /// lesser of half the beam depth and three mean flange widths.
+        /// </summary>
+        public double PlasticHingeDistance
+        {
+            get
+            {
+                RBeamIInfo beam = this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition);
+                if (this.GetBeamFlangeStiffenersLocation() == BeamFlangeStiffenerLocation.Both)
+                    return this.GetBeamStiffenerLength() + this.PlateThickness;
+                return Math.Min(beam.d / 2.0, 3.0 * (beam.bftop + beam.bfbot) / 2.0);
+            }
+        }
+
+        public RBeamToColumnConnectorInfo CreateConnectorInfo() =>
+            new RBeamToColumnConnectorInfo(this.BoltsSupport, MomentConnectorTypes.MomentEndPlate, ConnectionTypes.Bolted, this.BoltColumns, this.PlateHoleType,
+                                           this.PlateThickness, this.GetPlateHeight(), this.PlateWidth, this.SupportSpaH, this.BeamTopFlangeWeldSize, this.PlateVertSlot);
+
+        /// <summary>
+        /// The opposite beam's connector, on the same column bolts, as the flange-plate joint gives it.
+        /// </summary>
+        public RBeamToColumnConnectorInfo CreateOppositeConnectorInfo() =>
+            new RBeamToColumnConnectorInfo(this.BoltsSupport, this.LeftBeamConnectorType, ConnectionTypes.Bolted, this.BoltColumns, this.PlateHoleType,
+                                           this.LeftConnectorThickness, this.LeftBeamSection.Depth, this.LeftBeamSection.Width, this.SupportSpaH, this.BeamTopFlangeWeldSize, this.PlateVertSlot);
+
+        public bool FlangeForcesCoincide() => MathEx.IsEqual(this.LeftArm, this.RightArm, 0.1 * GlobalUnitSystem.Length.mm);
+
+        public RColumnPanelZoneInfo CreateColumnPanelZoneInfo() =>
+            new RColumnPanelZoneInfo(this.WebPanelZoneStiffenersType, this.DoublerLocation, this.TransverseStiffenersLocation,
+                                     this.RightArm, this.LeftArm, this.LeftBeamSlopeAngle, this.HasOppositeBeam, this.FlangeForcesCoincide(), this.CenteredBeamMembers);
+        #endregion
+
         private bool ConsiderBeamFlangeStiffener() => this.GetBeamFlangeStiffenersLocation() != BeamFlangeStiffenerLocation.None;
 
         private RectangularPlateInfo CreateRectangularPlateInfo() => new RectangularPlateInfo(this.GetPlateHeight(), this.PlateWidth, this.PlateThickness, this.Material);
@@ -1568,7 +1605,7 @@ namespace ConnectionDesignFramework.Joint
             return new RMorrisStiffenerDrawingInfo(this.MorrisStiffenerHorizontalLength, this.WebStiffenerTp, this.WebStiffenerWidth, rsupportInfo.ConnectedDepth - 2.0 * rsupportInfo.ConnectedThickness, this.GetMorrisDepth(), this.WebStiffenerWeldSize, 0.5 * GlobalUnitSystem.Length.In);
         }
 
-        private RMorrisStiffenerInfo CreateMorrisStiffenerInfo()
+        public RMorrisStiffenerInfo CreateMorrisStiffenerInfo()
         {
             var horizontalLength = this.MorrisStiffenerHorizontalLength;
             var width = this.WebStiffenerWidth;

@@ -34,7 +34,8 @@ namespace SteelFrameConnectionElements.BasePlate
     {
         Center,
         Left,
-        Right
+        Right,
+        COLUMN_FACE,
     }
 
     public delegate string TOnGetTitle(string LoadDescription);

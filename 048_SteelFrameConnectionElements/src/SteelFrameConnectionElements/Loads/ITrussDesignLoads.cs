@@ -29,7 +29,8 @@ namespace SteelFrameConnectionElements.Loads
 		ShearConnectionFinalStrength = 16,
 		SlipCritical = 17,
 		Critical = 18,
-		Ultimate = 19
+		Ultimate = 19,
+		Other = 20
 	}
 
 	/// <summary>

@@ -211,9 +211,11 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
             switch (chordShape)
             {
                 case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
                     return ChordAxialOnTheHighestCompressionSide(leftAxial, rightAxial);
 
                 case SectionShapes.T:
+                case SectionShapes.HSS_CALVALIN:
                     return ChordAxialOnTheLowestCompressionSide(leftAxial, rightAxial);
 
                 default:
@@ -322,9 +324,11 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
             switch (chordShape)
             {
                 case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
                     return LoadCalcs.ChordMomentOnTheHighestCompressionSide(leftAxial, rightAxial, leftMoment, rightMoment, sectionArea, sectionModulus);
 
                 case SectionShapes.T:
+                case SectionShapes.HSS_CALVALIN:
                     return LoadCalcs.ChordMomentOnTheLowestCompressionSide(leftAxial, rightAxial, leftMoment, rightMoment, sectionArea, sectionModulus);
 
                 default:

@@ -176,7 +176,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private void ReportInteraction()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 if (m_designerMoment != null)

@@ -327,29 +327,29 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                     // branch with neither shows none.
                     if (m_considerBranchTension)
                     {
-                        m_designer.ReportCheck(LanguageReport.WallSlenderness, () => CheckRoundBranchSlendernessTensionCompression(branch));
+                        m_designer.ReportCheck(LanguageReport.WallSlenderness, () => CheckRoundBranchSlendernessTensionCompression(branch), DataType.Ratio);
                     }
 
                     if (m_considerBranchCompression)
                     {
-                        m_designer.ReportCheck(LanguageReport.WallSlenderness, () => CheckRoundBranchSlendernessCompression(branch));
+                        m_designer.ReportCheck(LanguageReport.WallSlenderness, () => CheckRoundBranchSlendernessCompression(branch), DataType.Ratio);
                     }
 
-                    m_designer.ReportCheck(LanguageReport.WidthRatio, () => CheckRoundWidthRatio(branch));
+                    m_designer.ReportCheck(LanguageReport.WidthRatio, () => CheckRoundWidthRatio(branch), DataType.Ratio);
                     // Material strength checks pass the stress data type so the yield strength is
                     // shown as a stress value; the other checks report unitless ratios.
                     m_designer.ReportCheck(LanguageReport.MaterialStrength, () => CheckRoundBranchMaterialStrength(branch), DataType.Stress);
-                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, () => CheckRoundBranchMaterialDuctility(branch));
+                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, () => CheckRoundBranchMaterialDuctility(branch), DataType.Ratio);
                 }
                 else
                 {
-                    m_designer.ReportCheck(LanguageReport.LargerWallSlenderness, () => CheckRectangularBranchLargerWallSlenderness(branch));
-                    m_designer.ReportCheck(LanguageReport.SmallerWallSlenderness, () => CheckRectangularBranchSmallerWallSlenderness(branch));
-                    m_designer.ReportCheck(LanguageReport.LargerWallWidthRatio, () => CheckRectangularBranchLargerWallWidthRatio(branch));
-                    m_designer.ReportCheck(LanguageReport.SmallerWallWidthRatio, () => CheckRectangularBranchSmallerWallWidthRatio(branch));
-                    m_designer.ReportCheck(LanguageReport.AspectRatio, () => CheckRectangularBranchAspectRatio(branch));
+                    m_designer.ReportCheck(LanguageReport.LargerWallSlenderness, () => CheckRectangularBranchLargerWallSlenderness(branch), DataType.Ratio);
+                    m_designer.ReportCheck(LanguageReport.SmallerWallSlenderness, () => CheckRectangularBranchSmallerWallSlenderness(branch), DataType.Ratio);
+                    m_designer.ReportCheck(LanguageReport.LargerWallWidthRatio, () => CheckRectangularBranchLargerWallWidthRatio(branch), DataType.Ratio);
+                    m_designer.ReportCheck(LanguageReport.SmallerWallWidthRatio, () => CheckRectangularBranchSmallerWallWidthRatio(branch), DataType.Ratio);
+                    m_designer.ReportCheck(LanguageReport.AspectRatio, () => CheckRectangularBranchAspectRatio(branch), DataType.Ratio);
                     m_designer.ReportCheck(LanguageReport.MaterialStrength, () => CheckRectangularBranchMaterialStrength(branch), DataType.Stress);
-                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, () => CheckRectangularBranchMaterialDuctility(branch));
+                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, () => CheckRectangularBranchMaterialDuctility(branch), DataType.Ratio);
                 }
             }
             finally
@@ -369,17 +369,17 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 {
                     // Chord checks are passed as method groups since they depend only on the
                     // stored chord; branch checks use lambdas to capture the branch argument.
-                    m_designer.ReportCheck(LanguageReport.WallSlenderness, CheckRoundChordWallSlenderness);
+                    m_designer.ReportCheck(LanguageReport.WallSlenderness, CheckRoundChordWallSlenderness, DataType.Ratio);
                     m_designer.ReportCheck(LanguageReport.MaterialStrength, CheckRoundChordMaterialStrength, DataType.Stress);
-                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, CheckRoundChordMaterialDuctility);
+                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, CheckRoundChordMaterialDuctility, DataType.Ratio);
                 }
                 else
                 {
-                    m_designer.ReportCheck(LanguageReport.LargerWallSlenderness, CheckRectangularChordLargerWallSlenderness);
-                    m_designer.ReportCheck(LanguageReport.SmallerWallSlenderness, CheckRectangularChordSmallerWallSlenderness);
-                    m_designer.ReportCheck(LanguageReport.AspectRatio, CheckRectangularChordAspectRatio);
+                    m_designer.ReportCheck(LanguageReport.LargerWallSlenderness, CheckRectangularChordLargerWallSlenderness, DataType.Ratio);
+                    m_designer.ReportCheck(LanguageReport.SmallerWallSlenderness, CheckRectangularChordSmallerWallSlenderness, DataType.Ratio);
+                    m_designer.ReportCheck(LanguageReport.AspectRatio, CheckRectangularChordAspectRatio, DataType.Ratio);
                     m_designer.ReportCheck(LanguageReport.MaterialStrength, CheckRectangularChordMaterialStrength, DataType.Stress);
-                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, CheckRectangularChordMaterialDuctility);
+                    m_designer.ReportCheck(LanguageReport.MaterialDuctility, CheckRectangularChordMaterialDuctility, DataType.Ratio);
                 }
             }
             finally

@@ -813,7 +813,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         private void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch1TotalRatio, SimpleFunctionDelegate branch2TrussRatio,
                                        SimpleFunctionDelegate branch2TotalRatio, SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 if (this.ConsiderMomentConnection(m_branch1MomentLoads))

@@ -3,6 +3,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
     public enum TStiffenerType
     {
         stPlates,
-        stChannel
+        stChannel,
+        NO_STIFFENER,
+        STIFFENER,
     }
 }
