@@ -324,17 +324,17 @@ namespace JalsaLia.BS5950_00.Design
 				m_designer.ReportCheck (LanguageReport.HorizontalBoltSpacing, CheckPlateHorizontalBoltSpacing, DataType.Length);
 				
 				// A flush plate has no extension, so there is no vertical edge distance to check.
-				if (m_plateInfo.PlateExtensionType != ExtendedPlateConfiguration.FlushEndPlate) {
+				if (m_plateInfo.PlateExtensionType != ExtendedPlateConfiguration.Flush) {
 					m_designer.ReportCheck (LanguageReport.VerticalEdgeDistance, CheckPlateVerticalEdgeDistance, DataType.Length);
 				}
 				
 				m_designer.ReportCheck (LanguageReport.HorizontalEdgeDistance, CheckPlateHorizontalEdgeDistance, DataType.Length);
 				
-				if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedEndPlate) {
+				if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedTop) {
 					m_designer.ReportCheck (LanguageReport.FlushExtensionLength, CheckTopFlushExtensionLength, DataType.Length);
 				}
 				
-				if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedUnStiffenedEndPlate) {
+				if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedBottom) {
 					m_designer.ReportCheck (LanguageReport.FlushExtensionLength, CheckBottomFlushExtensionLength, DataType.Length);
 				}
 				
@@ -831,12 +831,12 @@ namespace JalsaLia.BS5950_00.Design
 			// treated as unbounded, so it never governs bearing.
 			if (m_designParameters.IsColumnEnd) {
 				switch (m_plateInfo.PlateExtensionType) {
-					case ExtendedPlateConfiguration.FlushEndPlate:
-					case ExtendedPlateConfiguration.ExtendedUnStiffenedEndPlate:
+					case ExtendedPlateConfiguration.Flush:
+					case ExtendedPlateConfiguration.ExtendedBottom:
 						ShortestDistance = m_plateInfo.FlushExtensionLength + m_boltsDesignInfo.InnerTopBoltGroupInfo.DistanceToBeamFlange;
 						break;
-					case ExtendedPlateConfiguration.ExtendedEndPlate:
-					case ExtendedPlateConfiguration.Unstiffened:
+					case ExtendedPlateConfiguration.ExtendedTop:
+					case ExtendedPlateConfiguration.ExtendedBoth:
 						ShortestDistance = GetPlateBoltInfo().Lev;
 						break;
 					default:
@@ -946,16 +946,21 @@ namespace JalsaLia.BS5950_00.Design
 			switch (m_beamInfo.BeamType) {
 				case MemberSectionType.Split:
 				case MemberSectionType.TTop:
+				case MemberSectionType.Prismatic:
+				case MemberSectionType.RolledSection:
 					// For these section types, the clear web height between the flanges holds both
-					// the top and bottom groups.
+					// the top and bottom groups (the joint gives a beam without haunch as prismatic,
+					// the BS end plate connection as rolled).
 					ConnectedHeight = m_beamInfo.d - m_beamInfo.tftop - m_beamInfo.tfbot;
 					TotalBoltsPatternLength += m_boltsDesignInfo.InnerBottomBoltGroupInfo.DistanceToBeamFlange + (m_boltsDesignInfo.InnerBottomBoltGroupInfo.RowCount - 1) * m_boltsDesignInfo.InnerBottomBoltGroupInfo.VerticalSpacing;
 					break;
 				
 				case MemberSectionType.TBottom:
-					// A bottom-haunch section adds the haunch depth, less the haunch flange, to
-					// the available height. The haunch group replaces the bottom group in the
-					// pattern.
+				case MemberSectionType.Haunched:
+				case MemberSectionType.BUILT_UP:
+					// A bottom-haunch section (the joint's haunched beam, the connection's built-up
+					// one) adds the haunch depth, less the haunch flange, to the available height.
+					// The haunch group replaces the bottom group in the pattern.
 					ConnectedHeight = m_beamInfo.d - m_beamInfo.tfbot + m_haunchInfo.InitialDepth - m_haunchInfo.SectionTf;
 					TotalBoltsPatternLength += m_boltsDesignInfo.OuterHaunchBoltGroupInfo.DistanceToBeamFlange + (m_boltsDesignInfo.InnerHaunchBoltGroupInfo.RowCount - 1) * m_boltsDesignInfo.InnerHaunchBoltGroupInfo.VerticalSpacing;
 					break;
@@ -1035,7 +1040,7 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void POnSetTensionBolts (int Value)
 		{
-			m_boltsDesignInfo.InnerTopBoltGroupInfo.RowCount = Value;
+			m_boltsDesignInfo.InnerTopBoltGroupInfoRowCount = Value;
 		}
 
 		private bool POnValidNrowTension ()
@@ -1059,7 +1064,8 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void POnSetShearBolts (int Value)
 		{
-			m_boltsDesignInfo.InnerBottomDesignBoltGroupInfo.RowCount = Value;
+			var shearBolts = m_boltsDesignInfo.InnerBottomDesignBoltGroupInfo;
+			shearBolts.RowCount = Value; // the row count is the joint's shared alert value
 		}
 		
 		private bool POnValidNrowShear ()
@@ -1080,7 +1086,8 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void POnSetBeamTopFlangeWeldSize (double Value)
 		{
-			m_weldsDesignInfo.TopFlange.WeldSize = Value;
+			var weld = m_weldsDesignInfo.TopFlange;
+			weld.WeldSize = Value; // the weld size is the joint's shared alert value
 		}
 
 		private bool POnValidBeamTopFlangeWeldSize ()
@@ -1105,7 +1112,8 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void POnSetHaunchFlangeWeldSize (double Value)
 		{
-			m_weldsHaunchDesignInfo.Flange.WeldSize = Value;
+			var weld = m_weldsHaunchDesignInfo.Flange;
+			weld.WeldSize = Value; // the weld size is the joint's shared alert value
 		}
 
 		private bool POnValidHaunchFlangeWeldSize ()
@@ -1128,7 +1136,8 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void POnSetBeamBottomFlangeWeldSize (double Value)
 		{
-			m_weldsDesignInfo.BottomFlange.WeldSize = Value;
+			var weld = m_weldsDesignInfo.BottomFlange;
+			weld.WeldSize = Value; // the weld size is the joint's shared alert value
 		}
 
 		private bool POnValidBeamBottomFlangeWeldSize ()
@@ -1151,7 +1160,8 @@ namespace JalsaLia.BS5950_00.Design
 
 		private void POnSetBeamWebWeldSize (double Value)
 		{
-			m_weldsDesignInfo.Web.WeldSize = Value;
+			var weld = m_weldsDesignInfo.Web;
+			weld.WeldSize = Value; // the weld size is the joint's shared alert value
 		}
 
 		private bool POnValidBeamWebWeldSize ()
@@ -1339,14 +1349,14 @@ namespace JalsaLia.BS5950_00.Design
 		
 		private void FinalizeOptimization ()
 		{
-			if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedEndPlate) {
+			if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedTop) {
 				// For an extended plate, the extension length is governed by the bottom flange
 				// weld, and for an unstiffened extended plate by the top flange weld. The two
 				// geometry checks use the same pairing.
 				m_plateInfo.FlushExtensionLength = m_designCode.GetMinimumEndPlateExtensionLenght (m_plateInfo.Thickness, m_weldsDesignInfo.BottomFlange.WeldSize);
 			}
 			
-			if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedUnStiffenedEndPlate) {
+			if (m_plateInfo.PlateExtensionType == ExtendedPlateConfiguration.ExtendedBottom) {
 				m_plateInfo.FlushExtensionLength = m_designCode.GetMinimumEndPlateExtensionLenght (m_plateInfo.Thickness, m_weldsDesignInfo.TopFlange.WeldSize);
 			}
 		}
@@ -2126,16 +2136,16 @@ namespace JalsaLia.BS5950_00.Design
 			double ShortestDistance;
 			
 			switch (m_plateInfo.PlateExtensionType) {
-				case ExtendedPlateConfiguration.FlushEndPlate:
+				case ExtendedPlateConfiguration.Flush:
 					ShortestDistance = GetPlateShortestVerticalEdgeDistanceMinimumBoltEdgeDistanceForFlushPlate ();
 					break;
-				case ExtendedPlateConfiguration.ExtendedEndPlate:
+				case ExtendedPlateConfiguration.ExtendedTop:
 					ShortestDistance = Math.Min (m_plateInfo.FlushExtensionLength + m_boltsDesignInfo.InnerTopBoltGroupInfo.DistanceToBeamFlange, m_plateInfo.BoltHoleInfo.Lev);
 					break;
-				case ExtendedPlateConfiguration.ExtendedUnStiffenedEndPlate:
+				case ExtendedPlateConfiguration.ExtendedBottom:
 					ShortestDistance = Math.Min (m_plateInfo.FlushExtensionLength + m_boltsDesignInfo.InnerBottomDesignBoltGroupInfo.DistanceToBeamFlange, m_plateInfo.BoltHoleInfo.Lev);
 					break;
-				case ExtendedPlateConfiguration.Unstiffened:
+				case ExtendedPlateConfiguration.ExtendedBoth:
 					ShortestDistance = m_plateInfo.BoltHoleInfo.Lev;
 					break;
 				default:
@@ -2360,15 +2370,15 @@ namespace JalsaLia.BS5950_00.Design
 			// moment and in compression under negative moment. Every other configuration has one
 			// row on each side.
 			switch (m_plateInfo.PlateExtensionType) {
-				case ExtendedPlateConfiguration.FlushEndPlate:
+				case ExtendedPlateConfiguration.Flush:
 					BoltsPattern.OutsideTensionBolts = 0;
 					BoltsPattern.OutsideCompressionBolts = 0;
 					break;
-				case ExtendedPlateConfiguration.ExtendedEndPlate:
+				case ExtendedPlateConfiguration.ExtendedTop:
 					BoltsPattern.OutsideTensionBolts = Position == POSITIVE ? 1 : 0;
 					BoltsPattern.OutsideCompressionBolts = Position == POSITIVE ? 0 : 1;
 					break;
-				case ExtendedPlateConfiguration.Unstiffened:
+				case ExtendedPlateConfiguration.ExtendedBoth:
 					BoltsPattern.OutsideTensionBolts = 1;
 					BoltsPattern.OutsideCompressionBolts = 1;
 					break;

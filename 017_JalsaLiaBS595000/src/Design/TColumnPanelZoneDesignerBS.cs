@@ -799,7 +799,9 @@ namespace JalsaLia.BS5950_00.Design
             }
             set
             {
+                // The doubler's length takes the opposite connector this designer holds.
                 m_doublerStiffenerDesigner = value;
+                value?.AssignOppositeData(m_oppositeConnectorInfo);
             }
         }
         public TTransverseStiffenerDesignBS TransverseStiffenerDesign

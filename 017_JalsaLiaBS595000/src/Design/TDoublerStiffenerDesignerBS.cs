@@ -45,6 +45,15 @@ namespace JalsaLia.BS5950_00.Design
 		}
 
 		/// <summary>
+		/// The minimum length, g + Lc + Dc/2, takes the gauge and the leg distance (its length) of
+		/// the connector held here and the column depth.
+		/// </summary>
+		private SmallDimensionCheckConstrains CheckDoublerLength()
+		{
+			return new SmallDimensionCheckConstrains(m_doublerStiffenerInfo.Length, m_designCode.GetDoublerMinimumLength(m_supportMemberInfo.ConnectedDepth, m_oppositeConnectorInfo.BoltSpaH, m_oppositeConnectorInfo.BasicPlateInfo.Length), null);
+		}
+
+		/// <summary>
 		/// Example: connected depth 300, flange 15, root radius 10 gives 300 - 2*(15+10) = 250.
 		/// </summary>
 		private double GetDoublersWidth()

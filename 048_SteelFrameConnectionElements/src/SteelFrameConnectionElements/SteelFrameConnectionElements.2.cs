@@ -41,8 +41,6 @@ namespace SteelFrameConnectionElements
         Exterior,
         KneeInterior,
         KneeExterior,
-        Sleeve,
-        MainBeamSupport,
         BeamToColumn,
         GirderFlange,
         BeamCantileveredWeb,

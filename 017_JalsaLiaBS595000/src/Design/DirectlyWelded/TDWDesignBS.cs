@@ -496,7 +496,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                                                    m_beamMember.bfTop, m_beamMember.tfTop,
                                                    m_beamMember.fyn,
                                                    m_beamMember.ThickestElement,
-                                                   m_supportingMember.tfTop);
+                                                   GetSupportWidth());
         }
 
         private double? GetBeamFlangeWeldCapacity()

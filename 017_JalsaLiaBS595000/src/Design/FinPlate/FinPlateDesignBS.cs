@@ -368,14 +368,14 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                 {
 					return depth - 2 * m_support.KTop;
                 }
-                case SectionShapes.Box:
+                case SectionShapes.HSS_RECT:
                 {
 					// For a box column, the depth is taken across the face being connected: the
 					// flange width for BCF, the section depth for BCW. Each is reduced by 1.5 x
 					// wall thickness.
-					if (m_supportPositionType == JointType.BCF)
+					if (m_supportPositionType == JointType.BeamToColumnFlange)
                         return m_support.BfTop - 1.5 * m_support.Tw;
-					if (m_supportPositionType == JointType.BCW)
+					if (m_supportPositionType == JointType.BeamToColumnWeb)
 						return depth - 1.5 * m_support.Tw;
 					return depth;
                 }
@@ -395,8 +395,8 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private bool IsColumnWebDepthToThicknessRatioApplicable()
 		{
-			return (m_support.Shape == SectionShapes.I && m_supportPositionType == JointType.BCW) ||
-					 new ArrayList { SectionShapes.Box, SectionShapes.Circular }.Contains(m_support.Shape);
+			return (m_support.Shape == SectionShapes.I && m_supportPositionType == JointType.BeamToColumnWeb) ||
+					 new ArrayList { SectionShapes.HSS_RECT, SectionShapes.Circular }.Contains(m_support.Shape);
 		}
 
 		private bool IsDeepBeam()
@@ -408,7 +408,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private bool SupportHasOppositeConnectionOnWeb()
 		{
-			return m_supportPositionType != JointType.BCF && m_designParameters.HasOppositeConnectionOnWeb;
+			return m_supportPositionType != JointType.BeamToColumnFlange && m_designParameters.HasOppositeConnectionOnWeb;
 		}
 
 		private int GetMaximumNumberRows()
@@ -507,18 +507,18 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		{
 			// A minimum cope depth applies only to beam-to-girder joints. Returning null leaves
 			// the check without a lower bound.
-			if (m_supportPositionType != JointType.BG)
+			if (m_supportPositionType != JointType.BeamToGirder)
 				return null;
 			var minimumCopeDepth = GetMinimumCopeDepth();
-			if (m_supportPositionType == JointType.BG)
+			if (m_supportPositionType == JointType.BeamToGirder)
 			{
             switch (m_beam.GirderAlignment)
             {
-                case GirderBeamAlignment.CentroidAligned:
+                case GirderBeamAlignment.Centered:
                     if (IsGreaterThan(m_beam.Depth, m_support.Depth))
                         minimumCopeDepth += Math.Abs((m_beam.Depth - m_support.Depth)/2);
                     break;
-                case GirderBeamAlignment.TopAligned:
+                case GirderBeamAlignment.Top:
 						// For top alignment, only a negative top distance, meaning the beam top is
 						// above the girder, increases the required cope.
 						minimumCopeDepth += Math.Min(0, m_beam.DistanceTopGirder);
@@ -531,22 +531,22 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		private double? GetMinimumBottomCopeDepth()
 		{
-			if (m_supportPositionType != JointType.BG)
+			if (m_supportPositionType != JointType.BeamToGirder)
 				return null;
             // A bottom-aligned beam that is shallower than the girder needs no bottom cope.
-            if (IsGreaterThan(m_support.Depth, m_beam.Depth) && m_beam.GirderAlignment == GirderBeamAlignment.BottomAligned)
+            if (IsGreaterThan(m_support.Depth, m_beam.Depth) && m_beam.GirderAlignment == GirderBeamAlignment.Bottom)
                 return 0;
             var depthToVerifyAlignment = 0.0;
             switch (m_beam.GirderAlignment)
             {
-            case GirderBeamAlignment.BottomAligned:
+            case GirderBeamAlignment.Bottom:
                 if (m_support.Shape != SectionShapes.I)
 				    throw new InvalidOperationException("Support should have an I shaped section");
                     
                 if (IsGreaterThan(m_beam.Depth, m_support.Depth - m_support.KTop - m_support.KBottom))
                     depthToVerifyAlignment = m_beam.Depth - (m_support.Depth - m_support.KTop);
                 break;
-            case GirderBeamAlignment.CentroidAligned:
+            case GirderBeamAlignment.Centered:
                 if (IsGreaterThan(m_beam.Depth, m_support.Depth))
                 {
                     if (m_support.Shape != SectionShapes.I)
@@ -557,7 +557,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     depthToVerifyAlignment = (m_beam.Depth - (m_support.Depth - m_support.KTop - m_support.KBottom))/2;
                 }
                 break;
-            case GirderBeamAlignment.TopAligned:
+            case GirderBeamAlignment.Top:
                 depthToVerifyAlignment += Math.Min(0, m_beam.DistanceTopGirder);
                 break;
             }
@@ -578,13 +578,13 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		{
 			switch (m_supportPositionType)
 			{
-				case JointType.BG:
+				case JointType.BeamToGirder:
 					// A girder support has no width limit for the warnings, so it is treated as
 					// infinite.
 					return INFINITE;
-				case JointType.BCW:
+				case JointType.BeamToColumnWeb:
 					return m_support.FreeDepth;
-				case JointType.BCF:
+				case JointType.BeamToColumnFlange:
 					return m_support.Width;
 				default:
 					// Any other joint type is rejected, because the warnings need a support width.
@@ -608,8 +608,8 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		private SmallDimensionCheckConstrains CheckPlateBeamVerticalBoltSpacing()
 		{
 			return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing,
-				m_designCode.GetMinimumBoltSpacing(m_bolts.Diameter, m_bolts.IsPrestressed, m_finPlate.HoleType, IsVerticalDimension: true,
-				                                   FinPlateSlotDirection: m_finPlate.SlotDirection),
+				m_designCode.GetMinimumBoltSpacing(m_bolts.Diameter, m_bolts.IsPrestressed, m_finPlate.HoleType, VerticalStress: true,
+				                                   VerticalSlot: m_finPlate.SlotDirection),
 				m_designCode.GetMaximunBoltSpacing(PlateThickness, m_designParameters.IsCorrosionExposed));
 		}
 
@@ -632,8 +632,8 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		private SmallDimensionCheckConstrains CheckBeamVerticalBoltSpacing()
 		{
 			return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing,
-				m_designCode.GetMinimumBoltSpacing(m_bolts.Diameter, m_bolts.IsPrestressed, m_beam.HoleType, IsVerticalDimension: true,
-				                                   FinPlateSlotDirection: m_beam.SlotDirection),
+				m_designCode.GetMinimumBoltSpacing(m_bolts.Diameter, m_bolts.IsPrestressed, m_beam.HoleType, VerticalStress: true,
+				                                   VerticalSlot: m_beam.SlotDirection),
 				m_designCode.GetMaximunBoltSpacing(m_beam.Tw, m_designParameters.IsCorrosionExposed));
 		}
 
@@ -641,7 +641,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		{
 			return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing,
 				m_designCode.GetMinimumBoltSpacing(m_bolts.Diameter, m_bolts.IsPrestressed, m_beam.HoleType,
-				                                   IsVerticalDimension: false, FinPlateSlotDirection: m_beam.SlotDirection),
+				                                   VerticalStress: false, VerticalSlot: m_beam.SlotDirection),
 				m_designCode.GetMaximunBoltSpacing(m_beam.Tw, m_designParameters.IsCorrosionExposed));
 		}
 
@@ -936,14 +936,14 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		    if (m_support.Shape != SectionShapes.I) return supportFreeLength;
 		    switch (m_supportPositionType)
 		    {
-		        case JointType.BG:
-		        case JointType.BCW:
+		        case JointType.BeamToGirder:
+		        case JointType.BeamToColumnWeb:
                     if (m_beam.InsideSupport)
                         supportFreeLength = 0;
                     else
 						supportFreeLength = Math.Max(m_support.BfTop / 2, m_support.BfBottom / 2) - m_support.Tw / 2;
                     break;
-				case JointType.BCF:
+				case JointType.BeamToColumnFlange:
                     supportFreeLength = 0;
                     break;
 			}
@@ -1438,7 +1438,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.SupportSide(m_location));
 			try
 			{
-                if (m_supportPositionType != JointType.BCF)
+                if (m_supportPositionType != JointType.BeamToColumnFlange)
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.ThicknessToPreventPunchingShearFailure, CheckSupportWebThicknessToPreventPunchingShear, DataType.SmallDimension);
 				if (IsColumnWebDepthToThicknessRatioApplicable())
 					m_designer.ReportCheck(LanguageStrings.LanguageReport.ColumnWebDepthToThicknessRatio, CheckColumnWebDepthToTickness, DataType.Ratio);	
@@ -1516,14 +1516,14 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		private void ReportStructuralIntegritySupportSide()
 		{
 			// Girder supports get no tying check on the support side.
-			if (m_supportPositionType != JointType.BG)
+			if (m_supportPositionType != JointType.BeamToGirder)
 			{
 				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
 				try
 				{
-					if (m_support.Shape == SectionShapes.I && m_supportPositionType == JointType.BCW && !m_finPlate.StiffenPlate)
+					if (m_support.Shape == SectionShapes.I && m_supportPositionType == JointType.BeamToColumnWeb && !m_finPlate.StiffenPlate)
 						ReportRolledColumnWebTyingCapacity();
-					if (m_support.Shape == SectionShapes.Box)
+					if (m_support.Shape == SectionShapes.HSS_RECT)
 						ReportRHSColumnWallTyingCapacity();
                     if (IsColumnSectionCHS())
                         ReportCHSColumnWallTyingCapacity();

@@ -183,7 +183,7 @@ namespace JalsaLia.Builders
         {
             // This shape test comes before the position test, so a rectangular section uses T
             // whatever its position.
-            if (joint.SupportSection.Shape == SectionShapes.RectangularShs || joint.SupportSection.Shape == SectionShapes.RectangularSr)
+            if (joint.SupportSection.Shape == SectionShapes.HSS_RECT || joint.SupportSection.Shape == SectionShapes.RectangularSr)
                 return joint.SupportSection.T;
             if (joint.SupportPositionType == JointType.Exterior || joint.SupportPositionType == JointType.KneeExterior)
                 return joint.SupportSection.tw;
@@ -496,7 +496,7 @@ namespace JalsaLia.Builders
             if (joint.IsStandardSinglePlate)
             {
                 FinPlateDesignBS design = new FinPlateDesignBS(designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, finPlateinfo, boltInfo, beamInfo, suppMemInfo, notchInfo, joint.SupportPositionType,
-                                              designParameters, GetSinglePlateConnectorLimits(joint), joint.CheckMembersCompatibility, joint.CheckConnectorFitInBeam, optimizableparams);
+                                              designParameters, GetSinglePlateConnectorLimits(joint), joint.CheckMembersCompatibility, joint.CheckConnectorFitInBeam, optimizableparams, joint.Location);
                 // After optimisation, the chosen weld, bolt layout and thickness are written back
                 // to the joint. The casts narrow the design's values to the joint's property
                 // types.
@@ -512,7 +512,7 @@ namespace JalsaLia.Builders
             else if (joint.IsExtendedSinglePlate)
             {
                 ExtendedFinPlateDesignBS design = new ExtendedFinPlateDesignBS(designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, finPlateinfo, boltInfo, beamInfo, suppMemInfo, notchInfo, joint.SupportPositionType, designParameters,
-                    GetSinglePlateConnectorLimits(joint), joint.CheckMembersCompatibility, joint.CheckConnectorFitInBeam, optimizableparams);
+                    GetSinglePlateConnectorLimits(joint), joint.CheckMembersCompatibility, joint.CheckConnectorFitInBeam, optimizableparams, joint.Location);
                 design.AfterOptimization += () =>
                 {
                     joint.SinglePlateWeldSize = (double)design.WeldSize;

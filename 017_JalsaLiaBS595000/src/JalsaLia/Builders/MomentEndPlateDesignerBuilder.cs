@@ -159,7 +159,8 @@ namespace JalsaLia.Builders
                 m_joint.CreateBeamInfo(),
                 m_joint.CreateWeldsIInfoAlert(),
                 m_joint.CreateBoltsInfoAlert(),
-                false);
+                false,
+                m_joint.Location);
 
             // Only the flush extension length is written back after optimisation, and never for
             // FourBoltsExtendedUnstiffenedΙΙ plates.

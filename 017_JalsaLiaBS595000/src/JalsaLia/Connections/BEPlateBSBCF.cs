@@ -94,8 +94,8 @@ namespace JalsaLia.Connections
       SupportSection = mDatabase.Sections.DefaultI.Name;
       SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
       ColumnEnd = false;
-      BEPlateType = ExtendedPlateConfiguration.OneWayTop;
-      BEPlateTypeWind = ExtendedPlateConfiguration.BothWay;
+      BEPlateType = ExtendedPlateConfiguration.ExtendedTop;
+      BEPlateTypeWind = ExtendedPlateConfiguration.ExtendedBoth;
       EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
       Tp = Quantity.ParsePersistenceString("20 mm");
       FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
@@ -148,7 +148,7 @@ namespace JalsaLia.Connections
       InnerHaunchBoltBeamFlangeDistance = Quantity.ParsePersistenceString("60 mm");
       InnerHaunchBoltSpaV = Quantity.ParsePersistenceString("90 mm");
       OuterHaunchBoltBeamFlangeDistance = Quantity.ParsePersistenceString("40 mm");
-      TransverseStiffenersLocation = TransverseStiffenerLocation.NoStiffeners;
+      TransverseStiffenersLocation = TransverseStiffenerLocation.None;
       IsFullDepth = false;
       IsSloped = false;
       IsCapPlate = false;
@@ -175,9 +175,9 @@ namespace JalsaLia.Connections
       RibWeldType = WeldTypeDraw.Fillet;
       RibWeld = mDatabase.Welds.Default.Name;
       RibWeldSize = Quantity.ParsePersistenceString("3 mm");
-      WebPanelZoneStiffenersType = WebStiffenerType.NoStiffener;
+      WebPanelZoneStiffenersType = WebStiffenerType.None;
       MorrisStiffenerLocation = StiffenerLocation.Both;
-      DoublerLocation = WebDoublerLocation.OneSideOfColumn;
+      DoublerLocation = WebDoublerLocation.OneSide;
       WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
       WebStiffenerTp = Quantity.ParsePersistenceString("10 mm");
       WebStiffenerCcLength = Quantity.ParsePersistenceString("25 mm");
@@ -900,7 +900,7 @@ namespace JalsaLia.Connections
           // Returns 16 unless the beam is built-up, or rolled with a mini haunch, or rolled with
           // at least one inner bottom row. For example, a rolled beam with no mini haunch and
           // InnerBottomBoltRow = 0 fails this check.
-          if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.RolledSection) && BeamType != MemberSectionType.BuiltUp && (BeamType != MemberSectionType.RolledSection || !IncludeMiniHaunch))
+          if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.RolledSection) && BeamType != MemberSectionType.BUILT_UP && (BeamType != MemberSectionType.RolledSection || !IncludeMiniHaunch))
           {
             return 16;
           }
@@ -1278,16 +1278,16 @@ namespace JalsaLia.Connections
         case 15:
           return !IncludeWindProvisions && BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch;
         case 16:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.BuiltUp;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.BUILT_UP;
         case 17:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.BuiltUp;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.BUILT_UP;
         // The haunch final depth and the left-side equivalents (PelriMex 26 and 32) are never active.
         // As a result they are never compared, imported or edited through this class, although
         // they are still saved and sent to the joint.
         case 18:
           return false;
         case 19:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.BuiltUp;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.BUILT_UP;
         case 20:
           return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
         case 21:
@@ -1309,13 +1309,13 @@ namespace JalsaLia.Connections
         case 29:
           return HasOppositeConnection && LeftBeamType == MemberSectionType.RolledSection && IncludeLeftMiniHaunch;
         case 30:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.BuiltUp;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
         case 31:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.BuiltUp;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
         case 32:
           return false;
         case 33:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.BuiltUp;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
         case 37:
           return !IncludeWindProvisions;
         case 38:
@@ -1324,25 +1324,25 @@ namespace JalsaLia.Connections
           // The flush extension distance applies only when the plate configuration in effect is
           // not BothWay. That configuration is BEPlateTypeWind when wind provisions are on, and
           // BEPlateType otherwise.
-          return (IncludeWindProvisions && BEPlateTypeWind != ExtendedPlateConfiguration.BothWay) || (!IncludeWindProvisions && BEPlateType != ExtendedPlateConfiguration.BothWay);
+          return (IncludeWindProvisions && BEPlateTypeWind != ExtendedPlateConfiguration.ExtendedBoth) || (!IncludeWindProvisions && BEPlateType != ExtendedPlateConfiguration.ExtendedBoth);
         case 43:
-          return BeamTopFlangeWeldType != WeldTypeDraw.NoWeld;
+          return BeamTopFlangeWeldType != WeldTypeDraw.None;
         case 44:
-          return BeamTopFlangeWeldType != WeldTypeDraw.NoWeld;
+          return BeamTopFlangeWeldType != WeldTypeDraw.None;
         case 46:
-          return BeamBottomFlangeWeldType != WeldTypeDraw.NoWeld;
+          return BeamBottomFlangeWeldType != WeldTypeDraw.None;
         case 47:
-          return BeamBottomFlangeWeldType != WeldTypeDraw.NoWeld;
+          return BeamBottomFlangeWeldType != WeldTypeDraw.None;
         case 50:
-          return BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch == true);
+          return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch == true);
         case 51:
-          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
         case 52:
-          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
         case 53:
-          return BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch);
+          return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch);
         case 54:
-          return BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch);
+          return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch);
         case 57:
           return BoltColumns == 4;
         case 59:
@@ -1352,17 +1352,17 @@ namespace JalsaLia.Connections
         case 61:
           return EndPlateBoltsBoltHT == HoleTypes.nhtnt2 || EndPlateBoltsBoltHT == HoleTypes.nhtnt3;
         case 63:
-          return BEPlateType != ExtendedPlateConfiguration.FlushType;
+          return BEPlateType != ExtendedPlateConfiguration.Flush;
         case 65:
           return IncludeWindProvisions;
         case 66:
           return IncludeWindProvisions && SupportNrowWind > 1;
         case 67:
-          return IncludeWindProvisions && BEPlateTypeWind != ExtendedPlateConfiguration.FlushType;
+          return IncludeWindProvisions && BEPlateTypeWind != ExtendedPlateConfiguration.Flush;
         case 68:
           return IncludeWindProvisions;
         case 69:
-          return !IncludeWindProvisions && BEPlateType != ExtendedPlateConfiguration.FlushType;
+          return !IncludeWindProvisions && BEPlateType != ExtendedPlateConfiguration.Flush;
         case 70:
           return !IncludeWindProvisions;
         case 71:
@@ -1379,41 +1379,41 @@ namespace JalsaLia.Connections
           // Active only with no wind provisions, a BothWay plate, and a beam that is neither
           // built-up nor rolled with a mini haunch. In other words, the haunch-free case with an
           // extended plate on both sides.
-          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.BothWay && (BeamType != MemberSectionType.BuiltUp && (BeamType != MemberSectionType.RolledSection || IncludeMiniHaunch == false)) && BeamType != MemberSectionType.BuiltUp;
+          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType != MemberSectionType.BUILT_UP && (BeamType != MemberSectionType.RolledSection || IncludeMiniHaunch == false)) && BeamType != MemberSectionType.BUILT_UP;
         case 77:
-          return !IncludeWindProvisions && (BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return !IncludeWindProvisions && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
         case 78:
-          return !IncludeWindProvisions && (BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return !IncludeWindProvisions && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
         case 79:
-          return !IncludeWindProvisions && (BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+          return !IncludeWindProvisions && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
         case 80:
-          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.BothWay && (BeamType == MemberSectionType.BuiltUp || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
         case 81:
           return MatchesShape(SupportSection, SectionShapes.I);
         case 82:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 83:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners && HasOppositeConnection && IsFullDepth;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
         case 84:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners && IsFullDepth && ColumnEnd;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None && IsFullDepth && ColumnEnd;
         case 85:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners && !IsFullDepth;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
         case 86:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 87:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 88:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 89:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 90:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 91:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         case 92:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners && StiffenerWeldType == WeldTypeDraw.Fillet;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
         case 93:
-          return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners && StiffenerWeldType == WeldTypeDraw.Fillet;
+          return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
         case 94:
           return RibStiffenerLocation1 || RibStiffenerLocation2 || RibStiffenerLocation3 || RibStiffenerLocation4 || RibStiffenerLocation5;
         // The five rib locations are revealed one at a time as InnerTopBoltRow grows. For example,
@@ -1451,13 +1451,13 @@ namespace JalsaLia.Connections
         case 110:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         case 111:
-          return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
+          return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
         case 112:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffener;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 113:
-          return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
+          return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
         case 114:
-          return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
+          return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
         case 115:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         case 116:
@@ -1465,13 +1465,13 @@ namespace JalsaLia.Connections
         case 117:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Morris;
         case 118:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffener;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 119:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffener;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 120:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffener;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 121:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffener;
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         default:
           return base.IsActive(ID);
 
@@ -2145,7 +2145,7 @@ namespace JalsaLia.Connections
         Dp.IsCorrosionExposed = IsCorrosionExposed;
       }
       // Always Sleeve for this connection type; no input controls it.
-      Jnt.SupportPositionType = JointType.Sleeve;
+      Jnt.SupportPositionType = JointType.BeamToColumnFlange;
       Jnt.BeamType = BeamType;
       Jnt.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
       Jnt.SupportMaterial = mDatabase.Materials[SupportMaterial];
@@ -3555,80 +3555,80 @@ namespace JalsaLia.Connections
     /// </summary>
     public bool cnxExtEPlateBSFlush_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.FlushType && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
+      return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
     }
 
     public bool cnxExtEPlateBSOneWayTop_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.OneWayTop && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
     }
 
     public bool cnxExtEPlateBSBothWay_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.BothWay && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
     }
 
     public bool cnxMEPHaunchedBSFlush_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.FlushType && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.FlushType && this.BeamType == MemberSectionType.BuiltUp && this.BoltColumns == 2));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 2));
     }
 
     public bool cnxMEPHaunchedBSOneWayTop_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.OneWayTop && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.OneWayTop && this.BeamType == MemberSectionType.BuiltUp && this.BoltColumns == 2));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 2));
     }
 
     public bool cnxMEPHaunchedBSBothWay_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.BothWay && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.BothWay && this.BeamType == MemberSectionType.BuiltUp && this.BoltColumns == 2));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 2));
     }
 
     public bool cnxExtEPlateBSFlush4Col_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.FlushType && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
+      return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
     }
 
     public bool cnxExtEPlateBSOneWayTop4Col_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.OneWayTop && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
     }
 
     public bool cnxExtEPlateBSBothWay4Col_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.BothWay && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
     }
 
     public bool cnxMEPHaunchedBSFlush4Col_Visible()
     {
       // A rolled beam with a mini haunch matches both the 2-column and the 4-column haunched
       // layouts, because that branch does not test BoltColumns.
-      return ((this.BEPlateType == ExtendedPlateConfiguration.FlushType && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.FlushType && this.BeamType == MemberSectionType.BuiltUp && this.BoltColumns == 4));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 4));
     }
 
     public bool cnxMEPHaunchedBSOneWayTop4Col_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.OneWayTop && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.OneWayTop && this.BeamType == MemberSectionType.BuiltUp && this.BoltColumns == 4));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 4));
     }
 
     public bool cnxMEPHaunchedBSBothWay4Col_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.BothWay && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.BothWay && this.BeamType == MemberSectionType.BuiltUp && this.BoltColumns == 4));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 4));
     }
 
     public bool cnxTransverseStiffeners_Visible()
     {
-      return TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+      return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     public bool TransStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners;
+      return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     public bool TransStiffenerLength_Visible()
     {
       // The transverse stiffener length is hidden when Morris panel-zone stiffeners are chosen.
-      return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners && WebPanelZoneStiffenersType != WebStiffenerType.Morris;
+      return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.Morris;
     }
 
     public bool RibStiffenerDescription_Visible()
@@ -3642,7 +3642,7 @@ namespace JalsaLia.Connections
 
     public bool cnxDiagonalStiffener_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     public bool cnxDoubler_Visible()
@@ -3662,7 +3662,7 @@ namespace JalsaLia.Connections
 
     public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     #endregion
@@ -3678,7 +3678,7 @@ namespace JalsaLia.Connections
 
       System.Collections.Generic.List<int> Res = new System.Collections.Generic.List<int>();
 
-      if (Jnt.Beam.MemberType == MemberSectionType.NoSection)
+      if (Jnt.Beam.MemberType == MemberSectionType.NONE)
       {
         Res.Add(26);
       }
@@ -3688,7 +3688,7 @@ namespace JalsaLia.Connections
         Res.Add(29);
       }
 
-      if (Jnt.Column.MemberType == MemberSectionType.NoSection)
+      if (Jnt.Column.MemberType == MemberSectionType.NONE)
       {
         Res.Add(27);
       }

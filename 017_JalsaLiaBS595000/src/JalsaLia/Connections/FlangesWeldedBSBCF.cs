@@ -63,7 +63,7 @@ namespace JalsaLia.Connections
 			SupportSection = mDatabase.Sections.DefaultI.Name;
 			SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			IsColumnEnd = false;
-			BeamFlangeWeldType = WeldTypeDraw.FilletWeld;
+			BeamFlangeWeldType = WeldTypeDraw.Fillet;
 			FlangeWeld = mDatabase.Welds.Default.Name;
 			// These are the starting values shown to the user. HasError rejects zero for every
 			// size, so each default is positive.
@@ -78,11 +78,11 @@ namespace JalsaLia.Connections
 			CcWidth = Quantity.ParsePersistenceString("25 mm");
 			Ts = Quantity.ParsePersistenceString("10 mm");
 			StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-			StiffenerWeldType = WeldTypeDraw.CJP;
+			StiffenerWeldType = WeldTypeDraw.FullPenetration;
 			StiffenersWeld = mDatabase.Welds.Default.Name;
 			StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
 			WebPanelZoneStiffenersType = WebStiffenerType.None;
-			MorrisStiffenerLocation = StiffenerLocation.BothFaces;
+			MorrisStiffenerLocation = StiffenerLocation.BothSides;
 			DoublerLocation = WebDoublerLocation.SingleCenter;
 			WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
 			WebStiffenerTp = Quantity.ParsePersistenceString("10 mm");
@@ -92,7 +92,7 @@ namespace JalsaLia.Connections
 			DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
 			MorrisStiffenerHorizontalLength = Quantity.ParsePersistenceString("100 mm");
 			WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-			WebStiffenerWeldType = WeldTypeDraw.CJP;
+			WebStiffenerWeldType = WeldTypeDraw.FullPenetration;
 			WebStiffenerWeld = mDatabase.Welds.Default.Name;
 			WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");
 		}
@@ -203,7 +203,7 @@ namespace JalsaLia.Connections
 					}
 				case 6:
 					{
-						if(!(MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Box))) return 4;
+						if(!(MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))) return 4;
 						if(!IsAngleLessThan(SlopeAngle, 45.0)) return 2;
 						break;
 					}
@@ -466,8 +466,8 @@ namespace JalsaLia.Connections
 				case 15: return MatchesShape(SupportSection, SectionShapes.I);
 				// The flange weld and its size are inactive for fillet welds, and active for every
 				// other weld type.
-				case 17: return !(BeamFlangeWeldType == WeldTypeDraw.FilletWeld);
-				case 18: return !(BeamFlangeWeldType == WeldTypeDraw.FilletWeld);
+				case 17: return !(BeamFlangeWeldType == WeldTypeDraw.Fillet);
+				case 18: return !(BeamFlangeWeldType == WeldTypeDraw.Fillet);
 				case 19: return MatchesShape(SupportSection, SectionShapes.I);
 				case 20: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				// IsSloped needs stiffeners that are present and full depth, on a joint that has
@@ -484,8 +484,8 @@ namespace JalsaLia.Connections
 				case 28: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				case 29: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				// The stiffener weld and weld size are active only for CJP welds.
-				case 30: return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.CJP;
-				case 31: return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.CJP;
+				case 30: return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FullPenetration;
+				case 31: return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FullPenetration;
 				case 32: return MatchesShape(SupportSection, SectionShapes.I);
 				case 33: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Morris;
 				case 34: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
@@ -499,8 +499,8 @@ namespace JalsaLia.Connections
 				case 41: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Morris;
 				case 42: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				case 43: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
-				case 44: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.CJP;
-				case 45: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.CJP;
+				case 44: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FullPenetration;
+				case 45: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FullPenetration;
 			}
 			return base.IsActive(ID);
 		}
@@ -577,7 +577,7 @@ namespace JalsaLia.Connections
 			// below are skipped. A Joint that is not a DWJoint gives a null _Joint.
 			DWJoint _Joint = Joint as DWJoint;
 			DesignParametersBS _DP = DesignParameters as DesignParametersBS;
-			_Joint.SupportPositionType = JointType.BeamToColumn;
+			_Joint.SupportPositionType = JointType.BeamToColumnFlange;
 			// Database lookups by name; HasError reports code 1 for names that the database does
 			// not resolve.
 			_Joint.SupportSection = mDatabase.Sections[SupportSection];
@@ -585,7 +585,7 @@ namespace JalsaLia.Connections
 			_Joint.BeamSection = mDatabase.Sections[BeamSection];
 			_Joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
 			// The web is never welded in this connection, whatever the inputs.
-			_Joint.BeamWebWeldType = WeldTypeDraw.NotWeld;
+			_Joint.BeamWebWeldType = WeldTypeDraw.None;
 			_Joint.SlopeAngle = SlopeAngle;
 			_Joint.HorizontalEccentricity = ConnEccHrz.ToDouble();
 			// The opposite-connection and column-end flags go to both the design parameters and
@@ -886,7 +886,7 @@ namespace JalsaLia.Connections
 		/// <summary>
 		/// The panel under this name is shown only for Box supports.
 		/// </summary>
-		public bool cnxDWeldedFlangesFlangeHss_Visible() { return MatchesShape(SupportSection, SectionShapes.Box); }
+		public bool cnxDWeldedFlangesFlangeHss_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
 		public bool cnxTransverseStiffeners_Visible() { return TransverseStiffenersLocation != TransverseStiffenerLocation.None; }
 		public bool TransStiffenerDescription_Visible()
 		{

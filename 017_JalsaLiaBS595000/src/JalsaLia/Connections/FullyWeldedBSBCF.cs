@@ -73,7 +73,7 @@ namespace JalsaLia.Connections
             BeamWebWeldType = WeldTypeDraw.FullPenetration;
             WebShearWeld = mDatabase.Welds.Default.Name;
             BeamWebWeldSize = Quantity.ParsePersistenceString("6 mm");
-            TransverseStiffenersLocation = TransverseStiffenerLocation.Without;
+            TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth=false;
             IsSloped=false;
             IsCapPlate = false;
@@ -303,7 +303,7 @@ namespace JalsaLia.Connections
                     break;
 
                 case 6:
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
                         return 4;
                     if (!IsAngleLessThan(SlopeAngle,45))
                         return 2;
@@ -757,33 +757,33 @@ namespace JalsaLia.Connections
                 case 22:
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 23:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 24:
                     // ID 24 applies only to full-depth stiffeners with an opposite beam, and ID 25
                     // only to full-depth stiffeners at a column end. Ls (26) applies only when the
                     // stiffeners are not full depth.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without && HasOppositeConnection && IsFullDepth;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
                 case 25:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without && IsFullDepth && IsColumnEnd;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && IsFullDepth && IsColumnEnd;
                 case 26:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without && !IsFullDepth;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
                 case 27:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 28:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 29:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 30:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 31:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 32:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 33:
                     // The stiffener weld name and size apply only to FilletDouble welds.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without && StiffenerWeldType == WeldTypeDraw.FilletDouble;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletDouble;
                 case 34:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.Without && StiffenerWeldType == WeldTypeDraw.FilletDouble;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletDouble;
                 case 35:
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 36:
@@ -951,7 +951,7 @@ namespace JalsaLia.Connections
 			// Every field is filled before UpdateData runs at the end, so the joint recomputes
 			// once from a complete set of values. Moving UpdateData higher would let it work from
 			// partly assigned data.
-			FlangeJoint.SupportPositionType = JointType.MainBeamSupport;
+			FlangeJoint.SupportPositionType = JointType.BeamToColumnFlange;
             FlangeJoint.SupportSection = mDatabase.Sections[SupportSection];
             FlangeJoint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             FlangeJoint.BeamSection = mDatabase.Sections[BeamSection];
@@ -1339,24 +1339,24 @@ namespace JalsaLia.Connections
         /// </summary>
         public bool cnxDWeldedFlangesFlangeHss_Visible()
         {
-            return this.MatchesShape(SupportSection, SectionShapes.HSS);
+            return this.MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool cnxTransverseStiffeners_Visible()
         {
-            return TransverseStiffenersLocation != TransverseStiffenerLocation.Without;
+            return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.Without;
+            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerLength_Visible()
         {
             // The transverse stiffener length is hidden when Morris stiffeners are chosen, even if
             // transverse stiffeners are present.
-            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.Without && WebPanelZoneStiffenersType!=WebStiffenerType.Morris;
+            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType!=WebStiffenerType.Morris;
         }
 
         public bool cnxDiagonalStiffener_Visible()

@@ -3,6 +3,7 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using JalsaLia.Connections;
+using General.Core;
 
 namespace JalsaLia.Framework
 {
@@ -22,10 +23,13 @@ namespace JalsaLia.Framework
 
         /// <summary>
         /// One designer supplies every design delegate. The BCW and BG variants share the designer
-        /// method that takes LoadsV2AxOpV2MmaxMLT.
+        /// method that takes LoadsV2AxOpV2MmaxMLT. Each model joint the connections attach to gets,
+        /// for the joint design IBSModelJointFactory hands out, a conversor into each load set its
+        /// connections take; the text provider labels their results.
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
+            Registry.RegisterTextProvider(typeof(TextProvider));
             var builder = new Builders.BS5950_00_Designer();
             Registry.RegisterConnection<CleatAngleBCF, LoadsV2AxMmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngle);
             Registry.RegisterConnection<CleatAngleBCW, LoadsV2AxOpV2MmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngleBCW_BG);
@@ -39,6 +43,16 @@ namespace JalsaLia.Framework
             Registry.RegisterConnection<FlangesWeldedBSBCW, LoadsM3Ax, DWJoint, DesignParametersBS>(builder.DesignFlangesWeldedBSBCW);
             Registry.RegisterConnection<FullyWeldedBSBCF, LoadsStiffenerE, DWJoint, DesignParametersBS>(builder.DesignFullyWeldedBSBCF);
             Registry.RegisterConnection<FullyWeldedBSBCW, LoadsV2M3Ax, DWJoint, DesignParametersBS>(builder.DesignFullyWeldedBSBCW);
+
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsV2AxMmaxMLT>(ModelJointForcesConversorBS.V2AxMmaxMLT);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsStiffenerE>(ModelJointForcesConversorBS.StiffenerE);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsStiffenerM>(ModelJointForcesConversorBS.StiffenerM);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamBS, LoadsV2AxOpV2MmaxMLT>(ModelJointForcesConversorBS.V2AxOpV2MmaxMLT);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamBS, LoadsM3Ax>(ModelJointForcesConversorBS.M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamBS, LoadsV2M3Ax>(ModelJointForcesConversorBS.V2M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointGirderBeam, ModelJointDesignSupportBeamBS, LoadsV2AxOpV2MmaxMLT>(ModelJointForcesConversorBS.V2AxOpV2MmaxMLT);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamBS, LoadsV2M3Ax>(ModelJointForcesConversorBS.V2M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamBS, LoadsCM3M2Ax>(ModelJointForcesConversorBS.CM3M2Ax);
         }
 
         /// <summary>
@@ -53,6 +67,39 @@ namespace JalsaLia.Framework
                     mModelJointFactory = new BSModelJointFactory();
                 }
                 return mModelJointFactory;
+            }
+        }
+
+        /// <summary>
+        /// Capacity and warning codes come from this assembly's language strings; location codes
+        /// from SteelFrameConnectionElements. The part numbers no errors of its own: an error code
+        /// reads as its number.
+        /// </summary>
+        private class TextProvider : ITextProvider
+        {
+            string ITextProvider.CapacityName(int Capacity)
+            {
+                return LanguageStrings.CapacityDescriptors.Name(Capacity);
+            }
+            string ITextProvider.Location(int Location)
+            {
+                return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location);
+            }
+            DataType ITextProvider.CapacityDataType(int Capacity)
+            {
+                return LanguageStrings.CapacityDescriptors.Type(Capacity);
+            }
+            string ITextProvider.CapacityDescription(int Capacity)
+            {
+                return LanguageStrings.CapacityDescriptors.Description(Capacity);
+            }
+            string ITextProvider.WarningMessage(int Warning)
+            {
+                return LanguageStrings.ConnectionWarnings.Message(Warning);
+            }
+            string ITextProvider.ErrorMessage(int Error)
+            {
+                return Error.ToString();
             }
         }
     }

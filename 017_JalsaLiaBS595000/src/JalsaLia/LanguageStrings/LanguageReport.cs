@@ -5,14 +5,14 @@ namespace JalsaLia.LanguageStrings
     /// <summary>
     /// Maps report items and design options to the captions of the BS report, read from the BSStrings
     /// resources. Each member reads the key of its own name (enum members: TypeName_Member); where the
-    /// part's resources hold no text for a key it reads null. The Description overloads are extension
-    /// methods, so callers write value.Description().
+    /// part's resources hold no text for a key it reads the key itself, a placeholder. The Description
+    /// overloads are extension methods, so callers write value.Description().
     /// </summary>
     public static class LanguageReport
     {
         private static string Get(string key)
         {
-            return BSStrings.ResourceManager.GetString(key, BSStrings.Culture);
+            return BSStrings.ResourceManager.GetString(key, BSStrings.Culture) ?? key;
         }
 
         public static string TopFlangePlate(bool IsVerticallyLocated)

@@ -1,0 +1,49 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace ConnectionDesignHost.Tests
+{
+    /// <summary>
+    /// Host/samples/bs-bg.txt through the start: an IPE300 beam on a W14X90 girder designed to BS 5950
+    /// with the BS flexible end plate, under two loads.
+    /// </summary>
+    public class BSSampleTests
+    {
+        static double Number(string Output, string Pattern)
+        {
+            Match match = Regex.Match(Output, Pattern);
+            Assert.True(match.Success, Output);
+            return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void StartDesignsTheBSFlexibleEndPlateSampleFromItsLoads()
+        {
+            string sample = HostTests.Sample("bs-bg.txt"), output;
+            Assert.Equal(0, HostTests.RunStart(out output, sample));
+
+            // The component registers its twelve connection classes.
+            Assert.Contains("  Bentley.BS.FlexibleEndPlateBG (Beam to girder)", output);
+            Assert.Contains("  Bentley.BS.BEPlateBSBCF (Beam to column flange)", output);
+            // The beam web's plain shear governs under the first load's 80 kN: ratio 80000/P_v.
+            double ratio = Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: HasWarnings, critical ratio ([0-9.]+) \(load 0\)");
+            double shearCapacity = Number(output, @"BeamWebPlainShear: capacity ([0-9.]+), demand 80000,");
+            Assert.Equal(80000 / shearCapacity, ratio, 3);
+            // The whole report: the beam's buckling takes Mmax of the joint design (40 kN*m), the
+            // structural integrity checks the tie force, the warnings close the capacities.
+            Assert.Matches(@"BeamLateralTorsionalBuckling: capacity [0-9.]+, demand 40000000,", output);
+            Assert.Contains("StructuralIntegritySupportSide", output);
+            Assert.Contains("Connection has no structural integrity resitance", output);
+
+            // The same model with every shear doubled: the same check governs at twice the ratio.
+            string doubled = Path.GetTempFileName();
+            File.WriteAllText(doubled, Regex.Replace(File.ReadAllText(sample), @"\bVt=([0-9.e]+)",
+                m => "Vt=" + (2 * double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)).ToString("R", CultureInfo.InvariantCulture)));
+            Assert.Equal(0, HostTests.RunStart(out output, doubled));
+            Assert.Equal(2 * ratio, Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: \w+, critical ratio ([0-9.]+) \(load 0\)"), 2);
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignHost;
+using General.Core;
+using JalsaLia.Connections;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
+using UnitConversions;
+using Xunit;
+
+namespace JalsaLia.Tests
+{
+    /// <summary>
+    /// The BS component as the start reaches it: CDF in N and mm with the start's catalogue, the
+    /// structural type and the component loaded by path, a model joint built by 048's factory with its
+    /// loads, the BS joint design from the component's factory, then New, AssignModelJoint, Design and
+    /// DesignReport.
+    /// </summary>
+    public class ComponentTests
+    {
+        class Report : IDesignReporterCallback
+        {
+            public readonly List<string> Lines = new List<string>();
+            public readonly Dictionary<string, ICapacity> Capacities = new Dictionary<string, ICapacity>();
+            public readonly Dictionary<string, IDoubleCheck> Checks = new Dictionary<string, IDoubleCheck>();
+            string mParagraph;
+            public void Begin(EParagraphType Paragraph, string Name) { Lines.Add(Name); mParagraph = Name; }
+            public void End() { }
+            public void Capacity(ICapacity Capacity) { Capacities[Capacity.FullName] = Capacity; Lines.Add(Capacity.FullName); }
+            public void DoubleCheck(IDoubleCheck DoubleCheck) { Checks[mParagraph + "/" + DoubleCheck.Description] = DoubleCheck; Lines.Add(DoubleCheck.ToString()); }
+            public void IntegerCheck(IIntegerCheck IntegerCheck) { Lines.Add(IntegerCheck.ToString()); }
+            public void IntermediateResult(IIntermediateResult IntermediateResult) { Lines.Add(IntermediateResult.ToString()); }
+            public void DataTable(string Name, IDataTable Data) { Lines.Add(Name); }
+            public void Ratio(string Title, double Ratio) { Lines.Add(Title); }
+            public void Title(string Title, ETitleType TitleType) { Lines.Add(Title); }
+            public void Text(string Text) { Lines.Add(Text); }
+            public void Bitmap(string Bitmaps) { }
+            public void Equations(string Title, IDesignLog DesignLog) { Lines.Add(Title); }
+            public void DataValue(string Data, string Value) { Lines.Add(Data + " = " + Value); }
+            public void DataTableTypified(string Name, IDataTable Data, EDataTableType TableType) { Lines.Add(Name); }
+        }
+
+        static CDF NewCdf(out ISteelFrameConnectionElements Elements, out IJalsaLia Component)
+        {
+            var cdf = new CDF();
+            cdf.Configuration.Units = EUnits.N_mm;
+            BaseUnitSystem.Set("JalsaLia.Tests", UnitSystems.SI, new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree, Force = ForceUnit.Newton, Length = LengthUnit.Millimeter, Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius, TemperatureChange = TemperatureChangeUnit.Celsius, Time = TimeUnit.Second
+            });
+            cdf.Configuration.Culture = "en-US";
+            cdf.Configuration.ReportImagesFolderPath = Path.GetTempPath();
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            Elements = (ISteelFrameConnectionElements)cdf.LoadStructuralType(typeof(ISteelFrameConnectionElements).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
+            Component = (IJalsaLia)cdf.LoadComponent(typeof(Framework.JalsaLia).Assembly.Location, "JalsaLia.Framework.JalsaLia");
+            return cdf;
+        }
+
+        /// <summary>
+        /// An IPE300 beam on a W14X90 column flange, both S355, one load per kind given; load i has
+        /// shear 100 kN*(i + 1), Mmax 10 kN*m*(i + 1) and mLT 0.5 + i/10 in the BS joint design.
+        /// </summary>
+        static IModelJointBeamColumnFlange NewJoint(ISteelFrameConnectionElements Elements, IJalsaLia Component, params DesignLoadType[] Kinds)
+        {
+            IModelJointDesignLoadsInformation loadsData = Elements.ModelJointFactory.CreateDesignLoadsInformation(Kinds.Length);
+            IModelJointDesignSupportBeamBS design = Component.ModelJointFactory.CreateModelJointDesignSupportBeamBS(Kinds.Length);
+            IModelJointBeamColumnFlange joint = Elements.ModelJointFactory.CreateModelJointBeamColumnFlange(1, loadsData, false);
+            for (int i = 0; i < Kinds.Length; i++)
+            {
+                loadsData.Assign(i, "Load " + i, Kinds[i]);
+                joint.Beam.Forces.Vt[i] = 100e3 * (i + 1);
+                design.Beam.Forces.Mmax[i] = 10e6 * (i + 1);
+                design.Beam.Forces.MLT[i] = 0.5 + i / 10.0;
+            }
+            joint.Beam.Section = "IPE300";
+            joint.Beam.Material = "S355";
+            joint.Column.Section = "W14X90";
+            joint.Column.Material = "S355";
+            joint.DesignParameters = design;
+            return joint;
+        }
+
+        [Fact]
+        public void FlexibleEndPlateDesignsABeamColumnFlangeJointFromItsLoads()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            CDF cdf = NewCdf(out elements, out component);
+            IConnections connections = cdf.Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.BS.FlexibleEndPlateBCF");
+
+            Assert.Null(connections.AssignModelJoint(id, NewJoint(elements, component, DesignLoadType.ManualLoads)));
+            IDesignResults results = connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // The beam web's shear takes the load's 100 kN; the critical ratio is the report's largest.
+            Assert.Equal(100e3, report.Capacities["BeamWebPlainShear"].Solicitation, 6);
+            Assert.Equal(report.Capacities.Values.Max(c => c.Ratio), results.CriticalRatio, 9);
+            Assert.NotEqual(StatusType.NotDesigned, results.Status);
+            // The whole report: the structural integrity checks after the shear ones, then the notation.
+            Assert.Contains("StructuralIntegritySupportSide", report.Lines);
+            Assert.Equal("Notation", report.Lines.Last(l => !l.Contains(" = ")));
+        }
+
+        [Fact]
+        public void WeldedBeamFlangeTakesTheNarrowerOfTheBeamAndColumnFlanges()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.BS.FullyWeldedBSBCF");
+            IModelJointBeamColumnFlange joint = NewJoint(elements, component, DesignLoadType.ManualLoads);
+            joint.IsFixed = true;
+            joint.Beam.Forces.Mr[0] = 60e6;
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // 1.2*min(B_b, B_c)*T_b*p_yb: the IPE300's 150 mm flange (the W14X90's is 368.3), 10.7 thick,
+            // S355 up to 16 mm: 1.2*150*10.7*355 = 683 730 N, in tension and in compression.
+            Assert.Equal(683730.0, report.Capacities["BeamFlangeTension"].Value, 3);
+            Assert.Equal(683730.0, report.Capacities["BeamFlangeCompression"].Value, 3);
+        }
+
+        [Fact]
+        public void DoublerLengthTakesTheOppositeConnectorAndHalfTheColumnDepth()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            CDF cdf = NewCdf(out elements, out component);
+            Func<bool, IDoubleCheck> doublerLength = opposite =>
+            {
+                IConnections connections = cdf.Factory.CreateConnectionsList();
+                Guid id = connections.New("Bentley.BS.FullyWeldedBSBCF");
+                IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+                loadsData.Assign(0, "Load 0", DesignLoadType.ManualLoads);
+                IModelJointBeamColumnFlange joint = elements.ModelJointFactory.CreateModelJointBeamColumnFlange(1, loadsData, opposite);
+                joint.IsFixed = true;
+                foreach (IBeam beam in opposite ? new[] { joint.Beam, joint.OppositeBeam } : new[] { joint.Beam })
+                {
+                    beam.Section = "IPE300";
+                    beam.Material = "S355";
+                    beam.Forces.Mr[0] = 60e6;
+                }
+                joint.Column.Section = "W14X90";
+                joint.Column.Material = "S355";
+                joint.DesignParameters = component.ModelJointFactory.CreateModelJointDesignSupportBeamBS(1);
+                Assert.Null(connections.AssignModelJoint(id, joint));
+                var connection = (FullyWeldedBSBCF)connections[id];
+                connection.WebPanelZoneStiffenersType = WebStiffenerType.Doubler;
+                connection.LeftBeamConnectorType = MomentConnectorTypes.DirectlyWelded;
+                connections.Design(id);
+                var report = new Report();
+                connections.DesignReport(id, report);
+                return report.Checks["Doublers/Length"];
+            };
+
+            // g + L_c + D_c/2 with the W14X90's depth D_c = 355.6: alone 0 + 0 + 177.8; with the opposite
+            // IPE300 welded on (its connector: no bolt gauge, its length the beam's 300 depth) 0 + 300 + 177.8.
+            Assert.Equal(177.8, doublerLength(false).MinValue, 6);
+            Assert.Equal(477.8, doublerLength(true).MinValue, 6);
+        }
+
+        [Fact]
+        public void ConversorKeepsManualAndCalculatedLoadsWithTheirBeamMomentAndFactor()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.BS.FlexibleEndPlateBCF");
+
+            // Load 1 is of the design kind and is dropped: rows 0 and 1 carry loads 0 and 2.
+            Assert.Null(connections.AssignModelJoint(id, NewJoint(elements, component, DesignLoadType.ManualLoads, DesignLoadType.Design, DesignLoadType.CalculatedLoads)));
+            LoadsV2AxMmaxMLT loads = ((IFlexibleEndPlateBCF)connections[id]).Loads;
+
+            Assert.Equal(2, loads.Count);
+            Assert.Equal("Load 2", loads.Description[1]);
+            // Load 2: shear 300 kN, Mmax 30 kN*m, mLT 0.7.
+            Assert.Equal(300e3, loads.V2[1].ToDouble(), 6);
+            Assert.Equal(30e6, loads.Mmax[1].ToDouble(), 3);
+            Assert.Equal(0.7, loads.mLT[1], 12);
+        }
+    }
+}
