@@ -33,5 +33,16 @@ namespace ENConnectionDesign.Tests
             // A nominal 275 picks the S275 table: 41 mm lies in the 40..63 band, 255.
             Assert.Equal(255.0, code.MinimumYieldStrength(41, 275), 6);
         }
+
+        [Fact]
+        public void LappedGussetLimits_YieldLineLengthFollowsTheEdgeSupport()
+        {
+            var code = new DesignCodeEN(new DesignParametersEN());
+            // t = 10 mm: supported on two edges (an internal part) 42 t = 420 mm; one free edge
+            // (an outstand) 14 t = 140 mm. The thickness limit is 20 mm whatever the plate.
+            Assert.Equal(420.0, code.GussetPlateMaximumYieldLineLength(10, true), 9);
+            Assert.Equal(140.0, code.GussetPlateMaximumYieldLineLength(10, false), 9);
+            Assert.Equal(20.0, code.GussetPlateMaximumThickness(), 9);
+        }
     }
 }

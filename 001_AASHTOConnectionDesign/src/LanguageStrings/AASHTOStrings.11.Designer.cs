@@ -1407,5 +1407,89 @@ namespace AASHTOConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("REPORT_SCR_00000593", resourceCulture);
             }
         }
+            
+        public static string LABEL_SER_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000004", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000005 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000005", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000007", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000008", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000016 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000016", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002D8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002D8", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002D9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002D9", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002DA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002DA", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002DB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002DB", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002DC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002DC", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002DD {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002DD", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002DE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002DE", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002DF {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002DF", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002E0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002E0", resourceCulture);
+            }
+        }
     }
 }

@@ -31,6 +31,32 @@ namespace ConnectionDesignFramework.Design
         INVALID_INPUT,
         Informative,
         Width,
+        UserRecommendation,
+        UserError,
+        None,
+        General,
+        Capacity,
+        ConnectorToBeam,
+        OptimizationMinorError,
+        ImpliedParameters,
+        Check,
+        Exception,
+        HandCalculation,
+        eGeneralVariable,
+        eDesignRisk,
+        RESTRICTION_WARNING,
+        AddedOnce,
+        BeforeReportCapacity,
+        CSA,
+        CheckRequired,
+        Constructibility,
+        EngineeringJudgement,
+        ImportantRecommendation,
+        Major,
+        Structural,
+        StabilityEffects,
+        Checking,
+        CheckByUser
     }
 
     /// <summary>
@@ -41,7 +67,9 @@ namespace ConnectionDesignFramework.Design
     [Guid("DCDD4117-5F81-451A-9A67-9D81702E4EE1")]
     public enum IntDataType
     {
-        None, WeldD
+        None, WeldD,
+        WelDSize64,
+        THICKNESS,
     }
 
     /// <summary>

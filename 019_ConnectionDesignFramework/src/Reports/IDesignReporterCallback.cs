@@ -73,7 +73,18 @@ namespace ConnectionDesignFramework.Reports
         GeometryCheck,
         DesignCapacity,
         Warning,
-        Equation
+        Equation,
+        eHeading5,
+        SUBCONTENT,
+        SubSection,
+        GeometricalConditions,
+        TabularIndented,
+        Level2,
+        Level3,
+        h3,
+        h4,
+        CALCULATION,
+        Chapter
     }
 
     [ComVisible(true)]
@@ -89,6 +100,15 @@ namespace ConnectionDesignFramework.Reports
         Normal,
         Section,
         SubSubheading,
+        Joint,
+        Design,
+        Partition,
+        SubPartition,
+        Part,
+        Category,
+        AISC360Chapter,
+        AISC360Section,
+        General,
     }
 
     /// <summary>

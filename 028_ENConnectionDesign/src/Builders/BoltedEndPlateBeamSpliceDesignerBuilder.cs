@@ -125,7 +125,7 @@ namespace ENConnectionDesign.Builders
             // Haunch data is attached only for built-up beams or for rolled beams with a mini
             // haunch; other beams get no haunch rows.
             if (m_joint.BeamType == MemberSectionType.BUILD_UP ||
-                (m_joint.BeamType == MemberSectionType.ROLLED && m_joint.IncludeMiniHaunch))
+                (m_joint.BeamType == MemberSectionType.IRolled && m_joint.IncludeMiniHaunch))
             {
                 boltedEndPlateDesignInfo.AssignHaunchInfo(CreateHaunchInfo(),
                     CreateInnerHaunchBoltsRowsInfo(),

@@ -243,7 +243,7 @@ namespace ENConnectionDesign.Builders
             // leaves all three web designers unset.
             switch (m_joint.WebPanelZoneStiffenersType)
             {
-                case WebStiffenerType.SupplementaryWebPlates:
+                case WebStiffenerType.Doubler:
                     panelZoneDesigner.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
                     break;
                 case WebStiffenerType.Diagonal:

@@ -182,10 +182,10 @@ namespace ENConnectionDesign.Builders
 
             // The web stiffener type holds one value, so at most one of supplementary web plates
             // or diagonal stiffeners is attached.
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.WebPlates)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
                 columnPanelZoneDesigner.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
 
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                 columnPanelZoneDesigner.DiagonalStiffenerDesigner = CreateDiagonalStiffenerDesigner();
 
             return columnPanelZoneDesigner;
@@ -234,7 +234,7 @@ namespace ENConnectionDesign.Builders
                                      DesignCodeEN designCode,
                                      DesignParametersEN designParameters,
                                      int location =
-                                     IDesign.Constants.DEFAULT_OPTIONS_CHANGED_EVENT_ORDER_NUMBER)
+                                     0)
         {
             m_joint = joint;
             m_designLoads = designLoads;

@@ -130,7 +130,7 @@ namespace ENConnectionDesign.Builders
                                                                   beamSectionInfo.Zxx,
                                                                   beamSectionInfo.Zyy);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.UserDefined)
+            else if (m_joint.BeamSection.Shape == SectionShapes.Generic)
             {
                 // User-defined sections are treated as symmetric. Web thickness stands in the k1
                 // slot, and the clear depth is d - 2k, e.g. 300 - 2*25 = 250.
@@ -146,7 +146,7 @@ namespace ENConnectionDesign.Builders
                     m_joint.BeamSection.tw,
                     m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
 
-                sectionProperties = new ENDeisgn.SectionPropertiesInfo(SectionShapes.UserDefined,
+                sectionProperties = new ENDeisgn.SectionPropertiesInfo(SectionShapes.Generic,
                                                    m_joint.BeamSection.Area,
                                                    m_joint.BeamSection.Ixx,
                                                    m_joint.BeamSection.Iyy,

@@ -38,13 +38,13 @@ namespace ENConnectionDesign.Builders
             // is used by exactly one slip check.
             if (capacityName == 28)
             {
-                return (loadType == DesignLoadType.SERVICEABILITY && slipAldaDor == SlipResistanceAldaDor.Serviceability) ||
-                    (loadType == DesignLoadType.ULTIMATE && slipAldaDor == SlipResistanceAldaDor.Ultimate);
+                return (loadType == DesignLoadType.Service && slipAldaDor == SlipResistanceAldaDor.Serviceability) ||
+                    (loadType == DesignLoadType.Ultimate && slipAldaDor == SlipResistanceAldaDor.Ultimate);
             }
 
             // Every other capacity is checked only against ultimate loads, so serviceability load
             // cases never reach those checks.
-            return loadType == DesignLoadType.ULTIMATE;
+            return loadType == DesignLoadType.Ultimate;
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace ENConnectionDesign.Builders
                     profileI.SxxBot, profileI.SyyTop, profileI.SyyBot, profileI.Zxx, profileI.Zyy);
 
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HF)
+            else if (m_joint.BeamSection.Shape == SectionShapes.H)
             {
                 // HF is treated as symmetric: the top and bottom values are equal, and the last
                 // value is d - 2k. For example, d = 400 and k = 30 give 340.
@@ -63,7 +63,7 @@ namespace ENConnectionDesign.Builders
                            m_joint.BeamSection.tf, m_joint.BeamSection.tf, m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw,
                            m_joint.BeamSection.tw, m_joint.BeamSection.d - 2.0 * m_joint.BeamSection.k);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.HF, m_joint.BeamSection.Area,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.H, m_joint.BeamSection.Area,
                     m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                     m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
 

@@ -60,7 +60,7 @@ namespace ENConnectionDesign.Builders
                     profileI.SxxBot, profileI.SyyTop, profileI.SyyBot, profileI.Zxx, profileI.Zyy);
 
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HF)
+            else if (m_joint.BeamSection.Shape == SectionShapes.H)
             {
                 // HF sections are symmetric, so top and bottom flange values reuse bf, tf and k,
                 // and the last value is d - 2k. For example, d = 300 and k = 27 give 246.
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.Builders
                            m_joint.BeamSection.tw, m_joint.BeamSection.d - 2.0 * m_joint.BeamSection.k);
 
                 // For HF sections the top and bottom section moduli are both Sxx, and both Syy.
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.HF, m_joint.BeamSection.Area,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.H, m_joint.BeamSection.Area,
                     m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                     m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
             }

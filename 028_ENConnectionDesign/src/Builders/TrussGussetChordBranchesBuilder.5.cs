@@ -26,8 +26,7 @@ namespace ENConnectionDesign.Builders
                                                TrussGussetBranchesJoint joint,
                                                DesignCodeEN designCode,
                                                int location =
-                                                   IDesign.Constants
-                                                      .DEFAULT_OPTIONS_CHANGED_EVENT_ORDER_NUMBER)
+                                                   0)
         {
             m_joint = joint;
             m_designCode = designCode;

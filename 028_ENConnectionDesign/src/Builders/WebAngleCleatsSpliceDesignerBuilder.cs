@@ -121,16 +121,16 @@ namespace ENConnectionDesign.Builders
             var sDimensions = new SectionDimensionsInfo();
             var sProperties = new SectionPropertiesInfo();
 
-            if (m_joint.TopColumnSection.Shape == SectionShapes.I_Symmetric_I)
+            if (m_joint.TopColumnSection.Shape == SectionShapes.I)
             {
                 var section = new SectionIInfo(m_joint.TopColumnSection, m_joint.TopColumnFlangePosition);
 
                 // bfTop/bfBot, tfTop/tfBot and kTop/kBot come from SectionIInfo and follow the
                 // flange position, so the top and bottom values can differ.
                 sDimensions = new SectionDimensionsInfo(section.d, section.bfTop, section.bfBot, section.tfTop, section.tfBot, section.kTop, section.kBot, section.k1, section.tw, section.T);
-                sProperties = new SectionPropertiesInfo(SectionShapes.I_Symmetric_I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
             }
-            else if (m_joint.TopColumnSection.Shape == SectionShapes.RHS_TS_Rolled)
+            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_RECT)
             {
                 var section = m_joint.TopColumnSection;
 
@@ -140,7 +140,7 @@ namespace ENConnectionDesign.Builders
                 sDimensions = new SectionDimensionsInfo(section.d, section.bf, section.bf, section.tf, section.tf, section.k, section.k, section.tw, section.tw, section.d - 2 * section.k);
                 // Elastic moduli Sxx and Syy are repeated for top and bottom because the section
                 // is doubly symmetric.
-                sProperties = new SectionPropertiesInfo(SectionShapes.RHS_TS_Rolled, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
             }
             
             // Both columns use the joint-wide ColumnHoleType and ColumnVertSlot, and the last
@@ -157,19 +157,19 @@ namespace ENConnectionDesign.Builders
             var sDimensions = new SectionDimensionsInfo();
             var sProperties = new SectionPropertiesInfo();
 
-            if (m_joint.BottomColumnSection.Shape == SectionShapes.I_Symmetric_I)
+            if (m_joint.BottomColumnSection.Shape == SectionShapes.I)
             {
                 var section = new SectionIInfo(m_joint.BottomColumnSection, m_joint.BottomColumnFlangePosition);
 
                 sDimensions = new SectionDimensionsInfo(section.d, section.bfTop, section.bfBot, section.tfTop, section.tfBot, section.kTop, section.kBot, section.k1, section.tw, section.T);
-                sProperties = new SectionPropertiesInfo(SectionShapes.I_Symmetric_I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
             }
-            else if (m_joint.BottomColumnSection.Shape == SectionShapes.RHS_TS_Rolled)
+            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_RECT)
             {
                 var section = m_joint.BottomColumnSection;
 
                 sDimensions = new SectionDimensionsInfo(section.d, section.bf, section.bf, section.tf, section.tf, section.k, section.k, section.tw, section.tw, section.d - 2 * section.k);
-                sProperties = new SectionPropertiesInfo(SectionShapes.RHS_TS_Rolled, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
             }
 
             return new MemberSpliceDesignInfo(m_joint.BottomColumnMaterial, sDimensions, sProperties, m_joint.ColumnHoleType, m_joint.ColumnVertSlot, 0);

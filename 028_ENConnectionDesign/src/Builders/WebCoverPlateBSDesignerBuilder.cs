@@ -126,7 +126,7 @@ namespace ENConnectionDesign.Builders
                                                                   beamSectionInfo.Zxx,
                                                                   beamSectionInfo.Zyy);
             }
-            else if (m_joint.LeftBeamSection.Shape == SectionShapes.UserDefined)
+            else if (m_joint.LeftBeamSection.Shape == SectionShapes.Generic)
             {
                 // User-defined sections are taken as symmetric: one flange width, thickness, k and
                 // modulus serve both top and bottom. Web thickness fills the slot the I-section
@@ -145,7 +145,7 @@ namespace ENConnectionDesign.Builders
 
                 // The same Sxx and Syy are passed for top and bottom, following the symmetric
                 // assumption.
-                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.UserDefined,
+                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.Generic,
                                                    m_joint.LeftBeamSection.Area,
                                                    m_joint.LeftBeamSection.Ixx,
                                                    m_joint.LeftBeamSection.Iyy,
@@ -236,7 +236,7 @@ namespace ENConnectionDesign.Builders
                                                                   beamSectionInfo.Zxx,
                                                                   beamSectionInfo.Zyy);
             }
-            else if (m_joint.RightBeamSection.Shape == SectionShapes.UserDefined)
+            else if (m_joint.RightBeamSection.Shape == SectionShapes.Generic)
             {
                 sectionDimensions = new EN1993Design.SectionDimensionsInfo(
                     m_joint.RightBeamSection.d,
@@ -250,7 +250,7 @@ namespace ENConnectionDesign.Builders
                     m_joint.RightBeamSection.tw,
                     m_joint.RightBeamSection.d - 2 * m_joint.RightBeamSection.k);
 
-                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.UserDefined,
+                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.Generic,
                                                    m_joint.RightBeamSection.Area,
                                                    m_joint.RightBeamSection.Ixx,
                                                    m_joint.RightBeamSection.Iyy,

@@ -112,21 +112,21 @@ namespace ENConnectionDesign.Builders
             var sDimensions = new SectionDimensionsInfo();
             var sProperties = new SectionPropertiesInfo();
 
-            if (m_joint.TopColumnSection.Shape == SectionShapes.I_Symmetric_I)
+            if (m_joint.TopColumnSection.Shape == SectionShapes.I)
             {
                 var section = new SectionIInfo(m_joint.TopColumnSection, m_joint.TopColumnFlangePosition);
 
                 sDimensions = new SectionDimensionsInfo(section.d, section.bfTop, section.bfBot, section.tfTop, section.tfBot, section.kTop, section.kBot, section.k1, section.tw, section.T);
-                sProperties = new SectionPropertiesInfo(SectionShapes.I_Symmetric_I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
             }
-            else if (m_joint.TopColumnSection.Shape == SectionShapes.RHS_TS_Rolled)
+            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_RECT)
             {
                 var section = m_joint.TopColumnSection;
 
                 // Symmetric hollow section mapping: each flange value is doubled, tw fills k1 and
                 // the web slot, and the clear depth is d - 2k.
                 sDimensions = new SectionDimensionsInfo(section.d, section.bf, section.bf, section.tf, section.tf, section.k, section.k, section.tw, section.tw, section.d - 2 * section.k);
-                sProperties = new SectionPropertiesInfo(SectionShapes.RHS_TS_Rolled, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
             }
             
             return new MemberSpliceDesignInfo(m_joint.TopColumnMaterial, sDimensions, sProperties, m_joint.TopColumnHoleType, m_joint.TopColumnVertSlot, m_joint.Setback);
@@ -169,19 +169,19 @@ namespace ENConnectionDesign.Builders
             var sDimensions = new SectionDimensionsInfo();
             var sProperties = new SectionPropertiesInfo();
 
-            if (m_joint.BottomColumnSection.Shape == SectionShapes.I_Symmetric_I)
+            if (m_joint.BottomColumnSection.Shape == SectionShapes.I)
             {
                 var section = new SectionIInfo(m_joint.BottomColumnSection, m_joint.BottomColumnFlangePosition);
 
                 sDimensions = new SectionDimensionsInfo(section.d, section.bfTop, section.bfBot, section.tfTop, section.tfBot, section.kTop, section.kBot, section.k1, section.tw, section.T);
-                sProperties = new SectionPropertiesInfo(SectionShapes.I_Symmetric_I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.I, section.Area, section.Ixx, section.Iyy, section.SxxTop, section.SxxBot, section.SyyTop, section.SyyBot, section.Zxx, section.Zyy);
             }
-            else if (m_joint.BottomColumnSection.Shape == SectionShapes.RHS_TS_Rolled)
+            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_RECT)
             {
                 var section = m_joint.BottomColumnSection;
 
                 sDimensions = new SectionDimensionsInfo(section.d, section.bf, section.bf, section.tf, section.tf, section.k, section.k, section.tw, section.tw, section.d - 2 * section.k);
-                sProperties = new SectionPropertiesInfo(SectionShapes.RHS_TS_Rolled, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
+                sProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, section.Area, section.Ixx, section.Iyy, section.Sxx, section.Sxx, section.Syy, section.Syy, section.Zxx, section.Zyy);
             }
 
             return new MemberSpliceDesignInfo(m_joint.BottomColumnMaterial, sDimensions, sProperties, m_joint.BottomColumnHoleType, m_joint.BottomColumnVertSlot, m_joint.Setback);

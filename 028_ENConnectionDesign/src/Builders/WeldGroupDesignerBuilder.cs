@@ -47,7 +47,7 @@ namespace ENConnectionDesign.Builders
                                 SteelFrameConnectionOptimizer optimizer,
                                 DesignCodeEN designCodeAS,
                                 DesignParametersEN designParameters,
-                                int location = IDesign.Constants.DEFAULT_OPTIONS_CHANGED_EVENT_ORDER_NUMBER)
+                                int location = 0)
         {
             m_joint = joint;
             m_designLoads = designLoads;

@@ -15,10 +15,10 @@ using SteelConnectionElements;
 
 namespace ENConnectionDesign.Connections
 {
-	[Registry.Connection("Bentley.EN.BEPBeamSplice", "BEPBS", "BEPBeamSpliceEN.html", "{0F746FC4-A14D-48A6-9E44-9B4DAA90949E}")]
+	[Connection("Bentley.EN.BEPBeamSplice", "BEPBS", "BEPBeamSpliceEN.html", "{0F746FC4-A14D-48A6-9E44-9B4DAA90949E}")]
 	[ENConnection("Combined", "BeamSplice", "Moment bolted plates")]
-	[Registry.Model(typeof(IModelJointBeamSplice), typeof(IModelJointDesignSupportBeam))]
-	[Registry.Design(typeof(BEPlateBeamSpliceJoint), typeof(DesignParametersEN))]
+	[Model(typeof(IModelJointBeamSplice), typeof(IModelJointDesignSupportBeam))]
+	[Design(typeof(BEPlateBeamSpliceJoint), typeof(DesignParametersEN))]
 	public class BEPBeamSplice : SteelConnection, IBEPBeamSplice
 	{
 		private readonly IConnectionDatabase mDatabase;

@@ -337,15 +337,15 @@ namespace ENConnectionDesign.Connections
         {
             // The non-short-circuit & evaluates every operand. With bool operands, the result is
             // the same as &&.
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
         }
         public bool EnExtEPlateOneWayTop_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Oneway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
         }
         public bool EnExtEPlateBothWay_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Bothway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
         }
         /// <summary>
         /// For an I-profile beam, the haunched sketch is chosen by IncludeMiniHaunch alone, without
@@ -353,7 +353,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedFullDepth_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & this.IncludeMiniHaunch) |
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
                 ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         /// <summary>
@@ -362,8 +362,8 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedOneWayTop_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Oneway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & this.IncludeMiniHaunch) |
-                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Oneway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
+                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         /// <summary>
         /// This follows the same two-branch rule as the full-depth case, for both-way extended
@@ -371,20 +371,20 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedBothWay_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Bothway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & this.IncludeMiniHaunch) |
-                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Bothway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
+                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         public bool EnExtEPlateFullDepth4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
         }
         public bool EnExtEPlateOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Oneway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
         }
         public bool EnExtEPlateBothWay4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Bothway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
         }
         /// <summary>
         /// Here &amp; binds tighter than ||, so this reads as (FullDepth and IProfile and
@@ -393,7 +393,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedFullDepth4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.IncludeMiniHaunch) ||
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
                 (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
         /// <summary>
@@ -401,16 +401,16 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Oneway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.IncludeMiniHaunch) ||
-                  (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Oneway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
+                  (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
         /// <summary>
         /// The precedence reads the same way: each side of || is a full conjunction.
         /// </summary>
         public bool ENMEPHaunchedBothWay4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Bothway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.IProfile) & (this.IncludeMiniHaunch) ||
-                (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.Bothway) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
+                (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
 
 
@@ -424,7 +424,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENTransverseStiffeners_Visible()
         {
-            return this.TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.NoStiffeners;
+            return this.TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None;
         }
         /// <summary>
         /// The description is shown only for an I-profile support section that also has transverse
@@ -432,8 +432,8 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool TransStiffenerDescription_Visible()
         {
-            return this.MatchesShape(this.SupportSection, new ConnectionDesignFramework.Database.SectionShapes[] { ConnectionDesignFramework.Database.SectionShapes.IProfile }) &&
-                this.TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.NoStiffeners;
+            return this.MatchesShape(this.SupportSection, new ConnectionDesignFramework.Database.SectionShapes[] { ConnectionDesignFramework.Database.SectionShapes.I }) &&
+                this.TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None;
         }
         /// <summary>
         /// &amp; binds tighter than &amp;&amp;, so the second part needs both stiffeners present
@@ -442,8 +442,8 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool TransStiffenerLength_Visible()
         {
-            return this.MatchesShape(this.SupportSection, new ConnectionDesignFramework.Database.SectionShapes[] { ConnectionDesignFramework.Database.SectionShapes.IProfile }) &&
-                this.TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.NoStiffeners
+            return this.MatchesShape(this.SupportSection, new ConnectionDesignFramework.Database.SectionShapes[] { ConnectionDesignFramework.Database.SectionShapes.I }) &&
+                this.TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None
                 & this.WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.BePlate;
         }
         /// <summary>

@@ -32,7 +32,7 @@ namespace ENConnectionDesign.Connections
         {
             // Doubler plate inputs such as DoublerLocation, DoublersFlush and
             // DoublersExtensionLength apply only while this returns true.
-            return this.WebPanelZoneStiffenersType == WebStiffenerType.ENCodeDoublerPlates;
+            return this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         /// <summary>
         /// True if one side Morris type stiffeners are selected for the web panel zone
@@ -41,7 +41,7 @@ namespace ENConnectionDesign.Connections
         {
             // Morris stiffener inputs such as MorrisStiffenerLocation and
             // MorrisStiffenerHorizontalLength apply only while this returns true.
-            return this.WebPanelZoneStiffenersType == WebStiffenerType.ENCodeOneSideMorrisType;
+            return this.WebPanelZoneStiffenersType == WebStiffenerType.Morris;
         }
         /// <summary>
         /// True if the support section matches and doubler plates are selected
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.Connections
             // is against that single default shape only. This needs a non-empty support section
             // designation to be meaningful, and the result is false whenever any stiffener type
             // other than doubler plates is selected.
-            return this.MatchesShape(this.SupportSection, new SectionShapes[1]) && this.WebPanelZoneStiffenersType == WebStiffenerType.ENCodeDoublerPlates;
+            return this.MatchesShape(this.SupportSection, new SectionShapes[1]) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         /// <summary>
         /// True if the support section matches and diagonal stiffeners are selected

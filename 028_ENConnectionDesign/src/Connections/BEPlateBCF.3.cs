@@ -397,9 +397,9 @@ namespace ENConnectionDesign.Connections
                     return 6;
                 break;
             case 104:
-                if ((InnerBottomBoltRow <= 0 || BeamType != global::SteelFrameConnectionElements.MemberSectionType.I) &&
+                if ((InnerBottomBoltRow <= 0 || BeamType != global::SteelFrameConnectionElements.MemberSectionType.I_SHAPE) &&
                    BeamType != global::SteelFrameConnectionElements.MemberSectionType.Diagonal &&
-                   (BeamType != global::SteelFrameConnectionElements.MemberSectionType.I ||
+                   (BeamType != global::SteelFrameConnectionElements.MemberSectionType.I_SHAPE ||
                      IncludeMiniHaunch != true))
                     return 19;
                 break;

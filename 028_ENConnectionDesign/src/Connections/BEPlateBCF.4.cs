@@ -9,8 +9,6 @@ namespace ENConnectionDesign.Connections
     using ConnectionDesignFramework.Registry;
     using SteelFrameConnectionElements;
     using SteelConnectionElements;
-    using Point3D = General.Data.Structs.Point3D;
-    using Vector3D = General.Data.Structs.Vector3D;
 
     public partial class BEPlateBCF : SteelConnection, IBEPlateBCF
     {
@@ -296,14 +294,14 @@ namespace ENConnectionDesign.Connections
                 case 50:
                     // Cases 50, 51 and 53 are enabled only for Built beams. This is the opposite
                     // of cases 45 to 49, which need a Finite beam.
-                    return BeamType == MemberSectionType.Built;
+                    return BeamType == MemberSectionType.BUILT_UP;
                 case 51:
-                    return BeamType == MemberSectionType.Built;
+                    return BeamType == MemberSectionType.BUILT_UP;
                 // plate material
                 case 52:
                     return false;
                 case 53:
-                    return BeamType == MemberSectionType.Built;
+                    return BeamType == MemberSectionType.BUILT_UP;
 
                 // left beam section
                 case 54:
@@ -343,14 +341,14 @@ namespace ENConnectionDesign.Connections
                     return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
                 // left beam uniform thickness
                 case 64:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Built;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
                 case 65:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Built;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
                 //beam left material
                 case 66:
                     return false;
                 case 67:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Built;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
 
                 // supporting column material
                 case 71:
@@ -383,21 +381,21 @@ namespace ENConnectionDesign.Connections
                 case 85:
                     // "Has a haunch" means the beam is Built, or it is Finite with a mini haunch.
                     // Cases 85 to 89 and 108 to 111 all repeat this test.
-                    return BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
                 // Web weld leg size
                 case 86:
                     // The weld leg size is entered only when all welds are drawn and the beam has
                     // a haunch as defined in case 85.
-                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
                 // Haunch weld size (disabled if welded radces are not considered)
                 case 87:
-                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
                 // Haunch web weld type
                 case 88:
-                    return BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
                 // Web weld leg size
                 case 89:
-                    return BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
                 // Bolt table
                 case 94:
                     // The bolt table is disabled only for plain Flush plates. FlushCompressionRow
@@ -441,22 +439,22 @@ namespace ENConnectionDesign.Connections
                     // Enabled only for an EPS plate on a beam without a haunch. In other words,
                     // the beam must be Finite without a mini haunch, or of any type other than
                     // Built or Finite.
-                    return BEPlateType == ExtendedPlateConfiguration.EPS && BeamType != MemberSectionType.Built && !(BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BEPlateType == ExtendedPlateConfiguration.EPS && BeamType != MemberSectionType.BUILT_UP && !(BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
                 // slot angle haunch /parallel
                 case 108:
-                    return BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
                 // edge distance haunch /perpendicular
                 case 109:
-                    return BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
                 // x spacing row 2
                 case 110:
                     // The second haunch row spacing needs a haunch and at least 2 inner haunch
                     // rows.
-                    return (BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+                    return (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
                 // spacing outer haunch
                 case 111:
                     // The outer haunch spacing needs both an EPS plate and a haunch.
-                    return BEPlateType == ExtendedPlateConfiguration.EPS && (BeamType == MemberSectionType.Built || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return BEPlateType == ExtendedPlateConfiguration.EPS && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
 
                 // Stiffeners top flange outer bevel angle
                 case 112:
@@ -555,39 +553,39 @@ namespace ENConnectionDesign.Connections
                     return MatchesShape(SupportSection, SectionShapes.I);
                 // Flush to flanges offset
                 case 140:
-                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.MorrisTop;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Morris;
                 // Flush to flanges offset
                 case 141:
-                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.SingleDoubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Single;
                 // Doublers offset from near bolt lines
                 case 142:
                     // Cases 142, 144 and 145 are enabled for both DoubleDoubler and MorrisTop.
-                    return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.DoubleDoubler || WebPanelZoneStiffenersType == WebStiffenerType.MorrisTop);
+                    return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.Double || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
                 // Flush to bolt lines
                 case 143:
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 // "Doublers offset from bolt lines
                 case 144:
-                    return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.DoubleDoubler || WebPanelZoneStiffenersType == WebStiffenerType.MorrisTop);
+                    return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.Double || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
                 // Doublers bolt distance spacing
                 case 145:
-                    return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.DoubleDoubler || WebPanelZoneStiffenersType == WebStiffenerType.MorrisTop);
+                    return MatchesShape(SupportSection, SectionShapes.I) && (WebPanelZoneStiffenersType == WebStiffenerType.Double || WebPanelZoneStiffenersType == WebStiffenerType.Morris);
                 // Upper doubler horizontal length of the Morris Type  stiffener
                 case 146:
-                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.SingleDoubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Single;
                 //flush selection
                 case 147:
                     // Enabled only for SingleDoubler when the doublers are not flush.
-                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.SingleDoubler && !DoublersFlush;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Single && !DoublersFlush;
                 // Doublers extension length
                 case 148:
-                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.MorrisTop;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Morris;
                 // Upper doubler horizontal length of the Morris Type  stiffener
                 case 149:
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 // Flush to top bolt rows offset
                 case 150:
-                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.SingleDoubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Single;
                 // Web stiffeners weld leg size
                 case 151:
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;

@@ -5,17 +5,10 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.DataRepository;
 using SteelFrameConnectionElements;
-using Beam = ConnectionDesignFramework.Model.ModelObject.ModelBeam;
-using Column = ConnectionDesignFramework.Model.ModelObject.ModelColumn;
-using ColumnSection = ConnectionDesignFramework.Database.Section.ColumnSection;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Joint;
-using Support = ConnectionDesignFramework.Model.ModelObject.ModelSupport;
-using Connector = ConnectionDesignFramework.Model.ModelObject.ModelConnector;
-using Plate = ConnectionDesignFramework.Base.ModelPlate;
 using System.Linq.Expressions;
 using EndPlate = SteelConnectionElements.SteelConnection;
-using Point3D = Bentley.GeometryNet.Point3d;
 
 namespace ENConnectionDesign.Connections
 {

@@ -9,10 +9,6 @@ using Bentley.Structural.Units;
 
 namespace ENConnectionDesign.Connections
 {
-    [Connection("Bentley.EN.BEPlateBCF", "BEP", "BEPlateENBCF.html", "{C6B18CDC-3E24-4FAD-8E82-4918A2B53F6D}")]
-    [ENConnection("Combined", "BeamToColumnFlange", "Moment bolted plate")]
-    [Model(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeam))]
-    [Design(typeof(BoltedEndPlateJoint), typeof(DesignParametersEN))]
     public partial class BEPlateBCF : SteelConnection, IBEPlateBCF
     {
         #region Fields
@@ -152,16 +148,16 @@ namespace ENConnectionDesign.Connections
             //Connections Definition 
             // Connections Definition Tab Weld Control 
             //Beam Weld 
-            BeamTopFlangeWeldType = WeldTypeDraw.FilletWeld;
+            BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
             BeamTopFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
-            BeamBottomFlangeWeldType = WeldTypeDraw.FilletWeld;
+            BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
             BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
             BeamBottomFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
             WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldSize = Quantity.ParsePersistenceString("10 mm");
             //Haunch Weld
-            HaunchFlangeWeldType = WeldTypeDraw.FilletWeld;
+            HaunchFlangeWeldType = WeldTypeDraw.Fillet;
             HaunchFlangeWeld = mDatabase.Welds.Default.Name;
             HaunchFlangeWeldSize = Quantity.ParsePersistenceString("8 mm");
             //FC Weld
@@ -213,7 +209,7 @@ namespace ENConnectionDesign.Connections
             CcWidth = Quantity.ParsePersistenceString("25 mm");
             Ts = Quantity.ParsePersistenceString("10 mm");
             StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-            StiffenerWeldType = WeldTypeDraw.FilletWeld;
+            StiffenerWeldType = WeldTypeDraw.Fillet;
             StiffenersWeld = mDatabase.Welds.Default.Name;
             // Stiffener, rib and web stiffener welds default to 3 mm, smaller than the 8 mm and 10
             // mm beam and haunch welds.
@@ -232,11 +228,11 @@ namespace ENConnectionDesign.Connections
             RibWidth = Quantity.ParsePersistenceString("75 mm");
             RibCornerClips = Quantity.ParsePersistenceString("25 mm");
             RibTp = Quantity.ParsePersistenceString("10 mm");
-            RibWeldType = WeldTypeDraw.FilletWeld;
+            RibWeldType = WeldTypeDraw.Fillet;
             RibWeld = mDatabase.Welds.Default.Name;
             RibWeldSize = Quantity.ParsePersistenceString("3 mm");
             //Web Panel Zone Stiffeners
-            WebPanelZoneStiffenersType = WebStiffenerType.NoStiffener;
+            WebPanelZoneStiffenersType = WebStiffenerType.None;
             MorrisStiffenerLocation = StiffenerLocation.LeftClear;
             DoublerLocation = WebDoublerLocation.Continual;
             WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
@@ -247,7 +243,7 @@ namespace ENConnectionDesign.Connections
             DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
             MorrisStiffenerHorizontalLength = Quantity.ParsePersistenceString("100 mm");
             WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-            WebStiffenerWeldType = WeldTypeDraw.FilletWeld;
+            WebStiffenerWeldType = WeldTypeDraw.Fillet;
             WebStiffenerWeld = mDatabase.Welds.Default.Name;
             WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");
         }

@@ -62,8 +62,8 @@ namespace ENConnectionDesign.Connections
       // Only the strong axis is designed by default. This choice also decides whether column
       // offsets 55 and 56 are editable and whether the longitudinal or transversal column offset
       // is passed on.
-      BasePlateDesignAxis = BasePlateDesignAxisOption.Strong;
-      PressureDistribution = BasePlatePressureDistributionTypes.Triangular;
+      BasePlateDesignAxis = BasePlateDesignAxisOption.StrongAxis;
+      PressureDistribution = BasePlatePressureDistributionTypes.Linear;
       ConsiderStrainCompatibility = false;
       BearingStressCalculationMethod = BearingStressCalcMethod.Simplified;
       OptimizePlateThickness = true;
@@ -189,7 +189,7 @@ namespace ENConnectionDesign.Connections
       AnchorsLeV = Quantity.ParsePersistenceString("50 mm");
       AnchorsLeH = Quantity.ParsePersistenceString("50 mm");
       AnchorsSpa = Quantity.ParsePersistenceString("75 mm");
-      AnchorType = AnchorTypes.CastInPlace;
+      AnchorType = AnchorTypes.CAST_IN_PLACE;
       AnchorHeadType = AnchorHeadTypes.None;
       AnchorLockNutProvided = true;
       Anchor = mDatabase.Anchors.Default.Name;
@@ -940,11 +940,11 @@ namespace ENConnectionDesign.Connections
           return OptimizeTransvDim || OptimizeLongDim;
         // Diameter optimisation has no meaning without anchors.
         case 18:
-          return AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
+          return AnchorGeometry != BasePlateAnchorsGeometry.None;
         // ConserveDuringOptimization applies only while a plate dimension is optimised and anchors
         // are laid out by rule rather than by explicit coordinates.
         case 20:
-          return (OptimizeLongDim || OptimizeTransvDim) && !(AnchorGeometry == BasePlateAnchorsGeometry.Coordinates);
+          return (OptimizeLongDim || OptimizeTransvDim) && !(AnchorGeometry == BasePlateAnchorsGeometry.Custom);
         case 42:
           return FastenersTensionPartialSafetyFactorsType == ModificationFactor.Constant;
         case 44:
@@ -959,9 +959,9 @@ namespace ENConnectionDesign.Connections
         // AssingData uses the same test to set ConsiderColumnLongitudinalOffset and
         // ConsiderColumnTransversalOffset.
         case 55:
-          return BasePlateDesignAxis == BasePlateDesignAxisOption.Strong || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+          return BasePlateDesignAxis == BasePlateDesignAxisOption.StrongAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
         case 56:
-          return BasePlateDesignAxis == BasePlateDesignAxisOption.Weak || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+          return BasePlateDesignAxis == BasePlateDesignAxisOption.WeakAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
         // The longitudinal plate offset is off for a centred plate and for both left-edge
         // locations. The transversal offset at ID 59 follows the same rule for the bottom-edge
         // locations.
@@ -1028,13 +1028,13 @@ namespace ENConnectionDesign.Connections
         // Spacing between rows needs at least two rows. A coordinate layout defines the positions
         // itself.
         case 99:
-          return AnchorGeometry != BasePlateAnchorsGeometry.Coordinates && AnchorsNrRows > 1;
+          return AnchorGeometry != BasePlateAnchorsGeometry.Custom && AnchorsNrRows > 1;
         // ID 100 (AnchorType) is always inactive. The head type at ID 101 depends on AnchorType
         // staying cast in place.
         case 100:
           return false;
         case 101:
-          return AnchorType == AnchorTypes.CastInPlace;
+          return AnchorType == AnchorTypes.CAST_IN_PLACE;
         case 112:
           return AnchorTensionReinforcement;
         case 113:
@@ -1558,9 +1558,9 @@ namespace ENConnectionDesign.Connections
       joint.AnchorShearReinforcementBarsNumberMinorAxis = AnchorShearReinforcementBarsNumberMinorAxis;
 
       // load
-      joint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Strong || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+      joint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.StrongAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
       // These follow the design axis. With Both selected, both offsets are considered.
-      joint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Weak || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+      joint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.WeakAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
 
       //activate/deactivate implicit variables
       joint.UpdateData();

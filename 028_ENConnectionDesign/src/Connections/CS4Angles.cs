@@ -98,9 +98,9 @@ namespace ENConnectionDesign.Connections
 			AngleConnectorColumnSpaH = Quantity.ParsePersistenceString("80 mm");
 			AngleConnectorColumnLeh = Quantity.ParsePersistenceString("40 mm");
 			AngleConnectorColumnLev = Quantity.ParsePersistenceString("40 mm");
-			AngleCleatColumnHoleType = HoleTypes.Normal;
+			AngleCleatColumnHoleType = HoleTypes.Standard;
 			AngleCleatColumnVertSlot = SlotDirection.Vertical;
-			ColumnHoleType = HoleTypes.Normal;
+			ColumnHoleType = HoleTypes.Standard;
 			ColumnVertSlot = SlotDirection.Vertical;
 			ConnectionAngleCleatBolts = mDatabase.Bolts.Default.Name;
 			ConnectionAngleConnectorNrows = 1;
@@ -109,11 +109,11 @@ namespace ENConnectionDesign.Connections
 			ConnectionAngleConnectorSpaH = Quantity.ParsePersistenceString("80 mm");
 			ConnectionAngleConnectorLeh = Quantity.ParsePersistenceString("40 mm");
 			ConnectionAngleConnectorLev = Quantity.ParsePersistenceString("40 mm");
-			ConnectionAngleCleatHoleType = HoleTypes.Normal;
+			ConnectionAngleCleatHoleType = HoleTypes.Standard;
 			ConnectionAngleCleatVertSlot = SlotDirection.Vertical;
 			BearingPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			BearingPlateThickness = Quantity.ParsePersistenceString("25 mm");
-			BearingPlateHoleType = HoleTypes.Normal;
+			BearingPlateHoleType = HoleTypes.Standard;
 			BearingPlateVertSlot = SlotDirection.Vertical;
 		} //ok
 		#endregion // setters

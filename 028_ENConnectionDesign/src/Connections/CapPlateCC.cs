@@ -118,15 +118,15 @@ namespace ENConnectionDesign.Connections
             Leh = Quantity.ParsePersistenceString("1.5 in");
             Pf = Quantity.ParsePersistenceString("1.625 in");
             SpaV = Quantity.ParsePersistenceString("3 in");
-            CapPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.StandardEN;
+            CapPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             CapPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
-            BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.StandardEN;
+            BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
             ColumnWeld = mDatabase.Welds.Default.Name;
             ColumnWeldSize = Quantity.ParsePersistenceString("6 mm");
             // No stiffeners by default, so IsActive leaves the stiffener chamfer, thickness and
             // width (PelriMex 57 to 59) inactive until Ns is raised.
-            Ns = SteelFrameConnectionElements.CapPlateStiffeners.NONE;
+            Ns = SteelFrameConnectionElements.CapPlateStiffeners.ZeroStiffener;
             Cc = Quantity.ParsePersistenceString("20 mm");
             Ts = Quantity.ParsePersistenceString("20 mm");
             bs = Quantity.ParsePersistenceString("50 mm");
@@ -670,8 +670,8 @@ namespace ENConnectionDesign.Connections
                 case 43: return BuiltUp;
                 // The slot direction only applies to short or long slotted holes. With standard
                 // holes it is ignored.
-                case 51: return CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotEN || CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotEN;
-                case 53: return BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotEN || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotEN;
+                case 51: return CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot;
+                case 53: return BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot;
                 // The enum is compared with 0, so any stiffener setting other than the zero value
                 // (NONE by default) enables the stiffener dimensions.
                 case 57: return Ns > 0;

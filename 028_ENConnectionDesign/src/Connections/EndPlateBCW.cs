@@ -250,11 +250,11 @@ namespace ENConnectionDesign.Connections
 				// order, the lookup and MatchesShape never see a blank name.
 				if(string.IsNullOrWhiteSpace(BeamSection)) {return 0;}
 				if(mDatabase.Sections[BeamSection] == null) {return 1;}
-				if(!this.MatchesShape(BeamSection,SectionShapes.BuiltUp,SectionShapes.I)) { return 45; }
+				if(!this.MatchesShape(BeamSection,SectionShapes.Builtup,SectionShapes.I)) { return 45; }
 				// Error 46 reduces to this: the section is not BuiltUp and the skew or slope
 				// magnitude is 1 or more. For example, an IBeam with skew 5 fails, a BuiltUp
 				// section with skew 5 passes, and any section with skew 0.5 passes.
-				if(!((Math.Abs(this.SkewAngle) > MathEx.ZERO) && this.MatchesShape(BeamSection,SectionShapes.BuiltUp))&& !(Math.Abs(this.SkewAngle) < 1.0) || !((Math.Abs(this.SlopeAngle) > MathEx.ZERO) && this.MatchesShape(BeamSection,SectionShapes.BuiltUp))&& !(Math.Abs(this.SlopeAngle) < 1.0)) { return 46; }
+				if(!((Math.Abs(this.SkewAngle) > MathEx.ZERO) && this.MatchesShape(BeamSection,SectionShapes.Builtup))&& !(Math.Abs(this.SkewAngle) < 1.0) || !((Math.Abs(this.SlopeAngle) > MathEx.ZERO) && this.MatchesShape(BeamSection,SectionShapes.Builtup))&& !(Math.Abs(this.SlopeAngle) < 1.0)) { return 46; }
 				
 				break;
 			case 42 : 
@@ -268,7 +268,7 @@ namespace ENConnectionDesign.Connections
 			// works the same way at 45.
 			case 44 : if(!(Math.Abs(this.SkewAngle) < 60.0 + MathEx.ZERO)) {return 4;} break;
 			case 45 : if(!(Math.Abs(this.SlopeAngle) < 45.0 + MathEx.ZERO)) {return 4;} break;
-			case 47 : if(!this.MatchesShape(BeamSection,SectionShapes.BuiltUp)) { return 2; } break;
+			case 47 : if(!this.MatchesShape(BeamSection,SectionShapes.Builtup)) { return 2; } break;
 			// Cope sizes may be zero, which means no cope. Only negative values are rejected.
 			case 49 : if(!(Dc1.ToDouble() >= 0.0)) {return 5;} break;
 			case 50 : if(!(Ct.ToDouble() >= 0.0)) {return 5;} break;
@@ -277,7 +277,7 @@ namespace ENConnectionDesign.Connections
 			case 53 : 
 				if(string.IsNullOrWhiteSpace(SupportSection)) {return 0;}
 				if(mDatabase.Sections[SupportSection] == null) {return 1;}
-				if(!this.MatchesShape(SupportSection,SectionShapes.BuiltUp,SectionShapes.HeadPlateBent)) { return 7; }
+				if(!this.MatchesShape(SupportSection,SectionShapes.Builtup,SectionShapes.HeadPlateBent)) { return 7; }
 				
 				break;
 			case 54 : 
@@ -438,8 +438,8 @@ namespace ENConnectionDesign.Connections
                 case 39 : return this.LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
                 // Skew and slope are editable only for BuiltUp beam sections. Rotation applies
                 // only to IBeam sections.
-                case 44 : return this.MatchesShape(this.BeamSection,SectionShapes.BuiltUp);
-                case 45 : return this.MatchesShape(this.BeamSection,SectionShapes.BuiltUp);
+                case 44 : return this.MatchesShape(this.BeamSection,SectionShapes.Builtup);
+                case 45 : return this.MatchesShape(this.BeamSection,SectionShapes.Builtup);
                 case 47 : return false;
                 case 48 : return this.MatchesShape(this.BeamSection,SectionShapes.I);
                 // The four cope fields apply only when the end plate is not full depth.

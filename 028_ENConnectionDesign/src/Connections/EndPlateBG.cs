@@ -565,9 +565,9 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] is null)
                         return 1;
-                    if (!(MatchesShape(BeamSection, SectionShapes.I_minor, SectionShapes.I_major)))
+                    if (!(MatchesShape(BeamSection, SectionShapes.I, SectionShapes.I)))
                         return 45;
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I_minor)))
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)))
                         if (!(Math.Abs(SkewAngle) < 1))
                             return 46;
                     break;
@@ -596,7 +596,7 @@ namespace ENConnectionDesign.Connections
                 // Checks the beam shape, not BeamFlangePosition itself; IsActive keeps ID 48
                 // hidden at all times.
                 case 48:
-                    if ((!(MatchesShape(BeamSection, SectionShapes.I_minor))))
+                    if ((!(MatchesShape(BeamSection, SectionShapes.I))))
                         return 2;
                     break;
                 case 50:
@@ -620,7 +620,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[SupportSection] is null)
                         return 1;
-                    if (!(MatchesShape(SupportSection, SectionShapes.I_minor)))
+                    if (!(MatchesShape(SupportSection, SectionShapes.I)))
                         return 8;
                     break;
                 case 55:
@@ -633,13 +633,13 @@ namespace ENConnectionDesign.Connections
                     break;
                 // Checks the support shape; SupportFlangePosition at ID 56 is always inactive.
                 case 56:
-                    if ((!(MatchesShape(SupportSection, SectionShapes.I_minor))))
+                    if ((!(MatchesShape(SupportSection, SectionShapes.I))))
                         return 2;
                     break;
                 // A major-axis beam cannot take a full-depth plate, so this pair of choices is
                 // refused as a whole.
                 case 57:
-                    if (MatchesShape(BeamSection, SectionShapes.I_major) && FullDepthEndPlate)
+                    if (MatchesShape(BeamSection, SectionShapes.I) && FullDepthEndPlate)
                         return 48;
                     break;
                 case 58:
@@ -839,7 +839,7 @@ namespace ENConnectionDesign.Connections
                 case 39:
                     return (LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant);
                 case 44:
-                    return MatchesShape(BeamSection, SectionShapes.I_minor);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 47:
                     return centered == GirderBeamAlignment.Centered;
                 // The flange-position inputs for beam (48) and support (56) are never shown, so
@@ -847,7 +847,7 @@ namespace ENConnectionDesign.Connections
                 case 48:
                     return false;
                 case 49:
-                    return MatchesShape(BeamSection, SectionShapes.I_major);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 // Cope depths and lengths (50 to 53) apply only to a partial-depth plate, as do
                 // the position selector and the top-edge distance.
                 case 50:

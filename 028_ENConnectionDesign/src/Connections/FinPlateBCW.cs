@@ -913,7 +913,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.PFC))
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
                         return 45;
                     if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(SkewAngle) < 1.0) && (Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(slopeAngle) < 1.0)))
                         return 46;
@@ -1214,7 +1214,7 @@ namespace ENConnectionDesign.Connections
                     // the model or the joint.
                     return false;    // #51 BeamFlangePosition
                 case 52:
-                    return MatchesShape(BeamSection, SectionShapes.PFC);    // #52 Rotation
+                    return MatchesShape(BeamSection, SectionShapes.C);    // #52 Rotation
                 case 59:
                     return MatchesShape(SupportSection, SectionShapes.I);    // #59 ColumnEnd
                 case 60:
@@ -1224,9 +1224,9 @@ namespace ENConnectionDesign.Connections
                 case 68:
                     return (Ncol > 1);    // #68 SpaH
                 case 74:
-                    return PlateBoltsHT == HoleTypes.SlottedHole || PlateBoltsHT == HoleTypes.Oversize;    // #74 PlateBoltsVertSlot
+                    return PlateBoltsHT == HoleTypes.Slotted || PlateBoltsHT == HoleTypes.Oversize;    // #74 PlateBoltsVertSlot
                 case 76:
-                    return BeamPlateBoltsHT == HoleTypes.SlottedHole || BeamPlateBoltsHT == HoleTypes.Oversize;    // #76 BeamPlateBoltsVertSlot
+                    return BeamPlateBoltsHT == HoleTypes.Slotted || BeamPlateBoltsHT == HoleTypes.Oversize;    // #76 BeamPlateBoltsVertSlot
             }
             // PelriMex without a rule here fall back to the base class, which decides whether they are
             // active.

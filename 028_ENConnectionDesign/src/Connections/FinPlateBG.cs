@@ -344,7 +344,7 @@ namespace ENConnectionDesign.Connections
             // the alignment is Top.
             centered = GirderBeamAlignment.Default;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.Center;
+            BeamFlangePosition = BuiltUpIFlangePosition.Central;
             Rotation = SectionRotationAngle.Angle_0;
             // All four cope values start at zero, so none of the notch visibility checks is true
             // on a fresh connection.
@@ -354,7 +354,7 @@ namespace ENConnectionDesign.Connections
             cb = Quantity.ParsePersistenceString("0 mm");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.Center;
+            SupportFlangePosition = BuiltUpIFlangePosition.Central;
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             // With the Default position, DistTopPlateEdge (ID 64) is inactive. It is only used

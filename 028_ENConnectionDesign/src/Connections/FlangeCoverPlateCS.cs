@@ -607,13 +607,13 @@ namespace ENConnectionDesign.Connections
                     return TopFPlateBoltsBolted == ConnectionTypes.Bolted || BotFPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 53: // Variable: FlangeCoverSpliceEN, TopColumnPlateBoltsBoltVertSlot, label
                     return (TopFPlateBoltsBolted == ConnectionTypes.Bolted || BotFPlateBoltsBolted == ConnectionTypes.Bolted) 
-                        && (TopColumnPlateBoltsBoltHT == HoleTypes.HorizontalSlot || TopColumnPlateBoltsBoltHT == HoleTypes.VerticalSlot);
+                        && (TopColumnPlateBoltsBoltHT == HoleTypes.Sloted_H || TopColumnPlateBoltsBoltHT == HoleTypes.Sloted_V);
                 case 54: // Verify specific chosen type for visibility; FlangeCoverSpliceEN, whole, EdgeBoltedConnection
-                    return TopFPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                    return TopFPlateBoltsBolted == ConnectionTypes.BoltedEndPlate;
                 case 55: // Verify specific chosen type for visibility; FlangeCoverSpliceEN, whole, EdgeBoltedConnection
-                    return BotFPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                    return BotFPlateBoltsBolted == ConnectionTypes.BoltedEndPlate;
                 case 56: // Verify specific chosen type for visibility; FlangeCoverSpliceEN, whole, BoltPlateBoltedConnection
-                    return BotFPlateBoltsBolted == ConnectionTypes.EndPlateBolted && TopFPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                    return BotFPlateBoltsBolted == ConnectionTypes.BoltedEndPlate && TopFPlateBoltsBolted == ConnectionTypes.BoltedEndPlate;
                 case 57:// Variable: FlangeCoverSpliceEN, PlateBoltsBolted, label
                     return false;
                 case 58:// Variable: FlangeCoverSpliceEN, TopFPlateBoltsNrow, active
@@ -631,7 +631,7 @@ namespace ENConnectionDesign.Connections
                 case 64:// Variable: FlangeCoverSpliceEN, TopFPlateBoltsBoltHT, label
                     return TopFPlateBoltsBolted == ConnectionTypes.Bolted; 
                 case 65:// Variable: FlangeCoverSpliceEN, TopFPlateBoltsBoltVertSlot, label
-                    return TopFPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.HorizontalSlot || TopFPlateBoltsBoltHT == HoleTypes.VerticalSlot);
+                    return TopFPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.Sloted_H || TopFPlateBoltsBoltHT == HoleTypes.Sloted_V);
                 case 66:// Variable: FlangeCoverSpliceEN, BotFPlateBoltsBolted, label
                     return false;
                 case 67:// Variable: FlangeCoverSpliceEN, BotFPlateBoltsNrow, active
@@ -649,7 +649,7 @@ namespace ENConnectionDesign.Connections
                 case 73:// Variable: FlangeCoverSpliceEN, BotColumnPlateBoltsBoltHT, label
                     return BotFPlateBoltsBolted == ConnectionTypes.Bolted; 
                 case 74:// Variable: FlangeCoverSpliceEN, BotColumnPlateBoltsBoltVertSlot, label
-                    return BotFPlateBoltsBolted == ConnectionTypes.Bolted && (BotColumnPlateBoltsBoltHT == HoleTypes.HorizontalSlot || BotColumnPlateBoltsBoltHT == HoleTypes.VerticalSlot); 
+                    return BotFPlateBoltsBolted == ConnectionTypes.Bolted && (BotColumnPlateBoltsBoltHT == HoleTypes.Sloted_H || BotColumnPlateBoltsBoltHT == HoleTypes.Sloted_V); 
             }
 
             return base.IsActive(ID);

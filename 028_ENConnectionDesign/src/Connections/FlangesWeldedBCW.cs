@@ -693,7 +693,7 @@ namespace ENConnectionDesign.Connections
             JointCast.BeamSection = mDatabase.Sections[BeamSection];
             JointCast.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             // Only the beam flanges are welded. The beam web is not.
-            JointCast.BeamWebWeldType = WeldTypeDraw.NONe;
+            JointCast.BeamWebWeldType = WeldTypeDraw.None;
             JointCast.BeamFlangeWeldType = WeldTypeDraw.Yes;
 
             JointCast.SlopeAngle = SlopeAngle;

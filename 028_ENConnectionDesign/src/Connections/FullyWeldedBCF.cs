@@ -95,7 +95,7 @@ namespace ENConnectionDesign.Connections
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             LeftBeamSkewAngle = 0.0;
             LeftBeamSlopeAngle = 0.0;
-            LeftBeamConnectorType = SteelFrameConnectionElements.MomentConnectorTypes.BothFlanges;
+            LeftBeamConnectorType = SteelFrameConnectionElements.MomentConnectorTypes.Flanges;
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             IsColumnEnd = false;
@@ -106,7 +106,7 @@ namespace ENConnectionDesign.Connections
             BeamWebWeldType = WeldTypeDraw.TypeIAndDoubleBevels;
             WebShearWeld = mDatabase.Welds.Default.Name;
             BeamWebWeldSize = Quantity.ParsePersistenceString("6 mm");
-            TransverseStiffenersLocation = TransverseStiffenerLocation.NoTransverseStiffeners;
+            TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth = false;
             IsSloped = false;
             IsCapPlate = false;
@@ -119,7 +119,7 @@ namespace ENConnectionDesign.Connections
             StiffenerWeldType = WeldTypeDraw.TypeISquare;
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
-            WebPanelZoneStiffenersType = SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+            WebPanelZoneStiffenersType = SteelFrameConnectionElements.WebStiffenerType.None;
             MorrisStiffenerLocation = SteelFrameConnectionElements.StiffenerLocation.InternalBoth;
             DoublerLocation = SteelFrameConnectionElements.WebDoublerLocation.InternalBoth;
             WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
@@ -771,34 +771,34 @@ namespace ENConnectionDesign.Connections
 				case 56:
                     return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 57:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 58:
                     // A sloped stiffener needs stiffeners, an opposite beam and full depth, all
                     // three.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && HasOppositeConnection && IsFullDepth;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
                 case 59:
                     // A cap plate needs full-depth stiffeners at a column end.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && IsFullDepth && IsColumnEnd;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && IsFullDepth && IsColumnEnd;
                 case 60:
                     // The length input applies only when the stiffeners are not full depth.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && !IsFullDepth ;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth ;
                 case 61:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 62:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 63:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 64:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 65:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 66:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 67:
                     // A weld name and size are only asked for the square type-I stiffener weld.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && StiffenerWeldType == WeldTypeDraw.TypeISquare;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.TypeISquare;
                 case 68:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && StiffenerWeldType == WeldTypeDraw.TypeISquare;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.TypeISquare;
                 case 69:
                     return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 70:
@@ -810,7 +810,7 @@ namespace ENConnectionDesign.Connections
                     // Thickness, material and weld apply to every panel-zone type except none.
                     return MatchesShape(SupportSection, Database.SectionShapes.I) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
                 case 73:
-                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.None;
                 case 74:
                     return MatchesShape(SupportSection, Database.SectionShapes.I) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
                 case 75:
@@ -823,13 +823,13 @@ namespace ENConnectionDesign.Connections
                 case 78:
                     return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
                 case 79:
-                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.None;
                 case 80:
                     return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
                 case 81:
-                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.None;
                 case 82:
-                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.None;
                 default:
 					return base.IsActive(ID);
 			}
@@ -1108,7 +1108,7 @@ namespace ENConnectionDesign.Connections
             var designParameters = DesignParameters as DesignParametersEN;
 
 			// This connection always sets this support position type.
-			target.SupportPositionType = SteelFrameConnectionElements.JointType.INCOLUMNWEB;
+			target.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
 			target.SupportSection = mDatabase.Sections[SupportSection];
 			target.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
 			target.BeamSection = mDatabase.Sections[BeamSection];
@@ -1762,19 +1762,19 @@ namespace ENConnectionDesign.Connections
 
         public bool ENTransverseStiffeners_Visible()
         {
-            return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+            return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, Database.SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+            return MatchesShape(SupportSection, Database.SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerLength_Visible()
         {
             // The transverse stiffener length is hidden when Morris panel-zone stiffeners are
             // chosen.
-            return MatchesShape(SupportSection, Database.SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.Morris;
+            return MatchesShape(SupportSection, Database.SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.Morris;
         }
 
         public bool ENDiagonalStiffener_Visible()

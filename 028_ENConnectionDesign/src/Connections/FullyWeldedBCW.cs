@@ -328,7 +328,7 @@ namespace ENConnectionDesign.Connections {
                     break;
 
                 case 036:
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSShape)) return 004;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 004;
 
                     if (!IsAngleLessThan(SlopeAngle, 45.0)) return 002;
                     break;
@@ -1061,7 +1061,7 @@ namespace ENConnectionDesign.Connections {
         /// Description_Visible covers the I-shape case.
         /// </summary>
         public bool ENDWeldedFlangesFlangeHss_Visible() {
-            return MatchesShape(SupportSection, SectionShapes.HSShape);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool Description_Visible() {

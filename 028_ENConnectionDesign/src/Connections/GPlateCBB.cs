@@ -9,16 +9,9 @@ using SteelFrameConnectionElements;
 
 namespace ENConnectionDesign.Connections
 {
-    [Connection("Bentley.EN.GPlateCBB",
-        "GP",
-        "GPlateCBB_EN.html",
-        "{045C6D56-8EB1-420F-8EC0-C1D746709136}")]
     /// <summary>
     /// Definition of Gusset connections.
     /// </summary>
-    [ENConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(IModelJointColumnBeamBrace), typeof(IModelJointDesign))]
-    [Design(typeof(GussetBeamBracesJointDXF), typeof(DesignParametersEN))]
     public partial class GPlateCBB : SteelConnection, IGPlateCBB
     {
         #region Private attributes

@@ -13,10 +13,6 @@ namespace ENConnectionDesign.Connections
     /// Bentley.EN.GussetPlateTGB
     /// </summary>
     // ************************************************************
-    [Connection("Bentley.EN.GussetPlateTGB", "TGB", "GPlateTGB_EN.html", "{5B55C88A-F52E-4EFC-B9B7-B85BBED203F8}"),
-    ENConnection("Gusset", "ChordBranches", "Gusset"),
-    Model(typeof(IModelJointChordBranches), typeof(IModelJointDesign)),
-    Design(typeof(TrussGussetBranchesJoint), typeof(DesignParametersEN))]
     public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB, IConnection
     {
         // ************************************************************

@@ -415,7 +415,7 @@ namespace ENConnectionDesign.Connections
 					}
 					// A member section may be a beam or an angular cross section. Case 43 below
 					// accepts beams only.
-					if (!this.MatchesShape(LMemberSection, new[] { SectionShapes.Beam, SectionShapes.AngularCrossSection }))
+					if (!this.MatchesShape(LMemberSection, new[] { SectionShapes.I, SectionShapes.L }))
 					{
 						return 45;
 					}
@@ -435,7 +435,7 @@ namespace ENConnectionDesign.Connections
 					}
 					break;
 				case 43:
-					if (!this.MatchesShape(LMemberSection, new[] { SectionShapes.Beam }))
+					if (!this.MatchesShape(LMemberSection, new[] { SectionShapes.I }))
 					{
 						return 2;
 					}
@@ -449,7 +449,7 @@ namespace ENConnectionDesign.Connections
 					{
 						return 1;
 					}
-					if (!this.MatchesShape(RMemberSection, new[] { SectionShapes.Beam, SectionShapes.AngularCrossSection }))
+					if (!this.MatchesShape(RMemberSection, new[] { SectionShapes.I, SectionShapes.L }))
 					{
 						return 45;
 					}
@@ -469,7 +469,7 @@ namespace ENConnectionDesign.Connections
 					}
 					break;
 				case 47:
-					if (!this.MatchesShape(RMemberSection, new[] { SectionShapes.Beam }))
+					if (!this.MatchesShape(RMemberSection, new[] { SectionShapes.I }))
 					{
 						return 2;
 					}
@@ -754,11 +754,11 @@ namespace ENConnectionDesign.Connections
 					return false;
 				// Rotation is offered only for angular cross sections.
 				case 44:
-					return this.MatchesShape(LMemberSection, new[] { SectionShapes.AngularCrossSection });
+					return this.MatchesShape(LMemberSection, new[] { SectionShapes.L });
 				case 47:
 					return false;
 				case 48:
-					return this.MatchesShape(RMemberSection, new[] { SectionShapes.AngularCrossSection });
+					return this.MatchesShape(RMemberSection, new[] { SectionShapes.L });
 				// The distance from the top edge applies only when the connection is positioned at
 				// the top.
 				case 54:

@@ -11,8 +11,17 @@ namespace SteelFrameConnectionElements
         ShearLug,
         ShearStub,
         WeldedShearLugs,
-        WeldedStubs,};
+        WeldedStubs,
+        BasePlateShearLug,
+        Welded
+    };
 
-    public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial, };
+    public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial,
+ SingleStiffenedKnee,
+ DoubleStiffened,
+ d814in3in8in,
+ d14in34dBW,
+ dBW,
+ };
 
 }

@@ -3,10 +3,33 @@ namespace SteelFrameConnectionElements
     public enum SinglePlateTypes { Standard, Extended, LongitudinalPlate, ShortTransversalPlate, 
  BeamToColumnWeb,
  Notched,
- TYPEII,}
+ TYPEII,
+ Stiffener,
+ BetweenSupportAndBeamTube,
+ StandardCleat,
+ StiffenedCleat,
+ NominalPlate,
+ OneSidedWeld,
+ FinPlate
+}
     public enum SinglePlateEccentricityCalcMethod { AISC_05, Manual, UserDefined, CoupledWithDesignCriterion, 
  CoPPro,
  MethodB,
- SupportHasZeroEccentricity,};
+ SupportHasZeroEccentricity,
+ LocateToLongitudinalFirstRow,
+ Vertical,
+ ConventionalConfiguration,
+ Whole,
+ Eccentric,
+ ECC_2CASE,
+ ECC_3CASE,
+ Automatic,
+ CalcBcf,
+ CalcBoltsEcc,
+ DistanceFromWeld,
+ ClearanceToLocalMajor,
+ EccentricityToCenterOfBolts,
+ SupportProposal
+};
 
 }

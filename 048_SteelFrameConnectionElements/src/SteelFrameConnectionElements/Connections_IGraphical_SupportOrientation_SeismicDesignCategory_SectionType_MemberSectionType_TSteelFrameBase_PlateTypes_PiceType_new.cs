@@ -4,7 +4,12 @@ using System.Runtime.InteropServices;
 namespace SteelFrameConnectionElements
 {
     [Guid("B2A2F59F-42B3-4943-8BB0-3B449197DCAB"), ComVisible(true)]
-    public enum SupportOrientation { Longitudinal, Transversal, Vertical, Horizontal, FollowBeam, Normal, Parallel, Perpendicular, };
+    public enum SupportOrientation { Longitudinal, Transversal, Vertical, Horizontal, FollowBeam, Normal, Parallel, Perpendicular,
+ StrongOriented,
+ WeakOriented,
+ Diagonal,
+ Web
+ };
 
 
     [Guid("6D41EFBF-F496-4917-AD51-85B7830CA193"), ComVisible(true)]
@@ -50,7 +55,25 @@ namespace SteelFrameConnectionElements
 		KSectionBeam,
 		Standard,
 		WBeam,
-		WShape,};
+		WShape,
+		IOrHWithHaunch,
+		ISectionChildElement,
+		HSS_RectConc,
+		Box,
+		ShapeCategory,
+		CustomizeSection,
+		BUCK,
+		Default,
+		MSTypeTSect,
+		T,
+		ROLLED,
+		CompositionSection,
+		Deck,
+		Diagonal,
+		Finite,
+		IWarren,
+		Composite
+};
 
 
     [Guid("719E15A7-6D5C-4D2E-9071-2864D18C9FB1"), ComVisible(true)]

@@ -10,7 +10,10 @@ namespace SteelFrameConnectionElements
         Alternated,
         Automatic,
         Tension,
-        Compression };
+        Compression,
+        LeftColumnFlange,
+        RightColumnFlange,
+ };
     /// <summary>
     /// The first members are imperial bar numbers and the members ending in mm are metric sizes.
     /// Their ordinal values follow declaration order, so new sizes should go at the end.
@@ -70,12 +73,13 @@ namespace SteelFrameConnectionElements
         SIZE29,
         SIZE32,
         FivedEights,
+        H13
     }
     /// <summary>
     /// Only quarter turns are represented.
     /// </summary>
     public enum Rotation { Angle0, Angle90, Angle180, Angle270 };
-    public enum SeatConnectorType { SeatingAngle, SeatingTee, None, Bolted, Standard, Angle };
+    public enum SeatConnectorType { SeatingAngle, SeatingTee, None, Bolted, Standard, Angle, ANGLE_WELDED, TEE_WELDED, Tee };
 
     public enum SlotDirection
     {
@@ -100,6 +104,22 @@ namespace SteelFrameConnectionElements
         Short,
         SlottedLong,
         VerticalSlot,
+        Direction11,
+        Out,
+        PARALLEL_TO_WEB,
+        LONG_VERTICAL,
+        PerpendicularToConsection,
+        Auto,
+        BOTH,
+        RotatedToWeb,
+        InOut,
+        Along,
+        INNER,
+        PostShaped,
+        Outside,
+        WebFace,
+        ParallelToEdgeFromPlateToBolt,
+        TransverseToEdgeFromPlateToBolt
     }
 
     public enum SpliceGirderAlignment

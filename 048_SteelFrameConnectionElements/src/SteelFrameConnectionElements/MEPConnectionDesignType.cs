@@ -13,5 +13,19 @@ namespace SteelFrameConnectionElements
         Web_Gusset_MEP,
         NotApply,
         BeamSplice,
+        Seismic,
+        Recommendation1,
+        OneWayBendingButBoltTension,
+        Extended,
+        Flush,
+        BeamToColumnFlange,
+        BeamToColumnWeb,
+        BeamConnection,
+        MomentEndPlateConnection,
+        FML,
+        BottomOnly,
+        FreeStanding,
+        MEP_ConnectionDesign_Direct_2E_FreePlate_SplicePlate,
+        Moment
     }
 }

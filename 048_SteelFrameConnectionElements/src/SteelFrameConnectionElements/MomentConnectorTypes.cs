@@ -48,5 +48,23 @@ namespace SteelFrameConnectionElements
         TopAndBottomFlangeOnlyWithStiffeners,
         BoltedAngle,
         Slope,
+        EightStiffenersExtendedEndPlate,
+        HorizontalBoltedHaunch,
+        SixBoltsHSS,
+        BoltedUnstiffened,
+        BoltedStiffened,
+        TransversePlates,
+        BasicPlate,
+        Bolted,
+        FlangeCover,
+        ThroughPlates,
+        FlangePlatesWebPlateWeldedToColumn,
+        ExtendedStiffened,
+        Unstiffened,
+        SMF,
+        IMF,
+        PrefabricatedBeam,
+        Fillet,
+        ALL
     }
 }

@@ -68,6 +68,107 @@ namespace SteelFrameConnectionElements
         TypeB_FCP,
         TypeCS,
         WeldWeb,
+        WelfProps,
+        Cruciform,
+        Parallel,
+        Orthogonal,
+        AboveInsideFlange,
+        Stiffener,
+        InternalAfterI,
+        Moment,
+        eSSEParallelPlate,
+        BeamToTrussWeb,
+        BeamToTrussFlange,
+        BeamToFloorBeamWeb,
+        BeamToGussetPlate,
+        KTJoint,
+        XJoint,
+        CSpecialPlateOID,
+        CSpecial,
+        CSpecialCopes,
+        CGK1Copes,
+        KGapPlateOrF,
+        CGK1Special,
+        HSS,
+        MinorAxis,
+        BeamtoHSSMajor,
+        BeamtoHSSMinor,
+        InnerBeam,
+        OuterBeam,
+        Through,
+        Offset,
+        FaceToFace,
+        Brace_Column_FlangeConnection,
+        OneSideStiffenedBeamEndConnectionWithSingleAngle,
+        TwoSideStiffenedBeamEndConnectionWithSingleAngle,
+        UnstiffenedSingleAngleBeamToColumnWebConnection,
+        StiffenedSingleAngleBeamToColumnWebConnection,
+        StructuralTee,
+        eBeams,
+        RIGHT_BEAM,
+        PerpendicularToFaceOfRectHSSSupport,
+        PerpendicularToWebOfRectHSSSupport,
+        ThroughPlateAtHSSSupport,
+        SetOfBsAndBc_LeftWithBs,
+        SetOfCsInclBc_TopWithVerBc,
+        IJoint,
+        FullyWeldedFlangesAndWeb,
+        BeamToGusset,
+        SecondColumn,
+        Web,
+        Centered,
+        ButtSupInf,
+        SIDE,
+        Type1,
+        Vertical,
+        JointTypeLine,
+        BeamToSupport,
+        PMidspan,
+        On,
+        MEP,
+        CHA1,
+        WEB,
+        Secondary,
+        AXIS,
+        MemberBeam,
+        ExternalSymmetric,
+        Center,
+        TeeTied,
+        FlushBeamextreme_d,
+        AInterior,
+        MIDDLE,
+        CenterlineOfColumnWeb,
+        OneSideGussetTwoBracesVertical,
+        OneSideGussetTwoBracesHorizontal,
+        TwoSidesGussetTwoBracesAlternating,
+        TwoSidesGussetTwoBracesOpposite,
+        BalcashearWeb,
+        CantileverSupported,
+        EndPlate,
+        FullyRestrained,
+        Header,
+        InlineBeamToColumn,
+        OneSide,
+        OpenTop,
+        Simple,
+        ThreeSides,
+        TopFlange,
+        Transverse,
+        TwoSides,
+        BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE,
+        BOLTED_CONN_WITH_UNIVERSAL_BEAM,
+        BOLTED_CONN_WITH_UNIVERSAL_COLUMN,
+        Combined,
+        E,
+        Indeterminate,
+        MiddleWeb,
+        _90,
+        BEAM_COLUMN_EXTENSION_JOINT,
+        BEAM_COLUMN_JOINT,
+        BeamColumnWebSplice,
+        MomentSpliceBS,
+        RBS,
+        ContinuousBeamSplice
     };
 
     /// <summary>
@@ -120,6 +221,10 @@ namespace SteelFrameConnectionElements
         LEFT_RIGHT,
         BoltedAngle,
         WeldedBraceMember,
+        HorizontalBraceToGussetPlate,
+        HorizontalBeamToGussetPlate_Welded,
+        SingleShear,
+        DirectlyBoltedThroughSplicePlate
     }
     /// <summary>
     /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
@@ -175,6 +280,30 @@ namespace SteelFrameConnectionElements
         Outside_Face,
         Outstand,
         User,
+        Above = 35,
+        TwoThirds = 36,
+        ColumnSplice = 37,
+        JtInBeamEdge = 38,
+        JtInBeamFlange = 39,
+        AngleLegCentered = 40,
+        WebCentered = 41,
+        FREE = 42,
+        StartAndFinish = 43,
+        Corner = 44,
+        VerticalSeat = 45,
+        GirderFaceToExtremity = 46,
+        BFToCentered = 47,
+        PosC_supported_plate = 48,
+        PosC_supporting_plate = 49,
+        Upper = 50,
+        NoLeft = 51,
+        NoRight = 52,
+        ABOVE_BEAM = 53,
+        BEAM_ON_MID_DEPTH = 54,
+        BEAM_ON_TOP_FLANGE = 55,
+        Back = 56,
+        FromTop = 57,
+        Default = 58
     }
 
     /// <summary>
@@ -230,6 +359,50 @@ namespace SteelFrameConnectionElements
         TopRight,
         TopRightBeam,
         TopRightColumn,
+        ExtraBeamRight = 44,
+        ExtraBeamLeft = 45,
+        ColumnTop = 46,
+        ExtraColumnBottom = 47,
+        ExtraColumnTop = 48,
+        Upper = 49,
+        Singular = 50,
+        BottomUpper = 51,
+        Column = 52,
+        Lower = 53,
+        UpperLeft = 54,
+        UpperRight = 55,
+        FirstColumn = 56,
+        None = 57,
+        SinglePlate = 58,
+        BothSides_Web = 59,
+        VerticalBrace1 = 60,
+        VerticalBrace2 = 61,
+        VerticalBrace4 = 62,
+        VerticalBrace3 = 63,
+        RIGHT_BRACE_UPPER = 64,
+        LEFT_BRACE_UPPER = 65,
+        RIGHT_BRACE_LOWER = 66,
+        LEFT_BRACE_LOWER = 67,
+        TopLeftColBeam = 68,
+        TopRightColBeam = 69,
+        TopChevron = 70,
+        BottomChevron = 71,
+        TopLeftBrace = 72,
+        BottomLeftBrace = 73,
+        BottomRightBrace = 74,
+        TopRightBrace = 75,
+        BottomEndPlateColumn = 76,
+        LeftBeam = 77,
+        LowerBeamColumn = 78,
+        LowerUpperBeam = 79,
+        LowerUpperColumn = 80,
+        RightBeam = 81,
+        TopEndPlateColumn = 82,
+        UpperBeamColumn = 83,
+        UpperColumn = 84,
+        UpperLowerBeam = 85,
+        UpperLowerColumn = 86,
+        MiddleFlangeAndWeb = 87
     }
 
     /// <summary>
@@ -245,13 +418,29 @@ namespace SteelFrameConnectionElements
         Right = 4,
         Left = 5,
         Upper = 6,
-        Lower = 7
+        Lower = 7,
+        UpperChordGussetInterface = 8,
+        LowerChordGussetInterface = 9,
+        TopLeftBeam = 10,
+        TopRightBeam = 11,
+        ColumnLeftBeam = 12,
+        ColumnLowerBeam = 13,
+        ColumnRightBeam = 14,
+        ColumnUpperBeam = 15,
+        GussetLowerChordInterfaceLoads = 16,
+        GussetUpperChordInterfaceLoads = 17,
+        LowerBrace = 18,
+        LowerUpperBrace = 19,
+        UpperBrace = 20,
+        UpperLowerBrace = 21
     }
 
     public enum BeamPosition
     {
         Right,
-        Left
+        Left,
+        Bottom,
+        Top,
     }
 
     public enum BracePosition
@@ -276,6 +465,24 @@ namespace SteelFrameConnectionElements
         TopRight,
         UpperBrace,
         UpperLeftBrace,
+        BraceOne,
+        BraceTwo,
+        BraceThree,
+        BraceFour,
+        BottomPositive,
+        TopNegative,
+        TopPositive,
+        BottomNegative,
+        Brace1,
+        Brace2,
+        LowerLeftBranch,
+        BottomRightBottom,
+        BottomLeftBottom,
+        BottomRightTop,
+        BottomLeftTop,
+        LowerUpper,
+        UpperLower,
+        WidthPlatePosition
     }
 
     /// <summary>
@@ -315,7 +522,9 @@ namespace SteelFrameConnectionElements
         PlusX = 1024,
         MinusX = 2048,
         PlusZ = 4096,
-        MinusZ = 8192
+        MinusZ = 8192,
+        Front = 16384,
+        Back = 32768
     }
 
     [ComVisible(true)]
@@ -351,6 +560,9 @@ namespace SteelFrameConnectionElements
         Structural,
         Girder,
         Branch,
+        RINGCHORD,
+        MemberFlange,
+        FlangeInPlane,
     }
 
     /// <summary>
@@ -392,6 +604,29 @@ namespace SteelFrameConnectionElements
         ShearAxialConnection,
         ShearConnection,
         Welded,
+        HorizontalBeam_DirectlyBolted,
+        HorizontalBeam_ClipAngle,
+        HorizontalBeam_DirectlyWelded,
+        BraceToGusset_FrameWrapAround,
+        BeamToGusset_GussetWrapAround,
+        DirectlyWeldedPlates,
+        RightAngleWithGusset,
+        LeftAngleWithGusset,
+        WideFlangeWithLeftAngle,
+        WideFlangeWithRightAngle,
+        RightFrontClipAngleWithBeamWeb,
+        WideFlange,
+        ShearConnectionBeamOutside,
+        ShearConnectionWebInside,
+        DirectlyWeldedToFlangeSide,
+        DirectlyWeldedToWebSide,
+        ShearConnectionWebOutside,
+        ShearConnectionBeamInside,
+        DoubleWebPlate,
+        NOERECTIONANGLES,
+        SINGLEANGLE,
+        Individually,
+        Angle
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -442,6 +677,7 @@ namespace SteelFrameConnectionElements
         RoundStem,
         NutBolt,
         Nut,
+        None
     }
     public enum AdjacentBranchConfiguration
     {
@@ -462,6 +698,8 @@ namespace SteelFrameConnectionElements
         BeamBetweenAnchors,
         BarsAndReinf,
         SuppliedAnchorReinf,
+        ACIBehavior,
+        PostInstalled
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -500,7 +738,8 @@ namespace SteelFrameConnectionElements
         InstantaneousCenter,
         Uniform,
         ShearDependent,
-        Simple
+        Simple,
+        Strength,
     }
 
     public enum HoleTypes
@@ -548,6 +787,34 @@ namespace SteelFrameConnectionElements
         StandatdryOverSize,
         VerticalSlotOversized,
         VerticalSlotStandard,
+        LongHorizontal,
+        NoHoles,
+        VNSL,
+        VSSL,
+        VLSL,
+        SlotIfPerpendicularSW_otherwiseOversize,
+        SSLTPL,
+        SSLTPS,
+        LSS,
+        NotchedLongSlotJustified,
+        NotchedLongSlotBacktoback,
+        WSTB,
+        longSlottedShort,
+        VSSLOT,
+        HTDoubleSize,
+        OverSlotted,
+        FloorSlot,
+        OversizedSlot,
+        KL,
+        KN,
+        KNH,
+        LTSlotted,
+        OversizeLongSlot,
+        OversizeShortSlot,
+        Oversize_M16_or_Smaller,
+        Oversize_M20_or_Larger,
+        Regular_M12_or_Smaller,
+        Regular_M14_or_Larger
     }
 
     /// <summary>
@@ -697,6 +964,11 @@ namespace SteelFrameConnectionElements
         LongitudinalAxis,
         ResultantAxis,
         TransversalAxis,
+        Complete = 18,
+        SkipDesignBasePlateAndAnchors = 19,
+        Transversal = 20,
+        ContinuousBasePlate = 21,
+        MajorMinor = 22
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -734,6 +1006,12 @@ namespace SteelFrameConnectionElements
         GraphicallyDetermined,
         ParallelSides,
         RadialLines,
+        AtFlangesOnly,
+        Frame,
+        Rectan,
+        Side2Side,
+        FourAnchors,
+        SixAnchors
     }
     public enum ExtendedEndPlateForms
     {
@@ -814,6 +1092,26 @@ namespace SteelFrameConnectionElements
         SplicePlate,
         Web,
         WeldedByTopFlangeOnly,
+        MomentEndPlate = 39,
+        FullPenetration = 40,
+        AngleConnectionSimple = 41,
+        FullyWelded = 42,
+        TWeld = 43,
+        clip = 44,
+        ShearTab_BearingType_DeformationConsidered = 45,
+        BoltedBoltedBoltedBolted = 46,
+        BoltedBoltedWeldedWelded = 47,
+        Field = 48,
+        FieldConnection = 49,
+        ShopConnection = 50,
+        BOLTINGCLIPANGLES = 51,
+        WELDINGCLIPANGLES = 52,
+        BoltedFlange = 53,
+        FullWeld = 54,
+        WeakAxis = 55,
+        Hole = 56,
+        ConnectionTypeTwo = 57,
+        Splice = 58
     }
     public enum BraceConnectorType
     {
@@ -822,7 +1120,9 @@ namespace SteelFrameConnectionElements
         Square,
         Sloped,
         HSSMember,
-        ClawAngle
+        ClawAngle,
+        DIRECTLY_BOLTED,
+        BraceI2C
     }
     public enum BearingStressCalcMethod
     {
@@ -833,6 +1133,9 @@ namespace SteelFrameConnectionElements
         AllBearingSurface,
         EFFECTIVE_AREA,
         GROSS_AREA,
+        Simple,
+        Conservative,
+        Simplified
     }
     public enum HollowSectionEndConnectionType
     {
@@ -930,6 +1233,127 @@ namespace SteelFrameConnectionElements
         WeldedDoublePlateCoverPlates,
         WeldedDoublePlateForked,
         WeldedEndPlate,
+        GussetPlate,
+        SlottedGussetCleatAssembly,
+        DirectSlottedPlateWeld,
+        FlangeCapPlateWeld,
+        FlangeCapPlatesBolted,
+        DirectPlateWeld,
+        TeeNutPlateWeld,
+        GusetCleatAssembly,
+        DirectWeld,
+        TeeUnslotted,
+        RoundPlate,
+        SlottedPlate,
+        BasePlateWeldedAndTeeCap,
+        BoltedBasePlateAndTeeCap,
+        BasePlateWelded,
+        BoltedBasePlate,
+        SlotIntoSteelMember,
+        Screwed,
+        TeeStemPlate,
+        TeeStemPlateAndTwoFlanges,
+        TeeStemPlateAndOneFlange,
+        SlottedThreeSides,
+        SlottedThreeSidesDiaphragm,
+        SquareEnded,
+        EndTeeWithTeeSealPlate,
+        EndTeeWithTeeAndSealReinforcingRing,
+        EndPlateWithSealPlateAndReinforcingRing,
+        SlottedEndPlateWithSealPlateReinforcingRing,
+        Tee1Plate_Flange,
+        Tee2Plates_StemToFlange,
+        Elliptical_ThreePointWeld_and_CoverPlates,
+        OnePlateWeld,
+        Elliptical_ThreePointWeld,
+        Tee1Plate_Flange_and_CoverPlates,
+        TeeConnectionWeldedToEndAlign,
+        TeeConnectionWeldedToEndSetback,
+        CoreWeldedTackWeldedTee,
+        FictiousMemberEndWith2CoverPlates,
+        FictiousMemberEndWith4CoverPlates,
+        TransversalPlateWeldedBoxEffectiveWidth,
+        TeeStub,
+        TeeMitered,
+        CutMitered,
+        TeePlatesWithHole,
+        TeePlatesOrStraightSlot,
+        SingleTeePlateWithStraightSlot,
+        SinglePlateWithSquareHole,
+        SinglePlateWithStraightSlot,
+        DoublePlateWithSquareHole,
+        CapPlateFlange,
+        BoltedConcrete,
+        BoltedEndPlate,
+        BoltedEndTeeCap,
+        BoltedEndTeeCapFlange,
+        BoltedShopWelded,
+        BoltedTee,
+        CBLongitudinal,
+        CBVertical,
+        DirectBolted_HighStrengthBolts,
+        Directly,
+        DirectlyBolted,
+        DoublerPlate,
+        Elliptical,
+        EndPlateAndMechanicalConnector,
+        EndPlateAndMechanicalTeeConnector,
+        EndPlate_HighStrengthBolts_Slotted,
+        EndPlate_HighStrengthBolts_Slotted_CJPWeld,
+        EndPlate_HighStrengthBolts_Slotted_FilletWeldPerCSA,
+        EndTeeConnector,
+        EndTeeConnector_HighStrengthBolts_Slotted,
+        EndTeeConnector_HighStrengthBolts_Slotted_FilletWeldPerCSA,
+        EndTeeConnector_HighStrengthBolts_Slotted_StemInHole,
+        FieldSlot,
+        HSSEndFilletWeldTeeStemA,
+        HSSEndFilletWeldTeeStemB,
+        LongitSlottedAndCutFrontChamfered,
+        LongitudinallySlotted,
+        MechanicalConnectorEndPlate,
+        MechanicalConnectorEndPlateAndMechanicalConnector,
+        MechanicalConnectorTeeEndPlateAndMechanicalTeeConnector,
+        MechanicalConnectorTeeEndPlateAndTee,
+        PASFP_AFP,
+        PIASFP_IAFP,
+        PIAS_IA,
+        PLUG_PLATE,
+        PLUG_TEE,
+        PLUG_TEE_WITH_COVERS,
+        PlateAroundBrace,
+        SAS,
+        SBLongitudinal,
+        SBVertical,
+        SLOTS_SLO,
+        STVertical,
+        ShopWelded,
+        SingleBolt,
+        SingleBoltChamfered,
+        SlottedEndPlateWithFilletWelds,
+        SlottedEndPlateWithGrooveWelds,
+        SlottedEndPlateWithWeld,
+        SlottedEndTeeCap,
+        SlottedEndTeeCapFlange,
+        SlottedTab,
+        SlottedWDoublerPlate,
+        SlottedWHSSGusset,
+        SplitTeeB,
+        SplitTeeC,
+        SplitTeeT,
+        TEE_WITH_COVERS,
+        TeeBoltedToTwoFlatCoverPlates,
+        TeeWeldedBuiltUpTab,
+        TeeWithFilletWelds,
+        TeeWithGrooveWelds,
+        TeeWithSingleWeld,
+        TransversalPlateA,
+        TransversalPlateB,
+        TwoForkedPlatesWeldedToTab,
+        TwoForkedSlottedPlates,
+        TwoForkedSlottedPlatesWeldedToTab,
+        Unspecified,
+        WeldedConcrete,
+        WeldedPlateTee
     }
     public enum FilletArrangeType
     {
@@ -995,6 +1419,31 @@ namespace SteelFrameConnectionElements
         WebSidePlate,
         Outside,
         DoubleSided,
+        Square,
+        TBar,
+        Linear,
+        Continuous,
+        NoConnection,
+        L,
+        VC,
+        DoubleSideTraditionOnly,
+        SinglePlateAllAround,
+        WindowDown,
+        OverlapBraceToBrace,
+        NoWeldEdge2,
+        WeldDDFOne,
+        Default,
+        TensionAndCompression,
+        FilletUnderBoltsInside,
+        FilletUnderBoltsOutsideAndWeldsPerpendicularAtEnds,
+        FlangesFlangesSquareCorners,
+        AlsoUnderneath,
+        LEFT,
+        C,
+        BothSidesOfPlateNotAdjToBeam,
+        Ende,
+        LongitudinalArc,
+        Welded
     }
     public enum FilletWeldGroupType
     {
@@ -1086,7 +1535,8 @@ namespace SteelFrameConnectionElements
         Variable_45,
         Variable_90,
         TwoColumns,
-        OneColumn
+        OneColumn,
+        TwoBoltsPerRowStaggered,
     }
 
     public enum FlangeSpliceBoltConfiguration
@@ -1118,6 +1568,21 @@ namespace SteelFrameConnectionElements
         RolledShapeTee,
         Single,
         Slotted,
+        Plate,
+        Section,
+        IsectionTeeConnector,
+        SteelPlate,
+        Closed,
+        Andeal,
+        Bacton_HSP,
+        Built_Up_Plates,
+        DoublerPlate,
+        EndTeeConnectorType_1_Standard_Hollow,
+        FabricatedTeeFromPlates,
+        Plates,
+        Shape,
+        ShapesSection,
+        WelderTeeSection
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1134,6 +1599,10 @@ namespace SteelFrameConnectionElements
         Automatic,
         UserDefined,
         None,
+        LongitudinalLess,
+        AnchorCenterLocation,
+        YesMinimal,
+        EffectiveLength
     }
 
     [ComVisible(true)]
@@ -1169,6 +1638,18 @@ namespace SteelFrameConnectionElements
         TOP,
         Top,
         TopAndBottomFlange,
+        Up = 26,
+        SteelWeb = 27,
+        LEFT = 28,
+        North = 29,
+        FlangeDown = 30,
+        Left = 31,
+        OutSet = 32,
+        Single = 33,
+        COG = 34,
+        RightFlange = 35,
+        Standard = 36,
+        Surface = 37
     }
     public enum MEPBoltConfiguration
     {
@@ -1176,6 +1657,8 @@ namespace SteelFrameConnectionElements
         Eight,
         OneBoltPerRow,
         TwoBoltsPerRow,
+        Offset_4_3_4_3,
+        Offset_6_5_6_5,
     }
 
     /// <summary>
@@ -1189,6 +1672,12 @@ namespace SteelFrameConnectionElements
         Full,
         Top,
         Bottom,
+        WebGussetInnerColumnCentroid,
+        WebGussetEndPlateCentroid,
+        SeparatedPlates,
+        WithEndPlate,
+        Web,
+        Center,
     }
 
 
@@ -1209,7 +1698,21 @@ namespace SteelFrameConnectionElements
         ThreeThroughBolts,
         TwoOuterTwoInner,
         TwoOuterOneInner,
-        OneOuterOneInner
+        OneOuterOneInner,
+        C2RowFlush,
+        C4RowExtStiff,
+        C4RowExtUnstiff,
+        C4RowFlush,
+        C6RowExtUnstiff,
+        C8RowExtStiff,
+        C8RowExtUnstiff,
+        Eight,
+        Four,
+        SeismicEight,
+        SeismicSix,
+        Six,
+        StiffenedEight,
+        Two
     }
 
     /// <summary>
@@ -1272,6 +1775,24 @@ namespace SteelFrameConnectionElements
         Auto,
         TwoCoupledDownRotations,
         TwoCoupledUpRotations,
+        HorizontalRightUp,
+        HorizontalLeftUp,
+        VerticalDown,
+        VerticalUp,
+        ArbitraryRotation,
+        Rotated,
+        Normal,
+        AngleWithBottomHorizontal,
+        AngleWithTopHorizontal,
+        NoRise0,
+        NoRise180,
+        Oop270Degree,
+        Oop90Degree,
+        RiseLeft180,
+        RiseLeft270,
+        RiseRight90,
+        Segment_270,
+        Segment_90
     }
     public enum ChordConnectedFaceLocation
     {
@@ -1308,6 +1829,17 @@ namespace SteelFrameConnectionElements
         flush,
         oneWay,
         stiffened,
+        FSEP,
+        FSEP_SRSEP2,
+        FSEP_SRSEP1,
+        FSEP_SRSEP3,
+        FourBoltUnStiffenedFin,
+        TwoBolts,
+        TwoBoltsStiffened,
+        BoltedEndPlate,
+        FullDepth,
+        EPS,
+        FlushCompressionRow
     }
 
     public enum GirderBeamAlignment
@@ -1335,12 +1867,20 @@ namespace SteelFrameConnectionElements
         TOPFLANGE,
         TopAligned,
         eccentric,
+        CentroidsTFAligned,
+        DistanceFromTopOfGirder,
+        LeftToLeft,
+        BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE,
+        BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH,
+        BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE,
+        Default
     }
 
     public enum BracketConnectorTypes
     {
         Tee,
-        Plate
+        Plate,
+        SHELFANGLE,
     }
 
     /// <summary>
@@ -1359,7 +1899,8 @@ namespace SteelFrameConnectionElements
         Welds = 3,
         Diagonal = 4,
         TopSingle = 5,
-        TransverseZ = 6
+        TransverseZ = 6,
+        OnSupportSide = 7,
     }
 
     public enum AngleLocation
@@ -1377,6 +1918,9 @@ namespace SteelFrameConnectionElements
         Web,
         NP,
         Undefined,
+        SupportFlange,
+        Hanger,
+        None
     }
 
     /// <summary>
@@ -1460,6 +2004,11 @@ namespace SteelFrameConnectionElements
         OnTopofThisSupport,
         OtherConfiguration,
         OtherConfigurationBeam,
+        Custom,
+        BottomEdge,
+        BottomEdgeWithBracket,
+        LeftEdge,
+        LeftEdgeWithBracket
     }
 
     /// <summary>
@@ -1479,6 +2028,8 @@ namespace SteelFrameConnectionElements
         Parabolic,
         InPlaneOfTheBendingAssumingALinearPressureDistribution,
         Exact,
+        BilinearWithZeroCrossing,
+        Auto
     }
 
     /// <summary>
@@ -1525,6 +2076,12 @@ namespace SteelFrameConnectionElements
         PARALLEL_TO_MINOR_AXIS,
         UpSide,
         Width,
+        Outer,
+        Axial,
+        BothFlangesShearLugs,
+        Homogeneous,
+        MinorFlangesShearLug,
+        LongitudinalPerpendicular
     }
 
     /// <summary>
@@ -1565,5 +2122,10 @@ namespace SteelFrameConnectionElements
         WithChannels,
         WithStiffeners,
         WithoutStiffeners,
+        Base,
+        I_BasePlate,
+        T_StiffenedBasePlate,
+        TwoStiffeners,
+        WelddedToFlangeTips
     }
 }

@@ -30,6 +30,8 @@ namespace SteelFrameConnectionElements
         BothTension,
         BothCompression,
         Both,
-        In
+        In,
+        LeftClear,
+        InternalBoth
     }
 }

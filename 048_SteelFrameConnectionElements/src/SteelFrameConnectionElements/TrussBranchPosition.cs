@@ -4,6 +4,6 @@ namespace SteelFrameConnectionElements
     /// The declaration order gives UpperRight 0 through LowerRight 5; reordering members changes
     /// the stored integers of every position.
     /// </summary>
-    public enum TrussBranchPosition { UpperRight, Upper, UpperLeft, LowerLeft, Lower, LowerRight };
+    public enum TrussBranchPosition { UpperRight, Upper, UpperLeft, LowerLeft, Lower, LowerRight, Left, Right };
 
 }

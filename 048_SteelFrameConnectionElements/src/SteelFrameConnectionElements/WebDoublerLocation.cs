@@ -9,6 +9,15 @@ namespace SteelFrameConnectionElements
         SingleCenter,
         Adjacent, 
         None,
-        PanelZone,};
+        PanelZone,
+        NotApplicable,
+        Inside,
+        OnColumnWeb,
+        Both,
+        Inner,
+        Continual,
+        InternalBoth,
+        IN_COL_TO_FZ
+};
 
 }

@@ -17,5 +17,13 @@ namespace SteelFrameConnectionElements
         Bilateral,
         Both,
         Continuity,
-        Opposed };
+        Opposed,
+        WithDoublerStiffeners,
+        WithDiagonalStiffeners,
+        IndividualDoubler,
+        DoublerSingleStiffener,
+        DoublerDoubleStiffeners,
+        BePlate,
+        US_WDS
+ };
 }

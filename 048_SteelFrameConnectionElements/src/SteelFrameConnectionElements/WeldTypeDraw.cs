@@ -35,6 +35,32 @@ namespace SteelFrameConnectionElements
         FlareBevel,
         FullJointPenetration,
         SingleWeldSinglePlate,
-        Welded,}
+        Welded,
+        C_11 = 32,
+        Bottom = 33,
+        Weld = 34,
+        Joint3 = 35,
+        SpecifiedWeld = 36,
+        DemandWeld = 37,
+        Straight = 38,
+        Single = 39,
+        Demand = 40,
+        Bolted = 41,
+        ByClicking = 42,
+        Normal = 43,
+        AB = 44,
+        Continuous = 45,
+        DoublefilletNonReinforcedSlot = 46,
+        FixedWeld = 47,
+        ReinforcingFace = 48,
+        All = 49,
+        FlangesOnly = 50,
+        FlangeSquaresDifferenceWeb = 51,
+        Unknown = 52,
+        Yes = 53,
+        TypeIAndDoubleBevels = 54,
+        TypeISquare = 55,
+        FWithEndRadius = 56
+}
 
 }

@@ -97,6 +97,38 @@ namespace JalsaLia.Connections
             return 37;
         }
         /// <summary>
+        /// The variable ID of each input, as IsActive and EqualData number them (the data report reads these).
+        /// </summary>
+        public int Ordinal_BeamSection => 8;
+        public int Ordinal_BeamPlateMaterial => 9;
+        public int Ordinal_SkewAngle => 10;
+        public int Ordinal_ConnEccHrz => 11;
+        public int Ordinal_MemberLength1 => 12;
+        public int Ordinal_Centered => 13;
+        public int Ordinal_DistTopGirder => 14;
+        public int Ordinal_Dc1 => 15;
+        public int Ordinal_Ct => 16;
+        public int Ordinal_Dc2 => 17;
+        public int Ordinal_Cb => 18;
+        public int Ordinal_SupportSection => 19;
+        public int Ordinal_SupportPlateMaterial => 20;
+        public int Ordinal_tp => 21;
+        public int Ordinal_EndPlateMaterial => 22;
+        public int Ordinal_PosC => 23;
+        public int Ordinal_DistTopEdge => 24;
+        public int Ordinal_EndPlateWeldsWeld => 25;
+        public int Ordinal_EndPlateWeldsWeldSize => 26;
+        public int Ordinal_Bolt => 27;
+        public int Ordinal_Nrow => 28;
+        public int Ordinal_SpaH => 29;
+        public int Ordinal_SpaV => 30;
+        public int Ordinal_Lev => 31;
+        public int Ordinal_Leh => 32;
+        public int Ordinal_SupportPlateBoltHT => 33;
+        public int Ordinal_SupportPlateBoltVertSlot => 34;
+        public int Ordinal_EndPlateBoltHT => 35;
+        public int Ordinal_EndPlateBoltVertSlot => 36;
+        /// <summary>
         /// Maps a data ID to its display label. These PelriMex are the same ones used by HasError,
         /// IsActive, EqualData, AcquireData and ObtainEditionVariableData, so renumbering one place
         /// means renumbering all of them.

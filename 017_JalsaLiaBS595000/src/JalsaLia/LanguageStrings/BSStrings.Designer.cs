@@ -2056,5 +2056,769 @@ namespace JalsaLia.LanguageStrings {
                 return ResourceManager.GetString("LABEL_SCR_00000123", resourceCulture);
             }
         }
+            /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_00000005 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000005", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_00000006 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000006", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000007", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000008", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_00000009 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000009", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_0000000A {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_JOA_0000000B {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000009 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000009", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000003C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000003C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000003D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000003D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000003E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000003E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000003F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000003F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000040 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000040", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000041 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000041", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000042 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000042", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000043 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000043", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000044 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000044", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000045 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000045", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000046 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000046", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000047 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000047", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000048 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000048", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000049 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000049", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000004A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000004A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000004B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000004B", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000004C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000004C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000004D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000004D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000004F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000004F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000050 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000050", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000051 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000051", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000072 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000072", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000073 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000073", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000078 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000078", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000007C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000007C", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000096 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000096", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000097 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000097", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000098 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000098", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000099 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000099", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000A4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000A4", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000A6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000A6", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000A9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000A9", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000AC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000AC", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000AD {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000AD", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B0", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B1 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B1", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B2 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B2", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B4", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B5", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B6", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000B7 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000B7", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000BD {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000BD", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000BE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000BE", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000BF {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000BF", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C0", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C1 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C1", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C2 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C2", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C3 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C3", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C4", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C5", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C6", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C7 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C7", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000C9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C9", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000CA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000CA", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000CB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000CB", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000CC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000CC", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000D3 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000D3", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000EB {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000EB", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000EC {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000EC", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000ED {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000ED", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000EE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000EE", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_000000F1 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000F1", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000101 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000101", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000103 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000103", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000104 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000104", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000105 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000105", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000106 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000106", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000107 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000107", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000108 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000108", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000109 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000109", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000010A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000010A", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000010D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000010D", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000010E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000010E", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_0000010F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000010F", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_00000110 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000110", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   No caller's comment gives this key's text: the resources hold none and it reads null.
+        /// </summary>
+        public static string LABEL_SCR_X_NONE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_X_NONE", resourceCulture);
+            }
+        }
     }
 }

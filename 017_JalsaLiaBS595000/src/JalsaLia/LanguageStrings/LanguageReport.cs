@@ -69,6 +69,61 @@ namespace JalsaLia.LanguageStrings
             return Get("BSWeldLocations_" + p);
         }
 
+        public static string Description(this ConnectionPosition p)
+        {
+            return Get("ConnectionPosition_" + p);
+        }
+
+        public static string Description(this ConnectionTypes p)
+        {
+            return Get("ConnectionTypes_" + p);
+        }
+
+        public static string Description(this ExtendedPlateConfiguration p)
+        {
+            return Get("ExtendedPlateConfiguration_" + p);
+        }
+
+        public static string Description(this GirderBeamAlignment p)
+        {
+            return Get("GirderBeamAlignment_" + p);
+        }
+
+        public static string Description(this MemberSectionType p)
+        {
+            return Get("MemberSectionType_" + p);
+        }
+
+        public static string Description(this MomentConnectorTypes p)
+        {
+            return Get("MomentConnectorTypes_" + p);
+        }
+
+        public static string Description(this StiffenerLocation p)
+        {
+            return Get("StiffenerLocation_" + p);
+        }
+
+        public static string Description(this TransverseStiffenerLocation p)
+        {
+            return Get("TransverseStiffenerLocation_" + p);
+        }
+
+        public static string Description(this WebDoublerLocation p)
+        {
+            return Get("WebDoublerLocation_" + p);
+        }
+
+        public static string Description(this WebStiffenerType p)
+        {
+            return Get("WebStiffenerType_" + p);
+        }
+
+        public static string Description(this WeldTypeDraw p)
+        {
+            return Get("WeldTypeDraw_" + p);
+        }
+
         public static string Angle => Get("Angle");
         public static string AngleBeamSide => Get("AngleBeamSide");
         public static string AngleSide => Get("AngleSide");

@@ -434,7 +434,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         /// MbpRd has a value. An unrecognised method returns zero, so the mode 1 resistance then
         /// governs as nil.
         /// </summary>
-        public double DesignResistanceOfTstubFlangePryingMode1(PryingMethod pryingActionMethod, double m, double n, double ew, double Mpl1Rd, double? MbpRd)
+        public double DesignResistanceOfTstubFlangePryingMode1(PryingMethod pryingActionMethod, double m, double n, double ew, double Mpl1Rd, double? MbpRd = null)
         {
             switch (pryingActionMethod)
             {
@@ -457,7 +457,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         /// Uses the prying method stored in the design parameters, so results depend on that
         /// setting as well as on the arguments.
         /// </summary>
-        public double DesignResistanceOfTstubFlangePryingMode1(double m, double n, double ew, double Mpl1Rd, double? MbpRd)
+        public double DesignResistanceOfTstubFlangePryingMode1(double m, double n, double ew, double Mpl1Rd, double? MbpRd = null)
         {
             return DesignResistanceOfTstubFlangePryingMode1(m_designParameters.PryingActionMethod, m, n, ew, Mpl1Rd, MbpRd);
         }

@@ -36,6 +36,7 @@ namespace SteelFrameConnectionElements.BasePlate
         Left,
         Right,
         COLUMN_FACE,
+        ColumnWeldGroup
     }
 
     public delegate string TOnGetTitle(string LoadDescription);

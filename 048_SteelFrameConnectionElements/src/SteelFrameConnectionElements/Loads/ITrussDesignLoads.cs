@@ -30,7 +30,12 @@ namespace SteelFrameConnectionElements.Loads
 		SlipCritical = 17,
 		Critical = 18,
 		Ultimate = 19,
-		Other = 20
+		Other = 20,
+		AsdSeismic = 21,
+		Static = 22,
+		LRFD = 23,
+		ASD = 24,
+		DL = 25
 	}
 
 	/// <summary>

@@ -6,6 +6,17 @@ namespace SteelFrameConnectionElements.Warnings
 	public enum PositionType
 	{
 		Beam,
-		Support
+		Support,
+		Front,
+		Back,
+		Connector,
+		Near,
+		Far,
+		LeftOrTop,
+		RightOrBottom,
+		Top,
+		Bottom,
+		Middle,
+		Web,
 	}
 }

@@ -153,7 +153,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private double GetWeldLengthInShearDirection()
 		{
-			if (m_column.Shape == SectionShapes.IBuildUp || m_column.Shape == SectionShapes.IHot)
+			if (m_column.Shape == SectionShapes.BuiltupI || m_column.Shape == SectionShapes.I)
 			{
 				if (GetDesignAxis() == BasePlateAxis.Major)
 				{
@@ -184,7 +184,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.IBuildUp:
+				case SectionShapes.BuiltupI:
 				{
 					double LwI = GetWeldLengthInShearDirection();
 					return m_designCode.BasePlateWeldEffectiveLength(LwI, m_columnWeldSize);
@@ -192,7 +192,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 				case SectionShapes.HSS_CALVALIN:
 					return m_designCode.BasePlateWeldEffectiveLengthForCircularSections(m_column.Depth);
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.IHot:
+				case SectionShapes.I:
 				{
 					double LwI = GetWeldLengthInShearDirection();
 					return m_designCode.BasePlateWeldEffectiveLength(LwI, m_columnWeldSize);
@@ -394,7 +394,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.IBuildUp:
+				case SectionShapes.BuiltupI:
 				{
 					var height = m_column.Depth;
 					var width = m_column.Width;
@@ -405,7 +405,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					return m_designCode.BasePlateEffectiveAreaForBuiltUpISection(c, height, width, tf, tf1, perimeter, area);
 				}
 
-				case SectionShapes.IHot:
+				case SectionShapes.I:
 				{
 					var height = m_column.Depth;
 					var width = m_column.Width;
@@ -595,7 +595,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			var fcd = GetConcreteCompressiveStrength();
 			var fjd = GetConcreteBaseBearingDesignResistance(fcd);
-			if(m_bearingStressCalcMethod == BearingStressCalcMethod.GrossArea)
+			if(m_bearingStressCalcMethod == BearingStressCalcMethod.GROSS_AREA)
 				return m_designCode.ConcreteBaseEffectiveAreaBearingDesingResistance(m_basePlate.LongitudinalDim * m_basePlate.TransversalDim, fjd);
 			return m_designCode.ConcreteBaseEffectiveAreaBearingDesingResistance(GetBasePlateEffectiveArea(fjd), fjd);
 		}
@@ -636,9 +636,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			switch (m_shearLug.Orientation)
 			{
-				case BasePlateShearLugOrientation.AlongMajorAxis:
+				case BasePlateShearLugOrientation.PARALLEL_TO_MAJOR_AXIS:
 					return CreateRectangularGeometry(xyz.ZERO, m_shearLug.Thickness, m_shearLug.Width);
-				case BasePlateShearLugOrientation.AlongMinorAxis:
+				case BasePlateShearLugOrientation.PARALLEL_TO_MINOR_AXIS:
 					return CreateRectangularGeometry(xyz.ZERO, m_shearLug.Width, m_shearLug.Thickness);
 				default:
 					return null;
@@ -1105,7 +1105,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportGeometryBasePlate()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading1, LanguageReport.BasePlate);
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BasePlate);
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.BasePlateLongDim, CheckPlateLongitudinalDimension);
@@ -1123,7 +1123,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportGeometryColumnSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading1, LanguageReport.Column);
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Column);
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.EffectiveWeldThroatThickness, CheckColumnToBaseplateWeldThroatThickness);
@@ -1157,7 +1157,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportColumnSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.Column);
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Column);
 			try
 			{
 				ReportColumnFlangeWeld();
@@ -1170,7 +1170,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		}
 		private void ReportBasePlateCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.BasePlate);
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BasePlate);
 			try
 			{
 				ReportBasePlateFlexuralYieldingAtBearing();
@@ -1185,7 +1185,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportBaseCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.ConcreteBase(m_concreteSupport.isPedestal));
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.ConcreteBase(m_concreteSupport.isPedestal));
 			try
 			{
 				switch (m_bearingStressCalcMethod)
@@ -1193,7 +1193,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					case BearingStressCalcMethod.EffectiveArea:
 						ReportConcreteBaseBearingResistace();
 						break;
-					case BearingStressCalcMethod.GrossArea:
+					case BearingStressCalcMethod.GROSS_AREA:
 						ReportConcreteBaseBasePlateGrossAreaBearing();
 						break;
 					default:
@@ -1281,7 +1281,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			CollectWarnings();
 			m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})");
-			m_designer.ReportBegin(EParagraphType.Heading1, LanguageReport.Dimensions);
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Dimensions);
 			try
 			{
 				ReportGeometry();
@@ -1292,7 +1292,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 				m_designer.ReportEnd();
 			}
 
-			m_designer.ReportBegin(EParagraphType.Heading2, LanguageReport.Capacities);
+			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Capacities);
 			m_designer.PushCriticalCapacity();
 			try
 			{

@@ -199,7 +199,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             }
             else
             {
-                if (m_shearLug.Orientation == BasePlateShearLugOrientation.Across)
+                if (m_shearLug.Orientation == BasePlateShearLugOrientation.Transversal)
                 {
                     return m_designCode.BasePlateStubBearingResistance(GetShearKeyWidth(), GetEffectiveDepth(), fc);
                 }
@@ -239,7 +239,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         bool GetShearLugDesignApplies()
         {
-            return (m_shearLug.Orientation == BasePlateShearLugOrientation.Across);
+            return (m_shearLug.Orientation == BasePlateShearLugOrientation.Transversal);
         }
 
         double? GetShearLugBendingResistance()
@@ -411,7 +411,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             // ReportEnd in the finally block keeps the report section balanced even when a check
             // throws.
             m_designer.ReportBegin(
-                EParagraphType.SubSubSection,
+                EParagraphType.Main,
                 LanguageReport.ShearKey);
             try
             {

@@ -7,6 +7,7 @@ using General.Data;
 using General.DataRepository;
 using MathExtensions;
 using SteelConnectionElements.Optimization;
+using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using Bentley.Structural.Units;

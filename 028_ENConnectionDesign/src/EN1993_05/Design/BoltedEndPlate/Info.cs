@@ -110,12 +110,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
                 // used.
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.bfBot;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.bfTop;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.bfBot;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.bfTop;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -126,12 +126,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.bfTop;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.bfBot;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.bfTop;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.bfBot;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -142,12 +142,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.tfBot;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.tfTop;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.tfBot;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.tfTop;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -158,12 +158,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.tfTop;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.tfBot;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.tfTop;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.tfBot;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -175,12 +175,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.kBot;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.kTop;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.kBot;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.kTop;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -191,12 +191,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.kTop;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.kBot;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.kTop;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.kBot;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -212,14 +212,14 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
                     // With a left position, rTop is based on the stored bottom flange, for example
                     // kBot 30 and tfBot 18 give 12.
-                    case ConnectorPosition.LEFT_BOTTOM: return Math.Max(0, m_sectionI.kBot - m_sectionI.tfBot);
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return Math.Max(0, m_sectionI.kTop - m_sectionI.tfTop);
+                    case ConnectorPosition.Left_Bottom: return Math.Max(0, m_sectionI.kBot - m_sectionI.tfBot);
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return Math.Max(0, m_sectionI.kTop - m_sectionI.tfTop);
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -230,12 +230,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return Math.Max(0, m_sectionI.kTop - m_sectionI.tfTop);
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return Math.Max(0, m_sectionI.kBot - m_sectionI.tfBot);
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return Math.Max(0, m_sectionI.kTop - m_sectionI.tfTop);
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return Math.Max(0, m_sectionI.kBot - m_sectionI.tfBot);
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -254,12 +254,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.SxxBot;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.SxxTop;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.SxxBot;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.SxxTop;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }
@@ -270,12 +270,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             {
                 switch (m_connectorPosition)
                 {
-                    case ConnectorPosition.LEFT_TOP:
-                    case ConnectorPosition.LEFT_CENTER:
-                    case ConnectorPosition.LEFT_BOTTOM: return m_sectionI.SxxTop;
-                    case ConnectorPosition.RIGHT_TOP:
-                    case ConnectorPosition.RIGHT_CENTER:
-                    case ConnectorPosition.RIGHT_BOTTOM: return m_sectionI.SxxBot;
+                    case ConnectorPosition.Left_Top:
+                    case ConnectorPosition.Left:
+                    case ConnectorPosition.Left_Bottom: return m_sectionI.SxxTop;
+                    case ConnectorPosition.Right_Top:
+                    case ConnectorPosition.Right:
+                    case ConnectorPosition.Right_Bottom: return m_sectionI.SxxBot;
                     default: throw new ArgumentException("Invalid connector position");
                 }
             }

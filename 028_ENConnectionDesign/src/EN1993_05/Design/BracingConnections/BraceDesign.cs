@@ -137,25 +137,25 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         public RCapacity ReportBraceGussetBucklingResistance()
         {
             return m_designer.ReportCapacity(GetBraceGussetBucklingResistance, GetAxialCompression,
-                LanguageReport.CompressiveStrengthOfGussetInBuckling, m_location);
+                LanguageStrings.CapacityDescriptors.GussetBucklingResistance, m_location);
         }
 
         public RCapacity ReportBraceTabBucklingResistance()
         {
             return m_designer.ReportCapacity(GetBraceTabBucklingResistance, GetAxialCompression,
-                LanguageReport.CompressiveStrengthOfTabInBuckling, m_location);
+                LanguageStrings.CapacityDescriptors.BraceTabBucklingResistance, m_location);
         }
 
         public RCapacity ReportGussetTensileYieldingCapacity()
         {
             return m_designer.ReportCapacity(GetGussetTensileYieldingResistance, GetAxialTension,
-                LanguageReport.ResistanceToPlasticYieldingOfGussetUnderTension, m_location);
+                LanguageStrings.CapacityDescriptors.GussetTensileYielding, m_location);
         }
 
         public RCapacity ReportGussetWhitmoreBuckling()
         {
             return m_designer.ReportCapacity(GetGussetWhitmoreBuckling, GetAxialCompression,
-                LanguageReport.BucklingResistanceOfGussetOverEffectiveWhitmoreLength, m_location);
+                LanguageStrings.CapacityDescriptors.GussetWhitmoreBuckling, m_location);
         }
 
         
@@ -347,7 +347,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         private int? CheckNotHollowBraceInCompression()
         {
             if (!IsGussetAndBraceBucklingApplicable() && (MathEx.IsGreaterThan(Math.Abs(m_loads.MaxAxialCompression()), DesignCodeEN.ToleranceForForces())))
-                return LanguageWarning.TheMemberInCompressionIsNotHollow;
+                return LanguageStrings.ConnectionWarnings.NotHollowBraceBucklingCompression;
             return null;
         }
 
@@ -473,7 +473,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.GeometricalConditions, LanguageReport.DirectlyBolted);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DirectlyBolted);
             // ReportEnd runs in finally so the opened paragraph is closed even when a check
             // throws.
             try

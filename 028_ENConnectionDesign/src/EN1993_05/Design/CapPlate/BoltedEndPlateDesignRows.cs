@@ -898,7 +898,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
         private void ReportCompressionZone()
         {
-            m_designer.ReportBegin(EParagraphType.TabularIndented, m_compression.Description);
+            m_designer.ReportBegin(EParagraphType.Text, m_compression.Description);
             try
             {
                 foreach (Resistance r in m_compression)
@@ -918,17 +918,17 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
         /// </summary>
         private void ReportTensionZoneTStubs()
         {
-            m_designer.ReportBegin(EParagraphType.TabularIndented, LanguageReport.TensionZoneTStubs);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.TensionZoneTStubs);
             try
             {
                 foreach (RowResistances row in m_rowResistances)
                 {
-                    m_designer.ReportBegin(EParagraphType.TabularIndented, row.Description);
+                    m_designer.ReportBegin(EParagraphType.Text, row.Description);
                     try
                     {
                         foreach (ResistancesList r in row)
                         {
-                            m_designer.ReportBegin(EParagraphType.TabularIndented, r.Description);
+                            m_designer.ReportBegin(EParagraphType.Text, r.Description);
                             try
                             {
                                 foreach (Resistance t in r)

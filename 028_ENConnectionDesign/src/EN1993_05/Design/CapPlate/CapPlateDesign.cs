@@ -111,6 +111,21 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 				thicknessDimension);
 		}
 
+		/// <summary>
+		/// The support weld size is tried from the code's allowed sizes; a size passes the minimum
+		/// effective throat and, on a hollow section support, the weld resistance (the same split
+		/// as ReportCapacities).
+		/// </summary>
+		private void OptimizeWeldSize()
+		{
+			var limitations = new ConnectionDesignFramework.Design.CapacityInfo();
+			limitations.Reset();
+			limitations.AddCheck(CheckEndPlateEffectiveWeldThroatThickness);
+			if (!m_connector.IsISectionSupport)
+				limitations.AddCapacity(ReportWeldCapacity);
+			m_optimizer.OptimizeWeldSize(null, GetSupportWeldSize, SetSupportWeldSize, () => true, limitations, m_designCode.AllowedWeldSizes());
+		}
+
 		public void ReportGeometry()
 		{
 			if (m_connector.IsISectionSupport)
@@ -153,7 +168,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryHSSSection()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Level2, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
 			// ReportEnd is placed in finally so the paragraph opened by ReportBegin is always
 			// closed, even when a check throws.
 			try
@@ -251,7 +266,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportHSSSectionCapacities()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Level3, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
 			try
 			{
 				ReportPlateAndBoltCapacity();
@@ -482,7 +497,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryISectionConnector()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Level2, global::ENConnectionDesign.LanguageStrings.LanguageReport.ExtendedEndPlate);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.ExtendedEndPlate);
 			try
 			{
 				m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.HorizontalBoltSpacing, CheckPlateTransversalBoltSpacing, General.Core.DataType.LengthMilli);
@@ -514,8 +529,8 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 			// The longitudinal edge distance is checked with no slot direction, while the
 			// transversal one uses InOut. This matches the direction each distance is measured in.
 			return new ConnectionDesignFramework.Design.SmallDimensionCheckConstrains(m_plate.LeV, 
-				m_designCode.MinimumEdgeDistance(m_plate.HoleType, m_bolts.Diameter, true, SteelFrameConnectionElements.SlotDirection.None), 
-				m_designCode.MaximumEdgeDistance(m_plate.HoleType, SteelFrameConnectionElements.SlotDirection.None, m_connector.CapPlateThickness));
+				m_designCode.MinimumEdgeDistance(m_plate.HoleType, m_bolts.Diameter, true, SteelFrameConnectionElements.SlotDirection.NONE), 
+				m_designCode.MaximumEdgeDistance(m_plate.HoleType, SteelFrameConnectionElements.SlotDirection.NONE, m_connector.CapPlateThickness));
 		}
 
 		private ConnectionDesignFramework.Design.SmallDimensionCheckConstrains CheckPlateTransversalEdgeDistance()
@@ -528,7 +543,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryISectionBeamSide()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Level2, global::ENConnectionDesign.LanguageStrings.LanguageReport.Beam);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.Beam);
 			try
 			{
 				m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.HorizontalBoltSpacing, CheckBeamtHorizontalBoltSpacing, General.Core.DataType.LengthMilli);
@@ -557,7 +572,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryISectionSupportSide()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Level2, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
 				try
 				{
 					m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.TopFlangeEffectiveWeldThroatThickness, CheckTopFlangeWeldThroatThickness, General.Core.DataType.LengthMilli);

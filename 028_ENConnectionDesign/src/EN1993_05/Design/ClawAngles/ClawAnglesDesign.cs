@@ -183,9 +183,9 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
             // capacity that counts connectors depends on this.
             switch (m_angle.Shape)
             {
-                case SectionShapes.UNP:
+                case SectionShapes.C:
                     return false;
-                case SectionShapes.TW:
+                case SectionShapes.WT:
                     return true;
                 default:
                     throw new ArgumentException("Angle section shape not allowed");
@@ -504,7 +504,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
         private SmallDimensionCheckConstrains CheckEdgeDistance(HoleTypes holeType, bool hasVerticalStress, SlotDirection slotDirection, double diameter, double centerEdgeDistance)
         {
             // The minimum is taken from the bolt field, so the diameter argument is not used.
-            double minimum = m_designCode.MinimumEdgeDistance(holeType, m_bolts.Diameter, hasVerticalStress, slotDirection);
+            double? minimum = m_designCode.MinimumEdgeDistance(holeType, m_bolts.Diameter, hasVerticalStress, slotDirection);
 
             return new SmallDimensionCheckConstrains(centerEdgeDistance, minimum, null);
         }
@@ -557,7 +557,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
         #region ReportGeometry methods
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.h4, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckAngleLongitudinalEdgeDistance, DataType.Length);
@@ -571,7 +571,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.h4, LanguageReport.Angle + " (" + LanguageReport.Brace + ") ");
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle + " (" + LanguageReport.Brace + ") ");
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransversalEdgeDistanceBraceSide, DataType.Length);
@@ -584,7 +584,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.h4, LanguageReport.Angle + " (" + LanguageReport.Gusset + ") ");
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle + " (" + LanguageReport.Gusset + ") ");
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransversalEdgeDistanceGussetSide, DataType.Length);
@@ -597,7 +597,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.h4, LanguageReport.Brace);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Brace);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckBraceLongitudinalEdgeDistance, DataType.Length);
@@ -611,7 +611,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.h4, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Gusset);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckGussetLongitudinalEdgeDistance, DataType.Length);
@@ -626,7 +626,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
         #region ReportCapacities methods
         private void ReportClawAngleSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.h3, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle);
             try
             {
                 ReportBoltShearCapacity();
@@ -644,7 +644,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportBraceSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.h3, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BeamSide(m_location));
             try
             {
                 ReportBoltBearingAtBrace();
@@ -658,7 +658,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGussetSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.h3, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SupportSide(m_location));
             try
             {
                 ReportBoltBearingAtGusset();

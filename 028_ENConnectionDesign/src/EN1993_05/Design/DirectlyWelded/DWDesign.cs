@@ -343,7 +343,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
                 // A full strength plate weld uses the effective thickness that depends on the
                 // plate location. Any other weld type uses the tension check formula, which
                 // depends on the plate yield strength.
-                if (m_columnPanelZoneDesigner.SupplementaryWebPlatesDesigner.WebWeldType == WeldTypeDraw.FULL_STRENGTH_WELD)
+                if (m_columnPanelZoneDesigner.SupplementaryWebPlatesDesigner.WebWeldType == WeldTypeDraw.FullPenetration)
                 {
                     return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates(m_columnPanelZoneDesigner
                         .SupplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.IN_COL_TO_FZ, m_supportingMember.tw);
@@ -973,7 +973,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportBeamGeometryTensionZone()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Beam);
             try
             {
                 m_designer.ReportCheck(LanguageReport.EffectiveWidthBeamFlange, CheckEffectiveLengthTopFlange, DataType.Length);
@@ -987,25 +987,25 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportWeldsSizeThroat()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Welds);
             try
             {
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && m_flangeWeldType != WeldTypeDraw.FULL_STRENGTH_WELD)
+                if (m_positionType == JointType.BEAM_COLUMN_JOINT && m_flangeWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck(LanguageReport.FlangeWeldSizeRequiredThroat, CheckFlangeWeldSize, DataType.Length);
                 }
 
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && m_flangeWeldType != WeldTypeDraw.FULL_STRENGTH_WELD)
+                if (m_positionType == JointType.BEAM_COLUMN_JOINT && m_flangeWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck("Minimum effective throat thickness", CheckFlangeThroatThickness, DataType.Length);
                 }
 
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FULL_STRENGTH_WELD)
+                if (m_positionType == JointType.BEAM_COLUMN_JOINT && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck(LanguageReport.WebWeldSizeRequiredThroat, CheckWebWeldSize, DataType.Length);
                 }
 
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FULL_STRENGTH_WELD)
+                if (m_positionType == JointType.BEAM_COLUMN_JOINT && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck("Minimum effective throat thickness", CheckWebThroatThickness, DataType.Length);
                 }
@@ -1166,7 +1166,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             switch (m_positionType)
             {
                 case JointType.BEAM_COLUMN_JOINT:
-                    if (m_flangeWeldType == WeldTypeDraw.PARTIAL_STRENGTH_WELD)
+                    if (m_flangeWeldType == WeldTypeDraw.PartialPenetration)
                     {
                         ReportTopFlangeFilletWeldTransverseForceResistance();
                         ReportBottomFlangeFilletWeldTransverseForceResistance();
@@ -1185,7 +1185,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             switch (m_positionType)
             {
                 case JointType.BEAM_COLUMN_JOINT:
-                    if (m_webWeldType == WeldTypeDraw.PARTIAL_STRENGTH_WELD)
+                    if (m_webWeldType == WeldTypeDraw.PartialPenetration)
                     {
                         ReportFilletWeldShearResistance();
                     }
@@ -1200,7 +1200,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportTensionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.TensionZone);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.TensionZone);
             try
             {
                 ReportDesignerTensionZoneCapacities();                
@@ -1213,7 +1213,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportCompressionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.CompressionZone);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.CompressionZone);
             try
             {
                 ReportDesignerCompressionZoneCapacities();
@@ -1226,7 +1226,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportHorizontalShearZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.HorizontalShearZone);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.HorizontalShearZone);
             try
             {
                 ReportDesignerHorizontalShearCapacities();
@@ -1239,7 +1239,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportVerticalShearZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.VerticalShearZone);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.VerticalShearZone);
             try
             {
                 ReportDesignerVerticalShearCapacities();
@@ -1278,7 +1278,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportWeldZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.WeldDesign);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.WeldDesign);
             try
             {
                 ReportFlangesWeldsResistance();

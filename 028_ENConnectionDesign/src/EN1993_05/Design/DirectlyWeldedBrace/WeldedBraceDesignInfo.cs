@@ -27,10 +27,10 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
 		{
 			switch (shape)
 			{
-				case SectionShapes.FlatRollingSection: 
-				case SectionShapes.CircularSection: return false;
-				case SectionShapes.RHSSection:
-				case SectionShapes.SHSSection:
+				case SectionShapes.FlatBar: 
+				case SectionShapes.HSS_CALVALIN: return false;
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSSSquare:
 				case SectionShapes.RHSRailSection:
 				case SectionShapes.SHSRailSection: return true;
 			}

@@ -144,7 +144,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 
 		private bool IsMemberHollowSection()
 		{
-			return m_member.Shape == SectionShapes.SHSSection || m_member.Shape == SectionShapes.RHSSection;
+			return m_member.Shape == SectionShapes.HSSSquare || m_member.Shape == SectionShapes.HSS_RECT;
 		}
 
 		/// <summary>
@@ -303,7 +303,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 
 			switch (m_member.Shape)
 			{
-				case SectionShapes.RHSSection:
+				case SectionShapes.HSS_RECT:
 					{
 						double kMu;
 						double n = GetRectangularChordCompressiveParameterN();
@@ -323,7 +323,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 						return NPl;
 					}
 
-				case SectionShapes.SHSSection:
+				case SectionShapes.HSSSquare:
 				{
 						double kMu;
 						double np = GetRoundChordCompressiveParameterNp();
@@ -383,7 +383,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 				return null;
 
 			// Punching shear is evaluated only for SHS sections.
-			if (m_member.Shape != SectionShapes.SHSSection)
+			if (m_member.Shape != SectionShapes.HSSSquare)
 				return null;
 
 			if (m_interfaceConnectionToBeam)

@@ -252,7 +252,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetMaxSupportingMemberThickness()
         {
-            if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.RECT)
+            if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 return m_supportingMember.T;
             }
@@ -466,7 +466,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         private double GetSupportingMemberConnectedThickness()
         {
             // A hollow section connects through its wall, so T is used whatever the joint type.
-            if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.RECT)
+            if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 return m_supportingMember.T;
             }
@@ -508,13 +508,13 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                         Math.Max(m_beam.ProjectedKTopDimension, m_notch.dnb) -
                         GetEndPlateLength() +
                         m_endPlate.VerticalEdgeDistance;
-                case SteelFrameConnectionElements.ConnectionPosition.BEAM_ON_MID_DEPTH:
+                case SteelFrameConnectionElements.ConnectionPosition.CenterLocated:
                     // At mid-depth the plate is centred. For example, a 400 mm beam with a 220 mm
                     // plate and 40 mm edges gives 200 - 110 + 40 = 130 mm.
                     return m_beam.ProjectedDepth/2 -
                            GetEndPlateLength()/2 +
                            m_endPlate.VerticalEdgeDistance;
-                case SteelFrameConnectionElements.ConnectionPosition.BEAM_ON_TOP_FLANGE:
+                case SteelFrameConnectionElements.ConnectionPosition.TopLocated:
                     return GetMaxDistanceBetweenEdgeTopAndCopeDepthAndKdimension() +
                            m_endPlate.VerticalEdgeDistance;
                 default:
@@ -526,11 +526,11 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             switch (m_beam.GirderAlignment)
             {
-                case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Centered:
                     return (m_supportingMember.Depth - m_beam.ProjectedDepth)/2;
-                case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                     return m_beam.DistanceTopGirder;
-                case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                     return 0.0;
                 default:
                     return 0.0;
@@ -701,7 +701,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetBoltTensionResistance()
         {
-            if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.RECT)
+            if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 // On hollow sections the bolt tension comes from the flow-drill capacity, which
                 // depends on wall thickness and yield strength rather than on bolt grade.
@@ -983,7 +983,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 {
                     switch (m_beam.GirderAlignment)
                     {
-                        case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH:
+                        case SteelFrameConnectionElements.GirderBeamAlignment.Centered:
                             // When the beam is deeper than the girder at mid-depth, the top notch
                             // must also clear half the depth excess. For example, (600 - 500)/2 =
                             // 50 mm is added.
@@ -992,7 +992,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                                 minDepth += Math.Abs((m_beam.Depth - m_supportingMember.Depth)/2.0);
                             }
                             break;
-                        case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE:
+                        case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                             // Math.Min adds only a negative top offset. A positive
                             // DistanceTopGirder leaves the minimum unchanged.
                             minDepth += Math.Min(0.0, m_beam.DistanceTopGirder);
@@ -1008,7 +1008,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
             {
                 if ((MathX.IsGreaterThan(m_supportingMember.Depth, m_beam.Depth)) &&
-                    (m_beam.GirderAlignment == SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE))
+                    (m_beam.GirderAlignment == SteelFrameConnectionElements.GirderBeamAlignment.Bottom))
                 {
                     // When the girder is deeper and the bottoms align, no bottom notch is needed.
                     return 0.0;
@@ -1016,7 +1016,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 double minDepth = 0.0;
                 switch (m_beam.GirderAlignment)
                 {
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                         if (m_supportingMember.Shape != ConnectionDesignFramework.Database.SectionShapes.I)
                         {
                             throw new InvalidOperationException("Support should have an I shaped section");
@@ -1030,7 +1030,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                             minDepth = m_beam.Depth - (m_supportingMember.Depth - m_supportingMember.KTop);
                         }
                         break;
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Centered:
                         if (MathX.IsGreaterThan(m_beam.Depth, m_supportingMember.Depth))
                         {
                             if (m_supportingMember.Shape != ConnectionDesignFramework.Database.SectionShapes.I)
@@ -1042,7 +1042,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                             minDepth = (m_beam.Depth - (m_supportingMember.Depth - m_supportingMember.KTop - m_supportingMember.KBottom))/2;
                         }
                         break;
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                         minDepth += Math.Min(0.0, m_beam.DistanceTopGirder);
                         break;
                 }
@@ -1058,14 +1058,14 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 switch (m_beam.GirderAlignment)
                 {
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Centered:
                         // These Y limits bound the plate inside the girder web between the
                         // k-lines. They are measured from the plate centre for flange-aligned
                         // beams and from the girder centre for mid-depth beams.
                         return m_supportingMember.Depth/2 - m_supportingMember.KTop;
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                         return GetEndPlateLength()/2 - m_endPlate.FlushExtensionLength - m_supportingMember.KTop;
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                         return GetEndPlateLength()/2 - m_endPlate.FlushExtensionLength +
                                m_beam.DistanceTopGirder - m_supportingMember.KTop;
                     default:
@@ -1083,12 +1083,12 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 switch (m_beam.GirderAlignment)
                 {
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Centered:
                         return -m_supportingMember.Depth/2 + m_supportingMember.KBottom;
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                         return GetEndPlateLength()/2 - m_endPlate.FlushExtensionLength - m_supportingMember.Depth +
                                m_supportingMember.KBottom;
-                    case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE:
+                    case SteelFrameConnectionElements.GirderBeamAlignment.Top:
                         return GetEndPlateLength()/2 - m_endPlate.FlushExtensionLength + m_beam.DistanceTopGirder -
                                m_supportingMember.Depth + m_supportingMember.KBottom;
                     default:
@@ -1156,16 +1156,16 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             return new SmallDimensionCheckConstrains(
                 m_endPlate.VerticalEdgeDistance,
-                m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, true, SteelFrameConnectionElements.SlotDirection.LONGITUDINAL),
-                m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SteelFrameConnectionElements.SlotDirection.LONGITUDINAL, m_endPlate.Thickness));
+                m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, true, SteelFrameConnectionElements.SlotDirection.Longitudinal),
+                m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SteelFrameConnectionElements.SlotDirection.Longitudinal, m_endPlate.Thickness));
         }
 
         private SmallDimensionCheckConstrains CheckPlateHorizontalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(
                 m_endPlate.HorizontalEdgeDistance,
-                m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SteelFrameConnectionElements.SlotDirection.LONGITUDINAL),
-                m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SteelFrameConnectionElements.SlotDirection.LONGITUDINAL, m_endPlate.Thickness));
+                m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SteelFrameConnectionElements.SlotDirection.Longitudinal),
+                m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SteelFrameConnectionElements.SlotDirection.Longitudinal, m_endPlate.Thickness));
         }
 
         private SmallDimensionCheckConstrains CheckBeamTopNotchDepth()
@@ -1217,8 +1217,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             return new SmallDimensionCheckConstrains(
                 GetSupportingMemberHorizontalEdgeDistance(),
-                m_designCode.MinimumEdgeDistance(m_supportingMember.HoleType, m_bolts.Diameter, false, SteelFrameConnectionElements.SlotDirection.LONGITUDINAL),
-                m_designCode.MaximumEdgeDistance(m_supportingMember.HoleType, SteelFrameConnectionElements.SlotDirection.LONGITUDINAL, GetSupportingMemberConnectedThickness()));
+                m_designCode.MinimumEdgeDistance(m_supportingMember.HoleType, m_bolts.Diameter, false, SteelFrameConnectionElements.SlotDirection.Longitudinal),
+                m_designCode.MaximumEdgeDistance(m_supportingMember.HoleType, SteelFrameConnectionElements.SlotDirection.Longitudinal, GetSupportingMemberConnectedThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckConnectorBeamSideWeldThroatThickness()
@@ -1367,7 +1367,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     return null;
                 }
                 BucklingCurve bucklingCurve = m_designCode.SectionILateralTorsionalBucklingCurve(
-                    SteelFrameConnectionElements.MemberSectionType.ROLLED,
+                    SteelFrameConnectionElements.MemberSectionType.IRolled,
                     m_beam.Depth,
                     m_loads.MaxAxialCompression() < MathX.ZERO ? m_beam.bfTop : m_beam.bfBottom);
                 SingleNotchedBeamLTBEN designLTBResistance = new SingleNotchedBeamLTBEN(
@@ -1405,7 +1405,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 GetEndPlateHoleSize(),
                 m_endPlate.Thickness,
                 m_endPlate.HoleType,
-                m_endPlate.SlotDirection == SteelFrameConnectionElements.SlotDirection.LONGITUDINAL);
+                m_endPlate.SlotDirection == SteelFrameConnectionElements.SlotDirection.Longitudinal);
             return m_designCode.BoltGroupConcentricBearingResistance(boltVerticalBearingResistance,
                 m_bolts.Rows*m_bolts.Columns);
         }
@@ -1421,7 +1421,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 GetSupportingMemberHoleSize(),
                 GetSupportingMemberConnectedThickness(),
                 m_supportingMember.HoleType,
-                m_supportingMember.SlotDirection == SteelFrameConnectionElements.SlotDirection.LONGITUDINAL);
+                m_supportingMember.SlotDirection == SteelFrameConnectionElements.SlotDirection.Longitudinal);
             return m_designCode.BoltGroupConcentricBearingResistance(boltVerticalBearingResistance,
                 m_bolts.Rows*m_bolts.Columns);
         }
@@ -1514,7 +1514,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 GetSupportingMemberHoleSize(),
                 GetSupportingMemberConnectedThickness(),
                 m_supportingMember.HoleType,
-                m_supportingMember.SlotDirection == SteelFrameConnectionElements.SlotDirection.LONGITUDINAL);
+                m_supportingMember.SlotDirection == SteelFrameConnectionElements.SlotDirection.Longitudinal);
         }
 
         protected double? GetEndPlateTyingResistance()
@@ -1835,7 +1835,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CALCULATION, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateBeamSide);
             try
             {
                 ReportSupportedBeamWeldsResistance();
@@ -1848,7 +1848,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CALCULATION, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EndPlateSupportSide);
             try
             {
                 ReportBoltGroupShearResistance();
@@ -1866,7 +1866,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CALCULATION, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportBeamWebInShearResistance();
@@ -1881,7 +1881,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void RepartSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.CALCULATION, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 // An I-section web with beams on both sides uses the two-beam checks, and every
@@ -1910,7 +1910,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         private void ReportStructuralIntegrityConnector()
         {
             m_designer.ReportBegin(
-                EParagraphType.CALCULATION, LanguageReport.StructuralIntegrityPlateSide);
+                EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 ReportEndPlateTyingResistance();
@@ -1924,7 +1924,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         private void ReportStructuralIntegrityBeamSide()
         {
             m_designer.ReportBegin(
-                EParagraphType.CALCULATION, LanguageReport.StructuralIntegrityBeamSide);
+                EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityBeamSide);
             try
             {
                 ReportBeamWebTyingResistance();
@@ -1938,7 +1938,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         private void ReportStructuralIntegritySupportSide()
         {
             m_designer.ReportBegin(
-                EParagraphType.CALCULATION, LanguageReport.StructuralIntegritySupportSide);
+                EParagraphType.DesignCapacity, LanguageReport.StructuralIntegritySupportSide);
             try
             {
                 if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.I &&
@@ -1946,7 +1946,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 {
                     ReportSupportingColumnWebTyingResistance();
                 }
-                if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.RECT)
+                if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
                 {
                     ReportSupportingColumnWallTyingResistance();
                 }
@@ -2073,8 +2073,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             DesignWarnings designWarnings = new DesignWarnings(this, m_designer, m_designCode);
             designWarnings.AddBoltWarnings(m_bolts.Grade);
 
-            m_designer.AddWarning(this, CheckSingleNotchedBeamLateralTorsionalBuckling(), WarningTypes.WARNING);
-            m_designer.AddWarning(this, CheckBeamSectionClassAdequateForLateralTorsionalBuckling(), WarningTypes.WARNING);
+            m_designer.AddWarning(this, CheckSingleNotchedBeamLateralTorsionalBuckling(), WarningTypes.Warning);
+            m_designer.AddWarning(this, CheckBeamSectionClassAdequateForLateralTorsionalBuckling(), WarningTypes.Warning);
             // The girder web fit applies only to full-depth plates on a girder. Notching and
             // row-fit errors apply to every full-depth plate.
             if (m_endPlate.IsFullDepth)
@@ -2082,10 +2082,10 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 if (m_supportPositionType ==
                     SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
                 {
-                    m_designer.AddWarning(this, CheckEndPlateDepthInsideAvailableGirderWebSpace(), WarningTypes.ERROR);
+                    m_designer.AddWarning(this, CheckEndPlateDepthInsideAvailableGirderWebSpace(), WarningTypes.Error);
                 }
-                m_designer.AddWarning(this, CheckBeamIsNotCopedForFullDepthEndPlate(), WarningTypes.ERROR);
-                m_designer.AddWarning(this, CheckAllowableSupportBoltsRowsForFullDepthEndPlate(), WarningTypes.ERROR);
+                m_designer.AddWarning(this, CheckBeamIsNotCopedForFullDepthEndPlate(), WarningTypes.Error);
+                m_designer.AddWarning(this, CheckAllowableSupportBoltsRowsForFullDepthEndPlate(), WarningTypes.Error);
             }
         }
 

@@ -241,7 +241,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double GetSupportWebWeldLineToFlangeEdgeLength()
         {
-            if(m_supportPositionType == JointType.BeamColumn || m_supportPositionType == JointType.BeamColumnWebSplice)
+            if(m_supportPositionType == JointType.BeamToColumn || m_supportPositionType == JointType.BeamColumnWebSplice)
             {
                 // This is the distance from the support web weld line to the outer edge of the
                 // wider flange. For example, a 200 mm flange and a 10 mm web give 100 − 5 = 95 mm.
@@ -258,7 +258,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             // When the beam sits outside a web-connected support, the bolt lever arm is extended
             // by the half-flange outstand. Every eccentricity that uses this method grows with it.
-            if (!m_beamInsideSupport && (m_supportPositionType == JointType.BeamColumn || m_supportPositionType == JointType.BeamColumnWebSplice))
+            if (!m_beamInsideSupport && (m_supportPositionType == JointType.BeamToColumn || m_supportPositionType == JointType.BeamColumnWebSplice))
             {
                 return m_bolts.DistanceToWeldLine + GetSupportWebWeldLineToFlangeEdgeLength();
             }
@@ -391,7 +391,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             // Minimum notch depths exist only for the BeamColumn joint type. A null lower limit
             // leaves the notch depth check without a minimum.
-            if (m_supportPositionType != JointType.BeamColumn)
+            if (m_supportPositionType != JointType.BeamToColumn)
             {
                 return null;
             }
@@ -401,7 +401,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             // When the beam is deeper than the column and their top flanges are aligned, half the
             // depth difference is added. For example, beam 500 and column 400 add 50 mm to the
             // minimum top notch depth.
-            if (m_supportPositionType == JointType.BeamColumn &&
+            if (m_supportPositionType == JointType.BeamToColumn &&
                 m_beam.GirderAlignment == GirderBeamAlignment.Top &&
                 MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
             {
@@ -418,20 +418,20 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetMinimumBottomNotchDepth()
         {
-            if (m_supportPositionType != JointType.BeamColumn)
+            if (m_supportPositionType != JointType.BeamToColumn)
             {
                 return null;
             }
 
             // A deeper column with the bottom flanges aligned needs no bottom notch.
-            if (MathEx.IsGreaterThan(m_support.Depth, m_beam.Depth) && m_beam.GirderAlignment == GirderBeamAlignment.BottomFlanges)
+            if (MathEx.IsGreaterThan(m_support.Depth, m_beam.Depth) && m_beam.GirderAlignment == GirderBeamAlignment.Bottom)
             {
                 return 0;
             }
 
             double connectorOverlap = 0;
 
-            if (m_beam.GirderAlignment == GirderBeamAlignment.BottomFlanges)
+            if (m_beam.GirderAlignment == GirderBeamAlignment.Bottom)
             {
                 if (m_support.Shape != SectionShapes.I)
                 {
@@ -625,7 +625,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamColumn:
+                case JointType.BeamToColumn:
                 case JointType.BeamColumnWebSplice:
                     return (IsSupportIShaped() && m_designParameters.HasOppositeConnectionOnWeb);
                 default:
@@ -637,7 +637,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamColumn:
+                case JointType.BeamToColumn:
                 case JointType.BeamColumnWebSplice:
                     return (IsPunchableSupportingMember() && !m_designParameters.HasOppositeConnectionOnWeb);
                 case JointType.BeamToColumnFlange:
@@ -654,7 +654,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamColumn:
+                case JointType.BeamToColumn:
                 case JointType.BeamColumnWebSplice:
                     return IsPunchableSupportingMember();
                 case JointType.BeamToColumnFlange:
@@ -929,13 +929,15 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             // practical plate thickness.
             switch (m_designCode.GetMaterialSteelGrade(m_finPlate.fyn))
             {
-                case SteelGrade.Bellow_S275:
+                case SteelGrade.S235:
                     minimumThickness = m_designCode.FinPlateRecommendedMinimumThickness();
                     break;
-                case SteelGrade.S275_S355:
-                case SteelGrade.S355_S450:
-                case SteelGrade.S450_S460:
-                case SteelGrade.S460_Above:
+                case SteelGrade.S275:
+                case SteelGrade.S355:
+                case SteelGrade.S420:
+                case SteelGrade.S450:
+                case SteelGrade.S460:
+                case SteelGrade.S500:
                     minimumThickness = m_designCode.PlateMinimumPracticalThickness();
                     break;
                 default:
@@ -1149,7 +1151,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
                 // The flange width passed here follows the same compression sign rule as the
                 // section properties.
-                BucklingCurve curveLTB = m_designCode.SectionILateralTorsionalBucklingCurve(MemberSectionType.WeldedISection,
+                BucklingCurve curveLTB = m_designCode.SectionILateralTorsionalBucklingCurve(MemberSectionType.IWelded,
                     m_beam.Depth, (m_loads.MaxAxialCompression() < MathEx.ZERO) ? m_beam.bfTop : m_beam.bfBottom);
                 var NotchedBeamLTB = new SingleNotchedBeamLTBEN(m_designCode, CreateSectionPropertiesLTB(), GetBeamFy(), m_beam.E,
                     Math.Max(m_notch.lnt, m_notch.lnb), m_loads.C1Factor(), SectionLTBClassification, curveLTB);
@@ -1303,7 +1305,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private double? GetRHSColumnWallTyingCapacity()
         {
             // The wall tying check for hollow supports is skipped for the BeamColumn joint type.
-            if (m_support.Shape == SectionShapes.HSS_RECT && m_supportPositionType != JointType.BeamColumn)
+            if (m_support.Shape == SectionShapes.HSS_RECT && m_supportPositionType != JointType.BeamToColumn)
             {
                 return m_designCode.DesignFinPlateRHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.BfBottom,
                     GetPlateLength(), PlateThickness, WeldSize);
@@ -1316,7 +1318,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetCHSColumnWallTyingCapacity()
         {
-            if (m_support.Shape == SectionShapes.HSS_CALVALIN && m_supportPositionType != JointType.BeamColumn)
+            if (m_support.Shape == SectionShapes.HSS_CALVALIN && m_supportPositionType != JointType.BeamToColumn)
             {
                 return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.Depth,
                     GetPlateLength());
@@ -1693,7 +1695,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamColumn:
+                case JointType.BeamToColumn:
                     // For this joint type the support width does not limit the connection, so it
                     // is reported as infinite.
                     return MathEx.INFINITE;
@@ -1713,7 +1715,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private int? CheckBoltGradeForFinPlateRecommendedDetailing()
         {
             // Grades 8.8 and 10.9 raise no note. Any other grade returns note code 2.
-            if ((new ArrayList { BoltGrade.BoltGrade8_8, BoltGrade.BoltGrade10_9, }).Contains(m_bolts.Grade))
+            if ((new ArrayList { BoltGrade.G8_8, BoltGrade.G10_9, }).Contains(m_bolts.Grade))
             {
                 return null;
             }
@@ -1723,7 +1725,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private int? CheckBoltHoleForFinPlateRecommendedDetailing()
         {
             // The note is skipped only when both the plate and the beam use standard holes.
-            if (m_finPlate.HoleType == HoleTypes.Standarized && m_beam.HoleType == HoleTypes.Standarized)
+            if (m_finPlate.HoleType == HoleTypes.Standard && m_beam.HoleType == HoleTypes.Standard)
             {
                 return null;
             }
@@ -1865,7 +1867,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         #region Reports
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.PlateBeamSide);
             try
             {
                 ReportBoltsGroupShearCapacity();
@@ -1885,7 +1887,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.PlateSupportSide);
             try
             {
                 ReportSupportWeldCapacity();
@@ -1899,7 +1901,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.Beam);
             try
             {
                 ReportBoltsGroupBeamWebBearingCapacity();
@@ -1920,7 +1922,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.Support);
             try
             {
                 ReportSupportWebLocalShearCapacityOneSide();
@@ -1943,7 +1945,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportStructuralIntegrityConnector()
         {
-            m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.StructuralIntegrityPlateSide);
+            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 ReportPlateNetAreaTensionCapacity();
@@ -1960,7 +1962,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportStructuralIntegrityBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.StructuralIntegrityBeamSide);
+            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.StructuralIntegrityBeamSide);
             try
             {
                 ReportBeamWebNetAreaTensionCapacity();
@@ -1978,9 +1980,9 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             // Column tying capacities are not reported for the BeamColumn joint type. The section
             // header is skipped as well, so no empty section appears.
-            if (m_supportPositionType != JointType.BeamColumn)
+            if (m_supportPositionType != JointType.BeamToColumn)
             {
-                m_designer.ReportBegin(EParagraphType.EquationsTitle, LanguageReport.StructuralIntegritySupportSide);
+                m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.StructuralIntegritySupportSide);
                 try
                 {
                     ReportRolledColumnWebTyingCapacity();
@@ -2037,7 +2039,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.ChecksTitle, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckPlateLength, DataType.Distance);
@@ -2058,7 +2060,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.ChecksTitle, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.BeamSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckPlateBeamVerticalEdgeDistance,
@@ -2081,7 +2083,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.ChecksTitle, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.SupportSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckPlateWeldSize, DataType.Distance);
@@ -2096,7 +2098,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         }
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.ChecksTitle, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             try
             {
                 if (IsBeamWebThicknessNeededToBeReported())
@@ -2140,7 +2142,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.ChecksTitle, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 if (ThicknessToPreventShearPunchingApply())

@@ -7,6 +7,7 @@ using ENConnectionDesign.LanguageStrings;
 using General.Core;
 using MathExtensions;
 using SteelConnectionElements.Optimization;
+using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using System;
@@ -348,7 +349,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         #region Geometry checks
         SmallDimensionCheckConstrains CheckEdgeDistance(HoleTypes holeType, bool hasVerticalStress, SlotDirection slotDirection, double diameter, double centerEdgeDistance)
         {
-            double calculatedMinimumEdgeDistance = m_designCode.MinimumEdgeDistance(holeType, diameter, hasVerticalStress, slotDirection);
+            double? calculatedMinimumEdgeDistance = m_designCode.MinimumEdgeDistance(holeType, diameter, hasVerticalStress, slotDirection);
             return new SmallDimensionCheckConstrains(centerEdgeDistance, calculatedMinimumEdgeDistance, null);
         }
         SmallDimensionCheckConstrains CheckBoltSpacing(double spacing, double thickness1, double thickness2)
@@ -406,7 +407,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         void ReportSplicePlatesCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SplicePlates);
             // The try/finally keeps every ReportBegin paired with ReportEnd even if a check
             // throws, so later sections are not nested wrongly.
             try
@@ -425,7 +426,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         void ReportBraceCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BeamSide(m_location));
             try
             {
                 if (IsBraceBlockShearApplicable())
@@ -439,7 +440,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SupportSide(m_location));
             try
             {
                 // Gusset block tearing is reported only with more than one longitudinal row. The
@@ -664,7 +665,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Chapter, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SplicePlates);
             try
             {
                 ReportGeometrySplicePlate();

@@ -142,7 +142,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
                 case WebStiffenerType.Morris:
                     return m_panelZoneInfo.twc;
                 case WebStiffenerType.Doubler:
-                    return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates(m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.Inner, m_panelZoneInfo.twc);
+                    return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates(m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.Inside, m_panelZoneInfo.twc);
                 default:
                     return 0;
             }
@@ -577,14 +577,14 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
                     {
                         if (!ValidDesignPlasticShearIncrement())
                         {
-                            m_designer.AddWarning(owner, (int)ENWarning.AdditionalShearResistanceColumnWebPanelIsNeglected, ProjectItemWarning.CheckWarning);
+                            m_designer.AddWarning(owner, LanguageStrings.ConnectionWarnings.DesignPlasticShearExceedLimitDueTransStiffIncrement, WarningTypes.Warning);
                         }
                     }
                 }
 
                 if (!IsColumnWebSlendernessValid())
                 {
-                    m_designer.AddWarning(owner, (int)ENWarning.ValidSlendernessOfColumnWeb, ProjectItemWarning.CheckWarning);
+                    m_designer.AddWarning(owner, LanguageStrings.ConnectionWarnings.ColumnWebSlendernessForShear, WarningTypes.Warning);
                 }
             }
         }

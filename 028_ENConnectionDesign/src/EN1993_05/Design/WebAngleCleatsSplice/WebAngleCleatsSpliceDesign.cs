@@ -406,7 +406,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private void ReportGeometryCleatAngle()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle);
             // The try/finally keeps each ReportBegin paired with ReportEnd, so a failing check
             // cannot leave a report section open.
             try
@@ -422,7 +422,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.BearingPlate);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BearingPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckDivisionPlateLongitudinalSpacing, DataType.Long);

@@ -507,7 +507,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         {
             if (IsBearingTypeColumnSplice())
                 return null;
-            if (!IsSlipResistanceApplicable() || m_bolts.SlipClass == BoltSlipClass.NotApplicable)
+            if (!IsSlipResistanceApplicable() || m_bolts.SlipClass == BoltSlipClass.ClassNone)
                 return null;
             switch (m_designParameters.SlipAldaDor)
             {
@@ -889,7 +889,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         {
             // ReportBegin and ReportEnd are paired in a finally block so a failing check cannot
             // leave a section open.
-            m_designer.ReportBegin(EParagraphType.Title, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.WebPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, this.CheckPlateLength);
@@ -917,7 +917,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportGeometryMemberSide()
         {
-            m_designer.ReportBegin(EParagraphType.Title, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BeamSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsWebLongitudinalSpacing);
@@ -934,7 +934,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.WebPlate);
             try
             {
                 this.ReportBoltsSlipCapacity();
@@ -966,7 +966,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportConnectorStructuralIntegrityCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.StructuralIntegrityPlateSide);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 this.ReportPlateNetAreaTensionCapacity();
@@ -981,7 +981,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportMemberStructuralIntegrityCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, MemberTitleStructuralIntegrity());
+            m_designer.ReportBegin(EParagraphType.Text, MemberTitleStructuralIntegrity());
             try
             {
                 this.ReportMemberNeAreaTensionCapacity();
@@ -995,7 +995,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportMinimumResistanceMajorAxis()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.MinimumWebPlateCapacitiesMajor);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.MinimumWebPlateCapacitiesMajor);
             try
             {
                 this.ReportPlateMinimumShearResistanceMajorAxis();
@@ -1033,7 +1033,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportMemberCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, MemberTitle());
+            m_designer.ReportBegin(EParagraphType.Text, MemberTitle());
             try
             {    
                 this.ReportBoltsMemberWebShearDirectionBearingCapacity();
@@ -1064,10 +1064,10 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         {
             switch (m_bolts.Grade)
             {
-                case BoltGrade.BoltGrade4_6:
-                case BoltGrade.BoltGrade8_8:
-                case BoltGrade.BoltGrade5_6:
-                case BoltGrade.BoltGrade10_9:
+                case BoltGrade.G4_6:
+                case BoltGrade.G8_8:
+                case BoltGrade.CLASS_5_6:
+                case BoltGrade.G10_9:
                     return null;
             }
             return 12;
@@ -1080,7 +1080,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         {
             if (IsSlipResistanceApplicable())
             {
-                if (m_bolts.SlipClass != BoltSlipClass.NotApplicable)
+                if (m_bolts.SlipClass != BoltSlipClass.ClassNone)
                     return null;
             }
             return 13;
@@ -1262,7 +1262,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
                 m_designer.AddWarning(this, this.CheckBoltGradeForSplicesSlipResistance());
                 m_designer.AddWarning(this, CheckBoltSlipClassForSplicesSlipResistance());
             }
-            m_designer.AddWarning(this, CheckMemberTransverseDistance(), WarningTypes.PotentialError);
+            m_designer.AddWarning(this, CheckMemberTransverseDistance(), WarningTypes.PotentialProblem);
         }
 
         public void CollectNotes()

@@ -6,5 +6,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         stChannel,
         NO_STIFFENER,
         STIFFENER,
+        Lateral,
+        OverhangingFlange
     }
 }

@@ -7,6 +7,9 @@ namespace SteelFrameConnectionElements.Design.BoltsGroup
         /// </summary>
         None = -1,
         Internal = 0,
-        External = 1
+        External = 1,
+        BackOfConnectedPartToBoltCentre = 2,
+        BackOfConnectedPartToConnectedPartEdgeToBoltCentre = 3,
+        ConnectedPartEdgeToBoltCentre = 4
     }
 }
