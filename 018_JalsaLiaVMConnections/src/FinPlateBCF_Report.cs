@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Utility;
 using General.Core;
 using General.DesktopControls;
 using JalsaLia.Connections;

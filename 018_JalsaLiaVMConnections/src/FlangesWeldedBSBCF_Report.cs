@@ -13,7 +13,7 @@ namespace JalsaLiaVM.Connections
     /// <summary>
     /// Class exposing the FlangesWeldedBSBCF connection report information needed for the data view report.
     /// </summary>
-    public class FlangesWeldedBSBCF_Report : IConnectionDataReport
+    public partial class FlangesWeldedBSBCF_Report : IConnectionDataReport
     {
         #region Constructors
 

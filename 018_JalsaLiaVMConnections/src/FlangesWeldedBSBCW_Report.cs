@@ -12,7 +12,7 @@ namespace JalsaLiaVM.Connections
     /// <summary>
     /// Class exposing the FlangesWeldedBSBCW connection report information needed for the data view report.
     /// </summary>
-    public class FlangesWeldedBSBCW_Report : IConnectionDataReport
+    public partial class FlangesWeldedBSBCW_Report : IConnectionDataReport
     {
         #region Constructors
 

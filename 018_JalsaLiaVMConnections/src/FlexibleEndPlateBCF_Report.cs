@@ -1,16 +1,7 @@
 using JalsaLia;
-using JalsaLiaVM.Bolt;
-using JalsaLiaVM.Material;
-using ConnectionDesignFramework.ConnSingleFilter;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.MemberSidePlates;
-using ConnectionDesignFramework.Member;
-using ConnectionDesignFramework.ConnSingleItem;
-using ConnectionDesignFramework.Bolts;
-using VMControlsBuilder;
 using JalsaLia.LanguageStrings;
 using General.Core;
-using ConnectionDesignServices;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Reports;
 using Bentley.Structural.Units;

@@ -17,7 +17,10 @@ namespace CSAConnectionDesign
     {
         Corner,
         Y,
-        K
+        K,
+        NoRestraint,
+        ExtendedEnd,
+        AxiallyRestrained
     }
 
     /// <summary>

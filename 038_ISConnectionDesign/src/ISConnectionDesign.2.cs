@@ -62,6 +62,10 @@ namespace ISConnectionDesign
         /// The plate is welded to one flange of the knee and to the two flanges of the column.
         /// </summary>
         K,
+        Gusset1,
+        Gusset2,
+        Gusset2V35,
+        I,
     }
     /// <summary>
     /// Specifies the types of distribution of forces between tension bolts in an extended end-plate connections.

@@ -1,4 +1,4 @@
-using Bentley.Structural.Units;
+﻿using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Design;
 using ISConnectionDesign.IS800_07.Equations;
@@ -216,6 +216,31 @@ namespace ISConnectionDesign.Tests
             Assert.Equal(707.1068, EqGussetForceDistributionVb.Calc(1000, 200, r, 50) + EqGussetForceDistributionVc.Calc(1000, beta, r, 50), 4);
             // With the moment kept off the column: beta = beta_bar = 300 and alpha = (200 + 300) - 150.
             Assert.Equal(350.0, EqUFMFactorAlphaRigidBeam.Calc(EqUFMFactorBetaRigidBeam.Calc(300), 200, 1, 150), 9);
+        }
+
+        [Fact]
+        public void UFMFactorKpIsLoggedWithItsSymbolsAndValues()
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                // K' = 2 * (300*(1 + 300/300)) = 1200 with a times factor of 2; without it, 600. The
+                // logged text (which threw a FormatException when its placeholders ran past its values)
+                // is written for each call.
+                ReferencesStorage.Clear();
+                Assert.Equal(1200.0, EqUFMFactorKp.Calc(2, 300, 1, 300), 9);
+                Assert.Equal(600.0, EqUFMFactorKp.Calc(300, 1, 300), 9);
+                var equations = ReferencesStorage.DesignLog.Equations;
+                Assert.Equal(2, equations.Length);
+                // The factored form shows the factor before the bracket; the plain one has none.
+                Assert.Contains(" = 2 * (", equations[0].Equation);
+                Assert.DoesNotContain(" * (", equations[1].Equation);
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
         }
 
         [Fact]

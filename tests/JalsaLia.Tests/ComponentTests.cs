@@ -113,6 +113,39 @@ namespace JalsaLia.Tests
         }
 
         [Fact]
+        public void FinPlateDesignsABeamToGirderJointThroughItsPlainShear()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "Load 0", DesignLoadType.ManualLoads);
+            IModelJointGirderBeam joint = elements.ModelJointFactory.CreateModelJointGirderBeam(1, loadsData, false);
+            joint.Beam.Section = "IPE300";
+            joint.Beam.Material = "S355";
+            joint.Beam.Forces.Vt[0] = 100e3;
+            joint.Girder.Section = "W14X90";
+            joint.Girder.Material = "S355";
+            joint.DesignParameters = component.ModelJointFactory.CreateModelJointDesignSupportBeamBS(1);
+            Guid id = connections.New("Bentley.BS.FinPlateBG");
+            var finPlate = (FinPlateBG)connections[id];
+            finPlate.PlateMaterial = "S355";
+            finPlate.Bolt = "M20-10.9";
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            IDesignResults results = connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // The default 10 mm plate with 3 rows at 70 mm and 40 mm end distances, M20 in 22 mm holes:
+            // A_v = 0.9*(2*40 + 2*70)*10 = 1980, A_vnet = 1980 - 3*22*10 = 1320; S355 up to 16 mm p_y = 355,
+            // K_e = 1.1: min(0.6*355*1980, 0.7*355*1.1*1320) = min(421 740, 360 822) = 360 822 N.
+            Assert.Equal(360822.0, report.Capacities["ConnectorPlainShear"].Value, 3);
+            Assert.Equal(100e3, report.Capacities["ConnectorPlainShear"].Solicitation, 6);
+            Assert.Equal(report.Capacities.Values.Max(c => c.Ratio), results.CriticalRatio, 9);
+        }
+
+        [Fact]
         public void WeldedBeamFlangeTakesTheNarrowerOfTheBeamAndColumnFlanges()
         {
             ISteelFrameConnectionElements elements;

@@ -513,10 +513,10 @@ namespace AASHTOConnectionDesignVM.Connections
                         // mJoint, not from the connection inputs. Each raw joint value is wrapped
                         // into a Quantity by FromSample and then converted to the user's unit
                         // system, like the other lengths.
-                        Reporter.Value(AASHTOStrings.LABEL_SER_00000004, Quantity.FromSample(mJoint.TopPlateLength, Quantity.ParsePersistenceString("")).ToUnitSystem().ToSmartString());
-                        Reporter.Value(AASHTOStrings.LABEL_SER_00000005, Quantity.FromSample(mJoint.TopPlateWidth, Quantity.ParsePersistenceString("")).ToUnitSystem().ToSmartString());
-                        Reporter.Value(AASHTOStrings.LABEL_SER_00000007, Quantity.FromSample(mJoint.BottomPlateLength, Quantity.ParsePersistenceString("")).ToUnitSystem().ToSmartString());
-                        Reporter.Value(AASHTOStrings.LABEL_SER_00000008, Quantity.FromSample(mJoint.BottomPlateWidth, Quantity.ParsePersistenceString("")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(AASHTOStrings.LABEL_SER_00000004, Quantity.FromSample(mJoint.TopPlateLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(AASHTOStrings.LABEL_SER_00000005, Quantity.FromSample(mJoint.TopPlateWidth, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(AASHTOStrings.LABEL_SER_00000007, Quantity.FromSample(mJoint.BottomPlateLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(AASHTOStrings.LABEL_SER_00000008, Quantity.FromSample(mJoint.BottomPlateWidth, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
                         // The plate descriptions are passed as they are on the joint, with no unit
                         // handling.
                         Reporter.Value(AASHTOStrings.LABEL_SCR_00000143, mJoint.TopPlateDescription);

@@ -113,7 +113,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private bool HasTopBranches()
         {
-            return m_branchesOrientations[1] == BranchOrientation.Up;
+            return m_branchesOrientations[1] == BranchOrientation.Top;
         }
 
         /// <summary>

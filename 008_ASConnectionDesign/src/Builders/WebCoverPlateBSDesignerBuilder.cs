@@ -87,7 +87,7 @@ namespace ASConnectionDesign.Builders
             // Bearing type describes the plate by its bolt-hole edge distances and hole type. Any
             // other connection type takes the welded signature, described by width, length and
             // electrode strength.
-            if (m_joint.LeftBeamConnectionType == ConnectionTypes.BearingType)
+            if (m_joint.LeftBeamConnectionType == ConnectionTypes.Bearing)
             {
                 return new WebPlateDesignInfo(
                     m_joint.PlateMaterial,
@@ -143,7 +143,7 @@ namespace ASConnectionDesign.Builders
                     0,
                     m_joint.Setback);
             }
-            else if (m_joint.LeftBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SectionUC)
+            else if (m_joint.LeftBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.H_Shape)
             {
                 // A UC section is symmetric, so bf, tf and k are repeated for both flanges. tw
                 // fills both the k1 and tw slots. The last value is the clear web depth d - 2k,
@@ -153,7 +153,7 @@ namespace ASConnectionDesign.Builders
                     m_joint.LeftBeamSection.tw, m_joint.LeftBeamSection.tw, m_joint.LeftBeamSection.d - 2 * m_joint.LeftBeamSection.k);
                 // A single Sxx fills both the top and bottom modulus slots because the section is
                 // symmetric.
-                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.SectionUC, m_joint.LeftBeamSection.Area, m_joint.LeftBeamSection.Ixx,
+                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.H_Shape, m_joint.LeftBeamSection.Area, m_joint.LeftBeamSection.Ixx,
                     m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Zxx);
                 diI = new BeamSpliceDesignInfo(m_joint.LeftBeamMaterial,
                     dimI,
@@ -186,7 +186,7 @@ namespace ASConnectionDesign.Builders
         #region Private method CreateWebPlateRightDesignInfo
         private WebPlateDesignInfo CreateWebPlateRightDesignInfo()
         {
-            if (m_joint.RightBeamConnectionType == ConnectionTypes.BearingType)
+            if (m_joint.RightBeamConnectionType == ConnectionTypes.Bearing)
             {
                 return new WebPlateDesignInfo(
                 m_joint.PlateMaterial,
@@ -236,12 +236,12 @@ namespace ASConnectionDesign.Builders
                     0,
                     m_joint.Setback);
             }
-            else if (m_joint.RightBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SectionUC)
+            else if (m_joint.RightBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.H_Shape)
             {
                 BeamDimensionsInfo dimI = new BeamDimensionsInfo(m_joint.RightBeamSection.d, m_joint.RightBeamSection.bf, m_joint.RightBeamSection.bf,
                     m_joint.RightBeamSection.tf, m_joint.RightBeamSection.tf, m_joint.RightBeamSection.k, m_joint.RightBeamSection.k,
                     m_joint.RightBeamSection.tw, m_joint.RightBeamSection.tw, m_joint.RightBeamSection.d - 2 * m_joint.RightBeamSection.k);
-                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.SectionUC, m_joint.RightBeamSection.Area, m_joint.RightBeamSection.Ixx,
+                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.H_Shape, m_joint.RightBeamSection.Area, m_joint.RightBeamSection.Ixx,
                     m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Zxx);
                 diI = new BeamSpliceDesignInfo(m_joint.RightBeamMaterial,
                     dimI,

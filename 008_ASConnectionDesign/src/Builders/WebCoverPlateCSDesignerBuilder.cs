@@ -85,7 +85,7 @@ namespace ASConnectionDesign.Builders
         {
             // Bearing type uses the hole-based constructor; every other type uses the welded
             // constructor with TopPlateLength, UserWidth and electrode strength.
-            if (m_joint.TopColumnConnectionType == ConnectionTypes.BearingType)
+            if (m_joint.TopColumnConnectionType == ConnectionTypes.Bearing)
             {
                 return new WebPlateDesignInfo(
                     m_joint.PlateMaterial,
@@ -138,7 +138,7 @@ namespace ASConnectionDesign.Builders
                     0,
                     m_joint.Setback);
             }
-            else if (m_joint.TopColumnSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SectionUC)
+            else if (m_joint.TopColumnSection.Shape == ConnectionDesignFramework.Database.SectionShapes.H_Shape)
             {
                 // UC columns are symmetric: flange width, thickness and k are duplicated, tw fills
                 // both the k1 and tw slots, and the last value is the web depth between fillets, d
@@ -146,7 +146,7 @@ namespace ASConnectionDesign.Builders
                 BeamDimensionsInfo dimI = new BeamDimensionsInfo(m_joint.TopColumnSection.d, m_joint.TopColumnSection.bf, m_joint.TopColumnSection.bf,
                     m_joint.TopColumnSection.tf, m_joint.TopColumnSection.tf, m_joint.TopColumnSection.k, m_joint.TopColumnSection.k,
                     m_joint.TopColumnSection.tw, m_joint.TopColumnSection.tw, m_joint.TopColumnSection.d - 2 * m_joint.TopColumnSection.k);
-                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.SectionUC, m_joint.TopColumnSection.Area, m_joint.TopColumnSection.Ixx,
+                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.H_Shape, m_joint.TopColumnSection.Area, m_joint.TopColumnSection.Ixx,
                     m_joint.TopColumnSection.Sxx, m_joint.TopColumnSection.Sxx, m_joint.TopColumnSection.Zxx);
                 diI = new BeamSpliceDesignInfo(m_joint.TopColumnMaterial,
                     dimI,
@@ -184,7 +184,7 @@ namespace ASConnectionDesign.Builders
         {
             // Selects the hole-based or welded plate description in the same way as the top side,
             // with position fixed to Right.
-            if (m_joint.BottomColumnConnectionType == ConnectionTypes.BearingType)
+            if (m_joint.BottomColumnConnectionType == ConnectionTypes.Bearing)
             {
                 return new WebPlateDesignInfo(
                 m_joint.PlateMaterial,
@@ -238,12 +238,12 @@ namespace ASConnectionDesign.Builders
                     0,
                     m_joint.Setback);
             }
-            else if (m_joint.BottomColumnSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SectionUC)
+            else if (m_joint.BottomColumnSection.Shape == ConnectionDesignFramework.Database.SectionShapes.H_Shape)
             {
                 BeamDimensionsInfo dimI = new BeamDimensionsInfo(m_joint.BottomColumnSection.d, m_joint.BottomColumnSection.bf, m_joint.BottomColumnSection.bf,
                     m_joint.BottomColumnSection.tf, m_joint.BottomColumnSection.tf, m_joint.BottomColumnSection.k, m_joint.BottomColumnSection.k,
                     m_joint.BottomColumnSection.tw, m_joint.BottomColumnSection.tw, m_joint.BottomColumnSection.d - 2 * m_joint.BottomColumnSection.k);
-                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.SectionUC, m_joint.BottomColumnSection.Area, m_joint.BottomColumnSection.Ixx,
+                BeamPropertiesInfo prop = new BeamPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.H_Shape, m_joint.BottomColumnSection.Area, m_joint.BottomColumnSection.Ixx,
                     m_joint.BottomColumnSection.Sxx, m_joint.BottomColumnSection.Sxx, m_joint.BottomColumnSection.Zxx);
                 diI = new BeamSpliceDesignInfo(m_joint.BottomColumnMaterial,
                     dimI,

@@ -65,7 +65,7 @@ namespace ASConnectionDesign.Builders
             BeamDesignInfo beamInfo = new BeamDesignInfo();
             // For built-up sections the top and bottom flanges may differ, so SectionIInfo
             // resolves them using the flange position.
-            if (m_joint.BeamSection.Shape == SectionShapes.BuiltUpISection)
+            if (m_joint.BeamSection.Shape == SectionShapes.BuiltupI)
             { SectionIInfo secInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition); 
            
                 BeamDimensionsInfo dimensions = new BeamDimensionsInfo(
@@ -73,7 +73,7 @@ namespace ASConnectionDesign.Builders
                     secInfo.tw, secInfo.T);
 
                 BeamPropertiesInfo properties = new BeamPropertiesInfo(
-                    SectionShapes.BuiltUpISection,
+                    SectionShapes.BuiltupI,
                     secInfo.Area,
                     secInfo.Ixx,
                     secInfo.SxxTop,
@@ -85,7 +85,7 @@ namespace ASConnectionDesign.Builders
                      m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV, 0, 0, 0, m_joint.DistTopGirder,
                      m_joint.Setback, m_joint.BeamHoleType, m_joint.BeamVertSlot, m_joint.CenteredMembers);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.RolledISection)
+            else if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
 
                 // A rolled section is symmetric, so the same bf, tf, k and Sxx are passed for both
@@ -96,7 +96,7 @@ namespace ASConnectionDesign.Builders
                     m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
 
                 BeamPropertiesInfo properties = new BeamPropertiesInfo(
-                    SectionShapes.RolledISection,
+                    SectionShapes.I,
                     m_joint.BeamSection.Area,
                     m_joint.BeamSection.Ixx,
                     m_joint.BeamSection.Sxx,
@@ -171,7 +171,7 @@ namespace ASConnectionDesign.Builders
         {
             CopedBeamDesignInfo copedBeamInfo = new CopedBeamDesignInfo();
 
-            if (m_joint.BeamSection.Shape == SectionShapes.BuiltUpISection)
+            if (m_joint.BeamSection.Shape == SectionShapes.BuiltupI)
             {
                 SectionIInfo secInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
 
@@ -199,7 +199,7 @@ namespace ASConnectionDesign.Builders
                         this.m_joint.SlopeAngle);
 
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.RolledISection)
+            else if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 copedBeamInfo = new CopedBeamDesignInfo(
                      m_joint.BeamMaterial,
@@ -216,7 +216,7 @@ namespace ASConnectionDesign.Builders
                         this.m_joint.BeamSection.tw,
                         this.m_joint.BeamSection.d - 2 * this.m_joint.BeamSection.k),
                         new BeamPropertiesInfo(
-                       SectionShapes.RolledISection,
+                       SectionShapes.I,
                         this.m_joint.BeamSection.Area,
                         this.m_joint.BeamSection.Ixx,
                         this.m_joint.BeamSection.Sxx,
@@ -251,8 +251,8 @@ namespace ASConnectionDesign.Builders
 
             switch (this.m_joint.SupportPositionType)
             {
-                case JointType.Type1:
-                case JointType.Type2:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
                     {
                         // When the beam end sits outside the support, the path also crosses half
                         // the support flange less half its web: bfTop/2 - tw/2. For example, with
@@ -262,7 +262,7 @@ namespace ASConnectionDesign.Builders
                         else
                             return this.m_joint.SupportSection.bfTop / 2 - this.m_joint.SupportSection.tw / 2 + m_joint.DistanceBoltLineWeldLine;
                     }
-                case JointType.Type3: return this.m_joint.DistanceBoltLineWeldLine;
+                case JointType.BeamToColumnFlange: return this.m_joint.DistanceBoltLineWeldLine;
             }
 
             // Reached for any JointType without a case above.

@@ -158,17 +158,17 @@ namespace ASConnectionDesign.Connections
             // Zero is an allowed setback (see HasError ID 10), but this default starts the beam 15
             // mm off the column face.
             Setback = Quantity.ParsePersistenceString("15 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             LeftBeamSection = mDatabase.Sections.DefaultI.Name;
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-            LeftBeamConnectorType = MomentConnectorTypes.ConnectorPlate;
+            LeftBeamConnectorType = MomentConnectorTypes.Default;
             LeftConnectorThickness = Quantity.ParsePersistenceString("16 mm");
             LeftConnectorWeldSize = Quantity.ParsePersistenceString("8 mm");
 
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             ColumnEnd = false;
             ColumnEndDistance = Quantity.ParsePersistenceString("200 mm");
 
@@ -178,7 +178,7 @@ namespace ASConnectionDesign.Connections
 
             BoltsBeam = mDatabase.Bolts.Default.Name;
             FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
-            BeamHoleType = HoleTypes.STD;
+            BeamHoleType = HoleTypes.Standard;
             BeamVertSlot = SlotDirection.Vertical;
             // Starts with two rows. With more than one row the vertical spacing input (ID 31)
             // becomes active.
@@ -191,12 +191,12 @@ namespace ASConnectionDesign.Connections
             TopFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
             TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-            TopFlangePlateBeamHoleType = HoleTypes.STD;
+            TopFlangePlateBeamHoleType = HoleTypes.Standard;
             TopFlangePlateBeamVertSlot = SlotDirection.Vertical;
             TopFlangePlateWeld = mDatabase.Welds.Default.Name;
             WeldsBeamArrangeF = FilletArrangeType.BothSides;
             TopFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
-            TopFlangePlateWeldType = WeldTypeDraw.WeldAll;
+            TopFlangePlateWeldType = WeldTypeDraw.Fillet;
             TopFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
 
             BottomFlangePlateLength = Quantity.ParsePersistenceString("380 mm");
@@ -204,16 +204,16 @@ namespace ASConnectionDesign.Connections
             BottomFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
             BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-            BottomFlangePlateBeamHoleType = HoleTypes.STD;
+            BottomFlangePlateBeamHoleType = HoleTypes.Standard;
             BottomFlangePlateBeamVertSlot = SlotDirection.Vertical;
             BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
             BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
-            BottomFlangePlateWeldType = WeldTypeDraw.WeldAll;
+            BottomFlangePlateWeldType = WeldTypeDraw.Fillet;
             BottomFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
 
             // With no transverse stiffeners, PelriMex 56 to 68 start inactive, so their defaults below
             // are kept but ignored by EqualData and AcquireData.
-            TransverseStiffenersLocation = TransverseStiffenerLocation.NoTransverStiffeners;
+            TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth = false;
             IsSloped = false;
             IsCapPlate = false;
@@ -224,14 +224,14 @@ namespace ASConnectionDesign.Connections
             Ts = Quantity.ParsePersistenceString("10 mm");
             StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
             StiffenersPlateType = PlateComponentType.Plate;
-            StiffenerWeldType = WeldTypeDraw.WeldAll;
+            StiffenerWeldType = WeldTypeDraw.Fillet;
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
 
             // With no web stiffeners, PelriMex 70 to 86 start inactive, so their defaults below are
             // kept but ignored.
-            WebPanelZoneStiffenersType= WebStiffenerType.NoWebStiffeners;
-            DoublerLocation = WebDoublerLocation.Both;
+            WebPanelZoneStiffenersType= WebStiffenerType.None;
+            DoublerLocation = WebDoublerLocation.BothSide;
             WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
             WebStiffenerTp  = Quantity.ParsePersistenceString("10 mm");
             WebStiffenerCcLength = Quantity.ParsePersistenceString("25 mm");
@@ -240,10 +240,10 @@ namespace ASConnectionDesign.Connections
             DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
             WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
             WebStiffenerPlateType = PlateComponentType.Plate;
-            WebStiffenerWeldType = WeldTypeDraw.WeldAll;
+            WebStiffenerWeldType = WeldTypeDraw.Fillet;
             WebStiffenerWeld = mDatabase.Welds.Default.Name;
             WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");
-            WebStiffenerWebWeldType = WeldTypeDraw.WeldAll;
+            WebStiffenerWebWeldType = WeldTypeDraw.Fillet;
             WebStiffenerWebWeld = mDatabase.Welds.Default.Name;
             WebStiffenerWebWeldSize = Quantity.ParsePersistenceString("3 mm");
             WebShearStiffenerWeldedFullLength = true;
@@ -462,7 +462,7 @@ namespace ASConnectionDesign.Connections
                         // returns 0 before any database lookup is tried.
                         if (String.IsNullOrWhiteSpace(BeamSection)) return 0;
                         if (mDatabase.Sections[BeamSection] == null) return 1;
-                        if (!MatchesShape(BeamSection, SectionShapes.HI)) return 12;
+                        if (!MatchesShape(BeamSection, SectionShapes.I)) return 12;
                         break;
                     }
                 case 9:
@@ -481,14 +481,14 @@ namespace ASConnectionDesign.Connections
                     }
                 case 11:
                     {
-                        if (!MatchesShape(BeamSection, SectionShapes.HI)) return 2;
+                        if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                         break;
                     }
                 case 12:
                     {
                         if (String.IsNullOrWhiteSpace(LeftBeamSection)) return 0;
                         if (mDatabase.Sections[LeftBeamSection] == null) return 1;
-                        if (!MatchesShape(LeftBeamSection, SectionShapes.HI)) return 12;
+                        if (!MatchesShape(LeftBeamSection, SectionShapes.I)) return 12;
                         break;
                     }
                 case 13:
@@ -514,7 +514,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (String.IsNullOrWhiteSpace(SupportSection)) return 0;
                         if (mDatabase.Sections[SupportSection] == null) return 1;
-                        if (!MatchesShape(SupportSection, SectionShapes.HI)) return 12;
+                        if (!MatchesShape(SupportSection, SectionShapes.I)) return 12;
                         break;
                     }
                 case 18:
@@ -908,18 +908,18 @@ namespace ASConnectionDesign.Connections
                 case 15: 
                     // Connector thickness applies for every opposite-beam connector type except
                     // ConnectorPlateAndAngles.
-                    return HasOppositeConnection && (LeftBeamConnectorType != MomentConnectorTypes.ConnectorPlateAndAngles);
+                    return HasOppositeConnection && (LeftBeamConnectorType != MomentConnectorTypes.BoltedAngle);
                 case 16:
-                    return HasOppositeConnection && LeftBeamConnectorType == MomentConnectorTypes.ConnectorPlate;
+                    return HasOppositeConnection && LeftBeamConnectorType == MomentConnectorTypes.Default;
                 // Flange position only matters for an HI support section that is not symmetric.
                 // For a symmetric built-up section both flanges are the same.
-                case 19: return MatchesShape(SupportSection, SectionShapes.HI) && !IsBuiltUpSectionSymmetric(SupportSection); 
+                case 19: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection); 
                 case 21: return ColumnEnd;
                 case 25: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 26: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 27: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 28: return BeamConnectionType == ConnectionTypes.Bolted &&
-                         (BeamHoleType == HoleTypes.Short || BeamHoleType == HoleTypes.Long);
+                         (BeamHoleType == HoleTypes.ShortSlot || BeamHoleType == HoleTypes.LongSlot);
                 case 29: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 30: return BeamConnectionType == ConnectionTypes.Bolted;
                 // Vertical spacing needs at least two rows. With one row there is no spacing
@@ -931,81 +931,81 @@ namespace ASConnectionDesign.Connections
                 case 36: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 37: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 38: return BeamConnectionType == ConnectionTypes.Bolted &&
-                         (TopFlangePlateBeamHoleType == HoleTypes.Short || TopFlangePlateBeamHoleType == HoleTypes.Long);
+                         (TopFlangePlateBeamHoleType == HoleTypes.ShortSlot || TopFlangePlateBeamHoleType == HoleTypes.LongSlot);
                 case 40: return BeamConnectionType == ConnectionTypes.Welded;
                 case 41: return BeamConnectionType == ConnectionTypes.Welded;
                 // The support weld size applies only when the weld type is WeldAll. The same rule
                 // holds for the bottom plate (ID 54).
-                case 43: return TopFlangePlateWeldType == WeldTypeDraw.WeldAll;
+                case 43: return TopFlangePlateWeldType == WeldTypeDraw.Fillet;
                 case 44: return BeamConnectionType == ConnectionTypes.Welded;
                 case 45: return BeamConnectionType == ConnectionTypes.Welded;
                 case 47: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 48: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 49: return BeamConnectionType == ConnectionTypes.Bolted;
                 case 50: return BeamConnectionType == ConnectionTypes.Bolted &&
-                         (BottomFlangePlateBeamHoleType == HoleTypes.Short || BottomFlangePlateBeamHoleType == HoleTypes.Long);
+                         (BottomFlangePlateBeamHoleType == HoleTypes.ShortSlot || BottomFlangePlateBeamHoleType == HoleTypes.LongSlot);
                 case 52: return BeamConnectionType == ConnectionTypes.Welded;
-                case 54: return BottomFlangePlateWeldType == WeldTypeDraw.WeldAll;
-                case 55: return MatchesShape(SupportSection, SectionShapes.HI);
-                case 56: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
+                case 54: return BottomFlangePlateWeldType == WeldTypeDraw.Fillet;
+                case 55: return MatchesShape(SupportSection, SectionShapes.I);
+                case 56: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 // Sloped stiffeners are offered only for full-depth stiffeners with an opposite
                 // connection.
-                case 57: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners &&
+                case 57: return TransverseStiffenersLocation != TransverseStiffenerLocation.None &&
                          HasOppositeConnection && IsFullDepth;
                 // A cap plate is offered only for full-depth stiffeners at a column end.
-                case 58: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners &&
+                case 58: return TransverseStiffenersLocation != TransverseStiffenerLocation.None &&
                          IsFullDepth && ColumnEnd;
                 // Stiffener length Ls applies only when the stiffeners are not full depth.
-                case 59: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners &&
+                case 59: return TransverseStiffenersLocation != TransverseStiffenerLocation.None &&
                          !IsFullDepth;
-                case 60: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 61: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 62: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 63: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 64: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 65: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 66: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners;
-                case 67: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners &&
-                         StiffenerWeldType == WeldTypeDraw.WeldAll;
-                case 68: return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners &&
-                         StiffenerWeldType == WeldTypeDraw.WeldAll;
-                case 69: return MatchesShape(SupportSection, SectionShapes.HI);
-                case 70: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners;
-                case 71: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
-                case 72: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffeners;
-                case 73: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
-                case 74: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
-                case 75: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners;
-                case 76: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners && !DoublersFlush;
-                case 77: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffeners;
-                case 78: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffeners;
-                case 79: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffeners;
-                case 80: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffeners && WebStiffenerWeldType == WeldTypeDraw.WeldAll;
-                case 81: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffeners && WebStiffenerWeldType == WeldTypeDraw.WeldAll;
-                case 82: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners;
-                case 83: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners && WebStiffenerWebWeldType == WeldTypeDraw.WeldAll;
-                case 84: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners && WebStiffenerWebWeldType == WeldTypeDraw.WeldAll;
-                case 85: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners && WebStiffenerWeldType == WeldTypeDraw.WeldAll;
+                case 60: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 61: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 62: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 63: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 64: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 65: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 66: return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 67: return TransverseStiffenersLocation != TransverseStiffenerLocation.None &&
+                         StiffenerWeldType == WeldTypeDraw.Fillet;
+                case 68: return TransverseStiffenersLocation != TransverseStiffenerLocation.None &&
+                         StiffenerWeldType == WeldTypeDraw.Fillet;
+                case 69: return MatchesShape(SupportSection, SectionShapes.I);
+                case 70: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
+                case 71: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                case 72: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 73: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                case 74: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                case 75: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
+                case 76: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Transverse && !DoublersFlush;
+                case 77: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 78: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 79: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 80: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
+                case 81: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
+                case 82: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
+                case 83: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Transverse && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;
+                case 84: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Transverse && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;
+                case 85: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.Fillet;
                 // The diagonal stiffener weld length applies only when that stiffener is not
                 // welded for its full length.
-                case 86: return MatchesShape(SupportSection, SectionShapes.HI) &&
-                         WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners && WebStiffenerWeldType == WeldTypeDraw.WeldAll && !WebShearStiffenerWeldedFullLength;
+                case 86: return MatchesShape(SupportSection, SectionShapes.I) &&
+                         WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.Fillet && !WebShearStiffenerWeldedFullLength;
 
                 default: return base.IsActive(ID);
             }
@@ -1231,7 +1231,7 @@ namespace ASConnectionDesign.Connections
 
             // These values are fixed for this connection and cannot be edited: the support
             // position, two bolt columns, and the doubler and column-end options for the design.
-            steel.SupportPositionType = JointType.AboveBeamTopFlange;
+            steel.SupportPositionType = JointType.BeamToColumnFlange;
             steel.FlangePlateBeamNcol = 2;
             steel.ColumnEndDistanceApplyInDesign = true;
             steel.UseDoublerPlateExtendedLength = true;
@@ -1699,12 +1699,12 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool ASFlangePlateBoltedBCF_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HI) && BeamConnectionType == ConnectionTypes.Bolted;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamConnectionType == ConnectionTypes.Bolted;
         }
 
         public bool ASFlangePlateWeldedBCF_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HI) && BeamConnectionType == ConnectionTypes.Welded;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamConnectionType == ConnectionTypes.Welded;
         }
 
         public bool FlangePlateBeamNcol_Visible()
@@ -1734,47 +1734,47 @@ namespace ASConnectionDesign.Connections
 
         public bool ASTransverseStiffeners_Visible()
         {
-            return (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners);
+            return (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
         }
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HI) && (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners);
+            return MatchesShape(SupportSection, SectionShapes.I) && (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
         }
 
         public bool TransStiffenerLength_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HI) && (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverStiffeners);
+            return MatchesShape(SupportSection, SectionShapes.I) && (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
         }
 
         public bool ASDiagonalStiffener_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
 
         public bool ASDoubler_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
 
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HI) && WebPanelZoneStiffenersType == WebStiffenerType.BothStiffeners;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
 
         public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HI) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
 
         public bool PanelZoneStiffenerWidth_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.ShearStiffeners;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
 
         public bool PanelZoneStiffenerLength_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.ShearStiffeners;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
 
         /// <summary>

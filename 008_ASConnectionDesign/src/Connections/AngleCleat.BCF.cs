@@ -71,8 +71,8 @@ namespace ASConnectionDesign.Connections
    // zero length in millimetres, not a bare number.
    ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
    Setback = Quantity.ParsePersistenceString("10 mm");
-   BeamFlangePosition = BuiltUpIFlangePosition.Center;
-   Rotation = SectionRotationAngle.Deg0;
+   BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
+   Rotation = SectionRotationAngle.Angle_0;
    Dc1 = Quantity.ParsePersistenceString("0 mm");
    Ct = Quantity.ParsePersistenceString("0 mm");
    Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -80,7 +80,7 @@ namespace ASConnectionDesign.Connections
    SupportSection = mDatabase.Sections.DefaultI.Name;
    SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
    ColumnEnd = false;
-   SupportFlangePosition = BuiltUpIFlangePosition.Center;
+   SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
    Angle = mDatabase.Sections.DefaultL.Name;
    CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
    ShortSideOnBeam = true;
@@ -88,8 +88,8 @@ namespace ASConnectionDesign.Connections
    // the minimum HasError accepts (PelriMex 32 and 46).
    Double = true;
    Length = Quantity.ParsePersistenceString("140 mm");
-   PosC = ConnectionPosition.Middle;
-   // This value is only used when PosC is null_work (see IsActive 28). With the default Middle
+   PosC = ConnectionPosition.CenterLocated;
+   // This value is only used when PosC is TopLocated (see IsActive 28). With the default CenterLocated
    // position it is stored but hidden.
    BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
    BeamPlateBoltsBolted = ConnectionTypes.Bolted;
@@ -100,10 +100,10 @@ namespace ASConnectionDesign.Connections
    BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
    BeamSidePlateLev = Quantity.ParsePersistenceString("35 mm");
    BeamSidePlateLeh = Quantity.ParsePersistenceString("35 mm");
-   BeamPlateBoltsBoltHT = HoleTypes.Normal;
-   BeamPlateBoltsBoltVertSlot = SlotDirection.Vertikal;
-   BeamSidePlateBoltHT = HoleTypes.Normal;
-   BeamSidePlateBoltVertSlot = SlotDirection.Vertikal;
+   BeamPlateBoltsBoltHT = HoleTypes.Standard;
+   BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+   BeamSidePlateBoltHT = HoleTypes.Standard;
+   BeamSidePlateBoltVertSlot = SlotDirection.Vertical;
    BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
    BeamPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
    SupportPlateBoltsBolted = ConnectionTypes.Bolted;
@@ -114,10 +114,10 @@ namespace ASConnectionDesign.Connections
    SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
    SupSidePlateLev = Quantity.ParsePersistenceString("35 mm");
    SupSidePlateLeh = Quantity.ParsePersistenceString("35 mm");
-   SupportPlateBoltsBoltHT = HoleTypes.Normal;
-   SupportPlateBoltsBoltVertSlot = SlotDirection.Vertikal;
-   SupSidePlateBoltHT = HoleTypes.Normal;
-   SupSidePlateBoltVertSlot = SlotDirection.Vertikal;
+   SupportPlateBoltsBoltHT = HoleTypes.Standard;
+   SupportPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+   SupSidePlateBoltHT = HoleTypes.Standard;
+   SupSidePlateBoltVertSlot = SlotDirection.Vertical;
    SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
    SupportPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
   }
@@ -273,7 +273,7 @@ namespace ASConnectionDesign.Connections
       return 1;
      // The beam section must match one of the shapes listed here, as well as exist in the
      // database.
-     if (!this.MatchesShape(BeamSection, default(SectionShapes), SectionShapes.Tube))
+     if (!this.MatchesShape(BeamSection, default(SectionShapes), SectionShapes.C))
       return 41;
      break;
     case 7:
@@ -945,7 +945,7 @@ namespace ASConnectionDesign.Connections
      return   false;
     case 13:
      // Rotation only applies when the beam section matches the shape listed here.
-     return   this.MatchesShape(BeamSection, SectionShapes.Tube);
+     return   this.MatchesShape(BeamSection, SectionShapes.C);
     case 20:
      return   this.MatchesShape(SupportSection, default(SectionShapes));
     case 21:
@@ -958,9 +958,9 @@ namespace ASConnectionDesign.Connections
      return   (this.BeamPlateBoltsBolted == ConnectionTypes.Welded) &&
         (this.SupportPlateBoltsBolted == ConnectionTypes.Welded);
     case 28:
-     // The distance to the top flange is used only for the null_work position. DistTopEdge_Visible
+     // The distance to the top flange is used only for the TopLocated position. DistTopEdge_Visible
      // is the exact opposite of this test.
-     return   this.PosC == ConnectionPosition.null_work;
+     return   this.PosC == ConnectionPosition.TopLocated;
     case 30:
      return   (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted);
     case 31:
@@ -983,11 +983,11 @@ namespace ASConnectionDesign.Connections
      // A slot direction is only asked for when the hole type is oversized or short slotted. The
      // hole type fields themselves (37, 39, 51, 53) are always hidden, so they keep their loaded
      // or default values.
-     return   (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.BeamPlateBoltsBoltHT == HoleTypes.OversizedHole) || (this.BeamPlateBoltsBoltHT == HoleTypes.ShortSlottedHole));
+     return   (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.BeamPlateBoltsBoltHT == HoleTypes.Oversize) || (this.BeamPlateBoltsBoltHT == HoleTypes.ShortSlot));
     case 39:
      return   false;
     case 40:
-     return   (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.BeamSidePlateBoltHT == HoleTypes.OversizedHole) || (this.BeamSidePlateBoltHT == HoleTypes.ShortSlottedHole));
+     return   (this.BeamPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.BeamSidePlateBoltHT == HoleTypes.Oversize) || (this.BeamSidePlateBoltHT == HoleTypes.ShortSlot));
     case 41:
      return   (this.BeamPlateBoltsBolted == ConnectionTypes.Welded);
     case 42:
@@ -1011,11 +1011,11 @@ namespace ASConnectionDesign.Connections
     case 51:
      return   false;
     case 52:
-     return   (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.SupportPlateBoltsBoltHT == HoleTypes.OversizedHole) || (this.SupportPlateBoltsBoltHT == HoleTypes.ShortSlottedHole));
+     return   (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.SupportPlateBoltsBoltHT == HoleTypes.Oversize) || (this.SupportPlateBoltsBoltHT == HoleTypes.ShortSlot));
     case 53:
      return   false;
     case 54:
-     return   (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.SupSidePlateBoltHT == HoleTypes.OversizedHole) || (this.SupSidePlateBoltHT == HoleTypes.ShortSlottedHole));
+     return   (this.SupportPlateBoltsBolted == ConnectionTypes.Bolted) && ((this.SupSidePlateBoltHT == HoleTypes.Oversize) || (this.SupSidePlateBoltHT == HoleTypes.ShortSlot));
     case 55:
      return   (this.SupportPlateBoltsBolted == ConnectionTypes.Welded);
     case 56:
@@ -1114,7 +1114,7 @@ namespace ASConnectionDesign.Connections
    __j_clip.ShortSideOnBeam = this.ShortSideOnBeam;
    
    // This connection is always beam-to-column, whatever the joint held before.
-   __j_clip.SupportPositionType = JointType.BeamToCol;
+   __j_clip.SupportPositionType = JointType.BeamToColumnFlange;
    __j_clip.BeamSection = this.mDatabase.Sections[this.BeamSection];
    __j_clip.BeamMaterial = this.mDatabase.Materials[this.BeamPlateMaterial];
    
@@ -1656,12 +1656,12 @@ namespace ASConnectionDesign.Connections
       return or;
   }
   /// <summary>
-  /// The opposite of IsActive 28: this is visible for every position except null_work.
+  /// The opposite of IsActive 28: this is visible for every position except TopLocated.
   /// </summary>
   public Boolean DistTopEdge_Visible()
   {
       Boolean _log1;
-      bool _val1 = this.PosC == ConnectionPosition.null_work;
+      bool _val1 = this.PosC == ConnectionPosition.TopLocated;
       _log1 = !(_val1);
 
       return _log1;

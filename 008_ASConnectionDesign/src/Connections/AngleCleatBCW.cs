@@ -309,7 +309,7 @@ namespace ASConnectionDesign.Connections
             ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
             BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
-            Rotation = SectionRotationAngle.deg_0;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
@@ -324,7 +324,7 @@ namespace ASConnectionDesign.Connections
             // A double angle with the short leg on the beam, 140 mm long, is the starting layout.
             Double = true;
             Length = Bentley.Structural.Units.Quantity.ParsePersistenceString("140 mm");
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Bolt1Row;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
             BoltDistanceToTopBeamFlange = Bentley.Structural.Units.Quantity.ParsePersistenceString("80 mm");
             BeamPlateBoltsBolted = SteelFrameConnectionElements.ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -336,9 +336,9 @@ namespace ASConnectionDesign.Connections
             BeamPlateBoltsSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
             BeamSidePlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             BeamSidePlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
-            BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHole;
+            BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
-            BeamSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHole;
+            BeamSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
@@ -350,9 +350,9 @@ namespace ASConnectionDesign.Connections
             SupportPlateBoltsSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             SupSidePlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
-            SupportPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHole;
+            SupportPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
-            SupSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHole;
+            SupSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             SupSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
@@ -930,8 +930,8 @@ namespace ASConnectionDesign.Connections
                 case 29:
                 {
                     // The distance from the top flange to the bolts is an input only when the
-                    // position is SeeProfile.
-                    return PosC == SteelFrameConnectionElements.ConnectionPosition.SeeProfile;
+                    // position is TopLocated.
+                    return PosC == SteelFrameConnectionElements.ConnectionPosition.TopLocated;
                 }
                 case 30:
                 {
@@ -983,7 +983,7 @@ namespace ASConnectionDesign.Connections
                             (BeamPlateBoltsBoltHT ==
                              SteelFrameConnectionElements.HoleTypes.Slotted ||
                              BeamPlateBoltsBoltHT ==
-                             SteelFrameConnectionElements.HoleTypes.OversizeSlotted));
+                             SteelFrameConnectionElements.HoleTypes.Oversize));
                 }
                 case 40:
                 {
@@ -996,7 +996,7 @@ namespace ASConnectionDesign.Connections
                             (BeamSidePlateBoltHT ==
                              SteelFrameConnectionElements.HoleTypes.Slotted ||
                              BeamSidePlateBoltHT ==
-                             SteelFrameConnectionElements.HoleTypes.OversizeSlotted));
+                             SteelFrameConnectionElements.HoleTypes.Oversize));
                 }
                 case 42:
                 {
@@ -1062,7 +1062,7 @@ namespace ASConnectionDesign.Connections
                             (SupportPlateBoltsBoltHT ==
                              SteelFrameConnectionElements.HoleTypes.Slotted ||
                              SupportPlateBoltsBoltHT ==
-                             SteelFrameConnectionElements.HoleTypes.OversizeSlotted));
+                             SteelFrameConnectionElements.HoleTypes.Oversize));
                 }
                 case 54:
                 {
@@ -1075,7 +1075,7 @@ namespace ASConnectionDesign.Connections
                             (SupSidePlateBoltHT ==
                              SteelFrameConnectionElements.HoleTypes.Slotted ||
                              SupSidePlateBoltHT ==
-                             SteelFrameConnectionElements.HoleTypes.OversizeSlotted));
+                             SteelFrameConnectionElements.HoleTypes.Oversize));
                 }
                 case 56:
                 {
@@ -1357,7 +1357,7 @@ namespace ASConnectionDesign.Connections
             joint.SupportConnectionType = SupportPlateBoltsBolted;
             joint.ShortSideOnBeam = ShortSideOnBeam;
             // This connection always frames the beam end to the column face, whatever is stored.
-            joint.SupportPositionType = SteelFrameConnectionElements.JointType.EndToFace;
+            joint.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             joint.TopCopeDepth = Dc1.ToDouble();
@@ -2141,11 +2141,11 @@ namespace ASConnectionDesign.Connections
         }
         /// <summary>
         /// Uses the opposite test to IsActive 29: the distance to the top edge shows when the
-        /// position is not SeeProfile.
+        /// position is not TopLocated.
         /// </summary>
         public bool DistTopEdge_Visible()
         {
-            return PosC != SteelFrameConnectionElements.ConnectionPosition.SeeProfile;
+            return PosC != SteelFrameConnectionElements.ConnectionPosition.TopLocated;
         }
         /// <summary>
         /// Reports why a model joint cannot be taken over by this connection. Code 13 means the

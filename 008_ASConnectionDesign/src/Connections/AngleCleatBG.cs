@@ -55,7 +55,7 @@ namespace ASConnectionDesign.Connections
       WeldCategory = WeldingCategory.SP;
       BeamSection = this.mDatabase.Sections.DefaultI.Name;
       BeamPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-      centered = SteelFrameConnectionElements.GirderBeamAlignment.EdgesFlush;
+      centered = SteelFrameConnectionElements.GirderBeamAlignment.Top;
       // Lengths are parsed from persistence strings in millimetres. They keep that unit until
       // AcquireData replaces them through FromSample.
       DistTopGirder = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 mm");
@@ -63,23 +63,23 @@ namespace ASConnectionDesign.Connections
       SlopeAngle = 0.0;
       ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-      BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Compression;
-      Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Zero;
+      BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
+      Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0;
       Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Cb = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       SupportSection = this.mDatabase.Sections.DefaultI.Name;
       SupportPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-      SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Compression;
+      SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
       Angle = this.mDatabase.Sections.DefaultL.Name;
       CangleMaterial = this.mDatabase.Materials.DefaultSteel.Name;
       ShortSideOnBeam = true;
       Double = true;
       Length = Bentley.Structural.Units.Quantity.ParsePersistenceString("140 mm");
-      PosC = ConnectionPosition.Center;
+      PosC = ConnectionPosition.CenterLocated;
       BoltDistanceToTopBeamFlange = Bentley.Structural.Units.Quantity.ParsePersistenceString("80 mm");
-      BeamPlateBoltsBolted = ConnectionTypes.Single;
+      BeamPlateBoltsBolted = ConnectionTypes.Bolted;
       BeamPlateBoltsBolt = this.mDatabase.Bolts.Default.Name;
       // The defaults give one column of two rows at 70 mm vertical pitch with 35 mm edge
       // distances. That is 35 + 70 + 35 = 140 mm, which matches the default cleat Length.
@@ -95,7 +95,7 @@ namespace ASConnectionDesign.Connections
       BeamSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
       BeamPlateWeldsWeld = this.mDatabase.Welds.Default.Name;
       BeamPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
-      SupportPlateBoltsBolted = ConnectionTypes.Single;
+      SupportPlateBoltsBolted = ConnectionTypes.Bolted;
       SupportPlateBoltsBolt = this.mDatabase.Bolts.Default.Name;
       SupportPlateBoltsNcol = 1;
       SupportPlateBoltsNrow = 2;
@@ -508,12 +508,12 @@ namespace ASConnectionDesign.Connections
       {
         // Corrosion and thread options apply when either side is bolted. Weld category (6) applies
         // when either side is welded.
-        case 4: return BeamPlateBoltsBolted == ConnectionTypes.Single || SupportPlateBoltsBolted == ConnectionTypes.Single;
-        case 5: return BeamPlateBoltsBolted == ConnectionTypes.Single || SupportPlateBoltsBolted == ConnectionTypes.Single;
+        case 4: return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 5: return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 6: return BeamPlateBoltsBolted == ConnectionTypes.Welded || SupportPlateBoltsBolted == ConnectionTypes.Welded;
         // The distance from the top of the girder applies only when the members are aligned
         // flange-flush.
-        case 10: return centered == GirderBeamAlignment.FlangesFlush;
+        case 10: return centered == GirderBeamAlignment.Custom;
         // Skew, slope, flange position (15) and support flange position (23) are always inactive.
         // As a result EqualData never compares them and AcquireData never reads them back from the
         // joint.
@@ -527,34 +527,34 @@ namespace ASConnectionDesign.Connections
         case 28: return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;
         // The top-bolt distance applies only when the cleat is at the top. DistTopEdge_Visible is
         // its complement.
-        case 30: return PosC == ConnectionPosition.Top;
-        case 32: return BeamPlateBoltsBolted == ConnectionTypes.Single;
-        case 33: return BeamPlateBoltsBolted == ConnectionTypes.Single;
-        case 34: return BeamPlateBoltsBolted == ConnectionTypes.Single;
+        case 30: return PosC == ConnectionPosition.TopLocated;
+        case 32: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         // Horizontal spacing matters only when there is more than one column.
-        case 35: return BeamPlateBoltsBolted == ConnectionTypes.Single && BeamPlateBoltsNcol > 1;
-        case 36: return BeamPlateBoltsBolted == ConnectionTypes.Single;
-        case 37: return BeamPlateBoltsBolted == ConnectionTypes.Single;
-        case 38: return BeamPlateBoltsBolted == ConnectionTypes.Single;
+        case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1;
+        case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 38: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         case 39: return false;
         // Slot direction is relevant only for short or long slotted holes. The hole types
         // themselves (39, 41, 53, 55) are always inactive here.
-        case 40: return BeamPlateBoltsBolted == ConnectionTypes.Single && (BeamPlateBoltsBoltHT == HoleTypes.LongSlot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
+        case 40: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.LongSlot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
         case 41: return false;
-        case 42: return BeamPlateBoltsBolted == ConnectionTypes.Single && (BeamSidePlateBoltHT == HoleTypes.LongSlot || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
+        case 42: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.LongSlot || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
         case 43: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
         case 44: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
-        case 46: return SupportPlateBoltsBolted == ConnectionTypes.Single;
+        case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 47: return false;
-        case 48: return SupportPlateBoltsBolted == ConnectionTypes.Single;
-        case 49: return SupportPlateBoltsBolted == ConnectionTypes.Single && SupportPlateBoltsNcol > 1;
-        case 50: return SupportPlateBoltsBolted == ConnectionTypes.Single;
-        case 51: return SupportPlateBoltsBolted == ConnectionTypes.Single;
-        case 52: return SupportPlateBoltsBolted == ConnectionTypes.Single;
+        case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1;
+        case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 51: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+        case 52: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 53: return false;
-        case 54: return SupportPlateBoltsBolted == ConnectionTypes.Single && (SupportPlateBoltsBoltHT == HoleTypes.LongSlot || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
+        case 54: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.LongSlot || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
         case 55: return false;
-        case 56: return SupportPlateBoltsBolted == ConnectionTypes.Single && (SupSidePlateBoltHT == HoleTypes.LongSlot || SupSidePlateBoltHT == HoleTypes.ShortSlot);
+        case 56: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.LongSlot || SupSidePlateBoltHT == HoleTypes.ShortSlot);
         case 57: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
         case 58: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
         // Every ID not listed above, including 1, 2, 3, 7, 8 and 9, falls back to the base rule.
@@ -714,7 +714,7 @@ namespace ASConnectionDesign.Connections
       j.SupportConnectionType = SupportPlateBoltsBolted;
       j.ShortSideOnBeam = ShortSideOnBeam;
       // This connection is always placed at the support.
-      j.SupportPositionType = JointType.AtSupport;
+      j.SupportPositionType = JointType.BeamToGirder;
       j.BeamSection = this.mDatabase.Sections[BeamSection];
       j.BeamMaterial = this.mDatabase.Materials[BeamPlateMaterial];
       j.CenteredMembers = centered;
@@ -1155,7 +1155,7 @@ namespace ASConnectionDesign.Connections
     /// </summary>
     public bool ASAngleCleatBG_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Single;
+      return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
     }
 
     public bool ASSingleCopedSup_Visible()
@@ -1190,12 +1190,12 @@ namespace ASConnectionDesign.Connections
     public bool ConnectorAngleLength_Visible()
     {
       // Cleat length is shown when either side is bolted.
-      return BeamPlateBoltsBolted == ConnectionTypes.Single || SupportPlateBoltsBolted == ConnectionTypes.Single;
+      return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
     }
 
     public bool DistTopEdge_Visible()
     {
-      return !(PosC == ConnectionPosition.Top);
+      return !(PosC == ConnectionPosition.TopLocated);
     }
 
     #endregion

@@ -585,20 +585,20 @@ namespace ASConnectionDesign.Connections
 				// PelriMex 11 to 14 hold the haunch section, initial depth, final depth and length, and
 				// apply only to haunched beams.
 				case 11:
-					return BeamType == MemberSectionType.HaunchSection;
+					return BeamType == MemberSectionType.Haunched;
 				case 12:
-					return BeamType == MemberSectionType.HaunchSection;
+					return BeamType == MemberSectionType.Haunched;
 				case 13:
-					return BeamType == MemberSectionType.HaunchSection;
+					return BeamType == MemberSectionType.Haunched;
 				case 14:
-					return BeamType == MemberSectionType.HaunchSection;
+					return BeamType == MemberSectionType.Haunched;
 				// ID 20 (SpaH2) applies only to the four-column bolt layout.
 				case 20:
 					return BoltColumns == 4;
 				// ID 25 (slot direction) applies only when the hole type is one of the horizontal
 				// slot types.
 				case 25:
-					return EndPlateHoleType == HoleTypes.HorizontalSlotStandard || EndPlateHoleType == HoleTypes.HorizontalSlotOverSized;
+					return EndPlateHoleType == HoleTypes.ShortSlot || EndPlateHoleType == HoleTypes.LongSlot;
 				case 27:
 					return FlangeWeldType == WeldTypeDraw.FullPenetration;
 				case 28:
@@ -611,37 +611,37 @@ namespace ASConnectionDesign.Connections
 				// eight-bolt forms only, and the inner spacing applies to the six- and eight-bolt
 				// forms.
 				case 33:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 34:
-					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.UnstiffenedTwoBoltsIn;
+					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2Bolts_in;
 				case 35:
-					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.UnstiffenedTwoBoltsOut;
+					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2Bolts_out;
 				case 36:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened6Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened6Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts;
 				case 38:
-					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts;
+					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 39:
-					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.UnstiffenedTwoBoltsIn;
+					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_in;
 				case 40:
-					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.UnstiffenedTwoBoltsOut;
+					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_out;
 				case 41:
-					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened6Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts;
+					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened6Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts;
 				// PelriMex 42 to 47 hold the stiffener inputs. They apply when either the top or the
 				// bottom form is a stiffened one.
 				case 42:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts||ExtendedEndPlateFormBottom ==  ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts||ExtendedEndPlateFormBottom ==  ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 43:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				// Weld name and size apply only to a full-penetration stiffener weld, and only
 				// while a stiffened form is in use.
 				case 44:
-					return StiffenerWeldType == WeldTypeDraw.FullPenetration && (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts);
+					return StiffenerWeldType == WeldTypeDraw.FullPenetration && (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts);
 				case 45:
-					return StiffenerWeldType == WeldTypeDraw.FullPenetration && (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts);
+					return StiffenerWeldType == WeldTypeDraw.FullPenetration && (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts);
 				case 46:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 47:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				default:
 					return base.IsActive(ID);
 			}
@@ -864,7 +864,7 @@ namespace ASConnectionDesign.Connections
 			joint.BeamStiffenerPlateType = BeamStiffenerPlateType;
 			// Plate behaviour and the mini-haunch option are fixed for this connection and cannot
 			// be set by the user.
-			joint.PlateBehaviour = MEPConnectionDesignType.AllowThickness;
+			joint.PlateBehaviour = MEPConnectionDesignType.AS;
 			joint.IncludeMiniHaunch = false;
 			// UpdateData is called last so the joint works from the complete set of values
 			// assigned above.
@@ -988,7 +988,7 @@ namespace ASConnectionDesign.Connections
 			// A slope of 0 passes the ID 7 check, which accepts any angle whose magnitude is under
 			// 30.
 			SlopeAngle = 0;
-			BeamType = MemberSectionType.StandardSection;
+			BeamType = MemberSectionType.Prismatic;
 			BeamSection = mDatabase.Sections.DefaultI.Name;
 			BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
 			HaunchSection = mDatabase.Sections.DefaultI.Name;
@@ -1010,7 +1010,7 @@ namespace ASConnectionDesign.Connections
 			EndPlateLeV = Quantity.ParsePersistenceString("40 mm");
 			EndPlateLeH = Quantity.ParsePersistenceString("35 mm");
 			EndPlateHoleType = HoleTypes.Default;
-			EndPlateVertSlot = SlotDirection.Outwards;
+			EndPlateVertSlot = SlotDirection.Vertical;
 			FlangeWeldType = WeldTypeDraw.Fillet;
 			FlangeWeld = mDatabase.Welds.Default.Name;
 			FlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
@@ -1426,12 +1426,12 @@ namespace ASConnectionDesign.Connections
         #region Visible
         public bool ASBEPUnstiffened2BoltsOut_Visible()
         {
-        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.UnstiffenedTwoBoltsOut ||ExtendedEndPlateFormBottom == ExtendedEndPlateForms.UnstiffenedTwoBoltsOut && BoltColumns == 2;
+        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_out ||ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_out && BoltColumns == 2;
         }
         
         public bool ASBEPUnstiffened2BoltsIn_Visible()
         {
-        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.UnstiffenedTwoBoltsIn || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.UnstiffenedTwoBoltsIn && BoltColumns == 2;
+        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_in || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_in && BoltColumns == 2;
         }
 
         public bool ASBEPUnstiffened4Bolts_Visible()
@@ -1446,7 +1446,7 @@ namespace ASConnectionDesign.Connections
         
         public bool ASBEPstiffened8Bolts_Visible()
         {
-        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts ||ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts && BoltColumns == 2;
+        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts ||ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts && BoltColumns == 2;
         }
         
         public bool ASBEPUnstiffened6Bolts_Visible()
@@ -1462,7 +1462,7 @@ namespace ASConnectionDesign.Connections
          
         public bool ASBEPHaunched_Visible()
         {
-        	return BeamType == MemberSectionType.HaunchSection && BoltColumns == 2;
+        	return BeamType == MemberSectionType.Haunched && BoltColumns == 2;
         }
         
         #endregion
@@ -1473,12 +1473,12 @@ namespace ASConnectionDesign.Connections
         #region Visible 	
         public bool ASBEPUnstiffened2BoltsOut4Col_Visible()
         {
-        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.UnstiffenedTwoBoltsOut || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.UnstiffenedTwoBoltsOut && BoltColumns == 4;
+        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_out || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_out && BoltColumns == 4;
         }
         
         public bool ASBEPUnstiffened2BoltsIn4Col_Visible()
         {
-        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.UnstiffenedTwoBoltsIn || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.UnstiffenedTwoBoltsIn && BoltColumns == 4;
+        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_in || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_in && BoltColumns == 4;
         }
 
         public bool ASBEPUnstiffened4Bolts4Col_Visible()
@@ -1493,7 +1493,7 @@ namespace ASConnectionDesign.Connections
         
         public bool ASBEPstiffened8Bolts4Col_Visible()
         {
-        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.stiffened8Bolts ||ExtendedEndPlateFormBottom == ExtendedEndPlateForms.stiffened8Bolts && BoltColumns == 4;
+        	return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts ||ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts && BoltColumns == 4;
         }
         
         public bool ASBEPUnstiffened6Bolts4Col_Visible()
@@ -1508,7 +1508,7 @@ namespace ASConnectionDesign.Connections
         
         public bool ASBEPHaunched4Col_Visible()
         {
-        	return BeamType == MemberSectionType.HaunchSection && BoltColumns == 4;
+        	return BeamType == MemberSectionType.Haunched && BoltColumns == 4;
         }
         #endregion
         #endregion
@@ -1624,7 +1624,7 @@ namespace ASConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[HaunchSection] == null)
 						return 1;
-					if (!MatchesShape(HaunchSection, SectionShapes.T) && !MatchesShape(HaunchSection, SectionShapes.Bar))
+					if (!MatchesShape(HaunchSection, SectionShapes.T) && !MatchesShape(HaunchSection, SectionShapes.BPlate))
 						return 21;
 					break;
 				
@@ -1800,10 +1800,10 @@ namespace ASConnectionDesign.Connections
 			var errors = new List<int>();
 
 			// Don't support Tapered semi tapered beams
-			if (target.LeftBeam.MemberType == MemberSectionType.SemiTaperedBeam)
+			if (target.LeftBeam.MemberType == MemberSectionType.Tapered)
 				errors.Add(36);
 
-			if (target.RightBeam.MemberType == MemberSectionType.SemiTaperedBeam)
+			if (target.RightBeam.MemberType == MemberSectionType.Tapered)
 				errors.Add(36);
 			
 			if (target.LeftBeam.SkewAngle > 0)

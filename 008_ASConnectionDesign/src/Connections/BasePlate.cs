@@ -13,14 +13,17 @@ using System.Linq;
 using General.Core;
 using General.DataRepository;
 using ConnectionDesignFramework;
+using Registry = ConnectionDesignFramework.Registry;
 using ASConnectionDesign.LanguageStrings;
+
+using heBPAnchorGeometry = CSAConnectionDesign.Connections.heBPAnchorGeometry;
 
 namespace ASConnectionDesign.Connections
 {
     [Registry.Connection("Bentley.AS.BasePlate", "CB", "BasePlate.html", "{78309A6B-4967-4176-930B-CAB6BE6CCB96}")]
     [ConnectionDesignFramework.Registry.Model(typeof(IModelJointColumnBase), typeof(IModelJointDesignAS))]
     [ConnectionDesignFramework.Registry.Design(typeof(BasePlateJoint), typeof(DesignParametersAS))]
-    [ASConnectionAttribute("Combined", "ColumnToBase", "Base plate")]
+    [ASConnection("Combined", "ColumnToBase", "Base plate")]
     public class BasePlate :
         SteelConnectionElements.SteelConnection,
         IBasePlate, IConnection
@@ -52,8 +55,8 @@ namespace ASConnectionDesign.Connections
             // The base defaults are applied first so the values below take precedence over
             // anything the base class sets.
             base.ResetToDefaults();
-            BasePlateDesignAxis = BasePlateDesignAxisOption.LongitudinalPositive;
-            PressureDistribution = BasePlatePressureDistributionTypes.Concrete03;
+            BasePlateDesignAxis = BasePlateDesignAxisOption.Major;
+            PressureDistribution = BasePlatePressureDistributionTypes.Uniform;
             ConsiderStrainCompatibility = false;
             IsFixed = false;
             FrictionAtBasePlateAndConcrete = false;
@@ -81,7 +84,7 @@ namespace ASConnectionDesign.Connections
 
             OptimizeAnchorsDiameter = false;
             OptimizationMinAnchorEffectiveLength = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
-            ConserveDuringOptimization = BasePlateAnchorsOptimization.AnchorsQuadrants;
+            ConserveDuringOptimization = BasePlateAnchorsOptimization.InitialPosition;
 
             // Default names come from the database. A database whose default section, material,
             // weld or anchor is missing will fail here during construction.
@@ -91,11 +94,11 @@ namespace ASConnectionDesign.Connections
             ColumnLongitudinalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 cm");
             ColumnTransversalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 cm");
 
-            BasePlateConnectionType = BasePlateType.Plate;
+            BasePlateConnectionType = BasePlateType.Plain;
 
             StiffenerChannelSection = mDatabase.Sections.DefaultC.Name;
 
-            BasePlateLocation = BasePlateLocationOnSupport.EndOfSupport;
+            BasePlateLocation = BasePlateLocationOnSupport.End;
 
             BasePlateLongitudinalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
             BasePlateTransversalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
@@ -109,7 +112,7 @@ namespace ASConnectionDesign.Connections
             BasePlateThickness = Bentley.Structural.Units.Quantity.ParsePersistenceString("30 mm");
 
             BasePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BasePlateComponentType = PlateComponentType.W;
+            BasePlateComponentType = PlateComponentType.Plate;
 
             BasePlateWeld = mDatabase.Welds.Default.Name;
             BasePlateWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
@@ -124,7 +127,7 @@ namespace ASConnectionDesign.Connections
 
             ShearKeyType = ShearKeyType.None;
             ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
-            ShearLugComponentType = PlateComponentType.W;
+            ShearLugComponentType = PlateComponentType.Plate;
             ShearLugOrientation = BasePlateShearLugOrientation.Transversal;
             ConsiderShearLugWidthAsBasePlate = true;
             ShearLugDepth = Bentley.Structural.Units.Quantity.ParsePersistenceString("100 mm");
@@ -147,7 +150,7 @@ namespace ASConnectionDesign.Connections
             SupportConsiderGrout = true;
             SupportGroutThickness = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
 
-            AnchorGeometry = BasePlateAnchorsGeometry.FilledRectangle;
+            AnchorGeometry = BasePlateAnchorsGeometry.Rect;
 
             // One row of two anchors is the default. AnchorsSpa (ID 69) only becomes active with
             // more than one row, so the default spacing is ignored until rows are added.
@@ -158,8 +161,8 @@ namespace ASConnectionDesign.Connections
             AnchorsLeH = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
             AnchorsSpa = Bentley.Structural.Units.Quantity.ParsePersistenceString("75 mm");
 
-            AnchorType = AnchorTypes.Cast;
-            AnchorHeadType = AnchorHeadTypes.HexagonalHead;
+            AnchorType = AnchorTypes.CAST_IN_PLACE;
+            AnchorHeadType = AnchorHeadTypes.Hexagonal;
             AnchorLockNutProvided = true;
             Anchor = mDatabase.Anchors.Default.Name;
             // This anchor length default is a persistence string like the others. A unit change
@@ -466,61 +469,61 @@ namespace ASConnectionDesign.Connections
 
                 // Anchor diameter optimisation is offered for every anchor layout except
                 // FilledCenter.
-                case 19: return AnchorGeometry != BasePlateAnchorsGeometry.FilledCenter;
+                case 19: return AnchorGeometry != BasePlateAnchorsGeometry.Inner;
 
                 // Quadrant conservation only applies when the plate size can change and anchors
                 // follow a generated pattern, not user-entered coordinates.
-                case 21: return (OptimizeLongDim || OptimizeTransvDim) && (AnchorGeometry != BasePlateAnchorsGeometry.UserDefined);
+                case 21: return (OptimizeLongDim || OptimizeTransvDim) && (AnchorGeometry != BasePlateAnchorsGeometry.Custom);
 
                 // Column offsets are active only for the axis or axes being designed. The same
                 // rule sets ConsiderColumnLongitudinalOffset and ConsiderColumnTransversalOffset
                 // in AssingData.
-                case 24: return BasePlateDesignAxis == BasePlateDesignAxisOption.LongitudinalPositive || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
-                case 25: return BasePlateDesignAxis == BasePlateDesignAxisOption.TransversalPositive || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+                case 24: return BasePlateDesignAxis == BasePlateDesignAxisOption.Major || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+                case 25: return BasePlateDesignAxis == BasePlateDesignAxisOption.Minor || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
 
                 // Circular hollow columns hide the connection type and, through it, the stiffener
                 // channel section (ID 27).
-                case 26: return !MatchesShape(ColumnSection, SectionShapes.HSSCalvalin);
+                case 26: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
 
-                case 27: return !MatchesShape(ColumnSection, SectionShapes.HSSCalvalin) && (BasePlateConnectionType == BasePlateType.ChannelStiffened);
+                case 27: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && (BasePlateConnectionType == BasePlateType.ChannelStiffened);
 
                 // The longitudinal plate offset is used only for locations other than these three.
                 // The transversal offset below excludes a different set, so the two offsets are
                 // not always active together.
-                case 29: return (BasePlateLocation != BasePlateLocationOnSupport.EndOfSupport) && (BasePlateLocation != BasePlateLocationOnSupport.AtBraceBottom) && (BasePlateLocation != BasePlateLocationOnSupport.UserDefined);
+                case 29: return (BasePlateLocation != BasePlateLocationOnSupport.End) && (BasePlateLocation != BasePlateLocationOnSupport.BottomFree) && (BasePlateLocation != BasePlateLocationOnSupport.Centered);
 
-                case 30: return (BasePlateLocation != BasePlateLocationOnSupport.EndOfSupport) && (BasePlateLocation != BasePlateLocationOnSupport.AtBeamBottom) && (BasePlateLocation != BasePlateLocationOnSupport.AtBraceTop);
+                case 30: return (BasePlateLocation != BasePlateLocationOnSupport.End) && (BasePlateLocation != BasePlateLocationOnSupport.BottomCenter) && (BasePlateLocation != BasePlateLocationOnSupport.TopFree);
 
                 //Concrete Area to Plate Area Ratio
                 case 39: return OverrideConcreteAreaPlateAreaRatio;
 
-                case 42: return ShearKeyType == ShearKeyType.ShearLug;
+                case 42: return ShearKeyType == ShearKeyType.Lug;
 
-                case 43: return ShearKeyType == ShearKeyType.ShearLug;
+                case 43: return ShearKeyType == ShearKeyType.Lug;
 
-                case 44: return ShearKeyType == ShearKeyType.ShearLug;
+                case 44: return ShearKeyType == ShearKeyType.Lug;
 
-                case 45: return ShearKeyType == ShearKeyType.ShearLug;
+                case 45: return ShearKeyType == ShearKeyType.Lug;
 
-                case 46: return ShearKeyType == ShearKeyType.ShearLug;
+                case 46: return ShearKeyType == ShearKeyType.Lug;
 
                 //Key PlateWidth
-                case 47: return (ShearKeyType == ShearKeyType.ShearLug) && !ConsiderShearLugWidthAsBasePlate;
+                case 47: return (ShearKeyType == ShearKeyType.Lug) && !ConsiderShearLugWidthAsBasePlate;
 
-                case 48: return ShearKeyType == ShearKeyType.ShearLug;
+                case 48: return ShearKeyType == ShearKeyType.Lug;
 
-                case 49: return (ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal) && (ShearKeyType == ShearKeyType.ShearLug) && !ConsiderShearLugWidthAsBasePlate;
+                case 49: return (ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal) && (ShearKeyType == ShearKeyType.Lug) && !ConsiderShearLugWidthAsBasePlate;
 
                 //Key Thickness
-                case 50: return (ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal) && (ShearKeyType == ShearKeyType.ShearLug);
+                case 50: return (ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal) && (ShearKeyType == ShearKeyType.Lug);
 
-                case 51: return ShearKeyType == ShearKeyType.ShearLug;
+                case 51: return ShearKeyType == ShearKeyType.Lug;
 
                 //Key Weld
-                case 52: return (ShearKeyType == ShearKeyType.ShearLug) && (ShearLugWeldType == WeldTypeDraw.Fillet);
+                case 52: return (ShearKeyType == ShearKeyType.Lug) && (ShearLugWeldType == WeldTypeDraw.Fillet);
 
                 //Key Weld Size
-                case 53: return (ShearKeyType == ShearKeyType.ShearLug) && (ShearLugWeldType == WeldTypeDraw.Fillet);
+                case 53: return (ShearKeyType == ShearKeyType.Lug) && (ShearLugWeldType == WeldTypeDraw.Fillet);
 
                 //Pedestal Length
                 case 55: return SupportWithPedestal;
@@ -540,18 +543,18 @@ namespace ASConnectionDesign.Connections
                 // The coordinate table is active only for user-defined geometry, while the row,
                 // count and edge settings (65-68) apply only to the generated rectangular
                 // patterns.
-                case 64: return AnchorGeometry == BasePlateAnchorsGeometry.UserDefined;
+                case 64: return AnchorGeometry == BasePlateAnchorsGeometry.Custom;
 
-                case 65: return (AnchorGeometry == BasePlateAnchorsGeometry.RegularPerimeter) || (AnchorGeometry == BasePlateAnchorsGeometry.FilledRectangle);
-                case 66: return (AnchorGeometry == BasePlateAnchorsGeometry.RegularPerimeter) || (AnchorGeometry == BasePlateAnchorsGeometry.FilledRectangle);
-                case 67: return (AnchorGeometry == BasePlateAnchorsGeometry.RegularPerimeter) || (AnchorGeometry == BasePlateAnchorsGeometry.FilledRectangle);
-                case 68: return (AnchorGeometry == BasePlateAnchorsGeometry.RegularPerimeter) || (AnchorGeometry == BasePlateAnchorsGeometry.FilledRectangle);
+                case 65: return (AnchorGeometry == BasePlateAnchorsGeometry.Side) || (AnchorGeometry == BasePlateAnchorsGeometry.Rect);
+                case 66: return (AnchorGeometry == BasePlateAnchorsGeometry.Side) || (AnchorGeometry == BasePlateAnchorsGeometry.Rect);
+                case 67: return (AnchorGeometry == BasePlateAnchorsGeometry.Side) || (AnchorGeometry == BasePlateAnchorsGeometry.Rect);
+                case 68: return (AnchorGeometry == BasePlateAnchorsGeometry.Side) || (AnchorGeometry == BasePlateAnchorsGeometry.Rect);
 
                 //Anchors Spacing
-                case 69: return (AnchorGeometry != BasePlateAnchorsGeometry.UserDefined) && (AnchorsNrRows > 1) && IsFixed;
+                case 69: return (AnchorGeometry != BasePlateAnchorsGeometry.Custom) && (AnchorsNrRows > 1) && IsFixed;
 
                 //Anchor Head Type
-                case 71: return AnchorType == AnchorTypes.Cast;
+                case 71: return AnchorType == AnchorTypes.CAST_IN_PLACE;
 
                 //Reinforcement            
                 case 79: return AnchorTensionReinforcement;
@@ -1059,8 +1062,8 @@ namespace ASConnectionDesign.Connections
 
             // These derived flags follow the same axis rule as IsActive(24) and IsActive(25).
             // "Both" turns on both offsets.
-            lJoint.ConsiderColumnLongitudinalOffset = ((BasePlateDesignAxis == BasePlateDesignAxisOption.LongitudinalPositive) || (BasePlateDesignAxis == BasePlateDesignAxisOption.Both));
-            lJoint.ConsiderColumnTransversalOffset = ((BasePlateDesignAxis == BasePlateDesignAxisOption.TransversalPositive) || (BasePlateDesignAxis == BasePlateDesignAxisOption.Both));
+            lJoint.ConsiderColumnLongitudinalOffset = ((BasePlateDesignAxis == BasePlateDesignAxisOption.Major) || (BasePlateDesignAxis == BasePlateDesignAxisOption.Both));
+            lJoint.ConsiderColumnTransversalOffset = ((BasePlateDesignAxis == BasePlateDesignAxisOption.Minor) || (BasePlateDesignAxis == BasePlateDesignAxisOption.Both));
 
             // UpdateData runs last so the joint sees the complete set of values assigned above.
             lJoint.UpdateData();
@@ -1685,22 +1688,22 @@ namespace ASConnectionDesign.Connections
         #region Shared procedures
         public bool ASBasePlateShapeIWithoutStiffener_Visible()
         {
-            return this.MatchesShape(this.ColumnSection, SectionShapes.I) || this.MatchesShape(this.ColumnSection, SectionShapes.IHybrid);
+            return this.MatchesShape(this.ColumnSection, SectionShapes.I) || this.MatchesShape(this.ColumnSection, SectionShapes.BuiltupI);
         }
 
         public bool ASBasePlateShapeHSSRectWithoutStiffener_Visible()
         {
-            return this.MatchesShape(this.ColumnSection, SectionShapes.HSSRect);
+            return this.MatchesShape(this.ColumnSection, SectionShapes.HSS_RECT);
         }
 
         public bool ASBasePlateShapeHSSCalvalin_Visible()
         {
-            return this.MatchesShape(this.ColumnSection, SectionShapes.HSSCalvalin);
+            return this.MatchesShape(this.ColumnSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool ASNZSBasePlateShapeC_Visible()
         {
-            return this.MatchesShape(this.ColumnSection, SectionShapes.CSection);
+            return this.MatchesShape(this.ColumnSection, SectionShapes.C);
         }
 
         /// <summary>

@@ -15,6 +15,8 @@ using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
 
+using heBoltsCoordinates = CSAConnectionDesign.Connections.heBoltsCoordinates;
+
 namespace ASConnectionDesign.Connections
 {
     [Connection("Bentley.AS.BoltGroup", "BGr", "BoltGroup.html", "{743E3E64-D4DE-4B65-99F1-3AAFE1CB4B7F}")]
@@ -40,7 +42,7 @@ namespace ASConnectionDesign.Connections
             // class sets.
             base.ResetToDefaults();
 
-            AnalysisMethod = BoltGroupAnalysisMethod.ElasticIC;
+            AnalysisMethod = BoltGroupAnalysisMethod.Elastic;
             EdgeType = ElementEdgeType.Sheared;
             IsCorrosionExposed = false;
             ThreadsIncludedInShearPlane = true;
@@ -51,7 +53,7 @@ namespace ASConnectionDesign.Connections
             // The default bolt and steel names are read from the database, so mDatabase must
             // already be assigned when this runs.
             Bolt = mDatabase.Bolts.Default.Name;
-            ArrangementType = ArrangementType.Array;
+            ArrangementType = ArrangementType.Matrix;
             // The default 2 by 3 array has Ncol above 1 and Nrow above 2, so the Staggered option
             // is active from the start.
             Ncol = 2;
@@ -63,17 +65,17 @@ namespace ASConnectionDesign.Connections
             LeH = Quantity.ParsePersistenceString(@"2 in");
             Lev = Quantity.ParsePersistenceString(@"2 in");
             Staggered = false;
-            ShearPlanes = ShearPlanes.SinglePlane;
+            ShearPlanes = ShearPlanes.One;
             PlateMaterial1 = mDatabase.Materials.DefaultSteel.Name;
             PlateThickness1 = Quantity.ParsePersistenceString(@"0.5 in");
             HoleType1 = HoleTypes.Standard;
             VertSlot1 = SlotDirection.Vertical;
-            PlateType1 = PlateComponentType.Connection;
+            PlateType1 = PlateComponentType.Plate;
             PlateMaterial2 = mDatabase.Materials.DefaultSteel.Name;
             PlateThickness2 = Quantity.ParsePersistenceString(@"0.5 in");
             HoleType2 = HoleTypes.Standard;
             VertSlot2 = SlotDirection.Vertical;
-            PlateType2 = PlateComponentType.Connection;
+            PlateType2 = PlateComponentType.Plate;
             OptimizeBolt = false;
             // The default limits of 1 to 4 columns and 2 to 12 rows already meet the rules checked
             // by HasError for PelriMex 32 to 35.
@@ -307,22 +309,22 @@ namespace ASConnectionDesign.Connections
                 case 9: return ConsiderSlipResistance;
                 // Bolt coordinates are entered only for a user arrangement, and the array
                 // parameters only for an array, so the two groups are never active together.
-                case 12: return (ArrangementType == ArrangementType.User);
-                case 13: return (ArrangementType == ArrangementType.Array); //Ncol
-                case 14: return (ArrangementType == ArrangementType.Array); //Nrow
-                case 15: return (ArrangementType == ArrangementType.Array); //Spah
-                case 16: return (ArrangementType == ArrangementType.Array); //Spav
+                case 12: return (ArrangementType == ArrangementType.Custom);
+                case 13: return (ArrangementType == ArrangementType.Matrix); //Ncol
+                case 14: return (ArrangementType == ArrangementType.Matrix); //Nrow
+                case 15: return (ArrangementType == ArrangementType.Matrix); //Spah
+                case 16: return (ArrangementType == ArrangementType.Matrix); //Spav
                 // Staggering is offered only for an array with at least 2 columns and 3 rows. For
                 // example, 2 by 3 enables it, but 2 by 2 does not.
-                case 19: return ((ArrangementType == ArrangementType.Array) && (Ncol > 1) && (Nrow > 2)); //Staggered
+                case 19: return ((ArrangementType == ArrangementType.Matrix) && (Ncol > 1) && (Nrow > 2)); //Staggered
                 // Slot orientation matters only for slotted holes, so it is inactive for the other
                 // hole types.
-                case 24: return (this.HoleType1 == HoleTypes.Slotted) || (this.HoleType1 == HoleTypes.LargeSlotted); //VertSlot1
-                case 29: return (this.HoleType2 == HoleTypes.Slotted) || (this.HoleType2 == HoleTypes.LargeSlotted); //VertSlot2
-                case 32: return (this.ArrangementType == ArrangementType.Array);//MinCols
-                case 33: return (this.ArrangementType == ArrangementType.Array);//MaxCols
-                case 34: return (this.ArrangementType == ArrangementType.Array);//MinRows
-                case 35: return (this.ArrangementType == ArrangementType.Array);//MaxRows
+                case 24: return (this.HoleType1 == HoleTypes.Slotted) || (this.HoleType1 == HoleTypes.LongSlot); //VertSlot1
+                case 29: return (this.HoleType2 == HoleTypes.Slotted) || (this.HoleType2 == HoleTypes.LongSlot); //VertSlot2
+                case 32: return (this.ArrangementType == ArrangementType.Matrix);//MinCols
+                case 33: return (this.ArrangementType == ArrangementType.Matrix);//MaxCols
+                case 34: return (this.ArrangementType == ArrangementType.Matrix);//MinRows
+                case 35: return (this.ArrangementType == ArrangementType.Matrix);//MaxRows
                 default: return base.IsActive(ID);
             }
         }
@@ -344,7 +346,7 @@ namespace ASConnectionDesign.Connections
             var bg = Other as BoltGroup;
 
             // Only fields active on this instance are compared, so a field hidden by the current
-            // settings never blocks a match. With ArrangementType.User, for example, Ncol, Nrow,
+            // settings never blocks a match. With ArrangementType.Custom, for example, Ncol, Nrow,
             // Spah and Spav are skipped even if the other group's values differ. Activity is read
             // from this side only, so the comparison can give different answers depending on which
             // instance it is called on.

@@ -21,7 +21,6 @@ using SteelFrameConnectionElements;
 
 
 using ASConnectionDesign.LanguageStrings;
-using Conversiones = ASConnectionDesign.LanguageStrings.Conversiones;
 
 namespace ASConnectionDesign.Connections
 {
@@ -74,12 +73,12 @@ namespace ASConnectionDesign.Connections
 
             HasOppositeConnection = false;
                         CenteredBeamMembers = false;
-                        BeamType = MemberSectionType.ISection;
+                        BeamType = MemberSectionType.Prismatic;
                         BeamSection = mDatabase.Sections.DefaultI.Name;
                         BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
                         SkewAngle = 0;
                         SlopeAngle = 0;
-                        BeamFlangePosition = BuiltUpIFlangePosition.Center;
+                        BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
                         HaunchSection = mDatabase.Sections.DefaultI.Name;
                         // Haunch default: the depth runs from 200 mm down to 0 mm over a 300 mm
                         // length. HasError accepts a final depth of zero but requires the initial
@@ -87,12 +86,12 @@ namespace ASConnectionDesign.Connections
                         HaunchInitialDepth = Quantity.ParsePersistenceString("200 mm");
                         HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
                         HaunchLength = Quantity.ParsePersistenceString("300 mm");
-                        LeftBeamType = MemberSectionType.ISection;
+                        LeftBeamType = MemberSectionType.Prismatic;
                         LeftBeamSection = mDatabase.Sections.DefaultI.Name;
                         LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
                         LeftBeamSkewAngle = 0;
                         LeftBeamSlopeAngle = 0;
-                        LeftBeamConnectorType = MomentConnectorTypes.BMCFlangesWithHaunch;
+                        LeftBeamConnectorType = MomentConnectorTypes.Default;
                         LeftHaunchSection = mDatabase.Sections.DefaultI.Name;
                         LeftHaunchInitialDepth = Quantity.ParsePersistenceString("200 mm");
                         LeftHaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
@@ -103,9 +102,9 @@ namespace ASConnectionDesign.Connections
                         // from the start.
                         ColumnEnd = true;
                         ColumnEndDistance = Quantity.ParsePersistenceString("200 mm");
-                        SupportFlangePosition = BuiltUpIFlangePosition.Center;
+                        SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
                         EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        PlateComponentType = PlateComponentType.Endplate;
+                        PlateComponentType = PlateComponentType.EndPlate;
                         // Default geometry is given in mm strings. ParsePersistenceString reads
                         // the persisted text form, which carries its own unit.
                         Tp = Quantity.ParsePersistenceString("28 mm");
@@ -153,14 +152,14 @@ namespace ASConnectionDesign.Connections
                         BeamStiffenerWeld = mDatabase.Welds.Default.Name;
                         BeamStiffenerWeldSize = Quantity.ParsePersistenceString("5 mm");
                         BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        BeamStiffenerPlateType = PlateComponentType.Endplate;
+                        BeamStiffenerPlateType = PlateComponentType.EndPlate;
                         // Column flange doublers, transverse stiffeners and web panel-zone
                         // stiffeners all start as None. This keeps inputs 76–78, 80–92 and 94–110
                         // inactive until one of them is selected.
                         ColumnFlangeDoublerLocation = ColumnFlangeDoublerLocation.None;
                         ColumnFlangeDoublerThickness = Quantity.ParsePersistenceString("20 mm");
                         ColumnFlangeDoublerMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        ColumnFlangeDoublerPlateType = PlateComponentType.Endplate;
+                        ColumnFlangeDoublerPlateType = PlateComponentType.EndPlate;
                         TransverseStiffenersLocation = TransverseStiffenerLocation.None;                        
                         IsFullDepth = false;
                         IsSloped = false;
@@ -171,7 +170,7 @@ namespace ASConnectionDesign.Connections
                         CcWidth = Quantity.ParsePersistenceString("25 mm");
                         Ts = Quantity.ParsePersistenceString("10 mm");
                         StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        StiffenersPlateType = PlateComponentType.Endplate;
+                        StiffenersPlateType = PlateComponentType.EndPlate;
                         StiffenerWeldType = WeldTypeDraw.Groove;
                         StiffenersWeld = mDatabase.Welds.Default.Name;
                         StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
@@ -184,7 +183,7 @@ namespace ASConnectionDesign.Connections
             DoublersFlush = false;
             DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
             WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-            WebStiffenerPlateType = PlateComponentType.Endplate;
+            WebStiffenerPlateType = PlateComponentType.EndPlate;
             WebStiffenerWeldType = WeldTypeDraw.Groove;
             WebStiffenerWeld = mDatabase.Welds.Default.Name;
             WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");
@@ -528,7 +527,7 @@ namespace ASConnectionDesign.Connections
                     if (!ValidMaterial(BeamPlateMaterial)) return 4;
                     break;
                 case 12:
-                    if (BeamType != MemberSectionType.ISection) return 60;
+                    if (BeamType != MemberSectionType.Prismatic) return 60;
                     if (!HasOnlyOneOrNoneAngle(SkewAngle, SlopeAngle)) return 20;
                     if (!IsAngleLessThan(SkewAngle, 60)) return 6;
                     break;
@@ -572,7 +571,7 @@ namespace ASConnectionDesign.Connections
                 case 22:
                     // Same rule as for the main beam (case 12), applied to the opposite beam's
                     // type and angles.
-                    if (LeftBeamType != MemberSectionType.ISection) return 60;
+                    if (LeftBeamType != MemberSectionType.Prismatic) return 60;
                     if (!HasOnlyOneOrNoneAngle(LeftBeamSkewAngle, LeftBeamSlopeAngle)) return 20;
                     if (!IsAngleLessThan(LeftBeamSkewAngle, 60)) return 6;
                     break;
@@ -1280,19 +1279,19 @@ namespace ASConnectionDesign.Connections
                 case 8:
                     return HasOppositeConnection;
                 case 12:
-                    return BeamType == MemberSectionType.ISection;
+                    return BeamType == MemberSectionType.Prismatic;
                 // The flange position of the beam is never shown, so EqualData and AcquireData
                 // always skip input 14.
                 case 14:
                     return false;
                 case 15:
-                    return BeamType == MemberSectionType.IHaunched;
+                    return BeamType == MemberSectionType.Haunched;
                 case 16:
-                    return BeamType == MemberSectionType.IHaunched;
+                    return BeamType == MemberSectionType.Haunched;
                 case 17:
-                    return BeamType == MemberSectionType.IHaunched;
+                    return BeamType == MemberSectionType.Haunched;
                 case 18:
-                    return BeamType == MemberSectionType.IHaunched;
+                    return BeamType == MemberSectionType.Haunched;
                 case 19:
                     return HasOppositeConnection;
                 case 20:
@@ -1300,23 +1299,23 @@ namespace ASConnectionDesign.Connections
                 case 21:
                     return HasOppositeConnection;
                 case 22:
-                    return LeftBeamType == MemberSectionType.ISection && HasOppositeConnection; 
+                    return LeftBeamType == MemberSectionType.Prismatic && HasOppositeConnection; 
                 
                 case 23:
                     return HasOppositeConnection;
                 case 24:
                     return HasOppositeConnection;
                 case 25:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.IHaunched; 
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched; 
 					
                 case 26:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.IHaunched; 
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched; 
 					
                 case 27:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.IHaunched; 
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched; 
 					
                 case 28:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.IHaunched; 
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched; 
 					
                 
                 case 32:
@@ -1326,7 +1325,7 @@ namespace ASConnectionDesign.Connections
                     // symmetric built-up section.
                     return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 case 38:
-					return BeamType == MemberSectionType.IHaunched; 
+					return BeamType == MemberSectionType.Haunched; 
 				
                 case 41:
                     // SpaH2 applies only with exactly 4 bolt columns. Any other count, including
@@ -1335,7 +1334,7 @@ namespace ASConnectionDesign.Connections
                 
                 case 45:
                     return EndPlateBoltsBoltHT == HoleTypes.Slotted || EndPlateBoltsBoltHT ==
-             HoleTypes.SlottedOversize;
+             HoleTypes.Oversize;
                 case 47:
                     // The outer bolt spacing exists only on the 8-bolt forms, stiffened or
                     // unstiffened.
@@ -1345,9 +1344,9 @@ namespace ASConnectionDesign.Connections
                     // The outer bolt to flange distance applies to every form except the 2-bolt
                     // inner form. Input 49 below is the mirror case and excludes only the 2-bolt
                     // outer form.
-                    return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2BoltsInner;
+                    return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2Bolts_in;
                 case 49:
-                    return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2BoltsOutter;
+                    return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2Bolts_out;
                 case 50:
                     // The inner spacing needs a second inner row, which exists on the 8-bolt forms
                     // and the unstiffened 6-bolt form.
@@ -1364,9 +1363,9 @@ namespace ASConnectionDesign.Connections
                     return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts ||
           ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
                 case 56:
-                    return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2BoltsInner;
+                    return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_in;
                 case 57:
-                    return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2BoltsOutter;
+                    return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_out;
                 case 58:
                     return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts ||
           ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts ||
@@ -1376,11 +1375,11 @@ namespace ASConnectionDesign.Connections
                 case 61:
                     return BeamBottomFlangeWeldType == WeldTypeDraw.Groove;
                 case 62:
-                    return BeamType == MemberSectionType.IHaunched;
+                    return BeamType == MemberSectionType.Haunched;
                 case 63:
-                    return BeamType == MemberSectionType.IHaunched && HaunchFlangeWeldType == WeldTypeDraw.Groove;
+                    return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Groove;
                 case 64:
-                    return BeamType == MemberSectionType.IHaunched && HaunchFlangeWeldType == WeldTypeDraw.Groove;
+                    return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Groove;
 
                 case 69:
                     // The beam stiffener inputs (69–74) appear when either the top or the bottom
@@ -1423,7 +1422,7 @@ namespace ASConnectionDesign.Connections
                 // has no effect.
                 case 68:
 					return ColumnPlateBoltsBoltHT == HoleTypes.Slotted || ColumnPlateBoltsBoltHT ==
-         HoleTypes.SlottedOversize; 
+         HoleTypes.Oversize; 
                 case 76:
                     return ColumnFlangeDoublerLocation != ColumnFlangeDoublerLocation.None;
                 case 77:
@@ -1471,28 +1470,28 @@ WeldTypeDraw.Groove;
 				return MatchesShape(SupportSection, SectionShapes.I); 
 				case 94:
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
-WebStiffenerType.Doublers; 
+WebStiffenerType.Doubler; 
 				case 95:
 				// The width applies to diagonal stiffeners only. Thickness (96) applies to any
 				// panel-zone type other than None.
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
-WebStiffenerType.DiagonalStiffener; 
+WebStiffenerType.Diagonal; 
                 case 96:
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType !=
 WebStiffenerType.None;
 				case 97:
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
-WebStiffenerType.DiagonalStiffener; 
+WebStiffenerType.Diagonal; 
 				case 98:
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
-WebStiffenerType.DiagonalStiffener; 
+WebStiffenerType.Diagonal; 
 				case 99:
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
-WebStiffenerType.Doublers; 
+WebStiffenerType.Doubler; 
 				case 100:
 				// The extension length is hidden when the doublers are flush.
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
-WebStiffenerType.Doublers && !DoublersFlush; 
+WebStiffenerType.Doubler && !DoublersFlush; 
 				case 101:
 				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType !=
 WebStiffenerType.None; 
@@ -1509,18 +1508,18 @@ WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == W
 				return MatchesShape(SupportSection, SectionShapes.I) &&
 WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove; 
 				case 106:
-				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers; 
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler; 
 				case 107:
-				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
 				case 108:
-				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
 				case 109:
-				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType ==
 WeldTypeDraw.Groove; 
 				case 110:
 				// A weld length is asked for only when the diagonal stiffener weld does not run
 				// the full length.
-				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType ==
 WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength; 
 			
 					
@@ -1906,8 +1905,8 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
             Joints.WebStiffenerWeldLength = WebStiffenerWeldLength.ToDouble();
             // Fixed settings for this connection type. They are not user inputs and are reapplied
             // on every call.
-            Joints.SupportPositionType = JointType.BeamToFlangeColumn;
-            Joints.PlateBehaviour = MEPConnectionDesignType.ZZ_BoltedEndPlate3ForceMethod;
+            Joints.SupportPositionType = JointType.BeamToColumnFlange;
+            Joints.PlateBehaviour = MEPConnectionDesignType.AS;
             Joints.IncludeMiniHaunch = false;
             Joints.UseDoublerPlateExtendedLength = true;
             Joints.ConsiderDoublerTopBottomWelds = true;
@@ -2516,11 +2515,11 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         /// </summary>
         public bool ASBEPBCFUnstiffened2BoltsOut_Visible()
         {
-            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2BoltsOutter) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2BoltsOutter && BoltColumns == 2);
+            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_out) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_out && BoltColumns == 2);
         }
         public bool ASBEPBCFUnstiffened2BoltsIn_Visible()
         {
-            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2BoltsInner) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2BoltsInner && BoltColumns == 2);
+            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_in) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_in && BoltColumns == 2);
         }
         public bool ASBEPBCFUnstiffened4Bolts_Visible()
         {
@@ -2549,16 +2548,16 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         /// </summary>
         public bool ASBEPBCFHaunched_Visible()
         {
-            return (BeamType == MemberSectionType.IHaunched && BoltColumns == 2);
+            return (BeamType == MemberSectionType.Haunched && BoltColumns == 2);
         }
 
         public bool ASBEPBCFUnstiffened2BoltsOut4Col_Visible()
         {
-            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2BoltsOutter) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2BoltsOutter && BoltColumns == 4);
+            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_out) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_out && BoltColumns == 4);
         }
         public bool ASBEPBCFUnstiffened2BoltsIn4Col_Visible()
         {
-            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2BoltsInner) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2BoltsInner && BoltColumns == 4);
+            return (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_in) || (ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_in && BoltColumns == 4);
         }
         public bool ASBEPBCFUnstiffened4Bolts4Col_Visible()
         {
@@ -2582,7 +2581,7 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         }
         public bool ASBEPBCFHaunched4Col_Visible()
         {
-            return (BeamType == MemberSectionType.IHaunched && BoltColumns == 4);
+            return (BeamType == MemberSectionType.Haunched && BoltColumns == 4);
         }
 
         public bool ASTransverseStiffeners_Visible()
@@ -2599,19 +2598,19 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         }
         public bool ASDiagonalStiffener_Visible()
         {
-            return (WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener);
+            return (WebPanelZoneStiffenersType == WebStiffenerType.Diagonal);
         }
         public bool ASDoubler_Visible()
         {
-            return (WebPanelZoneStiffenersType == WebStiffenerType.Doublers);
+            return (WebPanelZoneStiffenersType == WebStiffenerType.Doubler);
         }
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
         /// <summary>
         /// These depend only on the stiffener type and do not check the support shape, unlike the
@@ -2619,11 +2618,11 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         /// </summary>
         public bool PanelZoneStiffenerWidth_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.NarrowStiffener;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
         public bool PanelZoneStiffenerLength_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.NarrowStiffener;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
 
         /// <summary>
@@ -2636,9 +2635,9 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
             IModelJointBeamColumnFlange moConn = ModelJoint as IModelJointBeamColumnFlange;
 
             List<int> Lista = new List<int>();
-            if (moConn.Column.MemberType == MemberSectionType.IHaunched) Lista.Add(22);
-            if (moConn.Column.MemberType == MemberSectionType.UShape) Lista.Add(17);
-            if (moConn.Beam.MemberType == MemberSectionType.UShape) Lista.Add(36);
+            if (moConn.Column.MemberType == MemberSectionType.Haunched) Lista.Add(22);
+            if (moConn.Column.MemberType == MemberSectionType.Combined) Lista.Add(17);
+            if (moConn.Beam.MemberType == MemberSectionType.Combined) Lista.Add(36);
             Errors = Lista.ToArray();
 
             return Lista.Count == 0;

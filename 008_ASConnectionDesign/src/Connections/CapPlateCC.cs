@@ -55,7 +55,7 @@ namespace ASConnectionDesign.Connections
             BuiltUp = false;
             ColumnSection = mDatabase.Sections.DefaultI.Name;
             ColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportOrientation = SupportOrientation.Rotated0;
+            SupportOrientation = SupportOrientation.Longitudinal;
             // Dimensions are parsed from unit strings, so each default keeps the unit shown here.
             // For example, Tp starts as 0.75 in while ColumnWeldSize starts as 8 mm.
             Tp = Quantity.ParsePersistenceString("0.75 in");
@@ -66,15 +66,15 @@ namespace ASConnectionDesign.Connections
             Leh = Quantity.ParsePersistenceString("1.5 in");
             Pf = Quantity.ParsePersistenceString("1.625 in");
             SpaV = Quantity.ParsePersistenceString("3 in");
-            CapPlateBoltsBoltHT = HoleTypes.Round;
-            CapPlateBoltsBoltVertSlot = SlotDirection.LongHoleForBoltsAboveBeam;
-            BeamPlateBoltsBoltHT = HoleTypes.Round;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.LongHoleForBoltsAboveBeam;
+            CapPlateBoltsBoltHT = HoleTypes.Standard;
+            CapPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             ColumnWeld = mDatabase.Welds.Default.Name;
             ColumnWeldSize = Quantity.ParsePersistenceString("8 mm");
             // With no stiffeners, IsActive turns off Cc, Ts and bs. Their defaults are still set
             // so that they hold values if stiffeners are chosen later.
-            Ns = CapPlateStiffeners.None;
+            Ns = CapPlateStiffeners.ZeroStiffener;
             Cc = Quantity.ParsePersistenceString("1 in");
             Ts = Quantity.ParsePersistenceString("0.5 in");
             bs = Quantity.ParsePersistenceString("5 in");
@@ -209,7 +209,7 @@ namespace ASConnectionDesign.Connections
                     { 
                         return 1;
                     }
-                    else if (!MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I, ConnectionDesignFramework.Database.SectionShapes.SquaredHss)) 
+                    else if (!MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I, ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)) 
                     { 
                         return 30;
                     }
@@ -419,17 +419,17 @@ namespace ASConnectionDesign.Connections
                 // EqualData and never read back in AcquireData.
                 case 8: return false;
                 // Support orientation applies only when the column is a squared HSS.
-                case 11: return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.SquaredHss) == true;
+                case 11: return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.HSS_RECT) == true;
                 case 13: return BuiltUp == true;
                 // A slot direction matters only for short or long slotted holes. Round holes keep
                 // it inactive.
-                case 21: return CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.SSlot || CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LSlot;
-                case 23: return BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.SSlot || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LSlot;
+                case 21: return CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || CapPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot;
+                case 23: return BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot;
                 // This relies on the enum order: any stiffener count above None activates the
                 // chamfer, thickness and width.
-                case 27: return Ns > CapPlateStiffeners.None;
-                case 28: return Ns > CapPlateStiffeners.None;
-                case 29: return Ns > CapPlateStiffeners.None;
+                case 27: return Ns > CapPlateStiffeners.ZeroStiffener;
+                case 28: return Ns > CapPlateStiffeners.ZeroStiffener;
+                case 29: return Ns > CapPlateStiffeners.ZeroStiffener;
                 // Fy (ID 30) always reports inactive, so it is neither compared nor read back from
                 // the engine.
                 case 30: return false;
@@ -1070,8 +1070,8 @@ namespace ASConnectionDesign.Connections
         #endregion
         public bool CnxCapPlateBupAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I) && BuiltUp; }
         public bool CnxCapPlateAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I) && !BuiltUp; }
-        public bool CnxCapPlateHssBupAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.SquaredHss) && BuiltUp; }
-        public bool CnxCapPlateHssAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.SquaredHss) && !BuiltUp; }
+        public bool CnxCapPlateHssBupAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.HSS_RECT) && BuiltUp; }
+        public bool CnxCapPlateHssAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.HSS_RECT) && !BuiltUp; }
         /// <summary>
         /// These bolt-layout entries are always hidden for this connection.
         /// </summary>

@@ -27,6 +27,26 @@ namespace ASConnectionDesign.Connections
     [SuppressMessage("Sonar Code Smell", "S3218:Inner class members should not shadow outer class \"static\" or type members")]
     public class DirectlyWeldedBeamSplice: SteelConnection, IDirectlyWeldedBeamSplice
     {
+        // Variable IDs, 1 to 4 in the order VariableName lists them (GetDataCount is 5).
+        public const int ID_Loads = 1;
+        public const int ID_BeamSection = 2;
+        public const int ID_BeamMaterial = 3;
+        public const int ID_BeamFlangePosition = 4;
+        // Drawing locations of the two members (the joint draws at location 2) and the drawing's
+        // section and material variables (15 and 16, as SectionIBeamDxfDrawing passes them).
+        private const int ID_BMBS_FirstMemberLoads = 2;
+        private const int ID_BMBS_SecondMemberLoads = 3;
+        private const int ID_BMBS_BeamSectionV = 15;
+        private const int ID_BMBS_BeamMaterialV = 16;
+        // Error codes of HasError, as the part's other connections return them: an empty name,
+        // a name missing from the database, an invalid material, a section of the wrong shape and
+        // (the next free code) a variable whose triggering section does not allow it.
+        private const int CONNECTIONERROR_EMPTY = 0;
+        private const int CONNECTIONERROR_NOT_IN_DATABASE = 1;
+        private const int CONNECTIONERROR_INVALID_MATERIAL = 4;
+        private const int CONNECTIONERROR_SECTIONNOTBUILTUPI = 41;
+        private const int CONNECTIONERROR_INVALID_TRIGGERER = 13;
+
         private readonly IConnectionDatabase mDatabase;
         private            void CopySpreadsheetsTo(IDirectlyWeldedBeamSplice Target)
         {
@@ -42,7 +62,7 @@ namespace ASConnectionDesign.Connections
             base.ResetToDefaults();
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamFlangePosition = BuiltUpIFlangePosition.Above;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
         }
 
         #region Auxiliary access to connection DB

@@ -27,6 +27,26 @@ namespace ASConnectionDesign.Connections
     [SuppressMessage("Sonar Code Smell", "S3218:Inner class members should not shadow outer class \"static\" or type members")]
     public class DirectlyWeldedColumnSplice: SteelConnection, IDirectlyWeldedColumnSplice
     {
+        // Variable IDs, 1 to 4 in the order VariableName lists them (GetDataCount is 5).
+        public const int ID_Loads = 1;
+        public const int ID_ColumnSection = 2;
+        public const int ID_ColumnMaterial = 3;
+        public const int ID_ColumnFlangePosition = 4;
+        // Drawing locations of the two columns and the drawing's section and material variables
+        // (15 and 16, as SectionIBeamDxfDrawing passes them).
+        private const int ID_CDWCS_Column1Loads = 2;
+        private const int ID_CDWCS_Column2Loads = 3;
+        private const int ID_CDWCS_Column1SectionV = 15;
+        private const int ID_CDWCS_Column1MaterialV = 16;
+        // Error codes of HasError, as the part's other connections return them: an empty name,
+        // a name missing from the database, an invalid material, a section of the wrong shape and
+        // (the next free code) a variable whose triggering section does not allow it.
+        private const int CONNECTIONERROR_EMPTY = 0;
+        private const int CONNECTIONERROR_NOT_IN_DATABASE = 1;
+        private const int CONNECTIONERROR_INVALID_MATERIAL = 4;
+        private const int CONNECTIONERROR_SECTIONNOTBUILTUPI = 41;
+        private const int CONNECTIONERROR_INVALID_TRIGGERER = 13;
+
         private readonly IConnectionDatabase mDatabase;
         private            void CopySpreadsheetsTo(IDirectlyWeldedColumnSplice Target)
         {
@@ -42,7 +62,7 @@ namespace ASConnectionDesign.Connections
             base.ResetToDefaults();
             ColumnSection = mDatabase.Sections.DefaultI.Name;
             ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
-            ColumnFlangePosition = BuiltUpIFlangePosition.Above;
+            ColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
         }
 
         #region Auxiliary access to connection DB

@@ -125,7 +125,7 @@ namespace ASConnectionDesign.Connections {
 
         case 13:
           // Rotation applies only to solid bar beams.
-          return (this.MatchesShape(this.BeamSection, SectionShapes.CoreSolidBar));
+          return (this.MatchesShape(this.BeamSection, SectionShapes.C));
 
         case 14:
           // The cope inputs 14 to 17 are hidden for a full depth end plate, since that plate
@@ -159,8 +159,8 @@ namespace ASConnectionDesign.Connections {
 
         case 28:
           // The bolt distance to the top flange can be entered only when the connection position
-          // is Shop.
-          return (this.PosC == ConnectionPosition.Shop);
+          // is TopLocated.
+          return (this.PosC == ConnectionPosition.TopLocated);
 
         case 34:
           return (this.FullDepthEndPlate);
@@ -171,10 +171,10 @@ namespace ASConnectionDesign.Connections {
         case 39:
           // The slot direction matters only when the hole is Slotted or OverSize. For a Standard
           // hole it is hidden.
-          return ((this.SupportPlateBoltHT == HoleTypes.Slotted) || (this.SupportPlateBoltHT == HoleTypes.OverSize));
+          return ((this.SupportPlateBoltHT == HoleTypes.Slotted) || (this.SupportPlateBoltHT == HoleTypes.Oversize));
 
         case 41:
-          return ((this.EndPlateBoltHT == HoleTypes.Slotted) || (this.EndPlateBoltHT == HoleTypes.OverSize));
+          return ((this.EndPlateBoltHT == HoleTypes.Slotted) || (this.EndPlateBoltHT == HoleTypes.Oversize));
 
       }
       //
@@ -422,7 +422,7 @@ namespace ASConnectionDesign.Connections {
       //
       // Override asignment
       //
-      pSimpleEndPlateJoint.SupportPositionType = JointType.ShopWeld;
+      pSimpleEndPlateJoint.SupportPositionType = JointType.BeamToColumnFlange;
       pSimpleEndPlateJoint.EndPlateSupportNcol = 2;
       pSimpleEndPlateJoint.SupportConnectionType = ConnectionTypes.Bolted;
       pSimpleEndPlateJoint.UseBoltDistanceToLocateAngle = true;
@@ -1163,8 +1163,8 @@ namespace ASConnectionDesign.Connections {
       this.SkewAngle = 0;
       this.SlopeAngle = 0;
       this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-      this.BeamFlangePosition = BuiltUpIFlangePosition.Top;
-      this.Rotation = SectionRotationAngle.Zero;
+      this.BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+      this.Rotation = SectionRotationAngle.Angle_0;
       this.Dc1 = Quantity.ParsePersistenceString("0 mm");
       this.Ct = Quantity.ParsePersistenceString("0 mm");
       this.Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -1172,15 +1172,15 @@ namespace ASConnectionDesign.Connections {
       this.SupportSection = this.mDatabase.Sections.DefaultI.Name;
       this.SupportPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
       this.ColumnEnd = false;
-      this.SupportFlangePosition = BuiltUpIFlangePosition.Top;
-      // The partial depth plate at the field position, with two bolt rows, is the starting layout.
+      this.SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
+      // The partial depth plate at the centre position, with two bolt rows, is the starting layout.
       // The two rows meet the Nrow >= 2 check in HasError.
-      this.PlateType = PlateComponentType.Web;
+      this.PlateType = PlateComponentType.Plate;
       this.FullDepthEndPlate = false;
       this.tp = Quantity.ParsePersistenceString("6 mm");
       this.EndPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
       this.FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-      this.PosC = ConnectionPosition.Field;
+      this.PosC = ConnectionPosition.CenterLocated;
       this.BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
       this.EndPlateWeldsWeld = this.mDatabase.Welds.Default.Name;
       this.EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -1194,9 +1194,9 @@ namespace ASConnectionDesign.Connections {
       this.Lev = Quantity.ParsePersistenceString("40 mm");
       this.Leh = Quantity.ParsePersistenceString("40 mm");
       this.SupportPlateBoltHT = HoleTypes.Standard;
-      this.SupportPlateBoltVertSlot = SlotDirection.Outside;
+      this.SupportPlateBoltVertSlot = SlotDirection.Vertical;
       this.EndPlateBoltHT = HoleTypes.Standard;
-      this.EndPlateBoltVertSlot = SlotDirection.Outside;
+      this.EndPlateBoltVertSlot = SlotDirection.Vertical;
     }
 
     protected override int GetDataCount() {
@@ -1275,7 +1275,7 @@ namespace ASConnectionDesign.Connections {
             if (this.mDatabase.Sections[this.BeamSection] == null) {
               return (1);
             }
-            if (this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.CoreSolidBar) == false) {
+            if (this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.C) == false) {
               return (41);
             }
 

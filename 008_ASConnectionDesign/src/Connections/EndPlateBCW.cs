@@ -130,7 +130,7 @@ MemberLength1 = Quantity.ParsePersistenceString("5 mt");
 SkewAngle = 0;
 SlopeAngle = 0;
 ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-BeamFlangePosition = BuiltUpIFlangePosition.CenterFlange;
+BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
 Rotation = SectionRotationAngle.Angle_0;
 Dc1 = Quantity.ParsePersistenceString("0 mm");
 Ct = Quantity.ParsePersistenceString("0 mm");
@@ -139,13 +139,13 @@ Cb = Quantity.ParsePersistenceString("0 mm");
 SupportSection = mDatabase.Sections.DefaultI.Name;
 SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 ColumnEnd = false;
-SupportFlangePosition = BuiltUpIFlangePosition.CenterFlange;
-PlateType = PlateComponentType.None;
+SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
+PlateType = PlateComponentType.Plate;
 FullDepthEndPlate = false;
 tp = Quantity.ParsePersistenceString("6 mm");
 EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-PosC = ConnectionPosition.Down;
+PosC = ConnectionPosition.BottomLocated;
 BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
 EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
 EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -156,10 +156,10 @@ InnerTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("90 mm");
 SpaV = Quantity.ParsePersistenceString("70 mm");
 Lev = Quantity.ParsePersistenceString("40 mm");
 Leh = Quantity.ParsePersistenceString("40 mm");
-SupportPlateBoltHT = HoleTypes.Regular;
-SupportPlateBoltVertSlot = SlotDirection.SlotB;
-EndPlateBoltHT = HoleTypes.Regular;
-EndPlateBoltVertSlot = SlotDirection.SlotB;
+SupportPlateBoltHT = HoleTypes.Standard;
+SupportPlateBoltVertSlot = SlotDirection.Vertical;
+EndPlateBoltHT = HoleTypes.Standard;
+EndPlateBoltVertSlot = SlotDirection.Vertical;
 
 }
 
@@ -286,7 +286,7 @@ case  8:
 if (string.IsNullOrWhiteSpace(BeamSection)) { return 0; /*empty*/ }
 if (mDatabase.Sections[BeamSection]==null){ return 1; /*reference missing*/ }
 // Beam sections are limited to W or CUSTOM shapes.
-if (!MatchesShape(BeamSection,SectionShapes.I, SectionShapes.CUSTOM )){ return 41; /*invalid section type */ }
+if (!MatchesShape(BeamSection,SectionShapes.I, SectionShapes.C )){ return 41; /*invalid section type */ }
 // Skew and slope each pass when under 1 degree in magnitude; anything larger is accepted only on a
 // W beam, so a CUSTOM beam must stay square and level.
 if (!((Abs(SkewAngle)>ZERO && MatchesShape(BeamSection,SectionShapes.I)) || Abs(SkewAngle)<1) || !((Abs(SlopeAngle)>ZERO && MatchesShape(BeamSection,SectionShapes.I)) || Abs(SlopeAngle)<1)){ return 42; /*invalid beam geometry*/ }
@@ -477,7 +477,7 @@ return false;
 case  15:
 // Rotation (15) is only editable for CUSTOM beams, while beam flange position (14) is always
 // hidden.
-return MatchesShape(BeamSection,SectionShapes.CUSTOM);
+return MatchesShape(BeamSection,SectionShapes.C);
 case  16:
 // With a full depth end plate there are no copes, so the cope fields, plate position and vertical
 // edge distance hide. The flush extension and inner top bolt distance show in their place.
@@ -498,16 +498,16 @@ case  29:
 return !FullDepthEndPlate;
 case  30:
 // Bolt distance to the top flange only applies when the connection sits in the Up position.
-return PosC == ConnectionPosition.Up;
+return PosC == ConnectionPosition.TopLocated;
 case  36:
 return FullDepthEndPlate;
 case  38:
 return !FullDepthEndPlate;
 case  41:
-// Slot direction only matters for inclined hole types A or B.
-return SupportPlateBoltHT == HoleTypes.InclinedA || SupportPlateBoltHT == HoleTypes.InclinedB;
+// Slot direction only matters for oversized or slotted holes.
+return SupportPlateBoltHT == HoleTypes.Oversize || SupportPlateBoltHT == HoleTypes.Slotted;
 case  43:
-return EndPlateBoltHT== HoleTypes.InclinedA || EndPlateBoltHT== HoleTypes.InclinedB;
+return EndPlateBoltHT== HoleTypes.Oversize || EndPlateBoltHT== HoleTypes.Slotted;
 default: return base.IsActive(ID);
 }
 }
@@ -623,9 +623,9 @@ EndPlate.EndPlateSupportHoleType=EndPlateBoltHT;
 EndPlate.EndPlateSupportVertSlot=EndPlateBoltVertSlot;
 // These are fixed for this connection: flush support, two bolt columns, single shear, and angle
 // location taken from the bolt distance.
-EndPlate.SupportPositionType=JointType.Flush;
+EndPlate.SupportPositionType=JointType.BeamToColumnWeb;
 EndPlate.EndPlateSupportNcol=2;
-EndPlate.SupportConnectionType=ConnectionTypes.SingleShear;
+EndPlate.SupportConnectionType=ConnectionTypes.Bolted;
 EndPlate.UseBoltDistanceToLocateAngle=true;
 EndPlate.UpdateData();
 

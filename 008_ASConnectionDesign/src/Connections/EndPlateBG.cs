@@ -61,23 +61,23 @@ namespace ASConnectionDesign.Connections
             MemberLength1 = Quantity.ParsePersistenceString("5 mt");
             SkewAngle = 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-            centered = GirderBeamAlignment.TopFlange;
+            centered = GirderBeamAlignment.Top;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.AlignedWithWeakAxis;
-            Rotation = SectionRotationAngle.Zero;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
             Cb = Quantity.ParsePersistenceString("0 mm");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.AlignedWithWeakAxis;
-            PlateType = PlateComponentType.Standard;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            PlateType = PlateComponentType.Plate;
             FullDepthEndPlate = false;
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-            PosC = ConnectionPosition.Middle;
+            PosC = ConnectionPosition.CenterLocated;
             BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -531,16 +531,16 @@ namespace ASConnectionDesign.Connections
                     return FullDepthEndPlate == false;
                 case 30:
                     // The top row distance matters only when the connection is placed at the top.
-                    return PosC == ConnectionPosition.Top;
+                    return PosC == ConnectionPosition.TopLocated;
                 case 36:
                     return FullDepthEndPlate == true;
                 case 38:
                     return FullDepthEndPlate == false;
                 case 41:
                     // A slot direction has meaning only for slotted or oversized holes.
-                    return SupportPlateBoltHT == HoleTypes.Slotted || SupportPlateBoltHT == HoleTypes.OverSized;
+                    return SupportPlateBoltHT == HoleTypes.Slotted || SupportPlateBoltHT == HoleTypes.Oversize;
                 case 43:
-                    return EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.OverSized;
+                    return EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.Oversize;
                 default:
                     return base.IsActive(ID);
             }
@@ -762,9 +762,9 @@ namespace ASConnectionDesign.Connections
             // Fixed for this connection type: the support bolts sit in two columns on the girder,
             // and the beam side is a beam connection located by bolt distance. These values are
             // not user inputs.
-            aJoint.SupportPositionType = JointType.YPos;
+            aJoint.SupportPositionType = JointType.BeamToGirder;
             aJoint.EndPlateSupportNcol = 2;
-            aJoint.SupportConnectionType = ConnectionTypes.Beam;
+            aJoint.SupportConnectionType = ConnectionTypes.Bolted;
             aJoint.UseBoltDistanceToLocateAngle = true;
             // Must come last, after every field has been set, so the joint recalculates from the
             // full data.

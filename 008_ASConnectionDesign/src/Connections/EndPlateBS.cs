@@ -52,13 +52,13 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool ASNZSEPBeamSplice_Visible()
         {
-            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round) &&
+            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) &&
                 !this.BoltsOnFourSides;
         }
 
         public bool ASNZSEPBeamSpliceFourSides_Visible()
         {
-            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round) &&
+            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) &&
                 this.BoltsOnFourSides;
         }
 
@@ -67,7 +67,7 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool ASNZSEPBeamSpliceCalvalin_Visible()
         {
-            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_Circular);
+            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>
@@ -122,37 +122,37 @@ namespace ASConnectionDesign.Connections
             {
                 case 16:
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 17:
                     return this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 19:
                     // Unlike 16 and 20, this needs BoltsOnFourSides as well, so Ncol is used only
                     // when bolts are on all four sides. Otherwise only Nrow applies.
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round) &&
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) &&
                         this.BoltsOnFourSides;
                 case 20:
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 21:
                     // The bolt count is entered directly only for circular sections. Rectangular
                     // ones use the Ncol and Nrow grid instead.
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_Circular);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 22:
                     // Cases 22 to 24 do not test ConsiderAsMomentEndPlate, so spacing and vertical
                     // edge distance stay active for rectangular sections in both plate modes.
-                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 23:
-                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 24:
-                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
                 case 28:
                     // The slot direction only has meaning for the two short slot hole types. For
                     // any other hole type it is ignored in comparison and acquisition.
-                    return this.EndPlateBoltHT == HoleTypes.ShortSlotW
-                        || this.EndPlateBoltHT == HoleTypes.ShortSlotWO;
+                    return this.EndPlateBoltHT == HoleTypes.ShortSlot
+                        || this.EndPlateBoltHT == HoleTypes.LongSlot;
                 default:
                     return base.IsActive(ID);
             }
@@ -536,16 +536,16 @@ namespace ASConnectionDesign.Connections
             // plate modes.
             this.BeamSection = this.mDatabase.Sections.DefaultHssRect.Name;
             this.BeamMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-            this.BeamRotation = SectionRotationAngle.Zero;
+            this.BeamRotation = SectionRotationAngle.Angle_0;
 
             // End Plate Design
             this.tp = Quantity.ParsePersistenceString("60 mm");
             this.EndPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-            this.PlateComponentType = PlateComponentType.ATTACHED_AND_PARTIALLY_STIFFENED;
+            this.PlateComponentType = PlateComponentType.EndPlate;
             this.EndPlateWeldsWeld = this.mDatabase.Welds.Default.Name;
             this.EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("10 mm");
             this.BoltsOnFourSides = false;
-            this.BoltsConfiguration = HSSSpliceMomentBoltConfiguration.TwoRows;
+            this.BoltsConfiguration = HSSSpliceMomentBoltConfiguration.DoubleRow;
             this.Bolt = this.mDatabase.Bolts.Default.Name;
             this.Ncol = 2;
             this.Nrow = 2;
@@ -555,7 +555,7 @@ namespace ASConnectionDesign.Connections
             this.Lev = Quantity.ParsePersistenceString("30 mm");
             this.Leh = Quantity.ParsePersistenceString("30 mm");
             this.DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-            this.EndPlateBoltHT = HoleTypes.StandardRound;
+            this.EndPlateBoltHT = HoleTypes.Standard;
             this.EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -651,9 +651,9 @@ namespace ASConnectionDesign.Connections
                     // A plain end plate accepts either hollow shape. A moment end plate accepts
                     // only HSS_Round, which matches IsActive 17, the only layout input for moment
                     // plates.
-                    if (!this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round, SectionShapes.HSS_Circular))
+                    if (!this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_CALVALIN))
                         return 56;
-                    if (this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_Round))
+                    if (this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN))
                         return 56;
                     break;
                 case 9:

@@ -103,7 +103,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
             case 20: return BeamConnectionType == ConnectionTypes.Bolted;
             // The vertical slot choice matters only for bolted beams with Round or OversizedPlus
             // holes.
-            case 21: return BeamConnectionType == ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Round || BeamHoleType == HoleTypes.OversizedPlus);
+            case 21: return BeamConnectionType == ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Standard || BeamHoleType == HoleTypes.Oversize);
             case 22: return BeamConnectionType == ConnectionTypes.Bolted;
             case 23: return BeamConnectionType == ConnectionTypes.Bolted;
             // Row spacing is meaningful only when there is more than one row, e.g. the default two
@@ -116,7 +116,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
             case 28: return BeamConnectionType == ConnectionTypes.Bolted;
             case 29: return BeamConnectionType == ConnectionTypes.Bolted;
             case 30: return BeamConnectionType == ConnectionTypes.Bolted;
-            case 31: return BeamConnectionType == ConnectionTypes.Bolted && (TopFlangePlateBeamHoleType == HoleTypes.Round || TopFlangePlateBeamHoleType == HoleTypes.OversizedPlus);
+            case 31: return BeamConnectionType == ConnectionTypes.Bolted && (TopFlangePlateBeamHoleType == HoleTypes.Standard || TopFlangePlateBeamHoleType == HoleTypes.Oversize);
             case 33: return BeamConnectionType == ConnectionTypes.Welded;
             case 34: return BeamConnectionType == ConnectionTypes.Welded;
             // Support weld size depends on the weld type being Fillet, whatever the connection
@@ -127,7 +127,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
             case 40: return BeamConnectionType == ConnectionTypes.Bolted;
             case 41: return BeamConnectionType == ConnectionTypes.Bolted;
             case 42: return BeamConnectionType == ConnectionTypes.Bolted;
-            case 43: return BeamConnectionType == ConnectionTypes.Bolted && (BottomFlangePlateBeamHoleType == HoleTypes.Round || BottomFlangePlateBeamHoleType == HoleTypes.OversizedPlus);
+            case 43: return BeamConnectionType == ConnectionTypes.Bolted && (BottomFlangePlateBeamHoleType == HoleTypes.Standard || BottomFlangePlateBeamHoleType == HoleTypes.Oversize);
             case 45: return BeamConnectionType == ConnectionTypes.Welded;
             case 47: return BottomFlangePlateWeldType == WeldTypeDraw.Fillet;
         }
@@ -321,7 +321,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
         joint.BottomFlangePlateSupportWeldSize = BottomFlangePlateSupportWeldSize.ToDouble();
         // Fixed values not held by this class: the support axis type and two bolt columns are
         // always sent.
-        joint.SupportPositionType = JointType.StandardColumnAxis;
+        joint.SupportPositionType = JointType.BeamToColumnFlange;
         joint.FlangePlateBeamNcol = 2;
         // Runs after all fields are set so the joint updates from a complete set.
         joint.UpdateData();

@@ -29,17 +29,17 @@ public partial class FlangePlateBCW : IFlangePlateBCW
         BeamSection = mDatabase.Sections.DefaultI.Name;
         BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
         Setback = Quantity.ParsePersistenceString("15 mm");
-        BeamFlangePosition = BuiltUpIFlangePosition.OutS;
+        BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
         SupportSection = mDatabase.Sections.DefaultI.Name;
         SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-        SupportFlangePosition = BuiltUpIFlangePosition.OutS;
+        SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
         ColumnEnd = false;
         BeamConnectionType = ConnectionTypes.Bolted;
         FlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-        PlateType = PlateComponentType.NotAnAngle;
+        PlateType = PlateComponentType.Plate;
         BoltsBeam = mDatabase.Bolts.Default.Name;
         FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
-        BeamHoleType = HoleTypes.Standar;
+        BeamHoleType = HoleTypes.Standard;
         BeamVertSlot = SlotDirection.Vertical;
         // Two rows makes the row spacing (ID 24) active by default, since that spacing only
         // applies when there is more than one row.
@@ -51,10 +51,10 @@ public partial class FlangePlateBCW : IFlangePlateBCW
         TopFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
         TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
         TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-        TopFlangePlateBeamHoleType = HoleTypes.Standar;
+        TopFlangePlateBeamHoleType = HoleTypes.Standard;
         TopFlangePlateBeamVertSlot = SlotDirection.Vertical;
         TopFlangePlateWeld = mDatabase.Welds.Default.Name;
-        WeldsBeamArrangeF = FilletArrangeType.TwoSides;
+        WeldsBeamArrangeF = FilletArrangeType.BothSides;
         TopFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
         TopFlangePlateWeldType = WeldTypeDraw.Fillet;
         TopFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -65,7 +65,7 @@ public partial class FlangePlateBCW : IFlangePlateBCW
         BottomFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
         BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
         BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-        BottomFlangePlateBeamHoleType = HoleTypes.Standar;
+        BottomFlangePlateBeamHoleType = HoleTypes.Standard;
         BottomFlangePlateBeamVertSlot = SlotDirection.Vertical;
         BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
         BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");

@@ -10,10 +10,6 @@ namespace ASConnectionDesign.Connections
     /// Gusset plate connection between braces, a beam and a column
     /// </summary>
     /// <seealso cref="SteelConnectionElements.SteelConnection" />
-    [Connection("Bentley.AS.GPlateCBB", "GP", "GPlateCBB_AS.html", "{4872626A-EEF6-4436-9CA7-8E474F9792F8}")]
-    [ASConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(ConnectionDesignFramework.Model.IModelJointColumnBeamBrace), typeof(ConnectionDesignFramework.Model.IModelJointDesignAS))]
-    [Design(typeof(GussetBeamBracesJointDXF), typeof(DesignParametersAS))]
     public partial class GPlateCBB : SteelConnection, IGPlateCBB
     {
         /// <summary>

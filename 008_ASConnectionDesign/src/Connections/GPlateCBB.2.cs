@@ -6,10 +6,6 @@ namespace ASConnectionDesign.Connections
     /// <summary>
     /// Corner Gusset Plate.
     /// </summary>
-    [Connection("Bentley.AS.GPlateCBB", "GP", "GPlateCBB_AS.html", "{4872626A-EEF6-4436-9CA7-8E474F9792F8}")]
-    [ASConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(ConnectionDesignFramework.Model.IModelJointColumnBeamBrace), typeof(ConnectionDesignFramework.Model.IModelJointDesignAS))]
-    [Design(typeof(ConnectionDesignFramework.Joint.GussetBeamBracesJointDXF), typeof(ConnectionDesignFramework.Joint.DesignParametersAS))]
 
     public partial class GPlateCBB :   SteelConnectionElements.SteelConnection, IGPlateCBB, ConnectionDesignFramework.Framework.IConnection
     {

@@ -5,11 +5,7 @@ using System.Xml.Serialization;
 
 namespace ASConnectionDesign.Connections
 {
-    [ConnectionDesignFramework.Registry.Connection("Bentley.AS.GPlateCBB", "GP", "GPlateCBB_AS.html", "{4872626A-EEF6-4436-9CA7-8E474F9792F8}")]
-    [ASConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [ConnectionDesignFramework.Registry.Model(typeof(ConnectionDesignFramework.Model.IModelJointColumnBeamBrace), typeof(ConnectionDesignFramework.Model.IModelJointDesignAS))]
-    [ConnectionDesignFramework.Registry.Design(typeof(ConnectionDesignFramework.Joint.GussetBeamBracesJointDXF), typeof(ConnectionDesignFramework.Joint.DesignParametersAS))]
-    public class GPlateCBB :SteelConnection, IGPlateCBB
+    public partial class GPlateCBB :SteelConnection, IGPlateCBB
     {
 
         /// <summary>

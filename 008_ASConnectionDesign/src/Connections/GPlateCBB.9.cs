@@ -5,10 +5,6 @@ using Bentley.Structural.Units;
 
 namespace ASConnectionDesign.Connections
 {
-    [Connection("Bentley.AS.GPlateCBB", "GP", "GPlateCBB_AS.html", "{4872626A-EEF6-4436-9CA7-8E474F9792F8}")]
-    [ASConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(IModelJointColumnBeamBrace), typeof(IModelJointDesignAS))]
-    [Design(typeof(GussetBeamBracesJointDXF), typeof(DesignParametersAS))]
     public partial class GPlateCBB : SteelConnectionElements.SteelConnection, IGPlateCBB, ConnectionDesignFramework.Framework.IConnection
     {
         //Column Connection properties

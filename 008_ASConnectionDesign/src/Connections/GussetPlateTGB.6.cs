@@ -19,7 +19,6 @@ namespace ASConnectionDesign.Connections
 	using System.Linq;
 	using System.Collections.Generic;
 
-	using DXF = DxfVisualizerAndModifier;
 	using SFCElements = SteelFrameConnectionElements;
 	using BEN = Bentley.Structural;
 

@@ -8,9 +8,7 @@ using System;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
 using ConnectionDesignFramework;
-using Point = ConnectionDesignFramework.Geometry3D.Point;
 
-using static SteelFrameConnectionElements.Enums;
 
 using System.Linq;
 

@@ -191,7 +191,7 @@ namespace ASConnectionDesign.Connections
 			ThreadsIncludedInShearPlane = true;
 			WeldCategory = WeldingCategory.SP;
 			CheckRecommendedLimits = true;
-			BeamType = MemberSectionType.Rolled;
+			BeamType = MemberSectionType.Prismatic;
 
 			BeamSection = mDatabase.Sections.DefaultI.Name;
 			BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -199,7 +199,7 @@ namespace ASConnectionDesign.Connections
 			BeamFinalDepth = Quantity.ParsePersistenceString("200 mm");
 			BeamLength = Quantity.ParsePersistenceString("3 mt");
 			BeamSlopeAngle =  0;
-			BeamFlangePosition = BuiltUpIFlangePosition.Top;
+			BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			
 			HaunchSection = mDatabase.Sections.DefaultI.Name;
 			HaunchInitialDepth = Quantity.ParsePersistenceString("200 mm");
@@ -207,14 +207,14 @@ namespace ASConnectionDesign.Connections
 			// by validation ID 17, which uses >= 0.
 			HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
 			HaunchLength = Quantity.ParsePersistenceString("500 mm");
-			ColumnType = MemberSectionType.Rolled;
+			ColumnType = MemberSectionType.Prismatic;
 
 			ColumnSection = mDatabase.Sections.DefaultI.Name;
 			ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
 			ColumnInitialDepth = Quantity.ParsePersistenceString("400 mm");
 			ColumnFinalDepth = Quantity.ParsePersistenceString("200 mm");
 			ColumnLength = Quantity.ParsePersistenceString("3 mt");
-			ColumnFlangePosition = BuiltUpIFlangePosition.Top;
+			ColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			Bolt = mDatabase.Bolts.Default.Name;
 
 			BoltColumns = 2;
@@ -225,7 +225,7 @@ namespace ASConnectionDesign.Connections
 			EndPlateLeV = Quantity.ParsePersistenceString("40 mm");
 			EndPlateLeH = Quantity.ParsePersistenceString("35 mm");
 			EndPlateSpaH = Quantity.ParsePersistenceString("140 mm");
-			EndPlateHoleType = HoleTypes.Regular;
+			EndPlateHoleType = HoleTypes.Standard;
 			EndPlateVertSlot = SlotDirection.Long;
 
 			FlangeWeldType = WeldTypeDraw.Butt;
@@ -238,19 +238,19 @@ namespace ASConnectionDesign.Connections
 			// Both ends default to the four-bolt unstiffened form. In that form PelriMex 44/47 and
 			// 49/52 (the extra bolt spacings) are inactive, and the stiffener fields 55–60 are
 			// inactive as well.
-			ExtendedEndPlateFormTop = ExtendedEndPlateForms.Unstiffened_4_Bolts;
+			ExtendedEndPlateFormTop = ExtendedEndPlateForms.Unstiffened4Bolts;
 			OuterTopBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 			OuterTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			InnerTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			InnerTopBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 			
-			ExtendedEndPlateFormBottom = ExtendedEndPlateForms.Unstiffened_4_Bolts;
+			ExtendedEndPlateFormBottom = ExtendedEndPlateForms.Unstiffened4Bolts;
 			OuterBottomBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 			OuterBottomBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			InnerBottomBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			InnerBottomBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 			
-			ColumnHoleType = HoleTypes.Regular;
+			ColumnHoleType = HoleTypes.Standard;
 			ColumnBoltsVertSlot = SlotDirection.Long;
 			ThicknessOfStiffener = Quantity.ParsePersistenceString("5 mm");
 			StiffenerWeldType = WeldTypeDraw.Fillet;
@@ -490,7 +490,7 @@ namespace ASConnectionDesign.Connections
 					if (mDatabase.Sections[HaunchSection] == null)
 						return 1;
 					if (!MatchesShape(HaunchSection, SectionShapes.I) &&
-							!MatchesShape(HaunchSection, SectionShapes.DuplicateL))
+							!MatchesShape(HaunchSection, SectionShapes.T2L))
 						return 21; //Incorrect built up shape
 					break;
 				case 16:
@@ -749,7 +749,7 @@ namespace ASConnectionDesign.Connections
 				case 17:
 				case 18:
 					// Haunch fields, and stitch bolts (ID 28), apply only to built-up beams.
-					return BeamType == MemberSectionType.Built_up;
+					return BeamType == MemberSectionType.BUILT_UP;
 				case 22:
 				case 23:
 				case 24:
@@ -761,10 +761,10 @@ namespace ASConnectionDesign.Connections
 				case 27:
 					return false;
 				case 28:
-					return BeamType == MemberSectionType.Built_up;
+					return BeamType == MemberSectionType.BUILT_UP;
 				case 36:
 					// Slot direction applies only to slotted holes, whether short or long.
-					return EndPlateHoleType == HoleTypes.ShortSlotted || EndPlateHoleType == HoleTypes.LongSlotted;
+					return EndPlateHoleType == HoleTypes.ShortSlot || EndPlateHoleType == HoleTypes.LongSlot;
 				case 38:
 				case 39:
 					// Weld designation and size are shown only for fillet welds. A butt weld hides
@@ -774,52 +774,52 @@ namespace ASConnectionDesign.Connections
 				case 42:
 					return WebWeldType == WeldTypeDraw.Fillet;
 				case 44:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_8_Bolts ||
-								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_8_Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts ||
+								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 45:
 					// The two-bolts-in form has no outer bolt row, so its distance to the flange
 					// is hidden.
-					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened_2_BoltsIn;
+					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2Bolts_in;
 				case 46:
 					// The two-bolts-out form has no inner bolt row, so its distance to the flange
 					// is hidden.
-					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened_2_BoltsOut;
+					return ExtendedEndPlateFormTop != ExtendedEndPlateForms.Unstiffened2Bolts_out;
 				case 47:
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_8_Bolts ||
-								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_8_Bolts ||
-								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_6_Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts ||
+								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts ||
+								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened6Bolts;
 				case 49:
-					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_8_Bolts ||
-								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_8_Bolts;
+					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts ||
+								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 50:
-					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened_2_BoltsIn;
+					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_in;
 				case 51:
-					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened_2_BoltsOut;
+					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_out;
 				case 52:
-					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_8_Bolts ||
-								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_8_Bolts ||
-								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_6_Bolts;
+					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts ||
+								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts ||
+								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened6Bolts;
 				case 54:
-					return ColumnHoleType == HoleTypes.ShortSlotted || ColumnHoleType == HoleTypes.LongSlotted;
+					return ColumnHoleType == HoleTypes.ShortSlot || ColumnHoleType == HoleTypes.LongSlot;
 				case 55:
 				case 56:
 				case 59:
 				case 60:
 					// Stiffener fields apply when either the top end or the bottom end uses a
 					// stiffened form.
-					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_4_Bolts ||
-								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_8_Bolts ||
-								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_4_Bolts ||
-								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_8_Bolts;
+					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts ||
+								 ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts ||
+								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts ||
+								 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 				case 57:
 				case 58:
 					// The stiffener weld designation and size also require a fillet stiffener
 					// weld.
 					return StiffenerWeldType == WeldTypeDraw.Fillet &&
-								 (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_4_Bolts ||
-									ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_8_Bolts ||
-									ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_4_Bolts ||
-									ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_8_Bolts);
+								 (ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts ||
+									ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts ||
+									ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts ||
+									ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts);
 				default:
 					return base.IsActive(ID);
 			}
@@ -1092,8 +1092,8 @@ namespace ASConnectionDesign.Connections
 			mitredKneeJoint.BeamStiffenerPlateType = BeamStiffenerPlateType;
 
 			// These two values are always fixed for this connection, whatever the user has set.
-			mitredKneeJoint.ColumnPositionType = JointType.Internal;
-			mitredKneeJoint.PlateBehaviour = MEPConnectionDesignType.CombinedLFlanges;
+			mitredKneeJoint.ColumnPositionType = JointType.KneeInterior;
+			mitredKneeJoint.PlateBehaviour = MEPConnectionDesignType.AS;
 
 			//Update design data
 			mitredKneeJoint.UpdateData();
@@ -1599,50 +1599,50 @@ namespace ASConnectionDesign.Connections
 		/// </summary>
 		public bool ASBEPMitredUnstiffened2BoltsOut_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_2_BoltsOut ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_2_BoltsOut;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_out ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_out;
 		}
 
 		public bool ASBEPMitredUnstiffened2BoltsIn_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_2_BoltsIn ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_2_BoltsIn;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened2Bolts_in ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened2Bolts_in;
 		}
 
 		public bool ASBEPMitredUnstiffened4Bolts_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_4_Bolts ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_4_Bolts;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened4Bolts ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened4Bolts;
 		}
 
 		public bool ASBEPMitredstiffened4Bolts_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_4_Bolts ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_4_Bolts;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened4Bolts;
 		}
 
 		public bool ASBEPMitredstiffened8Bolts_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened_8_Bolts ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened_8_Bolts;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;
 		}
 
 		public bool ASBEPMitredUnstiffened6Bolts_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_6_Bolts ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_6_Bolts;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened6Bolts ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened6Bolts;
 		}
 
 		public bool ASBEPMitredUnstiffened8Bolts_Visible()
 		{
-			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened_8_Bolts ||
-						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened_8_Bolts;
+			return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Unstiffened8Bolts ||
+						 ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts;
 		}
 
 		public bool ASBEPMitredHaunched_Visible()
 		{
 			// The haunch view follows the same condition as the haunch fields in IsActive.
-			return BeamType == MemberSectionType.Built_up;
+			return BeamType == MemberSectionType.BUILT_UP;
 		}
 		
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
@@ -1653,7 +1653,7 @@ namespace ASConnectionDesign.Connections
 			System.Collections.Generic.List<int> errors = new System.Collections.Generic.List<int>();
 			// A built-up column cannot be taken from the model, and is reported as error 22. An
 			// empty list means the joint can be assigned.
-			if (modelJointBeamColumnFlange.Column.MemberType == MemberSectionType.Built_up)
+			if (modelJointBeamColumnFlange.Column.MemberType == MemberSectionType.BUILT_UP)
 				errors.Add(22);
 
 			Errors = errors.ToArray();

@@ -238,14 +238,14 @@ namespace ASConnectionDesign.Connections
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             HorizontalEccentricity = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.MatchReference;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.MatchReference;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             ColumnEnd = false;
             // The default connector is the angle seat, so the fields shown at first are the angle
             // fields (17, 19, 20, 21 and 31 to 42) and not the tee plate fields (26 to 30).
-            ConnectorType = SeatConnectorType.AngleTop;
+            ConnectorType = SeatConnectorType.SeatingAngle;
             SeatAngleSection = mDatabase.Sections.DefaultL.Name;
             SeatAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
             AngleShortSideOnBeam = true;
@@ -272,15 +272,15 @@ namespace ASConnectionDesign.Connections
             SupportBoltsSpaV = Quantity.ParsePersistenceString("60 mm");
             AngleSupportBoltsLeH = Quantity.ParsePersistenceString("50 mm");
             AngleSupportBoltsLeV = Quantity.ParsePersistenceString("50 mm");
-            AngleSupportBoltsHoleType = HoleTypes.regular;
-            AngleSupportBoltsVertSlot = SlotDirection.verticalSlottedHoles;
-            SupportBoltsHoleType = HoleTypes.regular;
-            SupportBoltsVertSlot = SlotDirection.verticalSlottedHoles;
+            AngleSupportBoltsHoleType = HoleTypes.Standard;
+            AngleSupportBoltsVertSlot = SlotDirection.Vertical;
+            SupportBoltsHoleType = HoleTypes.Standard;
+            SupportBoltsVertSlot = SlotDirection.Vertical;
             SupportWeld = mDatabase.Welds.Default.Name;
             SupportWeldSize = Quantity.ParsePersistenceString("8 mm");
             BeamBolts = mDatabase.Bolts.Default.Name;
             BeamBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
-            TopAngleLocation = AngleLocation.BeamTop;
+            TopAngleLocation = AngleLocation.Top;
             TopAngleSection = mDatabase.Sections.DefaultL.Name;
             TopAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopAngleLengthWhenWelded = Quantity.ParsePersistenceString("4 in");
@@ -501,7 +501,7 @@ namespace ASConnectionDesign.Connections
                             return 0;
                         if (mDatabase.Sections[BeamSection] == null)
                             return 1;
-                        if (!MatchesShape(BeamSection, SectionShapes.IParallelFlanges))
+                        if (!MatchesShape(BeamSection, SectionShapes.I))
                             return 12;
                         break;
                     }
@@ -525,7 +525,7 @@ namespace ASConnectionDesign.Connections
                     }
                 case 11:
                     {
-                        if (!MatchesShape(BeamSection, SectionShapes.IParallelFlanges))
+                        if (!MatchesShape(BeamSection, SectionShapes.I))
                             return 2;
                         break;
                     }
@@ -535,7 +535,7 @@ namespace ASConnectionDesign.Connections
                             return 0;
                         if (mDatabase.Sections[SupportSection] == null)
                             return 1;
-                        if (!MatchesShape(SupportSection, SectionShapes.IParallelFlanges, SectionShapes.IVaryingFlanges))
+                        if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.BuiltupI))
                             return 30;
                         break;
                     }
@@ -611,11 +611,11 @@ namespace ASConnectionDesign.Connections
                         // welded angle seat. Any other combination must use a parallel-flange
                         // support, or code 33 is raised. For example, a varying-flange support
                         // with a bolted angle seat reports 33.
-                        if (!MatchesShape(SupportSection, SectionShapes.IVaryingFlanges) || ConnectorType != SeatConnectorType.Tee)
+                        if (!MatchesShape(SupportSection, SectionShapes.BuiltupI) || ConnectorType != SeatConnectorType.SeatingTee)
                         {
-                            if (!MatchesShape(SupportSection, SectionShapes.IVaryingFlanges) || ConnectorType != SeatConnectorType.AngleTop || SupportConnectionType != ConnectionTypes.Welded)
+                            if (!MatchesShape(SupportSection, SectionShapes.BuiltupI) || ConnectorType != SeatConnectorType.SeatingAngle || SupportConnectionType != ConnectionTypes.Welded)
                             {
-                                if (!MatchesShape(SupportSection, SectionShapes.IParallelFlanges))
+                                if (!MatchesShape(SupportSection, SectionShapes.I))
                                     return 33;
                             }
                         }
@@ -778,9 +778,9 @@ namespace ASConnectionDesign.Connections
                         // This is the same rule as field 31, applied to the top angle support
                         // side. A varying-flange support is allowed only when that side is welded;
                         // otherwise a parallel-flange support is required, or code 33 is raised.
-                        if (!MatchesShape(SupportSection, SectionShapes.IVaryingFlanges) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
+                        if (!MatchesShape(SupportSection, SectionShapes.BuiltupI) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
                         {
-                            if (!MatchesShape(SupportSection, SectionShapes.IParallelFlanges))
+                            if (!MatchesShape(SupportSection, SectionShapes.I))
                                 return 33;
                         }
                         break;
@@ -941,48 +941,48 @@ namespace ASConnectionDesign.Connections
         {
             switch (ID)
             {
-                case 9: return MatchesShape(SupportSection, SectionShapes.IParallelFlanges);
+                case 9: return MatchesShape(SupportSection, SectionShapes.I);
                 // Fields 11, 14 and 34 are always inactive. Their values still come from the
                 // defaults or from Load, and are still passed to the joint.
                 case 11: return false;
                 case 14: return false;
-                case 15: return MatchesShape(SupportSection, SectionShapes.IParallelFlanges);
+                case 15: return MatchesShape(SupportSection, SectionShapes.I);
                 // Angle-only fields are active only for the AngleTop connector. Tee-only fields 26
                 // to 30 are active only for Tee.
-                case 17: return ConnectorType == SeatConnectorType.AngleTop;
-                case 19: return ConnectorType == SeatConnectorType.AngleTop;
-                case 20: return SupportConnectionType == ConnectionTypes.Welded && ConnectorType == SeatConnectorType.AngleTop;
-                case 21: return ConnectorType == SeatConnectorType.AngleTop;
-                case 22: return ConnectorType == SeatConnectorType.AngleTop && HasAngleStiffener;
+                case 17: return ConnectorType == SeatConnectorType.SeatingAngle;
+                case 19: return ConnectorType == SeatConnectorType.SeatingAngle;
+                case 20: return SupportConnectionType == ConnectionTypes.Welded && ConnectorType == SeatConnectorType.SeatingAngle;
+                case 21: return ConnectorType == SeatConnectorType.SeatingAngle;
+                case 22: return ConnectorType == SeatConnectorType.SeatingAngle && HasAngleStiffener;
                 // The stiffener material and weld fields apply to a stiffened angle seat and to
                 // every tee seat.
-                case 23: return (ConnectorType == SeatConnectorType.AngleTop && HasAngleStiffener) || ConnectorType == SeatConnectorType.Tee;
-                case 24: return (ConnectorType == SeatConnectorType.AngleTop && HasAngleStiffener) || ConnectorType == SeatConnectorType.Tee;
-                case 25: return (ConnectorType == SeatConnectorType.AngleTop && HasAngleStiffener) || ConnectorType == SeatConnectorType.Tee;
-                case 26: return ConnectorType == SeatConnectorType.Tee;
-                case 27: return ConnectorType == SeatConnectorType.Tee;
-                case 28: return ConnectorType == SeatConnectorType.Tee;
-                case 29: return ConnectorType == SeatConnectorType.Tee;
-                case 30: return ConnectorType == SeatConnectorType.Tee;
-                case 31: return ConnectorType == SeatConnectorType.AngleTop;
-                case 32: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
-                case 33: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
+                case 23: return (ConnectorType == SeatConnectorType.SeatingAngle && HasAngleStiffener) || ConnectorType == SeatConnectorType.SeatingTee;
+                case 24: return (ConnectorType == SeatConnectorType.SeatingAngle && HasAngleStiffener) || ConnectorType == SeatConnectorType.SeatingTee;
+                case 25: return (ConnectorType == SeatConnectorType.SeatingAngle && HasAngleStiffener) || ConnectorType == SeatConnectorType.SeatingTee;
+                case 26: return ConnectorType == SeatConnectorType.SeatingTee;
+                case 27: return ConnectorType == SeatConnectorType.SeatingTee;
+                case 28: return ConnectorType == SeatConnectorType.SeatingTee;
+                case 29: return ConnectorType == SeatConnectorType.SeatingTee;
+                case 30: return ConnectorType == SeatConnectorType.SeatingTee;
+                case 31: return ConnectorType == SeatConnectorType.SeatingAngle;
+                case 32: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
+                case 33: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
                 case 34: return false;
-                case 35: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
+                case 35: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
                 // The vertical spacing is shown only with more than one row of bolts.
-                case 36: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted && SupportBoltsNrow > 1;
-                case 37: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
-                case 38: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
-                case 39: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
+                case 36: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted && SupportBoltsNrow > 1;
+                case 37: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
+                case 38: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
+                case 39: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
                 // The slot direction is relevant only for the two slotted hole types that are
                 // listed.
-                case 40: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.slotted_normal || AngleSupportBoltsHoleType == HoleTypes.slottedcorr_normal);
-                case 41: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted;
-                case 42: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.slotted_normal || SupportBoltsHoleType == HoleTypes.slottedcorr_normal);
+                case 40: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.ShortSlot || AngleSupportBoltsHoleType == HoleTypes.LongSlot);
+                case 41: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted;
+                case 42: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.ShortSlot || SupportBoltsHoleType == HoleTypes.LongSlot);
                 // Here && binds tighter than ||. The expression reads as (AngleTop and Welded) or
                 // Tee, so a tee seat always shows the support weld.
-                case 43: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.Tee;
-                case 44: return ConnectorType == SeatConnectorType.AngleTop && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.Tee;
+                case 43: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.SeatingTee;
+                case 44: return ConnectorType == SeatConnectorType.SeatingAngle && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.SeatingTee;
                 // Taken as a whole, this is true whenever the beam side of the top angle is
                 // welded, whatever the support side is.
                 case 50: return TopAngleBeamConnectionType == ConnectionTypes.Welded && TopAngleSupportConnectionType == ConnectionTypes.Welded || TopAngleBeamConnectionType == ConnectionTypes.Welded;
@@ -1249,7 +1249,7 @@ namespace ASConnectionDesign.Connections
             // The following values have no input field and are fixed for this connection. There is
             // a single row of bolts on each top angle leg and on the beam, an asymmetric angle
             // layout, simplified beam-side geometry, and a bolted beam side.
-            tJoint.SupportPositionType = JointType.StiffenedBeamToColumnWeb;
+            tJoint.SupportPositionType = JointType.BeamToColumnWeb;
             tJoint.TopAngleBeamBoltsNrow = 1;
             tJoint.TopAngleSupportBoltsNrow = 1;
             tJoint.BeamBoltsNrow = 1;
@@ -1778,14 +1778,14 @@ namespace ASConnectionDesign.Connections
         /// <summary>
         /// The bolted angle seat drawing is shown only on a parallel-flange support.
         /// </summary>
-        public bool ASSeatingAngleBolted_Visible() => MatchesShape(SupportSection, SectionShapes.IParallelFlanges) && SupportConnectionType == ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.AngleTop;
+        public bool ASSeatingAngleBolted_Visible() => MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.SeatingAngle;
 
-        public bool ASSeatingTee_Visible() => MatchesShape(SupportSection, SectionShapes.IParallelFlanges) && ConnectorType == SeatConnectorType.Tee;
+        public bool ASSeatingTee_Visible() => MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.SeatingTee;
 
         /// <summary>
         /// Any connection type other than Bolted counts as welded for this drawing.
         /// </summary>
-        public bool ASSeatingAngleWelded_Visible() => MatchesShape(SupportSection, SectionShapes.IParallelFlanges) && SupportConnectionType != ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.AngleTop;
+        public bool ASSeatingAngleWelded_Visible() => MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType != ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.SeatingAngle;
 
         /// <summary>
         /// The visibility of the top angle bolt rows follows the beam-side connection type,

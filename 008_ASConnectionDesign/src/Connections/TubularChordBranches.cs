@@ -27,6 +27,64 @@ namespace ASConnectionDesign.Connections
     [DesignAttribute(typeof(TubularChordBranchesJoint), typeof(DesignParametersAS))]
     public class TubularChordBranches : SteelConnection, ITubularChordBranches
     {
+        /// <summary>
+        /// The data variables by ID, 1 to 51 in the order VariableName lists them (GetDataCount is 52).
+        /// </summary>
+        private enum Variables
+        {
+            DescriptionData = 1,
+            WeldingCategory,
+            HasUR,
+            HasU,
+            HasUL,
+            HasLL,
+            HasL,
+            HasLR,
+            TopConfiguration,
+            TopGap,
+            TopOverlap,
+            TopUserEcc,
+            TopBranchPlacementOrder,
+            BottomConfiguration,
+            BottomGap,
+            BottomOverlap,
+            BottomUserEcc,
+            BottomBranchPlacementOrder,
+            ChordSection,
+            ChordMaterial,
+            ChordRotated,
+            URBranches_Section,
+            URBranches_Material,
+            URBranch_SlopeAngle,
+            URBranch_Rotated,
+            UBranch_Section,
+            UBranch_Material,
+            UBranch_Rotated,
+            ULBranches_Section,
+            ULBranches_Material,
+            ULBranch_SlopeAngle,
+            ULBranch_Rotated,
+            LLBranches_Section,
+            LLBranches_Material,
+            LLBranch_SlopeAngle,
+            LLBranch_Rotated,
+            LBranches_Section,
+            LBranches_Material,
+            LBranch_Rotated,
+            LRBranches_Section,
+            LRBranches_Material,
+            LRBranch_SlopeAngle,
+            LRBranch_Rotated,
+            Weld,
+            WeldType,
+            WeldSize,
+            ReinforcingPlateType,
+            ReinforcingPlateBranchesMaterial,
+            ReinforcingPlateBranchesLength,
+            ReinforcingPlateBranchesWidth,
+            ReinforcingPlateBranchesThickness,
+        }
+
         [DescriptorAttribute]
         public LoadsChordBranches Loads { get; private set; }
 
@@ -190,7 +248,7 @@ namespace ASConnectionDesign.Connections
         {
             // The flag order UR, U, UL, LL, L, LR must match the order the joint expects.
             // TopGapOrOverlapVisibility and BottomGapOrOverlapVisibility build the same array.
-            return TubularChordBranchesJoint.ValidConfiguration(new[] { HasUR, HasU, HasUL, HasLL, HasL, HasLR }) != TrussBranchValidConfiguration.Invalid;
+            return TubularChordBranchesJoint.ValidConfiguration(new[] { HasUR, HasU, HasUL, HasLL, HasL, HasLR }) != TrussBranchValidConfiguration.None;
         }
 
         /// <summary>
@@ -255,25 +313,25 @@ namespace ASConnectionDesign.Connections
             // recognised layout, and any unrecognised one, hides them.
             switch (TubularChordBranchesJoint.ValidConfiguration(new[] { HasUR, HasU, HasUL, HasLL, HasL, HasLR }))
             {
-                case TrussBranchValidConfiguration.type_KN45:
-                case TrussBranchValidConfiguration.type_KN56:
-                case TrussBranchValidConfiguration.type_XType25:
-                case TrussBranchValidConfiguration.type_YType1:
-                case TrussBranchValidConfiguration.type_YType3:
-                case TrussBranchValidConfiguration.type_YType4:
-                case TrussBranchValidConfiguration.type_YType6:
-                case TrussBranchValidConfiguration.type_TType2:
-                case TrussBranchValidConfiguration.type_TType5:
-                case TrussBranchValidConfiguration.type_KType46:
-                case TrussBranchValidConfiguration.type_KT123:
-                case TrussBranchValidConfiguration.type_XType14:
-                case TrussBranchValidConfiguration.type_XType36:
-                case TrussBranchValidConfiguration.type_XType1346:
+                case TrussBranchValidConfiguration.KN_4_5:
+                case TrussBranchValidConfiguration.KN_5_6:
+                case TrussBranchValidConfiguration.X_2_5:
+                case TrussBranchValidConfiguration.Y_1:
+                case TrussBranchValidConfiguration.Y_3:
+                case TrussBranchValidConfiguration.Y_4:
+                case TrussBranchValidConfiguration.Y_6:
+                case TrussBranchValidConfiguration.T_2:
+                case TrussBranchValidConfiguration.T_5:
+                case TrussBranchValidConfiguration.K_4_6:
+                case TrussBranchValidConfiguration.KT_1_2_3:
+                case TrussBranchValidConfiguration.X_1_4:
+                case TrussBranchValidConfiguration.X_3_6:
+                case TrussBranchValidConfiguration.X_1_3_4_6:
                     return false;
 
-                case TrussBranchValidConfiguration.type_KN12:
-                case TrussBranchValidConfiguration.type_KN23:
-                case TrussBranchValidConfiguration.type_KType13:
+                case TrussBranchValidConfiguration.KN_1_2:
+                case TrussBranchValidConfiguration.KN_2_3:
+                case TrussBranchValidConfiguration.K_1_3:
                     // The caller passes whether the current top configuration matches the field
                     // being asked about. Passing true asks only whether the layout allows a choice
                     // at all.
@@ -289,25 +347,25 @@ namespace ASConnectionDesign.Connections
             // overlap.
             switch (TubularChordBranchesJoint.ValidConfiguration(new[] { HasUR, HasU, HasUL, HasLL, HasL, HasLR }))
             {
-                case TrussBranchValidConfiguration.type_KN12:
-                case TrussBranchValidConfiguration.type_KN23:
-                case TrussBranchValidConfiguration.type_XType25:
-                case TrussBranchValidConfiguration.type_YType1:
-                case TrussBranchValidConfiguration.type_YType3:
-                case TrussBranchValidConfiguration.type_YType4:
-                case TrussBranchValidConfiguration.type_YType6:
-                case TrussBranchValidConfiguration.type_TType2:
-                case TrussBranchValidConfiguration.type_TType5:
-                case TrussBranchValidConfiguration.type_KType13:
-                case TrussBranchValidConfiguration.type_KT123:
-                case TrussBranchValidConfiguration.type_XType14:
-                case TrussBranchValidConfiguration.type_XType36:
-                case TrussBranchValidConfiguration.type_XType1346:
+                case TrussBranchValidConfiguration.KN_1_2:
+                case TrussBranchValidConfiguration.KN_2_3:
+                case TrussBranchValidConfiguration.X_2_5:
+                case TrussBranchValidConfiguration.Y_1:
+                case TrussBranchValidConfiguration.Y_3:
+                case TrussBranchValidConfiguration.Y_4:
+                case TrussBranchValidConfiguration.Y_6:
+                case TrussBranchValidConfiguration.T_2:
+                case TrussBranchValidConfiguration.T_5:
+                case TrussBranchValidConfiguration.K_1_3:
+                case TrussBranchValidConfiguration.KT_1_2_3:
+                case TrussBranchValidConfiguration.X_1_4:
+                case TrussBranchValidConfiguration.X_3_6:
+                case TrussBranchValidConfiguration.X_1_3_4_6:
                     return false;
 
-                case TrussBranchValidConfiguration.type_KN45:
-                case TrussBranchValidConfiguration.type_KN56:
-                case TrussBranchValidConfiguration.type_KType46:
+                case TrussBranchValidConfiguration.KN_4_5:
+                case TrussBranchValidConfiguration.KN_5_6:
+                case TrussBranchValidConfiguration.K_4_6:
                     return validConfiguration;
             }
 
@@ -340,12 +398,12 @@ namespace ASConnectionDesign.Connections
             TopGap = Quantity.ParsePersistenceString("25 mm");
             TopOverlap = Quantity.ParsePersistenceString("25 mm");
             TopUserEcc = Quantity.ParsePersistenceString("25 mm");
-            TopBranchPlacementOrder = TrussBranchPlacementOrder.Top;
+            TopBranchPlacementOrder = TrussBranchPlacementOrder.In_numerical_order;
             BottomConfig = AdjacentBranchConfiguration.Gapped;
             BottomGap = Quantity.ParsePersistenceString("25 mm");
             BottomOverlap = Quantity.ParsePersistenceString("25 mm");
             BottomUserEcc = Quantity.ParsePersistenceString("25 mm");
-            BottomBranchPlacementOrder = TrussBranchPlacementOrder.Top;
+            BottomBranchPlacementOrder = TrussBranchPlacementOrder.In_numerical_order;
             ChordSection = mDatabase.Sections.DefaultHssRect.Name;
             ChordMaterial = mDatabase.Materials.DefaultSteel.Name;
             ChordRotated = false;
@@ -374,9 +432,9 @@ namespace ASConnectionDesign.Connections
             LRBranch_SlopeAngle = 40;
             LRBranch_Rotated = false;
             Weld = mDatabase.Welds.Default.Name;
-            WeldType = TrussWeldType.Complete;
+            WeldType = TrussWeldType.FullPenetration;
             WeldSize = Quantity.ParsePersistenceString("5 mm");
-            ReinforcingPlateType = TrussReinforcingPlateType.NoPlate;
+            ReinforcingPlateType = TrussReinforcingPlateType.None;
             ReinforcingPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ReinforcingPlateLength = Quantity.ParsePersistenceString("250 mm");
             ReinforcingPlateWidth = Quantity.ParsePersistenceString("100 mm");
@@ -500,7 +558,7 @@ namespace ASConnectionDesign.Connections
                         if (string.IsNullOrWhiteSpace(ChordSection)) return 0;
                         if (mDatabase.Sections[ChordSection] == null) return 1;
                         // The chord must be a round or rectangular hollow section.
-                        if (!MatchesShape(ChordSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect)) return 61;
+                        if (!MatchesShape(ChordSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT)) return 61;
                         break;
                     }
                 case Variables.ChordMaterial:
@@ -514,7 +572,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(URBranch_Section)) return 0;
                         if (mDatabase.Sections[URBranch_Section] == null) return 1;
-                        if (!MatchesShape(URBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
+                        if (!MatchesShape(URBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
                             return 62;
                         // Every branch section is checked against the chord, so changing
                         // ChordSection can make a branch field report 62 even though it was not
@@ -544,7 +602,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(UBranch_Section)) return 0;
                         if (mDatabase.Sections[UBranch_Section] == null) return 1;
-                        if (!MatchesShape(UBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
+                        if (!MatchesShape(UBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(UBranch_Section, ChordSection))
                             return 62;
@@ -567,7 +625,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(ULBranch_Section)) return 0;
                         if (mDatabase.Sections[ULBranch_Section] == null) return 1;
-                        if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
+                        if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(ULBranch_Section, ChordSection))
                             return 62;
@@ -594,7 +652,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LLBranch_Section)) return 0;
                         if (mDatabase.Sections[LLBranch_Section] == null) return 1;
-                        if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
+                        if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(LLBranch_Section, ChordSection))
                             return 62;
@@ -621,7 +679,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LBranch_Section)) return 0;
                         if (mDatabase.Sections[LBranch_Section] == null) return 1;
-                        if (!MatchesShape(LBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
+                        if (!MatchesShape(LBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(LBranch_Section, ChordSection))
                             return 62;
@@ -642,7 +700,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LRBranch_Section)) return 0;
                         if (mDatabase.Sections[LRBranch_Section] == null) return 1;
-                        if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
+                        if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(LRBranch_Section, ChordSection))
                             return 62;
@@ -839,7 +897,7 @@ namespace ASConnectionDesign.Connections
                     {
                         // Rotation matters only for rectangular sections, so the option is hidden
                         // for round chords and round branches.
-                        return MatchesShape(ChordSection, SectionShapes.HSSRect);
+                        return MatchesShape(ChordSection, SectionShapes.HSS_RECT);
                     }
                 case Variables.URBranches_Section:
                     {
@@ -855,7 +913,7 @@ namespace ASConnectionDesign.Connections
                     }
                 case Variables.URBranch_Rotated:
                     {
-                        return HasUR && MatchesShape(URBranch_Section, SectionShapes.HSSRect);
+                        return HasUR && MatchesShape(URBranch_Section, SectionShapes.HSS_RECT);
                     }
                 case Variables.UBranch_Section:
                     {
@@ -867,7 +925,7 @@ namespace ASConnectionDesign.Connections
                     }
                 case Variables.UBranch_Rotated:
                     {
-                        return HasU && MatchesShape(UBranch_Section, SectionShapes.HSSRect);
+                        return HasU && MatchesShape(UBranch_Section, SectionShapes.HSS_RECT);
                     }
                 case Variables.ULBranches_Section:
                     {
@@ -883,7 +941,7 @@ namespace ASConnectionDesign.Connections
                     }
                 case Variables.ULBranch_Rotated:
                     {
-                        return HasUL && MatchesShape(ULBranch_Section, SectionShapes.HSSRect);
+                        return HasUL && MatchesShape(ULBranch_Section, SectionShapes.HSS_RECT);
                     }
                 case Variables.LLBranches_Section:
                     {
@@ -899,7 +957,7 @@ namespace ASConnectionDesign.Connections
                     }
                 case Variables.LLBranch_Rotated:
                     {
-                        return HasLL && MatchesShape(LLBranch_Section, SectionShapes.HSSRect);
+                        return HasLL && MatchesShape(LLBranch_Section, SectionShapes.HSS_RECT);
                     }
                 case Variables.LBranches_Section:
                     {
@@ -911,7 +969,7 @@ namespace ASConnectionDesign.Connections
                     }
                 case Variables.LBranch_Rotated:
                     {
-                        return HasL && MatchesShape(LBranch_Section, SectionShapes.HSSRect);
+                        return HasL && MatchesShape(LBranch_Section, SectionShapes.HSS_RECT);
                     }
                 case Variables.LRBranches_Section:
                     {
@@ -927,41 +985,41 @@ namespace ASConnectionDesign.Connections
                     }
                 case Variables.LRBranch_Rotated:
                     {
-                        return HasLR && MatchesShape(LRBranch_Section, SectionShapes.HSSRect);
+                        return HasLR && MatchesShape(LRBranch_Section, SectionShapes.HSS_RECT);
                     }
                 // Reinforcing plates are offered only on a rectangular chord and only when neither
                 // side is overlapped.
                 case Variables.ReinforcingPlateType:
                     {
-                        return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
+                        return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
                                TopConfig != AdjacentBranchConfiguration.Overlapped &&
                                BottomConfig != AdjacentBranchConfiguration.Overlapped;
                     }
                 case Variables.ReinforcingPlateBranchesMaterial:
                     {
-                        return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
-                            ReinforcingPlateType != TrussReinforcingPlateType.NoPlate &&
+                        return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
+                            ReinforcingPlateType != TrussReinforcingPlateType.None &&
                             TopConfig != AdjacentBranchConfiguration.Overlapped &&
                             BottomConfig != AdjacentBranchConfiguration.Overlapped;
                     }
                 case Variables.ReinforcingPlateBranchesLength:
                     {
-                        return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
-                            ReinforcingPlateType != TrussReinforcingPlateType.NoPlate &&
+                        return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
+                            ReinforcingPlateType != TrussReinforcingPlateType.None &&
                             TopConfig != AdjacentBranchConfiguration.Overlapped &&
                             BottomConfig != AdjacentBranchConfiguration.Overlapped;
                     }
                 case Variables.ReinforcingPlateBranchesWidth:
                     {
-                        return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
-                            ReinforcingPlateType != TrussReinforcingPlateType.NoPlate &&
+                        return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
+                            ReinforcingPlateType != TrussReinforcingPlateType.None &&
                             TopConfig != AdjacentBranchConfiguration.Overlapped &&
                             BottomConfig != AdjacentBranchConfiguration.Overlapped;
                     }
                 case Variables.ReinforcingPlateBranchesThickness:
                     {
-                        return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
-                            ReinforcingPlateType != TrussReinforcingPlateType.NoPlate &&
+                        return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
+                            ReinforcingPlateType != TrussReinforcingPlateType.None &&
                             TopConfig != AdjacentBranchConfiguration.Overlapped &&
                             BottomConfig != AdjacentBranchConfiguration.Overlapped;
                     }
@@ -1504,12 +1562,12 @@ namespace ASConnectionDesign.Connections
             HasLL = Data.Read("HasLL", HasLL);
             HasL = Data.Read("HasL", HasL);
             HasLR = Data.Read("HasLR", HasLR);
-            TopConfig = (AdjacentBranchConfiguration)Data.Read<int>("TopConfig", (int)TopConfig);
+            TopConfig = (AdjacentBranchConfiguration)Data.Read("TopConfig", (int)TopConfig);
             TopGap = QuantityRepositoryTools.Read(Data, "TopGap", TopGap);
             TopOverlap = QuantityRepositoryTools.Read(Data, "TopOverlap", TopOverlap);
             TopUserEcc = QuantityRepositoryTools.Read(Data, "TopUserEcc", TopUserEcc);
             TopBranchPlacementOrder = (TrussBranchPlacementOrder)Data.Read("TopBranchPlacementOrder", (int)TopBranchPlacementOrder);
-            BottomConfig = (AdjacentBranchConfiguration)Data.Read<int>("BottomConfig", (int)BottomConfig);
+            BottomConfig = (AdjacentBranchConfiguration)Data.Read("BottomConfig", (int)BottomConfig);
             BottomGap = QuantityRepositoryTools.Read(Data, "BottomGap", BottomGap);
             BottomOverlap = QuantityRepositoryTools.Read(Data, "BottomOverlap", BottomOverlap);
             BottomUserEcc = QuantityRepositoryTools.Read(Data, "BottomUserEcc", BottomUserEcc);
@@ -1757,13 +1815,13 @@ namespace ASConnectionDesign.Connections
 
         public bool AISCTrussFlangeReinforced_Visible()
         {
-            return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
+            return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
                    ReinforcingPlateType == TrussReinforcingPlateType.Flange;
         }
         public bool AISCTrussSideReinforced_Visible()
         {
-            return MatchesShape(ChordSection, SectionShapes.HSSRect) &&
-                   ReinforcingPlateType == TrussReinforcingPlateType.Sides;
+            return MatchesShape(ChordSection, SectionShapes.HSS_RECT) &&
+                   ReinforcingPlateType == TrussReinforcingPlateType.Side;
         }
         public bool AISCTrussGapped_Visible()
         {

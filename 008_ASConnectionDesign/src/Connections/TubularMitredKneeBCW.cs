@@ -116,12 +116,12 @@ namespace ASConnectionDesign.Connections
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             BeamSlopeAngle = 0;
-            BeamRotation = SectionRotationAngle.Deg000;
+            BeamRotation = SectionRotationAngle.Angle_0;
 
             SupportSection = mDatabase.Sections.DefaultHssRect.Name;
             SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateComponentType = PlateComponentType.VerticalStiffener;
+            PlateComponentType = PlateComponentType.Plate;
             // Persistence strings carry their unit, so each default is fixed in millimetres
             // regardless of the active unit system.
             PlateLength = Quantity.ParsePersistenceString("500 mm");
@@ -172,7 +172,7 @@ namespace ASConnectionDesign.Connections
                     // wrong shape reports 54.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.Rect, SectionShapes.Calvalin)) return 54;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 54;
                     break;
 
                 case 5:
@@ -280,7 +280,7 @@ namespace ASConnectionDesign.Connections
             {
                 // Rotation only matters for rectangular beams. For other shapes it is inactive, so
                 // EqualData, AcquireData and ObtainEditionVariableData all skip it.
-                case 7: return MatchesShape(BeamSection, SectionShapes.Rect);
+                case 7: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // All plate inputs depend on the stiffening plate option. When the plate is
                 // excluded, these PelriMex are ignored for equality, acquisition and editing, so stale
                 // plate values do not make two connections differ.
@@ -377,7 +377,7 @@ namespace ASConnectionDesign.Connections
 
             // This must be set before UpdateData so that the joint's recalculation sees the
             // position type.
-            JointTyped.ColumnPositionType = JointType.ElementPosition;
+            JointTyped.ColumnPositionType = JointType.KneeInterior;
 
             // Every input is assigned first and recalculation runs once at the end. Moving this
             // call earlier would compute with partly old data.
@@ -553,22 +553,22 @@ namespace ASConnectionDesign.Connections
         {
             // The four visibility tests are mutually exclusive. At most one is true, and none are
             // true when the beam and support shapes differ.
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.Calvalin) && MatchesShape(SupportSection, SectionShapes.Calvalin);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool ASHSSMitredStiffenedRect_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.Rect) && MatchesShape(SupportSection, SectionShapes.Rect);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool ASHSSMitredUnstiffenedCalvalin_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.Calvalin) && MatchesShape(SupportSection, SectionShapes.Calvalin);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool ASHSSMitredUnstiffenedRect_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.Rect) && MatchesShape(SupportSection, SectionShapes.Rect);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)

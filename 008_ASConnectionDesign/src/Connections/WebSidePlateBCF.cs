@@ -190,8 +190,8 @@ namespace ASConnectionDesign.Connections
             slopeAngle = 0;
             ConnEcc = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.TopFlangeOnBottomFlange;
-            Rotation = SectionRotationAngle.DEG_0;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -199,11 +199,11 @@ namespace ASConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.TopFlangeOnBottomFlange;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateType = PlateComponentType.One;
-            PosC = ConnectionPosition.ShearPlane;
+            PlateType = PlateComponentType.Plate;
+            PosC = ConnectionPosition.CenterLocated;
             Bolt = mDatabase.Bolts.Default.Name;
             DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
             A = Quantity.ParsePersistenceString("55 mm");
@@ -213,9 +213,9 @@ namespace ASConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
-            PlateBoltsHT = HoleTypes.StandardRound;
+            PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.Long;
-            BeamPlateBoltsHT = HoleTypes.StandardRound;
+            BeamPlateBoltsHT = HoleTypes.Standard;
             BeamPlateBoltsVertSlot = SlotDirection.Long;
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -338,7 +338,7 @@ namespace ASConnectionDesign.Connections
                 case 20:
                     if (String.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Rectangle, SectionShapes.HSS_CALVALIN)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 8;
                     break;
                 case 21:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -495,17 +495,17 @@ namespace ASConnectionDesign.Connections
                 case 23: 
                     return (this.MatchesShape(SupportSection, SectionShapes.I) && !this.IsBuiltUpSectionSymmetric(SupportSection));
                 case 29: 
-                    return (PosC == ConnectionPosition.BeamWeb);
+                    return (PosC == ConnectionPosition.TopLocated);
                 // The horizontal bolt spacing only exists when there is more than one column. With
                 // Ncol = 1 it is ignored.
                 case 33:
                     return Ncol > 1;
                 case 38:
-                    // Slot direction applies only to oversized holes. Standard round holes hide
+                    // Slot direction applies only to oversized or slotted holes. Standard holes hide
                     // it.
-                    return (PlateBoltsHT == HoleTypes.OversizedMajorAxis || PlateBoltsHT == HoleTypes.OversizedMinorAxis);
+                    return (PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted);
                 case 40:    
-                    return (BeamPlateBoltsHT == HoleTypes.OversizedMajorAxis || BeamPlateBoltsHT == HoleTypes.OversizedMinorAxis);
+                    return (BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.Slotted);
                 default: 
                     return base.IsActive(ID);
             }
@@ -623,10 +623,10 @@ namespace ASConnectionDesign.Connections
 
             // These four joint settings are fixed for this connection type and are not user
             // inputs.
-            plate.SinglePlateType = SinglePlateTypes.Conventional;
-            plate.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.BasedOnBoltLocation;
+            plate.SinglePlateType = SinglePlateTypes.Standard;
+            plate.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.CoupledWithDesignCriterion;
             plate.IsBeamEndInsideSupport = true;
-            plate.SupportPositionType = JointType.Shed;
+            plate.SupportPositionType = JointType.BeamToColumnFlange;
             plate.SinglePlateLeV = Lev.ToDouble();
             plate.DistBeamTopFirstBoltsRow = DistBeamTopFirstBoltsRow.ToDouble();
 
@@ -1023,7 +1023,7 @@ namespace ASConnectionDesign.Connections
 
         public bool ASWebSidePlateRHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Rectangle);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool ASWebSidePlateCHS_Visible()
@@ -1081,7 +1081,7 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool DistFromTopBoltToBeamTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.BeamWeb;
+            return PosC != ConnectionPosition.TopLocated;
 
         }
         

@@ -89,9 +89,9 @@ namespace ASConnectionDesign.Connections
 
             this.StiffenPlate = false;
 
-            this.BeamFlangePosition = BuiltUpIFlangePosition.Up;
+            this.BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
-            this.Rotation = SectionRotationAngle.AngleAnio0;
+            this.Rotation = SectionRotationAngle.Angle_0;
 
             // All four cope values default to 0 mm, so none of the coped-beam pictures below is
             // shown until both a depth and a length are positive.
@@ -109,7 +109,7 @@ namespace ASConnectionDesign.Connections
 
             this.ColumnEnd = false;
 
-            this.SupportFlangePosition = BuiltUpIFlangePosition.Up;
+            this.SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             this.plateTp = Quantity.ParsePersistenceString("10 mm");
 
@@ -117,7 +117,7 @@ namespace ASConnectionDesign.Connections
 
             this.PlateType = PlateComponentType.Plate;
 
-            this.PosC = ConnectionPosition.Mid;
+            this.PosC = ConnectionPosition.CenterLocated;
 
             this.Bolt = mDatabase.Bolts.Default.Name;
 
@@ -230,10 +230,10 @@ namespace ASConnectionDesign.Connections
                 case 9:
                     if (string.IsNullOrWhiteSpace(BeamSection)) { return 0; }
                     if (mDatabase.Sections[BeamSection] == null) { return 1; }
-                    if (!MatchesShape(BeamSection, SectionShapes.NonStandardI, SectionShapes._md_HSS_Standards)) { return 41; }
-                    if (((Math.Abs(SkewAngle) > MathEx.ZERO | MatchesShape(BeamSection, SectionShapes.NonStandardI)) &&
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C)) { return 41; }
+                    if (((Math.Abs(SkewAngle) > MathEx.ZERO | MatchesShape(BeamSection, SectionShapes.I)) &&
                       (Math.Abs(SkewAngle) < 1)) | (Math.Abs(slopeAngle) > MathEx.ZERO |
-                      MatchesShape(BeamSection, SectionShapes.NonStandardI)) && (Math.Abs(slopeAngle) < 1)) { return 42; }
+                      MatchesShape(BeamSection, SectionShapes.I)) && (Math.Abs(slopeAngle) < 1)) { return 42; }
                     break;
                 case 10:
 
@@ -267,7 +267,7 @@ namespace ASConnectionDesign.Connections
                     break;
                 case 18:
 
-                    if (!MatchesShape(BeamSection, SectionShapes.NonStandardI)) { return 2; }
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) { return 2; }
                     break;
                 case 20:
 
@@ -289,7 +289,7 @@ namespace ASConnectionDesign.Connections
 
                     if (string.IsNullOrWhiteSpace(SupportSection)) { return 0; }
                     if (mDatabase.Sections[SupportSection] == null) { return 1; }
-                    if (!MatchesShape(SupportSection, SectionShapes.NonStandardI, SectionShapes._md_HSS_Rectangulars, SectionShapes._md_HSS_Rounds))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                     { return 8; }
                     break;
                 case 25:
@@ -450,22 +450,22 @@ namespace ASConnectionDesign.Connections
             {
                 // The opposite-connection inputs do not apply when the support is a rectangular
                 // hollow section.
-                case 4: return !MatchesShape(SupportSection, SectionShapes._md_HSS_Rectangulars);
-                case 5: return OppositeConnection && !MatchesShape(SupportSection, SectionShapes._md_HSS_Rectangulars);
+                case 4: return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
+                case 5: return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
                 case 7: return ConsiderSlipResistanceAtBeam;
-                case 12: return MatchesShape(BeamSection, SectionShapes.NonStandardI);
-                case 13: return MatchesShape(BeamSection, SectionShapes.NonStandardI);
-                case 16: return MatchesShape(SupportSection, SectionShapes.NonStandardI);
-                case 17: return !IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.NonStandardI);
+                case 12: return MatchesShape(BeamSection, SectionShapes.I);
+                case 13: return MatchesShape(BeamSection, SectionShapes.I);
+                case 16: return MatchesShape(SupportSection, SectionShapes.I);
+                case 17: return !IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.I);
                 // PelriMex 18 and 27 are always inactive, so the flange positions are never compared or
                 // read back from the joint. They are still saved, loaded and copied.
                 case 18: return false;
-                case 19: return MatchesShape(BeamSection, SectionShapes._md_HSS_Standards);
-                case 26: return MatchesShape(SupportSection, SectionShapes.NonStandardI);
+                case 19: return MatchesShape(BeamSection, SectionShapes.C);
+                case 26: return MatchesShape(SupportSection, SectionShapes.I);
                 case 27: return false;
                 // The distance from the beam top to the first bolt row only applies when the
                 // connection is placed at the top.
-                case 33: return PosC == ConnectionPosition.Top;
+                case 33: return PosC == ConnectionPosition.TopLocated;
                 // Horizontal bolt spacing only applies when there is more than one bolt column.
                 case 37: return Ncol > 1;
                 // The slot direction only matters for oversize or slotted holes. With standard
@@ -547,10 +547,10 @@ namespace ASConnectionDesign.Connections
             SinglePlateJoint QJoint = Joint as SinglePlateJoint;
             DesignParametersAS QDesignParameters = DesignParameters as DesignParametersAS;
             // These four values are fixed for this connection type and do not come from any input.
-            QJoint.SinglePlateType = SinglePlateTypes.NotDefined;
-            QJoint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.Full;
+            QJoint.SinglePlateType = SinglePlateTypes.Standard;
+            QJoint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.CoupledWithDesignCriterion;
             QJoint.MomentConnection = false;
-            QJoint.SupportPositionType = SteelFrameConnectionElements.JointType.WebConnection;
+            QJoint.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
             QJoint.SinglePlateLeV = Lev.ToDouble();
             QJoint.DistBeamTopFirstBoltsRow = DistBeamTopFirstBoltsRow.ToDouble();
 
@@ -903,17 +903,17 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool ASWebSidePlateBCW_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes.NonStandardI));
+            return (MatchesShape(SupportSection, SectionShapes.I));
         }
 
         public bool ASWebSidePlateRHS_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes._md_HSS_Rectangulars));
+            return (MatchesShape(SupportSection, SectionShapes.HSS_RECT));
         }
 
         public bool ASWebSidePlateCHS_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes._md_HSS_Rounds));
+            return (MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN));
         }
 
         /// <summary>
@@ -944,7 +944,7 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool DistFromTopBoltToBeamTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.Top;
+            return PosC != ConnectionPosition.TopLocated;
         }
 
         /// <summary>

@@ -184,10 +184,10 @@ namespace ASConnectionDesign.Connections
             this.Setback = Quantity.ParsePersistenceString("10 mm");
             this.IsBeamEndInsideSupport = true;
             this.StiffenPlate = false;
-            this.centered = SteelFrameConnectionElements.GirderBeamAlignment.TopFlange;
+            this.centered = SteelFrameConnectionElements.GirderBeamAlignment.Top;
             this.DistTopGirder = Quantity.ParsePersistenceString("50 mm");
-            this.BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Top;
-            this.Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Zero;
+            this.BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
+            this.Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0;
             // A zero depth and a zero length for both copes means an uncoped beam. The coped
             // visibility methods then all return false.
             this.dc1 = Quantity.ParsePersistenceString("0 mm");
@@ -196,7 +196,7 @@ namespace ASConnectionDesign.Connections
             this.cb = Quantity.ParsePersistenceString("0 mm");
             this.SupportSection = mDatabase.Sections.DefaultI.Name;
             this.SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            this.SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Top;
+            this.SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
             this.plateTp = Quantity.ParsePersistenceString("10 mm");
             this.PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             this.PlateType = PlateComponentType.Plate;
@@ -212,12 +212,12 @@ namespace ASConnectionDesign.Connections
             this.SpaV = Quantity.ParsePersistenceString("70 mm");
             this.Lev = Quantity.ParsePersistenceString("40 mm");
             this.Leh = Quantity.ParsePersistenceString("50 mm");
-            this.PlateBoltsHT = SteelFrameConnectionElements.HoleTypes.STD;
-            // The slot direction only matters once the hole type is oversized or slotted. With STD
+            this.PlateBoltsHT = SteelFrameConnectionElements.HoleTypes.Standard;
+            // The slot direction only matters once the hole type is oversized or slotted. With standard
             // holes, PelriMex 43 and 45 are inactive.
-            this.PlateBoltsVertSlot = SlotDirection.Inclined;
-            this.BeamPlateBoltsHT = SteelFrameConnectionElements.HoleTypes.STD;
-            this.BeamPlateBoltsVertSlot = SlotDirection.Inclined;
+            this.PlateBoltsVertSlot = SlotDirection.Vertical;
+            this.BeamPlateBoltsHT = SteelFrameConnectionElements.HoleTypes.Standard;
+            this.BeamPlateBoltsVertSlot = SlotDirection.Vertical;
             this.Weld = mDatabase.Welds.Default.Name;
             this.WeldSize = Quantity.ParsePersistenceString("8 mm");
         }
@@ -311,10 +311,10 @@ namespace ASConnectionDesign.Connections
                         return OBLIGATORY_NUMBER_BASE; //Variable can not be empty
                     if (mDatabase.Sections[this.BeamSection] == null)
                         return OBLIGATORY_NUMBER_BASE + 1; //Element not found in database .
-                    if (!this.MatchesShape(this.BeamSection, SectionShapes.I_WelShapes, SectionShapes.I_LamShapes))
+                    if (!this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.C))
                         return OBLIGATORY_NUMBER_BASE + 41; //Element can not be used for this design.
-                    if ((!(Math.Abs(this.SkewAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection, SectionShapes.I_WelShapes)) && Math.Abs(this.SkewAngle) >= 1) ||
-                        (!(Math.Abs(this.slopeAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection, SectionShapes.I_WelShapes)) && Math.Abs(this.slopeAngle) >= 1))
+                    if ((!(Math.Abs(this.SkewAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection, SectionShapes.I)) && Math.Abs(this.SkewAngle) >= 1) ||
+                        (!(Math.Abs(this.slopeAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection, SectionShapes.I)) && Math.Abs(this.slopeAngle) >= 1))
                         return OBLIGATORY_NUMBER_BASE + 42; //Element can not be used for this design.
                     break;
                 case 10: //BeamPlateMaterial
@@ -351,7 +351,7 @@ namespace ASConnectionDesign.Connections
                         return OBLIGATORY_NUMBER_BASE + 7; //Variable can not be negative
                     break;
                 case 20: //BeamFlangePosition
-                    if (!this.MatchesShape(this.BeamSection, SectionShapes.I_WelShapes))
+                    if (!this.MatchesShape(this.BeamSection, SectionShapes.I))
                         return OBLIGATORY_NUMBER_BASE + 2; //Variable is not used for selected elements
                     break;
                 case 22: //dc1
@@ -375,7 +375,7 @@ namespace ASConnectionDesign.Connections
                         return OBLIGATORY_NUMBER_BASE; //Variable can not be empty
                     if (mDatabase.Sections[this.SupportSection] == null)
                         return OBLIGATORY_NUMBER_BASE + 1; //Element not found in database .
-                    if (!this.MatchesShape(this.SupportSection, SectionShapes.I_WelShapes))
+                    if (!this.MatchesShape(this.SupportSection, SectionShapes.I))
                         return OBLIGATORY_NUMBER_BASE + 12; //Variable is not used for selected elements
                     break;
                 case 27: //SupportPlateMaterial
@@ -536,44 +536,44 @@ namespace ASConnectionDesign.Connections
             switch (ID)
             {
                 case 4: //OppositeConnection
-                    return !this.MatchesShape(this.SupportSection, SectionShapes.Tube_Shape);
+                    return !this.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
                 case 5: //OppositeShearConnectionLength
                     // The opposite-connection length only applies when there is an opposite
                     // connection and the support is not a tube.
-                    return this.OppositeConnection && !this.MatchesShape(this.SupportSection, SectionShapes.Tube_Shape);
+                    return this.OppositeConnection && !this.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
                 case 7: //FrictionCoefficient
                     return this.ConsiderSlipResistanceAtBeam;
                 case 12: //SkewAngle
-                    return this.MatchesShape(this.BeamSection, SectionShapes.I_WelShapes);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.I);
                 case 13: //slopeAngle 
-                    return this.MatchesShape(this.BeamSection, SectionShapes.I_WelShapes);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.I);
                 case 16: //IsBeamEndInsideSupport
-                    return this.MatchesShape(this.SupportSection, SectionShapes.I_WelShapes);
+                    return this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 17: //StiffenPlate
-                    return !this.IsBeamEndInsideSupport && this.MatchesShape(this.SupportSection, SectionShapes.I_WelShapes);
+                    return !this.IsBeamEndInsideSupport && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 19: //DistTopGirder
                     // The distance from the girder top only applies with custom alignment. With
-                    // the default TopFlange alignment it is inactive.
+                    // the default Top alignment it is inactive.
                     return this.centered == GirderBeamAlignment.Custom;
                 case 20: //BeamFlangePosition
                     // Both flange positions are always inactive. They are still saved, loaded,
                     // copied and sent to the joint.
                     return false;
                 case 21: //Rotation
-                    return this.MatchesShape(this.BeamSection, SectionShapes.I_LamShapes);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.C);
                 case 28: //SupportFlangePosition
                     return false;
                 case 34: //DistBeamTopFirstBoltsRow
                     // The first-row distance applies only for PosC Top.
                     // DistFromTopBoltToBeamTopEdge_Visible returns the opposite condition.
-                    return this.PosC == ConnectionPosition.Top;
+                    return this.PosC == ConnectionPosition.TopLocated;
                 case 38: //SpaH
                     return Ncol > 1;
                 case 43: //PlateBoltsVertSlot
-                    return PlateBoltsHT == HoleTypes.Oversized || PlateBoltsHT == HoleTypes.Slotted;
+                    return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted;
                 // ID 45 is BeamPlateBoltsVertSlot.
                 case 45: //BeamHoleVert
-                    return BeamPlateBoltsHT == HoleTypes.Oversized || BeamPlateBoltsHT == HoleTypes.Slotted;
+                    return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.Slotted;
                 // PelriMex not listed here fall back to the base rule.
                 default: //All the other variables
                     return base.IsActive(ID);
@@ -699,9 +699,9 @@ namespace ASConnectionDesign.Connections
             SinglePlateJoint j = Joint as SinglePlateJoint;
             DesignParametersAS dp = DesignParameters as DesignParametersAS;
             // These three settings are fixed. No input controls them.
-            j.SinglePlateType = SinglePlateTypes.ReactionPlate;
-            j.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.Method2;
-            j.SupportPositionType = JointType.Interior;
+            j.SinglePlateType = SinglePlateTypes.Standard;
+            j.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.CoupledWithDesignCriterion;
+            j.SupportPositionType = JointType.BeamToGirder;
             j.SinglePlateLeV = this.Lev.ToDouble();
             j.DistBeamTopFirstBoltsRow = this.DistBeamTopFirstBoltsRow.ToDouble();
 
@@ -1122,7 +1122,7 @@ namespace ASConnectionDesign.Connections
 
         public bool ASWebSidePlateBG_Visible()
         {
-            return this.MatchesShape(this.SupportSection, SectionShapes.I_WelShapes);
+            return this.MatchesShape(this.SupportSection, SectionShapes.I);
         }
 
         /// <summary>
@@ -1185,7 +1185,7 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public bool DistFromTopBoltToBeamTopEdge_Visible()
         {
-            return this.PosC != ConnectionPosition.Top;
+            return this.PosC != ConnectionPosition.TopLocated;
         }
 
         #endregion

@@ -239,27 +239,27 @@ namespace ASConnectionDesign.Connections
 			BeamPlateMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
 			SlopeAngle = 0.0;
 			ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
-			BeamFlangePosition = BuiltUpIFlangePosition.Centerline;
+			BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
 			LeftBeamSection = ((Section)mDatabase.Sections.DefaultI).Name;
 			LeftBeamMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
 			LeftBeamSkewAngle = 0.0;
 			LeftBeamSlopeAngle = 0.0;
-			LeftBeamConnectorType = MomentConnectorTypes.WShape;
+			LeftBeamConnectorType = MomentConnectorTypes.Default;
 			SupportSection = ((Section)mDatabase.Sections.DefaultI).Name;
 			SupportPlateMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
 			ColumnEnd = false;
 			ColumnEndDistance = Bentley.Structural.Units.Quantity.ParsePersistenceString("200 mm");
-			ColumnFlangePosition = BuiltUpIFlangePosition.Centerline;
+			ColumnFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
 			// The flange and web weld types default to FlangeWeldHole. That hides the weld name
 			// and size inputs (21, 22, 24 and 25) until another type is chosen.
-			BeamFlangeWeldType = WeldTypeDraw.FlangeWeldHole;
+			BeamFlangeWeldType = WeldTypeDraw.FullPenetration;
 			FlangeWeld = ((Weld)mDatabase.Welds.Default).Name;
 			BeamFlangeWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-			BeamWebWeldType = WeldTypeDraw.FlangeWeldHole;
+			BeamWebWeldType = WeldTypeDraw.FullPenetration;
 			WebShearWeld = ((Weld)mDatabase.Welds.Default).Name;
 			BeamWebWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
 			// With no transverse stiffeners, every stiffener input from 27 to 39 starts hidden.
-			TransverseStiffenersLocation = TransverseStiffenerLocation.NotNeeded;
+			TransverseStiffenersLocation = TransverseStiffenerLocation.None;
 			IsFullDepth = false;
 			IsSloped = false;
 			IsCapPlate = false;
@@ -269,8 +269,8 @@ namespace ASConnectionDesign.Connections
 			CcWidth = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
 			Ts = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
 			StiffenersMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
-			StiffenersPlateType = PlateComponentType.FL;
-			StiffenerWeldType = WeldTypeDraw.FilletWeld;
+			StiffenersPlateType = PlateComponentType.Plate;
+			StiffenerWeldType = WeldTypeDraw.Fillet;
 			StiffenersWeld = ((Weld)mDatabase.Welds.Default).Name;
 			StiffenersWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 mm");
 			WebPanelZoneStiffenersType = WebStiffenerType.None;
@@ -282,11 +282,11 @@ namespace ASConnectionDesign.Connections
 			DoublersFlush = false;
 			DoublersExtensionLength = Bentley.Structural.Units.Quantity.ParsePersistenceString("75 mm");
 			WebStiffenerMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
-			WebStiffenerPlateType = PlateComponentType.FL;
-			WebStiffenerWeldType = WeldTypeDraw.FilletWeld;
+			WebStiffenerPlateType = PlateComponentType.Plate;
+			WebStiffenerWeldType = WeldTypeDraw.Fillet;
 			WebStiffenerWeld = ((Weld)mDatabase.Welds.Default).Name;
 			WebStiffenerWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 mm");
-			WebStiffenerWebWeldType = WeldTypeDraw.FilletWeld;
+			WebStiffenerWebWeldType = WeldTypeDraw.Fillet;
 			WebStiffenerWebWeld = ((Weld)mDatabase.Welds.Default).Name;
 			WebStiffenerWebWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 mm");
 			// Welding full length by default hides the weld length input, ID 57.
@@ -456,7 +456,7 @@ namespace ASConnectionDesign.Connections
 				if (mDatabase.Sections[BeamSection] == null) return 1;
 				// The beam, left beam and support sections must all match the BuiltUp shape to
 				// pass.
-				if (!MatchesShape(BeamSection,SectionShapes.BuiltUp)) return 12;
+				if (!MatchesShape(BeamSection,SectionShapes.I)) return 12;
 				break;
 			case 6:
 				if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -467,17 +467,17 @@ namespace ASConnectionDesign.Connections
 				// ID 7 is the slope angle, but it is also flagged when the support section is
 				// neither BuiltUp nor Unknown. That support shape check runs before the angle
 				// check and takes priority.
-				if (!MatchesShape(SupportSection,SectionShapes.BuiltUp, SectionShapes.Unknown)) return 6;
+				if (!MatchesShape(SupportSection,SectionShapes.I, SectionShapes.Unclassified)) return 6;
 				// The slope must be below 45 degrees as tested by IsAngleLessThan.
 				if (!IsAngleLessThan(SlopeAngle,45.0)) return 2;
 				break;
 			case 9:
-				if (!MatchesShape(BeamSection,SectionShapes.BuiltUp)) return 2;
+				if (!MatchesShape(BeamSection,SectionShapes.I)) return 2;
 				break;
 			case 10:
 				if (string.IsNullOrWhiteSpace(LeftBeamSection)) return 0;
 				if (mDatabase.Sections[LeftBeamSection] == null) return 1;
-				if (!MatchesShape(LeftBeamSection,SectionShapes.BuiltUp)) return 12;
+				if (!MatchesShape(LeftBeamSection,SectionShapes.I)) return 12;
 				break;
 			case 11:
 				if (string.IsNullOrWhiteSpace(LeftBeamMaterial)) return 0;
@@ -496,7 +496,7 @@ namespace ASConnectionDesign.Connections
 			case 15:
 				if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
 				if (mDatabase.Sections[SupportSection] == null) return 1;
-				if (!MatchesShape(SupportSection,SectionShapes.BuiltUp)) return 12;
+				if (!MatchesShape(SupportSection,SectionShapes.I)) return 12;
 				break;
 			case 16:
 				if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -509,7 +509,7 @@ namespace ASConnectionDesign.Connections
 				if (!(ColumnEndDistance.ToDouble()>0.0)) return 5;
 				break;
 			case 19:
-				if (!MatchesShape(BeamSection,SectionShapes.BuiltUp)) return 2;
+				if (!MatchesShape(BeamSection,SectionShapes.I)) return 2;
 				break;
 			case 21:
 				if (string.IsNullOrWhiteSpace(FlangeWeld)) return 0;
@@ -707,7 +707,7 @@ namespace ASConnectionDesign.Connections
 				return HasOppositeConnection;
 				
 			case 8:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return MatchesShape(SupportSection, SectionShapes.I);
 				
 			// PelriMex 9 and 14 are always hidden, so their values never take part in equality or in
 			// results read back from the joint.
@@ -716,22 +716,22 @@ namespace ASConnectionDesign.Connections
 				
 			// The left beam inputs need both an opposite connection and a BuiltUp support section.
 			case 10:
-				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 11:
-				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 12:
-				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 13:
-				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 14:
 				return false;
 				
 			case 17:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 18:
 				return ColumnEnd;
@@ -739,123 +739,123 @@ namespace ASConnectionDesign.Connections
 			case 19:
 				// Column flange position is shown only for a BuiltUp beam whose built-up section
 				// is not symmetric.
-				return MatchesShape(BeamSection, SectionShapes.BuiltUp) && !IsBuiltUpSectionSymmetric(BeamSection);
+				return MatchesShape(BeamSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(BeamSection);
 				
 			case 21:
 				// A FlangeWeldHole weld type needs no weld name or size, so those inputs appear
 				// only for other weld types.
-				return BeamFlangeWeldType != WeldTypeDraw.FlangeWeldHole;
+				return BeamFlangeWeldType != WeldTypeDraw.FullPenetration;
 				
 			case 22:
-				return BeamFlangeWeldType != WeldTypeDraw.FlangeWeldHole;
+				return BeamFlangeWeldType != WeldTypeDraw.FullPenetration;
 				
 			case 24:
-				return BeamWebWeldType != WeldTypeDraw.FlangeWeldHole;
+				return BeamWebWeldType != WeldTypeDraw.FullPenetration;
 				
 			case 25:
-				return BeamWebWeldType != WeldTypeDraw.FlangeWeldHole;
+				return BeamWebWeldType != WeldTypeDraw.FullPenetration;
 				
 			case 26:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 27:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 28:
 				// Full depth stiffeners bring extra inputs: 28 needs an opposite beam, and 29
 				// needs a column end. Ls (30) appears only when the stiffeners are not full depth.
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded && HasOppositeConnection && IsFullDepth;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
 				
 			case 29:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded && IsFullDepth && ColumnEnd;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None && IsFullDepth && ColumnEnd;
 				
 			case 30:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded && !IsFullDepth;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
 				
 			case 31:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 32:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 33:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 34:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 35:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 36:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 37:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				
 			case 38:
 				// Weld name and size appear only for fillet welds, because other weld types take
 				// no size input.
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
 				
 			case 39:
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
 				
 			case 40:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp);
+				return MatchesShape(SupportSection, SectionShapes.I);
 				
 			case 41:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 				
 			case 42:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 				
 			case 43:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				
 			case 44:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 				
 			case 45:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 				
 			case 46:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 				
 			case 47:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && !DoublersFlush;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && !DoublersFlush;
 				
 			case 48:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				
 			case 49:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				
 			case 50:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				
 			case 51:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
 				
 			case 52:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
 				
 			case 53:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 				
 			case 54:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.FilletWeld;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;
 				
 			case 55:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.FilletWeld;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;
 				
 			case 56:
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse && WebStiffenerWeldType == WeldTypeDraw.Fillet;
 				
 			case 57:
 				// The weld length shows only for backing stiffeners with fillet welds that are not
 				// welded full length.
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners && WebStiffenerWeldType == WeldTypeDraw.FilletWeld && !WebShearStiffenerWeldedFullLength;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse && WebStiffenerWeldType == WeldTypeDraw.Fillet && !WebShearStiffenerWeldedFullLength;
 				
 		    }
 		    return base.IsActive(ID);
@@ -951,7 +951,7 @@ namespace ASConnectionDesign.Connections
 
 				// The support position is always Corner for this connection, whatever the model
 				// joint describes.
-				WJoint.SupportPositionType = JointType.Corner;
+				WJoint.SupportPositionType = JointType.BeamToColumnFlange;
 				// Lookups by name return null for names not in the database. HasError reports
 				// those cases, so run the validation before design.
 				WJoint.SupportSection = mDatabase.Sections[SupportSection];
@@ -1496,36 +1496,36 @@ namespace ASConnectionDesign.Connections
 			{
 				// True when either beam weld is a FlangeWeldHole. The check covers flange and web
 				// separately, so a mixed choice still shows the related item.
-				return BeamFlangeWeldType == WeldTypeDraw.FlangeWeldHole
-					|| BeamWebWeldType == WeldTypeDraw.FlangeWeldHole;
+				return BeamFlangeWeldType == WeldTypeDraw.FullPenetration
+					|| BeamWebWeldType == WeldTypeDraw.FullPenetration;
 
 			}
 
 			public bool ASFullyWeldedFlangesWebPenetration_Visible()
 			{
-				return BeamFlangeWeldType == WeldTypeDraw.FilletWeld
-					|| BeamWebWeldType == WeldTypeDraw.FilletWeld;
+				return BeamFlangeWeldType == WeldTypeDraw.Fillet
+					|| BeamWebWeldType == WeldTypeDraw.Fillet;
 
 			}
 
 			public bool ASTransverseStiffeners_Visible()
 			{
-				return TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 			}
 
 			public bool TransStiffenerDescription_Visible()
 			{
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 			}
 
 			public bool TransStiffenerLength_Visible()
 			{
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && TransverseStiffenersLocation != TransverseStiffenerLocation.NotNeeded;
+				return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 			}
 
 			public bool ASDiagonalStiffener_Visible()
 			{
-				return WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners;
+				return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 			}
 
 			public bool ASDoubler_Visible()
@@ -1535,24 +1535,24 @@ namespace ASConnectionDesign.Connections
 
 			public bool PanelZoneStiffenerDescription_Visible()
 			{
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 			}
 
 			public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
 			{
-				return MatchesShape(SupportSection, SectionShapes.BuiltUp) && WebPanelZoneStiffenersType == WebStiffenerType.BackingStiffeners;
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 			}
 
 			public bool PanelZoneStiffenerWidth_Visible()
 			{
 				// These two items appear for the Divider type, which IsActive never uses when
 				// deciding which panel zone inputs to show.
-				return WebPanelZoneStiffenersType == WebStiffenerType.Divider;
+				return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 			}
 
 			public bool PanelZoneStiffenerLength_Visible()
 			{
-				return WebPanelZoneStiffenersType == WebStiffenerType.Divider;
+				return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 			}
 
 			/// <summary>

@@ -38,11 +38,11 @@ namespace CSAConnectionDesign.Builders
 				case 72:
 					// With considerSlipResistance false, capacities 71 and 72 reject every load
 					// type.
-					return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.SeismicSlipCritical && considerSlipResistance;
+					return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.SlipCritical && considerSlipResistance;
 				default:
 					// Non-gravity types, including seismic slip-critical loads, are excluded from
 					// every capacity except 71 and 72.
-					return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Gravity;
+					return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Design;
 			}
 		}
 
@@ -59,7 +59,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the sheartab design
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2AxCAxCM3(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -89,7 +89,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the sheartab design
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2AxCAxCM2(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -118,7 +118,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the sheartab design
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -150,7 +150,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the cleatAngle design.
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -183,7 +183,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the cleatAngle design.
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -215,7 +215,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the cleatAngle design.
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -260,7 +260,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by End plate design.
 			var loadsDesignerDone =
 					CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
@@ -294,7 +294,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by End plate design.
 			var loadsDesignerDone =
 					CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
@@ -325,7 +325,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by End plate design.
 			var loadsDesignerDone =
 					CSALoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
@@ -358,7 +358,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			// In this builder the design objects are created before conversion. A null conversion
 			// still returns null, and the objects are discarded.
@@ -389,7 +389,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 									loads.Count,
 									loadIndex => loads.Description[loadIndex],
-									loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+									loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -422,7 +422,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -560,7 +560,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -592,7 +592,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -671,7 +671,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			// Convert the loads to those required by MemberDesign design.
 			var loadsDesignerDone =
@@ -703,7 +703,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 			// The raw loads and the cursor go straight to the builder, which handles conversion
@@ -729,7 +729,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -758,7 +758,7 @@ namespace CSAConnectionDesign.Builders
 			if (designParameters.SeismicProvisions == false)
 			{
 				loadsDesignerDone = CSALoadConversor.ConvertLoadsStiffenerE(cursor, loads, joint, designParameters.SeismicProvisions,
-					loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+					loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			}
 			else
 			{
@@ -879,7 +879,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 								loads.Count,
 								loadIndex => loads.Description[loadIndex],
-								loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+								loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -937,7 +937,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -1007,7 +1007,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 				loads.Count,
 				loadIndex => loads.Description[loadIndex],
-				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+				loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -1058,7 +1058,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by bearing pad design.
 			var loadsDesignerDone =
 					CSALoadConversor.ConvertLoadsV2(cursor, loads, joint);
@@ -1090,7 +1090,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by bearing pad design.
 			var loadsDesignerDone =
 					CSALoadConversor.ConvertLoadsV2(cursor, loads, joint);
@@ -1120,7 +1120,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by SeatedDesigner design.
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -1149,7 +1149,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by SeatedDesigner design.
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsV2(cursor, loads, joint);
 			if (loadsDesignerDone == null)
@@ -1175,7 +1175,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -1222,7 +1222,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
 
@@ -1254,7 +1254,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 			// Convert the loads to those required by the Kneedesigner design.
 			var beamApplyCorrection = joint.BeamRotation == SectionRotationAngle.Angle_90;
 			var supportApplyCorrection = joint.ColumnPositionType == SteelFrameConnectionElements.JointType.InlineBeamToColumn;
@@ -1299,7 +1299,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			// Convert the loads to those required by truss gusset design.
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, designParameters);
@@ -1331,7 +1331,7 @@ namespace CSAConnectionDesign.Builders
 			var cursor = CSALoadConversor.CreateLoadCursor(
 							loads.Count,
 							loadIndex => loads.Description[loadIndex],
-							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Gravity);
+							loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Design);
 
 			// Convert the loads to those required by MemberDesign design.
 			var loadsDesignerDone = CSALoadConversor.ConvertLoadsCM3CV2CAx(cursor, loads, joint);

@@ -75,7 +75,7 @@ namespace CSAConnectionDesign.Builders
             // throw InvalidOperationException if a cap width, cap thickness or tee connector type
             // getter returns null for one of these types.
             if (m_joint.LowerRightBranchIsHollowBolted 
-                && ( m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.CAP
+                && ( m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.CapPlate
                     || m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.SLOTS_SLO
                     || m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.PASFP_AFP
                     )
@@ -103,7 +103,7 @@ namespace CSAConnectionDesign.Builders
                 var t = m_joint.LowerRightBranchDirectlyBoltedEndConnectionType;
                 // This set is wider than the tee cap set above because SAS, PIAS_IA and
                 // PIASFP_IAFP also weld a plate to the brace, but without a cap.
-                if (t == SteelFrameConnectionElements.HollowSectionEndConnectionType.CAP
+                if (t == SteelFrameConnectionElements.HollowSectionEndConnectionType.CapPlate
                     || t == SteelFrameConnectionElements.HollowSectionEndConnectionType.SAS
                     || t == SteelFrameConnectionElements.HollowSectionEndConnectionType.SLOTS_SLO
                     || t == SteelFrameConnectionElements.HollowSectionEndConnectionType.PIAS_IA
@@ -316,7 +316,7 @@ namespace CSAConnectionDesign.Builders
                         m_joint.LowerRightBranchSection.tw,
                         m_joint.LowerRightBranchSection.tf,
                         GetLowerRightBranchBottomFlangeThickness(),
-                        ((m_joint.LowerRightBranchSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.LowerRightBranchSection.kTop : m_joint.LowerRightBranchSection.k),
+                        ((m_joint.LowerRightBranchSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.LowerRightBranchSection.kTop : m_joint.LowerRightBranchSection.k),
                         GetLowerRightBranchBottomK(),
                         m_joint.LowerRightBranchSection.Area,
                         m_joint.LowerRightBranchSplicePlatesLeH,
@@ -351,10 +351,10 @@ namespace CSAConnectionDesign.Builders
                         m_joint.ChordSection.Shape,
                         Chord().ThicknessConnectedToGusset,
                         ((Chord().SectionFlangeThickness.HasValue) ? Chord().SectionFlangeThickness.Value : 0),
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.k : 0,
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.T : 0,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.k : 0,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.T : 0,
                         m_joint.ChordSection.Area,
                         (m_joint.ChordSectionRotated) ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
                         (m_joint.ChordSectionRotated) ? m_joint.ChordSection.Sxx : m_joint.ChordSection.Syy
@@ -362,7 +362,7 @@ namespace CSAConnectionDesign.Builders
                     m_joint.UpperConnectorBeamDirectlyWeldedBeamWeldSize,
                     GetUpperGussetConfiguration(),
                     m_joint.UpperRightBranchSimpleSlopeAngle,
-                    (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW && m_joint.ChordSectionRotated)
+                    (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I && m_joint.ChordSectionRotated)
                 );
 
             // The report callback is hooked up after creation so that the load equations of this
@@ -393,10 +393,10 @@ namespace CSAConnectionDesign.Builders
                         m_joint.ChordSection.Shape,
                         Chord().ThicknessConnectedToGusset,
                         ((Chord().SectionFlangeThickness.HasValue) ? Chord().SectionFlangeThickness.Value : 0),
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.k : 0,
-                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW) ? m_joint.ChordSection.T : 0,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.k : 0,
+                        (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I) ? m_joint.ChordSection.T : 0,
                         m_joint.ChordSection.Area,
                         (m_joint.ChordSectionRotated) ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
                         (m_joint.ChordSectionRotated) ? m_joint.ChordSection.Sxx : m_joint.ChordSection.Syy
@@ -404,7 +404,7 @@ namespace CSAConnectionDesign.Builders
                     m_joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize,
                     GetLowerGussetConfiguration(),
                     m_joint.LowerRightBranchSimpleSlopeAngle,
-                    (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW && m_joint.ChordSectionRotated)
+                    (m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I && m_joint.ChordSectionRotated)
                 );
 
             designer.OnReportLowerGussetChordInterfaceLoadEquations =
@@ -585,7 +585,7 @@ namespace CSAConnectionDesign.Builders
                 // end type throws.
                 switch (connectionType)
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.CAP:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.CapPlate:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.SLOTS_SLO:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.PASFP_AFP:
                         {
@@ -605,7 +605,7 @@ namespace CSAConnectionDesign.Builders
                             m_joint.UpperRightBranchDirectlyBoltedEndPlateThickness = designer.TabPlateThickness;
                         }
                         break;
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.NONE:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.None:
                         break;
                     default:
                         throw new ArgumentException("Connection type should be slotted or tee");

@@ -550,7 +550,7 @@ namespace CSAConnectionDesign.Builders
    double l1, l2, l3;
    // The constructor takes the outside and chord-side values in that order, followed by the gusset
    // vertexes and the connection points.
-   var calculator = new WhitmoreSectionLengths(m_joint.UpperRightBranchFastenedLengthOutside, m_joint.UpperRightBranchFastenedLengthChordSide, m_joint.UpperGussetVertexes, m_joint.UpperRightBranchConnectionOutsidePoint, m_joint.UpperRightBranchConnectionChordSidePoint, m_joint.UpperRightBranchConnectionWhitmoreChordSidePoint, m_joint.UpperRightBranchConnectionWhitmoreOutsidePoint, m_joint.UpperRightBranchConnectionWhitmoreNextPoint, BracePosition.Upper, true, false);
+   var calculator = new WhitmoreSectionLengths(m_joint.UpperRightBranchFastenedLengthOutside, m_joint.UpperRightBranchFastenedLengthChordSide, m_joint.UpperGussetVertexes, m_joint.UpperRightBranchConnectionOutsidePoint, m_joint.UpperRightBranchConnectionChordSidePoint, m_joint.UpperRightBranchConnectionWhitmoreChordSidePoint, m_joint.UpperRightBranchConnectionWhitmoreOutsidePoint, m_joint.UpperRightBranchConnectionWhitmoreNextPoint, BracePosition.Up, true, false);
    // The index arrays must come in this order: column side, chord side, gusset column side, gusset
    // chord side.
    calculator.Calculate(

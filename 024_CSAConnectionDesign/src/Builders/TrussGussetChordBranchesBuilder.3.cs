@@ -179,7 +179,7 @@ namespace CSAConnectionDesign.Builders {
       // The Whitmore points are passed in this fixed order: chord side, then outside, then next.
       // The flags mark an upper brace position.
       WhitmoreSectionLengths whitmoreSectionLengths = new WhitmoreSectionLengths(fastenedLength, fastenedLengthChordSide, m_joint.UpperGussetVertexes, m_joint.UpperBranchConnectionOutsidePoint, m_joint.UpperBranchConnectionChordSidePoint,
-        m_joint.UpperBranchConnectionWhitmoreChordSidePoint, m_joint.UpperBranchConnectionWhitmoreOutsidePoint, m_joint.UpperBranchConnectionWhitmoreNextPoint, BracePosition.Upper, true, false);
+        m_joint.UpperBranchConnectionWhitmoreChordSidePoint, m_joint.UpperBranchConnectionWhitmoreOutsidePoint, m_joint.UpperBranchConnectionWhitmoreNextPoint, BracePosition.Up, true, false);
       // The x1, y and x2 outputs are only valid after Calculate has run. They are passed straight
       // into the dispersion width info.
       whitmoreSectionLengths.Calculate(GetUpperBranchColumnSideIndexes(), GetUpperBranchChordSideIndexes(),
@@ -261,7 +261,7 @@ namespace CSAConnectionDesign.Builders {
           else
             return UpperLeftBranchVerticalData().InPlaneDepth;
 
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.SteelPipe:
           // Pipe is allowed here only for the depth and bolting length. Other getters that switch
           // on shape throw for PIPE.
           if (m_joint.UpperLeftBranchIsTieRodBolted)
@@ -414,7 +414,7 @@ namespace CSAConnectionDesign.Builders {
         case SectionShapes.C:
           return UpperLeftBranchVerticalData().InPlaneDepth;
 
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.SteelPipe:
           if (m_joint.UpperLeftBranchIsTieRodBolted)
             return m_joint.UpperLeftBranchTieRodAttachedConnectionWidth;
           else
@@ -600,7 +600,7 @@ namespace CSAConnectionDesign.Builders {
       // The same Whitmore set-up as the upper branch, with the left branch's points and mirrored
       // index sets.
       WhitmoreSectionLengths whitmoreSectionLengths = new WhitmoreSectionLengths(fastenedLength, fastenedLengthChordSide, m_joint.UpperGussetVertexes, m_joint.UpperLeftBranchConnectionOutsidePoint, m_joint.UpperLeftBranchConnectionChordSidePoint,
-        m_joint.UpperLeftBranchConnectionWhitmoreChordSidePoint, m_joint.UpperLeftBranchConnectionWhitmoreOutsidePoint, m_joint.UpperLeftBranchConnectionWhitmoreNextPoint, BracePosition.Upper, true,false);
+        m_joint.UpperLeftBranchConnectionWhitmoreChordSidePoint, m_joint.UpperLeftBranchConnectionWhitmoreOutsidePoint, m_joint.UpperLeftBranchConnectionWhitmoreNextPoint, BracePosition.Up, true,false);
       whitmoreSectionLengths.Calculate(GetUpperLeftBranchColumnSideIndexes(), GetUpperLeftBranchChordSideIndexes(),
                                        GetUpperLeftBranchGussetColumnSideIndexes(), GetUpperLeftBranchGussetChordSideIndexes(),
                                        out x1Gusset, out y, out x2Gusset);

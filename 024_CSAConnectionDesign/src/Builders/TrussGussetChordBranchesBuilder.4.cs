@@ -42,7 +42,7 @@ namespace CSAConnectionDesign.Builders {
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
                     else
                         return LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TwoL_BB:
+                case SectionShapes.LDouble:
                     if (m_joint.LowerLeftBranchIsTieRodBolted)
                         return m_joint.LowerLeftBranchTieRodAttachedConnectionWidth;
                     else
@@ -171,8 +171,8 @@ namespace CSAConnectionDesign.Builders {
             // For a 2C_o section, rotations of 0 or 180 keep the tabulated area.
             if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.TwoC_o)
             {
-                if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.Zero
-                    || m_joint.LowerLeftBranchRotation == BraceRotationAngle.OneEighty)
+                if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle0
+                    || m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle180)
                 {
                     return m_joint.LowerLeftBranchSection.Area;
                 }
@@ -222,7 +222,7 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.L:
                     return
                         LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TwoL_BB:
+                case SectionShapes.LDouble:
                     if (m_joint.LowerLeftBranchIsTieRodBolted)
                         return m_joint.LowerLeftBranchTieRodAttachedConnectionWidth;
                     else
@@ -539,7 +539,7 @@ namespace CSAConnectionDesign.Builders {
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
                     else
                         return LowerBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TwoL_BB:
+                case SectionShapes.LDouble:
                     if (m_joint.LowerBranchIsTieRodBolted)
                         return m_joint.LowerBranchTieRodAttachedConnectionWidth;
                     else
@@ -667,8 +667,8 @@ namespace CSAConnectionDesign.Builders {
         {
             if (m_joint.LowerBranchSection.Shape == SectionShapes.TwoC_o)
             {
-                if (m_joint.LowerBranchRotation == BraceRotationAngle.Zero
-                    || m_joint.LowerBranchRotation == BraceRotationAngle.OneEighty)
+                if (m_joint.LowerBranchRotation == BraceRotationAngle.Angle0
+                    || m_joint.LowerBranchRotation == BraceRotationAngle.Angle180)
                 {
                     return m_joint.LowerBranchSection.Area;
                 }
@@ -713,7 +713,7 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.L:
                     return
                         LowerBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TwoL_BB:
+                case SectionShapes.LDouble:
                     if (m_joint.LowerBranchIsTieRodBolted)
                         return m_joint.LowerBranchTieRodAttachedConnectionWidth;
                     else

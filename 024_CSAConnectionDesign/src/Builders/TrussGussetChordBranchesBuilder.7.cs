@@ -95,7 +95,7 @@ namespace CSAConnectionDesign.Builders
                         // this list, so it reaches the designer with weld and cover plate data but
                         // no cap plate data. Any type added to this case list must also satisfy
                         // the .Value preconditions below.
-                        case HollowSectionEndConnectionType.TEE:
+                        case HollowSectionEndConnectionType.Tee:
                         case HollowSectionEndConnectionType.PLUG_TEE:
                         case HollowSectionEndConnectionType.PLUG_TEE_WITH_COVERS:
                             // Each GetUpperBranch...().Value here throws InvalidOperationException
@@ -126,8 +126,8 @@ namespace CSAConnectionDesign.Builders
                     var connection = this.m_joint.UpperBranchDirectlyBoltedEndConnectionType;
                     switch (connection)
                     {
-                        case HollowSectionEndConnectionType.PLATE:
-                        case HollowSectionEndConnectionType.TEE:
+                        case HollowSectionEndConnectionType.Plate:
+                        case HollowSectionEndConnectionType.Tee:
                         case HollowSectionEndConnectionType.PLUG_PLATE:
                         case HollowSectionEndConnectionType.TEE_WITH_COVERS:
                         case HollowSectionEndConnectionType.PLUG_TEE:
@@ -553,7 +553,7 @@ namespace CSAConnectionDesign.Builders
                     // no tee cap data here, only weld and cover plate data.
                     switch (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType)
                     {
-                        case HollowSectionEndConnectionType.TEE:
+                        case HollowSectionEndConnectionType.Tee:
                         case HollowSectionEndConnectionType.PLUG_TEE:
                         case HollowSectionEndConnectionType.PLUG_TEE_WITH_COVERS:
                             designer.AssignTeeCapInfoForUpperLeftBranchDirectlyBolted(
@@ -578,8 +578,8 @@ namespace CSAConnectionDesign.Builders
                     var connection = this.m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType;
                     switch (connection)
                     {
-                        case HollowSectionEndConnectionType.PLATE:
-                        case HollowSectionEndConnectionType.TEE:
+                        case HollowSectionEndConnectionType.Plate:
+                        case HollowSectionEndConnectionType.Tee:
                         case HollowSectionEndConnectionType.PLUG_PLATE:
                         case HollowSectionEndConnectionType.TEE_WITH_COVERS:
                         case HollowSectionEndConnectionType.PLUG_TEE:

@@ -607,7 +607,7 @@ namespace CSAConnectionDesign.Builders
 
         private bool IsHollowSectionBranch(SectionShapes shape)
         {
-            return shape == SectionShapes.Square || shape == SectionShapes.Rectangle;
+            return shape == SectionShapes.HSSSquare || shape == SectionShapes.HSS_RECT;
         }
 
         private bool IsAngleSection(SectionShapes shape)
@@ -634,8 +634,8 @@ namespace CSAConnectionDesign.Builders
                     return System.Math.Max(1, MathEx.Trunc((width - 2 * outstandingLegThickness - 2 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
                 case SectionShapes.ChannelFlangeTip:
                     return System.Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - 2 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
-                case SectionShapes.Rectangle:
-                case SectionShapes.Square:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSSSquare:
                 case SectionShapes.T:
                     return System.Math.Max(1, MathEx.Trunc((width - 2 * lev) / spacing - DesignTolerances.Length) + 1);
                 default:

@@ -92,14 +92,14 @@ namespace CSAConnectionDesign.Builders
         {
             double transversalDimensionTop = 0;
             double transversalDimensionBot = 0;
-            if (m_joint.TopColumnConnectionType == ConnectionTypes.Slipping)
+            if (m_joint.TopColumnConnectionType == ConnectionTypes.SlipCritical)
             {
                 // Two edge distances plus the spans between rows. Example: edge 35, 4 rows at
                 // spacing 80 gives 70 + 240 = 310.
                 transversalDimensionTop = m_joint.TopColumnPlateLeV * 2 + (m_joint.TopColumnPlateNrow - 1) * m_joint.TopColumnPlateSpaV;
 
             }
-            if (m_joint.BottomColumnConnectionType == ConnectionTypes.Slipping)
+            if (m_joint.BottomColumnConnectionType == ConnectionTypes.SlipCritical)
             {
                 transversalDimensionBot = m_joint.BottomColumnPlateLeV * 2 + (m_joint.BottomColumnPlateNrow - 1) * m_joint.BottomColumnPlateSpaV;
 
@@ -135,7 +135,7 @@ namespace CSAConnectionDesign.Builders
 
             return new WebPlateDesignInfo(m_joint.PlateMaterial,
                                           m_joint.TopColumnPlateLeV,
-                                          SteelFrameConnectionElements.ConnectionPosition.Top,
+                                          SteelFrameConnectionElements.ConnectionPosition.TopLocated,
                                           m_joint.TopPlateLength,
                                           m_joint.DoublePlate,
                                           m_joint.TopColumnConnectionType == ConnectionTypes.Bearing);
@@ -181,7 +181,7 @@ namespace CSAConnectionDesign.Builders
                                                   m_joint.TopColumnVertSlot,
                                                   m_joint.Setback);
             }
-            else if (m_joint.TopColumnSection.Shape == SectionShapes.Hss)
+            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS)
             {
                 // HSS is symmetric, so the same width, thickness and k are passed for both
                 // flanges, and tw stands in for k1.
@@ -195,7 +195,7 @@ namespace CSAConnectionDesign.Builders
                                                                               m_joint.TopColumnSection.tw,
                                                                               m_joint.TopColumnSection.tw,
                                                                               m_joint.TopColumnSection.d - 2.0*m_joint.TopColumnSection.k);
-                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.Hss,
+                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.HSS,
                                                                               m_joint.TopColumnSection.Area,
                                                                               m_joint.TopColumnSection.Ixx,
                                                                               m_joint.TopColumnSection.Sxx,
@@ -237,7 +237,7 @@ namespace CSAConnectionDesign.Builders
 
             return new WebPlateDesignInfo(m_joint.PlateMaterial,
                                           m_joint.BottomColumnPlateLeV,
-                                          SteelFrameConnectionElements.ConnectionPosition.Top,
+                                          SteelFrameConnectionElements.ConnectionPosition.TopLocated,
                                           m_joint.BottomPlateLength,
                                           m_joint.DoublePlate,
                                           m_joint.BottomColumnConnectionType == ConnectionTypes.Bearing);
@@ -276,7 +276,7 @@ namespace CSAConnectionDesign.Builders
                                                   m_joint.BottomColumnVertSlot,
                                                   m_joint.Setback);
             }
-            else if (m_joint.BottomColumnSection.Shape == SectionShapes.Hss)
+            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS)
             {
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(m_joint.BottomColumnSection.d,
                                                                               m_joint.BottomColumnSection.bf,
@@ -288,7 +288,7 @@ namespace CSAConnectionDesign.Builders
                                                                               m_joint.BottomColumnSection.tw,
                                                                               m_joint.BottomColumnSection.tw,
                                                                               m_joint.BottomColumnSection.d - 2.0 * m_joint.BottomColumnSection.k);
-                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.Hss,
+                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.HSS,
                                                                               m_joint.BottomColumnSection.Area,
                                                                               m_joint.BottomColumnSection.Ixx,
                                                                               m_joint.BottomColumnSection.Sxx,

@@ -1,4 +1,3 @@
-using CSAConnectionDesign.CSAS16_2014.Design;
 using CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel;
 using CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
@@ -224,9 +223,9 @@ namespace CSAConnectionDesign.Builders
             {
                 weldedBeamToColumnDesign.AssignWebWeldStrength(m_joint.BeamWebWeld.Fexx);
             }
-            // Panel zone checks apply only to column supports. The weld optimizable parameters are
+            // Panel zone checks apply only to column-flange supports. The weld optimizable parameters are
             // passed too so the panel checks use the same weld sizes.
-            if (m_joint.SupportPositionType == JointType.Column)
+            if (m_joint.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 weldedBeamToColumnDesign.ColumnPanelZoneDesigner = CreateColumnPanelZoneDesigner();
                 weldedBeamToColumnDesign.AssignWeldOptimizableParametersToColumnPanelDesigner(CreateOptimizableParameters());

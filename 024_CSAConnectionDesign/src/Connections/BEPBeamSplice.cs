@@ -136,7 +136,7 @@ namespace CSAConnectionDesign.Connections
 			ConsiderSlipResistanceAtBeam = false;
 			ContactSurfaceClass = SurfaceClass.ClassA;
 			SlopeAngle = 0.0;
-			BeamType = MemberSectionType.MSTypeISect;
+			BeamType = MemberSectionType.I_Section;
 			// Default names come from the database defaults, so the defaults differ from one
 			// database to another.
 			BeamSection = mDatabase.Sections.DefaultI.Name;
@@ -160,7 +160,7 @@ namespace CSAConnectionDesign.Connections
 			EndPlateLeH = Quantity.ParsePersistenceString("35 mm");
 			EndPlateSpaH = Quantity.ParsePersistenceString("140 mm");
 			EndPlateHoleType = HoleTypes.Standard;
-			EndPlateVertSlot = SlotDirection.VerticalDir;
+			EndPlateVertSlot = SlotDirection.Vertical;
 			// Because the default flange weld is a groove weld, the flange weld name and size (PelriMex
 			// 30 and 31) start out inactive.
 			FlangeWeldType = WeldTypeDraw.Groove;
@@ -351,7 +351,7 @@ namespace CSAConnectionDesign.Connections
 					if (mDatabase.Sections[HaunchSection] == null)
 						return 1;
 					if (!MatchesShape(HaunchSection, SectionShapes.I)
-					    && !MatchesShape(HaunchSection, SectionShapes.ShapeChannel))
+					    && !MatchesShape(HaunchSection, SectionShapes.C))
 						return 21;
 					break;
 				case 15:
@@ -569,13 +569,13 @@ namespace CSAConnectionDesign.Connections
 				case 13:
 					return SeismicProvisions;
 				case 14:
-					return BeamType == MemberSectionType.MSTypeHSect;
+					return BeamType == MemberSectionType.H_Section;
 				case 15:
-					return BeamType == MemberSectionType.MSTypeHSect;
+					return BeamType == MemberSectionType.H_Section;
 				case 16:
-					return BeamType == MemberSectionType.MSTypeHSect;
+					return BeamType == MemberSectionType.H_Section;
 				case 17:
-					return BeamType == MemberSectionType.MSTypeHSect;
+					return BeamType == MemberSectionType.H_Section;
 				case 18:
 					return SeismicProvisions;
 				case 21:
@@ -1364,7 +1364,7 @@ namespace CSAConnectionDesign.Connections
 		/// </summary>
 		public bool CSABEPHaunched_Visible()
 		{
-			return (BeamType == MemberSectionType.MSTypeHSect && BoltColumns == 2);
+			return (BeamType == MemberSectionType.H_Section && BoltColumns == 2);
 		}
 
 		public bool CSABEPBSUnstiffened2Flush4Col_Visible()
@@ -1417,7 +1417,7 @@ namespace CSAConnectionDesign.Connections
 
 		public bool CSABEPHaunched4Col_Visible()
 		{
-			return (BeamType == MemberSectionType.MSTypeHSect && BoltColumns == 4);
+			return (BeamType == MemberSectionType.H_Section && BoltColumns == 4);
 		}
 
 		/// <summary>

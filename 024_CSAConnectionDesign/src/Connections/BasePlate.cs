@@ -74,7 +74,7 @@ namespace CSAConnectionDesign.Connections {
             // Only shown and compared when a plate dimension is optimized and the anchor geometry
             // is not Custom (ID 21).
             ConserveDuringOptimization = BasePlateAnchorsOptimization.YesMinimal;
-            ColumnType=MemberSectionType.I;
+            ColumnType=MemberSectionType.IShape;
             ColumnSection=mDatabase.Sections.DefaultI.Name;
             ColumnTaperedSection=mDatabase.Sections.DefaultI.Name;
             ColumnInitialDepth=Quantity.ParsePersistenceString("250 mm");
@@ -133,7 +133,7 @@ namespace CSAConnectionDesign.Connections {
             AnchorsLeH=Quantity.ParsePersistenceString("50 mm");
             AnchorsSpa=Quantity.ParsePersistenceString("75 mm");
             AnchorType = AnchorTypes.Bolt;
-            AnchorHeadType=AnchorHeadTypes.Head;
+            AnchorHeadType=AnchorHeadTypes.HEADED;
             AnchorLockNutProvided = true;
             Anchor = mDatabase.Anchors.Default.Name;
             AnchorsLength=Quantity.ParsePersistenceString("25 mm");
@@ -146,11 +146,11 @@ namespace CSAConnectionDesign.Connections {
             AnchorReinforcementType=AnchorReinforcementType.PostInstalled;
             AnchorTensionReinforcement = false;
             // The line ends with an extra empty statement after the semicolon; it has no effect.
-            AnchorTensionReinforcementDiameter = ReinforcementBarSize.b20M; ;
+            AnchorTensionReinforcementDiameter = ReinforcementBarSize.M20; ;
             AnchorTensionReinforcementGrade=Quantity.ParsePersistenceString("500 nw mm-2");
             AnchorTensionReinforcementBarsNumber = 4;
             AnchorShearReinforcement = false;
-            AnchorShearReinforcementDiameter = ReinforcementBarSize.b20M;
+            AnchorShearReinforcementDiameter = ReinforcementBarSize.M20;
             AnchorShearReinforcementGrade=Quantity.ParsePersistenceString("500 nw mm-2");
             AnchorShearReinforcementBarsNumberMajorAxis = 4;
             AnchorShearReinforcementBarsNumberMinorAxis = 4;
@@ -408,7 +408,7 @@ namespace CSAConnectionDesign.Connections {
                 // With Custom geometry the anchor positions come from the coordinate table, so the
                 // conserve option is hidden.
                 case 21: return (OptimizeLongDim || OptimizeTransvDim) && AnchorGeometry != BasePlateAnchorsGeometry.Custom;
-                case 23: return ColumnType==MemberSectionType.I;
+                case 23: return ColumnType==MemberSectionType.IShape;
                 case 24: return ColumnType==MemberSectionType.Tapered;
                 case 25: return ColumnType==MemberSectionType.Tapered;
                 case 26: return ColumnType==MemberSectionType.Tapered;
@@ -421,13 +421,13 @@ namespace CSAConnectionDesign.Connections {
                 case 30: return BasePlateConnectionType==BasePlateType.I_BasePlate && (BasePlateDesignAxis==BasePlateDesignAxisOption.Minor || BasePlateDesignAxis==BasePlateDesignAxisOption.MajorMinor);
                 // A circular hollow section has no plate-type choice. The type applies only to an
                 // I-type column.
-                case 31: return !this.MatchesShape(ColumnSection, SectionShapes.HSSCalvalin) && ColumnType==MemberSectionType.I;
-                case 32: return !this.MatchesShape(ColumnSection,SectionShapes.HSSCalvalin) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate && ColumnType==MemberSectionType.I;
+                case 31: return !this.MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && ColumnType==MemberSectionType.IShape;
+                case 32: return !this.MatchesShape(ColumnSection,SectionShapes.HSS_CALVALIN) && BasePlateConnectionType==BasePlateType.ChannelStiffened && ColumnType==MemberSectionType.IShape;
                 // The longitudinal plate offset is inactive for Center, Edge and Custom. The
                 // transversal one (ID 35) is inactive for Center, Side and Corner. Each location
                 // enum value therefore enables a fixed subset of the two offsets.
-                case 34: return BasePlateLocation != BasePlateLocationOnSupport.Center && BasePlateLocation != BasePlateLocationOnSupport.Edge && BasePlateLocation!=BasePlateLocationOnSupport.Custom;
-                case 35: return BasePlateLocation != BasePlateLocationOnSupport.Center && BasePlateLocation != BasePlateLocationOnSupport.Side && BasePlateLocation!=BasePlateLocationOnSupport.Corner;
+                case 34: return BasePlateLocation != BasePlateLocationOnSupport.Center && BasePlateLocation != BasePlateLocationOnSupport.E && BasePlateLocation!=BasePlateLocationOnSupport.Custom;
+                case 35: return BasePlateLocation != BasePlateLocationOnSupport.Center && BasePlateLocation != BasePlateLocationOnSupport.S && BasePlateLocation!=BasePlateLocationOnSupport.C;
                 case 40: return this.MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.I);
                 case 44: return OverrideConcreteAreaPlateAreaRatio;
                 case 46: return ShearKeyType==ShearKeyType.ShearLug;
@@ -440,8 +440,8 @@ namespace CSAConnectionDesign.Connections {
                 case 51: return ShearKeyType==ShearKeyType.ShearLug;
                 // The longitudinal lug dimensions apply only when the lug orientation is Both. The
                 // longitudinal width also requires its own width input, not the plate width.
-                case 52: return ShearLugOrientation==BasePlateShearLugOrientation.Both && ShearKeyType==ShearKeyType.ShearLug && !ConsiderShearLugWidthAsBasePlate;
-                case 53: return ShearLugOrientation==BasePlateShearLugOrientation.Both && ShearKeyType==ShearKeyType.ShearLug;
+                case 52: return ShearLugOrientation==BasePlateShearLugOrientation.BothDirections && ShearKeyType==ShearKeyType.ShearLug && !ConsiderShearLugWidthAsBasePlate;
+                case 53: return ShearLugOrientation==BasePlateShearLugOrientation.BothDirections && ShearKeyType==ShearKeyType.ShearLug;
                 case 54: return ShearKeyType==ShearKeyType.ShearLug;
                 // Weld name and size apply only to fillet lug welds. Other weld types leave them
                 // inactive.
@@ -1254,7 +1254,7 @@ namespace CSAConnectionDesign.Connections {
         }
 
         public bool BasePlateShapeIWithChannelStiffener_Visible() {
-            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.I)) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate);
+            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.I)) && BasePlateConnectionType==BasePlateType.ChannelStiffened);
         }
 
         public bool BasePlateShapeHSSRectWithoutStiffener_Visible() {
@@ -1266,7 +1266,7 @@ namespace CSAConnectionDesign.Connections {
         }
 
         public bool BasePlateShapeHSSRectWithChannelStiffener_Visible() {
-            return (MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate);
+            return (MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType==BasePlateType.ChannelStiffened);
         }
 
         /// <summary>
@@ -1274,7 +1274,7 @@ namespace CSAConnectionDesign.Connections {
         /// input being inactive for them (ID 31).
         /// </summary>
         public bool BasePlateShapeHSSCalvalin_Visible() {
-            return MatchesShape(ColumnSection, SectionShapes.HSSCalvalin);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool BasePlateShapeBuiltUpI_Visible() {
@@ -1282,7 +1282,7 @@ namespace CSAConnectionDesign.Connections {
         }
 
         public bool BasePlateShapeCCSA_Visible() {
-            return MatchesShape(ColumnSection, SectionShapes.CCSA);
+            return MatchesShape(ColumnSection, SectionShapes.C);
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace CSAConnectionDesign.Connections
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             LeftBeamSkewAngle = 0;
             LeftBeamSlopeAngle = 0;
-            LeftBeamConnectorType = MomentConnectorTypes.ExtendedEndplate;
+            LeftBeamConnectorType = MomentConnectorTypes.Extended_End_Plate;
             LeftHaunchSection = mDatabase.Sections.DefaultI.Name;
             LeftHaunchInitialDepth = Quantity.ParsePersistenceString("200 mm");
             LeftHaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
@@ -2251,7 +2251,7 @@ namespace CSAConnectionDesign.Connections
 
             List<int> Result = new List<int>();
             if (Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.Haunched) Result.Add(022);
-            if (Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.BuiltUp) Result.Add(017);
+            if (Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.BUILT_UP) Result.Add(017);
 
             Errors = Result.ToArray();
 

@@ -152,7 +152,7 @@ namespace CSAConnectionDesign.Connections
                         return MemberVariables.NullInputErrorID;
                     else if (mDatabase.Sections[ColumnSection] == null)
                         return MemberVariables.WrongInputErrorID;
-                    else if (!MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I, SectionShapes.TS }))
+                    else if (!MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I, SectionShapes.HSS_RECT }))
                         return MemberVariables.WrongComponentErrorID;
                     break;
                 case (int)MemberVariables.EndPlateCSAVariables.ColumnMaterial:
@@ -518,7 +518,7 @@ namespace CSAConnectionDesign.Connections
                     // layout is described by both Ncol and Nrow.
                     return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I }) && BoltsOnFourSides;
                 case (int)MemberVariables.EndPlateCSAVariables.Nbolts:
-                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.TS });
+                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.HSS_RECT });
                 case (int)MemberVariables.EndPlateCSAVariables.SpaH:
                     return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I });
                 case (int)MemberVariables.EndPlateCSAVariables.Lev:
@@ -772,7 +772,7 @@ namespace CSAConnectionDesign.Connections
         }
         public bool CSAEPColumnSpliceCalvalin_Visible()
         {
-            return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.TS });
+            return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.HSS_RECT });
         }
         public bool EndPlateLength_Visible()
         {
@@ -791,7 +791,7 @@ namespace CSAConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             IModelJointColumnSplice MJ = ModelJoint as IModelJointColumnSplice;
-            IModelDesignParameters MDP = ModelJoint.DesignParameters;
+            object MDP = ModelJoint.DesignParameters;
 
             List<int> Aux = new List<int>();
             if (!MJ.AreMembersPrismatic) Aux.Add((int)ModelJointErrors.NoPrismaticMembers);

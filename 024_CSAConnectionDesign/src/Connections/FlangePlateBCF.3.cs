@@ -191,7 +191,7 @@ namespace CSAConnectionDesign.Connections
         case 17:
           return HasOppositeConnection;
         case 18:
-          return HasOppositeConnection && !(LeftBeamConnectorType == MomentConnectorTypes.FullPenetrationWeld);
+          return HasOppositeConnection && !(LeftBeamConnectorType == MomentConnectorTypes.DirectlyWelded);
         case 19:
           return HasOppositeConnection && LeftBeamConnectorType == MomentConnectorTypes.BoltedAngle;
         case 22:

@@ -46,7 +46,7 @@ namespace CSAConnectionDesign.Connections
       // Quantities are parsed from persistence strings with an explicit unit, so the defaults are
       // fixed in millimetres or kp whatever unit system is shown.
       this.Setback = Quantity.ParsePersistenceString("15 mm");
-      this.BeamFlangePosition = BuiltUpIFlangePosition.Regular;
+      this.BeamFlangePosition = BuiltUpIFlangePosition.None;
 
       // cnxDesignForces
       this.LengthBetweenSupports = Quantity.ParsePersistenceString("3000 mm");
@@ -66,7 +66,7 @@ namespace CSAConnectionDesign.Connections
       // cnxSupport
       this.SupportSection = mDatabase.Sections.DefaultI.Name;
       this.SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-      this.SupportFlangePosition = BuiltUpIFlangePosition.Regular;
+      this.SupportFlangePosition = BuiltUpIFlangePosition.None;
       this.ColumnEnd= false;
       this.ColumnEndDistance = Quantity.ParsePersistenceString("200 mm");
 

@@ -7,10 +7,6 @@ using SteelConnectionElements;
 
 namespace CSAConnectionDesign.Connections
 {
-    [Connection("Bentley.CSA.GPlateCBB", "GP", "GPlateCBB_CSA.html", "{BA54EF84-F558-4DE2-B0E0-AD5FE3EE0756}")]
-    [CSAConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(IModelJointColumnBeamBrace), typeof(IModelJointDesignCSA))]
-    [Design(typeof(GussetBeamBracesJointDXF), typeof(DesignParametersCSA))]
     public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
     {
         /// <summary>

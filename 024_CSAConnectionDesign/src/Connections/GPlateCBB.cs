@@ -169,7 +169,7 @@ namespace CSAConnectionDesign.Connections
             }
             switch (GetSection(sectionName).Shape)
             {
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.I:
                     return true;
 
@@ -201,7 +201,7 @@ namespace CSAConnectionDesign.Connections
 
             switch (GetSection(sectionName).Shape)
             {
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                     // An HSS brace accepts every end connection type except a flattened tube.
                     return endType != HollowSectionEndConnectionType.FlattenedTube;
 
@@ -244,7 +244,7 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.Unknown:
                     return false;
 
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
                 case SectionShapes.SolidRod:
@@ -287,7 +287,7 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.TieRod:
                     return false;
 
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
                 case SectionShapes.SolidRod:
@@ -348,7 +348,7 @@ namespace CSAConnectionDesign.Connections
             {
                 case SectionShapes.C:
                 case SectionShapes.I:
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.L_2_3:
                 case SectionShapes.SolidRod:
                 case SectionShapes.L_3_2:
@@ -389,7 +389,7 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.L_3_2:
                 case SectionShapes.SolidRod:
                 case SectionShapes.I:
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.TieRod:
                     return false;
 
@@ -504,7 +504,7 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
                 case SectionShapes.SolidRod:
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.L_3_2:
                     return true;
 
@@ -536,7 +536,7 @@ namespace CSAConnectionDesign.Connections
                     return false;
 
                 case SectionShapes.C:
-                case SectionShapes.Hss:
+                case SectionShapes.HSS:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
                 case SectionShapes.SolidRod:

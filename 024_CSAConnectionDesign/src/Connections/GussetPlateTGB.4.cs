@@ -7,10 +7,6 @@ using ConnectionDesignFramework.Joint;
 
 namespace CSAConnectionDesign.Connections
 {
-    [ConnectionAttribute("Bentley.CSA.GussetPlateTGB", "TGB", "GPlateTGB_CSA.html", "{A642BEB5-8BCC-403E-8452-9454388DEEEA}")]
-    [CSAConnection("Gusset", "ChordBranches", "Gusset")]
-    [ModelAttribute(typeof(IModelJointChordBranches), typeof(IModelJointDesignCSA))]
-    [DesignAttribute(typeof(TrussGussetBranchesJoint), typeof(DesignParametersCSA))]
     public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB, IConnection
     {
         /// <summary>

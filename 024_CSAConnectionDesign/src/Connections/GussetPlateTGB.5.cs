@@ -12,10 +12,6 @@ using MathExtensions;
 
 namespace CSAConnectionDesign.Connections
 {
-    [Connection("Bentley.CSA.GussetPlateTGB", "TGB", "GPlateTGB_CSA.html", "{A642BEB5-8BCC-403E-8452-9454388DEEEA}")]
-    [CSAConnection("Gusset", "ChordBranches", "Gusset")]
-    [Design(typeof(TrussGussetBranchesJoint), typeof(DesignParametersCSA))]
-    [Model(typeof(IModelJointChordBranches), typeof(IModelJointDesignCSA))]
     public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB, IConnection
     {
         /// <summary>

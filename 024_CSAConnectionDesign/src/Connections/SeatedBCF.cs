@@ -623,9 +623,9 @@ namespace CSAConnectionDesign.Connections
                 case 36: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
                 // The slot direction only applies when the hole type is a vertical or horizontal
                 // slot. The same holds for ID 39.
-                case 37: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.Vertical || AngleSupportBoltsHoleType == HoleTypes.Horizontal);
+                case 37: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.Sloted_V || AngleSupportBoltsHoleType == HoleTypes.Sloted_H);
                 case 38: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
-                case 39: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.Vertical || SupportBoltsHoleType == HoleTypes.Horizontal);
+                case 39: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.Sloted_V || SupportBoltsHoleType == HoleTypes.Sloted_H);
                 // Read as (angle welded to the support) or tee.
                 case 40: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.Tee;
                 case 41: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Welded || ConnectorType == SeatConnectorType.Tee;

@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.Connections
 		    SupportWeldSize = Quantity.ParsePersistenceString("8 mm");
 		    BeamBolts = mDatabase.Bolts.Default.Name;
 		    BeamBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
-		    TopAngleLocation = AngleLocation.TOP_FLANGE;
+		    TopAngleLocation = AngleLocation.Top;
 		    TopAngleSection = mDatabase.Sections.DefaultL.Name;
 		    TopAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
 		    TopAngleLengthWhenWelded = Quantity.ParsePersistenceString("4 in");
@@ -636,11 +636,11 @@ namespace CSAConnectionDesign.Connections
 				case 38:
         			// The slot direction is active only for the two long slot hole types. The same
         			// rule applies to the support holes at ID 40.
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.LongSlot || AngleSupportBoltsHoleType == HoleTypes.SLOT_LONG_STD));
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.LongSlot || AngleSupportBoltsHoleType == HoleTypes.LongSlot));
 				case 39:
         			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.Bolted;
 				case 40:
-        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.LongSlot || SupportBoltsHoleType == HoleTypes.SLOT_LONG_STD));
+        			return ConnectorType == SeatConnectorType.ANGLE_WELDED && (SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.LongSlot || SupportBoltsHoleType == HoleTypes.LongSlot));
 				case 41:
         			// The support weld applies to an angle welded to the support, or to any tee. A
         			// tee never uses support bolts.

@@ -2144,5 +2144,34 @@ namespace CSAConnectionDesign.LanguageStrings
     #endregion
 
     #endregion
+
+    #region Capacity IDs
+
+    /// <summary>
+    /// Capacity IDs that the directly welded gusset plate design reports its checks under,
+    /// numbered on from the part's highest capacity number.
+    /// </summary>
+    public const int GussetYieldingNormalStress = 281;
+    public const int GussetShearYielding = 282;
+    public const int ConnectedWebYielding = 283;
+    public const int GussetWeldCapacity = 284;
+    public const int ConnectedWebCrippling = 285;
+    public const int ConnectedWebChordPlastification = 286;
+    public const int GussetEdgeTensionYielding = 287;
+    public const int GussetEdgeShearYielding = 288;
+    public const int SupportWebPlateStrengthDueToOutOfPlaneToTransverseLoad = 289;
+
+    /// <summary>
+    /// Capacity IDs of the directly welded brace design's checks.
+    /// </summary>
+    public static class ID
+    {
+      public const int BraceFilletWeldLoads = 277;
+      public const int GussetPlateBlockShearRuptureDueToBraceAxial = 278;
+      public const int MaximumWeldForceGussetCanDevelop = 279;
+      public const int MaximumWeldForceBraceCanDevelop = 280;
+    }
+
+    #endregion
   }
 }

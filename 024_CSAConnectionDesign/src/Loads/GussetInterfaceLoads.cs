@@ -71,13 +71,13 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch(position)
 			{
-			    case BeamPosition.Upper:
+			    case BeamPosition.Top:
                     {
-                        return m_braces[BracePosition.Upper] != null && m_braces[BracePosition.UpperLower] != null && m_braces[BracePosition.Upper].ConnectorToBeam == null;
+                        return m_braces[BracePosition.Up] != null && m_braces[BracePosition.UpperLower] != null && m_braces[BracePosition.Up].ConnectorToBeam == null;
                     }
-			    case BeamPosition.Lower:
+			    case BeamPosition.Bottom:
 			 		{
-			        return m_braces[BracePosition.Lower] != null && m_braces[BracePosition.LowerUpper] != null && m_braces[BracePosition.Lower].ConnectorToBeam == null;
+			        return m_braces[BracePosition.Down] != null && m_braces[BracePosition.LowerUpper] != null && m_braces[BracePosition.Down].ConnectorToBeam == null;
 			        }
 			    default :
 			        throw new System.ArgumentException("Invalid beam position");
@@ -93,12 +93,12 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (BraceIndex)
 			{
-				case BracePosition.Lower:
+				case BracePosition.Down:
 				case BracePosition.LowerUpper:
-					return BeamPosition.Lower;
-				case BracePosition.Upper:
+					return BeamPosition.Bottom;
+				case BracePosition.Up:
 				case BracePosition.UpperLower:
-					return BeamPosition.Upper;
+					return BeamPosition.Top;
 				default:
 					throw new System.ArgumentException("Invalid brace position");
 			}
@@ -108,9 +108,9 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (braceIndex)
 			{
-				case BracePosition.Upper:
+				case BracePosition.Up:
 					return ConnectorPosition.UpperBeam;
-				case BracePosition.Lower:
+				case BracePosition.Down:
 					return ConnectorPosition.LowerBeam;
 				case BracePosition.UpperLower:
 					return ConnectorPosition.UpperLowerBeam;
@@ -125,10 +125,10 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (braceIndex)
 			{
-				case BracePosition.Upper:
+				case BracePosition.Up:
 					return ConnectorPosition.UpperColumn;
-				case BracePosition.Lower:
-					return ConnectorPosition.LowerColumn;
+				case BracePosition.Down:
+					return ConnectorPosition.BottomColumn;
 				case BracePosition.UpperLower:
 					return ConnectorPosition.UpperLowerColumn;
 				case BracePosition.LowerUpper:
@@ -148,10 +148,10 @@ namespace CSAConnectionDesign.Loads
 			{
 				switch (position)
 				{
-					case BeamPosition.Upper:
+					case BeamPosition.Top:
 						return ConnectorPosition.UpperColumn;
-					case BeamPosition.Lower:
-						return ConnectorPosition.LowerColumn;
+					case BeamPosition.Bottom:
+						return ConnectorPosition.BottomColumn;
 					default:
 						return ConnectorPosition.UpperColumn;
 				}
@@ -160,9 +160,9 @@ namespace CSAConnectionDesign.Loads
 			{
 				switch (position)
 				{
-					case BeamPosition.Upper:
+					case BeamPosition.Top:
 						return ConnectorPosition.RightBeam;
-					case BeamPosition.Lower:
+					case BeamPosition.Bottom:
 						return ConnectorPosition.LeftBeam;
 					default:
 						return ConnectorPosition.RightBeam;
@@ -174,9 +174,9 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (brace)
 			{
-				case SteelFrameConnectionElements.BracePosition.Upper:
+				case SteelFrameConnectionElements.BracePosition.Up:
 					return SteelFrameConnectionElements.LoadsEquationPosition.UpperBrace;
-				case SteelFrameConnectionElements.BracePosition.Lower:
+				case SteelFrameConnectionElements.BracePosition.Down:
 					return SteelFrameConnectionElements.LoadsEquationPosition.LowerBrace;
 				case SteelFrameConnectionElements.BracePosition.UpperLower:
 					return SteelFrameConnectionElements.LoadsEquationPosition.UpperLowerBrace;
@@ -208,9 +208,9 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (position)
 			{
-				case BeamPosition.Upper:
+				case BeamPosition.Top:
 					return LoadsEquationPosition.ColumnRightBeam;
-				case BeamPosition.Lower:
+				case BeamPosition.Bottom:
 					return LoadsEquationPosition.ColumnLeftBeam;
 				default:
 					throw new System.ArgumentException("Invalid beam position");
@@ -230,12 +230,12 @@ namespace CSAConnectionDesign.Loads
 				return;
 			switch (position)
 			{
-				case BeamPosition.Upper:
+				case BeamPosition.Top:
 					H = m_loads.RightAxial;
 					V = m_loads.RightV2;
 					M = m_loads.RightM33;
 					break;
-				case BeamPosition.Lower:
+				case BeamPosition.Bottom:
 					H = m_loads.LeftAxial;
 					V = m_loads.LeftV2;
 					M = m_loads.LeftM33;
@@ -296,12 +296,12 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (position)
 			{
-				case BeamPosition.Upper:
-					upperIndex = BracePosition.Upper;
+				case BeamPosition.Top:
+					upperIndex = BracePosition.Up;
 					lowerIndex = BracePosition.UpperLower;
 					break;
-				case BeamPosition.Lower:
-					upperIndex = BracePosition.Lower;
+				case BeamPosition.Bottom:
+					upperIndex = BracePosition.Down;
 					lowerIndex = BracePosition.LowerUpper;
 					break;
 				default:
@@ -463,10 +463,10 @@ namespace CSAConnectionDesign.Loads
 			{
 				case ConnectorPosition.UpperColumn:
 				case ConnectorPosition.UpperBeam:
-					return BracePosition.Upper;
-				case ConnectorPosition.LowerColumn:
+					return BracePosition.Up;
+				case ConnectorPosition.BottomColumn:
 				case ConnectorPosition.LowerBeam:
-					return BracePosition.Lower;
+					return BracePosition.Down;
 				case ConnectorPosition.UpperLowerColumn:
 				case ConnectorPosition.UpperLowerBeam:
 					return BracePosition.UpperLower;

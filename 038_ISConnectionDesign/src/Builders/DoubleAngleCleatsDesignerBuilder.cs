@@ -80,13 +80,13 @@ namespace ISConnectionDesign.Builders
                 dimensions = new SectionDimensionsInfo(sectionII.d, sectionII.bfTop, sectionII.bfBot, sectionII.tfTop, sectionII.tfBot, sectionII.kTop, sectionII.kBot, sectionII.k1, sectionII.tw, sectionII.T);
                 properties = new SectionPropertiesInfo(SectionShapes.I, sectionII.Area, sectionII.Ixx, sectionII.Iyy, sectionII.SxxTop, sectionII.SxxBot, sectionII.SyyTop, sectionII.SyyBot, sectionII.Zxx, sectionII.Zyy);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HotRolledCShape)
+            else if (m_joint.BeamSection.Shape == SectionShapes.C)
             {
                 // A C shape is symmetric, so its top and bottom flanges share bf, tf and k. Top
                 // and bottom section moduli also share Sxx and Syy. T is d minus 2k, for example
                 // 300 - 2*25 = 250.
                 dimensions = new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf, m_joint.BeamSection.tf, m_joint.BeamSection.tf, m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
-                properties = new SectionPropertiesInfo(SectionShapes.HotRolledCShape, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
+                properties = new SectionPropertiesInfo(SectionShapes.C, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
             }
             // The three zero arguments are passed as constants and are never taken from the joint.
             return new BeamDesignInfo(m_joint.BeamMaterial, dimensions, properties, m_joint.SkewAngle, m_joint.SlopeAngle,

@@ -25,10 +25,10 @@ namespace ISConnectionDesign.Builders
             // load counts there only when the slip aldador is Serviceability, and a factored
             // load only when it is Ultimate. A service load never reaches any other check.
             if (capacityName == 44 || capacityName == 45)
-                return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.SERVICE && slipAldaDor == SlipResistanceAldaDor.Serviceability || loadType == SteelFrameConnectionElements.Loads.DesignLoadType.FACTORED && slipAldaDor == SlipResistanceAldaDor.Ultimate;
+                return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && slipAldaDor == SlipResistanceAldaDor.Serviceability || loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Design && slipAldaDor == SlipResistanceAldaDor.Ultimate;
 
             else
-                return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.FACTORED;
+                return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Design;
         }
         public IDesign DesignDoubleAngleCleats(DesignConfiguration configuration, LoadsV2Ax Loads, ClipAngleJoint joint, DesignParametersIS designParameters)
         {

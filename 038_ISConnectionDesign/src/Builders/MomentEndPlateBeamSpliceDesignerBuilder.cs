@@ -38,9 +38,9 @@ namespace ISConnectionDesign.Builders
                     return 1;
                 case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth:
                     return 0;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.FlushBoth:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Flush:
                     return 0;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.TopExtended:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop:
                     return 1;
                 default:
                     return 0;
@@ -59,9 +59,9 @@ namespace ISConnectionDesign.Builders
                     return 1;
                 case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth:
                     return 1;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.FlushBoth:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Flush:
                     return 0;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.TopExtended:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop:
                     return 0;
                 default:
                     return 0;
@@ -74,7 +74,7 @@ namespace ISConnectionDesign.Builders
         /// </summary>
         HaunchInfo CreateHaunchInfo()
         {
-            if (m_joint.BeamType == MemberSectionType.Haunches)
+            if (m_joint.BeamType == MemberSectionType.Haunched)
                 return new HaunchInfo(m_joint.HaunchSection, m_joint.BeamMaterial, m_joint.HaunchInitialDepth, m_joint.HaunchFinalDepth, m_joint.HaunchLength, m_joint.SlopeAngle);
             return new HaunchInfo(m_joint.MiniHaunchSection, m_joint.BeamMaterial, m_joint.MiniHaunchInitialDepth, 0, m_joint.MiniHaunchLength, m_joint.SlopeAngle);
         }
@@ -100,7 +100,7 @@ namespace ISConnectionDesign.Builders
         {
             MomentEndPlateInfo plate = new MomentEndPlateInfo(m_joint.Material, m_joint.SupportSpaH, m_joint.PlateWidth, m_joint.PlateThickness, m_joint.BoltsSupport, m_joint.BoltColumns, m_joint.PlateHoleType, m_joint.PlateVertSlot, m_joint.PlateLeV, m_joint.FlushExtensionDistance, m_joint.BottomFlushExtensionDistance, m_joint.BeamTopFlangeWeldType, m_joint.BeamBottomFlangeWeldType, m_joint.BeamTopFlangeWeldSize, m_joint.BeamBottomFlangeWeldSize, m_joint.BeamWebWeldSize, m_joint.BeamWebWeld.Fexx, m_joint.BeamTopFlangeWeld.Fexx, m_joint.BeamBottomFlangeWeld.Fexx, new BoltsRowsInfo(GetOuterTopBoltNRow(), m_joint.OuterTopBoltBeamFlangeDistance, 0), new BoltsRowsInfo(m_joint.InnerTopBoltRow, m_joint.InnerTopBoltBeamFlangeDistance, m_joint.InnerTopBoltSpaV),
                 new BoltsRowsInfo(GetOuterBottomBoltNRow(), m_joint.OuterBottomBeamFlangeDistance, 0), new BoltsRowsInfo(m_joint.InnerBottomBoltRow, m_joint.InnerBottomBoltBeamFlangeDistance, m_joint.InnerBottomBoltSpaV), m_joint.BEPlateType, WebDoublerLocation.None, TransverseStiffenerLocation.None);
-            if (m_joint.BeamType == MemberSectionType.Haunches || (m_joint.BeamType == MemberSectionType.Built_up_I && m_joint.IncludeMiniHaunch))
+            if (m_joint.BeamType == MemberSectionType.Haunched || (m_joint.BeamType == MemberSectionType.BUILT_UP && m_joint.IncludeMiniHaunch))
                 plate.AssignHaunchInfo(CreateHaunchInfo(), CreateInnerHaunchBoltsRowsInfo(), CreateOuterHaunchBoltsRowsInfo());
             return plate;
         }

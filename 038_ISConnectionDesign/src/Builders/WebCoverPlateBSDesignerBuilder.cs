@@ -70,13 +70,13 @@ namespace ISConnectionDesign.Builders
         BoltGroupDesignInfo CreateBoltsLeftDesignInfo()
         {
             return new BoltGroupDesignInfo(
-                boltDiameter: m_joint.LeftBeamBolts.Diameter,
-                boltArea: m_joint.LeftBeamBolts.Area,
-                verticalSpacing: m_joint.LeftPlateBeamSpaV,
-                horizontalSpacing: m_joint.LeftPlateBeamSpaH,
-                longitudinalDistanceToEdge: m_joint.LeftLongDistToEdge,
-                boltGrade: m_joint.LeftBeamBolts.Grade,
-                endDistanceSlipClass: m_joint.LeftBeamBolts.SlipClass);
+                diameter: m_joint.LeftBeamBolts.Diameter,
+                area: m_joint.LeftBeamBolts.Area,
+                longitudinalSapacing: m_joint.LeftPlateBeamSpaV,
+                transverseSpacing: m_joint.LeftPlateBeamSpaH,
+                internalEdgeDistance: m_joint.LeftLongDistToEdge,
+                grade: m_joint.LeftBeamBolts.Grade,
+                slipClass: m_joint.LeftBeamBolts.SlipClass);
         }
 
         /// <summary>
@@ -121,12 +121,12 @@ namespace ISConnectionDesign.Builders
             }
 
             return new MemberSpliceDesignInfo(
-                memberGrade: m_joint.LeftBeamMaterial,
+                material: m_joint.LeftBeamMaterial,
                 dimensions: dimensions,
                 properties: properties,
                 holeType: m_joint.LeftBeamHoleType,
-                verticalSlot: m_joint.LeftBeamVertSlot,
-                setbackDistance: m_joint.Setback);
+                vertSlot: m_joint.LeftBeamVertSlot,
+                gap: m_joint.Setback);
         }
 
         /// <summary>
@@ -135,13 +135,13 @@ namespace ISConnectionDesign.Builders
         BoltGroupDesignInfo CreateBoltsRigthDesignInfo()
         {
             return new BoltGroupDesignInfo(
-                boltDiameter: m_joint.RightBeamBolts.Diameter,
-                boltArea: m_joint.RightBeamBolts.Area,
-                verticalSpacing: m_joint.RightPlateBeamSpaV,
-                horizontalSpacing: m_joint.RightPlateBeamSpaH,
-                longitudinalDistanceToEdge: m_joint.RightLongDistToEdge,
-                boltGrade: m_joint.RightBeamBolts.Grade,
-                endDistanceSlipClass: m_joint.RightBeamBolts.SlipClass);
+                diameter: m_joint.RightBeamBolts.Diameter,
+                area: m_joint.RightBeamBolts.Area,
+                longitudinalSapacing: m_joint.RightPlateBeamSpaV,
+                transverseSpacing: m_joint.RightPlateBeamSpaH,
+                internalEdgeDistance: m_joint.RightLongDistToEdge,
+                grade: m_joint.RightBeamBolts.Grade,
+                slipClass: m_joint.RightBeamBolts.SlipClass);
         }
 
         /// <summary>
@@ -181,12 +181,12 @@ namespace ISConnectionDesign.Builders
             }
 
             return new MemberSpliceDesignInfo(
-                memberGrade: m_joint.RightBeamMaterial,
+                material: m_joint.RightBeamMaterial,
                 dimensions: dimensions,
                 properties: properties,
                 holeType: m_joint.RightBeamHoleType,
-                verticalSlot: m_joint.RightBeamVertSlot,
-                setbackDistance: m_joint.Setback);
+                vertSlot: m_joint.RightBeamVertSlot,
+                gap: m_joint.Setback);
         }
 
         /// <summary>
@@ -220,21 +220,21 @@ namespace ISConnectionDesign.Builders
         public WebCoverPlateBSDesign CreateDesigner()
         {
             var designer = new WebCoverPlateBSDesign(
-                designLoads: m_designLoads,
+                loads: m_designLoads,
                 designer: m_designer,
                 optimizer: m_optimizer,
-                designCode: m_designCode,
+                designCodeEN: m_designCode,
 
-                leftBeamBoltInfo: CreateBoltsLeftDesignInfo(),
-                leftBeamPlateInfo: CreateWebPlateLeftDesignInfo(),
-                leftMemberDesignInfo: CreateMemberLeftDesignInfo(),
+                boltsLeft: CreateBoltsLeftDesignInfo(),
+                webPlateLeft: CreateWebPlateLeftDesignInfo(),
+                memberLeft: CreateMemberLeftDesignInfo(),
 
-                rightBeamBoltInfo: CreateBoltsRigthDesignInfo(),
-                rightBeamPlateInfo: CreateWebPlateRightDesignInfo(),
-                rightMemberDesignInfo: CreateMemberRightDesignInfo(),
+                boltsRight: CreateBoltsRigthDesignInfo(),
+                webPlateRight: CreateWebPlateRightDesignInfo(),
+                memberRight: CreateMemberRightDesignInfo(),
 
                 optimizableParameters: CreateOptimizableParameters(),
-                considerSlipResistanceAtBeam: m_designParameters.ConsiderSlipResistanceAtBeam);
+                slipResistanceApplicable: m_designParameters.ConsiderSlipResistanceAtBeam);
 
             // When optimisation finishes, the chosen thickness and bolt grid go back onto the
             // joint. Edge distances and spacing are not updated here.

@@ -67,13 +67,13 @@ namespace ISConnectionDesign.Builders
         BoltGroupDesignInfo CreateBoltsTopDesignInfo()
         {
             return new BoltGroupDesignInfo(
-                boltDiameter: m_joint.TopColumnBolts.Diameter,
-                boltArea: m_joint.TopColumnBolts.Area,
-                verticalSpacing: m_joint.TopColumnPlateSpaV,
-                horizontalSpacing: m_joint.TopColumnPlateSpaH,
-                longitudinalDistanceToEdge: m_joint.TopLongDistToEdge,
-                boltGrade: m_joint.TopColumnBolts.Grade,
-                endDistanceSlipClass: m_joint.TopColumnBolts.SlipClass);
+                diameter: m_joint.TopColumnBolts.Diameter,
+                area: m_joint.TopColumnBolts.Area,
+                longitudinalSapacing: m_joint.TopColumnPlateSpaV,
+                transverseSpacing: m_joint.TopColumnPlateSpaH,
+                internalEdgeDistance: m_joint.TopLongDistToEdge,
+                grade: m_joint.TopColumnBolts.Grade,
+                slipClass: m_joint.TopColumnBolts.SlipClass);
         }
 
         /// <summary>
@@ -116,12 +116,12 @@ namespace ISConnectionDesign.Builders
             }
 
             return new MemberSpliceDesignInfo(
-                memberGrade: m_joint.TopColumnMaterial,
+                material: m_joint.TopColumnMaterial,
                 dimensions: dimensions,
                 properties: properties,
                 holeType: m_joint.TopColumnHoleType,
-                verticalSlot: m_joint.TopColumnVertSlot,
-                setbackDistance: m_joint.Setback);
+                vertSlot: m_joint.TopColumnVertSlot,
+                gap: m_joint.Setback);
         }
 
         /// <summary>
@@ -130,13 +130,13 @@ namespace ISConnectionDesign.Builders
         BoltGroupDesignInfo CreateBoltsBottomDesignInfo()
         {
             return new BoltGroupDesignInfo(
-                boltDiameter: m_joint.BottomColumnBolts.Diameter,
-                boltArea: m_joint.BottomColumnBolts.Area,
-                verticalSpacing: m_joint.BottomColumnPlateSpaV,
-                horizontalSpacing: m_joint.BottomColumnPlateSpaH,
-                longitudinalDistanceToEdge: m_joint.BottomLongDistToEdge,
-                boltGrade: m_joint.BottomColumnBolts.Grade,
-                endDistanceSlipClass: m_joint.BottomColumnBolts.SlipClass);
+                diameter: m_joint.BottomColumnBolts.Diameter,
+                area: m_joint.BottomColumnBolts.Area,
+                longitudinalSapacing: m_joint.BottomColumnPlateSpaV,
+                transverseSpacing: m_joint.BottomColumnPlateSpaH,
+                internalEdgeDistance: m_joint.BottomLongDistToEdge,
+                grade: m_joint.BottomColumnBolts.Grade,
+                slipClass: m_joint.BottomColumnBolts.SlipClass);
         }
 
         /// <summary>
@@ -179,12 +179,12 @@ namespace ISConnectionDesign.Builders
             }
 
             return new MemberSpliceDesignInfo(
-                memberGrade: m_joint.BottomColumnMaterial,
+                material: m_joint.BottomColumnMaterial,
                 dimensions: dimensions,
                 properties: properties,
                 holeType: m_joint.BottomColumnHoleType,
-                verticalSlot: m_joint.BottomColumnVertSlot,
-                setbackDistance: m_joint.Setback);
+                vertSlot: m_joint.BottomColumnVertSlot,
+                gap: m_joint.Setback);
         }
 
         /// <summary>
@@ -219,21 +219,21 @@ namespace ISConnectionDesign.Builders
         public WebCoverPlateCSDesign CreateDesigner()
         {
             var designer = new WebCoverPlateCSDesign(
-                designLoads: m_designLoads,
+                loads: m_designLoads,
                 designer: m_designer,
                 optimizer: m_optimizer,
                 designCode: m_designCode,
 
-                leftBeamBoltInfo: CreateBoltsTopDesignInfo(),
-                leftBeamPlateInfo: CreateWebPlateTopDesignInfo(),
-                leftMemberDesignInfo: CreateMemberTopDesignInfo(),
+                boltsTop: CreateBoltsTopDesignInfo(),
+                webPlateTop: CreateWebPlateTopDesignInfo(),
+                memberTop: CreateMemberTopDesignInfo(),
 
-                rightBeamBoltInfo: CreateBoltsBottomDesignInfo(),
-                rightBeamPlateInfo: CreateWebPlateBottomDesignInfo(),
-                rightMemberDesignInfo: CreateMemberBottomDesignInfo(),
+                boltsBottom: CreateBoltsBottomDesignInfo(),
+                webPlateBottom: CreateWebPlateBottomDesignInfo(),
+                memberBottom: CreateMemberBottomDesignInfo(),
 
                 optimizableParameters: CreateOptimizableParameters(),
-                considerSlipResistanceAtBeam: m_designParameters.ConsiderSlipResistanceAtBeam);
+                slipResistanceApplicable: m_designParameters.ConsiderSlipResistanceAtBeam);
 
             // After optimisation, the thickness and the top and bottom bolt grids are copied back
             // to the joint; spacing and edge distances are left as they were.

@@ -89,7 +89,7 @@ namespace ISConnectionDesign.Connections
       ConcreteAreaPlateAreaRatio = 1.0;
       ShearKeyType = ShearKeyType.None;
       ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
-      ShearLugOrientation = BasePlateShearLugOrientation.LongitudinalAxis;
+      ShearLugOrientation = BasePlateShearLugOrientation.Longitudinal;
       ConsiderShearLugWidthAsBasePlate = true;
       ShearLugWidth = Quantity.ParsePersistenceString("100 mm");
       ShearLugDepth = Quantity.ParsePersistenceString("100 mm");
@@ -118,7 +118,7 @@ namespace ISConnectionDesign.Connections
       AnchorsLeV = Quantity.ParsePersistenceString("50 mm");
       AnchorsLeH = Quantity.ParsePersistenceString("50 mm");
       AnchorsSpa = Quantity.ParsePersistenceString("75 mm");
-      AnchorType = AnchorTypes.Cast;
+      AnchorType = AnchorTypes.CAST_IN_PLACE;
       AnchorHeadType = AnchorHeadTypes.Nut;
       AnchorLockNutProvided = true;
       Anchor = mDatabase.Anchors.Default.Name;
@@ -559,7 +559,7 @@ namespace ISConnectionDesign.Connections
           return false;
         case 70:
           // Head type is only relevant for cast anchors.
-          return AnchorType == AnchorTypes.Cast;
+          return AnchorType == AnchorTypes.CAST_IN_PLACE;
         case 81:
           return AnchorTensionReinforcement;
         case 82:
@@ -1401,7 +1401,7 @@ namespace ISConnectionDesign.Connections
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeIWithoutStiffener_Visible() {
       // Generic sections other than round ones use the I-shape drawing.
-      return MatchesShape(ColumnSection, SectionShapes.IShaped) || MatchesShape(ColumnSection, SectionShapes.GenericExceptRound);
+      return MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.GenericExceptRound);
     }
     /// <summary>
     /// ISBasePlateShapeHSSRectWithoutStiffener_Visible.
@@ -1423,14 +1423,14 @@ namespace ISConnectionDesign.Connections
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeIWithPlateStiffener_Visible() {
       // Stiffened drawings require both a matching shape and the matching BasePlateConnectionType.
-      return (MatchesShape(ColumnSection, SectionShapes.IShaped) || MatchesShape(ColumnSection, SectionShapes.GenericExceptRound)) && BasePlateConnectionType == BasePlateType.WithStiffeners;
+      return (MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.GenericExceptRound)) && BasePlateConnectionType == BasePlateType.WithStiffeners;
     }
     /// <summary>
     /// ISBasePlateShapeIWithChannelStiffener_Visible.
     /// </summary>
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeIWithChannelStiffener_Visible() {
-      return (MatchesShape(ColumnSection, SectionShapes.IShaped) || MatchesShape(ColumnSection, SectionShapes.GenericExceptRound)) && BasePlateConnectionType == BasePlateType.WithChannels;
+      return (MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.GenericExceptRound)) && BasePlateConnectionType == BasePlateType.WithChannels;
     }
     /// <summary>
     /// ISBasePlateShapeHSSRectWithPlateStiffener_Visible.
@@ -1451,7 +1451,7 @@ namespace ISConnectionDesign.Connections
     /// </summary>
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeC_Visible() {
-      return MatchesShape(ColumnSection, SectionShapes.GenericChannel);
+      return MatchesShape(ColumnSection, SectionShapes.C);
     }
     /// <summary>
     /// Checks if connection can take a model joint.

@@ -85,7 +85,7 @@ using ConnectionDesignFramework.Registry;
 			this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
 			this.Setback = Quantity.ParsePersistenceString("10 mm");
 			this.BeamFlangePosition = BuiltUpIFlangePosition.@long;
-			this.Rotation = SectionRotationAngle.Zero;
+			this.Rotation = SectionRotationAngle.Angle_0;
 			this.Dc1 = Quantity.ParsePersistenceString("0 mm");
 			this.Ct = Quantity.ParsePersistenceString("0 mm");
 			this.Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -113,9 +113,9 @@ using ConnectionDesignFramework.Registry;
 			this.BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
 			// Holes default to standard, so the slot-direction inputs start inactive.
 			this.BeamPlateBoltsBoltHT = HoleTypes.Standard;
-			this.BeamPlateBoltsBoltVertSlot = SlotDirection.horizontal;
+			this.BeamPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
 			this.BeamSidePlateBoltHT = HoleTypes.Standard;
-			this.BeamSidePlateBoltVertSlot = SlotDirection.horizontal;
+			this.BeamSidePlateBoltVertSlot = SlotDirection.Horizontal;
 			this.SupportPlateBoltsBolted = ConnectionTypes.Bolted;
 			this.SupportCentreOfPressure = Quantity.ParsePersistenceString("25 mm");
 			this.SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -124,9 +124,9 @@ using ConnectionDesignFramework.Registry;
 			this.SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
 			this.SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
 			this.SupportPlateBoltsBoltHT = HoleTypes.Standard;
-			this.SupportPlateBoltsBoltVertSlot = SlotDirection.horizontal;
+			this.SupportPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
 			this.SupSidePlateBoltHT = HoleTypes.Standard;
-			this.SupSidePlateBoltVertSlot = SlotDirection.horizontal;
+			this.SupSidePlateBoltVertSlot = SlotDirection.Horizontal;
 		}
 
 
@@ -349,7 +349,7 @@ using ConnectionDesignFramework.Registry;
 						return 0; //Variable has not been defined
 					if (mDatabase.Sections[this.SupportSection] == null)
 						return 1; //Invalid Section Database Selection
-					if (!this.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.RSHS))
+					if (!this.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
 						return 7;
 					break;
 				case 24: //LABEL_SER_00000022
@@ -415,7 +415,7 @@ using ConnectionDesignFramework.Registry;
 						return 6;
 					break;
 				case 44:
-					if (!(this.MatchesShape(SupportSection, SectionShapes.RSHS) && SupportPlateBoltsBolted == ConnectionTypes.Welded) && !this.MatchesShape(this.SupportSection, SectionShapes.I))
+					if (!(this.MatchesShape(SupportSection, SectionShapes.HSS_RECT) && SupportPlateBoltsBolted == ConnectionTypes.Welded) && !this.MatchesShape(this.SupportSection, SectionShapes.I))
 						return 12;
 					break;
 				case 46: // LABEL_SER_00000093
@@ -580,11 +580,11 @@ using ConnectionDesignFramework.Registry;
 				case 41:
 					// Slot direction matters only for slotted hole types, Slt or LSlt. A standard
 					// hole leaves it inactive.
-					return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slt || BeamPlateBoltsBoltHT == HoleTypes.LSlt);
+					return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
 				case 42:
 					return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 43:
-					return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slt || BeamSidePlateBoltHT == HoleTypes.LSlt);
+					return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slotted || BeamSidePlateBoltHT == HoleTypes.LongSlot);
 				case 44:
 					return false;
 				case 45:
@@ -602,11 +602,11 @@ using ConnectionDesignFramework.Registry;
 				case 51:
 					return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 52:
-					return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slt || SupportPlateBoltsBoltHT == HoleTypes.LSlt);
+					return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slotted || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
 				case 53:
 					return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 54:
-					return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slt || SupSidePlateBoltHT == HoleTypes.LSlt);
+					return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slotted || SupSidePlateBoltHT == HoleTypes.LongSlot);
 				default:
 					return base.IsActive(ID);
 			}
@@ -1302,7 +1302,7 @@ using ConnectionDesignFramework.Registry;
 		/// </summary>
 		public bool ISCleatAngleRHSBCF_Visible()
 		{
-			return this.MatchesShape(this.SupportSection, SectionShapes.RSHS) && this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+			return this.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT) && this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 		}
 
 		/// <summary>

@@ -76,7 +76,7 @@ namespace ISConnectionDesign.Connections
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.FlangeToLeft;
-            Rotation = SectionRotationAngle.DegreeZero;
+            Rotation = SectionRotationAngle.Angle_0;
             // Zero cope depths and lengths mean an uncoped beam. The notched-drawing visibility
             // methods test for values greater than 0.
             Dc1 = Quantity.ParsePersistenceString("0 mm");
@@ -94,7 +94,7 @@ namespace ISConnectionDesign.Connections
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
             PosC = ConnectionPosition.OnBeamWeb;
             DistTopEdge = Quantity.ParsePersistenceString("80 mm");
-            BeamPlateBoltsBolted = ConnectionTypes.BoltedConnection;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             // One column and two rows are the smallest counts HasError accepts (Ncol ≥ 1, Nrow ≥
             // 2). With Ncol = 1, the horizontal spacing is inactive.
@@ -108,7 +108,7 @@ namespace ISConnectionDesign.Connections
             BeamPlateBoltsBoltVertSlot = SlotDirection.Long;
             BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.Long;
-            SupportPlateBoltsBolted = ConnectionTypes.BoltedConnection;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportCentreOfPressure = Quantity.ParsePersistenceString("25 mm");
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNrow = 2;
@@ -233,15 +233,15 @@ namespace ISConnectionDesign.Connections
                     }
                     // The beam must be UHotRolled or RHS; any other shape in the database gives
                     // code 41 before the angle rule is tested.
-                    if (!this.MatchesShape(BeamSection, SectionShapes.UHotRolled, SectionShapes.HSS_RECT))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.C, SectionShapes.HSS_RECT))
                     {
                         return 41;
                     }
                     // A skew or slope of 1 degree or more is accepted only on a UHotRolled beam.
                     // Below 1 degree, any beam shape allowed by the previous check passes. Both
                     // angles must pass for the case to return null.
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.UHotRolled)) || Math.Abs(SkewAngle) < 1) ||
-                        !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.UHotRolled)) || Math.Abs(SlopeAngle) < 1))
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.C)) || Math.Abs(SkewAngle) < 1) ||
+                        !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.C)) || Math.Abs(SlopeAngle) < 1))
                     {
                         return 42;
                     }
@@ -296,7 +296,7 @@ namespace ISConnectionDesign.Connections
 
                     // This applies only to a UHotRolled beam. Other shapes give code 2 whatever
                     // the flange position is.
-                    if (!this.MatchesShape(BeamSection, SectionShapes.UHotRolled))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.C))
                     {
                         return 2;
                     }
@@ -337,7 +337,7 @@ namespace ISConnectionDesign.Connections
                     }
                     // The support must be UHotRolled or Channel. This is the same pair the two
                     // support-type visibility methods distinguish.
-                    if (!this.MatchesShape(SupportSection, SectionShapes.UHotRolled, SectionShapes.C))
+                    if (!this.MatchesShape(SupportSection, SectionShapes.C, SectionShapes.C))
                     {
                         return 7;
                     }
@@ -452,8 +452,8 @@ namespace ISConnectionDesign.Connections
                 case 45://Bolt hole to be in support
                     // Returns 12 unless the support is UHotRolled, or is a Channel with a welded
                     // support connection. A bolted Channel support is therefore rejected.
-                    if ((!this.MatchesShape(SupportSection, SectionShapes.C) || SupportPlateBoltsBolted != ConnectionTypes.WeldedConnection) &&
-                        (!this.MatchesShape(SupportSection, SectionShapes.UHotRolled)))
+                    if ((!this.MatchesShape(SupportSection, SectionShapes.C) || SupportPlateBoltsBolted != ConnectionTypes.Welded) &&
+                        (!this.MatchesShape(SupportSection, SectionShapes.C)))
                     {
                         return 12;
                     }
@@ -612,7 +612,7 @@ namespace ISConnectionDesign.Connections
                 case 14: return false;
                 // This is tied to a UHotRolled beam, the only shape the HasError angle rule allows
                 // to carry a slope.
-                case 15: return (this.MatchesShape(BeamSection, SectionShapes.UHotRolled));
+                case 15: return (this.MatchesShape(BeamSection, SectionShapes.C));
                 case 18: return false;
                 case 19:
                     // Rotation is offered only for an RHS beam.
@@ -621,33 +621,33 @@ namespace ISConnectionDesign.Connections
                 case 28: return false;
                 // The distance from the top edge applies only when the connection is on the
                 // flange. DistTopEdge_Visible uses the opposite test.
-                case 32: return (PosC == ConnectionPosition.OnFlange);
+                case 32: return (PosC == ConnectionPosition.On_the_flange);
                 case 33: return false;
-                case 34: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 35: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 36: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
+                case 34: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 35: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 36: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // Horizontal spacing matters only with more than one column of bolts.
-                case 37: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection) && (BeamPlateBoltsNcol > 1);
-                case 38: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 39: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 40: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 41: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
+                case 37: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) && (BeamPlateBoltsNcol > 1);
+                case 38: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 39: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 40: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 41: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // A slot direction is meaningful only for oversize or slotted holes, so it is
                 // active only for those hole types.
-                case 42: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection) && (BeamPlateBoltsBoltHT == HoleTypes.OversizeSlip || BeamPlateBoltsBoltHT == HoleTypes.ShortOrLongSlip);
-                case 43: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 44: return (BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection) && (BeamSidePlateBoltHT == HoleTypes.OversizeSlip || BeamSidePlateBoltHT == HoleTypes.ShortOrLongSlip);
+                case 42: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) && (BeamPlateBoltsBoltHT == HoleTypes.OversizeSlip || BeamPlateBoltsBoltHT == HoleTypes.ShortOrLongSlip);
+                case 43: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 44: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) && (BeamSidePlateBoltHT == HoleTypes.OversizeSlip || BeamSidePlateBoltHT == HoleTypes.ShortOrLongSlip);
                 case 45: return false;
-                case 46: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 47: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 48: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 49: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 50: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 51: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 52: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 53: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection) && (SupportPlateBoltsBoltHT == HoleTypes.OversizeSlip || SupportPlateBoltsBoltHT == HoleTypes.ShortOrLongSlip);
-                case 54: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection);
-                case 55: return (SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection) && (SupSidePlateBoltHT == HoleTypes.OversizeSlip || SupSidePlateBoltHT == HoleTypes.ShortOrLongSlip);
+                case 46: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 47: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 48: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 49: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 50: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 51: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 52: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 53: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted) && (SupportPlateBoltsBoltHT == HoleTypes.OversizeSlip || SupportPlateBoltsBoltHT == HoleTypes.ShortOrLongSlip);
+                case 54: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 55: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted) && (SupSidePlateBoltHT == HoleTypes.OversizeSlip || SupSidePlateBoltHT == HoleTypes.ShortOrLongSlip);
             }
             // Any ID not listed falls back to the base rule.
             return base.IsActive(ID);
@@ -1201,24 +1201,24 @@ namespace ISConnectionDesign.Connections
         {
             // The double-angle and single-angle views are mutually exclusive. Both need a bolted
             // beam side, so a welded beam side shows neither.
-            return Double && BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection;
+            return Double && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool ISCleatSingleAngle_Visible()
         {
-            return !Double && BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection;
+            return !Double && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool ISCleatAngleBCW_Visible()
         {
             // Both support views need a bolted beam side. They split on the support shape
             // (UHotRolled or Channel), the same pair HasError allows for the support.
-            return MatchesShape(this.SupportSection, SectionShapes.UHotRolled) && BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection;
+            return MatchesShape(this.SupportSection, SectionShapes.C) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool ISCleatAngleRHSBCW_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.C) && BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection;
+            return MatchesShape(this.SupportSection, SectionShapes.C) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool ENSingleNotchedSup_Visible()
@@ -1245,14 +1245,14 @@ namespace ISConnectionDesign.Connections
         public bool ConnectorAngleLength_Visible()
         {
             // The angle length is shown if either side is bolted.
-            return BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection || SupportPlateBoltsBolted == ConnectionTypes.BoltedConnection;
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool DistTopEdge_Visible()
         {
             // This is the opposite of IsActive(32): the drawing element shows when the distance
             // input is not in use.
-            return PosC != ConnectionPosition.OnFlange;
+            return PosC != ConnectionPosition.On_the_flange;
         }
 
         #endregion

@@ -64,14 +64,14 @@ namespace ISConnectionDesign.Connections
       // Quantity defaults are parsed from persistence strings, so they carry their units. For
       // example, "5 mt" gives a 5 m member length and "80 mm" gives 80 mm.
       MemberLength1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("5 mt");
-      centered = GirderBeamAlignment.centered;
+      centered = GirderBeamAlignment.Centered;
       DistTopGirder = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
       SkewAngle = 0;
       SlopeAngle = 0;
       ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
       BeamFlangePosition = BuiltUpIFlangePosition.Outside;
-      Rotation = SectionRotationAngle.Zero;
+      Rotation = SectionRotationAngle.Angle_0;
       Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
@@ -276,7 +276,7 @@ namespace ISConnectionDesign.Connections
 
           // The beam section must be a TWFL or a TSTUB shape. The existence check above runs
           // first, so this test only sees a name the database resolves.
-          if (!MatchesShape(BeamSection, SectionShapes.TWFL, SectionShapes.TSTUB))
+          if (!MatchesShape(BeamSection, SectionShapes.TWFL, SectionShapes.T))
           {
             return 41;
           }
@@ -284,7 +284,7 @@ namespace ISConnectionDesign.Connections
           // Error 42 unless the skew is under 1 in magnitude, or it is non-zero and the beam is a
           // TWFL shape. A TSTUB beam with a skew of 0.5 passes; the same beam with a skew of 2
           // fails. A TWFL beam passes either way.
-          if (!((Math.Abs(SkewAngle) > MathExtensions::MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TWFL))
+          if (!((Math.Abs(SkewAngle) > MathExtensions::MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TWFL))
               || Math.Abs(SkewAngle) < 1.0))
           {
             return 42;
@@ -292,7 +292,7 @@ namespace ISConnectionDesign.Connections
 
           // The slope gets the same rule as the skew above, with the same error 42. A non-TWFL
           // beam must keep the slope magnitude under 1.
-          if (!((Math.Abs(SlopeAngle) > MathExtensions::MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TWFL))
+          if (!((Math.Abs(SlopeAngle) > MathExtensions::MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TWFL))
               || Math.Abs(SlopeAngle) < 1.0))
           {
             return 42;
@@ -340,7 +340,7 @@ namespace ISConnectionDesign.Connections
 
           // The limit is exclusive with a small tolerance: a skew of 14.9 passes, while 15 or -15
           // gives error 3.
-          if (Math.Abs(SkewAngle) >= 15 + MathExtensions::MathEx.ZERO)
+          if (Math.Abs(SkewAngle) >= 15 + MathExtensions::MathExtensions.MathEx.ZERO)
           {
             return 3;
           }
@@ -349,7 +349,7 @@ namespace ISConnectionDesign.Connections
         case 17:
 
           // A slope of 44.9 passes, while 45 or -45 gives error 4.
-          if (Math.Abs(SlopeAngle) >= 45 + MathExtensions::MathEx.ZERO)
+          if (Math.Abs(SlopeAngle) >= 45 + MathExtensions::MathExtensions.MathEx.ZERO)
           {
             return 4;
           }
@@ -745,7 +745,7 @@ namespace ISConnectionDesign.Connections
         case 20:
           return false;
         case 21:
-          return MatchesShape(BeamSection, SectionShapes.TSTUB);
+          return MatchesShape(BeamSection, SectionShapes.T);
         case 28:
           return false;
         case 29:
@@ -862,7 +862,7 @@ namespace ISConnectionDesign.Connections
       }
       // Doubles are equal when they differ by no more than MathEx.ZERO. Unit quantities and enums
       // use the != operator instead.
-      if (IsActive(10) && Math.Abs(target.FrictionCoefficient - FrictionCoefficient) > MathExtensions::MathEx.ZERO)
+      if (IsActive(10) && Math.Abs(target.FrictionCoefficient - FrictionCoefficient) > MathExtensions::MathExtensions.MathEx.ZERO)
       {
         return false;
       }
@@ -889,11 +889,11 @@ namespace ISConnectionDesign.Connections
       {
         return false;
       }
-      if (IsActive(16) && Math.Abs(target.SkewAngle - SkewAngle) > MathExtensions::MathEx.ZERO)
+      if (IsActive(16) && Math.Abs(target.SkewAngle - SkewAngle) > MathExtensions::MathExtensions.MathEx.ZERO)
       {
         return false;
       }
-      if (IsActive(17) && Math.Abs(target.SlopeAngle - SlopeAngle) > MathExtensions::MathEx.ZERO)
+      if (IsActive(17) && Math.Abs(target.SlopeAngle - SlopeAngle) > MathExtensions::MathExtensions.MathEx.ZERO)
       {
         return false;
       }
@@ -1840,7 +1840,7 @@ namespace ISConnectionDesign.Connections
       }
 
       // Only a positive skew above MathEx.ZERO adds error 18; a zero or negative skew does not.
-      if (model.Beam.SkewAngle > MathExtensions::MathEx.ZERO)
+      if (model.Beam.SkewAngle > MathExtensions::MathExtensions.MathEx.ZERO)
       {
         errors.Add(18);
       }

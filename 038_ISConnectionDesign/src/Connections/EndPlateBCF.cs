@@ -67,8 +67,8 @@ namespace ISConnectionDesign.Connections
             this.SkewAngle = 0.0f;
             this.SlopeAngle = 0.0f;
             this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-            this.BeamFlangePosition = BuiltUpIFlangePosition.Top;
-            this.Rotation = SectionRotationAngle.Deg0;
+            this.BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            this.Rotation = SectionRotationAngle.Angle_0;
             this.Dc1 = Quantity.ParsePersistenceString("0 mm");
             this.Ct = Quantity.ParsePersistenceString("0 mm");
             this.Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -76,7 +76,7 @@ namespace ISConnectionDesign.Connections
             this.SupportSection = this.mDatabase.Sections.DefaultI.Name;
             this.SupportPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
             this.ColumnEnd = false;
-            this.SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            this.SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             this.FullDepthEndPlate = false;
             this.tp = Quantity.ParsePersistenceString("6 mm");
             this.EndPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
@@ -169,8 +169,8 @@ namespace ISConnectionDesign.Connections
                 case 9:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (this.mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.Undefined, SectionShapes.I)) return 41;
-                    if ((!(Math.Abs(this.SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.Undefined)) && !(Math.Abs(SkewAngle) < 1)) || (!(Math.Abs(this.SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.Undefined)) && !(Math.Abs(SlopeAngle) < 1))) return 42;
+                    if (!MatchesShape(BeamSection, SectionShapes.Unclassified, SectionShapes.I)) return 41;
+                    if ((!(Math.Abs(this.SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.Unclassified)) && !(Math.Abs(SkewAngle) < 1)) || (!(Math.Abs(this.SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.Unclassified)) && !(Math.Abs(SlopeAngle) < 1))) return 42;
                     break;
                 case 10:
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -191,7 +191,7 @@ namespace ISConnectionDesign.Connections
                     if (!(Math.Abs(SlopeAngle) < 45.0 + MathEx.ZERO)) return 4;
                     break;
                 case 15:
-                    if (!MatchesShape(BeamSection, SectionShapes.Undefined)) return 2;
+                    if (!MatchesShape(BeamSection, SectionShapes.Unclassified)) return 2;
                     break;
                 case 17:
                     // Cope depths and lengths may be zero, which means no cope, but not negative.
@@ -210,7 +210,7 @@ namespace ISConnectionDesign.Connections
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (this.mDatabase.Sections[SupportSection] == null) return 1;
                     // The support section must be of shape H or Undefined, or error 7 is returned.
-                    if (!MatchesShape(SupportSection, SectionShapes.Undefined, SectionShapes.H)) return 7;
+                    if (!MatchesShape(SupportSection, SectionShapes.Unclassified, SectionShapes.H_Shape)) return 7;
                     break;
                 case 22:
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -342,8 +342,8 @@ namespace ISConnectionDesign.Connections
                 // the support is considered.
                 case 7: return this.ConsiderSlipResistanceAtSupport;
                 case 8: return this.ConsiderSlipResistanceAtSupport;
-                case 12: return MatchesShape(BeamSection, SectionShapes.Undefined);
-                case 13: return MatchesShape(BeamSection, SectionShapes.Undefined);
+                case 12: return MatchesShape(BeamSection, SectionShapes.Unclassified);
+                case 13: return MatchesShape(BeamSection, SectionShapes.Unclassified);
                 // ID 15 is never active. BeamFlangePosition is therefore never compared, read back
                 // from the joint, or offered for editing.
                 case 15: return false;
@@ -355,7 +355,7 @@ namespace ISConnectionDesign.Connections
                 case 20: return !FullDepthEndPlate;
                 // The support flange position is shown only for an Undefined support section that
                 // is not a symmetric built-up section.
-                case 24: return MatchesShape(SupportSection, SectionShapes.Undefined) && !IsBuiltUpSectionSymmetric(this.SupportSection);
+                case 24: return MatchesShape(SupportSection, SectionShapes.Unclassified) && !IsBuiltUpSectionSymmetric(this.SupportSection);
                 // FlushExtensionDistance and InnerTopBoltBeamFlangeDistance apply only to a
                 // full-depth plate. PosC and Lev apply only to a plate that is not full depth.
                 case 28: return this.FullDepthEndPlate;

@@ -80,7 +80,7 @@ namespace ISConnectionDesign.Connections {
 			this.SkewAngle = 0;
 			this.SlopeAngle = 0;
 			this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-			this.BeamFlangePosition = BuiltUpIFlangePosition.Top;
+			this.BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			this.Rotation = SectionRotationAngle.AROUND_Z;
 			// Zero cope depths and lengths mean an uncoped beam by default. The notch visibility
 			// checks need both a depth and a length above zero to show a cope.
@@ -94,7 +94,7 @@ namespace ISConnectionDesign.Connections {
 			this.SupportSection = mDatabase.Sections.DefaultI.Name;
 			this.SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.ColumnEnd = false;
-			this.SupportFlangePosition = BuiltUpIFlangePosition.Top;
+			this.SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
 			//End Plate
 

@@ -162,7 +162,7 @@ namespace ISConnectionDesign.Connections
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             centered = GirderBeamAlignment.Top;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.Central;
+            BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
             Rotation = SectionRotationAngle.Horizontal;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
@@ -170,7 +170,7 @@ namespace ISConnectionDesign.Connections
             Cb = Quantity.ParsePersistenceString("0 mm");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.Central;
+            SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
             FullDepthEndPlate = false;
             // With the default bolt layout, Nrow 2 passes the minimum check in HasError, and every
             // length that must be positive starts above zero.
@@ -276,7 +276,7 @@ namespace ISConnectionDesign.Connections
                         return 0;
                     else if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    else if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.PGirder))
+                    else if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BuiltupI))
                         return 41;
                     else if (!(System.Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) && !(System.Math.Abs(SkewAngle) < 1))
                         return 42;
@@ -351,7 +351,7 @@ namespace ISConnectionDesign.Connections
                     break;
                 // A full-depth end plate cannot be used with a plate-girder beam.
                 case 26:
-                    if (MatchesShape(BeamSection, SectionShapes.PGirder) && FullDepthEndPlate)
+                    if (MatchesShape(BeamSection, SectionShapes.BuiltupI) && FullDepthEndPlate)
                         return 44;
                     break;
                 case 27:
@@ -504,9 +504,9 @@ namespace ISConnectionDesign.Connections
                 case 13: return MatchesShape(BeamSection, SectionShapes.I);
                 // The gap to the girder top applies only when alignment is Center, even though the
                 // default alignment is Top.
-                case 16: return centered == GirderBeamAlignment.Center;
+                case 16: return centered == GirderBeamAlignment.Centered;
                 case 17: return false;
-                case 18: return MatchesShape(BeamSection, SectionShapes.PGirder);
+                case 18: return MatchesShape(BeamSection, SectionShapes.BuiltupI);
                 case 19: return !FullDepthEndPlate;
                 case 20: return !FullDepthEndPlate;
                 case 21: return !FullDepthEndPlate;

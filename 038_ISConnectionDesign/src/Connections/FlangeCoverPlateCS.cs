@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using General.DataRepository;
 using SteelConnectionElements;
-using ExcelInterface = General.DataRepository.ExcelInterface;
 using General.Core;
 using SteelFrameConnectionElements;
 using MathExtensions;
@@ -22,8 +21,8 @@ namespace ISConnectionDesign.Connections
     /// ObtainEditionVariableData, so renumbering one of them means renumbering all of them.
     /// </summary>
     [Connection(
-        name: "Bentley.IS.FlangeCoverPlateCS", mnemonic: "FCP", fileName: "FlangeCoverPlateIS.html",
-        ID: "{D3665C2A-3AD0-4E12-972D-C5CD217FE321}")]
+        ClassName: "Bentley.IS.FlangeCoverPlateCS", Acronym: "FCP", MainPageUrl: "FlangeCoverPlateIS.html",
+        FeatureID: "{D3665C2A-3AD0-4E12-972D-C5CD217FE321}")]
     [ISConnection("Moment", "ColumnSplice", "Flange-plated")]
     [Model(typeof(IModelJointColumnSplice), typeof(IModelJointDesignSupportBeamIS))]
     [Design(typeof(FlangePlateCSJoint), typeof(DesignParametersIS))]

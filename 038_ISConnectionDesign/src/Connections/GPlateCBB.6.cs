@@ -141,7 +141,7 @@ namespace ISConnectionDesign.Connections
             {
                 // && binds tighter than ||: either the upper-right or the lower-right brace welded
                 // to the column qualifies. Only then does the slope test decide.
-                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Welded || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Welded)
+                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Weld || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Weld)
                 {
                     return (URBrace_SlopeAngle > 20);
                 }
@@ -153,12 +153,12 @@ namespace ISConnectionDesign.Connections
         {
             // Mixed case that needs both right braces: upper-right welded, lower-right cleated.
             // Both must be present and the slope above 20.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Welded && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Weld && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_SP_Right_Visible()
         {
             // Mixed case: upper-right welded, lower-right bolted, both present, slope above 20.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Welded && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolted && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Weld && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolt && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_Right_Visible()
         {
@@ -175,18 +175,18 @@ namespace ISConnectionDesign.Connections
         public bool GussetPlateCBB_CA_DW_Right_Visible()
         {
             // Mixed case: upper-right cleated, lower-right welded, both present, slope above 20.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Welded && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Weld && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_SP_Right_Visible()
         {
             // Mixed case: upper-right cleated, lower-right bolted, both present, slope above 20.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolted && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolt && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_Right_Visible()
         {
             if (!HasFullEndPlateAtRightSide)
             {
-                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolted || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolted)
+                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolt || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolt)
                 {
                     return (URBrace_SlopeAngle > 20);
                 }
@@ -197,18 +197,18 @@ namespace ISConnectionDesign.Connections
         public bool GussetPlateCBB_SP_CA_Right_Visible()
         {
             // Mixed case: upper-right bolted, lower-right cleated, both present, slope above 20.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolted && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolt && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_DW_Right_Visible()
         {
             // Mixed case: upper-right bolted, lower-right welded, both present, slope above 20.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolted && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Welded && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolt && HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Weld && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_RightCleat_Visible()
         {
             if (!HasFullEndPlateAtRightSide)
             {
-                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Welded || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Welded)
+                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Weld || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Weld)
                 {
                     // This and the CleatAssembly variant differ only in GussetCleatAssembly, so
                     // for a given state at most one of the pair is shown. Both require no right
@@ -226,7 +226,7 @@ namespace ISConnectionDesign.Connections
         {
             if (!HasFullEndPlateAtRightSide)
             {
-                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Welded || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Welded)
+                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Weld || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Weld)
                 {
                     if (GussetCleatAssembly && !HasRightBeam)
                     {
@@ -271,7 +271,7 @@ namespace ISConnectionDesign.Connections
         {
             if (!HasFullEndPlateAtRightSide)
             {
-                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolted || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolted)
+                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolt || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolt)
                 {
                     if (!GussetCleatAssembly && !HasRightBeam)
                     {
@@ -286,7 +286,7 @@ namespace ISConnectionDesign.Connections
         {
             if (!HasFullEndPlateAtRightSide)
             {
-                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolted || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolted)
+                if (HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolt || HasLRBrace && this.LRColCnx_ClipType == GussetConnectorType.Bolt)
                 {
                     if (GussetCleatAssembly && !HasRightBeam)
                     {
@@ -308,12 +308,12 @@ namespace ISConnectionDesign.Connections
         {
             // Bolted single-brace drawing. Same conditions as the cleated one, e.g. UR bolted, no
             // right beam, no LR brace, slope 15 → shown.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolted && !HasRightBeam && !HasLRBrace && URBrace_SlopeAngle < 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Bolt && !HasRightBeam && !HasLRBrace && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_DW_RightBraceOnly_Visible()
         {
             // Welded single-brace drawing, under the same single-brace, shallow-slope conditions.
-            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Welded && !HasRightBeam && !HasLRBrace && URBrace_SlopeAngle < 20;
+            return (!HasFullEndPlateAtRightSide) && HasURBrace && this.URColCnx_ClipType == GussetConnectorType.Weld && !HasRightBeam && !HasLRBrace && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_EP_Left_Visible()
         {
@@ -327,7 +327,7 @@ namespace ISConnectionDesign.Connections
             {
                 // Checks the upper-left and lower-left column connectors. Either one with the
                 // matching clip type qualifies, because && binds tighter than ||.
-                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Welded || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Welded)
+                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Weld || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Weld)
                 {
                     return (URBrace_SlopeAngle > 20);
                 }
@@ -338,11 +338,11 @@ namespace ISConnectionDesign.Connections
         public bool GussetPlateCBB_DW_CA_Left_Visible()
         {
             // Mixed case needing both left braces: upper-left welded, lower-left cleated.
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Welded && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Weld && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_SP_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Welded && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolted && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Weld && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolt && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_Left_Visible()
         {
@@ -358,17 +358,17 @@ namespace ISConnectionDesign.Connections
         }
         public bool GussetPlateCBB_CA_DW_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Welded && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Weld && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_SP_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolted && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ColumnCleat && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolt && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_Left_Visible()
         {
             if (!HasFullEndPlateAtLeftSide)
             {
-                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolted || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolted)
+                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolt || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolt)
                 {
                     return (URBrace_SlopeAngle > 20);
                 }
@@ -378,17 +378,17 @@ namespace ISConnectionDesign.Connections
         }
         public bool GussetPlateCBB_SP_CA_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolted && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolt && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.ColumnCleat && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_DW_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolted && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Welded && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolt && HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Weld && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_LeftCleat_Visible()
         {
             if (!HasFullEndPlateAtLeftSide)
             {
-                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Welded || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Welded)
+                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Weld || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Weld)
                 {
                     if (!GussetCleatAssembly && !HasRightBeam)
                     {
@@ -403,7 +403,7 @@ namespace ISConnectionDesign.Connections
         {
             if (!HasFullEndPlateAtLeftSide)
             {
-                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Welded || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Welded)
+                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Weld || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Weld)
                 {
                     if (GussetCleatAssembly && !HasRightBeam)
                     {
@@ -448,7 +448,7 @@ namespace ISConnectionDesign.Connections
         {
             if (!HasFullEndPlateAtLeftSide)
             {
-                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolted || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolted)
+                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolt || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolt)
                 {
                     if (!GussetCleatAssembly && !HasRightBeam)
                     {
@@ -463,7 +463,7 @@ namespace ISConnectionDesign.Connections
         {
             if (!HasFullEndPlateAtLeftSide)
             {
-                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolted || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolted)
+                if (HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolt || HasLLBrace && this.LLColCnx_ClipType == GussetConnectorType.Bolt)
                 {
                     if (GussetCleatAssembly && !HasRightBeam)
                     {
@@ -482,17 +482,17 @@ namespace ISConnectionDesign.Connections
         }
         public bool GussetPlateCBB_SP_LeftBraceOnly_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolted && !HasLeftBeam && !HasLLBrace && URBrace_SlopeAngle < 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Bolt && !HasLeftBeam && !HasLLBrace && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_DW_LeftBraceOnly_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Welded && !HasLeftBeam && !HasLLBrace && URBrace_SlopeAngle < 20;
+            return (!HasFullEndPlateAtLeftSide) && HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.Weld && !HasLeftBeam && !HasLLBrace && URBrace_SlopeAngle < 20;
         }
 
         public bool RightBeamColumnPlateDescription_Visible()
         {
             // Bolted right-beam column connector, only when the joint is not Continuous.
-            return HasRightBeam && HasRightBeam && this.RColCnx_ClipType == GussetConnectorType.Bolted && !Continuous;
+            return HasRightBeam && HasRightBeam && this.RColCnx_ClipType == GussetConnectorType.Bolt && !Continuous;
         }
         public bool RightBeamColumnPlateConnectorAngleLength_Visible()
         {
@@ -536,7 +536,7 @@ namespace ISConnectionDesign.Connections
         public bool LeftBeamColumnPlateDescription_Visible()
         {
             // Bolted left-beam column connector, only when the joint is not Continuous.
-            return HasLeftBeam && HasLeftBeam && this.LColCnx_ClipType == GussetConnectorType.Bolted && !Continuous;
+            return HasLeftBeam && HasLeftBeam && this.LColCnx_ClipType == GussetConnectorType.Bolt && !Continuous;
         }
         public bool LeftBeamColumnPlateConnectorAngleLength_Visible()
         {

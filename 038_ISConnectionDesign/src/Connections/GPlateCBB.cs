@@ -138,13 +138,13 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.C: // channel
                     return true;
 
-                case SectionShapes.RH: // rectangle hollow
+                case SectionShapes.HSS_RECT: // rectangle hollow
                 case SectionShapes.T:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.FB: // FB
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.Rectangular: // FB
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return false;
 
                 default:
@@ -159,8 +159,8 @@ namespace ISConnectionDesign.Connections
 
             switch (GetSection(sectionName).Shape)
             {
-                case SectionShapes.RH: // rectangle hollow
-                case SectionShapes.FB: // FB
+                case SectionShapes.HSS_RECT: // rectangle hollow
+                case SectionShapes.Rectangular: // FB
                     return false;
 
                 case SectionShapes.I:
@@ -168,10 +168,10 @@ namespace ISConnectionDesign.Connections
 
                 case SectionShapes.C:
                 case SectionShapes.T:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return true;
 
                 default:
@@ -192,19 +192,19 @@ namespace ISConnectionDesign.Connections
             // a tee-shaped rotation.
             switch (rSection.Shape)
             {
-                case SectionShapes.RH: // rectangle hollow
+                case SectionShapes.HSS_RECT: // rectangle hollow
                     return false;
 
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return true;
 
-                case SectionShapes.FB: // FB 
+                case SectionShapes.Rectangular: // FB 
                     return IsDirectlyConnectedTee(rSection.Shape, rotationAngle);
 
                 default:
@@ -225,19 +225,19 @@ namespace ISConnectionDesign.Connections
             // Welded direct connection also rejects RD, on top of RH.
             switch (rSection.Shape)
             {
-                case SectionShapes.RH: // rectangle hollow
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_RECT: // rectangle hollow
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return false;
 
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
                     return true;
 
-                case SectionShapes.FB: // FB 
+                case SectionShapes.Rectangular: // FB 
                     return IsDirectlyConnectedTee(rSection.Shape, rotationAngle);
 
                 default:
@@ -253,7 +253,7 @@ namespace ISConnectionDesign.Connections
         private bool IsDirectlyConnectedTee(SectionShapes sectionShape, BraceRotationAngle rotationAngle)
         {
             //Looking for teeshaped unit connections (2 change of direction rotations)
-            if (sectionShape != SectionShapes.FB) throw new System.ArgumentException("Invalid section name");
+            if (sectionShape != SectionShapes.Rectangular) throw new System.ArgumentException("Invalid section name");
             if (rotationAngle == BraceRotationAngle.TwoCoupledUpRotations || rotationAngle == BraceRotationAngle.TwoCoupledDownRotations)
             {
                 return true;
@@ -277,15 +277,15 @@ namespace ISConnectionDesign.Connections
             {
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.RH: // rectangle hollow
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // rectangle hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.FB:
+                case SectionShapes.Rectangular:
                     return false;
 
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return true;
 
                 default:
@@ -305,19 +305,19 @@ namespace ISConnectionDesign.Connections
 
             switch (rSection.Shape)
             {
-                case SectionShapes.RH: // rectangle hollow
+                case SectionShapes.HSS_RECT: // rectangle hollow
                     return true;
 
-                case SectionShapes.FB:
+                case SectionShapes.Rectangular:
                     return !IsDirectlyConnectedTee(rSection.Shape, rotationAngle);
 
                 case SectionShapes.I:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.T:
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return false;
 
                 default:
@@ -436,19 +436,19 @@ namespace ISConnectionDesign.Connections
 
             switch (GetSection(sectionName).Shape)
             {
-                case SectionShapes.RH: // rectangle hollow
-                case SectionShapes.FB:
+                case SectionShapes.HSS_RECT: // rectangle hollow
+                case SectionShapes.Rectangular:
                     return false;
 
                 case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.T:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
                     return true;
 
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return !(connectionType == ConnectionTypes.Welded);
 
                 default:
@@ -467,19 +467,19 @@ namespace ISConnectionDesign.Connections
             // connection type.
             switch (rSection.Shape)
             {
-                case SectionShapes.RH: // rectangle hollow
+                case SectionShapes.HSS_RECT: // rectangle hollow
                     return false;
 
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.SHS: // square hollow
+                case SectionShapes.HSS_RECT: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.RD: // circular Rod
+                case SectionShapes.HSS_CALVALIN: // circular Rod
                     return true;
 
-                case SectionShapes.FB: // FB 
+                case SectionShapes.Rectangular: // FB 
                     return IsDirectlyConnectedTee(rSection.Shape, rotationAngle);
 
                 default:

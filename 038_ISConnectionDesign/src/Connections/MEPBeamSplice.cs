@@ -7,6 +7,7 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using General.Core;
+using General.DataRepository;
 using Quantity = Bentley.Structural.Units.Quantity;
 using ISStrings = global::ISConnectionDesign.LanguageStrings.ISStrings;
 using LanguageReport = global::ISConnectionDesign.LanguageStrings.LanguageReport;
@@ -68,7 +69,7 @@ namespace ISConnectionDesign.Connections
             FrictionCoefficient = 0.48;
             // Geometry
             SlopeAngle = 0;
-            BeamType = MemberSectionType.IBeam;
+            BeamType = MemberSectionType.IShape;
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             IncludeMiniHaunch = false;
@@ -91,18 +92,18 @@ namespace ISConnectionDesign.Connections
             BottomFlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
 
             // Welds
-            BeamTopFlangeWeldType = WeldTypeDraw.FullJointPenetration;
+            BeamTopFlangeWeldType = WeldTypeDraw.FullPenetration;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
             BeamTopFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
             
-            BeamBottomFlangeWeldType = WeldTypeDraw.FullJointPenetration;
+            BeamBottomFlangeWeldType = WeldTypeDraw.FullPenetration;
             BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
             BeamBottomFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
 
             WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldSize = Quantity.ParsePersistenceString("10 mm");
 
-            HaunchFlangeWeldType = WeldTypeDraw.FullJointPenetration;
+            HaunchFlangeWeldType = WeldTypeDraw.FullPenetration;
             HaunchFlangeWeld = mDatabase.Welds.Default.Name;
             HaunchFlangeWeldSize = Quantity.ParsePersistenceString("8 mm");
             
@@ -271,7 +272,7 @@ namespace ISConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[MiniHaunchSection] == null)
                         return 1;
-                    if (MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.Wide) == false)
+                    if (MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.I) == false)
                         return 32;
                     break;
 
@@ -292,7 +293,7 @@ namespace ISConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[HaunchSection] == null)
                         return 1;
-                    if (MatchesShape(HaunchSection, SectionShapes.I, SectionShapes.Wide) == false)
+                    if (MatchesShape(HaunchSection, SectionShapes.I, SectionShapes.I) == false)
                         return 32;
                     break;
 
@@ -438,9 +439,9 @@ namespace ISConnectionDesign.Connections
                     break;
 
                 case 52:
-                    if (!(InnerBottomBoltRow > 0 && BeamType == MemberSectionType.IBeam ||
-                        BeamType == MemberSectionType.WBeam ||
-                        (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch)))
+                    if (!(InnerBottomBoltRow > 0 && BeamType == MemberSectionType.IShape ||
+                        BeamType == MemberSectionType.W_H ||
+                        (BeamType == MemberSectionType.IShape && IncludeMiniHaunch)))
                         return 33;
                     break;
 
@@ -771,62 +772,62 @@ namespace ISConnectionDesign.Connections
 
             // Geometry
             if (ID == 14)
-                return BeamType == MemberSectionType.IBeam;
+                return BeamType == MemberSectionType.IShape;
             if (ID == 15)
-                return BeamType == MemberSectionType.IBeam && IncludeMiniHaunch;
+                return BeamType == MemberSectionType.IShape && IncludeMiniHaunch;
             if (ID == 16)
-                return BeamType == MemberSectionType.IBeam && IncludeMiniHaunch;
+                return BeamType == MemberSectionType.IShape && IncludeMiniHaunch;
             if (ID == 17)
-                return BeamType == MemberSectionType.IBeam && IncludeMiniHaunch;
+                return BeamType == MemberSectionType.IShape && IncludeMiniHaunch;
             if (ID == 18)
-                return BeamType == MemberSectionType.WBeam;
+                return BeamType == MemberSectionType.W_H;
             if (ID == 19)
-                return BeamType == MemberSectionType.WBeam;
+                return BeamType == MemberSectionType.W_H;
             // The haunch final depth is never active, whatever the beam type.
             if (ID == 20)
                 return false;
             if (ID == 21)
-                return BeamType == MemberSectionType.WBeam;
+                return BeamType == MemberSectionType.W_H;
 
             // End plate and stiffener
             if (ID == 25)
-                return BEPlateType == ExtendedPlateConfiguration.flush;
+                return BEPlateType == ExtendedPlateConfiguration.Flush;
             // The bottom flush distance is shown for both the flush and the one-way plate. The top
             // distance, ID 25, is shown only for flush.
             if (ID == 26)
-                return BEPlateType == ExtendedPlateConfiguration.flush ||
+                return BEPlateType == ExtendedPlateConfiguration.Flush ||
                     BEPlateType == ExtendedPlateConfiguration.oneWay;
 
             // Welds
             if (ID == 28)
-                return BeamTopFlangeWeldType != WeldTypeDraw.FilletWeld;
+                return BeamTopFlangeWeldType != WeldTypeDraw.Fillet;
             // The weld name and weld size for a flange apply only when its weld type is not
             // fillet. The weld type fields themselves (27, 30) fall to the base rule.
             if (ID == 29)
-                return BeamTopFlangeWeldType != WeldTypeDraw.FilletWeld;
+                return BeamTopFlangeWeldType != WeldTypeDraw.Fillet;
             if (ID == 31)
-                return BeamBottomFlangeWeldType != WeldTypeDraw.FilletWeld;
+                return BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
             if (ID == 32)
-                return BeamBottomFlangeWeldType != WeldTypeDraw.FilletWeld;
+                return BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
             if (ID == 35)
-                return (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true));
+                return (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
             // The haunch flange weld name and size need a full joint penetration type as well as a
             // haunch. ID 35, the type itself, only needs the haunch.
             if (ID == 36)
-                return HaunchFlangeWeldType == WeldTypeDraw.FullJointPenetration &&
-                    (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true));
+                return HaunchFlangeWeldType == WeldTypeDraw.FullPenetration &&
+                    (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
             if (ID == 37)
-                return HaunchFlangeWeldType == WeldTypeDraw.FullJointPenetration &&
-                    (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true));
+                return HaunchFlangeWeldType == WeldTypeDraw.FullPenetration &&
+                    (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
             if (ID == 38)
-                return (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true));
+                return (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
             if (ID == 39)
-                return (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true));
+                return (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
             
             // Bolts
             if (ID == 42)
@@ -834,12 +835,12 @@ namespace ISConnectionDesign.Connections
             // The vertical edge distance and the outer top bolt distance are hidden for the flush
             // plate and shown for the extended configurations.
             if (ID == 44)
-                return BEPlateType != ExtendedPlateConfiguration.flush;
+                return BEPlateType != ExtendedPlateConfiguration.Flush;
             // Slot direction only matters for short or long slotted holes.
             if (ID == 47)
                 return EndPlateBoltsBoltHT == HoleTypes.ShortSlot || EndPlateBoltsBoltHT == HoleTypes.LongSlot;
             if (ID == 48)
-                return BEPlateType != ExtendedPlateConfiguration.flush;
+                return BEPlateType != ExtendedPlateConfiguration.Flush;
             if (ID == 51)
                 return InnerTopBoltRow > 1;
             if (ID == 53)
@@ -851,21 +852,21 @@ namespace ISConnectionDesign.Connections
             // side.
             if (ID == 55)
                 return (BEPlateType == ExtendedPlateConfiguration.stiffened &&
-                    (BeamType != MemberSectionType.WBeam &&
-                    !(BeamType == MemberSectionType.IBeam && IncludeMiniHaunch)));
+                    (BeamType != MemberSectionType.W_H &&
+                    !(BeamType == MemberSectionType.IShape && IncludeMiniHaunch)));
             if (ID == 56)
-                return BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true);
+                return BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true);
             if (ID == 57)
-                return BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true);
+                return BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true);
             if (ID == 58)
-                return (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true)) && InnerHaunchBoltRow > 1;
+                return (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true)) && InnerHaunchBoltRow > 1;
             if (ID == 59)
                 return BEPlateType == ExtendedPlateConfiguration.stiffened &&
-                    (BeamType == MemberSectionType.WBeam ||
-                    (BeamType == MemberSectionType.IBeam && IncludeMiniHaunch));
+                    (BeamType == MemberSectionType.W_H ||
+                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch));
 
             return base.IsActive(ID);
         }
@@ -1633,31 +1634,31 @@ namespace ISConnectionDesign.Connections
 
         public bool ENMEPPlateSpliceFlush_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.flush && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceOneWay_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceBothWays_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
         }
         public bool ENMEPHaunchedSpliceFlush_Visible()
         {
             // Any beam type other than IBeam counts as haunched, not just WBeam.
-            return BEPlateType == ExtendedPlateConfiguration.flush && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.flush && BeamType != MemberSectionType.IBeam;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.Flush && BeamType != MemberSectionType.IShape;
         }
         public bool ENMEPHaunchedSpliceOneWay_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true ||
-                 BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.IBeam;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
+                 BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.IShape;
         }
         public bool ENMEPHaunchedSpliceBothWays_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.IBeam;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.IShape;
         }
         /// <summary>
         /// The 4-column variants test the same conditions as the 2-column ones. BoltColumns is not
@@ -1665,30 +1666,30 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         public bool ENMEPPlateSpliceFlush4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.flush && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceOneWay4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceBothWays4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
         }
         public bool ENMEPHaunchedSpliceFlush4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.flush && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.flush && BeamType != MemberSectionType.IBeam;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.Flush && BeamType != MemberSectionType.IShape;
         }
         public bool ENMEPHaunchedSpliceOneWay4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.IBeam;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.IShape;
         }
         public bool ENMEPHaunchedSpliceBothWays4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IBeam && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.IBeam;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.IShape;
         }
 
         /// <summary>

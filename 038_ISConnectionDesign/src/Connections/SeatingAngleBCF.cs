@@ -1201,7 +1201,7 @@ namespace ISConnectionDesign.Connections
             // These are fixed for this connection and have no input of their own. The support is
             // always Internal, the beam and top angle bolt groups always have one row, and the
             // angles are not symmetric.
-            FAJ.SupportPositionType = SteelFrameConnectionElements.JointType.Internal;
+            FAJ.SupportPositionType = SteelFrameConnectionElements.JointType.Interior;
 
             FAJ.TopAngleBeamBoltsNrow = 1;
 

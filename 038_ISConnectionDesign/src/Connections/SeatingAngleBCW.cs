@@ -72,10 +72,10 @@ namespace ISConnectionDesign.Connections
 			// Zero eccentricity is allowed. Neither HasError nor IsActive restricts it.
 			HorizontalEccentricity = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in");
 			Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-			BeamFlangePosition = BuiltUpIFlangePosition.Top;
+			BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			SupportSection = mDatabase.Sections.DefaultI.Name;
 			SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
-			SupportFlangePosition = BuiltUpIFlangePosition.Top;
+			SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			ColumnEnd = false;
 			SeatAngleSection = mDatabase.Sections.DefaultL.Name;
 			SeatAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -100,9 +100,9 @@ namespace ISConnectionDesign.Connections
 			AngleSupportBoltsLeH = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
 			AngleSupportBoltsLeV = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
 			AngleSupportBoltsHoleType = HoleTypes.Round;
-			AngleSupportBoltsVertSlot = SlotDirection.VerticalSlot;
+			AngleSupportBoltsVertSlot = SlotDirection.Vertical;
 			SupportBoltsHoleType = HoleTypes.Round;
-			SupportBoltsVertSlot = SlotDirection.VerticalSlot;
+			SupportBoltsVertSlot = SlotDirection.Vertical;
 			SupportWeld = mDatabase.Welds.Default.Name;
 			SupportWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("8 mm");
 			// The top angle defaults are filled in even though whether a top angle is used depends
@@ -298,7 +298,7 @@ namespace ISConnectionDesign.Connections
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
 
-					if (!MatchesShape(BeamSection, SectionShapes.BuiltUpISection))
+					if (!MatchesShape(BeamSection, SectionShapes.BuiltupI))
 						return 08;
 
 
@@ -326,7 +326,7 @@ namespace ISConnectionDesign.Connections
 				// Reports on the beam flange position whenever the beam is not a built-up I.
 				// IsActive keeps this input hidden regardless.
 				case 14: 
-					if (!MatchesShape(BeamSection, SectionShapes.BuiltUpISection))
+					if (!MatchesShape(BeamSection, SectionShapes.BuiltupI))
 						return 02;
 
 					break;
@@ -337,7 +337,7 @@ namespace ISConnectionDesign.Connections
 					if (mDatabase.Sections[SupportSection] == null)
 						return 1;
 
-					if (!MatchesShape(SupportSection, SectionShapes.BuiltUpISection, SectionShapes.I))
+					if (!MatchesShape(SupportSection, SectionShapes.BuiltupI, SectionShapes.I))
 						return 07;
 
 
@@ -420,7 +420,7 @@ namespace ISConnectionDesign.Connections
 
 					break;
 				case 29: 
-					if (!(MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltUpISection))
+					if (!(MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltupI))
 						return 12;
 
 					break;
@@ -563,7 +563,7 @@ namespace ISConnectionDesign.Connections
 				case 56: 
 					// Same support rule as case 29, but checked against the top angle's own
 					// support connection type.
-					if (!(MatchesShape(SupportSection, SectionShapes.I) && TopAngleSupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltUpISection))
+					if (!(MatchesShape(SupportSection, SectionShapes.I) && TopAngleSupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltupI))
 						return 12;
 
 					break;
@@ -736,7 +736,7 @@ namespace ISConnectionDesign.Connections
 				case 09:
 					return ConsiderSlipResistanceAtBeam;
 				case 12: 
-					return MatchesShape(SupportSection, SectionShapes.BuiltUpISection);
+					return MatchesShape(SupportSection, SectionShapes.BuiltupI);
 				// The beam and support flange positions are never edited or compared here. They
 				// are still copied, saved and sent to the joint.
 				case 14: 
@@ -744,7 +744,7 @@ namespace ISConnectionDesign.Connections
 				case 17: 
 					return false;
 				case 18: 
-					return MatchesShape(SupportSection, SectionShapes.BuiltUpISection);
+					return MatchesShape(SupportSection, SectionShapes.BuiltupI);
 				// The welded seat length depends on how the angle meets the support, not how it
 				// meets the beam.
 				case 22: 
@@ -1545,14 +1545,14 @@ namespace ISConnectionDesign.Connections
 
 		public bool ISSeatingAngleB_Visible()
 		{
-			return MatchesShape(SupportSection, SectionShapes.BuiltUpISection) && (SupportConnectionType == ConnectionTypes.Bolted || BeamConnectionType == ConnectionTypes.Bolted);
+			return MatchesShape(SupportSection, SectionShapes.BuiltupI) && (SupportConnectionType == ConnectionTypes.Bolted || BeamConnectionType == ConnectionTypes.Bolted);
 		}
 
 		public bool ISSeatingAngleW_Visible()
 		{
 			// By De Morgan this is true when neither leg is bolted. It is the complement of the
 			// bolted view for built-up supports.
-			return MatchesShape(SupportSection, SectionShapes.BuiltUpISection) && (SupportConnectionType != ConnectionTypes.Bolted || !(BeamConnectionType == ConnectionTypes.Bolted));
+			return MatchesShape(SupportSection, SectionShapes.BuiltupI) && (SupportConnectionType != ConnectionTypes.Bolted || !(BeamConnectionType == ConnectionTypes.Bolted));
 		}
 
 		public bool BeamBoltsNrow_Visible()

@@ -65,11 +65,11 @@ namespace ISConnectionDesign.Connections
                 LMemberSection = mDatabase.Sections.DefaultI.Name;
                 LMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
                 LeftBeamFlangePosition = BuiltUpIFlangePosition.ReallyUpper;
-                LeftBeamRotation = SectionRotationAngle.ZeroDegrees;
+                LeftBeamRotation = SectionRotationAngle.Angle_0;
                 RMemberSection = mDatabase.Sections.DefaultI.Name;
                 RMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
                 RightBeamFlangePosition = BuiltUpIFlangePosition.ReallyUpper;
-                RightBeamRotation = SectionRotationAngle.ZeroDegrees;
+                RightBeamRotation = SectionRotationAngle.Angle_0;
                 // One plate thickness and one plate material serve both sides. No right-side plate
                 // thickness or material exists.
                 PlateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
@@ -197,7 +197,7 @@ namespace ISConnectionDesign.Connections
                             // Zero is allowed here, unlike the strict checks below. The negated
                             // form also rejects a NaN value.
                             if (!(Setback.ToDouble() >= 0.0))
-                            { return ISErrors.ERROR_SER_00000005; }
+                            { return ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                         }
                         break;
                     case 12:
@@ -205,55 +205,55 @@ namespace ISConnectionDesign.Connections
                             // Checks run in order: blank name, then unknown to the database, then
                             // wrong shape. Only the first failure is reported.
                             if (string.IsNullOrWhiteSpace(LMemberSection))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Sections[LMemberSection] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
-                            if (!MatchesShape(LMemberSection, SectionShapes.RollI, SectionShapes.I))
-                            { return ISErrors.ERROR_SER_00000029; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
+                            if (!MatchesShape(LMemberSection, SectionShapes.I, SectionShapes.I))
+                            { return ConnectionErrors.MustBeIorCSection; }
                         }
                         break;
                     case 13:
                         {
                             if (string.IsNullOrWhiteSpace(LMemberPlateMaterial))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Materials[LMemberPlateMaterial] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
                             if (!ValidMaterial(LMemberPlateMaterial))
-                            { return ISErrors.ERROR_SER_0000000E; }
+                            { return ConnectionErrors.MustBeValidMaterial; }
                         }
                         break;
                     case 14:
                         {
                             // Flags the left flange position when the left section is not a rolled
                             // I. IsActive reports ID 14 as never active.
-                            if (!MatchesShape(LMemberSection, SectionShapes.RollI))
-                            { return ISErrors.ERROR_SER_00000002; }
+                            if (!MatchesShape(LMemberSection, SectionShapes.I))
+                            { return ConnectionErrors.InvidValue; }
                         }
                         break;
                     case 16:
                         {
                             if (string.IsNullOrWhiteSpace(RMemberSection))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Sections[RMemberSection] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
-                            if (!MatchesShape(RMemberSection, SectionShapes.RollI, SectionShapes.I))
-                            { return ISErrors.ERROR_SER_00000029; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
+                            if (!MatchesShape(RMemberSection, SectionShapes.I, SectionShapes.I))
+                            { return ConnectionErrors.MustBeIorCSection; }
                         }
                         break;
                     case 17:
                         {
                             if (string.IsNullOrWhiteSpace(RMemberPlateMaterial))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Materials[RMemberPlateMaterial] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
                             if (!ValidMaterial(RMemberPlateMaterial))
-                            { return ISErrors.ERROR_SER_0000000E; }
+                            { return ConnectionErrors.MustBeValidMaterial; }
                         }
                         break;
                     case 18:
                         {
-                            if (!MatchesShape(RMemberSection, SectionShapes.RollI))
-                            { return ISErrors.ERROR_SER_00000002; }
+                            if (!MatchesShape(RMemberSection, SectionShapes.I))
+                            { return ConnectionErrors.InvidValue; }
                         }
                         break;
                     case 20:
@@ -261,17 +261,17 @@ namespace ISConnectionDesign.Connections
                             // Plate thickness must be strictly positive. Zero, negative and NaN
                             // all fail.
                             if (!(PlateTp.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 21:
                         {
                             if (string.IsNullOrWhiteSpace(LPlateMaterial))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Materials[LPlateMaterial] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
                             if (!ValidMaterial(LPlateMaterial))
-                            { return ISErrors.ERROR_SER_0000000E; }
+                            { return ConnectionErrors.MustBeValidMaterial; }
                         }
                         break;
                     case 25:
@@ -279,24 +279,24 @@ namespace ISConnectionDesign.Connections
                             // Checked whenever asked, but ID 25 is active only for a user-set
                             // position.
                             if (!(DistTopEdge.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 26:
                         {
                             if (string.IsNullOrWhiteSpace(LMemberPlateBoltsBolt))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Bolts[LMemberPlateBoltsBolt] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
                             if (!ValidBolt(LMemberPlateBoltsBolt))
-                            { return ISErrors.ERROR_SER_00000010; }
+                            { return ConnectionErrors.MustBeValidBolt; }
                         }
                         break;
                     case 27:
                         {
                             // At least one column is required.
                             if (!(LMemberPlateBoltsNcol > 0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 28:
@@ -304,31 +304,31 @@ namespace ISConnectionDesign.Connections
                             // At least two rows are required. A single row fails with its own
                             // error code, not the generic positive-value code.
                             if (!(LMemberPlateBoltsNrow > 1))
-                            { return ISErrors.ERROR_SER_0000000A; }
+                            { return ConnectionErrors.MustBeInt1OrMore; }
                         }
                         break;
                     case 29:
                         {
                             if (!(LMemberPlateBoltsSpaH.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 30:
                         {
                             if (!(LMemberPlateBoltsSpaV.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 31:
                         {
                             if (!(LPlateLev.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 32:
                         {
                             if (!(LPlateLeh.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     // Right-side checks 38 to 49 mirror the left ones 26 to 37 with the same
@@ -336,59 +336,59 @@ namespace ISConnectionDesign.Connections
                     case 37:
                         {
                             if (!(efL.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 38:
                         {
                             if (string.IsNullOrWhiteSpace(RMemberPlateBoltsBolt))
-                            { return ISErrors.ERROR_SER_00000000; }
+                            { return ConnectionErrors.ObjectMustBeAssigned; }
                             if (mDatabase.Bolts[RMemberPlateBoltsBolt] == null)
-                            { return ISErrors.ERROR_SER_00000001; }
+                            { return ConnectionErrors.ObjectDoesNotExist; }
                             if (!ValidBolt(RMemberPlateBoltsBolt))
-                            { return ISErrors.ERROR_SER_00000010; }
+                            { return ConnectionErrors.MustBeValidBolt; }
                         }
                         break;
                     case 39:
                         {
                             if (!(RMemberPlateBoltsNcol > 0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 40:
                         {
                             if (!(RMemberPlateBoltsNrow > 1))
-                            { return ISErrors.ERROR_SER_0000000A; }
+                            { return ConnectionErrors.MustBeInt1OrMore; }
                         }
                         break;
                     case 41:
                         {
                             if (!(RMemberPlateBoltsSpaH.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 42:
                         {
                             if (!(RMemberPlateBoltsSpaV.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 43:
                         {
                             if (!(RPlateLev.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 44:
                         {
                             if (!(RPlateLeh.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                     case 49:
                         {
                             if (!(efR.ToDouble() > 0.0))
-                            { return ISErrors.ERROR_SER_00000006; }
+                            { return ConnectionErrors.MustBeGreaterThanZero; }
                         }
                         break;
                 }

@@ -172,7 +172,7 @@ namespace ISConnectionDesign.Connections
 				case 11:
 					if (string.IsNullOrWhiteSpace(TopColumnSection)) return 0;
 					if (mDatabase.Sections[TopColumnSection] == null) return 1;
-					if (!MatchesShape(TopColumnSection, SectionShapes.WideFlangedI)) return 8;
+					if (!MatchesShape(TopColumnSection, SectionShapes.I)) return 8;
 					break;
 
 				case 12:
@@ -184,13 +184,13 @@ namespace ISConnectionDesign.Connections
 				case 13:
 					// Flange-position inputs report code 2 when the section is not a wide-flanged
 					// I, since the position then has no meaning.
-					if (!MatchesShape(TopColumnSection, SectionShapes.WideFlangedI)) return 2;
+					if (!MatchesShape(TopColumnSection, SectionShapes.I)) return 2;
 					break;
 
 				case 14:
 					if (string.IsNullOrWhiteSpace(BotColumnSection)) return 0;
 					if (mDatabase.Sections[BotColumnSection] == null) return 1;
-					if (!MatchesShape(BotColumnSection, SectionShapes.WideFlangedI)) return 8;
+					if (!MatchesShape(BotColumnSection, SectionShapes.I)) return 8;
 					// The bottom column must be at least as deep as the top column, so this check
 					// depends on TopColumnSection as well.
 					if (!IsDepthGreaterOrEqual(BotColumnSection, TopColumnSection)) return 24;
@@ -203,7 +203,7 @@ namespace ISConnectionDesign.Connections
 					break;
 
 				case 16:
-					if (!MatchesShape(BotColumnSection, SectionShapes.WideFlangedI)) return 2;
+					if (!MatchesShape(BotColumnSection, SectionShapes.I)) return 2;
 					break;
 
 				case 18:
@@ -359,7 +359,7 @@ namespace ISConnectionDesign.Connections
 			{
 				case 7: return ConsiderSlipResistanceAtBeam;
 				case 8: return ConsiderSlipResistanceAtBeam;
-				case 13: return MatchesShape(TopColumnSection, SectionShapes.WideFlangedI) && !IsBuiltUpSectionSymmetric(TopColumnSection);
+				case 13: return MatchesShape(TopColumnSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(TopColumnSection);
 				// The bottom flange position is always inactive. EqualData never compares it and
 				// AcquireData never reads it back, but it is still copied, saved and sent to the
 				// joint.
@@ -776,7 +776,7 @@ namespace ISConnectionDesign.Connections
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{
 			IModelJointColumnSplice Joint = ModelJoint as IModelJointColumnSplice;
-			IModelDesignParametersIS DesignParameters = ModelJoint.DesignParameters as IModelDesignParametersIS;
+			IModelJointDesignSupportBeamIS DesignParameters = ModelJoint.DesignParameters as IModelJointDesignSupportBeamIS;
 			List<int> L = new List<int>();
 			if (!Joint.AreMembersPrismatic) L.Add(17);
 			Errors = L.ToArray();

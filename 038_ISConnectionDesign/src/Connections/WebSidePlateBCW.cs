@@ -70,7 +70,7 @@ namespace ISConnectionDesign.Connections
             IsBeamEndInsideSupport = true;
             StiffenPlate = false;
             BeamFlangePosition = BuiltUpIFlangePosition.RightLower;
-            Rotation = SectionRotationAngle.NoRotation;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -193,7 +193,7 @@ namespace ISConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!MatchesShape(BeamSection, SectionShapes.AllowsI, SectionShapes.DoubleAngles))
+                    if (!MatchesShape(BeamSection, SectionShapes.AllowsI, SectionShapes.LDouble))
                     {
                         return 41;
                     }
@@ -548,7 +548,7 @@ namespace ISConnectionDesign.Connections
                     // data and AssignModelData.
                     return false;
                 case 21:
-                    return MatchesShape(BeamSection, SectionShapes.DoubleAngles);
+                    return MatchesShape(BeamSection, SectionShapes.LDouble);
                 case 28:
                     return MatchesShape(SupportSection, SectionShapes.AllowsI);
                 case 29:

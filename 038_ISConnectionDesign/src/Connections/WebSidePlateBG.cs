@@ -67,10 +67,10 @@ namespace ISConnectionDesign.Connections
             Setback = Quantity.ParsePersistenceString("10 mm");
             IsBeamEndInsideSupport = true;
             StiffenPlate = false;
-            centered = GirderBeamAlignment.TOPFLANGE;
+            centered = GirderBeamAlignment.Top;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.TOP;
-            Rotation = SectionRotationAngle.ZERO;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -78,7 +78,7 @@ namespace ISConnectionDesign.Connections
 
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.TOP;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -95,9 +95,9 @@ namespace ISConnectionDesign.Connections
             Leh = Quantity.ParsePersistenceString("50 mm");
             A = Quantity.ParsePersistenceString("50 mm");
             PlateBoltsHT = HoleTypes.Standard;
-            PlateBoltsVertSlot = SlotDirection.VERTICAL;
+            PlateBoltsVertSlot = SlotDirection.Vertical;
             BeamPlateBoltsHT = HoleTypes.Standard;
-            BeamPlateBoltsVertSlot = SlotDirection.VERTICAL;
+            BeamPlateBoltsVertSlot = SlotDirection.Vertical;
 
 
             //DataOther
@@ -228,7 +228,7 @@ namespace ISConnectionDesign.Connections
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
                     // Only WI and BOX beam shapes are accepted (code 41).
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BOX)) return 41;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 41;
                     // Code 42 is raised only for a non-WI beam whose skew is 1 degree or more. A
                     // WI beam may take any skew, and any shape may take less than 1 degree. For
                     // example, a BOX beam at 5 degrees gets 42, and the same beam at 0.5 degrees
@@ -440,15 +440,15 @@ namespace ISConnectionDesign.Connections
                 case 9:
                     // The opposite-connection inputs are hidden for BI supports. The opposite
                     // length also needs OppositeConnection to be set.
-                    return !MatchesShape(SupportSection, SectionShapes.BI);
+                    return !MatchesShape(SupportSection, SectionShapes.BuiltupI);
                 case 10:
-                    return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.BI);
+                    return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.BuiltupI);
                 case 14:
                     return MatchesShape(BeamSection, SectionShapes.I);
                 case 15:
                     // Slope is shown only for WI beams, and then only when the beam end is inside
                     // the support or the support is BI or TOP_WI.
-                    return MatchesShape(BeamSection, SectionShapes.I) && (IsBeamEndInsideSupport || MatchesShape(SupportSection, SectionShapes.BI, SectionShapes.TOP_WI)) ;
+                    return MatchesShape(BeamSection, SectionShapes.I) && (IsBeamEndInsideSupport || MatchesShape(SupportSection, SectionShapes.BuiltupI, SectionShapes.TOP_WI)) ;
                 case 17:
                     return  MatchesShape(SupportSection, SectionShapes.I);
                 case 18:
@@ -459,7 +459,7 @@ namespace ISConnectionDesign.Connections
                 case 21:
                     return false;
                 case 22:
-                    return MatchesShape(BeamSection, SectionShapes.BOX);
+                    return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 29:
                     return false;
                 case 33:

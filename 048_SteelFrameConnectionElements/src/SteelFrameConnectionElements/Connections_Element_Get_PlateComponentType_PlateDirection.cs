@@ -1,6 +1,13 @@
 namespace SteelFrameConnectionElements
 {
-    public enum PlateComponentType { Plate, FlatBar, Section, EndPlate, Angle, Pad, BackingBar, SpacingFiller, TopFlange, BottomFlange };
+    public enum PlateComponentType { Plate, FlatBar, Section, EndPlate, Angle, Pad, BackingBar, SpacingFiller, TopFlange, BottomFlange,
+        Bolted,
+        Bottom,
+        FlatPlate,
+        Full,
+        Inner,
+        PlateOnBeam,
+        Web };
 
     public enum PlateDirection
     {

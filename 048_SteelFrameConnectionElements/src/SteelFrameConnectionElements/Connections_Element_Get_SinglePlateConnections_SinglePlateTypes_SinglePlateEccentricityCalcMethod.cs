@@ -10,7 +10,10 @@ namespace SteelFrameConnectionElements
  StiffenedCleat,
  NominalPlate,
  OneSidedWeld,
- FinPlate
+ FinPlate,
+ Fin,
+ FlangePlateWeldedBeam,
+ WEBSIDEPLATE
 }
     public enum SinglePlateEccentricityCalcMethod { AISC_05, Manual, UserDefined, CoupledWithDesignCriterion, 
  CoPPro,
@@ -29,7 +32,10 @@ namespace SteelFrameConnectionElements
  DistanceFromWeld,
  ClearanceToLocalMajor,
  EccentricityToCenterOfBolts,
- SupportProposal
+ SupportProposal,
+ EccentricityMethodCurrent,
+ MEd_Nsd_Vsd_Included,
+ _2D
 };
 
 }

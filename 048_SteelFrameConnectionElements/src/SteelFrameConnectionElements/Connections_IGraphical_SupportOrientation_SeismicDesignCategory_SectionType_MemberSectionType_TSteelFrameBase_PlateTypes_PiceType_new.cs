@@ -8,7 +8,9 @@ namespace SteelFrameConnectionElements
  StrongOriented,
  WeakOriented,
  Diagonal,
- Web
+ Web,
+ Left,
+ WebInX
  };
 
 
@@ -47,15 +49,9 @@ namespace SteelFrameConnectionElements
 		Split,
 		TTop,
 		TBottom, 
-		Built_up_I,
 		Channel,
-		HShape,
-		Haunches,
-		IBeam,
 		KSectionBeam,
 		Standard,
-		WBeam,
-		WShape,
 		IOrHWithHaunch,
 		ISectionChildElement,
 		HSS_RectConc,

@@ -119,7 +119,10 @@ namespace SteelFrameConnectionElements
         Outside,
         WebFace,
         ParallelToEdgeFromPlateToBolt,
-        TransverseToEdgeFromPlateToBolt
+        TransverseToEdgeFromPlateToBolt,
+        Increased,
+        LongVertical,
+        UpEnd
     }
 
     public enum SpliceGirderAlignment

@@ -168,7 +168,14 @@ namespace SteelFrameConnectionElements
         BeamColumnWebSplice,
         MomentSpliceBS,
         RBS,
-        ContinuousBeamSplice
+        ContinuousBeamSplice,
+        Continuity,
+        FromDatabase,
+        Full,
+        Hss,
+        Intermediate,
+        Internal,
+        Standard
     };
 
     /// <summary>
@@ -275,7 +282,6 @@ namespace SteelFrameConnectionElements
         Inside,
         NearSide,
         OnBeamWeb,
-        OnFlange,
         Outer,
         Outside_Face,
         Outstand,
@@ -303,7 +309,16 @@ namespace SteelFrameConnectionElements
         BEAM_ON_TOP_FLANGE = 55,
         Back = 56,
         FromTop = 57,
-        Default = 58
+        Default = 58,
+        AtLeft = 59,
+        AtTop = 60,
+        BeamWeb = 61,
+        BelowBeamTopFlange = 62,
+        BottomCorner = 63,
+        ColumnWeb = 64,
+        Manual = 65,
+        Outside = 66,
+        TopFlange = 67
     }
 
     /// <summary>
@@ -339,10 +354,8 @@ namespace SteelFrameConnectionElements
         BottomBeamLeft,
         BottomBeamRight,
         BottomLeft,
-        BottomLeftBeam,
         BottomLeftColumn,
         BottomRight,
-        BottomRightBeam,
         BottomRightColumn,
         EndPlate,
         LeftBottom,
@@ -354,10 +367,8 @@ namespace SteelFrameConnectionElements
         RightTop,
         TopGusset,
         TopLeft,
-        TopLeftBeam,
         TopLeftColumn,
         TopRight,
-        TopRightBeam,
         TopRightColumn,
         ExtraBeamRight = 44,
         ExtraBeamLeft = 45,
@@ -722,7 +733,6 @@ namespace SteelFrameConnectionElements
         HeadedStud,
         Headed3in1Hole,
         Rebar,
-        Cast,
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -774,14 +784,12 @@ namespace SteelFrameConnectionElements
         nhtnt2,
         nhtnt3,
         LS,
-        LSlt,
         NonStandardHoleOrthogoslot,
         NonStandardHoleParallelSlot,
         OversizeSlip,
         Round,
         ShortOrLongSlip,
         SlottedIn,
-        Slt,
         StandardSlot,
         Standatdry,
         StandatdryOverSize,
@@ -814,7 +822,13 @@ namespace SteelFrameConnectionElements
         Oversize_M16_or_Smaller,
         Oversize_M20_or_Larger,
         Regular_M12_or_Smaller,
-        Regular_M14_or_Larger
+        Regular_M14_or_Larger,
+        DoubleSlot,
+        OversizedStandard,
+        SSLH,
+        SSLV,
+        SlotX,
+        SlotY
     }
 
     /// <summary>
@@ -1111,7 +1125,9 @@ namespace SteelFrameConnectionElements
         WeakAxis = 55,
         Hole = 56,
         ConnectionTypeTwo = 57,
-        Splice = 58
+        Splice = 58,
+        SemiRigid = 59,
+        Weldable = 60
     }
     public enum BraceConnectorType
     {
@@ -1131,7 +1147,6 @@ namespace SteelFrameConnectionElements
         FixedAt075TimesFpcOrFypsi,
         UserEnteredValue,
         AllBearingSurface,
-        EFFECTIVE_AREA,
         GROSS_AREA,
         Simple,
         Conservative,
@@ -1563,9 +1578,7 @@ namespace SteelFrameConnectionElements
         With_a_Centered_Hole,
         MODIFIED_END_TEE,
         END_TEE,
-        BuiltUp,
         NotSlotted,
-        RolledShapeTee,
         Single,
         Slotted,
         Plate,
@@ -1635,7 +1648,6 @@ namespace SteelFrameConnectionElements
         Right,
         RightLower,
         Symmetrcial,
-        TOP,
         Top,
         TopAndBottomFlange,
         Up = 26,
@@ -1649,7 +1661,11 @@ namespace SteelFrameConnectionElements
         COG = 34,
         RightFlange = 35,
         Standard = 36,
-        Surface = 37
+        Surface = 37,
+        @long,
+        Before = 39,
+        Both = 40,
+        Centered = 41
     }
     public enum MEPBoltConfiguration
     {
@@ -1826,7 +1842,6 @@ namespace SteelFrameConnectionElements
         Unstiffened,
         FourBoltsExtendedUnstiffenedΙΙ,
         FlushBolted,
-        flush,
         oneWay,
         stiffened,
         FSEP,
@@ -1839,7 +1854,8 @@ namespace SteelFrameConnectionElements
         BoltedEndPlate,
         FullDepth,
         EPS,
-        FlushCompressionRow
+        FlushCompressionRow,
+        BackToBack,
     }
 
     public enum GirderBeamAlignment
@@ -1859,13 +1875,9 @@ namespace SteelFrameConnectionElements
         BeamFlangeLeft,
         BeamTopAboveSupport,
         BeamTopBelowSupport,
-        CentroidAligned,
-        Customized,
         Flush,
         FlushTop,
         NotFlushTop,
-        TOPFLANGE,
-        TopAligned,
         eccentric,
         CentroidsTFAligned,
         DistanceFromTopOfGirder,
@@ -1873,7 +1885,9 @@ namespace SteelFrameConnectionElements
         BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE,
         BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH,
         BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE,
-        Default
+        Default,
+        GA_Skewed,
+        Special
     }
 
     public enum BracketConnectorTypes
@@ -2071,7 +2085,6 @@ namespace SteelFrameConnectionElements
         ParallelBeamWeb,
         UsingWebTransverseStiffeners,
         DownSide,
-        LongitudinalAxis,
         PARALLEL_TO_MAJOR_AXIS,
         PARALLEL_TO_MINOR_AXIS,
         UpSide,

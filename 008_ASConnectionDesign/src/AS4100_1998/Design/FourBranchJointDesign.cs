@@ -134,7 +134,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         bool BranchesCreateProjectedGap_1_3()
         {
-            return m_branch1Orientation == BranchOrientation.LeftBottomOutOfPlane && m_branch3Orientation == BranchOrientation.RightBottomOutOfPlane
+            return m_branch1Orientation == BranchOrientation.BottomLeft && m_branch3Orientation == BranchOrientation.BottomRight
                 && GetProjectedDistanceBetweenBranchesTips_1_3().IsGreaterThan(DesignCodeAS.ToleranceForLengths()); 
         }
         /// <summary>
@@ -142,7 +142,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         bool BranchesCreateProjectedGap_2_4()
         {
-            return m_branch2Orientation == BranchOrientation.LeftTopOutOfPlane && m_branch4Orientation == BranchOrientation.RightTopOutOfPlane
+            return m_branch2Orientation == BranchOrientation.TopLeft && m_branch4Orientation == BranchOrientation.TopRight
                 && GetProjectedDistanceBetweenBranchesTips_2_4().IsGreaterThan(DesignCodeAS.ToleranceForLengths());
         }
         /// <summary>
@@ -278,7 +278,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                 // joint every K classification of the pair 1-2 goes the same way,
                                 // either to the gapped per-branch holders or to the overlapped
                                 // pair holder.
-                                if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.NonOverlapped)
+                                if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gapped)
                                 {
                                     if (branch1Loads != null)
                                     {
@@ -322,7 +322,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                 }
                                 // The pair 3-4 is classified on its own gap, so one joint can have
                                 // 1-2 gapped and 3-4 overlapped.
-                                if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.NonOverlapped)
+                                if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.Gapped)
                                 {
                                     if (branch3Loads != null)
                                     {
@@ -524,11 +524,11 @@ namespace ASConnectionDesign.AS4100_1998.Design
             // within tolerance of zero, or a small negative one, stays non-overlapped.
             if (gap.IsLessThan(-(DesignCodeAS.ToleranceForLengths())))
             {
-                return AdjacentBranchConfiguration.OverlappingAndAdjacent;
+                return AdjacentBranchConfiguration.Overlapped;
             }
             else
             {
-                return AdjacentBranchConfiguration.NonOverlapped;
+                return AdjacentBranchConfiguration.Gapped;
             }
         }
         AdjacentBranchConfiguration GetCalculatedAdjacentConfiuration12()
@@ -635,7 +635,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         void ReportLoadsEquilibriumWarning(List<string> notes)
         {
-            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ConnectionDesignFramework.Reports.ETitleType.Title2);
+            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ConnectionDesignFramework.Reports.ETitleType.SubTitle);
             m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
             foreach (string note in notes)
             {
@@ -646,7 +646,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         void ReportMomentsPresentInJointWarning()
         {
-            m_designer.ReportTitle(LanguageReport.Warning, ConnectionDesignFramework.Reports.ETitleType.Title2);
+            m_designer.ReportTitle(LanguageReport.Warning, ConnectionDesignFramework.Reports.ETitleType.SubTitle);
             m_designer.ReportText(LanguageReport.MomentsPresentInJointAreNotSupported);
             m_designer.ReportText(string.Empty);
         }
@@ -657,7 +657,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch2TrussRatio, SimpleFunctionDelegate branch3TrussRatio, SimpleFunctionDelegate branch4TrussRatio,
             SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio, SimpleFunctionDelegate branch3WeldRatio, SimpleFunctionDelegate branch4WeldRatio)
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Title3, LanguageReport.Interaction);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, LanguageReport.Interaction);
             try
             {
                 ReportBranch1Interaction(branch1TrussRatio);
@@ -1249,7 +1249,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             }
             if (MomentsPresentInJoint())
             {
-                m_designer.AddWarning(this, CheckMomentsPresentInFourBranchJoint(), WarningTypes.ModelInputs);
+                m_designer.AddWarning(this, CheckMomentsPresentInFourBranchJoint(), WarningTypes.Design);
                 ReportMomentsPresentInJointWarning();
             }
             if (m_branch1KloadValid && m_branch2KloadValid)

@@ -414,17 +414,17 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             switch (m_branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return m_loads.Branch1Axial;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return m_loads.Branch2Axial;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return m_loads.Branch3Axial;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return m_loads.Branch4Axial;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return m_loads.Branch5Axial;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return m_loads.Branch6Axial;
                 default:
                     throw new ArgumentException();
@@ -439,17 +439,17 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             switch (m_branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return m_loads.Branch1InPlaneMoment;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return m_loads.Branch2InPlaneMoment;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return m_loads.Branch3InPlaneMoment;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return m_loads.Branch4InPlaneMoment;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return m_loads.Branch5InPlaneMoment;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return m_loads.Branch6InPlaneMoment;
                 default:
                     throw new ArgumentException();
@@ -460,17 +460,17 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             switch (m_branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return m_loads.Branch1OutOfPlaneMoment;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return m_loads.Branch2OutOfPlaneMoment;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return m_loads.Branch3OutOfPlaneMoment;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return m_loads.Branch4OutOfPlaneMoment;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return m_loads.Branch5OutOfPlaneMoment;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return m_loads.Branch6OutOfPlaneMoment;
                 default:
                     throw new ArgumentException();
@@ -535,8 +535,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return null;
 
             return new SmallDimensionCheckConstrains(
-                override_providedValue: m_reinforcement.Length,
-                minimumValue: m_designCode.ReinforcingPlateMinimumLength_TYX_flange(
+                Value: m_reinforcement.Length,
+                MinValue: m_designCode.ReinforcingPlateMinimumLength_TYX_flange(
                     m_branch.SectionDepth, m_branch.SlopeAngle,
                     m_reinforcement.Width, m_branch.SectionWidth));
         }
@@ -547,8 +547,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return null;
 
             return new SmallDimensionCheckConstrains(
-                override_providedValue: m_reinforcement.Length,
-                minimumValue: m_designCode.ReinforcingPlateMinimumLength_TYX_side(
+                Value: m_reinforcement.Length,
+                MinValue: m_designCode.ReinforcingPlateMinimumLength_TYX_side(
                     m_branch.SectionDepth, m_branch.SlopeAngle));
         }
 
@@ -558,8 +558,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return null;
 
             return new SmallDimensionCheckConstrains(
-                override_providedValue: m_reinforcement.Width,
-                minimumValue: m_chord.ClearWidth);
+                Value: m_reinforcement.Width,
+                MinValue: m_chord.ClearWidth);
         }
 
         private SmallDimensionCheckConstrains CheckReinforcingSidePlateWidth()
@@ -568,8 +568,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return null;
 
             return new SmallDimensionCheckConstrains(
-                override_providedValue: m_reinforcement.Width,
-                minimumValue: m_chord.SectionDepth);
+                Value: m_reinforcement.Width,
+                MinValue: m_chord.SectionDepth);
         }
 
         private SmallDimensionCheckConstrains CheckReinforcingPlateThickness()
@@ -578,8 +578,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return null;
 
             return new SmallDimensionCheckConstrains(
-                override_providedValue: m_reinforcement.Thickness,
-                maximumValue: m_designCode.ReinforcingPlateMaximumThickness_K(
+                Value: m_reinforcement.Thickness,
+                MaxValue: m_designCode.ReinforcingPlateMaximumThickness_K(
                     m_branch.Thickness));
         }
 
@@ -621,7 +621,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             SimpleFunctionDelegate totalRatio,
             SimpleFunctionDelegate branchWeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Subheading, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Interaction);
             try
             {
                 // With moments present, the combined axial and moment ratio replaces the
@@ -644,10 +644,10 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void ReportChordReinforcementChecks()
         {
-            m_designer.ReportBegin(EParagraphType.SmallHeading, LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Reinforcement);
             try
             {
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SideFlange)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 {
                     if (IsBranchWiderThanReinforcingFlangePlate() == false)
                     {
@@ -661,7 +661,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                         LanguageReport.Width, CheckReinforcingFlangePlateWidth);
                 }
 
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SideWeb)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 {
                     m_designer.ReportCheck(
                         LanguageReport.Length, CheckReinforcingSidePlateLength);
@@ -740,7 +740,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void ReportLoadsEquilibriumWarning(List<string> notes)
         {
-            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.Underlined);
+            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
 
             m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
             foreach (string note in notes)

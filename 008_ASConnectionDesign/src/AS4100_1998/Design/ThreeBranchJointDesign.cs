@@ -196,7 +196,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         TubularMemberDesignInfo GetBranch1()
         {
-            if (m_branch3Orientation == BranchOrientation.RightRight)
+            if (m_branch3Orientation == BranchOrientation.Right)
             {
                 return m_branch3;
             }
@@ -209,7 +209,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         TubularMemberDesignInfo GetBranch2()
         {
-            if (m_branch1Orientation == BranchOrientation.LeftLeft)
+            if (m_branch1Orientation == BranchOrientation.Left)
             {
                 return m_branch1;
             }
@@ -312,10 +312,10 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             if (overlap.IsLessThan(DesignCodeAS.ToleranceForLengths()))
             {
-                return AdjacentBranchConfiguration.Gap;
+                return AdjacentBranchConfiguration.Gapped;
             }
 
-            return AdjacentBranchConfiguration.Overlap;
+            return AdjacentBranchConfiguration.Overlapped;
         }
 
         private AdjacentBranchConfiguration GetCalculatedAdjacentConfiuration12()
@@ -430,13 +430,13 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
                         switch (connectionResult.ConnectionType)
                         {
-                            case ConnectionType.YK:
+                            case ConnectionType.K:
                                 // One YK result can hold any pair of branches. Each pair is tested
                                 // on its own, so a result holding all three branches feeds all
                                 // three pair checks.
                                 if (HasBraces1And2(connectionResult))
                                 {
-                                    if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gap)
+                                    if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gapped)
                                     {
                                         if (resultsBranch1.HasValue)
                                         {
@@ -482,7 +482,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
                                 if (HasBraces1And3(connectionResult))
                                 {
-                                    if (GetCalculatedAdjacentConfiuration13() == AdjacentBranchConfiguration.Gap)
+                                    if (GetCalculatedAdjacentConfiuration13() == AdjacentBranchConfiguration.Gapped)
                                     {
                                         if (resultsBranch1.HasValue)
                                         {
@@ -521,7 +521,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
                                 if (HasBraces2And3(connectionResult))
                                 {
-                                    if (GetCalculatedAdjacentConfiuration23() == AdjacentBranchConfiguration.Gap)
+                                    if (GetCalculatedAdjacentConfiuration23() == AdjacentBranchConfiguration.Gapped)
                                     {
                                         if (resultsBranch2.HasValue)
                                         {
@@ -748,7 +748,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         void ReportLoadsEquilibriumWarning(List<String> notes)
         {
-            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.Paragraph);
+            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
 
             m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
 
@@ -762,7 +762,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         void ReportMomentsPresentInJointWarning()
         {
-            m_designer.ReportTitle(LanguageReport.Warning, ETitleType.Paragraph);
+            m_designer.ReportTitle(LanguageReport.Warning, ETitleType.SubTitle);
 
             m_designer.ReportText(LanguageReport.MomentsPresentInJointAreNotSupported);
 
@@ -777,7 +777,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         private void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch2TrussRatio, SimpleFunctionDelegate branch3TrussRatio, 
             SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio, SimpleFunctionDelegate branch3WeldRatio)
 		{
-            m_designer.ReportBegin(EParagraphType.Indent, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Interaction);
 			try
 			{
                 ReportBranch1Interaction(branch1TrussRatio);
@@ -1075,12 +1075,12 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 // With RightOver placement, branch 3 is passed as the overlapped member and branch
                 // 1 as the overlapping one. The branch numbers stay in 1-3 order either way.
-                m_designerKov2Branches_1_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads13, m_chord, m_order == TrussBranchPlacementOrder.RightOver ? GetBranch3() : GetBranch1(), m_order == TrussBranchPlacementOrder.RightOver ? GetBranch1() : GetBranch3(), m_weld, GetCalculatedOverlap13(), 67, m_branch1Number, m_branch3Number);
+                m_designerKov2Branches_1_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads13, m_chord, m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch3() : GetBranch1(), m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch1() : GetBranch3(), m_weld, GetCalculatedOverlap13(), 67, m_branch1Number, m_branch3Number);
             }
 
             if (m_kOverlappedLoadValid23)
             {
-                m_designerKov3Branches_2_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads23, m_chord, m_order == TrussBranchPlacementOrder.RightOver ? GetBranch3() : GetBranch2(), m_order == TrussBranchPlacementOrder.RightOver ? GetBranch2() : GetBranch3(), m_weld, GetCalculatedOverlap23(), 68, m_branch2Number, m_branch3Number);
+                m_designerKov3Branches_2_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads23, m_chord, m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch3() : GetBranch2(), m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch2() : GetBranch3(), m_weld, GetCalculatedOverlap23(), 68, m_branch2Number, m_branch3Number);
             }
 
             if (m_branch3XloadValid)
@@ -1228,7 +1228,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             }
             if (MomentsPresentInJoint())
             {
-                m_designer.AddWarning(this, CheckMomentsPresentInThreeBranchJoint(), WarningTypes.CodeSpecific);
+                m_designer.AddWarning(this, CheckMomentsPresentInThreeBranchJoint(), WarningTypes.Design);
                 ReportMomentsPresentInJointWarning();
             }
 

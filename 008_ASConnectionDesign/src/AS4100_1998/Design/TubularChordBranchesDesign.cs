@@ -50,17 +50,17 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             switch (branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return LanguageStrings.LanguageReport.Branch1Number;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return LanguageStrings.LanguageReport.Branch2Number;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return LanguageStrings.LanguageReport.Branch3Number;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return LanguageStrings.LanguageReport.Branch4Number;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return LanguageStrings.LanguageReport.Branch5Number;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return LanguageStrings.LanguageReport.Branch6Number;
                 default:
                     return string.Empty;

@@ -12,6 +12,7 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.TrussConnectionLoadsClassification;
 using ASConnectionDesign.LanguageStrings;
 using MathExtensions;
+using General.Core;
 
 
 namespace ASConnectionDesign.AS4100_1998.Design
@@ -27,10 +28,10 @@ namespace ASConnectionDesign.AS4100_1998.Design
         private readonly ConnectionDesigner m_designer = null;
         private readonly DesignCodeAS m_designCode = null;
         private readonly TrussDesignLoadsAS m_loads = null;
-        private readonly TubularMemberDesignInfo m_branch1 = null;
-        private readonly TubularMemberDesignInfo m_branch2 = null;
-        private readonly TubularMemberDesignInfo m_chord = null;
-        private readonly TubularWeldDesignInfo m_weld = null;
+        private readonly TubularMemberDesignInfo m_branch1;
+        private readonly TubularMemberDesignInfo m_branch2;
+        private readonly TubularMemberDesignInfo m_chord;
+        private readonly TubularWeldDesignInfo m_weld;
         private readonly BranchOrientation m_branch1Orientation;
         private readonly BranchOrientation m_branch2Orientation;
         private readonly string m_branch1Number = string.Empty;
@@ -232,7 +233,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                             AreBranchesOpposite() ? GetBranchInPlaneMoment(m_branch2Orientation) : LoadCalcs.InvertedBranchLoadComponent(m_branch2Orientation, GetBranchInPlaneMoment(m_branch2Orientation), GetBranchInPlaneMoment(m_branch1Orientation)),
                             LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2Orientation : m_branch1Orientation),
                             LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
-                            m_branch2Orientation == BranchOrientation.BottomVertical, out warningChecked, out notes, out twoBranchCrossCondition);
+                            m_branch2Orientation == BranchOrientation.Bottom, out warningChecked, out notes, out twoBranchCrossCondition);
                         connectionResultList.Add(new Tuple<string, IConnectionResult[]>(m_loads.Description, connectionResult));
                         foreach (IConnectionResult result in connectionResult)
                         {
@@ -240,7 +241,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                             BranchResults? braceResult2 = GetBranchResults(result, BranchNumber.Branch2);
                             switch (result.ConnectionType)
                             {
-                                case ConnectionType.YJoint:
+                                case ConnectionType.Y:
                                     // A branch with no result in this classification keeps its
                                     // earlier load data and valid flag; flags are only ever set to
                                     // true, never reset.
@@ -285,9 +286,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                     }
 
                                     break;
-                                case ConnectionType.KJoint:
+                                case ConnectionType.K:
                                     // Gap
-                                    if (m_kConfiguration == AdjacentBranchConfiguration.Gap)
+                                    if (m_kConfiguration == AdjacentBranchConfiguration.Gapped)
                                     {
                                         if (braceResult1 is BranchResults)
                                         {
@@ -338,7 +339,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                     }
 
                                     break;
-                                case ConnectionType.XJoint:
+                                case ConnectionType.X:
                                     if (braceResult1 is BranchResults)
                                     {
                                         m_branch1XLoads.Assign(m_designer.LoadsCursor.CurrentID,
@@ -435,7 +436,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             bool opposite1 = m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.BottomRight;
             bool opposite2 = m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.BottomLeft;
-            bool opposite3 = m_branch1Orientation == BranchOrientation.TopVertical && m_branch2Orientation == BranchOrientation.BottomVertical;
+            bool opposite3 = m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.Bottom;
             // A K layout with one unloaded branch is treated as opposite whenever there is a
             // significant vertical joint load. In that case the force passes straight through the
             // chord.
@@ -538,7 +539,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             // The orientation pairs listed here must stay in step with GetOverlappingBranch and
             // both axial selectors. Each pair returns the opposite branch in the companion method.
-            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.TopVertical)
+            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return m_branch2;
             }
@@ -546,11 +547,11 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.TopVertical && m_branch2Orientation == BranchOrientation.TopRight)
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopRight)
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return m_branch2;
             }
@@ -558,7 +559,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.Bottom)
             {
                 return m_branch1;
             }
@@ -575,7 +576,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// <returns></returns>
         private TubularMemberDesignInfo GetOverlappingBranch()
         {
-            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.TopVertical)
+            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return m_branch1;
             }
@@ -583,11 +584,11 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.TopVertical && m_branch2Orientation == BranchOrientation.TopRight)
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopRight)
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return m_branch1;
             }
@@ -595,7 +596,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.Bottom)
             {
                 return m_branch2;
             }
@@ -613,7 +614,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// <returns></returns>
         private double GetOverlappedBranchAxial(double branch1Axial, double branch2Axial)
         {
-            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.TopVertical)
+            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return branch2Axial;
             }
@@ -621,11 +622,11 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.TopVertical && m_branch2Orientation == BranchOrientation.TopRight)
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopRight)
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return branch2Axial;
             }
@@ -633,7 +634,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.Bottom)
             {
                 return branch1Axial;
             }
@@ -651,7 +652,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// <returns></returns>
         private double GetOverlappingBranchAxial(double branch1Axial, double branch2Axial)
         {
-            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.TopVertical)
+            if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return branch1Axial;
             }
@@ -659,11 +660,11 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.TopVertical && m_branch2Orientation == BranchOrientation.TopRight)
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopRight)
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.BottomRight && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return branch1Axial;
             }
@@ -671,7 +672,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.BottomVertical)
+            else if (m_branch1Orientation == BranchOrientation.Bottom)
             {
                 return branch2Axial;
             }
@@ -836,7 +837,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             // Begin and End are paired in try/finally so that the report nesting stays balanced if
             // a check throws.
-            m_designer.ReportBegin(EParagraphType.Minor, LanguageReport.ApplicabilityLimitsKGapped);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.ApplicabilityLimitsKGapped);
             try
             {
                 m_designer.ReportCheck(LanguageReport.JointEccentricity, CheckKGappedJointEccentricity, DataType.Percentage);
@@ -854,7 +855,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportCommonKOverlappedJointApplicabilityLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Minor, LanguageReport.CommonOverlappedKApplicability);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.CommonOverlappedKApplicability);
             try
             {
                 m_designer.ReportCheck(LanguageReport.JointEccentricity, CheckKOverlappedJointEccentricity, DataType.Percentage);
@@ -871,18 +872,18 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportChordReinforcementChecks()
         {
-            m_designer.ReportBegin(EParagraphType.Minor, LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Reinforcement);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckReinforcingPlateLength, DataType.Decimal);
                 // The width check depends on the plate type. A type that is neither flange nor
                 // side gets no width check.
-                if (m_reinforcement.Type == TrussReinforcingPlateType.FlangePlate)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 {
                     m_designer.ReportCheck(LanguageReport.Width, CheckReinforcingFlangePlateWidth, DataType.Decimal);
                 }
 
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SidePlate)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 {
                     m_designer.ReportCheck(LanguageReport.Width, CheckReinforcingSidePlateWidth, DataType.Decimal);
                 }
@@ -943,7 +944,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// <param name="notes"></param>
         private void ReportLoadsEquilibriumWarning(List<string> notes)
         {
-            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.Section);
+            m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
             m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
             foreach (string note in notes)
             {
@@ -963,7 +964,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                         SimpleFunctionDelegate branch1WeldRatio,
                                         SimpleFunctionDelegate branch2WeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Major, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Interaction);
             try
             {
                 // Axial with moment interaction replaces axial-only interaction for a branch

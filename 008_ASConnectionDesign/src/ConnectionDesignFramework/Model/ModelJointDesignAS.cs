@@ -34,9 +34,21 @@ namespace ConnectionDesignFramework.Model
     /// </summary>
     public interface IASModelJointFactory
     {
+        IModelJointDesignAS CreateModelJointDesignAS();
+
+        IModelJointDesignAS CreateModelJointDesignSupportBeamMomentAS(int loadConditionsCount);
     }
 
     internal class ASModelJointFactory : IASModelJointFactory
     {
+        public IModelJointDesignAS CreateModelJointDesignAS()
+        {
+            return new ModelJointDesignAS();
+        }
+
+        public IModelJointDesignAS CreateModelJointDesignSupportBeamMomentAS(int loadConditionsCount)
+        {
+            return new ModelJointDesignSupportBeamAS(loadConditionsCount);
+        }
     }
 }

@@ -657,8 +657,8 @@ namespace ConnectionDesignFramework.Model
         /// </summary>
         private static DesignLoadType[] AllowableLoadTypes = new DesignLoadType[]
         {
-            DesignLoadType.ASLRFD,
-            DesignLoadType.ASASD
+            DesignLoadType.CalculatedLoads,
+            DesignLoadType.ManualLoads
         };
     }
 }

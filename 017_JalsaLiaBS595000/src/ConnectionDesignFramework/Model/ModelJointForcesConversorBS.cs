@@ -179,6 +179,58 @@ namespace ConnectionDesignFramework.Model
         }
         #endregion
 
+        #region Splices: V2Ax, M3M2Ax, CV2Ax
+        /// <summary>
+        /// A beam splice's web plates carry the right beam's axial force and shear, its flange plates
+        /// the right beam's axial force and moments (Mt fills M22, Mr fills M33), as V2M3Ax reads them.
+        /// </summary>
+        public static void V2Ax(IModelJointBeamSplice modelJoint, IModelJointDesignSupportBeamBS modelJointDesign, LoadsV2Ax sheetLoads)
+        {
+            IModelJointDesignLoadsInformation loadsData = modelJoint.LoadsData;
+            for (int i = 0; i < loadsData.LoadsCount; i++)
+            {
+                if (!IsAllowableLoadType(loadsData.LoadType(i)))
+                    continue;
+                int index = sheetLoads.Append();
+                sheetLoads.Description[index] = loadsData.Description(i);
+                sheetLoads.Axial[index] = Force(modelJoint.RightBeam.Forces.Ps[i]);
+                sheetLoads.V2[index] = Force(modelJoint.RightBeam.Forces.Vt[i]);
+            }
+        }
+
+        public static void M3M2Ax(IModelJointBeamSplice modelJoint, IModelJointDesignSupportBeamBS modelJointDesign, LoadsM3M2Ax sheetLoads)
+        {
+            IModelJointDesignLoadsInformation loadsData = modelJoint.LoadsData;
+            for (int i = 0; i < loadsData.LoadsCount; i++)
+            {
+                if (!IsAllowableLoadType(loadsData.LoadType(i)))
+                    continue;
+                int index = sheetLoads.Append();
+                sheetLoads.Description[index] = loadsData.Description(i);
+                sheetLoads.Axial[index] = Force(modelJoint.RightBeam.Forces.Ps[i]);
+                sheetLoads.M22[index] = Moment(modelJoint.RightBeam.Forces.Mt[i]);
+                sheetLoads.M33[index] = Moment(modelJoint.RightBeam.Forces.Mr[i]);
+            }
+        }
+
+        /// <summary>
+        /// A column splice's web plates carry the bottom column's axial force and shear.
+        /// </summary>
+        public static void CV2Ax(IModelJointColumnSplice modelJoint, IModelJointDesignSupportBeamBS modelJointDesign, LoadsCV2Ax sheetLoads)
+        {
+            IModelJointDesignLoadsInformation loadsData = modelJoint.LoadsData;
+            for (int i = 0; i < loadsData.LoadsCount; i++)
+            {
+                if (!IsAllowableLoadType(loadsData.LoadType(i)))
+                    continue;
+                int index = sheetLoads.Append();
+                sheetLoads.Description[index] = loadsData.Description(i);
+                sheetLoads.Axial[index] = Force(modelJoint.BottomColumn.Forces.Ps[i]);
+                sheetLoads.V2[index] = Force(modelJoint.BottomColumn.Forces.Vt[i]);
+            }
+        }
+        #endregion
+
         #region CM3M2Ax
         /// <summary>
         /// A column splice carries the bottom column's forces: Mt fills M22 and Mr fills M33.

@@ -43,6 +43,13 @@ namespace JalsaLia.Framework
             Registry.RegisterConnection<FlangesWeldedBSBCW, LoadsM3Ax, DWJoint, DesignParametersBS>(builder.DesignFlangesWeldedBSBCW);
             Registry.RegisterConnection<FullyWeldedBSBCF, LoadsStiffenerE, DWJoint, DesignParametersBS>(builder.DesignFullyWeldedBSBCF);
             Registry.RegisterConnection<FullyWeldedBSBCW, LoadsV2M3Ax, DWJoint, DesignParametersBS>(builder.DesignFullyWeldedBSBCW);
+//            Registry.RegisterConnection<FinPlateBCF, LoadsV2AxMmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlate);
+//            Registry.RegisterConnection<FinPlateBCW, LoadsV2AxOpV2MmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlateBCW_BG);
+//            Registry.RegisterConnection<FinPlateBG, LoadsV2AxOpV2MmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlateBCW_BG);
+//            Registry.RegisterConnection<CleatAngleBG, LoadsV2AxOpV2MmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngleBCW_BG);
+//            Registry.RegisterConnection<WebCoverPlateBS, LoadsV2Ax, BSShearPlateJoint, DesignParametersBS>(builder.DesignWebCoverPlateBeamSplice);
+//            Registry.RegisterConnection<WebCoverPlateCS, LoadsCV2Ax, CSShearPlateJoint, DesignParametersBS>(builder.DesignWebCoverPlateColumnSplice);
+//            Registry.RegisterConnection<FlangeCoverPlateBS, LoadsM3M2Ax, FlangePlateBSJoint, DesignParametersBS>(builder.DesignFlangeCoverPlateBeamSplice);
 
             Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsV2AxMmaxMLT>(ModelJointForcesConversorBS.V2AxMmaxMLT);
             Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsStiffenerE>(ModelJointForcesConversorBS.StiffenerE);
@@ -53,6 +60,9 @@ namespace JalsaLia.Framework
             Registry.RegisterModelJointDataConversor<ModelJointGirderBeam, ModelJointDesignSupportBeamBS, LoadsV2AxOpV2MmaxMLT>(ModelJointForcesConversorBS.V2AxOpV2MmaxMLT);
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamBS, LoadsV2M3Ax>(ModelJointForcesConversorBS.V2M3Ax);
             Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamBS, LoadsCM3M2Ax>(ModelJointForcesConversorBS.CM3M2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamBS, LoadsV2Ax>(ModelJointForcesConversorBS.V2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamBS, LoadsM3M2Ax>(ModelJointForcesConversorBS.M3M2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamBS, LoadsCV2Ax>(ModelJointForcesConversorBS.CV2Ax);
         }
 
         /// <summary>

@@ -1090,7 +1090,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <summary>
         /// Based on the EQUATION D-2, with angle in radians
         /// </summary>
-        public double WeldCapacitySimplewithLoadAnglePerUnitLength(double weldSize, double weldXu, double loadAngle, double weldMw, int filletsNumber)
+        public double WeldCapacitySimplewithLoadAnglePerUnitLength(double weldSize, double weldXu, double loadAngle, double weldMw = 1, int filletsNumber = 1)
         {
             // A weld length of 1 turns the total resistance into resistance per unit length, in
             // whatever unit system GlobalUnitSystem uses.

@@ -18,7 +18,8 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // Array entries fill the placeholders from {6} upward in order, so adding or
                 // removing an entry shifts every later symbol and value in the text.
                 AddEquationToLog("{6} = {7} * ({8}*({9} + {8}/{10})) = {7} * ({11}*({12} + {11}/{13})) = {5}{14}{5}",
-                    new string[] {  NomenclatureBracingLoads.DisplayName(18) ,
+                    new string[] {  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureBracingLoads.DisplayName(18) ,
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     NomenclatureBracingLoads.DisplayName(1) ,
                                     NomenclatureBracingLoads.DisplayName(29),
@@ -31,7 +32,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = {7}*({8} + {7}/{9}) = {10}*({11} + {10}/{12}) = {5}{13}{5}",
-                    new string[] {  NomenclatureBracingLoads.DisplayName(18) ,
+                    new string[] {  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureBracingLoads.DisplayName(18) ,
                                     NomenclatureBracingLoads.DisplayName(1) ,
                                     NomenclatureBracingLoads.DisplayName(29),
                                     NomenclatureBracingLoads.DisplayName(3) ,

@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
         readonly ColumnPanelZoneInfo m_panelZoneInfo;
         readonly DoublerWebPlatesInfo m_stiffener;
 
-        private bool IsBoltedEndPlateConnectorType() { return m_panelZoneInfo.BeamMomentConnectionType == MomentConnectorTypes.BoltedEndPlate; }
+        private bool IsBoltedEndPlateConnectorType() { return m_panelZoneInfo.BeamMomentConnectionType == MomentConnectorTypes.MomentEndPlate; }
 
         private double GetColumnFy()
         {
@@ -49,12 +49,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
         {
             switch (m_panelZoneInfo.BeamMomentConnectionType)
             {
-                case MomentConnectorTypes.BoltedEndPlate:
+                case MomentConnectorTypes.MomentEndPlate:
                     return "21";
-                case MomentConnectorTypes.BoltedFlangePlate:
+                case MomentConnectorTypes.BFP:
                     return "14";
                 case MomentConnectorTypes.FlangePlate:
-                case MomentConnectorTypes.FullDepthEndPlate:
+                case MomentConnectorTypes.Flush_End_Plate:
                     return "14";
                 default:
                     throw new ArgumentException("");
@@ -63,12 +63,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
 
         private SmallDimensionCheckConstrains CheckDoublerWebPlateThickness()
         {
-            return new SmallDimensionCheckConstrains(m_stiffener.Thickness, minimum: m_designCode.ColumnWebDoublerMinimumThickness(m_panelZoneInfo.twc));
+            return new SmallDimensionCheckConstrains(m_stiffener.Thickness, MinValue: m_designCode.ColumnWebDoublerMinimumThickness(m_panelZoneInfo.twc));
         }
 
         private SmallDimensionCheckConstrains CheckDoublerWebPlateLength()
         {
-            return new SmallDimensionCheckConstrains(m_stiffener.Length, minimum: m_designCode.ColumnWebDoublerMinimumLength(m_panelZoneInfo.dc, m_panelZoneInfo.db));
+            return new SmallDimensionCheckConstrains(m_stiffener.Length, MinValue: m_designCode.ColumnWebDoublerMinimumLength(m_panelZoneInfo.dc, m_panelZoneInfo.db));
         }
 
         /// <summary>
@@ -77,20 +77,20 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
         /// </summary>
         private SmallDimensionCheckConstrains CheckDoublerWebPlateTensionFlangeLength()
         {
-            return new SmallDimensionCheckConstrains(m_stiffener.Length, minimum: m_designCode.ColumnWebDoublerTensionFlangeMinimumLength(IsBoltedEndPlateConnectorType(), m_panelZoneInfo.KTop));
+            return new SmallDimensionCheckConstrains(m_stiffener.Length, MinValue: m_designCode.ColumnWebDoublerTensionFlangeMinimumLength(IsBoltedEndPlateConnectorType(), m_panelZoneInfo.KTop));
         }
 
         private SmallDimensionCheckConstrains CheckDoublerWebPlateTopBotWeldSize()
         {
-            // The weld size must be at least the plate thickness, but only for Run welds; other
+            // The weld size must be at least the plate thickness, but only for fillet welds; other
             // weld types return null and skip the check.
-            if (m_stiffener.TopBotWeldType == WeldTypeDraw.Run) return new SmallDimensionCheckConstrains(m_stiffener.TopBotWeldSize, minimum: m_stiffener.Thickness);
+            if (m_stiffener.TopBotWeldType == WeldTypeDraw.Fillet) return new SmallDimensionCheckConstrains(m_stiffener.TopBotWeldSize, MinValue: m_stiffener.Thickness);
             return null;
         }
 
         private SmallDimensionCheckConstrains CheckDoublerWebPlateFlangesWeldSize()
         {
-            if (m_stiffener.FlangesWeldType == WeldTypeDraw.Run) return new SmallDimensionCheckConstrains(m_stiffener.FlangesWeldSize, minimum: m_stiffener.Thickness);
+            if (m_stiffener.FlangesWeldType == WeldTypeDraw.Fillet) return new SmallDimensionCheckConstrains(m_stiffener.FlangesWeldSize, MinValue: m_stiffener.Thickness);
             return null;
         }
 
@@ -117,7 +117,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
         //Public interface
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Clause, string.Format(LanguageReport.Doublers, GetProperDesignCheckNumberToReport()));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.Doublers, GetProperDesignCheckNumberToReport()));
             try
             {
                 m_designer.ReportCheck(LanguageReport.CPS_WebDoublerThickness, CheckDoublerWebPlateThickness, DataType.Thickness);

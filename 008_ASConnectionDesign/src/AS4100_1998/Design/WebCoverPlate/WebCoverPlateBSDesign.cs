@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
             this.m_optimizer = optimizer;
             this.m_designCode = designCode;
 
-            this.m_leftDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsLeft, webPlateLeft, memberLeft, 1, JointType.jt_BS);
+            this.m_leftDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsLeft, webPlateLeft, memberLeft, 1, JointType.BeamSplice);
             this.m_leftDesign.PlateThickness = optimizableParameters.PlateThickness;
             this.m_leftDesign.BoltsColumns = optimizableParameters.LeftBoltsColumns;
             this.m_leftDesign.BoltsRows = optimizableParameters.LeftBoltsRows;
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
             // constructor, once all side data is known.
             this.m_leftDesign.PlateLength = optimizableParameters.LeftWeldedLength;
             
-            this.m_rightDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsRight, webPlateRight, memberRight, 2, JointType.jt_BS);
+            this.m_rightDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsRight, webPlateRight, memberRight, 2, JointType.BeamSplice);
             this.m_rightDesign.PlateThickness = optimizableParameters.PlateThickness;
             this.m_rightDesign.BoltsColumns = optimizableParameters.RightBoltsColumns;
             this.m_rightDesign.BoltsRows = optimizableParameters.RightBoltsRows;

@@ -120,8 +120,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
       m_designCode = designCode;
 
       // The integers 3 and 4 are passed as given. Both plates are designed as slip joints.
-      m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, 3, JointType.Slip);
-      m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, 4, JointType.Slip);
+      m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, 3, JointType.ColumnSplice);
+      m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, 4, JointType.ColumnSplice);
 
       m_topDesign.AssignPackingThickness(GetTopTotalPackingThickness(memberTop.Tw, memberBottom.Tw));
       m_topDesign.PlateThickness = optimizableParameters.PlateThickness;

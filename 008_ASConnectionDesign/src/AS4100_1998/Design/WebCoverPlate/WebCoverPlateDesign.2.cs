@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
             // Bolt detailing checks are reported only for bolted plates.
             if (!m_webPlate.IsWelded)
             {
-                m_designer.ReportCheck(LanguageReport.FEP_BoltRowsNumber, CheckBoltRowsNumber, ConnectionDesignFramework.Design.IntDataType.StandardInt);
+                m_designer.ReportCheck(LanguageReport.FEP_BoltRowsNumber, CheckBoltRowsNumber, ConnectionDesignFramework.Design.IntDataType.None);
                 m_designer.ReportCheck(LanguageReport.WCP_LongitudinalBoltSpacing, CheckBoltsLongitudinalSpacing, DataType.Dimension);
                 // Transverse spacing exists only when there is more than one column.
                 if (BoltsColumns > 1)
@@ -51,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
         // including induced moment (eccentricity) and slip resistance capacity
         private void DesignCheckNo2()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subtitle3, LanguageReport.WCP_DC2_DesignBolts);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.WCP_DC2_DesignBolts);
             try
             {
                 ReportIndividualBoltCriticallyLoadedShearCapacity();
@@ -76,7 +76,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
         // including deformation checks of the plates and fracture capacities.
         private void DesignCheckNo3()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subtitle3, LanguageReport.WCP_DC3_DesignWebCoverPlates);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.WCP_DC3_DesignWebCoverPlates);
             try
             {
                 ReportPlateShearWithBendingReductionCapacity();
@@ -105,7 +105,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
         // Design check #4 - design the welds of the web plates.
         private void DesignCheckNo4()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subtitle3, LanguageReport.WCP_DC4_DesignWebWelds);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.WCP_DC4_DesignWebWelds);
             try
             {
                 ReportWeldGroupCapacity();
@@ -118,7 +118,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
 
         private void DesignCheckNo5()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subtitle3, LanguageReport.WCP_DC5_DesignMember);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.WCP_DC5_DesignMember);
             try
             {
                 if (m_positionType == JointType.BeamSplice)
@@ -320,7 +320,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Subtitle2, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryConnector();

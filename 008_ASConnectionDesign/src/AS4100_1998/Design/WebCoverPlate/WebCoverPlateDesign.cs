@@ -295,13 +295,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
         {
             switch (m_webPlate.ConnectionPosition)
             {
-                case SteelFrameConnectionElements.ConnectionPosition.TopJoint:
+                case SteelFrameConnectionElements.ConnectionPosition.TopLocated:
                     return m_webPlate.DistanceBeamTopEdge + m_webPlate.VerticalTopEdgeDistance;
-                case SteelFrameConnectionElements.ConnectionPosition.MiddleJoint:
+                case SteelFrameConnectionElements.ConnectionPosition.CenterLocated:
                     // Middle joint: the bolt group is centred on the depth, e.g. depth 400, 3 rows
                     // at 70 gives 200 - 70 = 130.
                     return m_member.Depth/2 - (BoltsRows - 1)*m_bolts.LongitudinalSpacing/2;
-                case SteelFrameConnectionElements.ConnectionPosition.BottomJoint:
+                case SteelFrameConnectionElements.ConnectionPosition.BottomLocated:
                     return m_member.KBottom + m_webPlate.VerticalTopEdgeDistance;
                 default:
                     return 0.0;
@@ -357,7 +357,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
         /// The available height uses the smaller of the two spliced sections, so this value is only
         /// valid after AssignSmallerSectionDepth has been called.
         /// </summary>
-        private double GetAvailableBeamWebHeight() => m_designCode.ConnectorMaximumLength(m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.TopJoint,
+        private double GetAvailableBeamWebHeight() => m_designCode.ConnectorMaximumLength(m_webPlate.ConnectionPosition == SteelFrameConnectionElements.ConnectionPosition.TopLocated,
             m_smallerSectionDepth,
             m_webPlate.DistanceBeamTopEdge,
             0,
@@ -1053,7 +1053,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
 
         private double GetBoltCriticallyMaximumServiceLoad()
         {
-            if (m_loads.LoadType == LoadType.ULS)
+            if (m_loads.LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate)
                 return 0;
             return GetBoltCriticallyMaximumLoad();
         }

@@ -264,7 +264,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         /// </summary>   
         private double GetSupportFy()
         {
-            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BCW_Flange)
+            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToColumnFlange)
                 return m_designCode.MinimumYieldStressMembers(m_support.TfBottom, m_support.Fyn, m_support.IsBuiltUp);
             else
                 return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
@@ -275,7 +275,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         /// </summary>   
         private double GetSupportFu()
         {
-            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BCW_Flange)
+            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToColumnFlange)
                 return m_designCode.TensileStrengthMembers(m_support.TfBottom, m_support.Fyn, m_support.IsBuiltUp);
             else
                 return m_designCode.TensileStrengthMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
@@ -327,10 +327,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                 return null;
             switch (m_supportPositionType)
             {
-                case SteelFrameConnectionElements.JointType.BCF_Web: return m_support.Depth;
-                case SteelFrameConnectionElements.JointType.BCW_Flange: return m_support.Width;
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb: return m_support.Depth;
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange: return m_support.Width;
                 default:
-                case SteelFrameConnectionElements.JointType.BG_Beam_Girder: return null;
+                case SteelFrameConnectionElements.JointType.BeamToGirder: return null;
             }
         }
 
@@ -452,7 +452,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             // A rectangular HSS or box section is a hollow support; every other shape is treated
             // as an open section.
-            return new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.BoxSection }.Contains(m_support.Shape);
+            return new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.boxed }.Contains(m_support.Shape);
         }
 
         private double GetWebArea()
@@ -480,8 +480,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             // Any joint other than BCW_Flange passes as a column support. A beam-girder joint is
             // passed as the flange flag; the names are kept as the code has them.
-            bool supportIsColumn = m_supportPositionType != SteelFrameConnectionElements.JointType.BCW_Flange;
-            bool supportIsColumnFlange = m_supportPositionType == SteelFrameConnectionElements.JointType.BG_Beam_Girder;
+            bool supportIsColumn = m_supportPositionType != SteelFrameConnectionElements.JointType.BeamToColumnFlange;
+            bool supportIsColumnFlange = m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToGirder;
 
             return m_designCode.MaximumWebSidePlateThickness(supportIsColumn, supportIsColumnFlange, IsHollowSectionSupport(), IsExtendedConfiguration(),
                 GetPlateFy(), GetSupportFy(), GetSupportFu(), m_support.Tw, m_bolts.Diameter);
@@ -494,7 +494,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
             // Only the Standard connection position uses the gross section in the maximum
             // connector length.
-            bool grossSection = m_webSidePlate.ConnectionPosition == ConnectionPosition.Standard;
+            bool grossSection = m_webSidePlate.ConnectionPosition == ConnectionPosition.TopLocated;
             return m_designCode.ConnectorMaximumLength(grossSection, m_beam.Depth,
                 m_webSidePlate.DistanceBeamTopEdge, m_cope.TopCopeDepth, m_cope.BottomCopeDepth, m_beam.Ktop, m_beam.Kbottom);
         }
@@ -537,9 +537,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             {
                 // A girder support has no width limit, so MathEx.INFINITE stands for it in the
                 // compatibility warnings.
-                case SteelFrameConnectionElements.JointType.BG_Beam_Girder: return MathEx.INFINITE;
-                case SteelFrameConnectionElements.JointType.BCF_Web: return m_support.FreeDepth;
-                case SteelFrameConnectionElements.JointType.BCW_Flange: return m_support.Width;
+                case SteelFrameConnectionElements.JointType.BeamToGirder: return MathEx.INFINITE;
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb: return m_support.FreeDepth;
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange: return m_support.Width;
                 // Any other joint type throws, so CollectWarnings is only valid for these three
                 // joints.
                 default: throw new ArgumentException("Only BCF BCW BG joints considered");
@@ -957,19 +957,19 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                 return null;
             switch (m_supportPositionType)
             {
-                case SteelFrameConnectionElements.JointType.BCW_Flange:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     // For a flange-side joint, only a hollow wall is checked, using 2 as the last
                     // argument. An open-section flange gets no check.
                     if (IsHollowSectionSupport())
                         return m_designCode.SupportingColumnWallCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw, 2);
                     else
                         return null;
-                case SteelFrameConnectionElements.JointType.BCF_Web:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
                     if (IsHollowSectionSupport())
                         return m_designCode.SupportingColumnWallCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw, 2);
                     else
                         return m_designCode.SupportingColumnWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
-                case SteelFrameConnectionElements.JointType.BG_Beam_Girder:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
                     return m_designCode.SupportingBeamWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
                 default:
                     throw new ArgumentException();
@@ -980,17 +980,17 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             switch (m_supportPositionType)
             {
-                case SteelFrameConnectionElements.JointType.BCW_Flange:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     // A flange-side joint never takes the both-sides check.
                     return null;
-                case SteelFrameConnectionElements.JointType.BCF_Web:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
                     if (IsHollowSectionSupport())
                         return null;
                     if (m_designCode.HasOppositeConnectionOnWeb)
                         return m_designCode.SupportingColumnWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
                     else
                         return null;
-                case SteelFrameConnectionElements.JointType.BG_Beam_Girder:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
                     if (m_designCode.HasOppositeConnectionOnWeb)
                         return m_designCode.SupportingBeamWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
                     else
@@ -1089,7 +1089,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                 return null;
             if (IsHollowSectionSupport())
                 return null;
-            if (m_supportPositionType != SteelFrameConnectionElements.JointType.BCF_Web)
+            if (m_supportPositionType != SteelFrameConnectionElements.JointType.BeamToColumnWeb)
                 return null;
             double lc1 = GetPlateLength();
 
@@ -1103,7 +1103,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             if (Math.Abs(m_loads.Axial()) < DesignTolerances.Force)
                 return null;
-            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BG_Beam_Girder)
+            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToGirder)
                 return null;
             if (!IsHollowSectionSupport())
                 return null;
@@ -1191,7 +1191,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             // With strength-type loads the slip demand is zero, so slip controls only for service
             // loads.
-            if (m_loads.LoadType == SupportBeamDesignLoadsShearConnectionsAS.ELoadType.Strength) return 0;
+            if (m_loads.LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate) return 0;
             else return GetMaximumIndividualBoltShearLoad();
         }
 
@@ -1259,7 +1259,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             // The extended configuration takes the cut-edge minimum; the conventional one takes
             // the rolled-section or plate minimum.
-            ElementEdgeType edgeType = IsExtendedConfiguration() ? ElementEdgeType.CutEdge : ElementEdgeType.RolledSectionOrPlate;
+            ElementEdgeType edgeType = IsExtendedConfiguration() ? ElementEdgeType.MachineCut : ElementEdgeType.RolledEdge;
             double? maxValue = null;
             // A maximum is set only for the plate's horizontal edge in extended configuration.
             if (applyMaxValue && IsExtendedConfiguration())
@@ -1324,7 +1324,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             m_designer.ReportCheck(LanguageStrings.LanguageReport.WSP_PlateLength, CheckPlateLength, DataType.NA);
             m_designer.ReportCheck(LanguageStrings.LanguageReport.WSP_PlateThickness, CheckPlateThickness, DataType.NA);
-            m_designer.ReportCheck(LanguageStrings.LanguageReport.FEP_BoltRowsNumber, CheckBoltRowsNumber, IntDataType.NA);
+            m_designer.ReportCheck(LanguageStrings.LanguageReport.FEP_BoltRowsNumber, CheckBoltRowsNumber, IntDataType.None);
         }
 
         /// <summary>
@@ -1367,7 +1367,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             // The paired ReportBegin/ReportEnd calls use finally so that a throwing check still
             // closes its paragraph.
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC2_DesignWelds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC2_DesignWelds);
             try
             {
                 ReportWeldCapacity();
@@ -1381,7 +1381,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         /// </summary>
         private void DesignCheckNo3()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC3_DesignBolts);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC3_DesignBolts);
             try
             {
                 ReportConventionalBoltGroupCapacityInShear();
@@ -1405,7 +1405,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         /// </summary>
         private void DesignCheckNo4()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC4_DesignWebSidePlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC4_DesignWebSidePlate);
             try
             {
                 ReportPlateShearCapacity();
@@ -1425,7 +1425,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
         private void DesignCheckNo5()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC5_DesignSupportedMemberShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC5_DesignSupportedMemberShear);
             try
             {
                 ReportUncopedBeamShearCapacity();
@@ -1440,7 +1440,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
         private void DesignCheckNo6()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC6_DesignSupportedMemberBlockShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC6_DesignSupportedMemberBlockShear);
             try
             {
                 ReportBeamBlockShearCapacity();
@@ -1451,7 +1451,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
         private void DesignCheckNo7()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC7_DesignSupportedMemberBending);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC7_DesignSupportedMemberBending);
             try
             {
                 // The cope eccentricity must be set before the bending report reads it; the
@@ -1464,7 +1464,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
         private void DesignCheckNo9()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC9_DesignSupportedMemberBuckling);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC9_DesignSupportedMemberBuckling);
             try
             {
                 m_copedBeamDesign.CopeEccentricity = m_designCode.CopedBeam_ev(m_copedBeamDesign.CopeLengthForBending, m_bolts.DistanceFromSupportFaceToFirstLineOfBolts, m_bolts.DistanceFromSupportFaceToFirstLineOfBolts - m_beam.Gap);
@@ -1476,7 +1476,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
         private void DesignCheckNo10()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.WSP_DC10_DesignSupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.WSP_DC10_DesignSupportingMember);
             try
             {
                 ReportSupportingColumnCapacityOneSide();
@@ -1687,7 +1687,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Sketch, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryConnector();
@@ -1725,11 +1725,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
 
             // Detailing
             m_designer.AddWarning(this, CheckWeldCategoryForRecommendedDetailing());
-            m_designer.AddWarning(this, CheckVonMissesWithReductionApply(), WarningTypes.Information);
-            m_designer.AddWarning(this, CheckUncopedBeamWebSlenderness(), WarningTypes.Information);
+            m_designer.AddWarning(this, CheckVonMissesWithReductionApply(), WarningTypes.Note);
+            m_designer.AddWarning(this, CheckUncopedBeamWebSlenderness(), WarningTypes.Note);
 
             // Execution
-            m_designer.AddWarning(this, CheckConnectionMoment(), WarningTypes.Information);
+            m_designer.AddWarning(this, CheckConnectionMoment(), WarningTypes.Note);
         }
 
         private System.Nullable<int> CheckConnectionMoment()

@@ -553,7 +553,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         private int? CheckAmplifiedSeismicLoadComboExists()
         {
             // Warning 38 is raised unless at least one load case is of the amplified seismic type.
-            return m_designer.ExecuteUntilTrueMethod(() => m_loads.LoadType == DesignLoadType.Seismic_Amplified)
+            return m_designer.ExecuteUntilTrueMethod(() => m_loads.LoadType == DesignLoadType.Amplified)
                 ? new int?()
                 : 38;
         }
@@ -2003,7 +2003,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         // if anchor point is heded bolt will return true
         private bool GetIsHeadedBolt()
         {
-            return m_anchorGeometry.Type == AnchorTypes.HeadedBolt;
+            return m_anchorGeometry.Type == AnchorTypes.Headed;
         }
 
         private bool GetShearLugExist()

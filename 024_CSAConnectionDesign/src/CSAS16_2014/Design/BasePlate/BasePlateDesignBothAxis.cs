@@ -216,7 +216,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 				case BasePlateAnchorsGeometry.Both:
 					xyz[1] = m_anchorDesignInfo.Coordinates;
 					break;
-				case BasePlateAnchorsGeometry.Rectangular:
+				case BasePlateAnchorsGeometry.Rect:
 				case BasePlateAnchorsGeometry.Rectan:
 					switch(FOptimizationParameters.ConserveDuringOptimization)
                     {
@@ -302,7 +302,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 		{
 			// OptimalAxis is counted as a major-axis design, but IsMinorAxisAnalysisValid does not
 			// include it.
-			ArrayList arr = new ArrayList { BasePlateDesignAxisOption.MajorAxis, BasePlateDesignAxisOption.BothAxis, BasePlateDesignAxisOption.OptimalAxis };
+			ArrayList arr = new ArrayList { BasePlateDesignAxisOption.Major, BasePlateDesignAxisOption.Both, BasePlateDesignAxisOption.AutoSelect };
 			return arr.Contains( m_designCode.BasePlateDesignAxis );
 		}
 
@@ -321,7 +321,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 		/// <returns></returns>
 		private bool IsMinorAxisAnalysisValid()
 		{
-			ArrayList arr = new ArrayList { BasePlateDesignAxisOption.MinorAxis, BasePlateDesignAxisOption.BothAxis };
+			ArrayList arr = new ArrayList { BasePlateDesignAxisOption.Minor, BasePlateDesignAxisOption.Both };
 			return arr.Contains( m_designCode.BasePlateDesignAxis );
 		}
 
@@ -330,7 +330,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 		/// </summary>
 		private void ReportMajorAxis()
 		{
-			m_designer.ReportTitle( LanguageReport.BasePlateDesignAxisMajor, ETitleType.LVL4 );
+			m_designer.ReportTitle( LanguageReport.BasePlateDesignAxisMajor, ETitleType.SubTitle );
 			m_objectsProvider.BasePlateDesignMajorAxisReport();
 		}
 
@@ -339,7 +339,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 		/// </summary>
 		private void ReportMinorAxis()
 		{
-			m_designer.ReportTitle( LanguageReport.BasePlateDesignAxisMinor, ETitleType.LVL4 );
+			m_designer.ReportTitle( LanguageReport.BasePlateDesignAxisMinor, ETitleType.SubTitle );
 			m_objectsProvider.BasePlateDesignMinorAxisReport();
 		}
 
@@ -357,7 +357,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 			{
 				m_objectsProvider.FastenersDesignMajorAxisReportAdditionalInformation();
 			}
-			if( IsValidMinorAxis() )
+			if( IsMinorAxisAnalysisValid() )
 			{
 				m_objectsProvider.FastenersDesignMinorAxisReportAdditionalInformation();
 			}
@@ -409,7 +409,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			if (IsValidMajorAxis()) 
 				m_objectsProvider.AddCapacitiesLengthMajorAxis(capacities);
-			if (IsValidMinorAxis()) 
+			if (IsMinorAxisAnalysisValid()) 
 				m_objectsProvider.AddCapacitiesLengthMinorAxis(capacities);
 
 			m_optimizer.OptimizeDimension(null, GetFastenerLength, SetFastenerLength, capacities,dimensionInfo);
@@ -425,7 +425,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 			capacities.Reset();
 			if (IsValidMajorAxis()) 
 				m_objectsProvider.AddCapacitiesDiameterMajorAxis(capacities);
-			if (IsValidMinorAxis()) 
+			if (IsMinorAxisAnalysisValid()) 
 				m_objectsProvider.AddCapacitiesDiameterMinorAxis(capacities);
 
 			m_optimizer.OptimizeAnchor(null, GetFastener, SetFastener, () => true, capacities);
@@ -442,7 +442,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			if (IsValidMajorAxis()) 
 				m_objectsProvider.AddCapacitiesBPThicknessMajorAxis(capacities);
-			if (IsValidMinorAxis()) 
+			if (IsMinorAxisAnalysisValid()) 
 				m_objectsProvider.AddCapacitiesBPThicknessMinorAxis(capacities);
 
 			// No Run() is called here. OptimizeBasePlateDimensions runs the queued dimension and
@@ -475,7 +475,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			if( IsValidMajorAxis() )
 				m_objectsProvider.AddCapacitiesBPLongitudinalDimensionMajorAxis( capacities, AddAnchorLocationCheck() );
-			if (IsValidMinorAxis()) 
+			if (IsMinorAxisAnalysisValid()) 
 				m_objectsProvider.AddCapacitiesBPLongitudinalDimensionMinorAxis( capacities, AddAnchorLocationCheck() );
 
 			m_optimizer.OptimizeDimension( null, GetLongitudinalDim, SetLongitudinalDim, capacities, dimensionInfo );
@@ -494,7 +494,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			if (IsValidMajorAxis()) 
 				m_objectsProvider.AddCapacitiesBPTransversalDimensionMajorAxis( capacities, AddAnchorLocationCheck() );
-			if (IsValidMinorAxis()) 
+			if (IsMinorAxisAnalysisValid()) 
 				m_objectsProvider.AddCapacitiesBPTransversalDimensionMinorAxis( capacities, AddAnchorLocationCheck() );
 
 			m_optimizer.OptimizeDimension( null, GetTransversalDim, SetTransversalDim, capacities, dimensionInfo );
@@ -508,7 +508,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			if (IsValidMajorAxis()) 
 				m_objectsProvider.AddCapacitiesColumnWeldMajorAxis(capacities);
-			if (IsValidMinorAxis()) 
+			if (IsMinorAxisAnalysisValid()) 
 				m_objectsProvider.AddCapacitiesColumnWeldMinorAxis(capacities);
 
 			m_optimizer.OptimizeWeldSize(null, GetBasePlateWeldSize, SetBasePlateWeldSize, GetValidBasePlateWeld,
@@ -542,14 +542,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 			// already set, so the order changes the result.
 			switch( m_designCode.BasePlateDesignAxis )
 			{
-				case BasePlateDesignAxisOption.MajorAxis:
+				case BasePlateDesignAxisOption.Major:
 					OptimizeOptimizeTransLong();
 					break;
-				case BasePlateDesignAxisOption.MinorAxis:
+				case BasePlateDesignAxisOption.Minor:
 					OptimizeOptimizeLongTrans();
 					break;
-				case BasePlateDesignAxisOption.BothAxis:
-				case BasePlateDesignAxisOption.OptimalAxis:
+				case BasePlateDesignAxisOption.Both:
+				case BasePlateDesignAxisOption.AutoSelect:
 					if(m_objectsProvider.IsMajorMomentCritical )
 						OptimizeOptimizeTransLong();
 					else
@@ -606,13 +606,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 				if( IsMajorAxisAnalysisValid() )
 				{
 					string  lTitle;
-					if( m_designCode.BasePlateDesignAxis == BasePlateDesignAxisOption.OptimalAxis )
+					if( m_designCode.BasePlateDesignAxis == BasePlateDesignAxisOption.AutoSelect )
 					{
-						lTitle = LanguageReport.Description( BasePlateDesignAxisOption.OptimalAxis );
+						lTitle = LanguageReport.Description( BasePlateDesignAxisOption.AutoSelect );
 					}
 					else
 					{
-						lTitle = LanguageReport.Description( BasePlateDesignAxisOption.MajorAxis );
+						lTitle = LanguageReport.Description( BasePlateDesignAxisOption.Major );
 					}
 					m_designer.ReportBegin( EParagraphType.Text, lTitle );
 					try
@@ -629,7 +629,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 				if( IsMinorAxisAnalysisValid() )
 				{
-					m_designer.ReportBegin( EParagraphType.Text, LanguageReport.Description( BasePlateDesignAxisOption.MinorAxis ) );
+					m_designer.ReportBegin( EParagraphType.Text, LanguageReport.Description( BasePlateDesignAxisOption.Minor ) );
 					try
 					{
 						// The minor-axis call is placed first in the OR so that it always runs and
@@ -668,18 +668,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 			{
 				ReportMajorAxis();
 			}
-			if( IsValidMinorAxis() )
+			if( IsMinorAxisAnalysisValid() )
 			{
 				ReportMinorAxis();
 			}
 			if( IsValidMajorAxis() )
 			{
-				m_designer.ReportTitle( LanguageReport.Description( BasePlateDesignAxisOption.MajorAxis ), ETitleType.LVL4 );
+				m_designer.ReportTitle( LanguageReport.Description( BasePlateDesignAxisOption.Major ), ETitleType.SubTitle );
 				m_objectsProvider.FastenersDesignMajorAxisReport();
 			}
-			if( IsValidMinorAxis() )
+			if( IsMinorAxisAnalysisValid() )
 			{
-				m_designer.ReportTitle( LanguageReport.Description( BasePlateDesignAxisOption.MinorAxis ), ETitleType.LVL4 );
+				m_designer.ReportTitle( LanguageReport.Description( BasePlateDesignAxisOption.Minor ), ETitleType.SubTitle );
 				m_objectsProvider.FastenersDesignMinorAxisReport();
 			}
 		}

@@ -107,7 +107,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.U:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
@@ -266,7 +266,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 switch (m_column.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.C:
+                    case SectionShapes.U:
                         AddBendingLinesForIColumn(Result);
                         break;
                     case SectionShapes.C:
@@ -442,7 +442,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     // For example, Depth 200 and t 8 give 2 × (200 - 24) = 352.
                     return 2.0 * (m_column.Depth - 3.0 * m_column.HollowSectionThickness);
                 case SectionShapes.I:
-                case SectionShapes.C:
+                case SectionShapes.U:
                     return 2.0 * m_column.SectionIWebLength;
                 case SectionShapes.C:
                     // The channel web weld is twice the depth less the top and bottom k distances.
@@ -460,7 +460,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     return Math.PI * m_column.Radius;
                 case SectionShapes.HSS_RECT:
                     return 2.0 * (m_column.Width - 3.0 * m_column.HollowSectionThickness);
-                case SectionShapes.C:
+                case SectionShapes.U:
                     // When only external flange faces are welded, each flange counts once.
                     // Otherwise both faces count, less an allowance at the web.
                     if (m_designCode.ConsiderExternalFlangeFaceWeldOnly == true)
@@ -531,7 +531,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.U:
                     // The extreme fibre is half the depth for the strong-axis location and half
                     // the maximum width otherwise.
                     return m_location == (int)HSSConnectionLocation.StrongBasePlate ? m_column.Depth / 2.0 : m_column.MaxWidth / 2.0;
@@ -561,7 +561,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                     return m_designCode.GetSectionRectHSSWeldsInertiaStrongAxis(m_column.Width, m_column.Depth
                             , 1.5 * m_column.HollowSectionThickness);
-                case SectionShapes.C:
+                case SectionShapes.U:
                     if (m_designCode.ConsiderExternalFlangeFaceWeldOnly == true)
                         return m_designCode.GetSectionI2CFlangesWeldsInertiaStrongAxis(m_column.Depth
                             , m_column.TopFlangeLength, m_column.TopFlangeThickness,m_column.WebThickness);
@@ -607,7 +607,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                             , m_column.TopFlangeLength, m_column.BotFlangeLength, m_column.TopFlangeThickness
                             , m_column.BotFlangeThickness, m_column.SectionIKTop
                             , m_column.SectionIKBot, 1.5 * m_column.WebThickness);
-                case SectionShapes.C:
+                case SectionShapes.U:
                     return m_designCode.GetSectionI2CWeldsInertiaWeakAxis(m_column.Depth, m_column.TopFlangeLength, m_column.TopFlangeThickness
                             , m_column.WebThickness);
                 case SectionShapes.I:
@@ -649,7 +649,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.U:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.Major:
@@ -687,7 +687,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.U:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.Major:
@@ -733,7 +733,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             double Result = GetColumnDepthAtDesignAxis() * GetColumnDepthReduction();
 
-            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.Rectangular))
+            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.stPlates))
                 Result = GetColumnDepthAtDesignAxis();
 
             return Result;
@@ -745,7 +745,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             // unless a rectangular stiffener is present.
             double Result = GetColumnWidthAtDesignAxis() * GetColumnWidthReduction();
 
-            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.Rectangular))
+            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.stPlates))
                 Result = GetColumnWidthAtDesignAxis();
 
             return Result;
@@ -785,9 +785,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_stiffener.StiffenerType)
             {
-                case TStiffenerType.Rectangular:
+                case TStiffenerType.stPlates:
                     return CalculateStiffenedBendingAtBearing();
-                case TStiffenerType.Channel:
+                case TStiffenerType.stChannel:
                     return CalculatePlainBendingAtBearing();
                 default:
                     // Only rectangular and channel stiffeners are handled.
@@ -810,7 +810,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             PlateMaxX = MaxColumnY;
 
             double CantileverForMinX = Math.Abs(Math.Min(-GetBasePlateN() / 2d - PlateMinX, MathEx.ZERO));
-            double MomentForMinX = Math.Abs(m_loads.MomentAt(PlateMinX, ConservativeEnd: false));
+            double MomentForMinX = Math.Abs(m_loads.MomentAt(PlateMinX, false));
 
             // For example, N = 500 with the upper limit at 150 gives a cantilever of 250 - 150 =
             // 100.
@@ -818,7 +818,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
             // The side with the larger bearing moment governs. On equal moments, the lower side is
             // used.
-            if (Math.Abs(m_loads.MomentAt(PlateMaxX, ConservativeEnd: false)) > MomentForMinX)
+            if (Math.Abs(m_loads.MomentAt(PlateMaxX, false)) > MomentForMinX)
             {
                 CutPosition = PlateMaxX;
                 Length = CantileverForMaxX;
@@ -834,7 +834,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             if (m_weldsGroups is null)
             {
-                m_weldsGroups = new TBasePlateWeldGroups(ShearLugCoordinates: null, ShearLugWeldCoordinates: null
+                m_weldsGroups = new TBasePlateWeldGroups(null, null
                             , m_column.WeldsCoordinates, m_fasteners.Coordinates);
                 m_weldsGroups.Calculate();
             }
@@ -921,7 +921,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             GetCantileverAtBearing(CutPosition: out double CutPosition, out double Length);
             m_designCode.ReportCantileverParallelMoment(Length);
 
-            return Math.Abs(m_loads.MomentAt(CutPosition, ConservativeEnd: false)) / GetBasePlateB();
+            return Math.Abs(m_loads.MomentAt(CutPosition, false)) / GetBasePlateB();
         }
 
         private double CalculatePlainBendingAtBearingAxialMomentCantileverN()
@@ -936,8 +936,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             double MomentMax;
             double LengthMax;
 
-            m_loads.TransversalBearingMomentAt(ColumnMaxX, ConservativeEnd: false, out Moment, out Length);
-            m_loads.TransversalBearingMomentAt(ColumnMinX, ConservativeEnd: true, out MomentMax, out LengthMax);
+            m_loads.TransversalBearingMomentAt(ColumnMaxX, false, out Moment, out Length);
+            m_loads.TransversalBearingMomentAt(ColumnMinX, true, out MomentMax, out LengthMax);
 
             // The moment is spread over the longer of the bearing length and the cantilever
             // length. Both sides are compared using the same basis.
@@ -1024,7 +1024,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             // A channel stiffener excludes the plate bending check at tension. This matches the
             // same early exit in the anchor list used by the report.
-            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.Channel))
+            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.stChannel))
                 return 0.0;
 
             UpdateEffectiveBendLines();
@@ -1211,7 +1211,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             string Result = string.Empty;
 
-            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.Channel))
+            if ((HasStiffener() == true) && (m_stiffener.StiffenerType == TStiffenerType.stChannel))
                 return Result;
 
             UpdateEffectiveBendLines();
@@ -1233,14 +1233,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void CollectWarningsCollectStiffenerWarnings()
         {
-            if (m_stiffener.StiffenerType == TStiffenerType.Rectangular)
+            if (m_stiffener.StiffenerType == TStiffenerType.stPlates)
             {
                 GetPlateStiffenerGeometry(out xyz[] LowerLeftGeometry, out xyz[] UpperRightGeometry);
                 // Anchors are checked against both L-shaped unions of the four stiffener strips.
                 m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsNotOverlapPlateStiffener(LowerLeftGeometry, UpperRightGeometry), WarningTypes.AddedOnce);
             }
 
-            if (m_stiffener.StiffenerType == TStiffenerType.Channel)
+            if (m_stiffener.StiffenerType == TStiffenerType.stChannel)
             {
                 // The channel is centred beyond the column depth by half the stiffener width,
                 // measured from the column centre in Y.
@@ -1456,7 +1456,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             // Dimensions; BeforeReportCapacity warnings print after the capacities.
             CollectWarnings();
 
-            m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})", ETitleType.Header1);
+            m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})", ETitleType.MainTitle);
             m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             try
             {

@@ -112,7 +112,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
             if (m_joint.BasePlateJointData.AnchorsNrPerRow <= 1) return Pitch;
 
-            if (m_joint.GetSupportInfo().Section.Shape == SectionShapes.I && m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular)
+            if (m_joint.GetSupportInfo().Section.Shape == SectionShapes.I && m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rect)
 
                 Pitch = (m_BPTransversalDim - 2 * m_LeH) / m_joint.BasePlateJointData.AnchorsNrRows;
             else
@@ -130,7 +130,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             // The axes are swapped compared with GetBoltPitch, so for an I-section with a
             // rectangular layout the spacing runs longitudinally and the pitch runs transversally.
-            if (m_joint.GetSupportInfo().Section.Shape == SectionShapes.I && m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular)
+            if (m_joint.GetSupportInfo().Section.Shape == SectionShapes.I && m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rect)
 
                 return (m_BPLongitudinalDim - 2 * m_LeV) / (m_joint.BasePlateJointData.DesignInfoAnchorWithRowsAndColumns.NPerRow - 1);
             else
@@ -173,7 +173,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             // The second argument is true when minor-axis or biaxial design is selected, which
             // tells the filler to take the minor-axis load components into account.
             TLocationLoadsColumnFiller filler =
-                new TLocationLoadsColumnFiller(m_loads.Count, new ArrayList(new BasePlateDesignAxisOption[] { BasePlateDesignAxisOption.MinorAxis, BasePlateDesignAxisOption.BiAxial }).Contains(m_designCode.BasePlateDesignAxis));
+                new TLocationLoadsColumnFiller(m_loads.Count, new ArrayList(new BasePlateDesignAxisOption[] { BasePlateDesignAxisOption.Minor, BasePlateDesignAxisOption.Biaxial }).Contains(m_designCode.BasePlateDesignAxis));
 
             // The transversal offset is passed first and the longitudinal offset second; this
             // order must match what AssignLocation expects.
@@ -185,7 +185,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             m_designer.ExecuteMethod((SimpleMethodDelegate)delegate
             {
                 int CurrentIndex = m_designer.LoadsCursor.Current;
-                ((TLocationLoads)filler).AssignProperties(CurrentIndex, m_loads.ID, m_loads.Description, DesignLoadType.Normal);
+                ((TLocationLoads)filler).AssignProperties(CurrentIndex, m_loads.ID, m_loads.Description, DesignLoadType.Design);
                 filler.AssignLoad(CurrentIndex, m_loads.ColV2, m_loads.ColV3, m_loads.ColM22, m_loads.ColM33, m_loads.ColAxial);
             });
 
@@ -235,14 +235,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
             // Any option from MajorAxis up to but excluding BiAxial, which includes MinorAxis,
             // uses the uniaxial analysis. This relies on the enum ordering.
-            if (designAxis >= BasePlateDesignAxisOption.MajorAxis && designAxis < BasePlateDesignAxisOption.BiAxial)
+            if (designAxis >= BasePlateDesignAxisOption.Major && designAxis < BasePlateDesignAxisOption.Biaxial)
                 return new BasePlateUniaxialLoads(locationLoads,
                                                                 false,
                                                                 geometryInfo,
                                                                 transposedInfo,
                                                                 analysisInfo);
 
-            if (designAxis == BasePlateDesignAxisOption.BiAxial)
+            if (designAxis == BasePlateDesignAxisOption.Biaxial)
                 return new BasePlateBiaxialLoads(locationLoads,
                                                                false,
                                                                geometryInfo,
@@ -321,7 +321,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         /// </summary>
         private xyz[] GetFastenerCoordinates()
         {
-            if (m_joint.AnchorGeometry == BasePlateAnchorsGeometry.UserDefined)
+            if (m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Custom)
                 return m_joint.AnchorCoordinates;
 
             return new AnchorCoordinatesCalculator(m_BPLongitudinalDim, m_BPTransversalDim,
@@ -442,7 +442,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         private WeldDesignInfo GetShearStubWeldDesignInfo()
         {
             return new WeldDesignInfo(
-                WeldTypeDraw.FilletOneSide,
+                WeldTypeDraw.Fillet_Weld_One_Side,
                 m_joint.ShearStubWeldSize,
                 m_joint.ShearStubWeld.Fexx);
         }
@@ -450,7 +450,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         protected WeldDesignInfo GetColumnWeldDesignInfo()
         {
             return new WeldDesignInfo(
-                WeldTypeDraw.FilletOneSide,
+                WeldTypeDraw.Fillet_Weld_One_Side,
                 m_columnWeldSize,
                 m_joint.BasePlateWeld.Fexx);
         }
@@ -693,12 +693,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         /// </summary>
         public void FastenersDesignMajorAxisReportAdditionalInformation()
         {
-            GetFastenersDesignMajorAxis().ReportAdditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.MajorAxis));
+            GetFastenersDesignMajorAxis().ReportAdditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.Major));
         }
 
         public void FastenersDesignMinorAxisReportAdditionalInformation()
         {
-            GetFastenersDesignMinorAxis().ReportAdditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.MinorAxis));
+            GetFastenersDesignMinorAxis().ReportAdditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.Minor));
         }
 
         public bool ReportedFailedLoadCaseMajorAxis()

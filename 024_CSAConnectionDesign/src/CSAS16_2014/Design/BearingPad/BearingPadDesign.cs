@@ -491,7 +491,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
 
     private double GetBoltHoleDimension()
     {
-      return m_designCode.BoltHoleDimension(m_supportBolts.Diameter, SteelFrameConnectionElements.HoleTypes.Standard);
+      return m_designCode.BoltHoleDimension(m_supportBolts.Diameter, SteelFrameConnectionElements.HoleTypes.Standard, true, SteelFrameConnectionElements.SlotDirection.Vertical);
     }
 
     private int? CheckBoltGradeForRecommendedDetailing()

@@ -1125,6 +1125,61 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
         // ------------- Optimization functions -------------
 
+        private static double mm => Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
+        private static double In => Bentley.Structural.Units.GlobalUnitSystem.Length.In;
+
+        /// <summary>
+        /// Both flanges share the bolt, so the minimum spacing of either flange's rows is that of
+        /// the bolt diameter (CSA S16-14 22.3.1).
+        /// </summary>
+        private double GetMinimumBoltSpacing(FlangeInfo flange)
+        {
+            return m_designCode.MinimumBoltSpacing(m_geometry.Bolt.Diameter);
+        }
+
+        /// <summary>
+        /// Tries the bolt layouts that the flange geometry handles, fewest rows first, on both
+        /// flanges at once; under seismic provisions only the extended four-bolt, stiffened
+        /// four-bolt and stiffened eight-bolt layouts are tried. The layout is written to the
+        /// configuration that the provisions read.
+        /// </summary>
+        private void OptimizeEndPlateConfiguration()
+        {
+            BEPBoltConfiguration[] avaliable = m_designCode.SeismicProvisions
+                ? new[] { BEPBoltConfiguration.Unstiffened4Extended,
+                          BEPBoltConfiguration.Stiffened4Extended,
+                          BEPBoltConfiguration.Stiffened8Extended }
+                : new[] { BEPBoltConfiguration.Unstiffened2Flush,
+                          BEPBoltConfiguration.Unstiffened4Flush,
+                          BEPBoltConfiguration.Unstiffened4Extended,
+                          BEPBoltConfiguration.Stiffened4Extended,
+                          BEPBoltConfiguration.Unstiffened6Extended,
+                          BEPBoltConfiguration.Unstiffened8Extended,
+                          BEPBoltConfiguration.Stiffened8Extended };
+
+            CapacityInfo capacities = new CapacityInfo();
+
+            capacities.Reset();
+            capacities.AddCapacity(ReportBoltMomentCapacity);
+            capacities.AddCapacity(ReportBoltRuptureNoPrying);
+            capacities.AddCapacity(ReportBoltRuptureWithPrying);
+            capacities.AddCapacity(ReportBoltsShearCapacity);
+            capacities.AddCapacity(ReportEndPlateMomentCapacity);
+
+            m_optimizer.OptimizeEnumerator<BEPBoltConfiguration>(null, (configuration) =>
+                                           {
+                                               foreach (FlangeInfo flange in new[] { m_geometry.TopFlange, m_geometry.BottomFlange })
+                                               {
+                                                   if (m_designCode.SeismicProvisions)
+                                                       flange.BoltConfigurationSeismic = configuration;
+                                                   else
+                                                       flange.BoltConfiguration = configuration;
+                                               }
+                                           },
+                                           avaliable.GetEnumerator(),
+                                           capacities);
+        }
+
         private void OptimizeEndPlateThickness()
         {
             CapacityInfo capacities = new CapacityInfo();

@@ -103,14 +103,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             case (SectionShapes.I):
             case (SectionShapes.HSS_RECT):
             case (SectionShapes.HSS_CALVALIN):
-            case (SectionShapes.TShape):
+            case (SectionShapes.T):
             case (SectionShapes.C):
-            case (SectionShapes.DoubleC):
+            case (SectionShapes.I2C):
             case (SectionShapes.ROUND_BAR):
               k = 0.6;
               break;
-            case (SectionShapes.LShape):
-            case (SectionShapes.DoubleL):
+            case (SectionShapes.L):
+            case (SectionShapes.LDouble):
               k = 0.5;
               break;
             default:
@@ -200,7 +200,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             return m_brace.Area;
           
           
-	case SectionShapes.TShape:
+	case SectionShapes.T:
 
           // A T brace at 0° or 180° is clawed like a W. At any other rotation it is taken as
           // bolted directly through its connected thickness.
@@ -247,10 +247,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             return m_designCode.HollowSlottedBraceNetArea(m_brace.Area, m_brace.Thickness, m_brace.GussetThickness, 2);
           
 
-        case SectionShapes.LShape:
+        case SectionShapes.L:
         case SectionShapes.C:
-        case SectionShapes.DoubleC:
-        case SectionShapes.DoubleL:
+        case SectionShapes.I2C:
+        case SectionShapes.LDouble:
           if (m_braceIsBoltedToGusset)
           {
             if (!m_boltedBraceInfoAssigned)
@@ -270,7 +270,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     }
     private int GetNumberOfBuiltUpSections(SectionShapes shape)
     {
-      return ((shape == SectionShapes.DoubleC) || (shape == SectionShapes.DoubleL)) ? 2 : 1;
+      return ((shape == SectionShapes.I2C) || (shape == SectionShapes.LDouble)) ? 2 : 1;
     }
     private double GetFastenedLength(int numberBolts, double spacing)
     {
@@ -333,8 +333,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           else
             return m_designCode.ShearLagFactorForRoundHSS(m_brace.InPlaneDepth, Math.Max(m_weldedBraceInfo.WeldLengthHeel, m_weldedBraceInfo.WeldLengthToe));
         
-        case SectionShapes.LShape:
-        case SectionShapes.DoubleL:
+        case SectionShapes.L:
+        case SectionShapes.LDouble:
 
           // Throws only when neither bolted nor welded info is assigned. The choice between the
           // two still follows the bolted flag, so the needed info has to match that flag.
@@ -352,7 +352,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                   m_brace.OutOfPlaneDepth, m_brace.Thickness), m_weldedBraceInfo.WeldLengthHeel, m_weldedBraceInfo.WeldLengthToe, m_brace.InPlaneDepth);
           }
         case SectionShapes.C:
-        case SectionShapes.DoubleC:
+        case SectionShapes.I2C:
             
           if (!m_boltedBraceInfoAssigned && !m_weldedBraceInfoAssigned)
             throw new ArgumentException();
@@ -374,7 +374,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           return m_designCode.ShearLagFactorCaseI();
 
         case SectionShapes.I:
-        case SectionShapes.TShape:
+        case SectionShapes.T:
           // The claw info objects are read even when their assigned flags are false, so both must
           // exist for W and T braces.
           return (m_designCode.ShearLagFactorForIandT(m_clawedMemberFlangeAdditionalInfoAssigned, m_clawedMemberWebAdditionalInfoAssigned,

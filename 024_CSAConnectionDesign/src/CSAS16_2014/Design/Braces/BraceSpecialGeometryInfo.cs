@@ -106,7 +106,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                 {
                     case SectionShapes.L:
                         return m_section.T;
-                    case SectionShapes.DoubleAngleBackToBack:
+                    case SectionShapes.LDouble:
                     case SectionShapes.DoubleAngleLLBBStar:
                     case SectionShapes.DoubleAngleLLBB:
                         return m_section.T;
@@ -133,7 +133,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                 {
                     case SectionShapes.L:
                         return m_section.T;
-                    case SectionShapes.DoubleAngleBackToBack:
+                    case SectionShapes.LDouble:
                     case SectionShapes.DoubleAngleLLBBStar:
                     case SectionShapes.DoubleAngleLLBB:
                         return m_section.T;
@@ -159,7 +159,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             {
                 switch (m_section.Shape)
                 {
-                    case SectionShapes.DoubleAngleBackToBack:
+                    case SectionShapes.LDouble:
                     case SectionShapes.DoubleAngleLLBB:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.a : m_section.b;
                     case SectionShapes.DoubleAngleLLBBStar:
@@ -190,7 +190,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             {
                 switch (m_section.Shape)
                 {
-                    case SectionShapes.DoubleAngleBackToBack:
+                    case SectionShapes.LDouble:
                     case SectionShapes.DoubleAngleLLBB:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.b : m_section.a;
                     case SectionShapes.DoubleAngleLLBBStar:
@@ -219,12 +219,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             {
                 switch (m_section.Shape)
                 {
-                    case SectionShapes.DoubleAngleBackToBack:
+                    case SectionShapes.LDouble:
                     case SectionShapes.DoubleAngleLLBB:
                     case SectionShapes.DoubleAngleLLBBStar:
                     case SectionShapes.L:
                         return m_section.T;
-                    case SectionShapes.PipeHSS:
+                    case SectionShapes.SteelPipe:
                         return m_section.d;
                     case SectionShapes.T:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.tf : m_section.tw;

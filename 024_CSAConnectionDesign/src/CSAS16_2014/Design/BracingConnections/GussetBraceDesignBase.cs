@@ -44,11 +44,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections {
         /// Missing positions return the default value instead of throwing, which lets lookups for
         /// absent braces proceed.
         /// </summary>
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsCSA> m_flangeLoads = new EnumDictionary<BracePosition, AxialDesignLoadsCSA>(MissingValueOption.Default);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsCSA> m_flangeLoads = new EnumDictionary<BracePosition, AxialDesignLoadsCSA>(MissingValueOption.ReturnDefaultValue);
 
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsCSA> m_webLoads = new EnumDictionary<BracePosition, AxialDesignLoadsCSA>(MissingValueOption.Default);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsCSA> m_webLoads = new EnumDictionary<BracePosition, AxialDesignLoadsCSA>(MissingValueOption.ReturnDefaultValue);
 
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsCSA> m_bracesLoads = new EnumDictionary<BracePosition, AxialDesignLoadsCSA>(MissingValueOption.Default);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsCSA> m_bracesLoads = new EnumDictionary<BracePosition, AxialDesignLoadsCSA>(MissingValueOption.ReturnDefaultValue);
 
         #endregion
 
@@ -119,7 +119,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections {
             if (GetWebConnectorReport(Index) is DirectlyBoltedDesign) return GussetToBraceConnectors.DirectlyBolted;
 
             //Check if the design is a directly welded design
-            if (GetWebConnectorReport(Index) is DirectlyWeldedBraceDesign) return GussetToBraceConnectors.DirectlyWelded;
+            if (GetWebConnectorReport(Index) is DirectlyWeldedBraceDesign) return GussetToBraceConnectors.DirectlyFilletWelded;
 
             //Unknown bolting method of error
             return GussetToBraceConnectors.DirectlyBolted;
@@ -221,18 +221,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections {
         }
 
         public void ReportBraceHeading(BracePosition Index) {
-            m_designer.ReportTitle(LanguageReport.GeneralChecks, ETitleType.Heading);
+            m_designer.ReportTitle(LanguageReport.GeneralChecks, ETitleType.Title);
         }
 
         public void ReportWebConnectorHeading(BracePosition index) {
             // The heading text follows the connector type found from the web connector design, so
             // a splice plate, bolted or welded design each get their own heading.
-            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Heading);
+            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Title);
         }
 
         public void ReportFlangeConnectorHeading(BracePosition index) {
             // The flange heading is always the claw angle connection, whatever the position.
-            m_designer.ReportTitle(LanguageReport.ClawAngleConnection, ETitleType.Heading);
+            m_designer.ReportTitle(LanguageReport.ClawAngleConnection, ETitleType.Title);
         }
 
         #endregion

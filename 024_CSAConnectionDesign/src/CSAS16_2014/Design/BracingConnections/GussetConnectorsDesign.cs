@@ -190,7 +190,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             else if (TubeEnd is BoltedPlateRoundBarConnector)
             {
                 // Only round brace sections are accepted with the round bar connector.
-                if (TubeEnd.BeamPlate.Section.Shape == SectionShapes.Round)
+                if (TubeEnd.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN)
                     return (TubeEnd as BoltedPlateRoundBarConnector).PlateThickness;
                 else
                     throw new ArgumentException("Brace section not allowed for this connector");
@@ -205,7 +205,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                     case SectionShapes.WShapeCSA:
                     case SectionShapes.WShapeASTM:
                     case SectionShapes.MShape:
-                    case SectionShapes.LShape:
+                    case SectionShapes.L:
                         return TubeEnd.BeamSectionT;
 
                     case SectionShapes.C:
@@ -669,6 +669,63 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         /// gives 55. The weld size found by the optimizer is written back to the connector only
         /// after optimization.
         /// </summary>
+        /// <summary>
+        /// A clip angle connector of the gusset is designed as the part's angle cleat: bolted or
+        /// welded on each leg as the connector says, with its sizes copied back after optimization.
+        /// </summary>
+        protected override object CreateClipAngleReport(ConnectorPosition Index, TClipAngleConnector Connector)
+        {
+            var design = new AngleCleatDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsCSA, m_designer, m_optimizer, m_designCode,
+                CreateClipAngleBeamDesignInfo(Index, Connector), CreateClipAngleSupportDesignInfo(Index, Connector), CreateClipAngleDesignInfo(Index, Connector),
+                Connector.AngleBeam.Section, Connector.AngleLength, CreateCopedBeamInfo(Connector), Connector.SupportPositionType,
+                GetClipAngleConnectorLimits(Connector), null, null, IsContinuous(Index), Connector.Location);
+
+            if (Connector.BeamConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltBeam(CreateBeamBoltDesignInfo(Connector), Connector.AngleBeamNrow, Connector.AngleBeamNcol);
+            else
+                design.AssignWeldBeam(CreateBeamWeldInfo(Connector), Connector.BeamWeldSize);
+
+            if (Connector.SupportConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltSupport(CreateSupportBoltDesignInfo(Connector), Connector.AngleSupportNrow, Connector.AngleSupportNcol);
+            else
+                design.AssignWeldSupport(CreateSupportWeldInfo(Connector), Connector.SupportWeldSize);
+
+            design.AfterOptimization = () =>
+            {
+                Connector.AngleBeam.Section = design.AngleSection;
+                Connector.AngleBeamNrow = design.BeamBoltsRows;
+                Connector.AngleSupportNrow = design.SupportBoltsRows;
+                Connector.BeamWeldSize = design.BeamWeldSize;
+                Connector.SupportWeldSize = design.SupportWeldSize;
+                Connector.AngleLength = design.WeldedAngleLength;
+            };
+
+            return design;
+        }
+
+        /// <summary>
+        /// A single plate connector of the gusset is designed as the part's web side plate, with
+        /// its plate thickness, bolts and weld copied back after optimization.
+        /// </summary>
+        protected override object CreateSinglePlateReport(ConnectorPosition Index, TSinglePlateConnector Connector)
+        {
+            var design = new WebSidePlateDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsCSA, m_designer, m_optimizer, m_designCode,
+                CreateWebSidePlateInfo(Index, Connector), CreateWebSidePlateBoltsInfo(Index, Connector), CreateWebSidePlateWeldsInfo(Index, Connector),
+                CreateCopedBeamInfo(Connector), CreateBeamDesignInfo(Index, Connector), CreateSupportDesignInfo(Index, Connector),
+                CreateOptimizableParametersDesignInfo(Connector), GetSinglePlateConnectorLimits(Connector), Connector.SupportPositionType,
+                null, null, Connector.Location);
+
+            design.AfterOptimization += () =>
+            {
+                Connector.ShearPlateTp = design.PlateThickness;
+                Connector.ShearPlatencol = design.BoltsColumns;
+                Connector.ShearPlatenrow = design.BoltsRows;
+                Connector.ShearPlateWeldSize = design.WeldSize;
+            };
+
+            return design;
+        }
+
         protected override object CreateDirectlyWeldedPlateReport(ConnectorPosition Index, TDirectlyWeldedPlateConnector Connector, TBrace Brace)
         {
             GussetDWPlateDesignInfo connectorInfo = new GussetDWPlateDesignInfo(Connector.PlateMaterial.Fy, Connector.Thickness, Connector.BeamPlate.L, Connector.BeamPlate.Weld);

@@ -23,8 +23,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         /// type from this one. Both dictionaries return null for a position that has no entry, so a
         /// lookup never throws.
         /// </summary>
-        readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnNull);
-        readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnNull);
+        readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
+        readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
 
         private readonly GussetInterfaceLoads m_loads;
         private readonly ConnectionDesigner m_designer;
@@ -48,21 +48,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopLeftBeam:
+                case ConnectorPosition.UpperLeftBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.TopRightBeam:
+                case ConnectorPosition.UpperRightBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.BottomRightBeam:
+                case ConnectorPosition.LowerRightBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.BottomLeftBeam:
+                case ConnectorPosition.LowerLeftBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.TopLeftColumn:
+                case ConnectorPosition.UpperLeftColumn:
                     return GussetSideConnector.Column;
-                case ConnectorPosition.TopRightColumn:
+                case ConnectorPosition.UpperRightColumn:
                     return GussetSideConnector.Column;
-                case ConnectorPosition.BottomRightColumn:
+                case ConnectorPosition.LowerRightColumn:
                     return GussetSideConnector.Column;
-                case ConnectorPosition.BottomLeftColumn:
+                case ConnectorPosition.LowerLeftColumn:
                     return GussetSideConnector.Column;
                 case ConnectorPosition.TopEndPlateColumn:
                     return GussetSideConnector.Column;
@@ -100,7 +100,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 return;
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.ClipAngle:
+                case GussetConnectorType.ClipAngles:
                     m_connectorsLoads[index] = new SupportBeamDesignLoadsShearConnectionsCSA(m_designer.LoadsCursor);
                     break;
                 case GussetConnectorType.SinglePlate:
@@ -193,13 +193,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (index)
             {
                 case ConnectorPosition.TopEndPlateColumn:
-                    if (GetBrace(BracePosition.TopLeft) != null)
-                        return m_loads.Shear(ConnectorPosition.TopLeftColumn, load);
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperLeftColumn, load);
                     else
                         return 0;
                 case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetBrace(BracePosition.TopRight) != null)
-                        return m_loads.Shear(ConnectorPosition.TopRightColumn, load);
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperRightColumn, load);
                     else
                         return 0;
                 default:
@@ -212,13 +212,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (index)
             {
                 case ConnectorPosition.TopEndPlateColumn:
-                    if (GetBrace(BracePosition.TopLeft) != null)
-                        return m_loads.Axial(ConnectorPosition.TopLeftColumn, load);
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperLeftColumn, load);
                     else
                         return 0;
                 case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetBrace(BracePosition.TopRight) != null)
-                        return m_loads.Axial(ConnectorPosition.TopRightColumn, load);
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperRightColumn, load);
                     else
                         return 0;
                 default:
@@ -231,13 +231,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (index)
             {
                 case ConnectorPosition.TopEndPlateColumn:
-                    if (GetBrace(BracePosition.TopLeft) != null)
-                        return m_loads.Moment(ConnectorPosition.TopLeftColumn, load);
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperLeftColumn, load);
                     else
                         return 0;
                 case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetBrace(BracePosition.TopRight) != null)
-                        return m_loads.Moment(ConnectorPosition.TopRightColumn, load);
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperRightColumn, load);
                     else
                         return 0;
                 default:
@@ -254,13 +254,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (index)
             {
                 case ConnectorPosition.TopEndPlateColumn:
-                    if (GetBrace(BracePosition.BottomLeft) != null)
-                        return m_loads.Shear(ConnectorPosition.BottomLeftColumn, load);
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerLeftColumn, load);
                     else
                         return 0;
                 case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetBrace(BracePosition.BottomRight) != null)
-                        return m_loads.Shear(ConnectorPosition.BottomRightColumn, load);
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerRightColumn, load);
                     else
                         return 0;
                 default:
@@ -273,13 +273,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (index)
             {
                 case ConnectorPosition.TopEndPlateColumn:
-                    if (GetBrace(BracePosition.BottomLeft) != null)
-                        return m_loads.Axial(ConnectorPosition.BottomLeftColumn, load);
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerLeftColumn, load);
                     else
                         return 0;
                 case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetBrace(BracePosition.BottomRight) != null)
-                        return m_loads.Axial(ConnectorPosition.BottomRightColumn, load);
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerRightColumn, load);
                     else
                         return 0;
                 default:
@@ -292,13 +292,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (index)
             {
                 case ConnectorPosition.TopEndPlateColumn:
-                    if (GetBrace(BracePosition.BottomLeft) != null)
-                        return m_loads.Moment(ConnectorPosition.BottomLeftColumn, load);
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerLeftColumn, load);
                     else
                         return 0;
                 case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetBrace(BracePosition.BottomRight) != null)
-                        return m_loads.Moment(ConnectorPosition.BottomRightColumn, load);
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerRightColumn, load);
                     else
                         return 0;
                 default:
@@ -408,7 +408,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.ClipAngle:
+                case GussetConnectorType.ClipAngles:
                     FillDesignLoadsForClipAngles(index, description);
                     break;
 

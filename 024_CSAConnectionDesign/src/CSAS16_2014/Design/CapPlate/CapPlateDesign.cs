@@ -105,6 +105,35 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
       {
       }
       
+      /// <summary>
+      /// Sizes the weld of the cap plate to its support from 6 to 12 mm: on a tube, against the
+      /// weld's tension capacity and its size limits; on an I-section, against the flange and web
+      /// weld capacities.
+      /// </summary>
+      void OptimizeWeldSize ()
+      {
+         CapacityInfo capInfo = new CapacityInfo();
+         capInfo.Reset();
+
+         if ( !m_connector.IsISectionSupport )
+         {
+            capInfo.AddCapacity( ReportWeldCapacity );
+            capInfo.AddCheck( CheckPlateWeldSize );
+         }
+         else
+         {
+            capInfo.AddCapacity( ReportTensionFlangeWeldCapacity );
+            capInfo.AddCapacity( ReportWebShearWeldCapacity );
+            capInfo.AddCapacity( ReportWebWeldStrengthToReachYieldStress );
+         }
+
+         m_optimizer.OptimizeWeldSize(null, () => SupportWeldSize, value => SupportWeldSize = value, () => true, capInfo,
+                                      new[] { 6.0 * GlobalUnitSystem.Length.mm,
+                                              8.0 * GlobalUnitSystem.Length.mm,
+                                              10.0 * GlobalUnitSystem.Length.mm,
+                                              12.0 * GlobalUnitSystem.Length.mm });
+      }
+
       void OptimizePlateThickness ()
       {
          CapacityInfo capInfo = new CapacityInfo();
@@ -587,13 +616,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
       SmallDimensionCheckConstrains CheckPlateTransversalEdgeDistance()
       {
           // Minimum transversal edge distance (leV)
-          return SmallDimensionCheckConstrains.Create(m_plate.LeV, m_designCode.MinimumEdgeDistanceEq(m_bolts.Diameter));
+          return SmallDimensionCheckConstrains.Create(m_plate.LeV, m_designCode.MinimumEdgeDistanceEq(m_bolts.Diameter), null);
       }
 
       SmallDimensionCheckConstrains CheckPlateLongitudinalEdgeDistance()
       {
           // Minimum longitudinal edge distance (leH)
-          return SmallDimensionCheckConstrains.Create(m_plate.LeH, m_designCode.MinimumEdgeDistanceEq(m_bolts.Diameter));
+          return SmallDimensionCheckConstrains.Create(m_plate.LeH, m_designCode.MinimumEdgeDistanceEq(m_bolts.Diameter), null);
       }
 
         void ReportGeometryISection()

@@ -99,10 +99,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
             {
                 case SectionShapes.L:
                     return false;
-                case SectionShapes.L2:
+                case SectionShapes.LDouble:
                     return true;
                 default:
-                    // Only single (L) and double (L2) angles are handled; any other shape throws.
+                    // Only single (L) and double (LDouble) angles are handled; any other shape throws.
                     throw new ArgumentException();
             }
         }

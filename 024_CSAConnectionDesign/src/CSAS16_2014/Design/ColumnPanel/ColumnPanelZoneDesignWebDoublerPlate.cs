@@ -73,8 +73,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
                 
                 // Display the check only.
                 m_designer.ReportCheck( LanguageReport.RecommendedThicknessToAvoidShearBuckling,
-                    () => CheckDoublerThickness(),
-                    Reports.LongTableForSmallCheck.CheckTitles);
+                    () => CheckDoublerThickness());
             }
             finally
             {

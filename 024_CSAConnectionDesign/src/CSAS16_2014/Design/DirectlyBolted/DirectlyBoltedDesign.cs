@@ -255,7 +255,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         /// </summary>
         private bool IsTieRodConnector()
             {
-            return m_brace.Shape == SectionShapes.Rod;
+            return m_brace.Shape == SectionShapes.ROUND_BAR;
             }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 {
                 case SectionShapes.Rectangular:
                     return false;
-                case SectionShapes.Round:
+                case SectionShapes.HSS_CALVALIN:
                     return true;
                 }
             throw new ArgumentException("Invalid section shape");
@@ -358,12 +358,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (m_brace.Shape)
                 {
                 case SectionShapes.Rectangular:
-                case SectionShapes.Round:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.NonSlenderRectangular:
-                case SectionShapes.WideFlanges:
-                case SectionShapes.Channels:
-                case SectionShapes.L:
-                case SectionShapes.Rod:
+                case SectionShapes.I:
+                case SectionShapes.C:
+                case SectionShapes.Angle:
+                case SectionShapes.ROUND_BAR:
                     return m_boltsRowsTransversely > 1;
                 case SectionShapes.L:
                     return false;
@@ -377,14 +377,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (m_brace.Shape)
                 {
                 case SectionShapes.Rectangular:
-                case SectionShapes.Round:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.NonSlenderRectangular:
-                case SectionShapes.L:
-                case SectionShapes.Rod:
+                case SectionShapes.Angle:
+                case SectionShapes.ROUND_BAR:
                     return true;
                 case SectionShapes.L:
-                case SectionShapes.WideFlanges:
-                case SectionShapes.Channels:
+                case SectionShapes.I:
+                case SectionShapes.C:
                     return false;
                 default:
                     throw new ArgumentException();
@@ -400,16 +400,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (m_brace.Shape)
                 {
                 case SectionShapes.Rectangular:
-                case SectionShapes.Round:
-                case SectionShapes.Rod:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
                     return m_boltsRowsTransversely == 2;
                 case SectionShapes.NonSlenderRectangular:
                     return false;
                 case SectionShapes.L:
                     return m_boltsRowsTransversely%2 == 0;
-                case SectionShapes.WideFlanges:
-                case SectionShapes.L:
-                case SectionShapes.Channels:
+                case SectionShapes.I:
+                case SectionShapes.Angle:
+                case SectionShapes.C:
                     return false;
                 default:
                     throw new ArgumentException();
@@ -469,23 +469,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             var shapeIndex = m_brace.Shape;
             switch (shapeIndex)
                 {
-                case SectionShapes.None: // DirectlyConnectedWideFlangeOrRectangularTabPlate
+                case SectionShapes.Undefined: // DirectlyConnectedWideFlangeOrRectangularTabPlate
                 case SectionShapes.NonSlenderRectangular: // NonSlenderRectangularTabPlate
-                case SectionShapes.Channels: // ChannelTabPlate
-                case SectionShapes.WideFlanges: // WideFlangeTabPlate
-                case SectionShapes.L:// AngleTabPlate
+                case SectionShapes.C: // ChannelTabPlate
+                case SectionShapes.I: // WideFlangeTabPlate
+                case SectionShapes.Angle:// AngleTabPlate
                     return m_brace.AttachedDepth;
-                case SectionShapes.Rod: //RodTabPlate
+                case SectionShapes.ROUND_BAR: //RodTabPlate
                     // Width is two edge distances plus the gaps between transverse lines. For
                     // example, edge 40 with 3 lines at 75 spacing gives 2*40 + 2*75 = 230.
                     return 2.0*(m_attachedPlate.TransversalEdgeDistance) + (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.Round: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
                     {
                     var connectionType = m_attachedPlate.ConnectionType;
                         // A flattened tube end has no separate tab, so its width comes from the
                         // code formula for flattened ends.
-                        if (connectionType != null && connectionType == HollowSectionEndConnectionType.Flatten)
+                        if (connectionType != null && connectionType == HollowSectionEndConnectionType.Flattened)
                             {
                             return GetFlattenedHSSEndWidth();
                             }
@@ -554,7 +554,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         private double GetHollowSectionPerimeter(double reductionWidth, int numberOfHalfs)
             {
             var dimension = DesignTolerances.Length;
-            if (m_brace.Shape == SectionShapes.Round)
+            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
                 {
                 dimension = m_designCode.HSSMemberHalfPerimeterRound(m_brace.AttachedDepth, reductionWidth, numberOfHalfs);
                 }
@@ -623,7 +623,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (shapeIndex)
                 {
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.Round: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
                     {
                     var typeIndex = m_attachedPlate.ConnectionType;
                         switch (typeIndex)
@@ -637,13 +637,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     return true;
                     }
                 case SectionShapes.NonSlenderRectangular: // NonSlenderRectangularTabPlate
-                case SectionShapes.WideFlanges: // WideFlangeTabPlate
+                case SectionShapes.I: // WideFlangeTabPlate
                 case SectionShapes.L: // BoltedHollowAngleSectionWithEndTabPlate
-                case SectionShapes.Rod: //RodTabPlate
+                case SectionShapes.ROUND_BAR: //RodTabPlate
                     return true;
-                case SectionShapes.None: // DirectlyConnectedWideFlangeOrRectangularTabPlate
-                case SectionShapes.Channels: // ChannelTabPlate
-                case SectionShapes.L: // AngleTabPlate
+                case SectionShapes.Undefined: // DirectlyConnectedWideFlangeOrRectangularTabPlate
+                case SectionShapes.C: // ChannelTabPlate
+                case SectionShapes.Angle: // AngleTabPlate
                     return false;
                 default:
                     throw new ArgumentException();
@@ -819,7 +819,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         private xyz GetCenterLastPoint()
             {
             if (m_brace.Shape == SectionShapes.NonSlenderRectangular ||
-                m_brace.Shape == SectionShapes.L)
+                m_brace.Shape == SectionShapes.Angle)
                 {
                 // For non-slender rectangular and angle braces, the bolt centre moves from the
                 // section midpoint toward the centroid. diff is the offset of the bolt group
@@ -906,7 +906,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         /// </summary>
         private bool IsBoltedPlateForHollowSection()
             {
-            var array = new ArrayList { SectionShapes.Round, SectionShapes.Rectangular };
+            var array = new ArrayList { SectionShapes.HSS_CALVALIN, SectionShapes.Rectangular };
             return array.Contains(m_brace.Shape);
             }
 
@@ -1059,11 +1059,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 {
                 case SectionShapes.NonSlenderRectangular:
                 case SectionShapes.L:
-                case SectionShapes.WideFlanges:
-                case SectionShapes.Rod: // RodTabPlate: a single plate transversely to the brace plane
+                case SectionShapes.I:
+                case SectionShapes.ROUND_BAR: // RodTabPlate: a single plate transversely to the brace plane
                     return 1;
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.Round: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
                     {
                     var typeIndex = m_attachedPlate.ConnectionType;
                         switch (typeIndex)
@@ -1075,8 +1075,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                         }
                     return 1;
                     }
-                case SectionShapes.Channels:
-                case SectionShapes.L:
+                case SectionShapes.C:
+                case SectionShapes.Angle:
                     return 2;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -1085,10 +1085,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private double GetTabPlateThickness()
             {
-            if (m_brace.Shape == SectionShapes.Round)
+            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
                 {
                 var connectionType = m_attachedPlate.ConnectionType;
-                    if (connectionType == HollowSectionEndConnectionType.Flatten)
+                    if (connectionType == HollowSectionEndConnectionType.Flattened)
                         {
                         return GetFlattenedHSSEndThickness();
                         }
@@ -1147,8 +1147,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 }
             if (!new ArrayList
                 {
-                SectionShapes.WideFlanges,
-                SectionShapes.Channels
+                SectionShapes.I,
+                SectionShapes.C
                 }.Contains(m_brace.Shape))
                 {
                 return true;
@@ -1215,7 +1215,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             var shapeIndex = m_brace.Shape;
             switch (shapeIndex)
                 {
-                case SectionShapes.L: // AngleTabPlate
+                case SectionShapes.Angle: // AngleTabPlate
                 case SectionShapes.NonSlenderRectangular: // NonSlenderRectangularTabPlate
                     {
                     var dimension = m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;
@@ -1227,8 +1227,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                         }
                     return null;
                         }
-                case SectionShapes.Channels: // ChannelTabPlate
-                case SectionShapes.WideFlanges: // WideFlangeTabPlate
+                case SectionShapes.C: // ChannelTabPlate
+                case SectionShapes.I: // WideFlangeTabPlate
                     {
                     var dimension = (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;
                     if (dimension > GetAvailableConnectingTransverseSpaceInChannels())
@@ -1253,8 +1253,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     return (int) ReportsLanguageStringsCSA.Warning_6;
                     }
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.Round: // BoltedHollowCircularSectionWithEndTabPlate
-                case SectionShapes.Rod: //RodTabPlate
+                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.ROUND_BAR: //RodTabPlate
                     {
                     var dimension = (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;
                         if (dimension > GetAvailableConnectingTransverseSpaceInPlates())
@@ -2352,7 +2352,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             var type = m_attachedPlate.ConnectionType;
             // A flattened end's width comes from the tube, not the bolt layout, so the transverse
             // edge check is left out there.
-            if (type != HollowSectionEndConnectionType.Flatten)
+            if (type != HollowSectionEndConnectionType.Flattened)
                 {
                 //Transverse sides have to be checked, because they are changing boths: transverse distance and transverse Whitmore width.
                 parameters.AddCheck(CheckBoltTransverseEdgeDistance);

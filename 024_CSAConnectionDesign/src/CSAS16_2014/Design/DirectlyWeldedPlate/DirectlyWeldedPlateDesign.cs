@@ -90,7 +90,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
         {
             // Only HDSSS and HSSR count as hollow; later checks switch between wide-flange and
             // hollow rules on this result.
-            return m_member.Shape == SectionShapes.HDSSS || m_member.Shape == SectionShapes.HSSR;
+            return m_member.Shape == SectionShapes.HDSSS || m_member.Shape == SectionShapes.HSS_RECT;
         }
 
         private int GetWeldFilletsNumber()
@@ -158,7 +158,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
 
         private double? GetGussetShearYielding()
         {
-            return m_designCode.ShearYielding(m_gusset.MaterialFy, m_gusset.Thickness, m_gusset.Length);
+            return m_designCode.ShearYielding(m_gusset.MaterialFy, m_gusset.Thickness, m_gusset.Length, 1);
         }
 
         private double? GetSupportWebYielding()
@@ -234,7 +234,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             // The cast assumes m_loads is SupportBeamDesignLoadsDWPlateCSA; any other loads type
             // throws here. The modulus is Syy when the plate is on the web face and Sxx otherwise.
             var coefQf = m_designCode.HSSChordStressInteractionParameterQf(m_member.Shape, ((SupportBeamDesignLoadsDWPlateCSA)m_loads).ColAxial(), ((SupportBeamDesignLoadsDWPlateCSA)m_loads).ColMoment(), m_member.Area, availableStress, m_interfaceConnectedToWeb ? m_member.Syy : m_member.Sxx);
-            if (m_member.Shape == SectionShapes.HSSR)
+            if (m_member.Shape == SectionShapes.HSS_RECT)
             {
                 return m_designCode.HSSCalvalinChordPlastification(m_member.MaterialFy, m_member.ThicknessConnectedToGusset, m_member.Depth, m_gusset.Length, coefQf);
             }
@@ -269,7 +269,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             double g1 = 0;
             double g2 = m_member.SectionT / 2;
             var memberEnd = m_designCode.IsMemberEnd(m_supportElementType, m_location, g1, g2);
-            return m_designCode.WebCrippling(m_member.Depth, m_member.ThicknessConnectedToGusset, m_member.Width, m_member.SectionK, m_member.MaterialFy, m_member.MaterialE, m_member.Shape, m_gusset.Length, memberEnd);
+            return m_designCode.WebCrippling(m_member.Depth, m_member.ThicknessConnectedToGusset, m_member.Width, m_member.SectionK, m_member.MaterialFy, m_member.MaterialE, m_member.Shape, m_gusset.Length, memberEnd, false);
         }
 
         private double? GetGussetEdgeTensionYieldingCapacity()

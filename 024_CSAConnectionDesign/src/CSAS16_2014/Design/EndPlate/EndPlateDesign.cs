@@ -360,7 +360,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
             // A new coped beam designer is built on each call, so it sees the current plate length
             // and weld size.
             CopedBeamDesign beamDesign = new CopedBeamDesign(m_loads, m_designer, m_designCode, m_copedInfo, m_endPlateInfo.DistTopEdge, 0, GetEndPlateLength(), 1, m_location);
-            DesignWeldInfo dWeldInfo = new DesignWeldInfo(m_beamWeld.Weld, FilletArrangeType.Welded, m_beamWeld.Length);
+            DesignWeldInfo dWeldInfo = new DesignWeldInfo(m_beamWeld.Weld, FilletArrangeType.Welded, m_beamWeld.Length, 0.0, 0.0);
             beamDesign.AddWeldInfo(dWeldInfo, BeamdWeldSize);
             return beamDesign;
         }
@@ -508,7 +508,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         private double? GetShearPlateSupportWeldCapacity()
         {
             return m_designCode.WeldCapacityForFillets(BeamdWeldSize, GetEffectiveWeldLength(), m_beamWeld.Fexx, 0,
-                1, Reports.ForceDirectionType.Longitudinal);
+                1);
         } 
         private void ReportConnectorBeamSideCapacities()
         {

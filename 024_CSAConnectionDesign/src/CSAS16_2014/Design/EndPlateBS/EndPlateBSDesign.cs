@@ -667,11 +667,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
             // Candidate weld sizes are tried in the listed order, 6 to 12 mm; the optimizer keeps
             // the first that passes capacity and the size limits.
             m_optimizer.OptimizeWeldSize(null, () => m_weldSize, v => m_weldSize = v,
-               () => true, capacityInfo,
+               () => true, capacityInfo, new[] {
                 6 * GlobalUnitSystem.Length.mm,
                 8 * GlobalUnitSystem.Length.mm,
                 10 * GlobalUnitSystem.Length.mm,
-                12 * GlobalUnitSystem.Length.mm);
+                12 * GlobalUnitSystem.Length.mm });
         }
 
         private void OptimizeBoltsColumnsRectangular()

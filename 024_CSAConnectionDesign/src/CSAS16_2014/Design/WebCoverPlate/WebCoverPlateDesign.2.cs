@@ -86,7 +86,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
         public double GetAvailableMemberWebDepth()
         {
             // The last two zero arguments pass no extra clearances above or below the connector.
-            return m_designCode.MaxWebConnectorLength(m_webPlate.ConnectionPosition == ConnectionPosition.Top, 
+            return m_designCode.MaxWebConnectorLength(m_webPlate.ConnectionPosition == ConnectionPosition.TopLocated, 
                                                       m_member.Depth,
                                                       m_webPlate.DistanceBeamTopEdge, 0.0, 0.0, 
                                                       m_member.KTop, m_member.KBottom, 
@@ -328,7 +328,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
         private double? GetBeamShearYielding()
         {
-            return m_designCode.ShearYielding(m_member.Fy, m_member.Tw, GetMemberDepthAtConnection());
+            return m_designCode.ShearYielding(m_member.Fy, m_member.Tw, GetMemberDepthAtConnection(), 1);
         }
 
         #endregion
@@ -797,7 +797,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
         public void CollectWarnings()
         {
-            var check = new SupportBeamWarnings(this, m_designer, null, m_connectorFitInBeamCheck, m_limits, m_jointType);
+            var check = new SupportBeamWarnings(this, m_designer, null, m_connectorFitInBeamCheck, m_limits, m_jointType, 0.0);
             check.AddCompatibilityWarnings();
         }
 

@@ -569,13 +569,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
                 if (m_flangeHasFilletWeld)
                 {
                     m_designer.ReportCheck(
-                        LanguageReport.FlangeWeldSize, CheckFlangeWeldSize, DataType.SmallDimension);
+                        LanguageReport.FlangeWeldSize, CheckFlangeWeldSize);
                 }
 
                 if (m_webHasFilletWeld)
                 {
                     m_designer.ReportCheck(
-                        LanguageReport.WebWeldSize, CheckWebWeldSize, DataType.SmallDimension);
+                        LanguageReport.WebWeldSize, CheckWebWeldSize);
                 }
             }
             finally
@@ -760,7 +760,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
         /// </summary>
         public void CollectWarnings()
         {
-            if (m_support.JointType == JointType.Corner)
+            if (m_support.JointType == JointType.CornerJoint)
             {
                 m_designer.AddWarning(this, CheckBeamFlangeInSupport(), ConnectionDesignFramework.Design.WarningTypes.Major);
             }

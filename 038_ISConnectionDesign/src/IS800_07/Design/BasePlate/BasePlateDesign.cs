@@ -67,7 +67,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             return m_designer.ReportCapacity(
                 new CapacityValueDelegate(GetConcreteBaseBearingResistance),
                 new SimpleFunctionDelegate(GetConcreteBearing),
-                LanguageStrings.LanguageReport.BasePlateConcreteBase,
+                LanguageStrings.CapacityDescriptors.ConcreteBaseBearing,
                 m_location,
                 new DesignLogDelegate(m_loads.EffectiveDimensionsDesignLog));
         }
@@ -235,7 +235,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             bool Overlaped = false;
 
-            if (m_designCode.ShearKeyType != ShearKeyType.SHEAR_LUG)
+            if (m_designCode.ShearKeyType != ShearKeyType.Lug)
             {
                 return Overlaped;
             }
@@ -285,9 +285,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             switch (m_location)
             {
-                case (int)Connectors.LONGITUDINAL_BASE_PLATE:
+                case SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.MajorAxis:
                     return BasePlateAxis.Major;
-                case (int)Connectors.TRANSVERSAL_BASE_PLATE:
+                case SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.MinorAxis:
                     return BasePlateAxis.Minor;
                 default:
                     throw new ArgumentException("Unknown design axis for baseplate");
@@ -547,10 +547,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                             break;
                     }
                     break;
-                case SectionShapes.HSS_RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     reduction = 0.95;
                     break;
-                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     reduction = 0.8;
                     break;
                 default:
@@ -583,10 +583,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                             break;
                     }
                     break;
-                case SectionShapes.HSS_RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     reduction = 0.95;
                     break;
-                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     reduction = 0.8;
                     break;
                 default:
@@ -747,10 +747,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                     case SectionShapes.C:
                         this.AddBendingLinesForCColumn(Result);
                         break;
-                    case SectionShapes.HSS_RECTANGULAR:
+                    case SectionShapes.HSS_RECT:
                         this.AddBendingLineForHSSRectColumn(Result);
                         break;
-                    case SectionShapes.HSS_ROUND:
+                    case SectionShapes.HSS_CALVALIN:
                         AddBendingLineForHSSRoundColumn(Result);
                         break;
                 }
@@ -1187,7 +1187,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             xyz[] ShearGeometry;
 
-            if (m_designCode.ShearKeyType == ShearKeyType.SHEAR_LUG)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
             {
                 ShearGeometry = this.GetShearLugGeometry();
             }
@@ -1257,7 +1257,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 switch (m_bearingStressCalcMethod)
                 {
-                    case BearingStressCalcMethod.EFFECTIVE_AREA:
+                    case BearingStressCalcMethod.EffectiveArea:
                         return m_designCode.BasePlateBearingStress(GetAxialCompression(), GetBasePlateEffectiveArea());
                     case BearingStressCalcMethod.GROSS_AREA:
                         return m_designCode.BasePlateBearingStress(GetAxialCompression(), m_basePlate.LongitudinalDim, m_basePlate.TransversalDim);
@@ -1355,7 +1355,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 switch (m_bearingStressCalcMethod)
                 {
-                    case BearingStressCalcMethod.EFFECTIVE_AREA:
+                    case BearingStressCalcMethod.EffectiveArea:
                         return this.GetConcreteBaseEffectiveAreaBearingResistance();
                     case BearingStressCalcMethod.GROSS_AREA:
                         return this.GetConcreteBaseGrossAreaBearingResistance();
@@ -1417,9 +1417,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                     {
                         return m_designCode.BasePlateEffectiveAreaForBuiltUpISection(c, m_column.Depth, m_column.Width, m_column.TopFlangeThickness, m_column.BotFlangeThickness, m_column.Perimeter, m_column.ColumnInfo.SectionArea);
                     }
-                case SectionShapes.HSS_RECTANGULAR:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.BasePlateEffectiveAreaForRectangularSection(c, m_column.Depth, m_column.Width, m_column.ColumnInfo.SectionT, m_column.Perimeter);
-                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.BasePlateEffectiveAreaForCircularSection(c, m_column.Depth, m_column.ColumnInfo.SectionT);
                 default:
                     return 0;
@@ -1518,21 +1518,21 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.INVALID_INPUT);
 
-            m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.INVALID_GEOMETRY);
+            m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
 
-            m_designer.AddWarning(this, CheckColumnFitOnPlate(), WarningTypes.INVALID_GEOMETRY);
+            m_designer.AddWarning(this, CheckColumnFitOnPlate(), WarningTypes.Geometry);
 
             if (m_fasteners.Count != 0)
             {
                 m_designer.AddWarning(this, this.CheckAnchorsEccentricity(), WarningTypes.INVALID_INPUT);
             }
 
-            if (m_designCode.ShearKeyType != ShearKeyType.NONE)
+            if (m_designCode.ShearKeyType != ShearKeyType.None)
             {
-                m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.INVALID_GEOMETRY);
+                m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.Geometry);
             }
             
-            m_designer.AddWarning(this, this.CheckAnchorsValidLocation(), WarningTypes.INVALID_GEOMETRY);
+            m_designer.AddWarning(this, this.CheckAnchorsValidLocation(), WarningTypes.Geometry);
 
             if (HasStiffener())
             {
@@ -1544,12 +1544,12 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             if (m_stiffener.StiffenerType == TStiffenerType.STIFFENER)
             {
-                m_designer.AddWarning(this, this.CheckAnchorsNotOverlapPlateStiffener(), WarningTypes.INVALID_GEOMETRY);
+                m_designer.AddWarning(this, this.CheckAnchorsNotOverlapPlateStiffener(), WarningTypes.Geometry);
             }
 
             if (m_stiffener.StiffenerType == TStiffenerType.NO_STIFFENER)
             {
-                m_designer.AddWarning(this, this.CheckAnchorsInChannelStiffener(), WarningTypes.INVALID_GEOMETRY);
+                m_designer.AddWarning(this, this.CheckAnchorsInChannelStiffener(), WarningTypes.Geometry);
             }
         }
 
@@ -1607,7 +1607,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 m_designer.ReportEnd();
             }
 
-            if (m_designCode.ShearKeyType != ShearKeyType.NONE)
+            if (m_designCode.ShearKeyType != ShearKeyType.None)
             {
                 ReportShearKeyCapacities();
             }
@@ -1682,7 +1682,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 this.ReportGeometry();
 
-                m_designer.ReportWarnings(this, WarningTypes.INVALID_GEOMETRY);
+                m_designer.ReportWarnings(this, WarningTypes.Geometry);
 
             }
             finally

@@ -45,7 +45,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
         private Double GetShearkeyFyn()
         {
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearLug)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
             {
                 return m_shearLug.Material.Fy;
             }
@@ -57,7 +57,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
         private Double GetShearKeyThickestElement()
         {
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearLug)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
             {
                 return m_shearLug.Thickness;
             }
@@ -77,7 +77,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
         private Double GetShearKeyDepth()
         {
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearStub)
+            if (m_designCode.ShearKeyType == ShearKeyType.Stub)
             {
                 return m_shearStub.Depth;               
             }
@@ -91,9 +91,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             switch (m_designCode.ShearKeyType)
 			{
-                case ShearKeyType.ShearLug:
+                case ShearKeyType.Lug:
                     return m_shearLug.Width; 
-                case ShearKeyType.ShearStub:
+                case ShearKeyType.Stub:
                     // For a stub, the width facing the shear depends on the axis: flange width
                     // about ZZ, section depth about YY.
                     if (m_designAxis == BasePlateAxis.ZZ)
@@ -263,7 +263,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             var fck2 = GetConcreteCompressiveStrength();
 
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearStub)
+            if (m_designCode.ShearKeyType == ShearKeyType.Stub)
             {
                 return m_designCode.BasePlateStubBearingResistance(
                     GetShearKeyWidth(),
@@ -484,7 +484,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             try
             {
                 ReportShearKeyBearingResistance();
-                if (m_designCode.ShearKeyType == ShearKeyType.ShearStub)
+                if (m_designCode.ShearKeyType == ShearKeyType.Stub)
                 {
                     // Flange and flange-weld checks run only about ZZ, where the moment loads the
                     // stub flanges.

@@ -251,11 +251,11 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
             {
                 case SectionShapes.I:
                     return 4;
-                case SectionShapes.CChannel:
+                case SectionShapes.C:
                 case SectionShapes.T2L:
                     return 2;
                 case SectionShapes.L:
-                case SectionShapes.FlatBar:
+                case SectionShapes.Rectangular:
                     return 1;
                 case SectionShapes.I2C:
                     return 4;
@@ -270,8 +270,8 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
             {
                 case SectionShapes.I:
                 case SectionShapes.L:
-                case SectionShapes.FlatBar:
-                case SectionShapes.CChannel:
+                case SectionShapes.Rectangular:
+                case SectionShapes.C:
                     return 1;
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
@@ -283,7 +283,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
         bool IsBoltedPlateForHollowSection()
         {
-            ArrayList jointBoltedHollowTypes = new ArrayList(new [] { SectionShapes.CHSect, SectionShapes.SHSect });
+            ArrayList jointBoltedHollowTypes = new ArrayList(new [] { SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT });
             if (jointBoltedHollowTypes.Contains(m_geometry.BraceShape))
                 return true;
 
@@ -311,10 +311,10 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                     switch (m_geometry.BraceShape)
                     {
                         case SectionShapes.I:
-                        case SectionShapes.SHSect:
-                        case SectionShapes.CHSect:
-                        case SectionShapes.FlatBar:
-                        case SectionShapes.CChannel:
+                        case SectionShapes.HSS_RECT:
+                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.Rectangular:
+                        case SectionShapes.C:
                         case SectionShapes.I2C:
                         case SectionShapes.Generic:
                             return 0.60;
@@ -360,7 +360,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                     // 40 - 30 = 30; negative results are clamped to zero.
                     return Math.Max(0.0, m_geometry.BraceInPlaneDepth - (m_boltedBrace.BoltsRowsTransversely - 1) * m_boltedBrace.TransverseSpacing - m_boltedBrace.TransversalEdgeDistance);
 
-                case SectionShapes.CChannel:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                     // For channels the bolt group is centred, so half of the depth left beyond the
                     // bolt group is used. Example: depth 150, 3 rows at 40 give 0.5 * (150 - 80) =
@@ -378,7 +378,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
             {
                 case SectionShapes.I:
                 case SectionShapes.L:
-                case SectionShapes.CChannel:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
                     if (m_braceIsBoltedToGusset)
@@ -386,7 +386,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                     
                         return m_geometry.OutstandingPortionWidth;
                     
-                case SectionShapes.FlatBar:
+                case SectionShapes.Rectangular:
                     return m_geometry.OutstandingPortionWidth;
 
 
@@ -467,11 +467,11 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
             switch (m_geometry.BraceShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.CChannel:
+                case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                 case SectionShapes.I2C:
-                case SectionShapes.FlatBar:
+                case SectionShapes.Rectangular:
                     double Ang, Ast, beta;
                     if (m_braceIsBoltedToGusset)
                     {
@@ -496,7 +496,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
                     return m_designCode.TensionRuptureStrengthSingleAnglesAndOtherSections(Ang, Ast, beta, GetBraceFy(), GetBraceFu(), GetOutstandingLegNumber(), GetInPlaneLegNumber());
 
-                case SectionShapes.SHSect:
+                case SectionShapes.HSS_RECT:
 
                     if (m_braceIsBoltedToGusset)
                     {
@@ -523,7 +523,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                         m_geometry.BraceOutOfPlaneDepth, m_geometry.BraceInPlaneDepth, GetBraceFu(), Math.Max(m_weldedBrace.WeldLengthHeel, m_weldedBrace.WeldLengthToe));
                     
 
-                case SectionShapes.CHSect:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_braceIsBoltedToGusset)
                     {
                         switch (m_hollowEndConnectionType)

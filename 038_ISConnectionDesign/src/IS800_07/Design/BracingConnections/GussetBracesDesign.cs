@@ -61,15 +61,15 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (BraceIndex)
             {
-                case BracePosition.TopLeft:
-                    return ConnectorPosition.TopLeftBeam;
-                case BracePosition.TopRight:
-                    return ConnectorPosition.TopRightBeam;
-                case BracePosition.BottomLeft:
-                    return ConnectorPosition.BottomLeftBeam;
-                case BracePosition.BottomRight:
-                    return ConnectorPosition.BottomRightBeam;
-                default: return ConnectorPosition.TopLeftBeam;
+                case BracePosition.UpperLeft:
+                    return ConnectorPosition.UpperLeftBeam;
+                case BracePosition.UpperRight:
+                    return ConnectorPosition.UpperRightBeam;
+                case BracePosition.LowerLeft:
+                    return ConnectorPosition.LowerLeftBeam;
+                case BracePosition.LowerRight:
+                    return ConnectorPosition.LowerRightBeam;
+                default: return ConnectorPosition.UpperLeftBeam;
             }
         }
 
@@ -81,15 +81,15 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (BraceIndex)
             {
-                case BracePosition.TopLeft:
-                    return ConnectorPosition.TopLeftColumn;
-                case BracePosition.TopRight:
-                    return ConnectorPosition.TopRightColumn;
-                case BracePosition.BottomLeft:
-                    return ConnectorPosition.BottomLeftColumn;
-                case BracePosition.BottomRight:
-                    return ConnectorPosition.BottomRightColumn;
-                default: return ConnectorPosition.TopLeftColumn;
+                case BracePosition.UpperLeft:
+                    return ConnectorPosition.UpperLeftColumn;
+                case BracePosition.UpperRight:
+                    return ConnectorPosition.UpperRightColumn;
+                case BracePosition.LowerLeft:
+                    return ConnectorPosition.LowerLeftColumn;
+                case BracePosition.LowerRight:
+                    return ConnectorPosition.LowerRightColumn;
+                default: return ConnectorPosition.UpperLeftColumn;
             }
         }
 
@@ -170,7 +170,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -180,9 +180,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     {
                         return connector.BeamPlate.Section.tf;
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return connector.BeamSectionTw;
                     }
@@ -207,7 +207,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 switch (connector.BeamPlate.Section.Shape)
                 {
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.CircularHollow: return connector.BeamSectionT;
+                    case SectionShapes.HSS_CALVALIN: return connector.BeamSectionT;
                     default: throw new ArgumentException("Brace section not allowed for this connector");
                 }
             }
@@ -224,7 +224,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -234,9 +234,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     {
                         return connector.BeamSectionTw;
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return connector.BeamSectionTf;
                     }
@@ -335,7 +335,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.a;
                         return connector.BeamPlate.Section.b;
                     }
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return (connector as BoltedRoundPlateConnector)?.BoltedPlateWidth ?? connector.BeamPlate.Section.d;
                     }
@@ -344,9 +344,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return (connector as BoltedRoundPlateConnector)?.BoltedPlateWidth ?? 
                             (IsLongSideOfBraceOverGusset(braceRotation) ? connector.BeamPlate.Section.a : connector.BeamPlate.Section.b);
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return connector.BeamSectionD;
                     }
@@ -389,7 +389,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         if (connector is BoltedRoundPlateConnector)
                         {
@@ -703,14 +703,14 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.a;
                         return connector.BeamPlate.Section.b;
                     }
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return connector.BeamSectionD;
                     }
@@ -740,19 +740,19 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.b;
                         return connector.BeamPlate.Section.a;
                     }
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                 case SectionShapes.C:
                     {
                         return connector.BeamPlate.Section.bf;
                     }
                 // For this shape the width spans both flanges plus the support plate between them.
                 // For example, bf 75 and tp 10 give 2*75+10 = 160.
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
                     }
@@ -775,12 +775,12 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return connector.BeamPlate.Section.tw;
                     }
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -828,7 +828,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.b / 2;
                         return connector.BeamPlate.Section.a / 2;
                     }
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return connector.BeamPlate.Section.d / 2;
                     }
@@ -837,11 +837,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return connector.BeamPlate.Section.d;
                     }
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         return connector.BeamSectionBf;
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                     {
                         return connector.BeamSectionBf / 2;
                     }
@@ -873,13 +873,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
                     }
                 case SectionShapes.Rectangular:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.ROUND_BAR:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.C:
                 case SectionShapes.T:
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                     {
                         return connector.BeamSectionArea;
                     }
@@ -986,15 +986,15 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             if (connector.SupportPlate.Section is null) return false;
             switch (connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.I_Section: return connector.SupportPlate.Section.r <
+                case SectionShapes.I: return connector.SupportPlate.Section.r <
                         DesignTolerances.Length;
 
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                 case SectionShapes.Rectangular:
                 case SectionShapes.ROUND_BAR:
                     return false;
@@ -1010,7 +1010,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         /// <returns></returns>
         private double? GetSplicePlateBraceBottomFlangeThickness(TSplicePlateConnector connector)
         {
-            if (connector.BeamPlate.Section.Shape == SectionShapes.I_Section)
+            if (connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return connector.BeamPlate.Section.tfBot;
             }
@@ -1024,7 +1024,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         /// <returns></returns>
         private double? GetSplicePlateBraceBottomK(TSplicePlateConnector connector)
         {
-            if (connector.BeamPlate.Section.Shape == SectionShapes.I_Section)
+            if (connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return connector.BeamPlate.Section.kBot;
             }
@@ -1056,7 +1056,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.CircularHollow:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         // Hollow braces without a BoltedRoundPlateConnector give null, meaning no
                         // transverse bolting length is available.
@@ -1067,9 +1067,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
                         return null;
                     }
-                case SectionShapes.I_Section:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.ParallelFlangeChannel:
+                case SectionShapes.C:
                     {
                         // Removes 1.5 flange thicknesses from the depth. For example, D 200 and tf
                         // 10 give 185.
@@ -1222,7 +1222,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // Tee cap information applies only to hollow braces that use a tee or slotted end
             // connection. A hollow brace with a connector other than BoltedRoundPlateConnector
             // gets a null connection type and is skipped.
-            if (Connector.BeamPlate.Section.Shape == SectionShapes.CircularHollow ||
+            if (Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN ||
                 Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 var connectionType = GetBoltedPlateConnectionType(Connector);

@@ -65,14 +65,14 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (ConnectorIndex)
             {
                 case ConnectorPosition.TopLeft:
-                case ConnectorPosition.BottomLeft: return BracePosition.TopLeft;
+                case ConnectorPosition.BottomLeft: return BracePosition.UpperLeft;
                 case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight: return BracePosition.TopRight;
-                case ConnectorPosition.RightTop:
-                case ConnectorPosition.RightBottom: return BracePosition.RightTop;
-                case ConnectorPosition.LeftTop:
-                case ConnectorPosition.LeftBottom: return BracePosition.LeftTop;
-                case ConnectorPosition.BottomBeamLeft: return BracePosition.TopLeft;
+                case ConnectorPosition.BottomRight: return BracePosition.UpperRight;
+                case ConnectorPosition.Right_Top:
+                case ConnectorPosition.Right_Bottom: return BracePosition.RightTop;
+                case ConnectorPosition.Left_Top:
+                case ConnectorPosition.Left_Bottom: return BracePosition.LeftTop;
+                case ConnectorPosition.BottomBeamLeft: return BracePosition.UpperLeft;
                 case ConnectorPosition.BottomBeamRight: return BracePosition.LeftTop;
                 default:
                     throw new ArgumentException( "Unknown connector position" );
@@ -89,8 +89,8 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.TopLeft:
                 case ConnectorPosition.TopRight:
-                case ConnectorPosition.RightTop:
-                case ConnectorPosition.LeftTop:
+                case ConnectorPosition.Right_Top:
+                case ConnectorPosition.Left_Top:
                 case ConnectorPosition.BottomBeamLeft:
                 case ConnectorPosition.BottomBeamRight:
                     return true;
@@ -284,9 +284,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return Connector.SupportPlate.Section.bf;
-                case SectionShapes.SectionT:
+                case SectionShapes.T:
                     return Connector.SupportPlate.Section.b;
                 case SectionShapes.C:
                     return Connector.SupportPlate.Section.d;
@@ -300,10 +300,10 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                 case SectionShapes.C:
                     return Connector.SupportPlate.Section.d;
-                case SectionShapes.SectionT:
+                case SectionShapes.T:
                     return Connector.SupportPlate.Section.a;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -314,9 +314,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return Connector.IsBeamToColumnFlange() ? Connector.SupportPlate.Section.tf : Connector.SupportPlate.Section.tw;
-                case SectionShapes.SectionT:
+                case SectionShapes.T:
                 case SectionShapes.C:
                     return Connector.SupportPlate.Section.T;
                 default:
@@ -382,10 +382,10 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             if (index != ConnectorPosition.TopLeft &&
                 index != ConnectorPosition.TopRight &&
-                index != ConnectorPosition.RightBottom &&
-                index != ConnectorPosition.RightTop &&
-                index != ConnectorPosition.LeftBottom &&
-                index != ConnectorPosition.LeftTop &&
+                index != ConnectorPosition.Right_Bottom &&
+                index != ConnectorPosition.Right_Top &&
+                index != ConnectorPosition.Left_Bottom &&
+                index != ConnectorPosition.Left_Top &&
                 index != ConnectorPosition.BottomLeft &&
                 index != ConnectorPosition.BottomRight &&
                 index != ConnectorPosition.BottomBeamRight &&
@@ -406,7 +406,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     iSection.tw,
                     iSection.T);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionI, iSection.Area, iSection.Ixx, iSection.Iyy, iSection.SxxTop, iSection.SxxBot, iSection.SyyTop, iSection.SyyBot, iSection.Zxx, iSection.Zyy);
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.I, iSection.Area, iSection.Ixx, iSection.Iyy, iSection.SxxTop, iSection.SxxBot, iSection.SyyTop, iSection.SyyBot, iSection.Zxx, iSection.Zyy);
 
                 return new BeamDesignInfo(connector.BeamPlate.Material,
                     sectionDimensions,
@@ -486,10 +486,10 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             if (Index != ConnectorPosition.TopLeft &&
                 Index != ConnectorPosition.TopRight &&
-                Index != ConnectorPosition.RightBottom &&
-                Index != ConnectorPosition.RightTop &&
-                Index != ConnectorPosition.LeftBottom &&
-                Index != ConnectorPosition.LeftTop &&
+                Index != ConnectorPosition.Right_Bottom &&
+                Index != ConnectorPosition.Right_Top &&
+                Index != ConnectorPosition.Left_Bottom &&
+                Index != ConnectorPosition.Left_Top &&
                 Index != ConnectorPosition.BottomLeft &&
                 Index != ConnectorPosition.BottomRight &&
                 Index != ConnectorPosition.BottomBeamRight &&
@@ -525,10 +525,10 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             if (index != ConnectorPosition.TopLeft &&
                 index != ConnectorPosition.TopRight &&
-                index != ConnectorPosition.RightBottom &&
-                index != ConnectorPosition.RightTop &&
-                index != ConnectorPosition.LeftBottom &&
-                index != ConnectorPosition.LeftTop &&
+                index != ConnectorPosition.Right_Bottom &&
+                index != ConnectorPosition.Right_Top &&
+                index != ConnectorPosition.Left_Bottom &&
+                index != ConnectorPosition.Left_Top &&
                 index != ConnectorPosition.BottomLeft &&
                 index != ConnectorPosition.BottomRight &&
                 index != ConnectorPosition.BottomBeamRight &&
@@ -548,7 +548,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     iSection.tw,
                     iSection.T);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionI, iSection.Area, iSection.Ixx, iSection.Iyy, iSection.SxxTop, iSection.SxxBot, iSection.SyyTop, iSection.SyyBot, iSection.Zxx, iSection.Zyy);
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.I, iSection.Area, iSection.Ixx, iSection.Iyy, iSection.SxxTop, iSection.SxxBot, iSection.SyyTop, iSection.SyyBot, iSection.Zxx, iSection.Zyy);
 
                 return new BeamDesignInfo(
                     connector.BeamPlate.Material,
@@ -722,10 +722,10 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         this.GetDWPSupportThickness(Connector),
                         this.GetDWPSupportWidth(Connector),
                         this.GetDWPSupportDepth(Connector),
-                        Connector.SupportPlate.Section.Shape == SectionShapes.SectionI ? Connector.SupportPlate.Section.k : 0,
+                        Connector.SupportPlate.Section.Shape == SectionShapes.I ? Connector.SupportPlate.Section.k : 0,
                         Connector.SupportPlate.Section.Area,
                         Connector.SupportPlate.Section.Sxx,
-                        Connector.SupportPlate.Section.Shape == SectionShapes.SectionI && Connector.SupportPlate.Section.r > DesignTolerances.Length),
+                        Connector.SupportPlate.Section.Shape == SectionShapes.I && Connector.SupportPlate.Section.r > DesignTolerances.Length),
                     Connector.WeldSize,
                     Connector.Location,
                     this.GetBraceIndex(Index),
@@ -736,7 +736,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // This must run after the design object is built, because it needs a constructed
             // instance. The thickness it passes is zero for a clawed spliced brace.
             directlyWelded.AssignDirectlyBoltedConnectorInfo(GetAttachedPlateThickness(Brace));
-            if (Connector.SupportPlate.Section.Shape == SectionShapes.SectionI)
+            if (Connector.SupportPlate.Section.Shape == SectionShapes.I)
                 directlyWelded.AssignWebPanelInfo(new DirectlyWeldedPlate.WebPanelInfo(Connector.SupportPlate.Section.tw, Connector.SupportPlate.Section.r, Connector.SupportPlate.Section.tfTop, Connector.SupportPlate.Section.tfBot));
             // The weld size chosen by the optimiser is written back to the connector only after
             // optimisation. Until then the connector keeps the weld size it was passed at

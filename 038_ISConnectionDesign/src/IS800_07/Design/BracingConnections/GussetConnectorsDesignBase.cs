@@ -51,10 +51,10 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case ConnectorPosition.BottomRight:
                 case ConnectorPosition.BottomLeft:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.LeftTop:
-                case ConnectorPosition.RightTop:
-                case ConnectorPosition.RightBottom:
-                case ConnectorPosition.LeftBottom:
+                case ConnectorPosition.Left_Top:
+                case ConnectorPosition.Right_Top:
+                case ConnectorPosition.Right_Bottom:
+                case ConnectorPosition.Left_Bottom:
                 case ConnectorPosition.RightSide:
                 case ConnectorPosition.LeftSide:
                     return GussetSideConnector.Column;
@@ -97,7 +97,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case GussetConnectorType.BoltedEndPlate:
                     m_connectorsLoadsEndPlate[index] = new Loads.GussetSupportConnectionDesignLoadsIS(m_designer.LoadsCursor);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     m_connectorsLoads[index] = CreateDirectlyWeldedPlateLoads(index);
                     break;
                 case GussetConnectorType.None:
@@ -179,11 +179,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.RightSide:
                     if (GetBrace(BracePosition.LeftTop) != null)
-                        return m_loads.Shear(ConnectorPosition.LeftTop, load);
+                        return m_loads.Shear(ConnectorPosition.Left_Top, load);
                     break;
                 case ConnectorPosition.LeftSide:
                     if (GetBrace(BracePosition.RightTop) != null)
-                        return m_loads.Shear(ConnectorPosition.RightTop, load);
+                        return m_loads.Shear(ConnectorPosition.Right_Top, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -197,11 +197,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.RightSide:
                     if (GetBrace(BracePosition.LeftTop) != null)
-                        return m_loads.Axial(ConnectorPosition.LeftTop, load);
+                        return m_loads.Axial(ConnectorPosition.Left_Top, load);
                     break;
                 case ConnectorPosition.LeftSide:
                     if (GetBrace(BracePosition.RightTop) != null)
-                        return m_loads.Axial(ConnectorPosition.RightTop, load);
+                        return m_loads.Axial(ConnectorPosition.Right_Top, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -215,11 +215,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.RightSide:
                     if (GetBrace(BracePosition.LeftTop) != null)
-                        return m_loads.Moment(ConnectorPosition.LeftTop, load);
+                        return m_loads.Moment(ConnectorPosition.Left_Top, load);
                     break;
                 case ConnectorPosition.LeftSide:
                     if (GetBrace(BracePosition.RightTop) != null)
-                        return m_loads.Moment(ConnectorPosition.RightTop, load);
+                        return m_loads.Moment(ConnectorPosition.Right_Top, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -236,11 +236,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.RightSide:
                     if (GetBrace(BracePosition.LeftBottom) != null)
-                        return m_loads.Shear(ConnectorPosition.LeftBottom, load);
+                        return m_loads.Shear(ConnectorPosition.Left_Bottom, load);
                     break;
                 case ConnectorPosition.LeftSide:
                     if (GetBrace(BracePosition.RightBottom) != null)
-                        return m_loads.Shear(ConnectorPosition.RightBottom, load);
+                        return m_loads.Shear(ConnectorPosition.Right_Bottom, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -254,11 +254,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.RightSide:
                     if (GetBrace(BracePosition.LeftBottom) != null)
-                        return m_loads.Axial(ConnectorPosition.LeftBottom, load);
+                        return m_loads.Axial(ConnectorPosition.Left_Bottom, load);
                     break;
                 case ConnectorPosition.LeftSide:
                     if (GetBrace(BracePosition.RightBottom) != null)
-                        return m_loads.Axial(ConnectorPosition.RightBottom, load);
+                        return m_loads.Axial(ConnectorPosition.Right_Bottom, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -272,11 +272,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 case ConnectorPosition.RightSide:
                     if (GetBrace(BracePosition.LeftBottom) != null)
-                        return m_loads.Moment(ConnectorPosition.LeftBottom, load);
+                        return m_loads.Moment(ConnectorPosition.Left_Bottom, load);
                     break;
                 case ConnectorPosition.LeftSide:
                     if (GetBrace(BracePosition.RightBottom) != null)
-                        return m_loads.Moment(ConnectorPosition.RightBottom, load);
+                        return m_loads.Moment(ConnectorPosition.Right_Bottom, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -388,7 +388,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case GussetConnectorType.BoltedEndPlate:
                     FillDesignLoadsForBoltedEndPlate(index, description, loadTypes);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     FillDesignLoadsForDWPlate(index, description, loadTypes);
                     break;
                 case GussetConnectorType.None:

@@ -210,7 +210,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         #region Connection Type Booleans
         private bool IsTieRodConnector()
         {
-            return m_brace.Shape == Database.SectionShapes.TieRod;
+            return m_brace.Shape == Database.SectionShapes.ROUND_BAR;
         }
         private bool IsTeeConnector()
         {
@@ -236,7 +236,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlate)
             {
-                return m_teeConnectorType == EndTeeConnectorType.BuiltUp;
+                return m_teeConnectorType == EndTeeConnectorType.Builtup;
             }
             if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateForked ||
                 m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateCoverPlates)
@@ -271,9 +271,9 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             }
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.RectangularHollowSection:
+                case Database.SectionShapes.HSS_RECT:
                     return false;
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_CALVALIN:
                     return true;
             }
             throw new ArgumentException("Invalid section shape");
@@ -282,15 +282,15 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
                 case Database.SectionShapes.L:
                 case Database.SectionShapes.C:
                 case Database.SectionShapes.T:
                 case Database.SectionShapes.UniversalBeam:
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.ROUND_BAR:
                     return m_boltsRowsTransversely > 1;
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                     return false;
             }
             throw new ArgumentException();
@@ -299,13 +299,13 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
                 case Database.SectionShapes.L:
                 case Database.SectionShapes.UniversalBeam:
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.ROUND_BAR:
                     return true;
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                 case Database.SectionShapes.C:
                 case Database.SectionShapes.T:
                     return false;
@@ -316,16 +316,16 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.ROUND_BAR:
                     return m_boltsRowsTransversely == 2;
                 case Database.SectionShapes.L:
                 case Database.SectionShapes.C:
                 case Database.SectionShapes.T:
                 case Database.SectionShapes.UniversalBeam:
                     return false;
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                     return m_boltsRowsTransversely % 2 == 0;
             }
             throw new ArgumentException();
@@ -426,7 +426,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         }
         private double GetTabPlateThickness()
         {
-            if (m_brace.Shape == Database.SectionShapes.RoundHollowSection)
+            if (m_brace.Shape == Database.SectionShapes.HSS_CALVALIN)
             {
                 if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlateFlattenedHSS)
                 {
@@ -450,12 +450,12 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 case Database.SectionShapes.C:
                 case Database.SectionShapes.T:
                     return m_brace.AttachedDepth;
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.ROUND_BAR:
                     // Two edge distances plus the gaps between transverse rows. Example: edge 40,
                     // 3 rows at 60 gives 80 + 120 = 200.
                     return 2 * m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing;
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
                     {
                         double tabToConnectrozClearance;
                         if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlateFlattenedHSS)
@@ -472,7 +472,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                             return Math.Max(2 * m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing, m_brace.AttachedDepth + 2 * m_connectorToBraceWeldSize.Value + 2 * tabToConnectrozClearance);
                         }
                     }
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                     return m_brace.OutOfPlaneWidth;
             }
             throw new ArgumentException("Brace section shape not allowed");
@@ -529,9 +529,9 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.RectangularHollowSection:
+                case Database.SectionShapes.HSS_RECT:
                     return m_designCode.HSSMemberHalfPerimeterRect(m_brace.OutOfPlaneWidth, m_brace.AttachedDepth, m_brace.AttachedThickness, reductionWidth, numberOfHalfs);
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_CALVALIN:
                     return m_designCode.HSSMemberHalfPerimeterRound(m_brace.AttachedDepth, reductionWidth, numberOfHalfs);
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -594,8 +594,8 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
                     if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateForked ||
                         m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateCoverPlates ||
                         m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.WeldedDoublePlateForked ||
@@ -605,9 +605,9 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     }
                     return true;
                 case Database.SectionShapes.UniversalBeam:
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                 case Database.SectionShapes.T:
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.ROUND_BAR:
                     return true;
                 case Database.SectionShapes.I:
                 case Database.SectionShapes.C:
@@ -693,7 +693,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                                                                 GetWhitmoreRightPoint(),
                                                                 GetWhitmoreLeftPoint(),
                                                                 GetNextPoint(),
-                                                                BracePosition.BottomLeft,
+                                                                BracePosition.LowerLeft,
                                                                 m_connectionToBeamExists,
                                                                 true);
 
@@ -706,16 +706,16 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_bracePosition)
             {
-                case BracePosition.BottomLeft:
+                case BracePosition.LowerLeft:
                     // Maps the local slope onto a full-circle angle for each quadrant. Example: a
                     // slope of 30 gives 30, 150, 210 and 330 for BottomLeft, BottomRight, TopRight
                     // and TopLeft.
                     return m_brace.SlopeAngle;
-                case BracePosition.BottomRight:
+                case BracePosition.LowerRight:
                     return 180.0 - m_brace.SlopeAngle;
-                case BracePosition.TopRight:
+                case BracePosition.UpperRight:
                     return m_brace.SlopeAngle + 180.0;
-                case BracePosition.TopLeft:
+                case BracePosition.UpperLeft:
                     return 360.0 - m_brace.SlopeAngle;
             }
             throw new ArgumentException();
@@ -805,7 +805,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         private bool IsBoltedPlateForHollowSection()
         {
             // The ArrayList holds boxed enum values, and Contains compares them by value.
-            return new ArrayList(new[] { Database.SectionShapes.RoundHollowSection, Database.SectionShapes.RectangularHollowSection }).Contains(m_brace.Shape);
+            return new ArrayList(new[] { Database.SectionShapes.HSS_CALVALIN, Database.SectionShapes.HSS_RECT }).Contains(m_brace.Shape);
         }
 
         private double GetCalculatedTransversalEdgeDistance()
@@ -832,7 +832,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                                                                 GetWhitmoreRightPoint(),
                                                                 GetWhitmoreLeftPoint(),
                                                                 GetNextPoint(),
-                                                                BracePosition.BottomLeft,
+                                                                BracePosition.LowerLeft,
                                                                 m_connectionToBeamExists,
                                                                 true);
             double ele1;
@@ -864,7 +864,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             // Solid rectangles always need at least two transverse rows. CheckBoltsValidPositions
             // also requires an even row count for them.
-            if (m_brace.Shape == Database.SectionShapes.SolidRectangle)
+            if (m_brace.Shape == Database.SectionShapes.Rectangular)
             {
                 return 2;
             }
@@ -935,13 +935,13 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                 case Database.SectionShapes.T:
                 case Database.SectionShapes.UniversalBeam:
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.ROUND_BAR:
                     return 1;
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
                     if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateForked ||
                         m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.WeldedDoublePlateForked)
                     {
@@ -963,7 +963,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private double GetSimpleTabPlateThickness()
         {
-            if (m_brace.Shape == Database.SectionShapes.RoundHollowSection)
+            if (m_brace.Shape == Database.SectionShapes.HSS_CALVALIN)
             {
                 if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlateFlattenedHSS)
                 {
@@ -1118,16 +1118,16 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     switch (m_brace.Shape)
                     {
                         case Database.SectionShapes.I:
-                        case Database.SectionShapes.SolidRectangle:
+                        case Database.SectionShapes.Rectangular:
                         case Database.SectionShapes.T:
                         case Database.SectionShapes.C:
-                        case Database.SectionShapes.TieRod:
+                        case Database.SectionShapes.ROUND_BAR:
                             return 0.6;
                         case Database.SectionShapes.UniversalBeam:
                         case Database.SectionShapes.L:
                             return 0.5;
-                        case Database.SectionShapes.RectangularHollowSection:
-                        case Database.SectionShapes.RoundHollowSection:
+                        case Database.SectionShapes.HSS_RECT:
+                        case Database.SectionShapes.HSS_CALVALIN:
                             return 1.2;
                     }
                     throw new ArgumentException();
@@ -1184,7 +1184,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                         return 4;
                     }
                     return null;
-                case Database.SectionShapes.SolidRectangle:
+                case Database.SectionShapes.Rectangular:
                     // Solid rectangles need an even number of transverse rows, and that pattern
                     // must also fit within depth minus two diameters.
                     if ((m_boltsRowsTransversely % 2 != 0) || (m_boltsRowsTransversely % 2 == 0 && (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInChannelsAndTees()))
@@ -1192,9 +1192,9 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                         return 4;
                     }
                     return null;
-                case Database.SectionShapes.RectangularHollowSection:
-                case Database.SectionShapes.RoundHollowSection:
-                case Database.SectionShapes.TieRod:
+                case Database.SectionShapes.HSS_RECT:
+                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.ROUND_BAR:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInPlates())
                     {
                         return 4;
@@ -1741,7 +1741,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 return null;
             }
             // Rolled tees use their flange thickness. Built-up tees use the optimized cap plate.
-            var capPlateThickness = m_teeConnectorType == EndTeeConnectorType.RolledShapeTee ? m_teeCap.Thickness : m_teeCapPlateThickness.Value;
+            var capPlateThickness = m_teeConnectorType == EndTeeConnectorType.Rolled ? m_teeCap.Thickness : m_teeCapPlateThickness.Value;
             var tabPlateOrPlatesThickness = IsForkedPlateConnector() ? 2 * GetTabPlateThickness() + m_gusset.Thickness : GetTabPlateThickness();
             // A fillet-welded stem spreads the bearing by two weld legs. A fully welded stem adds
             // nothing.
@@ -1861,7 +1861,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 return null;
             }
-            var capPlateThickness = m_teeConnectorType == EndTeeConnectorType.RolledShapeTee ? m_teeCap.Thickness : m_teeCapPlateThickness.Value;
+            var capPlateThickness = m_teeConnectorType == EndTeeConnectorType.Rolled ? m_teeCap.Thickness : m_teeCapPlateThickness.Value;
             var webSideGrossArea = m_designCode.WebSidePlateShearGrossArea(GetTabPlateWidth(), capPlateThickness);
             // The cap shears on two planes, one either side of the tab.
             var shearStrength = m_designCode.NominalFinPlatePlasticShearGrossSection(webSideGrossArea, GetTeeFlangeFy(), 2);
@@ -1882,7 +1882,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 return null;
             }
-            var capPlateThickness = m_teeConnectorType == EndTeeConnectorType.RolledShapeTee ? m_teeCap.Thickness : m_teeCapPlateThickness.Value;
+            var capPlateThickness = m_teeConnectorType == EndTeeConnectorType.Rolled ? m_teeCap.Thickness : m_teeCapPlateThickness.Value;
             var webSideGrossArea = m_designCode.WebSidePlateShearGrossArea(GetTabPlateWidth(), capPlateThickness);
             return m_designCode.DesignPlasticShearResistanceNetSection(2, webSideGrossArea, m_teeCap.Fu);
         }
@@ -2206,7 +2206,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     }
                     // The tab-to-cap weld exists only on built-up tees whose stem is fillet
                     // welded.
-                    if (IsTeeBuiltUpConnector() && m_welds.TeeStemToFlangeWeldType == WeldTypeDraw.FilletWelded)
+                    if (IsTeeBuiltUpConnector() && m_welds.TeeStemToFlangeWeldType == WeldTypeDraw.Fillet)
                     {
                         m_designer.ReportCheck(LanguageReport.EndTeeTabToCapPlateWeldSize, CheckTeeTabPlateToCapPlateWeldSize, DataType.Length);
                     }
@@ -2335,7 +2335,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     m_designer.AddWarning(this, CheckConnectorSizeAdequateForBrace(), WarningTypes.Error);
                 }
                 // The rolled-tee checks apply only to single bolted plates with a rolled tee.
-                if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlate && m_teeConnectorType == EndTeeConnectorType.RolledShapeTee)
+                if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlate && m_teeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     m_designer.AddWarning(this, CheckRolledTeeConnectorAdequateForBrace(), WarningTypes.Error);
                     m_designer.AddWarning(this, CheckRolledTeeConnectorLongitudinalBoltValidPositions(), WarningTypes.Error);
@@ -2668,7 +2668,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 OptimizeBraceToCapPlateWeldSize();
                 // Rolled tees have a fixed cap and stem, so only the brace-to-cap weld is sized.
-                if (m_teeConnectorType != EndTeeConnectorType.RolledShapeTee)
+                if (m_teeConnectorType != EndTeeConnectorType.Rolled)
                 {
                     OptimizeCapPlateThickness();
                     OptimizeTabPlateToCapPlateWeldSize();

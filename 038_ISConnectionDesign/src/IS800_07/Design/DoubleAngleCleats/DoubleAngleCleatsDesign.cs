@@ -512,13 +512,13 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       {
         switch( m_beam.GirderAlignment )
         {
-          case GirderBeamAlignment.CentroidAligned:
+          case GirderBeamAlignment.Centered:
             // With centroids aligned and a deeper beam, half the depth difference adds to the
             // cope. For example, a 500 mm beam on a 400 mm girder adds 50 mm.
             if( m_beam.Depth.IsGreaterThan( m_support.Depth ) )
               test += Math.Abs( ( m_beam.Depth - m_support.Depth ) / 2 );
             break;
-          case GirderBeamAlignment.Customized:
+          case GirderBeamAlignment.Custom:
             // Only a negative custom offset changes the depth, because Math.Min with 0 drops
             // positive offsets.
             test += Math.Min( 0.0, m_beam.DistanceTopGirder );
@@ -536,30 +536,30 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
       // A deeper girder with tops aligned leaves room below the beam, so no bottom cope is
       // required.
-      if( m_support.Depth.IsGreaterThan( m_beam.Depth ) && m_beam.GirderAlignment == GirderBeamAlignment.TopAligned )
+      if( m_support.Depth.IsGreaterThan( m_beam.Depth ) && m_beam.GirderAlignment == GirderBeamAlignment.Top )
         return 0.0;
 
       var test = 0.0;
 
       switch( m_beam.GirderAlignment )
       {
-        case GirderBeamAlignment.TopAligned:
-          if( m_support.Shape != SectionShapes.WideFlangeI )
+        case GirderBeamAlignment.Top:
+          if( m_support.Shape != SectionShapes.I )
             throw new InvalidOperationException( "Support should have an I shaped section" );
 
           if( m_beam.Depth.IsGreaterThan( m_support.T ) )
             test = m_beam.Depth - ( m_support.Depth - 1.5 * m_support.TfTop );
           break;
-        case GirderBeamAlignment.CentroidAligned:
+        case GirderBeamAlignment.Centered:
           if( m_beam.Depth.IsGreaterThan( m_support.Depth ) )
           {
-            if( m_support.Shape != SectionShapes.WideFlangeI )
+            if( m_support.Shape != SectionShapes.I )
               throw new InvalidOperationException( "Support should have an I shaped section" );
 
             test = ( m_beam.Depth - m_support.T ) / 2.0;
           }
           break;
-        case GirderBeamAlignment.Customized:
+        case GirderBeamAlignment.Custom:
           test += Math.Min( 0.0, m_beam.DistanceTopGirder );
           break;
       }
@@ -569,17 +569,17 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     double GetAngleBeamSideBoltHoleSize()
     {
-      return m_designCode.BoltHoleDimension( holeSize: m_beamBolts.Diameter, holeType: m_cleatAngles.BeamSideHoleType, vertical: true, slot: m_cleatAngles.BeamSideVertSlot );
+      return m_designCode.BoltHoleDimension( boltDiameter: m_beamBolts.Diameter, holeType: m_cleatAngles.BeamSideHoleType, verticalStress: true, slotDirection: m_cleatAngles.BeamSideVertSlot );
     }
 
     double GetBeamWebBoltHoleSize()
     {
-      return m_designCode.BoltHoleDimension( holeSize: m_beamBolts.Diameter, holeType: m_beam.HoleType, vertical: true, slot: m_beam.SlotDirection );
+      return m_designCode.BoltHoleDimension( boltDiameter: m_beamBolts.Diameter, holeType: m_beam.HoleType, verticalStress: true, slotDirection: m_beam.SlotDirection );
     }
 
     double GetSupportBoltHoleSize()
     {
-      return m_designCode.BoltHoleDimension( holeSize: m_supportBolts.Diameter, holeType: m_support.HoleType, vertical: true, slot: m_support.SlotDirection );
+      return m_designCode.BoltHoleDimension( boltDiameter: m_supportBolts.Diameter, holeType: m_support.HoleType, verticalStress: true, slotDirection: m_support.SlotDirection );
     }
 
     bool HasBeamDoubleLineOfBolts()
@@ -693,13 +693,13 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     {
       switch( m_beam.GirderAlignment )
       {
-        case GirderBeamAlignment.CentroidAligned:
+        case GirderBeamAlignment.Centered:
           // With centroids aligned, the beam top sits half the depth difference below the girder
           // top. This is negative when the beam is the deeper member.
           return ( m_support.Depth - m_beam.ProjectedDepth ) / 2.0;
-        case GirderBeamAlignment.Customized:
+        case GirderBeamAlignment.Custom:
           return m_beam.DistanceTopGirder;
-        case GirderBeamAlignment.TopAligned:
+        case GirderBeamAlignment.Top:
           return 0;
       }
       return 0;
@@ -759,7 +759,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       // oversized or slotted. The beam web check comes last, so it takes precedence over the
       // angle's hole.
       GetLargestHoleTypeAtBeam( out holeType, out slotDir);
-      return m_designCode.BoltNominalShearSlipFrictionCapacityObsolete( m_beamBolts.Grade, m_beamBolts.Diameter, 1, holeType, slotDir == SlotDirection.Parallel);
+      return m_designCode.BoltNominalShearSlipFrictionCapacityObsolete( m_beamBolts.Grade, m_beamBolts.Diameter, 1, holeType, slotDir == SlotDirection.ParallelToForce);
     }
 
     int GetNumberOfShearPlanesAtSupportSide()
@@ -783,8 +783,8 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     double GetCriticalHoleTypeReductionFactorKhAtSupportSide()
     {
-      var supportSideKh = m_designCode.ShearSlipFrictionKh( m_support.HoleType, m_support.SlotDirection == SlotDirection.Parallel );
-      var supOppSideKh = m_designCode.ShearSlipFrictionKh( m_cleatAngles.SupportSideHoleType, m_cleatAngles.SupportSideVertSlot == SlotDirection.Parallel );
+      var supportSideKh = m_designCode.ShearSlipFrictionKh( m_support.HoleType, m_support.SlotDirection == SlotDirection.ParallelToForce );
+      var supOppSideKh = m_designCode.ShearSlipFrictionKh( m_cleatAngles.SupportSideHoleType, m_cleatAngles.SupportSideVertSlot == SlotDirection.ParallelToForce );
 
       // The smaller Kh of the two plies in contact governs slip resistance.
       return Math.Min( supOppSideKh, supportSideKh );
@@ -792,20 +792,20 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     double GetCriticalHoleTypeReductionFactorKhAtBeamSide()
     {
-      var beamSideKh = m_designCode.ShearSlipFrictionKh( m_beam.HoleType, m_beam.SlotDirection == SlotDirection.Parallel );
-      var supOppSideKh = m_designCode.ShearSlipFrictionKh( m_cleatAngles.SupportSideHoleType, m_cleatAngles.SupportSideVertSlot == SlotDirection.Parallel );
+      var beamSideKh = m_designCode.ShearSlipFrictionKh( m_beam.HoleType, m_beam.SlotDirection == SlotDirection.ParallelToForce );
+      var supOppSideKh = m_designCode.ShearSlipFrictionKh( m_cleatAngles.SupportSideHoleType, m_cleatAngles.SupportSideVertSlot == SlotDirection.ParallelToForce );
 
       return Math.Min( supOppSideKh, beamSideKh );
     }
 
     double GetSupportSingleBoltFrictionGripShearCapacity()
     {
-      var supportSideKh = m_designCode.ShearSlipFrictionKh( m_support.HoleType, m_support.SlotDirection == SlotDirection.Parallel );
-      var supOppSideKh = m_designCode.ShearSlipFrictionKh( m_cleatAngles.SupportSideHoleType, m_cleatAngles.SupportSideVertSlot == SlotDirection.Parallel );
-      return m_designCode.BoltNominalShearSlipFrictionCapacity( gradeType: m_supportBolts.Grade,
+      var supportSideKh = m_designCode.ShearSlipFrictionKh( m_support.HoleType, m_support.SlotDirection == SlotDirection.ParallelToForce );
+      var supOppSideKh = m_designCode.ShearSlipFrictionKh( m_cleatAngles.SupportSideHoleType, m_cleatAngles.SupportSideVertSlot == SlotDirection.ParallelToForce );
+      return m_designCode.BoltNominalShearSlipFrictionCapacity( Class: m_supportBolts.Grade,
                                                                 boltDiameter: m_supportBolts.Diameter,
-                                                                shearPlanes: 1.0,
-                                                                KhFactor: Math.Min( supportSideKh, supOppSideKh ) );
+                                                                ne: 1.0,
+                                                                Kh: Math.Min( supportSideKh, supOppSideKh ) );
     }
     void GetLargestHoleTypeAtBeam(out HoleTypes holeType, out SlotDirection slotDirection)
     {
@@ -998,14 +998,14 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     SmallDimensionCheckConstrains CheckAngleBeamVerticalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.BeamSideHoleType, m_beamBolts.Diameter, m_cleatAngles.BeamSideLeV, m_cleatAngles.BeamSideVertSlot == SlotDirection.Parallel ),
-                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_cleatAngles.BeamSideHoleType, vertical: true, slot: m_cleatAngles.BeamSideVertSlot ), m_designCode.MaximumEdgeDistance( GetAngleThickness(), GetAngleFy() ) );
+      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.BeamSideHoleType, m_beamBolts.Diameter, m_cleatAngles.BeamSideLeV, m_cleatAngles.BeamSideVertSlot == SlotDirection.ParallelToForce ),
+                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_cleatAngles.BeamSideHoleType, verticalStress: true, slotDirection: m_cleatAngles.BeamSideVertSlot ), m_designCode.MaximumEdgeDistance( GetAngleThickness(), GetAngleFy() ) );
     }
 
     SmallDimensionCheckConstrains CheckAngleBeamHorizontalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.BeamSideHoleType, m_beamBolts.Diameter, m_cleatAngles.BeamSideLeH, m_cleatAngles.BeamSideVertSlot == SlotDirection.Perpendicular ),
-                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_cleatAngles.BeamSideHoleType, vertical: true, slot: m_cleatAngles.BeamSideVertSlot ),
+      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.BeamSideHoleType, m_beamBolts.Diameter, m_cleatAngles.BeamSideLeH, m_cleatAngles.BeamSideVertSlot == SlotDirection.TransverseToForce ),
+                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_cleatAngles.BeamSideHoleType, verticalStress: true, slotDirection: m_cleatAngles.BeamSideVertSlot ),
                                                 m_designCode.MaximumEdgeDistance( GetAngleThickness(), GetAngleFy() ) );
     }
 
@@ -1021,15 +1021,15 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     SmallDimensionCheckConstrains CheckBeamVerticalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_beam.HoleType, m_beamBolts.Diameter, m_beam.VerticalEdgeDistance, m_beam.SlotDirection == SlotDirection.Parallel ),
-                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_beam.HoleType, vertical: true, slot: m_beam.SlotDirection ),
+      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_beam.HoleType, m_beamBolts.Diameter, m_beam.VerticalEdgeDistance, m_beam.SlotDirection == SlotDirection.ParallelToForce ),
+                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_beam.HoleType, verticalStress: true, slotDirection: m_beam.SlotDirection ),
                                                 m_designCode.MaximumEdgeDistance( GetConnectedInterfaceThickness(), GetBeamFy() ) );
     }
 
     SmallDimensionCheckConstrains CheckBeamHorizontalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_beam.HoleType, m_beamBolts.Diameter, GetBeamHorizontalEdgeDistance(), m_beam.SlotDirection == SlotDirection.Perpendicular ),
-                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_beam.HoleType, vertical: true, slot: m_beam.SlotDirection ),
+      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_beam.HoleType, m_beamBolts.Diameter, GetBeamHorizontalEdgeDistance(), m_beam.SlotDirection == SlotDirection.TransverseToForce ),
+                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_beam.HoleType, verticalStress: true, slotDirection: m_beam.SlotDirection ),
                                                 m_designCode.MaximumEdgeDistance( GetConnectedInterfaceThickness(), GetBeamFy() ) );
     }
 
@@ -1040,13 +1040,13 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     SmallDimensionCheckConstrains CheckAngleSupportVerticalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_cleatAngles.SupportSideLeV, m_designCode.MinimumEdgeDistance( m_supportBolts.Diameter, m_cleatAngles.SupportSideHoleType, vertical: true, slot: m_cleatAngles.SupportSideVertSlot ), m_designCode.MaximumEdgeDistance( GetAngleThickness(), GetAngleFy() ) );
+      return new SmallDimensionCheckConstrains( m_cleatAngles.SupportSideLeV, m_designCode.MinimumEdgeDistance( m_supportBolts.Diameter, m_cleatAngles.SupportSideHoleType, verticalStress: true, slotDirection: m_cleatAngles.SupportSideVertSlot ), m_designCode.MaximumEdgeDistance( GetAngleThickness(), GetAngleFy() ) );
     }
 
     SmallDimensionCheckConstrains CheckAngleSupportHorizontalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.SupportSideHoleType, m_beamBolts.Diameter, m_cleatAngles.SupportSideLeH, m_cleatAngles.SupportSideVertSlot == SlotDirection.Perpendicular ),
-                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_cleatAngles.SupportSideHoleType, vertical: true, slot: m_cleatAngles.SupportSideVertSlot ),
+      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.SupportSideHoleType, m_beamBolts.Diameter, m_cleatAngles.SupportSideLeH, m_cleatAngles.SupportSideVertSlot == SlotDirection.TransverseToForce ),
+                                                m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_cleatAngles.SupportSideHoleType, verticalStress: true, slotDirection: m_cleatAngles.SupportSideVertSlot ),
                                                 m_designCode.MaximumEdgeDistance( GetAngleThickness(), GetAngleFy() ) );
     }
 
@@ -1067,7 +1067,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       }
         
       // The available spacing is checked against a minimum only, so no maximum is given.
-      return new SmallDimensionCheckConstrains( maximumSpacingValue, minimum: minBoltsSpacingValue );
+      return new SmallDimensionCheckConstrains( maximumSpacingValue, MinValue: minBoltsSpacingValue );
     }
 
     SmallDimensionCheckConstrains CheckSupportVerticalBoltSpacing()
@@ -1082,7 +1082,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     SmallDimensionCheckConstrains CheckSupportHorizontalEdgeDistance()
     {
-      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.SupportSideHoleType, m_beamBolts.Diameter, m_support.HorizontalEdgeDistance, m_support.SlotDirection == SlotDirection.Perpendicular ), m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_support.HoleType, vertical: true, slot: m_support.SlotDirection ), null );
+      return new SmallDimensionCheckConstrains( m_designCode.EdgeDistance( m_cleatAngles.SupportSideHoleType, m_beamBolts.Diameter, m_support.HorizontalEdgeDistance, m_support.SlotDirection == SlotDirection.TransverseToForce ), m_designCode.MinimumEdgeDistance( m_beamBolts.Diameter, m_support.HoleType, verticalStress: true, slotDirection: m_support.SlotDirection ), null );
     }
 
     SmallDimensionCheckConstrains CheckBeamWeldSize()
@@ -1100,12 +1100,12 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     /// </summary>
     IntegerCheckConstrains CheckMinimumBeamBoltRows()
     {
-      return new IntegerCheckConstrains( BeamBoltsRows, minimum: 2 );
+      return new IntegerCheckConstrains( BeamBoltsRows, MinValue: 2 );
     }
 
     IntegerCheckConstrains CheckMinimumSupportBoltRows()
     {
-      return new IntegerCheckConstrains( SupportBoltsRows, minimum: 2 );
+      return new IntegerCheckConstrains( SupportBoltsRows, MinValue: 2 );
     }
 
     /// <summary>

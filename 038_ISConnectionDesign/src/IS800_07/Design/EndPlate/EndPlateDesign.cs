@@ -464,7 +464,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private bool IsColumnHollowSection()
 		{
-			return m_support.Shape == SectionShapes.HollowSection;
+			return m_support.Shape == SectionShapes.HSS;
 		}
 
 		private double GetSupportConnectedWidth()

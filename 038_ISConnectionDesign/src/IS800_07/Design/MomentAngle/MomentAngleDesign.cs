@@ -234,12 +234,10 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 		/// </summary>
 		private SmallDimensionCheckConstrains CheckSupportLeH()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesSupport.HoleType, m_supportBolts.Diameter, MinSupportBoltHoleCenterEdgeDistance(), false),
-				Min = m_designCode.MinimumEdgeDistance(m_supportBolts.Diameter, HoleTypes.Standard, true, m_holesSupport.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(m_support.ConnectedFlangeThickness, GetSupportFy())
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesSupport.HoleType, m_supportBolts.Diameter, MinSupportBoltHoleCenterEdgeDistance(), false),
+				MinValue: m_designCode.MinimumEdgeDistance(m_supportBolts.Diameter, HoleTypes.Standard, true, m_holesSupport.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(m_support.ConnectedFlangeThickness, GetSupportFy()));
 
 			return result;
 		}
@@ -249,72 +247,60 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 			// Long slots lie along the bolt row direction, so only they change the longitudinal
 			// edge distance.
 			bool isLongSlot = m_holesBeam.SlotDirection == SlotDirection.SlottedLong;
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesBeam.HoleType, m_beamBolts.Diameter, MinBeamBoltHoleCenterLongitudinalEdgeDistance(), isLongSlot),
-				Min = m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, m_holesBeam.HoleType, true, m_holesBeam.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(BeamThickestFlange(), GetBeamFy(BeamThickestFlange()))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesBeam.HoleType, m_beamBolts.Diameter, MinBeamBoltHoleCenterLongitudinalEdgeDistance(), isLongSlot),
+				MinValue: m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, m_holesBeam.HoleType, true, m_holesBeam.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(BeamThickestFlange(), GetBeamFy(BeamThickestFlange())));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamTopFlangeLeH()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesBeam.HoleType, m_beamBolts.Diameter, MinBeamBoltHoleCenterTransversalEdgeDistance(m_beam.TopConnectedWidth), false),
-				Min = m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, HoleTypes.Standard, true, m_holesBeam.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(m_beam.TopConnectedThickness, GetBeamFy(m_beam.TopConnectedThickness))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesBeam.HoleType, m_beamBolts.Diameter, MinBeamBoltHoleCenterTransversalEdgeDistance(m_beam.TopConnectedWidth), false),
+				MinValue: m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, HoleTypes.Standard, true, m_holesBeam.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(m_beam.TopConnectedThickness, GetBeamFy(m_beam.TopConnectedThickness)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamBottomFlangeLeH()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesBeam.HoleType, m_beamBolts.Diameter, MinBeamBoltHoleCenterTransversalEdgeDistance(m_beam.BottomConnectedWidth), false),
-				Min = m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, HoleTypes.Standard, true, m_holesBeam.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(m_beam.BottomConnectedThickness, GetBeamFy(m_beam.BottomConnectedThickness))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesBeam.HoleType, m_beamBolts.Diameter, MinBeamBoltHoleCenterTransversalEdgeDistance(m_beam.BottomConnectedWidth), false),
+				MinValue: m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, HoleTypes.Standard, true, m_holesBeam.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(m_beam.BottomConnectedThickness, GetBeamFy(m_beam.BottomConnectedThickness)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamTopFlangeLongitudinalBoltSpacingOnTension()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_beamBolts.LongitudinalSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.Tension, AngleBeamThinnestPlate(m_beam.TfTop)),
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_beamBolts.LongitudinalSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.Tension, AngleBeamThinnestPlate(m_beam.TfTop)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamTopFlangeLongitudinalBoltSpacingOnCompression()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_beamBolts.LongitudinalSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.Compression, AngleBeamThinnestPlate(m_beam.TfTop))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_beamBolts.LongitudinalSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.Compression, AngleBeamThinnestPlate(m_beam.TfTop)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamTopFlangeTransversalBoltSpacing()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_beamBolts.TransverseSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.None, AngleBeamThinnestPlate(m_beam.TfTop))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_beamBolts.TransverseSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.None, AngleBeamThinnestPlate(m_beam.TfTop)));
 
 			return result;
 		}
@@ -322,60 +308,50 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private SmallDimensionCheckConstrains CheckBeamBottomFlangeLongitudinalBoltSpacingOnTension()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_beamBolts.LongitudinalSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.Tension, AngleBeamThinnestPlate(m_beam.TfBottom))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_beamBolts.LongitudinalSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.Tension, AngleBeamThinnestPlate(m_beam.TfBottom)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamBottomFlangeLongitudinalBoltSpacingOnCompression()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_beamBolts.LongitudinalSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.Compression, AngleBeamThinnestPlate(m_beam.TfBottom))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_beamBolts.LongitudinalSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.Compression, AngleBeamThinnestPlate(m_beam.TfBottom)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckBeamBottomFlangeTransversalBoltSpacing()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_beamBolts.TransverseSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.None, AngleBeamThinnestPlate(m_beam.TfBottom))
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_beamBolts.TransverseSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_beamBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.None, AngleBeamThinnestPlate(m_beam.TfBottom)));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckSupportVerticalBoltSpacing()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_supportBolts.TransverseSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_supportBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.None, AngleSupportThinnestPlate()),
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_supportBolts.TransverseSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_supportBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.None, AngleSupportThinnestPlate()));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckSupportHorizontalBoltSpacing()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_supportBolts.TransverseSpacing,
-				Min = m_designCode.MinimumBoltSpacing(m_supportBolts.Diameter),
-				Max = m_designCode.MaximumBoltSpacing(StressType.None, AngleSupportThinnestPlate())
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_supportBolts.TransverseSpacing,
+				MinValue: m_designCode.MinimumBoltSpacing(m_supportBolts.Diameter),
+				MaxValue: m_designCode.MaximumBoltSpacing(StressType.None, AngleSupportThinnestPlate()));
 
 			return result;
 		}
@@ -387,11 +363,9 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 		private SmallDimensionCheckConstrains CheckAngleLength()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = CreateMomentAngleDesignInfo().Length,
-				Min = MinAngleLength()
-			};
+			var result = new SmallDimensionCheckConstrains(
+				CreateMomentAngleDesignInfo().Length,
+				MinValue: MinAngleLength());
 
 			return result;
 		}
@@ -399,24 +373,20 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 		private SmallDimensionCheckConstrains CheckAngleBeamLeV()
 		{
 			bool isLongSlot = m_holesAngleBeam.SlotDirection == SlotDirection.SlottedLong;
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesAngleBeam.HoleType, m_beamBolts.Diameter, m_beamBolts.LongitudinalEdgeDistance, isLongSlot),
-				Min = m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, m_holesAngleBeam.HoleType, true, m_holesAngleBeam.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy())
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesAngleBeam.HoleType, m_beamBolts.Diameter, m_beamBolts.LongitudinalEdgeDistance, isLongSlot),
+				MinValue: m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, m_holesAngleBeam.HoleType, true, m_holesAngleBeam.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy()));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckAngleBeamLeH()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesAngleBeam.HoleType, m_beamBolts.Diameter, m_beamBolts.TransversalEdgeDistance, false),
-				Min = m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, HoleTypes.Standard, false, m_holesAngleBeam.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy())
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesAngleBeam.HoleType, m_beamBolts.Diameter, m_beamBolts.TransversalEdgeDistance, false),
+				MinValue: m_designCode.MinimumEdgeDistance(m_beamBolts.Diameter, HoleTypes.Standard, false, m_holesAngleBeam.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy()));
 
 			return result;
 		}
@@ -424,24 +394,20 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 		private SmallDimensionCheckConstrains CheckAngleSupportLeV()
 		{
 			bool isLongSlot = m_holesAngleSupport.SlotDirection == SlotDirection.SlottedLong;
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesAngleSupport.HoleType, m_supportBolts.Diameter, m_supportBolts.LongitudinalEdgeDistance, isLongSlot),
-				Min = m_designCode.MinimumEdgeDistance(m_supportBolts.Diameter, m_holesAngleSupport.HoleType, true, m_holesAngleSupport.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy())
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesAngleSupport.HoleType, m_supportBolts.Diameter, m_supportBolts.LongitudinalEdgeDistance, isLongSlot),
+				MinValue: m_designCode.MinimumEdgeDistance(m_supportBolts.Diameter, m_holesAngleSupport.HoleType, true, m_holesAngleSupport.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy()));
 
 			return result;
 		}
 
 		private SmallDimensionCheckConstrains CheckAngleSupportLeH()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_designCode.EdgeDistance(m_holesAngleSupport.HoleType, m_supportBolts.Diameter, m_supportBolts.TransversalEdgeDistance, false),
-				Min = m_designCode.MinimumEdgeDistance(m_supportBolts.Diameter, HoleTypes.Standard, false, m_holesAngleSupport.SlotDirection),
-				Max = m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy())
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_designCode.EdgeDistance(m_holesAngleSupport.HoleType, m_supportBolts.Diameter, m_supportBolts.TransversalEdgeDistance, false),
+				MinValue: m_designCode.MinimumEdgeDistance(m_supportBolts.Diameter, HoleTypes.Standard, false, m_holesAngleSupport.SlotDirection),
+				MaxValue: m_designCode.MaximumEdgeDistance(CreateMomentAngleDesignInfo().Thickness, GetAngleFy()));
 
 			return result;
 		}
@@ -458,11 +424,9 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 		private SmallDimensionCheckConstrains CheckDistanceFromBoltLineToAngleFillet(double angleLeg, double angleFillet, int boltRows, double rowSpacing, double distToEdge)
 		{
 			double distFromMeatLine = (boltRows - 1) * rowSpacing + distToEdge;
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = angleLeg - distFromMeatLine,
-				Min = angleFillet
-			};
+			var result = new SmallDimensionCheckConstrains(
+				angleLeg - distFromMeatLine,
+				MinValue: angleFillet);
 
 			return result;
 		}
@@ -1019,11 +983,9 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 		/// </summary>
 		private SmallDimensionCheckConstrains CheckAngleSupportBoltsLocation()
 		{
-			var result = new SmallDimensionCheckConstrains
-			{
-				Value = m_supportBolts.LongitudinalEdgeDistance,
-				Max = CreateMomentAngleDesignInfo().LegToSupport - CreateMomentAngleDesignInfo().Thickness - m_supportBolts.Diameter / 2.0
-			};
+			var result = new SmallDimensionCheckConstrains(
+				m_supportBolts.LongitudinalEdgeDistance,
+				MaxValue: CreateMomentAngleDesignInfo().LegToSupport - CreateMomentAngleDesignInfo().Thickness - m_supportBolts.Diameter / 2.0);
 
 			return result;
 		}

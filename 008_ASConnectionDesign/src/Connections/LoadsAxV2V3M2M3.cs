@@ -1,0 +1,189 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Registry;
+using General.Core;
+using General.DataRepository;
+
+namespace ASConnectionDesign.Connections
+{
+    public interface ILoadsAxV2V3M2M3Record
+    {
+        string Description { get; set; }
+        [QuantitySpecifications(DataType.Force)]
+        Quantity ColAxial { get; set; }
+        [QuantitySpecifications(DataType.Force)]
+        Quantity ColV2 { get; set; }
+        [QuantitySpecifications(DataType.Force)]
+        Quantity ColV3 { get; set; }
+        [QuantitySpecifications(DataType.Moment)]
+        Quantity ColM22 { get; set; }
+        [QuantitySpecifications(DataType.Moment)]
+        Quantity ColM33 { get; set; }
+    }
+
+    /// <summary>
+    /// Column base load table: column axial force, both shears and both moments per load case.
+    /// </summary>
+    public class LoadsAxV2V3M2M3 : SpreadSheetData<ILoadsAxV2V3M2M3Record>
+    {
+        private IStringColumn mDescription;
+        private IQuantityColumn mColAxial;
+        private IQuantityColumn mColV2;
+        private IQuantityColumn mColV3;
+        private IQuantityColumn mColM22;
+        private IQuantityColumn mColM33;
+
+        public LoadsAxV2V3M2M3(string Name) : base(Name)
+        {
+        }
+
+        protected override ILoadsAxV2V3M2M3Record CreateRecord()
+        {
+            return new LoadsAxV2V3M2M3Record();
+        }
+
+        private string GetDescription(int Row) { return this[Row].Description; }
+        private void SetDescription(int Row, string Value) { this[Row].Description = Value; }
+        private Quantity GetColAxial(int Row) { return this[Row].ColAxial; }
+        private void SetColAxial(int Row, Quantity Value) { this[Row].ColAxial = Value; }
+        private Quantity GetColV2(int Row) { return this[Row].ColV2; }
+        private void SetColV2(int Row, Quantity Value) { this[Row].ColV2 = Value; }
+        private Quantity GetColV3(int Row) { return this[Row].ColV3; }
+        private void SetColV3(int Row, Quantity Value) { this[Row].ColV3 = Value; }
+        private Quantity GetColM22(int Row) { return this[Row].ColM22; }
+        private void SetColM22(int Row, Quantity Value) { this[Row].ColM22 = Value; }
+        private Quantity GetColM33(int Row) { return this[Row].ColM33; }
+        private void SetColM33(int Row, Quantity Value) { this[Row].ColM33 = Value; }
+
+        public void SaveToRepository(string Name, IData Data)
+        {
+            new SpreadSheetTableDataTransporter<ILoadsAxV2V3M2M3Record>(this).WriteToTable(Name, Data);
+        }
+
+        public void ReadFromRepository(IData Data, string Name)
+        {
+            new SpreadSheetTableDataTransporter<ILoadsAxV2V3M2M3Record>(this).ReadFromTable(Name, Data);
+        }
+
+        public static void CreateDescriptor(TableDescriptor Descriptor)
+        {
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("ColAxial", DataValueType.Quantity);
+            Descriptor.AddColumn("ColV2", DataValueType.Quantity);
+            Descriptor.AddColumn("ColV3", DataValueType.Quantity);
+            Descriptor.AddColumn("ColM22", DataValueType.Quantity);
+            Descriptor.AddColumn("ColM33", DataValueType.Quantity);
+        }
+
+        /// <summary>
+        /// An empty source leaves the target untouched; otherwise the target is cleared and rebuilt
+        /// row by row in source order.
+        /// </summary>
+        public void CopyDataTo(LoadsAxV2V3M2M3 target)
+        {
+            if (Count == 0)
+                return;
+
+            target.Clear();
+            foreach (ILoadsAxV2V3M2M3Record record in this)
+            {
+                int row = target.Append();
+                target[row].Description = record.Description;
+                target[row].ColAxial = record.ColAxial;
+                target[row].ColV2 = record.ColV2;
+                target[row].ColV3 = record.ColV3;
+                target[row].ColM22 = record.ColM22;
+                target[row].ColM33 = record.ColM33;
+            }
+        }
+
+        [Descriptor]
+        public IStringColumn Description
+        {
+            get
+            {
+                if (mDescription == null)
+                    mDescription = new CStringColumn(GetDescription, SetDescription);
+                return mDescription;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn ColAxial
+        {
+            get
+            {
+                if (mColAxial == null)
+                    mColAxial = new CQuantityColumn(GetColAxial, SetColAxial);
+                return mColAxial;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn ColV2
+        {
+            get
+            {
+                if (mColV2 == null)
+                    mColV2 = new CQuantityColumn(GetColV2, SetColV2);
+                return mColV2;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn ColV3
+        {
+            get
+            {
+                if (mColV3 == null)
+                    mColV3 = new CQuantityColumn(GetColV3, SetColV3);
+                return mColV3;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn ColM22
+        {
+            get
+            {
+                if (mColM22 == null)
+                    mColM22 = new CQuantityColumn(GetColM22, SetColM22);
+                return mColM22;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn ColM33
+        {
+            get
+            {
+                if (mColM33 == null)
+                    mColM33 = new CQuantityColumn(GetColM33, SetColM33);
+                return mColM33;
+            }
+        }
+    }
+
+    /// <summary>
+    /// One load case; forces start at zero so a new row is valid before it is edited.
+    /// </summary>
+    [Serializable]
+    public class LoadsAxV2V3M2M3Record : ILoadsAxV2V3M2M3Record
+    {
+        public LoadsAxV2V3M2M3Record()
+        {
+            ColAxial = 0.0.FromDataType(DataType.Force);
+            ColV2 = 0.0.FromDataType(DataType.Force);
+            ColV3 = 0.0.FromDataType(DataType.Force);
+            ColM22 = 0.0.FromDataType(DataType.Moment);
+            ColM33 = 0.0.FromDataType(DataType.Moment);
+        }
+
+        public string Description { get; set; }
+        public Quantity ColAxial { get; set; }
+        public Quantity ColV2 { get; set; }
+        public Quantity ColV3 { get; set; }
+        public Quantity ColM22 { get; set; }
+        public Quantity ColM33 { get; set; }
+    }
+}

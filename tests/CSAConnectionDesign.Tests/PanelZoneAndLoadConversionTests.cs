@@ -1,0 +1,91 @@
+using System;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Joint;
+using CSAConnectionDesign.Builders;
+using CSAConnectionDesign.Connections;
+using CSAConnectionDesign.CSAS16_2014.DesignCode;
+using CSAConnectionDesign.Loads;
+using General.Core;
+using SteelFrameConnectionElements.Loads;
+using Xunit;
+
+namespace CSAConnectionDesign.Tests
+{
+    /// <summary>
+    /// The column panel zone's shear resistance, the moment connection load set and the load
+    /// conversion of shear connections (N, mm), against values worked out by hand.
+    /// </summary>
+    public class PanelZoneAndLoadConversionTests
+    {
+        public PanelZoneAndLoadConversionTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "CSAConnectionDesign.Tests");
+        }
+
+        [Fact]
+        public void PanelShearKeepsTheFlangeTermUpToTheLimitAndDropsItBeyond()
+        {
+            var code = new DesignCodeCSA(new DesignParametersCSA());
+            // dc 300, w 10, Fy 350, phi 0.9: 0.55*0.9*300*10*350 = 519750; limit 0.66*... = 623700.
+            // bc 300, tc 15, db 400: 1 + 3*300*15^2/(300*400*10) = 1.16875, so 607453.1 stays.
+            Assert.Equal(519750.0 * 1.16875, code.GetPanelShearForce(300, 10, 350, 300, 15, 400), 3);
+            // tc 30: 1 + 3*300*900/1200000 = 1.675 gives 870581 > 623700: the plain 519750 applies.
+            Assert.Equal(519750.0, code.GetPanelShearForce(300, 10, 350, 300, 30, 400), 3);
+        }
+
+        [Fact]
+        public void MomentLoadEnvelopeFollowsEveryCaseAndIsRecomputedAfterAReassignment()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(0, "D");
+            cursor.Add(1, "E");
+            var loads = new SupportBeamDesignLoadsMomentConnectionsCSA(cursor);
+            loads.Assign(0, "D", 10, -300, -8, 3, 0, 0, 5, 0, 0, 0, DesignLoadType.Design);
+            loads.Assign(1, "E", 10, 200, 4, -6, 0, 0, 5, 0, 0, 0, DesignLoadType.Seismic);
+
+            Assert.Equal(-300.0, loads.MaxAxialCompression());
+            Assert.Equal(200.0, loads.MaxAxialTension());
+            // Case D: the larger flange force in magnitude is the top's 8; the most compressive is -8.
+            cursor.Current = 0;
+            Assert.Equal(8.0, loads.MaxPuf());
+            Assert.Equal(-8.0, loads.MaxPufCompression());
+            Assert.Equal(3.0, loads.MaxPufTension());
+
+            loads.Assign(1, "E", 10, -500, 4, -6, 0, 0, 5, 0, 0, 0, DesignLoadType.Seismic);
+            Assert.Equal(-500.0, loads.MaxAxialCompression());
+            Assert.Equal(0.0, loads.MaxAxialTension());
+        }
+
+        [Fact]
+        public void ClipAngleLoadsAreTurnedByTheBeamSlopeAndNoCasesGiveNoLoads()
+        {
+            var sheet = new LoadsV2Ax("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "1.25D+1.5L";
+            sheet[row].V2 = (100000.0).FromDataType(DataType.Force);
+            sheet[row].Axial = (0.0).FromDataType(DataType.Force);
+            var joint = new ClipAngleJoint { SlopeAngle = 30 };
+            var cursor = CSALoadConversor.CreateLoadCursor(sheet.Count, i => sheet.Description[i], i => DesignLoadType.Design);
+
+            var loads = CSALoadConversor.ConvertLoadsV2Ax(cursor, sheet, joint);
+
+            // A 30 degree slope: shear 100000*cos30 across the connection, 100000*sin30 along it.
+            cursor.Current = 0;
+            Assert.Equal("1.25D+1.5L", loads.Description);
+            Assert.Equal(100000.0 * Math.Cos(Math.PI / 6), loads.Shear(), 6);
+            Assert.Equal(50000.0, loads.Axial(), 6);
+            Assert.Null(CSALoadConversor.ConvertLoadsV2Ax(new LoadsCursor(), sheet, joint));
+        }
+    }
+}
