@@ -22,6 +22,8 @@ namespace AISCConnectionDesign
         AISC_10_LRFD,
         AISC_16_ASD,
         AISC_16_LRFD,
+        AISC_03_ASD,
+        AISC_89_ASD,
     }
     //<AISC Code End>
 

@@ -300,7 +300,7 @@ namespace AISCConnectionDesign
                 return GussetToBraceConnectors.DirectlyBolted;
 
             if (GetWebConnectorReport(Index) is DirectlyWeldedBranchDesign)
-                return GussetToBraceConnectors.DirectlyWelded;
+                return GussetToBraceConnectors.DirectlyFilletWelded;
 
             return GussetToBraceConnectors.SplicePlate;
         }

@@ -84,7 +84,7 @@ namespace AISCConnectionDesign
             // Connector types not listed get no load object.
             switch (GetConnectorType(Index))
             {
-                case GussetConnectorType.ClipAngle:
+                case GussetConnectorType.ClipAngles:
                     m_connectorsLoads[Index] = new SupportBeamDesignLoadsShearConnectionsAISC(m_designer.LoadsCursor, m_designParameters.SeismicProvisionsActiveForBraces);
                     break;
                     
@@ -136,7 +136,7 @@ namespace AISCConnectionDesign
 
             switch (GetConnectorType(Index))
             {
-                case GussetConnectorType.ClipAngle:
+                case GussetConnectorType.ClipAngles:
                     // Clip angles take no column axial load.
                     FillDesignLoadsForClipAngle(Index, description, loadTypes);
                     break;
@@ -203,12 +203,12 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     if(this.GetBrace(BracePosition.BottomLeftTop) != null)
                         return m_loads.Shear(ConnectorPosition.VerticalBrace1, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     if (this.GetBrace(BracePosition.BottomRightTop) != null)
                         return m_loads.Shear(ConnectorPosition.VerticalBrace2, load);
 
@@ -222,12 +222,12 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     if (this.GetBrace(BracePosition.BottomLeftTop) != null)
                         return m_loads.Axial(ConnectorPosition.VerticalBrace1, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     if (this.GetBrace(BracePosition.BottomRightTop) != null)
                         return m_loads.Axial(ConnectorPosition.VerticalBrace2, load);
 
@@ -241,12 +241,12 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     if (this.GetBrace(BracePosition.BottomLeftTop) != null)
                         return m_loads.Moment(ConnectorPosition.VerticalBrace1, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     if (this.GetBrace(BracePosition.BottomRightTop) != null)
                         return m_loads.Moment(ConnectorPosition.VerticalBrace2, load);
 
@@ -264,12 +264,12 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     if (this.GetBrace(BracePosition.BottomLeftBottom) != null)
                         return m_loads.Shear(ConnectorPosition.VerticalBrace4, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     if (this.GetBrace(BracePosition.BottomRightBottom) != null)
                         return m_loads.Shear(ConnectorPosition.VerticalBrace3, load);
 
@@ -283,12 +283,12 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     if (this.GetBrace(BracePosition.BottomLeftBottom) != null)
                         return m_loads.Axial(ConnectorPosition.VerticalBrace4, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     if (this.GetBrace(BracePosition.BottomRightBottom) != null)
                         return m_loads.Axial(ConnectorPosition.VerticalBrace3, load);
 
@@ -302,12 +302,12 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     if (this.GetBrace(BracePosition.BottomLeftBottom) != null)
                         return m_loads.Moment(ConnectorPosition.VerticalBrace4, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     if (this.GetBrace(BracePosition.BottomRightBottom) != null)
                         return m_loads.Moment(ConnectorPosition.VerticalBrace3, load);
 
@@ -324,14 +324,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
-                    if (this.GetConnector(ConnectorPosition.LeftBeam) != null)
-                        return m_loads.Shear(ConnectorPosition.LeftBeam, load);
+                case ConnectorPosition.Left:
+                    if (this.GetConnector(ConnectorPosition.Left) != null)
+                        return m_loads.Shear(ConnectorPosition.Left, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
-                    if (this.GetConnector(ConnectorPosition.RightBeam) != null)
-                        return m_loads.Shear(ConnectorPosition.RightBeam, load);
+                case ConnectorPosition.Right:
+                    if (this.GetConnector(ConnectorPosition.Right) != null)
+                        return m_loads.Shear(ConnectorPosition.Right, load);
 
                     return 0;
                 default:
@@ -343,14 +343,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
-                    if (this.GetConnector(ConnectorPosition.LeftBeam) != null)
-                        return m_loads.Axial(ConnectorPosition.LeftBeam, load);
+                case ConnectorPosition.Left:
+                    if (this.GetConnector(ConnectorPosition.Left) != null)
+                        return m_loads.Axial(ConnectorPosition.Left, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
-                    if (this.GetConnector(ConnectorPosition.RightBeam) != null)
-                        return m_loads.Axial(ConnectorPosition.RightBeam, load);
+                case ConnectorPosition.Right:
+                    if (this.GetConnector(ConnectorPosition.Right) != null)
+                        return m_loads.Axial(ConnectorPosition.Right, load);
 
                     return 0;
                 default:
@@ -362,14 +362,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.LeftBeam:
-                    if (this.GetConnector(ConnectorPosition.LeftBeam) != null)
-                        return m_loads.Moment(ConnectorPosition.LeftBeam, load);
+                case ConnectorPosition.Left:
+                    if (this.GetConnector(ConnectorPosition.Left) != null)
+                        return m_loads.Moment(ConnectorPosition.Left, load);
 
                     return 0;
-                case ConnectorPosition.RightBeam:
-                    if (this.GetConnector(ConnectorPosition.RightBeam) != null)
-                        return m_loads.Moment(ConnectorPosition.RightBeam, load);
+                case ConnectorPosition.Right:
+                    if (this.GetConnector(ConnectorPosition.Right) != null)
+                        return m_loads.Moment(ConnectorPosition.Right, load);
 
                     return 0;
                 default:
@@ -430,9 +430,9 @@ namespace AISCConnectionDesign
             // The two returned numbers are fixed codes; positions other than the two beams throw.
             switch (columnSide)
             {
-                case ConnectorPosition.LeftBeam:
+                case ConnectorPosition.Left:
                     return 19;
-                case ConnectorPosition.RightBeam:
+                case ConnectorPosition.Right:
                     return 20;
                 default:
                     throw new ArgumentException();

@@ -16,6 +16,8 @@ namespace AISCConnectionDesign
         None,
         OMF,
         IMF,
-        SMF
+        SMF,
+        NotRequired,
+        MMF,
     }
 }

@@ -170,6 +170,27 @@ namespace NZSConnectionDesign.Tests
             Assert.False(EqAnchorShearFactorDueEdgeEffect.Condition(200, 100));
         }
 
+        [Fact]
+        public void EdgeDistanceAllowanceLogsTheSymbolsTheReportNomenclatureLists()
+        {
+            // 2*(s_p - 0.5*d_h - 1 mm) = 2*(70 - 11 - 1) = 116 mm; without the factor 58 mm.
+            INomenclature nomenclature = new NZSConnectionDesign.Design.EquationNomenclature();
+            nomenclature.ClearUsed();
+            IEquation[] equations = Logged(() => Assert.Equal(116, EqCABolt_ae3.Calc(2, 70, 22), 9));
+            Assert.Equal(58, EqCABolt_ae3.Calc(70, 22), 9);
+            Assert.Equal("ASI DG5 Sec. 10.2", equations[0].Reference);
+
+            // The equation shows cleat-angle symbols 4, 47 and 21: the nomenclature counts up to the
+            // highest of them and lists those three as used; a report's ClearUsed empties it again.
+            Assert.Equal(48, NomenclatureCleatAngle.Count());
+            Assert.True(NomenclatureCleatAngle.IsUsed(47));
+            Assert.True(NomenclatureCleatAngle.IsUsed(21));
+            Assert.False(NomenclatureCleatAngle.IsUsed(22));
+            nomenclature.ClearUsed();
+            Assert.False(NomenclatureCleatAngle.IsUsed(47));
+            Assert.Equal(0, NomenclatureCleatAngle.Count());
+        }
+
         private static IEquation[] Logged(Action Run)
         {
             ReferencesStorage.Enabled = true;

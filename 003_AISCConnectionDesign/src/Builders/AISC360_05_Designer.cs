@@ -368,7 +368,7 @@ namespace AISCConnectionDesign.Builders
 
     private SectionIInfo MemberSectionInfo(Section section)
     {
-      return new SectionIInfo(section, BuiltUpIFlangePosition.notApply);
+      return new SectionIInfo(section, BuiltUpIFlangePosition.None);
     }
 
     public IDesign DesignMomentEndPlate(DesignConfiguration configuration, LoadsStiffenerE loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
@@ -508,7 +508,7 @@ namespace AISCConnectionDesign.Builders
 
       ColumnPanelZoneDesignerAISC columnPanelZoneDesigner = new ColumnPanelZoneDesignerAISC(designLoadsSeismic, designer, designObjects.Optimizer,
           designObjects.DesignCode, designParameters, joint.BeamMemberInfo, joint.SupportMemberInfo, joint.ColumnPanelZoneInfo,
-          MomentConnectorTypes.PR);
+          MomentConnectorTypes.PrConnector);
       // Opposite beam data is added only when the design parameters say an opposite connection
       // exists.
       if (designParameters.HasOppositeConnection)
@@ -524,7 +524,7 @@ namespace AISCConnectionDesign.Builders
       }
 
       // Transverse stiffeners are designed unless their location is set to "no".
-      if (((TColumnPanelZone)joint.GetStiffenerConnector()).TransverseStiffenersLocation != TransverseStiffenerLocation.no)
+      if (((TColumnPanelZone)joint.GetStiffenerConnector()).TransverseStiffenersLocation != TransverseStiffenerLocation.None)
       {
         var transverseStiffenerDesigner =
                     new StiffenerTransverseDesignerAISC(designLoadsSeismic, designer, designObjects.Optimizer, designObjects.DesignCode, designParameters,
@@ -844,7 +844,7 @@ namespace AISCConnectionDesign.Builders
       // has 1.
       BoltsGroupDesignInfo boltsGroupDesignInfo = new BoltsGroupDesignInfo(joint.ArrangementType, joint.BoltsCoordinates, joint.SpaH, joint.SpaV, joint.LeH, joint.LeV, joint.Staggered,
            new PlateInfo(joint.PlateMaterial1, joint.PlateThickness1, joint.HoleType1, joint.VertSlot1, 1),
-           new PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, (joint.ShearPlanes == ShearPlanes.Single) ? 1 : 2))
+           new PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, (joint.ShearPlanes == ShearPlanes.One) ? 1 : 2))
       {
         Bolt = joint.Bolt,
         Ncol = joint.Ncol,
@@ -898,7 +898,7 @@ namespace AISCConnectionDesign.Builders
 
       // There is continuity only when the beam is turned 90 degrees, and weak-axis bending applies
       // only when the column position is an I-joint.
-      bool hasContinuity = joint.BeamRotation == SectionRotationAngle.Phi_90;
+      bool hasContinuity = joint.BeamRotation == SectionRotationAngle.Angle_90;
       bool isWeakAxis = joint.ColumnPositionType == JointType.IJoint;
       // The angle between the members is used twice: in degrees for the load conversion and as an
       // Angle for the design.

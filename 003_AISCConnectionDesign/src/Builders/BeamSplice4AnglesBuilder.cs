@@ -49,12 +49,12 @@ namespace AISCConnectionDesign.Builders
 			BeamDesignInfo beamInfo = default(BeamDesignInfo);
 			// Only I-shapes and HSS are mapped. Any other shape returns the default BeamDesignInfo
 			// unchanged.
-			if (m_joint.LeftBeamSection.Shape == SectionShapes.SectionIShape)
+			if (m_joint.LeftBeamSection.Shape == SectionShapes.I)
 			{
 				SectionIInfo sectionInfoI = new SectionIInfo(m_joint.LeftBeamSection, m_joint.LeftBeamFlangePosition);
 				var sectionDimensions = new SectionDimensionsInfo(sectionInfoI.d, sectionInfoI.bfTop, sectionInfoI.bfBot, sectionInfoI.tfTop,
 					sectionInfoI.tfBot, sectionInfoI.kTop, sectionInfoI.kBot, sectionInfoI.k1, sectionInfoI.tw, sectionInfoI.T);
-				var sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionIShape, sectionInfoI.Area, sectionInfoI.Ixx, sectionInfoI.SxxTop,
+				var sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfoI.Area, sectionInfoI.Ixx, sectionInfoI.SxxTop,
 					sectionInfoI.SxxBot, sectionInfoI.SyyTop, sectionInfoI.SyyBot, sectionInfoI.Zxx, sectionInfoI.Zyy);
 				// Skew, slope and horizontal eccentricity are fixed at zero for a splice. The
 				// horizontal edge distance comes from the left angle, not from the beam.
@@ -62,14 +62,14 @@ namespace AISCConnectionDesign.Builders
 					0.0, 0.0, m_joint.LeftAngleBeamLeH, m_joint.BeamLeV, 0.0, 0.0, 0.0, 0.0, m_joint.DistTopGirder,
 					m_joint.Setback, m_joint.Eccentricity, 0.0, m_joint.LeftBeamHoleType, m_joint.LeftBeamVertSlot, m_joint.GirderBeamAlignment);
 			}
-			else if (m_joint.LeftBeamSection.Shape == SectionShapes.SectionHSS)
+			else if (m_joint.LeftBeamSection.Shape == SectionShapes.HSS)
 			{
 				// The HSS is given the same top and bottom values and tw for both web slots. The
 				// last argument is d - 2k, e.g. d = 10 and k = 0.75 give 8.5.
 				var sectionDimensions = new SectionDimensionsInfo(m_joint.LeftBeamSection.d, m_joint.LeftBeamSection.bf,
 					m_joint.LeftBeamSection.bf, m_joint.LeftBeamSection.tf, m_joint.LeftBeamSection.tf, m_joint.LeftBeamSection.k, m_joint.LeftBeamSection.k,
 					m_joint.LeftBeamSection.tw, m_joint.LeftBeamSection.tw, m_joint.LeftBeamSection.d - 2 * m_joint.LeftBeamSection.k);
-				var sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionHSS, m_joint.LeftBeamSection.Area, m_joint.LeftBeamSection.Ixx,
+				var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS, m_joint.LeftBeamSection.Area, m_joint.LeftBeamSection.Ixx,
 					m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Syy, m_joint.LeftBeamSection.Syy, m_joint.LeftBeamSection.Zxx, m_joint.LeftBeamSection.Zyy);
 				beamInfo = new BeamDesignInfo(m_joint.LeftBeamMaterial, sectionDimensions, sectionProperties,
 					0.0, 0.0, m_joint.LeftAngleBeamLeH, m_joint.BeamLeV, 0.0, 0.0, 0.0, 0.0, m_joint.DistTopGirder,
@@ -81,12 +81,12 @@ namespace AISCConnectionDesign.Builders
 		BeamDesignInfo CreateRightBeamDesignInfo()
 		{
 			BeamDesignInfo beamInfo = default(BeamDesignInfo);
-			if (m_joint.RightBeamSection.Shape == SectionShapes.SectionIShape)
+			if (m_joint.RightBeamSection.Shape == SectionShapes.I)
 			{
 				SectionIInfo sectionInfoI = new SectionIInfo(m_joint.RightBeamSection, m_joint.RightBeamFlangePosition);
 				var sectionDimensions = new SectionDimensionsInfo(sectionInfoI.d, sectionInfoI.bfTop, sectionInfoI.bfBot, sectionInfoI.tfTop,
 					sectionInfoI.tfBot, sectionInfoI.kTop, sectionInfoI.kBot, sectionInfoI.k1, sectionInfoI.tw, sectionInfoI.T);
-				var sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionIShape, sectionInfoI.Area, sectionInfoI.Ixx, sectionInfoI.SxxTop,
+				var sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfoI.Area, sectionInfoI.Ixx, sectionInfoI.SxxTop,
 					sectionInfoI.SxxBot, sectionInfoI.SyyTop, sectionInfoI.SyyBot, sectionInfoI.Zxx, sectionInfoI.Zyy);
 				// Mirrors the left beam, using the right beam's section, material, edge distance,
 				// hole type and slot.
@@ -94,12 +94,12 @@ namespace AISCConnectionDesign.Builders
 					0.0, 0.0, m_joint.RightAngleBeamLeH, m_joint.BeamLeV, 0.0, 0.0, 0.0, 0.0, m_joint.DistTopGirder,
 					m_joint.Setback, m_joint.Eccentricity, 0.0, m_joint.RightBeamHoleType, m_joint.RightBeamVertSlot, m_joint.GirderBeamAlignment);
 			}
-			else if (m_joint.RightBeamSection.Shape == SectionShapes.SectionHSS)
+			else if (m_joint.RightBeamSection.Shape == SectionShapes.HSS)
 			{
 				var sectionDimensions = new SectionDimensionsInfo(m_joint.RightBeamSection.d, m_joint.RightBeamSection.bf,
 					m_joint.RightBeamSection.bf, m_joint.RightBeamSection.tf, m_joint.RightBeamSection.tf, m_joint.RightBeamSection.k, m_joint.RightBeamSection.k,
 					m_joint.RightBeamSection.tw, m_joint.RightBeamSection.tw, m_joint.RightBeamSection.d - 2 * m_joint.RightBeamSection.k);
-				var sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionHSS, m_joint.RightBeamSection.Area, m_joint.RightBeamSection.Ixx,
+				var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS, m_joint.RightBeamSection.Area, m_joint.RightBeamSection.Ixx,
 					m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Syy, m_joint.RightBeamSection.Syy, m_joint.RightBeamSection.Zxx, m_joint.RightBeamSection.Zyy);
 				beamInfo = new BeamDesignInfo(m_joint.RightBeamMaterial, sectionDimensions, sectionProperties,
 					0.0, 0.0, m_joint.RightAngleBeamLeH, m_joint.BeamLeV, 0.0, 0.0, 0.0, 0.0, m_joint.DistTopGirder,

@@ -48,18 +48,18 @@ namespace AISCConnectionDesign.Builders
 
 			// Only I-shapes and HSS are handled. For any other shape the default BeamDesignInfo is
 			// passed to the designer.
-			if (m_joint.BeamSection.Shape == SectionShapes.SectionIShape)
+			if (m_joint.BeamSection.Shape == SectionShapes.I)
 			{
 				SectionIInfo sectionInfoI = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
 				var sectionDimensions = new SectionDimensionsInfo(sectionInfoI.d, sectionInfoI.bfTop, sectionInfoI.bfBot, sectionInfoI.tfTop,
 					sectionInfoI.tfBot, sectionInfoI.kTop, sectionInfoI.kBot, sectionInfoI.k1, sectionInfoI.tw, sectionInfoI.T);
-				var sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionIShape, sectionInfoI.Area, sectionInfoI.Ixx, sectionInfoI.SxxTop,
+				var sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfoI.Area, sectionInfoI.Ixx, sectionInfoI.SxxTop,
 					sectionInfoI.SxxBot, sectionInfoI.SyyTop, sectionInfoI.SyyBot, sectionInfoI.Zxx, sectionInfoI.Zyy);
 				beamInfo = new BeamDesignInfo(m_joint.BeamMaterial, sectionDimensions, sectionProperties,
 					m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV, 0.0, 0.0, 0.0, 0.0, m_joint.DistTopGirder,
 					m_joint.Setback, m_joint.Eccentricity, m_joint.HorizontalEccentricity, m_joint.BeamHoleType, m_joint.BeamVertSlot, m_joint.CenteredMembers);
 			}
-			else if (m_joint.BeamSection.Shape == SectionShapes.SectionHSS)
+			else if (m_joint.BeamSection.Shape == SectionShapes.HSS)
 			{
 				// The HSS is symmetric, so top and bottom widths, thicknesses and k values repeat,
 				// and tw also fills the k1 slot. The last value is d - 2k, e.g. d = 12 and k = 0.5
@@ -67,7 +67,7 @@ namespace AISCConnectionDesign.Builders
 				var sectionDimensions = new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf,
 					m_joint.BeamSection.bf, m_joint.BeamSection.tf, m_joint.BeamSection.tf, m_joint.BeamSection.k, m_joint.BeamSection.k,
 					m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
-				var sectionProperties = new SectionPropertiesInfo(SectionShapes.SectionHSS, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx,
+				var sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx,
 					m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
 				beamInfo = new BeamDesignInfo(m_joint.BeamMaterial, sectionDimensions, sectionProperties,
 					m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV, 0.0, 0.0, 0.0, 0.0, m_joint.DistTopGirder,

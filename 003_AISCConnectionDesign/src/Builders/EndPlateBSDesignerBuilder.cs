@@ -140,7 +140,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Strong-axis rotation maps to Minus90 and any other rotation to Plus90.
             return new MemberHSSInfo(m_joint.BeamSection, m_joint.BeamMaterial,
-                                     m_joint.BeamRotation == ConnectionDesignFramework.Database.SectionRotationAngle.Strong ? Rotation.Minus90 : Rotation.Plus90);
+                                     m_joint.BeamRotation == ConnectionDesignFramework.Database.SectionRotationAngle.Strong ? Rotation.Angle270 : Rotation.Angle90);
         }
     }
 }

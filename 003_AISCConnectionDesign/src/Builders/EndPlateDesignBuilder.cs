@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.Builders
             //Calculo Setback para soportes de ala (hacia el interior de la columna, desplazamiento para evitar el radio de acartelamiento)
             double setbackTop, setbackBottom;
 
-            if (m_joint.SupportPositionType != JointType.Beam_To_BeamWeb &&
+            if (m_joint.SupportPositionType != JointType.BeamToGirder &&
                 m_joint.SupportSection.Shape == SectionShapes.I)
             {
                 // Infinite means no setback limit applies on that side.

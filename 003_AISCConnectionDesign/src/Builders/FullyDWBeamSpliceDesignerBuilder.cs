@@ -57,7 +57,7 @@ namespace AISCConnectionDesign.Builders
 		/// </summary>
 		private SectionIInfo CreateRightBeamSectionInfo()
 		{
-			if (m_joint.BeamType == MemberSectionType.TaperedSection)
+			if (m_joint.BeamType == MemberSectionType.Tapered)
 			{
 				return new SectionIInfo(
 					m_joint.BeamSectionTapered,
@@ -77,7 +77,7 @@ namespace AISCConnectionDesign.Builders
 		/// </summary>
 		private SectionIInfo CreateLeftBeamSectionInfo()
 		{
-			if (m_joint.LeftBeamType == MemberSectionType.TaperedSection)
+			if (m_joint.LeftBeamType == MemberSectionType.Tapered)
 			{
 				return new SectionIInfo(
 					m_joint.LeftBeamSectionTapered,
@@ -98,7 +98,7 @@ namespace AISCConnectionDesign.Builders
 		/// </summary>
 		private RBeamIInfo CreateRightBeamMemberInfo()
 		{
-			if (m_joint.BeamType == MemberSectionType.TaperedSection)
+			if (m_joint.BeamType == MemberSectionType.Tapered)
 				return new RBeamIInfo(
 					CreateRightBeamSectionInfo(),
 					m_joint.BeamMaterial,
@@ -119,7 +119,7 @@ namespace AISCConnectionDesign.Builders
 		{
 			// The left tapered beam also receives OppositeSlopeAngleBottomFlange, the same joint
 			// value that the right tapered beam receives.
-			if (m_joint.LeftBeamType == MemberSectionType.TaperedSection)
+			if (m_joint.LeftBeamType == MemberSectionType.Tapered)
 				return new RBeamIInfo(
 					CreateLeftBeamSectionInfo(),
 					m_joint.LeftBeamMaterial,
@@ -143,7 +143,7 @@ namespace AISCConnectionDesign.Builders
 		/// </summary>
 		private MemberDesignInfo CreateRightBeamMemberDesignInfo(double slopeAngleBottomFlange)
 		{
-			if (m_joint.BeamType == MemberSectionType.TaperedSection)
+			if (m_joint.BeamType == MemberSectionType.Tapered)
 				return new MemberDesignInfo(
 					m_joint.BeamSectionTapered,
 					m_joint.BeamType,
@@ -167,7 +167,7 @@ namespace AISCConnectionDesign.Builders
 
 		private MemberDesignInfo CreateLeftBeamMemberDesignInfo(double slopeAngleBottomFlange)
 		{
-			if (m_joint.LeftBeamType == MemberSectionType.TaperedSection)
+			if (m_joint.LeftBeamType == MemberSectionType.Tapered)
 				return new MemberDesignInfo(
 					m_joint.LeftBeamSectionTapered,
 					m_joint.LeftBeamType,
@@ -315,7 +315,7 @@ namespace AISCConnectionDesign.Builders
 
 			// Haunch data is attached only for haunched beams; this checks BeamType even though
 			// the left designer also checks it.
-			if (m_joint.BeamType == MemberSectionType.HaunchedSection)
+			if (m_joint.BeamType == MemberSectionType.Haunched)
 				design.AssignBeamHaunchInfo(
 					CreateRightHaunchDesignInfo(),
 					CreateHaunchFlangeWeldInfo(),
@@ -342,7 +342,7 @@ namespace AISCConnectionDesign.Builders
 
 			// The left side attaches haunch data based on the right beam's type, not on
 			// LeftBeamType.
-			if (m_joint.BeamType == MemberSectionType.HaunchedSection)
+			if (m_joint.BeamType == MemberSectionType.Haunched)
 				design.AssignBeamHaunchInfo(
 					CreateLeftHaunchDesignInfo(),
 					CreateHaunchFlangeWeldInfo(),

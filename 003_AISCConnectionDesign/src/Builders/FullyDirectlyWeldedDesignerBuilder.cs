@@ -89,7 +89,7 @@ namespace AISCConnectionDesign.Builders
 
             // Haunch data and haunch welds are added only for haunched beams; otherwise the
             // designer works without haunch data.
-            if(m_joint.BeamType == MemberSectionType.HaunchedBeam)
+            if(m_joint.BeamType == MemberSectionType.Haunched)
                 flangesDesigner.AssignBeamHaunchInfo(CreateHaunchDesignInfo(),
                                 CreateHaunchFlangeWeldInfo(), CreateHaunchWebWeldInfo());
 
@@ -188,7 +188,7 @@ namespace AISCConnectionDesign.Builders
         private SectionIInfo CreateBeamSectionInfo()
         {
             // A tapered beam uses its tapered section; every other beam type uses BeamSection.
-            if(m_joint.BeamType == MemberSectionType.TaperedBeam)
+            if(m_joint.BeamType == MemberSectionType.Tapered)
             {
                 return new SectionIInfo(m_joint.BeamSectionTapered, m_joint.BeamFlangePosition);
             }
@@ -202,7 +202,7 @@ namespace AISCConnectionDesign.Builders
         private SectionIInfo CreateOppositeBeamSectionInfo()
         {
             // The opposite beam reuses the main beam's flange position.
-            if(m_joint.LeftBeamType == MemberSectionType.TaperedBeam)
+            if(m_joint.LeftBeamType == MemberSectionType.Tapered)
             {
                 return new SectionIInfo(m_joint.LeftBeamSectionTapered, m_joint.BeamFlangePosition);
             }
@@ -217,7 +217,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Only the tapered case passes the bottom flange slope and initial depth; other types
             // pass the beam type instead.
-            if(m_joint.BeamType==MemberSectionType.TaperedBeam)
+            if(m_joint.BeamType==MemberSectionType.Tapered)
                 return new RBeamIInfo(CreateBeamSectionInfo(), m_joint.BeamMaterial, m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.SlopeAngleBottomFlange, m_joint.BeamInitialDepth);
         
             return new RBeamIInfo(CreateBeamSectionInfo(), m_joint.BeamMaterial, m_joint.SkewAngle, 
@@ -229,7 +229,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private RBeamIInfo CreateOppositeBeamMemberInfo()
         {
-            if(m_joint.LeftBeamType==MemberSectionType.TaperedBeam)
+            if(m_joint.LeftBeamType==MemberSectionType.Tapered)
                 return new RBeamIInfo(CreateOppositeBeamSectionInfo(), m_joint.LeftBeamMaterial, m_joint.LeftBeamSkewAngle, 
                                       m_joint.LeftBeamSlopeAngle, m_joint.OppositeSlopeAngleBottomFlange, m_joint.LeftBeamInitialDepth);
 
@@ -358,7 +358,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private MemberDesignInfo CreateBeamMemberDesignInfo(double slopeAngleBottomFlange)
         {
-            if(m_joint.BeamType == MemberSectionType.TaperedBeam)
+            if(m_joint.BeamType == MemberSectionType.Tapered)
                 return new MemberDesignInfo(m_joint.BeamSectionTapered, m_joint.BeamType, m_joint.BeamFlangePosition,
                                             m_joint.BeamMaterial, m_joint.BeamInitialDepth, m_joint.SlopeAngle, m_joint.SkewAngle,
                                             slopeAngleBottomFlange);
@@ -374,7 +374,7 @@ namespace AISCConnectionDesign.Builders
         {
             // The support is treated as not tapered, with zero initial depth and zero slope and
             // skew.
-            return new MemberDesignInfo(m_joint.SupportSection, MemberSectionType.NoTapered, m_joint.SupportFlangePosition, m_joint.SupportMaterial,0,0,0);
+            return new MemberDesignInfo(m_joint.SupportSection, MemberSectionType.Prismatic, m_joint.SupportFlangePosition, m_joint.SupportMaterial,0,0,0);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Web and haunch-to-beam welds are always double sided; only the flange welds take
             // their type from the joint.
-            return new WeldDesignInfo(WeldTypeDraw.DoubleSided, m_joint.BeamWebWeld.Fexx);
+            return new WeldDesignInfo(WeldTypeDraw.FilletDouble, m_joint.BeamWebWeld.Fexx);
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private WeldDesignInfo CreateHaunchWebWeldInfo()
         {
-            return new WeldDesignInfo(WeldTypeDraw.DoubleSided, m_joint.HaunchToBeamWeld.Fexx);
+            return new WeldDesignInfo(WeldTypeDraw.FilletDouble, m_joint.HaunchToBeamWeld.Fexx);
         }
 
         /// <summary>

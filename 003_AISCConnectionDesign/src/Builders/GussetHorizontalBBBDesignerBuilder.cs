@@ -147,7 +147,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private AISCConnectionDesign.AISC360.Design.Angle.BoltedPlatesDesignAISC CreateRightBeamCABoltedBeamSide()
         {
-            if (m_joint.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new RightBeamAngleBoltInfoBuilderHBBB(m_joint);
                 var angleThickness = m_joint.RightBeamToGussetAngleSection.T;
@@ -173,7 +173,7 @@ namespace AISCConnectionDesign.Builders
 
         private BoltedPlatesDesignAISC CreateRightBeamCABoltedAngleBeamSide()
         {
-            if (m_joint.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new RightBeamAngleBoltInfoBuilderHBBB(m_joint);
                 // Bearing on the beam web is checked using the web thickness in place of the angle
@@ -199,7 +199,7 @@ namespace AISCConnectionDesign.Builders
 
         private AISCConnectionDesign.AISC360.Design.Angle.BoltedPlatesDesignAISC CreateRightBeamCABoltedGussetSide()
         {
-            if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new RightBeamAngleBoltInfoBuilderHBBB(m_joint);
                 var angleThickness = m_joint.RightBeamToGussetAngleSection.T;
@@ -217,7 +217,7 @@ namespace AISCConnectionDesign.Builders
 
         private BoltedPlatesDesignAISC CreateRightBeamCABoltedAngleGussetSide()
         {
-            if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new RightBeamAngleBoltInfoBuilderHBBB(m_joint);
                 // The gusset-side member check uses the gusset thickness as the connected plate.
@@ -260,7 +260,7 @@ namespace AISCConnectionDesign.Builders
 
         private AISCConnectionDesign.AISC360.Design.Angle.WeldedPlateDesignAISC CreateRightBeamCAWeldedBeamSide()
         {
-            if (m_joint.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.WeldedConnection)
+            if (m_joint.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded)
             {
                 var angleDepth = m_joint.RightBeamToGussetAngleSection.T;
                 // The weld is limited by the thinner of the angle and the beam web.
@@ -284,7 +284,7 @@ namespace AISCConnectionDesign.Builders
 
         private WeldedPlateDesignAISC CreateRightBeamCAWeldedGussetSide()
         {
-            if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.WeldedConnection)
+            if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded)
             {
                 var angleDepth = m_joint.RightBeamToGussetAngleSection.T;
                 // The weld is limited by the thinner of the angle and the gusset.
@@ -331,7 +331,7 @@ namespace AISCConnectionDesign.Builders
 
         private AISCConnectionDesign.AISC360.Design.Angle.BoltedPlatesDesignAISC CreateFrontBeamCABoltedBeamSide()
         {
-            if (m_joint.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new FrontBeamAngleBoltInfoBuilderHBBB(m_joint);
                 var angleThickness = m_joint.FrontBeamToGussetAngleSection.T;
@@ -355,7 +355,7 @@ namespace AISCConnectionDesign.Builders
 
         private AISCConnectionDesign.AISC360.Design.Angle.BoltedPlatesDesignAISC CreateFrontBeamCABoltedAngleBeamSide()
         {
-            if (m_joint.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new FrontBeamAngleBoltInfoBuilderHBBB(m_joint);
                 var angleThickness = m_joint.FrontBeamSection.tw;
@@ -379,7 +379,7 @@ namespace AISCConnectionDesign.Builders
 
         private AISCConnectionDesign.AISC360.Design.Angle.BoltedPlatesDesignAISC CreateFrontBeamCABoltedGussetSide()
         {
-            if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new FrontBeamAngleBoltInfoBuilderHBBB(m_joint);
                 var angleThickness = m_joint.FrontBeamToGussetAngleSection.T;
@@ -397,7 +397,7 @@ namespace AISCConnectionDesign.Builders
 
         private BoltedPlatesDesignAISC CreateFrontBeamCABoltedAngleGussetSide()
         {
-            if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.BoltedConnection)
+            if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 var angleInfo = new FrontBeamAngleBoltInfoBuilderHBBB(m_joint);
                 var angleThickness = m_joint.GussetThickness;
@@ -439,7 +439,7 @@ namespace AISCConnectionDesign.Builders
 
         private WeldedPlateDesignAISC CreateFrontBeamCAWeldedBeamSide()
         {
-            if (m_joint.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.WeldedConnection)
+            if (m_joint.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded)
             {
                 var angleDepth = m_joint.FrontBeamToGussetAngleSection.T;
                 var angleThickness = Math.Min(angleDepth, m_joint.FrontBeamSection.tw);
@@ -462,7 +462,7 @@ namespace AISCConnectionDesign.Builders
 
         private WeldedPlateDesignAISC CreateFrontBeamCAWeldedGussetSide()
         {
-            if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.WeldedConnection)
+            if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded)
             {
                 var angleDepth = m_joint.FrontBeamToGussetAngleSection.T;
                 var angleThickness = Math.Min(angleDepth, m_joint.GussetThickness);
@@ -781,7 +781,7 @@ namespace AISCConnectionDesign.Builders
                     m_joint.FrontBeamToGussetAngleBeamSideBoltNrows = Design.FrontBeamAngleBeamSideBoltsRows;
 
                     // A welded support side writes back the weld D instead of the bolt rows.
-                    if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.BoltedConnection)
+                    if (m_joint.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted)
                         m_joint.FrontBeamToGussetAngleSupportSideBoltNrows = Design.FrontBeamAngleGussetSideBoltsRows;
                     else
                         m_joint.FrontBeamToGussetAngleSupportSideWeldD = Design.FrontBeamClipAngleWeldD;
@@ -813,7 +813,7 @@ namespace AISCConnectionDesign.Builders
                     m_joint.RightBeamToGussetAngleBeamSideBoltNrows = Design.RightBeamAngleBeamSideBoltsRows;
 
                     // A welded support side writes back the weld D instead of the bolt rows.
-                    if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.BoltedConnection)
+                    if (m_joint.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted)
                         m_joint.RightBeamToGussetAngleSupportSideBoltNrows = Design.RightBeamAngleGussetSideBoltsRows;
                     else
                         m_joint.RightBeamToGussetAngleSupportSideWeldD = Design.RightBeamClipAngleWeldD;

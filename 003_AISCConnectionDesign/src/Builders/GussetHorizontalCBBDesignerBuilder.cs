@@ -647,7 +647,7 @@ namespace AISCConnectionDesign.Builders
             const bool yieldIsNotAnOption = true;
 
             DirectlyWeldedPlateDesign Design = new DirectlyWeldedPlateDesign(Loads, m_designer, m_optimizer, m_designCode,
-               DGI, JointType.T, WeldTools.WeldDToWeldSize(m_joint.RightBeamToGussetDirectlyWeldedWeldD),
+               DGI, JointType.T_Joint, WeldTools.WeldDToWeldSize(m_joint.RightBeamToGussetDirectlyWeldedWeldD),
                RightBeamDWDesign, includeBearing, yieldIsNotAnOption);
 
             DirectlyWeldedMemberDesignInfo MDI = new DirectlyWeldedMemberDesignInfo(m_joint.RightBeamMaterial,
@@ -696,7 +696,7 @@ namespace AISCConnectionDesign.Builders
             const bool yieldIsNotAnOption = true;
 
             DirectlyWeldedPlateDesign Design = new DirectlyWeldedPlateDesign(Loads, m_designer, m_optimizer, m_designCode,
-               DGI, JointType.T, WeldTools.WeldDToWeldSize(m_joint.FrontBeamToGussetDirectlyWeldedWeldD),
+               DGI, JointType.T_Joint, WeldTools.WeldDToWeldSize(m_joint.FrontBeamToGussetDirectlyWeldedWeldD),
                FrontBeamDWDesign, includeBearing, yieldIsNotAnOption);
 
             DirectlyWeldedMemberDesignInfo MDI = new DirectlyWeldedMemberDesignInfo(m_joint.FrontBeamMaterial,

@@ -192,7 +192,7 @@ namespace AISCConnectionDesign.Builders
                       // into V3 for a diagonal column. For any other orientation it adds nothing.
                       switch (Joint.ColumnOrientation)
                       {
-                          case SupportOrientation.Orthogonal:
+                          case SupportOrientation.Perpendicular:
                               // Brace 1 is subtracted, so horizontal parts of equal size from the
                               // two braces cancel. For example, cos1 = cos2 = 0.6 with Pr1 = Pr2 =
                               // 100 gives 0.

@@ -242,14 +242,14 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (mJoint.PlateBehaviour)
                 {
-                    case MEPConnectionDesignType.Type4:
+                    case MEPConnectionDesignType.AISC_DG4:
                         {
                             // Type4 is always built as a flush plate with no stiffener, regardless
                             // of the joint's BEPlateType.
-                            designGuide = new MomentEndPlateAISCDesignGuide4(mDesignCodeAISC, mDesignParameters, mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreatePlateGeometryInfo(), ExtendedPlateConfiguration.FlushEndPlateNoStiffener, mJoint.CreateBoltsInfoAlert(), mJoint.SupportSection.Shape == SectionShapes.H);
+                            designGuide = new MomentEndPlateAISCDesignGuide4(mDesignCodeAISC, mDesignParameters, mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreatePlateGeometryInfo(), ExtendedPlateConfiguration.Flush, mJoint.CreateBoltsInfoAlert(), mJoint.SupportSection.Shape == SectionShapes.H);
                             break;
                         }
-                    case MEPConnectionDesignType.Type16:
+                    case MEPConnectionDesignType.AISC_DG16:
                         {
                             designGuide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreatePlateGeometryInfo(), extendedBE_Configuration: mJoint.BEPlateType, mJoint.CreateBoltsInfoAlert(), mJoint.SupportSection.Shape == SectionShapes.H);
                             break;
@@ -265,7 +265,7 @@ namespace AISCConnectionDesign.Builders
             {
                 // The seismic guide ignores the plate behaviour and always uses the flush,
                 // unstiffened configuration.
-                designGuide = new MomentEndPlateAISCDesignGuideSeismic(mDesigner, mDesignCodeAISCSeismic, mDesignParameters, ExtendedPlateConfiguration.FlushEndPlateNoStiffener, mJoint.CreatePlateGeometryInfo(), mJoint.CreateBoltsInfoAlert(), mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreateWeldsIInfoAlert(), mJoint.IncludeStiffener, mJoint.SupportSection.Shape == SectionShapes.H);
+                designGuide = new MomentEndPlateAISCDesignGuideSeismic(mDesigner, mDesignCodeAISCSeismic, mDesignParameters, ExtendedPlateConfiguration.Flush, mJoint.CreatePlateGeometryInfo(), mJoint.CreateBoltsInfoAlert(), mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreateWeldsIInfoAlert(), mJoint.IncludeStiffener, mJoint.SupportSection.Shape == SectionShapes.H);
             }
 
             if (mJoint.IsHaunched())
@@ -276,10 +276,10 @@ namespace AISCConnectionDesign.Builders
             // Top stiffeners are assigned for TopFlangeOnly or BothTopAndBottom, and bottom
             // stiffeners for BottomFlangeOnly or BothTopAndBottom. Both are assigned only for
             // BothTopAndBottom.
-            if ((new ArrayList() { BeamFlangeStiffenerLocation.TopFlangeOnly, BeamFlangeStiffenerLocation.BothTopAndBottom }).Contains(mJoint.BeamFlangeStiffenersLocation))
+            if ((new ArrayList() { BeamFlangeStiffenerLocation.Top, BeamFlangeStiffenerLocation.Both }).Contains(mJoint.BeamFlangeStiffenersLocation))
                 designGuide.AssignBeamTopStiffener(mJoint.CreateBeamTopStiffenerInfo());
 
-            if ((new ArrayList() { BeamFlangeStiffenerLocation.BottomFlangeOnly, BeamFlangeStiffenerLocation.BothTopAndBottom }).Contains(mJoint.BeamFlangeStiffenersLocation))
+            if ((new ArrayList() { BeamFlangeStiffenerLocation.Bottom, BeamFlangeStiffenerLocation.Both }).Contains(mJoint.BeamFlangeStiffenersLocation))
                 designGuide.AssignBeamBottomStiffener(mJoint.CreateBeamBottomStiffenerInfo());
 
             if (mJoint.IncludeTopWebGussetPlate)
@@ -340,7 +340,7 @@ namespace AISCConnectionDesign.Builders
 
                 // The flush extension length only matters for extended or stiffened plates, so it
                 // is not passed for the flush, unstiffened configuration.
-                if (mJoint.BEPlateType != ExtendedPlateConfiguration.FlushEndPlateNoStiffener)
+                if (mJoint.BEPlateType != ExtendedPlateConfiguration.Flush)
                 {
                     design.AssignFlushExtensionLength(mJoint.FlushExtensionDistance);
                 }

@@ -42,13 +42,13 @@ namespace AISCConnectionDesign.Builders
         {
             MomentEndPlateAISCDesignGuide designGuide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.SupportBoltedDesignInfo, mJoint.BeamDesignInfo, mJoint.PlateGeometryInfo, extendedBE_Configuration: mJoint.BEPlateType, mJoint.BoltsInfoAlert, true);
 
-            if ((new ArrayList() { BeamFlangeStiffenerLocation.TopFlangeOnly, BeamFlangeStiffenerLocation.BothTopAndBottom }).Contains(mJoint.FlangeStiffenersLocation))
+            if ((new ArrayList() { BeamFlangeStiffenerLocation.Top, BeamFlangeStiffenerLocation.Both }).Contains(mJoint.FlangeStiffenersLocation))
                 designGuide.AssignBeamTopStiffener(mJoint.TopStiffenerInfo);
 
-            if ((new ArrayList() { BeamFlangeStiffenerLocation.BottomFlangeOnly, BeamFlangeStiffenerLocation.BothTopAndBottom }).Contains(mJoint.FlangeStiffenersLocation))
+            if ((new ArrayList() { BeamFlangeStiffenerLocation.Bottom, BeamFlangeStiffenerLocation.Both }).Contains(mJoint.FlangeStiffenersLocation))
                 designGuide.AssignBeamBottomStiffener(mJoint.BottomStiffenerInfo);
 
-            designGuide.AssignTransverseStiffener(TransverseStiffenerLocation.OneSide, mJoint.TransverseStiffener.Thickness);
+            designGuide.AssignTransverseStiffener(TransverseStiffenerLocation.One_Side, mJoint.TransverseStiffener.Thickness);
 
             return designGuide;
         }
@@ -116,7 +116,7 @@ namespace AISCConnectionDesign.Builders
             columnPanelZoneDesignerAISC.ConsiderTopStiffenerDesign = false;
             design.ColumnPanelZoneDesigner = columnPanelZoneDesignerAISC;
 
-            if (mJoint.BEPlateType != ExtendedPlateConfiguration.FlushEndPlateNoStiffener)
+            if (mJoint.BEPlateType != ExtendedPlateConfiguration.Flush)
             {
                 design.AssignFlushExtensionLength(mJoint.FlushExtensionDistance);
             }

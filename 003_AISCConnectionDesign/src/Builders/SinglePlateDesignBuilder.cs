@@ -53,14 +53,14 @@ namespace AISCConnectionDesign.Builders
         private BeamDesignInfo CreateBeamIDesignInfo()
         {
             BeamDesignInfo beamDesignIInfo = new BeamDesignInfo();
-            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SteelShape_W)
+            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 SteelFrameConnectionElements.Design.SectionIInfo sectionI = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 // The W section may have different top and bottom flanges, so each flange's width,
                 // thickness and k are passed separately.
                 SectionDimensionsInfo sectionDimensions = new SectionDimensionsInfo(sectionI.d, sectionI.bfTop, sectionI.bfBot, sectionI.tfTop, sectionI.tfBot,
                     sectionI.kTop, sectionI.kBot, sectionI.k1, sectionI.tw, sectionI.T);
-                SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.SteelShape_W, sectionI.Area, sectionI.Ixx,
+                SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.I, sectionI.Area, sectionI.Ixx,
                     sectionI.SxxTop, sectionI.SxxBot, sectionI.SyyTop, sectionI.SyyBot, sectionI.Zxx, sectionI.Zyy);
                 // The four zeros fill slots that this connection does not use. Keep their position
                 // if the constructor signature changes.
@@ -69,14 +69,14 @@ namespace AISCConnectionDesign.Builders
                     0, 0, 0, 0, m_joint.DistTopGirder, m_joint.Setback, m_joint.BoltsEccentricity, m_joint.HorizontalEccentricity,
                     m_joint.BeamHoleType, m_joint.BeamVertSlot, m_joint.CenteredMembers);
             }
-            else if(m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SteelShape_HSS)
+            else if(m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
             {
                 // HSS is symmetric, so each top and bottom pair repeats one value. The web
                 // thickness also fills the k1 slot, and T is d minus 2k. For example, d = 10 and k
                 // = 0.5 give T = 9.
                 SectionDimensionsInfo sectionDimensions = new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf, m_joint.BeamSection.tf, m_joint.BeamSection.tf,
                     m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
-                SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.SteelShape_HSS, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx,
+                SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.HSS, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx,
                     m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
                 beamDesignIInfo = new BeamDesignInfo(m_joint.BeamMaterial, sectionDimensions,
                     sectionProperties, m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV,

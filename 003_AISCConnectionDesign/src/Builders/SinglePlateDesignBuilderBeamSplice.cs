@@ -68,23 +68,23 @@ namespace AISCConnectionDesign.Builders
         private MemberDesignInfo CreateLeftBeamIDesignInfo()
         {
             MemberDesignInfo memberinfo = default(MemberDesignInfo);
-            if (m_joint.LeftBeamSection.Shape == SectionShapes.AISCIWShape)
+            if (m_joint.LeftBeamSection.Shape == SectionShapes.I)
             {
                 // SectionIInfo takes the flange position into account, so top and bottom flange
                 // values can differ.
                 SectionIInfo sectioninfo = new SectionIInfo(m_joint.LeftBeamSection, m_joint.LeftBeamFlangePosition);
 
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(sectioninfo.d, sectioninfo.bfTop, sectioninfo.bfBot, sectioninfo.tfTop, sectioninfo.tfBot, sectioninfo.kTop, sectioninfo.kBot, sectioninfo.k1, sectioninfo.tw, sectioninfo.T);
-                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.AISCIWShape, sectioninfo.Area, sectioninfo.Ixx, sectioninfo.SxxTop, sectioninfo.SxxBot, sectioninfo.SyyTop, sectioninfo.SyyBot, sectioninfo.Zxx, sectioninfo.Zyy);
+                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.I, sectioninfo.Area, sectioninfo.Ixx, sectioninfo.SxxTop, sectioninfo.SxxBot, sectioninfo.SyyTop, sectioninfo.SyyBot, sectioninfo.Zxx, sectioninfo.Zyy);
 
                 memberinfo = new MemberDesignInfo(m_joint.LeftBeamMaterial, dimensions, propertyinfo, m_joint.LeftBeamHoleType, m_joint.LeftBeamVertSlot, m_joint.Setback, GetLeftBeamVerticalEdgeDistance());
             }
-            else if (m_joint.LeftBeamSection.Shape == SectionShapes.AISCWTShape)
+            else if (m_joint.LeftBeamSection.Shape == SectionShapes.WT)
             {
                 // For WT, one value fills both the top and bottom flange entries, tw is passed in
                 // the k1 slot, and T is taken as d - 2k.
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(m_joint.LeftBeamSection.d, m_joint.LeftBeamSection.bf, m_joint.LeftBeamSection.bf, m_joint.LeftBeamSection.tf, m_joint.LeftBeamSection.tf, m_joint.LeftBeamSection.k, m_joint.LeftBeamSection.k, m_joint.LeftBeamSection.tw, m_joint.LeftBeamSection.tw, m_joint.LeftBeamSection.d - 2 * m_joint.LeftBeamSection.k);
-                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.AISCWTShape, m_joint.LeftBeamSection.Area, m_joint.LeftBeamSection.Ixx, m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Syy, m_joint.LeftBeamSection.Syy, m_joint.LeftBeamSection.Zxx, m_joint.LeftBeamSection.Zyy);
+                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.WT, m_joint.LeftBeamSection.Area, m_joint.LeftBeamSection.Ixx, m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Sxx, m_joint.LeftBeamSection.Syy, m_joint.LeftBeamSection.Syy, m_joint.LeftBeamSection.Zxx, m_joint.LeftBeamSection.Zyy);
 
                 memberinfo = new MemberDesignInfo(m_joint.LeftBeamMaterial, dimensions, propertyinfo, m_joint.LeftBeamHoleType, m_joint.LeftBeamVertSlot, m_joint.Setback, GetLeftBeamVerticalEdgeDistance());
             }
@@ -93,19 +93,19 @@ namespace AISCConnectionDesign.Builders
         private MemberDesignInfo CreateRightBeamIDesignInfo()
         {
             MemberDesignInfo memberinfo = default(MemberDesignInfo);
-            if (m_joint.RightBeamSection.Shape == SectionShapes.AISCIWShape)
+            if (m_joint.RightBeamSection.Shape == SectionShapes.I)
             {
                 SectionIInfo sectioninfo = new SectionIInfo(m_joint.RightBeamSection, m_joint.RightBeamFlangePosition);
 
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(sectioninfo.d, sectioninfo.bfTop, sectioninfo.bfBot, sectioninfo.tfTop, sectioninfo.tfBot, sectioninfo.kTop, sectioninfo.kBot, sectioninfo.k1, sectioninfo.tw, sectioninfo.T);
-                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.AISCIWShape, sectioninfo.Area, sectioninfo.Ixx, sectioninfo.SxxTop, sectioninfo.SxxBot, sectioninfo.SyyTop, sectioninfo.SyyBot, sectioninfo.Zxx, sectioninfo.Zyy);
+                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.I, sectioninfo.Area, sectioninfo.Ixx, sectioninfo.SxxTop, sectioninfo.SxxBot, sectioninfo.SyyTop, sectioninfo.SyyBot, sectioninfo.Zxx, sectioninfo.Zyy);
 
                 memberinfo = new MemberDesignInfo(m_joint.RightBeamMaterial, dimensions, propertyinfo, m_joint.RightBeamHoleType, m_joint.RightBeamVertSlot, m_joint.Setback, GetRightBeamVerticalEdgeDistance());
             }
-            else if (m_joint.RightBeamSection.Shape == SectionShapes.AISCWTShape)
+            else if (m_joint.RightBeamSection.Shape == SectionShapes.WT)
             {
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(m_joint.RightBeamSection.d, m_joint.RightBeamSection.bf, m_joint.RightBeamSection.bf, m_joint.RightBeamSection.tf, m_joint.RightBeamSection.tf, m_joint.RightBeamSection.k, m_joint.RightBeamSection.k, m_joint.RightBeamSection.tw, m_joint.RightBeamSection.tw, m_joint.RightBeamSection.d - 2 * m_joint.RightBeamSection.k);
-                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.AISCWTShape, m_joint.RightBeamSection.Area, m_joint.RightBeamSection.Ixx, m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Syy, m_joint.RightBeamSection.Syy, m_joint.RightBeamSection.Zxx, m_joint.RightBeamSection.Zyy);
+                SectionPropertiesInfo propertyinfo = new SectionPropertiesInfo(SectionShapes.WT, m_joint.RightBeamSection.Area, m_joint.RightBeamSection.Ixx, m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Sxx, m_joint.RightBeamSection.Syy, m_joint.RightBeamSection.Syy, m_joint.RightBeamSection.Zxx, m_joint.RightBeamSection.Zyy);
 
                 memberinfo = new MemberDesignInfo(m_joint.RightBeamMaterial, dimensions, propertyinfo, m_joint.RightBeamHoleType, m_joint.RightBeamVertSlot, m_joint.Setback, GetRightBeamVerticalEdgeDistance());
             }

@@ -141,7 +141,7 @@ namespace AISCConnectionDesign.Builders
                     sectionI.Zyy
                 );
             }
-            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSSShapes)
+            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS)
             {
                 // Se for um perfil tubular
                 dims = new SectionDimensionsInfo(
@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.Builders
                 // HSS sections have a single Sxx and a single Syy, so the same value is used for
                 // both top and bottom section moduli.
                 props = new SectionPropertiesInfo(
-                    SectionShapes.HSSShapes,
+                    SectionShapes.HSS,
                     m_joint.TopColumnSection.Area,
                     m_joint.TopColumnSection.Ixx,
                     m_joint.TopColumnSection.Sxx,
@@ -213,7 +213,7 @@ namespace AISCConnectionDesign.Builders
                     sectionI.Zyy
                 );
             }
-            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSSShapes)
+            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS)
             {
                 // Se for um perfil tubular
                 dims = new SectionDimensionsInfo(
@@ -231,7 +231,7 @@ namespace AISCConnectionDesign.Builders
 
                 // One Sxx and one Syy are repeated for both faces, as for the top HSS column.
                 props = new SectionPropertiesInfo(
-                    SectionShapes.HSSShapes,
+                    SectionShapes.HSS,
                     m_joint.BottomColumnSection.Area,
                     m_joint.BottomColumnSection.Ixx,
                     m_joint.BottomColumnSection.Sxx,

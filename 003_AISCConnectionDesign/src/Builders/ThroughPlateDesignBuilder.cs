@@ -171,7 +171,7 @@ namespace AISCConnectionDesign.Builders
         private SupportDesignInfo CreateSupportDesignInfo()
         {
             return new SupportDesignInfo(m_joint.SupportSection,
-                                            BuiltUpIFlangePosition.Center,
+                                            BuiltUpIFlangePosition.CenteredOnWeb,
                                             m_joint.SupportMaterial,
                                             m_joint.Connector.SupportElementType,
                                             ConnectorPosition.BothSides_Web);

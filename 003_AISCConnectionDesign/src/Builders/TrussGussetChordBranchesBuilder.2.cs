@@ -100,7 +100,7 @@ namespace AISCConnectionDesign.Builders
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
                     }
                     return UpperRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if( m_joint.UpperRightBranchIsTieRodBolted == true ) {
                         return m_joint.UpperRightBranchTieRodAttachedConnectionWidth;
                     }
@@ -245,7 +245,7 @@ namespace AISCConnectionDesign.Builders
                     return UpperRightBranchVerticalData().InPlaneDepth - 1.5 * UpperRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.S:
                     return UpperRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if( m_joint.UpperRightBranchIsTieRodBolted == true ) {
                         return m_joint.UpperRightBranchTieRodAttachedConnectionWidth;
                     }
@@ -319,7 +319,7 @@ namespace AISCConnectionDesign.Builders
                     case HollowSectionEndConnectionType.RoundPlate:
                     case HollowSectionEndConnectionType.SlottedPlate:
                         return m_joint.UpperRightBranchDirectlyBoltedEndPlateThickness;
-                    case HollowSectionEndConnectionType.CircularSection:
+                    case HollowSectionEndConnectionType.CircularHollowSection:
                         return UpperRightBranchVerticalData().ConnectedThickness;
                     default:
                         // Any hollow end connection type not listed here throws, so a new enum
@@ -443,7 +443,7 @@ namespace AISCConnectionDesign.Builders
             var c = new WhitmoreSectionLengths( m_joint.UpperRightBranchFastenedLengthOutside, m_joint.UpperRightBranchFastenedLengthChordSide,
                       m_joint.UpperGussetVertexes, m_joint.UpperRightBranchConnectionOutsidePoint, m_joint.UpperRightBranchConnectionChordSidePoint,
                       m_joint.UpperRightBranchConnectionWhitmoreChordSidePoint, m_joint.UpperRightBranchConnectionWhitmoreOutsidePoint, m_joint.UpperRightBranchConnectionWhitmoreNextPoint,
-                      BracePosition.High, true, false );
+                      BracePosition.Up, true, false );
             c.Calculate( GetUpperRightBranchColumnSideIndexes(), GetUpperRightBranchChordSideIndexes(), GetUpperRightBranchGussetColumnSideIndexes(), GetUpperRightBranchGussetChordSideIndexes(),
                       out double a, out double b, out double d );
             return new GussetDispersionWidthInfo( a, b, d );
@@ -509,7 +509,7 @@ namespace AISCConnectionDesign.Builders
                         return m_joint.UpperBranchHollowAttachedConnectionWidth;
                     }
                     return UpperBranchVerticalData().InPlaneDepth;
-                case SectionShapes.TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if( m_joint.UpperBranchIsTieRodBolted == true ) {
                         return m_joint.UpperBranchTieRodAttachedConnectionWidth;
                     }

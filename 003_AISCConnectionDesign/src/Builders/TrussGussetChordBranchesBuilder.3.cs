@@ -30,20 +30,20 @@ namespace AISCConnectionDesign.Builders
                     value = UpperBranchVerticalData().InPlaneDepth - UpperBranchVerticalData().OutstandingLegThickness;
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.RoundHss:
+                case SectionShapes.HSS_CALVALIN:
                     // HSS braces have a bolting length only when hollow bolted; otherwise null is
                     // returned and callers must accept it.
                     value = m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchHollowAttachedConnectionWidth : (double?)null;
                     break;
-                case SectionShapes.LShape:
-                case SectionShapes.DoubleLShapedAngle:
-                case SectionShapes.T_shape:
+                case SectionShapes.L:
+                case SectionShapes.LDouble:
+                case SectionShapes.T:
                     // Angles, double angles and tees lose 1.5 outstanding leg thicknesses, while W
                     // and C shapes lose only one. Example: depth 6 and leg thickness 0.5 give 5.25
                     // here, against 5.5 for a W or C.
                     value = UpperBranchVerticalData().InPlaneDepth - 1.5 * UpperBranchVerticalData().OutstandingLegThickness;
                     break;
-                case SectionShapes.Rod:
+                case SectionShapes.ROUND_BAR:
                     value = UpperBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.FlatBar:
@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.Builders
                 // itself.
                 switch ( m_joint.UpperBranchDirectlyBoltedEndConnectionType )
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                         switch ( m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType )
                         {
                             case SteelFrameConnectionElements.EndTeeConnectorType.Section:
@@ -185,15 +185,15 @@ namespace AISCConnectionDesign.Builders
                     switch ( m_joint.UpperBranchSection.Shape )
                     {
                         case SectionShapes.I:
-                        case SectionShapes.Rod:
+                        case SectionShapes.ROUND_BAR:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.RoundHss:
-                        case SectionShapes.LShape:
-                        case SectionShapes.DoubleLShapedAngle:
+                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.L:
+                        case SectionShapes.LDouble:
                             thickness = UpperBranchVerticalData().ConnectedThickness;
                             break;
                         case SectionShapes.C:
-                        case SectionShapes.T_shape:
+                        case SectionShapes.T:
                             // Channels and tees contribute half of the connected thickness.
                             thickness = 0.5 * UpperBranchVerticalData().ConnectedThickness;
                             break;
@@ -221,7 +221,7 @@ namespace AISCConnectionDesign.Builders
                 // and every brace that is not hollow bolted returns null.
                 switch ( m_joint.UpperBranchDirectlyBoltedEndConnectionType )
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BasePlateWeldedAndTeeCap:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BoltedBasePlateAndTeeCap:
                         switch ( m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType )
@@ -275,7 +275,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch ( m_joint.UpperBranchDirectlyBoltedEndConnectionType )
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BasePlateWeldedAndTeeCap:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BoltedBasePlateAndTeeCap:
                         switch ( m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType )
@@ -329,7 +329,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Only single angles carry bottom flange values; double angles and all other shapes
             // return null.
-            if ( m_joint.UpperBranchSection.Shape == SectionShapes.LShape )
+            if ( m_joint.UpperBranchSection.Shape == SectionShapes.L )
             {
                 return m_joint.UpperBranchSection.tfBot;
             }
@@ -345,7 +345,7 @@ namespace AISCConnectionDesign.Builders
         /// <returns>Bottom K dimension</returns>
         double? GetUpperBranchBottomK()
         {
-            if ( m_joint.UpperBranchSection.Shape == SectionShapes.LShape )
+            if ( m_joint.UpperBranchSection.Shape == SectionShapes.L )
             {
                 return m_joint.UpperBranchSection.kBot;
             }
@@ -473,15 +473,15 @@ namespace AISCConnectionDesign.Builders
             switch ( m_joint.UpperLeftBranchSection.Shape )
             {
                 case SectionShapes.I:
-                case SectionShapes.LShape:
-                case SectionShapes.Rod:
+                case SectionShapes.L:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.C:
-                case SectionShapes.DoubleLShapedAngle:
-                case SectionShapes.T_shape:
+                case SectionShapes.LDouble:
+                case SectionShapes.T:
                     value = UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.RoundHss:
+                case SectionShapes.HSS_CALVALIN:
                     value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.FlatBar:
@@ -530,7 +530,7 @@ namespace AISCConnectionDesign.Builders
 
             switch ( m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType )
             {
-                case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                 case SteelFrameConnectionElements.HollowSectionEndConnectionType.BasePlateWeldedAndTeeCap:
                 case SteelFrameConnectionElements.HollowSectionEndConnectionType.BoltedBasePlateAndTeeCap:
                     return m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType;
@@ -549,7 +549,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Section data is returned only for a TeeAlone detail using a rolled tee. Tee-cap
             // details with a rolled tee still return null here.
-            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
+            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
                     m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.d : (double?) null;
         }
 
@@ -559,7 +559,7 @@ namespace AISCConnectionDesign.Builders
         /// <returns>Thickness</returns>
         double? GetUpperLeftBanchEndTeeConnectorSectionStemThickness()
         {
-            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
+            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
                    m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.tw : (double?)null;
         }
 
@@ -569,7 +569,7 @@ namespace AISCConnectionDesign.Builders
         /// <returns>Bf</returns>
         double? GetUpperLeftBanchEndTeeConnectorSectionBf()
         {
-            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
+            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
                    m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.bf : (double?) null;
         }
 
@@ -579,7 +579,7 @@ namespace AISCConnectionDesign.Builders
         /// <returns>Section K</returns>
         double? GetUpperLeftBanchEndTeeConnectorSectionK()
         {
-            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
+            return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
                    m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.k : (double?)null;
         }
 
@@ -613,7 +613,7 @@ namespace AISCConnectionDesign.Builders
                 // Only the 0° and 180° rotations keep the tabulated section area; every other
                 // rotation value takes the formula below.
                 if ( m_joint.UpperLeftBranchRotation == SteelFrameConnectionElements.BraceRotationAngle.Angle0
-                     || m_joint.UpperLeftBranchRotation == SteelFrameConnectionElements.BraceRotationAngle.OneHundredEighty )
+                     || m_joint.UpperLeftBranchRotation == SteelFrameConnectionElements.BraceRotationAngle.Angle180 )
                 {
                     area = m_joint.UpperLeftBranchSection.Area;
                 }
@@ -625,7 +625,7 @@ namespace AISCConnectionDesign.Builders
                     area = ( 2 * m_joint.UpperLeftBranchSection.b - m_joint.UpperLeftBranchSection.T ) * m_joint.UpperLeftBranchSection.T;
                 }
             }
-            else if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.LShape )
+            else if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.L )
             {
                 // Single angles take their area from the shared helper rather than the tabulated
                 // Area.
@@ -658,15 +658,15 @@ namespace AISCConnectionDesign.Builders
                     value = UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.RoundHss:
+                case SectionShapes.HSS_CALVALIN:
                     value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
                     break;
-                case SectionShapes.LShape:
-                case SectionShapes.DoubleLShapedAngle:
-                case SectionShapes.T_shape:
+                case SectionShapes.L:
+                case SectionShapes.LDouble:
+                case SectionShapes.T:
                     value = UpperLeftBranchVerticalData().InPlaneDepth - 1.5 * UpperLeftBranchVerticalData().OutstandingLegThickness;
                     break;
-                case SectionShapes.Rod:
+                case SectionShapes.ROUND_BAR:
                     value = UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.FlatBar:
@@ -751,7 +751,7 @@ namespace AISCConnectionDesign.Builders
                 // The plate source follows the end detail, as in the upper branch version.
                 switch ( m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType )
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                         switch ( m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType )
                         {
                             case SteelFrameConnectionElements.EndTeeConnectorType.Section:
@@ -791,15 +791,15 @@ namespace AISCConnectionDesign.Builders
                     switch ( m_joint.UpperLeftBranchSection.Shape )
                     {
                         case SectionShapes.I:
-                        case SectionShapes.Rod:
+                        case SectionShapes.ROUND_BAR:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.RoundHss:
-                        case SectionShapes.LShape:
-                        case SectionShapes.DoubleLShapedAngle:
+                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.L:
+                        case SectionShapes.LDouble:
                             thickness = UpperLeftBranchVerticalData().ConnectedThickness;
                             break;
                         case SectionShapes.C:
-                        case SectionShapes.T_shape:
+                        case SectionShapes.T:
                             // Channels and tees contribute half of the connected thickness.
                             thickness = 0.5 * UpperLeftBranchVerticalData().ConnectedThickness;
                             break;
@@ -824,7 +824,7 @@ namespace AISCConnectionDesign.Builders
                 // Only tee-based details have a cap plate; all other cases return null.
                 switch ( m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType )
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BasePlateWeldedAndTeeCap:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BoltedBasePlateAndTeeCap:
                         switch ( m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType )
@@ -874,7 +874,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch ( m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType )
                 {
-                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeAlone:
+                    case SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BasePlateWeldedAndTeeCap:
                     case SteelFrameConnectionElements.HollowSectionEndConnectionType.BoltedBasePlateAndTeeCap:
                         switch ( m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType )
@@ -922,7 +922,7 @@ namespace AISCConnectionDesign.Builders
         double? GetUpperLeftBranchBottomFlangeThickness()
         {
             // Only single angles report bottom flange data.
-            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.LShape )
+            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.L )
             {
                 return m_joint.UpperLeftBranchSection.tfBot;
             }
@@ -938,7 +938,7 @@ namespace AISCConnectionDesign.Builders
         /// <returns>Bottom K dimension</returns>
         double? GetUpperLeftBranchBottomK()
         {
-            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.LShape )
+            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.L )
             {
                 return m_joint.UpperLeftBranchSection.kBot;
             }

@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.Builders
 				m_joint.UpperLeftBranchConnectionWhitmoreChordSidePoint,
 				m_joint.UpperLeftBranchConnectionWhitmoreOutsidePoint,
 				m_joint.UpperLeftBranchConnectionWhitmoreNextPoint,
-				BracePosition.TopLeft,
+				BracePosition.UpperLeft,
 				true,
 				false);
 
@@ -121,7 +121,7 @@ namespace AISCConnectionDesign.Builders
 				m_joint.LowerLeftBranchConnectionWhitmoreChordSidePoint,
 				m_joint.LowerLeftBranchConnectionWhitmoreOutsidePoint,
 				m_joint.LowerLeftBranchConnectionWhitmoreNextPoint,
-				BracePosition.TopLeft,
+				BracePosition.UpperLeft,
 				true,
 				false);
 
@@ -195,13 +195,13 @@ namespace AISCConnectionDesign.Builders
 				case SectionShapes.C:
 				case SectionShapes.L:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.HSSBox:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.HSS_CALVALIN:
 					if (m_joint.LowerLeftBranchIsHollowBolted)
 						return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
 					else
 						return LowerLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.HSSTrussRod:
+				case SectionShapes.ROUND_BAR:
 					if (m_joint.LowerLeftBranchIsTieRodBolted)
 						return m_joint.LowerLeftBranchTieRodAttachedConnectionWidth;
 					else
@@ -341,7 +341,7 @@ namespace AISCConnectionDesign.Builders
 					// The outstanding leg thickness is deducted from the in-plane depth to give
 					// the bolting width available on the connected leg.
 					return LowerLeftBranchVerticalData().InPlaneDepth - LowerLeftBranchVerticalData().OutstandingLegThickness;
-				case SectionShapes.HSSBox:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.HSS_CALVALIN:
 					// Hollow sections have a transverse bolting length only when bolted through an
 					// attached plate. Otherwise the result is null. Tie rods follow the same rule.
@@ -358,7 +358,7 @@ namespace AISCConnectionDesign.Builders
 					return LowerLeftBranchVerticalData().InPlaneDepth - 1.5 * LowerLeftBranchVerticalData().OutstandingLegThickness;
 				case SectionShapes.S:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.HSSTrussRod:
+				case SectionShapes.ROUND_BAR:
 					if (m_joint.LowerLeftBranchIsTieRodBolted)
 						return m_joint.LowerLeftBranchTieRodAttachedConnectionWidth;
 					else
@@ -454,7 +454,7 @@ namespace AISCConnectionDesign.Builders
 				switch (m_joint.LowerLeftBranchSection.Shape)
 				{
 					case SectionShapes.I:
-					case SectionShapes.HSSBox:
+					case SectionShapes.HSS_RECT:
 					case SectionShapes.HSS_CALVALIN:
 					case SectionShapes.L:
 					case SectionShapes.S:
@@ -563,13 +563,13 @@ namespace AISCConnectionDesign.Builders
 				case SectionShapes.C:
 				case SectionShapes.L:
 					return LowerBranchVerticalData().InPlaneDepth;
-				case SectionShapes.HSSBox:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.HSS_CALVALIN:
 					if (m_joint.LowerBranchIsHollowBolted)
 						return m_joint.LowerBranchHollowAttachedConnectionWidth;
 					else
 						return LowerBranchVerticalData().InPlaneDepth;
-				case SectionShapes.HSSTrussRod:
+				case SectionShapes.ROUND_BAR:
 					if (m_joint.LowerBranchIsTieRodBolted)
 						return m_joint.LowerBranchTieRodAttachedConnectionWidth;
 					else

@@ -17,13 +17,13 @@ namespace AISCConnectionDesign.Builders
             switch (m_joint.LowerBranchSection.Shape)
             {
                 case SectionShapes.L:
-                case SectionShapes.DoubleChannels:
+                case SectionShapes.I2C:
                     // The bolting length is the in-plane depth minus one outstanding leg
                     // thickness. For example, a depth of 4 with a leg of 0.5 leaves 3.5.
                     return LowerBranchVerticalData().InPlaneDepth - LowerBranchVerticalData().OutstandingLegThickness;
 
-                case SectionShapes.RectangularHollowSection:
-                case SectionShapes.RoundHollowSection:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     // Hollow sections return a width only when they are bolted through an attached
                     // connection. Welded hollow braces return null, so callers must handle a
                     // missing value.
@@ -107,7 +107,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                         switch (m_joint.LowerBranchDirectlyBoltedEndTeeConnectorType)
                         {
                             case EndTeeConnectorType.IsectionTeeConnector:
@@ -131,7 +131,7 @@ namespace AISCConnectionDesign.Builders
                     case HollowSectionEndConnectionType.SlottedEndPlateWithSealPlateReinforcingRing:
                         return m_joint.LowerBranchDirectlyBoltedEndPlateThickness;
 
-                    case HollowSectionEndConnectionType.DirectlyWelded:
+                    case HollowSectionEndConnectionType.Welded:
                         // A directly welded hollow end has no plate, so the brace wall thickness
                         // stands in for the attached plate thickness.
                         return LowerBranchVerticalData().ConnectedThickness;
@@ -150,8 +150,8 @@ namespace AISCConnectionDesign.Builders
                 switch (m_joint.LowerBranchSection.Shape)
                 {
                     case SectionShapes.C:
-                    case SectionShapes.RoundHollowSection:
-                    case SectionShapes.RectangularHollowSection:
+                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_RECT:
                     case SectionShapes.I:
                     case SectionShapes.DoubleAngles:
                     case SectionShapes.L:
@@ -159,7 +159,7 @@ namespace AISCConnectionDesign.Builders
                         return LowerBranchVerticalData().ConnectedThickness;
 
                     case SectionShapes.DoubleAnglesStar:
-                    case SectionShapes.DoubleChannels:
+                    case SectionShapes.I2C:
                         // Star double angles and double channels return half the connected
                         // thickness, so a combined value of 1.0 becomes 0.5 for each element.
                         return 0.5 * LowerBranchVerticalData().ConnectedThickness;
@@ -178,7 +178,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                     case HollowSectionEndConnectionType.EndTeeWithTeeSealPlate:
                     case HollowSectionEndConnectionType.EndTeeWithTeeAndSealReinforcingRing:
                         switch (m_joint.LowerBranchDirectlyBoltedEndTeeConnectorType)
@@ -219,7 +219,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                     case HollowSectionEndConnectionType.EndTeeWithTeeSealPlate:
                     case HollowSectionEndConnectionType.EndTeeWithTeeAndSealReinforcingRing:
                         switch (m_joint.LowerBranchDirectlyBoltedEndTeeConnectorType)
@@ -363,11 +363,11 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.I:                
                 case SectionShapes.DoubleAngles:
                 case SectionShapes.DoubleAnglesStar:
-                case SectionShapes.DoubleChannels:
+                case SectionShapes.I2C:
                     return LowerRightBranchVerticalData().InPlaneDepth;
 
-                case SectionShapes.RectangularHollowSection:
-                case SectionShapes.RoundHollowSection:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     else
@@ -412,7 +412,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                     case HollowSectionEndConnectionType.EndTeeWithTeeSealPlate:
                     case HollowSectionEndConnectionType.EndTeeWithTeeAndSealReinforcingRing:
                         return m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType;
@@ -430,7 +430,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Tee section dimensions are returned only for a plain end tee made from a rolled
             // I-section. The sealed tee variants and plate tees get null.
-            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.EndTee
+            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.HSS_End_Tee
                 && m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.IsectionTeeConnector)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.d;
@@ -441,7 +441,7 @@ namespace AISCConnectionDesign.Builders
 
         private double? GetLowerRightBanchEndTeeConnectorSectionStemThickness()
         {
-            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.EndTee
+            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.HSS_End_Tee
                 && m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.IsectionTeeConnector)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.tw;
@@ -452,7 +452,7 @@ namespace AISCConnectionDesign.Builders
 
         private double? GetLowerRightBanchEndTeeConnectorSectionBf()
         {
-            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.EndTee
+            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.HSS_End_Tee
                 && m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.IsectionTeeConnector)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.bf;
@@ -463,7 +463,7 @@ namespace AISCConnectionDesign.Builders
 
         private double? GetLowerRightBanchEndTeeConnectorSectionK()
         {
-            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.EndTee
+            if (m_joint.LowerRightBranchIsHollowBolted && m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.HSS_End_Tee
                 && m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.IsectionTeeConnector)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.k;
@@ -495,7 +495,7 @@ namespace AISCConnectionDesign.Builders
             {
                 // An angle at 0 or 180 degrees uses the tabulated area. Other rotations use (2b -
                 // t) * t, so b = 4 and t = 0.5 give 3.75.
-                if (m_joint.LowerRightBranchRotation == BraceRotationAngle._0 || m_joint.LowerRightBranchRotation == BraceRotationAngle.Angle180)
+                if (m_joint.LowerRightBranchRotation == BraceRotationAngle.Angle0 || m_joint.LowerRightBranchRotation == BraceRotationAngle.Angle180)
                     return m_joint.LowerRightBranchSection.Area;
 
                 else
@@ -513,13 +513,13 @@ namespace AISCConnectionDesign.Builders
             switch (m_joint.LowerRightBranchSection.Shape)
             {
                 case SectionShapes.L:
-                case SectionShapes.DoubleChannels:
+                case SectionShapes.I2C:
                     // The same transverse bolting rules as the lower branch apply: depth minus one
                     // thickness for angles and double channels.
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
 
-                case SectionShapes.RectangularHollowSection:
-                case SectionShapes.RoundHollowSection:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     else
@@ -589,7 +589,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                         switch (m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
                             case EndTeeConnectorType.IsectionTeeConnector:
@@ -611,7 +611,7 @@ namespace AISCConnectionDesign.Builders
                     case HollowSectionEndConnectionType.SlottedEndPlateWithSealPlateReinforcingRing:
                         return m_joint.LowerRightBranchDirectlyBoltedEndPlateThickness;
 
-                    case HollowSectionEndConnectionType.DirectlyWelded:
+                    case HollowSectionEndConnectionType.Welded:
                         // A welded hollow end uses the brace wall as the plate.
                         return LowerRightBranchVerticalData().ConnectedThickness;
 
@@ -627,15 +627,15 @@ namespace AISCConnectionDesign.Builders
                 switch (m_joint.LowerRightBranchSection.Shape)
                 {
                     case SectionShapes.C:
-                    case SectionShapes.RoundHollowSection:
-                    case SectionShapes.RectangularHollowSection:
+                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_RECT:
                     case SectionShapes.I:
                     case SectionShapes.DoubleAngles:
                     case SectionShapes.L:
                         return LowerRightBranchVerticalData().ConnectedThickness;
 
                     case SectionShapes.DoubleAnglesStar:
-                    case SectionShapes.DoubleChannels:
+                    case SectionShapes.I2C:
                         // Star double angles and double channels each take half the connected
                         // thickness.
                         return 0.5 * LowerRightBranchVerticalData().ConnectedThickness;
@@ -652,7 +652,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                     case HollowSectionEndConnectionType.EndTeeWithTeeSealPlate:
                     case HollowSectionEndConnectionType.EndTeeWithTeeAndSealReinforcingRing:
                         switch (m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType)
@@ -692,7 +692,7 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.EndTee:
+                    case HollowSectionEndConnectionType.HSS_End_Tee:
                     case HollowSectionEndConnectionType.EndTeeWithTeeSealPlate:
                     case HollowSectionEndConnectionType.EndTeeWithTeeAndSealReinforcingRing:
                         switch (m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType)

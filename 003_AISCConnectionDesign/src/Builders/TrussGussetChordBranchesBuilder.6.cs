@@ -16,6 +16,7 @@ using AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch;
 using AISCConnectionDesign.AISC360.Design.ClawAngles;
 using AISCConnectionDesign.AISC360.Design.SplicePlates;
 using AISCConnectionDesign.AISC360.Design.DirectlyBolted;
+using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
 
 namespace AISCConnectionDesign.Builders
 {
@@ -252,7 +253,7 @@ namespace AISCConnectionDesign.Builders
                         break;
                 }
             else if (m_joint.UpperRightBranchIsTieRodBolted)
-                designer.AssignWeldsInfoInfoForUpperRightBranchDirectlyBolted(new DirectlyBoltedWeldsInfo(GetUpperRightBranchTabPlateToBraceWeldStrength(), m_joint.UpperRightBranchDirectlyBoltedTieRodWeldClearance, WeldTypeDraw.Standard));
+                designer.AssignWeldsInfoInfoForUpperRightBranchDirectlyBolted(new DirectlyBoltedWeldsInfo(GetUpperRightBranchTabPlateToBraceWeldStrength(), m_joint.UpperRightBranchDirectlyBoltedTieRodWeldClearance, WeldTypeDraw.Default));
             // Cover plates exist only on the two "_and_CoverPlates" end types, so their thickness,
             // material and gap are passed only for those.
             if (m_joint.UpperRightBranchIsHollowBolted)

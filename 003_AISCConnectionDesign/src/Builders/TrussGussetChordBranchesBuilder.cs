@@ -299,7 +299,7 @@ namespace AISCConnectionDesign.Builders
 				double num = m_joint.UpperRightBranchSection.tf * m_joint.UpperRightBranchSection.bf;
 				// A WTShape has one flange, other shapes are counted with two, so the splice-plate
 				// share is the area left after taking out one or two flanges of tf * bf each.
-				double num2 = ((m_joint.UpperRightBranchSection.Shape != SectionShapes.WTShape) ? 2.0 : 1.0);
+				double num2 = ((m_joint.UpperRightBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				// Example: Area = 10, tf = 0.5, bf = 8 gives 10 - 2 * 4 = 2 for two flanges, or 10
 				// - 4 = 6 for a WTShape. Nothing stops this from going to zero or below if the
 				// flanges make up the whole area.
@@ -319,7 +319,7 @@ namespace AISCConnectionDesign.Builders
 					return m_loads.Branch2Axial;
 				}
 				double num = m_joint.UpperBranchSection.tf * m_joint.UpperBranchSection.bf;
-				double num2 = ((m_joint.UpperBranchSection.Shape != SectionShapes.WTShape) ? 2.0 : 1.0);
+				double num2 = ((m_joint.UpperBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				double portionArea = area - num2 * num;
 				double branchAxial = ((!m_joint.HasUpperBranch) ? 0.0 : m_loads.Branch2Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
@@ -336,7 +336,7 @@ namespace AISCConnectionDesign.Builders
 					return m_loads.Branch3Axial;
 				}
 				double num = m_joint.UpperLeftBranchSection.tf * m_joint.UpperLeftBranchSection.bf;
-				double num2 = ((m_joint.UpperLeftBranchSection.Shape != SectionShapes.WTShape) ? 2.0 : 1.0);
+				double num2 = ((m_joint.UpperLeftBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				double portionArea = area - num2 * num;
 				double branchAxial = ((!m_joint.HasUpperLeftBranch) ? 0.0 : m_loads.Branch3Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
@@ -353,7 +353,7 @@ namespace AISCConnectionDesign.Builders
 					return m_loads.Branch4Axial;
 				}
 				double num = m_joint.LowerLeftBranchSection.tf * m_joint.LowerLeftBranchSection.bf;
-				double num2 = ((m_joint.LowerLeftBranchSection.Shape != SectionShapes.WTShape) ? 2.0 : 1.0);
+				double num2 = ((m_joint.LowerLeftBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				double portionArea = area - num2 * num;
 				double branchAxial = ((!m_joint.HasLowerLeftBranch) ? 0.0 : m_loads.Branch4Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
@@ -370,7 +370,7 @@ namespace AISCConnectionDesign.Builders
 					return m_loads.Branch5Axial;
 				}
 				double num = m_joint.LowerBranchSection.tf * m_joint.LowerBranchSection.bf;
-				double num2 = ((m_joint.LowerBranchSection.Shape != SectionShapes.WTShape) ? 2.0 : 1.0);
+				double num2 = ((m_joint.LowerBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				double portionArea = area - num2 * num;
 				double branchAxial = ((!m_joint.HasLowerBranch) ? 0.0 : m_loads.Branch5Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
@@ -387,7 +387,7 @@ namespace AISCConnectionDesign.Builders
 					return m_loads.Branch6Axial;
 				}
 				double num = m_joint.LowerRightBranchSection.tf * m_joint.LowerRightBranchSection.bf;
-				double num2 = ((m_joint.LowerRightBranchSection.Shape != SectionShapes.WTShape) ? 2.0 : 1.0);
+				double num2 = ((m_joint.LowerRightBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				double portionArea = area - num2 * num;
 				double branchAxial = ((!m_joint.HasLowerRightBranch) ? 0.0 : m_loads.Branch6Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
@@ -507,7 +507,7 @@ namespace AISCConnectionDesign.Builders
 			switch (section.Shape)
 			{
 			case SectionShapes.I:
-			case SectionShapes.WTShape:
+			case SectionShapes.WT:
 			case SectionShapes.HSS_CALVALIN:
 				return section.k;
 			default:
@@ -522,9 +522,9 @@ namespace AISCConnectionDesign.Builders
 
 		private bool IsAngleSection(SectionShapes shape)
 		{
-			if (shape != SectionShapes.LAngle)
+			if (shape != SectionShapes.L)
 			{
-				return shape == SectionShapes.DoubleAngleLLBB;
+				return shape == SectionShapes.LDouble;
 			}
 			return true;
 		}

@@ -143,7 +143,7 @@ namespace AISCConnectionDesign.Connections
 					return this.BeamPlateBoltsBolted == ConnectionTypes.Welded && this.SupportPlateBoltsBolted == ConnectionTypes.Welded;
 				case 24:
 					// DistTopEdge is used only for a right-beam position.
-					return this.PosC == ConnectionPosition.RightBeam;
+					return this.PosC == ConnectionPosition.Right;
 				case 26:
 					return this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 27:
@@ -1406,7 +1406,7 @@ namespace AISCConnectionDesign.Connections
 			Length = Quantity.ParsePersistenceString("5.5 in");
 			BPlatetp = Quantity.ParsePersistenceString("0.5 in");
 			RadioCur = Quantity.ParsePersistenceString("1 in");
-			PosC = ConnectionPosition.LeftBeam;
+			PosC = ConnectionPosition.Left;
 			DistTopEdge = Quantity.ParsePersistenceString("3 in");
 			BeamPlateBoltsBolted = ConnectionTypes.Bolted;
 			BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;

@@ -242,7 +242,7 @@ namespace AISCConnectionDesign.Connections
             // The default skew of 10 degrees lies inside the accepted band of 5 to 70 degrees, so
             // a new connection passes the skew check.
             SkewAngle = 10.0;
-            centered = GirderBeamAlignment.Eccentric;
+            centered = GirderBeamAlignment.eccentric;
             DistTopGirder = Quantity.ParsePersistenceString("2 in");
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             Setback = Quantity.ParsePersistenceString("0.5 in");
@@ -258,7 +258,7 @@ namespace AISCConnectionDesign.Connections
             Length = Quantity.ParsePersistenceString("5.5 in");
             BPlatetp = Quantity.ParsePersistenceString("0.5 in");
             RadioCur = Quantity.ParsePersistenceString("1 in");
-            PosC = ConnectionPosition.Flange;
+            PosC = ConnectionPosition.On_the_flange;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
             BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;

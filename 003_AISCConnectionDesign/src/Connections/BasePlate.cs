@@ -78,7 +78,7 @@ namespace AISCConnectionDesign.Connections
 			OptimizeAnchorsDiameter = false;
 			OptimizationMinAnchorEffectiveLength = Quantity.ParsePersistenceString( "2 in" );
 			ConserveDuringOptimization = BasePlateAnchorsOptimization.LongitudinalLess;
-			ColumnType = MemberSectionType.WideFlange;
+			ColumnType = MemberSectionType.IShape;
 			// Default names come from the database defaults, so they always refer to entries that
 			// exist in it.
 			ColumnSection = mDatabase.Sections.DefaultI.Name;
@@ -92,7 +92,7 @@ namespace AISCConnectionDesign.Connections
 			ColumnLongitudinalOffset = Quantity.ParsePersistenceString( "0 cm" );
 			ColumnTransversalOffset = Quantity.ParsePersistenceString( "0 cm" );
 			BasePlateShape = BasePlateShape.Rectangular;
-			BasePlateConnectionType = BasePlateType.NoStiffener;
+			BasePlateConnectionType = BasePlateType.Plain;
 			StiffenerChannelSection = mDatabase.Sections.DefaultC.Name;
 			IncludeOpening = false;
 			BasePlateLocation = BasePlateLocationOnSupport.Centered;
@@ -128,7 +128,7 @@ namespace AISCConnectionDesign.Connections
 			SupportMaterial = mDatabase.Materials.DefaultConcrete.Name;
 			SupportConsiderGrout = true;
 			SupportGroutThickness = Quantity.ParsePersistenceString( "2 in" );
-			AnchorGeometry = BasePlateAnchorsGeometry.Rectangular;
+			AnchorGeometry = BasePlateAnchorsGeometry.Rect;
 			AnchorsNrRows = 1;
 			AnchorsNrPerRow = 2;
 			AnchorsCircularNr = 4;
@@ -149,11 +149,11 @@ namespace AISCConnectionDesign.Connections
 			AnchorShearSeismicRequirements = ACI318_11_AnchorShearSeismicRequirements.None;
 			AnchorReinforcementType = AnchorReinforcementType.Rebar;
 			AnchorTensionReinforcement = false;
-			AnchorTensionReinforcementDiameter = ReinforcementBarSize.US4;
+			AnchorTensionReinforcementDiameter = ReinforcementBarSize.No_4;
 			AnchorTensionReinforcementGrade = Quantity.ParsePersistenceString( "40 kp in-2" );
 			AnchorTensionReinforcementBarsNumber = 4;
 			AnchorShearReinforcement = false;
-			AnchorShearReinforcementDiameter = ReinforcementBarSize.US4;
+			AnchorShearReinforcementDiameter = ReinforcementBarSize.No_4;
 			AnchorShearReinforcementGrade = Quantity.ParsePersistenceString( "40 kp in-2" );
 			AnchorShearReinforcementBarsNumberMajorAxis = 4;
 			AnchorShearReinforcementBarsNumberMinorAxis = 4;
@@ -449,11 +449,11 @@ namespace AISCConnectionDesign.Connections
 				// The dimension step serves both plate dimensions, so it stays active while either
 				// dimension is optimized.
 				case 22: return this.OptimizeTransvDim || this.OptimizeLongDim;
-				case 23: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
+				case 23: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
 				// This setting applies only when a plate dimension is being optimized and the
 				// anchors are laid out by a pattern rather than entered by hand.
-				case 25: return ( this.OptimizeLongDim || this.OptimizeTransvDim ) && this.AnchorGeometry != BasePlateAnchorsGeometry.Manual;
-				case 27: return this.ColumnType == MemberSectionType.WideFlange;
+				case 25: return ( this.OptimizeLongDim || this.OptimizeTransvDim ) && this.AnchorGeometry != BasePlateAnchorsGeometry.Custom;
+				case 27: return this.ColumnType == MemberSectionType.IShape;
 				case 28: return this.ColumnType == MemberSectionType.Tapered;
 				case 29: return this.ColumnType == MemberSectionType.Tapered;
 				case 30: return this.ColumnType == MemberSectionType.Tapered;
@@ -461,19 +461,19 @@ namespace AISCConnectionDesign.Connections
 				// The column longitudinal offset applies only to an unstiffened rectangular plate
 				// whose design axis includes the longitudinal direction. That direction is
 				// included for Complete and SkipDesignBasePlateAndAnchors.
-				case 33: return this.BasePlateConnectionType == BasePlateType.NoStiffener && ( this.BasePlateDesignAxis == BasePlateDesignAxisOption.Complete || this.BasePlateDesignAxis == BasePlateDesignAxisOption.SkipDesignBasePlateAndAnchors ) && this.BasePlateShape == BasePlateShape.Rectangular;
+				case 33: return this.BasePlateConnectionType == BasePlateType.Plain && ( this.BasePlateDesignAxis == BasePlateDesignAxisOption.Complete || this.BasePlateDesignAxis == BasePlateDesignAxisOption.SkipDesignBasePlateAndAnchors ) && this.BasePlateShape == BasePlateShape.Rectangular;
 				// The mirror of ID 33 for the transversal direction, which is included for
 				// Transversal and SkipDesignBasePlateAndAnchors.
-				case 34: return this.BasePlateConnectionType == BasePlateType.NoStiffener && ( this.BasePlateDesignAxis == BasePlateDesignAxisOption.Transversal || this.BasePlateDesignAxis == BasePlateDesignAxisOption.SkipDesignBasePlateAndAnchors ) && this.BasePlateShape == BasePlateShape.Rectangular;
-				case 36: return !this.MatchesShape( this.ColumnSection, SectionShapes.Circular ) && this.ColumnType == MemberSectionType.WideFlange && this.BasePlateShape != BasePlateShape.Circular;
-				case 37: return !this.MatchesShape( this.ColumnSection, SectionShapes.Circular ) && this.BasePlateConnectionType == BasePlateType.ChannelStiffener && this.ColumnType == MemberSectionType.WideFlange && this.BasePlateShape != BasePlateShape.Circular;
-				case 38: return this.MatchesShape( this.ColumnSection, SectionShapes.Circular ) && this.ColumnType == MemberSectionType.WideFlange && this.BasePlateShape == BasePlateShape.Circular;
+				case 34: return this.BasePlateConnectionType == BasePlateType.Plain && ( this.BasePlateDesignAxis == BasePlateDesignAxisOption.Transversal || this.BasePlateDesignAxis == BasePlateDesignAxisOption.SkipDesignBasePlateAndAnchors ) && this.BasePlateShape == BasePlateShape.Rectangular;
+				case 36: return !this.MatchesShape( this.ColumnSection, SectionShapes.Circular ) && this.ColumnType == MemberSectionType.IShape && this.BasePlateShape != BasePlateShape.Circular;
+				case 37: return !this.MatchesShape( this.ColumnSection, SectionShapes.Circular ) && this.BasePlateConnectionType == BasePlateType.ChannelStiffened && this.ColumnType == MemberSectionType.IShape && this.BasePlateShape != BasePlateShape.Circular;
+				case 38: return this.MatchesShape( this.ColumnSection, SectionShapes.Circular ) && this.ColumnType == MemberSectionType.IShape && this.BasePlateShape == BasePlateShape.Circular;
 				// The longitudinal plate offset is hidden for Centered, AtTop and AtBottom
 				// locations, and is active for every other location.
-				case 40: return this.BasePlateLocation != BasePlateLocationOnSupport.Centered && this.BasePlateLocation != BasePlateLocationOnSupport.AtTop && this.BasePlateLocation != BasePlateLocationOnSupport.AtBottom;
+				case 40: return this.BasePlateLocation != BasePlateLocationOnSupport.Centered && this.BasePlateLocation != BasePlateLocationOnSupport.TopCenter && this.BasePlateLocation != BasePlateLocationOnSupport.BottomCenter;
 				// The transversal plate offset is hidden for Centered, AtLeft and AtRight
 				// locations, and is active for every other location.
-				case 41: return this.BasePlateLocation != BasePlateLocationOnSupport.Centered && this.BasePlateLocation != BasePlateLocationOnSupport.AtLeft && this.BasePlateLocation != BasePlateLocationOnSupport.AtRight;
+				case 41: return this.BasePlateLocation != BasePlateLocationOnSupport.Centered && this.BasePlateLocation != BasePlateLocationOnSupport.CenterLeft && this.BasePlateLocation != BasePlateLocationOnSupport.CenterRight;
 				case 43: return this.BasePlateShape == BasePlateShape.Rectangular;
 				case 47: return this.MatchesShape( this.ColumnSection, SectionShapes.I, SectionShapes.Capped );
 				case 50: return this.OverrideConcreteAreaPlateAreaRatio;
@@ -494,22 +494,22 @@ namespace AISCConnectionDesign.Connections
 				case 65: return !this.SupportWithPedestal;
 				case 66: return !this.SupportWithPedestal;
 				case 70: return this.SupportConsiderGrout;
-				case 72: return this.AnchorGeometry == BasePlateAnchorsGeometry.Manual;
-				case 73: return this.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly;
-				case 74: return this.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly;
-				case 75: return this.AnchorGeometry == BasePlateAnchorsGeometry.CalvalinPattern;
-				case 76: return ( this.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly || this.AnchorGeometry == BasePlateAnchorsGeometry.CalvalinPattern );
-				case 77: return this.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly;
+				case 72: return this.AnchorGeometry == BasePlateAnchorsGeometry.Custom;
+				case 73: return this.AnchorGeometry == BasePlateAnchorsGeometry.Rect || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly;
+				case 74: return this.AnchorGeometry == BasePlateAnchorsGeometry.Rect || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly;
+				case 75: return this.AnchorGeometry == BasePlateAnchorsGeometry.Circular;
+				case 76: return ( this.AnchorGeometry == BasePlateAnchorsGeometry.Rect || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly || this.AnchorGeometry == BasePlateAnchorsGeometry.Circular );
+				case 77: return this.AnchorGeometry == BasePlateAnchorsGeometry.Rect || this.AnchorGeometry == BasePlateAnchorsGeometry.AtFlangesOnly;
 				// Spacing between rows matters only for pattern anchors with more than one row. At
 				// the default of 1 row it is inactive.
-				case 78: return ( this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors && this.AnchorGeometry != BasePlateAnchorsGeometry.Manual ) && this.AnchorsNrRows > 1;
-				case 79: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
-				case 80: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors && this.AnchorType == AnchorTypes.Headed;
-				case 81: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
-				case 83: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
-				case 84: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
-				case 85: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
-				case 86: return this.AnchorGeometry != BasePlateAnchorsGeometry.NoAnchors;
+				case 78: return ( this.AnchorGeometry != BasePlateAnchorsGeometry.None && this.AnchorGeometry != BasePlateAnchorsGeometry.Custom ) && this.AnchorsNrRows > 1;
+				case 79: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
+				case 80: return this.AnchorGeometry != BasePlateAnchorsGeometry.None && this.AnchorType == AnchorTypes.Headed;
+				case 81: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
+				case 83: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
+				case 84: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
+				case 85: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
+				case 86: return this.AnchorGeometry != BasePlateAnchorsGeometry.None;
 				case 88: return this.IncludeFrictionBetweenBasePlateAndConcrete;
 				// The seismic anchor requirements apply only with seismic provisions on and
 				// ACI318_11 as the concrete code.
@@ -1221,32 +1221,32 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool BasePlateShapeIWithoutStiffener_Visible()
 		{
-			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.NoStiffener;
+			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.Plain;
 		}
 
 		public bool BasePlateShapeIWithPlateStiffener_Visible()
 		{
-			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.PlateStiffener;
+			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.PlateStiffened;
 		}
 
 		public bool BasePlateShapeIWithChannelStiffener_Visible()
 		{
-			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.ChannelStiffener;
+			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
 		}
 
 		public bool BasePlateShapeHSSRectWithoutStiffener_Visible()
 		{
-			return MatchesShape( ColumnSection, SectionShapes.BoxTubeRectangular ) && BasePlateConnectionType == BasePlateType.NoStiffener;
+			return MatchesShape( ColumnSection, SectionShapes.HSS_RECT ) && BasePlateConnectionType == BasePlateType.Plain;
 		}
 
 		public bool BasePlateShapeHSSRectWithPlateStiffener_Visible()
 		{
-			return MatchesShape( ColumnSection, SectionShapes.BoxTubeRectangular ) && BasePlateConnectionType == BasePlateType.PlateStiffener;
+			return MatchesShape( ColumnSection, SectionShapes.HSS_RECT ) && BasePlateConnectionType == BasePlateType.PlateStiffened;
 		}
 
 		public bool BasePlateShapeHSSRectWithChannelStiffener_Visible()
 		{
-			return MatchesShape( ColumnSection, SectionShapes.BoxTubeRectangular ) && BasePlateConnectionType == BasePlateType.ChannelStiffener;
+			return MatchesShape( ColumnSection, SectionShapes.HSS_RECT ) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
 		}
 
 		public bool BasePlateShapeHSSCalvalin_Visible()
@@ -1298,7 +1298,7 @@ namespace AISCConnectionDesign.Connections
 			var errorsList = new System.Collections.Generic.List<int>();
 
 			// Error 14 is added for a column whose member type is BuiltUp.
-			if( mjnt.Column.MemberType == MemberSectionType.BuiltUp ) errorsList.Add( 14 );
+			if( mjnt.Column.MemberType == MemberSectionType.BUILT_UP ) errorsList.Add( 14 );
 
 			// Brace member.
 			if( mjnt.HasBrace1 || mjnt.HasBrace2 ) errorsList.Add( 62 ); // Braced column.

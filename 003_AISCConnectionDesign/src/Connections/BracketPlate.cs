@@ -489,7 +489,7 @@ namespace AISCConnectionDesign.Connections
             jj.SupportSection = mDatabase.Sections[Section];
             jj.LoadEccentricity = ECL.ToDouble();
             jj.WeldSetback = DistVW.ToDouble();
-            jj.SupportPositionType = JointType.FLANGE;
+            jj.SupportPositionType = JointType.Flange;
             jj.BracketType = BracketConnectorTypes.SHELFANGLE;
 
             jj.BracketNcol = 2;

@@ -509,9 +509,9 @@ namespace AISCConnectionDesign.Connections
                 case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Slot direction only applies to slotted holes, either Slot or ShortSlot. For
                 // standard holes it is inactive, so EqualData and AcquireData skip it.
-                case 38: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                case 38: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
                 case 39: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 40: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slot || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
+                case 40: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Slotted || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
                 case 41: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 42: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 44: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -522,9 +522,9 @@ namespace AISCConnectionDesign.Connections
                 case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 51: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 52: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slot || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                case 52: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Slotted || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
                 case 53: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 54: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slot || SupSidePlateBoltHT == HoleTypes.ShortSlot);
+                case 54: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Slotted || SupSidePlateBoltHT == HoleTypes.ShortSlot);
                 case 55: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 56: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
 

@@ -192,7 +192,7 @@ namespace AISCConnectionDesign.Connections
         {
             switch (ID)
             {
-                case 8: return (string.IsNullOrWhiteSpace(BeamSection) ? 56 : mDatabase.Sections[BeamSection] == null ? 55 : (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BuiltupIShape) ? 73 : (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1) ? 74 : default(int?))));
+                case 8: return (string.IsNullOrWhiteSpace(BeamSection) ? 56 : mDatabase.Sections[BeamSection] == null ? 55 : (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BuiltupI) ? 73 : (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1) ? 74 : default(int?))));
                 case 9: return (string.IsNullOrWhiteSpace(BeamPlateMaterial) ? 56 : mDatabase.Materials[BeamPlateMaterial] == null ? 55 : (!ValidMaterial(BeamPlateMaterial) ? 45 : default(int?)));
                 // Skew must stay strictly below 15 degrees in magnitude; the MathEx.ZERO tolerance
                 // keeps a value that equals 15 after rounding from failing. For example, -14.9
@@ -345,7 +345,7 @@ namespace AISCConnectionDesign.Connections
                 // Beam flange position and support flange position are never offered for editing.
                 // They are still copied, saved, passed to the joint and set from the model.
                 case 14: return false;
-                case 15: return MatchesShape(BeamSection, SectionShapes.BuiltupIShape);
+                case 15: return MatchesShape(BeamSection, SectionShapes.BuiltupI);
                 case 22: return MatchesShape(SupportSection, SectionShapes.I);
                 case 23: return false;
                 // Angle length becomes an input only when both sides are welded. With bolts on

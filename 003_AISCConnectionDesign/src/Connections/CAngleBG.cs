@@ -52,7 +52,7 @@ namespace AISCConnectionDesign.Connections
             // bolt and weld depend on the database passed to the constructor.
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            centered = GirderBeamAlignment.GA_Centered;
+            centered = GirderBeamAlignment.Centered;
             DistTopGirder = Quantity.ParsePersistenceString("2 in");
             SkewAngle = 0;
             SlopeAngle = 0;
@@ -266,9 +266,9 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[BeamSection] is null)
                         return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.S_I, SectionShapes.S_WT))
+                    if (!MatchesShape(BeamSection, SectionShapes.S, SectionShapes.WT))
                         return 73;
-                    if (((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.S_I)) && !(Math.Abs(SkewAngle) < 1d)) || ((!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.S_I)) && !(Math.Abs(SlopeAngle) < 1d)))
+                    if (((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.S)) && !(Math.Abs(SkewAngle) < 1d)) || ((!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.S)) && !(Math.Abs(SlopeAngle) < 1d)))
                         return 74;
                     break;
                 case 9:
@@ -299,7 +299,7 @@ namespace AISCConnectionDesign.Connections
                         return 26;
                     break;
                 case 16:
-                    if (!MatchesShape(BeamSection, SectionShapes.S_I))
+                    if (!MatchesShape(BeamSection, SectionShapes.S))
                         return 22;
                     break;
                 case 18:
@@ -326,7 +326,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[SupportSection] is null)
                         return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.S_I))
+                    if (!MatchesShape(SupportSection, SectionShapes.S))
                         return 33;
                     break;
                 case 23:
@@ -410,9 +410,9 @@ namespace AISCConnectionDesign.Connections
                         return 27;
                     break;
                 case 46:
-                    if (!MatchesShape(SupportSection, SectionShapes.S_HP) || (SupportPlateBoltsBolted != ConnectionTypes.Welded))
+                    if (!MatchesShape(SupportSection, SectionShapes.WOrHP) || (SupportPlateBoltsBolted != ConnectionTypes.Welded))
                     {
-                        if (!MatchesShape(SupportSection, SectionShapes.S_I))
+                        if (!MatchesShape(SupportSection, SectionShapes.S))
                             return 49;
                     }
                     break;
@@ -567,20 +567,20 @@ namespace AISCConnectionDesign.Connections
                     // Active only for an I-shaped support under the four listed codes. The default
                     // code, AISC_16_LRFD, is not among them, so this option is inactive on a new
                     // connection.
-                    return MatchesShape(SupportSection, SectionShapes.S_I) && (DesignCode == AISCDesignCode.AISC_89_ASD || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
+                    return MatchesShape(SupportSection, SectionShapes.S) && (DesignCode == AISCDesignCode.AISC_89_ASD || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
                 case 11:
                     return centered is GirderBeamAlignment.GA_Skewed;
                 case 12:
-                    return MatchesShape(BeamSection, SectionShapes.S_I);
+                    return MatchesShape(BeamSection, SectionShapes.S);
                 case 13:
-                    return MatchesShape(BeamSection, SectionShapes.S_I);
+                    return MatchesShape(BeamSection, SectionShapes.S);
                 // Beam and support flange positions (16 and 24) are never active. They are still
                 // copied, saved and sent to the joint, but they are never compared in EqualData or
                 // read back in AcquireData.
                 case 16:
                     return false;
                 case 17:
-                    return MatchesShape(BeamSection, SectionShapes.S_WT);
+                    return MatchesShape(BeamSection, SectionShapes.WT);
                 case 24:
                     return false;
                 case 29:
@@ -1678,13 +1678,13 @@ namespace AISCConnectionDesign.Connections
         {
             // The girder bolt picture needs an I-shaped support and a bolted beam leg. For a non-I
             // support neither the bolted nor the welded picture applies.
-            return MatchesShape(SupportSection, SectionShapes.S_I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            return MatchesShape(SupportSection, SectionShapes.S) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
     
         // Cnx_ClipAngle_Girder_Weld
         public bool CnxClipAngleGirderWeld_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.S_I) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
+            return MatchesShape(SupportSection, SectionShapes.S) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
     
         // Cnx_ClipAngleSup_Bolt_Doub

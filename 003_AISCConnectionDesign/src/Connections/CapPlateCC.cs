@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.Connections
             ColumnWeld = mDatabase.Welds.Default.Name;
             // Counted in sixteenths, so 3 stands for a 3/16 weld.
             ColumnWeldD = 3;
-            Ns = CapPlateStiffeners.None;
+            Ns = CapPlateStiffeners.ZeroStiffener;
             Cc = Quantity.ParsePersistenceString("1 in");
             Ts = Quantity.ParsePersistenceString("0.5 in");
             bs = Quantity.ParsePersistenceString("5 in");

@@ -296,7 +296,7 @@ namespace AISCConnectionDesign.Connections
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             LeftBeamSkewAngle = 0;
             LeftBeamSlopeAngle = 0;
-            LeftBeamConnectorType = MomentConnectorTypes.Extended;
+            LeftBeamConnectorType = MomentConnectorTypes.Extended_End_Plate;
             LeftConnectorThickness = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
             LeftConnectorWeldD = 3;
             // The left beam starts with RBS set, unlike the main beam. The left-beam RBS fields at
@@ -849,7 +849,7 @@ namespace AISCConnectionDesign.Connections
                 case 26:
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
-                           && LeftBeamConnectorType != MomentConnectorTypes.Extended;
+                           && LeftBeamConnectorType != MomentConnectorTypes.Extended_End_Plate;
                 case 27:
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
@@ -859,28 +859,28 @@ namespace AISCConnectionDesign.Connections
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
-                           && LeftBeamConnectorType == MomentConnectorTypes.Extended
+                           && LeftBeamConnectorType == MomentConnectorTypes.Extended_End_Plate
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
 
                 case 29:
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
-                           && LeftBeamConnectorType == MomentConnectorTypes.Extended
+                           && LeftBeamConnectorType == MomentConnectorTypes.Extended_End_Plate
                            && LeftIsRBS
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
                 case 30:
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
-                           && LeftBeamConnectorType == MomentConnectorTypes.Extended
+                           && LeftBeamConnectorType == MomentConnectorTypes.Extended_End_Plate
                            && LeftIsRBS
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
                 case 31:
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
-                           && LeftBeamConnectorType == MomentConnectorTypes.Extended
+                           && LeftBeamConnectorType == MomentConnectorTypes.Extended_End_Plate
                            && LeftIsRBS
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
 
@@ -890,8 +890,8 @@ namespace AISCConnectionDesign.Connections
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
-                           && (LeftBeamConnectorType != MomentConnectorTypes.Extended
-                               || LeftBeamConnectorType == MomentConnectorTypes.Extended && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
+                           && (LeftBeamConnectorType != MomentConnectorTypes.Extended_End_Plate
+                               || LeftBeamConnectorType == MomentConnectorTypes.Extended_End_Plate && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
                 case 33:
                     return HasOppositeConnection
                            && MatchesShape(SupportSection, SectionShapes.I)
@@ -1178,7 +1178,7 @@ namespace AISCConnectionDesign.Connections
             CDFJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
 
             CDFJoint.BeamFlangeWeldType = WeldTypeDraw.Default;
-            CDFJoint.BeamWebWeldType = WeldTypeDraw.Nothing; // not needed to read
+            CDFJoint.BeamWebWeldType = WeldTypeDraw.None; // not needed to read
 
             if (JointDesignParameters != null) JointDesignParameters.SeismicProvisions = SeismicProvisions;
             CDFJoint.ConsiderWeldReduction = SeismicProvisions;

@@ -44,7 +44,7 @@ namespace AISCConnectionDesign.Connections
             // need both the depth and the length above zero.
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
             BeamFlangePosition = BuiltUpIFlangePosition.Middle;
-            Rotation = SectionRotationAngle.deg0;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
             Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -193,7 +193,7 @@ namespace AISCConnectionDesign.Connections
                     {
                         return 55;
                     }
-                    if(MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Unknown) == false)
+                    if(MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Unclassified) == false)
                     {
                         return 73;
                     }
@@ -507,7 +507,7 @@ namespace AISCConnectionDesign.Connections
                     // and AcquireData and never shown for editing.
                     return false;
                 case 12:
-                    return MatchesShape(BeamSection, SectionShapes.Unknown);
+                    return MatchesShape(BeamSection, SectionShapes.Unclassified);
                 case 19:
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 20:

@@ -50,7 +50,7 @@ namespace AISCConnectionDesign.Connections
             // Zero copes and eccentricity mean an uncoped beam with no offset; the copes pass
             // HasError since it accepts zero.
             ConnEccHrz = Quantity.ParsePersistenceString("0 in");
-            BeamFlangePosition = BuiltUpIFlangePosition.Inner;
+            BeamFlangePosition = BuiltUpIFlangePosition.Inside;
             Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");
@@ -59,7 +59,7 @@ namespace AISCConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Inner;
+            SupportFlangePosition = BuiltUpIFlangePosition.Inside;
             L = Quantity.ParsePersistenceString("8.5 in");
             B = Quantity.ParsePersistenceString("8 in");
             tp = Quantity.ParsePersistenceString("0.25 in");
@@ -351,9 +351,9 @@ namespace AISCConnectionDesign.Connections
                 case 38: return Bolted == ConnectionTypes.Bolted;
                 // Slot direction matters only for oversize or short-slot holes, so it is compared
                 // and read only then.
-                case 39: return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.OversizeHole || SupportPlateBoltHT == HoleTypes.ShortSlot);
+                case 39: return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.Oversize || SupportPlateBoltHT == HoleTypes.ShortSlot);
                 case 40: return Bolted == ConnectionTypes.Bolted;
-                case 41: return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.OversizeHole || EndPlateBoltHT == HoleTypes.ShortSlot);
+                case 41: return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.Oversize || EndPlateBoltHT == HoleTypes.ShortSlot);
                 case 42: return Bolted == ConnectionTypes.Welded;
                 case 43: return Bolted == ConnectionTypes.Welded;
                 // PelriMex not listed here, among them 2, 4, 6, 7, 12, 27 and 31, fall back to the base

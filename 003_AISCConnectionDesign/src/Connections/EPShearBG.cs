@@ -48,7 +48,7 @@ namespace AISCConnectionDesign.Connections {
             ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in");
             centered = SteelFrameConnectionElements.GirderBeamAlignment.CentroidsTFAligned;
             DistTopGirder = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
-            BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.CenteredAligned;
+            BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.CenteredOnWeb;
             Rotation = SectionRotationAngle.Angle_0;
             // Zero cope depths and lengths mean an uncoped beam, which matches the visibility
             // rules that require both values to be above zero.
@@ -58,7 +58,7 @@ namespace AISCConnectionDesign.Connections {
             Cb = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.CenteredAligned;
+            SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.CenteredOnWeb;
             L = Bentley.Structural.Units.Quantity.ParsePersistenceString("8.5 in");
             B = Bentley.Structural.Units.Quantity.ParsePersistenceString("8 in");
             tp = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
@@ -208,7 +208,7 @@ namespace AISCConnectionDesign.Connections {
                 // unknown section never reaches the shape tests.
                 if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                 if (mDatabase.Sections[BeamSection] == null) return 55;
-                if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.MShape)) return 73;
+                if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.M)) return 73;
                 // The check below only runs unless the skew is non-zero and the beam is a W shape.
                 // So any skew of magnitude 1 degree or more on a non-W beam gives error 74. A
                 // skewed W beam skips this check and is limited only by the 60 degree check under
@@ -416,11 +416,11 @@ namespace AISCConnectionDesign.Connections {
             case 10:
                 return MatchesShape(BeamSection, SectionShapes.I);
             case 13:
-                return centered == SteelFrameConnectionElements.GirderBeamAlignment.BottomFlangeAligned;
+                return centered == SteelFrameConnectionElements.GirderBeamAlignment.Bottom;
             case 14:
                 return false;
             case 15:
-                return MatchesShape(BeamSection, SectionShapes.MShape);
+                return MatchesShape(BeamSection, SectionShapes.M);
             case 22:
                 return false;
             case 23:

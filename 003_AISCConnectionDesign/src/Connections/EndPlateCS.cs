@@ -61,7 +61,7 @@ namespace AISCConnectionDesign.Connections
             Leh = Bentley.Structural.Units.Quantity.ParsePersistenceString("1.25 in");
             DistanceToColumn = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 in");
             EndPlateBoltHT = HoleTypes.Standard;
-            EndPlateBoltVertSlot = SlotDirection.None;
+            EndPlateBoltVertSlot = SlotDirection.NONE;
         }
 
         /// <summary>

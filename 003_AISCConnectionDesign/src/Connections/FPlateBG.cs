@@ -140,7 +140,7 @@ namespace AISCConnectionDesign.Connections
                 {
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.BuildUpI)) return 33;
+                    if (!MatchesShape(BeamSection, SectionShapes.BuiltupI)) return 33;
                     break;
                 }
                 case 8:
@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.Connections
                 // disabled.
                 case 10:
                 {
-                    if (!MatchesShape(BeamSection, SectionShapes.BuildUpI)) return 22;
+                    if (!MatchesShape(BeamSection, SectionShapes.BuiltupI)) return 22;
                     break;
                 }
                 case 11:
@@ -179,7 +179,7 @@ namespace AISCConnectionDesign.Connections
                 {
                     if (string.IsNullOrWhiteSpace(MemberSection)) return 56;
                     if (mDatabase.Sections[MemberSection] == null) return 55;
-                    if (!MatchesShape(MemberSection, SectionShapes.BuildUpI)) return 33;
+                    if (!MatchesShape(MemberSection, SectionShapes.BuiltupI)) return 33;
                     break;
                 }
                 case 14:
@@ -341,7 +341,7 @@ namespace AISCConnectionDesign.Connections
                 // connection ignores IsCorrosionExposed in EqualData.
                 case 3: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 4: return false;
-                case 9: return MatchesShape(MemberSection, SectionShapes.BuildUpI);
+                case 9: return MatchesShape(MemberSection, SectionShapes.BuiltupI);
                 case 10: return false;
                 case 15: return false;
                 case 16: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
@@ -912,12 +912,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool CnxFlangePlateGirderBolted_Visible()
         {
-            return MatchesShape(MemberSection, SectionShapes.BuildUpI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            return MatchesShape(MemberSection, SectionShapes.BuiltupI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool CnxFlangePlateGirderWelded_Visible()
         {
-            return MatchesShape(MemberSection, SectionShapes.BuildUpI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            return MatchesShape(MemberSection, SectionShapes.BuiltupI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         /// <summary>

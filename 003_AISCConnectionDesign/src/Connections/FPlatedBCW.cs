@@ -125,7 +125,7 @@ namespace AISCConnectionDesign.Connections
 
             FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
 
-            FPlateArrangeF = FilletArrangeType.Perimeter;
+            FPlateArrangeF = FilletArrangeType.WrapAllAround;
 
             FPlateBeamPlateWeldsWeldD = 2;
 
@@ -264,7 +264,7 @@ namespace AISCConnectionDesign.Connections
                 case 13:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                     if (mDatabase.Sections[SupportSection] == null) return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Tubular)) return 32;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS)) return 32;
                     break;
 
                 case 14:
@@ -522,8 +522,8 @@ namespace AISCConnectionDesign.Connections
             case 18: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 20: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 21: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
-            case 23: return MatchesShape(SupportSection, SectionShapes.Tubular);
-            case 24: return MatchesShape(SupportSection, SectionShapes.Tubular);
+            case 23: return MatchesShape(SupportSection, SectionShapes.HSS);
+            case 24: return MatchesShape(SupportSection, SectionShapes.HSS);
             case 27: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 28: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 29: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -1098,12 +1098,12 @@ namespace AISCConnectionDesign.Connections
         public bool CnxFlangeplateBoltHss_Visible()
         {
 
-            return MatchesShape(SupportSection, SectionShapes.Tubular) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            return MatchesShape(SupportSection, SectionShapes.HSS) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxFlangeplateWeldHss_Visible()
         {
 
-            return MatchesShape(SupportSection, SectionShapes.Tubular) && FPlateBeamPlateBoltsBolted != ConnectionTypes.Bolted;
+            return MatchesShape(SupportSection, SectionShapes.HSS) && FPlateBeamPlateBoltsBolted != ConnectionTypes.Bolted;
         }
         public bool CnxFlangeplatewebBolt_Visible()
         {

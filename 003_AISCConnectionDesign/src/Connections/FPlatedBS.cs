@@ -39,7 +39,7 @@ namespace AISCConnectionDesign.Connections
     private int FlangePlateNumberColumns(string beamSection)
     {
       Section section = this.mDatabase.Sections[beamSection];
-      if (section.Shape == SectionShapes.I_wide_flange)
+      if (section.Shape == SectionShapes.I)
         return 2;
       if (section.Shape == SectionShapes.C)
         return 1;
@@ -50,7 +50,7 @@ namespace AISCConnectionDesign.Connections
     /// <summary>
     /// Checks whether the beam section is a wide-flange I shape.
     /// </summary>
-    private bool IsValidSectionForColumnNumber(string beamSection) => this.mDatabase.Sections[beamSection].Shape == SectionShapes.I_wide_flange;
+    private bool IsValidSectionForColumnNumber(string beamSection) => this.mDatabase.Sections[beamSection].Shape == SectionShapes.I;
 
     /// <summary>
     /// Copies the spreadsheets of this connection to designated target
@@ -108,7 +108,7 @@ namespace AISCConnectionDesign.Connections
       this.BottomFPlateBoltsBoltHT = HoleTypes.Standard;
       this.BottomFPlateBoltsBoltVertSlot = SlotDirection.Transverse;
       this.PlateWeldsWeld = this.mDatabase.Welds.Default.Name;
-      this.Arrangef = FilletArrangeType.Both;
+      this.Arrangef = FilletArrangeType.BothSides;
       // Weld sizes are whole sixteenths of an inch, as the "/16" suffix in
       // ObtainEditionVariableData shows, so 2 means 2/16 in.
       this.BeamPlateWeldsWeldD = 2;
@@ -198,7 +198,7 @@ namespace AISCConnectionDesign.Connections
         case 6:
           if (string.IsNullOrWhiteSpace(this.Section)) return 56;
           if (this.mDatabase.Sections[this.Section] == null) return 55;
-          if (!this.MatchesShape(this.Section, SectionShapes.I_wide_flange, SectionShapes.C)) return 73;
+          if (!this.MatchesShape(this.Section, SectionShapes.I, SectionShapes.C)) return 73;
           break;
         case 7:
           if (string.IsNullOrWhiteSpace(this.beamPlateMaterial)) return 56;
@@ -214,7 +214,7 @@ namespace AISCConnectionDesign.Connections
         case 9:
           // This rejects channels for the flange position field. IsActive(9) is always false,
           // however, so the check has no effect in EqualData or AcquireData.
-          if (!this.MatchesShape(this.Section, SectionShapes.I_wide_flange)) return 22;
+          if (!this.MatchesShape(this.Section, SectionShapes.I)) return 22;
           break;
         case 11:
           if (this.TopFPlateL.ToDouble() <= 0) return 27;

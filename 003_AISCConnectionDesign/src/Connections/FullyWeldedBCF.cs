@@ -337,7 +337,7 @@ namespace AISCConnectionDesign.Connections
       FrameStability = false;
       HasOppositeConnection = false;
       CenteredBeamMembers = false;
-      BeamType = MemberSectionType.WSection;
+      BeamType = MemberSectionType.IShape;
       // Section, material and weld defaults are names taken from the current database defaults. A
       // database with different defaults therefore produces different starting inputs.
       BeamSectionTapered = mDatabase.Sections.DefaultI.Name;
@@ -350,7 +350,7 @@ namespace AISCConnectionDesign.Connections
       BeamFinalDepth = Quantity.ParsePersistenceString("10 in");
       SlopeAngle = 0;
       ConnEccHrz = Quantity.ParsePersistenceString("0 in");
-      BeamFlangePosition = BuiltUpIFlangePosition.Center;
+      BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
       HaunchSection = mDatabase.Sections.DefaultI.Name;
       HaunchInitialDepth = Quantity.ParsePersistenceString("10 in");
       // A final haunch depth of 0 in is the default, but HasError case 18 rejects a value of 0 or
@@ -359,7 +359,7 @@ namespace AISCConnectionDesign.Connections
       HaunchFinalDepth = Quantity.ParsePersistenceString("0 in");
       HaunchLength = Quantity.ParsePersistenceString("1 ft");
       CompressionAtHaunchFlange = true;
-      LeftBeamType = MemberSectionType.WSection;
+      LeftBeamType = MemberSectionType.IShape;
       LeftBeamSection = mDatabase.Sections.DefaultI.Name;
       LeftBeamSectionTapered = mDatabase.Sections.DefaultI.Name;
       LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -380,7 +380,7 @@ namespace AISCConnectionDesign.Connections
       SupportSection = mDatabase.Sections.DefaultI.Name;
       SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       IsColumnEnd = false;
-      SupportFlangePosition = BuiltUpIFlangePosition.Center;
+      SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
       BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
       BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
       // The default of 4 is shown as 4/16, which equals one quarter of an inch.

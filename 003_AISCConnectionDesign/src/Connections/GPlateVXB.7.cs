@@ -513,7 +513,7 @@ namespace AISCConnectionDesign.Connections
             IModelJointVXB m = ModelJoint as IModelJointVXB;
             System.Collections.Generic.List<int> q = new System.Collections.Generic.List<int>();
             // params1 is read here but is not used by any of the checks that follow.
-            IModelDesignParameters params1 = ModelJoint.DesignParameters;
+            object params1 = ModelJoint.DesignParameters;
             // Code 67 is added when the joint's members do not have symmetric flanges.
             if (!m.AreSymmetricFlangesMembers)
             {

@@ -10,6 +10,9 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
+using HoleTypes = SteelFrameConnectionElements.HoleTypes;
+using MomentConnectorTypes = SteelFrameConnectionElements.MomentConnectorTypes;
+using SlotDirection = SteelFrameConnectionElements.SlotDirection;
 
 namespace AISCConnectionDesign.Connections
 {
@@ -132,7 +135,7 @@ namespace AISCConnectionDesign.Connections
             SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 
             BEPlateType = ExtendedPlateConfiguration.FourBoltUnStiffenedFin;
-            FourBoltsEndPlate = MEPBoltConfiguration.FourBoltExtended;
+            FourBoltsEndPlate = MEPBoltConfiguration.Four;
             // The end-plate thickness starts at 1.0 in. The column end-plate thickness below
             // starts at 0.5 in.
             Tp = Quantity.ParsePersistenceString("1.0 in");
@@ -222,7 +225,7 @@ namespace AISCConnectionDesign.Connections
             InnerBottomWebGussetPlateDistance = Quantity.ParsePersistenceString("1.5 in");
 
 
-            TransverseStiffenersLocation = TransverseStiffenerLocation.TopFlange;
+            TransverseStiffenersLocation = TransverseStiffenerLocation.Top;
             IsFullDepth = false;
             IsSloped = false;
             // The transverse stiffener defaults are Ls 6 in, Bs 5 in, Ts 0.5 in and 1 in by 1 in
@@ -241,7 +244,7 @@ namespace AISCConnectionDesign.Connections
             // The web panel-zone stiffener default is a single stiffener, 5 in wide and 0.5 in
             // thick, with 1 in by 1 in clips. The doubler location is set to UnilateralSupport.
             WebPanelZoneStiffenersType = WebStiffenerType.Single;
-            DoublerLocation = WebDoublerLocation.UnilateralSupport;
+            DoublerLocation = WebDoublerLocation.OneSide;
             DoublersFlush = false;
             WebStiffenerWidth = Quantity.ParsePersistenceString("5 in");
             WebStiffenerTp = Quantity.ParsePersistenceString("0.5 in");

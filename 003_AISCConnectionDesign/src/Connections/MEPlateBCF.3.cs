@@ -29,15 +29,15 @@ namespace AISCConnectionDesign.Connections
 				// Channel beams with an extended plate use the haunch-related fields, such as 72
 				// to 76 and 100 to 104.
 				case 11: return HasOppositeConnection;
-				case 13: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Built_Up;
+				case 13: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.BUILT_UP;
 				// Hidden for every combination of settings.
-				case 14: return PlateBehaviour == MEPConnectionDesignType.Flush || (PlateBehaviour == MEPConnectionDesignType.Extended && BeamType != MemberSectionType.Built_Up);
-				case 16: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Built_Up;
-				case 17: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Built_Up;
+				case 14: return PlateBehaviour == MEPConnectionDesignType.Flush || (PlateBehaviour == MEPConnectionDesignType.Extended && BeamType != MemberSectionType.BUILT_UP);
+				case 16: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.BUILT_UP;
+				case 17: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.BUILT_UP;
 				// && binds tighter than ||, so this reads (Extended and built-up beam) or (Flush
 				// and seismic). A flush plate with a built-up beam therefore shows this field only
 				// when seismic provisions are on.
-				case 18: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Built_Up || PlateBehaviour == MEPConnectionDesignType.Flush && SeismicProvisions;
+				case 18: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.BUILT_UP || PlateBehaviour == MEPConnectionDesignType.Flush && SeismicProvisions;
 				// The fields for the opposite (left) beam start here. Each needs an opposite
 				// connection on an I-shaped support, and the left beam's own type takes the place
 				// of BeamType.
@@ -59,13 +59,13 @@ namespace AISCConnectionDesign.Connections
 				case 29: return SeismicProvisions;
 				case 30: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
 				// Hidden for every combination of settings.
-				case 31: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType != MemberSectionType.Built_Up;
-				case 32: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Built_Up;
+				case 31: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType != MemberSectionType.BUILT_UP;
+				case 32: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.BUILT_UP;
 				case 33: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
-				case 34: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Built_Up;
-				case 35: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Built_Up;
+				case 34: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.BUILT_UP;
+				case 35: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.BUILT_UP;
 				// Seismic provisions also show this field for a left beam that is not built-up.
-				case 36: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && (LeftBeamType == MemberSectionType.Built_Up || SeismicProvisions);
+				case 36: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && (LeftBeamType == MemberSectionType.BUILT_UP || SeismicProvisions);
 				case 37: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Box;
 				case 38: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
 				case 39: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Channel;
@@ -91,19 +91,19 @@ namespace AISCConnectionDesign.Connections
 				case 57: return PlateBehaviour == MEPConnectionDesignType.Extended;
 				case 58: return PlateBehaviour == MEPConnectionDesignType.Flush;
 				// Only oversized and horizontal holes show this field. Other hole types hide it.
-				case 62: return EndPlateBoltsBoltHT == HoleTypes.Oversize || EndPlateBoltsBoltHT == HoleTypes.Horizontal;
+				case 62: return EndPlateBoltsBoltHT == HoleTypes.Oversize || EndPlateBoltsBoltHT == HoleTypes.Sloted_H;
 				// Shows for every extended layout except four bolts stiffened.
-				case 63: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.FourBoltsStiffened;
+				case 63: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Stiffened;
 				// The two fields for each flange weld, 65/66 and 68/69, show only for complete
 				// welds. The top and bottom flanges are decided separately.
-				case 65: return BeamTopFlangeWeldType == WeldTypeDraw.Complete;
-				case 66: return BeamTopFlangeWeldType == WeldTypeDraw.Complete;
-				case 68: return BeamBottomFlangeWeldType == WeldTypeDraw.Complete;
-				case 69: return BeamBottomFlangeWeldType == WeldTypeDraw.Complete;
+				case 65: return BeamTopFlangeWeldType == WeldTypeDraw.FullPenetration;
+				case 66: return BeamTopFlangeWeldType == WeldTypeDraw.FullPenetration;
+				case 68: return BeamBottomFlangeWeldType == WeldTypeDraw.FullPenetration;
+				case 69: return BeamBottomFlangeWeldType == WeldTypeDraw.FullPenetration;
 				// Also needs a complete weld on the haunch flange.
 				case 72: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel;
-				case 73: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel && HaunchFlangeWeldType == WeldTypeDraw.Complete;
-				case 74: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel && HaunchFlangeWeldType == WeldTypeDraw.Complete;
+				case 73: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel && HaunchFlangeWeldType == WeldTypeDraw.FullPenetration;
+				case 74: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel && HaunchFlangeWeldType == WeldTypeDraw.FullPenetration;
 				case 75: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel;
 				case 76: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType == MemberSectionType.Channel;
 				// Requires exactly 4 bolt columns. Any other count hides the field.
@@ -111,13 +111,13 @@ namespace AISCConnectionDesign.Connections
 				case 81: return FourBoltsEndPlate == MEPBoltConfiguration.Offset_4_3_4_3 && PlateBehaviour == MEPConnectionDesignType.Flush;
 				case 84: return PlateBehaviour == MEPConnectionDesignType.Flush;
 				case 85: return PlateBehaviour == MEPConnectionDesignType.Flush;
-				case 87: return ColumnPlateBoltsBoltHT == HoleTypes.Oversize || ColumnPlateBoltsBoltHT == HoleTypes.Horizontal;
-				case 88: return MatchesShape(SupportSection, SectionShapes.Box);
-				case 89: return MatchesShape(SupportSection, SectionShapes.Box);
+				case 87: return ColumnPlateBoltsBoltHT == HoleTypes.Oversize || ColumnPlateBoltsBoltHT == HoleTypes.Sloted_H;
+				case 88: return MatchesShape(SupportSection, SectionShapes.BOX);
+				case 89: return MatchesShape(SupportSection, SectionShapes.BOX);
 				// Hides both two-bolt layouts, whether stiffened or not.
 				case 90: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.TwoBolts && BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened);
-				case 91: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.FourBolts || BEPlateType == ExtendedPlateConfiguration.FourBoltsStiffened);
-				case 92: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.FourBolts && BEPlateType != ExtendedPlateConfiguration.FourBoltsStiffened);
+				case 91: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Unstiffened || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Stiffened);
+				case 92: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Unstiffened && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Stiffened);
 				case 93: return PlateBehaviour == MEPConnectionDesignType.Extended;
 				// With two bolts, only the flushed inner top row count decides. With any other
 				// extended layout, either the inner top row count or the flushed count above 1 is
@@ -126,23 +126,23 @@ namespace AISCConnectionDesign.Connections
 				case 94: return PlateBehaviour == MEPConnectionDesignType.Extended && ((BEPlateType == ExtendedPlateConfiguration.TwoBolts && InnerTopBoltRowFlushed > 1) || (BEPlateType != ExtendedPlateConfiguration.TwoBolts && InnerTopBoltRow > 1 || BEPlateType != ExtendedPlateConfiguration.TwoBolts && InnerTopBoltRowFlushed > 1));
 				// A channel beam hides this field even with a stiffened layout. Case 100 covers
 				// the channel case.
-				case 95: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened || BEPlateType == ExtendedPlateConfiguration.FourBoltsStiffened) && BeamType != MemberSectionType.Channel;
-				case 96: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened && BEPlateType != ExtendedPlateConfiguration.FourBoltsStiffened && BeamType != MemberSectionType.Channel;
+				case 95: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Stiffened) && BeamType != MemberSectionType.Channel;
+				case 96: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Stiffened && BeamType != MemberSectionType.Channel;
 				case 97: return PlateBehaviour == MEPConnectionDesignType.Extended && BeamType != MemberSectionType.Channel;
 				// This applies the same row-count rule as the top side to the bottom rows. The
 				// trailing channel check follows the parenthesised group, so it applies to every
 				// branch.
 				case 98: return PlateBehaviour == MEPConnectionDesignType.Extended && ((BEPlateType == ExtendedPlateConfiguration.TwoBolts && InnerBottomBoltRowFlushed > 1) || (BEPlateType != ExtendedPlateConfiguration.TwoBolts && InnerBottomBoltRow > 1 || BEPlateType != ExtendedPlateConfiguration.TwoBolts && InnerBottomBoltRowFlushed > 1)) && BeamType != MemberSectionType.Channel;
-				case 99: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.TwoBolts && BEPlateType != ExtendedPlateConfiguration.FourBolts && BeamType != MemberSectionType.Channel;
-				case 100: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened || BEPlateType == ExtendedPlateConfiguration.FourBoltsStiffened);
-				case 101: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened && BEPlateType != ExtendedPlateConfiguration.FourBoltsStiffened);
+				case 99: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.TwoBolts && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Unstiffened && BeamType != MemberSectionType.Channel;
+				case 100: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Stiffened);
+				case 101: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Stiffened);
 				case 102: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended;
 				// The row-count test depends on whether the layout is stiffened. Unstiffened
 				// layouts use the flushed haunch count, and stiffened layouts use the plain count.
 				// && binds tighter than ||, so each count is paired only with its own layout
 				// check.
-				case 103: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened && BEPlateType != ExtendedPlateConfiguration.FourBoltsStiffened && InnerHaunchBoltRowFlushed > 1 || (BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened || BEPlateType == ExtendedPlateConfiguration.FourBoltsStiffened) && InnerHaunchBoltRow > 1);
-				case 104: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.TwoBolts && BEPlateType != ExtendedPlateConfiguration.FourBolts && BeamType == MemberSectionType.Channel;
+				case 103: return BeamType == MemberSectionType.Channel && PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType != ExtendedPlateConfiguration.TwoBoltsStiffened && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Stiffened && InnerHaunchBoltRowFlushed > 1 || (BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Stiffened) && InnerHaunchBoltRow > 1);
+				case 104: return PlateBehaviour == MEPConnectionDesignType.Extended && BEPlateType != ExtendedPlateConfiguration.TwoBolts && BEPlateType != ExtendedPlateConfiguration.Four_Bolt_Unstiffened && BeamType == MemberSectionType.Channel;
 				// A stiffened layout is required. The counterpart for unstiffened layouts is case
 				// 101.
 				case 105: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened) && InnerTopBoltRowFlushed == 2;
@@ -151,13 +151,13 @@ namespace AISCConnectionDesign.Connections
 				case 106: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened) && IncludeInnerTopWebGussetPlate && InnerTopBoltRowFlushed == 2;
 				case 107: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened) && IncludeInnerTopWebGussetPlate && InnerTopBoltRowFlushed == 2;
 				case 108: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.TwoBoltsStiffened) && IncludeInnerTopWebGussetPlate && InnerTopWebGussetPlatePosition == MEPBeamWebGussetPosition.WithEndPlate;
-				case 109: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.FourBolts) && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Channel;
+				case 109: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Unstiffened) && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Channel;
 				// Needs a two-bolt layout, stiffened or not, and exactly 2 flushed inner top rows.
 				// A count of 3 hides the field, unlike the > 1 tests above.
-				case 110: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.FourBolts) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Channel;
+				case 110: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Unstiffened) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Channel;
 				// These fields also need the inner top web gusset plate to be included.
-				case 111: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.FourBolts) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Channel;
-				case 112: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.FourBolts) && IncludeInnerBottomWebGussetPlate && BeamType != MemberSectionType.Channel && InnerBottomWebGussetPlatePosition == MEPBeamWebGussetPosition.WithEndPlate;
+				case 111: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Unstiffened) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Channel;
+				case 112: return PlateBehaviour == MEPConnectionDesignType.Extended && (BEPlateType == ExtendedPlateConfiguration.TwoBolts || BEPlateType == ExtendedPlateConfiguration.Four_Bolt_Unstiffened) && IncludeInnerBottomWebGussetPlate && BeamType != MemberSectionType.Channel && InnerBottomWebGussetPlatePosition == MEPBeamWebGussetPosition.WithEndPlate;
 				// No row-count check applies here. Only the gusset plate's position with the end
 				// plate matters.
 				case 113: return MatchesShape(SupportSection, SectionShapes.I);
@@ -177,8 +177,8 @@ namespace AISCConnectionDesign.Connections
 				case 120: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				case 121: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				case 122: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-				case 123: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Complete;
-				case 124: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Complete;
+				case 123: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FullPenetration;
+				case 124: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FullPenetration;
 				case 125: return MatchesShape(SupportSection, SectionShapes.I);
 				case 126: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DoublerSingleStiffener;
 				case 127: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DoublerSingleStiffener;
@@ -191,8 +191,8 @@ namespace AISCConnectionDesign.Connections
 				case 131: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DoublerDoubleStiffeners;
 				case 132: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				case 133: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
-				case 134: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Complete;
-				case 135: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Complete;
+				case 134: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FullPenetration;
+				case 135: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FullPenetration;
 				default: return base.IsActive(ID);
 			}
 		}

@@ -3,6 +3,9 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
 using AISCSpecifications;
+using HoleTypes = SteelFrameConnectionElements.HoleTypes;
+using MomentConnectorTypes = SteelFrameConnectionElements.MomentConnectorTypes;
+using SlotDirection = SteelFrameConnectionElements.SlotDirection;
 
 namespace AISCConnectionDesign.Connections
 {

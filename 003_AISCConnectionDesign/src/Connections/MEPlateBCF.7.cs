@@ -367,28 +367,28 @@ namespace AISCConnectionDesign.Connections
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
                 BEPlateType == ExtendedPlateConfiguration.Both &&
-                BeamType == MemberSectionType.I &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 2;
         }
         public bool cnxExtEPlateAISCOneWayTop_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Top &&
-                BeamType == MemberSectionType.I &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 2;
         }
         public bool cnxExtEPlateAISCOneWayBottom_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Bottom &&
-                BeamType == MemberSectionType.I &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBottom &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 2;
         }
         public bool cnxExtEPlateAISCBothWay_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.BothWay &&
-                BeamType == MemberSectionType.I &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 2;
         }
         /// <summary>
@@ -398,8 +398,8 @@ namespace AISCConnectionDesign.Connections
         public bool cnxExtEPlateHSSDP_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnWeb &&
-                BeamType == MemberSectionType.I &&
-                MatchesShape(SupportSection, SectionShapes.RectHSS) &&
+                BeamType == MemberSectionType.IShape &&
+                MatchesShape(SupportSection, SectionShapes.HSS_RECT) &&
                 FourBoltsEndPlate == MEPBoltConfiguration.Four;
         }
         /// <summary>
@@ -409,7 +409,7 @@ namespace AISCConnectionDesign.Connections
         public bool cnxExtEPlateCol4_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnWeb &&
-                BeamType == MemberSectionType.I &&
+                BeamType == MemberSectionType.IShape &&
                 MatchesShape(SupportSection, SectionShapes.I) &&
                 FourBoltsEndPlate == MEPBoltConfiguration.Four &&
                 BoltColumns == 2;
@@ -421,7 +421,7 @@ namespace AISCConnectionDesign.Connections
         public bool cnxExtEPlateCol8_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnWeb &&
-                BeamType == MemberSectionType.I &&
+                BeamType == MemberSectionType.IShape &&
                 FourBoltsEndPlate == MEPBoltConfiguration.Eight &&
                 BoltColumns == 2;
         }
@@ -436,21 +436,21 @@ namespace AISCConnectionDesign.Connections
         public bool cnxMEPTaperedAISCOneWayTop_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Top &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
                 BeamType == MemberSectionType.Tapered &&
                 BoltColumns == 2;
         }
         public bool cnxMEPTaperedAISCOneWayBottom_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Bottom &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBottom &&
                 BeamType == MemberSectionType.Tapered &&
                 BoltColumns == 2;
         }
         public bool cnxMEPTaperedAISCBothWay_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.BothWay &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
                 BeamType == MemberSectionType.Tapered &&
                 BoltColumns == 2;
         }
@@ -459,28 +459,28 @@ namespace AISCConnectionDesign.Connections
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
                 BEPlateType == ExtendedPlateConfiguration.Both &&
-                BeamType == MemberSectionType.Haunch &&
+                BeamType == MemberSectionType.Haunched &&
                 BoltColumns == 2;
         }
         public bool cnxMEPHaunchedAISCOneWayTop_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Top &&
-                BeamType == MemberSectionType.Haunch &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+                BeamType == MemberSectionType.Haunched &&
                 BoltColumns == 2;
         }
         public bool cnxMEPHaunchedAISCOneWayBottom_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Bottom &&
-                BeamType == MemberSectionType.Haunch &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBottom &&
+                BeamType == MemberSectionType.Haunched &&
                 BoltColumns == 2;
         }
         public bool cnxMEPHaunchedAISCBothWay_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.BothWay &&
-                BeamType == MemberSectionType.Haunch &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+                BeamType == MemberSectionType.Haunched &&
                 BoltColumns == 2;
         }
         // 4 column
@@ -488,34 +488,34 @@ namespace AISCConnectionDesign.Connections
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
                 BEPlateType == ExtendedPlateConfiguration.Both &&
-                BeamType == MemberSectionType.I &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 4;
         }
         public bool cnxExtEPlateAISCOneWayTop4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Top &&
-                BeamType == MemberSectionType.I &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 4;
         }
         public bool cnxExtEPlateAISCOneWayBottom4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Bottom &&
-                BeamType == MemberSectionType.I &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBottom &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 4;
         }
         public bool cnxExtEPlateAISCBothWay4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.BothWay &&
-                BeamType == MemberSectionType.I &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+                BeamType == MemberSectionType.IShape &&
                 BoltColumns == 4;
         }
         public bool cnxExtEPlateCol4_4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnWeb &&
-                BeamType == MemberSectionType.I &&
+                BeamType == MemberSectionType.IShape &&
                 MatchesShape(SupportSection, SectionShapes.I) &&
                 FourBoltsEndPlate == MEPBoltConfiguration.Four &&
                 BoltColumns == 4;
@@ -523,7 +523,7 @@ namespace AISCConnectionDesign.Connections
         public bool cnxExtEPlateCol8_4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnWeb &&
-                BeamType == MemberSectionType.I &&
+                BeamType == MemberSectionType.IShape &&
                 FourBoltsEndPlate == MEPBoltConfiguration.Eight &&
                 BoltColumns == 4;
         }
@@ -538,21 +538,21 @@ namespace AISCConnectionDesign.Connections
         public bool cnxMEPTaperedAISCOneWayTop4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Top &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
                 BeamType == MemberSectionType.Tapered &&
                 BoltColumns == 4;
         }
         public bool cnxMEPTaperedAISCOneWayBottom4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.Bottom &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBottom &&
                 BeamType == MemberSectionType.Tapered &&
                 BoltColumns == 4;
         }
         public bool cnxMEPTaperedAISCBothWay4Col_Visible()
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
-                BEPlateType == ExtendedPlateConfiguration.BothWay &&
+                BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
                 BeamType == MemberSectionType.Tapered &&
                 BoltColumns == 4;
         }
@@ -561,7 +561,7 @@ namespace AISCConnectionDesign.Connections
         {
             return PlateBehaviour == MEPConnectionDesignType.BeamToColumnFlange &&
                 BEPlateType == ExtendedPlateConfiguration.Both &&
-                BeamType == MemberSectionType.Haunch &&
+                BeamType == MemberSectionType.Haunched &&
                 BoltColumns == 4;
         }
         #endregion

@@ -20,7 +20,7 @@ namespace AISCConnectionDesign.Connections
 			//displayed	ExtendedPlateType one way top
 			//and	Beam section shape105 category
 			//and	Bolt column 4
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.MomentEndPlateConnection && BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.OneWayTop && BeamType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory && BoltColumns == 4) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.MomentEndPlateConnection && BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop && BeamType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory && BoltColumns == 4) {
 				return true;
 			} else {
 				return false;
@@ -34,7 +34,7 @@ namespace AISCConnectionDesign.Connections
 			//displayed	ExtendedPlateType one way bottom
 			//and	Beam section shape105 category
 			//and	Bolt column 4
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.MomentEndPlateConnection && BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.OneWayBottom && BeamType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory && BoltColumns == 4) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.MomentEndPlateConnection && BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBottom && BeamType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory && BoltColumns == 4) {
 				return true;
 			} else {
 				return false;
@@ -48,7 +48,7 @@ namespace AISCConnectionDesign.Connections
 			//displayed	ExtendedPlateType both ways
 			//and	Beam section shape105 category
 			//and	Bolt column 4
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.MomentEndPlateConnection && BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.BothWays && BeamType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory && BoltColumns == 4) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.MomentEndPlateConnection && BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth && BeamType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory && BoltColumns == 4) {
 				return true;
 			} else {
 				return false;
@@ -61,7 +61,7 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool cnxEEPlateStiffener_Visible() {
 			//displayed	IncludeStiffener? or extended eight bolts?
-			if (IncludeStiffener || (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.EightBolts)) {
+			if (IncludeStiffener || (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Eight)) {
 				return true;
 			} else {
 				return false;
@@ -104,7 +104,7 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool FourBoltsH_Visible() {
 			//displayed	FourBoltsEndPlate is FourBolts
-			if (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.FourBolts) {
+			if (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Four) {
 				return true;
 			} else {
 				return false;
@@ -112,7 +112,7 @@ namespace AISCConnectionDesign.Connections
 		}
 		public bool EightBoltsH_Visible() {
 			//displayed	FourBoltsEndPlate is EightBolts
-			if (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.EightBolts) {
+			if (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Eight) {
 				return true;
 			} else {
 				return false;
@@ -125,7 +125,7 @@ namespace AISCConnectionDesign.Connections
 		public bool DistanceToBoltH0_Visible() {
 			//displayed	PlateBehaviour is BeamConnection
 			//and	FourBoltsEndPlate is FourBolts
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.FourBolts) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Four) {
 				return true;
 			} else {
 				return false;
@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.Connections
 		public bool DistanceToBoltH1_Visible() {
 			//displayed	PlateBehaviour is BeamConnection
 			//and	FourBoltsEndPlate is FourBolts or EightBolts
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.FourBolts || FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.EightBolts)) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && (FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Four || FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Eight)) {
 				return true;
 			} else {
 				return false;
@@ -147,7 +147,7 @@ namespace AISCConnectionDesign.Connections
 		public bool DistanceToBoltH2_Visible() {
 			//displayed	PlateBehaviour is BeamConnection
 			//and	FourBoltsEndPlate is EightBolts
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.EightBolts) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Eight) {
 				return true;
 			} else {
 				return false;
@@ -156,7 +156,7 @@ namespace AISCConnectionDesign.Connections
 		public bool DistanceToBoltH3_Visible() {
 			//displayed	PlateBehaviour is BeamConnection
 			//and	FourBoltsEndPlate is EightBolts
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.EightBolts) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Eight) {
 				return true;
 			} else {
 				return false;
@@ -165,7 +165,7 @@ namespace AISCConnectionDesign.Connections
 		public bool DistanceToBoltH4_Visible() {
 			//displayed	PlateBehaviour is BeamConnection
 			//and	FourBoltsEndPlate is EightBolts
-			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.EightBolts) {
+			if (PlateBehaviour == SteelFrameConnectionElements.MEPConnectionDesignType.BeamConnection && FourBoltsEndPlate == SteelFrameConnectionElements.MEPBoltConfiguration.Eight) {
 				return true;
 			} else {
 				return false;

@@ -38,15 +38,15 @@ namespace AISCConnectionDesign.Connections
                     // Fails with 17 unless the plate is unstiffened with a prismatic beam, or
                     // stiffened without seismic provisions. A stiffened plate with seismic
                     // provisions on is therefore rejected for this field.
-                    if ((PlateBehaviour != MEPConnectionDesignType.Unstiffened || BeamType != MemberSectionType.Prismatic)
-                        && (PlateBehaviour != MEPConnectionDesignType.Stiffened || SeismicProvisions))
+                    if ((PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP || BeamType != MemberSectionType.Prismatic)
+                        && (PlateBehaviour != MEPConnectionDesignType.Stiffened_MEP || SeismicProvisions))
                         return 17;
                     break;
                 case 12:
                     // Fails with 17 unless the plate is stiffened, or unstiffened with a prismatic
                     // beam.
-                    if (PlateBehaviour != MEPConnectionDesignType.Stiffened
-                        && (PlateBehaviour != MEPConnectionDesignType.Unstiffened || BeamType != MemberSectionType.Prismatic))
+                    if (PlateBehaviour != MEPConnectionDesignType.Stiffened_MEP
+                        && (PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP || BeamType != MemberSectionType.Prismatic))
                         return 17;
                     break;
                 case 13:
@@ -57,7 +57,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;//Select a section.
                     else if (mDatabase.Sections[BeamSectionTapered] == null)
                         return 55;//Failed to retrieve article. Review database.
-                    else if (!MatchesShape(BeamSectionTapered, SectionShapes.I_shape))
+                    else if (!MatchesShape(BeamSectionTapered, SectionShapes.I))
                         return 25;//Beam section should be W section.
                     break;
                 case 14:
@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     else if (mDatabase.Sections[BeamSection] == null)
                         return 55;
-                    else if (!MatchesShape(BeamSection, SectionShapes.I_shape))
+                    else if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 33;//Beam section should be W section.
                     break;
                 case 15:
@@ -98,16 +98,16 @@ namespace AISCConnectionDesign.Connections
                         return 0;//Only one of "Beam Skew Angle" or "Beam Slope Angle" can be greater or equal than zero. No nonzero permitted simultaneously.
                     else if (!IsAngleLessThan(SkewAngle, 60))
                         return 34;//Beam skew angle must be 0<= angle < 60.
-                    else if (PlateBehaviour != MEPConnectionDesignType.Stiffened
-                            && (PlateBehaviour != MEPConnectionDesignType.Unstiffened || FourBoltsEndPlate != MEPBoltConfiguration.FourBolts))
+                    else if (PlateBehaviour != MEPConnectionDesignType.Stiffened_MEP
+                            && (PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP || FourBoltsEndPlate != MEPBoltConfiguration.Four))
                         if (!HasNoneAngle(SkewAngle, SlopeAngle))
                             return 51;//Beam slope angle must be 0.
                     // Returns 52 only when the plate is stiffened or the stiffener flag is set,
                     // some angle is nonzero, and the skew angle is nonzero. A nonzero slope alone
                     // never triggers 52 for this field.
-                    if (PlateBehaviour != MEPConnectionDesignType.Unstiffened || IncludeStiffener)
+                    if (PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP || IncludeStiffener)
                         if (!HasNoneAngle(SkewAngle, SlopeAngle))
-                            if (PlateBehaviour != MEPConnectionDesignType.Stiffened || IncludeStiffener)
+                            if (PlateBehaviour != MEPConnectionDesignType.Stiffened_MEP || IncludeStiffener)
                                 if (!HasNoneAngle(SkewAngle, 0))
                                     return 52;//Top or bottom flange stiffeners rotation angles have no effect when beam is not skewed or slopped.
                     break;
@@ -118,15 +118,15 @@ namespace AISCConnectionDesign.Connections
                         return 0;//Only one of "Beam Skew Angle" or "Beam Slope Angle" can be greater or equal than zero. No nonzero permitted simultaneously.
                     else if (!IsAngleLessThan(SlopeAngle, 45))
                         return 34;//Beam slope angle must be 0<= angle < 45.
-                    else if (PlateBehaviour != MEPConnectionDesignType.Stiffened
-                           && (PlateBehaviour != MEPConnectionDesignType.Unstiffened || FourBoltsEndPlate != MEPBoltConfiguration.FourBolts))
+                    else if (PlateBehaviour != MEPConnectionDesignType.Stiffened_MEP
+                           && (PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP || FourBoltsEndPlate != MEPBoltConfiguration.Four))
                         if (!HasNoneAngle(SkewAngle, SlopeAngle))
                             return 51;//Beam skew angle must be 0.
                     // Unlike the skew case, 52 here needs a non-stiffened plate: either a plate
                     // that is not unstiffened, or an unstiffened plate with the stiffener flag
                     // set.
-                    if (PlateBehaviour != MEPConnectionDesignType.Stiffened
-                        && (PlateBehaviour != MEPConnectionDesignType.Unstiffened || IncludeStiffener))
+                    if (PlateBehaviour != MEPConnectionDesignType.Stiffened_MEP
+                        && (PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP || IncludeStiffener))
                         if (!HasNoneAngle(SkewAngle, SlopeAngle))
                             return 52;//Top or bottom flange stiffeners rotation angles have no effect when beam is not skewed or slopped.
                     // The inner !SeismicProvisions test is always false inside this block. The
@@ -139,7 +139,7 @@ namespace AISCConnectionDesign.Connections
 
                 case 23:
                     // Validates BeamSection, not HaunchSection, under the haunch message.
-                    if (!MatchesShape(BeamSection, SectionShapes.I_shape))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 22;//Haunch section should be W section.
 
                     break;
@@ -148,7 +148,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     else if (mDatabase.Sections[HaunchSection] == null)
                         return 55;
-                    else if (!MatchesShape(HaunchSection, SectionShapes.I_shape) && !MatchesShape(HaunchSection, SectionShapes.HSS))
+                    else if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.HSS))
                         return 44;//Haunch section should be W section or rectangular box tube.
                     break;
                 case 25:
@@ -173,7 +173,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;//Select a beam section.
                     else if (mDatabase.Sections[LeftBeamSection] == null)
                         return 55;//Failed to retrieve article. Review Database user input and Database file.
-                    else if (!MatchesShape(LeftBeamSection, SectionShapes.I_shape))
+                    else if (!MatchesShape(LeftBeamSection, SectionShapes.I))
                         return 33;//Beam section should be W section.
                     break;
                 case 32:
@@ -181,7 +181,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     else if (mDatabase.Sections[LeftBeamSectionTapered] == null)
                         return 55;
-                    else if (!MatchesShape(LeftBeamSectionTapered, SectionShapes.I_shape))
+                    else if (!MatchesShape(LeftBeamSectionTapered, SectionShapes.I))
                         return 25;//Beam section should be W section.
                     break;
                 case 33:
@@ -220,7 +220,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;//Select a haunch section.
                     else if (mDatabase.Sections[LeftHaunchSection] == null)
                         return 55;//Failed to retrieve article. Review Database user input and Database file.
-                    else if (!MatchesShape(LeftHaunchSection, SectionShapes.I_shape) && !MatchesShape(LeftHaunchSection, SectionShapes.HSS))
+                    else if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.HSS))
                         return 44;//Haunch section should be I section or Box.
                     break;
                 case 40:
@@ -265,17 +265,17 @@ namespace AISCConnectionDesign.Connections
                         return 56;//Select a section.
                     else if (mDatabase.Sections[SupportSection] == null)
                         return 55;
-                    else if (!MatchesShape(SupportSection, SectionShapes.I_shape, SectionShapes.Cruciform))
+                    else if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Cruciform))
                         return 32;//Passed section shape is not valid.
-                    else if (!MatchesShape(SupportSection, SectionShapes.I_shape))
+                    else if (!MatchesShape(SupportSection, SectionShapes.I))
                         if (!MatchesShape(SupportSection, SectionShapes.Cruciform) || (SeismicProvisions && SeismicProvisions && SeismicLoadResistingSystem != MomentFrameType.SMF))
                             return 21;//Only Column type W sections (W+, HSS+) can be used for seismic provision - "Seismic Load Resisting System" must be "SMF".
                     
                     // This check is separate from the chain above, so it runs after it: a
                     // cruciform column is accepted only with an unstiffened plate and otherwise
                     // gets 20.
-                    if (!MatchesShape(SupportSection, SectionShapes.I_shape))
-                        if (!MatchesShape(SupportSection, SectionShapes.Cruciform) || PlateBehaviour != MEPConnectionDesignType.Unstiffened)
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
+                        if (!MatchesShape(SupportSection, SectionShapes.Cruciform) || PlateBehaviour != MEPConnectionDesignType.Unstiffened_MEP)
                             return 20;//Column section should be W+ section.
                     break;
                 case 54:

@@ -59,19 +59,19 @@ namespace AISCConnectionDesign.Connections
             Tp = Quantity.ParsePersistenceString("1.0 in");
             EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
             EndPlateBoltsBoltHT = HoleTypes.Standard;
-            EndPlateBoltsBoltVertSlot = SlotDirection.LONG;
-            BeamTopFlangeWeldType = WeldTypeDraw.FILLET;
+            EndPlateBoltsBoltVertSlot = SlotDirection.Long;
+            BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
             // A value of 4 in sixteenths gives a 1/4 weld size.
             BeamTopFlangeWeldD = 4;
-            BeamBottomFlangeWeldType = WeldTypeDraw.FILLET;
+            BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
             BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
             BeamBottomFlangeWeldD = 4;
             WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldD = 4;
             Bolt = mDatabase.Bolts.Default.Name;
             ColumnPlateBoltsBoltHT = HoleTypes.Standard;
-            ColumnPlateBoltsBoltVertSlot = SlotDirection.LONG;
+            ColumnPlateBoltsBoltVertSlot = SlotDirection.Long;
             SpaH = Quantity.ParsePersistenceString("5.5 in");
             SpaV = Quantity.ParsePersistenceString("2.5 in");
             Lev = Quantity.ParsePersistenceString("1.75 in");
@@ -468,13 +468,13 @@ namespace AISCConnectionDesign.Connections
                     // any other hole type it is ignored.
                     return EndPlateBoltsBoltHT == HoleTypes.SSLTPS || EndPlateBoltsBoltHT == HoleTypes.SSLTPL;
                 case Data.BEAM_TOP_FLANGE_WELD:
-                    return BeamTopFlangeWeldType == WeldTypeDraw.FILLET;
+                    return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
                 case Data.BEAM_TOP_FLANGE_WELD_D:
-                    return BeamTopFlangeWeldType == WeldTypeDraw.FILLET;
+                    return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
                 case Data.BEAM_BOTTOM_FLANGE_WELD:
-                    return BeamBottomFlangeWeldType == WeldTypeDraw.FILLET;
+                    return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
                 case Data.BEAM_BOTTOM_FLANGE_WELD_D:
-                    return BeamBottomFlangeWeldType == WeldTypeDraw.FILLET;
+                    return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
                 case Data.COLUMN_PLATE_BOLTS_VS:
                     return ColumnPlateBoltsBoltHT == HoleTypes.SSLTPS || ColumnPlateBoltsBoltHT == HoleTypes.SSLTPL;
                 case Data.COLUMN_PLATE_BOLTS_V:
@@ -599,7 +599,7 @@ namespace AISCConnectionDesign.Connections
             // These settings are fixed for this connection type and are not user inputs: a
             // two-bolt end plate layout, a double end plate, a column web support, no stiffener,
             // two bolt columns and FML plate behaviour.
-            AsMomentEndPlateJointObsolete.FourBoltsEndPlate = MEPBoltConfiguration.TWO;
+            AsMomentEndPlateJointObsolete.FourBoltsEndPlate = MEPBoltConfiguration.TwoBoltsPerRow;
             AsMomentEndPlateJointObsolete.DoubleEndPlate = true;
             AsMomentEndPlateJointObsolete.SupportPositionType = JointType.CHA1;  //It's the only posibility for columns
             AsMomentEndPlateJointObsolete.IncludeStiffener = false;  
@@ -1032,9 +1032,9 @@ namespace AISCConnectionDesign.Connections
         /// These two helpers return true when the weld type is not FILLET, while IsActive enables
         /// the weld size only for FILLET.
         /// </summary>
-        public bool BeamTopFlangeWeldD_Visible() => BeamTopFlangeWeldType != WeldTypeDraw.FILLET;
+        public bool BeamTopFlangeWeldD_Visible() => BeamTopFlangeWeldType != WeldTypeDraw.Fillet;
         
-        public bool BeamBottomFlangeWeldD_Visible() => BeamBottomFlangeWeldType != WeldTypeDraw.FILLET;
+        public bool BeamBottomFlangeWeldD_Visible() => BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
         #endregion
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace AISCConnectionDesign.Connections
             EndPlateBoltsBoltHT = HoleTypes.Standard;
             // The default hole type is standard, so this slot direction is inactive (ID 39 needs
             // LSL or LSS) until the hole type changes. The value is still saved and copied.
-            EndPlateBoltsBoltVertSlot = SlotDirection.LongHoleHorizontal;
+            EndPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
             FlushExtensionDistance = Quantity.ParsePersistenceString("1.0 in");
             BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;

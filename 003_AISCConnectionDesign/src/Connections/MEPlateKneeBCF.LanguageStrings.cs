@@ -1370,9 +1370,9 @@ namespace AISCConnectionDesign.Connections
 			IModelJointBeamColumnFlange MODEL = ModelJoint as IModelJointBeamColumnFlange;
 
 			List<int> Results = new List<int>();
-			if (MODEL.Column.MemberType != MemberSectionType.WF)
+			if (MODEL.Column.MemberType != MemberSectionType.IShape)
 				Results.Add(63);
-			if (MODEL.Beam.MemberType != MemberSectionType.WF)
+			if (MODEL.Beam.MemberType != MemberSectionType.IShape)
 				Results.Add(63);
 			if (MODEL.Beam.SkewAngle > 0.0)
 				Results.Add(8);

@@ -103,7 +103,7 @@ namespace AISCConnectionDesign.Connections
             ColumnEnd = false;
             // Angles are the default connector. IsActive therefore starts with the angle inputs
             // (PelriMex 33 and 35) on and the tee input (ID 34) off.
-            PRAngle = PRConnectorType.PRL;
+            PRAngle = PRConnectorType.Angle;
             TopLPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopLAngle = mDatabase.Sections.DefaultL.Name;
             Tee = mDatabase.Sections.DefaultT.Name;
@@ -164,7 +164,7 @@ namespace AISCConnectionDesign.Connections
             // With None, the web panel-zone inputs (PelriMex 77 to 86) are off until a doubler or
             // diagonal type is chosen.
             WebPanelZoneStiffenersType = WebStiffenerType.None;
-            DoublerLocation = WebDoublerLocation.Above;
+            DoublerLocation = WebDoublerLocation.Top;
             DoublersFlush = false;
             WebStiffenerWidth = Quantity.ParsePersistenceString("5 in");
             WebStiffenerTp = Quantity.ParsePersistenceString("0.5 in");
@@ -579,8 +579,8 @@ namespace AISCConnectionDesign.Connections
                     // && binds tighter than ||, so this reads: up to 2 rows for angles, or up to 4
                     // rows for tees. For example, 3 rows pass with tees but return 60 with angles.
                     // Any other connector type always returns 60.
-                    if (TopLBoltsbeamNrow <= 2 && PRAngle == PRConnectorType.PRL ||
-                        TopLBoltsbeamNrow <= 4 && PRAngle == PRConnectorType.PRT)
+                    if (TopLBoltsbeamNrow <= 2 && PRAngle == PRConnectorType.Angle ||
+                        TopLBoltsbeamNrow <= 4 && PRAngle == PRConnectorType.Tee)
                         break;
 
                     return 60;
@@ -968,15 +968,15 @@ namespace AISCConnectionDesign.Connections
                 case 33:
                     // PelriMex 33 and 35 (angle section and short-side orientation) apply to angles
                     // only. ID 34 (tee section) applies to tees only.
-                    return PRAngle == PRConnectorType.PRL;
+                    return PRAngle == PRConnectorType.Angle;
                 case 34:
-                    return PRAngle == PRConnectorType.PRT;
+                    return PRAngle == PRConnectorType.Tee;
                 case 35:
-                    return PRAngle == PRConnectorType.PRL;
+                    return PRAngle == PRConnectorType.Angle;
                 case 37:
                     // The tee length on the beam is used only for tees with the welded beam-side
                     // type.
-                    return PRAngle == PRConnectorType.PRT && TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
+                    return PRAngle == PRConnectorType.Tee && TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
                 case 38:
                     return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
                 case 39:
@@ -1012,10 +1012,10 @@ namespace AISCConnectionDesign.Connections
                     return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
                 case 52:
                     // The fillet arrangement applies only to welded angles, not tees.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded && !(PRAngle == PRConnectorType.PRT);
+                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded && !(PRAngle == PRConnectorType.Tee);
                 case 53:
                     // The weld setback also requires the square-corner flange arrangement.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded && Arrange == FilletArrangeType.FlangesFlangesSquareCorners && !(PRAngle == PRConnectorType.PRT);
+                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded && Arrange == FilletArrangeType.FlangesFlangesSquareCorners && !(PRAngle == PRConnectorType.Tee);
                 case 57:
                     // This follows the 4-column rule for the second support-side spacing.
                     return TopLPlateBoltsNcol == 4;
@@ -2256,27 +2256,27 @@ namespace AISCConnectionDesign.Connections
 
         public bool CnxPRL_Visible()
         {
-            return (PRAngle == PRConnectorType.PRL);
+            return (PRAngle == PRConnectorType.Angle);
         }
 
         public bool CnxPRT_Visible()
         {
-            return (PRAngle == PRConnectorType.PRT);
+            return (PRAngle == PRConnectorType.Tee);
         }
 
         public bool PRConnectorLength_Visible()
         {
-            return (PRAngle == PRConnectorType.PRL);
+            return (PRAngle == PRConnectorType.Angle);
         }
 
         public bool ConnectorLengthOnBeam_Visible()
         {
-            return (PRAngle == PRConnectorType.PRT);
+            return (PRAngle == PRConnectorType.Tee);
         }
 
         public bool ConnectorLengthOnSupport_Visible()
         {
-            return (PRAngle == PRConnectorType.PRT);
+            return (PRAngle == PRConnectorType.Tee);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace AISCConnectionDesign.Connections
             SkewAngle = 0;
             SlopeAngle = 0;
             ConnEcc = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in");
-            BeamFlangePosition = BuiltUpIFlangePosition.Center;
+            BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
             Rotation = SectionRotationAngle.NegligibleAngle;
             // With all four cope dimensions at zero, none of the cope visibility methods return
             // true, so the beam starts uncoped.
@@ -64,7 +64,7 @@ namespace AISCConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Center;
+            SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
             plateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PosC = ConnectionPosition.CenterLocated;

@@ -14,6 +14,9 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
+using HoleTypes = SteelFrameConnectionElements.HoleTypes;
+using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
+using SlotDirection = SteelFrameConnectionElements.SlotDirection;
 
 namespace AISCConnectionDesign.Connections 
 {
@@ -198,7 +201,7 @@ namespace AISCConnectionDesign.Connections
 	    SlopeAngle = 0;
       ConnEcc = Quantity.ParsePersistenceString("0 in");
 	    BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
-	    Rotation = SectionRotationAngle.NONE;
+	    Rotation = SectionRotationAngle.Angle_0;
 	    BeamBraced = false;
       Dc1 = Quantity.ParsePersistenceString("0 in");
       Ct = Quantity.ParsePersistenceString("0 in");
@@ -208,10 +211,10 @@ namespace AISCConnectionDesign.Connections
 	    SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 	    ColumnEnd = false;
 	    SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
-	    SinglePlateType = SinglePlateTypes.STANDARD;
+	    SinglePlateType = SinglePlateTypes.Standard;
       plateTp = Quantity.ParsePersistenceString("0.25 in");
 	    PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-	    PosC = ConnectionPosition.WEB;
+	    PosC = ConnectionPosition.Web;
       DistTopPlateEdge = Quantity.ParsePersistenceString("2.5 in");
       Bolt = mDatabase.Bolts.Default.Name;
 	    // The default of 2 rows is the smallest value that HasError accepts for Nrow.
@@ -348,7 +351,7 @@ namespace AISCConnectionDesign.Connections
         // The same tolerance applies here, so the slope limit is 45 degrees plus MathEx.ZERO.
         if (Math.Abs(SlopeAngle) >= (45.0 + MathEx.ZERO)) return 34;
         if (!(System.Math.Abs(SlopeAngle) > MathEx.ZERO) || (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND)
-          && (!MatchesShape(SupportSection, SectionShapes.I) || SinglePlateType != SinglePlateTypes.STANDARD)))
+          && (!MatchesShape(SupportSection, SectionShapes.I) || SinglePlateType != SinglePlateTypes.Standard)))
           if (Math.Abs(SlopeAngle) >= 1.0) return 65;
         break;
       case 19:
@@ -449,26 +452,26 @@ namespace AISCConnectionDesign.Connections
       case 10: return Math.Abs(SlopeAngle) < 1.0;
       // This input needs a moment connection, a slope under 1 degree, an I-shape support and an
       // extended plate, all together.
-      case 11: return MomentConnection && (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I) && (SinglePlateType == SinglePlateTypes.EXTENDED);
-      case 15: return (SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I);
+      case 11: return MomentConnection && (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I) && (SinglePlateType == SinglePlateTypes.Extended);
+      case 15: return (SinglePlateType == SinglePlateTypes.Extended) && MatchesShape(SupportSection, SectionShapes.I);
       case 16: return MatchesShape(BeamSection, SectionShapes.I);
       case 17: return MatchesShape(BeamSection, SectionShapes.I);
       case 19: return false;
       case 20: return MatchesShape(BeamSection, SectionShapes.T_SHAPE);
-      case 21: return (SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I);
+      case 21: return (SinglePlateType == SinglePlateTypes.Extended) && MatchesShape(SupportSection, SectionShapes.I);
       case 28: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND);
       case 29: return false;
       case 30: return (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I);
       case 34: return PosC == ConnectionPosition.TopLocated;
       // The column count is editable under the two-case eccentricity method, or for an extended
       // plate on an I-shape support.
-      case 37: return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I));
+      case 37: return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) || ((SinglePlateType == SinglePlateTypes.Extended) && MatchesShape(SupportSection, SectionShapes.I));
 	  // Horizontal spacing is only meaningful when there is more than one bolt column.
-	  case 38: return ((CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) && (Ncol > 1)) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I) && (Ncol > 1));
+	  case 38: return ((CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) && (Ncol > 1)) || ((SinglePlateType == SinglePlateTypes.Extended) && MatchesShape(SupportSection, SectionShapes.I) && (Ncol > 1));
       case 43: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE;
       // The slot direction applies only to slotted or oversized holes.
-      case 45: return (PlateBoltsHT == HoleTypes.SLOTTED) || (PlateBoltsHT == HoleTypes.Oversize);
-      case 47: return (BeamPlateBoltsHT == HoleTypes.SLOTTED) || (BeamPlateBoltsHT == HoleTypes.Oversize);
+      case 45: return (PlateBoltsHT == HoleTypes.Slotted) || (PlateBoltsHT == HoleTypes.Oversize);
+      case 47: return (BeamPlateBoltsHT == HoleTypes.Slotted) || (BeamPlateBoltsHT == HoleTypes.Oversize);
       default: return base.IsActive(ID);
       }
     }
@@ -1076,7 +1079,7 @@ namespace AISCConnectionDesign.Connections
     public bool CnxSinglePlateColWeb_Visible()
     {
       return MatchesShape(SupportSection, SectionShapes.I)
-        && (SinglePlateType == SinglePlateTypes.STANDARD);
+        && (SinglePlateType == SinglePlateTypes.Standard);
     }
     public bool CnxSinglePlateColFlangeHSSRect_Visible()
     {
@@ -1089,7 +1092,7 @@ namespace AISCConnectionDesign.Connections
     public bool cnxExtendedSinglePlateColWeb_Visible()
     {
       return MatchesShape(SupportSection, SectionShapes.I)
-        && (SinglePlateType == SinglePlateTypes.EXTENDED);
+        && (SinglePlateType == SinglePlateTypes.Extended);
     }
     /// <summary>
     /// Shows the top-cope picture only when the top cope has both depth and length and the bottom

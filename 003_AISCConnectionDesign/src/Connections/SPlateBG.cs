@@ -57,7 +57,7 @@ namespace AISCConnectionDesign.Connections
             SkewAngle = 0.0;
             SlopeAngle = 0.0;
             BeamFlangePosition = BuiltUpIFlangePosition.Right;
-            Rotation = SectionRotationAngle.NoRotation;
+            Rotation = SectionRotationAngle.Angle_0;
             BeamBraced = false;
             Dc1 = Quantity.ParsePersistenceString("0 in");
             Ct = Quantity.ParsePersistenceString("0 in");

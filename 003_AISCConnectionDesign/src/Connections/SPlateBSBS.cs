@@ -239,7 +239,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[LMemberSection] == null) return 55;
                     // Only W and M shapes are accepted for the beams. A section that exists in the
                     // database but has another shape gives code 73, not 55.
-                    if (!MatchesShape(LMemberSection, SectionShapes.I, SectionShapes.MShape)) return 73;
+                    if (!MatchesShape(LMemberSection, SectionShapes.I, SectionShapes.M)) return 73;
                     break;
 
                 case 9:
@@ -257,7 +257,7 @@ namespace AISCConnectionDesign.Connections
                 case 12:
                     if (string.IsNullOrWhiteSpace(RMemberSection)) return 56;
                     if (mDatabase.Sections[RMemberSection] == null) return 55;
-                    if (!MatchesShape(RMemberSection, SectionShapes.I, SectionShapes.MShape)) return 73;
+                    if (!MatchesShape(RMemberSection, SectionShapes.I, SectionShapes.M)) return 73;
                     break;
 
                 case 13:
@@ -482,9 +482,9 @@ namespace AISCConnectionDesign.Connections
                 case 10: return false;
                 // Beam rotation is only offered for M shapes. For W shapes it is inactive and
                 // keeps whatever value it holds.
-                case 11: return MatchesShape(LMemberSection, SectionShapes.MShape);
+                case 11: return MatchesShape(LMemberSection, SectionShapes.M);
                 case 14: return false;
-                case 15: return MatchesShape(RMemberSection, SectionShapes.MShape);
+                case 15: return MatchesShape(RMemberSection, SectionShapes.M);
                 // The distance to the top edge only applies when the connection is placed at the
                 // top. Centered, the default, ignores it.
                 case 20: return PosC == ConnectionPosition.TopLocated;

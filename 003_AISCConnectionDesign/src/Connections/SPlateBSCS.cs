@@ -93,10 +93,10 @@ namespace AISCConnectionDesign.Connections
             // efR through HasError(43).
             efL = Quantity.ParsePersistenceString("1.75 in");
             LPlateBoltsBoltHT = HoleTypes.Standard;
-            LPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
+            LPlateBoltsBoltVertSlot = SlotDirection.NONE;
             LMemberPlateBoltsBoltHT = HoleTypes.Standard;
-            LmemberPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
-            LMemberPlateWeldsArrangef = FilletArrangeType.DOUBLE_SIDED;
+            LmemberPlateBoltsBoltVertSlot = SlotDirection.NONE;
+            LMemberPlateWeldsArrangef = FilletArrangeType.DoubleSided;
             LMemberPlateWeldsWeld = mDatabase.Welds.Default.Name;
             // Weld size is an integer count of sixteenths. The editor shows it with a "/16"
             // suffix, so the default 3 means 3/16.
@@ -111,10 +111,10 @@ namespace AISCConnectionDesign.Connections
             RPlateLeh = Quantity.ParsePersistenceString("1.25 in");
             efR = Quantity.ParsePersistenceString("1.75 in");
             RPlateBoltsBoltHT = HoleTypes.Standard;
-            RPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
+            RPlateBoltsBoltVertSlot = SlotDirection.NONE;
             RMemberPlateBoltsBoltHT = HoleTypes.Standard;
-            RmemberPlateBoltsBoltVertSlot = SlotDirection.NOTAPPLY;
-            RMemberPlateWeldsArrangef = FilletArrangeType.DOUBLE_SIDED;
+            RmemberPlateBoltsBoltVertSlot = SlotDirection.NONE;
+            RMemberPlateWeldsArrangef = FilletArrangeType.DoubleSided;
             RMemberPlatePlateWeldsWeld = mDatabase.Welds.Default.Name;
             RMemberPlatePlateWeldsWeldD = 3;
         }
@@ -555,7 +555,7 @@ namespace AISCConnectionDesign.Connections
                            LMemberPlateBoltsBolted == ConnectionTypes.Bolted && RMemberPlateBoltsBolted == ConnectionTypes.Welded;
 
                 case 18:
-                    return ((LMemberPlateBoltsBolted == ConnectionTypes.Welded && LMemberPlateWeldsArrangef == FilletArrangeType.NONE) || (RMemberPlateBoltsBolted == ConnectionTypes.Welded && RMemberPlateWeldsArrangef == FilletArrangeType.NONE)) && !SymmetricalConnection;
+                    return ((LMemberPlateBoltsBolted == ConnectionTypes.Welded && LMemberPlateWeldsArrangef == FilletArrangeType.None) || (RMemberPlateBoltsBolted == ConnectionTypes.Welded && RMemberPlateWeldsArrangef == FilletArrangeType.None)) && !SymmetricalConnection;
                 case 19:
                     return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
@@ -593,13 +593,13 @@ namespace AISCConnectionDesign.Connections
                 case 29:
                     // The slot direction applies only to oversize or slotted holes. With a
                     // standard hole it is ignored.
-                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && (LPlateBoltsBoltHT == HoleTypes.Oversize || LPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && (LPlateBoltsBoltHT == HoleTypes.Oversize || LPlateBoltsBoltHT == HoleTypes.Slotted);
 
                 case 30:
                     return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection;
 
                 case 31:
-                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && (LMemberPlateBoltsBoltHT == HoleTypes.Oversize || LMemberPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                    return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted || SymmetricalConnection) && (LMemberPlateBoltsBoltHT == HoleTypes.Oversize || LMemberPlateBoltsBoltHT == HoleTypes.Slotted);
 
                 case 32:
                     // The top weld fields only apply for a welded top in an unsymmetrical
@@ -647,14 +647,14 @@ namespace AISCConnectionDesign.Connections
 
                 case 45:
                     return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted &&
-                           (RPlateBoltsBoltHT == HoleTypes.Oversize || RPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                           (RPlateBoltsBoltHT == HoleTypes.Oversize || RPlateBoltsBoltHT == HoleTypes.Slotted);
 
                 case 46:
                     return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 
                 case 47:
                     return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Bolted &&
-                           (RMemberPlateBoltsBoltHT == HoleTypes.Oversize || RMemberPlateBoltsBoltHT == HoleTypes.SLOTTED);
+                           (RMemberPlateBoltsBoltHT == HoleTypes.Oversize || RMemberPlateBoltsBoltHT == HoleTypes.Slotted);
 
                 case 48:
                     return !SymmetricalConnection && RMemberPlateBoltsBolted == ConnectionTypes.Welded;

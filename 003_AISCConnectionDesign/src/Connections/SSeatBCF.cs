@@ -183,7 +183,7 @@ namespace AISCConnectionDesign.Connections
             
         SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             
-        Stiffener = StiffenerTypes.Unstiffened;
+        Stiffener = StiffenerTypes.None;
             
         Bolted = ConnectionTypes.Shop;
             
@@ -234,7 +234,7 @@ namespace AISCConnectionDesign.Connections
         // ObtainEditionVariableData shows, so 2 stands for 2/16 in. HasError rejects zero or less.
         SupportPlateWeldsWeldD = 2;
             
-        TopAngleLocation = AngleLocation.Bot;
+        TopAngleLocation = AngleLocation.Bottom;
             
         TopAAngle = mDatabase.Sections.DefaultL.Name;
             
@@ -782,9 +782,9 @@ namespace AISCConnectionDesign.Connections
                       
             case 17: return ((Stiffener == StiffenerTypes.DoubleStiffened) || (MatchesShape(SupportSection, SectionShapes.C)));
                       
-            case 18: return ((Stiffener == StiffenerTypes.Unstiffened) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 18: return ((Stiffener == StiffenerTypes.None) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 19: return ((Stiffener == StiffenerTypes.Unstiffened) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 19: return ((Stiffener == StiffenerTypes.None) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 20: return ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
@@ -797,35 +797,35 @@ namespace AISCConnectionDesign.Connections
             case 24:
                 // Seat plate thickness applies to every stiffener type except a field-bolted knee,
                 // and it always applies on a C support.
-                return ((((Stiffener == StiffenerTypes.DoubleStiffened) || (Stiffener == StiffenerTypes.Unstiffened)) 
+                return ((((Stiffener == StiffenerTypes.DoubleStiffened) || (Stiffener == StiffenerTypes.None)) 
                                 || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) 
                                 || (MatchesShape(SupportSection, SectionShapes.C)));
                       
             // Settings 25 to 33 cover the bolts from the stiffener to the support. They apply only
             // on a W support that is unstiffened or has a shop-connected knee.
-            case 25: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 25: return (((Stiffener == StiffenerTypes.None) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 26: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 26: return (((Stiffener == StiffenerTypes.None) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 27: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 27: return (((Stiffener == StiffenerTypes.None) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 28: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 28: return (((Stiffener == StiffenerTypes.None) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 29: return (((Stiffener != StiffenerTypes.DoubleStiffened)) && (MatchesShape(SupportSection, SectionShapes.I)) && (Bolted == ConnectionTypes.Shop));
                       
-            case 30: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 30: return (((Stiffener == StiffenerTypes.None) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 31:
                 // The slot direction only matters for the notched long slot hole types.
-                return (((Stiffener == StiffenerTypes.Unstiffened) 
+                return (((Stiffener == StiffenerTypes.None) 
                             || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) 
                             && ((SangleHT == HoleTypes.NotchedLongSlotBacktoback) || (SangleHT == HoleTypes.NotchedLongSlotJustified)) 
                             && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 32: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
+            case 32: return (((Stiffener == StiffenerTypes.None) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 33:
-                return (((Stiffener == StiffenerTypes.Unstiffened) 
+                return (((Stiffener == StiffenerTypes.None) 
                             || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) 
                             && ((BoltsBoltHT == HoleTypes.NotchedLongSlotBacktoback) || (BoltsBoltHT == HoleTypes.NotchedLongSlotJustified)) 
                             && (MatchesShape(SupportSection, SectionShapes.I)));
@@ -1623,7 +1623,7 @@ namespace AISCConnectionDesign.Connections
         
         public bool CnxSeatedSt11_Visible()
         {
-             return ((MatchesShape(SupportSection, SectionShapes.I)) && (Stiffener == StiffenerTypes.Unstiffened));
+             return ((MatchesShape(SupportSection, SectionShapes.I)) && (Stiffener == StiffenerTypes.None));
         }
         
         public bool CnxSeatedSt21_Visible()

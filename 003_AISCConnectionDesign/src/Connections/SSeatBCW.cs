@@ -80,7 +80,7 @@ namespace AISCConnectionDesign.Connections
 			// Weld sizes are whole numbers that ObtainEditionVariableData shows with a "/16"
 			// suffix, so 2 is displayed as "2" followed by "/16".
 			SupportPlateWeldsWeldD = 2;
-			TopAngleLocation = AngleLocation.TopFlange;
+			TopAngleLocation = AngleLocation.Top;
 			TopAAngle = mDatabase.Sections.DefaultL.Name;
 			TopAPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			C = Quantity.ParsePersistenceString("4 in");

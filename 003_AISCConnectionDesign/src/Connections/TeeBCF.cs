@@ -87,12 +87,12 @@ namespace AISCConnectionDesign.Connections
             BeamSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
             BeamPlateBoltsBoltHT = HoleTypes.Standard;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.LongVert;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             BeamSidePlateBoltHT = HoleTypes.Standard;
-            BeamSidePlateBoltVertSlot = SlotDirection.LongVert;
+            BeamSidePlateBoltVertSlot = SlotDirection.Vertical;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldD = 3;
-            BeamPlateWeldsArrangef = FilletArrangeType.Fillet2Sides;
+            BeamPlateWeldsArrangef = FilletArrangeType.BothSides;
             SupportPlateBoltsBolted = ConnectionTypes.ShopConnection;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNrow = 2;
@@ -100,9 +100,9 @@ namespace AISCConnectionDesign.Connections
             SupSidePlateLev = Quantity.ParsePersistenceString("1.25 in");
             SupSidePlateLeh = Quantity.ParsePersistenceString("1.25 in");
             SupportPlateBoltsBoltHT = HoleTypes.Standard;
-            SupportPlateBoltsBoltVertSlot = SlotDirection.LongVert;
+            SupportPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             SupSidePlateBoltHT = HoleTypes.Standard;
-            SupSidePlateBoltVertSlot = SlotDirection.LongVert;
+            SupSidePlateBoltVertSlot = SlotDirection.Vertical;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldD = 3;
         }
@@ -196,7 +196,7 @@ namespace AISCConnectionDesign.Connections
                 case 8: 
                     if (String.IsNullOrWhiteSpace(BeamSection)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Sections[BeamSection] == null) return (Int32)ValidationErrors.NoRow;
-                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.I_Shaped, SectionShapes.HSS_CALVALIN }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
+                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.IShaped, SectionShapes.HSS_CALVALIN }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
                 case 9:
                     if (String.IsNullOrWhiteSpace(BeamPlateMaterial)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Materials[BeamPlateMaterial] == null) return (Int32)ValidationErrors.NoRow;
@@ -213,7 +213,7 @@ namespace AISCConnectionDesign.Connections
                 case 18: 
                     if (String.IsNullOrWhiteSpace(SupportSection)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Sections[SupportSection] == null) return (Int32)ValidationErrors.NoRow;
-                    if (MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I_Shaped, SectionShapes.HSS_Square }) == false) return (Int32)ValidationErrors.SectionForColumnNotValid; break;
+                    if (MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.IShaped, SectionShapes.HSSSquare }) == false) return (Int32)ValidationErrors.SectionForColumnNotValid; break;
                 case 19:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Materials[SupportPlateMaterial] == null) return (Int32)ValidationErrors.NoRow;
@@ -246,8 +246,8 @@ namespace AISCConnectionDesign.Connections
                 case 39: if (BeamPlateWeldsWeldD <= 0) return (Int32)ValidationErrors.NegativeOrZero; break;
                 // TEE to support, connection 
                 case 41:
-                    if (!(MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.HSS_Square} ) && SupportPlateBoltsBolted == ConnectionTypes.FieldConnection))
-                        if (MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.I_Shaped} ) == false) return (Int32)ValidationErrors.InactiveValue; 
+                    if (!(MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.HSSSquare} ) && SupportPlateBoltsBolted == ConnectionTypes.FieldConnection))
+                        if (MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.IShaped} ) == false) return (Int32)ValidationErrors.InactiveValue; 
                     break;
                 case 42: 
                     if (String.IsNullOrWhiteSpace(SupportPlateBoltsBolt)) return (Int32)ValidationErrors.Nodefined;
@@ -364,7 +364,7 @@ namespace AISCConnectionDesign.Connections
                 // ObtainEditionVariableData never use it. AssingData still passes it to the joint.
                 case 10: return false;
                 case 13: return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
-                case 20: return MatchesShape(SupportSection, SectionShapes.I_Shaped);
+                case 20: return MatchesShape(SupportSection, SectionShapes.IShaped);
                 case 23: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection &&
                                 SupportPlateBoltsBolted == ConnectionTypes.FieldConnection; 
                 // DistTopEdge applies only when the tee is placed from the top edge. Its
@@ -915,19 +915,19 @@ namespace AISCConnectionDesign.Connections
         }
         public bool CnxBCFTeeBeamBolt_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && MatchesShape(SupportSection, SectionShapes.I_Shaped);
+            return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && MatchesShape(SupportSection, SectionShapes.IShaped);
         }
         public bool CnxBCFTeeBeamWeld_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && MatchesShape(SupportSection, SectionShapes.I_Shaped);
+            return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && MatchesShape(SupportSection, SectionShapes.IShaped);
         }
         public bool CnxHSSTeeBeamBolt_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && MatchesShape(SupportSection, SectionShapes.HSS_Square);
+            return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && MatchesShape(SupportSection, SectionShapes.HSSSquare);
         }
         public bool CnxHSSTeeBeamWeld_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && MatchesShape(SupportSection, SectionShapes.HSS_Square);
+            return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && MatchesShape(SupportSection, SectionShapes.HSSSquare);
         }
         public bool CnxCopedSup_Visible()
         {

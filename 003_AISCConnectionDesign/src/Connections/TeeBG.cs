@@ -83,7 +83,7 @@ namespace AISCConnectionDesign.Connections
             Setback = Quantity.ParsePersistenceString("0.5 in");
             // With this alignment, DistTopGirder is inactive. Its 2 in default only takes effect
             // after switching to DistanceFromTopOfGirder.
-            centered = GirderBeamAlignment.TopOfBeamAndGirder;
+            centered = GirderBeamAlignment.Top;
             DistTopGirder = Quantity.ParsePersistenceString("2 in");
             Rotation = SectionRotationAngle.Angle_0;
 
@@ -264,7 +264,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null) return 55;
                     // The beam may be either an I/W shape or a TS/M shape. The support must be an
                     // I/W shape only.
-                    if (!MatchesShape(BeamSection, SectionShapes.I_or_W_Shapes, SectionShapes.TS_or_M_Shapes)) return 73;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.TS_or_M_Shapes)) return 73;
                     break;
                 case 10:
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 56;
@@ -300,7 +300,7 @@ namespace AISCConnectionDesign.Connections
                 case 21:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                     if (mDatabase.Sections[SupportSection] == null) return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.I_or_W_Shapes)) return 33;
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) return 33;
                     break;
                 case 22:
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 56;
@@ -1256,8 +1256,8 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// The bolted or welded girder picture is shown only when the support is an I/W shape.
         /// </summary>
-        public bool CnxTeeGirderB_Visible() { return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) && MatchesShape(SupportSection, SectionShapes.I_or_W_Shapes); }
-        public bool CnxTeeGirderW_Visible() { return (BeamPlateBoltsBolted == ConnectionTypes.Welded) && MatchesShape(SupportSection, SectionShapes.I_or_W_Shapes); }
+        public bool CnxTeeGirderB_Visible() { return (BeamPlateBoltsBolted == ConnectionTypes.Bolted) && MatchesShape(SupportSection, SectionShapes.I); }
+        public bool CnxTeeGirderW_Visible() { return (BeamPlateBoltsBolted == ConnectionTypes.Welded) && MatchesShape(SupportSection, SectionShapes.I); }
 
         /// <summary>
         /// Top cope only: both top cope values are positive and the bottom pair is not both

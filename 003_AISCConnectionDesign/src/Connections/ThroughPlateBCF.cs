@@ -241,7 +241,7 @@ namespace AISCConnectionDesign.Connections
           if (mDatabase.Sections[BeamSection] == null)
             return 55;
           // The beam may be any built-up section or any rolled section.
-          if (!MatchesShape(BeamSection, SectionShapes.AnyBuiltUp, SectionShapes.Any))
+          if (!MatchesShape(BeamSection, SectionShapes.Builtup, SectionShapes.Any))
             return 73;
           break;
         case 9:
@@ -262,7 +262,7 @@ namespace AISCConnectionDesign.Connections
         case 11:
           // The flange position has meaning only for built-up beams, so a rolled beam reports
           // error 22 for this ID.
-          if (!MatchesShape(BeamSection, SectionShapes.AnyBuiltUp))
+          if (!MatchesShape(BeamSection, SectionShapes.Builtup))
             return 22;
           break;
         case 13:
@@ -288,7 +288,7 @@ namespace AISCConnectionDesign.Connections
             return 55;
           // The column must be a rectangular or round HSS, because the plate passes through a
           // hollow section.
-          if (!MatchesShape(SupportSection, SectionShapes.AnyHssRect, SectionShapes.AnyHssRound))
+          if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
             return 36;
           break;
         case 18:
@@ -443,7 +443,7 @@ namespace AISCConnectionDesign.Connections
         case 11:
           // The flange position matters only for a built-up beam whose flanges differ. A symmetric
           // built-up section makes top and bottom equivalent.
-          return MatchesShape(BeamSection, SectionShapes.AnyBuiltUp) && !IsBuiltUpSectionSymmetric(BeamSection);
+          return MatchesShape(BeamSection, SectionShapes.Builtup) && !IsBuiltUpSectionSymmetric(BeamSection);
         case 12:
           return MatchesShape(BeamSection, SectionShapes.Any);
         case 22:
@@ -457,7 +457,7 @@ namespace AISCConnectionDesign.Connections
         case 31:
           // The bolt group eccentricity is entered only with the CalcBcf method, and only for an
           // HSS column.
-          return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.CalcBcf && MatchesShape(SupportSection, SectionShapes.AnyHssRect, SectionShapes.AnyHssRound);
+          return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.CalcBcf && MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN);
         case 33:
           // Slot direction applies only to oversized or short-slotted holes. Standard holes have
           // no direction.
@@ -866,12 +866,12 @@ namespace AISCConnectionDesign.Connections
     #region Visibility
     public bool CnxThroughPlateHSSRect_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.AnyHssRect);
+      return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
     }
 
     public bool CnxThroughPlateHSSCalvalin_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.AnyHssRound);
+      return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
     }
 
     /// <summary>

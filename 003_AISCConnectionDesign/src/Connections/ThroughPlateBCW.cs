@@ -36,14 +36,14 @@ namespace AISCConnectionDesign.Connections {
 			DesignCode = AISCConnectionDesign.AISCDesignCode.AISC_16_LRFD;
 			IsCorrosionExposed = false;
 			OppositeConnection = false;
-			CalcBoltsEccW = SinglePlateEccentricityCalcMethod.Specified;
+			CalcBoltsEccW = SinglePlateEccentricityCalcMethod.UserDefined;
 			HoleDef = false;
 			ShearedEdges = true;
 			BeamSection = mDatabase.Sections.DefaultI.Name;
 			BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			Setback = Quantity.ParsePersistenceString("0.5 in");
-			BeamFlangePosition = BuiltUpIFlangePosition.Centered;
-			Rotation = SectionRotationAngle.None;
+			BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
+			Rotation = SectionRotationAngle.Angle_0;
 			Dc1 = Quantity.ParsePersistenceString("0 in");
 			Ct = Quantity.ParsePersistenceString("0 in");
 			Dc2 = Quantity.ParsePersistenceString("0 in");
@@ -64,9 +64,9 @@ namespace AISCConnectionDesign.Connections {
 			A = Quantity.ParsePersistenceString("3 in");
 			DistXCgP = Quantity.ParsePersistenceString("0 in");
 			PlateBoltsHT = HoleTypes.Standard;
-			PlateBoltsVertSlot = SlotDirection.SlotPerpToLoad;
+			PlateBoltsVertSlot = SlotDirection.TransverseToForce;
 			BeamPlateBoltsHT = HoleTypes.Standard;
-			BeamPlateBoltsVertSlot = SlotDirection.SlotPerpToLoad;
+			BeamPlateBoltsVertSlot = SlotDirection.TransverseToForce;
 			Weld = mDatabase.Welds.Default.Name;
 			WeldD = 3;
 		}
@@ -171,7 +171,7 @@ namespace AISCConnectionDesign.Connections {
 						return 55;
 					// The beam section may be a wide flange or a box; the flange position check
 					// under ID 11 applies only to wide flanges.
-					if(!MatchesShape(BeamSection,SectionShapes.I,SectionShapes.Box))
+					if(!MatchesShape(BeamSection,SectionShapes.I,SectionShapes.BOX))
 						return 73;
 					break;
 				case 9:
@@ -215,7 +215,7 @@ namespace AISCConnectionDesign.Connections {
 						return 55;					
 					// The support must be a rectangular or circular hollow section. The HSS views
 					// further down choose between these two shapes.
-					if(!MatchesShape(SupportSection,SectionShapes.RectTubular,SectionShapes.CalvalinTubular))
+					if(!MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CALVALIN))
 						return 36;
 					break;
 				case 18:
@@ -316,7 +316,7 @@ namespace AISCConnectionDesign.Connections {
 					// built-up section.
 					return MatchesShape(BeamSection,SectionShapes.I) && !IsBuiltUpSectionSymmetric(BeamSection);
 				case 12:
-					return MatchesShape(BeamSection, SectionShapes.Box);
+					return MatchesShape(BeamSection, SectionShapes.BOX);
 				case 22:
 					return PosC == ConnectionPosition.Upper;
 				case 25:
@@ -326,7 +326,7 @@ namespace AISCConnectionDesign.Connections {
 					// eccentricity is taken from the weld.
 					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && Ncol > 1;
 				case 31:
-					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && MatchesShape(SupportSection,SectionShapes.RectTubular,SectionShapes.CalvalinTubular);
+					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CALVALIN);
 				case 33:
 					// Slot direction applies only to oversized or slotted holes.
 					return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted;
@@ -949,10 +949,10 @@ namespace AISCConnectionDesign.Connections {
 				SupportPlateMaterial = BaseJoint.Column.Material;
 		}
 		public bool CnxThroughPlateHSSRect_Visible() {
-			return MatchesShape(SupportSection,SectionShapes.RectTubular);
+			return MatchesShape(SupportSection,SectionShapes.HSS_RECT);
 		}
 		public bool CnxThroughPlateHSSCalvalin_Visible() {
-			return MatchesShape(SupportSection,SectionShapes.CalvalinTubular);
+			return MatchesShape(SupportSection,SectionShapes.HSS_CALVALIN);
 		}
 		/// <summary>
 		/// A top cope needs both of its dimensions to be positive, while the bottom cope is

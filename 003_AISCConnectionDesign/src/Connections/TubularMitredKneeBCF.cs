@@ -185,7 +185,7 @@ namespace AISCConnectionDesign.Connections
                 case 4:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.RCT, SectionShapes.RND)) return 68;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 68;
                     break;
 
                 case 5:
@@ -313,7 +313,7 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 case 7:
-                    return MatchesShape(BeamSection, SectionShapes.RCT);
+                    return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
 
                 case 10:
                     return IncludeStiffeningPlate;
@@ -642,8 +642,8 @@ namespace AISCConnectionDesign.Connections
             // The four visibility checks are mutually exclusive. When both sections are round or
             // both are rectangular, exactly one of them is true; with mixed shapes none is.
             return IncludeStiffeningPlate
-                && MatchesShape(BeamSection, SectionShapes.RND)
-                && MatchesShape(SupportSection, SectionShapes.RND);
+                && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN)
+                && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>
@@ -653,8 +653,8 @@ namespace AISCConnectionDesign.Connections
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
         {
             return IncludeStiffeningPlate
-                && MatchesShape(BeamSection, SectionShapes.RCT)
-                && MatchesShape(SupportSection, SectionShapes.RCT);
+                && MatchesShape(BeamSection, SectionShapes.HSS_RECT)
+                && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         /// <summary>
@@ -664,8 +664,8 @@ namespace AISCConnectionDesign.Connections
         public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
         {
             return !IncludeStiffeningPlate
-                && MatchesShape(BeamSection, SectionShapes.RND)
-                && MatchesShape(SupportSection, SectionShapes.RND);
+                && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN)
+                && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>
@@ -675,8 +675,8 @@ namespace AISCConnectionDesign.Connections
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()
         {
             return !IncludeStiffeningPlate
-                && MatchesShape(BeamSection, SectionShapes.RCT)
-                && MatchesShape(SupportSection, SectionShapes.RCT);
+                && MatchesShape(BeamSection, SectionShapes.HSS_RECT)
+                && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace AISCConnectionDesign.Connections
         {
             List<int> res = new List<int>();
 
-            IModelDesignParameters MyDesignParameters = ModelJoint.DesignParameters;
+            object MyDesignParameters = ModelJoint.DesignParameters;
 
             Errors = res.ToArray();
 

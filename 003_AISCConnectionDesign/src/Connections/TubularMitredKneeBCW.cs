@@ -490,7 +490,7 @@ namespace AISCConnectionDesign.Connections
         //-------------------------------------------------------------------------
         public override bool CanAssignModelJoint(ConnectionDesignFramework.Model.IModelJoint ModelJoint, out int[] Errors)
         {
-            IModelDesignParametersAISC parameters = ModelJoint.DesignParameters as IModelDesignParametersAISC;
+            ConnectionDesignFramework.Model.IModelJointDesignAISC parameters = ModelJoint.DesignParameters as ConnectionDesignFramework.Model.IModelJointDesignAISC;
 
             List<int> options = new List<int>();
 

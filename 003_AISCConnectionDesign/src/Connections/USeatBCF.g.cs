@@ -933,7 +933,7 @@ namespace AISCConnectionDesign.Connections
 			joint.TopAngleSupportConnectionType = TopPlateBoltsBolted;
 			joint.TopAngleShortSideOnBeam = TopShortSideOnBeam;
 			joint.ShortSideonBeam = SeatShortSideOnBeam;
-			joint.SupportPositionType = JointType.ColumnWeb;
+			joint.SupportPositionType = JointType.BeamToColumnWeb;
 			joint.TopAngleBeamNrow = 1;
 			joint.TopAngleSupportNrow = 1;
 			joint.SeatAngleBeamNrow = 1;

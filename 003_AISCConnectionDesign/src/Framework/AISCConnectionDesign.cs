@@ -86,6 +86,53 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAISC>(builder.DesignTrussGussetChordBranches);
             Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAISC>(builder.DesignBoltsGroup);
             Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersAISC>(builder.DesignWeldGroup);
+            RegisterLoadConversors(Registry);
+        }
+
+        /// <summary>
+        /// One entry per model joint, design parameters and load table that the connections above
+        /// take (their Model attributes and load tables), each with its ModelJointForcesConversorAISC method.
+        /// </summary>
+        private void RegisterLoadConversors(IConnectionDesignComponentRegisterer Registry)
+        {
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsV2AxCAxCM3>(ModelJointForcesConversorAISC.V2AxCAxM3);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsV2Ax>(ModelJointForcesConversorAISC.V2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsV2>(ModelJointForcesConversorAISC.V2);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsStiffenerM>(ModelJointForcesConversorAISC.StiffenerM);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsStiffenerE>(ModelJointForcesConversorAISC.StiffenerE);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsStiffenerEKnee>(ModelJointForcesConversorAISC.StiffenerEKnee);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamMomentAISC, LoadsHSSMitredKnee>(ModelJointForcesConversorAISC.HSSMitredKnee);
+
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamMomentAISC, LoadsV2AxCAxCM2>(ModelJointForcesConversorAISC.V2AxCAxM2);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamMomentAISC, LoadsV2Ax>(ModelJointForcesConversorAISC.V2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamMomentAISC, LoadsV2>(ModelJointForcesConversorAISC.V2);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamMomentAISC, LoadsM3Ax>(ModelJointForcesConversorAISC.M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamMomentAISC, LoadsV2M3Ax>(ModelJointForcesConversorAISC.V2M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamColumnWeb, ModelJointDesignSupportBeamMomentAISC, LoadsHSSMitredKnee>(ModelJointForcesConversorAISC.HSSMitredKnee);
+
+            Registry.RegisterModelJointDataConversor<ModelJointGirderBeam, ModelJointDesignSupportBeamMomentAISC, LoadsV2Ax>(ModelJointForcesConversorAISC.V2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointGirderBeam, ModelJointDesignSupportBeamMomentAISC, LoadsV2>(ModelJointForcesConversorAISC.V2);
+            Registry.RegisterModelJointDataConversor<ModelJointGirderBeam, ModelJointDesignSupportBeamMomentAISC, LoadsM3Ax>(ModelJointForcesConversorAISC.M3Ax);
+
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamMomentAISC, LoadsV2>(ModelJointForcesConversorAISC.V2);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamMomentAISC, LoadsM3Ax>(ModelJointForcesConversorAISC.M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamMomentAISC, LoadsV2M3Ax>(ModelJointForcesConversorAISC.V2M3Ax);
+
+            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamMomentAISC, LoadsCAx>(ModelJointForcesConversorAISC.CAx);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamMomentAISC, LoadsCV2>(ModelJointForcesConversorAISC.CV2);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignSupportBeamMomentAISC, LoadsCM3CV2CAx>(ModelJointForcesConversorAISC.CM3CV2CAx);
+
+            Registry.RegisterModelJointDataConversor<ModelJointColumnBase, ModelJointDesignColumnBaseAISC, LoadsAxV2V3M2M3>(ModelJointForcesConversorAISC.AxV2V3M2M3);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnBase, ModelJointDesignColumnBaseAISC, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2>(ModelJointForcesConversorAISC.CAxCV2CV3CM2CM3BrAx1BrAx2);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnBeamBrace, ModelJointDesignGussetAISC, LoadsCBB>(ModelJointForcesConversorAISC.CBB);
+            Registry.RegisterModelJointDataConversor<ModelJointCVR, ModelJointDesignGussetAISC, LoadsCVR>(ModelJointForcesConversorAISC.CVR);
+            Registry.RegisterModelJointDataConversor<ModelJointVXB, ModelJointDesignGussetAISC, LoadsVXB>(ModelJointForcesConversorAISC.VXB);
+            Registry.RegisterModelJointDataConversor<ModelJointHCBB, ModelJointDesignAISC, LoadsHCBB>(ModelJointForcesConversorAISC.HCBB);
+            Registry.RegisterModelJointDataConversor<ModelJointHBBB, ModelJointDesignAISC, LoadsHCBB>(ModelJointForcesConversorAISC.HCBB);
+            Registry.RegisterModelJointDataConversor<ModelJointHXB, ModelJointDesignAISC, LoadsHXB>(ModelJointForcesConversorAISC.HXB);
+            Registry.RegisterModelJointDataConversor<ModelJointChordBranches, ModelJointDesignAISC, LoadsTGB>(ModelJointForcesConversorAISC.TGB);
+            Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignAISC, BoltGroupLoad>(ModelJointForcesConversorAISC.BoltGroup);
+            Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignAISC, WeldGroupLoad>(ModelJointForcesConversorAISC.WeldGroup);
         }
 
         /// <summary>

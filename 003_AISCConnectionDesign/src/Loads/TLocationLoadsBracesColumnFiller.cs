@@ -77,40 +77,40 @@ namespace AISCConnectionDesign.Loads
             // The right brace sits AlphaBar + ColumnLimit from the column offset. For example,
             // with an offset of 10, AlphaBar 4 and ColumnLimit 2, the web case gives -10 - 4 - 2 =
             // -16.
-            if (ConnectorToBasePlateExists(BracePosition.BKRIGHT))
+            if (ConnectorToBasePlateExists(BracePosition.Right))
             {
                 if (m_columnWebPosition)
                 {
                     AssignLocation(LOCATION_RIGHT, -m_columnTransversalOffset
-                                                   - ((TBrace)m_braces[BracePosition.BKRIGHT]).AlphaBar
-                                                   - ((TBrace)m_braces[BracePosition.BKRIGHT]).ColumnLimit,
+                                                   - ((TBrace)m_braces[BracePosition.Right]).AlphaBar
+                                                   - ((TBrace)m_braces[BracePosition.Right]).ColumnLimit,
                         m_columnLongitudinalOffset);
                 }
                 else
                 {
                     AssignLocation(LOCATION_RIGHT, m_columnTransversalOffset,
                         m_columnLongitudinalOffset
-                        + ((TBrace)m_braces[BracePosition.BKRIGHT]).AlphaBar
-                        + ((TBrace)m_braces[BracePosition.BKRIGHT]).ColumnLimit);
+                        + ((TBrace)m_braces[BracePosition.Right]).AlphaBar
+                        + ((TBrace)m_braces[BracePosition.Right]).ColumnLimit);
                 }
             }
 
             // The left brace mirrors the right one: the same distance is applied with the opposite
             // sign.
-            if (ConnectorToBasePlateExists(BracePosition.BKLEFT))
+            if (ConnectorToBasePlateExists(BracePosition.Left))
             {
                 if (m_columnWebPosition)
                 {
                     AssignLocation(LOCATION_LEFT, -m_columnTransversalOffset
-                                                  + ((TBrace)m_braces[BracePosition.BKLEFT]).AlphaBar
-                                                  + ((TBrace)m_braces[BracePosition.BKLEFT]).ColumnLimit,
+                                                  + ((TBrace)m_braces[BracePosition.Left]).AlphaBar
+                                                  + ((TBrace)m_braces[BracePosition.Left]).ColumnLimit,
                         m_columnLongitudinalOffset);
                 }
                 else
                 {
                     AssignLocation(LOCATION_LEFT, m_columnTransversalOffset,
-                        m_columnLongitudinalOffset - ((TBrace)m_braces[BracePosition.BKLEFT]).AlphaBar
-                        - ((TBrace)m_braces[BracePosition.BKLEFT]).ColumnLimit);
+                        m_columnLongitudinalOffset - ((TBrace)m_braces[BracePosition.Left]).AlphaBar
+                        - ((TBrace)m_braces[BracePosition.Left]).ColumnLimit);
                 }
             }
         }
@@ -122,12 +122,12 @@ namespace AISCConnectionDesign.Loads
         private double GetColumnAxial(int LoadIndex)
         {
             double AxialColumnForce = 0;
-            if (ConnectorToColumnExists(BracePosition.BKRIGHT))
+            if (ConnectorToColumnExists(BracePosition.Right))
             {
                 AxialColumnForce += m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex);
             }
 
-            if (ConnectorToColumnExists(BracePosition.BKLEFT))
+            if (ConnectorToColumnExists(BracePosition.Left))
             {
                 AxialColumnForce += m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex);
             }
@@ -142,12 +142,12 @@ namespace AISCConnectionDesign.Loads
         private double GetColumnInterfacesShear(int LoadIndex)
         {
             double ShearColumnForce = 0;
-            if (ConnectorToColumnExists(BracePosition.BKRIGHT))
+            if (ConnectorToColumnExists(BracePosition.Right))
             {
                 ShearColumnForce = m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex);
             }
 
-            if (ConnectorToColumnExists(BracePosition.BKLEFT))
+            if (ConnectorToColumnExists(BracePosition.Left))
             {
                 ShearColumnForce -= m_interfacesLoads.Axial(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex);
             }
@@ -163,22 +163,22 @@ namespace AISCConnectionDesign.Loads
         private double GetColumnInterfacesMoment(int LoadIndex)
         {
             double MomentColumnForce = 0;
-            if (ConnectorToColumnExists(BracePosition.BKRIGHT))
+            if (ConnectorToColumnExists(BracePosition.Right))
             {
                 MomentColumnForce = -m_interfacesLoads.Moment(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex)
                                     - m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex)
-                                    * ((TBrace)m_braces[BracePosition.BKRIGHT]).ColumnLimit +
+                                    * ((TBrace)m_braces[BracePosition.Right]).ColumnLimit +
                                     m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex)
-                                    * ((TBrace)m_braces[BracePosition.BKRIGHT]).BetaBar;
+                                    * ((TBrace)m_braces[BracePosition.Right]).BetaBar;
             }
 
-            if (ConnectorToColumnExists(BracePosition.BKLEFT))
+            if (ConnectorToColumnExists(BracePosition.Left))
             {
                 MomentColumnForce += m_interfacesLoads.Moment(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex)
                                      + m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex)
-                                     * ((TBrace)m_braces[BracePosition.BKLEFT]).ColumnLimit -
+                                     * ((TBrace)m_braces[BracePosition.Left]).ColumnLimit -
                                      m_interfacesLoads.Axial(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex)
-                                     * ((TBrace)m_braces[BracePosition.BKLEFT]).BetaBar;
+                                     * ((TBrace)m_braces[BracePosition.Left]).BetaBar;
             }
 
             return MomentColumnForce;
@@ -216,7 +216,7 @@ namespace AISCConnectionDesign.Loads
                     // Lower interfaces load only the brace locations. Shear and moment are negated
                     // on the right and kept positive on the left, so mirrored braces produce
                     // consistent signs.
-                    if (ConnectorToBasePlateExists(BracePosition.BKRIGHT))
+                    if (ConnectorToBasePlateExists(BracePosition.Right))
                     {
                         AssignLoad(LOCATION_RIGHT, i, 0,
                             -m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_LOWER, i),
@@ -224,7 +224,7 @@ namespace AISCConnectionDesign.Loads
                             0, m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_LOWER, i));
                     }
 
-                    if (ConnectorToBasePlateExists(BracePosition.BKLEFT))
+                    if (ConnectorToBasePlateExists(BracePosition.Left))
                     {
                         AssignLoad(LOCATION_LEFT, i, 0, m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_LOWER, i),
                             m_interfacesLoads.Moment(ConnectorPosition.LEFT_BRACE_LOWER, i),
@@ -239,7 +239,7 @@ namespace AISCConnectionDesign.Loads
                     );
                     // In this orientation the brace shear and moment move to the other local axes.
                     // The sign pattern also flips relative to the web case.
-                    if (ConnectorToBasePlateExists(BracePosition.BKRIGHT))
+                    if (ConnectorToBasePlateExists(BracePosition.Right))
                     {
                         AssignLoad(LOCATION_RIGHT, i, -m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_LOWER, i),
                             0, 0,
@@ -247,7 +247,7 @@ namespace AISCConnectionDesign.Loads
                             m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_LOWER, i));
                     }
 
-                    if (ConnectorToBasePlateExists(BracePosition.BKLEFT))
+                    if (ConnectorToBasePlateExists(BracePosition.Left))
                     {
                         AssignLoad(LOCATION_LEFT, i, m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_LOWER, i), 0,
                             0,

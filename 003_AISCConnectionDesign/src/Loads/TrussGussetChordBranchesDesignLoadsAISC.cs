@@ -152,12 +152,12 @@ namespace AISCConnectionDesign.Loads
         /// Writes at an explicit index, which must be within 0 to Count-1. Branches that are absent
         /// should be passed as zero.
         /// </summary>
-        public void Assign(int index, string Description, double chordAxial, double chordV2, double chordM33,
-             double branch1Axial, double branch2Axial, double branch3Axial, double branch4Axial,
-             double branch5Axial, double branch6Axial, DesignLoadType loadType)
+        public void Assign(int index, string Description, double Axial, double V2, double M33,
+             double Branch1Axial, double Branch2Axial, double Branch3Axial, double Branch4Axial,
+             double Branch5Axial, double Branch6Axial, DesignLoadType loadType)
         {
-            m_loads[index] = new Load(Description, chordAxial, chordV2, chordM33, branch1Axial,
-                branch2Axial, branch3Axial, branch4Axial, branch5Axial, branch6Axial, loadType);
+            m_loads[index] = new Load(Description, Axial, V2, M33, Branch1Axial,
+                Branch2Axial, Branch3Axial, Branch4Axial, Branch5Axial, Branch6Axial, loadType);
         }
 
         /// <summary>

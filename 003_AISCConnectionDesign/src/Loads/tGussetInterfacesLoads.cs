@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.Loads
         /// Missing keys raise an error rather than returning a default, so only positions that have
         /// been assigned may be read.
         /// </summary>
-        readonly private EnumDictionary<ConnectorPosition, TInterfaceLoads> m_interfacesLoads = new EnumDictionary<SteelFrameConnectionElements.ConnectorPosition, TInterfaceLoads>(MissingValueOption.Error);
+        readonly private EnumDictionary<ConnectorPosition, TInterfaceLoads> m_interfacesLoads = new EnumDictionary<SteelFrameConnectionElements.ConnectorPosition, TInterfaceLoads>(MissingValueOption.ThrowException);
         readonly private RGussetInfo m_gussetInfo;
         readonly private TConnectorLoadEquations m_connectorLoadEquations;
         readonly private ConnectionDesigner m_designer;
@@ -92,10 +92,10 @@ namespace AISCConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BracePosition.TopLeft: return ConnectorPosition.TopLeftBrace;
-                case BracePosition.BottomLeft: return ConnectorPosition.BottomLeftBrace;
-                case BracePosition.BottomRight: return ConnectorPosition.BottomRightBrace;
-                case BracePosition.TopRight: return ConnectorPosition.TopRightBrace;
+                case BracePosition.UpperLeft: return ConnectorPosition.TopLeftBrace;
+                case BracePosition.LowerLeft: return ConnectorPosition.BottomLeftBrace;
+                case BracePosition.LowerRight: return ConnectorPosition.BottomRightBrace;
+                case BracePosition.UpperRight: return ConnectorPosition.TopRightBrace;
             }
             return ConnectorPosition.TopLeftColumn;
         }
@@ -103,10 +103,10 @@ namespace AISCConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BracePosition.TopLeft: return ConnectorPosition.TopLeftColumn;
-                case BracePosition.BottomLeft: return ConnectorPosition.BottomLeftColumn;
-                case BracePosition.BottomRight: return ConnectorPosition.BottomRightColumn;
-                case BracePosition.TopRight: return ConnectorPosition.TopRightColumn;
+                case BracePosition.UpperLeft: return ConnectorPosition.TopLeftColumn;
+                case BracePosition.LowerLeft: return ConnectorPosition.BottomLeftColumn;
+                case BracePosition.LowerRight: return ConnectorPosition.BottomRightColumn;
+                case BracePosition.UpperRight: return ConnectorPosition.TopRightColumn;
             }
             return ConnectorPosition.TopLeftColumn;
         }
@@ -115,11 +115,11 @@ namespace AISCConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BracePosition.BottomLeft:
-                case BracePosition.BottomRight:
+                case BracePosition.LowerLeft:
+                case BracePosition.LowerRight:
                     return BeamPosition.Bottom;
-                case BracePosition.TopLeft:
-                case BracePosition.TopRight:
+                case BracePosition.UpperLeft:
+                case BracePosition.UpperRight:
                     return BeamPosition.Top;
             }
             return BeamPosition.Top;
@@ -131,10 +131,10 @@ namespace AISCConnectionDesign.Loads
             {
                 // Column-K needs both braces on that level, with the left one having no beam
                 // connector; the right brace's beam connector is not checked.
-                case BeamPosition.Top: return ((m_braces[BracePosition.TopLeft] != null) && (m_braces[BracePosition.TopRight] != null)
-                                               && (m_braces[BracePosition.TopLeft].ConnectorToBeam == null));
-                case BeamPosition.Bottom: return ((m_braces[BracePosition.BottomLeft] != null) && (m_braces[BracePosition.BottomRight] != null)
-                                                  && (m_braces[BracePosition.BottomLeft].ConnectorToBeam == null));
+                case BeamPosition.Top: return ((m_braces[BracePosition.UpperLeft] != null) && (m_braces[BracePosition.UpperRight] != null)
+                                               && (m_braces[BracePosition.UpperLeft].ConnectorToBeam == null));
+                case BeamPosition.Bottom: return ((m_braces[BracePosition.LowerLeft] != null) && (m_braces[BracePosition.LowerRight] != null)
+                                                  && (m_braces[BracePosition.LowerLeft].ConnectorToBeam == null));
             }
             return false;
         }
@@ -164,8 +164,8 @@ namespace AISCConnectionDesign.Loads
         {
             switch (Position)
             {
-                case ChevronPosition.Top: return ConnectorPosition.TopChevron;
-                case ChevronPosition.Bottom: return ConnectorPosition.BottomChevron;
+                case ChevronPosition.Upper: return ConnectorPosition.TopChevron;
+                case ChevronPosition.Lower: return ConnectorPosition.BottomChevron;
             }
             return ConnectorPosition.TopChevron;
         }
@@ -192,14 +192,14 @@ namespace AISCConnectionDesign.Loads
         {
             switch (Position)
             {
-                case BeamPosition.Top: UpperIndex = BracePosition.TopLeft;
-                                       LowerIndex = BracePosition.TopRight;
+                case BeamPosition.Top: UpperIndex = BracePosition.UpperLeft;
+                                       LowerIndex = BracePosition.UpperRight;
                                        break;
-                case BeamPosition.Bottom: UpperIndex = BracePosition.BottomLeft;
-                                       LowerIndex = BracePosition.BottomRight;
+                case BeamPosition.Bottom: UpperIndex = BracePosition.LowerLeft;
+                                       LowerIndex = BracePosition.LowerRight;
                                        break;
-                default: UpperIndex = BracePosition.TopLeft;
-                                       LowerIndex = BracePosition.TopRight;
+                default: UpperIndex = BracePosition.UpperLeft;
+                                       LowerIndex = BracePosition.UpperRight;
                                        break;
             }
         }
@@ -325,14 +325,14 @@ namespace AISCConnectionDesign.Loads
             {
                 // Chevron Top pairs the two left braces and Bottom pairs the two right braces, so
                 // Right and Left here name slots, not sides.
-                case ChevronPosition.Top: RightIndex = BracePosition.TopLeft;
-                                          LeftIndex = BracePosition.BottomLeft;
+                case ChevronPosition.Upper: RightIndex = BracePosition.UpperLeft;
+                                          LeftIndex = BracePosition.LowerLeft;
                                           break;
-                case ChevronPosition.Bottom: RightIndex = BracePosition.TopRight;
-                                          LeftIndex = BracePosition.BottomRight;
+                case ChevronPosition.Lower: RightIndex = BracePosition.UpperRight;
+                                          LeftIndex = BracePosition.LowerRight;
                                           break;
-                default: RightIndex = BracePosition.TopLeft;
-                                          LeftIndex = BracePosition.BottomLeft;
+                default: RightIndex = BracePosition.UpperLeft;
+                                          LeftIndex = BracePosition.LowerLeft;
                                           break;
             }
         }
@@ -447,10 +447,10 @@ namespace AISCConnectionDesign.Loads
         private bool IsGussetChevron()
         {
             // TopLeft brace
-            var TopLeft = ((m_braces[BracePosition.TopLeft] != null) && IsChevronBrace(BracePosition.TopLeft));
-            var TopRight = (m_braces[BracePosition.TopRight] != null) && IsChevronBrace(BracePosition.TopRight);
-            var BottomRight = (m_braces[BracePosition.BottomRight] != null) && IsChevronBrace(BracePosition.BottomRight);
-            var BottomLeft = (m_braces[BracePosition.BottomLeft] != null) && IsChevronBrace(BracePosition.BottomLeft);
+            var TopLeft = ((m_braces[BracePosition.UpperLeft] != null) && IsChevronBrace(BracePosition.UpperLeft));
+            var TopRight = (m_braces[BracePosition.UpperRight] != null) && IsChevronBrace(BracePosition.UpperRight);
+            var BottomRight = (m_braces[BracePosition.LowerRight] != null) && IsChevronBrace(BracePosition.LowerRight);
+            var BottomLeft = (m_braces[BracePosition.LowerLeft] != null) && IsChevronBrace(BracePosition.LowerLeft);
             return TopLeft || TopRight || BottomRight || BottomLeft;
         }
         private void CalculateMembersInterfaceLoads()
@@ -494,22 +494,22 @@ namespace AISCConnectionDesign.Loads
         {
             switch (brace)
             {
-                case BracePosition.TopLeft: return LoadsEquationPosition.TopLeftBrace;
-                case BracePosition.BottomLeft: return LoadsEquationPosition.BottomLeftBrace;
-                case BracePosition.BottomRight: return LoadsEquationPosition.BottomRightBrace;
-                case BracePosition.TopRight: return LoadsEquationPosition.TopRightBrace;
+                case BracePosition.UpperLeft: return LoadsEquationPosition.UpperLeft;
+                case BracePosition.LowerLeft: return LoadsEquationPosition.LowerLeft;
+                case BracePosition.LowerRight: return LoadsEquationPosition.LowerRight;
+                case BracePosition.UpperRight: return LoadsEquationPosition.UpperRight;
             }
-            return LoadsEquationPosition.TopLeftBrace;
+            return LoadsEquationPosition.UpperLeft;
         }
 
         private LoadsEquationPosition GetLoadsEquationPosition(ChevronPosition position)
         {
             switch (position)
             {
-                case ChevronPosition.Top: return LoadsEquationPosition.TopChevron;
-                case ChevronPosition.Bottom: return LoadsEquationPosition.BottomChevron;
+                case ChevronPosition.Upper: return LoadsEquationPosition.Upper;
+                case ChevronPosition.Lower: return LoadsEquationPosition.Lower;
             }
-            return LoadsEquationPosition.TopChevron;
+            return LoadsEquationPosition.Upper;
         }
 
         private LoadsEquationPosition GetLoadsEquationPosition(BeamPosition position)
@@ -519,7 +519,7 @@ namespace AISCConnectionDesign.Loads
                 case BeamPosition.Top: return LoadsEquationPosition.TopLeftBeam;
                 case BeamPosition.Bottom: return LoadsEquationPosition.TopRightBeam;
             }
-            return LoadsEquationPosition.TopChevron;
+            return LoadsEquationPosition.Upper;
         }
 
         private LoadsEquationPosition GetLoadsEquationPosition(ConnectorPosition ConnectorIndex)
@@ -528,8 +528,8 @@ namespace AISCConnectionDesign.Loads
             {
                 case ConnectorPosition.TopLeftColBeam: return LoadsEquationPosition.TopLeftBeam;
                 case ConnectorPosition.TopRightColBeam: return LoadsEquationPosition.TopRightBeam;
-                case ConnectorPosition.TopChevron: return LoadsEquationPosition.TopChevron;
-                case ConnectorPosition.BottomChevron: return LoadsEquationPosition.BottomChevron;
+                case ConnectorPosition.TopChevron: return LoadsEquationPosition.Upper;
+                case ConnectorPosition.BottomChevron: return LoadsEquationPosition.Lower;
             }
             return LoadsEquationPosition.TopLeftBeam;
         }
@@ -586,15 +586,15 @@ namespace AISCConnectionDesign.Loads
             switch (ConnectorIndex)
             {
                 case ConnectorPosition.TopLeftBrace:
-                case ConnectorPosition.TopLeftColumn: return BracePosition.TopLeft;
+                case ConnectorPosition.TopLeftColumn: return BracePosition.UpperLeft;
                 case ConnectorPosition.BottomLeftBrace:
-                case ConnectorPosition.BottomLeftColumn: return BracePosition.BottomLeft;
+                case ConnectorPosition.BottomLeftColumn: return BracePosition.LowerLeft;
                 case ConnectorPosition.BottomRightBrace:
-                case ConnectorPosition.BottomRightColumn: return BracePosition.BottomRight;
+                case ConnectorPosition.BottomRightColumn: return BracePosition.LowerRight;
                 case ConnectorPosition.TopRightBrace:
-                case ConnectorPosition.TopRightColumn: return BracePosition.TopRight;
+                case ConnectorPosition.TopRightColumn: return BracePosition.UpperRight;
             }
-            return BracePosition.TopLeft;
+            return BracePosition.UpperLeft;
         }
 
         public int Count

@@ -136,7 +136,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 					L -= 2 * GlobalUnitSystem.Length.In;
 				}
 			}
-			if (m_supportTopWeldInfo.FilletType == FilletArrangeType.All)
+			if (m_supportTopWeldInfo.FilletType == FilletArrangeType.WrapAllAround)
 			{
 				if (m_supportInfo.Shape != SectionShapes.I)
 				{
@@ -296,7 +296,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		{
 			string currentValue;
 			bool isActive;
-			if (m_beamWeldInfo.FilletType == FilletArrangeType.All)
+			if (m_beamWeldInfo.FilletType == FilletArrangeType.WrapAllAround)
 			{
 				currentValue = LanguageReport.WeldsArrangeFull;
 				isActive = true;

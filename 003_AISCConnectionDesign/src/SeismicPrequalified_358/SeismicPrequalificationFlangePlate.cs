@@ -223,7 +223,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 		protected override bool CheckPrequalificationAvailable()
 		{
 			// Square tube columns are never prequalified, whatever the framing system.
-			if (m_supportInfo.Shape == SectionShapes.rhs_Square)
+			if (m_supportInfo.Shape == SectionShapes.HSSSquare)
 			{
 				return false;
 			}

@@ -143,9 +143,9 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
             // The bolt must be pretensioned and have one of the listed grades. Any other grade
             // fails even if the bolt is pretensioned.
-            IsChecked = Bolt.IsPreStressed && (Bolt.Grade == BoltGrade.A325SC ||
-                Bolt.Grade == BoltGrade.A490SC ||
-                Bolt.Grade == BoltGrade.A325N ||
+            IsChecked = Bolt.IsPreStressed && (Bolt.Grade == BoltGrade.A325_Slip ||
+                Bolt.Grade == BoltGrade.A490_Slip ||
+                Bolt.Grade == BoltGrade.A325 ||
                 Bolt.Grade == BoltGrade.A490 ||
                 Bolt.Grade == BoltGrade.Bolts150 ||
                 Bolt.Grade == BoltGrade.Bolts173);

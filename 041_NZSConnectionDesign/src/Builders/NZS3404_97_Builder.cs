@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.Builders
 			if (capacityName == 17)
 			{
 				//only serviceability loads
-				return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Serviceability && slipAldaDor == SlipResistanceAldaDor.Serviceability ||
+				return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && slipAldaDor == SlipResistanceAldaDor.Serviceability ||
 						//only ultimate loads
 						loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate && slipAldaDor == SlipResistanceAldaDor.Ultimate;
 			}
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.Builders
 			if (capacityName == 17)
 			{
 				//only serviceability loads
-				return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Serviceability && considerSlipResistance;
+				return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && considerSlipResistance;
 			}
 			else
 			{

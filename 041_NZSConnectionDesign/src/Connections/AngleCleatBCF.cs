@@ -479,7 +479,7 @@ namespace NZSConnectionDesign.Connections {
       // The cleat length is editable only when both legs are welded. When either leg is bolted it
       // is not an input, although the stored value is still passed to the joint.
       case 31:	return (this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && this.SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded);
-      case 33:	return (this.PosC == SteelFrameConnectionElements.ConnectionPosition.Top);
+      case 33:	return (this.PosC == SteelFrameConnectionElements.ConnectionPosition.TopLocated);
       case 35:	return (this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
       case 36:	return (this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
       case 37:	return (this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
@@ -1061,7 +1061,7 @@ namespace NZSConnectionDesign.Connections {
 		/// is used instead, so this control is hidden.
 		/// </summary>
 		public bool DistTopEdge_Visible() {
-			return this.PosC != ConnectionPosition.Top;
+			return this.PosC != ConnectionPosition.TopLocated;
 		}
 
     /// <summary>

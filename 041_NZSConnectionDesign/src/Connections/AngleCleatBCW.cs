@@ -243,7 +243,7 @@ namespace NZSConnectionDesign.Connections
                 case 10:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.Any, SectionShapes.I_DoubleSymmetric })) return 46;
+                    if (!MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.Any, SectionShapes.I })) return 46;
                     break;
                 case 11:
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0; // Si no hay valor aparece el cero
@@ -505,7 +505,7 @@ namespace NZSConnectionDesign.Connections
                 case 16:
                     return false;
                 case 17:
-                    return MatchesShape(BeamSection, SectionShapes.I_DoubleSymmetric); // affecting beam
+                    return MatchesShape(BeamSection, SectionShapes.I); // affecting beam
                 case 24:
                     return MatchesShape(SupportSection, SectionShapes.Any);
                 case 25:
@@ -678,7 +678,7 @@ namespace NZSConnectionDesign.Connections
             fJoint.BeamConnectionType = BeamPlateBoltsBolted;
             fJoint.SupportConnectionType = SupportPlateBoltsBolted;
             fJoint.ShortSideOnBeam = ShortSideOnBeam;
-            fJoint.SupportPositionType = JointType.ColumnFlange;
+            fJoint.SupportPositionType = JointType.BeamToColumnFlange;
             fJoint.BeamSection = mDatabase.Sections[BeamSection];
             fJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             fJoint.TopCopeDepth = Dc1.ToDouble();

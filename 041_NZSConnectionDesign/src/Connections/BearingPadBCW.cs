@@ -210,7 +210,7 @@ namespace NZSConnectionDesign.Connections
                     if (Section7 == null)
                         return 1;
 
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Rectangular_Tube))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
                         return 30;
                     break;
                 case 9:
@@ -402,7 +402,7 @@ namespace NZSConnectionDesign.Connections
                 case 2:
                     // A tube support has no opposite side to connect to, so the
                     // opposite-connection flag only applies to other shapes.
-                    return !MatchesShape(SupportSection, SectionShapes.Rectangular_Tube);
+                    return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
                 case 7:
                     // The beam flange position is never editable here; it is still copied, saved
                     // and taken from the model, but EqualData and AcquireData skip it.
@@ -873,7 +873,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool NZSBearingPadHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Rectangular_Tube);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)

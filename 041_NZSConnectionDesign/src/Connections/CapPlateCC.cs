@@ -76,7 +76,7 @@ namespace NZSConnectionDesign.Connections
 			ColumnWeld = mDatabase.Welds.Default.Name;
 			ColumnWeldSize = Quantity.ParsePersistenceString("6 mm");
 			// Stiffener inputs 28 to 30 start inactive because the default here is no stiffeners.
-			Ns = CapPlateStiffeners.None;
+			Ns = CapPlateStiffeners.ZeroStiffener;
 			Cc = Quantity.ParsePersistenceString("20 mm");
 			Ts = Quantity.ParsePersistenceString("20 mm");
 			bs = Quantity.ParsePersistenceString("50 mm");
@@ -181,7 +181,7 @@ namespace NZSConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSSShape))
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS))
                     {
                         return 30;
                     }
@@ -376,7 +376,7 @@ namespace NZSConnectionDesign.Connections
                 // ID 9 (BuiltUp) is never active, so EqualData and AcquireData skip it. AssingData
                 // still sends it to the joint, and the visibility methods still read it.
                 case 9: return false;
-                case 12: return MatchesShape(ColumnSection, SectionShapes.HSSShape);
+                case 12: return MatchesShape(ColumnSection, SectionShapes.HSS);
                 case 14: return BuiltUp;
 				// A slot direction only matters for oversize or short-slotted holes, so the
 				// direction input stays inactive for standard holes.
@@ -384,9 +384,9 @@ namespace NZSConnectionDesign.Connections
 				case 24: return BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot;
                 // This relies on None being the lowest member of CapPlateStiffeners, so any
                 // stiffener count above it turns on the stiffener inputs 28 to 30.
-                case 28: return Ns > CapPlateStiffeners.None;
-                case 29: return Ns > CapPlateStiffeners.None;
-                case 30: return Ns > CapPlateStiffeners.None;
+                case 28: return Ns > CapPlateStiffeners.ZeroStiffener;
+                case 29: return Ns > CapPlateStiffeners.ZeroStiffener;
+                case 30: return Ns > CapPlateStiffeners.ZeroStiffener;
                 // ID 31 (Fy) is never active. EqualData therefore ignores it, AcquireData never
                 // reads it back, and it has no edition entry. It is still copied, saved, loaded
                 // and sent to the joint.
@@ -871,12 +871,12 @@ namespace NZSConnectionDesign.Connections
 
         public bool CnxCapPlateHssBupNZS_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HSSShape) && BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS) && BuiltUp;
         }
 
         public bool CnxCapPlateHssNZS_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HSSShape) && !BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS) && !BuiltUp;
         }
 
         /// <summary>

@@ -244,7 +244,7 @@ namespace NZSConnectionDesign.Connections
             PlateType = SteelFrameConnectionElements.PlateComponentType.Web;
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Centred;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
             BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -731,7 +731,7 @@ namespace NZSConnectionDesign.Connections
                     }
                 case 27:
                     {
-                        return PosC == SteelFrameConnectionElements.ConnectionPosition.Top;
+                        return PosC == SteelFrameConnectionElements.ConnectionPosition.TopLocated;
                     }
                 case 37:
                     {
@@ -941,7 +941,7 @@ namespace NZSConnectionDesign.Connections
             // The support position, column count, connection type, bolt locating method and
             // partial-depth plate are fixed for this connection type and have no matching
             // property.
-            joint.SupportPositionType = SteelFrameConnectionElements.JointType.ColWeb;
+            joint.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
             joint.EndPlateSupportNcol = 2;
             joint.SupportConnectionType = SteelFrameConnectionElements.ConnectionTypes.SemiRigid;
             joint.UseBoltDistanceToLocateAngle = true;

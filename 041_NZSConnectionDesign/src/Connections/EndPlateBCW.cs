@@ -69,7 +69,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
         PlateType = default;
         tp = Quantity.ParsePersistenceString("6 mm");
         EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-        PosC = ConnectionPosition.Centered;
+        PosC = ConnectionPosition.CenterLocated;
         BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
         EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
         EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -159,7 +159,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
 
                 var shapes1 = new[]
                 {
-                    SectionShapes.WideFlangeShape, SectionShapes.BuiltupShape
+                    SectionShapes.WideFlangeShape, SectionShapes.Builtup
                 };
 
                 if (mDatabase.Sections[BeamSection] is null) return 1;
@@ -346,12 +346,12 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
         switch ((Keys)ID)
         {
             case Keys.OppositeConnection:
-                return !MatchesShape(SupportSection, [SectionShapes.AmericanStandardBeamShape]);
+                return !MatchesShape(SupportSection, [SectionShapes.S]);
             case Keys.OppositeShearConnectionLength:
                 // The length only matters when there is an opposite connection and the support is
                 // not an American Standard beam shape; otherwise it is ignored everywhere IsActive
                 // is consulted.
-                return OppositeConnection && !MatchesShape(SupportSection, [SectionShapes.AmericanStandardBeamShape]);
+                return OppositeConnection && !MatchesShape(SupportSection, [SectionShapes.S]);
             case Keys.SkewAngle:
                 return MatchesShape(BeamSection, SectionShapes.WideFlangeShape);
             case Keys.SlopeAngle:
@@ -359,7 +359,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
             case Keys.BeamFlangePosition:
                 return false;
             case Keys.Rotation:
-                return MatchesShape(BeamSection, SectionShapes.BuiltupShape);
+                return MatchesShape(BeamSection, SectionShapes.Builtup);
             case Keys.SupportFlangePosition:
                 return false;
             case Keys.BoltDistanceToTopBeamFlange:

@@ -443,11 +443,11 @@ namespace NZSConnectionDesign.Connections
                 case 6:
                     // Inputs 6 and 7 are switched off for box supports; input 7 also requires
                     // OppositeConnection.
-                    return !MatchesShape(SupportSection, SectionShapes.Box);
+                    return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
 
                 // Longitud de cortante para la conexión opuesta
                 case 7:
-                    return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.Box);
+                    return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
 
                 // PlateInclinationAngle
                 case 12:

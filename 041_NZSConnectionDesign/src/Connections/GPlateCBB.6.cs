@@ -116,7 +116,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
          // & binds tighter than |, so only one of the two braces needs double angles: (UR present
          // with DOUBLEANGLE) or (LR present with DOUBLEANGLE). These operators do not
          // short-circuit, so every operand is evaluated.
-         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.DOUBLEANGLE | HasLRBrace & LRColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.Double_Angle | HasLRBrace & LRColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (URBrace_SlopeAngle > 20.0)
                return true;
       }
@@ -128,13 +128,13 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
       // single-type sketches. Example: UR DOUBLEANGLE, LR NOERECTIONANGLES, slope 30.0 makes this
       // method, GussetPlateCBB_DW_Right_Visible and GussetPlateCBB_CA_Right_Visible all return
       // true.
-      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.Double_Angle & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
    public bool GussetPlateCBB_DW_SP_Right_Visible()
    {
-      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.SINGLEANGLE & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.Double_Angle & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.SINGLEANGLE & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
@@ -153,7 +153,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    }
    public bool GussetPlateCBB_CA_DW_Right_Visible()
    {
-      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.Double_Angle & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
@@ -184,7 +184,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    }
    public bool GussetPlateCBB_SP_DW_Right_Visible()
    {
-      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.SINGLEANGLE & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtRightSide == false & HasURBrace & URColCnx_ClipType == GussetConnectorType.SINGLEANGLE & HasLRBrace & LRColCnx_ClipType == GussetConnectorType.Double_Angle & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
@@ -198,7 +198,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    {
       if (HasFullEndPlateAtRightSide == false)
       {
-         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.DOUBLEANGLE | HasLRBrace & LRColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.Double_Angle | HasLRBrace & LRColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (GussetCleatAssembly == false & HasRightBeam == false)
                if (URBrace_SlopeAngle > 20.0)
                   return true;
@@ -209,7 +209,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    {
       if (HasFullEndPlateAtRightSide == false)
       {
-         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.DOUBLEANGLE | HasLRBrace & LRColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.Double_Angle | HasLRBrace & LRColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (GussetCleatAssembly == true & HasRightBeam == false)
                if (URBrace_SlopeAngle > 20.0)
                   return true;
@@ -299,7 +299,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool GussetPlateCBB_DW_RightBraceOnly_Visible()
    {
       if (HasFullEndPlateAtRightSide == false)
-         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasURBrace & URColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (HasRightBeam == false)
                if (HasLRBrace == false)
                   if (URBrace_SlopeAngle < 20.0)
@@ -325,7 +325,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    {
       if (HasFullEndPlateAtLeftSide == false)
       {
-         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.DOUBLEANGLE | HasLLBrace & LLColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.Double_Angle | HasLLBrace & LLColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (URBrace_SlopeAngle > 20.0)
                return true;
       }
@@ -336,13 +336,13 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    /// </summary>
    public bool GussetPlateCBB_DW_CA_Left_Visible()
    {
-      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.Double_Angle & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
    public bool GussetPlateCBB_DW_SP_Left_Visible()
    {
-      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.SINGLEANGLE & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.Double_Angle & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.SINGLEANGLE & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
@@ -360,7 +360,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    }
    public bool GussetPlateCBB_CA_DW_Left_Visible()
    {
-      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.NOERECTIONANGLES & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.Double_Angle & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
@@ -390,7 +390,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    }
    public bool GussetPlateCBB_SP_DW_Left_Visible()
    {
-      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.SINGLEANGLE & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.DOUBLEANGLE & URBrace_SlopeAngle > 20.0)
+      if (HasFullEndPlateAtLeftSide == false & HasULBrace & ULColCnx_ClipType == GussetConnectorType.SINGLEANGLE & HasLLBrace & LLColCnx_ClipType == GussetConnectorType.Double_Angle & URBrace_SlopeAngle > 20.0)
          return true;
       return false;
    }
@@ -400,7 +400,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    {
       if (HasFullEndPlateAtLeftSide == false)
       {
-         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.DOUBLEANGLE | HasLLBrace & LLColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.Double_Angle | HasLLBrace & LLColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (GussetCleatAssembly == false & HasRightBeam == false)
                if (URBrace_SlopeAngle > 20.0)
                   return true;
@@ -412,7 +412,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    {
       if (HasFullEndPlateAtLeftSide == false)
       {
-         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.DOUBLEANGLE | HasLLBrace & LLColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.Double_Angle | HasLLBrace & LLColCnx_ClipType == GussetConnectorType.Double_Angle)
             if (GussetCleatAssembly == true & HasRightBeam == false)
                if (URBrace_SlopeAngle > 20.0)
                   return true;
@@ -495,7 +495,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool GussetPlateCBB_DW_LeftBraceOnly_Visible()
    {
       if (HasFullEndPlateAtLeftSide == false)
-         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.DOUBLEANGLE)
+         if (HasULBrace & ULColCnx_ClipType == GussetConnectorType.Double_Angle)
                if (HasLeftBeam == false)
                   if (HasLLBrace == false)
                      if (URBrace_SlopeAngle < 20.0)
@@ -576,7 +576,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool UpperRightBraceGussetPlateVerLength_Visible()
    { 
       if (HasURBrace)
-         if (Manual == GussetDimensionCalculationMethod.MANUAL)
+         if (Manual == GussetDimensionCalculationMethod.Manual)
             if (LowerBraceInKJoint(BRACE_UR_CODE) == false)
              return true;
       return false;
@@ -587,7 +587,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool UpperRightBraceGussetPlateHorLength_Visible()
    { 
       if (HasURBrace)
-         if (Manual == GussetDimensionCalculationMethod.MANUAL)
+         if (Manual == GussetDimensionCalculationMethod.Manual)
             if (HasRightBeam)
                if (LowerBraceInKJoint(BRACE_UR_CODE) == false)
                      return true;
@@ -662,7 +662,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool UpperLeftBraceGussetPlateVerLength_Visible()
    { 
       if (HasULBrace)
-         if (Manual == GussetDimensionCalculationMethod.MANUAL)
+         if (Manual == GussetDimensionCalculationMethod.Manual)
             if (LowerBraceInKJoint(BRACE_UL_CODE) == false)
                   return true;
       return false;
@@ -674,7 +674,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool UpperLeftBraceGussetPlateHorLength_Visible()
    { 
       if (HasULBrace)
-         if (Manual == GussetDimensionCalculationMethod.MANUAL)
+         if (Manual == GussetDimensionCalculationMethod.Manual)
             if (HasLeftBeam)
                if (LowerBraceInKJoint(BRACE_UL_CODE) == false)
                   return true;
@@ -749,7 +749,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool LowerLeftBraceGussetPlateVerLength_Visible()
    { 
       if (HasLLBrace)
-         if (Manual == GussetDimensionCalculationMethod.MANUAL)
+         if (Manual == GussetDimensionCalculationMethod.Manual)
             if (LowerBraceInKJoint(BRACE_LL_CODE) == false)
                   return true;
       return false;
@@ -761,7 +761,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
    public bool LowerLeftBraceGussetPlateHorLength_Visible()
    { 
       if (HasLLBrace)
-         if (Manual == GussetDimensionCalculationMethod.MANUAL)
+         if (Manual == GussetDimensionCalculationMethod.Manual)
             if (HasLeftBeam)
                if (LowerBraceInKJoint(BRACE_LL_CODE) == false)
                   return true;

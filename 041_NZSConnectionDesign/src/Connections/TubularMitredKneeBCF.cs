@@ -163,7 +163,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.HssRectBox, SectionShapes.HssCalvalinCHS))
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 58;
                     break;
                 case 5:
@@ -277,7 +277,7 @@ namespace NZSConnectionDesign.Connections
             switch (ID)
             {
                 case 7:
-                    return MatchesShape(BeamSection, SectionShapes.HssRectBox);
+                    return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 10:
                     return IncludeStiffeningPlate;
                 case 11:
@@ -544,19 +544,19 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool ASHSSMitredStiffenedCalvalin_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HssCalvalinCHS) && MatchesShape(SupportSection, SectionShapes.HssCalvalinCHS);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         public bool ASHSSMitredStiffenedRect_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HssRectBox) && MatchesShape(SupportSection, SectionShapes.HssRectBox);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         public bool ASHSSMitredUnstiffenedCalvalin_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HssCalvalinCHS) && MatchesShape(SupportSection, SectionShapes.HssCalvalinCHS);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         public bool ASHSSMitredUnstiffenedRect_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HssRectBox) && MatchesShape(SupportSection, SectionShapes.HssRectBox);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         /// <summary>
         /// Errors is built from an empty list, so the method reports no errors and returns true.

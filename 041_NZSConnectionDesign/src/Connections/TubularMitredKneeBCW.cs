@@ -1,3 +1,4 @@
+using General.Core;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
@@ -143,7 +144,7 @@ namespace NZSConnectionDesign.Connections
                         return 1;
                     // The beam-section check tests the support section's shape, not the beam's:
                     // either RHS/SHS or CHS passes.
-                    if (!MatchesShape(SupportSection, SectionShapes.RHSSHS, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 58;
                     break;
                 case 5:
@@ -219,7 +220,7 @@ namespace NZSConnectionDesign.Connections
                 case 7:
                     // The rotation field applies only to rectangular or square beams; for a
                     // circular section the rotation makes no difference, so it is hidden.
-                    return MatchesShape(BeamSection, SectionShapes.RHSSHS);
+                    return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 10:
                     // Every plate field (material, type, length, width, thickness) is shown only
                     // while the stiffening plate is included, so turning the plate off hides
@@ -389,7 +390,7 @@ namespace NZSConnectionDesign.Connections
                 {
                     case 15: if (IsActive(4)) return new EditionVariableData(4, BeamSection,null,null); break;
                     case 16: if (IsActive(5)) return new EditionVariableData(5, BeamMaterial, null, null); break;
-                    case 13: if (IsActive(6)) return new EditionVariableData(6, BeamSlopeAngle.ToSmartString(), null, null); break;
+                    case 13: if (IsActive(6)) return new EditionVariableData(6, BeamSlopeAngle.ToSmartString(DataType.AngleDegree), null, null); break;
                     case 35: if (IsActive(8)) return new EditionVariableData(8, SupportSection, null, null); break;
                     case 36: if (IsActive(9)) return new EditionVariableData(9, SupportMaterial, null, null); break;
                     case 54: if (IsActive(10)) return new EditionVariableData(10, PlateMaterial, null, null); break; //Material
@@ -433,7 +434,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool ASHSSMitredStiffenedRect_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.RHSSHS) && MatchesShape(SupportSection, SectionShapes.RHSSHS);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool ASHSSMitredUnstiffenedCalvalin_Visible()
@@ -443,7 +444,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool ASHSSMitredUnstiffenedRect_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.RHSSHS) && MatchesShape(SupportSection, SectionShapes.RHSSHS);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         #endregion
 

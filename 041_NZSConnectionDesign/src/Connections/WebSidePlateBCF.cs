@@ -78,7 +78,7 @@ namespace NZSConnectionDesign.Connections
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateType = PlateComponentType.Plate;
-            PosC = ConnectionPosition.Columnweb;
+            PosC = ConnectionPosition.ColumnWeb;
             Bolt = mDatabase.Bolts.Default.Name;
             DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
             A = Quantity.ParsePersistenceString("55 mm");
@@ -478,7 +478,7 @@ namespace NZSConnectionDesign.Connections
 					// is Beamweb. Because the default PosC is Columnweb, AcquireData leaves
 					// DistBeamTopFirstBoltsRow unchanged by default, although AssingData always
 					// sends it.
-					return PosC == ConnectionPosition.Beamweb;
+					return PosC == ConnectionPosition.BeamWeb;
                 case 35:
 					// Horizontal bolt spacing only matters with two or more bolt columns. With the
 					// default Ncol = 1 it is inactive, so EqualData and AcquireData skip it.
@@ -1080,7 +1080,7 @@ SupportFlangePosition = TargetModelJointBeamColumnFlange.Column.FlangePosition;
         {
             // This is the inverse of IsActive(31): the figure showing the top-bolt distance
             // appears only when PosC is not Beamweb.
-            return((ConnectionPosition.Beamweb != PosC));
+            return((ConnectionPosition.BeamWeb != PosC));
         }
 
         /// <summary>

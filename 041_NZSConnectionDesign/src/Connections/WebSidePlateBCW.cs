@@ -84,7 +84,7 @@ namespace NZSConnectionDesign.Connections
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateType = PlateComponentType.PlateOnBeam;
-            PosC = ConnectionPosition.Centered;
+            PosC = ConnectionPosition.CenterLocated;
             Bolt = mDatabase.Bolts.Default.Name;
             DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
             A = Quantity.ParsePersistenceString("55 mm");
@@ -635,10 +635,10 @@ namespace NZSConnectionDesign.Connections
                 case 42:
                     // A slot direction only applies to oversized or slotted holes. Field 44
                     // follows the same rule for the beam holes.
-                    return this.PlateBoltsHT == HoleTypes.OversizedStandard || this.PlateBoltsHT == HoleTypes.StandardSlotted;
+                    return this.PlateBoltsHT == HoleTypes.OversizedStandard || this.PlateBoltsHT == HoleTypes.StandardSlot;
 
                 case 44:
-                    return this.BeamPlateBoltsHT == HoleTypes.OversizedStandard || this.BeamPlateBoltsHT == HoleTypes.StandardSlotted;
+                    return this.BeamPlateBoltsHT == HoleTypes.OversizedStandard || this.BeamPlateBoltsHT == HoleTypes.StandardSlot;
             }
 
             return base.IsActive(ID);

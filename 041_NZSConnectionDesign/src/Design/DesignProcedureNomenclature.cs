@@ -42,105 +42,105 @@ namespace NZSConnectionDesign.Design
             /// Each adapter forwards to one static nomenclature class, so indexes are local to that
             /// source and must stay within 0 to Count() - 1 of the same source.
             /// </summary>
-            public int Count() => Design.NomenclatureMembers.Count();
-            public string DisplayName(int index) => Design.NomenclatureMembers.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureMembers.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureMembers.IsUsed(index);
+            public int Count() => NZSConnectionDesign.NomenclatureMembers.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureMembers.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureMembers.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureMembers.IsUsed(index);
             /// <summary>
             /// ClearUsed resets the used flags held by the static class, so it affects every
             /// consumer of that class, not just this adapter instance.
             /// </summary>
-            public void ClearUsed() => Design.NomenclatureMembers.ClearUsed();
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureMembers.ClearUsed();
             public string Reference(string key) => OtherReferences.Caption(key);
         }
         private class NomenclatureNZS3404Bolts : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureBolts.Count();
-            public string DisplayName(int index) => Design.NomenclatureBolts.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureBolts.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureBolts.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureBolts.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureBolts.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureBolts.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureBolts.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureBolts.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureBolts.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404Welds : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureWelds.Count();
-            public string DisplayName(int index) => Design.NomenclatureWelds.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureWelds.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureWelds.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureWelds.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureWelds.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureWelds.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureWelds.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureWelds.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureWelds.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404BEP : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureBEP.Count();
-            public string DisplayName(int index) => Design.NomenclatureBEP.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureBEP.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureBEP.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureBEP.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureBEP.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureBEP.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureBEP.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureBEP.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureBEP.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404Stiffeners : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureStiffeners.Count();
-            public string DisplayName(int index) => Design.NomenclatureStiffeners.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureStiffeners.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureStiffeners.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureStiffeners.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureStiffeners.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureStiffeners.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureStiffeners.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureStiffeners.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureStiffeners.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404SeatedConnectors : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureSeatedConnectors.Count();
-            public string DisplayName(int index) => Design.NomenclatureSeatedConnectors.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureSeatedConnectors.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureSeatedConnectors.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureSeatedConnectors.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureSeatedConnectors.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureSeatedConnectors.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureSeatedConnectors.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureSeatedConnectors.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureSeatedConnectors.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404BasePlate : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureBasePlate.Count();
-            public string DisplayName(int index) => Design.NomenclatureBasePlate.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureBasePlate.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureBasePlate.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureBasePlate.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureBasePlate.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureBasePlate.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureBasePlate.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureBasePlate.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureBasePlate.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404CleatAngle : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureCleatAngle.Count();
-            public string DisplayName(int index) => Design.NomenclatureCleatAngle.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureCleatAngle.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureCleatAngle.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureCleatAngle.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureCleatAngle.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureCleatAngle.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureCleatAngle.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureCleatAngle.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureCleatAngle.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404FlangePlateSplice : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureFlangePlateSplices.Count();
-            public string DisplayName(int index) => Design.NomenclatureFlangePlateSplices.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureFlangePlateSplices.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureFlangePlateSplices.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureFlangePlateSplices.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureFlangePlateSplices.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureFlangePlateSplices.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureFlangePlateSplices.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureFlangePlateSplices.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureFlangePlateSplices.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404Anchors : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureAnchor.Count();
-            public string DisplayName(int index) => Design.NomenclatureAnchor.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureAnchor.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureAnchor.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureAnchor.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureAnchor.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureAnchor.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureAnchor.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureAnchor.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureAnchor.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404BracingLoads : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureBracingLoads.Count();
-            public string DisplayName(int index) => Design.NomenclatureBracingLoads.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureBracingLoads.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureBracingLoads.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureBracingLoads.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureBracingLoads.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureBracingLoads.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureBracingLoads.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureBracingLoads.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureBracingLoads.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         /// <summary>
@@ -149,20 +149,20 @@ namespace NZSConnectionDesign.Design
         /// </summary>
         private class NomenclatureNZS3404HSSMitredKnee : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureHSSMitredKnee.Count();
-            public string DisplayName(int index) => Design.NomenclatureHSSMitredKnee.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureHSSMitredKnee.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureHSSMitredKnee.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureHSSMitredKnee.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureHSSMitredKnee.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureHSSMitredKnee.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureHSSMitredKnee.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureHSSMitredKnee.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureHSSMitredKnee.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
         private class NomenclatureNZS3404Tubular : ConnectionDesignFramework.Design.INomenclature
         {
-            public int Count() => Design.NomenclatureTubular.Count();
-            public string DisplayName(int index) => Design.NomenclatureTubular.DisplayName(index);
-            public string Description(int index) => Design.NomenclatureTubular.Description(index);
-            public bool IsUsed(int index) => Design.NomenclatureTubular.IsUsed(index);
-            public void ClearUsed() => Design.NomenclatureTubular.ClearUsed();
+            public int Count() => NZSConnectionDesign.NomenclatureTubular.Count();
+            public string DisplayName(int index) => NZSConnectionDesign.NomenclatureTubular.DisplayName(index);
+            public string Description(int index) => NZSConnectionDesign.NomenclatureTubular.Description(index);
+            public bool IsUsed(int index) => NZSConnectionDesign.NomenclatureTubular.IsUsed(index);
+            public void ClearUsed() => NZSConnectionDesign.NomenclatureTubular.ClearUsed();
             public string Reference(string key) => string.Empty;
         }
     }

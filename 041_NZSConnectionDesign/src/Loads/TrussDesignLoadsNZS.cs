@@ -279,15 +279,15 @@ namespace NZSConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BranchOrientation.LeftDown:
+                case BranchOrientation.BottomLeft:
                     return Branch1Axial;
-                case BranchOrientation.LeftUp:
+                case BranchOrientation.TopLeft:
                     return Branch2Axial;
                 case BranchOrientation.Back:
                     return Branch3Axial;
-                case BranchOrientation.RightDown:
+                case BranchOrientation.BottomRight:
                     return Branch4Axial;
-                case BranchOrientation.RightUp:
+                case BranchOrientation.TopRight:
                     return Branch5Axial;
                 case BranchOrientation.Front:
                     return Branch6Axial;
@@ -305,15 +305,15 @@ namespace NZSConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BranchOrientation.LeftDown:
+                case BranchOrientation.BottomLeft:
                     return Branch1InPlaneMoment;
-                case BranchOrientation.LeftUp:
+                case BranchOrientation.TopLeft:
                     return Branch2InPlaneMoment;
                 case BranchOrientation.Back:
                     return Branch3InPlaneMoment;
-                case BranchOrientation.RightDown:
+                case BranchOrientation.BottomRight:
                     return Branch4InPlaneMoment;
-                case BranchOrientation.RightUp:
+                case BranchOrientation.TopRight:
                     return Branch5InPlaneMoment;
                 case BranchOrientation.Front:
                     return Branch6InPlaneMoment;
@@ -329,15 +329,15 @@ namespace NZSConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BranchOrientation.LeftDown:
+                case BranchOrientation.BottomLeft:
                     return Branch1OutOfPlaneMoment;
-                case BranchOrientation.LeftUp:
+                case BranchOrientation.TopLeft:
                     return Branch2OutOfPlaneMoment;
                 case BranchOrientation.Back:
                     return Branch3OutOfPlaneMoment;
-                case BranchOrientation.RightDown:
+                case BranchOrientation.BottomRight:
                     return Branch4OutOfPlaneMoment;
-                case BranchOrientation.RightUp:
+                case BranchOrientation.TopRight:
                     return Branch5OutOfPlaneMoment;
                 case BranchOrientation.Front:
                     return Branch6OutOfPlaneMoment;

@@ -71,17 +71,17 @@ namespace NZSConnectionDesign.Loads
         {
             switch(branchIndex)
             {
-                case TrussBranchPosition.TopLeft:
+                case TrussBranchPosition.UpperLeft:
                     return Branch1Axial;
-                case TrussBranchPosition.TopRight:
+                case TrussBranchPosition.UpperRight:
                     return Branch2Axial;
                 case TrussBranchPosition.Left:
                     return Branch3Axial;
                 case TrussBranchPosition.Right:
                     return Branch4Axial;
-                case TrussBranchPosition.BottomLeft:
+                case TrussBranchPosition.LowerLeft:
                     return Branch5Axial;
-                case TrussBranchPosition.BottomRight:
+                case TrussBranchPosition.LowerRight:
                     return Branch6Axial;
                 // Any position not listed gives zero axial force rather than an error, so an
                 // unmapped branch is treated as unloaded.

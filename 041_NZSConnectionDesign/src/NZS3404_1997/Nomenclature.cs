@@ -8,10 +8,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureAnchor
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -137,10 +144,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureBEP
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -272,10 +286,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureBasePlate
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -451,10 +472,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureBolts
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -499,10 +527,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureBracingLoads
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -568,10 +603,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureCleatAngle
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -650,10 +692,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureEPSplice
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -723,10 +772,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureFlangePlateSplices
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -777,10 +833,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureHSSMitredKnee
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -851,10 +914,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureMembers
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -1296,10 +1366,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureSeatedConnectors
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -1365,10 +1442,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureStiffeners
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -1552,10 +1636,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureTubular
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -1766,10 +1857,17 @@ namespace NZSConnectionDesign
     // the class names directly.
     public static class NomenclatureWelds
     {
+        private static readonly NomenclatureUse Use = new NomenclatureUse();
+
         public static string DisplayName(int Index)
         {
-            return Index.ToString(CultureInfo.InvariantCulture);
+            return Use.Mark(Index);
         }
+
+        public static int Count() => Use.Count;
+        public static string Description(int Index) => Use.Description(Index);
+        public static bool IsUsed(int Index) => Use.IsUsed(Index);
+        public static void ClearUsed() => Use.Clear();
 
         public static string DisplayName(System.Enum Symbol)
         {
@@ -1954,6 +2052,45 @@ namespace NZSConnectionDesign
         phi_V_gsb,
         phi_V_ww,
         phi_s
+    }
+
+    /// <summary>
+    /// The symbols of one Nomenclature class that the equations have shown (by index) since the
+    /// last ClearUsed: the design report's nomenclature lists them. A symbol's description has no
+    /// text in any file, so it is its own key.
+    /// </summary>
+    internal sealed class NomenclatureUse
+    {
+        private readonly System.Collections.Generic.HashSet<int> mUsed = new System.Collections.Generic.HashSet<int>();
+
+        public int Count { get; private set; }
+
+        public string Mark(int Index)
+        {
+            lock (mUsed)
+            {
+                mUsed.Add(Index);
+                Count = Math.Max(Count, Index + 1);
+            }
+            return Index.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string Description(int Index) => Index.ToString(CultureInfo.InvariantCulture);
+
+        public bool IsUsed(int Index)
+        {
+            lock (mUsed)
+                return mUsed.Contains(Index);
+        }
+
+        public void Clear()
+        {
+            lock (mUsed)
+            {
+                mUsed.Clear();
+                Count = 0;
+            }
+        }
     }
 
     public static class NomenclatureSymbolExtensions

@@ -61,10 +61,10 @@ namespace AISCConnectionDesign.AISC341.Design
                     // A pipe gets no width limit here; IsReinforcementCompatible never checks
                     // pipes.
                     return 0.0;
-                case ConnectionDesignFramework.Database.SectionShapes.Single_L:
+                case ConnectionDesignFramework.Database.SectionShapes.L:
                 case ConnectionDesignFramework.Database.SectionShapes.C:
                 case ConnectionDesignFramework.Database.SectionShapes.Z:
-                case ConnectionDesignFramework.Database.SectionShapes.Double_L:
+                case ConnectionDesignFramework.Database.SectionShapes.LDouble:
                     return m_branch.InPlaneDepth + 2.0 * GetReinforcementInfo().WeldSize + 1.0 * GlobalUnitSystem.Length.In;
                 default:
                     // Any shape not listed above throws. This also breaks the optimizer and the
@@ -430,8 +430,8 @@ namespace AISCConnectionDesign.AISC341.Design
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.HSS:
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
-                case ConnectionDesignFramework.Database.SectionShapes.Single_L:
-                case ConnectionDesignFramework.Database.SectionShapes.Double_L:
+                case ConnectionDesignFramework.Database.SectionShapes.L:
+                case ConnectionDesignFramework.Database.SectionShapes.LDouble:
                     partForWeld = m_branch.Thickness;
                     break;
                 default: throw new ArgumentException();
@@ -586,7 +586,7 @@ namespace AISCConnectionDesign.AISC341.Design
             {
                 return;
             }
-            m_designer.ReportCheck(LanguageReport.WeldSize, CheckReinforcementWeldSize, IntDataType.NumberOfSixteenths);
+            m_designer.ReportCheck(LanguageReport.WeldSize, CheckReinforcementWeldSize, IntDataType.WeldD);
         }
         #endregion
         public double PlateThickness => m_plateThickness;

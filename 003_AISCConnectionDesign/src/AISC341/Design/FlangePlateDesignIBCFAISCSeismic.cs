@@ -581,7 +581,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	private double GetSidesFilletWeldLength()
 	{
-		if (m_supportInfo.Shape == SectionShapes.Rect)
+		if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
 		{
 			return 0.0;
 		}
@@ -743,7 +743,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 	{
 		// The demand for the failure-moment checks is 1.2 times the beam's yield moment at the
 		// face, so each of those capacities must exceed that moment with a 20% margin.
-		return 1.2 * m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FP, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
+		return 1.2 * m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicMc()
@@ -753,7 +753,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	protected double? GetSeismicMf()
 	{
-		return m_designCode.SeismicMf(m_seismicDesignValues, MomentConnectorTypes.FP, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicMPr()
@@ -763,7 +763,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	protected double? GetSeismicMyf()
 	{
-		return m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FP, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicVpr()

@@ -97,7 +97,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 new SplicePlateDesignInfo(Connector.Material, Connector.HoleType, GetSplicePlateSlotDirection(Connector), Connector.LeH, Connector.LeV, Connector.Eccentricity, Connector.DoubleConnector),
                 new GussetSplicePlateDesignInfo(Connector.SupportPlate.Material, Connector.SupportPlate.HoleType, GetGussetSlotDirection(Connector), Connector.SupportPlate.tp, Connector.SupportPlate.LeH),
                 new BraceSplicePlateDesignInfo(Connector.BeamPlate.Material, Connector.BeamPlate.HoleType, GetBraceSlotDirection(Connector), Connector.BeamPlate.Section.Shape, Connector.BeamPlate.Section.d, Connector.BeamPlate.Section.tw,
-                Connector.BeamPlate.Section.Shape == SectionShapes.TS ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf, GetSplicePlateBraceBottomFlangeThickness(Connector),  Connector.BeamPlate.Section.Shape == SectionShapes.TS ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
+                Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf, GetSplicePlateBraceBottomFlangeThickness(Connector),  Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
                 GetSplicePlateBraceBottomK(Connector), Connector.BeamPlate.Section.Area, Connector.BeamPlate.LeH, Connector.BeamPlate.Setback, IsWeldedMember(Connector)),
                 new SplicePlateOptimizableDesignInfo(Connector.BoltsNRow, Connector.BoltsNCol, Connector.SplicePlate.tp), Connector.Location);
             // Optimisation writes the splice plate thickness and both bolt counts straight onto
@@ -130,7 +130,7 @@ namespace AISCConnectionDesign.AISC341.Design
             // thickness and tee connector type are set in those cases.
             if ((Connector.BeamPlate.Section.Shape == SectionShapes.HSS || Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN) && GetBoltedPlateConnectionType(Connector).HasValue &&
                 (GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.Tee
-                || GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.DirectlyWelded
+                || GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.Welded
                 || GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.GussetPlate))
             {
                     directlyBoltedDesign.AssignTeeCapInfo(new TeeCapPlateInfo((Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).EndTeeConnectorMaterial : null),
@@ -211,7 +211,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_designer, m_optimizer, m_designCode,
                 new GussetDWBranchDesignInfo(Connector.SupportPlate.Material, Connector.SupportPlate.tp),
                 new WeldedBranchDesignInfo(Connector.BeamPlate.Material, GetBraceAttachedPlateThickness(Connector), GetBraceAttachedPlateDepth(Connector, Connector.RotationAngle),
-                Connector.HeelWeldL, Connector.ToeWeldL, Connector.s, Connector.BeamPlate.Section.Shape, 0, Connector.WeldSize, Connector.Weld.Fexx, Connector.BeamPlate.Section.Shape == SectionShapes.TS && Connector.BeamPlate.Section.r < DesignTolerances.Length),
+                Connector.HeelWeldL, Connector.ToeWeldL, Connector.s, Connector.BeamPlate.Section.Shape, 0, Connector.WeldSize, Connector.Weld.Fexx, Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT && Connector.BeamPlate.Section.r < DesignTolerances.Length),
                 new WeldedBraceOptimizableDesignInfo(Connector.HeelWeldL, Connector.ToeWeldL), Connector.Location);
             // Reinforcement is considered only for reinforced braces in an SCBF system. Other
             // frame types ignore any reinforcement on the brace.

@@ -67,7 +67,7 @@ namespace AISCConnectionDesign.AISC341.Design
         {
             // Called with no holes, slot direction NotSet and zero for the hole related value,
             // because the flanges are welded, not bolted.
-            return m_designCode.SeismicMc(null, m_flangeConnectionType, HoleTypes.Standard, SlotDirection.NotSet,
+            return m_designCode.SeismicMc(null, m_flangeConnectionType, HoleTypes.Standard, SlotDirection.NONE,
                 m_beamDesignInfo.Fy, m_beamDesignInfo.Fu, m_beamDesignInfo.Ry, m_plasticHingeDesignInfo.RBSc,
                 0, m_plasticHingeDesignInfo.HasDogBone, m_beamDesignInfo.SectionInfo.d, m_beamDesignInfo.SectionInfo.bfTop,
                 m_beamDesignInfo.SectionInfo.tfTop, m_beamDesignInfo.SectionInfo.Zxx, m_beamDesignInfo.SectionInfo.SymmetricFlanges,
@@ -82,7 +82,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_beamDesignInfo.SectionInfo.tfTop,
                 m_beamDesignInfo.SectionInfo.Zxx, m_beamDesignInfo.SectionInfo.SymmetricFlanges,
                 m_beamDesignInfo.Fy, m_beamDesignInfo.Fu, m_beamDesignInfo.Ry, m_plasticHingeDesignInfo.RBSc,
-                ConnectionTypes.FullPenetration, HoleTypes.Standard, 0, SlotDirection.NotSet,
+                ConnectionTypes.FullPenetration, HoleTypes.Standard, 0, SlotDirection.NONE,
                 m_plasticHingeDesignInfo.HasDogBone, m_designParameters.FramingSystem);
         }
 

@@ -105,7 +105,7 @@ namespace AISCConnectionDesign.AISC341.Loads
 
             // Only seismic load combinations are adjusted; other load types keep the analysed
             // force.
-            if (mLoads.LoadType == DesignLoadType.DesignSeismic)
+            if (mLoads.LoadType == DesignLoadType.Seismic)
             {
                 switch (mDesignParameters.BracingSystem)
                 {

@@ -68,7 +68,7 @@ namespace AISCConnectionDesign.AISC360.Design
                     return 0.5 * mConnector.SupportSectionBf;
                 case JointType.Orthogonal:
                     return 0.5 * mConnector.SupportSectionD - 2 * mConnector.SupportSectionTf;
-                case JointType.None:
+                case JointType.Empty:
                     return 0.0;
                 default:
                     return 0.0;
@@ -90,7 +90,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (mConnector.SupportPositionType)
             {
-                case JointType.None:
+                case JointType.Empty:
                 case JointType.Orthogonal:
                     return null;
                 case JointType.Parallel:
@@ -394,7 +394,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // T is the wall face width. On a tube it depends on orientation: depth unless the
             // joint is parallel, otherwise width. Other shapes use the section's T.
-            if (m_supportSection.Shape == SectionShapes.Tube)
+            if (m_supportSection.Shape == SectionShapes.HSS_RECT)
             {
                 if(mConnector.SupportPositionType != JointType.Parallel)
                 {
@@ -1085,7 +1085,7 @@ namespace AISCConnectionDesign.AISC360.Design
                     break;
                 }
                 // The wall transverse-load check applies only to tube supports.
-                if (m_supportSection.Shape == SectionShapes.Tube)
+                if (m_supportSection.Shape == SectionShapes.HSS_RECT)
                     ReportSupportWallTransversalLoadCapacity();
             }
             finally
@@ -1324,7 +1324,7 @@ namespace AISCConnectionDesign.AISC360.Design
             
             // No position warning is raised when there is no support. A null code from the check
             // adds no message.
-            if(mConnector.SupportPositionType != JointType.None)
+            if(mConnector.SupportPositionType != JointType.Empty)
                 mDesigner.AddWarning(this, CheckConnectorPositionOverSupport(), WarningTypes.Error);
             if (mConnector.SupportPositionType == JointType.Parallel)
             {

@@ -514,7 +514,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 ReportBeamWebYielding();
                 // Web crippling and buckling are reported only without stiffeners, since
                 // stiffeners take over those limit states.
-                if (m_connector.StiffenerNumber == CapPlateStiffeners.None)
+                if (m_connector.StiffenerNumber == CapPlateStiffeners.ZeroStiffener)
                 {
                     ReportBeamWebCrippling();
                     ReportBeamWebBuckling();
@@ -616,8 +616,8 @@ namespace AISCConnectionDesign.AISC360.Design
                 m_loads,
                 m_designCode.GetSlotsAdequateHoleType);
 
-            supportBeamWarnings.AddPlateForSlotsHoleAdequacy(m_connector.CapPlateBeam, PositionType.OnBeam);
-            supportBeamWarnings.AddPlateForSlotsHoleAdequacy(m_connector.CapPlateSupport, PositionType.OnSupport);
+            supportBeamWarnings.AddPlateForSlotsHoleAdequacy(m_connector.CapPlateBeam, PositionType.Beam);
+            supportBeamWarnings.AddPlateForSlotsHoleAdequacy(m_connector.CapPlateSupport, PositionType.Support);
             supportBeamWarnings.AddHoleSlotsAdecuacyWarnings();
 
 

@@ -121,7 +121,7 @@ namespace AISCConnectionDesign.AISC360.Design
             switch (m_angle.Shape) {
                 case SectionShapes.L:
                     return false;
-                case SectionShapes.Angle2Ls:
+                case SectionShapes.LDouble:
                     return true;
                 default:
                     throw new ArgumentException("Angle section shape not allowed");
@@ -135,7 +135,7 @@ namespace AISCConnectionDesign.AISC360.Design
         bool JustOneSideOfClawAngles()
         {
             switch (m_brace.Shape) {
-                case SectionShapes.IWB:
+                case SectionShapes.I:
                     return false;
                 case SectionShapes.T:
                     return true;
@@ -405,7 +405,7 @@ namespace AISCConnectionDesign.AISC360.Design
             if (m_loads.AmplifiedAxialTension() < DesignTolerances.Force)
                 return null;
             switch (m_brace.Shape) {
-                case SectionShapes.IWB:
+                case SectionShapes.I:
                     return GetBlockShearRuptureOfGussetIBrace();
                 case SectionShapes.T:
                     return GetBlockShearRuptureOfGussetTBrace();

@@ -463,7 +463,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 case MomentConnectorTypes.Welded:
                     bearingLengthLeft = m_oppositeConnectorThickness + 2*m_oppositeConnectorWeldSize;
                     break;
-                case MomentConnectorTypes.Extended:
+                case MomentConnectorTypes.Extended_End_Plate:
                     bearingLengthLeft = 2 * m_oppositeConnectorThickness;
                     break;
             }

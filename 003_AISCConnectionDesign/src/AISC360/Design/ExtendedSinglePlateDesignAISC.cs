@@ -261,7 +261,7 @@ namespace AISCConnectionDesign.AISC360.Design
                     // example, 3 columns at 3 spacing add 3, plus the edge distance and the inside
                     // width.
                     return (BoltColumns - 1) * m_boltInfo.TransverseSpacing / 2.0 + m_plateInfo.DistanceFirstBoltsLineToPlateEdge + GetSinglePlateWidthInsideOnSupport();
-                case SinglePlateEccentricityCalcMethod.SetManually:
+                case SinglePlateEccentricityCalcMethod.Manual:
                     return ManualBoltEccentricity;
                 default:
                     return 0.0;
@@ -408,9 +408,9 @@ namespace AISCConnectionDesign.AISC360.Design
           RGeometricLimits limits, GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod,
           bool isBeamEndInsideSupport,
           bool hasMomentConnection,
-          int location)
+          int location = 0)
           : base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, jointType, beamInfo, supportInfo, plateInfo,
-          copeInfo, weldInfo, null, boltInfo, optimizableInfo, isBeamEndInsideSupport, hasMomentConnection)
+          copeInfo, weldInfo, default(WeldDesignInfo), boltInfo, optimizableInfo, isBeamEndInsideSupport, hasMomentConnection)
         {
             m_loads = Loads;
             m_designer = Designer;
@@ -457,7 +457,7 @@ namespace AISCConnectionDesign.AISC360.Design
             m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Support);
             try
             {
-                m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, ConnectionDesignFramework.Design.IntDataType.IntegerInput);
+                m_designer.ReportCheck(LanguageReport.WeldSize, CheckSupportWeldSize, ConnectionDesignFramework.Design.IntDataType.None);
             }
             finally
             {

@@ -100,9 +100,9 @@ namespace AISCConnectionDesign.AISC360.Design
 					case HollowSectionEndConnectionType.DirectSlottedPlateWeld:
                         switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                         {
-                            case EndTeeConnectorType.RolledSectionStem:
+                            case EndTeeConnectorType.Rolled:
                                 return (connector as BoltedRoundPlateConnector).TeeSection.tw;
-                            case EndTeeConnectorType.PlateStem:
+                            case EndTeeConnectorType.Builtup:
                                 return (connector as BoltedRoundPlateConnector).TeeStemPlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -222,7 +222,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.I:
 				case SectionShapes.L:
 				case SectionShapes.C:
-				case SectionShapes.DoubleCShape:
+				case SectionShapes.I2C:
 					return section.tf;
 				default:
 					return 0;
@@ -237,7 +237,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.I:
 				case SectionShapes.L:
 				case SectionShapes.C:
-				case SectionShapes.DoubleCShape:
+				case SectionShapes.I2C:
 					return section.tw;
 				default:
 					return 0; 
@@ -270,8 +270,8 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (shape)
 			{
-				case SectionShapes.DoubleCShape:
-				case SectionShapes.DoubleSymmetricShape:
+				case SectionShapes.I2C:
+				case SectionShapes.I:
 					return 2;
 				default:
 					return 1;
@@ -287,7 +287,7 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (shape)
 			{
-				case SectionShapes.DoubleSymmetricShape:
+				case SectionShapes.I:
 					return 2;
 				default:
 					return 1;
@@ -355,7 +355,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					case SectionShapes.I:
                         // A W column counts its web only in a T joint. Any other position type
                         // gives 0.
-                        if (brace.ConnectorToColumn.SupportPositionType == JointType.T)
+                        if (brace.ConnectorToColumn.SupportPositionType == JointType.T_Joint)
                         {
                             return brace.ConnectorToColumn.SupportPlate.Section.tw;
                         }
@@ -363,8 +363,8 @@ namespace AISCConnectionDesign.AISC360.Design
                         {
                             return 0;
                         }
-					case SectionShapes.RectangularTubeShape:
-					case SectionShapes.PipeShape:
+					case SectionShapes.HSS_RECT:
+					case SectionShapes.HSS_CALVALIN:
 						// Hollow columns count both walls. For example, T = 0.375 gives 0.75.
 						return 2 * (brace.ConnectorToColumn.SupportPlate.Section.T);
 					default:
@@ -635,7 +635,7 @@ namespace AISCConnectionDesign.AISC360.Design
 			BoltedRoundPlateConnector connector)
 		{
 			return connector.ConnectionType == HollowSectionEndConnectionType.DirectSlottedPlateWeld &&
-				connector.TeeConnectorType == EndTeeConnectorType.RolledSectionStem;
+				connector.TeeConnectorType == EndTeeConnectorType.Rolled;
 		}
 
 		protected double? GetEndTeeConnectorRolledSectionDepth(
@@ -1138,8 +1138,8 @@ namespace AISCConnectionDesign.AISC360.Design
 			// non-null tee values.
 			switch (Connector.BeamPlate.Section.Shape)
 			{
-				case SectionShapes.PipeShape:
-				case SectionShapes.RectangularTubeShape:
+				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_RECT:
 					var type = GetBoltedPlateConnectionType(Connector);
 					if (type != null)
 					{
@@ -1547,15 +1547,15 @@ namespace AISCConnectionDesign.AISC360.Design
             switch (BraceIndex)
             {
                 case BracePosition.BottomPositive:
-                    return SteelFrameConnectionElements.ConnectorPosition.BeamLeft;
+                    return SteelFrameConnectionElements.ConnectorPosition.Left;
                 case BracePosition.TopNegative:
-                    return SteelFrameConnectionElements.ConnectorPosition.BeamRight;
+                    return SteelFrameConnectionElements.ConnectorPosition.Right;
                 case BracePosition.TopPositive:
                     return SteelFrameConnectionElements.ConnectorPosition.ExtraBeamRight;
                 case BracePosition.BottomNegative:
                     return SteelFrameConnectionElements.ConnectorPosition.ExtraBeamLeft;
             }
-            return SteelFrameConnectionElements.ConnectorPosition.BeamLeft;
+            return SteelFrameConnectionElements.ConnectorPosition.Left;
         }
 
         /// <summary>
@@ -1569,7 +1569,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 case BracePosition.BottomPositive:
                     return SteelFrameConnectionElements.ConnectorPosition.ColumnTop;
                 case BracePosition.TopNegative:
-                    return SteelFrameConnectionElements.ConnectorPosition.ColumnBottom;
+                    return SteelFrameConnectionElements.ConnectorPosition.BottomColumn;
                 case BracePosition.TopPositive:
                     return SteelFrameConnectionElements.ConnectorPosition.ExtraColumnBottom;
                 case BracePosition.BottomNegative:
@@ -1606,7 +1606,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					case HollowSectionEndConnectionType.TeeNutPlateWeld:
 					case HollowSectionEndConnectionType.GusetCleatAssembly:
 						return (connector as BoltedRoundPlateConnector).EndPlateMaterial;
-					case HollowSectionEndConnectionType.DirectWeld:
+					case HollowSectionEndConnectionType.Welded:
 						return GetBrace(braceIndex).Material;
 					default:
 						throw new ArgumentException("Connection type should be slotted or tee");

@@ -55,7 +55,7 @@ namespace AISCConnectionDesign.AISC360.Design
             {
                 switch (WebGussetPosition)
                 {
-                    case MEPBeamWebGussetPosition.NoWebGusset:
+                    case MEPBeamWebGussetPosition.WithoutGusset:
                         return DesignGuide16Configurations.Flush_4B_Unstiffened;
                     case MEPBeamWebGussetPosition.WebGussetInnerColumnCentroid:
                         return DesignGuide16Configurations.Flush_4B_Stiffened_Between;
@@ -230,21 +230,21 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private bool IsBeamHaunched()
         {
-            return m_beamDesignInfo.BeamType == MemberSectionType.HaunchedBeam;
+            return m_beamDesignInfo.BeamType == MemberSectionType.Haunched;
         }
 
         private double GetTotalBeamDepthAtPlate()
         {
             switch (m_beamDesignInfo.BeamType)
             {
-                case MemberSectionType.ISection:
+                case MemberSectionType.I_Section:
                     // A plain I-section is measured square to the beam, so its depth is stretched
                     // by the slope. A child element's depth is taken as already measured at the
                     // plate.
                     return m_beamDesignInfo.d / m_cosSlopeBeamAngle;
                 case MemberSectionType.ISectionChildElement:
                     return m_beamDesignInfo.d;
-                case MemberSectionType.HaunchedBeam:
+                case MemberSectionType.Haunched:
                     // For a haunch, the sloped beam depth plus the haunch's initial depth forms
                     // the total depth at the plate.
                     return (m_beamDesignInfo.d / m_cosSlopeBeamAngle) + m_haunchInfo.InitialDepth;
@@ -264,13 +264,13 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (m_beamDesignInfo.BeamType)
             {
-                case MemberSectionType.ISection:
+                case MemberSectionType.I_Section:
                     return m_beamDesignInfo.tfbot / m_cosSlopeBeamAngle;
                 case MemberSectionType.ISectionChildElement:
                     // The bottom flange of a child element or a haunch has its own angle, so it is
                     // not scaled by the beam slope.
                     return m_beamDesignInfo.tfbot / MathEx.CosDeg(m_beamDesignInfo.SlopeAngleBottomFlange);
-                case MemberSectionType.HaunchedBeam:
+                case MemberSectionType.Haunched:
                     return m_haunchInfo.SectionTf / MathEx.CosDeg(m_haunchInfo.BottomFlangeAngle);
                 default:
                     return 0;
@@ -407,7 +407,7 @@ namespace AISCConnectionDesign.AISC360.Design
         private double GetWebGussetPlateDistanceToNearerBoltRow(MEPBeamWebGussetPosition Position, double Distance, double BoltSpacing, double GussetThickness)
         {
             // With no gusset, or an unrecognised position, the distance is 0.
-            if (Position == MEPBeamWebGussetPosition.NoWebGusset) return 0;
+            if (Position == MEPBeamWebGussetPosition.WithoutGusset) return 0;
             // With a gusset centred between the two inner rows, the clear distance to the nearer
             // row is half the spacing minus half the gusset. For example, spacing 4 in and gusset
             // 0.5 in give (4 - 0.5) / 2 = 1.75 in.
@@ -445,7 +445,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // The snug-tight reduction applies only to A325 or A325MB bolts with threads
                 // included or excluded. Every other grade or thread setting keeps the full minimum
                 // pretension, even when snug-tight bolts are selected.
-                if ((m_boltsDesignInfo.Bolt.Grade == BoltGrade.A325 || m_boltsDesignInfo.Bolt.Grade == BoltGrade.A325MB) &&
+                if ((m_boltsDesignInfo.Bolt.Grade == BoltGrade.A325 || m_boltsDesignInfo.Bolt.Grade == BoltGrade.A325M) &&
                     (m_boltsDesignInfo.Bolt.Threads == BoltThreads.NotExcluded || m_boltsDesignInfo.Bolt.Threads == BoltThreads.Excluded))
                     return pretension * GetPretensionReductionFactorForSnugTightenedBolts();
             }
@@ -829,7 +829,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // Bottom flange counts as stiffened only for a LeftColumnFlange or BothColumnFlanges
             // stiffener. Any other location falls through to the unstiffened yield-line parameter.
             if (IsColumnStiffened() && (GetTransverseStiffenerLocation() == TransverseStiffenerLocation.LeftColumnFlange ||
-                            GetTransverseStiffenerLocation() == TransverseStiffenerLocation.BothColumnFlanges))
+                            GetTransverseStiffenerLocation() == TransverseStiffenerLocation.Both))
             {
                 yieldLineMechanismParameter = GetColumnFlangeStiffenedYieldLineMechanismParameterAtBottomFlange();
                 return m_designCode.MEPColumnFlexuralYieldingNominalStrength(m_supportDesignInfo.BasicInfo.MaterialFy, yieldLineMechanismParameter, m_supportDesignInfo.BasicInfo.ConnectedThickness);
@@ -846,7 +846,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // Top flange counts as stiffened only for a RightColumnFlange or BothColumnFlanges
             // stiffener, which mirrors the bottom-flange rule.
             if (IsColumnStiffened() && (GetTransverseStiffenerLocation() == TransverseStiffenerLocation.RightColumnFlange ||
-                            GetTransverseStiffenerLocation() == TransverseStiffenerLocation.BothColumnFlanges))
+                            GetTransverseStiffenerLocation() == TransverseStiffenerLocation.Both))
             {
                 yieldLineMechanismParameter = GetColumnFlangeStiffenedYieldLineMechanismParameterAtTopFlange();
                 return m_designCode.MEPColumnFlexuralYieldingNominalStrength(m_supportDesignInfo.BasicInfo.MaterialFy, yieldLineMechanismParameter, m_supportDesignInfo.BasicInfo.ConnectedThickness);
@@ -1088,7 +1088,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 // bottom-flange side. The top-flange branch below looks for right or both instead.
                 // Keep this mapping the same as in the nominal column flange yielding methods.
                 if (IsColumnStiffened() && (GetTransverseStiffenerLocation() == TransverseStiffenerLocation.LeftColumnFlange ||
-                                GetTransverseStiffenerLocation() == TransverseStiffenerLocation.BothColumnFlanges))
+                                GetTransverseStiffenerLocation() == TransverseStiffenerLocation.Both))
                     yieldLineMpBottomFlange = GetColumnFlangeStiffenedYieldLineMechanismParameterAtBottomFlange();
                 else
                     yieldLineMpBottomFlange = GetColumnFlangeUnstiffenedYieldLineMechanismParameterAtBottomFlange();
@@ -1101,7 +1101,7 @@ namespace AISCConnectionDesign.AISC360.Design
             double yieldLineMpTopFlange;
 
             if (IsColumnStiffened() && (GetTransverseStiffenerLocation() == TransverseStiffenerLocation.RightColumnFlange ||
-                            GetTransverseStiffenerLocation() == TransverseStiffenerLocation.BothColumnFlanges))
+                            GetTransverseStiffenerLocation() == TransverseStiffenerLocation.Both))
                 yieldLineMpTopFlange = GetColumnFlangeStiffenedYieldLineMechanismParameterAtTopFlange();
             else
                 yieldLineMpTopFlange = GetColumnFlangeUnstiffenedYieldLineMechanismParameterAtTopFlange();
@@ -1182,8 +1182,8 @@ namespace AISCConnectionDesign.AISC360.Design
 
             // Until a gusset is assigned, both flanges behave as having no web gusset. The gusset
             // distances stay at their default of 0.
-            m_topWebGussetPosition = MEPBeamWebGussetPosition.NoWebGusset;
-            m_bottomWebGussetPosition = MEPBeamWebGussetPosition.NoWebGusset;
+            m_topWebGussetPosition = MEPBeamWebGussetPosition.WithoutGusset;
+            m_bottomWebGussetPosition = MEPBeamWebGussetPosition.WithoutGusset;
 
             // Cosine of the beam slope, cached once here. Depths and flange thicknesses measured
             // square to the beam are divided by it to get their length along the end plate. For

@@ -501,7 +501,7 @@ namespace AISCConnectionDesign.AISC360.Design
         void IDesignReport.CollectWarnings()
         {
             // A null warning id means the plate fits the web and no warning is added.
-            m_designer.AddWarning(this, CheckPlateAdequateToBraceWebDimension(), WarningTypes.GEOMETRY);
+            m_designer.AddWarning(this, CheckPlateAdequateToBraceWebDimension(), WarningTypes.Geometry);
         }
 
         void IDesignReport.CollectNotes()
@@ -518,7 +518,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // Each ReportBegin is closed in a finally block, so a failing check cannot leave the
             // report paragraph open.
-            m_designer.ReportBegin(EParagraphType.CONTENT, SplicePlates);
+            m_designer.ReportBegin(EParagraphType.Text, SplicePlates);
             try
             {
                 m_designer.ReportCheck(TransversalEdgeDistance, CheckPlateLeV, DataType.LENGTH);

@@ -754,7 +754,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 }
                 else
                 {
-                    mDesigner.ReportCheck(LanguageReport.WeldSize, CheckStiffenerSupportWeldSize, IntDataType.DiscreteSixteenth);
+                    mDesigner.ReportCheck(LanguageReport.WeldSize, CheckStiffenerSupportWeldSize, IntDataType.WeldD);
                     if (mConnector.StiffenerType == StiffenerTypes.Plate)
                     {
                         mDesigner.ReportCheck(LanguageReport.Thickness, CheckPlateStiffenerThickness, DataType.INCH_POINT_16);
@@ -773,10 +773,10 @@ namespace AISCConnectionDesign.AISC360.Design
                 mDesigner.ReportCheck(LanguageReport.TopAngleVerticalLeg, CheckTopAngleVerticalLeg, DataType.INCH_POINT_16);
                 if (mConnector.AngleBeam.PlateType == ConnectionTypes.Welded)
                 {
-                    mDesigner.ReportCheck(LanguageReport.TopAngleWeldSizeBeamSide, CheckTopAngleBeamWeldSize, IntDataType.DiscreteSixteenth);
+                    mDesigner.ReportCheck(LanguageReport.TopAngleWeldSizeBeamSide, CheckTopAngleBeamWeldSize, IntDataType.WeldD);
                     // This support side weld check reuses the beam side caption label. The check
                     // itself uses the support side angle weld.
-                    mDesigner.ReportCheck(LanguageReport.TopAngleWeldSizeBeamSide, CheckTopAngleSupportWeldSize, IntDataType.DiscreteSixteenth);
+                    mDesigner.ReportCheck(LanguageReport.TopAngleWeldSizeBeamSide, CheckTopAngleSupportWeldSize, IntDataType.WeldD);
                 }
             }
             finally

@@ -562,7 +562,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 m_designer.ReportCheck(LanguageReport.Length, CheckTransverseStiffenerLength, DataType.GeomLength);
                 m_designer.ReportCheck(LanguageReport.Width, CheckTransverseStiffenerWidth, DataType.GeomLength);
                 // Angle connectors skip the minimum thickness check.
-                if (m_momentConnectorType != SteelFrameConnectionElements.MomentConnectorTypes.Angles)
+                if (m_momentConnectorType != SteelFrameConnectionElements.MomentConnectorTypes.BoltedAngle)
                 {
                     m_designer.ReportCheck(LanguageReport.Thickness, CheckTransverseStiffenerThickness, DataType.GeomLength);
                 }

@@ -206,22 +206,22 @@ namespace AISCConnectionDesign.AISC360.Design
             // The check is passed as a method, not a result, so the designer decides when, or
             // whether, to evaluate it.
             m_designer.AddCritialWarning(m_owner, CheckConnectionSupportsMoment,
-                WarningTypes.DESIGN_WARNING);
+                WarningTypes.Design);
         }
         public void AddHoleSlotsAdecuacyWarnings()
         {
             m_designer.AddCritialWarning(m_owner, CheckHoleSlotsAdequateForConnection,
-                WarningTypes.DESIGN_WARNING);
+                WarningTypes.Design);
         }
         public void AddTorsionAddedToSupportIsNotIncludedWarnings()
         {
             m_designer.AddWarning(m_owner, CheckTorsionAddedToSupportIsNotIncluded(),
-                WarningTypes.DESIGN_WARNING);
+                WarningTypes.Design);
         }
         public void AddBendingToConnectorIsNotIncludedWarnings()
         {
             m_designer.AddWarning(m_owner, CheckBendingAddedToConnectorIsNotIncluded(),
-                WarningTypes.DESIGN_WARNING);
+                WarningTypes.Design);
         }
         #endregion
     }

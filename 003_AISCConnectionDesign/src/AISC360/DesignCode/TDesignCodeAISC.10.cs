@@ -127,7 +127,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             return GetWeldGroupAvailableStrength(ConnectorNumber, Plate.FilletType, Plate.WeldD, Plate.Weld, ForceAngle, Plate.SideFillet, Plate.TopFillet, Plate.BottomFillet, WeldsEccentricity);
         }
 
-        public double WeldGroupShear(FilletArrangeType filletType, int weldD, Weld weld, double Lw, double Ltop, double Lbot, double ForceAngle, double WeldsEccentricity, int ConnectorNumber)
+        public double WeldGroupShear(FilletArrangeType filletType, int weldD, Weld weld, double Lw, double Ltop, double Lbot, double ForceAngle, double WeldsEccentricity, int ConnectorNumber = 1)
         {
             return GetWeldGroupAvailableStrength(ConnectorNumber, filletType, weldD, weld, ForceAngle, Lw, Ltop, Lbot, WeldsEccentricity);
         }

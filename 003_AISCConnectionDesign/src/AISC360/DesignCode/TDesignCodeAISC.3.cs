@@ -166,7 +166,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 
         public double Bearing(double Diameter, HoleTypes holeType, SlotDirection vertSlot,
             double LeV, double spaV, int nrow, int ncol,
-            double OverriddenTp, double OverriddenFu, bool HoleDef, double connectorNumber, bool oneColumnBolts)
+            double OverriddenTp, double OverriddenFu, bool HoleDef, double connectorNumber, bool oneColumnBolts = false)
         {
             return m_specifications.Bearing(Diameter, GetConvertedHoleTypes(holeType), GetConvertedSlotDirection(vertSlot),
                 LeV, spaV, nrow, ncol, OverriddenTp, OverriddenFu, HoleDef, connectorNumber, oneColumnBolts);

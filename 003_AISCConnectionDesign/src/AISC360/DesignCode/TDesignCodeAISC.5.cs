@@ -228,7 +228,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// <param name="nrow"></param>
         /// <param name="ConnectorNumber"></param>
         /// <returns></returns>
-        public double TensileRupture(m_SCFELements.ConnectionTypes connectionType, m_SCFELements.HoleTypes holeType, m_SCFELements.SlotDirection vertSlot, double Fu, double tp, double boltDiameter, double LengthPlate, int nrow, double ConnectorNumber)
+        public double TensileRupture(m_SCFELements.ConnectionTypes connectionType, m_SCFELements.HoleTypes holeType, m_SCFELements.SlotDirection vertSlot, double Fu, double tp, double boltDiameter, double LengthPlate, int nrow, double ConnectorNumber = 1.0)
         {
             // Enum values are converted first so the specification receives its own connection,
             // hole and slot types.
@@ -423,7 +423,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// <param name="eccentricity"></param>
         /// <param name="ConnectorNumber"></param>
         /// <returns></returns>
-        public double ShearFlexuralRuptureAtPlate(m_SCFELements.ConnectionTypes connectionType, double Fu, double boltDiameter, m_SCFELements.HoleTypes holeType, m_SCFELements.SlotDirection vertSlot, double tp,  double L, double spaV, int nrow, double eccentricity, double ConnectorNumber)
+        public double ShearFlexuralRuptureAtPlate(m_SCFELements.ConnectionTypes connectionType, double Fu, double boltDiameter, m_SCFELements.HoleTypes holeType, m_SCFELements.SlotDirection vertSlot, double tp,  double L, double spaV, int nrow, double eccentricity, double ConnectorNumber = 1.0)
         {
             // Znet is recomputed from the plate geometry on every call, so a change in bolt
             // diameter, hole type or slot direction changes the rupture capacity directly.
@@ -512,7 +512,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// <param name="shape"></param>
         /// <param name="eccentricity"></param>
         /// <returns></returns>
-        public double ShearFlexuralYielding(double tp, double L, double Fy, double eccentricity, double ConnectorNumber)
+        public double ShearFlexuralYielding(double tp, double L, double Fy, double eccentricity, double ConnectorNumber = 1.0)
         {
             return m_specifications.ShearFlexuralYielding(tp, L, Fy, eccentricity, ConnectorNumber); 
         }
@@ -1248,7 +1248,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// </summary>
         /// <param name="Plate"></param>
         /// <returns></returns>
-        public double AxialBlockShearTension(m_DBElements.Bolt bolt, m_SCFELements.HoleTypes holeType, m_SCFELements.SlotDirection vertSlot, double leH, double spaH, double spaV, double tp, int nrow, int ncol, double Fu, double Fy, double ConnectorNumber)
+        public double AxialBlockShearTension(m_DBElements.Bolt bolt, m_SCFELements.HoleTypes holeType, m_SCFELements.SlotDirection vertSlot, double leH, double spaH, double spaV, double tp, int nrow, int ncol, double Fu, double Fy, double ConnectorNumber = 1.0)
         {
             double Ant = 0;
             double Agv = 0;

@@ -544,16 +544,16 @@ namespace ConnectionDesignFramework.Model
           sheetLoads.Axial[index] = Quantity.FromF(modelJoint.Column.Forces.Ps[i], GlobalUnitSystem.Force.Unit);
 
           // Which column moment and shear count as M33 and V22 depends on whether the column
-          // section is turned. NotInflected reads Mr and Vt, while Inflected reads the other axis,
+          // section is turned. a horizontal column reads Mr and Vt, a vertical one the other axis,
           // Mt and Vr. For any other orientation value neither case matches, so the row keeps only
           // its description and axial force.
           switch (modelJoint.Column.ColumnOrientation)
           {
-            case SupportOrientation.NotInflected:
+            case SupportOrientation.Horizontal:
               sheetLoads.M33[index] = Quantity.FromF_L(modelJoint.Column.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
               sheetLoads.V22[index] = Quantity.FromF(modelJoint.Column.Forces.Vt[i], GlobalUnitSystem.Force.Unit);
               break;
-            case SupportOrientation.Inflected:
+            case SupportOrientation.Vertical:
               sheetLoads.M33[index] = Quantity.FromF_L(modelJoint.Column.Forces.Mt[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
               sheetLoads.V22[index] = Quantity.FromF(modelJoint.Column.Forces.Vr[i], GlobalUnitSystem.Force.Unit);
               break;

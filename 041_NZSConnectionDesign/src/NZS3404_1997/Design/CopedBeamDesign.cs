@@ -171,7 +171,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             if (IsBeamDoubleCoped())
             {
-                if (m_jointType == JointType.BEAM_TO_COLUMN)
+                if (m_jointType == JointType.BeamToColumn)
                 {
                     // With the beam no deeper than the column, within tolerance, the beam depth is
                     // used. Otherwise the column depth caps the section. For example, a 500 deep

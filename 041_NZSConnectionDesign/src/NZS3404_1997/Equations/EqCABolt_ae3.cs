@@ -10,6 +10,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     /// </summary>  
     public class EqCABolt_ae3 : EqEquation
     {
+        // The priority these lines log with: that of the part's other ASI DG5 equations.
+        private const EQuationPriority __NotIsoFormat = EQuationPriority.Medium;
+
         #region Messages
         /// <summary>
         /// Logs s_p - 0.5*d_h - 1 mm. The 1 mm is written as literal text in the template, not as a

@@ -33,6 +33,12 @@ namespace ConnectionDesignFramework.Joint
         bool m_hasOppositeBeam;
         bool m_isColumnEnd;
         bool m_fullDepthEndPlate;
+        /// <summary>
+        /// Plate length and width set by the connection (its own L and B inputs, or the length the
+        /// design welds); while unset they follow from the bolt pattern as below.
+        /// </summary>
+        double? m_endPlateLength;
+        double? m_endPlateWidth;
         bool m_isBeamInsideSupport = true;
         double m_horizontalEccentricity;
         double m_distTopGirder;
@@ -71,6 +77,8 @@ namespace ConnectionDesignFramework.Joint
         private double GetEndPlateThickness() => m_plateThickness;
         private double GetEndPlateLength()
         {
+            if (m_endPlateLength.HasValue)
+                return m_endPlateLength.Value;
 
             if (m_fullDepthEndPlate)
             {
@@ -91,7 +99,7 @@ namespace ConnectionDesignFramework.Joint
         /// Plate width is two horizontal edge distances plus a single horizontal spacing, so it is
         /// only right for a two-column bolt pattern. The column count is not used here.
         /// </summary>
-        private double GetEndPlateWidth() => GetEndPlateSupportLeH() * 2 + GetEndPlateSupportSpaH();
+        private double GetEndPlateWidth() => m_endPlateWidth ?? GetEndPlateSupportLeH() * 2 + GetEndPlateSupportSpaH();
         private Material GetEndPlateMaterial() => m_plateMaterial;
         private double GetFlushExtensionDistance() => m_flushExtension;
         private Weld GetWeldBeam() => m_beamWebWeld;
@@ -689,6 +697,7 @@ namespace ConnectionDesignFramework.Joint
         public double EndPlateLength
         {
             get { return GetEndPlateLength(); }
+            set { m_endPlateLength = value; }
         }
 
         /// <summary>
@@ -697,6 +706,7 @@ namespace ConnectionDesignFramework.Joint
         public double EndPlateWidth
         {
             get { return GetEndPlateWidth(); }
+            set { m_endPlateWidth = value; }
         }
 
         /// <summary>

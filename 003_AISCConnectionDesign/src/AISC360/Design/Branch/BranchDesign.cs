@@ -124,7 +124,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         private bool IsHollowMember()
         {
-            return m_branch.Shape == SectionShapes.Tube || m_branch.Shape == SectionShapes.HSS_CALVALIN;
+            return m_branch.Shape == SectionShapes.HSS_RECT || m_branch.Shape == SectionShapes.HSS_CALVALIN;
         }
 
         /// <summary>
@@ -300,7 +300,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             switch (m_branch.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.C:
                 case SectionShapes.T:
@@ -327,7 +327,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             switch (m_branch.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.L:
                 case SectionShapes.T:
                 case SectionShapes.C:
@@ -404,7 +404,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     return GetBranchNetAreaII();
                 case SectionShapes.T:
                     return GetBranchNetAreaTT();
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     return GetBranchNetAreaHSSRectCalvalin();
                 case SectionShapes.L:
@@ -577,7 +577,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.T:
                 case SectionShapes.L:
                     return GetBranchShearLagFactorClaw(netArea);
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     return GetShearLagFactorHSSRectCalvalin(netArea);
                 case SectionShapes.C:
@@ -653,7 +653,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 return m_designCode.GetShearLagFactorForBoltedHollowSections(m_branch.Shape, m_hollowBoltedMemberInfo.ConnectionType, m_branch.InPlaneDepth, GetIndividualShapeWidth(), GetIndividualShapeThickness(), m_hollowBoltedMemberInfo.WeldedLength, GetFastenedLength(m_hollowBoltedMemberInfo.Ncol, m_hollowBoltedMemberInfo.LongitudinalSpacing), netArea, GetReinforcementNetArea(), GetReinforcementAreaXbar(), m_hollowBoltedMemberInfo.SlottedPlateThickness);
             }
 
-            if (m_branch.Shape == SectionShapes.Tube)
+            if (m_branch.Shape == SectionShapes.HSS_RECT)
                 return m_designCode.GetShearLagFactorForHSS_RECT(true, GetIndividualShapeWidth(), m_branch.InPlaneDepth, Math.Max(m_directlyWeldedInfo.HeelLength, m_directlyWeldedInfo.ToeLength), netArea, GetReinforcementAreaXbar(), GetReinforcementNetArea(), GetIndividualShapeWidth(), m_gusset.Thickness);
             else
                 return m_designCode.GetShearLagFactorForHSS_CALVALIN(true, m_branch.InPlaneDepth, Math.Max(m_directlyWeldedInfo.HeelLength, m_directlyWeldedInfo.ToeLength), netArea, GetReinforcementAreaXbar(), GetReinforcementNetArea(), m_gusset.Thickness);
@@ -693,7 +693,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     return GetReinforcementNetAreaII();
                 case SectionShapes.T:
                     return GetReinforcementNetAreaTT();
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     return GetReinforcementNetAreaHSSRectCalvalin();
                 case SectionShapes.T:
@@ -771,7 +771,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.C:
                 case SectionShapes.C:
                     return GetReinforcementAreaXbarCBraceFlange();
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                     return GetReinforcementAreaXbarTUBE();
                 case SectionShapes.HSS_CALVALIN:
                     return GetReinforcementAreaXbarPIPE();
@@ -832,7 +832,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     if (m_clawedMemberWebAdditionalInfoAssigned)
                         L = Math.Max(L, GetTotalBoltedLength(m_clawedMemberWebInfo.Ncol, m_clawedMemberWebInfo.LongitudinalSpacing, m_clawedMemberWebInfo.LongitudinalEdgeDistance));
                     return L;
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     if (m_branchIsBoltedToGusset)
                     {
@@ -1075,7 +1075,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
             // The last argument is true when the branch is rotated by HalfPi or
             // OnePointFiveHalfPi.
-            if (m_designCode.IsConnectionLengthPermissible(m_branch.Shape, m_branch.InPlaneDepth, m_branch.OutOfPlaneWidth, m_hollowBoltedMemberInfo.WeldedLength, m_branch.Rotation == BraceRotationAngle.Angle90 || m_branch.Rotation == BraceRotationAngle.OnePointFiveHalfPi))
+            if (m_designCode.IsConnectionLengthPermissible(m_branch.Shape, m_branch.InPlaneDepth, m_branch.OutOfPlaneWidth, m_hollowBoltedMemberInfo.WeldedLength, m_branch.Rotation == BraceRotationAngle.Angle90 || m_branch.Rotation == BraceRotationAngle.Angle270))
                 return null;
 
             return (int)EMessageKey.BranchConnectionLengthMayProduceDistortion;

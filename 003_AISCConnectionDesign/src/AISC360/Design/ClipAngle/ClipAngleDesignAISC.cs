@@ -1368,7 +1368,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometryWeldedConnectorBeamSide()
         {
-            m_designer.ReportCheck(LanguageReport.WeldSize, this.CheckAngleBeamWeldSize, IntDataType.DiscretePositiveIntegers);
+            m_designer.ReportCheck(LanguageReport.WeldSize, this.CheckAngleBeamWeldSize, IntDataType.None);
         }
 
         private void ReportGeometryBoltedConnectorSupportSide()
@@ -1386,7 +1386,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportGeometryWeldedConnectorSupportSide()
         {
-            m_designer.ReportCheck(LanguageReport.WeldSize, this.CheckAngleSupportWeldSize, IntDataType.DiscretePositiveIntegers);
+            m_designer.ReportCheck(LanguageReport.WeldSize, this.CheckAngleSupportWeldSize, IntDataType.None);
 
             // The weld length check is reported only for double angles and only when the code
             // gives a minimum for this weld size.

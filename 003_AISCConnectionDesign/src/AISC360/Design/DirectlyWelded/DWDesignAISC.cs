@@ -206,13 +206,13 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 					switch (m_jointType)
 					{
 						case JointType.KTJoint:
-						case JointType.TJoint: return m_supportDesignInfo.tw;
+						case JointType.T_Joint: return m_supportDesignInfo.tw;
 						case JointType.XJoint: return m_supportDesignInfo.tfTop;
 					}
 					throw new System.ArgumentException("Wrong joint type for this connection");
 
 				case SectionShapes.Circular: return m_supportDesignInfo.HSSThickness;
-				case SectionShapes.Square: return m_supportDesignInfo.HSSThickness;
+				case SectionShapes.HSSSquare: return m_supportDesignInfo.HSSThickness;
 			}
 			throw new System.ArgumentException("Wrong joint type for this connection");
 		}
@@ -229,7 +229,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 				case SectionShapes.I:
 					if (m_jointType != JointType.XJoint) return m_supportDesignInfo.D;
 					else return m_supportDesignInfo.bfTop;
-				case SectionShapes.Square:
+				case SectionShapes.HSSSquare:
 					if (m_jointType != JointType.XJoint) return m_supportDesignInfo.HSSRectA;
 					else return m_supportDesignInfo.HSSRectB;
 			}
@@ -431,7 +431,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
 			if (m_jointType == JointType.XJoint && m_fullyWeldedFlangesWebDesigner != null)
 				m_fullyWeldedFlangesWebDesigner.ReportGeometry();
-			if (m_jointType == JointType.TJoint)
+			if (m_jointType == JointType.T_Joint)
 			{
 				m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ExtentionPlate);
 				try
@@ -461,7 +461,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			try
 			{
 				if (m_supportDesignInfo.Shape == SectionShapes.Circular
-					|| m_supportDesignInfo.Shape == SectionShapes.Square)
+					|| m_supportDesignInfo.Shape == SectionShapes.HSSSquare)
 				{
 					m_designer.ReportCheck(LanguageReport.TransverseSlenderness, CheckTransverseSupportWallSlenderness, General.Core.DataType.NoUnits);
 					m_designer.ReportCheck(LanguageReport.LongitudinalSlenderness, CheckLongitudinalSupportWallSlenderness,
@@ -493,7 +493,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		void ReportConnectorBeamSideCapacities()
 		{
-			if (m_jointType == JointType.TJoint)
+			if (m_jointType == JointType.T_Joint)
 			{
 				ReportConnectorBeamSideCapacitiesReportBeamToColumnWebCapacities();
 			}
@@ -513,7 +513,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		void ReportSupportSideCapacities()
 		{
 			// Only square HSS supports have wall capacities reported here.
-			if (m_supportDesignInfo.Shape == SectionShapes.Square)
+			if (m_supportDesignInfo.Shape == SectionShapes.HSSSquare)
 			{
 				m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
 				try
@@ -665,7 +665,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			// X joints and square supports weld the beam flange itself, so the thinner and
 			// narrower flange is used; otherwise the extension plate is welded.
-			if (m_jointType == JointType.XJoint || m_supportDesignInfo.Shape == SectionShapes.Square)
+			if (m_jointType == JointType.XJoint || m_supportDesignInfo.Shape == SectionShapes.HSSSquare)
 				return m_designCode.FullPenetrationWeldStrength(MathEx.Min(m_beamDesignInfo.bfTop, m_beamDesignInfo.bfBot),
 															MathEx.Min(m_beamDesignInfo.tfTop, m_beamDesignInfo.tfBot), m_beamDesignInfo.Fy,
 															m_supportDesignInfo.Fy);
@@ -847,7 +847,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 				m_fullyWeldedFlangesWebDesigner.Optimize();
 			// All three searches are registered first and run together, then the web welds are
 			// derived from the result.
-			if (m_jointType == JointType.TJoint)
+			if (m_jointType == JointType.T_Joint)
 			{
 				OptimizePlate();
 				OptimizeTopSupportWeldSize();

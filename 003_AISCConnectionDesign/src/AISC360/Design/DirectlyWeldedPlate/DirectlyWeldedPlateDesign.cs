@@ -112,7 +112,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
 
         public bool IsMemberHollowSection()
         {
-            return m_member.Shape == SectionShapes.RECT || m_member.Shape == SectionShapes.ROUND;
+            return m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CALVALIN;
         }
 
         #endregion
@@ -270,7 +270,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
         }
         private void ReportGeometryGussetSide()
         {
-            m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.Weld);
+            m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldD);
         }
         /// <summary>
         /// Tension yielding has no value when there is no tension. The area is the gusset length
@@ -477,13 +477,13 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
 
             switch (m_member.Shape)
             {
-                case SectionShapes.RECT:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.HSSRectChordPlastification(m_member.MaterialFy,
                                         m_member.ThicknessConnectedToGusset, m_gusset.Thickness,
                                         m_member.Width, m_gusset.Length,
                                         qf, GetSupportBraceSinAngle()
                         );
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.HSSCalvalinChordPlastification(m_member.MaterialFy,
                                           m_member.ThicknessConnectedToGusset,
                                           m_member.Depth, m_gusset.Length, qf);
@@ -513,7 +513,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
                 return null;
 
             double av, an, at, ant, q;
-            if (m_member.Shape == SectionShapes.BEAM)
+            if (m_member.Shape == SectionShapes.I)
             {
                 if (m_interfaceConnectedToWeb)
                 {

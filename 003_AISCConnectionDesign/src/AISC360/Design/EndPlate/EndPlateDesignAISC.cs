@@ -117,7 +117,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
         {
             if (m_supportInfo.Shape == SectionShapes.Rectangular) //HSS
             {
-                return m_jointType == JointType.ToColumnFlange
+                return m_jointType == JointType.BeamToColumnFlange
                            ? m_supportInfo.Width - 3 * m_supportInfo.T
                            : m_supportInfo.Depth - 3 * m_supportInfo.T;
             }
@@ -194,7 +194,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
         protected double GetSupportRuptureRequiredStrengthAtWelds()
         {
             bool hasOppositeConnection = false;
-            if (m_jointType == JointType.ToColumnWeb || m_jointType == JointType.ToGirderWeb)
+            if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.BeamToGirder)
                 hasOppositeConnection = m_designParameters.HasOppositeConnectionOnWeb;
 
             // This uses the full plate length, not the weld length reduced by the weld size,
@@ -300,7 +300,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
             // When a web support carries a connection on both faces, each connection gets half the
             // bearing strength of the shared web. Flange joints always use the full strength.
             double bearingFactor = 1.0;
-            if (m_jointType != JointType.ToColumnFlange && m_designParameters.HasOppositeConnectionOnWeb)
+            if (m_jointType != JointType.BeamToColumnFlange && m_designParameters.HasOppositeConnectionOnWeb)
                 bearingFactor = 0.5;
 
             return m_designCode.Bearing(m_supportBolts.Diameter, m_supportInfo.HoleType, m_supportInfo.SlotDirection, m_supportInfo.LeV,
@@ -355,7 +355,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
                 return null;
 
             // Only a column flange acts as a prying plate, so web and HSS supports return null.
-            if (m_jointType != JointType.ToColumnFlange)
+            if (m_jointType != JointType.BeamToColumnFlange)
                 return null;
 
             return m_designCode.BoltsTensionCapacityPryingAction(GetBoltTensionCapacity(), GetPryingCoefficientSupport(), 1);
@@ -553,15 +553,15 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
             return m_jointType switch
             {
-                JointType.ToGirderWeb or JointType.ToColumnWeb => m_supportInfo.tw,
-                JointType.ToColumnFlange => m_supportInfo.tfTop,
+                JointType.BeamToGirder or JointType.BeamToColumnWeb => m_supportInfo.tw,
+                JointType.BeamToColumnFlange => m_supportInfo.tfTop,
                 _ => throw new ArgumentException("Wrong joint type for this connection"),
             };
         }
 
         private double GetSupportSideWidth()
         {
-            return m_jointType == JointType.ToColumnFlange ? m_supportInfo.Width : m_supportInfo.Depth;
+            return m_jointType == JointType.BeamToColumnFlange ? m_supportInfo.Width : m_supportInfo.Depth;
         }
 
         /// <summary>
@@ -714,7 +714,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
         /// </summary>
         private double GetSupportHorizontalEdgeDistance()
         {
-            return m_jointType == JointType.ToColumnFlange
+            return m_jointType == JointType.BeamToColumnFlange
                        ? (m_supportInfo.bfTop - m_supportBolts.TransverseSpacing) / 2
                        : (m_supportInfo.D - m_supportBolts.TransverseSpacing) / 2;
         }
@@ -985,7 +985,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
         /// </summary>
         private void ReportGeometryBoltedSupportSide()
         {
-            if (m_jointType == JointType.ToColumnFlange)
+            if (m_jointType == JointType.BeamToColumnFlange)
                 m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportLeH);
         }
 
@@ -1082,7 +1082,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
                 // The web transverse check is for I-shaped column webs. HSS supports use the wall
                 // check instead, whatever the joint type.
-                if ((m_jointType == JointType.ToColumnWeb) && (m_supportInfo.Shape != SectionShapes.Rectangular))
+                if ((m_jointType == JointType.BeamToColumnWeb) && (m_supportInfo.Shape != SectionShapes.Rectangular))
                     ReportSupportWebTransversalLoadCapacity();
 
                 if (m_supportInfo.Shape == SectionShapes.Rectangular) //HSS
@@ -1118,7 +1118,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
                                   EndPlateWeldDesignInfo beamWelds, EndPlateWeldDesignInfo supportWelds,
                                   JointType jointType, RGeometricLimits limits, GetBooleanDelegate compatibilityCheck,
                                   GetBooleanDelegate connectorFitInBeamCheck, EndPlateOptimizableParametersInfo optimizableParameters,
-                                  int location)
+                                  int location = 0)
         {
             m_loads = loads;
             m_designer = designer;
@@ -1181,7 +1181,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
             endPlateWarnings.AddTorsionAddedToSupportIsNotIncludedWarnings();
             endPlateWarnings.AddBendingToConnectorIsNotIncludedWarnings();
 
-            m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.InformativeNote);
+            m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.Note);
         }
 
         void IDesignReport.CollectNotes()

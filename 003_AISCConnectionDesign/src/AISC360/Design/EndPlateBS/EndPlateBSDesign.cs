@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
         PlateDesignInfo endPlate, 
         EndPlateBSWeldDesignInfo welds, 
         EndPlateBSOptimizableDesignInfo optimizableParamters,
-        int location)
+        int location = 0)
         {
             m_loads = loads;
             m_designer = designer;

@@ -18,7 +18,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private double GetTfTop()
         {
-            if (m_section.Shape == SectionShapes.IWideFlangeB)
+            if (m_section.Shape == SectionShapes.I)
             {
                 switch (m_flangePosition)
                 {
@@ -43,7 +43,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         /// </summary>
         private double GetTfBot()
         {
-            if (m_section.Shape == SectionShapes.IWideFlangeB)
+            if (m_section.Shape == SectionShapes.I)
             {
                 switch (m_flangePosition)
                 {
@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         /// </summary>
         private double GetBfTop()
         {
-            if (m_section.Shape == SectionShapes.IWideFlangeB)
+            if (m_section.Shape == SectionShapes.I)
             {
                 switch (m_flangePosition)
                 {
@@ -87,7 +87,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         /// </summary>
         private double GetBfBot()
         {
-            if (m_section.Shape == SectionShapes.IWideFlangeB)
+            if (m_section.Shape == SectionShapes.I)
             {
                 switch (m_flangePosition)
                 {
@@ -157,7 +157,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         public double tw { get { return m_section.tw; } }
 
         public double D { get { return m_section.d; } }
-        public double K1 { get { if (m_section.Shape == SectionShapes.IWideFlangeB) return m_section.k1; else return m_section.tw; } }
+        public double K1 { get { if (m_section.Shape == SectionShapes.I) return m_section.k1; else return m_section.tw; } }
 
         public double Sxx { get { return m_section.Sxx; } }
         public double Zxx { get { return m_section.Zxx; } }

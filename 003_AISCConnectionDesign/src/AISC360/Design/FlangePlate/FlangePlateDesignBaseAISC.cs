@@ -260,24 +260,24 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
             switch (m_supportInfo.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.Rolled_I:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                     switch (m_jointType)
                     {
-                        case JointType.BeamGirderFlanges:
-                        case JointType.BeamColumnWeb:
+                        case JointType.BeamToGirder:
+                        case JointType.BeamToColumnWeb:
                             // Girder and column-web joints weld to the web, so the web thickness
                             // is the one that counts.
                             thickness = m_supportInfo.tw;
                             break;
-                        case JointType.BeamColumnFlanges:
+                        case JointType.BeamToColumnFlange:
                             thickness = m_supportInfo.tfTop;
                             break;
                         default:
                             throw new ArgumentException("Wrong joint type for this connection");
                     }
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.Rectangle:
-                case ConnectionDesignFramework.Database.SectionShapes.Square:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
+                case ConnectionDesignFramework.Database.SectionShapes.HSSSquare:
                     thickness = m_supportInfo.HSSThickness;
                     break;
                 default:
@@ -291,18 +291,18 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             switch (m_supportInfo.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.Rolled_I:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                     switch (m_jointType)
                     {
-                        case JointType.BeamColumnFlanges:
+                        case JointType.BeamToColumnFlange:
                             return m_supportInfo.bfTop;
                         default:
                             return m_supportInfo.D;
                     }
-                case ConnectionDesignFramework.Database.SectionShapes.Rectangle:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     switch (m_jointType)
                     {
-                        case JointType.BeamColumnFlanges:
+                        case JointType.BeamToColumnFlange:
                             return m_supportInfo.HSSRectB;
                         default:
                             return m_supportInfo.HSSRectA;
@@ -346,7 +346,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private bool IsISectionSupport()
         {
-            return m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Rolled_I;
+            return m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.I;
         }
 
         private int? CheckBoltSpaHOnBeam()
@@ -420,7 +420,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             // Girder-flange joints have only the top flange bolted, so only its edge distance is
             // checked. Otherwise the smaller of the two governs.
-            return new ConnectionDesignFramework.Design.SmallDimensionCheckConstrains(m_jointType == JointType.BeamGirderFlanges
+            return new ConnectionDesignFramework.Design.SmallDimensionCheckConstrains(m_jointType == JointType.BeamToGirder
                     ? m_plateInfo.BeamTopEdgeDistance : Math.Min(m_plateInfo.BeamTopEdgeDistance, m_plateInfo.BeamBottomEdgeDistance),
                 m_designCode.GetMinLeV(m_boltInfo.Bolt, m_beamInfo.HoleType, m_designParameters.ShearedEdges, m_beamInfo.SlotDirection));
         }
@@ -513,7 +513,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         
         private bool IsValidFlangePlateSupportSectionHSS()
         {
-            return m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangle;
+            return m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT;
         }//IsValidFlangePlateSupportSectionHSS
 
         #endregion
@@ -526,11 +526,11 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             
             switch (m_jointType)
             {
-                case JointType.BeamColumnFlanges:
-                case JointType.BeamGirderFlanges:
+                case JointType.BeamToColumnFlange:
+                case JointType.BeamToGirder:
                     weldLength = m_designCode.PlateWeldLengthToSupportBCF_BG(FlangePlateWidth);
                     break;
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                     weldLength = m_designCode.PlateWeldLengthToSupportBCW(m_supportInfo.bfBot, m_supportInfo.k1);
                     break;
             }
@@ -612,7 +612,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             // On an HSS support the width comes from the overridable methods. In this class those
             // return 0, so a derived class supplies the real value.
-            if(m_jointType != JointType.BeamBeam && IsValidFlangePlateSupportSectionHSS())
+            if(m_jointType != JointType.BeamSplice && IsValidFlangePlateSupportSectionHSS())
             {
                 return GetTopFlangeLengthForHSSInCompressionAndTension();
             }
@@ -621,7 +621,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private double GetOuterBottomFlangePlateWidth()
         {
-            if (m_jointType != JointType.BeamBeam && IsValidFlangePlateSupportSectionHSS())
+            if (m_jointType != JointType.BeamSplice && IsValidFlangePlateSupportSectionHSS())
             {
                 return GetBottomWhitmoreWidth();
             }
@@ -804,7 +804,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             {
                 m_designer.ReportEnd();
             }
-            if (m_jointType != JointType.BeamGirderFlanges)
+            if (m_jointType != JointType.BeamToGirder)
             {
                 m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.BottomFlangePlateData);
                 try
@@ -825,7 +825,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             try
             {
                 m_designer.ReportCheck(LanguageReport.BeamSideTopFlangePlateWeldSize, CheckBeamTopFlangePlateWeldSize, ConnectionDesignFramework.Design.IntDataType.WeldD); 
-                if (m_jointType != JointType.BeamGirderFlanges)
+                if (m_jointType != JointType.BeamToGirder)
                     m_designer.ReportCheck(LanguageReport.BeamSideBottomFlangePlateWeldSize, CheckBeamBottomFlangePlateWeldSize, 
                         ConnectionDesignFramework.Design.IntDataType.WeldD);
             }
@@ -839,7 +839,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             // && binds tighter than ||, so a bolted beam side always gets a beam title. A cope
             // only adds one on girder-flange joints.
-            return HasTopCope() && m_jointType == JointType.BeamGirderFlanges || m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted;
+            return HasTopCope() && m_jointType == JointType.BeamToGirder || m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted;
         }
 
         private void ReportGeometryBeamSideReportBoltedSide()
@@ -850,7 +850,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected virtual void ReportGeometrySupportSide()
         {
-            if (m_jointType != JointType.BeamGirderFlanges)
+            if (m_jointType != JointType.BeamToGirder)
             {
                 // Support thickness is reported unless both plates use full-penetration welds. HSS
                 // supports skip it.
@@ -885,7 +885,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportBottomConnectorBeamSideCapacitiesBolted()
         {
-            if (m_jointType != JointType.BeamGirderFlanges)
+            if (m_jointType != JointType.BeamToGirder)
             {
                 ReportBottomFlangePlateBeamBoltCapacity();
                 ReportBottomFlangePlateTensionRupture();
@@ -901,7 +901,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportBottomConnectorBeamSideCapacitiesWelded()
         {
-            if (m_jointType != JointType.BeamGirderFlanges)
+            if (m_jointType != JointType.BeamToGirder)
                 ReportBeamBottomWeldCapacity();
         }
 
@@ -1106,7 +1106,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         protected double GetBeamTopFlangeBlockShear(AISCConnectionDesign.AISC360.DesignCode.TDesignCodeAISC DesignCode)
         {
             double distToFailureEdge;
-             if (m_jointType != JointType.BeamGirderFlanges)
+             if (m_jointType != JointType.BeamToGirder)
                 distToFailureEdge = m_plateInfo.BeamTopEdgeDistance;
              else
                 distToFailureEdge = m_plateInfo.BeamTopEdgeDistance;
@@ -1130,7 +1130,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         protected double GetBeamBottomFlangeBlockShear(AISCConnectionDesign.AISC360.DesignCode.TDesignCodeAISC DesignCode)
         {
             double distToFailureEdge;
-            if (m_jointType != JointType.BeamGirderFlanges)
+            if (m_jointType != JointType.BeamToGirder)
                 distToFailureEdge = m_plateInfo.BeamBottomEdgeDistance;
             else
                 distToFailureEdge = m_plateInfo.BeamTopEdgeDistance;
@@ -1167,7 +1167,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected double? GetBeamTopWeldCapacity()
         {
-            if (m_beamWeldInfo.FilletType == FilletArrangeType.Transversal)
+            if (m_beamWeldInfo.FilletType == FilletArrangeType.Transverse)
             {
                 // Transverse fillets are loaded at 90° to their axis.
                 return m_designCode.WeldCapacitySimpleWithLoadAngle(m_plateInfo.TopPlateWidth, m_beamWeldInfo.Fexx,
@@ -1197,7 +1197,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             if (m_boltsRows < 2)
                 return null;
             double topDist;
-            if (m_jointType == JointType.BeamGirderFlanges)
+            if (m_jointType == JointType.BeamToGirder)
                 topDist = m_plateInfo.BeamTopEdgeDistance;
             else
                 topDist = m_plateInfo.BeamTopEdgeDistance;
@@ -1214,7 +1214,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             if (m_boltsRows < 2)
                 return null;
             double topDist;
-            if (m_jointType == JointType.BeamGirderFlanges)
+            if (m_jointType == JointType.BeamToGirder)
                 topDist = m_plateInfo.BeamTopEdgeDistance;
             else
                 topDist = m_plateInfo.BeamBottomEdgeDistance;
@@ -1233,7 +1233,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             if(m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 Lc = m_plateInfo.BeamTopEdgeDistance + m_beamInfo.SetBack;
-            }else if(m_beamWeldInfo.FilletType == FilletArrangeType.Transversal)
+            }else if(m_beamWeldInfo.FilletType == FilletArrangeType.Transverse)
             {
                 Lc = m_plateInfo.TopPlateLength;
             }else
@@ -1243,17 +1243,17 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
             switch (m_jointType)
             {
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                     // For web-connected supports the compression length is scaled by 1.2 / 0.65.
                     // Example: 4 becomes about 7.38.
                     Lc = Lc * 1.2 / 0.65;
                     break;
-                case JointType.BeamGirderFlanges:
+                case JointType.BeamToGirder:
                     // For girder flanges the length is carried to half the girder flange width and
                     // doubled. Example: Lc 3 with bf 8 gives 2 * (3 + 4) = 14.
                     Lc = 2 * (Lc + m_supportInfo.bfTop/2);
                     break;
-                case JointType.BeamBeam:
+                case JointType.BeamSplice:
                     // Beam-to-beam doubles the free length. Column-flange joints keep Lc
                     // unchanged.
                     Lc = 2 * Lc;
@@ -1289,7 +1289,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected virtual bool GetBottomFlangeFullPenetrationWeld()
         {
-            if (m_jointType == JointType.BeamColumnFlanges && m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Rolled_I)
+            if (m_jointType == JointType.BeamToColumnFlange && m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 return m_supportBottomWeldInfo.WeldType == SteelFrameConnectionElements.WeldTypeDraw.FullPenetration;
             }
@@ -1298,7 +1298,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected virtual bool GetTopFlangeFullPenetrationWeld()
         {
-            if (m_jointType == JointType.BeamColumnFlanges && m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Rolled_I)
+            if (m_jointType == JointType.BeamToColumnFlange && m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 return m_supportTopWeldInfo.WeldType == SteelFrameConnectionElements.WeldTypeDraw.FullPenetration;
             }
@@ -1319,13 +1319,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             // Beam-to-beam uses the plate edge distance only. Otherwise the smaller of it and the
             // beam edge distance plus setback governs.
-            return m_jointType == JointType.BeamBeam ? m_plateInfo.TopPlateLev :
+            return m_jointType == JointType.BeamSplice ? m_plateInfo.TopPlateLev :
                 Math.Min(m_plateInfo.TopPlateLev, m_plateInfo.BeamTopEdgeDistance + m_beamInfo.SetBack);
         }
 
         protected virtual double GetBottomDistToFailureEdge()
         {
-            return m_jointType == JointType.BeamBeam ? m_plateInfo.BottomPlateLev :
+            return m_jointType == JointType.BeamSplice ? m_plateInfo.BottomPlateLev :
                 Math.Min(m_plateInfo.BottomPlateLev, m_plateInfo.BeamBottomEdgeDistance + m_beamInfo.SetBack);
         }
 
@@ -1350,13 +1350,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
             switch (m_jointType)
             {
-                case JointType.BeamColumnFlanges:
+                case JointType.BeamToColumnFlange:
                     Lc = Lc;
                     break;
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                     Lc = Lc * 1.2 / 0.65;
                     break;
-                case JointType.BeamBeam:
+                case JointType.BeamSplice:
                     Lc = 2 * Lc;
                     break;
                 default:
@@ -1371,13 +1371,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             double width = m_plateInfo.BottomPlateWidth;
 
             // Beam-to-beam plates use their own width with no spread.
-            if (m_jointType == JointType.BeamBeam)
+            if (m_jointType == JointType.BeamSplice)
                 return width;
 
             double supportD = m_supportInfo.D;
             double supportTf = m_supportInfo.tfTop;
 
-            if (m_jointType == JointType.BeamColumnWeb)
+            if (m_jointType == JointType.BeamToColumnWeb)
             {
                 if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
                 {
@@ -1402,13 +1402,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             double width = m_plateInfo.TopPlateWidth;
 
-            if (m_jointType == JointType.BeamBeam)
+            if (m_jointType == JointType.BeamSplice)
                 return width;
 
             double supportD = m_supportInfo.D;
             double supportTf = m_supportInfo.tfTop;
 
-            if (m_jointType == JointType.BeamColumnWeb)
+            if (m_jointType == JointType.BeamToColumnWeb)
             {
                 if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
                 {
@@ -1637,9 +1637,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             // reports no support.
             switch (m_jointType)
             {
-                case JointType.BeamGirderFlanges:
-                case JointType.BeamColumnWeb:
-                case JointType.BeamColumnFlanges:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToColumnFlange:
                     ReportGeometryConnector();
                     ReportGeometryConnectorBeamSide();
                     ReportGeometryConnectorSupportSide();
@@ -1652,7 +1652,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                     ReportGeometryConnectorSupportSide();
                     ReportGeometryBeamSide();
                     break;
-                case JointType.BeamBeam:
+                case JointType.BeamSplice:
                     ReportGeometryConnector();
                     ReportGeometryConnectorBeamSide();
                     ReportGeometryBeamSide();
@@ -1665,15 +1665,15 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             switch (m_jointType)
             {
-                case JointType.BeamGirderFlanges:
-                case JointType.BeamColumnWeb:
-                case JointType.BeamColumnFlanges:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToColumnFlange:
                     ReportBeamToSupportCapacities();
                     break;
                 case JointType.MinorAxis:
                     ReportConnectorSupportSideCapacities();
                     break;
-                case JointType.BeamBeam:
+                case JointType.BeamSplice:
                     ReportConnectorBeamSideCapacities();
                     ReportBeamSideCapacities();
                     break;
@@ -1697,7 +1697,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             var warnings = new SupportBeamWarnings2(this, m_designer, m_loads, m_compatibilityMethod,
                 m_fitInBeamMethod, m_limits, m_jointType,
-                m_jointType != JointType.BeamBeam ? GetSupportWidth() : 0,
+                m_jointType != JointType.BeamSplice ? GetSupportWidth() : 0,
                 m_designCode.GetSlotsAdequateHoleType, ConnectionTypes.Welded);
 
             warnings.AddInfoForSlotsHoleAdequacy(m_plateInfo.BeamSideConnectionType, m_plateInfo.TopHoleType,
@@ -1720,14 +1720,14 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             {
                 m_designer.AddWarning(this, CheckTopPlateWidthOnBeam());
             }
-            if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Welded && m_jointType != JointType.BeamGirderFlanges)
+            if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Welded && m_jointType != JointType.BeamToGirder)
             {
                 m_designer.AddWarning(this, CheckBottomPlateWidthOnBeam());
                 m_designer.AddWarning(this, CheckBeamSetback());
             }
-            if (m_jointType == JointType.BeamColumnFlanges)
+            if (m_jointType == JointType.BeamToColumnFlange)
             {
-                if(m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Rolled_I)
+                if(m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
                 {
                     m_designer.AddWarning(this, CheckTopPlateWidthOnSupport());
                     m_designer.AddWarning(this, CheckBottomPlateWidthOnSupport());
@@ -1859,7 +1859,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.BottomPlateBeamSide);
             try
             {
-                if (m_jointType != JointType.BeamGirderFlanges)
+                if (m_jointType != JointType.BeamToGirder)
                 {
                     ReportBottomFlangePlateTensionYielding();
                     ReportBottomFlangePlateCompressionStrength();
@@ -1946,7 +1946,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         protected void ReportColumnPanelZoneCapacities()
         {
-            if (m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Rolled_I && m_jointType == JointType.BeamColumnFlanges)
+            if (m_supportInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.I && m_jointType == JointType.BeamToColumnFlange)
             {
                 var bearingLengthTop = GetBearingLengthTop();
                 var bearinglengthBottom = GetBearingLengthBottom();
@@ -1991,7 +1991,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             {
                 m_designer.ReportCheck(LanguageReport.TopFlangePlateWeldSize, CheckSupportTopFlangePlateWeldSize, 
                     ConnectionDesignFramework.Design.IntDataType.WeldD);
-                if (m_jointType != JointType.BeamGirderFlanges)
+                if (m_jointType != JointType.BeamToGirder)
                     m_designer.ReportCheck(LanguageReport.BottomFlangePlateWeldSize, CheckSupportBottomFlangePlateWeldSize, 
                         ConnectionDesignFramework.Design.IntDataType.WeldD);
             }
@@ -2017,7 +2017,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Beam);
             try
             {
-                if (HasTopCope() && m_jointType == JointType.BeamGirderFlanges)
+                if (HasTopCope() && m_jointType == JointType.BeamToGirder)
                 {
                     m_designer.ReportCheck(LanguageReport.TopCopeLength, CheckTopCopeLength, General.Core.DataType.Length);
                     m_designer.ReportCheck(LanguageReport.TopCopeDepth, CheckTopCopeDepth, General.Core.DataType.Length);
@@ -2036,7 +2036,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         private void ReportGeometryStiffeners()
         {
-            if (IsISectionSupport() && m_jointType == JointType.BeamColumnFlanges)
+            if (IsISectionSupport() && m_jointType == JointType.BeamToColumnFlange)
             {
                 m_columnPanelZoneDesigner.ReportGeometryColumnPanelZone();
             }
@@ -2066,7 +2066,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             m_optimizer.Run();
         
             // Beam-to-beam joints have no support weld.
-            if (m_jointType != JointType.BeamBeam)
+            if (m_jointType != JointType.BeamSplice)
             {
                 OptimizeTopFlangePlateSupportWeldSize();
                 OptimizeBottomFlangePlateSupportWeldSize();

@@ -329,7 +329,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		{
 			// Longitudinal fillets count only when every fillet is placed, with two lines along
 			// the welded length. Any other arrangement leaves the transverse weld alone.
-			if(m_weldInfo.FilletType == FilletArrangeType.All)
+			if(m_weldInfo.FilletType == FilletArrangeType.WrapAllAround)
 			{
 				return m_designCode.LongitudinalWeldCapacitySimple(GetWeldLongitudinalDistance(), m_weldInfo.Fexx, 2.0, (double)m_weldD);
 			}

@@ -140,7 +140,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
         {
             switch (m_beam.Type)
             {
-                case MemberSectionType.IOrH:
+                case MemberSectionType.IShape:
                     // This is the distance between flange centroids. For example, D = 18, TfTop =
                     // 0.5 and TfBot = 0.5 give 18 - 0.25 - 0.25 = 17.5.
                     return m_beam.D - m_beam.TfTop / 2.0 - m_beam.TfBot / 2.0;
@@ -165,7 +165,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
         {
             switch (m_beam.Type)
             {
-                case MemberSectionType.IOrH:
+                case MemberSectionType.IShape:
                     return (m_beam.D / 2.0 - m_beam.TfBot / 2.0) / m_cosSlopeAngle;
                 case MemberSectionType.Channel:
                     return m_beam.D / 2.0 - m_beam.TfBot / 2.0 / m_beam.SlopeAngleBottomFlange.CosDeg();
@@ -184,7 +184,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
         {
             switch (m_beam.Type)
             {
-                case MemberSectionType.IOrH:
+                case MemberSectionType.IShape:
                 case MemberSectionType.IOrHWithHaunch:
                     return (m_beam.D / 2.0 - m_beam.TfTop / 2.0) / m_cosSlopeAngle;
                 case MemberSectionType.Channel:
@@ -698,7 +698,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
         public FullyWeldedFlangesAndWebDesignAISC(IDesignLoadsMomentConnectionsOnFlangesAISC loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer,
             TDesignCodeAISC designCodeAISC, JointType jointType, MemberDesignInfo beamDesignInfo,
             WeldDesignInfo topFlangeWeld, WeldDesignInfo bottomFlangeWeld, WeldDesignInfo webWeld,
-            OptimizableWeldDesignInfo optimizableParametersInfo, double supportPlateFy, int location)
+            OptimizableWeldDesignInfo optimizableParametersInfo, double supportPlateFy, int location = 0)
         {
             m_loads = loads;
             m_designer = designer;

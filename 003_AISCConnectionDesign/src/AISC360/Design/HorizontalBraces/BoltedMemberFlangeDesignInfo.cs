@@ -63,11 +63,11 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 				// throws.
 				switch (this.m_section.Shape)
 				{
-					case SectionShapes.W22_I:
+					case SectionShapes.I:
 						return this.m_section.k1;
 
-					case SectionShapes.L90:
-					case SectionShapes.DoubleL:
+					case SectionShapes.L:
+					case SectionShapes.LDouble:
 						return m_section.k;
 
 					case SectionShapes.HSS_RECT:
@@ -89,13 +89,13 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 			{
 				switch (this.m_section.Shape)
 				{
-					case SectionShapes.L90:
-					case SectionShapes.DoubleL:
+					case SectionShapes.L:
+					case SectionShapes.LDouble:
 						return m_section.T;
 
 					// I-shapes report the top flange thickness, so a section with unequal flanges
 					// gives tfTop here.
-					case SectionShapes.W22_I:
+					case SectionShapes.I:
 						return m_section.tfTop;
 
 					case SectionShapes.HSS_RECT:
@@ -116,11 +116,11 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 				{
 					// Angles have one thickness T, so Thickness and WebThickness return the same
 					// value for them.
-					case SectionShapes.L90:
-					case SectionShapes.DoubleL:
+					case SectionShapes.L:
+					case SectionShapes.LDouble:
 						return m_section.T;
 
-					case SectionShapes.W22_I:                        
+					case SectionShapes.I:                        
 					case SectionShapes.HSS_RECT:
 						return m_section.tw;
 
@@ -137,7 +137,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 
 				// Only single and double angles have legs; every other shape throws
 				// NotSupportedException rather than ArgumentException.
-				if(this.m_section.Shape != SectionShapes.L90 && this.m_section.Shape != SectionShapes.DoubleL)
+				if(this.m_section.Shape != SectionShapes.L && this.m_section.Shape != SectionShapes.LDouble)
 					throw new NotSupportedException();
 
 				// A long leg to the gusset means the connected leg is a and the outstanding leg is
@@ -155,7 +155,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 			get
 			{
 
-				if (this.m_section.Shape != SectionShapes.L90 && this.m_section.Shape != SectionShapes.DoubleL)
+				if (this.m_section.Shape != SectionShapes.L && this.m_section.Shape != SectionShapes.LDouble)
 					throw new NotSupportedException();
 
 				if (this.m_longAngleLegToGusset)
@@ -171,15 +171,15 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 			{
 				switch (this.m_section.Shape)
 				{
-					case SectionShapes.L90:
+					case SectionShapes.L:
 						return this.ConnectedAngleLegLength;
 
-					case SectionShapes.DoubleL:
+					case SectionShapes.LDouble:
 						// A double angle puts both connected legs against the gusset, so the width
 						// is twice one leg, e.g. two 4.0 legs give 8.0.
 						return 2 * this.ConnectedAngleLegLength;
 					
-					case SectionShapes.W22_I:
+					case SectionShapes.I:
 					case SectionShapes.HSS_RECT:
 						return m_section.bf;
 

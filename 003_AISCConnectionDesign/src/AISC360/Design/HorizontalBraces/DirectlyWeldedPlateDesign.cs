@@ -163,7 +163,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             m_designer.ReportCheck(LanguageReport.WeldSize,
                                    new IntegerCheckDelegate(CheckWeldSize),
-                                   IntDataType.Input);
+                                   IntDataType.None);
         }
         #endregion
 
@@ -311,7 +311,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             double tensionNetArea;
             // U is fixed at 1, so the shear lag factor never lowers block shear here.
             double uFactor = 1;
-            if (m_member.Shape == SectionShapes.Wide_flange)
+            if (m_member.Shape == SectionShapes.I)
             {                
                 if (m_interfaceConnectedToWeb)
                 {
@@ -367,7 +367,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             if (Math.Abs(m_gusset.Length) < DesignTolerances.Length) return 0;
             switch (m_supportPositionType)
             {
-                case JointType.Corner: // Force magnitude                    
+                case JointType.CornerJoint: // Force magnitude                    
                     // In a corner joint the resultant force is scaled by 1.25. Example: a 100 kN
                     // resultant becomes 125 kN on the weld.
                     return m_loads.AmplifiedForceMagnitude() * GetDuctilityFactor();
@@ -375,7 +375,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 case JointType.Offset: // Uses the weld line with bigger effective length
                 case JointType.FaceToFace:
                     return m_designCode.DirectlyWeldedPlateDesignForceOnWeldsAlongGusset(m_loads.AmplifiedRup(), m_loads.AmplifiedAxial(), m_loads.AmplifiedInPlaneMoment(),
-                                                                           m_gusset.Length, m_member.SupportElementType == ConnectedElementType.SteelBeam);
+                                                                           m_gusset.Length, m_member.SupportElementType == ConnectedElementType.Beam);
                 default:
                     // Any JointType not listed here throws an exception, so adding a new joint
                     // type needs a case in all three switch methods.
@@ -391,13 +391,13 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             if (Math.Abs(m_gusset.Length) < DesignTolerances.Length) return 0;
             switch (m_supportPositionType)
             {
-                case JointType.Corner: // Use member force angle                    
+                case JointType.CornerJoint: // Use member force angle                    
                     return m_loads.AmplifiedForceAngle();
                 case JointType.Through: // Uses the weld line with less effective length
                 case JointType.Offset: // Uses the weld line with bigger effective length
                 case JointType.FaceToFace:
                     return m_designCode.DirectlyWeldedPlateWeldsAlongGussetForceAngle(m_loads.AmplifiedRup(), m_loads.AmplifiedAxial(), m_loads.AmplifiedInPlaneMoment(),
-                                                                              m_gusset.Length, m_member.SupportElementType == ConnectedElementType.SteelBeam);
+                                                                              m_gusset.Length, m_member.SupportElementType == ConnectedElementType.Beam);
                 default:
                     throw new ArgumentException();
             }
@@ -406,7 +406,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (m_supportPositionType)
             {
-                case JointType.Corner: // Use member force angle
+                case JointType.CornerJoint: // Use member force angle
                     // The test uses the moment before amplification, but the division below uses
                     // the amplified values. A zero resultant force while a moment is present would
                     // divide by zero.

@@ -360,7 +360,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             // Sides with no horizontal beam connector type write only the partition title.
             switch (m_frontBeamConnectorType)
             {
-                case GussetConnectorType._NA:
+                case GussetConnectorType.None:
                 case GussetConnectorType.BraceToGusset_FrameWrapAround:
                 case GussetConnectorType.BeamToGusset_GussetWrapAround:
                     break;
@@ -394,7 +394,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             }
             switch (m_rightBeamConnectorType)
             {
-                case GussetConnectorType._NA:
+                case GussetConnectorType.None:
                 case GussetConnectorType.BraceToGusset_FrameWrapAround:
                 case GussetConnectorType.BeamToGusset_GussetWrapAround:
                     // This return ends the method. It acts like the break used in ReportFrontBeam

@@ -95,8 +95,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             switch (this.m_braceInfo.Shape)
             {
                 case SectionShapes.L: return this.BoltsNcols;
-                case SectionShapes.RolledTee:
-                case SectionShapes.WTee:
+                case SectionShapes.T:
+                case SectionShapes.WT:
                     if (!IsEvenNumberOfBoltsColumns())
                         return 1;
 
@@ -126,10 +126,10 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     return (this.m_braceInfo.SectionWidth - (this.BoltsNcols - 1) * this.m_boltGroupInfo.TransverseSpacing) / 2;
-                case SectionShapes.WTee:
+                case SectionShapes.WT:
                     return (2 * this.m_braceInfo.ConnectedAngleLegLength - (this.BoltsNcols - 1) * this.m_boltGroupInfo.TransverseSpacing) / 2;
                 case SectionShapes.L:
                     return this.m_braceInfo.TransversalEdgeDistance;
@@ -151,10 +151,10 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     return this.m_braceInfo.SectionWidth;
-                case SectionShapes.WTee:
+                case SectionShapes.WT:
                     return 2 * this.m_braceInfo.ConnectedAngleLegLength;
                 case SectionShapes.L:
                     return this.m_braceInfo.ConnectedAngleLegLength - this.m_braceInfo.SectionTransvK;
@@ -177,9 +177,9 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             {
                 case SectionShapes.L:
                     return 1;
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
-                case SectionShapes.WTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
+                case SectionShapes.WT:
                     return 2;
             }
             throw new ArgumentException();
@@ -359,12 +359,12 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     if (IsEvenNumberOfBoltsColumns())
                         return BoltsInvalidPositionInTeeShape();
                     return true;
-                case SectionShapes.WTee:
+                case SectionShapes.WT:
                     if (IsEvenNumberOfBoltsColumns())
                         return BoltsInvalidPositionInTeeShape();
                     return true;
@@ -384,11 +384,11 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             double transvEdgeBolt0 = 0;
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     transvEdgeBolt0 = this.m_braceInfo.WebThickness + 2 * (this.m_braceInfo.SectionTransvK - this.m_braceInfo.WebThickness) + this.m_boltGroupInfo.Bolt.Diameter;
                     break;
-                case SectionShapes.WTee:
+                case SectionShapes.WT:
                     // A WTee doubles the web, the fillets and the diameter, giving 2k + 2d. With k
                     // = 1 and d = 0.75 the spacing must reach 3.5.
                     transvEdgeBolt0 = 2 * this.m_braceInfo.WebThickness + 2 * (this.m_braceInfo.SectionTransvK - this.m_braceInfo.WebThickness) + 2 * this.m_boltGroupInfo.Bolt.Diameter;
@@ -557,10 +557,10 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     return (this.m_braceInfo.SectionWidth - 2 * this.m_braceInfo.SectionTransvK) / 2;
-                case SectionShapes.WTee:
+                case SectionShapes.WT:
                     return (2 * this.m_braceInfo.SectionWidth - 2 * this.m_braceInfo.SectionTransvK) / 2;
                 default:
                     throw new ArgumentException();
@@ -598,10 +598,10 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             {
                 case SectionShapes.L:
                     return 1;
-                case SectionShapes.RolledTee:
-                case SectionShapes.WTee:
+                case SectionShapes.T:
+                case SectionShapes.WT:
                     return 2;
-                case SectionShapes.RolledI:
+                case SectionShapes.I:
                     if (this.m_checkGussetDirectlyToMemberFlange)
                         return 1;
                     return 2;
@@ -614,10 +614,10 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.RolledI:
-                case SectionShapes.RolledTee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     return GetMaximumNumberOfBoltColsInTee();
-                case SectionShapes.WTee:
+                case SectionShapes.WT:
                     return GetMaximumNumberOfBoltColsInTee();
                 case SectionShapes.L:
                     return GetMaximumNumberOfBoltColsInAngle();
@@ -824,13 +824,13 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         public void CollectWarnings()
         {
             if (this.m_checkGussetDirectlyToMemberFlange)
-                this.m_designer.AddWarning(this, CheckBoltsTransverselyFitInBeam(), WarningTypes.ErrorOrWarning);
+                this.m_designer.AddWarning(this, CheckBoltsTransverselyFitInBeam(), WarningTypes.Warning);
             else
-                this.m_designer.AddWarning(this, CheckBoltsTransverselyFitInBrace(), WarningTypes.ErrorOrWarning);
+                this.m_designer.AddWarning(this, CheckBoltsTransverselyFitInBrace(), WarningTypes.Warning);
             if (!this.m_checkGussetDirectlyToMemberFlange)
-                this.m_designer.AddWarning(this, CheckBoltsInInvalidPositions(), WarningTypes.ErrorOrWarning);
+                this.m_designer.AddWarning(this, CheckBoltsInInvalidPositions(), WarningTypes.Warning);
             if (this.m_includeWarningConnectorDoesNotFitOnSupport)
-                this.m_designer.AddWarning(this, 3, WarningTypes.ErrorOrWarning);
+                this.m_designer.AddWarning(this, 3, WarningTypes.Warning);
         }
 
         public void CollectNotes()

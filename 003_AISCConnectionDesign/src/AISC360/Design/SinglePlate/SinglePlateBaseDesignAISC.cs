@@ -330,11 +330,11 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 case SectionShapes.I:
                     switch (m_jointType)
                     {
-                        case JointType.Beam_Beam_WebConnection:
-                        case JointType.Beam_Column_WebConnection:
+                        case JointType.BeamToGirder:
+                        case JointType.BeamToColumnWeb:
                             return m_supportInfo.tw;
 
-                        case JointType.Beam_Column_FlangeConnection:
+                        case JointType.BeamToColumnFlange:
                         case JointType.Brace_Column_FlangeConnection:
                             return m_supportInfo.tfTop;
 
@@ -581,11 +581,11 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             switch (m_supportInfo.Shape)
             {
                 case SectionShapes.I:
-                    return m_jointType != JointType.Beam_Column_FlangeConnection ? m_supportInfo.D : m_supportInfo.bfTop;
+                    return m_jointType != JointType.BeamToColumnFlange ? m_supportInfo.D : m_supportInfo.bfTop;
 
                 case SectionShapes.HSS_RECT:
 
-                    return m_jointType != JointType.Beam_Column_FlangeConnection ? m_supportInfo.HSSRectA : m_supportInfo.HSSRectB;
+                    return m_jointType != JointType.BeamToColumnFlange ? m_supportInfo.HSSRectA : m_supportInfo.HSSRectB;
 
                 default:
                     throw new ArgumentException("Invalid support width for the current support section shape");
@@ -716,7 +716,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// <returns></returns>
         protected bool IsSpliceConnection()
         {
-            return m_jointType == JointType.Beam_Beam_MidspanFlangeSplice || m_jointType == JointType.Beam_Beam_MidspanWebSplice;
+            return m_jointType == JointType.BeamSplice || m_jointType == JointType.BeamSplice;
         }
 
         /// <summary>
@@ -729,9 +729,9 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 return null;
             switch (m_jointType)
             {
-                case JointType.Beam_Column_WebConnection:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.HSSRectA;
-                case JointType.Beam_Column_FlangeConnection:
+                case JointType.BeamToColumnFlange:
                     return m_supportInfo.HSSRectB;
                 default:
                     return null;
@@ -742,7 +742,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         {
             switch (m_jointType)
             {
-                case JointType.Beam_Column_WebConnection:
+                case JointType.BeamToColumnWeb:
                     return true;
                 default:
                     return false;
@@ -757,9 +757,9 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         {
             switch (m_jointType)
             {
-                case JointType.Beam_Column_WebConnection:
+                case JointType.BeamToColumnWeb:
                     return m_loads.ColumnM22();
-                case JointType.Beam_Column_FlangeConnection:
+                case JointType.BeamToColumnFlange:
                     return m_loads.ColumnM33();
                 default:
                     return 0;
@@ -973,7 +973,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             switch (m_plateInfo.EccentricityCalcMethod)
             {
                 // user chooses ECCENTRICITY CALCULATED METHOD
-                case SinglePlateEccentricityCalcMethod.AISC2005:
+                case SinglePlateEccentricityCalcMethod.AISC_05:
                     // The AISC2005 method measures to the bolt group centroid; the default method
                     // measures only to the first bolt line.
                     return m_plateInfo.DistanceFirstBoltsLineToPlateEdge + (m_boltsColumns - 1) * m_boltInfo.TransverseSpacing / 2.0;
@@ -1057,7 +1057,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             double eccentricity = m_plateInfo.DistanceFirstBoltsLineToPlateEdge;
             switch (m_plateInfo.EccentricityCalcMethod)
             {
-                case SinglePlateEccentricityCalcMethod.AISC2005:
+                case SinglePlateEccentricityCalcMethod.AISC_05:
                     eccentricity = GetBeamBoltEccentricityAISC05();
                     break;
                 case SinglePlateEccentricityCalcMethod.Manual:
@@ -1152,7 +1152,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             bool primarySupportMemberWebIsFreeOfHoles = false;
             // The web-free-of-holes flag is taken from the opposite-connection setting only for
             // web connections. For all other joint types it stays false.
-            if (m_jointType == JointType.Beam_Column_WebConnection || m_jointType == JointType.Beam_Beam_WebConnection)
+            if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.BeamToGirder)
                 primarySupportMemberWebIsFreeOfHoles = m_designParameters.HasOppositeConnectionOnWeb;
 
             // The full force goes to the support weld here, without the double-plate split used on
@@ -1792,7 +1792,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             if (IsHollowSectionSupport())
                 return null;
 
-            if (m_jointType != JointType.Beam_Column_WebConnection)
+            if (m_jointType != JointType.BeamToColumnWeb)
                 return null;
 
             // An extended plate is skipped unless the beam end sits inside the support, or there
@@ -2196,7 +2196,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 try
                 {
                     // Shear plate does not have vertical edge distance
-                    if (m_jointType != JointType.Beam_Beam_MidspanWebSplice)
+                    if (m_jointType != JointType.BeamSplice)
                         m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckBeamLeV, DataType.LengthDisplay);
 
                     m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckBeamLeH, DataType.LengthDisplay);

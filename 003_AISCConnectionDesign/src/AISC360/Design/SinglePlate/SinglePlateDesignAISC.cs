@@ -559,7 +559,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 				}
 				// Support web crippling applies only to these two joint types and only to a
 				// wide-flange support.
-				if ((m_jointType == JointType.TwoSideStiffenedBeamEndConnectionWithSingleAngle) || (m_jointType == JointType.BeamToColumnFlangeConnection)) 
+				if ((m_jointType == JointType.TwoSideStiffenedBeamEndConnectionWithSingleAngle) || (m_jointType == JointType.BeamToColumnFlange)) 
 				{
 					if (m_supportInfo.Shape == SectionShapes.Wide)
 					{
@@ -1014,7 +1014,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             // A conventional plate whose eccentricity is taken at the vertical bolt line keeps its
             // input number of bolt columns; only extended or manually eccentric plates search over
             // the column count.
-            if (m_plateInfo.SinglePlateType == SinglePlateTypes.Conventional && m_plateInfo.EccentricityCalcMethod == SinglePlateEccentricityCalcMethod.Vertical)
+            if (m_plateInfo.SinglePlateType == SinglePlateTypes.Standard && m_plateInfo.EccentricityCalcMethod == SinglePlateEccentricityCalcMethod.Vertical)
                 return;
 
             var optimizationCapacity = new CapacityInfo();
@@ -1159,7 +1159,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// and design info objects that it also passes to the base class; the limits and the two
         /// delegates are held only here and are handed on to the warnings collector.
         /// </summary>
-        public SinglePlateDesignAISC(IDesignLoadsShearConnectionsAISC Loads, ConnectionDesigner Designer, SteelFrameConnectionOptimizer Optimizer, TDesignCodeAISC DesignCodeAISC, DesignParametersAISC DesignParameters, JointType jointType, BeamDesignInfo beamInfo, SupportDesignInfo supportInfo, SinglePlateDesignInfo plateInfo, CopedDesignInfo copeInfo, WeldDesignInfo supportWeldInfo, WeldDesignInfo beamWeldInfo, BoltGroupDesignInfo boltInfo, OptimizableDesignInfo optimizableInfo, RGeometricLimits limits, GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, Boolean isBeamEndInsideSupport, Boolean hasMomentConnection, int location)
+        public SinglePlateDesignAISC(IDesignLoadsShearConnectionsAISC Loads, ConnectionDesigner Designer, SteelFrameConnectionOptimizer Optimizer, TDesignCodeAISC DesignCodeAISC, DesignParametersAISC DesignParameters, JointType jointType, BeamDesignInfo beamInfo, SupportDesignInfo supportInfo, SinglePlateDesignInfo plateInfo, CopedDesignInfo copeInfo, WeldDesignInfo supportWeldInfo, WeldDesignInfo beamWeldInfo, BoltGroupDesignInfo boltInfo, OptimizableDesignInfo optimizableInfo, RGeometricLimits limits, GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, Boolean isBeamEndInsideSupport, Boolean hasMomentConnection, int location = 0)
             : base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, jointType, beamInfo, supportInfo, plateInfo, copeInfo, supportWeldInfo, beamWeldInfo, boltInfo, optimizableInfo, isBeamEndInsideSupport, hasMomentConnection)
 		{
             m_loads = Loads;
@@ -1226,13 +1226,13 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                                                            m_plateInfo.HoleType,
                                                            m_plateInfo.SlotDirection,
                                                            m_boltInfo.Bolt.IsPreStressed,
-                                                           PositionType.BeamSide);
+                                                           PositionType.Beam);
 
             supportBeamWarnings.AddInfoForSlotsHoleAdequacy(m_plateInfo.SupportSideConnectionType,
                                                           m_plateInfo.HoleType,
                                                           m_plateInfo.SlotDirection,
                                                           m_boltInfo.Bolt.IsPreStressed,
-                                                          PositionType.SupportSide);
+                                                          PositionType.Support);
             
             supportBeamWarnings.AddCompatibilityWarnings();
             supportBeamWarnings.AddConnectionSupportsMomentWarning();

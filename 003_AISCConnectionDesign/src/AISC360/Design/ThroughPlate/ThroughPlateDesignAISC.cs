@@ -227,7 +227,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
                     // distance from the first bolt line to the plate edge. Example: 3 columns at
                     // spacing 3 with edge distance 2.5 gives 2 * 3 / 2 + 2.5 = 5.5.
                     return (BoltColumns - 1) * m_boltInfo.TransverseSpacing / 2 + m_plateInfo.DistanceFirstBoltsLineToPlateEdge;
-                case SinglePlateEccentricityCalcMethod.ManualBoltEccentricity:
+                case SinglePlateEccentricityCalcMethod.Manual:
                     return ManualBoltEccentricity;
                 default:
                     return m_plateInfo.DistanceFirstBoltsLineToPlateEdge;
@@ -256,7 +256,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckShearPlateBeamLeV, DataType.Dimension);
                 m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckShearPlateLeH, DataType.Dimension);
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckShearPlateBeamSpaV, DataType.Dimension);
-                if (m_plateInfo.EccentricityCalcMethod == SinglePlateEccentricityCalcMethod.ManualBoltEccentricity)
+                if (m_plateInfo.EccentricityCalcMethod == SinglePlateEccentricityCalcMethod.Manual)
                     m_designer.ReportCheck(LanguageReport.Eccentricity, CheckManualConfigurationBoltsEccentricity, DataType.Dimension);
             }
             finally
@@ -422,7 +422,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
                     return AreDimensionalLimitationsForConventionalSinglePlateApply() ? GetBoltEccentricity()  :
                                                                                         (!IsExtendedPlateInsideSupport() && !BoltLineWeldLineDistanceExceedsLimit() ?
                                                                                         base.GetBeamBoltEccentricity() : GetBeamCenterOfGravityBoltEccentricity());
-                case SinglePlateEccentricityCalcMethod.ManualBoltEccentricity:
+                case SinglePlateEccentricityCalcMethod.Manual:
                     // Splice connections ignore the manual eccentricity and fall back to the base
                     // calculation.
                     return IsSpliceConnection() ? base.GetBeamBoltEccentricity() : ManualBoltEccentricity;
@@ -508,9 +508,9 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
                                     RGeometricLimits limits,
                                     GetBooleanDelegate compatibilityMethod,
                                     GetBooleanDelegate fitInBeamMethod,
-                                    bool isBeamEndInsideSupport, 
-                                    bool hasMomentConnection,
-                                    int location) : base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, jointType, beamInfo, supportInfo,
+                                    bool isBeamEndInsideSupport = false, 
+                                    bool hasMomentConnection = false,
+                                    int location = 0) : base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, jointType, beamInfo, supportInfo,
                                      plateInfo, copeInfo, weldInfo, default(WeldDesignInfo), boltInfo, optimizableInfo, isBeamEndInsideSupport, hasMomentConnection)
         {
             m_loads = Loads;

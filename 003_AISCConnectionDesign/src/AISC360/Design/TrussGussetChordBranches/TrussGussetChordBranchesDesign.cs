@@ -116,7 +116,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_upperRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(5), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyWelder), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), Reports.ETitleType.AISC360Section);                
                 m_upperRightBranchDirectlyWeldedDesigner.Report();
             }
 
@@ -130,7 +130,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_upperRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(5), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlates), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlate), Reports.ETitleType.AISC360Section);                
                 m_upperRightBranchSplicePlateDesigner.Report();
             }
 
@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_upperBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(6), Reports.ETitleType.AISC360Chapter);                 
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyWelder), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), Reports.ETitleType.AISC360Section);                
                 m_upperBranchDirectlyWeldedDesigner.Report();
             }
 
@@ -174,7 +174,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_upperBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(6), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlates), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlate), Reports.ETitleType.AISC360Section);                
                 m_upperBranchSplicePlateDesigner.Report();
             }
 
@@ -201,7 +201,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_upperLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(7), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyWelder), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), Reports.ETitleType.AISC360Section);                
                 m_upperLeftBranchDirectlyWeldedDesigner.Report();
             }
 
@@ -215,7 +215,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_upperLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(7), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlates), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlate), Reports.ETitleType.AISC360Section);                
                 m_upperLeftBranchSplicePlateDesigner.Report();
             }
 
@@ -255,7 +255,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_lowerLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(9), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyWelder), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), Reports.ETitleType.AISC360Section);                
                 m_lowerLeftBranchDirectlyWeldedDesigner.Report();
             }
 
@@ -269,7 +269,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_lowerLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(9), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlates), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlate), Reports.ETitleType.AISC360Section);                
                 m_lowerLeftBranchSplicePlateDesigner.Report();
             }
 
@@ -295,7 +295,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_lowerBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(8), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyWelder), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), Reports.ETitleType.AISC360Section);                
                 m_lowerBranchDirectlyWeldedDesigner.Report();
             }
 
@@ -309,7 +309,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_lowerBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(8), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlates), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlate), Reports.ETitleType.AISC360Section);                
                 m_lowerBranchSplicePlateDesigner.Report();
             }
 
@@ -335,7 +335,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_lowerRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(10), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyWelder), Reports.ETitleType.AISC360Section);
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), Reports.ETitleType.AISC360Section);
                 m_lowerRightBranchDirectlyWeldedDesigner.Report();
             }
 
@@ -349,7 +349,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
             if (m_lowerRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageReport.InterfaceOFBranchesBetween(10), Reports.ETitleType.AISC360Chapter);                
-                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlates), Reports.ETitleType.AISC360Section);                
+                m_designer.ReportTitle(LanguageReport.Description(GussetToBraceConnectors.SplicePlate), Reports.ETitleType.AISC360Section);                
                 m_lowerRightBranchSplicePlateDesigner.Report();
             }
 

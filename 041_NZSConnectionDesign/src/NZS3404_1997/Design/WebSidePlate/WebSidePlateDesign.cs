@@ -305,14 +305,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			{
 			// For a column-web joint, the yield and tensile strengths come from the support's
 			// bottom flange thickness. Other joints use the web thickness.
-			if (m_jointType == JointType.BCW)
+			if (m_jointType == JointType.BeamToColumnWeb)
 				return m_designCode.MinimumYieldStressMembers(m_support.TfBottom, m_support.Fyn, m_support.IsBuiltUp);
 			return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
 			}
 
 		private double GetSupportFu()
 			{
-			if (m_jointType == JointType.BCW)
+			if (m_jointType == JointType.BeamToColumnWeb)
 				return m_designCode.TensileStrengthMembers(m_support.TfBottom, m_support.Fyn, m_support.IsBuiltUp);
 			return m_designCode.TensileStrengthMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
 			}
@@ -345,11 +345,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 			switch (m_jointType)
 				{
-				case JointType.BCF:
+				case JointType.BeamToColumnFlange:
 					return m_support.Depth;
-				case JointType.BCW:
+				case JointType.BeamToColumnWeb:
 					return m_support.Width;
-				case JointType.BG:
+				case JointType.BeamToGirder:
 					return null;
 				default:
 					return null;
@@ -542,12 +542,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			{
 			switch (m_jointType)
 				{
-				case JointType.BG:
+				case JointType.BeamToGirder:
 					// A girder support has no width limit, so infinity is passed to the warnings.
 					return MathExtensions.MathEx.INFINITE;
-				case JointType.BCF:
+				case JointType.BeamToColumnFlange:
 					return m_support.FreeDepth;
-				case JointType.BCW:
+				case JointType.BeamToColumnWeb:
 					return m_support.Width;
 				default:
 					// Only BCF, BCW and BG joints are supported. Any other joint type throws here
@@ -865,7 +865,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			{
 			// The weld tension check applies only to column-web joints under seismic provisions.
 			// Both plate sides are welded.
-			if (m_jointType == JointType.BCW && m_designCode.SeismicProvisions)
+			if (m_jointType == JointType.BeamToColumnWeb && m_designCode.SeismicProvisions)
 				return m_designCode.WeldCapacityForFillets(m_webSidePlate.WeldStrength, m_weldSize, GetPlateLength(),
 				                                           WeldType.FilletDoubleSide);
 			return null;
@@ -888,7 +888,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 			switch (m_jointType)
 				{
-				case JointType.BCW:
+				case JointType.BeamToColumnWeb:
 					{
 					//NOTE Separated from the CFSUPPERSQUOLD
 					if (IsHollowSectionSupport())
@@ -900,14 +900,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 						}
 					return null;
 					}
-				case JointType.BCF:
+				case JointType.BeamToColumnFlange:
 					{
 					if (IsHollowSectionSupport())
 						return m_designCode.SupportingColumnWallCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw, 2);
 					//NOTE Handbook clause 4.5.1(b) and 4.5.2(b)
 					return m_designCode.SupportingColumnWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
 					}
-				case JointType.BG:
+				case JointType.BeamToGirder:
 					return m_designCode.SupportingBeamWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
 				default:
 					throw new ArgumentException();
@@ -920,9 +920,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 			switch (m_jointType)
 				{
-				case JointType.BCW:
+				case JointType.BeamToColumnWeb:
 					return null;
-				case JointType.BCF:
+				case JointType.BeamToColumnFlange:
 					{
 					if (IsHollowSectionSupport())
 						return null;
@@ -930,7 +930,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 						return m_designCode.SupportingColumnWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
 					return null;
 					}
-				case JointType.BG:
+				case JointType.BeamToGirder:
 					{
 					if (m_designCode.HasOppositeConnectionOnWeb)
 						return m_designCode.SupportingBeamWebCapacity(GetSupportFy(), GetPlateLength(), m_support.Tw);
@@ -1047,7 +1047,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 		private double? GetBoltGroupMomentCapacity()
 			{
 			//NOTE: See NZSConnectionDesign.NZS3404_1997.DesignCode.pdf section 4.5.3
-			if (m_jointType == JointType.BCW && m_designCode.SeismicProvisions)
+			if (m_jointType == JointType.BeamToColumnWeb && m_designCode.SeismicProvisions)
 				{
 				double Vs = m_designCode.BoltShearCapacity(m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch);
 				return m_designCode.WSPBoltGroupMomentCapacity(BoltsColumns, BoltsRows, GetBoltGroupFlexureFactor(), Vs, GetBoltEccentricity());
@@ -1116,7 +1116,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 				return null; //NOTE See NZSConnectionDesign.NZS3404_1997.DesignCode.pdf 5.11.3.1
 
 			// Web tying applies only to a column-flange joint on an open section.
-			if (m_jointType != JointType.BCF)
+			if (m_jointType != JointType.BeamToColumnFlange)
 				return null;
 
 			return
@@ -1128,7 +1128,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			if (Math.Abs(m_loads.Axial()) < DesignTolerances.Force) //NOTE No axial load applied falls back in this case.
 				return null;
 
-			if (m_jointType == JointType.BG)
+			if (m_jointType == JointType.BeamToGirder)
 				return null;//NOTE This is only for columns.
 
 			if (!IsHollowSectionSupport())
@@ -1181,7 +1181,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			// Under these conditions the drift shear is derived from the minimum shear strength,
 			// which itself reads capacities of the current plate and bolts. The design shear
 			// therefore changes when the optimizer changes thickness, rows or columns.
-			if (m_jointType == JointType.BCW && m_designCode.SeismicProvisions)
+			if (m_jointType == JointType.BeamToColumnWeb && m_designCode.SeismicProvisions)
 				return Math.Max(GetSeismicDriftInducedAndGravityTotalShear(), momentOnMaximumShear);
 			return Math.Max(Math.Abs(m_loads.Shear()), momentOnMaximumShear);
 			}
@@ -1311,7 +1311,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 		private SmallDimensionCheckConstrains CheckBeamEndGapRatio()
 			{
 			return new SmallDimensionCheckConstrains(m_designCode.CleatAngleEndGapRatio(GetBeamAc(), m_bolts.DistanceFromSupportFaceToFirstLineOfBolts, m_beam.HorizontalEdgeDistance), null,
-												 m_designCode.CleatAngleMaxEndGapRatio(m_jointType == JointType.BCW));
+												 m_designCode.CleatAngleMaxEndGapRatio(m_jointType == JointType.BeamToColumnWeb));
 			}
 
 		private SmallDimensionCheckConstrains CheckPlateWeldSize()
