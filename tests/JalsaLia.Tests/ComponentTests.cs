@@ -146,6 +146,41 @@ namespace JalsaLia.Tests
         }
 
         [Fact]
+        public void FlangeCoverPlateWidthFollowsItsBoltLines()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "Load 0", DesignLoadType.ManualLoads);
+            IModelJointBeamSplice joint = elements.ModelJointFactory.CreateModelJointBeamSplice(1, loadsData);
+            joint.IsFixed = true;
+            foreach (IBeam beam in new[] { joint.LeftBeam, joint.RightBeam })
+            {
+                beam.Section = "IPE300";
+                beam.Material = "S355";
+                beam.Forces.Mr[0] = 50e6;
+            }
+            joint.DesignParameters = component.ModelJointFactory.CreateModelJointDesignSupportBeamBS(1);
+            Guid id = connections.New("Bentley.BS.FlangeCoverPlateBS");
+            var coverPlate = (FlangeCoverPlateBS)connections[id];
+            coverPlate.TopFPlateMaterial = "S355";
+            coverPlate.FPlatedBeamPlateBoltsBolt = "M20-10.9";
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // A bolted plate is as wide as its two bolt lines 90 apart with 30 edges: 90 + 2*30 = 150, 15 thick,
+            // S355 (p_y 355): compression 355*15*150 = 798 750 N; tension K_e*p_y*(150 - 2*22)*15 with
+            // K_e = 1.1: 620 895 N. The beam's 50 kN*m reaches the plates as a flange force.
+            Assert.Equal(798750.0, report.Capacities["BeamSpliceBottomConnectorCompression"].Value, 3);
+            Assert.Equal(620895.0, report.Capacities["BeamSpliceTopConnectorTension"].Value, 3);
+            Assert.True(report.Capacities["BeamSpliceTopConnectorTension"].Solicitation > 0);
+        }
+
+        [Fact]
         public void WeldedBeamFlangeTakesTheNarrowerOfTheBeamAndColumnFlanges()
         {
             ISteelFrameConnectionElements elements;

@@ -391,6 +391,8 @@ namespace JalsaLia.Connections
         {
             FlangePlateBSJoint joint = Joint as FlangePlateBSJoint;
             DesignParametersBS parameters = DesignParameters as DesignParametersBS;
+            // The connection type goes first: setting it makes the joint's flange plates anew, as the EN fork orders it.
+            joint.BeamConnectionType = FPlatedBeamPlateBoltsBolted;
             // Both flange plates always get two bolt columns, as FlangeCoverPlateCS's do; no input sets this.
             joint.BeamPlateNCol = 2;
             if (parameters != null) parameters.IsCorrosionExposed = IsCorrosionExposed;
@@ -403,12 +405,9 @@ namespace JalsaLia.Connections
             joint.HasDoublePlate = HasDoublePlate;
             joint.PlateMaterial = mDatabase.Materials[TopFPlateMaterial];
             joint.TopPlateLength = TopFPlateL.ToDouble();
-            joint.TopPlateWidth = TopFPlateB.ToDouble();
             joint.TopPlateThickness = TopFPlateTp.ToDouble();
             joint.BottomPlateLength = BottomFPlateL.ToDouble();
-            joint.BottomPlateWidth = BottomFPlateB.ToDouble();
             joint.BottomPlateThickness = BottomFPlateTp.ToDouble();
-            joint.BeamConnectionType = FPlatedBeamPlateBoltsBolted;
             joint.BoltsBeam = mDatabase.Bolts[FPlatedBeamPlateBoltsBolt];
             joint.BeamPlateNrow = FPlatedBeamPlateBoltsNrow;
             joint.BeamPlateSpaH = FPlatedBeamPlateBoltsSpah.ToDouble();
@@ -425,6 +424,9 @@ namespace JalsaLia.Connections
             joint.TopPlateVertSlot = TopFPlateBoltsBoltVertSlot;
             joint.BottomPlateHoleType = BottomFPlateBoltsBoltHT;
             joint.BottomPlateVertSlot = BottomFPlateBoltsBoltVertSlot;
+            // A bolted plate's width follows its bolt lines, so the widths go after the spacings and edge distances.
+            joint.TopPlateWidth = TopFPlateB.ToDouble();
+            joint.BottomPlateWidth = BottomFPlateB.ToDouble();
             joint.UpdateData();
         }
 
@@ -440,12 +442,9 @@ namespace JalsaLia.Connections
             if (IsActive(12)) HasDoublePlate = joint.HasDoublePlate;
             if (IsActive(13) && joint.PlateMaterial != null) TopFPlateMaterial = joint.PlateMaterial.Name;
             if (IsActive(14)) TopFPlateL = Quantity.FromSample(joint.TopPlateLength, TopFPlateL);
-            if (IsActive(15)) TopFPlateB = Quantity.FromSample(joint.TopPlateWidth, TopFPlateB);
             if (IsActive(16)) TopFPlateTp = Quantity.FromSample(joint.TopPlateThickness, TopFPlateTp);
             if (IsActive(17)) BottomFPlateL = Quantity.FromSample(joint.BottomPlateLength, BottomFPlateL);
-            if (IsActive(18)) BottomFPlateB = Quantity.FromSample(joint.BottomPlateWidth, BottomFPlateB);
             if (IsActive(19)) BottomFPlateTp = Quantity.FromSample(joint.BottomPlateThickness, BottomFPlateTp);
-            if (IsActive(20)) FPlatedBeamPlateBoltsBolted = joint.BeamConnectionType;
             if (IsActive(21) && joint.BoltsBeam != null) FPlatedBeamPlateBoltsBolt = joint.BoltsBeam.Name;
             if (IsActive(22)) FPlatedBeamPlateBoltsNrow = joint.BeamPlateNrow;
             if (IsActive(23)) FPlatedBeamPlateBoltsSpah = Quantity.FromSample(joint.BeamPlateSpaH, FPlatedBeamPlateBoltsSpah);

@@ -43,13 +43,13 @@ namespace JalsaLia.Framework
             Registry.RegisterConnection<FlangesWeldedBSBCW, LoadsM3Ax, DWJoint, DesignParametersBS>(builder.DesignFlangesWeldedBSBCW);
             Registry.RegisterConnection<FullyWeldedBSBCF, LoadsStiffenerE, DWJoint, DesignParametersBS>(builder.DesignFullyWeldedBSBCF);
             Registry.RegisterConnection<FullyWeldedBSBCW, LoadsV2M3Ax, DWJoint, DesignParametersBS>(builder.DesignFullyWeldedBSBCW);
-//            Registry.RegisterConnection<FinPlateBCF, LoadsV2AxMmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlate);
-//            Registry.RegisterConnection<FinPlateBCW, LoadsV2AxOpV2MmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlateBCW_BG);
-//            Registry.RegisterConnection<FinPlateBG, LoadsV2AxOpV2MmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlateBCW_BG);
-//            Registry.RegisterConnection<CleatAngleBG, LoadsV2AxOpV2MmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngleBCW_BG);
-//            Registry.RegisterConnection<WebCoverPlateBS, LoadsV2Ax, BSShearPlateJoint, DesignParametersBS>(builder.DesignWebCoverPlateBeamSplice);
-//            Registry.RegisterConnection<WebCoverPlateCS, LoadsCV2Ax, CSShearPlateJoint, DesignParametersBS>(builder.DesignWebCoverPlateColumnSplice);
-//            Registry.RegisterConnection<FlangeCoverPlateBS, LoadsM3M2Ax, FlangePlateBSJoint, DesignParametersBS>(builder.DesignFlangeCoverPlateBeamSplice);
+            Registry.RegisterConnection<FinPlateBCF, LoadsV2AxMmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlate);
+            Registry.RegisterConnection<FinPlateBCW, LoadsV2AxOpV2MmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlateBCW_BG);
+            Registry.RegisterConnection<FinPlateBG, LoadsV2AxOpV2MmaxMLT, SinglePlateJoint, DesignParametersBS>(builder.DesignFinPlateBCW_BG);
+            Registry.RegisterConnection<CleatAngleBG, LoadsV2AxOpV2MmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngleBCW_BG);
+            Registry.RegisterConnection<WebCoverPlateBS, LoadsV2Ax, BSShearPlateJoint, DesignParametersBS>(builder.DesignWebCoverPlateBeamSplice);
+            Registry.RegisterConnection<WebCoverPlateCS, LoadsCV2Ax, CSShearPlateJoint, DesignParametersBS>(builder.DesignWebCoverPlateColumnSplice);
+            Registry.RegisterConnection<FlangeCoverPlateBS, LoadsM3M2Ax, FlangePlateBSJoint, DesignParametersBS>(builder.DesignFlangeCoverPlateBeamSplice);
 
             Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsV2AxMmaxMLT>(ModelJointForcesConversorBS.V2AxMmaxMLT);
             Registry.RegisterModelJointDataConversor<ModelJointBeamColumnFlange, ModelJointDesignSupportBeamBS, LoadsStiffenerE>(ModelJointForcesConversorBS.StiffenerE);
