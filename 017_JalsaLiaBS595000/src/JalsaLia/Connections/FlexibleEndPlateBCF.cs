@@ -22,7 +22,7 @@ namespace JalsaLia.Connections
     [Connection("Bentley.BS.FlexibleEndPlateBCF", "FEP", "FlexibleEndPlateBCF.html", "{4F044F51-50CE-4247-821D-EE6D9E9F82B4}")]
     [BSConnection("Shear", "BeamToColumnFlange", "End plate")]
     [Model(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamBS))]
-    [Design(typeof(SimpleEndPlateJoint), typeof(ConnectionDesignFramework.Joint.DesignParametersBS))]
+    [Design(typeof(EndPlateJoint), typeof(ConnectionDesignFramework.Joint.DesignParametersBS))]
     public class FlexibleEndPlateBCF : SteelConnection, IFlexibleEndPlateBCF
     {
         /// <summary>
@@ -616,9 +616,9 @@ namespace JalsaLia.Connections
         /// <param name="DesignParameters">Design parameters to fullfill.</param>
         public override void AssingData(Joint Joint, object DesignParameters)
         {
-            // The joint is used without a null check, so it must be an SimpleEndPlateJoint. The design
+            // The joint is used without a null check, so it must be an EndPlateJoint. The design
             // parameters may be absent, and every write to them is guarded.
-            SimpleEndPlateJoint joint = Joint as SimpleEndPlateJoint;
+            EndPlateJoint joint = Joint as EndPlateJoint;
             DesignParametersBS param = DesignParameters as DesignParametersBS;
             // Implementing interface: IModelJointDesignSupportBeamBS
             /* 4*/ if (param != null) param.IsColumnEnd = ColumnEnd; // : param.DesignSupportBeamBS.IsColumnEnd
@@ -678,7 +678,7 @@ namespace JalsaLia.Connections
         {
             // Only active fields are read back from the joint, so inactive ones keep their current
             // values.
-            SimpleEndPlateJoint joint = Joint as SimpleEndPlateJoint;
+            EndPlateJoint joint = Joint as EndPlateJoint;
             // A null database object on the joint leaves the stored name unchanged rather than
             // clearing it.
             if (IsActive(7)) if (joint.BeamSection != null)  BeamSection = joint.BeamSection.Name;

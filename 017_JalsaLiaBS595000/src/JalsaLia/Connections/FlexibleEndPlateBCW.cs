@@ -25,13 +25,13 @@ namespace JalsaLia.Connections
 {
     /// <summary>
     /// Registers this connection with the framework. The attributes tie it to the
-    /// beam-to-column-web model joint and to SimpleEndPlateJoint with DesignParametersBS, which
+    /// beam-to-column-web model joint and to EndPlateJoint with DesignParametersBS, which
     /// AssingData, AcquireData and AssignModelData cast their arguments to.
     /// </summary>
     [Connection("Bentley.BS.FlexibleEndPlateBCW", "FEP", "FlexibleEndPlateBCW.html", "{4F044F51-50CE-4247-821D-EE6D9E9F82B4}")]
     [BSConnection("Shear", "BeamToColumnWeb", "End plate")]
     [Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamBS))]
-    [Design(typeof(SimpleEndPlateJoint), typeof(DesignParametersBS))]
+    [Design(typeof(EndPlateJoint), typeof(DesignParametersBS))]
     public class FlexibleEndPlateBCW : SteelConnection, IFlexibleEndPlateBCW
     {
         readonly IConnectionDatabase mDatabase;
@@ -367,7 +367,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public override void AssingData(Joint Joint, object DesignParameters)
         {
-            var tJoint = Joint as SimpleEndPlateJoint;
+            var tJoint = Joint as EndPlateJoint;
             var tDesignParameters = DesignParameters as DesignParametersBS;
 
             if (tDesignParameters != null) tDesignParameters.IsColumnEnd = ColumnEnd;
@@ -425,7 +425,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
         {
-            var tJoint = Joint as SimpleEndPlateJoint;
+            var tJoint = Joint as EndPlateJoint;
 
             // Database objects are copied by name only when the joint holds one. A null on the
             // joint keeps the current name.

@@ -18,7 +18,7 @@ namespace JalsaLia.Connections
     [BSConnection("Shear", "BeamToGirder", "End plate")]
     [Model(typeof(IModelJointGirderBeam),
            typeof(IModelJointDesignSupportBeamBS))]
-    [Design(typeof(SimpleEndPlateJoint),
+    [Design(typeof(EndPlateJoint),
             typeof(DesignParametersBS))]
     public class FlexibleEndPlateBG : SteelConnection, IFlexibleEndPlateBG
     {
@@ -410,11 +410,11 @@ namespace JalsaLia.Connections
         }
         /// <summary>
         /// Pushes the inputs into the joint and the design parameters. Joint must be an
-        /// SimpleEndPlateJoint. The design parameters are optional, and every write to them is guarded.
+        /// EndPlateJoint. The design parameters are optional, and every write to them is guarded.
         /// </summary>
         public override void AssingData(Joint Joint, object DesignParameters)
         {
-            SimpleEndPlateJoint joint = Joint as SimpleEndPlateJoint;
+            EndPlateJoint joint = Joint as EndPlateJoint;
             DesignParametersBS dp = DesignParameters as DesignParametersBS;
             if (dp != null) dp.HoleDeformation = HoleDef;
             if (dp != null) dp.ShearedEdges = ShearedEdges;
@@ -470,7 +470,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
         {
-            SimpleEndPlateJoint joint = Joint as SimpleEndPlateJoint;
+            EndPlateJoint joint = Joint as EndPlateJoint;
             // A null catalogue object from the joint leaves the stored name unchanged rather than
             // clearing it.
             if (IsActive(8) && joint.BeamSection != null) BeamSection = joint.BeamSection.Name;
