@@ -171,14 +171,17 @@ namespace ConnectionDesignHost
                 reporter.Design(report);
             }
             // Each connection's drawings, one DXF file a diagram (one where the connection names none).
-            foreach (Guid id in DxfFolder == null ? new List<Guid>() : all)
+            if (DxfFolder == null)
+                return;
+            string folder = Directory.CreateDirectory(DxfFolder).FullName;
+            for (int n = 0; n < all.Count; n++)
             {
-                string[] names = connections.RenderDxfNames(id);
-                for (int d = 0; d < connections.ConnectorCount(id); d++)
+                string[] names = connections.RenderDxfNames(all[n]);
+                for (int d = 0; d < connections.ConnectorCount(all[n]); d++)
                 {
-                    string file = Path.Combine(Directory.CreateDirectory(DxfFolder).FullName, string.Format("{0}-{1}.dxf", all.IndexOf(id) + 1, d + 1));
-                    connections.ExportToDXF(id, d, file);
-                    Console.WriteLine("Drawing {0}: {1}", names == null ? connections.ClassData(id).ClassName : names[d], file);
+                    string file = Path.Combine(folder, string.Format("{0}-{1}.dxf", n + 1, d + 1));
+                    connections.ExportToDXF(all[n], d, file);
+                    Console.WriteLine("Drawing {0}: {1}", names == null ? connections.ClassData(all[n]).ClassName : names[d], file);
                 }
             }
         }

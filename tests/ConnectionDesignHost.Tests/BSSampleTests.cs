@@ -39,10 +39,7 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains("Connection has no structural integrity resitance", output);
 
             // The same model with every shear doubled: the same check governs at twice the ratio.
-            string doubled = Path.GetTempFileName();
-            File.WriteAllText(doubled, Regex.Replace(File.ReadAllText(sample), @"\bVt=([0-9.e]+)",
-                m => "Vt=" + (2 * double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)).ToString("R", CultureInfo.InvariantCulture)));
-            Assert.Equal(0, HostTests.RunStart(out output, doubled));
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Doubled(sample, "Vt")));
             Assert.Equal(2 * ratio, Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: \w+, critical ratio ([0-9.]+) \(load 0\)"), 2);
         }
     }

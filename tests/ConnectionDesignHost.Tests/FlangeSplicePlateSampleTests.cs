@@ -26,10 +26,7 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains("Bottom Flange Splice", output);
 
             // The same model with every force doubled (factors and limit states kept) is more loaded.
-            string doubled = Path.GetTempFileName();
-            File.WriteAllText(doubled, Regex.Replace(File.ReadAllText(sample), @"\b((?:V2|M33)\w*)=([0-9.e]+)",
-                m => m.Groups[1].Value + "=" + (2 * double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture)).ToString("R", CultureInfo.InvariantCulture)));
-            Assert.Equal(0, HostTests.RunStart(out output, doubled));
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Doubled(sample, "V2|M33")));
             Assert.True(HostTests.CriticalRatio(output, "Bentley.AASHTO.FlangeSplicePlate") > ratio, output);
         }
     }

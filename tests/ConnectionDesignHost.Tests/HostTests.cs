@@ -37,6 +37,15 @@ namespace ConnectionDesignHost.Tests
 
         internal static string Sample(string Name) { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", Name); }
 
+        /// <summary>A copy of the sample whose forces named as the pattern says (and their suffixed forms) are doubled.</summary>
+        internal static string Doubled(string Sample, string Names)
+        {
+            string doubled = Path.GetTempFileName();
+            File.WriteAllText(doubled, Regex.Replace(File.ReadAllText(Sample), @"\b((?:" + Names + @")\w*)=([0-9.e]+)",
+                m => m.Groups[1].Value + "=" + (2 * double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture)).ToString("R", CultureInfo.InvariantCulture)));
+            return doubled;
+        }
+
         internal static double CriticalRatio(string Output, string ClassName = "Bentley.AASHTO.WebSplicePlate")
         {
             Match status = Regex.Match(Output, @"Joint 1: " + Regex.Escape(ClassName) + @": (\w+), critical ratio ([0-9.]+) \(load \d+\)");
@@ -57,10 +66,7 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains("Combination Factor [Service] - Service II, Eta = 1", output);
 
             // The same model with every force doubled (factors and limit states kept) is more loaded.
-            string doubled = Path.GetTempFileName();
-            File.WriteAllText(doubled, Regex.Replace(File.ReadAllText(Sample("aashto.txt")), @"\b((?:Vt|Mr|V2|M33)\w*)=([0-9.e]+)",
-                m => m.Groups[1].Value + "=" + (2 * double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture)).ToString("R", CultureInfo.InvariantCulture)));
-            Assert.Equal(0, RunStart(out output, doubled));
+            Assert.Equal(0, RunStart(out output, Doubled(Sample("aashto.txt"), "Vt|Mr|V2|M33")));
             Assert.True(CriticalRatio(output) > ratio, output);
         }
 
