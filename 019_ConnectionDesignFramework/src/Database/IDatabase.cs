@@ -280,6 +280,9 @@ namespace ConnectionDesignFramework.Database
         Grade4 = 107,
         Bolts150 = 108,
         Bolts173 = 109,
+        Gr106S = 110,
+        Gr125S = 111,
+        Gr150S = 112,
     }
 
     [ComVisible(true)]
@@ -512,7 +515,21 @@ namespace ConnectionDesignFramework.Database
         SHSRailSection,
         UniversalBeam,
         CBUILTUP,
-        NotSet
+        NotSet,
+        Bent,
+        EA,
+        HHIStiffened,
+        HHIUnstiffened,
+        LL,
+        LLInBraceFlanges,
+        PipeSection,
+        Rounded,
+        SteelSection,
+        UA,
+        UC,
+        TieRod,
+        L_2_3,
+        L_3_2
     }
 
     [ComVisible(true)]

@@ -56,7 +56,13 @@ namespace ConnectionDesignFramework.Design
         Structural,
         StabilityEffects,
         Checking,
-        CheckByUser
+        CheckByUser,
+        UlsSlipResistance,
+        BearingSplice,
+        E0721,
+        Undefined,
+        PotentialContractualIssue,
+        UpdateRequired
     }
 
     /// <summary>

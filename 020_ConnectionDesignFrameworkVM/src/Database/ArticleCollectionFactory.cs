@@ -73,7 +73,7 @@ namespace ConnectionDesignFrameworkVM.Database
         }
 
         public ArticleCollectionFactory(TArticleList<T, E> ArticleList,
-                                        IsActiveArticleItemDelegate IsActiveItem)
+                                        IsActiveArticleItemDelegate IsActiveItem = null)
         {
             mArticleSourceList = ArticleList;
             this.mIsActiveArticleItem = IsActiveItem;

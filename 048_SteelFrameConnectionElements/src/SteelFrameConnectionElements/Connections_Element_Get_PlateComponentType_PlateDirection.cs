@@ -7,7 +7,8 @@ namespace SteelFrameConnectionElements
         Full,
         Inner,
         PlateOnBeam,
-        Web };
+        Web,
+        FlatPlateWithWeldedBoltedTogetherToAnotherElement };
 
     public enum PlateDirection
     {

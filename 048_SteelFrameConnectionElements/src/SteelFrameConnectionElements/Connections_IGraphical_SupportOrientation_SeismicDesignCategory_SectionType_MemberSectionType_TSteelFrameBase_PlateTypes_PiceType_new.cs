@@ -68,7 +68,9 @@ namespace SteelFrameConnectionElements
 		Diagonal,
 		Finite,
 		IWarren,
-		Composite
+		Composite,
+		ExtenderBeam,
+		Undefined
 };
 
 

@@ -26,6 +26,7 @@ namespace SteelFrameConnectionElements
         BottomOnly,
         FreeStanding,
         MEP_ConnectionDesign_Direct_2E_FreePlate_SplicePlate,
-        Moment
+        Moment,
+        Bending
     }
 }

@@ -65,6 +65,9 @@ namespace SteelFrameConnectionElements
         IMF,
         PrefabricatedBeam,
         Fillet,
-        ALL
+        ALL,
+        BoltedEndPlate,
+        BoltedFlangePlate,
+        FullDepthEndPlate
     }
 }

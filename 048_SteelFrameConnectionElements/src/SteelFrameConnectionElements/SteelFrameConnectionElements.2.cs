@@ -175,7 +175,12 @@ namespace SteelFrameConnectionElements
         Hss,
         Intermediate,
         Internal,
-        Standard
+        Standard,
+        Long,
+        Short,
+        Member,
+        MemberWeak,
+        BeamWeak
     };
 
     /// <summary>
@@ -318,7 +323,8 @@ namespace SteelFrameConnectionElements
         ColumnWeb = 64,
         Manual = 65,
         Outside = 66,
-        TopFlange = 67
+        TopFlange = 67,
+        Continuous = 68
     }
 
     /// <summary>
@@ -413,7 +419,8 @@ namespace SteelFrameConnectionElements
         UpperColumn = 84,
         UpperLowerBeam = 85,
         UpperLowerColumn = 86,
-        MiddleFlangeAndWeb = 87
+        MiddleFlangeAndWeb = 87,
+        Vertical = 88
     }
 
     /// <summary>
@@ -493,7 +500,8 @@ namespace SteelFrameConnectionElements
         BottomLeftTop,
         LowerUpper,
         UpperLower,
-        WidthPlatePosition
+        WidthPlatePosition,
+        HorizontalOrVertical
     }
 
     /// <summary>
@@ -1127,7 +1135,9 @@ namespace SteelFrameConnectionElements
         ConnectionTypeTwo = 57,
         Splice = 58,
         SemiRigid = 59,
-        Weldable = 60
+        Weldable = 60,
+        PryingActionConnection = 61,
+        DirectlyBolted = 62
     }
     public enum BraceConnectorType
     {
@@ -1368,7 +1378,19 @@ namespace SteelFrameConnectionElements
         TwoForkedSlottedPlatesWeldedToTab,
         Unspecified,
         WeldedConcrete,
-        WeldedPlateTee
+        WeldedPlateTee,
+        CrushedAndDrilled,
+        DoubleSlottedPlate,
+        DoubleSlottedPlateWithIntermediateCovers,
+        ForkedPlate,
+        SingleSlottedPlate,
+        TeeConnector,
+        TeePlateWelded,
+        TeeWithCloseEnds,
+        TeeDoubleWithCloseEnds,
+        TeeDoubleWithFoldedEnds,
+        SlottedAndFoldedTube,
+        SlottedAndFoldedTubeOpenEnd
     }
     public enum FilletArrangeType
     {
@@ -1458,7 +1480,8 @@ namespace SteelFrameConnectionElements
         BothSidesOfPlateNotAdjToBeam,
         Ende,
         LongitudinalArc,
-        Welded
+        Welded,
+        TopSideBottom
     }
     public enum FilletWeldGroupType
     {
@@ -1595,7 +1618,8 @@ namespace SteelFrameConnectionElements
         Plates,
         Shape,
         ShapesSection,
-        WelderTeeSection
+        WelderTeeSection,
+        NotApplicable
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.

@@ -58,7 +58,10 @@ namespace SteelFrameConnectionElements
         Yes = 53,
         TypeIAndDoubleBevels = 54,
         TypeISquare = 55,
-        FWithEndRadius = 56
+        FWithEndRadius = 56,
+        NotNecessary = 57,
+        Start = 58,
+        WeldFilletInterior_WebDoubler_WeakAxis = 59
 }
 
 }

@@ -28,6 +28,11 @@ namespace ConnectionDesignFramework.Joint {
         /// </summary>
         public int Location { get; set; }
 
+        /// <summary>
+        /// Rotation of the beams about their axis, as the connection sets it.
+        /// </summary>
+        public ConnectionDesignFramework.Database.SectionRotationAngle Rotation { get; set; }
+
         [Registry.Rendering3DMethodAttribute()]
         public void Render3D(Id3d d3d, bool DrawMembers) {
             if (DrawMembers) DrawMembersAndConnectors(d3d);

@@ -35,7 +35,9 @@ namespace SteelFrameConnectionElements.Loads
 		Static = 22,
 		LRFD = 23,
 		ASD = 24,
-		DL = 25
+		DL = 25,
+		Asymmetric = 26,
+		ServiceabilityConsiderSlipResistance = 27
 	}
 
 	/// <summary>
