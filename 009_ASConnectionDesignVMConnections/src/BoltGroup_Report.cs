@@ -9,6 +9,7 @@ using ConnectionDesignFramework.Framework;
 
 using ASConnectionDesign.Connections;
 using ASConnectionDesign.LanguageStrings;
+using LanguageReport = ASConnectionDesign.LanguageStrings.LanguageReport;
 
 
 namespace ASConnectionDesignVM.Connections

@@ -6,6 +6,7 @@ using ConnectionDesignFramework.Reports;
 
 using ASConnectionDesign.Connections;
 using ASConnectionDesign.LanguageStrings;
+using LanguageReport = ASConnectionDesign.LanguageStrings.LanguageReport;
 
 
 namespace ASConnectionDesignVM.Connections

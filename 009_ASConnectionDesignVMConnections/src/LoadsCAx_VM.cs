@@ -4,6 +4,8 @@ using General.Core;
 using General.ControlsBuilder.Annotations;
 using ASConnectionDesign;
 using ASConnectionDesign.Connections;
+using ILoadsCAxRecord = CSAConnectionDesign.Connections.ILoadsCAxRecord;
+using LoadsCAxRecord = CSAConnectionDesign.Connections.LoadsCAxRecord;
 using ASConnectionDesign.LanguageStrings;
 
 namespace ASConnectionDesignVM.Connections

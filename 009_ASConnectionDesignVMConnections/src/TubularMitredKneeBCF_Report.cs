@@ -12,13 +12,13 @@ namespace ASConnectionDesignVM.Connections
     /// </summary>
     public class TubularMitredKneeBCF_Report : IConnectionDataReport
     {
-        readonly ASConnectionDesign.Connections.TubularMitredKneeBCF mConnection;
+        readonly ASConnectionDesign.Connections.TubularMitredKneeBCW mConnection;
         /// <summary>
         /// The joint is stored but never read in Run.
         /// </summary>
         readonly HSSMitredKneeJoint mJoint;
 
-        public TubularMitredKneeBCF_Report(ASConnectionDesign.Connections.TubularMitredKneeBCF Connection, HSSMitredKneeJoint Joint)
+        public TubularMitredKneeBCF_Report(ASConnectionDesign.Connections.TubularMitredKneeBCW Connection, HSSMitredKneeJoint Joint)
         {
             mConnection = Connection;
             mJoint = Joint;

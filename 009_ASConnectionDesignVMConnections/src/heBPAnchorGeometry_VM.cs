@@ -4,6 +4,8 @@ using General.Core;
 using General.ControlsBuilder.Annotations;
 using ASConnectionDesign;
 using ASConnectionDesign.Connections;
+using IheBPAnchorGeometryRecord = CSAConnectionDesign.Connections.IheBPAnchorGeometryRecord;
+using heBPAnchorGeometryRecord = CSAConnectionDesign.Connections.heBPAnchorGeometryRecord;
 
 namespace ASConnectionDesignVM.Connections
 {

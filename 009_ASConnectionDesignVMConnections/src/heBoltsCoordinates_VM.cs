@@ -4,6 +4,8 @@ using General.Core;
 using General.ControlsBuilder.Annotations;
 using ASConnectionDesign;
 using ASConnectionDesign.Connections;
+using IheBoltsCoordinatesRecord = CSAConnectionDesign.Connections.IheBoltsCoordinatesRecord;
+using heBoltsCoordinatesRecord = CSAConnectionDesign.Connections.heBoltsCoordinatesRecord;
 
 namespace ASConnectionDesignVM.Connections
 {

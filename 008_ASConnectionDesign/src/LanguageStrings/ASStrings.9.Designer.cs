@@ -4152,5 +4152,244 @@ namespace ASConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("REPORT_SER_00000699", resourceCulture);
             }
         }
+            public static string LABEL_GON_00000016 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000016", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000017 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000017", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000018 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000018", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000019 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000019", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000CA {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000CA", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E3 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E3", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E4 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E4", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E5 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E5", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E6 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E6", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E7 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E7", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E8 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E8", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000E9 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000E9", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000EA {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000EA", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000EB {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000EB", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000EC {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000EC", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000110 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000110", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000111 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000111", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000112 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000112", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000113 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000113", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000114 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000114", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000115 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000115", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000117 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000117", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000126 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000126", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000127 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000127", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000143 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000143", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000144 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000144", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000145 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000145", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A4 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A4", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001CB {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001CB", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001CC {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001CC", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001CD {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001CD", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000206 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000206", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000207 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000207", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000208 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000208", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000212 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000212", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000022E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000022E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_0000000E {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000000E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_0000000F {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000000F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000010 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000010", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000011 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000011", resourceCulture);
+            }
+        }
     }
 }
