@@ -23,6 +23,65 @@ namespace AISCConnectionDesign.Connections
     [Design(typeof(ClipAngleJoint),typeof(DesignParametersAISC))]
     public class CAngleBG : SteelConnection, ICAngleBG 
     {
+        /// <summary>
+        /// Variable IDs (as IsActive, EqualData and VariableName number them), under the names CAngleBG_Report (part 004) gates its rows on.
+        /// </summary>
+        public enum FieldIndex
+        {
+            BeamSection = 8,
+            BeamSidePlateMaterial = 9,
+            centered = 10,
+            DistTopGirder = 11,
+            SkewAngle = 12,
+            SlopeAngle = 13,
+            ConnEccHrz = 14,
+            Setback = 15,
+            BeamFlangePosition = 16,
+            Rotation = 17,
+            Dc1 = 18,
+            Ct = 19,
+            Dc2 = 20,
+            Cb = 21,
+            SupportSection = 22,
+            SupportPlateMaterial = 23,
+            SupportFlangePosition = 24,
+            Angle = 25,
+            CangleMaterial = 26,
+            ShortSideOnBeam = 27,
+            Double = 28,
+            Length = 29,
+            PosC = 30,
+            DistTopEdge = 31,
+            BeamPlateBoltsBolted = 32,
+            BeamPlateBoltsBolt = 33,
+            BeamPlateBoltsNcol = 34,
+            BeamPlateBoltsNrow = 35,
+            BeamPlateBoltsSpaH = 36,
+            BeamPlateBoltsSpaV = 37,
+            BeamSidePlateLev = 38,
+            BeamSidePlateLeh = 39,
+            BeamPlateBoltsBoltHT = 40,
+            BeamPlateBoltsBoltVertSlot = 41,
+            BeamSidePlateBoltHT = 42,
+            BeamSidePlateBoltVertSlot = 43,
+            BeamPlateWeldsWeld = 44,
+            BeamPlateWeldsWeldD = 45,
+            SupportPlateBoltsBolted = 46,
+            SupportPlateBoltsBolt = 47,
+            SupportPlateBoltsNcol = 48,
+            SupportPlateBoltsNrow = 49,
+            SupportPlateBoltsSpaH = 50,
+            SupportPlateBoltsSpaV = 51,
+            SupSidePlateLev = 52,
+            SupSidePlateLeh = 53,
+            SupportPlateBoltsBoltHT = 54,
+            SupportPlateBoltsBoltVertSlot = 55,
+            SupSidePlateBoltHT = 56,
+            SupSidePlateBoltVertSlot = 57,
+            SupportPlateWeldsWeld = 58,
+            SupportPlateWeldsWeldD = 59,
+        }
+
         private readonly IConnectionDatabase mDatabase;
         #region Implicitly defined methods
         #region Spreadsheets methods

@@ -32,6 +32,59 @@ namespace AISCConnectionDesign.Connections
     [DesignAttribute(typeof(MomentEndPlateJointObsolete), typeof(DesignParametersAISC))]
     public partial class MEPlateBCF : SteelConnection, IMEPlateBCF
     {
+        /// <summary>
+        /// Variable IDs (as IsActive and VariableName number them), under the names MEPlateBCF_VM (part 004) reads them by.
+        /// </summary>
+        public enum Properties
+        {
+            HaunchFlangeWeld = 73,
+            HaunchFlangeWeldD = 74,
+            HaunchToBeamWeld = 75,
+            HaunchToBeamWeldD = 76,
+            WBoltDiameter = 77,
+            NumCols = 78,
+            SpacingH2 = 79,
+            SpacingH = 80,
+            SpacingV = 81,
+            EdgeDistanceV = 82,
+            EdgeDistanceH = 83,
+            BoltsBeamFlangeDistanceInside = 84,
+            BoltsBeamFlangeDistanceOutside = 85,
+            ColumnPlateBoltsBoltHT = 86,
+            ColumnPlateBoltsBoltVertSlot = 87,
+            ColEndPlateTp = 88,
+            ColumnWeld = 89,
+            OuterTopBoltBeamFlangeDistance = 90,
+            InnerTopBoltRow = 91,
+            InnerTopBoltRowFlushed = 92,
+            InnerTopBoltBeamFlangeDistance = 93,
+            InnerTopBoltSpaV = 94,
+            InnerBottomBoltRow = 95,
+            InnerBottomBoltRowFlushed = 96,
+            InnerBottomBoltBeamFlangeDistance = 97,
+            InnerBottomBoltSpaV = 98,
+        }
+
+        /// <summary>
+        /// Bolt column counts that MEPlateBCF_VM (part 004) offers for BoltColumns.
+        /// </summary>
+        public enum NumCols
+        {
+            Two = 2,
+            Four = 4,
+        }
+
+        /// <summary>
+        /// Bolt row counts that MEPlateBCF_VM (part 004) offers for the inner bolt rows.
+        /// </summary>
+        public enum NumRows
+        {
+            One = 1,
+            Two = 2,
+            Three = 3,
+            Four = 4,
+        }
+
         #region Private Fields
         private readonly IConnectionDatabase mDatabase;
         #endregion

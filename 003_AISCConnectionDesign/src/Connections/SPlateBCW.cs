@@ -26,6 +26,51 @@ namespace AISCConnectionDesign.Connections
   [Design(typeof (SinglePlateJoint), typeof (DesignParametersAISC))]
   public class SPlateBCW : SteelConnection, ISPlateBCW, IConnection
   {
+    /// <summary>
+    /// Variable IDs (as IsActive, EqualData and VariableName number them), under the names SPlateBCW_Report (part 004) gates its rows on.
+    /// </summary>
+    public enum EInputParam
+    {
+        BeamSection = 12,
+        BeamPlateMaterial = 13,
+        Setback = 14,
+        IsBeamEndInsideSupport = 15,
+        SkewAngle = 16,
+        SlopeAngle = 17,
+        ConnEcc = 18,
+        BeamFlangePosition = 19,
+        Rotation = 20,
+        BeamBraced = 21,
+        Dc1 = 22,
+        Ct = 23,
+        Dc2 = 24,
+        Cb = 25,
+        SupportSection = 26,
+        SupportPlateMaterial = 27,
+        ColumnEnd = 28,
+        SupportFlangePosition = 29,
+        SinglePlateType = 30,
+        plateTp = 31,
+        PlateMaterial = 32,
+        PosC = 33,
+        DistTopPlateEdge = 34,
+        Bolt = 35,
+        Nrow = 36,
+        Ncol = 37,
+        SpaH = 38,
+        SpaV = 39,
+        Lev = 40,
+        Leh = 41,
+        A = 42,
+        DistXCgP = 43,
+        PlateBoltsHT = 44,
+        PlateBoltsVertSlot = 45,
+        BeamPlateBoltsHT = 46,
+        BeamPlateBoltsVertSlot = 47,
+        Weld = 48,
+        WeldD = 49,
+    }
+
     #region Variables
     readonly IConnectionDatabase mDatabase;
     #endregion

@@ -22,6 +22,51 @@ namespace AISCConnectionDesign.Connections
     [Design(typeof(SinglePlateJoint), typeof(DesignParametersAISC))]
     public class SPlateBG : SteelConnection, ISPlateBG
     {
+        /// <summary>
+        /// Variable IDs (as IsActive, EqualData and VariableName number them), under the names SPlateBG_Report (part 004) gates its rows on.
+        /// </summary>
+        public enum Inputs
+        {
+            sectionB = 11,
+            plateBG_B = 12,
+            setback = 13,
+            typeEnd = 14,
+            location = 15,
+            dist_topGderToplate = 16,
+            skewAngle = 17,
+            slopeAngle = 18,
+            flangePosition = 19,
+            rotationB = 20,
+            sectionBraced = 21,
+            copeTopFlange = 22,
+            copeTopDepth = 23,
+            copeBottomFlange = 24,
+            copeBottomDepth = 25,
+            sectionS = 26,
+            plateBG_S = 27,
+            flangeSupport = 28,
+            plateType = 29,
+            plateTk = 30,
+            plate_A = 31,
+            linePosition = 32,
+            dist_topGderToPlateTk = 33,
+            bolts = 34,
+            numberRows = 35,
+            numberCols = 36,
+            horizontalSpace = 37,
+            verticalSpace = 38,
+            initialVerticalSpace = 39,
+            initialHorizontalSpace = 40,
+            weakAxisMoment = 41,
+            gravityDirecction = 42,
+            plateBoltsKind = 43,
+            plateVertSlotHoleLength = 44,
+            beamPlateBoltsKind = 45,
+            beamPlateVertSlotHoleLength = 46,
+            weld = 47,
+            weldThk = 48,
+        }
+
         readonly IConnectionDatabase mDatabase;
 
         private void CopySpreadsheetsTo(ISPlateBG Target)

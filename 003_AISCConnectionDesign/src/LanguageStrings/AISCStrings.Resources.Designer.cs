@@ -6489,5 +6489,893 @@ namespace AISCConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("DROPDOWN_SCR_00000002", resourceCulture);
             }
         }
+            
+        public static string DROPDOWN_JOA_0000009C {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_0000009C", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_0000009D {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_0000009D", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_0000009E {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_0000009E", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_0000009F {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_0000009F", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_000000A1 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_000000A1", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_000000A2 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_000000A2", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_000000A3 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_000000A3", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_JOA_000000A4 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_JOA_000000A4", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_SER_00000008 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SER_00000008", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_SER_00000009 {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SER_00000009", resourceCulture);
+            }
+        }
+        
+        public static string DROPDOWN_SER_0000000A {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SER_0000000A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_CAR_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000007", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_CAR_0000001F {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000001F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_CAR_00000020 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000020", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_CAR_00000021 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000021", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000001", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000002", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000004", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000008", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000009 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000009", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000000A {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000000B {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000000C {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000000D {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000000E {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000000F {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000000F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000010 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000010", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000011 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000011", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000012 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000012", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_0000001A {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_0000001A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_JOA_00000034 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000034", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000030 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000030", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000040 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000040", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000042 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000042", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000055 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000055", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000064 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000064", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000065 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000065", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000068 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000068", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000069 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000069", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_0000006A {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_0000006A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000000E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000000E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000005C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000005C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000005D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000005D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000005E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000005E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000061 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000061", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000062 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000062", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000064 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000064", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000065 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000065", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000066 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000066", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000067 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000067", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000068 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000068", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000069 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000069", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000095 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000095", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000097 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000097", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000098 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000098", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000099 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000099", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000009F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000009F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000000A3 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000A3", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000000BA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000BA", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000000C9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000C9", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000000E4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E4", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000000E5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000000E5", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000117 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000117", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000119 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000119", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000011A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000011A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000125 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000125", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000126 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000126", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000127 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000127", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000128 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000128", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000129 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000129", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000143 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000143", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000145 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000145", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000014D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000014D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000014E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000014E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000014F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000014F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000150 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000150", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000151 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000151", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000152 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000152", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000015C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000015C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000164 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000164", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000165 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000165", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000017A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000017A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000017B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000017B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000017E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000017E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000017F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000017F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000180 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000180", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000187 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000187", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000188 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000188", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000189 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000189", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000018A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000018A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000018B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000018B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000191 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000191", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000192 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000192", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000194 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000194", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000195 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000195", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000196 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000196", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000197 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000197", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000198 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000198", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000199 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000199", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000019A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000019A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000019B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000019B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000019F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000019F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001A0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001A0", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001A1 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001A1", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001A2 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001A2", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001B2 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001B2", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001B9 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001B9", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001BA {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001BA", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001DD {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001DD", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001DE {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001DE", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001DF {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001DF", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E0", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E1 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E1", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E2 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E2", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E3 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E3", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E4", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E5", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001E6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001E6", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001F0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001F0", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001F4 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001F4", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001F5 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001F5", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001F6 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001F6", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001F7 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001F7", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000001F8 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000001F8", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000020A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000020A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000020B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000020B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000020C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000020C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000020D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000020D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000020E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000020E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000020F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000020F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000244 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000244", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000024B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000024B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000024D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000024D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000024E {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000024E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000024F {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000024F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000025A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000025A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000028D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000028D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000291 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000291", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000295 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000295", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000296 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000296", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000297 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000297", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000298 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000298", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_00000299 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000299", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000029A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000029A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000029B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000029B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000029C {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000029C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_0000029D {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000029D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SCR_000002A0 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_000002A0", resourceCulture);
+            }
+        }
     }
 }
