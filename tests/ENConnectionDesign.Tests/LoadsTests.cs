@@ -101,5 +101,35 @@ namespace ENConnectionDesign.Tests
             Assert.Equal(80.0, loads.MaxAxialTension());
             Assert.Equal(-50.0, loads.MaxAxialCompression());
         }
+
+        [Fact]
+        public void MitredKneeLoadsProjectTheMemberForcesOntoTheMitreLine()
+        {
+            var sheet = new LoadsHSSMitredKnee("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "ULS";
+            sheet[row].Axial = (20000.0).FromDataType(DataType.Force);
+            sheet[row].V2 = (30000.0).FromDataType(DataType.Force);
+            sheet[row].ColAxial = (100000.0).FromDataType(DataType.Force);
+            sheet[row].ColV2 = (50000.0).FromDataType(DataType.Force);
+            LoadsCursor cursor = Builders.ENLoadConversor.CreateLoadCursor(1, i => sheet.Description[i]);
+
+            // 90 degrees, support depth 100, beam depth 200: theta = atan(2) = 63.435, alpha = 26.565;
+            // cos theta = sin alpha = 0.447214, sin theta = cos alpha = 0.894427.
+            MomentConnectionsMitredLoadsEN loads = Builders.ENLoadConversor.ConvertLoadsMitredKneeHSS(cursor, sheet, 90, 100, 200, false);
+            cursor.Current = 0;
+            // Column: |-50000 sin + 100000 cos| = 0; |-50000 cos - 100000 sin| = 22360.7 + 89442.7.
+            Assert.Equal(0.0, loads.ColumnLeftWeldForce, 1);
+            Assert.Equal(111803.4, loads.ColumnRightWeldForce, 1);
+            // Beam: |-30000 sin(alpha) + 20000 cos(alpha)| = 4472.1; |30000 cos(alpha) + 20000 sin(alpha)| = 35777.1.
+            Assert.Equal(4472.1, loads.BeamTensileWeldForce, 1);
+            Assert.Equal(35777.1, loads.BeamCompressiveWeldForce, 1);
+            Assert.Equal(100000.0, loads.ColumnAxial, 6);
+
+            // A rotated beam flips its shear: |13416.4 + 17888.5| = 31305.0 and |-26832.8 + 8944.3| = 17888.5.
+            loads = Builders.ENLoadConversor.ConvertLoadsMitredKneeHSS(cursor, sheet, 90, 100, 200, true);
+            Assert.Equal(31305.0, loads.BeamTensileWeldForce, 1);
+            Assert.Equal(17888.5, loads.BeamCompressiveWeldForce, 1);
+        }
     }
 }

@@ -24,18 +24,18 @@ namespace ENConnectionDesign.Builders
         readonly DesignParametersEN m_designParameters;
 
         /// <summary>
-        /// Number of outer bolt rows above the top flange: 1 for NoExtension and BothFlange, 0 for
-        /// Top, Bottom and any other value.
+        /// Number of outer bolt rows above the top flange: 1 for ExtendedTop and ExtendedBoth, 0 for
+        /// Flush, ExtendedBottom and any other value.
         /// </summary>
         private int GetOuterTopBoltNRow()
         {
             switch (m_joint.BEPlateType)
             {
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.NoExtension:
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.BothFlange:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth:
                     return 1;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Top:
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Bottom:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Flush:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBottom:
                     return 0;
                 default:
                     return 0;
@@ -43,19 +43,19 @@ namespace ENConnectionDesign.Builders
         }
 
         /// <summary>
-        /// Number of outer bolt rows below the bottom flange: 1 for BothFlange and Bottom, 0
+        /// Number of outer bolt rows below the bottom flange: 1 for ExtendedBoth and ExtendedBottom, 0
         /// otherwise.
         /// </summary>
         private int GetOuterBottomBoltNRow()
         {
             switch (m_joint.BEPlateType)
             {
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.NoExtension:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop:
                     return 0;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.BothFlange:
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Bottom:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBottom:
                     return 1;
-                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Top:
+                case SteelFrameConnectionElements.ExtendedPlateConfiguration.Flush:
                     return 0;
                 default:
                     return 0;
@@ -68,7 +68,7 @@ namespace ENConnectionDesign.Builders
         /// </summary>
         private HaunchInfo CreateHaunchInfo()
         {
-            if (m_joint.BeamType == SteelFrameConnectionElements.MemberSectionType.BUILD_UP)
+            if (m_joint.BeamType == SteelFrameConnectionElements.MemberSectionType.BUILT_UP)
             {
                 return new HaunchInfo(m_joint.HaunchSection, m_joint.BeamMaterial, m_joint.HaunchInitialDepth, 
                     m_joint.HaunchFinalDepth, m_joint.HaunchLength, m_joint.SlopeAngle);
@@ -97,34 +97,34 @@ namespace ENConnectionDesign.Builders
         private BoltedEndPlateDesignInfo CreateBoltedEndPlateInfo()
         {
             var boltedEndPlateDesignInfo = new BoltedEndPlateDesignInfo(m_joint.Material, 
-                spaH: m_joint.SupportSpaH, 
-                platewidth: m_joint.PlateWidth, 
-                platethickness: m_joint.PlateThickness, 
+                gauge: m_joint.SupportSpaH, 
+                endPlateWidth: m_joint.PlateWidth, 
+                endPlateThickness: m_joint.PlateThickness, 
                 bolt: m_joint.BoltsSupport, 
-                boltcolu: m_joint.BoltColumns, 
-                plateholetype: m_joint.PlateHoleType,
-                plateslot: m_joint.PlateVertSlot,
-                plateLeV: m_joint.PlateLeV, 
-                flushextensiondistance: m_joint.FlushExtensionDistance,
-                bottomflushextensiondistance: m_joint.BottomFlushExtensionDistance,
-                beamTopFlangeWeldType: m_joint.BeamTopFlangeWeldType, 
-                beamBottomFlangeWeldType: m_joint.BeamBottomFlangeWeldType, 
-                beamTopFlangeWeldSize: m_joint.BeamTopFlangeWeldSize, 
-                beamBottomFlangeWeldSize: m_joint.BeamBottomFlangeWeldSize, 
-                beamWebWeldSize: m_joint.BeamWebWeldSize, 
-                outerToprow: new BoltsRowsInfo(GetOuterTopBoltNRow(), 
+                BoltColumns: m_joint.BoltColumns, 
+                endPlateHoleType: m_joint.PlateHoleType,
+                endPlateSlotDirection: m_joint.PlateVertSlot,
+                endDistance: m_joint.PlateLeV, 
+                flushExtensionLength: m_joint.FlushExtensionDistance,
+                bottomFlushExtensionLength: m_joint.BottomFlushExtensionDistance,
+                topFlangeWeldType: m_joint.BeamTopFlangeWeldType, 
+                bottomFlangeWeldType: m_joint.BeamBottomFlangeWeldType, 
+                beamsfTop: m_joint.BeamTopFlangeWeldSize, 
+                beamsfBottom: m_joint.BeamBottomFlangeWeldSize, 
+                beamsw: m_joint.BeamWebWeldSize, 
+                externalBoltsTop: new BoltsRowsInfo(GetOuterTopBoltNRow(), 
                     m_joint.OuterTopBoltBeamFlangeDistance),
-                innertoprow: new BoltsRowsInfo(m_joint.InnerTopBoltRow, 
+                internalBoltsTop: new BoltsRowsInfo(m_joint.InnerTopBoltRow, 
                     m_joint.InnerTopBoltBeamFlangeDistance, m_joint.InnerTopBoltSpaV),
-                outerbottomrow: new BoltsRowsInfo(GetOuterBottomBoltNRow(), 
+                externalBoltsBottom: new BoltsRowsInfo(GetOuterBottomBoltNRow(), 
                     m_joint.OuterBottomBeamFlangeDistance),
-                innerbottomrow: new BoltsRowsInfo(m_joint.InnerBottomBoltRow, 
+                internalBoltsBottom: new BoltsRowsInfo(m_joint.InnerBottomBoltRow, 
                     m_joint.InnerBottomBoltBeamFlangeDistance, m_joint.InnerBottomBoltSpaV),
-                beplatetype: m_joint.BEPlateType);
+                endPlateConfiguration: m_joint.BEPlateType);
 
             // Haunch data is attached only for built-up beams or for rolled beams with a mini
             // haunch; other beams get no haunch rows.
-            if (m_joint.BeamType == MemberSectionType.BUILD_UP ||
+            if (m_joint.BeamType == MemberSectionType.BUILT_UP ||
                 (m_joint.BeamType == MemberSectionType.IRolled && m_joint.IncludeMiniHaunch))
             {
                 boltedEndPlateDesignInfo.AssignHaunchInfo(CreateHaunchInfo(),
@@ -138,7 +138,7 @@ namespace ENConnectionDesign.Builders
 
         private BeamInfo CreateBeamDesignInfo()
         {
-            return new BeamInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.SlopeAngle);
+            return new BeamInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.SlopeAngle, m_joint.RightBeamFlangePosition);
         }
 
         public BoltedEndPlateBeamSpliceDesignerBuilder(BEPlateBeamSpliceJoint Joint, DesignCodeEN DesignCodeEN, SupportBeamDesignLoadsMomentConnectionsEN Loads, ConnectionDesigner Designer, SteelFrameConnectionOptimizer Optimizer, DesignParametersEN DesignParameters)

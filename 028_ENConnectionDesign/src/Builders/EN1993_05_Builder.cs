@@ -427,9 +427,9 @@ namespace ENConnectionDesign.Builders
             // the joint has two shear planes and 1 for a single plane.
             BoltsGroupDesignInfo geometry = new BoltsGroupDesignInfo(joint.ArrangementType, joint.BoltsCoordinates,
                 joint.SpaH, joint.SpaV, joint.LeH, joint.LeV, joint.Staggered,
-                new PlateInfo(joint.PlateMaterial1, joint.PlateThickness1, joint.HoleType1, joint.VertSlot1, joint.PlateType1, rowsAreaFactor: 1),
+                new PlateInfo(joint.PlateMaterial1, joint.PlateThickness1, joint.HoleType1, joint.VertSlot1, joint.PlateType1, count: 1),
                 new PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, joint.PlateType2,
-                    rowsAreaFactor: joint.ShearPlanes == ShearPlanes.SinglePlane ? 1 : 2))
+                    count: joint.ShearPlanes == SteelFrameConnectionElements.ShearPlanes.One ? 1 : 2))
             {
                 Bolt = joint.Bolt,
                 Ncol = joint.Ncol,
@@ -471,10 +471,10 @@ namespace ENConnectionDesign.Builders
         {
             LoadsCursor cursor = ENLoadConversor.CreateLoadCursor(loads.Count, loadIndex => loads.Description[loadIndex]);
 
-            // Only the Rotated setting counts as a rotated beam. The support counts as rotated
-            // only when the column position is Typical_Column_Web.
-            bool beamRotation = joint.BeamRotation == SectionRotationAngle.Rotated;
-            bool supportRotation = joint.ColumnPositionType == SteelFrameConnectionElements.JointType.Typical_Column_Web;
+            // Only the Angle_90 setting counts as a rotated beam. The support counts as rotated
+            // only when the column position is BeamToColumnWeb.
+            bool beamRotation = joint.BeamRotation == SectionRotationAngle.Angle_90;
+            bool supportRotation = joint.ColumnPositionType == SteelFrameConnectionElements.JointType.BeamToColumnWeb;
 
 
             // The conversion needs the angle between the members, the support depth, the beam
@@ -541,7 +541,7 @@ namespace ENConnectionDesign.Builders
             // The joint is cast to SupportBeamJointDeprecated to read the support section and
             // material. The cast throws InvalidCastException if the joint does not derive from
             // that type. The support member is always treated as not rotated.
-            MemberHSSInfo memberInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, SteelFrameConnectionElements.Rotation.NotRotated);
+            MemberHSSInfo memberInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, SteelFrameConnectionElements.Rotation.Angle0);
 
             EN1993_05.Design.CapPlate.PlateDesignInfo plateInfo = new EN1993_05.Design.CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange,
                 joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType, joint.CapPlateVertSlot);

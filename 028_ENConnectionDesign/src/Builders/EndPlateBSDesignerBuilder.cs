@@ -34,11 +34,11 @@ namespace ENConnectionDesign.Builders
         private EndPlateBSOptimizableDesignInfo GetOptimizableParameters()
         {
             return new EndPlateBSOptimizableDesignInfo(
-                t: m_joint.EndPlateThickness,
-                ncol: m_joint.EndPlateNcol,
-                nrow: m_joint.EndPlateNrow,
-                numberOfBolts: m_joint.EndPlateNbolts,
-                welds: m_joint.WeldSize);
+                PlateThickness: m_joint.EndPlateThickness,
+                BoltColumns: m_joint.EndPlateNcol,
+                BoltRows: m_joint.EndPlateNrow,
+                BoltsNumberForCircularArray: m_joint.EndPlateNbolts,
+                WeldSize: m_joint.WeldSize);
         }
 
         private EndPlateBSWeldDesignInfo GetWeldDesignInfo()
@@ -57,31 +57,31 @@ namespace ENConnectionDesign.Builders
 
             return new PlateDesignInfo(m_joint.EndPlateMaterial, m_joint.EndPlateDistanceToColumn,
                 lev, leh,
-                spaV: m_joint.EndPlateSpaV,
-                spaH: m_joint.EndPlateSpaH,
-                plateholetype: m_joint.EndPlateHoleType,
-                plateslot: m_joint.EndPlateVertSlot,
-                platecomponenttype: m_joint.PlateComponentType
+                SpaV: m_joint.EndPlateSpaV,
+                SpaH: m_joint.EndPlateSpaH,
+                holeType: m_joint.EndPlateHoleType,
+                slotDirection: m_joint.EndPlateVertSlot,
+                plateType: m_joint.PlateComponentType
                 );
 
         }
 
         private BoltDesignInfo GetBoltDesignInfo()
         {
-            // For a moment end plate the four-bolt flag comes from the TwoColumnsExtended
+            // For a moment end plate the four-bolt flag comes from the EightBolts
             // configuration; otherwise it comes from the joint's BoltsOnFourSides setting.
             bool fourbolt = m_joint.ConsiderAsMomentEndPlate ? 
-                m_joint.BoltsConfiguration == SteelFrameConnectionElements.HSSSpliceMomentBoltConfiguration.TwoColumnsExtended : m_joint.BoltsOnFourSides;
-            return new BoltDesignInfo(bolts: m_joint.Bolts,
-                spaH: m_joint.EndPlateSpaH,
-                spaV: m_joint.EndPlateSpaV,
-                fourBolts: fourbolt);
+                m_joint.BoltsConfiguration == SteelFrameConnectionElements.HSSSpliceMomentBoltConfiguration.EightBolts : m_joint.BoltsOnFourSides;
+            return new BoltDesignInfo(Bolt: m_joint.Bolts,
+                transverseSpacing: m_joint.EndPlateSpaH,
+                longitudinalSpacing: m_joint.EndPlateSpaV,
+                boltsOnFourSides: fourbolt);
         }
 
         private MemberHSSInfo GetMemberInfo()
         {
-            // Any rotation other than Degree0 is treated as Degree90.
-            return new MemberHSSInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.BeamRotation == SectionRotationAngle.Angle_0 ? SteelFrameConnectionElements.Rotation.Degree0 : SteelFrameConnectionElements.Rotation.Degree90);
+            // Any rotation other than Angle0 is treated as Angle90.
+            return new MemberHSSInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.BeamRotation == SectionRotationAngle.Angle_0 ? SteelFrameConnectionElements.Rotation.Angle0 : SteelFrameConnectionElements.Rotation.Angle90);
         }
 
         public EndPlateBSDesignerBuilder(EndPlateBSJoint joint,

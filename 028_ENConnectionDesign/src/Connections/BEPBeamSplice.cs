@@ -756,7 +756,7 @@ namespace ENConnectionDesign.Connections
 			LateralTorsionBucklingModificationFactor = 1.0;
 			LateralTorsionBucklingBetaFactor = 0.75;
 			SlopeAngle = 0.0;
-			BeamType = MemberSectionType.Rolled;
+			BeamType = MemberSectionType.IRolled;
 			// Every default name comes from the current database, so a database whose default
 			// section, steel, weld or bolt is missing fails here during construction.
 			BeamSection = mDatabase.Sections.DefaultI.Name;
@@ -771,7 +771,7 @@ namespace ENConnectionDesign.Connections
 			HaunchLength = Quantity.ParsePersistenceString("200 mm");
 			// With a OneWayExtended plate, IsActive switches on ID 54 but not ID 53, so only the
 			// bottom flush distance applies by default.
-			BEPlateType = ExtendedPlateConfiguration.OneWayExtended;
+			BEPlateType = ExtendedPlateConfiguration.ExtendedTop;
 			Tp = Quantity.ParsePersistenceString("20 mm");
 			EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
@@ -936,142 +936,142 @@ namespace ENConnectionDesign.Connections
 		{
 			switch (ID)
 			{
-			case  7: if(!AreValidBoltGrades(AllowedBoltGrades)) return ErrorValues.BOLTGRADEHASERROR; break;
+			case  7: if(!AreValidBoltGrades(AllowedBoltGrades)) return LanguageStrings.ConnectionErrors.MustBeValidAllowableBoltGrades; break;
 			// Writing the test as !(x > 0) also rejects NaN, because every comparison with NaN is
 			// false. Rewriting it as x <= 0 would let NaN through.
-			case  9: if(!(BoltPreloadReductionFactor > 0)) return ErrorValues.PositiveValue; break;
-			case 10: if(!AreValidBucklingCurveLimits(BucklingCurveLimits)) return ErrorValues.BUCKLINGCURVELIMITHASERROR; break;
-			case 11: if(!(AlphaCCFactor > 0)) return ErrorValues.PositiveValue; break;
-			case 12: if(!(PartialSafetyFactorsGammaM0 > 0)) return ErrorValues.PositiveValue; break;
-			case 13: if(!(PartialSafetyFactorsGammaM1 > 0)) return ErrorValues.PositiveValue; break;
-			case 14: if(!(PartialSafetyFactorsGammaM2 > 0)) return ErrorValues.PositiveValue; break;
-			case 15: if(!(PartialSafetyFactorsGammaM3 > 0)) return ErrorValues.PositiveValue; break;
-			case 16: if(!(PartialSafetyFactorsGammaM3Ser > 0)) return ErrorValues.PositiveValue; break;
-			case 17: if(!(PartialSafetyFactorsGammaM4 > 0)) return ErrorValues.PositiveValue; break;
-			case 18: if(!(PartialSafetyFactorsGammaM5 > 0)) return ErrorValues.PositiveValue; break;
-			case 19: if(!(PartialSafetyFactorsGammaM6Ser > 0)) return ErrorValues.PositiveValue; break;
-			case 20: if(!(PartialSafetyFactorsGammaM7 > 0)) return ErrorValues.PositiveValue; break;
-			case 21: if(!(PartialSafetyFactorsGammaM2Section > 0)) return ErrorValues.PositiveValue; break;
-			case 22: if(!(PartialSafetyFactorsGammaMc > 0)) return ErrorValues.PositiveValue; break;
-			case 23: if(!(PartialSafetyFactorsGammaMu > 0)) return ErrorValues.PositiveValue; break;
-			case 24: if(!(PartialSafetyFactorsGammaMsre > 0)) return ErrorValues.PositiveValue; break;
-			case 25: if(!(PartialSafetyFactorsGammaMp > 0)) return ErrorValues.PositiveValue; break;
-			case 27: if(!(FastenersPartialSafetyFactorsGammaMsTension > 0)) return ErrorValues.PositiveValue; break;
-			case 29: if(!(FastenersPartialSafetyFactorsGammaMsShear > 0)) return ErrorValues.PositiveValue; break;
-			case 30: if(!(LateralTorsionBucklingLambdaLT_x1    > 0)) return ErrorValues.PositiveValue; break;
-			case 33: if(!(LateralTorsionBucklingAlphaLT_x1     > 0)) return ErrorValues.PositiveValue; break;
-			case 36: if(!(LateralTorsionBucklingModificationFactor > 0))    return ErrorValues.PositiveValue; break;
-			case 37: if(!(LateralTorsionBucklingBetaFactor > 0)) return ErrorValues.PositiveValue; break;
+			case  9: if(!(BoltPreloadReductionFactor > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 10: if(!AreValidBucklingCurveLimits(BucklingCurveLimits)) return LanguageStrings.ConnectionErrors.MustBeValidBucklingCurveLimits; break;
+			case 11: if(!(AlphaCCFactor > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 12: if(!(PartialSafetyFactorsGammaM0 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 13: if(!(PartialSafetyFactorsGammaM1 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 14: if(!(PartialSafetyFactorsGammaM2 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 15: if(!(PartialSafetyFactorsGammaM3 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 16: if(!(PartialSafetyFactorsGammaM3Ser > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 17: if(!(PartialSafetyFactorsGammaM4 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 18: if(!(PartialSafetyFactorsGammaM5 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 19: if(!(PartialSafetyFactorsGammaM6Ser > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 20: if(!(PartialSafetyFactorsGammaM7 > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 21: if(!(PartialSafetyFactorsGammaM2Section > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 22: if(!(PartialSafetyFactorsGammaMc > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 23: if(!(PartialSafetyFactorsGammaMu > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 24: if(!(PartialSafetyFactorsGammaMsre > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 25: if(!(PartialSafetyFactorsGammaMp > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 27: if(!(FastenersPartialSafetyFactorsGammaMsTension > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 29: if(!(FastenersPartialSafetyFactorsGammaMsShear > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 30: if(!(LateralTorsionBucklingLambdaLT_x1    > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 33: if(!(LateralTorsionBucklingAlphaLT_x1     > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 36: if(!(LateralTorsionBucklingModificationFactor > 0))    return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 37: if(!(LateralTorsionBucklingBetaFactor > 0)) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			// The tolerance lets a magnitude of exactly 30 pass. For example, 30 passes and 30.1
 			// or -30.1 fails.
-			case 38: if (Math.Abs(SlopeAngle) >= 30 + MathEx.ZERO) return ErrorValues.ValueOutOfRange; break;
+			case 38: if (Math.Abs(SlopeAngle) >= 30 + MathEx.ZERO) return LanguageStrings.ConnectionErrors.MustBeLessThanMaximumAllowed; break;
 			case 40:
 			{
 				// The name is checked for emptiness before the database lookup, so the indexer
 				// never receives a null or blank name. The order of these three checks also fixes
 				// which error is reported first.
-				if (string.IsNullOrWhiteSpace(BeamSection)) return ErrorValues.NameIsEmpty; //Empty name
-				if (mDatabase.Sections[BeamSection] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if (!MatchesShape(BeamSection, SectionShapes.I)) return ErrorValues.SectionNotValidForJoint; //Not a valid shape
+				if (string.IsNullOrWhiteSpace(BeamSection)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if (mDatabase.Sections[BeamSection] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if (!MatchesShape(BeamSection, SectionShapes.I)) return LanguageStrings.ConnectionErrors.MustBeISection; //Not a valid shape
 				break;
 			}
 			case 41:
 			{
-				if(string.IsNullOrWhiteSpace(BeamPlateMaterial)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Materials[BeamPlateMaterial] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidMaterial(BeamPlateMaterial)) return ErrorValues.UnexpectedMaterialType; //Not a valid material
+				if(string.IsNullOrWhiteSpace(BeamPlateMaterial)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Materials[BeamPlateMaterial] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidMaterial(BeamPlateMaterial)) return LanguageStrings.ConnectionErrors.MustBeValidMaterial; //Not a valid material
 				break;
 			}
 			case 43:
 			{
-				if(string.IsNullOrWhiteSpace(MiniHaunchSection)) return ErrorValues.NameIsEmpty; //Empty name
-				if (mDatabase.Sections[MiniHaunchSection] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
+				if(string.IsNullOrWhiteSpace(MiniHaunchSection)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if (mDatabase.Sections[MiniHaunchSection] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
 				if (!MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.H)) return 20; //Not a valid shape
 				break;
 			}
-			case 44: if (MiniHaunchInitialDepth.ToDouble()       <= 0) return ErrorValues.PositiveValue; break;
-			case 45: if (MiniHaunchLength.ToDouble()             <= 0) return ErrorValues.PositiveValue; break;
+			case 44: if (MiniHaunchInitialDepth.ToDouble()       <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 45: if (MiniHaunchLength.ToDouble()             <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 46:
 			{
-				if(string.IsNullOrWhiteSpace(HaunchSection)) return ErrorValues.NameIsEmpty; //Empty name
-				if ((mDatabase.Sections)[HaunchSection] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
+				if(string.IsNullOrWhiteSpace(HaunchSection)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if ((mDatabase.Sections)[HaunchSection] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
 				if (!MatchesShape(HaunchSection, SectionShapes.I, SectionShapes.H)) return 20; //Not a valid shape
 				break;
 			}
-			case 49: if (HaunchLength.ToDouble()                    <= 0) return ErrorValues.PositiveValue; break;
-			case 51: if (Tp.ToDouble()                              <= 0) return ErrorValues.PositiveValue; break;
+			case 49: if (HaunchLength.ToDouble()                    <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 51: if (Tp.ToDouble()                              <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 52:
 			{
-				if(string.IsNullOrWhiteSpace(EndplateMaterial)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Materials[EndplateMaterial] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidMaterial(EndplateMaterial)) return ErrorValues.UnexpectedMaterialType; //Not a valid material
+				if(string.IsNullOrWhiteSpace(EndplateMaterial)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Materials[EndplateMaterial] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidMaterial(EndplateMaterial)) return LanguageStrings.ConnectionErrors.MustBeValidMaterial; //Not a valid material
 				break;
 			}
-			case 53: if (FlushExtensionDistance.ToDouble()             <= 0) return ErrorValues.PositiveValue; break;
-			case 54: if (BottomFlushExtensionDistance.ToDouble()       <= 0) return ErrorValues.PositiveValue; break;
+			case 53: if (FlushExtensionDistance.ToDouble()             <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 54: if (BottomFlushExtensionDistance.ToDouble()       <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 56:
 			{
-				if(string.IsNullOrWhiteSpace(BeamTopFlangeWeld)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Welds[BeamTopFlangeWeld] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidWelds(BeamTopFlangeWeld)) return ErrorValues.UnexpectedWeldType; //Not a valid weld
+				if(string.IsNullOrWhiteSpace(BeamTopFlangeWeld)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Welds[BeamTopFlangeWeld] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidWelds(BeamTopFlangeWeld)) return LanguageStrings.ConnectionErrors.MustBeValidWeld; //Not a valid weld
 				break;
 			}
-			case 57: if (BeamTopFlangeWeldSize.ToDouble()     <= 0) return ErrorValues.PositiveValue; break;
+			case 57: if (BeamTopFlangeWeldSize.ToDouble()     <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 59:
 			{
-				if(string.IsNullOrWhiteSpace(BeamBottomFlangeWeld)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Welds[BeamBottomFlangeWeld] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidWelds(BeamBottomFlangeWeld)) return ErrorValues.UnexpectedWeldType; //Not a valid weld
+				if(string.IsNullOrWhiteSpace(BeamBottomFlangeWeld)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Welds[BeamBottomFlangeWeld] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidWelds(BeamBottomFlangeWeld)) return LanguageStrings.ConnectionErrors.MustBeValidWeld; //Not a valid weld
 				break;
 			}
-			case 60: if (BeamBottomFlangeWeldSize.ToDouble()  <= 0) return ErrorValues.PositiveValue; break;
+			case 60: if (BeamBottomFlangeWeldSize.ToDouble()  <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 61:
 			{
-				if(string.IsNullOrWhiteSpace(WebShearWeld)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Welds[WebShearWeld] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidWelds(WebShearWeld)) return ErrorValues.UnexpectedWeldType; //Not a valid weld
+				if(string.IsNullOrWhiteSpace(WebShearWeld)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Welds[WebShearWeld] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidWelds(WebShearWeld)) return LanguageStrings.ConnectionErrors.MustBeValidWeld; //Not a valid weld
 				break;
 			}
-			case 62: if (WebShearWeldSize.ToDouble()          <= 0) return ErrorValues.PositiveValue; break;
+			case 62: if (WebShearWeldSize.ToDouble()          <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 64:
 			{
-				if(string.IsNullOrWhiteSpace(HaunchFlangeWeld)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Welds[HaunchFlangeWeld] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidWelds(HaunchFlangeWeld)) return ErrorValues.UnexpectedWeldType; //Not a valid weld
+				if(string.IsNullOrWhiteSpace(HaunchFlangeWeld)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Welds[HaunchFlangeWeld] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidWelds(HaunchFlangeWeld)) return LanguageStrings.ConnectionErrors.MustBeValidWeld; //Not a valid weld
 				break;
 			}
-			case 65: if (HaunchFlangeWeldSize.ToDouble()      <= 0) return ErrorValues.PositiveValue; break;
+			case 65: if (HaunchFlangeWeldSize.ToDouble()      <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 66:
 			{
-				if(string.IsNullOrWhiteSpace(HaunchToBeamWeld)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Welds[HaunchToBeamWeld] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidWelds(HaunchToBeamWeld)) return ErrorValues.UnexpectedWeldType; //Not a valid weld
+				if(string.IsNullOrWhiteSpace(HaunchToBeamWeld)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Welds[HaunchToBeamWeld] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidWelds(HaunchToBeamWeld)) return LanguageStrings.ConnectionErrors.MustBeValidWeld; //Not a valid weld
 				break;
 			}
-			case 67: if (HaunchToBeamWeldSize.ToDouble()      <= 0) return ErrorValues.PositiveValue; break;
+			case 67: if (HaunchToBeamWeldSize.ToDouble()      <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 68:
 			{
-				if(string.IsNullOrWhiteSpace(Bolt)) return ErrorValues.NameIsEmpty; //Empty name
-				if(mDatabase.Bolts[Bolt] == null) return ErrorValues.NameNotInDatabase; //Name not found in database
-				if(!ValidBolt(Bolt)) return ErrorValues.UnexpectedNameType; //Not a valid bolt
+				if(string.IsNullOrWhiteSpace(Bolt)) return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned; //Empty name
+				if(mDatabase.Bolts[Bolt] == null) return LanguageStrings.ConnectionErrors.ObjectDoesNotExist; //Name not found in database
+				if(!ValidBolt(Bolt)) return LanguageStrings.ConnectionErrors.MustBeValidBolt; //Not a valid bolt
 				break;
 			}
-			case 70: if (SpaH2.ToDouble()                          <= 0) return ErrorValues.PositiveValue; break;
-			case 74: if (Lev.ToDouble()                            <= 0) return ErrorValues.PositiveValue; break;
-			case 75: if (Leh.ToDouble()                            <= 0) return ErrorValues.PositiveValue; break;
-			case 76: if (OuterTopBoltBeamFlangeDistance.ToDouble() <= 0) return ErrorValues.PositiveValue; break;
-			case 78: if (InnerTopBoltBeamFlangeDistance.ToDouble() <= 0) return ErrorValues.PositiveValue; break;
-			case 79: if (InnerTopBoltSpaV.ToDouble()               <= 0) return ErrorValues.PositiveValue; break;
+			case 70: if (SpaH2.ToDouble()                          <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 74: if (Lev.ToDouble()                            <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 75: if (Leh.ToDouble()                            <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 76: if (OuterTopBoltBeamFlangeDistance.ToDouble() <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 78: if (InnerTopBoltBeamFlangeDistance.ToDouble() <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 79: if (InnerTopBoltSpaV.ToDouble()               <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			// This rule works out as follows. A rolled beam without a mini haunch needs at least
 			// one inner bottom row. A welded beam, or a rolled beam with a mini haunch, passes
 			// with any count. Any other beam type always fails.
-			case 80: if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.Rolled) && BeamType != MemberSectionType.Welded &&
-				!(BeamType == MemberSectionType.Rolled && IncludeMiniHaunch)) return 19; break;
-			case 81: if (InnerBottomBoltBeamFlangeDistance.ToDouble()     <= 0) return ErrorValues.PositiveValue; break;
-			case 82: if (InnerBottomBoltSpaV.ToDouble()                   <= 0) return ErrorValues.PositiveValue; break;
-			case 83: if (OuterBottomBeamFlangeDistance.ToDouble()         <= 0) return ErrorValues.PositiveValue; break;
-			case 85: if (InnerHaunchBoltBeamFlangeDistance.ToDouble()     <= 0) return ErrorValues.PositiveValue; break;
-			case 86: if (InnerHaunchBoltSpaV.ToDouble()                   <= 0) return ErrorValues.PositiveValue; break;
+			case 80: if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.IRolled) && BeamType != MemberSectionType.IWelded &&
+				!(BeamType == MemberSectionType.IRolled && IncludeMiniHaunch)) return 19; break;
+			case 81: if (InnerBottomBoltBeamFlangeDistance.ToDouble()     <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 82: if (InnerBottomBoltSpaV.ToDouble()                   <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 83: if (OuterBottomBeamFlangeDistance.ToDouble()         <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 85: if (InnerHaunchBoltBeamFlangeDistance.ToDouble()     <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
+			case 86: if (InnerHaunchBoltSpaV.ToDouble()                   <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 
 			}
 			return null;
@@ -1604,23 +1604,23 @@ namespace ENConnectionDesign.Connections
 			case 33: return LateralTorsionBucklingAlphaLTFactorType     == ModificationFactor.Equation;
 			case 34: return LateralTorsionBucklingAlphaLTFactorType     == ModificationFactor.Equation;
 			case 36: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
-			case 42: return BeamType == MemberSectionType.Rolled;
+			case 42: return BeamType == MemberSectionType.IRolled;
 			// PelriMex 43–45 (the mini haunch) and 46, 47 and 49 (the haunch) depend on rolled versus
 			// welded, so they are never active together. VariableName and
 			// ObtainEditionVariableData rely on this by sharing labels and edit slots between the
 			// two groups.
-			case 43: return BeamType == MemberSectionType.Rolled && IncludeMiniHaunch;
-			case 44: return BeamType == MemberSectionType.Rolled && IncludeMiniHaunch;
-			case 45: return BeamType == MemberSectionType.Rolled && IncludeMiniHaunch;
-			case 46: return BeamType == MemberSectionType.Welded;
-			case 47: return BeamType == MemberSectionType.Welded;
+			case 43: return BeamType == MemberSectionType.IRolled && IncludeMiniHaunch;
+			case 44: return BeamType == MemberSectionType.IRolled && IncludeMiniHaunch;
+			case 45: return BeamType == MemberSectionType.IRolled && IncludeMiniHaunch;
+			case 46: return BeamType == MemberSectionType.IWelded;
+			case 47: return BeamType == MemberSectionType.IWelded;
 			// The haunch final depth is never active. EqualData never compares it, AcquireData
 			// never reads it and it is never offered for editing, yet AssignModelData still sets
 			// it and AssingData still passes it to the joint.
 			case 48: return false;
-			case 49: return BeamType == MemberSectionType.Welded;
+			case 49: return BeamType == MemberSectionType.IWelded;
 			case 53: return BEPlateType == ExtendedPlateConfiguration.Flush;
-			case 54: return BEPlateType == ExtendedPlateConfiguration.Flush || BEPlateType == ExtendedPlateConfiguration.OneWayExtended;
+			case 54: return BEPlateType == ExtendedPlateConfiguration.Flush || BEPlateType == ExtendedPlateConfiguration.ExtendedTop;
 			// A butt weld has no chosen weld material or size, so those inputs switch off when the
 			// type is Butt.
 			case 56: return BeamTopFlangeWeldType != WeldTypeDraw.Butt;
@@ -1629,11 +1629,11 @@ namespace ENConnectionDesign.Connections
 			case 60: return BeamBottomFlangeWeldType != WeldTypeDraw.Butt;
 			// The haunch weld and haunch bolt inputs apply whenever a haunch exists, either
 			// because the beam is welded or because it is rolled with a mini haunch.
-			case 63: return BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch);
-			case 64: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch));
-			case 65: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch));
-			case 66: return BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch);
-			case 67: return BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch);
+			case 63: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
+			case 64: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch));
+			case 65: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch));
+			case 66: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
+			case 67: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
 			// SpaH2 applies only to the four-column layout. With the default of 2 columns it stays
 			// inactive.
 			case 70: return BoltColumns == 4;
@@ -1651,13 +1651,13 @@ namespace ENConnectionDesign.Connections
 			// welded nor a rolled beam with a mini haunch. For example, a rolled beam with no mini
 			// haunch qualifies, while a welded beam or a rolled beam with a mini haunch uses ID 87
 			// instead.
-			case 83: return BEPlateType == ExtendedPlateConfiguration.BothWay && BeamType != MemberSectionType.Welded && (BeamType != MemberSectionType.Rolled || !IncludeMiniHaunch);
-			case 84: return BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch);
-			case 85: return BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch);
-			case 86: return (BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+			case 83: return BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && BeamType != MemberSectionType.IWelded && (BeamType != MemberSectionType.IRolled || !IncludeMiniHaunch);
+			case 84: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
+			case 85: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
+			case 86: return (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
 			// This is the haunched counterpart of ID 83. Both require a BothWay plate, but they
 			// cover opposite beam cases, so at most one of the two is active.
-			case 87: return BEPlateType == ExtendedPlateConfiguration.BothWay && (BeamType == MemberSectionType.Welded || (BeamType == MemberSectionType.Rolled && IncludeMiniHaunch));
+			case 87: return BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch));
 			default: return base.IsActive(ID);
 			}
 		}
@@ -1679,8 +1679,8 @@ namespace ENConnectionDesign.Connections
 			var mJoint = ModelJoint as IModelJointBeamSplice;
 			var Design = ModelJoint.DesignParameters;
 			List<int> Aux = new List<int>();
-			if (mJoint.LeftBeam.MemberType == MemberSectionType.Tapered) Aux.Add(ModelErrors.BEAMCANTJOINWITHBEPB);
-			if (mJoint.RightBeam.MemberType == MemberSectionType.Tapered) Aux.Add(ModelErrors.BEAMCANTJOINWITHBEPB);
+			if (mJoint.LeftBeam.MemberType == MemberSectionType.Tapered) Aux.Add(LanguageStrings.ConnectionErrors.ConnectionDoesNotSupportTaperedBeam);
+			if (mJoint.RightBeam.MemberType == MemberSectionType.Tapered) Aux.Add(LanguageStrings.ConnectionErrors.ConnectionDoesNotSupportTaperedBeam);
 			if (mJoint.LeftBeam.SkewAngle > 0) Aux.Add(18);
 			if (mJoint.RightBeam.SkewAngle > 0) Aux.Add(18);
 			Errors = Aux.ToArray();
@@ -1891,21 +1891,21 @@ namespace ENConnectionDesign.Connections
 		public bool ENMEPPlateSpliceFlush_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.Rolled &&
+			BeamType == MemberSectionType.IRolled &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPlateSpliceOneWay_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.OneWayExtended &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+			BeamType == MemberSectionType.IRolled &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPlateSpliceBothWays_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.BothWay &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+			BeamType == MemberSectionType.IRolled &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 2);
 		}
@@ -1916,28 +1916,28 @@ namespace ENConnectionDesign.Connections
 		public bool ENMEPHaunchedSpliceFlush_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.Rolled &&
+			BeamType == MemberSectionType.IRolled &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType != MemberSectionType.Rolled &&
+			BeamType != MemberSectionType.IRolled &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPHaunchedSpliceOneWay_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.OneWayExtended &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+			BeamType == MemberSectionType.IRolled &&
 			IncludeMiniHaunch) ||
-			(BEPlateType == ExtendedPlateConfiguration.OneWayExtended &&
-			BeamType != MemberSectionType.Rolled &&
+			(BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+			BeamType != MemberSectionType.IRolled &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPHaunchedSpliceBothWays_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.BothWay &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+			BeamType == MemberSectionType.IRolled &&
 			IncludeMiniHaunch) ||
-			(BEPlateType == ExtendedPlateConfiguration.BothWay &&
-			BeamType != MemberSectionType.Rolled &&
+			(BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+			BeamType != MemberSectionType.IRolled &&
 			BoltColumns == 2);
 		}
 
@@ -1948,49 +1948,49 @@ namespace ENConnectionDesign.Connections
 		public bool ENMEPPlateSpliceFlush4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.Rolled &&
+			BeamType == MemberSectionType.IRolled &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPlateSpliceOneWay4Col_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.OneWayExtended &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+			BeamType == MemberSectionType.IRolled &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPlateSpliceBothWays4Col_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.BothWay &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+			BeamType == MemberSectionType.IRolled &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPHaunchedSpliceFlush4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.Rolled &&
+			BeamType == MemberSectionType.IRolled &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType != MemberSectionType.Rolled &&
+			BeamType != MemberSectionType.IRolled &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPHaunchedSpliceOneWay4Col_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.OneWayExtended &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+			BeamType == MemberSectionType.IRolled &&
 			IncludeMiniHaunch) ||
-			(BEPlateType == ExtendedPlateConfiguration.OneWayExtended &&
-			BeamType != MemberSectionType.Rolled &&
+			(BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
+			BeamType != MemberSectionType.IRolled &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPHaunchedSpliceBothWays4Col_Visible()
 		{
-			return (BEPlateType == ExtendedPlateConfiguration.BothWay &&
-			BeamType == MemberSectionType.Rolled &&
+			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+			BeamType == MemberSectionType.IRolled &&
 			IncludeMiniHaunch) ||
-			(BEPlateType == ExtendedPlateConfiguration.BothWay &&
-			BeamType != MemberSectionType.Rolled &&
+			(BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
+			BeamType != MemberSectionType.IRolled &&
 			BoltColumns == 4);
 		}
 

@@ -341,7 +341,7 @@ namespace ENConnectionDesign.Connections
         }
         public bool EnExtEPlateOneWayTop_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
         }
         public bool EnExtEPlateBothWay_Visible()
         {
@@ -362,8 +362,8 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedOneWayTop_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
-                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
+                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         /// <summary>
         /// This follows the same two-branch rule as the full-depth case, for both-way extended
@@ -380,7 +380,7 @@ namespace ENConnectionDesign.Connections
         }
         public bool EnExtEPlateOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
         }
         public bool EnExtEPlateBothWay4Col_Visible()
         {
@@ -401,8 +401,8 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
-                  (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.oneWay) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
+                  (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
         /// <summary>
         /// The precedence reads the same way: each side of || is a full conjunction.

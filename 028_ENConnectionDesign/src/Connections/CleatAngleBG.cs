@@ -567,7 +567,7 @@ namespace ENConnectionDesign.Connections
                 case 41:
                     if (string.IsNullOrWhiteSpace(BeamSection)) { return 0; }
                     if (mDatabase.Sections[BeamSection] == null) { return 1; }
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Bent))
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.H_Shape))
                     {
                         return 45;
                     }
@@ -702,7 +702,7 @@ namespace ENConnectionDesign.Connections
                     }
                     break;
                 case 76:
-                    if ((!MatchesShape(SupportSection, SectionShapes.Plate) || (SupportPlateBoltsBolted != ConnectionTypes.Welded)) && !MatchesShape(SupportSection, SectionShapes.I))
+                    if ((!MatchesShape(SupportSection, SectionShapes.BPlate) || (SupportPlateBoltsBolted != ConnectionTypes.Welded)) && !MatchesShape(SupportSection, SectionShapes.I))
                     {
                         return 12;
                     }
@@ -879,7 +879,7 @@ namespace ENConnectionDesign.Connections
                 case 46: return false;
                 case 47: return MatchesShape(BeamSection, SectionShapes.I);
                 case 50: return false;
-                case 51: return MatchesShape(BeamSection, SectionShapes.Bent);
+                case 51: return MatchesShape(BeamSection, SectionShapes.H_Shape);
                 case 58: return false;
                 case 59: return false;
                 case 63: return PosC == ConnectionPosition.TopLocated;
@@ -1287,7 +1287,7 @@ namespace ENConnectionDesign.Connections
             aJoint.SupportConnectionType = SupportPlateBoltsBolted;
             // The joint position and the support column count are fixed for this connection. They
             // are not user inputs.
-            aJoint.SupportPositionType = JointType.CenteredChordJoint;
+            aJoint.SupportPositionType = JointType.BeamToGirder;
             aJoint.AngleSupportNcol = 1;
             aJoint.ShortSideOnBeam = false;
             aJoint.BeamSection = mDatabase.Sections[BeamSection];
@@ -1830,7 +1830,7 @@ namespace ENConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             IModelJointGirderBeam lModelJoint = ModelJoint as IModelJointGirderBeam;
-            IModelJointDesignParameters lDesignParameters = ModelJoint.DesignParameters;
+            object lDesignParameters = ModelJoint.DesignParameters;
 
             List<int> lErrors = new List<int>();
 

@@ -96,7 +96,7 @@ namespace ENConnectionDesign.Connections
             this.SlopeAngle = 0;
             this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             this.BeamFlangePosition = BuiltUpIFlangePosition.Standard;
-            this.Rotation = SectionRotationAngle._0;
+            this.Rotation = SectionRotationAngle.Angle_0;
             this.Dc1 = Quantity.ParsePersistenceString("0 mm");
             this.Ct = Quantity.ParsePersistenceString("0 mm");
             this.Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -111,7 +111,7 @@ namespace ENConnectionDesign.Connections
             this.tp = Quantity.ParsePersistenceString("6 mm");
             this.EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             this.FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-            this.PosC = ConnectionPosition.Extended;
+            this.PosC = ConnectionPosition.CenterLocated;
             this.DistTopEdge = Quantity.ParsePersistenceString("70 mm");
 
             // Weldings:
@@ -127,9 +127,9 @@ namespace ENConnectionDesign.Connections
             this.Lev = Quantity.ParsePersistenceString("40 mm");
             this.Leh = Quantity.ParsePersistenceString("40 mm");
             this.SupportPlateBoltHT = HoleTypes.Standard;
-            this.SupportPlateBoltVertSlot = SlotDirection.Parallel_to_member;
+            this.SupportPlateBoltVertSlot = SlotDirection.Longitudinal;
             this.EndPlateBoltHT = HoleTypes.Standard;
-            this.EndPlateBoltVertSlot = SlotDirection.Parallel_to_member;
+            this.EndPlateBoltVertSlot = SlotDirection.Longitudinal;
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace ENConnectionDesign.Connections
                     if (mDatabase.Sections[this.BeamSection] == null)
                         return 1;
 
-                    if (!MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.Hollow))
+                    if (!MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.HSS_RECT))
                         return 45;
 
                     if (!((Math.Abs(this.SkewAngle) > MathEx.ZERO && MatchesShape(this.BeamSection, SectionShapes.I)) || Math.Abs(this.SkewAngle) < 1) || !((Math.Abs(this.SlopeAngle) > MathEx.ZERO && MatchesShape(this.BeamSection, SectionShapes.I)) || Math.Abs(this.SlopeAngle) < 1))
@@ -451,7 +451,7 @@ namespace ENConnectionDesign.Connections
                     if (mDatabase.Sections[this.SupportSection] == null)
                         return 1;
 
-                    if (!MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.BuiltUp))
+                    if (!MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.Builtup))
                         return 7;
                     break;
 
@@ -470,7 +470,7 @@ namespace ENConnectionDesign.Connections
                 case 56:
                     // A full-depth end plate is rejected for hollow beams; for other beam shapes
                     // this ID has no check.
-                    if (MatchesShape(this.BeamSection, SectionShapes.Hollow))
+                    if (MatchesShape(this.BeamSection, SectionShapes.HSS_RECT))
                     {
                         if (FullDepthEndPlate)
                             return 48;
@@ -714,7 +714,7 @@ namespace ENConnectionDesign.Connections
                     return false;
 
                 case 47:
-                    return MatchesShape(this.BeamSection, SectionShapes.Hollow);
+                    return MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
 
                 // Cope inputs apply only to a partial-depth end plate.
                 case 48:
@@ -741,7 +741,7 @@ namespace ENConnectionDesign.Connections
                 case 61:
                     // The top edge distance also needs the Standard position, so the default
                     // Extended position hides it.
-                    return PosC == ConnectionPosition.Standard && !FullDepthEndPlate;
+                    return PosC == ConnectionPosition.TopLocated && !FullDepthEndPlate;
 
                 case 67:
                     return FullDepthEndPlate;
@@ -751,10 +751,10 @@ namespace ENConnectionDesign.Connections
 
                 case 72:
                     // Slot direction only means something for slotted holes.
-                    return SupportPlateBoltHT == HoleTypes.Round_slotted || SupportPlateBoltHT == HoleTypes.Long_slotted;
+                    return SupportPlateBoltHT == HoleTypes.Oversize || SupportPlateBoltHT == HoleTypes.LongSlot;
 
                 case 74:
-                    return EndPlateBoltHT == HoleTypes.Round_slotted || EndPlateBoltHT == HoleTypes.Long_slotted;
+                    return EndPlateBoltHT == HoleTypes.Oversize || EndPlateBoltHT == HoleTypes.LongSlot;
             }
 
             return base.IsActive(ID);
@@ -1100,7 +1100,7 @@ namespace ENConnectionDesign.Connections
             simpleJoint.EndPlateSupportVertSlot = EndPlateBoltVertSlot;
             // Position, column count and connection type are fixed for this connection and do not
             // come from user input; every joint gets two bolt columns.
-            simpleJoint.SupportPositionType = JointType.WebPosition;
+            simpleJoint.SupportPositionType = JointType.BeamToColumnFlange;
             simpleJoint.EndPlateSupportNcol = 2;
             simpleJoint.SupportConnectionType = ConnectionTypes.WeldedPlate;
 
@@ -1334,52 +1334,52 @@ namespace ENConnectionDesign.Connections
 
             Loads.ReadFromRepository(Data, "Loads");
 
-            this.BendingCorrectionFactorKc = Data.Read<double>("BendingCorrectionFactorKc", this.BendingCorrectionFactorKc);
-            this.ShearPlanePassesThroughBoltThreads = Data.Read<bool>("ShearPlanePassesThroughBoltThreads", this.ShearPlanePassesThroughBoltThreads);
-            this.IsCorrosionExposed = Data.Read<bool>("IsCorrosionExposed", this.IsCorrosionExposed);
-            this.ConsiderStructuralIntegrity = Data.Read<bool>("ConsiderStructuralIntegrity", this.ConsiderStructuralIntegrity);
-            this.HasCLTRestraint = Data.Read<bool>("HasCLTRestraint", this.HasCLTRestraint);
+            this.BendingCorrectionFactorKc = Data.Read("BendingCorrectionFactorKc", this.BendingCorrectionFactorKc);
+            this.ShearPlanePassesThroughBoltThreads = Data.Read("ShearPlanePassesThroughBoltThreads", this.ShearPlanePassesThroughBoltThreads);
+            this.IsCorrosionExposed = Data.Read("IsCorrosionExposed", this.IsCorrosionExposed);
+            this.ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", this.ConsiderStructuralIntegrity);
+            this.HasCLTRestraint = Data.Read("HasCLTRestraint", this.HasCLTRestraint);
             // An integer read back is cast to the enum without a range check.
             this.McrCalculationMethod = (ElasticBucklingMomentMethod)Data.Read("McrCalculationMethod", (int)this.McrCalculationMethod);
-            this.NationalAnnexDescription = Data.Read<string>("NationalAnnexDescription", this.NationalAnnexDescription);
-            this.AllowedBoltGrades = Data.Read<string>("AllowedBoltGrades", this.AllowedBoltGrades);
+            this.NationalAnnexDescription = Data.Read("NationalAnnexDescription", this.NationalAnnexDescription);
+            this.AllowedBoltGrades = Data.Read("AllowedBoltGrades", this.AllowedBoltGrades);
             this.TriangularLimitCalculationMethod = (TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)this.TriangularLimitCalculationMethod);
-            this.BoltPreloadReductionFactor = Data.Read<double>("BoltPreloadReductionFactor", this.BoltPreloadReductionFactor);
-            this.BucklingCurveLimits = Data.Read<string>("BucklingCurveLimits", this.BucklingCurveLimits);
-            this.AlphaCCFactor = Data.Read<double>("AlphaCCFactor", this.AlphaCCFactor);
-            this.PartialSafetyFactorsGammaM0 = Data.Read<double>("PartialSafetyFactorsGammaM0", this.PartialSafetyFactorsGammaM0);
-            this.PartialSafetyFactorsGammaM1 = Data.Read<double>("PartialSafetyFactorsGammaM1", this.PartialSafetyFactorsGammaM1);
-            this.PartialSafetyFactorsGammaM2 = Data.Read<double>("PartialSafetyFactorsGammaM2", this.PartialSafetyFactorsGammaM2);
-            this.PartialSafetyFactorsGammaM3 = Data.Read<double>("PartialSafetyFactorsGammaM3", this.PartialSafetyFactorsGammaM3);
-            this.PartialSafetyFactorsGammaM3Ser = Data.Read<double>("PartialSafetyFactorsGammaM3Ser", this.PartialSafetyFactorsGammaM3Ser);
-            this.PartialSafetyFactorsGammaM4 = Data.Read<double>("PartialSafetyFactorsGammaM4", this.PartialSafetyFactorsGammaM4);
-            this.PartialSafetyFactorsGammaM5 = Data.Read<double>("PartialSafetyFactorsGammaM5", this.PartialSafetyFactorsGammaM5);
-            this.PartialSafetyFactorsGammaM6Ser = Data.Read<double>("PartialSafetyFactorsGammaM6Ser", this.PartialSafetyFactorsGammaM6Ser);
-            this.PartialSafetyFactorsGammaM7 = Data.Read<double>("PartialSafetyFactorsGammaM7", this.PartialSafetyFactorsGammaM7);
-            this.PartialSafetyFactorsGammaM2Section = Data.Read<double>("PartialSafetyFactorsGammaM2Section", this.PartialSafetyFactorsGammaM2Section);
-            this.PartialSafetyFactorsGammaMc = Data.Read<double>("PartialSafetyFactorsGammaMc", this.PartialSafetyFactorsGammaMc);
-            this.PartialSafetyFactorsGammaMu = Data.Read<double>("PartialSafetyFactorsGammaMu", this.PartialSafetyFactorsGammaMu);
-            this.PartialSafetyFactorsGammaMsre = Data.Read<double>("PartialSafetyFactorsGammaMsre", this.PartialSafetyFactorsGammaMsre);
-            this.PartialSafetyFactorsGammaMp = Data.Read<double>("PartialSafetyFactorsGammaMp", this.PartialSafetyFactorsGammaMp);
+            this.BoltPreloadReductionFactor = Data.Read("BoltPreloadReductionFactor", this.BoltPreloadReductionFactor);
+            this.BucklingCurveLimits = Data.Read("BucklingCurveLimits", this.BucklingCurveLimits);
+            this.AlphaCCFactor = Data.Read("AlphaCCFactor", this.AlphaCCFactor);
+            this.PartialSafetyFactorsGammaM0 = Data.Read("PartialSafetyFactorsGammaM0", this.PartialSafetyFactorsGammaM0);
+            this.PartialSafetyFactorsGammaM1 = Data.Read("PartialSafetyFactorsGammaM1", this.PartialSafetyFactorsGammaM1);
+            this.PartialSafetyFactorsGammaM2 = Data.Read("PartialSafetyFactorsGammaM2", this.PartialSafetyFactorsGammaM2);
+            this.PartialSafetyFactorsGammaM3 = Data.Read("PartialSafetyFactorsGammaM3", this.PartialSafetyFactorsGammaM3);
+            this.PartialSafetyFactorsGammaM3Ser = Data.Read("PartialSafetyFactorsGammaM3Ser", this.PartialSafetyFactorsGammaM3Ser);
+            this.PartialSafetyFactorsGammaM4 = Data.Read("PartialSafetyFactorsGammaM4", this.PartialSafetyFactorsGammaM4);
+            this.PartialSafetyFactorsGammaM5 = Data.Read("PartialSafetyFactorsGammaM5", this.PartialSafetyFactorsGammaM5);
+            this.PartialSafetyFactorsGammaM6Ser = Data.Read("PartialSafetyFactorsGammaM6Ser", this.PartialSafetyFactorsGammaM6Ser);
+            this.PartialSafetyFactorsGammaM7 = Data.Read("PartialSafetyFactorsGammaM7", this.PartialSafetyFactorsGammaM7);
+            this.PartialSafetyFactorsGammaM2Section = Data.Read("PartialSafetyFactorsGammaM2Section", this.PartialSafetyFactorsGammaM2Section);
+            this.PartialSafetyFactorsGammaMc = Data.Read("PartialSafetyFactorsGammaMc", this.PartialSafetyFactorsGammaMc);
+            this.PartialSafetyFactorsGammaMu = Data.Read("PartialSafetyFactorsGammaMu", this.PartialSafetyFactorsGammaMu);
+            this.PartialSafetyFactorsGammaMsre = Data.Read("PartialSafetyFactorsGammaMsre", this.PartialSafetyFactorsGammaMsre);
+            this.PartialSafetyFactorsGammaMp = Data.Read("PartialSafetyFactorsGammaMp", this.PartialSafetyFactorsGammaMp);
             this.FastenersTensionPartialSafetyFactorsType = (ModificationFactor)Data.Read("FastenersTensionPartialSafetyFactorsType", (int)this.FastenersTensionPartialSafetyFactorsType);
-            this.FastenersPartialSafetyFactorsGammaMsTension = Data.Read<double>("FastenersPartialSafetyFactorsGammaMsTension", this.FastenersPartialSafetyFactorsGammaMsTension);
+            this.FastenersPartialSafetyFactorsGammaMsTension = Data.Read("FastenersPartialSafetyFactorsGammaMsTension", this.FastenersPartialSafetyFactorsGammaMsTension);
             this.FastenersShearPartialSafetyFactorsType = (ModificationFactor)Data.Read("FastenersShearPartialSafetyFactorsType", (int)this.FastenersShearPartialSafetyFactorsType);
-            this.FastenersPartialSafetyFactorsGammaMsShear = Data.Read<double>("FastenersPartialSafetyFactorsGammaMsShear", this.FastenersPartialSafetyFactorsGammaMsShear);
-            this.LateralTorsionBucklingLambdaLT_x1 = Data.Read<double>("LateralTorsionBucklingLambdaLT_x1", this.LateralTorsionBucklingLambdaLT_x1);
-            this.LateralTorsionBucklingLambdaLT_x2 = Data.Read<double>("LateralTorsionBucklingLambdaLT_x2", this.LateralTorsionBucklingLambdaLT_x2);
+            this.FastenersPartialSafetyFactorsGammaMsShear = Data.Read("FastenersPartialSafetyFactorsGammaMsShear", this.FastenersPartialSafetyFactorsGammaMsShear);
+            this.LateralTorsionBucklingLambdaLT_x1 = Data.Read("LateralTorsionBucklingLambdaLT_x1", this.LateralTorsionBucklingLambdaLT_x1);
+            this.LateralTorsionBucklingLambdaLT_x2 = Data.Read("LateralTorsionBucklingLambdaLT_x2", this.LateralTorsionBucklingLambdaLT_x2);
             this.LateralTorsionBucklingAlphaLTFactorType = (ModificationFactor)Data.Read("LateralTorsionBucklingAlphaLTFactorType", (int)this.LateralTorsionBucklingAlphaLTFactorType);
-            this.LateralTorsionBucklingAlphaLT_x1 = Data.Read<double>("LateralTorsionBucklingAlphaLT_x1", this.LateralTorsionBucklingAlphaLT_x1);
-            this.LateralTorsionBucklingAlphaLT_x2 = Data.Read<double>("LateralTorsionBucklingAlphaLT_x2", this.LateralTorsionBucklingAlphaLT_x2);
+            this.LateralTorsionBucklingAlphaLT_x1 = Data.Read("LateralTorsionBucklingAlphaLT_x1", this.LateralTorsionBucklingAlphaLT_x1);
+            this.LateralTorsionBucklingAlphaLT_x2 = Data.Read("LateralTorsionBucklingAlphaLT_x2", this.LateralTorsionBucklingAlphaLT_x2);
             this.LateralTorsionBucklingModificationFactorType = (ModificationFactor)Data.Read("LateralTorsionBucklingModificationFactorType", (int)this.LateralTorsionBucklingModificationFactorType);
-            this.LateralTorsionBucklingModificationFactor = Data.Read<double>("LateralTorsionBucklingModificationFactor", this.LateralTorsionBucklingModificationFactor);
-            this.LateralTorsionBucklingBetaFactor = Data.Read<double>("LateralTorsionBucklingBetaFactor", this.LateralTorsionBucklingBetaFactor);
+            this.LateralTorsionBucklingModificationFactor = Data.Read("LateralTorsionBucklingModificationFactor", this.LateralTorsionBucklingModificationFactor);
+            this.LateralTorsionBucklingBetaFactor = Data.Read("LateralTorsionBucklingBetaFactor", this.LateralTorsionBucklingBetaFactor);
 
             // Beam 
-            this.BeamSection = Data.Read<string>("BeamSection", this.BeamSection);
-            this.BeamPlateMaterial = Data.Read<string>("BeamPlateMaterial", this.BeamPlateMaterial);
+            this.BeamSection = Data.Read("BeamSection", this.BeamSection);
+            this.BeamPlateMaterial = Data.Read("BeamPlateMaterial", this.BeamPlateMaterial);
             this.MemberLength1 = Data.Read("MemberLength1", this.MemberLength1);
-            this.SkewAngle = Data.Read<double>("SkewAngle", this.SkewAngle);
-            this.SlopeAngle = Data.Read<double>("SlopeAngle", this.SlopeAngle);
+            this.SkewAngle = Data.Read("SkewAngle", this.SkewAngle);
+            this.SlopeAngle = Data.Read("SlopeAngle", this.SlopeAngle);
             this.ConnEccHrz = Data.Read("ConnEccHrz", ConnEccHrz);
             this.BeamFlangePosition = (BuiltUpIFlangePosition)Data.Read("BeamFlangePosition", (int)this.BeamFlangePosition);
             this.Rotation = (SectionRotationAngle)Data.Read("Rotation", (int)this.Rotation);
@@ -1389,28 +1389,28 @@ namespace ENConnectionDesign.Connections
             this.Cb = Data.Read("Cb", this.Cb);
 
             // Column
-            this.SupportSection = Data.Read<string>("SupportSection", this.SupportSection);
-            this.SupportPlateMaterial = Data.Read<string>("SupportPlateMaterial", this.SupportPlateMaterial);
-            this.ColumnEnd = Data.Read<bool>("ColumnEnd", this.ColumnEnd);
+            this.SupportSection = Data.Read("SupportSection", this.SupportSection);
+            this.SupportPlateMaterial = Data.Read("SupportPlateMaterial", this.SupportPlateMaterial);
+            this.ColumnEnd = Data.Read("ColumnEnd", this.ColumnEnd);
             this.SupportFlangePosition = (BuiltUpIFlangePosition)Data.Read("SupportFlangePosition", (int)this.SupportFlangePosition);
 
             // End Plate
             this.FullDepthEndPlate = Data.Read("FullDepthEndPlate", this.FullDepthEndPlate);
             this.tp = Data.Read("tp", this.tp);
-            this.EndPlateMaterial = Data.Read<string>("EndPlateMaterial", this.EndPlateMaterial);
+            this.EndPlateMaterial = Data.Read("EndPlateMaterial", this.EndPlateMaterial);
             this.FlushExtensionDistance = Data.Read("FlushExtensionDistance", this.FlushExtensionDistance);
             this.PosC = (ConnectionPosition)Data.Read("PosC", (int)this.PosC);
             this.DistTopEdge = Data.Read("DistTopEdge", this.DistTopEdge);
 
             // Weldings:
-            this.EndPlateWeldsWeld = Data.Read<string>("EndPlateWeldsWeld", this.EndPlateWeldsWeld);
+            this.EndPlateWeldsWeld = Data.Read("EndPlateWeldsWeld", this.EndPlateWeldsWeld);
             this.EndPlateWeldsWeldSize = Data.Read("EndPlateWeldsWeldSize", this.EndPlateWeldsWeldSize);
 
             // Bolts:
-            this.Bolt = Data.Read<string>("Bolt", this.Bolt);
+            this.Bolt = Data.Read("Bolt", this.Bolt);
 
             // Geometric Data:
-            this.Nrow = Data.Read<int>("Nrow", this.Nrow);
+            this.Nrow = Data.Read("Nrow", this.Nrow);
             this.SpaH = Data.Read("SpaH", this.SpaH);
             this.InnerTopBoltBeamFlangeDistance = Data.Read("InnerTopBoltBeamFlangeDistance", this.InnerTopBoltBeamFlangeDistance);
             this.SpaV = Data.Read("SpaV", this.SpaV);

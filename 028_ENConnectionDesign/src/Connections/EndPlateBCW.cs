@@ -643,7 +643,7 @@ namespace ENConnectionDesign.Connections
 			tJoint.EndPlateSupportVertSlot = this.EndPlateBoltVertSlot;
 			// The support position, two bolt columns and the hole connection type are fixed for
 			// this connection. The user never sets them.
-			tJoint.SupportPositionType = JointType.E;
+			tJoint.SupportPositionType = JointType.BeamToColumnWeb;
 			tJoint.EndPlateSupportNcol = 2;
 			tJoint.SupportConnectionType = ConnectionTypes.Hole;
 			// UpdateData must stay after every assignment so the joint works from the complete

@@ -1177,7 +1177,7 @@ namespace ENConnectionDesign.Connections
             J.EndPlateSupportVertSlot = EndPlateBoltVertSlot;
             // Support position, column count and connection type are fixed for this connection:
             // two bolt columns and connection type two, whatever the inputs.
-            J.SupportPositionType = JointType.Indeterminate;
+            J.SupportPositionType = JointType.BeamToGirder;
             J.EndPlateSupportNcol = 2;
             J.SupportConnectionType = ConnectionTypes.ConnectionTypeTwo;
             // Called last so the joint works from the full set of values just assigned.

@@ -44,8 +44,8 @@ namespace ENConnectionDesign.Connections
         {
             Section beamSectionData = mDatabase.Sections[beamSection];
 
-            if (beamSectionData.Shape == SectionShapes.I_BuiltUpSection) return 2;
-            if (beamSectionData.Shape == SectionShapes.I_HProfile) return 1;
+            if (beamSectionData.Shape == SectionShapes.BuiltupI) return 2;
+            if (beamSectionData.Shape == SectionShapes.I) return 1;
             throw new ArgumentException();
         }
 
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.Connections
         {
             Section beamSectionData = mDatabase.Sections[beamSection];
 
-            return beamSectionData.Shape == SectionShapes.I_BuiltUpSection;
+            return beamSectionData.Shape == SectionShapes.BuiltupI;
         }
 
         private void CopySpreadsheetsTo(IFlangeCoverPlateBS Target)
@@ -296,7 +296,7 @@ namespace ENConnectionDesign.Connections
                 case 39:
                     if (string.IsNullOrWhiteSpace(Section)) return 0;
                     if (mDatabase.Sections[Section] == null) return 1;
-                    if (!base.MatchesShape(Section, new[] { SectionShapes.I_BuiltUpSection, SectionShapes.I_HProfile })) return 45;
+                    if (!base.MatchesShape(Section, new[] { SectionShapes.BuiltupI, SectionShapes.I })) return 45;
                     break;
                 case 40:
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -307,11 +307,11 @@ namespace ENConnectionDesign.Connections
                     if (!(Setback.ToDouble() >= 0d)) return 5;
                     break;
                 case 42:
-                    if (!base.MatchesShape(Section, new[] { SectionShapes.I_BuiltUpSection })) return 2;
+                    if (!base.MatchesShape(Section, new[] { SectionShapes.BuiltupI })) return 2;
                     break;
                 case 44:
                     if (HasDoublePlate && FPlatedBeamPlateBoltsBolted != ConnectionTypes.Bolted) return 27;
-                    if (HasDoublePlate && base.MatchesShape(Section, new[] { SectionShapes.I_HProfile })) return 47;
+                    if (HasDoublePlate && base.MatchesShape(Section, new[] { SectionShapes.I })) return 47;
                     break;
                 case 45:
                     if (string.IsNullOrWhiteSpace(TopFPlateMaterial)) return 0;
@@ -373,7 +373,7 @@ namespace ENConnectionDesign.Connections
                 case 52:
                     return false;
                 case 43:
-                    return base.MatchesShape(Section, new[] { SectionShapes.I_HProfile });
+                    return base.MatchesShape(Section, new[] { SectionShapes.I });
                 case 46:
                 case 47:
                 case 49:

@@ -7,16 +7,7 @@ using SteelFrameConnectionElements;
 
 namespace ENConnectionDesign.Connections
 {
-    /// <summary>
-    /// The attributes register this class as the EN gusset connection for a column with beams and
-    /// braces, and bind it to the joint and design-parameter model interfaces it reads in
-    /// AssignModelData and CanAssignModelJoint.
-    /// </summary>
-    [Connection("Bentley.EN.GPlateCBB", "GP", @"GPlateCBB_EN.html", "{045C6D56-8EB1-420F-8EC0-C1D746709136}")]
-    [ENConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(IModelJointColumnBeamBrace), typeof(IModelJointDesign))]
-    [Design(typeof(ConnectionDesignFramework.Joint.GussetBeamBracesJointDXF), typeof(ConnectionDesignFramework.Joint.DesignParametersEN))]
-    public class GPlateCBB : SteelConnectionElements.SteelConnection, IGPlateCBB
+    public partial class GPlateCBB : SteelConnectionElements.SteelConnection, IGPlateCBB
     {
         [Descriptor]
         public LoadsCBB Loads { get; private set; }
@@ -183,10 +174,6 @@ namespace ENConnectionDesign.Connections
         public Quantity URBrace_GussetPlate_LeS { get; set; }
         [Descriptor]
         public Quantity URBrace_GussetPlate_LeI { get; set; }
-        [Descriptor]
-        public Quantity URBrace_s { get; set; }
-        [Descriptor]
-        public bool URBrace_WithPlates { get; set; }
 
         [Descriptor]
         //Upper Left brace
@@ -215,50 +202,12 @@ namespace ENConnectionDesign.Connections
         public Quantity ULBrace_GussetPlate_LeS { get; set; }
         [Descriptor]
         public Quantity ULBrace_GussetPlate_LeI { get; set; }
-        [Descriptor]
-        public Quantity ULBrace_s { get; set; }
-        [Descriptor]
-        public bool ULBrace_WithPlates { get; set; }
 
         [Descriptor]
         //Lower left Brace
         public string LLBrace_Section { get; set; }
-        [Descriptor]
-        public string LLBrace_Material { get; set; }
-        [Descriptor]
-        public double LLBrace_SlopeAngle { get; set; }
-        [Descriptor]
-        public BraceRotationAngle LLBrace_Rotation { get; set; }
-        [Descriptor]
-        public bool LLBrace_OSL { get; set; }
-        [Descriptor]
-        public bool LLBrace_LSOG { get; set; }
-        [Descriptor]
-        public bool LLBrace_Invert { get; set; }
 
-        [Descriptor]
         //Lower Right Brace
-        public string LRBrace_Section { get; set; }
-        [Descriptor]
-        public string LRBrace_Material { get; set; }
-        [Descriptor]
-        public double LRBrace_SlopeAngle { get; set; }
-        [Descriptor]
-        public BraceRotationAngle LRBrace_Rotation { get; set; }
-        [Descriptor]
-        public bool LRBrace_OSL { get; set; }
-        [Descriptor]
-        public bool LRBrace_LSOG { get; set; }
-        [Descriptor]
-        public bool LRBrace_Invert { get; set; }
-        [Descriptor]
-        public Quantity LLBrace_s { get; set; }
-        [Descriptor]
-        public bool LLBrace_WithPlates { get; set; }
-        [Descriptor]
-        public Quantity LRBrace_s { get; set; }
-        [Descriptor]
-        public bool LRBrace_WithPlates { get; set; }
 
         /// <summary>
         /// Copies the joint geometry and the national annex factors into the design inputs. Each

@@ -148,10 +148,10 @@ namespace ENConnectionDesign.Connections
                     // reached for Down_Right. That makes its second argument true whenever it is
                     // evaluated.
                     return IsLowerBrace(braceLocationCode) &&
-                           IsKConnection(HasURBrace, (GetBracePosition(braceLocationCode) == BracePosition.Down_Right), HasRightBeam);
+                           IsKConnection(HasURBrace, (GetBracePosition(braceLocationCode) == BracePosition.LowerRight), HasRightBeam);
                 case Side.Left:
                     return IsLowerBrace(braceLocationCode) &&
-                           IsKConnection(HasULBrace, (GetBracePosition(braceLocationCode) == BracePosition.Down_Left), HasLeftBeam);
+                           IsKConnection(HasULBrace, (GetBracePosition(braceLocationCode) == BracePosition.LowerLeft), HasLeftBeam);
             }
 
             throw new ArgumentException();
@@ -160,11 +160,11 @@ namespace ENConnectionDesign.Connections
         {
             switch (GetBracePosition(braceLocationCode))
             {
-                case BracePosition.Up_Right:
-                case BracePosition.Down_Right:
+                case BracePosition.UpperRight:
+                case BracePosition.LowerRight:
                     return Side.Right;
-                case BracePosition.Up_Left:
-                case BracePosition.Down_Left:
+                case BracePosition.UpperLeft:
+                case BracePosition.LowerLeft:
                     return Side.Left;
                 default:
                     return Side.None;
@@ -174,7 +174,7 @@ namespace ENConnectionDesign.Connections
         {
             BracePosition xaux;
             xaux = GetBracePosition(braceLocationCode);
-            return xaux == BracePosition.Down_Right || xaux == BracePosition.Down_Left;
+            return xaux == BracePosition.LowerRight || xaux == BracePosition.LowerLeft;
         }
 
         /// <summary>
@@ -185,13 +185,13 @@ namespace ENConnectionDesign.Connections
         private BracePosition GetBracePosition(int braceCodeLocation)
         {
             if (braceCodeLocation == BRACE_UR_CODE)
-                return BracePosition.Up_Right;
+                return BracePosition.UpperRight;
             if (braceCodeLocation == BRACE_UL_CODE)
-                return BracePosition.Up_Left;
+                return BracePosition.UpperLeft;
             if (braceCodeLocation == BRACE_LL_CODE)
-                return BracePosition.Down_Left;
+                return BracePosition.LowerLeft;
             if (braceCodeLocation == BRACE_LR_CODE)
-                return BracePosition.Down_Right;
+                return BracePosition.LowerRight;
             throw new ArgumentException();
         }
         private bool ValidateSectionAndConnectionType(string sectionName, ConnectionTypes connectionType)

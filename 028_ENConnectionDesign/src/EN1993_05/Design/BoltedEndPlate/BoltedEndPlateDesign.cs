@@ -234,11 +234,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
       // The column checks run only when a panel-zone designer exists, that is, away from a splice.
       warnings.AddBoltWarnings(m_geometry.Bolt.Grade);
 
-      m_designer.AddWarning(this, WarningCheckBoltGroupMinimumSeparationAdequate(),WarningTypes.IncreaseCapacity );
-      m_designer.AddWarning(this, WarningCheckPlateWidth(),  WarningTypes.IncreaseCapacity);
+      m_designer.AddWarning(this, WarningCheckBoltGroupMinimumSeparationAdequate(),WarningTypes.Capacity );
+      m_designer.AddWarning(this, WarningCheckPlateWidth(),  WarningTypes.Capacity);
       if (m_geometry.IsBeamHaunched)
       {
-        m_designer.AddWarning(this, CheckAllowableHaunchBoltsRows(), WarningTypes.IncreaseCapacity);
+        m_designer.AddWarning(this, CheckAllowableHaunchBoltsRows(), WarningTypes.Capacity);
       }
       if (m_columnPanelZoneDesigner != null) 
       {
@@ -257,7 +257,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetPositiveMomentResistance,
       GetInPlanePositiveMoment,
-      (int)AldaDors.MomentResistance,
+      LanguageStrings.CapacityDescriptors.MomentResistanceOfJoint,
       m_location);
     }
 
@@ -265,7 +265,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetNegativeMomentResistance,
       GetInPlaneNegativeMoment,
-      (int)AldaDors.MomentResistance,
+      LanguageStrings.CapacityDescriptors.MomentResistanceOfJoint,
       m_location);
     }
 
@@ -273,7 +273,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       RCapacity report = m_designer.ReportCapacity(GetMomentResistance,
       GetInPlaneMoment,
-      (int)AldaDors.MomentResistance,
+      LanguageStrings.CapacityDescriptors.MomentResistanceOfJoint,
       m_location);
 
       if (report != null)
@@ -288,7 +288,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetBeamTopFlangeAndWebCompressionResistance,
       m_loads.PufTopCompression,
-      (int)AldaDors.TopFlangeWeb,
+      LanguageStrings.CapacityDescriptors.BeamTopFlangeWebCompressionResistance,
       m_location);
     }
 
@@ -296,7 +296,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetBeamBottomFlangeAndWebCompressionResistance,
       m_loads.PufBottomCompression,
-      (int)AldaDors.BottomFlangeWeb,
+      LanguageStrings.CapacityDescriptors.BeamFlangeWebCompressionResistance,
       m_location);
     }
 
@@ -304,7 +304,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetHaunchFlangeAndWebCompressionResistance,
       m_loads.MaxPufCompression,
-      (int)AldaDors.HaunchFlangeWeb,
+      LanguageStrings.CapacityDescriptors.HaunchFlangeWebCompressionResistance,
       m_location);
     }
 
@@ -312,7 +312,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetShearResistanceOfBoltRows,
       m_loads.Shear,
-      (int)AldaDors.BoltShear,
+      LanguageStrings.CapacityDescriptors.BoltShear,
       m_location);
     }
 
@@ -320,7 +320,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetFilletWeldShearResistance,
       m_loads.Shear,
-      (int)AldaDors.FilletWeldWeb,
+      LanguageStrings.CapacityDescriptors.FilletWeldShearResistance,
       m_location);
     }
 
@@ -328,7 +328,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetFilletTopFlangeWeldTransverseForceResistance,
       GetTransverseForce,
-      (int)AldaDors.FilletWeldBottomFlange,
+      LanguageStrings.CapacityDescriptors.FilletBottomFlangeWeldTransverseForceResistance,
       m_location);
     }
 
@@ -336,7 +336,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       return m_designer.ReportCapacity(GetFilletBottomFlangeWeldTransverseForceResistance,
       GetTransverseForce,
-      (int)AldaDors.FilletWeldTopFlange,
+      LanguageStrings.CapacityDescriptors.FilletWeldTransverseForceResistance,
       m_location);
     }
     #endregion
@@ -927,8 +927,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
     double GetLwtLengthForTopStiffener()
     {
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.TopFlange)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedTop)
       {
         return m_geometry.ExternalBoltsTop.SpacingRow1 +
         m_geometry.InternalBoltsTop.SpacingRow1 +
@@ -942,8 +942,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
     double GetLwtLengthForBottomStiffener()
     {
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BottomFlange)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBottom)
       {
         return m_geometry.ExternalBoltsBottom.SpacingRow1 +
         m_geometry.InternalBoltsBottom.SpacingRow1 +
@@ -964,8 +964,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       m1 = m_geometry.Gauge / 2.0 - m_column.tw / 2.0 - 0.8 * m_column.rBottom;
       m2U = m_geometry.InternalBoltsTop.SpacingRow1 - m_geometry.TransverseStiffener.Thickness - 0.8 * m_geometry.TransverseStiffener.s;
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.TopFlange)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedTop)
       {
         m2L = m_geometry.ExternalBoltsTop.SpacingRow1 - 0.8 * m_geometry.TransverseStiffener.s;
       }
@@ -979,8 +979,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     {
       m1 = m_geometry.Gauge / 2.0 - m_column.tw / 2.0 - 0.8 * m_column.rBottom;
       m2U = m_geometry.InternalBoltsBottom.SpacingRow1 - m_geometry.TransverseStiffener.Thickness - 0.8 * m_geometry.TransverseStiffener.s;
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BottomFlange)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBottom)
       {
         m2L = m_geometry.ExternalBoltsBottom.SpacingRow1 - 0.8 * m_geometry.TransverseStiffener.s;
       }
@@ -1014,8 +1014,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
       double Ft1;
       double Ft2;
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.TopFlange)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedTop)
       {
 
         // Same row mapping as the bottom case. The array must hold two entries whenever this side
@@ -1067,8 +1067,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
       double Ft1;
       double Ft2;
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BottomFlange)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBottom)
       {
         Ft1 = effectiveBoltRow[0];
         // In a configuration with an extended plate on this side, row 0 is the extension row and
@@ -1127,7 +1127,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     /// </summary>
     double GetPositiveMomentArmDistanceToFirstInnerBolt()
     {
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.None)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.Flush)
       {
         return m_positiveMoment.GetBoltRowh(0);
       }
@@ -1140,7 +1140,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     /// </summary>
     double GetNegativeMomentArmDistanceToFirstInnerBolt()
     {
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth)
       {
         return m_positiveMoment.GetBoltRowh(1);
       }
@@ -1227,9 +1227,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
       // AISC 1T Figure 2-1. was revised by Steel Handbook (page 84)
       // where it is stated that there is no need to extend the flush (the top one) 
       // in a connection with a single extended flush when the weld is double fillet weld
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.TopFlange ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.TopFlangeWeldType == WeldTypeDraw.DoubleFilletWeld)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedTop ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.TopFlangeWeldType == WeldTypeDraw.FilletDouble)
       {
         return null;
       }
@@ -1248,9 +1248,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
       // AISC 1T Figure 2-1. was revised by Steel Handbook (page 84)
       // where it is stated that there is no need to extend the flush (the top one) 
       // in a connection with a single extended flush when the weld is double fillet weld
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BottomFlange ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BothFlanges ||
-        m_geometry.BottomFlangeWeldType == WeldTypeDraw.DoubleFilletWeld)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBottom ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBoth ||
+        m_geometry.BottomFlangeWeldType == WeldTypeDraw.FilletDouble)
       {
         return null;
       }
@@ -1590,7 +1590,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     #region Report
     void ReportGeometryConnector()
     {
-      m_designer.ReportBegin(EParagraphType.Constructability, LanguageReport.ExtendedEndPlate);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ExtendedEndPlate);
       try
       {
         // Vertical spacing exists only when a group has at least two rows.
@@ -1614,7 +1614,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
         // A flush plate has no bolts beyond the flange, so there is no vertical edge distance to
         // check.
-        if (m_geometry.EndPlateConfiguration != ExtendedPlateConfiguration.None)
+        if (m_geometry.EndPlateConfiguration != ExtendedPlateConfiguration.Flush)
         {
           m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance,
           CheckPlateVerticalEdgeDistance,
@@ -1641,7 +1641,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
     void ReportGeometryBeamSide()
     {
-      m_designer.ReportBegin(EParagraphType.Constructability, LanguageReport.BeamSide(m_location));
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
       try
       {
         m_designer.ReportCheck(LanguageReport.TopFlangeEffectiveWeldThroatThickness,
@@ -1664,7 +1664,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
     void ReportGeometrySupportSide()
     {
-      m_designer.ReportBegin(EParagraphType.Constructability, LanguageReport.SupportSide(m_location));
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
       try
       {
         if (!IsBeamSplice())
@@ -1929,8 +1929,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     /// </summary>
     void OptimizeTopFlushExtensionLength()
     {
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.BottomFlange ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.None)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedBottom ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.Flush)
       {
         m_geometry.FlushExtensionLength = CheckFlushExtensionLength().MinValue.Value;
       }
@@ -1942,8 +1942,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     /// </summary>
     void OptimizeBottomFlushExtensionLength()
     {
-      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.TopFlange ||
-        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.None)
+      if (m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.ExtendedTop ||
+        m_geometry.EndPlateConfiguration == ExtendedPlateConfiguration.Flush)
       {
         m_geometry.BottomFlushExtensionLength = CheckBottomFlushExtensionLength().MinValue.Value;
       }

@@ -15,7 +15,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
         private readonly double m_spacingRow1;
         private readonly double m_spacing;
 
-        public BoltsRowsInfo(int count, double spacingRow1, double spacing)
+        public BoltsRowsInfo(int count, double spacingRow1, double spacing = 0.0)
         {
             m_count = count;
             m_spacingRow1 = spacingRow1;

@@ -421,7 +421,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
         void ReportCompressionZone()
         {
-            m_designer.ReportBegin(EParagraphType.SubParagraph, m_compression.Description);
+            m_designer.ReportBegin(EParagraphType.SubSection, m_compression.Description);
             try
             {
                 foreach (Resistance r in m_compression)
@@ -435,17 +435,17 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
         void ReportTensionZoneTStubs()
         {
-            m_designer.ReportBegin(EParagraphType.SubParagraph, LanguageStrings.LanguageReport.TensionZoneTStubs);
+            m_designer.ReportBegin(EParagraphType.SubSection, LanguageStrings.LanguageReport.TensionZoneTStubs);
             try
             {
                 foreach (RowResistances row in m_rowResistances)
                 {
-                    m_designer.ReportBegin(EParagraphType.SubParagraph, row.Description);
+                    m_designer.ReportBegin(EParagraphType.SubSection, row.Description);
                     try
                     {
                         foreach (ResistancesList list in row)
                         {
-                            m_designer.ReportBegin(EParagraphType.SubParagraph, list.Description);
+                            m_designer.ReportBegin(EParagraphType.SubSection, list.Description);
                             try
                             {
                                 foreach (Resistance r in list)
@@ -553,7 +553,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             return m_supplementaryWebPlatesLocation != null
                 ?
                     m_supplementaryWebSideWeldType == WeldTypeDraw.WeldFilletInterior_WebDoubler_WeakAxis
-                        ? m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates(m_supplementaryWebPlatesLocation.Value == WebDoublerLocation.InternalSide, m_geometry.Column.tw)
+                        ? m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates(m_supplementaryWebPlatesLocation.Value == WebDoublerLocation.Inside, m_geometry.Column.tw)
                         : m_designCode.ColumnWebEffectiveThicknessForTensionFlangeCheckDueSupplementaryWebPlates(m_geometry.Column.tw, m_supplementaryWebPlateFy)
                 : m_geometry.Column.tw;
         }

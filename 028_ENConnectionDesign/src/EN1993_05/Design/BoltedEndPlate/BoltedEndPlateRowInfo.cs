@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
         /// <summary>
         /// Intended for Column-To-Beam connections
         /// </summary>
-        public BoltedEndPlateRowInfo(ColumnDesignInfo column, BeamInfo beam, Material endPlateMaterial, double gauge, double endPlateWidth, double endPlateThickness, Bolt bolt, double endDistance, double beamsfTop, double beamsfBottom, double beamsw, BoltsRowsInfo externalBolts, BoltsRowsInfo internalBolts, BoltsRowsInfo? intermediateBolts)
+        public BoltedEndPlateRowInfo(ColumnDesignInfo column, BeamInfo beam, Material endPlateMaterial, double gauge, double endPlateWidth, double endPlateThickness, Bolt bolt, double endDistance, double beamsfTop, double beamsfBottom, double beamsw, BoltsRowsInfo externalBolts, BoltsRowsInfo internalBolts, BoltsRowsInfo? intermediateBolts = null)
         {
             m_column = column;
             m_beam = beam;
@@ -55,7 +55,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
         /// <summary>
         /// Intended for Beam-To-Beam connections
         /// </summary>
-        public BoltedEndPlateRowInfo(BeamInfo beam, Material endPlateMaterial, double gauge, double endPlateWidth, double endPlateThickness, Bolt bolt, double endDistance, double beamsfTop, double beamsfBottom, double beamsw, BoltsRowsInfo externalBolts, BoltsRowsInfo internalBolts, BoltsRowsInfo? intermediateBolts)
+        public BoltedEndPlateRowInfo(BeamInfo beam, Material endPlateMaterial, double gauge, double endPlateWidth, double endPlateThickness, Bolt bolt, double endDistance, double beamsfTop, double beamsfBottom, double beamsw, BoltsRowsInfo externalBolts, BoltsRowsInfo internalBolts, BoltsRowsInfo? intermediateBolts = null)
         {
             m_isBeamSplice = true;
             m_beam = beam;

@@ -7,7 +7,7 @@ using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;
 using General.Data;
-using EquationNomenclature = ENConnectionDesign.LanguageStrings.EquationNomenclature;
+using EquationNomenclature = ENConnectionDesign.EquationNomenclature;
 using IDesign = ConnectionDesignFramework.Framework.IDesign;
 using LanguageReportElements = SteelFrameConnectionElements.LanguageStrings.LanguageReport;
 using LanguageReportMain = ENConnectionDesign.LanguageStrings.LanguageReport;

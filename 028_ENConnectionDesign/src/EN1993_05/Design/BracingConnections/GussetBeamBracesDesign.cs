@@ -11,7 +11,7 @@ using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using General.Data;
-using EquationNomenclature = ENConnectionDesign.LanguageStrings.EquationNomenclature;
+using EquationNomenclature = ENConnectionDesign.EquationNomenclature;
 using IDesign = ConnectionDesignFramework.Framework.IDesign;
 using LanguageReportElements = SteelFrameConnectionElements.LanguageStrings.LanguageReport;
 using LanguageReportMain = ENConnectionDesign.LanguageStrings.LanguageReport;

@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		public RCapacity ReportBeamWeldDesignStrength()
 		{
 			return m_designer.ReportCapacity(GetBeamFilletWeldDesignStrength, GetGussetBeamEdgeTensionStress, 
-				LanguageWeld.FilletWeldLocalCapacityCheck, m_location);
+				LanguageStrings.CapacityDescriptors.BeamWeldCapacity, m_location);
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		public RCapacity ReportBeamRuptureDueToWelds()
 		{
 			return m_designer.ReportCapacity(GetBeamRuptureDueToWelds, m_loads.Shear, 
-				LanguageWeld.BeamMaterialStress, m_location);
+				LanguageStrings.CapacityDescriptors.BeamRuptureDueToWelds, m_location);
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		public RCapacity ReportGussetRuptureDueToWelds()
 		{
 			return m_designer.ReportCapacity(GetGussetRuptureDueToWelds, m_loads.Shear, 
-				LanguageWeld.PlateMaterialStress, m_location);
+				LanguageStrings.CapacityDescriptors.GussetRuptureDueToWelds, m_location);
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		public RCapacity ReportGussetBeamEdgeTensionYielding()
 		{
 			return m_designer.ReportCapacity(GetGussetBeamEdgeTensionYieldingCapacity, m_loads.Axial, 
-				LanguageStrings.LanguageReport.BeamEdgeTension, m_location);
+				LanguageStrings.CapacityDescriptors.GussetEdgeTensionStress, m_location);
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 			return m_designer.ReportCapacity(
 				GetGussetBeamEdgeShearYieldingCapacity,
 				m_loads.Shear, 
-				LanguageStrings.LanguageReport.BeamEdgeShear, 
+				LanguageStrings.CapacityDescriptors.GussetEdgeShearStress, 
 				m_location);
 		}
 
@@ -92,19 +92,19 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		/// <returns></returns>
 		private RCapacity ReportChordFacePlastification()
 		{
-			return m_designer.ReportCapacity(GetChordFacePlastification, m_loads.Axial, LanguageRT103.FacePlastificationCheckValue, m_location);
+			return m_designer.ReportCapacity(GetChordFacePlastification, m_loads.Axial, LanguageStrings.CapacityDescriptors.ChordFaceFailure, m_location);
 		}
 
 		// Punching shear chord check
 		private RCapacity ReportChordPunchingShear()
 		{
-			return m_designer.ReportCapacity(GetChordPunchingShear, GetPunchingShearDemand, LanguageRT103.PunchingShertStressRatio, m_location);
+			return m_designer.ReportCapacity(GetChordPunchingShear, GetPunchingShearDemand, LanguageStrings.CapacityDescriptors.ChordPunchingShearFailure, m_location);
 		}
 
 		// Face Plastification plate bending
 		private RCapacity ReportChordFacePlastificationBending()
 		{
-			return m_designer.ReportCapacity(GetChordFacePlastificationBending, m_loads.InPlaneMoment, LanguageRT103.PlateBendingInPlane, m_location);
+			return m_designer.ReportCapacity(GetChordFacePlastificationBending, m_loads.InPlaneMoment, LanguageStrings.CapacityDescriptors.ChordFaceFailureBending, m_location);
 		}
 		#endregion
 
@@ -203,7 +203,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 
 		private void ReportMemberGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.INPUT_DATA, LanguageReport.BeamSide(m_location));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
 			// ReportEnd runs in finally so the paragraph is always closed, even when a check
 			// throws.
 			try
@@ -221,7 +221,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		/// </summary>
 		private void ReportMemberCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.SEPARATE_CAPACITY_CHECK, LanguageReport.BeamSide(m_location));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
 			try
 			{
 				// Checks are written in this order in the report; the three chord checks return

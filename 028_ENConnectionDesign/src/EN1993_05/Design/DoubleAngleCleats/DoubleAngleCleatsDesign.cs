@@ -214,13 +214,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     // by half the depth difference above the girder. That half is added to the
                     // flange-clearance depth. For example, a beam depth of 500 and a girder depth
                     // of 400 add 0.5 * 100 = 50.
-                    case GirderBeamAlignment.ColumnFlangeToBeamFlange:
+                    case GirderBeamAlignment.Centered:
                         if (MathEx.IsGreaterThan(this.m_beam.Depth, this.m_support.Depth))
                         {
                             minNotchDepth += 0.5 * System.Math.Abs(this.m_beam.Depth - this.m_support.Depth);
                         }
                         break;
-                    case GirderBeamAlignment.Below:
+                    case GirderBeamAlignment.Custom:
                         // Only a negative DistanceTopGirder reduces the required depth.
                         // Math.Min(0, ...) means a positive distance never adds to it.
                         minNotchDepth += Math.Min(0, this.m_beam.DistanceTopGirder);
@@ -243,7 +243,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             // needs no bottom notch, so the minimum is 0.
             if (MathEx.IsGreaterThan(this.m_support.Depth, this.m_beam.Depth))
             {
-                if (this.m_beam.GirderAlignment == GirderBeamAlignment.BeamFlangeToColumnFlange)
+                if (this.m_beam.GirderAlignment == GirderBeamAlignment.Top)
                 {
                     return 0;
                 }
@@ -252,8 +252,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             double minNCpBot = 0;
             switch (this.m_beam.GirderAlignment)
             {
-                case GirderBeamAlignment.BeamFlangeToColumnFlange:
-                    if (this.m_support.Shape != SectionShapes.AISC_W)
+                case GirderBeamAlignment.Top:
+                    if (this.m_support.Shape != SectionShapes.I)
                     {
                         throw new InvalidOperationException("Support should have an I shaped section");
                     }
@@ -264,12 +264,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                         minNCpBot = this.m_beam.Depth - (this.m_support.Depth - 1.5 * this.m_support.TfTop);
                     }
                     break;
-                case GirderBeamAlignment.ColumnFlangeToBeamFlange:
+                case GirderBeamAlignment.Centered:
                     if (MathEx.IsGreaterThan(this.m_beam.Depth, this.m_support.Depth))
                     {
                         // The I-section requirement is only enforced when the beam is actually
                         // deeper than the support. Otherwise no notch depth is computed.
-                        if (this.m_support.Shape != SectionShapes.AISC_W)
+                        if (this.m_support.Shape != SectionShapes.I)
                         {
                             throw new InvalidOperationException("Support should have an I shaped section");
                         }
@@ -277,7 +277,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     }
                     break;
 
-                case GirderBeamAlignment.Below:
+                case GirderBeamAlignment.Custom:
                     // Only a negative offset below the girder top reduces the bottom minimum. A
                     // positive offset leaves it at 0.
                     minNCpBot += Math.Min(0, this.m_beam.DistanceTopGirder);
@@ -460,19 +460,19 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_cleatAngles.ConnectionPosition)
             {
-                case ConnectionPosition.BeamBottomFlangeTopAligned:
+                case ConnectionPosition.BottomLocated:
                     // For a bottom-aligned cleat, the angle sits above the larger of the bottom k
                     // dimension and the bottom notch depth. The first support bolt lies one
                     // vertical edge distance below the top of the angle.
                     return this.m_beam.ProjectedDepth - Math.Max(this.m_beam.ProjectedKBotDimension, this.m_notch.dnb) - this.GetAngleLength() + this.m_cleatAngles.SupportSideLeV;
                     
-                case ConnectionPosition.BeamBottomFlangeBottomFlangeAligned:
+                case ConnectionPosition.CenterLocated:
                     // For a centred cleat, the angle top lies at half the beam depth minus half
                     // the angle length. The first bolt lies one edge distance lower. For example,
                     // depth 500 and angle 220 give 250 - 110 + 40 = 180.
                     return this.m_beam.ProjectedDepth / 2 - this.GetAngleLength() / 2 + this.m_cleatAngles.SupportSideLeV;
                     
-                case ConnectionPosition.BeamTopFlangeTopAligned:
+                case ConnectionPosition.TopLocated:
                      // For a top-aligned cleat, the angle top clears the largest of the required
                      // top edge distance, the top k dimension and the top notch depth.
                      return this.GetMaxDistanceBetweenEdgeTopAndCopeDepthAndKdimension() + this.m_cleatAngles.SupportSideLeV;
@@ -494,13 +494,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_beam.GirderAlignment)
             {
-                case GirderBeamAlignment.ColumnFlangeToBeamFlange:
+                case GirderBeamAlignment.Centered:
                     // For centred alignment, the beam top flange is half the depth difference
                     // below the girder top flange. The value is negative when the beam is deeper.
                     return (this.m_support.Depth - this.m_beam.ProjectedDepth) / 2;
-                case GirderBeamAlignment.Below:
+                case GirderBeamAlignment.Custom:
                     return this.m_beam.DistanceTopGirder;
-                case GirderBeamAlignment.BeamFlangeToColumnFlange:
+                case GirderBeamAlignment.Top:
                     return 0;
                 default:
                     return 0;
@@ -690,37 +690,37 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         private SmallDimensionCheckConstrains CheckNotchLengthToSpanLength()
         {
             return new SmallDimensionCheckConstrains(this.m_designCode.NotchLengthToSpanRatio(Math.Max(this.m_notch.lnt, this.m_notch.lnb)),
-             maxValue: this.m_designCode.NotchLengthToSpanLimit());
+             MaxValue: this.m_designCode.NotchLengthToSpanLimit());
         }
 
         private SmallDimensionCheckConstrains CheckNotchDepthToBeamDepth()
         {
             return new SmallDimensionCheckConstrains(this.m_designCode.NotchDepthToBeamDepthRatio(Math.Max(this.m_notch.dnt, this.m_notch.dnb), this.m_beam.Depth),
-             maxValue: this.m_designCode.NotchDepthToBeamDepthLimit());
+             MaxValue: this.m_designCode.NotchDepthToBeamDepthLimit());
         }
 
         private SmallDimensionCheckConstrains CheckBeamBottomCopeDepth()
         {
             return new SmallDimensionCheckConstrains(this.m_notch.dnb, this.GetMinimumBottomNotchDepth(),
-             maxValue: this.m_designCode.MaximumNotchDepth(this.BeamHasDoubleNotch(), this.m_beam.Depth));
+             MaxValue: this.m_designCode.MaximumNotchDepth(this.BeamHasDoubleNotch(), this.m_beam.Depth));
         }
 
         private SmallDimensionCheckConstrains CheckBeamBottomCopeLength()
         {
             return new SmallDimensionCheckConstrains(this.m_notch.lnb,
-             maxValue: this.m_designCode.MaximumNotchLength(this.m_beam.Fyn, this.m_beam.Depth, this.m_beam.tw));
+             MaxValue: this.m_designCode.MaximumNotchLength(this.m_beam.Fyn, this.m_beam.Depth, this.m_beam.tw));
         }
 
         private SmallDimensionCheckConstrains CheckBeamTopCopeDepth()
         {
             return new SmallDimensionCheckConstrains(this.m_notch.dnt, this.GetMinimumTopNotchDepth(),
-             maxValue: this.m_designCode.MaximumNotchDepth(this.BeamHasDoubleNotch(), this.m_beam.Depth));
+             MaxValue: this.m_designCode.MaximumNotchDepth(this.BeamHasDoubleNotch(), this.m_beam.Depth));
         }
 
         private SmallDimensionCheckConstrains CheckBeamTopCopeLength()
         {
             return new SmallDimensionCheckConstrains(this.m_notch.lnt,
-             maxValue: this.m_designCode.MaximumNotchLength(this.m_beam.Fyn, this.m_beam.Depth, this.m_beam.tw));
+             MaxValue: this.m_designCode.MaximumNotchLength(this.m_beam.Fyn, this.m_beam.Depth, this.m_beam.tw));
         }
 
         #endregion
@@ -732,35 +732,35 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             // The angle must be at least the code's minimum for this beam depth and must fit
             // within the beam clear depth. The optimizer reads that clear depth as its upper
             // limit.
-            return new SmallDimensionCheckConstrains(this.GetAngleLength(), minValue: m_designCode.AngleMimimumLength(this.m_beam.Depth), this.m_beam.ClearDepth);
+            return new SmallDimensionCheckConstrains(this.GetAngleLength(), MinValue: m_designCode.AngleMimimumLength(this.m_beam.Depth), this.m_beam.ClearDepth);
         }
 
         private SmallDimensionCheckConstrains CheckAngleBeamVerticalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.m_beamBolts.LongitudinalSpacing,
-                minValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetAngleBeamSideBoltHoleSize()),
-                maxValue: this.m_designCode.MaximumBoltSpacing(this.GetAngleThickness()));
+                MinValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetAngleBeamSideBoltHoleSize()),
+                MaxValue: this.m_designCode.MaximumBoltSpacing(this.GetAngleThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckAngleBeamHorizontalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.m_beamBolts.TransverseSpacing,
-                minValue: this.m_designCode.MinimumTransverseBoltSpacing(this.GetAngleBeamSideBoltHoleSize()),
-                maxValue: this.m_designCode.MaximumBoltSpacing(this.GetAngleThickness()));
+                MinValue: this.m_designCode.MinimumTransverseBoltSpacing(this.GetAngleBeamSideBoltHoleSize()),
+                MaxValue: this.m_designCode.MaximumBoltSpacing(this.GetAngleThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckAngleBeamVerticalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.m_cleatAngles.BeamSideLeV,
-               minValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_beamBolts.Diameter, true, this.m_cleatAngles.BeamSideVertSlot),
-               maxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot, this.GetAngleThickness()));
+               MinValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_beamBolts.Diameter, true, this.m_cleatAngles.BeamSideVertSlot),
+               MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot, this.GetAngleThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckAngleBeamHorizontalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.m_cleatAngles.BeamSideLeH,
-              minValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_beamBolts.Diameter, true, this.m_cleatAngles.BeamSideVertSlot),
-              maxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot, this.GetAngleThickness()));
+              MinValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_beamBolts.Diameter, true, this.m_cleatAngles.BeamSideVertSlot),
+              MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot, this.GetAngleThickness()));
         }
 
         #endregion
@@ -770,29 +770,29 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         private SmallDimensionCheckConstrains CheckBeamVerticalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.m_beamBolts.LongitudinalSpacing,
-                minValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetBeamWebBoltHoleSize()),
-                maxValue: this.m_designCode.MaximumBoltSpacing(this.m_beam.tw));
+                MinValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetBeamWebBoltHoleSize()),
+                MaxValue: this.m_designCode.MaximumBoltSpacing(this.m_beam.tw));
         }
 
         private SmallDimensionCheckConstrains CheckBeamHorizontalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.m_beamBolts.TransverseSpacing,
-                minValue: this.m_designCode.MinimumTransverseBoltSpacing(this.GetBeamWebBoltHoleSize()),
-                maxValue: this.m_designCode.MaximumBoltSpacing(this.m_beam.tw));
+                MinValue: this.m_designCode.MinimumTransverseBoltSpacing(this.GetBeamWebBoltHoleSize()),
+                MaxValue: this.m_designCode.MaximumBoltSpacing(this.m_beam.tw));
         }
 
         private SmallDimensionCheckConstrains CheckBeamVerticalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.m_beam.VerticalEdgeDistance,
-               minValue: this.m_designCode.MinimumEdgeDistance(this.m_beam.HoleType, this.m_beamBolts.Diameter, true, this.m_beam.SlotDirection),
-               maxValue: this.m_designCode.MaximumEdgeDistance(this.m_beam.HoleType, this.m_beam.SlotDirection, this.m_beam.tw));
+               MinValue: this.m_designCode.MinimumEdgeDistance(this.m_beam.HoleType, this.m_beamBolts.Diameter, true, this.m_beam.SlotDirection),
+               MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_beam.HoleType, this.m_beam.SlotDirection, this.m_beam.tw));
         }
 
         private SmallDimensionCheckConstrains CheckBeamHorizontalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.GetBeamHorizontalEdgeDistance(),
-               minValue: this.m_designCode.MinimumEdgeDistance(this.m_beam.HoleType, this.m_beamBolts.Diameter, true, this.m_beam.SlotDirection),
-               maxValue: this.m_designCode.MaximumEdgeDistance(this.m_beam.HoleType, this.m_beam.SlotDirection, this.m_beam.tw));
+               MinValue: this.m_designCode.MinimumEdgeDistance(this.m_beam.HoleType, this.m_beamBolts.Diameter, true, this.m_beam.SlotDirection),
+               MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_beam.HoleType, this.m_beam.SlotDirection, this.m_beam.tw));
         }
         #endregion
 
@@ -801,54 +801,54 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         private SmallDimensionCheckConstrains CheckAngleSupportVerticalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.m_supportBolts.LongitudinalSpacing,
-                minValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetAngleSupportSideBoltHoleSize()),
-                maxValue: this.m_designCode.MaximumBoltSpacing(this.GetAngleThickness()));
+                MinValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetAngleSupportSideBoltHoleSize()),
+                MaxValue: this.m_designCode.MaximumBoltSpacing(this.GetAngleThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckAngleSupportVerticalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.m_cleatAngles.SupportSideLeV,
-               minValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_supportBolts.Diameter, true, this.m_cleatAngles.SupportSideVertSlot),
-               maxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_cleatAngles.SupportSideVertSlot, this.GetAngleThickness()));
+               MinValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_supportBolts.Diameter, true, this.m_cleatAngles.SupportSideVertSlot),
+               MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_cleatAngles.SupportSideVertSlot, this.GetAngleThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckAngleSupportHorizontalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.m_cleatAngles.SupportSideLeH,
-              minValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_supportBolts.Diameter, true, this.m_cleatAngles.SupportSideVertSlot),
-              maxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_cleatAngles.SupportSideVertSlot, this.GetAngleThickness()));
+              MinValue: this.m_designCode.MinimumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_supportBolts.Diameter, true, this.m_cleatAngles.SupportSideVertSlot),
+              MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_cleatAngles.SupportSideHoleType, this.m_cleatAngles.SupportSideVertSlot, this.GetAngleThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckSupportVerticalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.m_supportBolts.LongitudinalSpacing,
-                minValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetSupportBoltHoleSize()),
-                maxValue: this.m_designCode.MaximumBoltSpacing(this.GetSupportConnectedThickness()));
+                MinValue: this.m_designCode.MinimumLongitudinalBoltSpacing(this.GetSupportBoltHoleSize()),
+                MaxValue: this.m_designCode.MaximumBoltSpacing(this.GetSupportConnectedThickness()));
         }
 
         private SmallDimensionCheckConstrains CheckSupportHorizontalBoltSpacing()
         {
             return new SmallDimensionCheckConstrains(this.GetSupportBoltsHorizontalSpacing(),
-                minValue: GetMinimumSupportHorizontalBoltSpacing());
+                MinValue: GetMinimumSupportHorizontalBoltSpacing());
         }
 
         private SmallDimensionCheckConstrains CheckSupportHorizontalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(this.m_support.HorizontalEdgeDistance,
-               minValue: this.m_designCode.MinimumEdgeDistance(this.m_support.HoleType, this.m_supportBolts.Diameter, true, this.m_support.SlotDirection),
-               maxValue: this.m_designCode.MaximumEdgeDistance(this.m_support.HoleType, this.m_support.SlotDirection, this.GetSupportConnectedThickness()));
+               MinValue: this.m_designCode.MinimumEdgeDistance(this.m_support.HoleType, this.m_supportBolts.Diameter, true, this.m_support.SlotDirection),
+               MaxValue: this.m_designCode.MaximumEdgeDistance(this.m_support.HoleType, this.m_support.SlotDirection, this.GetSupportConnectedThickness()));
         }
         #endregion
 
         #region Optimization and design checks
         private IntegerCheckConstrains CheckMinimumBeamBoltRows()
         {
-            return new IntegerCheckConstrains(this.BeamBoltsRows, minValue: 2);
+            return new IntegerCheckConstrains(this.BeamBoltsRows, MinValue: 2);
         }
 
         private IntegerCheckConstrains CheckMinimumSupportBoltRows()
         {
-            return new IntegerCheckConstrains(this.SupportBoltsRows, minValue: 2);
+            return new IntegerCheckConstrains(this.SupportBoltsRows, MinValue: 2);
         }
 
         private int? CheckAngleSupportBoltsTransversalPosition()
@@ -1148,7 +1148,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                 }
                 // The buckling curve takes the flange width of the same flange chosen for
                 // classification.
-                BucklingCurve bucklingCurveCalc = this.m_designCode.SectionILateralTorsionalBucklingCurve(MemberSectionType.RolledorWELDEDI,
+                BucklingCurve bucklingCurveCalc = this.m_designCode.SectionILateralTorsionalBucklingCurve(MemberSectionType.IWelded,
                     this.m_beam.Depth, this.m_loads.MaxAxialCompression() < MathEx.ZERO ? this.m_beam.bfTop : this.m_beam.bfBottom);
                 SingleNotchedBeamLTBEN ltb = new SingleNotchedBeamLTBEN(this.m_designCode, this.CreateSectionPropertiesLTB(), this.GetBeamFy(),
                     this.m_beam.E, System.Math.Max(this.m_notch.lnt, this.m_notch.lnb), this.m_loads.C1Factor(), beamClassificationCode,
@@ -1616,7 +1616,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private bool IsColumnHollowSection()
         {
-            return this.m_support.Shape == SectionShapes.AISC_HSS;
+            return this.m_support.Shape == SectionShapes.HSS_RECT;
         }
 
         private void ReportStructuralIntegrityCapacities()

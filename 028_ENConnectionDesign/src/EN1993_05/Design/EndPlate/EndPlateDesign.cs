@@ -222,7 +222,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetSupportingMemberHorizontalEdgeDistance()
         {
-            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN)
+            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BeamToColumnFlange)
             {
                 // This is the clear distance from a bolt to the column edge, taking the bolts as
                 // centred. For example, a 254 mm width with a 140 mm gauge gives 127 - 70 = 57 mm.
@@ -236,13 +236,13 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             switch (m_supportPositionType)
             {
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
                     // A girder support is treated as unbounded in width, so no width limit applies
                     // in the warnings.
                     return MathX.INFINITE;
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
                     return m_supportingMember.FreeDepth;
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     return m_supportingMember.Width;
                 default:
                     // Only these three joint types are supported, and any other type throws.
@@ -446,12 +446,12 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             switch (m_supportingMember.JointType)
             {
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM:
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
                     // On a girder web or a column flange side there is no limiting edge across the
                     // bolt line, so an infinite distance is used.
                     return MathX.INFINITE;
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     // For a column, this is half of the width left over beside the plate,
                     // corrected for the beam's horizontal offset, plus the plate's vertical edge
                     // distance.
@@ -472,11 +472,11 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             }
             switch (m_supportingMember.JointType)
             {
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM:
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
                     return m_supportingMember.Tw;
 
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     return m_supportingMember.TfBottom;
                 default:
                     return 0.0;
@@ -541,10 +541,10 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             switch (m_supportingMember.JointType)
             {
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM:
+                case SteelFrameConnectionElements.JointType.BeamToGirder:
                     return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange() + GetDistanceFromGirderTopFlangeToBeamTopFlange();
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE:
-                case SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
+                case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     // Away from a column end the member continues above the bolts, so the end
                     // distance is unbounded.
                     if (!m_designCode.IsColumnEnd)
@@ -584,7 +584,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 GetDistanceFromTheSupportingMemberBottomEndToTheLastBoltRow(),
                 m_bolts.TransverseSpacing,
                 m_bolts.Diameter,
-                m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM);
+                m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BeamToGirder);
         }
 
         private double GetShearAreaOfTheSupportingMember()
@@ -823,7 +823,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetHollowSectionSupportingMemberConnectedWidth()
         {
-            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN)
+            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BeamToColumnFlange)
             {
                 return m_supportingMember.A;
             }
@@ -977,9 +977,9 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         private double GetMinimumTopNotchDepth()
         {
             double minDepth = GetMinimumNotchDepth();
-            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BeamToGirder)
             {
-                if (m_supportPositionType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+                if (m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToGirder)
                 {
                     switch (m_beam.GirderAlignment)
                     {
@@ -1005,7 +1005,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetMinimumBottomNotchDepth()
         {
-            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+            if (m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BeamToGirder)
             {
                 if ((MathX.IsGreaterThan(m_supportingMember.Depth, m_beam.Depth)) &&
                     (m_beam.GirderAlignment == SteelFrameConnectionElements.GirderBeamAlignment.Bottom))
@@ -1054,7 +1054,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetGirderPositiveLimitY()
         {
-            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToGirder)
             {
                 switch (m_beam.GirderAlignment)
                 {
@@ -1079,7 +1079,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private double GetGirderNegativeLimitY()
         {
-            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+            if (m_supportPositionType == SteelFrameConnectionElements.JointType.BeamToGirder)
             {
                 switch (m_beam.GirderAlignment)
                 {
@@ -1684,7 +1684,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 return null;
             }
-            if (m_supportPositionType != SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+            if (m_supportPositionType != SteelFrameConnectionElements.JointType.BeamToGirder)
             {
                 return null;
             }
@@ -1802,7 +1802,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 m_designer.ReportCheck(LanguageReport.HorizontalBoltSpacing, CheckSupportHorizontalBoltSpacing,
                     DataType.LENGTH);
                 if (m_supportingMember.JointType ==
-                    SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_COLUMN)
+                    SteelFrameConnectionElements.JointType.BeamToColumnFlange)
                 {
                     m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance,
                         DataType.LENGTH);
@@ -1942,7 +1942,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             try
             {
                 if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.I &&
-                    m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE)
+                    m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BeamToColumnWeb)
                 {
                     ReportSupportingColumnWebTyingResistance();
                 }
@@ -2080,7 +2080,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             if (m_endPlate.IsFullDepth)
             {
                 if (m_supportPositionType ==
-                    SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_UNIVERSAL_BEAM)
+                    SteelFrameConnectionElements.JointType.BeamToGirder)
                 {
                     m_designer.AddWarning(this, CheckEndPlateDepthInsideAvailableGirderWebSpace(), WarningTypes.Error);
                 }

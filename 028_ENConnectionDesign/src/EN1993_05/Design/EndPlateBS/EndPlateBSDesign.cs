@@ -484,7 +484,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
         {
             // The slot flag is true only for horizontal slots. The bolt's own ultimate strength is
             // passed as the support fub.
-            var singleBoltVerticalBearingResistance = m_designCode.SingleBoltVerticalBearingResistance(m_endPlate.E2, m_endPlate.E3, m_endPlate.SpaV, GetSupportBoltFub(), m_endPlate.Fu, m_bolts.Diameter, GetEffectiveBoltHolesDiameter(), m_endPlateThickness, m_endPlate.HoleType, m_endPlate.SlotDirection == SlotDirection.Hor_Slot);
+            var singleBoltVerticalBearingResistance = m_designCode.SingleBoltVerticalBearingResistance(m_endPlate.E2, m_endPlate.E3, m_endPlate.SpaV, GetSupportBoltFub(), m_endPlate.Fu, m_bolts.Diameter, GetEffectiveBoltHolesDiameter(), m_endPlateThickness, m_endPlate.HoleType, m_endPlate.SlotDirection == SlotDirection.Horizontal);
             // The bearing group uses the same 4-or-2 bolt count as the bolts-in-shear check.
             int boltsOnTension = m_bolts.BoltsOnFourSides ? 4 : 2;
             return BoltGroupBearingCapacityForAS(singleBoltVerticalBearingResistance, boltsOnTension);
@@ -579,7 +579,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
         {
             // The hole clearance standard is turned off here, so the size comes only from the hole
             // type and slot direction.
-            return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_endPlate.HoleType, considerHolesClearanceStandard: false, m_endPlate.SlotDirection);
+            return m_designCode.BoltHoleDimension(m_bolts.Diameter, m_endPlate.HoleType, VerticalStress: false, m_endPlate.SlotDirection);
         }
 
         private double PlateFy()
@@ -872,17 +872,17 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
 
         private SmallDimensionCheckConstrains CheckMinimumDistanceHSSWallFace()
         {
-            return new SmallDimensionCheckConstrains(m_endPlate.E1, m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter));
+            return new SmallDimensionCheckConstrains(m_endPlate.E1, m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SlotDirection.Longitudinal));
         }
 
         private SmallDimensionCheckConstrains CheckBoltsHorizontalEdgeDistance()
         {
-            return new SmallDimensionCheckConstrains(m_endPlate.E2, m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter));
+            return new SmallDimensionCheckConstrains(m_endPlate.E2, m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SlotDirection.Longitudinal));
         }
 
         private SmallDimensionCheckConstrains CheckBoltsVerticalEdgeDistance()
         {
-            return new SmallDimensionCheckConstrains(m_endPlate.E3, m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter));
+            return new SmallDimensionCheckConstrains(m_endPlate.E3, m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, true, SlotDirection.Longitudinal));
         }
 
         /// <summary>

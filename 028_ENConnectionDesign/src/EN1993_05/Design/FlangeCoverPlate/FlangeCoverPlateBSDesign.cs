@@ -104,7 +104,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
             m_symmetricDesign = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode, boltGroup, flangePlate,
                                                            member, weakerMember, jointAdditional, designParameters, 0,
-                                                           JointType.MomentSpliceBS);
+                                                           JointType.BeamSplice);
 
             // Bolt rows must be set before the lengths below, since the length getters read
             // BoltsRows from m_symmetricDesign.

@@ -141,7 +141,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
                                                           jointAdditional,
                                                           designParameters,
                                                           3,
-                                                          SteelFrameConnectionElements.JointType.RBS);
+                                                          SteelFrameConnectionElements.JointType.ColumnSplice);
 
             // The top design takes the right bolt rows, and the bottom design takes the left ones.
             this.m_topDesign.BoltsRows = optimizableParameters.RightBoltsRows;
@@ -164,7 +164,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
                                                              jointAdditional,
                                                              designParameters,
                                                              4,
-                                                             SteelFrameConnectionElements.JointType.RBS);
+                                                             SteelFrameConnectionElements.JointType.ColumnSplice);
 
             // Thicknesses come from the same optimizable values as the top design.
             this.m_bottomDesign.BoltsRows = optimizableParameters.LeftBoltsRows;

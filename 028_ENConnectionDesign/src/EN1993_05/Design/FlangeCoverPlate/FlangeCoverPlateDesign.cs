@@ -302,7 +302,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			{
 				default:
 					return 12;
-				case BoltGrade.Gr88S:
+				case BoltGrade.G8_8:
 				case BoltGrade.Gr106S:
 				case BoltGrade.Gr125S:
 				case BoltGrade.Gr150S:
@@ -316,7 +316,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		/// </summary>
 		private System.Nullable<int> CheckBoltSlipClassForSplicesSlipResistance()
 		{
-			if (IsSlipResistanceApplicable() && BoltSlipClass.None != m_bolts.SlipClass)
+			if (IsSlipResistanceApplicable() && BoltSlipClass.ClassNone != m_bolts.SlipClass)
 				return null;
 			return 13;
 		}
@@ -346,7 +346,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		{
 			if (MathEx.IsGreaterThan(GetMaximumAbsoluteTensileFlangeDesignForce(), GetBearingTypeSpliceMaximumTensionForSlipBoltsUse()))
 			{
-				if (BoltSlipClass.None == m_bolts.SlipClass)
+				if (BoltSlipClass.ClassNone == m_bolts.SlipClass)
 					return 18;
 			}
 			return null;
@@ -566,7 +566,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private bool IsVerticallyLoaded()
 		{
-			return JointType.GirderSplice == m_positionType ;
+			return JointType.ColumnSplice == m_positionType ;
 		}
 
 		/// <summary>
@@ -600,7 +600,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private bool IsTyingResistanceRequirementsApplicable()
 		{
-			return JointType.GirderSplice == m_positionType && m_designParameters.ConsiderStructuralIntegrity;
+			return JointType.ColumnSplice == m_positionType && m_designParameters.ConsiderStructuralIntegrity;
 		}
 
 		/// <summary>
@@ -815,7 +815,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		/// </summary>
 		private System.Nullable<double> GetBoltsSlipResistance()
 		{
-			if (!IsSlipResistanceApplicable() || BoltSlipClass.None == m_bolts.SlipClass)
+			if (!IsSlipResistanceApplicable() || BoltSlipClass.ClassNone == m_bolts.SlipClass)
 				return null;
 
 			double slipResistance;
@@ -1164,7 +1164,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			JointType jointType = m_positionType;
 			switch (jointType)
 			{
-				case JointType.GirderSplice:
+				case JointType.ColumnSplice:
 					{
 						if (IsBearingTypeSplice())
 						{
@@ -1190,7 +1190,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			JointType jointType = m_positionType;
 			switch (jointType)
 			{
-				case JointType.GirderSplice:
+				case JointType.ColumnSplice:
 					{
 						if (IsBearingTypeSplice())
 						{
@@ -1530,92 +1530,92 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private SmallDimensionCheckConstrains CheckBoltsBottomPlateTransverseSpacing()
 		{
-			double mimimumBoltPitchTrans = m_designCode.MinimumTransverseBoltSpacing(GetBottomBoltPlateTransversalHoleSize());
-			double maximumBoltPitch = m_designCode.MaximumBoltSpacing(BottomPlateThickness);
+			double? mimimumBoltPitchTrans = m_designCode.MinimumTransverseBoltSpacing(GetBottomBoltPlateTransversalHoleSize());
+			double? maximumBoltPitch = m_designCode.MaximumBoltSpacing(BottomPlateThickness);
 			return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing, mimimumBoltPitchTrans, maximumBoltPitch);
 		}
 
 		private SmallDimensionCheckConstrains CheckTopPlateLongitudinalEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.TopHoleType,  m_bolts.Diameter, false, m_flangePlate.TopSlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.TopHoleType, m_flangePlate.TopSlotDirection, TopPlateThickness);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.TopHoleType,  m_bolts.Diameter, false, m_flangePlate.TopSlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.TopHoleType, m_flangePlate.TopSlotDirection, TopPlateThickness);
 			return new SmallDimensionCheckConstrains(m_flangePlate.TopFlangeLongitEdgeDistance, minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckBottomPlateLongitudinalEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.BottomHoleType,  m_bolts.Diameter, false, m_flangePlate.BottomSlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.BottomHoleType, m_flangePlate.BottomSlotDirection, BottomPlateThickness);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.BottomHoleType,  m_bolts.Diameter, false, m_flangePlate.BottomSlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.BottomHoleType, m_flangePlate.BottomSlotDirection, BottomPlateThickness);
 			return new SmallDimensionCheckConstrains(m_flangePlate.BottomFlangeLongitEdgeDistance, minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckTopPlateTransversalEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.TopHoleType,  m_bolts.Diameter, false, m_flangePlate.TopSlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.TopHoleType, m_flangePlate.TopSlotDirection, TopPlateThickness);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.TopHoleType,  m_bolts.Diameter, false, m_flangePlate.TopSlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.TopHoleType, m_flangePlate.TopSlotDirection, TopPlateThickness);
 			return new SmallDimensionCheckConstrains(m_flangePlate.TopFlangeTransvEdgeDistance, minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckBottomPlateTransversalEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.BottomHoleType,  m_bolts.Diameter, false, m_flangePlate.BottomSlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.BottomHoleType, m_flangePlate.BottomSlotDirection, BottomPlateThickness);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_flangePlate.BottomHoleType,  m_bolts.Diameter, false, m_flangePlate.BottomSlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_flangePlate.BottomHoleType, m_flangePlate.BottomSlotDirection, BottomPlateThickness);
 			return new SmallDimensionCheckConstrains(m_flangePlate.BottomFlangeTransvEdgeDistance, minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckMemberTopLongitudinalInternalEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType,  m_bolts.Diameter, false, m_member.SlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfTop);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType,  m_bolts.Diameter, false, m_member.SlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfTop);
 			return new SmallDimensionCheckConstrains(m_flangePlate.TopInternalEdgeDistance, minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckMemberBottomLongitudinalInternalEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType, m_bolts.Diameter, false, m_member.SlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfBottom);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType, m_bolts.Diameter, false, m_member.SlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfBottom);
 			return new SmallDimensionCheckConstrains(m_flangePlate.BottomInternalEdgeDistance, minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckBoltsTopMemberLongitudinalSpacing()
 		{
-			double minimumBoltPitch = m_designCode.MinimumLongitudinalBoltSpacing(GetBoltMemberFlangeHoleSize());
-			double maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfTop);
+			double? minimumBoltPitch = m_designCode.MinimumLongitudinalBoltSpacing(GetBoltMemberFlangeHoleSize());
+			double? maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfTop);
 			return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing, minimumBoltPitch, maximumBoltPitch);
 		}
 
 		private SmallDimensionCheckConstrains CheckBoltsBottomMemberLongitudinalSpacing()
 		{
-			double minimumBoltPitch = m_designCode.MinimumLongitudinalBoltSpacing(GetBoltMemberFlangeHoleSize());
-			double maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfBottom);
+			double? minimumBoltPitch = m_designCode.MinimumLongitudinalBoltSpacing(GetBoltMemberFlangeHoleSize());
+			double? maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfBottom);
 			return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing, minimumBoltPitch, maximumBoltPitch);
 		}
 
 		private SmallDimensionCheckConstrains CheckBoltsTopMemberTransverseSpacing()
 		{
-			double mimimumBoltPitchTrans = m_designCode.MinimumTransverseBoltSpacing(GetBoltMemberFlangeHoleSize());
-			double maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfTop);
+			double? mimimumBoltPitchTrans = m_designCode.MinimumTransverseBoltSpacing(GetBoltMemberFlangeHoleSize());
+			double? maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfTop);
 			return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing, mimimumBoltPitchTrans, maximumBoltPitch);
 		}
 
 		private SmallDimensionCheckConstrains CheckBoltsBottomMemberTransverseSpacing()
 		{
-			double mimimumBoltPitchTrans = m_designCode.MinimumTransverseBoltSpacing(GetBoltMemberFlangeHoleSize());
-			double maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfBottom);
+			double? mimimumBoltPitchTrans = m_designCode.MinimumTransverseBoltSpacing(GetBoltMemberFlangeHoleSize());
+			double? maximumBoltPitch = m_designCode.MaximumBoltSpacing(m_member.TfBottom);
 			return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing, mimimumBoltPitchTrans, maximumBoltPitch);
 		}
 
 		private SmallDimensionCheckConstrains CheckBoltsTopMemberTransverseEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType,  m_bolts.Diameter, false, m_member.SlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfTop);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType,  m_bolts.Diameter, false, m_member.SlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfTop);
 			return new SmallDimensionCheckConstrains(GetTopMemberTransverseEdgeDistance(), minimumEdgeDist, maximumEdgeDist);
 		}
 
 		private SmallDimensionCheckConstrains CheckBoltsBottomMemberTransverseEdgeDistance()
 		{
-			double minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType, m_bolts.Diameter, false, m_member.SlotDirection);
-			double maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfBottom);
+			double? minimumEdgeDist = m_designCode.MinimumEdgeDistance(m_member.HoleType, m_bolts.Diameter, false, m_member.SlotDirection);
+			double? maximumEdgeDist = m_designCode.MaximumEdgeDistance(m_member.HoleType, m_member.SlotDirection, m_member.TfBottom);
 			return new SmallDimensionCheckConstrains(GetBottomMemberTransverseEdgeDistance(), minimumEdgeDist, maximumEdgeDist);
 		}
 		#endregion Dimensions checks
@@ -1883,7 +1883,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		{
 			switch (m_positionType)
 			{
-				case JointType.GirderSplice:
+				case JointType.ColumnSplice:
 					return LanguageReport.Column;
 				default:
 					return LanguageReport.Beam;

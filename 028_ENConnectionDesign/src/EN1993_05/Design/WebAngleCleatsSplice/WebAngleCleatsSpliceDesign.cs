@@ -39,36 +39,36 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         protected RCapacity ReportColumnSideBoltsShearCapacity()
         {
-            return m_designer.ReportCapacity(GetColumnSideBoltsShearCapacity, m_loads.Shear, LanguageReport.SectionSupport2, m_location);
+            return m_designer.ReportCapacity(GetColumnSideBoltsShearCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.ColumnSideBoltGroupShear, m_location);
         }
 
         protected RCapacity ReportPlateSideBoltsShearCapacity()
         {
-            return m_designer.ReportCapacity(GetPlateSideBoltsShearCapacity, m_loads.Shear, LanguageReport.Beam, m_location);
+            return m_designer.ReportCapacity(GetPlateSideBoltsShearCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.PlateSideBoltGroupShear, m_location);
         }
 
         protected RCapacity ReportAngleBoltsBearingCapacity()
         {
-            return m_designer.ReportCapacity(GetBoltsBearingAngleLegCapacity, m_loads.Shear, LanguageReport.BoltsBearingPlate, m_location);
+            return m_designer.ReportCapacity(GetBoltsBearingAngleLegCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.BoltGroupBearing, m_location);
         }
 
         protected RCapacity ReportPlateBoltsBearingCapacity()
         {
-            return m_designer.ReportCapacity(GetBoltsBearingPlateCapacity, m_loads.Shear, LanguageReport.BoltsBearing2, m_location);
+            return m_designer.ReportCapacity(GetBoltsBearingPlateCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.BoltGroupBearing, m_location);
         }
 
         protected RCapacity ReportShearAngleLegGrossSectionCapacity()
         {
-            return m_designer.ReportCapacity(GetAngleGrossShearCapacity, m_loads.Shear, LanguageReport.ShearPlateGrossSection, m_location);
+            return m_designer.ReportCapacity(GetAngleGrossShearCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.ConnectorGrossShear, m_location);
         }
         protected RCapacity ReportShearAngleLegNetSectionCapacity()
         {
-            return m_designer.ReportCapacity(GetAngleNetShearCapacity, m_loads.Shear, LanguageReport.ShearPlateNetSection, m_location);
+            return m_designer.ReportCapacity(GetAngleNetShearCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.ConnectorNetShear, m_location);
         }
 
         protected RCapacity ReportBlockShearLegCapacity()
         {
-            return m_designer.ReportCapacity(GetAngleBlockShearCapacity, m_loads.Shear, LanguageReport.BlockShear, m_location);
+            return m_designer.ReportCapacity(GetAngleBlockShearCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.ConnectorBlockTearing, m_location);
         }
 
         #endregion
@@ -310,12 +310,12 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
         private IntegerCheckConstrains CheckMemberSideBoltRowsNumber()
         {
             // Only an upper bound is given, from the leg length and transverse spacing.
-            return new IntegerCheckConstrains(MemberBoltsRows, MaxValue: GetMaximumNumberOfMemberSideBoltRows());
+            return new IntegerCheckConstrains(MemberBoltsRows, MinValue: null, MaxValue: GetMaximumNumberOfMemberSideBoltRows());
         }
 
         private IntegerCheckConstrains CheckDivisionPlateSideBoltRowsNumber()
         {
-            return new IntegerCheckConstrains(PlateBoltsRows, MaxValue: GetMaximumNumberOfDivisionPlateSideBoltRows());
+            return new IntegerCheckConstrains(PlateBoltsRows, MinValue: null, MaxValue: GetMaximumNumberOfDivisionPlateSideBoltRows());
         }
 
         #endregion
@@ -438,7 +438,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
         private void ReportConnectorAngleCapacities()
         {
             // The section title names the support side taken from the location.
-            m_designer.ReportBegin(EParagraphType.Part, string.Format(LanguageReport.AngleSide, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.SubSection, string.Format(LanguageReport.AngleSide, LanguageReport.SupportSide(m_location)));
             try
             {
                 ReportColumnSideBoltsShearCapacity();
@@ -455,7 +455,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private void ReportConnectorPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Part, LanguageReport.BearingPlate);
+            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BearingPlate);
             try
             {
                 ReportPlateSideBoltsShearCapacity();

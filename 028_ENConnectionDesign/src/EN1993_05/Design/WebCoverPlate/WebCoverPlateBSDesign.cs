@@ -136,7 +136,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
                                                    memberLeft,
                                                    designParameters,
                                                    location: 1,
-                                                   jointType: JointType.RedundantMemberSplice);
+                                                   positionType: JointType.ContinuousBeamSplice);
             // The same thickness goes to both sides, and the PlateThickness getter reads only the
             // left side, so the two must stay equal.
             m_leftDesign.PlateThickness = optimizableParameters.PlateThickness;
@@ -152,7 +152,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
                                                     memberRight,
                                                     designParameters,
                                                     location: 2,
-                                                    jointType: JointType.RedundantMemberSplice);
+                                                    positionType: JointType.ContinuousBeamSplice);
             m_rightDesign.PlateThickness = optimizableParameters.PlateThickness;
             m_rightDesign.BoltsColumns = optimizableParameters.RightBoltsColumns;
             m_rightDesign.BoltsRows = optimizableParameters.RightBoltsRows;
