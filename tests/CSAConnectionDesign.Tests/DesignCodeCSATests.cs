@@ -79,5 +79,13 @@ namespace CSAConnectionDesign.Tests
             Assert.Equal(50.3, m_code.AnchorReinforcementAs(ReinforcementBarSize.No_8mm), 9);
             Assert.Equal(0.11 * 25.4 * 25.4, m_code.AnchorReinforcementAs(ReinforcementBarSize.No_3), 6);
         }
+
+        [Fact]
+        public void MitredKneeWallSlendernessLimitDependsOnTheYieldStressOnly()
+        {
+            // By hand for a round tube of Fy 350 MPa: 23000 / 350 = 65.71; the modulus of
+            // elasticity does not enter.
+            Assert.Equal(65.71, m_code.HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes.HSS_CALVALIN, 200000.0, 350.0), 2);
+        }
     }
 }

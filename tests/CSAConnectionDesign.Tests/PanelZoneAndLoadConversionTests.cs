@@ -87,5 +87,88 @@ namespace CSAConnectionDesign.Tests
             Assert.Equal(50000.0, loads.Axial(), 6);
             Assert.Null(CSALoadConversor.ConvertLoadsV2Ax(new LoadsCursor(), sheet, joint));
         }
+
+        [Fact]
+        public void SinglePlateInAMomentConnectionDropsTheBeamAxialAndKeepsTheColumnForces()
+        {
+            var sheet = new LoadsV2AxCAxCM3("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "1.25D+1.5L";
+            sheet[row].V2 = (80000.0).FromDataType(DataType.Force);
+            sheet[row].Axial = (30000.0).FromDataType(DataType.Force);
+            sheet[row].ColAxial = (-600000.0).FromDataType(DataType.Force);
+            sheet[row].ColM33 = (90000000.0).FromDataType(DataType.Moment);
+            var joint = new SinglePlateJoint { SlopeAngle = 0, MomentConnection = true };
+            var cursor = CSALoadConversor.CreateLoadCursor(sheet.Count, i => sheet.Description[i], i => DesignLoadType.Design);
+
+            var loads = CSALoadConversor.ConvertLoadsV2AxCAxCM3(cursor, sheet, joint);
+
+            // The flange connection takes the beam's axial force; the plate keeps the shear, and
+            // the column's own forces pass to the support checks.
+            cursor.Current = 0;
+            Assert.Equal(80000.0, loads.Shear(), 6);
+            Assert.Equal(0.0, loads.Axial(), 6);
+            Assert.Equal(-600000.0, loads.ColumnAxial(), 6);
+            Assert.Equal(90000000.0, loads.ColumnM33(), 6);
+            Assert.Equal(0.0, loads.ColumnM22(), 6);
+        }
+
+        [Fact]
+        public void SeismicColumnBaseLoadsKeepOnlyWhatTheAnchorsAreDesignedFor()
+        {
+            var sheet = new LoadsAxV2V3M2M3("Loads");
+            foreach (var loadType in new[] { DesignLoadType.Design, DesignLoadType.Seismic })
+            {
+                int row = sheet.Append();
+                sheet[row].Description = loadType.ToString();
+                sheet[row].ColAxial = (200000.0).FromDataType(DataType.Force);
+                sheet[row].ColV2 = (15000.0).FromDataType(DataType.Force);
+                sheet[row].ColV3 = (5000.0).FromDataType(DataType.Force);
+                sheet[row].ColM22 = (1000000.0).FromDataType(DataType.Moment);
+                sheet[row].ColM33 = (40000000.0).FromDataType(DataType.Moment);
+                sheet[row].LoadType = (int)loadType;
+            }
+            var cursor = CSALoadConversor.CreateLoadCursor(sheet.Count, i => sheet.Description[i], i => (DesignLoadType)sheet.LoadType[i]);
+
+            // Anchors designed for the seismic shear only: the seismic load's axial force and
+            // moments go, its shears stay; the gravity load passes whole.
+            var loads = CSALoadConversor.ConvertLoadsAxV2V3M2M3(cursor, sheet, false, true);
+
+            cursor.Current = 0;
+            Assert.Equal(200000.0, loads.ColAxial, 6);
+            Assert.Equal(40000000.0, loads.ColM33, 6);
+            cursor.Current = 1;
+            Assert.Equal(DesignLoadType.Seismic, loads.LoadType);
+            Assert.Equal(0.0, loads.ColAxial, 6);
+            Assert.Equal(0.0, loads.ColM22, 6);
+            Assert.Equal(0.0, loads.ColM33, 6);
+            Assert.Equal(15000.0, loads.ColV2, 6);
+            Assert.Equal(5000.0, loads.ColV3, 6);
+        }
+
+        [Fact]
+        public void MitreCutLeansFromTheDeeperMemberAndSplitsItsForces()
+        {
+            var sheet = new LoadsHSSMitredKnee("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "1.25D+1.5L";
+            sheet[row].P_1 = (100000.0).FromDataType(DataType.Force);
+            sheet[row].V_1 = (0.0).FromDataType(DataType.Force);
+            sheet[row].M_1p = (0.0).FromDataType(DataType.Moment);
+            sheet[row].P_2 = (0.0).FromDataType(DataType.Force);
+            sheet[row].V_2 = (50000.0).FromDataType(DataType.Force);
+            sheet[row].M_2p = (0.0).FromDataType(DataType.Moment);
+            var cursor = CSALoadConversor.CreateLoadCursor(sheet.Count, i => sheet.Description[i], i => DesignLoadType.Design);
+
+            // Members square to each other, the beam (2) twice as deep as the column (1): the
+            // column's cut leans atan(2) = 63.43 degrees, the beam's the other 26.57.
+            var loads = CSALoadConversor.ConvertLoadsMitredKneeHSS(cursor, sheet, 90.0, 200.0, 400.0, false);
+
+            cursor.Current = 0;
+            Assert.Equal(100000.0 * Math.Cos(Math.Atan(2.0)), loads.Normal1(), 3);
+            Assert.Equal(100000.0 * Math.Sin(Math.Atan(2.0)), loads.Tangential1(), 3);
+            Assert.Equal(50000.0 * Math.Sin(Math.Atan(0.5)), loads.Normal2(), 3);
+            Assert.Equal(50000.0 * Math.Cos(Math.Atan(0.5)), loads.Tangential2(), 3);
+        }
     }
 }

@@ -60,5 +60,28 @@ namespace CSAConnectionDesign.Tests
             // across the line, 1.5 * (sqrt(5) - 2) = 0.354.
             Assert.InRange(ratio, 0.164, 0.354);
         }
+
+        [Fact]
+        public void ElasticWeldGroupTakesTheCornerWhereTorsionAddsToTheDirectShear()
+        {
+            var cursor = new ConnectionDesignFramework.Design.LoadsCursor();
+            cursor.Add(0, "1.25D+1.5L");
+            var loads = new CSAConnectionDesign.Loads.WeldGroupDesignLoads(cursor);
+            // 100 kN along a 200 mm line weld and 10 kN*m about the line's centroid.
+            loads.Assign(0, "1.25D+1.5L", 0, 100000.0, 0, 0, 0, 10000000.0);
+            var weld = new ConnectionDesignFramework.Database.Weld(0, 0, 1, "E49XX", (object sender, int id, string name, out double fexx) => fexx = 490.0);
+            var geometry = new SteelFrameConnectionElements.Design.WeldGroup.WeldGroupDesignInfo(weld, SteelFrameConnectionElements.FilletWeldGroupType.Line, 0, 200.0, 0);
+            var code = new CSAConnectionDesign.CSAS16_2014.DesignCode.DesignCodeCSA(new ConnectionDesignFramework.Joint.DesignParametersCSA());
+            var designer = new ConnectionDesignFramework.Design.ConnectionDesigner(null, new ConnectionDesignFramework.Design.CapacitySolicitationCalculator(cursor));
+            var design = new CSAConnectionDesign.CSAS16_2014.Design.WeldGroupDesign(loads, designer, null, code, null, geometry, 8.0, 0);
+
+            var capacity = design.ReportWeldGroupCapacity();
+
+            // By hand: 100000 / 200 = 500 N/mm along the line; Iwp = 200^3 / 12 = 666667 mm^3, so
+            // at either end 1e7 * 100 / 666667 = 1500 N/mm across it: sqrt(1500^2 + 500^2) = 1581.1.
+            // An 8 mm fillet of Xu 490: 0.67 * 0.67 * (8 * 0.7071) * 490 = 1244.3 N/mm.
+            Assert.Equal(1581.14, capacity.Solicitation, 1);
+            Assert.Equal(1244.29, capacity.Value, 1);
+        }
     }
 }

@@ -17,6 +17,8 @@ using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.Connections;
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Design.WeldGroup;
 
 namespace CSAConnectionDesign.Builders
 {
@@ -797,14 +799,14 @@ namespace CSAConnectionDesign.Builders
 						joint.WebStiffenerWeldSize, 0, joint.TransverseStiffenersLocation, joint.WebPanelZoneStiffenersType,
 				joint.BeamFlangePosition, joint.SupportFlangePosition, joint.HasOppositeBeam, joint.SlopeAngle, joint.RightArm, joint.LeftArm,
 				SteelFrameConnectionElements.MomentConnectorTypes.MomentEndPlate, joint.LeftBeamConnectorType, boltedEndPlateInfo, joint.ColumnEndDistance,
-				joint.WebPanelZoneStiffenersType == WebStiffenerType.DoublerPlates, joint.WebStiffenerTp, 0, 0
-				, tcl: joint.LeftConnectorThickness, isSeismicFrame: designParameters.SeismicProvisions);
+				joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler, joint.WebStiffenerTp, 0, 0
+				, joint.LeftConnectorThickness, designParameters.SeismicProvisions);
 
 			//Column Panel Zone design instance
 			var columnPanelZoneDesign = new CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel.ColumnPanelZoneDesign(loadsDesignerDone, objects.Designer, objects.DesignCode, panelZoneInfo, 0);
 
 			//Create transverse stiffeners design object
-			if (joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffeners)
+			if (joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
 			{
 				var stiffenersInfo = new TransverseStiffenersInfo(joint.TransverseStiffenersLocation, joint.IsStiffenersFullDepth, joint.StiffenersTp,
 					joint.StiffenersWidth, joint.TransStiffenerLength, joint.StiffenersWeldSize, joint.StiffenersWeld.Fexx, joint.StiffenerWeldType, joint.StiffenersCornerClipWidth,
@@ -820,7 +822,7 @@ namespace CSAConnectionDesign.Builders
 			}
 
 			//Create doubler plates design object
-			if (joint.WebPanelZoneStiffenersType == WebStiffenerType.DoublerPlates)
+			if (joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
 			{
 				//instance
 				var doublerWebPlatesDesign = new DoublerWebPlatesDesign(objects.Designer, objects.DesignCode, panelZoneInfo,
@@ -833,7 +835,7 @@ namespace CSAConnectionDesign.Builders
 			}
 
 			//Create diagonal stiffeners design object
-			if (joint.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners)
+			if (joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
 			{
 				//instance
 				var diagonalStiffenersDesign = new DiagonalStiffenersDesign(loadsDesignerDone,objects.Designer,objects.DesignCode,
@@ -1190,7 +1192,7 @@ namespace CSAConnectionDesign.Builders
 			var geometry = new SteelFrameConnectionElements.Design.BoltsGroup.BoltsGroupDesignInfo(joint.ArrangementType, joint.BoltsCoordinates, joint.SpaH, joint.SpaV,
 						           joint.LeH, joint.LeV, joint.Staggered,
 						           new SteelFrameConnectionElements.Design.BoltsGroup.PlateInfo(joint.PlateMaterial1, joint.PlateThickness1, joint.HoleType1, joint.VertSlot1, 1),
-					               new SteelFrameConnectionElements.Design.BoltsGroup.PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, joint.ShearPlanes == ShearPlanes.Single? 1 : 2))
+					               new SteelFrameConnectionElements.Design.BoltsGroup.PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, joint.ShearPlanes == ShearPlanes.One? 1 : 2))
 					               {
 						               Bolt = joint.Bolt,
 						               Ncol = joint.Ncol,
@@ -1271,7 +1273,7 @@ namespace CSAConnectionDesign.Builders
 			var beamInfo = new MemberDesignInfo(joint.BeamSection, joint.BeamMaterial, beamApplyCorrection);
 			var colInfo = new MemberDesignInfo(joint.SupportSection, joint.SupportMaterial, supportApplyCorrection);
 			var plateInfo = new CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee.PlateDesignInfo(joint.PlateMaterial, joint.PlateComponentType, joint.IncludeStiffeningPlate);
-			var weldInfo = new WeldDesignInfo(joint.Weld);
+			var weldInfo = new CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee.WeldDesignInfo(joint.Weld);
 			// The angle between members is read in degrees and converted here into an Angle.
 			var design = new HSSMitredKneeDesign(loadsDesignerDone, objects.Designer, objects.Optimizer, objects.DesignCode, plateInfo, beamInfo, colInfo, weldInfo, joint.WeldSize, joint.PlateLength, joint.PlateWidth, joint.PlateThickness, joint.ColumnPositionType, Angle.FromDegrees(joint.GetAngleBetweenMembers()), 0);
 			design.AfterOptimization += () =>

@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.Connections
     [CSAConnection("Combined", "Empty", "Bolt Group")]
     [Model(typeof(IEmptyModelJoint), typeof(IModelJointDesignCSA))]
     [Design(typeof(BoltGroupJoint), typeof(DesignParametersCSA))]
-    public class BoltGroup : SteelConnectionElements.SteelConnection, IBoltGroup
+    public partial class BoltGroup : SteelConnectionElements.SteelConnection, IBoltGroup
     {
         #region Fields
 

@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.Connections
     [CSAConnection("Combined", "BeamToColumnFlange", "Bolted end plate")]
     [ModelAttribute(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamCSA))]
     [DesignAttribute(typeof(BoltedEndPlateJoint), typeof(DesignParametersCSA))]
-    public class BoltedEndPlateBCF : SteelConnection, IBoltedEndPlateBCF
+    public partial class BoltedEndPlateBCF : SteelConnection, IBoltedEndPlateBCF
     {                                                                                                                                
         private IConnectionDatabase mDatabase;
 

@@ -113,8 +113,8 @@ namespace CSAConnectionDesign.Connections
         {
             // The slope must be strictly above 20. A slope of exactly 20 fails both this group (>
             // 20) and the brace-only group (< 20), so no right-side connector sketch is shown.
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_Doubled) || 
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_Doubled)) && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.Double_Angle) || 
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Double_Angle)) && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_DW_CA_Right_Visible()
@@ -122,44 +122,44 @@ namespace CSAConnectionDesign.Connections
             // In the paired names, the first code is the upper brace connector and the second is
             // the lower brace connector. For example, DW_CA means upper doubled and lower clip
             // angles.
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_Doubled && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_ClipAngles && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.Double_Angle && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_DW_SP_Right_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_Doubled && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_SinglePlate && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.Double_Angle && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_Right_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_ClipAngles) || 
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_ClipAngles)) && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) || 
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles)) && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_DW_Right_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_ClipAngles && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_Doubled && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Double_Angle && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_SP_Right_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_ClipAngles && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_SinglePlate && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_Right_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_SinglePlate) || 
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_SinglePlate)) && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) || 
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate)) && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_CA_Right_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_SinglePlate && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_ClipAngles && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_DW_Right_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_SinglePlate && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_Doubled && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Double_Angle && URBrace_SlopeAngle > 20;
         }
 
         /// <summary>
@@ -168,38 +168,38 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetPlateCBB_DW_RightCleat_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_Doubled) || (HasLRBrace && 
-                LRColCnx_ClipType == GussetConnectorType.k_Doubled)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.Double_Angle) || (HasLRBrace && 
+                LRColCnx_ClipType == GussetConnectorType.Double_Angle)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_DW_RightCleatAssembly_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_Doubled) || (HasLRBrace && 
-                LRColCnx_ClipType == GussetConnectorType.k_Doubled)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.Double_Angle) || (HasLRBrace && 
+                LRColCnx_ClipType == GussetConnectorType.Double_Angle)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_RightCleat_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_ClipAngles) ||
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_ClipAngles)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) ||
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_RightCleatAssembly_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_ClipAngles) ||
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_ClipAngles)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) ||
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_RightCleat_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_SinglePlate) || 
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_SinglePlate)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) || 
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_RightCleatAssembly_Visible()
         {
-            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.k_SinglePlate) ||
-                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.k_SinglePlate)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) ||
+                (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         /// <summary>
@@ -209,19 +209,19 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetPlateCBB_CA_RightBraceOnly_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_ClipAngles && !HasRightBeam &&
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles && !HasRightBeam &&
                 !HasLRBrace && URBrace_SlopeAngle < 20;
         }
 
         public bool GussetPlateCBB_SP_RightBraceOnly_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_SinglePlate && !HasRightBeam &&
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate && !HasRightBeam &&
                 !HasLRBrace && URBrace_SlopeAngle < 20;
         }
 
         public bool GussetPlateCBB_DW_RightBraceOnly_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.k_Doubled && !HasRightBeam &&
+            return !HasFullEndPlateAtRightSide && HasURBrace && URColCnx_ClipType == GussetConnectorType.Double_Angle && !HasRightBeam &&
                 !HasLRBrace && URBrace_SlopeAngle < 20;
         }
 
@@ -239,50 +239,50 @@ namespace CSAConnectionDesign.Connections
         {
             // The slope test in the left-side methods reads URBrace_SlopeAngle, not the left brace
             // slope. The shown sketch therefore depends on the upper right brace value.
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_Doubled) || 
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_Doubled)) && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.Double_Angle) || 
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Double_Angle)) && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_DW_CA_Left_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_Doubled && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_ClipAngles && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.Double_Angle && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_DW_SP_Left_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_Doubled && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_SinglePlate && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.Double_Angle && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles) || 
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_ClipAngles)) && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) || 
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles)) && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_DW_Left_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_Doubled && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Double_Angle && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_SP_Left_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_SinglePlate && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_Left_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_SinglePlate) || 
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_SinglePlate)) && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) || 
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate)) && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_CA_Left_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_SinglePlate && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_ClipAngles && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_DW_Left_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_SinglePlate && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_Doubled && URBrace_SlopeAngle > 20;
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Double_Angle && URBrace_SlopeAngle > 20;
         }
 
         /// <summary>
@@ -291,38 +291,38 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetPlateCBB_DW_LeftCleat_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_Doubled) || 
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_Doubled)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.Double_Angle) || 
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Double_Angle)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_DW_LeftCleatAssembly_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_Doubled) ||
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_Doubled)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.Double_Angle) ||
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Double_Angle)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_LeftCleat_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles) ||
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_ClipAngles)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) ||
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_CA_LeftCleatAssembly_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles) ||
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_ClipAngles)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) ||
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_LeftCleat_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_SinglePlate) || 
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_SinglePlate)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) || 
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate)) && !GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         public bool GussetPlateCBB_SP_LeftCleatAssembly_Visible()
         {
-            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_SinglePlate) ||
-                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.k_SinglePlate)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
+            return (!HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) ||
+                (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate)) && GussetCleatAssembly && !HasRightBeam && URBrace_SlopeAngle > 20;
         }
 
         /// <summary>
@@ -331,19 +331,19 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetPlateCBB_CA_LeftBraceOnly_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles && !HasLeftBeam &&
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles && !HasLeftBeam &&
                 !HasLLBrace && URBrace_SlopeAngle < 20;
         }
 
         public bool GussetPlateCBB_SP_LeftBraceOnly_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_SinglePlate && !HasLeftBeam &&
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate && !HasLeftBeam &&
                 !HasLLBrace && URBrace_SlopeAngle < 20;
         }
 
         public bool GussetPlateCBB_DW_LeftBraceOnly_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.k_Doubled && !HasLeftBeam &&
+            return !HasFullEndPlateAtLeftSide && HasULBrace && ULColCnx_ClipType == GussetConnectorType.Double_Angle && !HasLeftBeam &&
                 !HasLLBrace && URBrace_SlopeAngle < 20;
         }
 
@@ -355,8 +355,8 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool RightBeamColumnPlateConnectorAngleLength_Visible()
         {
-            return (HasRightBeam) && !HasFullEndPlateAtRightSide && HasRightBeam && (RColCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || RColCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop) && 
-                (RColCnx_ClipType == GussetConnectorType.k_ClipAngles || Continuous);
+            return (HasRightBeam) && !HasFullEndPlateAtRightSide && HasRightBeam && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Shop || RColCnx_CA_WeldedToBeam == ConnectionTypes.Shop) && 
+                (RColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
         /// <summary>
         /// This uses the same condition as the angle length field, so the two fields always appear
@@ -364,19 +364,19 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool RightConnectorClipAnglesSupportLeH_Visible()
         {
-            return (HasRightBeam) && !HasFullEndPlateAtRightSide && HasRightBeam && (RColCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || RColCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop) && 
-                (RColCnx_ClipType == GussetConnectorType.k_ClipAngles || Continuous);
+            return (HasRightBeam) && !HasFullEndPlateAtRightSide && HasRightBeam && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Shop || RColCnx_CA_WeldedToBeam == ConnectionTypes.Shop) && 
+                (RColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
 
         public bool LeftBeamColumnPlateConnectorAngleLength_Visible()
         {
-            return (HasLeftBeam) && !HasFullEndPlateAtLeftSide && HasLeftBeam && (LColCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || LColCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop) &&
-                (LColCnx_ClipType == GussetConnectorType.k_ClipAngles || Continuous);
+            return (HasLeftBeam) && !HasFullEndPlateAtLeftSide && HasLeftBeam && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Shop || LColCnx_CA_WeldedToBeam == ConnectionTypes.Shop) &&
+                (LColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
         public bool LeftConnectorClipAnglesSupportLeH_Visible()
         {
-            return (HasLeftBeam) && !HasFullEndPlateAtLeftSide && HasLeftBeam && (LColCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || LColCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop) &&
-                (LColCnx_ClipType == GussetConnectorType.k_ClipAngles || Continuous);
+            return (HasLeftBeam) && !HasFullEndPlateAtLeftSide && HasLeftBeam && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Shop || LColCnx_CA_WeldedToBeam == ConnectionTypes.Shop) &&
+                (LColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
 
         /// <summary>
@@ -413,8 +413,8 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetToColumnUpperRightBracePlateConnectorAngleLength_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && !HasFullEndPlateAtRightSide && URColCnx_ClipType == GussetConnectorType.k_ClipAngles &&
-                (URColCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || URColCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop) && (!Continuous || !HasRightBeam) &&
+            return !HasFullEndPlateAtRightSide && HasURBrace && !HasFullEndPlateAtRightSide && URColCnx_ClipType == GussetConnectorType.ClipAngles &&
+                (URColCnx_CA_WeldedToSupport == ConnectionTypes.Shop || URColCnx_CA_WeldedToBeam == ConnectionTypes.Shop) && (!Continuous || !HasRightBeam) &&
                 !LowerBraceInKJoint(BRACE_UR_CODE);
         }
 
@@ -424,8 +424,8 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool UpperRightConnectorColumnClipAnglesSupportLeH_Visible()
         {
-            return !HasFullEndPlateAtRightSide && HasURBrace && (!HasFullEndPlateAtRightSide && URColCnx_ClipType == GussetConnectorType.k_ClipAngles ||
-                Continuous && HasRightBeam) && (URColCnx_CA_WeldedToSupport != ConnectionTypes.k_Bolted || Continuous && HasRightBeam) && !LowerBraceInKJoint(BRACE_UR_CODE);
+            return !HasFullEndPlateAtRightSide && HasURBrace && (!HasFullEndPlateAtRightSide && URColCnx_ClipType == GussetConnectorType.ClipAngles ||
+                Continuous && HasRightBeam) && (URColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted || Continuous && HasRightBeam) && !LowerBraceInKJoint(BRACE_UR_CODE);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetToBeamUpperRightBracePlateConnectorAngleLength_Visible()
         {
-            return HasURBrace && HasRightBeam && URBeamCnx_ClipType == GussetConnectorType.k_ClipAngles && (URBeamCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || URBeamCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop);
+            return HasURBrace && HasRightBeam && URBeamCnx_ClipType == GussetConnectorType.ClipAngles && (URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Shop || URBeamCnx_CA_WeldedToBeam == ConnectionTypes.Shop);
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool UpperRightConnectorBeamClipAnglesSupportLeH_Visible()
         {
-            return HasURBrace && HasRightBeam && URBeamCnx_ClipType == GussetConnectorType.k_ClipAngles && URBeamCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop;
+            return HasURBrace && HasRightBeam && URBeamCnx_ClipType == GussetConnectorType.ClipAngles && URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Shop;
         }
 
         /// <summary>
@@ -467,8 +467,8 @@ namespace CSAConnectionDesign.Connections
 
         public bool GussetToColumnUpperLeftBracePlateConnectorAngleLength_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && !HasFullEndPlateAtLeftSide && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles &&
-                (ULColCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || ULColCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop) &&
+            return !HasFullEndPlateAtLeftSide && HasULBrace && !HasFullEndPlateAtLeftSide && ULColCnx_ClipType == GussetConnectorType.ClipAngles &&
+                (ULColCnx_CA_WeldedToSupport == ConnectionTypes.Shop || ULColCnx_CA_WeldedToBeam == ConnectionTypes.Shop) &&
                 (!Continuous || !HasLeftBeam) && !LowerBraceInKJoint(BRACE_UL_CODE);
         }
 
@@ -477,19 +477,19 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool UpperLeftConnectorColumnClipAnglesSupportLeH_Visible()
         {
-            return !HasFullEndPlateAtLeftSide && HasULBrace && (!HasFullEndPlateAtLeftSide && ULColCnx_ClipType == GussetConnectorType.k_ClipAngles ||
-                Continuous && HasLeftBeam) && (ULColCnx_CA_WeldedToSupport != ConnectionTypes.k_Bolted || Continuous && HasLeftBeam) && !LowerBraceInKJoint(BRACE_UL_CODE);
+            return !HasFullEndPlateAtLeftSide && HasULBrace && (!HasFullEndPlateAtLeftSide && ULColCnx_ClipType == GussetConnectorType.ClipAngles ||
+                Continuous && HasLeftBeam) && (ULColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted || Continuous && HasLeftBeam) && !LowerBraceInKJoint(BRACE_UL_CODE);
         }
 
         public bool GussetToBeamUpperLeftBracePlateConnectorAngleLength_Visible()
         {
-            return HasULBrace && HasLeftBeam && ULBeamCnx_ClipType == GussetConnectorType.k_ClipAngles &&
-                (ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop || ULBeamCnx_CA_WeldedToBeam == ConnectionTypes.k_Shop);
+            return HasULBrace && HasLeftBeam && ULBeamCnx_ClipType == GussetConnectorType.ClipAngles &&
+                (ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Shop || ULBeamCnx_CA_WeldedToBeam == ConnectionTypes.Shop);
         }
 
         public bool UpperLeftConnectorBeamClipAnglesSupportLeH_Visible()
         {
-            return HasULBrace && HasLeftBeam && ULBeamCnx_ClipType == GussetConnectorType.k_ClipAngles && ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.k_Shop;
+            return HasULBrace && HasLeftBeam && ULBeamCnx_ClipType == GussetConnectorType.ClipAngles && ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Shop;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetToColumnLowerLeftBracePlateConnectorAngleLength_Visible()
         {
-            if (!HasFullEndPlateAtLeftSide && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngle &&
+            if (!HasFullEndPlateAtLeftSide && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles &&
                (LLColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LLColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted))
             {
                 // A continuous joint with a left beam hides the field, as does a lower-left brace
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.Connections
                 // && binds tighter than ||, so this reads (no full end plate on the left and a
                 // clip-angle connector) or (continuous with a left beam). A continuous beam on the
                 // left therefore passes here whatever the connector type is.
-                if (!HasFullEndPlateAtLeftSide && LLColCnx_ClipType == GussetConnectorType.ClipAngle ||
+                if (!HasFullEndPlateAtLeftSide && LLColCnx_ClipType == GussetConnectorType.ClipAngles ||
                     Continuous && HasLeftBeam)
                 {
 
@@ -69,7 +69,7 @@ namespace CSAConnectionDesign.Connections
         {
             return HasLLBrace 
                 && HasLeftBeam
-                && (LLBeamCnx_ClipType == GussetConnectorType.ClipAngle && (LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.Bolted));
+                && (LLBeamCnx_ClipType == GussetConnectorType.ClipAngles && (LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.Bolted));
 
         }
         /// <summary>
@@ -81,7 +81,7 @@ namespace CSAConnectionDesign.Connections
 
             return HasLLBrace
                && HasLeftBeam
-               && (LLBeamCnx_ClipType == GussetConnectorType.ClipAngle && LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted);
+               && (LLBeamCnx_ClipType == GussetConnectorType.ClipAngles && LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted);
         }
         /// <summary>
         /// Manual gusset sizes are entered only in Manual mode, and never for a lower-right brace
@@ -117,7 +117,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool GussetToColumnLowerRightBracePlateConnectorAngleLength_Visible()
         {
-            if (!HasFullEndPlateAtRightSide && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngle &&
+            if (!HasFullEndPlateAtRightSide && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles &&
                 (LRColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LRColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted))
             {
                 // A continuous joint with a right beam hides the field, as does a lower-right
@@ -135,7 +135,7 @@ namespace CSAConnectionDesign.Connections
                 // && binds tighter than ||, so this reads (no full end plate on the right and a
                 // clip-angle connector) or (continuous with a right beam). It mirrors the
                 // lower-left check.
-                if (!HasFullEndPlateAtRightSide && LRColCnx_ClipType == GussetConnectorType.ClipAngle ||
+                if (!HasFullEndPlateAtRightSide && LRColCnx_ClipType == GussetConnectorType.ClipAngles ||
                     Continuous && HasRightBeam)
                 {
 
@@ -159,7 +159,7 @@ namespace CSAConnectionDesign.Connections
         {
             return HasLRBrace 
                 && HasRightBeam
-                && (LRBeamCnx_ClipType == GussetConnectorType.ClipAngle && (LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.Bolted));
+                && (LRBeamCnx_ClipType == GussetConnectorType.ClipAngles && (LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.Bolted));
 
         }
         /// <summary>
@@ -169,7 +169,7 @@ namespace CSAConnectionDesign.Connections
         {
             return HasLRBrace
                && HasRightBeam
-               && (LRBeamCnx_ClipType == GussetConnectorType.ClipAngle && LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted);
+               && (LRBeamCnx_ClipType == GussetConnectorType.ClipAngles && LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted);
 
         }
 
@@ -183,7 +183,7 @@ namespace CSAConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             IModelJointColumnBeamBrace JointModel = ModelJoint as IModelJointColumnBeamBrace;
-            IDesignParametersCSA design = ModelJoint.DesignParameters as IDesignParametersCSA;
+            IModelJointDesignCSA design = ModelJoint.DesignParameters as IModelJointDesignCSA;
             List<int> ListErrors = new List<int>();
             if (!JointModel.ValidBracesRotation)
             {

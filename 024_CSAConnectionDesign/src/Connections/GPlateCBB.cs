@@ -101,7 +101,7 @@ namespace CSAConnectionDesign.Connections
             {
                 default :
                     return false;
-                case HollowSectionEndConnectionType.SlottedTube :
+                case HollowSectionEndConnectionType.Slotted :
                 case HollowSectionEndConnectionType.SlottedAndFoldedTube :
                 case HollowSectionEndConnectionType.SlottedAndFoldedTubeOpenEnd :
                     return true;
@@ -122,7 +122,7 @@ namespace CSAConnectionDesign.Connections
 
         private bool HasFlattenedEnd(HollowSectionEndConnectionType endType)
         {
-            if (endType == HollowSectionEndConnectionType.FlattenedTube)
+            if (endType == HollowSectionEndConnectionType.Flattened)
             {
                 return true;
             }
@@ -173,13 +173,13 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.I:
                     return true;
 
-                case SectionShapes.Unknown:
+                case SectionShapes.Unclassified:
                 case SectionShapes.C:
                 case SectionShapes.L_2_3:
                 case SectionShapes.L_3_2:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.TieRod:
-                case SectionShapes.WT_Tee:
+                case SectionShapes.WT:
                     return false;
 
                 // Each shape switch in this class lists every known shape and throws in the
@@ -203,19 +203,19 @@ namespace CSAConnectionDesign.Connections
             {
                 case SectionShapes.HSS:
                     // An HSS brace accepts every end connection type except a flattened tube.
-                    return endType != HollowSectionEndConnectionType.FlattenedTube;
+                    return endType != HollowSectionEndConnectionType.Flattened;
 
                 case SectionShapes.C:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
                 case SectionShapes.L_3_2:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.TieRod:
                     return true;
 
                 // Unknown shapes and WT tees are always rejected here, whatever the end type.
-                case SectionShapes.Unknown:
-                case SectionShapes.WT_Tee:
+                case SectionShapes.Unclassified:
+                case SectionShapes.WT:
                     return false;
 
                 default:
@@ -241,13 +241,13 @@ namespace CSAConnectionDesign.Connections
 
             switch (section.Shape)
             {
-                case SectionShapes.Unknown:
+                case SectionShapes.Unclassified:
                     return false;
 
                 case SectionShapes.HSS:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.TieRod:
                 case SectionShapes.C:
                 case SectionShapes.L_3_2:
@@ -255,7 +255,7 @@ namespace CSAConnectionDesign.Connections
 
                 // A WT tee counts as directly bolted only at a plus or minus ninety degree
                 // rotation.
-                case SectionShapes.WT_Tee:
+                case SectionShapes.WT:
                     return (IsDirectlyConnectedTee(section.Shape, rotationAngle));
 
                 default:
@@ -283,19 +283,19 @@ namespace CSAConnectionDesign.Connections
             {
                 // Tie rods are excluded from direct welding, although IsDirectlyBoltedBrace
                 // accepts them for direct bolting.
-                case SectionShapes.Unknown:
+                case SectionShapes.Unclassified:
                 case SectionShapes.TieRod:
                     return false;
 
                 case SectionShapes.HSS:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.C:
                 case SectionShapes.L_3_2:
                     return true;
 
-                case SectionShapes.WT_Tee:
+                case SectionShapes.WT:
                     return (IsDirectlyConnectedTee(section.Shape, rotationAngle));
 
                 default:
@@ -310,14 +310,14 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         private bool IsDirectlyConnectedTee(SectionShapes sectionShape, BraceRotationAngle rotationAngle)
         {
-            if (sectionShape != SectionShapes.WT_Tee)
+            if (sectionShape != SectionShapes.WT)
             {
                 throw new ArgumentException("Invalid section name");
             }
             // Only the two ninety degree rotations count as directly connected. Every other
             // rotation needs an intermediate connector.
-            if (rotationAngle == BraceRotationAngle.MinusNinetyDegrees ||
-                rotationAngle == BraceRotationAngle.NinetyDegrees)
+            if (rotationAngle == BraceRotationAngle.Angle270 ||
+                rotationAngle == BraceRotationAngle.Angle90)
             {
                 return true;
             }
@@ -350,10 +350,10 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.I:
                 case SectionShapes.HSS:
                 case SectionShapes.L_2_3:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.L_3_2:
-                case SectionShapes.Unknown:
-                case SectionShapes.WT_Tee:
+                case SectionShapes.Unclassified:
+                case SectionShapes.WT:
                     return false;
 
                 case SectionShapes.TieRod:
@@ -378,16 +378,16 @@ namespace CSAConnectionDesign.Connections
             // them exactly when it is not at a ninety degree rotation.
             switch (section.Shape)
             {
-                case SectionShapes.Unknown:
+                case SectionShapes.Unclassified:
                     return true;
 
-                case SectionShapes.WT_Tee:
+                case SectionShapes.WT:
                     return (IsDirectlyConnectedTee(section.Shape, rotationAngle) == false);
 
                 case SectionShapes.C:
                 case SectionShapes.L_2_3:
                 case SectionShapes.L_3_2:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.I:
                 case SectionShapes.HSS:
                 case SectionShapes.TieRod:
@@ -496,14 +496,14 @@ namespace CSAConnectionDesign.Connections
 
             switch (GetSection(sectionName).Shape)
             {
-                case SectionShapes.Unknown:
-                case SectionShapes.WT_Tee:
+                case SectionShapes.Unclassified:
+                case SectionShapes.WT:
                     return false;
 
                 case SectionShapes.C:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.HSS:
                 case SectionShapes.L_3_2:
                     return true;
@@ -532,19 +532,19 @@ namespace CSAConnectionDesign.Connections
 
             switch (section.Shape)
             {
-                case SectionShapes.Unknown:
+                case SectionShapes.Unclassified:
                     return false;
 
                 case SectionShapes.C:
                 case SectionShapes.HSS:
                 case SectionShapes.I:
                 case SectionShapes.L_2_3:
-                case SectionShapes.SolidRod:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.L_3_2:
                 case SectionShapes.TieRod:
                     return true;
 
-                case SectionShapes.WT_Tee:
+                case SectionShapes.WT:
                     return (IsDirectlyConnectedTee(section.Shape, rotationAngle));
 
                 default:

@@ -1372,5 +1372,77 @@ namespace CSAConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_SER_00000077", resourceCulture);
             }
         }
+            
+        public static string LABEL_CAR_0000000D {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000000D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000047 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000047", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000048 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000048", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000004E {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000004E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000004F {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000004F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000050 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000050", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000052 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000052", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000016 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000016", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000017 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000017", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000018 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000018", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000019 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000019", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000045 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000045", resourceCulture);
+            }
+        }
     }
 }

@@ -14,13 +14,16 @@ namespace CSAConnectionDesign.Loads {
     public class SupportBeamDesignLoadsShearConnectionsCSA : IDesignLoadsShearConnectionsCSA {
         private struct Load {
             private readonly string m_description;
-            private readonly double m_shear, m_axial, m_inPlaneMoment;
+            private readonly double m_shear, m_axial, m_inPlaneMoment, m_columnAxial, m_columnM22, m_columnM33;
 
-            public Load(string description, double shear, double axial, double moment) {
+            public Load(string description, double shear, double axial, double moment, double columnAxial, double columnM22, double columnM33) {
                 m_description = description;
                 m_shear = shear;
                 m_axial = axial;
                 m_inPlaneMoment = moment;
+                m_columnAxial = columnAxial;
+                m_columnM22 = columnM22;
+                m_columnM33 = columnM33;
             }
 
             [DataTableColumn(0, "REPORT_DEP_00000074", typeof(LanguageStrings.CSAStrings))]
@@ -33,6 +36,9 @@ namespace CSAConnectionDesign.Loads {
             public double Axial { get { return m_axial; } }
 
             public double InPlaneMoment { get { return m_inPlaneMoment; } }
+            public double ColumnAxial { get { return m_columnAxial; } }
+            public double ColumnM22 { get { return m_columnM22; } }
+            public double ColumnM33 { get { return m_columnM33; } }
         }
 
         private readonly Load[] m_loads;
@@ -59,7 +65,15 @@ namespace CSAConnectionDesign.Loads {
         }
 
         public void Assign(int index, string description, double shear, double axial, double moment) {
-            m_loads[index] = new Load(description, shear, axial, moment);
+            Assign(index, description, shear, axial, moment, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// A single plate on a column also carries the column's axial force and moments, which the
+        /// support checks read.
+        /// </summary>
+        public void Assign(int index, string description, double shear, double axial, double moment, double columnAxial, double columnM22, double columnM33) {
+            m_loads[index] = new Load(description, shear, axial, moment, columnAxial, columnM22, columnM33);
         }
 
         public int Count { get { return m_loadsCursor.Count; } }
@@ -74,9 +88,9 @@ namespace CSAConnectionDesign.Loads {
         public double AxialCompression() { return GetCompression(Axial()); }
         public double MaxAxialCompression() { CalculateMaxAxial(); return m_maxAxialCompression.Value; }
         public double MaxAxialTension() { CalculateMaxAxial(); return m_maxAxialTension.Value; }
-        public double ColumnAxial() { return 0; }
-        public double ColumnM22() { return 0; }
-        public double ColumnM33() { return 0; }
+        public double ColumnAxial() { return m_loads[m_loadsCursor.Current].ColumnAxial; }
+        public double ColumnM22() { return m_loads[m_loadsCursor.Current].ColumnM22; }
+        public double ColumnM33() { return m_loads[m_loadsCursor.Current].ColumnM33; }
         public bool HasMoment { get; set; }
         public IDataTable DataTable { get { return new StructArrayDataTable<Load>(m_loads); } }
     }

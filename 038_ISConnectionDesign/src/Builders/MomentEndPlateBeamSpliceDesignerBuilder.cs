@@ -108,7 +108,7 @@ namespace ISConnectionDesign.Builders
         BeamInfo CreateBeamDesignInfo()
         {
             // The flange position is always top and bottom, whatever the joint's own setting.
-            return new BeamInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.SlopeAngle, BuiltUpIFlangePosition.TopAndBottomFlange);
+            return new BeamInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.SlopeAngle, BuiltUpIFlangePosition.TopFlange);
         }
 
         public MomentEndPlateBeamSpliceDesignerBuilder(BEPlateBeamSpliceJoint joint, DesignCodeIS designCode, SupportBeamDesignLoadsMomentConnectionsIS loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignParametersIS designParameters)

@@ -10,10 +10,6 @@ using ConnectionDesignFramework.Registry;
 
 namespace ISConnectionDesign.Connections
 {
-    [Connection("Bentley.IS.GPlateCBB", "GP", "GPlateCBB_IS.html", "{E2D45A37-5F27-46BC-93FC-69761C3AA27C}")]
-    [ISConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(IModelJointColumnBeamBrace), typeof(IModelJointDesignIS))]
-    [Design(typeof(GussetBeamBracesJointDXF), typeof(DesignParametersIS))]
     public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
     {
         /// <summary>

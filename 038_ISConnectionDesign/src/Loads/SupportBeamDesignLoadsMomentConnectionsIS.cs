@@ -8,7 +8,7 @@ using SteelFrameConnectionElements.Loads;
 
 namespace ISConnectionDesign.Loads
 {
-    public class SupportBeamDesignLoadsMomentConnectionsIS : IDesignLoads
+    public class SupportBeamDesignLoadsMomentConnectionsIS : IDesignLoads, SteelFrameConnectionElements.Design.BoltedEndPlate.ILoad
     {
         private readonly Load[] mLoads;
         private readonly ILoadsCursor mLoadsCursor;

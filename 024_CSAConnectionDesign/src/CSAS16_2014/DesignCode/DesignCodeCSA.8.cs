@@ -995,8 +995,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         public double HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes shape, double E, double F_y)
         {
             if (shape == SectionShapes.HSS_CALVALIN)
-                return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioCHS.Calc(E, F_y);
-            return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioRHS.Calc(E, F_y);
+                return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioCHS.Calc(F_y);
+            return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioRHS.Calc(F_y);
         }
 
         /// <summary>

@@ -28,9 +28,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         /// The flange, web and whole-brace load maps start empty and only receive entries for
         /// braces that exist.
         /// </summary>
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsIS> m_flangeLoads = new EnumDictionary<BracePosition, AxialDesignLoadsIS>(MissingValueOption.Nothing);
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsIS> m_webLoads = new EnumDictionary<BracePosition, AxialDesignLoadsIS>(MissingValueOption.Nothing);
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsIS> m_bracesLoads = new EnumDictionary<BracePosition, AxialDesignLoadsIS>(MissingValueOption.Nothing);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsIS> m_flangeLoads = new EnumDictionary<BracePosition, AxialDesignLoadsIS>(MissingValueOption.ReturnDefaultValue);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsIS> m_webLoads = new EnumDictionary<BracePosition, AxialDesignLoadsIS>(MissingValueOption.ReturnDefaultValue);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsIS> m_bracesLoads = new EnumDictionary<BracePosition, AxialDesignLoadsIS>(MissingValueOption.ReturnDefaultValue);
         #endregion
 
         #region Constructors

@@ -182,7 +182,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return connector.BeamSectionTw;
                     }
@@ -236,7 +236,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return connector.BeamSectionTf;
                     }
@@ -346,7 +346,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return connector.BeamSectionD;
                     }
@@ -710,7 +710,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return connector.BeamSectionD;
                     }
@@ -752,7 +752,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 // For this shape the width spans both flanges plus the support plate between them.
                 // For example, bf 75 and tp 10 give 2*75+10 = 160.
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
                     }
@@ -775,7 +775,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return connector.BeamPlate.Section.tw;
                     }
@@ -837,7 +837,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return connector.BeamPlate.Section.d;
                     }
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         return connector.BeamSectionBf;
                     }
@@ -873,7 +873,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
                     }
                 case SectionShapes.Rectangular:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.ROUND_BAR:
                 case SectionShapes.HSS_CALVALIN:
@@ -994,7 +994,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                 case SectionShapes.Rectangular:
                 case SectionShapes.ROUND_BAR:
                     return false;
@@ -1069,7 +1069,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.DoubleCShape:
                     {
                         // Removes 1.5 flange thicknesses from the depth. For example, D 200 and tf
                         // 10 give 185.

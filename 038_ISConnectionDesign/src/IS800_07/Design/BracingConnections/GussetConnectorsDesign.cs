@@ -710,6 +710,66 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
         #endregion
 
+        /// <summary>
+        /// A clip angle connector of the gusset is designed as the part's double angle cleats: bolted
+        /// or welded on each leg as the connector says, with its sizes copied back after optimization.
+        /// </summary>
+        protected override object CreateClipAngleReport(ConnectorPosition Index, TClipAngleConnector Connector)
+        {
+            var design = new DoubleAngleCleats.DoubleAngleCleatsDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsIS, m_designer, m_optimizer, m_designCode,
+                CreateClipAngleDesignInfo(Index, Connector), CreateClipAngleBeamDesignInfo(Index, Connector), CreateClipAngleSupportDesignInfo(Index, Connector),
+                CreateBeamBoltDesignInfo(Connector), CreateSupportBoltDesignInfo(Connector),
+                CreateCopedDesignInfo(Connector.BeamPlate.CopedDc1, Connector.BeamPlate.CopedCt, Connector.BeamPlate.CopedDc2, Connector.BeamPlate.CopedCb),
+                Connector.SupportPositionType, CreateOptimizableParametersDesignInfo(Connector), GetClipAngleConnectorLimits(Connector),
+                Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam, Connector.Location);
+
+            if (Connector.BeamConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltBeam(CreateBeamBoltDesignInfo(Connector), Connector.AngleBeamNrow, Connector.AngleBeamNcol);
+            else
+                design.AssignWeldBeam(CreateBeamWeldInfo(Connector), Connector.BeamWeldSize);
+
+            if (Connector.SupportConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltSupport(CreateSupportBoltDesignInfo(Connector), Connector.AngleSupportNrow, Connector.AngleSupportNcol);
+            else
+                design.AssignWeldSupport(CreateSupportWeldInfo(Connector), Connector.SupportWeldSize);
+
+            design.AfterOptimization = () =>
+            {
+                Connector.AngleBeam.Section = design.AngleSection;
+                Connector.AngleBeamNrow = design.BeamBoltsRows;
+                Connector.AngleSupportNrow = design.SupportBoltsRows;
+                Connector.BeamWeldSize = design.BeamWeldSize;
+                Connector.SupportWeldSize = design.SupportWeldSize;
+            };
+
+            return design;
+        }
+
+        /// <summary>
+        /// A single plate connector of the gusset is designed as the part's web side plate, with its
+        /// plate thickness, bolts and weld copied back after optimization.
+        /// </summary>
+        protected override object CreateSinglePlateReport(ConnectorPosition Index, TSinglePlateConnector Connector)
+        {
+            var design = new WebSidePlate.WebSidePlateDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsIS, m_designer, m_optimizer, m_designCode,
+                CreateWebSidePlateInfo(Index, Connector), CreateWebSidePlateBoltsInfo(Connector), CreateWebSidePlateBeamInfo(Index, Connector),
+                CreateWebSidePlateSupportInfo(Connector), CreateWebSidePlateWeldsInfo(Connector),
+                CreateCopedDesignInfo(Connector.BeamPlate.CopedDc1, Connector.BeamPlate.CopedCt, Connector.BeamPlate.CopedDc2, Connector.BeamPlate.CopedCb),
+                CreateWebSidePlateOptimizableParametersInfo(Connector), CreateWebSidePlateLimits(Connector), Connector.SupportPositionType,
+                Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam,
+                m_designParameters.ConsiderSlipResistanceAtBeam, Connector.IsBeamEndInsideSupport, Connector.Location);
+
+            design.AfterOptimization += () =>
+            {
+                Connector.ShearPlateTp = design.PlateThickness;
+                Connector.ShearPlatencol = design.BoltsColumns;
+                Connector.ShearPlatenrow = design.BoltsRows;
+                Connector.ShearPlateWeldSize = design.WeldSize;
+            };
+
+            return design;
+        }
+
         protected override object CreateDirectlyWeldedPlateReport(ConnectorPosition Index, TDirectlyWeldedPlateConnector Connector, TBrace Brace)
         {
             DirectlyWeldedPlate.DirectlyWeldedPlateDesign directlyWelded =

@@ -26,8 +26,8 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         /// end plates use the separate dictionary below, so each position has an entry in at most
         /// one of the two.
         /// </summary>
-        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.Ignore);
-        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.Ignore);
+        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
+        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
         private readonly ConnectionDesigner m_designer;
         private readonly SteelFrameConnectionOptimizer m_optimizer;
   

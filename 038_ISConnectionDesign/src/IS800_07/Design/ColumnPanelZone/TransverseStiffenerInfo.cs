@@ -46,6 +46,11 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         private readonly double m_s;
         private readonly WeldTypeDraw m_weldType;
 
+        public static implicit operator SteelFrameConnectionElements.Design.BoltedEndPlate.TransverseStiffenerInfo(TransverseStiffenerInfo stiffener)
+        {
+            return new SteelFrameConnectionElements.Design.BoltedEndPlate.TransverseStiffenerInfo(stiffener.m_thickness, stiffener.m_length, stiffener.m_s);
+        }
+
         public TransverseStiffenerLocation Location => m_location;
 
         public bool IsFullDepth => m_isFullDepth;

@@ -18,7 +18,6 @@ using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.LanguageStrings;
 using Gusset = ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate.GussetDWPlateDesignInfo;
 using Member = ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate.MemberDesignInfo;
-using ISConnectionDesign.Framework;
 using LanguageReport = ISConnectionDesign.LanguageStrings.LanguageReport;
 
 namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate

@@ -15,6 +15,10 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelConnectionElements.Optimization;
 using ISConnectionDesign.IS800_07.Design.ColumnPanelZone;
+using BoltedEndPlateDesignRows = SteelFrameConnectionElements.Design.BoltedEndPlate.BoltedEndPlateDesignRows;
+using BoltedEndPlateRowInfo = SteelFrameConnectionElements.Design.BoltedEndPlate.BoltedEndPlateRowInfo;
+using BeamDesignRowsInfo = SteelFrameConnectionElements.Design.BoltedEndPlate.BeamDesignRowsInfo;
+using BoltsRowsInfo = SteelFrameConnectionElements.Design.BoltedEndPlate.BoltsRowsInfo;
 
 namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
 {
@@ -138,7 +142,8 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
                 m_geometry.BeamsfBottom,
                 m_geometry.Beamsw,
                 m_geometry.ExternalBoltsTop,
-                m_geometry.InternalBoltsTop);
+                m_geometry.InternalBoltsTop,
+                null);
 
             return new BoltedEndPlateRowInfo(
                 m_column,
@@ -153,7 +158,8 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
                 m_geometry.BeamsfBottom,
                 m_geometry.Beamsw,
                 m_geometry.ExternalBoltsTop,
-                m_geometry.InternalBoltsTop);
+                m_geometry.InternalBoltsTop,
+                null);
         }
 
         private BeamDesignRowsInfo CreatePositiveBeamRowsInfo()
@@ -263,7 +269,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
         {
             if (m_negativeMoment == null)
             {
-                m_negativeMoment = new BoltedEndPlateDesignRows(m_loads, m_designer, m_designCode, m_location, CreateNegativeBoltedEndPlateRowInfo(), CreateNegativeBeamRowsInfo());
+                m_negativeMoment = new BoltedEndPlateDesignRows(EndPlateRowsLanguageReport.Instance, m_loads, m_designer, m_designCode, m_location, CreateNegativeBoltedEndPlateRowInfo(), CreateNegativeBeamRowsInfo());
                 if (m_geometry.IsBeamHaunched)
                     m_negativeMoment.AssignHaunch(m_geometry.HaunchInfo, m_geometry.InnerHaunchBolts, m_geometry.OuterHaunchBolts);
                 if (m_geometry.EndPlateHasBottomGusset)
@@ -292,7 +298,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
         {
             if (m_positiveMoment == null)
             {
-                m_positiveMoment = new BoltedEndPlateDesignRows(m_loads, m_designer, m_designCode, m_location, CreatePositiveBoltedEndPlateRowInfo(), CreatePositiveBeamRowsInfo());
+                m_positiveMoment = new BoltedEndPlateDesignRows(EndPlateRowsLanguageReport.Instance, m_loads, m_designer, m_designCode, m_location, CreatePositiveBoltedEndPlateRowInfo(), CreatePositiveBeamRowsInfo());
                 if (m_geometry.IsBeamHaunched)
                     m_positiveMoment.AssignHaunch(m_geometry.HaunchInfo, m_geometry.InnerHaunchBolts, m_geometry.OuterHaunchBolts);
                 if (m_geometry.EndPlateHasTopGusset)
@@ -503,12 +509,10 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
         private BoltsRowsInfo? GetNegativeIntermediateTensionBolts()
         {
             if (m_geometry.IsBeamHaunched)
-                return new BoltsRowsInfo()
-                {
-                    Count = m_geometry.InternalBoltsBottom.Count,
-                    SpacingRow1 = m_geometry.InternalBoltsBottom.SpacingRow1 + (m_beam.tfBottom / MathEx.CosDeg(m_beam.SlopeAngle)),
-                    Spacing = m_geometry.InternalBoltsBottom.Spacing
-                };
+                return new BoltsRowsInfo(
+                    m_geometry.InternalBoltsBottom.Count,
+                    m_geometry.InternalBoltsBottom.SpacingRow1 + (m_beam.tfBottom / MathEx.CosDeg(m_beam.SlopeAngle)),
+                    m_geometry.InternalBoltsBottom.Spacing);
             return null;
         }
 

@@ -35,6 +35,11 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
             m_sectionI = sectionInfo;
         }
 
+        public static implicit operator SteelFrameConnectionElements.Design.BoltedEndPlate.BeamDesignInfo(BeamInfo beam)
+        {
+            return new SteelFrameConnectionElements.Design.BoltedEndPlate.BeamDesignInfo(beam.m_sectionI, beam.m_material, beam.m_slopeAngle);
+        }
+
         #region Section Geometry Properties
         public SectionShapes Shape { get { return m_sectionI.Shape; } }
         public double Depth { get { return m_sectionI.d; } }

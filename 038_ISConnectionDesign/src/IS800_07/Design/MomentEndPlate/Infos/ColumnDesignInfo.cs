@@ -16,6 +16,8 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
         private readonly HoleTypes m_holeType;
         private readonly SlotDirection m_slotDirection;
         private readonly ConnectorPosition m_connectorPosition;
+        private readonly Section m_section;
+        private readonly BuiltUpIFlangePosition m_flangePosition;
 
         /// <summary>
         /// The connector position fixes the orientation of every flange-dependent getter below and
@@ -30,6 +32,18 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
             m_slotDirection = vertSlot;
             m_sectionI = new SectionIInfo(section, flangePosition);
             m_connectorPosition = connectorPosition;
+            m_section = section;
+            m_flangePosition = flangePosition;
+        }
+
+        /// <summary>
+        /// The steel elements' bolted end plate rows read the same column; this code has no column
+        /// end case, so the column runs on past the joint.
+        /// </summary>
+        public static implicit operator SteelFrameConnectionElements.Design.BoltedEndPlate.ColumnDesignInfo(ColumnDesignInfo column)
+        {
+            return new SteelFrameConnectionElements.Design.BoltedEndPlate.ColumnDesignInfo(column.m_section, column.m_material, column.m_holeType, column.m_slotDirection,
+                column.m_flangePosition, column.m_connectorPosition, false);
         }
 
         #region Section Geometry Properties

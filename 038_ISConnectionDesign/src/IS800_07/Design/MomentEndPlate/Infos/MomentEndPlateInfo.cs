@@ -239,6 +239,11 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
         }
 
         public int Count { get { return m_count; } set { m_count = value; } }
+
+        public static implicit operator SteelFrameConnectionElements.Design.BoltedEndPlate.BoltsRowsInfo(BoltsRowsInfo bolts)
+        {
+            return new SteelFrameConnectionElements.Design.BoltedEndPlate.BoltsRowsInfo(bolts.m_count, bolts.m_spacingRow1, bolts.m_spacing);
+        }
         public double SpacingRow1 { get { return m_spacingRow1; } }
         public double Spacing { get { return m_spacing; } }
 
@@ -281,6 +286,12 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
             }
         }
         public double SectionTw { get { return m_section.tw; } }
+
+        public static implicit operator SteelFrameConnectionElements.Design.BoltedEndPlate.HaunchInfo(HaunchInfo haunch)
+        {
+            return new SteelFrameConnectionElements.Design.BoltedEndPlate.HaunchInfo(haunch.m_section, haunch.m_material, haunch.m_initialDepth, haunch.m_finalDepth,
+                haunch.m_memberLength, haunch.m_slopeAngle);
+        }
         public double SectionBf
         {
             get
