@@ -62,7 +62,8 @@ namespace ConnectionDesignFramework.Design
         E0721,
         Undefined,
         PotentialContractualIssue,
-        UpdateRequired
+        UpdateRequired,
+        Detailing
     }
 
     /// <summary>

@@ -1481,7 +1481,8 @@ namespace SteelFrameConnectionElements
         Ende,
         LongitudinalArc,
         Welded,
-        TopSideBottom
+        TopSideBottom,
+        Type7
     }
     public enum FilletWeldGroupType
     {
@@ -1575,6 +1576,7 @@ namespace SteelFrameConnectionElements
         TwoColumns,
         OneColumn,
         TwoBoltsPerRowStaggered,
+        StageredWeb
     }
 
     public enum FlangeSpliceBoltConfiguration
