@@ -18,11 +18,13 @@ namespace ConnectionDesignHost
         {
             { "Steel", DataBaseElementType.Material }, { "Concrete", DataBaseElementType.Material }, { "SectionI", DataBaseElementType.Section },
             { "SectionL", DataBaseElementType.Section }, { "SectionHSSRect", DataBaseElementType.Section },
-            { "Bolt", DataBaseElementType.Bolt }, { "Weld", DataBaseElementType.Weld },
+            { "SectionT", DataBaseElementType.Section }, { "SectionC", DataBaseElementType.Section },
+            { "Bolt", DataBaseElementType.Bolt }, { "Weld", DataBaseElementType.Weld }, { "Anchor", DataBaseElementType.Anchor },
         };
         static readonly Dictionary<string, SectionShapes> Shapes = new Dictionary<string, SectionShapes>
         {
             { "SectionI", SectionShapes.I }, { "SectionL", SectionShapes.L }, { "SectionHSSRect", SectionShapes.HSS_RECT },
+            { "SectionT", SectionShapes.T }, { "SectionC", SectionShapes.C },
         };
 
         readonly Dictionary<string, List<string[]>> mTables = new Dictionary<string, List<string[]>>();
@@ -69,6 +71,7 @@ namespace ConnectionDesignHost
                         case DataBaseElementType.Section: Database.AddSection(db, tb, id, record[1], Shapes[table.Key]); break;
                         case DataBaseElementType.Bolt: Database.AddBolt(db, tb, id, record[1]); break;
                         case DataBaseElementType.Weld: Database.AddWeld(db, tb, id, record[1]); break;
+                        case DataBaseElementType.Anchor: Database.AddAnchor(db, tb, id, record[1]); break;
                     }
                 }
             }
@@ -148,18 +151,35 @@ namespace ConnectionDesignHost
             Fexx = V(Record("Weld", Name), 2);
         }
 
-        // The catalogue holds no concrete, T, round, channel, round-bar or anchor records: the
-        // framework asks for them only for connections whose members use such a record.
         public void GetMaterialConcrete(int ID, string Name, out double Fc, out double E)
         {
             string[] r = Record("Concrete", Name);
             Fc = V(r, 2); E = V(r, 3);
         }
-        public void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf, out double k, out double k1) { throw NotInCatalogue(Name); }
-        public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t) { throw NotInCatalogue(Name); }
-        public void GetSectionC(int ID, string Name, out double d, out double tw, out double bf, out double tf, out double k) { throw NotInCatalogue(Name); }
+
+        public void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf, out double k, out double k1)
+        {
+            string[] r = Record("SectionT", Name);
+            D = V(r, 10); Tw = V(r, 11); Bf = V(r, 12); Tf = V(r, 13); k = V(r, 14); k1 = V(r, 15);
+        }
+
+        public void GetSectionC(int ID, string Name, out double d, out double tw, out double bf, out double tf, out double k)
+        {
+            string[] r = Record("SectionC", Name);
+            d = V(r, 10); tw = V(r, 11); bf = V(r, 12); tf = V(r, 13); k = V(r, 14);
+        }
+
         public void GetAnchor(int ID, string Name, out double Diameter, out double Area, out double ThreadsNumber, out double SquareBearingArea, out double HexBearingArea,
-            out double HeavySquareBearingArea, out double HeavyHexBearingArea, out double PitchofThread) { throw NotInCatalogue(Name); }
+            out double HeavySquareBearingArea, out double HeavyHexBearingArea, out double PitchofThread)
+        {
+            string[] r = Record("Anchor", Name);
+            Diameter = V(r, 2); Area = V(r, 3); ThreadsNumber = V(r, 4); SquareBearingArea = V(r, 5); HexBearingArea = V(r, 6);
+            HeavySquareBearingArea = V(r, 7); HeavyHexBearingArea = V(r, 8); PitchofThread = V(r, 9);
+        }
+
+        // The catalogue holds no round tube or round-bar records: the framework asks for them only
+        // for connections whose members use such a section.
+        public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t) { throw NotInCatalogue(Name); }
         public void GetSectionRoundBar(int ID, string Name, out double D) { throw NotInCatalogue(Name); }
 
         static Exception NotInCatalogue(string Name) { return new KeyNotFoundException(Name + " is not in the catalogue"); }

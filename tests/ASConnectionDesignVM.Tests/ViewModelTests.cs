@@ -106,8 +106,7 @@ namespace ASConnectionDesignVM.Tests
             return Connections.New(ConnectionType.GetCustomAttribute<ConnectionAttribute>().ClassName);
         }
 
-        // Every class the component registers but BasePlate, whose defaults name the catalogue's
-        // default channel section: the start's catalogue holds none, so it cannot be created here.
+        // Every class the component registers.
         public static IEnumerable<object[]> Registered()
         {
             foreach (var types in new[]
@@ -124,7 +123,7 @@ namespace ASConnectionDesignVM.Tests
                 new[] { typeof(DirectlyWeldedColumnSplice), typeof(DirectlyWeldedColumnSplice_VM) }, new[] { typeof(WeldedBeamColumnBCF), typeof(WeldedBeamColumnBCF_VM) },
                 new[] { typeof(EndPlateCS), typeof(EndPlateCS_VM) }, new[] { typeof(EndPlateBS), typeof(EndPlateBS_VM) },
                 new[] { typeof(TubularMitredKneeBCW), typeof(TubularMitredKneeBCW_VM) }, new[] { typeof(TubularChordBranches), typeof(TubularChordBranches_VM) },
-                new[] { typeof(CapPlateCC), typeof(CapPlateCC_VM) },
+                new[] { typeof(CapPlateCC), typeof(CapPlateCC_VM) }, new[] { typeof(BasePlate), typeof(BasePlate_VM) },
             })
                 yield return types;
         }
