@@ -529,7 +529,8 @@ namespace ConnectionDesignFramework.Database
         UC,
         TieRod,
         L_2_3,
-        L_3_2
+        L_3_2,
+        SupportRolled
     }
 
     [ComVisible(true)]

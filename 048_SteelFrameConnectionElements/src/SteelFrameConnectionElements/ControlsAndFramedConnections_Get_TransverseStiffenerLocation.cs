@@ -13,6 +13,10 @@ namespace SteelFrameConnectionElements
         Compression,
         LeftColumnFlange,
         RightColumnFlange,
+        Flange,
+        Web,
+        Twice,
+        FlangeDouble
  };
     /// <summary>
     /// The first members are imperial bar numbers and the members ending in mm are metric sizes.

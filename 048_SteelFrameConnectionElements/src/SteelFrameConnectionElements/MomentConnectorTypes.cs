@@ -68,6 +68,8 @@ namespace SteelFrameConnectionElements
         ALL,
         BoltedEndPlate,
         BoltedFlangePlate,
-        FullDepthEndPlate
+        FullDepthEndPlate,
+        BottomFlangePlate,
+        BottomFlangeCleat
     }
 }

@@ -1691,7 +1691,9 @@ namespace SteelFrameConnectionElements
         @long,
         Before = 39,
         Both = 40,
-        Centered = 41
+        Centered = 41,
+        FlangeOutwards = 42,
+        FlangeInwards = 43
     }
     public enum MEPBoltConfiguration
     {

@@ -32,6 +32,12 @@ namespace SteelFrameConnectionElements
         Both,
         In,
         LeftClear,
-        InternalBoth
+        InternalBoth,
+        LEFT_PANEL,
+        CENTER_PANEL,
+        RIGHT_PANEL,
+        LEFT_AND_CENTER_PANEL,
+        RIGHT_AND_CENTER_PANEL,
+        LEFT_AND_RIGHT_PANEL
     }
 }

@@ -24,6 +24,8 @@ namespace SteelFrameConnectionElements
         DoublerSingleStiffener,
         DoublerDoubleStiffeners,
         BePlate,
-        US_WDS
+        US_WDS,
+        D_STIFFENERS,
+        X_STIFFENERS
  };
 }

@@ -61,7 +61,9 @@ namespace SteelFrameConnectionElements
         FWithEndRadius = 56,
         NotNecessary = 57,
         Start = 58,
-        WeldFilletInterior_WebDoubler_WeakAxis = 59
+        WeldFilletInterior_WebDoubler_WeakAxis = 59,
+        Shop = 60,
+        Field = 61
 }
 
 }
