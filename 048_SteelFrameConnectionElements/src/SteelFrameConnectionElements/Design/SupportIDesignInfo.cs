@@ -93,6 +93,7 @@ namespace SteelFrameConnectionElements.Design
           case ConnectorPosition.UpperLeftColumn:
           case ConnectorPosition.LowerLeftColumn:
           case ConnectorPosition.LeftColumn:
+          case ConnectorPosition.Vertical:
             return GetSectionInfo().bfTop;
 
           case ConnectorPosition.UpperRightBeam:
@@ -129,6 +130,7 @@ namespace SteelFrameConnectionElements.Design
           case ConnectorPosition.UpperLeftColumn:
           case ConnectorPosition.LowerLeftColumn:
           case ConnectorPosition.LeftColumn:
+          case ConnectorPosition.Vertical:
             return GetSectionInfo().bfBot;
 
           // For beam connectors bfBot returns the same flange as bfTop: upper positions give the
@@ -165,6 +167,7 @@ namespace SteelFrameConnectionElements.Design
           case ConnectorPosition.UpperLeftColumn:
           case ConnectorPosition.LowerLeftColumn:
           case ConnectorPosition.LeftColumn:
+          case ConnectorPosition.Vertical:
             return GetSectionInfo().tfTop;
 
           // For beam connectors tfTop and tfBot return the same value, chosen by upper or lower
@@ -201,6 +204,7 @@ namespace SteelFrameConnectionElements.Design
           case ConnectorPosition.UpperLeftColumn:
           case ConnectorPosition.LowerLeftColumn:
           case ConnectorPosition.LeftColumn:
+          case ConnectorPosition.Vertical:
             return GetSectionInfo().tfBot;
 
           case ConnectorPosition.UpperRightBeam:
@@ -235,6 +239,7 @@ namespace SteelFrameConnectionElements.Design
           case ConnectorPosition.UpperLeftColumn:
           case ConnectorPosition.LowerLeftColumn:
           case ConnectorPosition.LeftColumn:
+          case ConnectorPosition.Vertical:
             return GetSectionInfo().kTop;
 
           // For beam connectors kTop and kBot return the same value, chosen by upper or lower
@@ -271,6 +276,7 @@ namespace SteelFrameConnectionElements.Design
           case ConnectorPosition.UpperLeftColumn:
           case ConnectorPosition.LowerLeftColumn:
           case ConnectorPosition.LeftColumn:
+          case ConnectorPosition.Vertical:
             return GetSectionInfo().kBot;
 
           case ConnectorPosition.UpperRightBeam:
