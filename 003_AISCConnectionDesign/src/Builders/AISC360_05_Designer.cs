@@ -450,7 +450,7 @@ namespace AISCConnectionDesign.Builders
       // The design loads are not checked for null here, unlike the other splice methods.
       AISC360_05_DesignObjects designObjects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
       SinglePlateDesignBuilderBeamSplice singlePlateDesignBuilderBeamSplice = new SinglePlateDesignBuilderBeamSplice(joint, designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode,
-          designParameters, supportNormalForceTension: 0);
+          designParameters, location: 0);
 
       return singlePlateDesignBuilderBeamSplice.CreateDesigner();
     }
@@ -465,7 +465,7 @@ namespace AISCConnectionDesign.Builders
 
       AISC360_05_DesignObjects designObjects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
       SinglePlateDesignBuilderColumnSplice singlePlateDesignBuilderColumnSplice = new SinglePlateDesignBuilderColumnSplice(joint, designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode,
-          designParameters, supportNormalForceTension: 0);
+          designParameters, location: 0);
 
       return singlePlateDesignBuilderColumnSplice.CreateDesigner();
     }
@@ -829,7 +829,7 @@ namespace AISCConnectionDesign.Builders
     public IDesign DesignBoltsGroup(DesignConfiguration configuration, BoltGroupLoad loads, BoltGroupJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
-        seismicProvisions: false, (loadIndex) => DesignLoadType.Static);
+        considerSeismicProvisions: false, (loadIndex) => DesignLoadType.Static);
 
       AISC360_05_DesignObjects aisc360Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
 
@@ -867,7 +867,7 @@ namespace AISCConnectionDesign.Builders
     public IDesign DesignWeldGroup(DesignConfiguration configuration, WeldGroupLoad loads, WeldGroupJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
-        seismicProvisions: false, (loadIndex) => DesignLoadType.Static);
+        considerSeismicProvisions: false, (loadIndex) => DesignLoadType.Static);
 
       AISC360_05_DesignObjects aisc360Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
 
@@ -894,7 +894,7 @@ namespace AISCConnectionDesign.Builders
     public IDesign DesignHSSMitredKnee(DesignConfiguration configuration, LoadsHSSMitredKnee loads, HSSMitredKneeJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
-        seismicProvisions: false, (loadIndex) => DesignLoadType.Static);
+        considerSeismicProvisions: false, (loadIndex) => DesignLoadType.Static);
 
       // There is continuity only when the beam is turned 90 degrees, and weak-axis bending applies
       // only when the column position is an I-joint.
@@ -938,7 +938,7 @@ namespace AISCConnectionDesign.Builders
     public IDesign DesignTrussGussetChordBranches(DesignConfiguration configuration, LoadsTGB loads, TrussGussetBranchesJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
-        seismicProvisions: false, (loadIndex) => DesignLoadType.Static);
+        considerSeismicProvisions: false, (loadIndex) => DesignLoadType.Static);
 
       AISC360_05_DesignObjects aisc360Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
 
@@ -948,7 +948,7 @@ namespace AISCConnectionDesign.Builders
       AISCLoadConversor.FillLoadsTrussGussetChordBranches(loadsCursor, loads, allDesignLoads);
 
       TrussGussetChordBranchesBuilder trussGussetBranchesBuilder = new TrussGussetChordBranchesBuilder(aisc360Objects.Designer, aisc360Objects.Optimizer, allDesignLoads,
-           joint, aisc360Objects.DesignCode, designParameters, supportNormalForceTension: 0);
+           joint, aisc360Objects.DesignCode, designParameters, location: 0);
 
       return trussGussetBranchesBuilder.CreateDesigner();
     }

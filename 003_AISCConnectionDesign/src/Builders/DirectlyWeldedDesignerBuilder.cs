@@ -197,7 +197,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         public DWDesignAISC CreateBCFDesign()
         {
-            if (m_designParameters.SeismicProvisions && (m_designParameters.FramingSystem != SeismicAISC.Ordinary))
+            if (m_designParameters.SeismicProvisions && (m_designParameters.FramingSystem != MomentFrameType.OMF))
             { 
                 AISC341.Design.TDWDesignAISCSeismic TDWdesign = new AISC341.Design.TDWDesignAISCSeismic(m_seismicLoads, m_designer, m_optimizer, m_designCodeAISCSeismic,
                                                                                                         m_designParameters, m_joint.SupportPositionType, 

@@ -51,7 +51,7 @@ namespace AISCConnectionDesign.Builders
         {
             DWDesignAISC design = new DWDesignAISC(m_loads, m_designer, m_optimizer, m_designCodeAISC, m_designParameters,
                 m_joint.SupportPositionType, CreateBeamDWDesignInfo(), CreateSupportDesignInfo(),
-                GetConnectorLimits(), m_joint.CheckMembersCompatibility, m_joint.CheckConnectorFitInBeam);
+                GetConnectorLimits(), m_joint.CheckMembersCompatibility, m_joint.CheckConnectorFitInBeam, 0);
 
             //Create Designers
             RBeamIInfo beamInfo = CreateBeamMemberInfo();

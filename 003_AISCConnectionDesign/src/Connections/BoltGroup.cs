@@ -82,7 +82,7 @@ namespace AISCConnectionDesign.Connections
       // The default bolt and materials come from the database. mDatabase must therefore be
       // assigned before this method runs, which the constructor does.
       Bolt = mDatabase.Bolts.Default.Name;
-      ArrangementType = ArrangementType.Regular;
+      ArrangementType = ArrangementType.Matrix;
       // The default 2 columns by 3 rows gives 6 bolts. This passes the two-bolt minimum and makes
       // the staggered option (ID 17) active.
       Ncol = 2;
@@ -405,22 +405,22 @@ namespace AISCConnectionDesign.Connections
       // ID 10, the explicit bolt coordinates, applies only to staggered arrangements. PelriMex 11 to
       // 14, the grid counts and spacings, apply only to regular ones. EqualData and AcquireData
       // ignore fields that are inactive here.
-      if (ID == 10) return ArrangementType == ArrangementType.Staggered;
-      if (ID == 11) return ArrangementType == ArrangementType.Regular;
-      if (ID == 12) return ArrangementType == ArrangementType.Regular;
-      if (ID == 13) return ArrangementType == ArrangementType.Regular;
-      if (ID == 14) return ArrangementType == ArrangementType.Regular;
+      if (ID == 10) return ArrangementType == ArrangementType.Custom;
+      if (ID == 11) return ArrangementType == ArrangementType.Matrix;
+      if (ID == 12) return ArrangementType == ArrangementType.Matrix;
+      if (ID == 13) return ArrangementType == ArrangementType.Matrix;
+      if (ID == 14) return ArrangementType == ArrangementType.Matrix;
       // The staggered option needs a regular grid with more than one column and more than two
       // rows. The default 2 x 3 grid qualifies; a 2 x 2 grid does not.
-      if (ID == 17) return ArrangementType == ArrangementType.Regular && Ncol > 1 && Nrow > 2;
+      if (ID == 17) return ArrangementType == ArrangementType.Matrix && Ncol > 1 && Nrow > 2;
       // The slot direction matters only for short or long slotted holes. For STD holes it is
       // inactive, so it is neither compared nor acquired.
       if (ID == 22) return HoleType1 == HoleTypes.ShortSlot || HoleType1 == HoleTypes.LongSlot;
       if (ID == 26) return HoleType2 == HoleTypes.ShortSlot || HoleType2 == HoleTypes.LongSlot;
-      if (ID == 28) return ArrangementType == ArrangementType.Regular;
-      if (ID == 29) return ArrangementType == ArrangementType.Regular;
-      if (ID == 30) return ArrangementType == ArrangementType.Regular;
-      if (ID == 31) return ArrangementType == ArrangementType.Regular;
+      if (ID == 28) return ArrangementType == ArrangementType.Matrix;
+      if (ID == 29) return ArrangementType == ArrangementType.Matrix;
+      if (ID == 30) return ArrangementType == ArrangementType.Matrix;
+      if (ID == 31) return ArrangementType == ArrangementType.Matrix;
 
       // Any ID not listed above takes its active state from the base class.
       return base.IsActive(ID);

@@ -19,7 +19,8 @@ namespace AISCConnectionDesign.Connections
 {
 	[Connection("Bentley.AISC.FullyDWBeamSplice",
 				"FWBS",
-				"FWeldedBeamSplice.html")]
+				"FWeldedBeamSplice.html",
+				"")]
 	[AISCConnection("Combined",
 					"BeamSplice",
 					"Fully welded")]

@@ -891,16 +891,16 @@ namespace AISCConnectionDesign.Connections
 
             DesignCode = MDP.DesignCode;
 
-            if (MJ.Beam != (ModelEndSupportedMember)null) BeamSection = MJ.Beam.Section;
-            if (MJ.Beam != (ModelEndSupportedMember)null) BeamPlateMaterial = MJ.Beam.Material;
-            if (MJ.Beam != (ModelEndSupportedMember)null) SlopeAngle = MJ.Beam.SlopeAngle;
-            if (MJ.Beam != (ModelEndSupportedMember)null) Setback = Quantity.FromSample(MJ.Beam.SetBack, Setback);
-            if ( MJ.Beam != (ModelEndSupportedMember)null) Rotation = Func_SectionRotationAngle(MJ.Beam.RotationAngle);
+            if (MJ.Beam != (IBeam)null) BeamSection = MJ.Beam.Section;
+            if (MJ.Beam != (IBeam)null) BeamPlateMaterial = MJ.Beam.Material;
+            if (MJ.Beam != (IBeam)null) SlopeAngle = MJ.Beam.SlopeAngle;
+            if (MJ.Beam != (IBeam)null) Setback = Quantity.FromSample(MJ.Beam.SetBack, Setback);
+            if ( MJ.Beam != (IBeam)null) Rotation = Func_SectionRotationAngle(MJ.Beam.RotationAngle);
 
-            if (MJ.Column != (ModelColumnFlange)null) SupportSection = MJ.Column.Section;
-            if (MJ.Column != (ModelColumnFlange)null) SupportPlateMaterial = MJ.Column.Material;
+            if (MJ.Column != (IColumn)null) SupportSection = MJ.Column.Section;
+            if (MJ.Column != (IColumn)null) SupportPlateMaterial = MJ.Column.Material;
             // ColumnEnd is taken from the column's IsTop flag.
-            if (MJ.Column != (ModelColumnFlange)null) ColumnEnd = MJ.Column.IsTop;
+            if (MJ.Column != (IColumn)null) ColumnEnd = MJ.Column.IsTop;
         }
         
         #endregion
@@ -964,7 +964,7 @@ namespace AISCConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out Int32[] Errors)
         {
             IModelJointBeamColumnFlange MJ = ModelJoint as IModelJointBeamColumnFlange;
-            IModelJointDesignParameters MDP = ModelJoint.DesignParameters;
+            var MDP = ModelJoint.DesignParameters;
 
             List<Int32> variables = new List<int>();
 

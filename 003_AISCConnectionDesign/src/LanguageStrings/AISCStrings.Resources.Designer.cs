@@ -1210,12 +1210,6 @@ namespace AISCConnectionDesign.LanguageStrings {
             }
         }
         
-        public static string ItemList {
-            get {
-                return ResourceManager.GetString("ItemList", resourceCulture);
-            }
-        }
-        
         public static string LABEL_CAR_00000001 {
             get {
                 return ResourceManager.GetString("LABEL_CAR_00000001", resourceCulture);

@@ -68,6 +68,69 @@ namespace AISCConnectionDesign.LanguageStrings
         public const string AxID = "REPORT_GON_00000018";
 
         /// <summary>
+        /// Capacity names the designs report (the Name of ReportCapacity), numbered on from the
+        /// highest number the part's designs give ReportCapacity directly (336).
+        /// </summary>
+        public const int BeamFlexuralRupture = 337;
+        public const int BeamFlexuralYielding = 338;
+        public const int BeamLocalWebBuckling = 339;
+        public const int BeamRuptureStrengthAtWelds = 340;
+        public const int BeamShearYielding = 341;
+        public const int BlockShear = 342;
+        public const int BlockShearAtGusset = 343;
+        public const int BottomFlangeWeldStrengthLabel = 344;
+        public const int EndPlateBeamWeldCapacity = 345;
+        public const int EndPlateSupportBearingCapacity = 346;
+        public const int EndPlateSupportBlockShearRupture = 347;
+        public const int EndPlateSupportBoltCapacity = 348;
+        public const int EndPlateSupportShearRupture = 349;
+        public const int EndPlateSupportShearYielding = 350;
+        public const int EndPlateSupportWeldCapacity = 351;
+        public const int EndPlateTensionCapacityPryingAction = 352;
+        public const int ExecutionRupture = 353;
+        public const int GussetEdgeShearYielding = 354;
+        public const int GussetEdgeTensionYielding = 355;
+        public const int GussetMemberInterfaceShearYielding = 356;
+        public const int GussetMemberInterfaceTensileYielding = 357;
+        public const int GussetWeldCapacity = 358;
+        public const int HaunchFlangeCompressionBucklingLabel = 359;
+        public const int HaunchFlangeTensionYieldingLabel = 360;
+        public const int HaunchFlangeWeldStrengthLabel = 361;
+        public const int HaunchWebWeldStrengthLabel = 362;
+        public const int LoggerSupportWebStrengthDueToOutOfPlaneToTransverseLoad = 363;
+        public const int LoggerWeldCapacityDueOutOfPlaneBraceBuckling = 364;
+        public const int MemberCapacityFullPenetrationWeld = 365;
+        public const int MemberWebYielding = 366;
+        public const int MemberWeldBlockShear = 367;
+        public const int ShearFlexuralYielding = 368;
+        public const int ShearRupture = 369;
+        public const int ShearYielding = 370;
+        public const int ShearYieldingAtWeldFace = 371;
+        public const int ShearYieldingOfPlate = 372;
+        public const int SupportBearingCapacity = 373;
+        public const int SupportExecutionRupture = 374;
+        public const int SupportFlangeTensionCapacityPryingAction = 375;
+        public const int SupportRuptureStrengthAtWelds = 376;
+        public const int SupportShearYieldingOfPlate = 377;
+        public const int SupportWebCrippling = 378;
+        public const int SupportWeldStrength = 379;
+        public const int TensileYielding = 380;
+        public const int TopFlangeWeldStrengthLabel = 381;
+        public const int TotalDesignStrength = 382;
+        public const int WallTransversalLoadCapacity = 383;
+        public const int WebTransversalLoadCapacity = 384;
+        public const int WebTransverseShearLabel = 385;
+        public const int WebWeldShearCapacityLabel = 386;
+        public const int WebWeldTensionYieldCapacityLabel = 387;
+        public const int WeldSideShearForceDevelopedByBrace = 388;
+        public const int WeldSideShearForceDevelopedByGusset = 389;
+        public const int WeldStrength = 390;
+        /// <summary>
+        /// Warning id of the end plate's bolt gauge on the support, next after the part's highest warning id (91).
+        /// </summary>
+        public const int BoltSpacingWarning = 92;
+
+        /// <summary>
         /// Chooses between two report captions for the concrete base. The only input is whether a
         /// pedestal is present, so there is no empty or default case.
         /// </summary>

@@ -20,6 +20,7 @@ using General.Core;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using static AISCConnectionDesign.SeismicPrequalifiedFEMA.SeismicPrequalificationRequirementsFlangePlateFEMA;
 
 
 namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
@@ -229,7 +230,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		{
 			double cy = Getcy();
 			return new SmallDimensionCheckConstrains(m_topPlateTp,
-				minAllowValue: GetDesignCodeAISC().SeismicFlangPlateThickness(m_plateInfo.TopPlateWidth, m_bottomPlateTp, m_supportInfo.bfTop, m_beamInfo.D, m_plateInfo.Fy, GetSeismicMf(), cy, m_plateInfo.BeamSideConnectionType, m_supportInfo.Shape));
+				MinValue: GetDesignCodeAISC().SeismicFlangPlateThickness(m_plateInfo.TopPlateWidth, m_bottomPlateTp, m_supportInfo.bfTop, m_beamInfo.D, m_plateInfo.Fy, GetSeismicMf(), cy, m_plateInfo.BeamSideConnectionType, m_supportInfo.Shape));
 		}
 
 		/// <summary>
@@ -241,7 +242,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 			double cy = Getcy();
 
 			return new SmallDimensionCheckConstrains(m_bottomPlateTp,
-				minAllowValue: GetDesignCodeAISC().SeismicFlangPlateThickness(m_plateInfo.TopPlateWidth, m_bottomPlateTp, m_supportInfo.bfTop, m_beamInfo.D, m_plateInfo.Fy, GetSeismicMf(), cy, m_plateInfo.BeamSideConnectionType, m_supportInfo.Shape));
+				MinValue: GetDesignCodeAISC().SeismicFlangPlateThickness(m_plateInfo.TopPlateWidth, m_bottomPlateTp, m_supportInfo.bfTop, m_beamInfo.D, m_plateInfo.Fy, GetSeismicMf(), cy, m_plateInfo.BeamSideConnectionType, m_supportInfo.Shape));
 		}
 
 		/// <summary>
@@ -446,7 +447,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		{
 			// The span-to-depth ratio is rounded to a whole number before the minimum is applied.
 			// Example: 300 / 24 = 12.5 rounds to 12 under banker's rounding.
-			return new SmallDimensionCheckConstrains(Math.Round(mDesignParameters.LengthBetweenSupports / m_beamInfo.D), minAllowValue: GetMinSpanToDepthRatio());
+			return new SmallDimensionCheckConstrains(Math.Round(mDesignParameters.LengthBetweenSupports / m_beamInfo.D), MinValue: GetMinSpanToDepthRatio());
 		}
 
 		/// <summary>

@@ -151,7 +151,10 @@ namespace ConnectionDesignFramework.Database
     public enum MaterialTypes
     {
         Steel,
-        Concrete
+        Concrete,
+        Metal,
+        FE_BS_M_S,
+        Any
     }
 
     /// <summary>
@@ -530,7 +533,21 @@ namespace ConnectionDesignFramework.Database
         TieRod,
         L_2_3,
         L_3_2,
-        SupportRolled
+        SupportRolled,
+        MC,
+        LEqual,
+        LUnequal,
+        LegLarger,
+        SYMMETRIC_SINGLE_ANGLE,
+        UNSYMMETRICAL_SINGLE_ANGLE,
+        AngleWithTubeCheck,
+        Angle_Rectangle,
+        Beam,
+        HD,
+        H_SYMMETRICAL,
+        I_ANY,
+        I_SYMMETRICAL,
+        UProfile
     }
 
     [ComVisible(true)]

@@ -8,7 +8,8 @@ namespace SteelFrameConnectionElements
         Inner,
         PlateOnBeam,
         Web,
-        FlatPlateWithWeldedBoltedTogetherToAnotherElement };
+        FlatPlateWithWeldedBoltedTogetherToAnotherElement,
+        ExtendedOneWayFourBolt };
 
     public enum PlateDirection
     {

@@ -10,7 +10,9 @@ namespace SteelFrameConnectionElements
  Diagonal,
  Web,
  Left,
- WebInX
+ WebInX,
+ WebPerpendicular,
+ WebParallel
  };
 
 

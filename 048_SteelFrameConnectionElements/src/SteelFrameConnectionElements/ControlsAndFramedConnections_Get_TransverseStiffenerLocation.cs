@@ -126,7 +126,9 @@ namespace SteelFrameConnectionElements
         TransverseToEdgeFromPlateToBolt,
         Increased,
         LongVertical,
-        UpEnd
+        UpEnd,
+        Up,
+        Down
     }
 
     public enum SpliceGirderAlignment

@@ -836,7 +836,14 @@ namespace SteelFrameConnectionElements
         SSLH,
         SSLV,
         SlotX,
-        SlotY
+        SlotY,
+        Bearing,
+        OVR,
+        OversizedRoundSlot,
+        ByHoleCenter,
+        VerticalSlot,
+        HorizontalSlot,
+        RoundSlot
     }
 
     /// <summary>
@@ -1390,7 +1397,13 @@ namespace SteelFrameConnectionElements
         TeeDoubleWithCloseEnds,
         TeeDoubleWithFoldedEnds,
         SlottedAndFoldedTube,
-        SlottedAndFoldedTubeOpenEnd
+        SlottedAndFoldedTubeOpenEnd,
+        Endplate,
+        EndFlatPlate,
+        EndFlangedPlate,
+        TaperedEndBrace,
+        TeeStem,
+        TeeStemFlanges
     }
     public enum FilletArrangeType
     {
@@ -1621,7 +1634,9 @@ namespace SteelFrameConnectionElements
         Shape,
         ShapesSection,
         WelderTeeSection,
-        NotApplicable
+        NotApplicable,
+        StubEnd,
+        TeeEnd
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1693,7 +1708,9 @@ namespace SteelFrameConnectionElements
         Both = 40,
         Centered = 41,
         FlangeOutwards = 42,
-        FlangeInwards = 43
+        FlangeInwards = 43,
+        InFirst = 44,
+        InSecond = 45
     }
     public enum MEPBoltConfiguration
     {

@@ -63,7 +63,9 @@ namespace SteelFrameConnectionElements
         Start = 58,
         WeldFilletInterior_WebDoubler_WeakAxis = 59,
         Shop = 60,
-        Field = 61
+        Field = 61,
+        Blunt = 62,
+        FilletWeldAllAround = 63
 }
 
 }

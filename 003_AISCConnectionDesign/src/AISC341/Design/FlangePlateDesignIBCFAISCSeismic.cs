@@ -317,7 +317,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	private double SeismicMpr()
 	{
-		return m_designCode.SeismicMpr(m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, BoltColumns, m_beamInfo.SlotDirection, HammerPart: false, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMpr(m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, BoltColumns, m_beamInfo.SlotDirection, false, m_designParameters.FramingSystem);
 	}
 
 	/// <summary>
@@ -743,27 +743,27 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 	{
 		// The demand for the failure-moment checks is 1.2 times the beam's yield moment at the
 		// face, so each of those capacities must exceed that moment with a 20% margin.
-		return 1.2 * m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
+		return 1.2 * m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicMc()
 	{
-		return m_designCode.SeismicMc(m_boltInfo.Bolt, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, BoltColumns, HammerPart: false, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_seismicDesignValues, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMc(m_boltInfo.Bolt, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, BoltColumns, false, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_seismicDesignValues, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicMf()
 	{
-		return m_designCode.SeismicMf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicMPr()
 	{
-		return m_designCode.SeismicMpr(m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, BoltColumns, m_beamInfo.SlotDirection, HammerPart: false, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMpr(m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.SymmetricFlanges, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, BoltColumns, m_beamInfo.SlotDirection, false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicMyf()
 	{
-		return m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, HammerPart: false, m_designParameters.FramingSystem);
+		return m_designCode.SeismicMyf(m_seismicDesignValues, MomentConnectorTypes.FlangePlate, m_boltInfo.Bolt, m_beamInfo.D, m_beamInfo.bfTop, m_beamInfo.tfTop, m_beamInfo.Zxx, m_beamInfo.Sxx, m_beamInfo.Sxx, m_beamInfo.SymmetricFlanges, m_plateInfo.BeamSideConnectionType, m_beamInfo.HoleType, m_beamInfo.SlotDirection, m_beamInfo.Fy, m_beamInfo.Fu, m_beamInfo.Ry, 0.0, m_supportInfo.D, BoltColumns, false, m_designParameters.FramingSystem);
 	}
 
 	protected double? GetSeismicVpr()

@@ -39,7 +39,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 m_connector.CapPlateSupport.tp,
                 m_connector.SupportPlate.tp);
 
-            return new IntegerCheckConstrains(m_connector.SupportWeldSize.WeldSizeToWeldD(), m_designCode.MinimumSizeOfFilletWelds(WpMin), null);
+            return new IntegerCheckConstrains(WeldTools.WeldSizeToWeldD(m_connector.SupportWeldSize), m_designCode.MinimumSizeOfFilletWelds(WpMin), null);
         }
 
         private SmallDimensionCheckConstrains CheckCapPlateVerticalEdgeDistance()
@@ -491,7 +491,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // The weld length on each side is half the web depth clear of the fillets, k, at both
             // ends; the weld is counted with two lines.
             double lv = (m_connector.SupportSectionD - 2 * m_connector.SupportSectionK) / 2;
-            return m_designCode.WeldCapacitySimple(lv, m_connector.SupportWeld.Fexx, 2, m_connector.SupportWeldSize.WeldSizeToWeldD());
+            return m_designCode.WeldCapacitySimple(lv, m_connector.SupportWeld.Fexx, 2, WeldTools.WeldSizeToWeldD(m_connector.SupportWeldSize));
         }
 
         private RCapacity ReportColumnShearYielding()
@@ -641,7 +641,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         public void Report()
         {
-            m_designer.ReportText("\t" + DesignCode + ": " + m_designCode.Description);
+            m_designer.ReportText("\t" + LanguageStrings.LanguageReport.DesignCode + ": " + m_designCode.Description);
 
             m_designer.ReportText(string.Empty);
 
@@ -662,6 +662,34 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void InitializeOptimization()
         {
+        }
+
+        /// <summary>
+        /// The cap plate thickness is sized against the checks that read it: plate bending with
+        /// prying and bolt bearing on the plate.
+        /// </summary>
+        private void OptimizePlateThickness()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportCapPlateBendingPryingAction);
+            capacities.AddCapacity(ReportPlateBoltBearing);
+            m_optimizer.OptimizePlateThickness(null, m_connector.CapPlateSupport, capacities);
+        }
+
+        /// <summary>
+        /// The weld to the support is sized against the flange weld and, on I-section supports, the
+        /// web weld, within the fillet size limits.
+        /// </summary>
+        private void OptimizeWeldSize()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportColumnWeldCapacity);
+            if (m_connector.IsISectionSupport)
+                capacities.AddCapacity(ReportWebWeldShearCapacity);
+            capacities.AddCheckInteger(CheckCapPlateWeldSize);
+            m_optimizer.OptimizeWeldedPlate(null, m_connector.CapPlateSupport, CheckCapPlateWeldSize, capacities);
         }
 
         /// <summary>

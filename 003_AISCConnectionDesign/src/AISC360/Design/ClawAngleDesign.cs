@@ -730,8 +730,8 @@ namespace AISCConnectionDesign.AISC360.Design
             // The warnings manager is built with zero geometric limits. Slot adequacy is recorded
             // for the angle holes on both sides before the warnings are produced.
             SupportBeamWarnings2 warningsManager = new SupportBeamWarnings2(this, m_designer, m_loads, null, null, new RGeometricLimits(0, 0, 0, 0, 0, 0), JointType.eSSEParallelPlate, m_gusset.Thickness, m_designCode.GetSlotsAdequateHoleType, ConnectionTypes.AngleConnectionSimple);
-            warningsManager.AddInfoForSlotsHoleAdequacy(ConnectionTypes.AngleConnectionSimple, m_angle.HoleType, m_angle.SlotDirection, m_bolts.IsPrestressed, Warnings.PositionType.eSW_SupportSide);
-            warningsManager.AddInfoForSlotsHoleAdequacy(ConnectionTypes.AngleConnectionSimple, m_angle.HoleType, m_angle.SlotDirection, m_bolts.IsPrestressed, Warnings.PositionType.eSW_BeamSide);
+            warningsManager.AddInfoForSlotsHoleAdequacy(ConnectionTypes.AngleConnectionSimple, m_angle.HoleType, m_angle.SlotDirection, m_bolts.IsPrestressed, SteelFrameConnectionElements.Warnings.PositionType.Support);
+            warningsManager.AddInfoForSlotsHoleAdequacy(ConnectionTypes.AngleConnectionSimple, m_angle.HoleType, m_angle.SlotDirection, m_bolts.IsPrestressed, SteelFrameConnectionElements.Warnings.PositionType.Beam);
 
             warningsManager.AddHoleSlotsAdecuacyWarnings();
         }

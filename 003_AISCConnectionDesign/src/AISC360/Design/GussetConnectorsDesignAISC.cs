@@ -607,6 +607,86 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         /// <summary>
+        /// Builds the clip angle designer of this position from the loads split to it, with the
+        /// angle, bolt and weld infos above; a connector on the gusset has no member compatibility
+        /// or fit checks. The optimized sizes are written back to the connector.
+        /// </summary>
+        protected override object CreateClipAngleReport(ConnectorPosition Index, TClipAngleConnector Connector)
+        {
+            SupportBeamDesignLoadsShearConnectionsAISC loads = GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsAISC;
+            var designer = new ClipAngleSimpleDesignAISC(
+                loads,
+                m_designer,
+                m_optimizer,
+                m_designCode,
+                CreateClipAngleBeamDesignInfo(Index, Connector),
+                CreateClipAngleSupportDesignInfo(Index, Connector),
+                CreateClipAngleDesignInfo(Index, Connector),
+                CreateBeamWeldDesignInfo(Connector),
+                CreateBeamBoltDesignInfo(Connector),
+                CreateSupportWeldDesignInfo(Connector),
+                CreateSupportBoltDesignInfo(Connector),
+                CreateCopedDesignInfo(Connector),
+                CreateOptimizableParametersDesignInfo(Connector),
+                Connector.SupportPositionType,
+                m_designParameters,
+                GetClipAngleConnectorLimits(Connector),
+                null,
+                null,
+                IsContinuous(Index),
+                Connector.Location);
+
+            designer.AfterOptimization = () =>
+                {
+                    Connector.Section = designer.AngleSection;
+                    Connector.AngleBeamNrow = designer.BeamBoltsRows;
+                    Connector.AngleSupportNrow = designer.SupportBoltsRows;
+                    Connector.AngleBeam.WeldD = designer.BeamWeldD;
+                    Connector.AngleSupport.WeldD = designer.SupportWeldD;
+                    Connector.UserLength = designer.AngleUserLength;
+                };
+            return designer;
+        }
+
+        /// <summary>
+        /// Builds the single plate designer of this position from the loads split to it, with the
+        /// plate, bolt and weld infos above; the optimized sizes are written back to the connector.
+        /// </summary>
+        protected override object CreateSinglePlateReport(ConnectorPosition Index, TSinglePlateConnector Connector)
+        {
+            IDesignLoadsShearConnectionsAISC loads = GetConnectorLoad(Index) as IDesignLoadsShearConnectionsAISC;
+            var designer = new SinglePlateSimpleDesignAISC(
+                loads,
+                m_designer,
+                m_optimizer,
+                m_designCode,
+                m_designParameters,
+                Connector.SupportPositionType,
+                CreateSinglePlateBeamDesignInfo(Index, Connector),
+                CreateSinglePlateSupportDesignInfo(Index, Connector),
+                CreateSinglePlateDesignInfo(Index, Connector),
+                CreateSinglePlateCopedDesignInfo(Connector),
+                CreateSinglePlateWeldDesignInfo(Connector),
+                CreateSinglePlateBoltDesignInfo(Connector),
+                CreateSinglePlateOptimizableDesignInfo(Connector),
+                GetSinglePlateConnectorLimits(Connector),
+                null,
+                null,
+                Connector.IsBeamEndInsideSupport,
+                Connector.MomentConnection,
+                Connector.Location);
+
+            designer.AfterOptimization = () =>
+                {
+                    Connector.ShearPlateBeam.tp = designer.PlateThickness;
+                    Connector.ShearPlateSupport.WeldD = designer.SupportWeldD;
+                    Connector.ShearPlateBeam.nrow = designer.BoltRows;
+                    Connector.ShearPlateBeam.ncol = designer.BoltColumns;
+                };
+            return designer;
+        }
+
+        /// <summary>
         /// This builds the directly welded plate designer from the loads split to this connector.
         /// The last argument is true only for a W section support on a column; when there is no
         /// support section it is false.

@@ -634,6 +634,104 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         /// <summary>
+        /// The tee section is sized against the checks on the tee itself, on each side as the
+        /// report gives them for its bolted or welded face, with the stem thickness limit.
+        /// </summary>
+        private void OptimizeTeeSection()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            if (m_connector.TeeBeam.PlateType == ConnectionTypes.Bolted)
+            {
+                capacities.AddCapacity(ReportTeeBeamBearingCapacity);
+                capacities.AddCapacity(ReportTeeBeamShearYielding);
+                capacities.AddCapacity(ReportTeeBeamShearRupture);
+                capacities.AddCapacity(ReportTeeBeamBlockShearRupture);
+                if (m_designParameters.FlexibleSupport)
+                {
+                    capacities.AddCapacity(ReportTeeBeamShearFlexuralYielding);
+                    capacities.AddCapacity(ReportTeeBeamShearFlexuralRupture);
+                }
+            }
+            else
+            {
+                capacities.AddCapacity(ReportTeeBeamShearYielding);
+            }
+            if (m_connector.TeeSupport.PlateType == ConnectionTypes.Bolted)
+            {
+                capacities.AddCapacity(ReportTeeSupportBearingCapacity);
+                capacities.AddCapacity(ReportTeeSupportShearYielding);
+                capacities.AddCapacity(ReportTeeSupportShearRupture);
+                capacities.AddCapacity(ReportTeeSupportBlockShearRupture);
+                if (m_designParameters.FlexibleSupport == false)
+                    capacities.AddCapacity(ReportSupportTensionCapacityPryingAction);
+            }
+            else
+            {
+                capacities.AddCapacity(ReportTeeSupportShearYielding);
+            }
+            capacities.AddCheck(CheckTeeMaxStemThickness);
+            m_optimizer.OptimizePlateSection(null, () => m_connector.Section, value => m_connector.Section = value, capacities);
+        }
+
+        /// <summary>
+        /// Bolt rows on the beam face are added while the tee stays within its maximum length.
+        /// </summary>
+        private void OptimizeTeeBeamBoltsNumber()
+        {
+            if (m_connector.TeeBeam.PlateType != ConnectionTypes.Bolted) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportTeeBeamBoltCapacity);
+            capacities.AddCapacity(ReportTeeBeamBearingCapacity);
+            capacities.AddCapacity(ReportTeeBeamBlockShearRupture);
+            capacities.AddCapacity(ReportBeamBearingCapacity);
+            m_optimizer.OptimizeNRowBolts(null, () => m_connector.TeeBeamnrow, value => m_connector.TeeBeamnrow = value,
+                () => m_connector.TeeLength <= GetTeeMaxLength(), capacities);
+        }
+
+        /// <summary>
+        /// Bolt rows on the support face are added while the tee stays within its maximum length.
+        /// </summary>
+        private void OptimizeTeeSupportBoltsNumber()
+        {
+            if (m_connector.TeeSupport.PlateType != ConnectionTypes.Bolted) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportTeeSupportBoltCapacity);
+            capacities.AddCapacity(ReportTeeSupportBearingCapacity);
+            capacities.AddCapacity(ReportTeeSupportBlockShearRupture);
+            capacities.AddCapacity(ReportSupportBearingCapacity);
+            if (m_designParameters.FlexibleSupport == false)
+            {
+                capacities.AddCapacity(ReportBoltOutOfPlaneShearCapacityPerBolt);
+                capacities.AddCapacity(ReportBoltOutOfPlaneTensionCapacityPerBolt);
+            }
+            m_optimizer.OptimizeNRowBolts(null, () => m_connector.TeeSupportnrow, value => m_connector.TeeSupportnrow = value,
+                () => m_connector.TeeLength <= GetTeeMaxLength(), capacities);
+        }
+
+        private void OptimizeTeeBeamWeldSize()
+        {
+            if (m_connector.TeeBeam.PlateType != ConnectionTypes.Welded) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportTeeBeamWeldCapacity);
+            capacities.AddCheckInteger(CheckBeamWeldSize);
+            m_optimizer.OptimizeWeldedPlate(null, m_connector.TeeBeam, CheckBeamWeldSize, capacities);
+        }
+
+        private void OptimizeTeeSupportWeldSize()
+        {
+            if (m_connector.TeeSupport.PlateType != ConnectionTypes.Welded) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportTeeSupportWeldCapacity);
+            capacities.AddCheckInteger(CheckSupportWeldSize);
+            m_optimizer.OptimizeWeldedPlate(null, m_connector.TeeSupport, CheckSupportWeldSize, capacities);
+        }
+
+        /// <summary>
         /// Flexural checks on the tee stem are reported only with a flexible support. Only then
         /// does the beam side carry the eccentric moment, as GetBeamBoltEccentricity shows.
         /// </summary>

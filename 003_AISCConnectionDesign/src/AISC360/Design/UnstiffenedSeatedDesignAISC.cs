@@ -269,6 +269,54 @@ namespace AISCConnectionDesign.AISC360.Design
             mConnector.SeatAngleLength = mConnector.SupportConnectionWidth - 8 * mConnector.SeatAngleSupportWeldSize;
         }
 
+        /// <summary>
+        /// The seat angle section is sized against the checks on the angle itself: flexural and
+        /// shear yielding of its outstanding leg.
+        /// </summary>
+        private void OptimizeAngleSection()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportSeatAngleFlexuralYielding);
+            capacities.AddCapacity(ReportSeatAngleShearYielding);
+            mOptimizer.OptimizePlateSection(null, GetSection, SetSection, capacities);
+        }
+
+        /// <summary>
+        /// A bolted seat takes bolt rows and then columns, each up to what fits on the vertical leg
+        /// and the support, against the bolt shear and the bearing on angle and support.
+        /// </summary>
+        private void OptimizeBoltedAngleSupport()
+        {
+            if (mConnector.SeatAngleSupport.PlateType != ConnectionTypes.Bolted) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportSeatPlateBoltCapacity);
+            capacities.AddCapacity(ReportSeatAngleBoltBearing);
+            capacities.AddCapacity(ReportSupportBoltBearing);
+            mOptimizer.OptimizeNRowBolts(null, () => mConnector.SeatAngleSupport.nrow, value => mConnector.SeatAngleSupport.nrow = value,
+                () => mConnector.SeatAngleSupport.nrow <= GetMaxBoltRowsOnSeatAngleSupport(), capacities);
+            mOptimizer.OptimizeNRowBolts(null, () => mConnector.SeatAngleSupport.ncol, value => mConnector.SeatAngleSupport.ncol = value,
+                () => mConnector.SeatAngleSupport.ncol <= GetMaxBoltColsOnSeatAngleSupport(), capacities);
+        }
+
+        /// <summary>
+        /// A welded seat takes its weld size against the support weld check its support shape
+        /// reports, within the fillet size limits.
+        /// </summary>
+        private void OptimizeWeldedAngleSupport()
+        {
+            if (mConnector.SeatAngleSupport.PlateType == ConnectionTypes.Bolted) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            if (mConnector.SupportPlate.Section.Shape == SectionShapes.L)
+                capacities.AddCapacity(ReportSupportSeatAngleWeldCapacity);
+            else
+                capacities.AddCapacity(ReportSupportReducedWeldCapacity);
+            capacities.AddCheckInteger(CheckSeatAngleSupportWeldSize);
+            mOptimizer.OptimizeWeldedPlate(null, mConnector.SeatAngleSupport, CheckSeatAngleSupportWeldSize, capacities);
+        }
+
 
         // Support side capacities
         protected double GetSeatAngleFlexuralEccentricity()
@@ -300,12 +348,12 @@ namespace AISCConnectionDesign.AISC360.Design
 
         protected double? GetBeamWebCrippling()
         {
-            return mDesignCode.WebCrippling(mConnector.BeamPlate, GetBearingLength(), true);
+            return mDesignCode.WebCrippling(mConnector.BeamPlate, GetBearingLength(), true, true);
         }
 
         protected double? GetBeamLocalWebYielding()
         {
-            return mDesignCode.LocalWebYielding(mConnector.BeamPlate, GetBearingLength(), mConnector.BeamSectionTw, true);
+            return mDesignCode.LocalWebYielding(mConnector.BeamPlate, GetBearingLength(), mConnector.BeamSectionTw, true, 0, true);
         }
 
         protected double? GetSeatAngleShearYielding()
@@ -327,7 +375,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         protected double? GetSeatPlateBoltCapacity()
         {
-            return mDesignCode.BoltGroupShear(mConnector.SeatAngleSupport, mConnector.SupportPlate.HoleType, mLoads.ForceAngle());
+            return mDesignCode.BoltGroupShear(mConnector.SeatAngleSupport, mConnector.SupportPlate.HoleType, mLoads.ForceAngle(), 0.0);
         }
 
         protected double? GetSeatAngleBoltBearing()

@@ -725,7 +725,7 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
     public void Report()
     {
       m_designer.ReportTitle(AISCConnectionDesign.LanguageStrings.LanguageReport.ColumnFlangeZone, ETitleType.Design);
-      new SimpleDesignTemplate(m_designer, this).Report();
+      new SimpleDesignTemplate(m_designer, this, null).Report();
     }
     public void Optimize()
     {

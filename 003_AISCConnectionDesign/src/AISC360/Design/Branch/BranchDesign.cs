@@ -98,14 +98,14 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         {
             // MC and WT branches are paired shapes, so one individual shape carries half the
             // out-of-plane width. For example, a pair 8.0 wide gives 4.0 per shape.
-            return m_branch.Shape == SectionShapes.C || m_branch.Shape == SectionShapes.T ? 0.5 * m_branch.OutOfPlaneWidth : m_branch.OutOfPlaneWidth;
+            return m_branch.Shape == SectionShapes.MC || m_branch.Shape == SectionShapes.WT ? 0.5 * m_branch.OutOfPlaneWidth : m_branch.OutOfPlaneWidth;
         }
 
         private double GetIndividualShapeThickness()
         {
             // As with the width, a paired MC or WT member has half the reported thickness per
             // individual shape.
-            return m_branch.Shape == SectionShapes.C || m_branch.Shape == SectionShapes.T ? 0.5 * m_branch.Thickness : m_branch.Thickness;
+            return m_branch.Shape == SectionShapes.MC || m_branch.Shape == SectionShapes.WT ? 0.5 * m_branch.Thickness : m_branch.Thickness;
         }
 
         private double GetGussetDispersionWidth()
@@ -302,8 +302,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.C:
-                case SectionShapes.T:
+                case SectionShapes.MC:
+                case SectionShapes.WT:
                     return 2;
                 case SectionShapes.L:
                 case SectionShapes.T:
@@ -331,8 +331,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.L:
                 case SectionShapes.T:
                 case SectionShapes.C:
-                case SectionShapes.C:
-                case SectionShapes.T:
+                case SectionShapes.MC:
+                case SectionShapes.WT:
                     // Flat plates: count × width × thickness. For example, 2 × 6.0 × 0.5 = 6.0.
                     return GetNumberOfReinforcementPlates() * m_reinforcementInfo.Width * m_reinforcementInfo.Thickness;
                 case SectionShapes.HSS_CALVALIN:
@@ -362,7 +362,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.L:
                     circularHoles = false;
                     break;
-                case SectionShapes.T:
+                case SectionShapes.WT:
                     circularHoles = true;
                     break;
                 default:
@@ -409,8 +409,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     return GetBranchNetAreaHSSRectCalvalin();
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.C:
-                case SectionShapes.T:
+                case SectionShapes.MC:
+                case SectionShapes.WT:
                     return GetBranchNetAreaCandMC2C();
                 case SectionShapes.ROUND_BAR:
                     return GetBranchNetAreaRoundBar();
@@ -453,7 +453,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 m_clawedMemberWebInfo.Ncol,
                 m_designParameters.ConsiderStaggeredBoltsBraceFlangeAndWeb,
                 m_branch.Shape,
-                m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.T
+                m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.WT
                 );
 
             return staggeredNetArea;
@@ -497,7 +497,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     m_clawedMemberWebInfo.Ncol,
                     m_designParameters.ConsiderStaggeredBoltsBraceFlangeAndWeb,
                     m_branch.Shape,
-                    m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.T
+                    m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.WT
                     );
 
                 return staggeredNetArea;
@@ -574,14 +574,14 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     return GetBranchShearLagFactorII(netArea);
                 case SectionShapes.T:
                     return GetBranchShearLagFactorTT(netArea);
-                case SectionShapes.T:
+                case SectionShapes.WT:
                 case SectionShapes.L:
                     return GetBranchShearLagFactorClaw(netArea);
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     return GetShearLagFactorHSSRectCalvalin(netArea);
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                     return GetShearLagFactorC2CandMC2C(netArea);
                 case SectionShapes.ROUND_BAR:
                     return GetBranchShearLagFactorRoundBar();
@@ -696,10 +696,10 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     return GetReinforcementNetAreaHSSRectCalvalin();
-                case SectionShapes.T:
+                case SectionShapes.WT:
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                     return GetReinforcementNetAreaCandMC2C();
                 case SectionShapes.ROUND_BAR:
                     return GetReinforcementNetAreaRoundBar();
@@ -766,10 +766,10 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     return GetReinforcementAreaXbarII();
                 case SectionShapes.T:
                     return GetReinforcementAreaXbarTT();
-                case SectionShapes.T:
+                case SectionShapes.WT:
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                     return GetReinforcementAreaXbarCBraceFlange();
                 case SectionShapes.HSS_RECT:
                     return GetReinforcementAreaXbarTUBE();
@@ -844,10 +844,10 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     // A welded hollow branch uses the weld setback plus the longer of the toe and
                     // heel welds.
                     return m_directlyWeldedInfo.WeldSetback + Math.Max(m_directlyWeldedInfo.ToeLength, m_directlyWeldedInfo.HeelLength);
-                case SectionShapes.T:
+                case SectionShapes.WT:
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                     return GetTotalBoltedLength(m_directlyBoltedInfo.Ncol, m_directlyBoltedInfo.LongitudinalSpacing, m_directlyBoltedInfo.LongitudinalEdgeDistance);
                 default:
                     throw new ArgumentException();

@@ -1,4 +1,5 @@
 using System;
+using General.Core;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
@@ -1677,7 +1678,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
                                                m_beamBoltsRows, m_beamBoltsColumns, m_beamBolts.TransverseSpacing,
                                                m_beamBolts.LongitudinalSpacing, m_angleInfo.BeamSideSlotDirection,
                                                GetConnectorNumber(), 0.0, m_loads.AmplifiedForceAngle(),
-                                               GetBeamBoltEccentricity());
+                                               GetBeamBoltEccentricity(), false);
         }
 
         private double? GetAngleBeamBearingCapacity()
@@ -2075,7 +2076,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             // Bearing length is the bolt pattern (or weld length) times the number of angles, so a
             // double angle bears over twice the length.
             return m_designCode.WebCrippling(m_supportInfo.D, m_supportInfo.tw, m_supportInfo.tfBot, m_supportInfo.kTop, m_supportInfo.Fy, m_supportInfo.E, m_supportInfo.Shape,
-                                             GetConnectorNumber() * GetBearingLengthForSupportWebCrippling(), isMemberEnd);
+                                             GetConnectorNumber() * GetBearingLengthForSupportWebCrippling(), isMemberEnd, false);
         }
 
         private double? GetSupportFlangeTensionCapacityPryingAction()

@@ -468,13 +468,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         private ConnectionDesignFramework.Design.SmallDimensionCheckConstrains CheckTopCopeDepth()
         {
             return new ConnectionDesignFramework.Design.SmallDimensionCheckConstrains(m_beamInfo.TopCopeDepth, 
-                LowerBound: 0, UpperBound: m_beamInfo.D / 2);
+                MinValue: 0, MaxValue: m_beamInfo.D / 2);
         }
 
         private ConnectionDesignFramework.Design.SmallDimensionCheckConstrains CheckTopCopeLength()
         {
             return new ConnectionDesignFramework.Design.SmallDimensionCheckConstrains(m_beamInfo.TopeCopeLength, 
-                LowerBound: 0, UpperBound: 2 * m_beamInfo.D);
+                MinValue: 0, MaxValue: 2 * m_beamInfo.D);
         }
 
         private ConnectionDesignFramework.Design.IntegerCheckConstrains CheckSupportTopFlangePlateWeldSize()
@@ -978,7 +978,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         protected double? GetTopFlangePlateTensionYielding()
         {
             double gross = GetGrossAreaOfThePlates(GetOuterTopFlangePlateWidth(), m_topPlateTp);
-            return m_designCode.TensileYielding(m_plateInfo.Fy, gross);
+            return m_designCode.TensileYielding(m_plateInfo.Fy, gross, 1);
         }//GetTopFlangePlateTensionYielding
 
         protected double? GetTopFlangePlateTensionRupture()
@@ -1030,7 +1030,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         protected double? GetBottomFlangePlateTensionYielding()
         {
             double gross = GetGrossAreaOfThePlates(GetOuterBottomFlangePlateWidth(), m_bottomPlateTp);
-            return m_designCode.TensileYielding(m_plateInfo.Fy, gross);
+            return m_designCode.TensileYielding(m_plateInfo.Fy, gross, 1);
         }//GetBottomFlangePlateTensionYielding
 
         protected double? GetBottomFlangePlateTensionRupture()

@@ -349,13 +349,13 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         // *** Ru/Rn for the case of the NO Bolted check ****
         protected double? GetTopFlangePlateMaxShearCapacityHSS()
         {
-            return m_designCode.ShearYieldingAtWeldFace(TopPlateThickness, this.m_plateInfo.Fy, GetTopWeldLenghtToSupport());
+            return m_designCode.ShearYieldingAtWeldFace(TopPlateThickness, this.m_plateInfo.Fy, GetTopWeldLenghtToSupport(), 1.0);
         }
 
         // *** Ru/Rn for the case of the NO Bolted check ****
         protected double? GetBottomFlangePlateMaxShearCapacityHSS()
         {
-            return m_designCode.ShearYieldingAtWeldFace(BottomPlateThickness, this.m_plateInfo.Fy, GetTopWeldLenghtToSupport());
+            return m_designCode.ShearYieldingAtWeldFace(BottomPlateThickness, this.m_plateInfo.Fy, GetTopWeldLenghtToSupport(), 1.0);
         }
 
         protected override double GetTopFirstBoltConnectorWidth()

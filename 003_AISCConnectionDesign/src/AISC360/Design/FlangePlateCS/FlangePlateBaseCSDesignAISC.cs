@@ -213,7 +213,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 
 		SmallDimensionCheckConstrains CheckSupportThickness()
 		{
-			return new SmallDimensionCheckConstrains(m_supportInfo.tfTop, m_designCode.GetMinPlateThicknessForWeldingBase(m_weldInfo.Fexx, m_supportInfo.Fu, (double)m_weldD));
+			return new SmallDimensionCheckConstrains(m_supportInfo.tfTop, m_designCode.GetMinPlateThicknessForWeldingBase(m_weldInfo.Fexx, m_supportInfo.Fu, m_weldD));
 		}
 
 		SmallDimensionCheckConstrains CheckFlangePlateLeH()
@@ -322,7 +322,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 
 		double GetFlangePlateWeldCapacityTransversalWeldCapacity()
 		{
-			return m_designCode.TransversalWeldCapacitySimple(m_plateInfo.PlateWidth, m_weldInfo.Fexx, 1.0, (double)m_weldD);
+			return m_designCode.TransversalWeldCapacitySimple(m_plateInfo.PlateWidth, m_weldInfo.Fexx, 1.0, m_weldD);
 		}
 
 		double GetFlangePlateWeldCapacityLongitudinalWeldCapacity()
@@ -331,7 +331,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 			// the welded length. Any other arrangement leaves the transverse weld alone.
 			if(m_weldInfo.FilletType == FilletArrangeType.WrapAllAround)
 			{
-				return m_designCode.LongitudinalWeldCapacitySimple(GetWeldLongitudinalDistance(), m_weldInfo.Fexx, 2.0, (double)m_weldD);
+				return m_designCode.LongitudinalWeldCapacitySimple(GetWeldLongitudinalDistance(), m_weldInfo.Fexx, 2.0, m_weldD);
 			}
 			return 0.0;
 		}
