@@ -211,7 +211,7 @@ namespace NZSConnectionDesign.Builders
             designer.CopedBeamDesign = CreateCopedBeamDesign();
             // The girder fit check applies only when the support is a steel beam; for other
             // supports the designer keeps its own setting.
-            if (m_joint.SupportPositionType == JointType.InSteelBeam) designer.FitInGirderCheck = m_joint.CheckConnectorFitInGirder;
+            if (m_joint.SupportPositionType == JointType.BeamToGirder) designer.FitInGirderCheck = m_joint.CheckConnectorFitInGirder;
 
             // Runs after optimisation and overwrites the joint's inputs with the designer's
             // results. These four values are exactly the ones passed in by

@@ -489,7 +489,7 @@ namespace NZSConnectionDesign.Builders
                 null,
                 delegate (int loadIndex) { return sheetLoads.V2[loadIndex].ToDouble(); },
                 null,
-                delegate (int LoadIndex) { return DesignLoadType.Strength; }
+                delegate (int LoadIndex) { return DesignLoadType.Ultimate; }
                 ,false);
         }
 
@@ -514,7 +514,7 @@ namespace NZSConnectionDesign.Builders
                 null,
                 delegate (int loadIndex) { return sheetLoads.V2[loadIndex].ToDouble(); },
                 delegate (int loadIndex) { return sheetLoads.LeftBeamV2[loadIndex].ToDouble(); },
-                delegate (int LoadIndex) { return DesignLoadType.Strength; }
+                delegate (int LoadIndex) { return DesignLoadType.Ultimate; }
                 ,joint.HasOppositeBeam);
         }
 
@@ -529,7 +529,7 @@ namespace NZSConnectionDesign.Builders
               null,
               delegate (int loadIndex) { return sheetLoads.V2[loadIndex].ToDouble(); },
               null,
-              delegate (int LoadIndex) { return DesignLoadType.Strength; }
+              delegate (int LoadIndex) { return DesignLoadType.Ultimate; }
               , joint.HasOppositeBeam);
         }
         public static SupportBeamDesignLoadsShearConnectionsNZS ConvertLoadsV2OppV2(LoadsCursor loadsCursor, Connections.LoadsV2OpV2 sheetLoads, BearingPadJoint joint)
@@ -539,7 +539,7 @@ namespace NZSConnectionDesign.Builders
                 null,
                 delegate (int loadIndex) { return sheetLoads.V2[loadIndex].ToDouble(); },
                 delegate (int loadIndex) { return sheetLoads.LeftBeamV2[loadIndex].ToDouble(); },
-                delegate (int LoadIndex) { return DesignLoadType.Strength; }
+                delegate (int LoadIndex) { return DesignLoadType.Ultimate; }
                 , joint.HasOppositeBeam);
         }
 
@@ -827,7 +827,7 @@ namespace NZSConnectionDesign.Builders
             for (int i = 0; i < loadsCursor.Count; i++)
             {
                 ULSloads.Assign(i, sheetLoads.Description[i], sheetLoads.Axial[i].ToDouble(), sheetLoads.V2[i].ToDouble(),
-                    sheetLoads.M33[i].ToDouble(), DesignLoadType.Strength);
+                    sheetLoads.M33[i].ToDouble(), DesignLoadType.Ultimate);
             }
             return ULSloads;
         }
@@ -860,7 +860,7 @@ namespace NZSConnectionDesign.Builders
                     sheetLoads.Brace1Axial[loadIndex].ToDouble(),
                     sheetLoads.Brace2Axial[loadIndex].ToDouble(), 
                     sheetLoads.Brace3Axial[loadIndex].ToDouble(), 
-                    sheetLoads.Brace4Axial[loadIndex].ToDouble(), DesignLoadType.Strength);
+                    sheetLoads.Brace4Axial[loadIndex].ToDouble(), DesignLoadType.Ultimate);
             }
         }
 
@@ -992,7 +992,7 @@ namespace NZSConnectionDesign.Builders
                 delegate (int loadIndex) { return sheetLoads.Axial[loadIndex].ToDouble(); },
                 delegate (int loadIndex) { return sheetLoads.V22[loadIndex].ToDouble(); },
                 delegate (int LoadIndex) { return sheetLoads.M33[LoadIndex].ToDouble(); },
-                delegate (int LoadIndex) { return DesignLoadType.Strength; }
+                delegate (int LoadIndex) { return DesignLoadType.Ultimate; }
                 );
         }
 

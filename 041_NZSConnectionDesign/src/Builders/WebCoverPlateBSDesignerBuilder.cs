@@ -80,7 +80,7 @@ namespace NZSConnectionDesign.Builders
             // A bolted plate is described by edge distances and hole data with a zero user length.
             // Any other connection type is treated as welded and takes plate width, user length,
             // weld strength and weld setback instead.
-            if (m_joint.LeftBeamConnectionType == ConnectionTypes.BoltedPlate)
+            if (m_joint.LeftBeamConnectionType == ConnectionTypes.Bolted)
             {
                 return new NZS3404_1997.Design.WebCoverPlate.WebPlateDesignInfo(
                     m_joint.PlateMaterial,
@@ -120,7 +120,7 @@ namespace NZSConnectionDesign.Builders
                 new NZS3404_1997.Design.WebCoverPlate.MemberDesignInfo();
             // CC sections go through SectionIInfo so top and bottom flange values are taken
             // according to the flange position, which allows unequal flanges.
-            if (m_joint.LeftBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.CC)
+            if (m_joint.LeftBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 SectionIInfo rBeamSectionInfo = new SectionIInfo(m_joint.LeftBeamSection, m_joint.LeftBeamFlangePosition);
                 var sectionInfo = new NZS3404_1997.Design.SectionDimensionsInfo(
@@ -135,7 +135,7 @@ namespace NZSConnectionDesign.Builders
                     rBeamSectionInfo.tw,
                     rBeamSectionInfo.T);
                 var sectionPropertiesInfo = new NZS3404_1997.Design.SectionPropertiesInfo(
-                    ConnectionDesignFramework.Database.SectionShapes.CC,
+                    ConnectionDesignFramework.Database.SectionShapes.I,
                     rBeamSectionInfo.Area,
                     rBeamSectionInfo.Ixx,
                     rBeamSectionInfo.SxxTop,
@@ -208,7 +208,7 @@ namespace NZSConnectionDesign.Builders
         private NZS3404_1997.Design.WebCoverPlate.WebPlateDesignInfo CreateWebPlateRightDesignInfo()
         {
 
-            if (m_joint.RightBeamConnectionType == ConnectionTypes.BoltedPlate)
+            if (m_joint.RightBeamConnectionType == ConnectionTypes.Bolted)
             {
                 return new NZS3404_1997.Design.WebCoverPlate.WebPlateDesignInfo(
                     m_joint.PlateMaterial, m_joint.RightPlateBeamLeV,
@@ -244,7 +244,7 @@ namespace NZSConnectionDesign.Builders
                 new NZS3404_1997.Design.WebCoverPlate.MemberDesignInfo();
             // Same shape handling as the left member; CC and RHS are the only shapes that get
             // populated data.
-            if (m_joint.RightBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.CC)
+            if (m_joint.RightBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 SectionIInfo rBeamSectionInfo = new SectionIInfo(m_joint.RightBeamSection, m_joint.RightBeamFlangePosition);
                 var sectionInfo = new NZS3404_1997.Design.SectionDimensionsInfo(
@@ -259,7 +259,7 @@ namespace NZSConnectionDesign.Builders
                     rBeamSectionInfo.tw,
                     rBeamSectionInfo.T);
                 var sectionPropertiesInfo = new NZS3404_1997.Design.SectionPropertiesInfo(
-                    ConnectionDesignFramework.Database.SectionShapes.CC,
+                    ConnectionDesignFramework.Database.SectionShapes.I,
                     rBeamSectionInfo.Area,
                     rBeamSectionInfo.Ixx,
                     rBeamSectionInfo.SxxTop,

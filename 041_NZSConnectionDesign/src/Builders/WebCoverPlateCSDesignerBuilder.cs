@@ -101,9 +101,9 @@ namespace NZSConnectionDesign.Builders
       // length and weld setback instead of bolt edge distances and hole data.
       if (m_joint.TopColumnConnectionType == ConnectionTypes.Bolted)
         return new WebPlateDesignInfo(m_joint.PlateMaterial, m_joint.TopColumnPlateLeV, GetTopPlateRightVerticalEdgeDistance(), m_joint.TopColumnPlateLeH, m_joint.TopLongDistToEdge, 0,
-          m_joint.TopPlateHoleType, m_joint.TopPlateVertSlot, ConnectionPosition.Top, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
+          m_joint.TopPlateHoleType, m_joint.TopPlateVertSlot, ConnectionPosition.TopLocated, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
       else
-        return new WebPlateDesignInfo(m_joint.PlateMaterial, GetTopPlateRightVerticalEdgeDistance(), m_joint.TopLongDistToEdge, m_joint.TopPlateLength, m_joint.UserWidth, m_joint.TopColumnWelds.Fexx, m_joint.WeldSetback, ConnectionPosition.Top, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
+        return new WebPlateDesignInfo(m_joint.PlateMaterial, GetTopPlateRightVerticalEdgeDistance(), m_joint.TopLongDistToEdge, m_joint.TopPlateLength, m_joint.UserWidth, m_joint.TopColumnWelds.Fexx, m_joint.WeldSetback, ConnectionPosition.TopLocated, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
     }
 
     /// <summary>
@@ -124,7 +124,7 @@ namespace NZSConnectionDesign.Builders
         info = new MemberDesignInfo(m_joint.TopColumnMaterial, dimensionsInfo, propertiesInfo,
           m_joint.TopColumnHoleType, m_joint.TopColumnVertSlot, m_joint.Setback);
       }
-      else if (m_joint.TopColumnSection.Shape == SectionShapes.RHSSection)
+      else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_RECT)
       {
         // RHS shapes are symmetric, so one flange width, flange thickness and k stand for both
         // sides, and tw fills the k1 slot. The last value is d - 2k, e.g. d 200 and k 15 gives
@@ -133,7 +133,7 @@ namespace NZSConnectionDesign.Builders
           m_joint.TopColumnSection.d, m_joint.TopColumnSection.bf, m_joint.TopColumnSection.bf, m_joint.TopColumnSection.tf, m_joint.TopColumnSection.tf,
           m_joint.TopColumnSection.k, m_joint.TopColumnSection.k, m_joint.TopColumnSection.tw, m_joint.TopColumnSection.tw, m_joint.TopColumnSection.d - 2 * m_joint.TopColumnSection.k);
         // RHS section moduli are the same at top and bottom, so Sxx and Syy are each passed twice.
-        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.RHSSection,
+        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.HSS_RECT,
           m_joint.TopColumnSection.Area, m_joint.TopColumnSection.Ixx, m_joint.TopColumnSection.Sxx, m_joint.TopColumnSection.Sxx, m_joint.TopColumnSection.Syy, m_joint.TopColumnSection.Syy, m_joint.TopColumnSection.Zxx, m_joint.TopColumnSection.Zyy);
         info = new MemberDesignInfo(m_joint.TopColumnMaterial, dimensionsInfo, propertiesInfo,
           m_joint.TopColumnHoleType, m_joint.TopColumnVertSlot, m_joint.Setback);
@@ -156,12 +156,12 @@ namespace NZSConnectionDesign.Builders
     /// </summary>
     private WebPlateDesignInfo CreateWebPlateBottomDesignInfo()
     {
-      // ConnectionPosition.Top is passed here as well, the same as for the top plate.
+      // ConnectionPosition.TopLocated is passed here as well, the same as for the top plate.
       if (m_joint.BottomColumnConnectionType == ConnectionTypes.Bolted)
         return new WebPlateDesignInfo(m_joint.PlateMaterial, m_joint.BottomColumnPlateLeV, GetBottomPlateRightVerticalEdgeDistance(), m_joint.BottomColumnPlateLeH, m_joint.BottomLongDistToEdge, 0,
-          m_joint.BottomPlateHoleType, m_joint.BottomPlateVertSlot, ConnectionPosition.Top, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
+          m_joint.BottomPlateHoleType, m_joint.BottomPlateVertSlot, ConnectionPosition.TopLocated, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
       else
-        return new WebPlateDesignInfo(m_joint.PlateMaterial, GetBottomPlateRightVerticalEdgeDistance(), m_joint.BottomLongDistToEdge, m_joint.BottomPlateLength, m_joint.UserWidth, m_joint.BottomColumnWelds.Fexx, m_joint.WeldSetback, ConnectionPosition.Top, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
+        return new WebPlateDesignInfo(m_joint.PlateMaterial, GetBottomPlateRightVerticalEdgeDistance(), m_joint.BottomLongDistToEdge, m_joint.BottomPlateLength, m_joint.UserWidth, m_joint.BottomColumnWelds.Fexx, m_joint.WeldSetback, ConnectionPosition.TopLocated, m_joint.DoublePlate, m_joint.ShearSplicePlateType);
     }
 
     /// <summary>
@@ -182,14 +182,14 @@ namespace NZSConnectionDesign.Builders
         info = new MemberDesignInfo(m_joint.BottomColumnMaterial, dimensionsInfo, propertiesInfo,
           m_joint.BottomColumnHoleType, m_joint.BottomColumnVertSlot, m_joint.Setback);
       }
-      else if (m_joint.BottomColumnSection.Shape == SectionShapes.RHSSection)
+      else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_RECT)
       {
         // Same RHS mapping as the top member: symmetric flanges, tw in the k1 slot and d - 2k as
         // the last value.
         SectionDimensionsInfo dimensionsInfo = new SectionDimensionsInfo(
           m_joint.BottomColumnSection.d, m_joint.BottomColumnSection.bf, m_joint.BottomColumnSection.bf, m_joint.BottomColumnSection.tf, m_joint.BottomColumnSection.tf,
           m_joint.BottomColumnSection.k, m_joint.BottomColumnSection.k, m_joint.BottomColumnSection.tw, m_joint.BottomColumnSection.tw, m_joint.BottomColumnSection.d - 2 * m_joint.BottomColumnSection.k);
-        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.RHSSection,
+        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.HSS_RECT,
           m_joint.BottomColumnSection.Area, m_joint.BottomColumnSection.Ixx, m_joint.BottomColumnSection.Sxx, m_joint.BottomColumnSection.Sxx, m_joint.BottomColumnSection.Syy, m_joint.BottomColumnSection.Syy, m_joint.BottomColumnSection.Zxx, m_joint.BottomColumnSection.Zyy);
         info = new MemberDesignInfo(m_joint.BottomColumnMaterial, dimensionsInfo, propertiesInfo,
           m_joint.BottomColumnHoleType, m_joint.BottomColumnVertSlot, m_joint.Setback);

@@ -79,14 +79,14 @@ namespace NZSConnectionDesign.Builders
           m_joint.Setback,
           m_joint.BeamHoleType, m_joint.BeamVertSlot, m_joint.CenteredMembers);
       }
-      else if (m_joint.BeamSection.Shape == SectionShapes.RHSSection)
+      else if (m_joint.BeamSection.Shape == SectionShapes.HSS_RECT)
       {
         // RHS shapes are symmetric, so one flange value stands for both sides and tw fills the k1
         // slot. The last value is d - 2k.
         SectionDimensionsInfo dimensionsInfo = new SectionDimensionsInfo(
           m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf, m_joint.BeamSection.tf, m_joint.BeamSection.tf,
           m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
-        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.RHSSection,
+        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.HSS_RECT,
           m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
         info = new BeamDesignInfo(m_joint.BeamMaterial, dimensionsInfo, propertiesInfo,
           m_joint.SkewAngle, m_joint.SlopeAngle,
@@ -159,10 +159,10 @@ namespace NZSConnectionDesign.Builders
         SectionIInfo sectionInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
         info = new CopedBeamDesignInfo(m_joint.BeamMaterial, CreateCopeDesignInfo(), new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T), new SectionPropertiesInfo(sectionInfo.Shape, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy), m_joint.SlopeAngle);
       }
-      else if (m_joint.BeamSection.Shape == SectionShapes.RHSSection)
+      else if (m_joint.BeamSection.Shape == SectionShapes.HSS_RECT)
       {
         info = new CopedBeamDesignInfo(m_joint.BeamMaterial, CreateCopeDesignInfo(), new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf, m_joint.BeamSection.tf, m_joint.BeamSection.tf,
-         m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k), new SectionPropertiesInfo(SectionShapes.RHSSection,
+         m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw, m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k), new SectionPropertiesInfo(SectionShapes.HSS_RECT,
          m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy), m_joint.SlopeAngle);
       }
       return info;
@@ -184,13 +184,13 @@ namespace NZSConnectionDesign.Builders
     {
       switch (m_joint.SupportPositionType)
       {
-        case JointType.BeamToColumnFlangeJoint:
-        case JointType.BeamToColumnWebJoint:
+        case JointType.BeamToColumnFlange:
+        case JointType.BeamToColumnWeb:
           if (m_joint.IsBeamEndInsideSupport)
             return m_joint.DistanceBoltLineWeldLine;
           else
             return m_joint.SupportSection.bfTop / 2 - m_joint.SupportSection.tw / 2 + m_joint.DistanceBoltLineWeldLine;
-        case JointType.BeamToBeamJoint:
+        case JointType.BeamToGirder:
           return m_joint.DistanceBoltLineWeldLine;
         // Any support type not listed is rejected, so CreateBoltDesignInfo and CreateDesigner
         // throw for it.
@@ -212,11 +212,11 @@ namespace NZSConnectionDesign.Builders
         CreateCopeDesignInfo(),
         CreateSupportingMemberDesignInfo(),
         CreateOptimizableParameters(), CreateGeometricLimits(), m_joint.SupportPositionType,
-        m_joint.CheckMembersCompatibility, m_joint.CheckConnectorFitInBeam);
+        m_joint.CheckMembersCompatibility, m_joint.CheckConnectorFitInBeam, m_location);
 
       // The girder fit check is set only for column-flange supports; other support types keep
       // whatever default the design holds.
-      if (m_joint.SupportPositionType == JointType.BeamToColumnFlangeJoint)
+      if (m_joint.SupportPositionType == JointType.BeamToColumnFlange)
         webSidePlateDesign.FitInGirderCheck = m_joint.CheckConnectorFitInGirder;
 
       // The coped-beam design must be attached before the designer is returned, so it shares the

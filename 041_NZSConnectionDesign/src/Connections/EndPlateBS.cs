@@ -59,6 +59,18 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         const int DATAERROR_MustBeAtLeastOne = 11;
 
+        const int DATAERROR_ValueNotDefined = 0;
+        const int DATAERROR_MissingFromDatabase = 1;
+        const int DATAERROR_InappropriateMaterial = 4;
+        const int DATAERROR_MustBePositive = 5;
+        const int DATAERROR_InappropriateWeld = 9;
+        const int DATAERROR_InappropriateBolt = 10;
+        const int DATAERROR_BoltsLessThanMinimum = 59;
+        const int DATAERROR_OnlySupportedInRectHSS = 72;
+
+        const int ErrorConnectionJointPrismaticMembers = 13;
+        const int ErrorModelJointBeamsNotequal = 73;
+
         const int LOCATION_MainThread = 0;
 
         /// <summary>
@@ -265,12 +277,12 @@ namespace NZSConnectionDesign.Connections
                     // error code.
                     if (!ConsiderAsMomentEndPlate)
                     {
-                        if (!MatchesShape(BeamSection, SectionShapes.RectHSS, SectionShapes.HSS_CALVALIN))
+                        if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                             return DATAERROR_OnlySupportedInRectHSS;
                     }
                     else if (ConsiderAsMomentEndPlate)
                     {
-                        if (!MatchesShape(BeamSection, SectionShapes.RectHSS))
+                        if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT))
                             return DATAERROR_OnlySupportedInRectHSS;
                     }
                     break;
@@ -393,18 +405,18 @@ namespace NZSConnectionDesign.Connections
         {
             switch (ID)
             {
-                case DATA_BoltsOnFourSides: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectHSS);
-                case DATA_BoltsConfiguration: return ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectHSS);
+                case DATA_BoltsOnFourSides: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case DATA_BoltsConfiguration: return ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // Ncol applies only to a rectangular shear splice with bolts on all four sides.
                 // With bolts on two sides, only Nrow is used.
-                case DATA_Ncol: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectHSS) && BoltsOnFourSides;
-                case DATA_Nrow: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectHSS);
+                case DATA_Ncol: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
+                case DATA_Nrow: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // An explicit bolt count is used only for round sections, which have no row and
                 // column grid.
                 case DATA_Nbolts: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
-                case DATA_SpaH: return MatchesShape(BeamSection, SectionShapes.RectHSS);
-                case DATA_SpaV: return MatchesShape(BeamSection, SectionShapes.RectHSS);
-                case DATA_Lev: return MatchesShape(BeamSection, SectionShapes.RectHSS);
+                case DATA_SpaH: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case DATA_SpaV: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case DATA_Lev: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // The slot direction matters only for short or long slotted holes.
                 case DATA_EndPlateBoltVertSlot: return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;
             }
@@ -776,11 +788,11 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool ASNZSEPBeamSplice_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.RectHSS) && !BoltsOnFourSides;
+            return MatchesShape(BeamSection, SectionShapes.HSS_RECT) && !BoltsOnFourSides;
         }
         public bool ASNZSEPBeamSpliceFourSides_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.RectHSS) && BoltsOnFourSides;
+            return MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
         public bool ASNZSEPBeamSpliceCalvalin_Visible()
         {

@@ -10,6 +10,36 @@ namespace NZSConnectionDesign.LanguageStrings
     /// </summary>
     public static class LanguageReport
     {
+        #region Capacity numbers
+
+        /// <summary>
+        /// Capacity numbers of the web cover plate design, after the highest number the part's
+        /// other designs report (391).
+        /// </summary>
+        public const int IndividualBoltCriticallyLoadedShearCapacity = 392;
+        public const int SlipCapacityOfBoltGroupSplices = 393;
+        public const int CapacityIndividualBoltBearingOnThePlate = 394;
+        public const int CapacityIndividualBoltBearingOnTheWeb = 395;
+        public const int CapacityIndividualBoltTearCapacityOnThePlateInVerticalDirection = 396;
+        public const int CapacityIndividualBoltTearCapacityOnThePlateInHorizontalDirectionPositive = 397;
+        public const int CapacityIndividualBoltTearCapacityOnThePlateInHorizontalDirectionNegative = 398;
+        public const int CapacityIndividualBoltTearCapacityOnTheWebInVerticalDirection = 399;
+        public const int CapacityIndividualBoltTearCapacityOnTheWebInHorizontalDirection = 400;
+        public const int CapacityGrossShear = 401;
+        public const int CapacityShearRuptureNet = 402;
+        public const int CapacityInBendingGrossSection = 403;
+        public const int CapacityInBendingNetSection = 404;
+        public const int PlateBlockShearCapacity = 405;
+        public const int WebCoverPlateGrossAreaTensionCapacity = 406;
+        public const int CapacityRuptureNetArea = 407;
+        public const int BlockShearTensionRupture = 408;
+        public const int WebShearCapacity = 409;
+        public const int MemberWebShearBlockTensionCapacity = 410;
+        public const int CapacityInCompression = 411;
+        public const int CapacityOfWeldGroup = 412;
+
+        #endregion
+
         #region Constants
 
         /// <summary>

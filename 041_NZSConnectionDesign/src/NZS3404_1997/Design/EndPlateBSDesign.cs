@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 			{
 				// The try/finally keeps every ReportBegin paired with a ReportEnd even if a check
 				// throws.
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.ePlain, LanguageReport.AxialTension);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.AxialTension);
 				try
 				{
 					ReportDC3BoltsInTension();
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportCapacitiesAxialCompression()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.ePlain, LanguageReport.AxialCompression);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.AxialCompression);
 				try
 				{
 					ReportDC7WeldsInCompression();
@@ -74,7 +74,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportCapacitiesAxialTensionAndBending()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.ePlain, LanguageReport.AxialTensionAndBending);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.AxialTensionAndBending);
 				try
 				{
 					ReportDC8BoltsInTensionAndBending();
@@ -367,7 +367,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportCapacitiesBendingMomentAndAxialTension()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.ePlain, LanguageReport.BendingMomentAxialTension);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.BendingMomentAxialTension);
 				try
 				{
 					ReportMomentDC3BoltsInTension();
@@ -386,7 +386,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportCapacitiesShear()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.ePlain, LanguageReport.Shear);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.Shear);
 				try
 				{
 					ReportMomentDC7BoltsInShear();
@@ -791,7 +791,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				int BoltRows = this.BoltRows;
 				double BoltDiameter = m_bolts.Diameter;
 				double BoltPitch = m_bolts.Bolt.PitchOfThread;
-				string Grade = m_bolts.Grade;
+				var Grade = m_bolts.Grade;
 				return m_designCode.BoltGroupShearCapacity(Grade, BoltDiameter, BoltPitch, BoltRows, LapSpliceLength);
 			}
 
@@ -877,7 +877,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private double GetEffectiveBoltHolesDiameter()
 			{
-				string Hole = m_endPlate.HoleType;
+				var Hole = m_endPlate.HoleType;
 				return m_designCode.BoltHoleDimension(m_bolts.Diameter, Hole, false, m_endPlate.SlotDirection);
 			}
 
@@ -889,7 +889,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 			{
 				double tp = m_endPlateThickness;
 				double Fy = m_endPlate.Fy;
-				string PlateType = m_endPlate.PlateType;
+				var PlateType = m_endPlate.PlateType;
 				return m_designCode.MinimumYieldStressConnectors(tp, Fy, PlateType);
 			}
 
@@ -1181,7 +1181,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportGeometryBolts()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.eEquation, LanguageReport.Bolts);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Bolts);
 				try
 				{
 					m_designer.ReportCheck(LanguageReport.BoltDiameter, CheckBoltDiameter, DataType.eDiameter);
@@ -1200,7 +1200,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportGeometryWelds()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.eEquation, LanguageReport.Welds);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Welds);
 				try
 				{
 					m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, DataType.eDiameter);
@@ -1213,7 +1213,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportGeometryPlate()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.eEquation, LanguageReport.EndPlate);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.EndPlate);
 				try
 				{
 					//Report Plate Grade
@@ -1228,7 +1228,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private void ReportGeometryMembers()
 			{
-				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.eEquation, LanguageReport.Beam);
+				m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.Beam);
 				try
 				{
 					//Report Beam Grade

@@ -40,27 +40,27 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             switch (branchOrientation)
             {
-                case BranchOrientation.kBranch1:
+                case BranchOrientation.TopRight:
                     {
                         return LanguageReport.Branch1Number;
                     }
-                case BranchOrientation.kBranch2:
+                case BranchOrientation.Top:
                     {
                         return LanguageReport.Branch2Number;
                     }
-                case BranchOrientation.kBranch3:
+                case BranchOrientation.TopLeft:
                     {
                         return LanguageReport.Branch3Number;
                     }
-                case BranchOrientation.kBranch4:
+                case BranchOrientation.BottomLeft:
                     {
                         return LanguageReport.Branch4Number;
                     }
-                case BranchOrientation.kBranch5:
+                case BranchOrientation.Bottom:
                     {
                         return LanguageReport.Branch5Number;
                     }
-                case BranchOrientation.kBranch6:
+                case BranchOrientation.BottomRight:
                     {
                         return LanguageReport.Branch6Number;
                     }

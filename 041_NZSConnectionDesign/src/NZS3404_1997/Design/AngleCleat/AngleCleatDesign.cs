@@ -903,7 +903,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
             // type throws.
             switch (m_jointType)
             {
-                case JointType.ColumnWeb:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.Depth;
                 case JointType.StubGirderFlange:
                     return m_supportInfo.Width;
@@ -942,7 +942,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
             switch (m_supportInfo.Shape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                    if (m_jointType == JointType.ColumnWeb)
+                    if (m_jointType == JointType.BeamToColumnWeb)
                     {
                         if (m_supportBolted)
                             return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd()
@@ -954,7 +954,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
                     }
                     else
                         return null;
-                case ConnectionDesignFramework.Database.SectionShapes.HollowRectangular:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     if (m_supportBolted)
                     {
                         Eta = m_designCode.SupportingColumnWebTyingEta1(SupportBoltsRows, m_supportBolts.LongitudinalSpacing,
@@ -1293,13 +1293,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private double GetSupportConnectedThickness()
         {
-            if (m_supportInfo.Shape == SectionShapes.HollowRectangular)
+            if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 return m_supportInfo.T;
 
             switch (m_jointType)
             {
                 case JointType.FillerBeam:
-                case JointType.ColumnWeb:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.tw;
                 
                 case JointType.StubGirderFlange:
@@ -1629,7 +1629,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
             double supportDepth;
             if (m_jointType == JointType.StubGirderFlange || m_jointType == JointType.StubGirderCoverPlateGirderFlange)
                 supportDepth = m_supportInfo.Width;
-            else if (m_jointType == JointType.ColumnWeb)
+            else if (m_jointType == JointType.BeamToColumnWeb)
                 supportDepth = m_supportInfo.T;
             else
                 supportDepth = m_supportInfo.Depth;

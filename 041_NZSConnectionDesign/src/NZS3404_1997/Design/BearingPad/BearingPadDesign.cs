@@ -83,7 +83,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         {
             // Bolt location is checked first, before the compatibility and detailing warnings are
             // added.
-            m_designer.AddWarning(this, CheckBoltsInInvalidLocation(), WarningTypes.DesignFailsLoadTransferToFilletWeld);
+            m_designer.AddWarning(this, CheckBoltsInInvalidLocation(), WarningTypes.Geometry);
 
             SupportBeamWarnings warnings = new SupportBeamWarnings(this, m_designer, m_compatibilityCheck, null, m_limits, m_jointType, GetSupportConnectedWidth());
 
@@ -170,13 +170,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         {
             switch (m_jointType)
             {
-                case JointType.BCF:
+                case JointType.BeamToColumnFlange:
                     return MathEx.INFINITE;
 
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_support.FreeDepth;
 
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     return m_support.Width;
 
                 default:
@@ -191,11 +191,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         {
             switch (m_jointType)
             {
-                case JointType.BCF:
-                case JointType.BCW:
+                case JointType.BeamToColumnFlange:
+                case JointType.BeamToColumnWeb:
                     return m_support.Tw;
 
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     return m_support.TfBottom;
 
                 default:
@@ -230,11 +230,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         {
             switch (m_jointType)
             {
-                case JointType.BCF:
-                case JointType.BCW:
+                case JointType.BeamToColumnFlange:
+                case JointType.BeamToColumnWeb:
                     return m_designCode.MinimumYieldStressMembers(m_support.Tw,
                            m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     return m_designCode.MinimumYieldStressMembers(m_support.TfTop,
                        m_support.Fyn, m_support.IsBuiltUp);
                 default:
@@ -455,7 +455,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         /// </summary>
         private double GetDesignShearSupportLocalCapacities()
         {
-            if (m_jointType == JointType.BG || !m_designCode.HasOppositeConnectionOnWeb)
+            if (m_jointType == JointType.BeamToGirder || !m_designCode.HasOppositeConnectionOnWeb)
                 return m_loads.Shear();
             else
                 return m_designCode.EndPlateSupportingTotalShearBothSides(m_loads.Shear(), 1, m_loads.LeftShear(), 1);
@@ -551,7 +551,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Design Check Number 2
         private void ReportDesignCheckNo2()
         {
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC2_DesignShearCapacityOfBeamWeb);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC2_DesignShearCapacityOfBeamWeb);
 
             try
             {
@@ -567,7 +567,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Design Check Number 3
         private void ReportDesignCheckNo3()
         {
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC3_DesignBearingCapacityInterface);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC3_DesignBearingCapacityInterface);
 
             try
             {
@@ -583,7 +583,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Design Check Number 4
         private void ReportDesignCheckNo4()
         {
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC4_DesignCapacityEndPlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC4_DesignCapacityEndPlates);
 
             try
             {
@@ -600,7 +600,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Design Check Number 5
         private void ReportDesignCheckNo5()
         {
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC5_DesignCapacityBearingPad);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC5_DesignCapacityBearingPad);
 
             try
             {
@@ -617,7 +617,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Design Check Number 6
         private void ReportDesignCheckNo6()
         {
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC6_DesignCapacityWeldEndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC6_DesignCapacityWeldEndPlate);
 
             try
             {
@@ -633,7 +633,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Design Check Number 7
         private void ReportDesignCheckNo7()
         {
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC7_DesignCapacityWeldBearingPad);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC7_DesignCapacityWeldBearingPad);
 
             try
             {
@@ -653,9 +653,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         /// </summary>
         private void ReportDesignCheckNo9()
         {
-            if (m_jointType != JointType.BCW)
+            if (m_jointType != JointType.BeamToColumnWeb)
                 return;
-            m_designer.ReportBegin(EParagraphType.Title4, LanguageReport.BPad_DC9_LocalCapacitySupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BPad_DC9_LocalCapacitySupportingMember);
 
             try
             {
@@ -671,7 +671,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         #region Geometry Connector
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Title3, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 m_designer.ReportCheck(LanguageReport.EndPlateDepth, CheckEndPlateLength, DataType.Length);
@@ -695,7 +695,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
         {
             if (GetBearingPadAlternative() != BearingPadAlternative.A)
                 return;
-            m_designer.ReportBegin(EParagraphType.Title3, LanguageReport.EP_DC8_BeamRotationCheck);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EP_DC8_BeamRotationCheck);
             try
             {
                 m_designer.ReportCheck(LanguageReport.BeamRotation, CheckBeamRotation, DataType.NoUnits);
@@ -742,7 +742,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             // thickness too.
             var limits = new Double[] { 12,16,20,25,28,32,36,40,45, 50 };
 
-            m_optimizer.OptimizeEnumerator(null,
+            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
                 thickness => m_endPlateThickness = thickness * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }
@@ -762,7 +762,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             // The same list as for the end plate. The pad's minimum and maximum thickness both
             // depend on the current end plate thickness.
             var limits = new Double[] { 12,16,20,25,28,32,36,40,45, 50};
-            m_optimizer.OptimizeEnumerator(null,
+            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
                 thickness => m_bearingPadThickness = thickness * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }
@@ -774,7 +774,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             CapacityInfo info = new CapacityInfo();
             info.Reset();
             info.AddCapacity(ReportEndPlateWeldCapacity);
-            m_optimizer.OptimizeEnumerator(null,
+            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
                 weldSize => m_endPlateWeldSize = weldSize * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }
@@ -786,7 +786,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             info.Reset();
 
             info.AddCapacity(ReportBearingPadWeldCapacity);
-            m_optimizer.OptimizeEnumerator(null,
+            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
                 weldSize => m_bearingPadWeldSize = weldSize * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }

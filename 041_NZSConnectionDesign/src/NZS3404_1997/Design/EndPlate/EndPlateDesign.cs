@@ -150,18 +150,18 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             switch (m_endPlate.ConnectionPosition)
             {
-                case ConnectionPosition.Bottom:
+                case ConnectionPosition.BottomLocated:
                     // For a bottom-positioned plate, the depth and the top k-dimension are
                     // projected by 1/cos(slope) for a sloping beam. The larger of the projected
                     // k-dimension and the bottom cope depth sets the clearance. The vertical edge
                     // distance is then added back to move from the plate edge to the first bolt.
                     return m_beam.Depth / MathEx.CosDeg(m_beam.SlopeAngle) - Math.Max(m_beam.Ktop / MathEx.CosDeg(m_beam.SlopeAngle), m_cope.BottomCopeDepth) - GetEndPlateLength() + m_endPlate.VerticalEdgeDistance;
-                case ConnectionPosition.Middle:
+                case ConnectionPosition.CenterLocated:
                     // For a middle-positioned plate, the plate is centred on the projected beam
                     // depth, so the first bolt sits half the leftover depth plus one edge distance
                     // below the top flange.
                     return m_beam.Depth / MathEx.CosDeg(m_beam.SlopeAngle) / 2.0 - GetEndPlateLength() / 2.0 + m_endPlate.VerticalEdgeDistance;
-                case ConnectionPosition.Top:
+                case ConnectionPosition.TopLocated:
                     return m_endPlate.TopEdgeDistanceForTopConnectionPosition;
                 default:
                     return 0.0;
@@ -172,17 +172,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             // Only beam-to-girder joints can be offset vertically. Column joints always return
             // zero.
-            if (m_jointType != JointType.BG) return 0.0;
+            if (m_jointType != JointType.BeamToGirder) return 0.0;
             switch (m_beam.GirderAlignment)
             {
-                case GirderBeamAlignment.Center:
+                case GirderBeamAlignment.Centered:
                     return 0.0;
-                case GirderBeamAlignment.Upward:
+                case GirderBeamAlignment.Top:
                     // For an upward alignment, the half-difference in depth is reduced by the
                     // beam's distance from the girder top. For example, a 600 support and a 400
                     // beam with 50 from the top give 100 - 50 = 50.
                     return (m_support.Depth - m_beam.Depth) / 2.0 - m_beam.DistanceTopGirder;
-                case GirderBeamAlignment.Downward:
+                case GirderBeamAlignment.Bottom:
                     return (m_support.Depth - m_beam.Depth) / 2.0;
                 default:
                     return 0.0;
@@ -206,11 +206,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             switch (m_endPlate.ConnectionPosition)
             {
-                case ConnectionPosition.Bottom:
+                case ConnectionPosition.BottomLocated:
                     return -(m_beam.Depth - m_beam.Ktop - m_beam.Kbottom) / MathEx.CosDeg(m_beam.SlopeAngle) / 2.0 + GetEndPlateLength() / 2.0 + GetVerticalTranslateDueBottomCopeDepth() + GetBeamVerticalEccentricityWithRespectToTheSupport();
-                case ConnectionPosition.Middle:
+                case ConnectionPosition.CenterLocated:
                     return 0.0 + GetBeamVerticalEccentricityWithRespectToTheSupport();
-                case ConnectionPosition.Top:
+                case ConnectionPosition.TopLocated:
                     return m_beam.Depth / MathEx.CosDeg(m_beam.SlopeAngle) / 2.0 - GetEndPlateLength() / 2.0 - GetMaxDistanceBetweenPlateTopEdgeAndCopeDepthAndKdimension() + GetBeamVerticalEccentricityWithRespectToTheSupport();
                 default:
                     // Any position other than Bottom, Middle or Top throws, rather than returning
@@ -226,7 +226,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private double GetAvailableBeamWebHeight()
         {
-            return m_designCode.ConnectorMaximumLength(m_endPlate.ConnectionPosition == ConnectionPosition.Top, m_beam.Depth,
+            return m_designCode.ConnectorMaximumLength(m_endPlate.ConnectionPosition == ConnectionPosition.TopLocated, m_beam.Depth,
                 GetDistanceFromFirstBoltToTopBeamFlange() - m_endPlate.VerticalEdgeDistance, m_cope.TopCopeDepth, m_cope.BottomCopeDepth, m_beam.Ktop, m_beam.Kbottom);
         }
 
@@ -234,13 +234,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             switch (m_jointType)
             {
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     // A girder is treated as having unlimited connected width, so width-based
                     // warnings never limit beam-to-girder joints.
                     return MathEx.INFINITE;
-                case JointType.BCF:
+                case JointType.BeamToColumnFlange:
                     return m_support.FreeDepth;
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_support.Width;
                 default:
                     throw new ArgumentException("Only BCF BCW BG joints considered");
@@ -251,10 +251,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             switch (m_jointType)
             {
-                case JointType.BG:
-                case JointType.BCF:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnFlange:
                     return m_support.Tw;
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_support.TfBottom;
             }
             // Joint types outside BG, BCF and BCW fall through to a zero thickness here, while the
@@ -317,11 +317,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             switch (m_jointType)
             {
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BCF:
+                case JointType.BeamToColumnFlange:
                     return m_designCode.MinimumYieldStressMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_designCode.MinimumYieldStressMembers(m_support.TfTop, m_support.Fyn, m_support.IsBuiltUp);
             }
             throw new ArgumentException("Invalid joint type");
@@ -331,11 +331,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             switch (m_jointType)
             {
-                case JointType.BG:
+                case JointType.BeamToGirder:
                     return m_designCode.TensileStrengthMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BCF:
+                case JointType.BeamToColumnFlange:
                     return m_designCode.TensileStrengthMembers(m_support.Tw, m_support.Fyn, m_support.IsBuiltUp);
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_designCode.TensileStrengthMembers(m_support.TfTop, m_support.Fyn, m_support.IsBuiltUp);
             }
             throw new ArgumentException("Invalid joint type");
@@ -390,7 +390,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             // For a downward alignment, the beam and support tops are measured as the same
             // reference. Otherwise the beam is taken as centred in the support depth.
-            return m_beam.GirderAlignment == GirderBeamAlignment.Downward ? GetDistanceFromFirstBoltToTopBeamFlange() : (m_support.Depth - m_beam.Depth) / 2.0 + GetDistanceFromFirstBoltToTopBeamFlange();
+            return m_beam.GirderAlignment == GirderBeamAlignment.Bottom ? GetDistanceFromFirstBoltToTopBeamFlange() : (m_support.Depth - m_beam.Depth) / 2.0 + GetDistanceFromFirstBoltToTopBeamFlange();
         }
 
         private double GetBotRowToSupportBotEdgeDistance()
@@ -400,8 +400,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
             double distBotRowToBotFlange = m_support.Depth - GetTopRowToSupportTopEdgeDistance() - ((double)(SupportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing);
             switch (m_jointType)
             {
-                case JointType.BG:
-                case JointType.BCF:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnFlange:
                     if (m_designCode.HasOppositeConnectionOnWeb)
                     {
                         return m_designCode.EndPlateDoubleSideSupportingBeamWebEbDistance(distBotRowToBotFlange, m_boltGauge, m_supportBolts.LongitudinalSpacing, m_supportBolts.Diameter);
@@ -410,7 +410,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
                     {
                         return m_designCode.EndPlateSingleSideSupportingBeamWebEbDistance(distBotRowToBotFlange, m_boltGauge, m_supportBolts.Diameter);
                     }
-                case JointType.BCW:
+                case JointType.BeamToColumnWeb:
                     return m_designCode.EndPlateSingleSideSupportingColumnWebEbDistance(m_boltGauge, m_supportBolts.Diameter);
             }
             // Any joint type other than BG, BCF or BCW throws.
@@ -704,7 +704,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
             var rowsPerSide = SupportBoltsRows;
             // The double-sided shear depth is used only for web-mounted supports with an opposite
             // connection. A column-flange (BCW) joint always uses the single-sided form.
-            if (m_designCode.HasOppositeConnectionOnWeb && m_jointType != JointType.BCW)
+            if (m_designCode.HasOppositeConnectionOnWeb && m_jointType != JointType.BeamToColumnWeb)
             {
                 return m_designCode.EndPlateSupportingColumnPlateCapacity(GetSupportFy(), m_designCode.EndPlateDoubleSideSupportingBeamShearTransferDepth(
                     calculatedDistToTopFlange, rowsPerSide, m_supportBolts.LongitudinalSpacing, calculatedDistToBotFlange), m_support.Tw);
@@ -720,7 +720,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
         {
             var calculatedAe2 = m_designCode.EndPlateAe2(m_supportBolts.LongitudinalSpacing, GetBoltSupportVerticalHoleSize());
             var rowsPerSide = SupportBoltsRows;
-            if (m_designCode.HasOppositeConnectionOnWeb && m_jointType != JointType.BCW )
+            if (m_designCode.HasOppositeConnectionOnWeb && m_jointType != JointType.BeamToColumnWeb )
             {
                 return m_designCode.EndPlateSupportingColumnLocalBearingCapacity(rowsPerSide, m_supportBolts.Diameter, m_support.Tw, GetSupportFu(), calculatedAe2);
             }
@@ -749,7 +749,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
             // Tying is checked only for a non-negligible axial force, and only for BCF joints.
             // Other joint types return null.
             if (Math.Abs(m_loads.Axial()) < ToleranceForForces()) return null;
-            if (m_jointType == JointType.BCF)
+            if (m_jointType == JointType.BeamToColumnFlange)
             {
                 return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(), GetColumnWebEta1Factor(), GetColumWebBeta1Factor(), GetColumnWebGamma1Factor());
             }
@@ -777,7 +777,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo2()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC2_DesignCapacityOfWeldToSupportedMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC2_DesignCapacityOfWeldToSupportedMember);
             try
             {
                 ReportWeldCapacity();
@@ -790,7 +790,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo3()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC3_DesignCapacityOfBoltGroup);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC3_DesignCapacityOfBoltGroup);
             try
             {
                 ReportBoltGroupShearCapacity();
@@ -808,7 +808,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo4()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC4_DesignCapacityOfEndPlateShearBlockShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC4_DesignCapacityOfEndPlateShearBlockShear);
             try
             {
                 ReportPlateShearCapacity();
@@ -823,7 +823,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo5()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC5_DesignCapacityOfSupportedMemberWebAtEndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC5_DesignCapacityOfSupportedMemberWebAtEndPlate);
             try
             {
                 ReportBeamWebShearCapacityAtPlateWeld();
@@ -837,7 +837,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo6()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC6_DesignCapacityOfSupportedMemberShearUncopedOrCoped);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC6_DesignCapacityOfSupportedMemberShearUncopedOrCoped);
             try
             {
                 ReportUncopedBeamShearCapacity();
@@ -855,7 +855,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo7()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC7_DesignCapacityOfSupportedMemberBendingOfCopedSection);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC7_DesignCapacityOfSupportedMemberBendingOfCopedSection);
             try
             {
                 m_copedBeamDesign.CopeEccentricity = m_designCode.EndPlateCopedBeam_ev(m_copedBeamDesign.CopeLengthForBending, PlateThickness);
@@ -869,7 +869,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo9()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.WSP_DC9_DesignSupportedMemberBuckling);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC9_DesignSupportedMemberBuckling);
             try
             {
                 m_copedBeamDesign.CopeEccentricity = m_designCode.EndPlateCopedBeam_ev(m_copedBeamDesign.CopeLengthForBending, PlateThickness);
@@ -884,7 +884,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void DesignCheckNo10()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.EP_DC10_DesignCapacityLocalCapacityOfSupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.EP_DC10_DesignCapacityLocalCapacityOfSupportingMember);
             try
             {
                 // With an opposite connection, the local checks compare against the combined shear
@@ -915,7 +915,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportCheck(LanguageReport.FEP_BoltRowsNumber, CheckBoltRowsNumber, ConnectionDesignFramework.Design.IntDataType.NoUnit);
+            m_designer.ReportCheck(LanguageReport.FEP_BoltRowsNumber, CheckBoltRowsNumber, ConnectionDesignFramework.Design.IntDataType.None);
             m_designer.ReportCheck(LanguageReport.FEP_VerticalEdgeDistance, CheckEndPlateVerticalEdgeDistance, DataType.Length);
             m_designer.ReportCheck(LanguageReport.FEP_HorizontalEdgeDistance, CheckEndPlateHorizontalEdgeDistance, DataType.Length);
             m_designer.ReportCheck(LanguageReport.FEP_HorizontalBoltSpacing, CheckEndPlateHorizontalBoltSpacing, DataType.Length);
@@ -1017,7 +1017,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         void IDesignReport.ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryConnector();

@@ -13,6 +13,8 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
+using BoltDesignInfo = NZSConnectionDesign.NZS3404_1997.Design.EndPlateBS.BoltDesignInfo;
+using DataType = General.Core.DataType;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 {
@@ -51,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
     {
       // The try/finally keeps every ReportBegin paired with a ReportEnd, even when a capacity
       // check throws partway through.
-      m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.AxialTension);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTension);
       try
       {
         ReportDC3BoltsInTension();
@@ -64,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     void ReportCapacitiesAxialCompression()
     {
-      m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.AxialTension);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTension);
       try
       {
         ReportDC7WeldsInCompression();
@@ -74,7 +76,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     void ReportCapacitiesAxialTensionAndBending()
     {
-      m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.AxialTensionAndBending);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AxialTensionAndBending);
       try
       {
         ReportDC8BoltsInTensionAndBending();
@@ -881,7 +883,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     void ReportGeometryBolts()
     {
-      m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.Bolts);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Bolts);
       try
       {
         m_designer.ReportCheck(LanguageReport.BoltDiameter, CheckBoltDiameter, DataType.MilliLength);
@@ -895,7 +897,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     void ReportGeometryWelds()
     {
-      m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.Welds);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Welds);
       try
       {
         m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, DataType.MilliLength);
@@ -905,7 +907,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     void ReportGeometryPlate()
     {
-      m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.EndPlate);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
       try
       {
         m_designer.ReportCheck(LanguageReport.HSSMK_PlateYieldStress, CheckPlateYieldStress, DataType.MPA);
@@ -916,7 +918,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     void ReportGeometryMembers()
     {
-      m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.Column);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Column);
       try
       {
         m_designer.ReportCheck(LanguageReport.HSSMK_ColumnYieldStress, CheckColumnYieldStress, DataType.MPA);

@@ -376,7 +376,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
 
         void ReportBeamCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportBeamWebCrippling();
@@ -391,7 +391,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
 
         void ReportSupportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Column);
             try
             {
                 // Local shear of the web is reported only for a web connection on an open section.
@@ -426,7 +426,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
 
         void ReportAngleCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Angle);
             try
             {
                 // An unstiffened angle is checked for bending and seat capacity. A stiffened angle
@@ -461,7 +461,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
 
         void ReportTeeCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.SeatTee);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SeatTee);
             try
             {
                 ReportTeeVerticalLegCapacity();
@@ -527,7 +527,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
         }
         double StiffenerFy()
         {
-            return m_designCode.MinimumYieldStressConnectors(m_stiffenerThickness, m_stiffenerMaterial.Fy, PlateComponentType.FabricationPlate);
+            return m_designCode.MinimumYieldStressConnectors(m_stiffenerThickness, m_stiffenerMaterial.Fy, PlateComponentType.Plate);
         }
         double AngleLh()
         {
@@ -745,7 +745,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
 
             warnings.AddCompatibilityWarnings();
 
-            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.DETAIL);
+            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.Detailing);
         }
         /// <summary>
         /// The order matters. The angle length is fixed first because it drives the weld capacity
@@ -991,7 +991,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
         }
         private void ReportGeometryAngle()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
             try
             {
                 m_designer.ReportCheck(LanguageReport.SeatAngleLh, CheckAngleLegToBeam);
@@ -1043,7 +1043,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
 
         private void ReportGeometryTee()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.SeatTee);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SeatTee);
             try
             {
                 m_designer.ReportCheck(LanguageReport.SeatTeeLa, CheckTeeWidth);
@@ -1129,7 +1129,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
             if (!m_isBolted)
                 return;
 
-            m_designer.ReportBegin(EParagraphType.Check, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.SC_SupportHorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance);
@@ -1171,7 +1171,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SeatedConnector
                 return;
 
             // The Angle text is used as a format string with the support-side text inserted.
-            m_designer.ReportBegin(EParagraphType.Check, string.Format(LanguageReport.Angle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageReport.Angle, LanguageReport.SupportSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.SC_AngleVerticalEdgeDistance, CheckAngleSupportLeV);

@@ -14,6 +14,7 @@ using SteelFrameConnectionElements.Calculators;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelConnectionElements.Optimization;
+using DataType = General.Core.DataType;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 {
@@ -300,13 +301,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
         {
             switch (m_webPlate.ConnectionPosition)
             {
-                case ConnectionPosition.BeamTopFlange:
+                case ConnectionPosition.TopLocated:
                     return m_webPlate.DistanceBeamTopEdge + m_webPlate.VerticalTopEdgeDistance;
                 case ConnectionPosition.BeamWeb:
                     // Centres the bolt group on the member depth. Example: depth 500, 4 rows at 70
                     // gives 250 - 105 = 145.
                     return m_member.Depth / 2.0 - (BoltsRows - 1) * m_bolts.LongitudinalSpacing / 2.0;
-                case ConnectionPosition.BeamBottomFlange:
+                case ConnectionPosition.BottomLocated:
                     return m_member.KBottom + m_webPlate.VerticalTopEdgeDistance;
             }
             // Any other position gives 0.
@@ -350,7 +351,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 
         private double GetAvailableBeamWebHeight()
         {
-            return m_designCode.ConnectorMaximumLength(m_webPlate.ConnectionPosition == ConnectionPosition.BeamTopFlange,
+            return m_designCode.ConnectorMaximumLength(m_webPlate.ConnectionPosition == ConnectionPosition.TopLocated,
                         m_smallerSectionDepth, m_webPlate.DistanceBeamTopEdge, 0, 0, m_smallerSectionKTop, m_smallerSectionKBottom);
         }
 
@@ -927,7 +928,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
         private double GetBoltCriticallyMaximumLoadService()
         {
             // Notional loads give zero service load, so the slip check has nothing to resist.
-            if (m_loads.LoadType == LoadAppliedType.Notional)
+            if (m_loads.LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate)
                 return 0;
             return GetBoltCriticallyMaximumLoad();
         }
@@ -970,7 +971,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
             if (!m_webPlate.IsWelded)
             {
                 // check number of bolts rows
-                m_designer.ReportCheck(LanguageReport.BoltRowsNumber, CheckBoltRowsNumber, IntDataType.Number);
+                m_designer.ReportCheck(LanguageReport.BoltRowsNumber, CheckBoltRowsNumber, IntDataType.None);
 
                 // check bolt spacing
                 m_designer.ReportCheck(LanguageReport.WCP_LongitudinalBoltSpacing, CheckBoltsLongitudinalSpacing, DataType.Length);
@@ -1000,7 +1001,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 
         private void DesignCheckNo2()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.WCP_DC2_DesignBolts);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WCP_DC2_DesignBolts);
 
             try
             {
@@ -1022,7 +1023,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 
         private void DesignCheckNo3()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.WCP_DC3_DesignWebCoverPlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WCP_DC3_DesignWebCoverPlates);
             try
             {
                 ReportPlateGrossShearCapacity();
@@ -1049,7 +1050,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 
         private void DesignCheckNo4()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.WCP_DC4_DesignWebWelds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WCP_DC4_DesignWebWelds);
             try
             {
                 ReportWeldGroupCapacity();
@@ -1062,7 +1063,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 
         private void DesignCheckNo5()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.WCP_DC5_DesignMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WCP_DC5_DesignMember);
             try
             {
                 ReportMemberShearCapacity();
@@ -1220,7 +1221,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.DetailedCalcs, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
 
             try
             {
@@ -1247,7 +1248,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebCoverPlate
             beamWarnings.AddCompatibilityWarnings();
             // No warning is added when slip is not considered, because the grade check then
             // returns null.
-            m_designer.AddWarning(this, CheckBoltGradeForSplicesSlipResistance(), WarningTypes.DesignWarning);
+            m_designer.AddWarning(this, CheckBoltGradeForSplicesSlipResistance(), WarningTypes.Warning);
         }
 
         public void CollectNotes()

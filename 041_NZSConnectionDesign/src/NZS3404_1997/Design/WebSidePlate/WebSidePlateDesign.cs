@@ -468,7 +468,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 		private bool IsHollowSectionSupport()
 			{
 			// Only circular and square shapes count as hollow supports.
-			ArrayList shapes = new ArrayList { Database.SectionShapes.Circular, Database.SectionShapes.Square };
+			ArrayList shapes = new ArrayList { Database.SectionShapes.Circular, Database.SectionShapes.HSSSquare };
 			return shapes.Contains(m_support.Shape);
 			}
 
@@ -867,7 +867,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			// Both plate sides are welded.
 			if (m_jointType == JointType.BeamToColumnWeb && m_designCode.SeismicProvisions)
 				return m_designCode.WeldCapacityForFillets(m_webSidePlate.WeldStrength, m_weldSize, GetPlateLength(),
-				                                           WeldType.FilletDoubleSide);
+				                                           2);
 			return null;
 			}
 
@@ -1172,7 +1172,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 				BeamSectionICapacitiesCalculator maxShearCheck = new BeamSectionICapacitiesCalculator(m_designCode,
 				                                                                                      new SectionDimensionsInfo(m_beam.Depth, m_beam.bfTop, m_beam.bfBottom, m_beam.tfTop, m_beam.tfBottom, m_beam.Ktop, m_beam.Kbottom, m_beam.K1, ConnectedElementThickness(), m_beam.T),
 					new SectionPropertiesInfo(m_beam.Shape, m_beam.Area, m_beam.Ixx, m_beam.SxxTop, m_beam.SxxBot, m_beam.SyyTop, m_beam.SyyBot, m_beam.Zxx, m_beam.Zyy),
-					ConnectedElementFyn(), singleCurvature, isOneSideBolted: true, aReduced: m_beam.Area);
+					ConnectedElementFyn(), singleCurvature, true, m_beam.Area);
 
 				// The result of Vs for the absolute applied shear is taken as the minimum design
 				// action.
@@ -1441,7 +1441,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo2()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC2_DesignWelds);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC2_DesignWelds);
 			//NOTE DC2 NZSConnectionDesign.NZS3404_1997.DesignCode.pdf
 			try
 				{
@@ -1458,7 +1458,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 		private void DesignCheckNo3()
 			{
 			//NOTE: DC1 NZSConnectionDesign.NZS3404_1997.DesignCode.pdf
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC3_DesignBolts);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC3_DesignBolts);
 			try
 				{
 				ReportBoltGroupCapacityInShear();
@@ -1483,7 +1483,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo4()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC4_DesignWebSidePlate);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC4_DesignWebSidePlate);
 			try
 				{
 				ReportPlateGrossBendingCapacity();
@@ -1507,7 +1507,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo5()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC5_DesignSupportedMemberShear);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC5_DesignSupportedMemberShear);
 			try
 				{
 				ReportUncopedBeamShearCapacity();
@@ -1531,7 +1531,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo6()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC6_DesignSupportedMemberBlockShear);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC6_DesignSupportedMemberBlockShear);
 			try
 				{
 				ReportBeamBlockShearCapacity();
@@ -1545,7 +1545,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo7()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC7_DesignSupportedMemberBending);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC7_DesignSupportedMemberBending);
 			try
 				{
 					{
@@ -1562,7 +1562,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo9()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC9_DesignSupportedMemberBuckling);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC9_DesignSupportedMemberBuckling);
 			try
 				{
 					{
@@ -1580,7 +1580,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		private void DesignCheckNo10()
 			{
-			m_designer.ReportBegin(EParagraphType.SubTitle, LanguageReport.WSP_DC10_DesignSupportingMember);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WSP_DC10_DesignSupportingMember);
 			try
 				{
 				ReportSupportingColumnCapacityOneSide();
@@ -1791,7 +1791,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 
 		public void ReportGeometry()
 			{
-			m_designer.ReportBegin(EParagraphType.Title, LanguageReport.DC1_DetailingRequirements);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
 			//NOTE DC1 NZSConnectionDesign.NZS3404_1997.DesignCode.pdf
 			try
 				{
