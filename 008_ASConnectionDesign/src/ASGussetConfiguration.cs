@@ -18,6 +18,8 @@ namespace ASConnectionDesign
         /// <summary>
         /// K-braced chord.
         /// </summary>
-        K = 2
+        K = 2,
+
+        UnTyped = 3
     }
 }

@@ -18,6 +18,14 @@ namespace ASConnectionDesign
         /// <summary>
         /// edge has been produced by rolling or by planing or machining of a sheared or a flame cut plate edge.
         /// </summary>
-        RolledEdge = 2
+        RolledEdge = 2,
+
+        End = 3,
+
+        Other = 4,
+
+        Horizontal = 5,
+
+        Vertical = 6
     }
 }

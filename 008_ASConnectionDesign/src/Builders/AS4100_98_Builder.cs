@@ -88,7 +88,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            WebSidePlateDesignerBuilder webSidePlateDesignerBuilder = new WebSidePlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WebSidePlateDesignerBuilder webSidePlateDesignerBuilder = new WebSidePlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return webSidePlateDesignerBuilder.CreateDesigner();
         }
@@ -105,7 +105,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            WebSidePlateDesignerBuilder webSidePlateDesignerBuilder = new WebSidePlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WebSidePlateDesignerBuilder webSidePlateDesignerBuilder = new WebSidePlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return webSidePlateDesignerBuilder.CreateDesigner();
         }
@@ -122,7 +122,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            WebSidePlateDesignerBuilder webSidePlateDesignerBuilder = new WebSidePlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WebSidePlateDesignerBuilder webSidePlateDesignerBuilder = new WebSidePlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return webSidePlateDesignerBuilder.CreateDesigner();
         }
@@ -139,7 +139,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            AngleCleatDesignerBuilder angleCleatDesignerBuilder = new AngleCleatDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            AngleCleatDesignerBuilder angleCleatDesignerBuilder = new AngleCleatDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return angleCleatDesignerBuilder.CreateDesigner();
         }
@@ -156,7 +156,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            AngleCleatDesignerBuilder angleCleatDesignerBuilder = new AngleCleatDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            AngleCleatDesignerBuilder angleCleatDesignerBuilder = new AngleCleatDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return angleCleatDesignerBuilder.CreateDesigner();
         }
@@ -173,7 +173,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            AngleCleatDesignerBuilder angleCleatDesignerBuilder = new AngleCleatDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            AngleCleatDesignerBuilder angleCleatDesignerBuilder = new AngleCleatDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return angleCleatDesignerBuilder.CreateDesigner();
         }
@@ -191,7 +191,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            SeatedDesignerBuilder seatedDesignerBuilder = new SeatedDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            SeatedDesignerBuilder seatedDesignerBuilder = new SeatedDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return seatedDesignerBuilder.CreateDesigner();
         }
@@ -247,7 +247,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            SeatedDesignerBuilder seatedDesignerBuilder = new SeatedDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            SeatedDesignerBuilder seatedDesignerBuilder = new SeatedDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return seatedDesignerBuilder.CreateDesigner();
         }
@@ -266,7 +266,7 @@ namespace ASConnectionDesign.Builders
             if (factored == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            FlangePlateDesignerBuilder flangePlateDesignerBuilder = new FlangePlateDesignerBuilder(joint, factored, ultimate, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            FlangePlateDesignerBuilder flangePlateDesignerBuilder = new FlangePlateDesignerBuilder(joint, factored, ultimate, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return flangePlateDesignerBuilder.CreateDesigner();
         }
@@ -284,7 +284,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            FlangePlateDesignerBuilder flangePlateDesignerBuilder = new FlangePlateDesignerBuilder(joint, connectionLoads, null, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            FlangePlateDesignerBuilder flangePlateDesignerBuilder = new FlangePlateDesignerBuilder(joint, connectionLoads, null, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return flangePlateDesignerBuilder.CreateDesigner();
         }
@@ -346,8 +346,8 @@ namespace ASConnectionDesign.Builders
                 joint.PlateLeH, joint.PlateLeV,
                 new FlangeInfo(joint.SlopeAngle, joint.OuterTopBoltSpaV, joint.OuterTopBoltBeamFlangeDistance, joint.InnerTopBoltBeamFlangeDistance, joint.InnerTopBoltSpaV, joint.BeamTopFlangeWeldType, joint.BeamTopFlangeWeld, joint.BoltColumns) { ExtendedEndPlateForm = joint.ExtendedEndPlateFormTop, WeldSize = joint.BeamTopFlangeWeldSize },
                 new FlangeInfo(joint.GetBottomFlangeSlopeAngle(), joint.OuterBottomBoltSpaV, joint.OuterBottomBoltBeamFlangeDistance, joint.InnerBottomBoltBeamFlangeDistance, joint.InnerBottomBoltSpaV,
-                joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeldType : joint.BeamBottomFlangeWeldType, joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeld : joint.BeamBottomFlangeWeld, joint.BoltColumns)
-                { ExtendedEndPlateForm = joint.ExtendedEndPlateFormBottom, WeldSize = joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeldSize : joint.BeamBottomFlangeWeldSize }, WeldTypeDraw.RootAndToe, joint.BeamWebWeld, joint.ThicknessOfStiffener, joint.BeamStiffenerMaterial, joint.BeamStiffenerPlateType, joint.BeamStiffenerWeldType, joint.BeamStiffenerWeld, joint.BeamStiffenerWeldSize, joint.IsColumnEnd, joint.ColumnEndDistance)
+                joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeldType : joint.BeamBottomFlangeWeldType, joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeld : joint.BeamBottomFlangeWeld, joint.BoltColumns)
+                { ExtendedEndPlateForm = joint.ExtendedEndPlateFormBottom, WeldSize = joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeldSize : joint.BeamBottomFlangeWeldSize }, WeldTypeDraw.RootAndToe, joint.BeamWebWeld, joint.ThicknessOfStiffener, joint.BeamStiffenerMaterial, joint.BeamStiffenerPlateType, joint.BeamStiffenerWeldType, joint.BeamStiffenerWeld, joint.BeamStiffenerWeldSize, joint.IsColumnEnd, joint.ColumnEndDistance)
             {
                 EndPlateThickness = joint.PlateThickness,
                 Bolt = joint.BoltsSupport,
@@ -372,7 +372,7 @@ namespace ASConnectionDesign.Builders
             }
             // Doubler plates and diagonal stiffeners are mutually exclusive, because both depend
             // on the single WebPanelZoneStiffenersType value.
-            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.DoublerPlates)
+            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
             {
                 DoublerWebPlatesInfo doublerWebPlatesInformation = new DoublerWebPlatesInfo(joint.DoublerLocation, joint.DoublersFlush, joint.WebStiffenerTp,
                     joint.PanelZoneStiffenerLength, joint.WebStiffenerWebWeldSize, joint.WebStiffenerWeldSize, joint.WebStiffenerMaterial.Fy, joint.WebStiffenerWebWeldType, joint.WebStiffenerWeldType,
@@ -382,7 +382,7 @@ namespace ASConnectionDesign.Builders
                     designObjects.DesignCode, columnPanelZoneInformation, doublerWebPlatesInformation);
                 columnPanelZoneDesigner.SupplementaryWebPlatesDesigner = supplementaryDoublerWebPlatesDesigner;
             }
-            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners)
+            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
             {
                 DiagonalStiffenersInfo diagonalStiffenersInformation = new DiagonalStiffenersInfo(joint.WebStiffenerTp, joint.WebStiffenerWidth,
                     joint.DiagonalStiffenerLength, joint.WebStiffenerWeldSize, joint.WebStiffenerMaterial.Fy, joint.WebStiffenerCornerClipLength, joint.DiagonalStiffenerAngle,
@@ -545,7 +545,7 @@ namespace ASConnectionDesign.Builders
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
             MemberDesignLoadsShearConnectionsAS connectionLoads = ASLoadConversor.ConvertLoadsLoadsSerV2Ax(cursor, loads, joint, loadIndex => (DesignLoadType)loads.LoadType[loadIndex]);
             if (connectionLoads == null) return null;
-            WebCoverPlateBSDesignerBuilder webCoverPlateDesignerBuilder = new WebCoverPlateBSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WebCoverPlateBSDesignerBuilder webCoverPlateDesignerBuilder = new WebCoverPlateBSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return webCoverPlateDesignerBuilder.CreateDesigner();
         }
@@ -560,7 +560,7 @@ namespace ASConnectionDesign.Builders
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
             MemberDesignLoadsShearConnectionsAS connectionLoads = ASLoadConversor.ConvertLoadsLoadsSerCV2Ax(cursor, loads, joint, loadIndex => (DesignLoadType)loads.LoadType[loadIndex]);
             if (connectionLoads == null) return null;
-            WebCoverPlateCSDesignerBuilder webCoverPlateDesignerBuilder = new WebCoverPlateCSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WebCoverPlateCSDesignerBuilder webCoverPlateDesignerBuilder = new WebCoverPlateCSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return webCoverPlateDesignerBuilder.CreateDesigner();
         }
@@ -577,7 +577,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
 
-            FlangePlateBSDesignerBuilder flangePlateBSDesignerBuilder = new FlangePlateBSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            FlangePlateBSDesignerBuilder flangePlateBSDesignerBuilder = new FlangePlateBSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return flangePlateBSDesignerBuilder.CreateDesigner();
         }
@@ -593,7 +593,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
 
-            FlangePlateCSDesignerBuilder flangePlateCSDesignerBuilder = new FlangePlateCSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            FlangePlateCSDesignerBuilder flangePlateCSDesignerBuilder = new FlangePlateCSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return flangePlateCSDesignerBuilder.CreateDesigner();
         }
@@ -609,7 +609,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
 
-            DirectlyWeldedBSDesignerBuilder directlyWeldedBSDesignerBuilder = new DirectlyWeldedBSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            DirectlyWeldedBSDesignerBuilder directlyWeldedBSDesignerBuilder = new DirectlyWeldedBSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
             return directlyWeldedBSDesignerBuilder.CreateDesigner();
         }
 
@@ -624,7 +624,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
 
-            DirectlyWeldedCSDesignerBuilder directlyWeldedCSDesignerBuilder = new DirectlyWeldedCSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            DirectlyWeldedCSDesignerBuilder directlyWeldedCSDesignerBuilder = new DirectlyWeldedCSDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
             return directlyWeldedCSDesignerBuilder.CreateDesigner();
         }
 
@@ -639,7 +639,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
 
-            WeldedBeamToColumnBuilder weldedBeamToColumnBuilder = new WeldedBeamToColumnBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WeldedBeamToColumnBuilder weldedBeamToColumnBuilder = new WeldedBeamToColumnBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
             return weldedBeamToColumnBuilder.CreateDesigner();
         }
 
@@ -669,7 +669,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            BearingPadDesignerBuilder bearingPadDesignerBuilder = new BearingPadDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            BearingPadDesignerBuilder bearingPadDesignerBuilder = new BearingPadDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return bearingPadDesignerBuilder.CreateDesigner();
         }
@@ -685,7 +685,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            BearingPadDesignerBuilder bearingPadDesignerBuilder = new BearingPadDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            BearingPadDesignerBuilder bearingPadDesignerBuilder = new BearingPadDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return bearingPadDesignerBuilder.CreateDesigner();
         }
@@ -702,7 +702,7 @@ namespace ASConnectionDesign.Builders
             if (connectionLoads == null) return null;
 
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            WeldGroupDesignerBuilder weldGroupDesignBuilder = new WeldGroupDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            WeldGroupDesignerBuilder weldGroupDesignBuilder = new WeldGroupDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
             return weldGroupDesignBuilder.CreateDesigner();
         }
 
@@ -788,7 +788,7 @@ namespace ASConnectionDesign.Builders
             ASLoadConversor.FillLoadsTrussGussetChordBranches(cursor, loads, trussLoads);
 
             TrussGussetChordBranchesBuilder builder = new TrussGussetChordBranchesBuilder(designObjects.Designer, designObjects.Optimizer,
-                trussLoads, joint, designObjects.DesignCode);
+                trussLoads, joint, designObjects.DesignCode, 0);
             return builder.CreateDesigner();
         }
 
@@ -819,7 +819,7 @@ namespace ASConnectionDesign.Builders
                 loads.Count, loadIndex => loads.Description[loadIndex], loadIndex => DesignLoadType.Ultimate);
             var capPlateLoads = ASLoadConversor.ConvertLoadsCM3CV2CAx(cursor, loads, joint);
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            var supportBeamInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, Rotation.Degree0);
+            var supportBeamInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, Rotation.Angle0);
             var plateInfo = new CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange, joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType, joint.CapPlateVertSlot, PlateComponentType.Plate);
             var boltInfo = new CapPlate.BoltDesignInfo(joint.BoltsBeam, joint.PlateSpaV, joint.LongBoltSpacing);
             return new CapPlate.CapPlateDesign(capPlateLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode,

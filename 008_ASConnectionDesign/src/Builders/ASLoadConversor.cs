@@ -73,7 +73,7 @@ namespace ASConnectionDesign.Builders
 
         private static SupportBeamDesignLoadsMomentConnectionsAS ConvertLoadsM3Ax(LoadsCursor loadsCursor, LoadsM3Ax sheetLoads, double rightSlopeAngle, double leftSlopeAngle, double rightMomentArm, double leftMomentArm, bool centeredMembers, bool hasOppositeMember)
         {
-            return CreateSupportBeamLoadsForMomentConnections(loadsCursor, rightSlopeAngle, leftSlopeAngle, rightMomentArm, leftMomentArm, centeredMembers, hasOppositeMember, (int loadIndex) => sheetLoads.Description[loadIndex], (int loadIndex) => sheetLoads.Nx[loadIndex].ToDouble(), null, (int loadIndex) => sheetLoads.Mx[loadIndex].ToDouble(), null, null, null, null, null, null, null, null, null, null, null, (int loadIndex) => (DesignLoadType)sheetLoads.LoadType[loadIndex]);
+            return CreateSupportBeamLoadsForMomentConnections(loadsCursor, rightSlopeAngle, leftSlopeAngle, rightMomentArm, leftMomentArm, centeredMembers, hasOppositeMember, (int loadIndex) => sheetLoads.Description[loadIndex], (int loadIndex) => sheetLoads.Nx[loadIndex].ToDouble(), null, (int loadIndex) => sheetLoads.Mx[loadIndex].ToDouble(), null, null, null, null, null, null, null, null, null, null, (int loadIndex) => (DesignLoadType)sheetLoads.LoadType[loadIndex]);
         }
 
         private static SupportBeamDesignLoadsMomentConnectionsAS ConvertLoadsStiffenerM(LoadsCursor loadsCursor, LoadsStiffenerM sheetLoads, double slopeAngle, double leftSlopeAngle, double momentArm, double leftMomentArm, bool isCenteredMembers, bool HasOppositeMember)
@@ -115,7 +115,7 @@ namespace ASConnectionDesign.Builders
             double depth;
             switch (joint.BeamType)
             {
-                case SteelFrameConnectionElements.MemberSectionType.Beam:
+                case SteelFrameConnectionElements.MemberSectionType.Prismatic:
                     A_t = joint.BeamSection.bfTop * joint.BeamSection.tfTop;
                     A_c = joint.BeamSection.bfBot * joint.BeamSection.tfBot;
                     depth = joint.BeamSection.Depth - joint.BeamSection.tfTop - joint.BeamSection.tfBot;
@@ -129,7 +129,7 @@ namespace ASConnectionDesign.Builders
                     depth = joint.BeamInitialDepth - joint.BeamSection.tfTop - joint.BeamSection.tfBot;
                     A_w = depth * joint.BeamSection.tw;
                     break;
-                case SteelFrameConnectionElements.MemberSectionType.Haunch:
+                case SteelFrameConnectionElements.MemberSectionType.Haunched:
                     A_t = joint.BeamSection.bfTop * joint.BeamSection.tfTop;
                     A_c = joint.HaunchSection.GetBfBot() * joint.HaunchSection.GetTfBot();
                     // For a haunch, the web is the beam web plus the haunch web, and the bottom
@@ -161,14 +161,14 @@ namespace ASConnectionDesign.Builders
                 double leftShear = joint.HasOppositeBeam ? sheetLoads.LeftVx[id].ToDouble() : 0;
                 double leftMoment = joint.HasOppositeBeam ? sheetLoads.LeftMx[id].ToDouble() : 0;
                 double stiffenerShear = sheetLoads.Vx_s[id].ToDouble();
-                if (joint.BeamType != SteelFrameConnectionElements.MemberSectionType.Beam)
+                if (joint.BeamType != SteelFrameConnectionElements.MemberSectionType.Prismatic)
                 {
                     // For a member that is not a plain beam, the axial acts off the section's
                     // reference depth, so its eccentric moment axial * deltaDepth is taken away
                     // before the flange forces are resolved.
                     moment -= axial * joint.GetRightBeamDeltaDepth();
                 }
-                if (joint.LeftBeamType != SteelFrameConnectionElements.MemberSectionType.Beam)
+                if (joint.LeftBeamType != SteelFrameConnectionElements.MemberSectionType.Prismatic)
                 {
                     leftMoment -= leftAxial * joint.GetLeftBeamDeltaDepth();
                 }
@@ -539,7 +539,7 @@ namespace ASConnectionDesign.Builders
             {
                 return null;
             }
-            ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(0, 0, sectionMomentArm, 0, hasOppositeMember: false);
+            ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(0, 0, sectionMomentArm, 0, HasOppositeMember: false);
             MemberDesignLoadsMomentConnectionsAS memberDesignLoadsMomentConnectionsAS = new MemberDesignLoadsMomentConnectionsAS(loadsCursor);
             for (int i = 0; i < loadsCursor.Count; i++)
             {
@@ -575,7 +575,7 @@ namespace ASConnectionDesign.Builders
             {
                 return null;
             }
-            ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(0, 0, sectionMomentArm, 0, hasOppositeMember: false);
+            ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(0, 0, sectionMomentArm, 0, HasOppositeMember: false);
             ColumnSpliceDesignLoadsMomentConnectionsOnFlangeAS columnSpliceDesignLoadsMomentConnectionsOnFlangeAS = new ColumnSpliceDesignLoadsMomentConnectionsOnFlangeAS(loadsCursor);
             for (int i = 0; i < loadsCursor.Count; i++)
             {
@@ -705,7 +705,7 @@ namespace ASConnectionDesign.Builders
             {
                 return null;
             }
-            ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(0, 0, MomentArm, 0, hasOppositeMember: false);
+            ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(0, 0, MomentArm, 0, HasOppositeMember: false);
             ColumnCapDesignLoadsAS columnCapDesignLoadsAS = new ColumnCapDesignLoadsAS(LoadsCursor);
             for (int i = 0; i < LoadsCursor.Count; i++)
             {

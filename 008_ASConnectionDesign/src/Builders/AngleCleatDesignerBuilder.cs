@@ -44,7 +44,7 @@ namespace ASConnectionDesign.Builders
                     (SectionShapes.I, design.Area, design.Ixx, design.SxxTop, design.SxxBot, design.Zxx);
                 BeamDesignInfo = new BeamDesignInfo(m_joint.BeamMaterial, sectionDimensions, sectionProperties, m_joint.SkewAngle,
                     m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV, default, default, default,
-                    m_joint.DistTopGirder, m_joint.Setback, m_joint.BeamHoleType, m_joint.BeamVertSlot, centeredMembers: m_joint.CenteredMembers);
+                    m_joint.DistTopGirder, m_joint.Setback, m_joint.BeamHoleType, m_joint.BeamVertSlot, girderAlignment: m_joint.CenteredMembers);
             }
             else if (m_joint.BeamSection.Shape == SectionShapes.H)
             {                
@@ -59,7 +59,7 @@ namespace ASConnectionDesign.Builders
                     m_joint.BeamSection.Sxx, m_joint.BeamSection.Zxx);
                 BeamDesignInfo = new BeamDesignInfo(m_joint.BeamMaterial, sectionDimensions, sectionProperties, m_joint.SkewAngle,
                     m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV, default, default, default,
-                    m_joint.DistTopGirder, m_joint.Setback, m_joint.BeamHoleType, m_joint.BeamVertSlot, centeredMembers: m_joint.CenteredMembers);
+                    m_joint.DistTopGirder, m_joint.Setback, m_joint.BeamHoleType, m_joint.BeamVertSlot, girderAlignment: m_joint.CenteredMembers);
             }
             return BeamDesignInfo;
         }
@@ -67,7 +67,7 @@ namespace ASConnectionDesign.Builders
         private SupportDesignInfo CreateSupportIDesignInfo()
         {
             var design = new SupportIDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial,
-                m_joint.SupportFlangePosition, connectorOrientation: ConnectorPosition.Vertical);
+                m_joint.SupportFlangePosition, connectorPositionIndex: ConnectorPosition.Vertical);
             return new SupportDesignInfo(design, m_joint.SupportSection, m_joint.SupportElementType, m_joint.SupportHoleType, m_joint.SupportVertSlot,
                 m_joint.SupportLeV, m_joint.SupportLeH);
         }
@@ -197,10 +197,10 @@ namespace ASConnectionDesign.Builders
             var designer = new AngleCleatDesign(m_designLoads, m_designer, m_optimizer, m_designCode, CreateBeamIDesignInfo(), CreateSupportIDesignInfo(), CreateAngleCleateDesignInfo(),
                         m_joint.Section, m_joint.AngleLength, CreateCopedInfo(),
                         m_joint.SupportPositionType, GetConnectorLimits(), m_joint.CheckMembersCompatibility, 
-                        m_joint.CheckConnectorFitInBeam, location: m_joint.Location);
+                        m_joint.CheckConnectorFitInBeam, isContinuous: false, location: m_joint.Location);
 
             // Any connection type other than Bolt is treated as welded.
-            if (m_joint.BeamConnectionType == ConnectionTypes.Bolt)
+            if (m_joint.BeamConnectionType == ConnectionTypes.Bolted)
             {
                 designer.AssignBoltBeam(CreateBeamBoltInfo(), m_joint.AngleBeamNrow, m_joint.AngleBeamNcol);
             }
@@ -209,7 +209,7 @@ namespace ASConnectionDesign.Builders
                 designer.AssignWeldBeam(CreateBeamWeldInfo(), m_joint.BeamWeldSize);
             }
 
-            if (m_joint.SupportConnectionType == ConnectionTypes.Bolt)
+            if (m_joint.SupportConnectionType == ConnectionTypes.Bolted)
             {
                 designer.AssignBoltSupport(CreateSupportBoltInfo(), m_joint.AngleSupportNrow, m_joint.AngleSupportNcol);
             }

@@ -166,17 +166,17 @@ namespace ASConnectionDesign.Builders
             );
             // Each stiffener designer is attached only when the joint calls for it. A null
             // designer means that element is not checked.
-            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.NoStiffener)
+            if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 designer.TransverseStiffenersDesigner = CreateTransverseStiffenerDesigner();
             }
             // Supplementary plates and diagonal plates come from the same enum, so at most one of
             // the two web designers is set.
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.SupplementaryPlate)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
             {
                 designer.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
             }
-            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalPlate)
+            if (m_joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
             {
                 designer.DiagonalStiffenersDesigner = CreateDiagonalStiffenerDesigner();
             }

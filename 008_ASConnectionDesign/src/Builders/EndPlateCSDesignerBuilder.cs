@@ -63,7 +63,7 @@ namespace ASConnectionDesign.Builders
 
         private MemberHSSInfo GetSupportInfo()
         {
-          return new MemberHSSInfo(m_joint.ColumnSection, m_joint.ColumnMaterial, Rotation.None);
+          return new MemberHSSInfo(m_joint.ColumnSection, m_joint.ColumnMaterial, Rotation.Angle0);
         }
         #endregion
 

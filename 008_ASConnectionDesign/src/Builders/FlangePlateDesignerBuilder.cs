@@ -207,7 +207,7 @@ namespace ASConnectionDesign.Builders
             // unset.
             switch (m_joint.WebPanelZoneStiffenersType)
             {
-                case WebStiffenerType.DoublerPlate:
+                case WebStiffenerType.Doubler:
                     colPanDesigner.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
                     break;
                 case WebStiffenerType.Diagonal:

@@ -44,7 +44,7 @@ namespace ASConnectionDesign.Builders
             return new BeamInfo(
             m_joint.BeamSection,
             m_joint.Setback,
-            m_joint.BeamFlangePosition == BuiltUpIFlangePosition.T,
+            m_joint.BeamFlangePosition == BuiltUpIFlangePosition.CenteredFarApart,
               m_joint.BeamMaterial);
 
 
@@ -55,8 +55,8 @@ namespace ASConnectionDesign.Builders
             return new SupportInfo(
             m_joint.SupportMaterial,
             m_joint.SupportSection,
-            m_joint.SupportFlangePosition == BuiltUpIFlangePosition.T,
-              m_joint.SupportPositionType == JointType.Type2);
+            m_joint.SupportFlangePosition == BuiltUpIFlangePosition.CenteredFarApart,
+              m_joint.SupportPositionType == JointType.BeamToColumnWeb);
 
         }
 
@@ -168,7 +168,7 @@ namespace ASConnectionDesign.Builders
 
                 // Bolted angles get bolt and hole data for both the angle and the support. Any
                 // other support connection type falls through to welds.
-                if (m_joint.SupportConnectionType == ConnectionTypes.Bolts)
+                if (m_joint.SupportConnectionType == ConnectionTypes.Bolted)
                 {
                     design.AssignBoltsOnAngleSupport(this.BoltsDesignInfo(),
                        this.AngleHoleDesignInfo(), this.SupportHoleDesignInfo(),

@@ -6,12 +6,10 @@ using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing.Geometry;
 using SteelFrameConnectionElements.Optimization;
-using Validations = ConnectionDesignFramework.Design.Validations;
 using System;
 using System.Linq;
 using Bentley.GeometryNET;
 using Math = System.Math;
-using IDesignLoads = ConnectionDesignFramework.ElementsInterface.IDesignLoads;
 using MathExtensions;
 using ConnectionDesignFramework.Reports;
 

@@ -103,83 +103,83 @@ namespace ASConnectionDesign.Connections
         {
             // This uses OR across the two right braces. With UR Gusset, LR CA and a slope of 35,
             // DW_Right, CA_Right and DW_CA_Right are all true together.
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.Gusset) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Gusset)) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.DirectlyWelded) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.DirectlyWelded)) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_CA_Right_Visible()
         {
             // The pair pictures need both right braces present, with UR and LR each of the named
             // connector type. Swapping the types picks the mirror method, e.g. CA_DW instead of
             // DW_CA.
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.Gusset && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.CA && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.DirectlyWelded && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_DW_SP_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.Gusset && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SP && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.DirectlyWelded && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_CA_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.CA) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.CA)) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles)) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_DW_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.CA && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Gusset && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.DirectlyWelded && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_CA_SP_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.CA && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SP && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_SP_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SP) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SP)) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate)) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_CA_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.SP && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.CA && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_SP_DW_Right_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.SP && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Gusset && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate && HasLRBrace && LRColCnx_ClipType == GussetConnectorType.DirectlyWelded && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_DW_RightCleat_Visible()
         {
             // Cleat and CleatAssembly differ only in GussetCleatAssembly, so at most one of each
             // pair shows. Both also require no right beam.
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.Gusset) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Gusset)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.DirectlyWelded) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.DirectlyWelded)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_RightCleatAssembly_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.Gusset) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.Gusset)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.DirectlyWelded) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.DirectlyWelded)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_RightCleat_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.CA) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.CA)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_RightCleatAssembly_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.CA) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.CA)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngles)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_RightCleat_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SP) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SP)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_RightCleatAssembly_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SP) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SP)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtRightSide) && ((HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) || (HasLRBrace && LRColCnx_ClipType == GussetConnectorType.SinglePlate)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_RightBraceOnly_Visible()
         {
             // The brace-only pictures cover a lone UR brace with no right beam and no LR brace,
             // with a slope below 20. The other pictures need a slope above 20, so the two sets
             // never show together.
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.CA) && (!HasRightBeam) && (!HasLRBrace) && URBrace_SlopeAngle < 20;
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngles) && (!HasRightBeam) && (!HasLRBrace) && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_SP_RightBraceOnly_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.SP) && (!HasRightBeam) && (!HasLRBrace) && URBrace_SlopeAngle < 20;
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.SinglePlate) && (!HasRightBeam) && (!HasLRBrace) && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_DW_RightBraceOnly_Visible()
         {
-            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.Gusset) && (!HasRightBeam) && (!HasLRBrace) && URBrace_SlopeAngle < 20;
+            return !(HasFullEndPlateAtRightSide) && (HasURBrace && URColCnx_ClipType == GussetConnectorType.DirectlyWelded) && (!HasRightBeam) && (!HasLRBrace) && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_EP_Left_Visible()
         {
@@ -189,119 +189,119 @@ namespace ASConnectionDesign.Connections
         {
             // The left-side pictures mirror the right ones with UL and LL braces. The slope test
             // reads URBrace_SlopeAngle.
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.Gusset) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Gusset)) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.DirectlyWelded) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.DirectlyWelded)) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_CA_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.Gusset && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.CA && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.DirectlyWelded && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_DW_SP_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.Gusset && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SP && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.DirectlyWelded && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_CA_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.CA) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.CA)) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles)) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_DW_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.CA && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Gusset && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.DirectlyWelded && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_CA_SP_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.CA && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SP && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_SP_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SP) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SP)) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate)) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_CA_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.SP && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.CA && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_SP_DW_Left_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.SP && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Gusset && URBrace_SlopeAngle > 20);
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate && HasLLBrace && LLColCnx_ClipType == GussetConnectorType.DirectlyWelded && URBrace_SlopeAngle > 20);
         }
         public bool GussetPlateCBB_DW_LeftCleat_Visible()
         {
             // The left cleat pictures are gated on HasRightBeam, as written.
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.Gusset) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Gusset)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.DirectlyWelded) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.DirectlyWelded)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_DW_LeftCleatAssembly_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.Gusset) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.Gusset)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.DirectlyWelded) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.DirectlyWelded)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_LeftCleat_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.CA) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.CA)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_LeftCleatAssembly_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.CA) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.CA)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngles)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_LeftCleat_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SP) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SP)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate)) && (!GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_SP_LeftCleatAssembly_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SP) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SP)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
+            return !(HasFullEndPlateAtLeftSide) && ((HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) || (HasLLBrace && LLColCnx_ClipType == GussetConnectorType.SinglePlate)) && (GussetCleatAssembly) && (!HasRightBeam) && URBrace_SlopeAngle > 20;
         }
         public bool GussetPlateCBB_CA_LeftBraceOnly_Visible()
         {
             // The left brace-only pictures require no left beam and no LL brace. The slope test is
             // the same URBrace_SlopeAngle below 20.
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.CA) && (!HasLeftBeam) && (!HasLLBrace) && URBrace_SlopeAngle < 20;
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngles) && (!HasLeftBeam) && (!HasLLBrace) && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_SP_LeftBraceOnly_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.SP) && (!HasLeftBeam) && (!HasLLBrace) && URBrace_SlopeAngle < 20;
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.SinglePlate) && (!HasLeftBeam) && (!HasLLBrace) && URBrace_SlopeAngle < 20;
         }
         public bool GussetPlateCBB_DW_LeftBraceOnly_Visible()
         {
-            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.Gusset) && (!HasLeftBeam) && (!HasLLBrace) && URBrace_SlopeAngle < 20;
+            return !(HasFullEndPlateAtLeftSide) && (HasULBrace && ULColCnx_ClipType == GussetConnectorType.DirectlyWelded) && (!HasLeftBeam) && (!HasLLBrace) && URBrace_SlopeAngle < 20;
         }
         public bool RightBeamColumnPlateDescription_Visible()
         {
             // The beam-to-column plate description shows only for an SP connector on a
             // non-continuous joint.
-            return HasRightBeam && (HasRightBeam && RColCnx_ClipType == GussetConnectorType.SP && !(Continuous));
+            return HasRightBeam && (HasRightBeam && RColCnx_ClipType == GussetConnectorType.SinglePlate && !(Continuous));
         }
         public bool RightBeamColumnPlateConnectorAngleLength_Visible()
         {
             // This shows when either angle leg is bolted and the connector is CA, or when the
             // joint is Continuous whatever the clip type. The LeH field below uses the identical
             // condition, so the two always toggle together.
-            return HasRightBeam && (!(HasFullEndPlateAtRightSide) && (HasRightBeam) && (RColCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || RColCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED)) && (RColCnx_ClipType == GussetConnectorType.CA || Continuous);
+            return HasRightBeam && (!(HasFullEndPlateAtRightSide) && (HasRightBeam) && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || RColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted)) && (RColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
         public bool RightConnectorClipAnglesSupportLeH_Visible()
         {
-            return HasRightBeam && (!(HasFullEndPlateAtRightSide) && (HasRightBeam) && (RColCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || RColCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED)) && (RColCnx_ClipType == GussetConnectorType.CA || Continuous);
+            return HasRightBeam && (!(HasFullEndPlateAtRightSide) && (HasRightBeam) && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || RColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted)) && (RColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
         public bool LeftBeamColumnPlateDescription_Visible()
         {
-            return HasLeftBeam && (HasLeftBeam && LColCnx_ClipType == GussetConnectorType.SP && !(Continuous));
+            return HasLeftBeam && (HasLeftBeam && LColCnx_ClipType == GussetConnectorType.SinglePlate && !(Continuous));
         }
         public bool LeftBeamColumnPlateConnectorAngleLength_Visible()
         {
-            return HasLeftBeam && (!(HasFullEndPlateAtLeftSide) && (HasLeftBeam) && (LColCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || LColCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED)) && (LColCnx_ClipType == GussetConnectorType.CA || Continuous);
+            return HasLeftBeam && (!(HasFullEndPlateAtLeftSide) && (HasLeftBeam) && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted)) && (LColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
         public bool LeftConnectorClipAnglesSupportLeH_Visible()
         {
-            return HasLeftBeam && (!(HasFullEndPlateAtLeftSide) && (HasLeftBeam) && (LColCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || LColCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED)) && (LColCnx_ClipType == GussetConnectorType.CA || Continuous);
+            return HasLeftBeam && (!(HasFullEndPlateAtLeftSide) && (HasLeftBeam) && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || LColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted)) && (LColCnx_ClipType == GussetConnectorType.ClipAngles || Continuous);
         }
         public bool UpperRightBraceGussetPlateVerLength_Visible()
         {
             // Gusset lengths are entered only in manual mode. They are hidden for a brace that
             // LowerBraceInKJoint reports for its code.
-            return HasURBrace && Manual == GussetDimensionCalculationMethod.manual && !LowerBraceInKJoint(BRACE_UR_CODE);
+            return HasURBrace && Manual == GussetDimensionCalculationMethod.Manual && !LowerBraceInKJoint(BRACE_UR_CODE);
         }
         public bool UpperRightBraceGussetPlateHorLength_Visible()
         {
             // The horizontal length also needs the beam on the same side. With no beam, only the
             // vertical length is offered.
-            return HasURBrace && Manual == GussetDimensionCalculationMethod.manual && HasRightBeam && !LowerBraceInKJoint(BRACE_UR_CODE);
+            return HasURBrace && Manual == GussetDimensionCalculationMethod.Manual && HasRightBeam && !LowerBraceInKJoint(BRACE_UR_CODE);
         }
         public bool UpperRightBraceSplicePlatesDescription_Visible()
         {
@@ -313,7 +313,7 @@ namespace ASConnectionDesign.Connections
         {
             // The column angle length is hidden when the joint is Continuous and a right beam
             // exists. It shows again if either condition drops.
-            return HasURBrace && (!(HasFullEndPlateAtRightSide) && (HasURBrace) && (URColCnx_ClipType == GussetConnectorType.CA) && (URColCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || URColCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED) && (!(Continuous) || !(HasRightBeam)) && !LowerBraceInKJoint(BRACE_UR_CODE));
+            return HasURBrace && (!(HasFullEndPlateAtRightSide) && (HasURBrace) && (URColCnx_ClipType == GussetConnectorType.ClipAngles) && (URColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || URColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted) && (!(Continuous) || !(HasRightBeam)) && !LowerBraceInKJoint(BRACE_UR_CODE));
         }
         public bool UpperRightConnectorColumnClipAnglesSupportLeH_Visible()
         {
@@ -321,31 +321,31 @@ namespace ASConnectionDesign.Connections
             // right beam), and the weld test as (not WELDED) || (Continuous && right beam). A
             // continuous joint with a right beam shows LeH even for an SP connector that is welded
             // to the support.
-            return !(HasFullEndPlateAtRightSide) && HasURBrace && ((!(HasFullEndPlateAtRightSide) && (URColCnx_ClipType == GussetConnectorType.CA) || (Continuous) && (HasRightBeam)) && (URColCnx_CA_WeldedToSupport != ConnectionTypes.WELDED || (Continuous) && (HasRightBeam))) && !LowerBraceInKJoint(BRACE_UR_CODE);
+            return !(HasFullEndPlateAtRightSide) && HasURBrace && ((!(HasFullEndPlateAtRightSide) && (URColCnx_ClipType == GussetConnectorType.ClipAngles) || (Continuous) && (HasRightBeam)) && (URColCnx_CA_WeldedToSupport != ConnectionTypes.Welded || (Continuous) && (HasRightBeam))) && !LowerBraceInKJoint(BRACE_UR_CODE);
         }
 
         public bool GussetToBeamUpperRightBracePlateConnectorAngleLength_Visible()
         {
             // The gusset-to-beam angle length needs a right beam and a CA beam connector, with
             // either leg bolted.
-            return HasURBrace && (HasRightBeam) && (URBeamCnx_ClipType == GussetConnectorType.CA && (URBeamCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || URBeamCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED));
+            return HasURBrace && (HasRightBeam) && (URBeamCnx_ClipType == GussetConnectorType.ClipAngles && (URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || URBeamCnx_CA_WeldedToBeam == ConnectionTypes.Bolted));
         }
         public bool UpperRightConnectorBeamClipAnglesSupportLeH_Visible()
         {
             // Unlike the length above, LeH here requires the support leg itself to be bolted. A
             // beam-leg-only bolt hides it.
-            return HasURBrace && (HasRightBeam) && (URBeamCnx_ClipType == GussetConnectorType.CA && URBeamCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED);
+            return HasURBrace && (HasRightBeam) && (URBeamCnx_ClipType == GussetConnectorType.ClipAngles && URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted);
         }
         public bool UpperLeftBraceGussetPlateVerLength_Visible()
         {
             // The same manual-mode and K-joint rules as the upper-right brace, tested with the UL
             // brace code.
-            return HasULBrace && Manual == GussetDimensionCalculationMethod.manual && !LowerBraceInKJoint(BRACE_UL_CODE);
+            return HasULBrace && Manual == GussetDimensionCalculationMethod.Manual && !LowerBraceInKJoint(BRACE_UL_CODE);
         }
         public bool UpperLeftBraceGussetPlateHorLength_Visible()
         {
             // The horizontal length needs the left beam.
-            return HasULBrace && Manual == GussetDimensionCalculationMethod.manual && HasLeftBeam && !LowerBraceInKJoint(BRACE_UL_CODE);
+            return HasULBrace && Manual == GussetDimensionCalculationMethod.Manual && HasLeftBeam && !LowerBraceInKJoint(BRACE_UL_CODE);
         }
         public bool UpperLeftBraceSplicePlatesDescription_Visible()
         {
@@ -355,34 +355,34 @@ namespace ASConnectionDesign.Connections
         {
             // The column angle length is hidden when the joint is Continuous and a left beam
             // exists.
-            return HasULBrace && (!(HasFullEndPlateAtLeftSide) && (HasULBrace) && (ULColCnx_ClipType == GussetConnectorType.CA) && (ULColCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || ULColCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED) && (!(Continuous) || !(HasLeftBeam)) && !LowerBraceInKJoint(BRACE_UL_CODE));
+            return HasULBrace && (!(HasFullEndPlateAtLeftSide) && (HasULBrace) && (ULColCnx_ClipType == GussetConnectorType.ClipAngles) && (ULColCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || ULColCnx_CA_WeldedToBeam == ConnectionTypes.Bolted) && (!(Continuous) || !(HasLeftBeam)) && !LowerBraceInKJoint(BRACE_UL_CODE));
         }
         public bool UpperLeftConnectorColumnClipAnglesSupportLeH_Visible()
         {
             // The precedence reads as on the right side: (CA) || (Continuous && left beam), and
             // (not WELDED) || (Continuous && left beam).
-            return !(HasFullEndPlateAtLeftSide) && HasULBrace && ((!(HasFullEndPlateAtLeftSide) && (ULColCnx_ClipType == GussetConnectorType.CA) || (Continuous) && (HasLeftBeam)) && (ULColCnx_CA_WeldedToSupport != ConnectionTypes.WELDED || (Continuous) && (HasLeftBeam))) && !LowerBraceInKJoint(BRACE_UL_CODE);
+            return !(HasFullEndPlateAtLeftSide) && HasULBrace && ((!(HasFullEndPlateAtLeftSide) && (ULColCnx_ClipType == GussetConnectorType.ClipAngles) || (Continuous) && (HasLeftBeam)) && (ULColCnx_CA_WeldedToSupport != ConnectionTypes.Welded || (Continuous) && (HasLeftBeam))) && !LowerBraceInKJoint(BRACE_UL_CODE);
         }
 
         public bool GussetToBeamUpperLeftBracePlateConnectorAngleLength_Visible()
         {
             // This needs a left beam and a CA beam connector with either leg bolted.
-            return HasULBrace && (HasLeftBeam) && (ULBeamCnx_ClipType == GussetConnectorType.CA && (ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED || ULBeamCnx_CA_WeldedToBeam == ConnectionTypes.BOLTED));
+            return HasULBrace && (HasLeftBeam) && (ULBeamCnx_ClipType == GussetConnectorType.ClipAngles && (ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted || ULBeamCnx_CA_WeldedToBeam == ConnectionTypes.Bolted));
         }
         public bool UpperLeftConnectorBeamClipAnglesSupportLeH_Visible()
         {
             // Only a bolted support leg shows LeH here.
-            return HasULBrace && (HasLeftBeam) && (ULBeamCnx_ClipType == GussetConnectorType.CA && ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.BOLTED);
+            return HasULBrace && (HasLeftBeam) && (ULBeamCnx_ClipType == GussetConnectorType.ClipAngles && ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Bolted);
         }
         public bool LowerLeftBraceGussetPlateVerLength_Visible()
         {
             // Manual mode only, and excluded for the LL brace code when LowerBraceInKJoint holds.
-            return HasLLBrace && Manual == GussetDimensionCalculationMethod.manual && !LowerBraceInKJoint(BRACE_LL_CODE);
+            return HasLLBrace && Manual == GussetDimensionCalculationMethod.Manual && !LowerBraceInKJoint(BRACE_LL_CODE);
         }
         public bool LowerLeftBraceGussetPlateHorLength_Visible()
         {
             // The lower-left horizontal length also needs the left beam.
-            return HasLLBrace && Manual == GussetDimensionCalculationMethod.manual && HasLeftBeam && !LowerBraceInKJoint(BRACE_LL_CODE);
+            return HasLLBrace && Manual == GussetDimensionCalculationMethod.Manual && HasLeftBeam && !LowerBraceInKJoint(BRACE_LL_CODE);
         }
         public bool LowerLeftBraceSplicePlatesDescription_Visible()
         {

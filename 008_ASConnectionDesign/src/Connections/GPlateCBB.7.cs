@@ -30,9 +30,9 @@ namespace ASConnectionDesign.Connections
             if(!this.HasFullEndPlateAtLeftSide)
                 if (this.HasLLBrace)
                     if (!this.HasFullEndPlateAtLeftSide)
-                        if (this.LLColCnx_ClipType ==GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES)
-                            if ((this.LLColCnx_CA_WeldedToSupport == ConnectionTypes.TOP)
-                                || (this.LLColCnx_CA_WeldedToBeam == ConnectionTypes.TOP))
+                        if (this.LLColCnx_ClipType ==GussetConnectorType.ClipAngles)
+                            if ((this.LLColCnx_CA_WeldedToSupport == ConnectionTypes.Welded)
+                                || (this.LLColCnx_CA_WeldedToBeam == ConnectionTypes.Welded))
                                 if (!(this.Continuous && this.HasLeftBeam))
                                    if (!this.LowerBraceInKJoint(BRACE_LL_CODE))
                                         return true;
@@ -45,13 +45,13 @@ namespace ASConnectionDesign.Connections
             // This check differs from the one above. When Continuous is set and there is a left
             // beam, both the clip-type test and the weld test are bypassed. For example, with
             // Continuous true, HasLeftBeam true, a plate clip type and WeldedToSupport set to
-            // PLATES, the field still shows, provided there is no full end plate, there is an LL
+            // Bolted, the field still shows, provided there is no full end plate, there is an LL
             // brace and the brace is not in a K joint.
             if(!this.HasFullEndPlateAtLeftSide)
                 if (this.HasLLBrace)
-                    if ((!this.HasFullEndPlateAtLeftSide && this.LLColCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES)
+                    if ((!this.HasFullEndPlateAtLeftSide && this.LLColCnx_ClipType == GussetConnectorType.ClipAngles)
                         || (this.Continuous && this.HasLeftBeam))
-                        if ((this.LLColCnx_CA_WeldedToSupport != ConnectionTypes.PLATES)
+                        if ((this.LLColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted)
                             || (this.Continuous && this.HasLeftBeam))
                             if (!this.LowerBraceInKJoint(BRACE_LL_CODE))
                                 return true;
@@ -68,9 +68,9 @@ namespace ASConnectionDesign.Connections
         {
             return this.HasLLBrace
                   && this.HasLeftBeam
-                  && this.LLBeamCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES
-                  && (this.LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.TOP
-                     || this.LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.TOP);
+                  && this.LLBeamCnx_ClipType == GussetConnectorType.ClipAngles
+                  && (this.LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded
+                     || this.LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -81,8 +81,8 @@ namespace ASConnectionDesign.Connections
         {
             return this.HasLLBrace
                    && this.HasLeftBeam
-                   && this.LLBeamCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES
-                   && this.LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.TOP;
+                   && this.LLBeamCnx_ClipType == GussetConnectorType.ClipAngles
+                   && this.LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded;
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace ASConnectionDesign.Connections
         public bool LowerRightBraceGussetPlateVerLength_Visible()
         {
             return this.HasLRBrace
-                   && this.Manual == GussetDimensionCalculationMethod.MANUAL
+                   && this.Manual == GussetDimensionCalculationMethod.Manual
                    && !this.LowerBraceInKJoint(BRACE_LR_CODE);
         }
 
@@ -104,7 +104,7 @@ namespace ASConnectionDesign.Connections
         public bool LowerRightBraceGussetPlateHorLength_Visible()
         {
             return this.HasLRBrace
-                   && this.Manual == GussetDimensionCalculationMethod.MANUAL
+                   && this.Manual == GussetDimensionCalculationMethod.Manual
                    && this.HasRightBeam
                    && !this.LowerBraceInKJoint(BRACE_LR_CODE);
         }
@@ -130,9 +130,9 @@ namespace ASConnectionDesign.Connections
             if (!this.HasFullEndPlateAtRightSide)
                 if (this.HasLRBrace)
                     if ((!this.HasFullEndPlateAtRightSide)
-                        && this.LRColCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES)
-                        if ((this.LRColCnx_CA_WeldedToSupport == ConnectionTypes.TOP)
-                            || (this.LRColCnx_CA_WeldedToBeam == ConnectionTypes.TOP))
+                        && this.LRColCnx_ClipType == GussetConnectorType.ClipAngles)
+                        if ((this.LRColCnx_CA_WeldedToSupport == ConnectionTypes.Welded)
+                            || (this.LRColCnx_CA_WeldedToBeam == ConnectionTypes.Welded))
                             if (!(this.Continuous && this.HasRightBeam))
                                 if (!this.LowerBraceInKJoint(BRACE_LR_CODE))
                                     return true;
@@ -149,9 +149,9 @@ namespace ASConnectionDesign.Connections
         {
             if(!this.HasFullEndPlateAtRightSide)
                 if (this.HasLRBrace)
-                    if ((!this.HasFullEndPlateAtRightSide && this.LRColCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES)
+                    if ((!this.HasFullEndPlateAtRightSide && this.LRColCnx_ClipType == GussetConnectorType.ClipAngles)
                             || (this.Continuous && this.HasRightBeam))
-                            if ((this.LRColCnx_CA_WeldedToSupport != ConnectionTypes.PLATES)
+                            if ((this.LRColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted)
                                 || (this.Continuous && this.HasRightBeam))
                                 if (!this.LowerBraceInKJoint(BRACE_LR_CODE))
                                     return true;
@@ -167,9 +167,9 @@ namespace ASConnectionDesign.Connections
         {
             return this.HasLRBrace
                 && this.HasRightBeam
-                  && this.LRBeamCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES
-                  && (this.LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.TOP
-                     || this.LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.TOP);
+                  && this.LRBeamCnx_ClipType == GussetConnectorType.ClipAngles
+                  && (this.LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded
+                     || this.LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -180,8 +180,8 @@ namespace ASConnectionDesign.Connections
         {
             return this.HasLRBrace
                    && this.HasRightBeam
-                   && this.LRBeamCnx_ClipType == GussetConnectorType.GUSSET_CONNECTOR_TYPE_ANGLES
-                   && this.LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.TOP;
+                   && this.LRBeamCnx_ClipType == GussetConnectorType.ClipAngles
+                   && this.LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded;
         }
 
         /// <summary>

@@ -89,7 +89,7 @@ namespace ASConnectionDesign.Connections
             )
         {
             // Plain bolted checks assume a flat gusset connector.
-            return IsDirectlyBoltedBrace(sectionName, connectionType, rotationAngle, BraceConnectorType.FlatGusset
+            return IsDirectlyBoltedBrace(sectionName, connectionType, rotationAngle, BraceConnectorType.BraceI2C
                 );
         }
 

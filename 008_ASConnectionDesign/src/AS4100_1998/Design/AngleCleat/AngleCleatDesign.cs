@@ -19,6 +19,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
     using SteelFrameConnectionElements.Calculators;
     using SteelFrameConnectionElements.Plates;
     using SteelFrameConnectionElements.Definitions.Elements;
+    using Force = SteelFrameConnectionElements.Calculators.Force;
 
     public class AngleCleatDesign : IDesign, IDesignReport, IOptimizationNotification {
 
@@ -478,7 +479,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         /// because the web carries both.
         /// </summary>
         private Double GetDesignShearSupportLocalCapacities() {
-            if (m_jointType == JointType.Long || !m_designCode.HasOppositeConnectionOnWeb) return m_loads.Shear();
+            if (m_jointType == JointType.BeamToColumnFlange || !m_designCode.HasOppositeConnectionOnWeb) return m_loads.Shear();
             Int32 nrows = m_supportBoltsRows;
             return m_designCode.EndPlateSupportingTotalShearBothSides(m_loads.Shear(),
                 m_supportBoltsRows, m_loads.LeftShear(), nrows);
@@ -488,7 +489,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         /// it is further capped by the actual distance to the member end.
         /// </summary>
         private Double SupportEt() {
-            if (m_jointType != JointType.Member)
+            if (m_jointType != JointType.BeamToGirder)
                 return 5 * m_supportBolts.Diameter;
             var vEdgeDA = m_angleInfo.DistTopEdge + m_angleInfo.SupportSideLeV;
             return Math.Min(5 * m_supportBolts.Diameter, vEdgeDA);
@@ -499,7 +500,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         /// </summary>
         private Double SupportEb() {
             var b = Math.Min(GageForDoubleAngles() / 2, 5 * m_supportBolts.Diameter);
-            if (m_jointType != JointType.Member) return b;
+            if (m_jointType != JointType.BeamToGirder) return b;
             var endLEdgeDA = m_supportInfo.D - m_angleInfo.DistTopEdge - GetAngleLength()
                 + m_angleInfo.SupportSideLeV;
             return Math.Min(b, endLEdgeDA);
@@ -612,7 +613,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             }
         }
         private void ReportDC2() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC2_DesignCapacitiyOfBolts);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC2_DesignCapacitiyOfBolts);
             try {
                 if (m_supportBolted) {
                     ReportBoltsToSupportCapacity();
@@ -623,7 +624,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             }
         }
         private void ReportDC3() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC3_DesignCapacitiyOfBolts);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC3_DesignCapacitiyOfBolts);
             try {
                 if (m_beamBolted) {
                     ReportBoltsToBeamCapacity();
@@ -633,7 +634,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             }
         }
         private void ReportDC4() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC4_DesignCapacityOfAngles);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC4_DesignCapacityOfAngles);
             try {                
                 ReportAngleShearCapacity();
                 if (m_beamBolted) {
@@ -656,7 +657,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         }
 
         private void ReportDC5() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC5_DesignCapacityOfSupportedMemberShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC5_DesignCapacityOfSupportedMemberShear);
             try {
                 if (m_angleInfo.IsConnectedToGussetPlate == false) {
                     if (m_beamBolted) {
@@ -678,7 +679,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             }
         }
         private void ReportDC6() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC6_DesignCapacityOfSupportedMemberBlockShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC6_DesignCapacityOfSupportedMemberBlockShear);
             try {
                 if (m_beamBolted) {
                     ReportBeamBlockShearCapacity();
@@ -688,7 +689,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             }
         }
         private void ReportDC7() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC7_DesignCapacityOfSupportedMemberBending);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC7_DesignCapacityOfSupportedMemberBending);
             try {
                 if (m_angleInfo.IsConnectedToGussetPlate == false) {
                     m_copedBeamDesign.CopeEccentricity = m_designCode.CopedBeam_ev(m_copedBeamDesign.CopeLengthForBending, AngleBeamSg1(), AngleBeamAe1());
@@ -699,7 +700,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             }
         }
         private void ReportDC9() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC9_LocalStabilityOfCopedSupportedMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC9_LocalStabilityOfCopedSupportedMember);
             try {
                 m_copedBeamDesign.CopeEccentricity = m_designCode.CopedBeam_ev(m_copedBeamDesign.CopeLengthForBending, AngleBeamSg1(), AngleBeamAe1());
                 m_copedBeamDesign.ReportSingleWebCopedBeamBucklingCapacity();
@@ -710,7 +711,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             
         }
         private void ReportDC10() {
-            m_designer.ReportBegin(EParagraphType.Design, LanguageReport.CA_DC10_LocalCapacityOfSupportingMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC10_LocalCapacityOfSupportingMember);
             try {                
                 if (m_supportBolted) {
                     ReportSupportLocalShearCapacity();
@@ -735,9 +736,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         /// </summary>
         private Double GetHollowSupportWidth() {
             switch (m_jointType) {
-                case JointType.Short:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.Depth;
-                case JointType.Long:
+                case JointType.BeamToColumnFlange:
                     return m_supportInfo.Width;
                 default:
                     throw new ArgumentException("Invalid section");
@@ -761,7 +762,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             double eta1 = 0.0, beta1 = 0.0, gamma1 = 0.0;
             switch (m_supportInfo.Shape) {
                 case SectionShapes.SteelSection:
-                    if (m_jointType == JointType.Short) {
+                    if (m_jointType == JointType.BeamToColumnWeb) {
                         if (m_supportBolted) return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(),
                             GetColumnWebEta1Factor(), GetColumWebBeta1Factor(), GetColumnWebGamma1Factor());
                         // Welded angles use the welded length and the group width against the free
@@ -869,12 +870,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             if (supportInfo.Shape == SectionShapes.HollowSection)
                 return m_supportInfo.T;
             switch (m_jointType) {
-                case JointType.Member:
-                case JointType.Short:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.tw;
-                case JointType.Long:
+                case JointType.BeamToColumnFlange:
                 case JointType.MemberWeak:
-                    return m_supportInfo.TfTop;
+                    return m_supportInfo.tfTop;
                 default:
                     throw new ArgumentException("Wrong joint type for this connection");
             }
@@ -955,7 +956,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
                 case JointType.Beam:
                 case JointType.BeamWeak:
                     return 0;
-                case JointType.Long:
+                case JointType.BeamToColumnFlange:
                 case JointType.MemberWeak:
                     return m_supportInfo.Width;
                 default:
@@ -1110,9 +1111,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         /// </summary>
         public void CollectWarnings() {
             Double clearLength;
-            if (m_jointType == JointType.Long || m_jointType == JointType.MemberWeak) {
+            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.MemberWeak) {
                 clearLength = m_supportInfo.Width;
-            } else if (m_jointType == JointType.Short) {
+            } else if (m_jointType == JointType.BeamToColumnWeb) {
                 clearLength = m_supportInfo.T;
             } else {
                 clearLength = m_supportInfo.Depth;
@@ -1157,7 +1158,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             template.Report();
         }
         public void ReportGeometry() {
-            m_designer.ReportBegin(EParagraphType.DetailingRequirements, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try {
                 ReportGeometryBeamSide();
                 ReportGeometrySupportSide();
@@ -1369,7 +1370,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
         }
         private void ReportGeometrySupportSide() {
             if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.PryingActionConnection) {
-                if (m_jointType != JointType.Long && m_jointType != JointType.MemberWeak) return;
+                if (m_jointType != JointType.BeamToColumnFlange && m_jointType != JointType.MemberWeak) return;
                 m_designer.ReportCheck(LanguageReport.CA_SupportHorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance, DataType.Length);
             }
         }

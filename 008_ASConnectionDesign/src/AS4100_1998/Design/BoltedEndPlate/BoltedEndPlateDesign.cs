@@ -7,6 +7,7 @@ using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.AS4100_1998.Design.Stiffeners;
 using ASConnectionDesign.Loads;
 using System.Linq;
+using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Reports;
@@ -15,7 +16,6 @@ using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Joint;
 using ASConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 {

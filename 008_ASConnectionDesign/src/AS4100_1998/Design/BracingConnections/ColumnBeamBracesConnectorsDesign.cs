@@ -8,9 +8,6 @@ using ConnectionDesignFramework;
 using General.Data;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Joint;
-using EquationDesignRatio = ConnectionDesignFramework.Report.EquationDesignRatio;
-using UnresolvablePointException = SteelFrameConnectionElements.UnresolvablePointException;
-using EquationForValues = ConnectionDesignFramework.Report.EquationForValues;
 using ASConnectionDesign.Design;
 using ASConnectionDesign.LanguageStrings;
 

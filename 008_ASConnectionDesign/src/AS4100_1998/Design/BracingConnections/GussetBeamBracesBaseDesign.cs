@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using Point3D = SteelFrameConnectionElements.Point3D;
 using General.Data;
 
 using ASConnectionDesign.Loads;

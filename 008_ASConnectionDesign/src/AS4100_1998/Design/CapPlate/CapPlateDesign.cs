@@ -223,7 +223,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         }
         private void ReportISectionBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, ASConnectionDesign.LanguageStrings.LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.SubSection, ASConnectionDesign.LanguageStrings.LanguageReport.Beam);
             try
             {
             }
@@ -234,7 +234,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         }
         private void ReportISectionConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, ASConnectionDesign.LanguageStrings.LanguageReport.CapPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, ASConnectionDesign.LanguageStrings.LanguageReport.CapPlate);
             try
             {
                 ReportFlangeWeldsToBeamCapacity();
@@ -255,7 +255,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
 
         private void ReportISectionSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, ASConnectionDesign.LanguageStrings.LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.SubSection, ASConnectionDesign.LanguageStrings.LanguageReport.Support);
             try
             {
             }
@@ -344,6 +344,22 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         private void InitializeOptimization()
         {
         }
+        /// <summary>
+        /// The weld to the support is sized against the flange welds and, on I-section supports,
+        /// the web welds, stepping through the code's fillet sizes.
+        /// </summary>
+        private void OptimizeWeldSize()
+        {
+            CapacityInfo info = new ConnectionDesignFramework.Design.CapacityInfo();
+            info.Reset();
+            info.AddCapacity(ReportFlangeWeldsToBeamCapacity);
+            if (m_connector.IsISectionSupport)
+            {
+                info.AddCapacity(ReportWebFilletWeldShearCapacity);
+                info.AddCapacity(ReportWebFilletWeldAxialCapacity);
+            }
+            m_optimizer.OptimizeWeldSize(null, () => m_connector.SupportWeldSize, (double value) => { m_connector.SupportWeldSize = value; }, () => true, info, m_designCode.AllowedWeldSizes());
+        }
         private void OptimizePlateThickness()
         {
             CapacityInfo info = new ConnectionDesignFramework.Design.CapacityInfo();
@@ -425,7 +441,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
 
         private void ReportGeometryBolts()
         {
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageStrings.LanguageReport.Bolts);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Bolts);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BoltDiameter, this.CheckBoltDiameter, General.Core.DataType.Length);
@@ -442,7 +458,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         }
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageStrings.LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Welds);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, General.Core.DataType.Length);
@@ -454,7 +470,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         }
         private void ReportGeometryPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.HSSMK_PlateYieldStress, CheckPlateYieldStress, General.Core.DataType.Stress);
@@ -467,7 +483,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         }
         private void ReportGeometryMembers()
         {
-            m_designer.ReportBegin(EParagraphType.Heading2, LanguageStrings.LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Column);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.HSSMK_ColumnYieldStress, CheckColumnYieldStress, General.Core.DataType.Stress);
@@ -617,7 +633,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         }
         private void ReportCapacitiesAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageStrings.LanguageReport.AxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.AxialTension);
             try
             {
                 ReportDC3BoltsInTension();
@@ -634,7 +650,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
 
         private void ReportCapacitiesAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageStrings.LanguageReport.AxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.AxialTension);
             try
             {
                 ReportDC7WeldsInCompression();
@@ -647,7 +663,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
 
         private void ReportCapacitiesAxialTensionAndBending()
         {
-            m_designer.ReportBegin(EParagraphType.Heading3, LanguageStrings.LanguageReport.AxialTensionAndBending);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.AxialTensionAndBending);
             try
             {
                 ReportDC8BoltsInTensionAndBending();

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Framework;
 using ASConnectionDesign.AS4100_1998;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
+using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using General.Core;
@@ -418,7 +419,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private double? GetBoltBearingAtClawAngle()
         {
-            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_angleSection.T, GetAngleFu(), 1.0);
+            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_angleSection.T, GetAngleFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
@@ -427,7 +428,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private double? GetBoltBearingAtBrace()
         {
-            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_brace.FlangeThickness, GetBraceFu(), 1.0);
+            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_brace.FlangeThickness, GetBraceFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
@@ -436,7 +437,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private double? GetBoltBearingAtGusset()
         {
-            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_gusset.Thickness, GetGussetPlateFu(), 1.0);
+            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_gusset.Thickness, GetGussetPlateFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             // The gusset is a single plate between the angles, so it is counted once whatever the
@@ -455,7 +456,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
                 return null;
             }
             double edgeDistanceTearOut = m_designCode.BraceEdgeDistanceTearout(m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltAngleLongitudinalHoleSize());
-            double num = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_angleSection.T, GetAngleFu(), 1.0);
+            double num = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_angleSection.T, GetAngleFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
@@ -670,7 +671,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private void DesignCheckBoltsShearAndBearingAndTearOut()
         {
-            m_designer.ReportBegin(EParagraphType.soaHeading3, LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
             // The try/finally keeps every ReportBegin paired with ReportEnd even when a capacity
             // call throws, for example on a shape that is not allowed.
             try
@@ -692,7 +693,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private void DesignCheckAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.soaHeading3, LanguageReport.BRAC_CLAW_Axial_Tension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Axial_Tension);
             try
             {
                 ReportClawAngleTensionYielding();
@@ -706,7 +707,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private void DesignCheckBlockShear()
         {
-            m_designer.ReportBegin(EParagraphType.soaHeading3, LanguageReport.BRAC_CLAW_Block_Shear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Block_Shear);
             try
             {
                 ReportBlockShearRuptureAtClawAngle();
@@ -721,7 +722,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         private void DesignCheckAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.soaHeading3, LanguageReport.BRAC_CLAW_Axial_Compression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Axial_Compression);
             try
             {
                 ReportClawAngleBuckling();
@@ -941,7 +942,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.soaHeading2, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryClawAngles();

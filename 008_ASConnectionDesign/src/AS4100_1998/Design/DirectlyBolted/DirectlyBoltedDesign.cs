@@ -1166,7 +1166,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 			switch (m_brace.ConnectionType)
 			{
 				case HollowSectionEndConnectionType.TeePlateWelded:
-					return m_brace.TeeConnectorType == EndTeeConnectorType.Built;
+					return m_brace.TeeConnectorType == EndTeeConnectorType.Builtup;
 
 				case HollowSectionEndConnectionType.ForkedPlate:
 				case HollowSectionEndConnectionType.TeeConnector:
@@ -2731,7 +2731,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 					case HollowSectionEndConnectionType.TeeConnector:
 					case HollowSectionEndConnectionType.ForkedPlate:
 
-						if (m_brace.TeeConnectorType == EndTeeConnectorType.Built)
+						if (m_brace.TeeConnectorType == EndTeeConnectorType.Builtup)
 						{
 							m_designer.ReportCheck(LanguageReport.TabPlateToCapPlateWeldSize,
 								                   CheckTeeTabPlateToCapPlateMinimumWeldSize, DataType.Dimension);
@@ -2744,7 +2744,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_BoltsInShearAndPlyBearing()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_A_DesignBoltsShearAndBearing);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_A_DesignBoltsShearAndBearing);
 
 			try
 			{
@@ -2761,7 +2761,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfWeldsToHSSMember()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_B_DesignWeldsHSSMember);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_B_DesignWeldsHSSMember);
 
 			try
 			{
@@ -2778,7 +2778,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfWeldToTieRodMember()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_DesignWeldsTieRodMember);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_DesignWeldsTieRodMember);
 
 			try
 			{
@@ -2795,7 +2795,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfWeldsOfCleatPlateToCapPlate()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_C_DesignWeldsCleatToCapPlate);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_C_DesignWeldsCleatToCapPlate);
 
 			try
 			{
@@ -2809,7 +2809,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityDueToTearOut()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_E_DesignTearOut);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_E_DesignTearOut);
 
 			try
 			{
@@ -2825,7 +2825,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityInBlockShear()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_F_DesignBlockShear);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_F_DesignBlockShear);
 
 			try
 			{
@@ -2841,7 +2841,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityInAxialTension()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_G_DesignAxialTension);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_G_DesignAxialTension);
 
 			try
 			{
@@ -2860,7 +2860,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfCleatDueToShearLag()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_H_DesignShearLag);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_H_DesignShearLag);
 
 			try
 			{
@@ -2874,7 +2874,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfHSSMemberLocally()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_I_DesignHSSMemberLocally);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_I_DesignHSSMemberLocally);
 
 			try
 			{
@@ -2888,7 +2888,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfCapPlateDueToPunchingShear()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_J_DesignCapPlatePunching);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_J_DesignCapPlatePunching);
 
 			try
 			{
@@ -2902,7 +2902,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfCapPlateDueToPlasticHingeFormation_CapAndTubeWalls()
 		{
-			m_designer.ReportBegin(EParagraphType.Check,
+			m_designer.ReportBegin(EParagraphType.DesignCapacity,
 				LanguageReport.BRAC_K_DesignCapPlatePlasticHinge1);
 
 			try
@@ -2917,7 +2917,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfCapPlateDueToPlasticHingeFormation_CapOnly()
 		{
-			m_designer.ReportBegin(EParagraphType.Check,
+			m_designer.ReportBegin(EParagraphType.DesignCapacity,
 				LanguageReport.BRAC_L_DesignCapPlatePlasticHinge2);
 
 			try
@@ -2932,7 +2932,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfWeldsOfCapPlateToHSSBrace()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_M_DesignCapPlateWelds);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_M_DesignCapPlateWelds);
 
 			try
 			{
@@ -2946,7 +2946,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfHSSWallLocalYielding()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_N_DesignHSSLocalYielding);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_N_DesignHSSLocalYielding);
 
 			try
 			{
@@ -2960,7 +2960,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityOfHSSWallLocalCrippling()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_O_DesignHSSLocalcrippling);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_O_DesignHSSLocalcrippling);
 
 			try
 			{
@@ -2974,7 +2974,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private void DesignCheck_CapacityUnderEccentricCompression()
 		{
-			m_designer.ReportBegin(EParagraphType.Check, LanguageReport.BRAC_P_DesignEccentricCompression);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_P_DesignEccentricCompression);
 
 			try
 			{
@@ -3364,7 +3364,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		public void ReportGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.Section, LanguageReport.DC1_DetailingRequirements);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
 
 			try
 			{
@@ -3400,24 +3400,24 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		public void CollectWarnings()
 		{
-			m_designer.AddWarning(this, CheckBoltsValidPositions(), WarningTypes.Warn);
-			m_designer.AddWarning(this, CheckBoltsInsideGusset(), WarningTypes.Warn);
+			m_designer.AddWarning(this, CheckBoltsValidPositions(), WarningTypes.Warning);
+			m_designer.AddWarning(this, CheckBoltsInsideGusset(), WarningTypes.Warning);
 
-			m_designer.AddWarning(this, m_designCode.CheckBoltGradeForRecommendedDetailing8_8(m_bolts.Grade), WarningTypes.Warn);
-			m_designer.AddWarning(this, m_designCode.CheckBoltDiameterForBracingRecommendedDetailing(m_bolts.Diameter), WarningTypes.Warn);
+			m_designer.AddWarning(this, m_designCode.CheckBoltGradeForRecommendedDetailing8_8(m_bolts.Grade), WarningTypes.Warning);
+			m_designer.AddWarning(this, m_designCode.CheckBoltDiameterForBracingRecommendedDetailing(m_bolts.Diameter), WarningTypes.Warning);
 			          
 			if (IsBoltedPlateForHollowSection())
 			{
 				if (IsSlottedConnector())
 				{
-					m_designer.AddWarning(this, CheckConnectorSizeAdequateForBrace(), WarningTypes.Warn);
+					m_designer.AddWarning(this, CheckConnectorSizeAdequateForBrace(), WarningTypes.Warning);
 				}
 
 				if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeePlateWelded &&
 					m_brace.TeeConnectorType == EndTeeConnectorType.Rolled)
 				{
-					m_designer.AddWarning(this, CheckRolledTeeConnectorAdequateForBrace(), WarningTypes.Warn);
-					m_designer.AddWarning(this, CheckRolledTeeConnectorLongitudinalBoltValidPositions(), WarningTypes.Warn);
+					m_designer.AddWarning(this, CheckRolledTeeConnectorAdequateForBrace(), WarningTypes.Warning);
+					m_designer.AddWarning(this, CheckRolledTeeConnectorLongitudinalBoltValidPositions(), WarningTypes.Warning);
 				}
 			}
 

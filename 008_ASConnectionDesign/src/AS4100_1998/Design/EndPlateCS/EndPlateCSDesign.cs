@@ -361,7 +361,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryBolts()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection,
+            m_designer.ReportBegin(EParagraphType.SubSection,
                 LanguageStrings.LanguageReport.Bolts);
             // ReportEnd sits in finally so every ReportBegin stays paired with an end even if a
             // check throws.
@@ -388,7 +388,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection,
+            m_designer.ReportBegin(EParagraphType.SubSection,
                 LanguageStrings.LanguageReport.Welds);
             try
             {
@@ -403,7 +403,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection,
+            m_designer.ReportBegin(EParagraphType.SubSection,
                 LanguageStrings.LanguageReport.EndPlate);
             try
             {
@@ -420,7 +420,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryMembers()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection,
+            m_designer.ReportBegin(EParagraphType.SubSection,
                 LanguageStrings.LanguageReport.Column);
             try
             {
@@ -550,7 +550,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
         #region Capacities: Axial, AxialTensionAndBending
         private void ReportCapacitiesAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Subsubsection,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.AxialTension);
             try
             {
@@ -567,7 +567,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportCapacitiesAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.Subsubsection,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.AxialTension);
             try
             {
@@ -582,7 +582,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportCapacitiesAxialTensionAndBending()
         {
-            m_designer.ReportBegin(EParagraphType.Subsubsection,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.AxialTensionAndBending);
             try
             {

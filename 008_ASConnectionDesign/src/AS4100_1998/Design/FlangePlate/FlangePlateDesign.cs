@@ -165,7 +165,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
 
         private void ReportTopFlangePlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.TopFlangePlate(false));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopFlangePlate(false));
             // The try/finally keeps each ReportBegin paired with ReportEnd even if a check throws.
             try
             {
@@ -205,7 +205,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
             // nothing here.
             if (!m_isBolted) return;
 
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.BeamTopFlange);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamTopFlange);
             try
             {
                 ReportTopBeamFlangeBearingCapacity();
@@ -224,7 +224,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
 
         private void ReportBottomFlangePlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.BottomFlangePlate(false));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomFlangePlate(false));
             try
             {
                 if (m_isBolted)
@@ -259,7 +259,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
         {
             if (!m_isBolted) return;
 
-            m_designer.ReportBegin(EParagraphType.Section, LanguageReport.BeamBottomFlange);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamBottomFlange);
             try
             {
                 ReportBottomBeamFlangeBearingCapacity();
@@ -1438,7 +1438,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
         /// </summary>
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Subsection, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryConnectorBeamSide();

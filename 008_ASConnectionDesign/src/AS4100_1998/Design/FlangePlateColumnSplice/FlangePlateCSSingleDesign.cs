@@ -161,7 +161,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
     /// </summary>
     private Double PufTensionFlangePlateService()
     {
-      if (m_loads.LoadType == ASConnectionDesign.AS4100_1998.Loads.LoadType.STRENGTH_LOADS)
+      if (m_loads.LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate)
         return 0;
       return PufTensionFlangePlate();
     }
@@ -920,7 +920,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
 
     public void ReportGeometry()
     {
-      m_designer.ReportBegin(EParagraphType.FrontPage, ASConnectionDesign.LanguageStrings.LanguageReport.DC1_DetailingRequirements);
+      m_designer.ReportBegin(EParagraphType.GeometryCheck, ASConnectionDesign.LanguageStrings.LanguageReport.DC1_DetailingRequirements);
       try
       {
         ReportGeometryMemberSide();

@@ -366,8 +366,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
         private void ReportUnstiffenedAngleCapacities()
         {
-            var paragraph1 = m_designer.ReportBegin(
-                ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.SC_DC2_WebCrippling);
             try
             {
@@ -375,8 +375,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph2 = m_designer.ReportBegin(
-                ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.SC_DC3_BendingCapacity);
             try
             {
@@ -384,8 +384,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph3 = m_designer.ReportBegin(
-                ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.SC_DC4_SeatDesignCapacity);
             try
             {
@@ -393,8 +393,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph4 = m_designer.ReportBegin(
-                ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                     string.Format(LanguageStrings.LanguageReport.SC_DC5_WebBuckling, "5"));
             try
             {
@@ -404,8 +404,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
             if (m_isBolted)
             {
-                var paragraph5 = m_designer.ReportBegin(
-                    ConnectionDesignFramework.Reports.EParagraphType.Summary,
+                m_designer.ReportBegin(
+                    ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                     string.Format(LanguageStrings.LanguageReport.SC_DC6_BoltsCapacity, "4"));
                 try
                 {
@@ -415,8 +415,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             else
             {
-                var paragraph5 = m_designer.ReportBegin(
-                   ConnectionDesignFramework.Reports.EParagraphType.Summary,
+                m_designer.ReportBegin(
+                   ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                    LanguageStrings.LanguageReport.SC_DC6_WeldsCapacity);
                 try
                 {
@@ -429,8 +429,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             {
                 if (m_supportInfo.IsHss == false)
                 {
-                    var paragraph6 = m_designer.ReportBegin(
-                        ConnectionDesignFramework.Reports.EParagraphType.Summary,
+                    m_designer.ReportBegin(
+                        ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                         LanguageStrings.LanguageReport.SC_DC7_LocalShearCapacity);
                     try
                     {
@@ -443,8 +443,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
         private void ReportStiffenedAngleCapacities()
         {
-            var paragraph1 = m_designer.ReportBegin(
-                 ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                 ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                  LanguageStrings.LanguageReport.SC_DC2_WebCrippling);
             try
             {
@@ -452,8 +452,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph3 = m_designer.ReportBegin(
-               ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+               ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                    string.Format(LanguageStrings.LanguageReport.SC_DC5_WebBuckling, "3"));
             try
             {
@@ -463,8 +463,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
             if (m_isBolted)
             {
-                var paragraph4 = m_designer.ReportBegin(
-                    ConnectionDesignFramework.Reports.EParagraphType.Summary,
+                m_designer.ReportBegin(
+                    ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                     string.Format(LanguageStrings.LanguageReport.SC_DC6_BoltsCapacity, "4"));
                 try
                 {
@@ -474,8 +474,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             else
             {
-                var paragraph5 = m_designer.ReportBegin(
-                   ConnectionDesignFramework.Reports.EParagraphType.Summary,
+                m_designer.ReportBegin(
+                   ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                    LanguageStrings.LanguageReport.SC_DC6_WeldsCapacity);
                 try
                 {
@@ -484,8 +484,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
                 finally { m_designer.ReportEnd(); }
             }
 
-            var paragraph6 = m_designer.ReportBegin(
-                 ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                 ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                  string.Format(LanguageStrings.LanguageReport.SC_DC5_StiffenerCapacity, "5"));
             try
             {
@@ -493,8 +493,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph7 = m_designer.ReportBegin(
-                 ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                 ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                      string.Format(LanguageStrings.LanguageReport.SC_DC6_StiffenerWeldCapacity, "5"));
             try
             {
@@ -506,8 +506,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             {
                 if (m_supportInfo.IsHss == false)
                 {
-                    var paragraph8 = m_designer.ReportBegin(
-                        ConnectionDesignFramework.Reports.EParagraphType.Summary,
+                    m_designer.ReportBegin(
+                        ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                         LanguageStrings.LanguageReport.SC_DC7_LocalShearCapacity);
                     try
                     {
@@ -520,8 +520,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
         private void ReportTeeCapacities()
         {
-            var paragraph1 = m_designer.ReportBegin(
-                ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                 LanguageStrings.LanguageReport.SC_DC2_WebCrippling);
             try
             {
@@ -529,8 +529,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph3 = m_designer.ReportBegin(
-               ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+               ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                    string.Format(LanguageStrings.LanguageReport.SC_DC5_WebBuckling, "3"));
             try
             {
@@ -538,8 +538,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph4 = m_designer.ReportBegin(
-                  ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                  ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                   string.Format(LanguageStrings.LanguageReport.SC_DC5_StiffenerCapacity, "4"));
             try
             {
@@ -547,8 +547,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph5 = m_designer.ReportBegin(
-                 ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                 ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                      string.Format(LanguageStrings.LanguageReport.SC_DC6_StiffenerWeldCapacity, "5"));
             try
             {
@@ -556,8 +556,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             }
             finally { m_designer.ReportEnd(); }
 
-            var paragraph6 = m_designer.ReportBegin(
-                    ConnectionDesignFramework.Reports.EParagraphType.Summary,
+            m_designer.ReportBegin(
+                    ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity,
                          string.Format(LanguageStrings.LanguageReport.SC_DC7_LocalShearCapacity, "6"));
             try
             {
@@ -977,7 +977,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             var capacityInfo = new CDesign.CapacityInfo();
             capacityInfo.Reset();
             capacityInfo.AddCapacity(ReportWeldCapacity);
-            m_optimizer.OptimizeEnumerator(null, weldSize => { m_supportWeldSize = weldSize * Bentley.Structural.Units.GlobalUnitSystem.Length.mm; },
+            m_optimizer.OptimizeEnumerator<double>(null, weldSize => { m_supportWeldSize = weldSize * Bentley.Structural.Units.GlobalUnitSystem.Length.mm; },
                 weldSizeList.GetEnumerator(), capacityInfo);
         }
 
@@ -991,7 +991,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             var capacityInfo = new CDesign.CapacityInfo();
             capacityInfo.Reset();
             capacityInfo.AddCapacity(ReportBoltCapacity);
-            m_optimizer.OptimizeEnumerator(null, (boltRows) =>
+            m_optimizer.OptimizeEnumerator<int>(null, (boltRows) =>
             {
                 m_boltRows = boltRows;
             }, boltColumsEnums.GetEnumerator(), capacityInfo);
@@ -1007,7 +1007,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             capacityInfo.AddCapacity(ReportStiffenerCapacity);
             capacityInfo.AddCheck(CheckAngleStiffenerThickness);
             var thicknesses = new double[] { 5d, 6, 8, 10, 12, 16, 20, 25, 28 };
-            m_optimizer.OptimizeEnumerator(null, thickness => { m_stiffenerThickness = thickness * Bentley.Structural.Units.GlobalUnitSystem.Length.mm; },
+            m_optimizer.OptimizeEnumerator<double>(null, thickness => { m_stiffenerThickness = thickness * Bentley.Structural.Units.GlobalUnitSystem.Length.mm; },
                thicknesses.GetEnumerator(), capacityInfo);
         }
 
@@ -1020,7 +1020,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             var capacityInfo = new CDesign.CapacityInfo();
             capacityInfo.Reset();
             capacityInfo.AddCapacity(ReportStiffenerWeldCapacity);
-            m_optimizer.OptimizeEnumerator(null, weldSize =>
+            m_optimizer.OptimizeEnumerator<double>(null, weldSize =>
             {
                 m_plateWeldSize = weldSize * Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
             }, weldSizeList.GetEnumerator(), capacityInfo);
@@ -1036,7 +1036,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             capacityInfo.AddCapacity(ReportTeeVerticalLegCapacity);
             capacityInfo.AddCheck(CheckTeeThicknessOfVerticalPlate);
             var thicknesses = new double[] { 5d, 6, 8, 10, 12, 16, 20, 25, 28 };
-            m_optimizer.OptimizeEnumerator(null, thickness =>
+            m_optimizer.OptimizeEnumerator<double>(null, thickness =>
             {
                 m_stiffenerThickness = thickness * Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
             }, thicknesses.GetEnumerator(), capacityInfo);
@@ -1052,7 +1052,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
             var capacityInfo = new CDesign.CapacityInfo();
             capacityInfo.Reset();
             capacityInfo.AddCapacity(ReportTeeStiffenerWeldCapacity);
-            m_optimizer.OptimizeEnumerator(null, weldSize =>
+            m_optimizer.OptimizeEnumerator<double>(null, weldSize =>
             {
                 m_supportWeldSize = weldSize * Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
             }, weldSizeList.GetEnumerator(), capacityInfo);
@@ -1195,7 +1195,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
         void ReportGeometryBeamSide()
         {
-            var paragraph = m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Check, LanguageStrings.LanguageReport.Beam);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.SubSection, LanguageStrings.LanguageReport.Beam);
             try
             {
             }
@@ -1264,7 +1264,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
         {
             if (!m_isBolted)
                 return;
-            var paragraph = m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Check,
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck,
                 string.Format(LanguageStrings.LanguageReport.Angle,
                 LanguageStrings.LanguageReport.SupportSide(m_location)));
             try
@@ -1310,7 +1310,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
         {
             // The sections are written in this order: beam side, support side, connector, then
             // connector support side; each opens and closes its own paragraph inside this one.
-            var paragraph = m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Check, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryBeamSide();

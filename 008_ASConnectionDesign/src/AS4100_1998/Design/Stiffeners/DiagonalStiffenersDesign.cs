@@ -90,7 +90,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
 
         private void DesignCheck_ColumnWithTransverseDiagonalShearStiffeners()
         {
-            m_designer.ReportBegin(EParagraphType.CheckClause, string.Format(LanguageReport.DC_DesignCapacityOfColumnWithTransverseStiffenersDiagonal,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.DC_DesignCapacityOfColumnWithTransverseStiffenersDiagonal,
                                                                                 GetProperDesignCheckNumberToReport()));
             try
             {

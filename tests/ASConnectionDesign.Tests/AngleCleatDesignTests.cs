@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using ASConnectionDesign.Builders;
+using ASConnectionDesign.Connections;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignHost;
+using SteelFrameConnectionElements.Loads;
+using Xunit;
+
+namespace ASConnectionDesign.Tests
+{
+    /// <summary>
+    /// The angle cleat on a column flange (the catalogue's defaults), its shear load sheet turned
+    /// into design loads by ASLoadConversor and designed by AngleCleatDesignerBuilder, as the
+    /// part's top builder joins them (N, mm).
+    /// </summary>
+    public class AngleCleatDesignTests
+    {
+        readonly CDF mCdf = new CDF();
+
+        public AngleCleatDesignTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ASConnectionDesign.Tests");
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(mCdf.Database);
+        }
+
+        DesignResultsCollector DesignCleat(double shear)
+        {
+            // Rolled members, as a model joint gives them (the connection's own default flange
+            // position, CenteredOnWeb, is one the I-section design rejects).
+            var cleat = new AngleCleatBCF(Guid.NewGuid(), (IConnectionDatabase)mCdf.Database)
+            {
+                BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.None,
+                SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.None,
+            };
+            var parameters = new DesignParametersAS();
+            var joint = new ClipAngleJoint();
+            cleat.AssingData(joint, parameters);
+
+            var loads = new LoadsV2Ax("Loads");
+            int row = loads.Append();
+            loads.Description[row] = "ULS";
+            loads.Axial[row] = Quantity.FromF(0, GlobalUnitSystem.Force.Unit);
+            loads.V2[row] = Quantity.FromF(shear, GlobalUnitSystem.Force.Unit);
+            loads.LoadType[row] = (int)DesignLoadType.Ultimate;
+
+            LoadsCursor cursor = ASLoadConversor.CreateLoadCursor(loads.Count, i => loads.Description[i], i => (DesignLoadType)loads.LoadType[i]);
+            var designLoads = ASLoadConversor.ConvertLoadsV2Ax(cursor, loads, joint);
+            var results = new DesignResultsCollector(new TextProvider());
+            var objects = new AS4100_98_DesignObjects(new DesignConfiguration(false, false, null, results), cursor, parameters);
+            IDesign design = new AngleCleatDesignerBuilder(joint, designLoads, objects.Designer, objects.Optimizer, objects.DesignCode, parameters, 0).CreateDesigner();
+            design.Report();
+            return results;
+        }
+
+        /// <summary>
+        /// The part gives no capacity texts yet (its main class is out): names are their numbers.
+        /// </summary>
+        class TextProvider : ITextProvider
+        {
+            public string CapacityName(int Capacity) => Capacity.ToString();
+            public string Location(int Location) => Location.ToString();
+            public General.Core.DataType CapacityDataType(int Capacity) => General.Core.DataType.Force;
+            public string CapacityDescription(int Capacity) => Capacity.ToString();
+            public string WarningMessage(int Warning) => Warning.ToString();
+            public string ErrorMessage(int Error) => Error.ToString();
+        }
+
+        [Fact]
+        public void CleatIsDesignedAgainstItsShear()
+        {
+            DesignResultsCollector light = DesignCleat(50e3), heavy = DesignCleat(100e3);
+
+            // Every capacity of a shear-only cleat is checked against the shear, so the governing
+            // one carries it and twice the shear is twice the ratio.
+            Assert.Equal(50e3, light.CriticalCapacity.Solicitation, 6);
+            Assert.True(light.CriticalCapacity.Ratio > 0);
+            Assert.Equal(2 * light.CriticalCapacity.Ratio, heavy.CriticalCapacity.Ratio, 9);
+        }
+    }
+}
