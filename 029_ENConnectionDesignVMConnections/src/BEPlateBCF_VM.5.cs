@@ -544,8 +544,8 @@ namespace ENConnectionDesignVM.Connections
           {
             new DisplayedKeyValuePair<int>(((int) WebStiffenerType.D_STIFFENERS), LS.DROPDOWN_SCR_00000052), 
             new DisplayedKeyValuePair<int>(((int) WebStiffenerType.X_STIFFENERS), LS.DROPDOWN_SCR_00000053), 
-            new DisplayedKeyValuePair<int>(((int) WebStiffenerType.DIAGONAL_STIFFENERS), LS.DROPDOWN_SCR_00000054), 
-            new DisplayedKeyValuePair<int>(((int) WebStiffenerType.MORRIS_STIFFENERS), LS.DROPDOWN_SCR_00000055)
+            new DisplayedKeyValuePair<int>(((int) WebStiffenerType.Diagonal), LS.DROPDOWN_SCR_00000054), 
+            new DisplayedKeyValuePair<int>(((int) WebStiffenerType.Morris), LS.DROPDOWN_SCR_00000055)
           };
       }
     }
@@ -631,8 +631,8 @@ namespace ENConnectionDesignVM.Connections
         return
           new DisplayedKeyValuePair<int>[]
           {
-            new DisplayedKeyValuePair<int>(((int) WebDoublerLocation.ONE_SIDE_PREFERRED_CONFIGURATION), LS.DROPDOWN_SCR_0000005C), 
-            new DisplayedKeyValuePair<int>(((int) WebDoublerLocation.TWO_SIDED), LS.DROPDOWN_SCR_0000005D)
+            new DisplayedKeyValuePair<int>(((int) WebDoublerLocation.OneSide), LS.DROPDOWN_SCR_0000005C), 
+            new DisplayedKeyValuePair<int>(((int) WebDoublerLocation.BothSide), LS.DROPDOWN_SCR_0000005D)
           };
       }
     }

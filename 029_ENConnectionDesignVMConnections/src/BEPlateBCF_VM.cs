@@ -268,12 +268,12 @@ namespace ENConnectionDesignVM.Connections
                 this.mConnection = Connection;
                 this.mDatabase = Database;
 
-                this.mArticleFactoryLeftBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBuiltUpSection);
+                this.mArticleFactoryLeftBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.BuiltUpISection);
                 // Only steel grades are offered for the left beam material.
                 this.mArticleFactoryLeftBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
-                this.mArticleFactoryLeftMiniHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBuiltUpSection || mDatabase.Sections[Item].Shape == SectionShapes.IRolledSection);
-                this.mArticleFactoryLeftHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBuiltUpSection || mDatabase.Sections[Item].Shape == SectionShapes.IRolledSection);
+                this.mArticleFactoryLeftMiniHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.BuiltUpISection || mDatabase.Sections[Item].Shape == SectionShapes.Rolled);
+                this.mArticleFactoryLeftHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.BuiltUpISection || mDatabase.Sections[Item].Shape == SectionShapes.Rolled);
             }
 
             public override bool IsAnyDataActive()
@@ -380,8 +380,8 @@ namespace ENConnectionDesignVM.Connections
                     // These are the only two choices offered. Their keys are the enum values,
                     // which the setter compares and casts.
                     return new General.Core.DisplayedKeyValuePair<int>[] {
-                        new General.Core.DisplayedKeyValuePair<int>((int)MemberSectionType.IRolledSection, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000003A),
-                        new General.Core.DisplayedKeyValuePair<int>((int)MemberSectionType.IBuiltUpSection, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000003B) 
+                        new General.Core.DisplayedKeyValuePair<int>((int)MemberSectionType.IRolled, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000003A),
+                        new General.Core.DisplayedKeyValuePair<int>((int)MemberSectionType.IWelded, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000003B) 
                     };
                 }
             }

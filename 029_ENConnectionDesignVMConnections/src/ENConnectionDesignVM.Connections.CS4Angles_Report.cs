@@ -70,7 +70,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(38))
 			{
-				Reporter.Value(LABEL_SCR_000001EA, Description(mConnection.TopColumnFlangePosition));
+				Reporter.Value(LABEL_SCR_000001EA, mConnection.TopColumnFlangePosition.Description());
 			}
 			Reporter.TitleEnd();
 			Reporter.TitleEnd();
@@ -86,7 +86,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(41))
 			{
-				Reporter.Value(LABEL_SCR_000001EA, Description(mConnection.BottomColumnFlangePosition));
+				Reporter.Value(LABEL_SCR_000001EA, mConnection.BottomColumnFlangePosition.Description());
 			}
 			Reporter.TitleEnd();
 			Reporter.TitleEnd();
@@ -144,19 +144,19 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(52))
 			{
-				Reporter.Value(LABEL_SCR_0000011B, Description(mConnection.AngleCleatColumnHoleType));
+				Reporter.Value(LABEL_SCR_0000011B, mConnection.AngleCleatColumnHoleType.Description());
 			}
 			if (mConnection.IsActive(53))
 			{
-				Reporter.Value(LABEL_SCR_0000011C, Description(mConnection.AngleCleatColumnVertSlot));
+				Reporter.Value(LABEL_SCR_0000011C, mConnection.AngleCleatColumnVertSlot.Description());
 			}
 			if (mConnection.IsActive(54))
 			{
-				Reporter.Value(LABEL_SCR_00000127, Description(mConnection.ColumnHoleType));
+				Reporter.Value(LABEL_SCR_00000127, mConnection.ColumnHoleType.Description());
 			}
 			if (mConnection.IsActive(55))
 			{
-				Reporter.Value(LABEL_SCR_00000128, Description(mConnection.ColumnVertSlot));
+				Reporter.Value(LABEL_SCR_00000128, mConnection.ColumnVertSlot.Description());
 			}
 			Reporter.TitleEnd();
 			Reporter.TitleBegin(LABEL_SCR_0000012D);
@@ -190,11 +190,11 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(63))
 			{
-				Reporter.Value(LABEL_SCR_0000011B, Description(mConnection.ConnectionAngleCleatHoleType));
+				Reporter.Value(LABEL_SCR_0000011B, mConnection.ConnectionAngleCleatHoleType.Description());
 			}
 			if (mConnection.IsActive(64))
 			{
-				Reporter.Value(LABEL_SCR_0000011C, Description(mConnection.ConnectionAngleCleatVertSlot));
+				Reporter.Value(LABEL_SCR_0000011C, mConnection.ConnectionAngleCleatVertSlot.Description());
 			}
 			Reporter.TitleEnd();
 			// Bearing plate group; its hole type and slot use their own labels rather than the
@@ -210,11 +210,11 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(67))
 			{
-				Reporter.Value(LABEL_SCR_0000012A, Description(mConnection.BearingPlateHoleType));
+				Reporter.Value(LABEL_SCR_0000012A, mConnection.BearingPlateHoleType.Description());
 			}
 			if (mConnection.IsActive(68))
 			{
-				Reporter.Value(LABEL_SCR_0000012B, Description(mConnection.BearingPlateVertSlot));
+				Reporter.Value(LABEL_SCR_0000012B, mConnection.BearingPlateVertSlot.Description());
 			}
 			Reporter.TitleEnd();
 			Reporter.TitleEnd();

@@ -80,11 +80,11 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(46))
 			{
-				Reporter.Value(LABEL_SCR_000001EA, Description(mConnection.BeamFlangePosition));
+				Reporter.Value(LABEL_SCR_000001EA, mConnection.BeamFlangePosition.Description());
 			}
 			if (mConnection.IsActive(47))
 			{
-				Reporter.Value(LABEL_SER_00000005, Description(mConnection.Rotation));
+				Reporter.Value(LABEL_SER_00000005, mConnection.Rotation.Description());
 			}
 			Reporter.TitleEnd();
 			// Notch group: each illustration appears only when its visibility check passes, and
@@ -136,7 +136,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 			if (mConnection.IsActive(55))
 			{
-				Reporter.Value(LABEL_SCR_000001EE, Description(mConnection.SupportFlangePosition));
+				Reporter.Value(LABEL_SCR_000001EE, mConnection.SupportFlangePosition.Description());
 			}
 			Reporter.TitleEnd();
 			Reporter.TitleEnd();
@@ -180,7 +180,7 @@ namespace ENConnectionDesignVM.Connections
 			Reporter.TitleBegin(LABEL_SCR_000000CF);
 			if (mConnection.IsActive(60))
 			{
-				Reporter.Value(LABEL_SCR_0000014D, Description(mConnection.PosC));
+				Reporter.Value(LABEL_SCR_0000014D, mConnection.PosC.Description());
 			}
 			if (mConnection.IsActive(61))
 			{
@@ -232,19 +232,19 @@ namespace ENConnectionDesignVM.Connections
 			// plate, each under its own label and index.
 			if (mConnection.IsActive(71))
 			{
-				Reporter.Value(LABEL_SCR_000000E0, Description(mConnection.SupportPlateBoltHT));
+				Reporter.Value(LABEL_SCR_000000E0, mConnection.SupportPlateBoltHT.Description());
 			}
 			if (mConnection.IsActive(72))
 			{
-				Reporter.Value(LABEL_SCR_000000E1, Description(mConnection.SupportPlateBoltVertSlot));
+				Reporter.Value(LABEL_SCR_000000E1, mConnection.SupportPlateBoltVertSlot.Description());
 			}
 			if (mConnection.IsActive(73))
 			{
-				Reporter.Value(LABEL_SCR_000000BB, Description(mConnection.EndPlateBoltHT));
+				Reporter.Value(LABEL_SCR_000000BB, mConnection.EndPlateBoltHT.Description());
 			}
 			if (mConnection.IsActive(74))
 			{
-				Reporter.Value(LABEL_SCR_000000BC, Description(mConnection.EndPlateBoltVertSlot));
+				Reporter.Value(LABEL_SCR_000000BC, mConnection.EndPlateBoltVertSlot.Description());
 			}
 			Reporter.TitleEnd();
 			Reporter.TitleEnd();

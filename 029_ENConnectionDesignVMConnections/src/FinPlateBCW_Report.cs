@@ -7,7 +7,6 @@ namespace ENConnectionDesignVM.Connections
   using ConnectionDesignFramework.Reports;
   using ENConnectionDesign;
   using ENConnectionDesign.Connections;
-  using ENConnectionDesign.Framework;
   using ENConnectionDesign.LanguageStrings;
   using General.Core;
 

@@ -152,10 +152,10 @@ namespace ENConnectionDesignVM.Connections
                     // offered.
                     return new DisplayedKeyValuePair<int>[]
                             {
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, LanguageStrings.ENStrings.DROPDOWN_SCR_00000043),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.ENStrings.DROPDOWN_SCR_00000043),
                             };
                 }
             }
@@ -189,8 +189,8 @@ namespace ENConnectionDesignVM.Connections
                     // integer of its SlotDirection member.
                     return new DisplayedKeyValuePair<int>[]
                             {
-                                new DisplayedKeyValuePair<int>((int)SlotDirection.V, LanguageStrings.ENStrings.DROPDOWN_SCR_00000068),
-                                new DisplayedKeyValuePair<int>((int)SlotDirection.H, LanguageStrings.ENStrings.DROPDOWN_SCR_00000067),
+                                new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.ENStrings.DROPDOWN_SCR_00000068),
+                                new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, LanguageStrings.ENStrings.DROPDOWN_SCR_00000067),
                             };
                 }
             }

@@ -445,7 +445,7 @@ namespace ENConnectionDesignVM.Connections
                     // should be kept in step.
                     return new[]{
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize, ENStrings.DROPDOWN_SCR_00000041),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043)
                     };
@@ -531,7 +531,7 @@ namespace ENConnectionDesignVM.Connections
                 {
                     return new[]{
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize, ENStrings.DROPDOWN_SCR_00000041),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043)
                     };

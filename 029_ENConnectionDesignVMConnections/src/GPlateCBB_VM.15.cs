@@ -469,9 +469,9 @@ namespace ENConnectionDesignVM.Connections
           return new[]
           {
             new DisplayedKeyValuePair<int>((int) HoleTypes.Bearing, ENStrings.DROPDOWN_SCR_00000040),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.STD, ENStrings.DROPDOWN_SCR_00000041),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000041),
             new DisplayedKeyValuePair<int>((int) HoleTypes.OVR, ENStrings.DROPDOWN_SCR_00000042),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.SSL, ENStrings.DROPDOWN_SCR_00000043),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000043),
           };
 
         }
@@ -869,9 +869,9 @@ namespace ENConnectionDesignVM.Connections
           return new[]
           {
             new DisplayedKeyValuePair<int>((int) HoleTypes.Bearing, ENStrings.DROPDOWN_SCR_00000040),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.STD, ENStrings.DROPDOWN_SCR_00000041),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000041),
             new DisplayedKeyValuePair<int>((int) HoleTypes.OVR, ENStrings.DROPDOWN_SCR_00000042),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.SSL, ENStrings.DROPDOWN_SCR_00000043),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000043),
           };
 
         }

@@ -325,8 +325,8 @@ namespace ENConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] LRBrace_Claw_Bolts_bolt_HTList => new DisplayedKeyValuePair<int>[]
             {
                 new DisplayedKeyValuePair<int>((int)HoleTypes.ByHoleCenter, ENStrings.DROPDOWN_SCR_00000040),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.VerticalSlot, ENStrings.DROPDOWN_SCR_00000041),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.HorizontalSlot, ENStrings.DROPDOWN_SCR_00000042),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Sloted_V, ENStrings.DROPDOWN_SCR_00000041),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Sloted_H, ENStrings.DROPDOWN_SCR_00000042),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.RoundSlot, ENStrings.DROPDOWN_SCR_00000043)
             };
             [PropertyVisible((int)PropId.LRBrace_Claw_Bolts_bolt_HT)]
@@ -582,8 +582,8 @@ namespace ENConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] LRBrace_Splice_Bolts_bolt_HTList => new DisplayedKeyValuePair<int>[]
             {
                 new DisplayedKeyValuePair<int>((int)HoleTypes.ByHoleCenter, ENStrings.DROPDOWN_SCR_00000040),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.VerticalSlot, ENStrings.DROPDOWN_SCR_00000041),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.HorizontalSlot, ENStrings.DROPDOWN_SCR_00000042),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Sloted_V, ENStrings.DROPDOWN_SCR_00000041),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Sloted_H, ENStrings.DROPDOWN_SCR_00000042),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.RoundSlot, ENStrings.DROPDOWN_SCR_00000043)
             };
             #endregion

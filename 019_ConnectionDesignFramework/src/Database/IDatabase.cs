@@ -286,6 +286,9 @@ namespace ConnectionDesignFramework.Database
         Gr106S = 110,
         Gr125S = 111,
         Gr150S = 112,
+        Class46 = 113,
+        Class88 = 114,
+        Class56 = 115
     }
 
     [ComVisible(true)]

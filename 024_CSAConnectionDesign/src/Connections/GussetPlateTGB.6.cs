@@ -869,7 +869,7 @@ namespace CSAConnectionDesign.Connections {
         /// <returns>if UpperGussetPlateVerticalLength is Visible</returns>
         public bool UpperGussetPlateVerticalLength_Visible() {
             // Return true if dimensions are calculated automatically and Upper gusset plate exists
-            return (this.Manual == GussetDimensionCalculationMethod.e_Method1AutomaticallyCalculatedbyProgram) && BranchExistsInJoint(GUSSET_UPPER_CODE);
+            return (this.Manual == GussetDimensionCalculationMethod.Automatic) && BranchExistsInJoint(GUSSET_UPPER_CODE);
         }
 
         /// <summary>
@@ -878,7 +878,7 @@ namespace CSAConnectionDesign.Connections {
         /// <returns>if UpperGussetPlateHorizontalLength is Visible</returns>
         public bool UpperGussetPlateHorizontalLength_Visible() {
             // Return true if dimensions are calculated automatically and Upper gusset plate exists
-            return (this.Manual == GussetDimensionCalculationMethod.e_Method1AutomaticallyCalculatedbyProgram) && BranchExistsInJoint(GUSSET_UPPER_CODE);
+            return (this.Manual == GussetDimensionCalculationMethod.Automatic) && BranchExistsInJoint(GUSSET_UPPER_CODE);
         }
 
         /// <summary>
@@ -887,7 +887,7 @@ namespace CSAConnectionDesign.Connections {
         /// <returns>if LowerGussetPlateVerticalLength is Visible</returns>
         public bool LowerGussetPlateVerticalLength_Visible() {
             // Return true if dimensions are calculated automatically and Lower gusset plate exists
-            return (this.Manual == GussetDimensionCalculationMethod.e_Method1AutomaticallyCalculatedbyProgram) && BranchExistsInJoint(GUSSET_LOWER_CODE);
+            return (this.Manual == GussetDimensionCalculationMethod.Automatic) && BranchExistsInJoint(GUSSET_LOWER_CODE);
         }
 
         /// <summary>
@@ -896,7 +896,7 @@ namespace CSAConnectionDesign.Connections {
         /// <returns>if LowerGussetPlateHorizontalLength is Visible</returns>
         public bool LowerGussetPlateHorizontalLength_Visible() {
             // Return true if dimensions are calculated automatically and Lower gusset plate exists
-            return (this.Manual == GussetDimensionCalculationMethod.e_Method1AutomaticallyCalculatedbyProgram) && BranchExistsInJoint(GUSSET_LOWER_CODE);
+            return (this.Manual == GussetDimensionCalculationMethod.Automatic) && BranchExistsInJoint(GUSSET_LOWER_CODE);
         }
 
         #endregion 
@@ -914,7 +914,7 @@ namespace CSAConnectionDesign.Connections {
             IModelJointChordBranches _modeljoit = ModelJoint as IModelJointChordBranches;
 
             // Gets designparameters
-            IModelDesignParameters _modelDesignParameters = ModelJoint.DesignParameters;
+            object _modelDesignParameters = ModelJoint.DesignParameters;
 
             // Creates list of design errors
             List<int> _Errors = new List<int>();

@@ -3,6 +3,8 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Design;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ENConnectionDesign.Loads;
+using ENConnectionDesign.EN1993_05.Design.WeldGroup;
+using SteelFrameConnectionElements.Design.WeldGroup;
 using ConnectionDesignFramework.Framework;
 
 namespace ENConnectionDesign.Builders

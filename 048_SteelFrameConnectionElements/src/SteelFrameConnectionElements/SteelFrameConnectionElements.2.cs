@@ -841,8 +841,6 @@ namespace SteelFrameConnectionElements
         OVR,
         OversizedRoundSlot,
         ByHoleCenter,
-        VerticalSlot,
-        HorizontalSlot,
         RoundSlot
     }
 

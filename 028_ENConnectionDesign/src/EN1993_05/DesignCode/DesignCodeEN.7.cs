@@ -155,9 +155,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case BoltGrade.Class43:
                 case BoltGrade.Class44:
                 case BoltGrade.Class45:
-                case BoltGrade.CLASS_5_6:
-                case BoltGrade.CLASS_4_6:
-                case BoltGrade.CLASS_8_8:
+                case BoltGrade.Class56:
+                case BoltGrade.Class46:
+                case BoltGrade.Class88:
                 case BoltGrade.Class8A:
                     return 0.85;
 
@@ -429,14 +429,14 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 // Yield strengths for each grade in N/mm², scaled into the global unit system. An
                 // unlisted grade defaults to 640, the same as Class43 and Class44.
                 case BoltGrade.Class31: return 240 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
-                case BoltGrade.CLASS_4_6: return 320 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
+                case BoltGrade.Class46: return 320 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class47: return 300 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
-                case BoltGrade.CLASS_8_8: return 400 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
+                case BoltGrade.Class88: return 400 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class8A: return 480 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class43:
                 case BoltGrade.Class44: return 640 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class45:
-                case BoltGrade.CLASS_5_6: return 900 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
+                case BoltGrade.Class56: return 900 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 default: return 640 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
             }
 
@@ -450,14 +450,14 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 // Ultimate strengths for each grade in N/mm², scaled into the global unit system.
                 // An unlisted grade defaults to 800, which pairs with the default yield of 640.
                 case BoltGrade.Class31: return 400 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
-                case BoltGrade.CLASS_4_6: return 400 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
+                case BoltGrade.Class46: return 400 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class47: return 500 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
-                case BoltGrade.CLASS_8_8: return 500 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
+                case BoltGrade.Class88: return 500 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class8A: return 600 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class43:
                 case BoltGrade.Class44: return 800 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 case BoltGrade.Class45:
-                case BoltGrade.CLASS_5_6: return 1000 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
+                case BoltGrade.Class56: return 1000 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
                 default: return 800 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm;
             }
         }
@@ -498,9 +498,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     return 0.6;
 
                 case BoltGrade.Class45:
-                case BoltGrade.CLASS_4_6:
-                case BoltGrade.CLASS_5_6:
-                case BoltGrade.CLASS_8_8:
+                case BoltGrade.Class46:
+                case BoltGrade.Class56:
+                case BoltGrade.Class88:
                 case BoltGrade.Class8A:
                     return 0.5;
                 default:

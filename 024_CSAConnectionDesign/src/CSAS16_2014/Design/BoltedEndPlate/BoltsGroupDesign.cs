@@ -79,7 +79,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             foreach (var bolt in bolts)
                 engine.AddBolt(bolt.X, bolt.Y);
             double centroidX = bolts.Average(bolt => bolt.X), centroidY = bolts.Average(bolt => bolt.Y);
-            engine.AddForce(centroidX + m_loads.EccentricityX, centroidY, 1.0, MathEx.DegToRad(m_loads.Angle));
+            engine.AddForce(centroidX + m_loads.EccentricityX, centroidY, 1.0, m_loads.Angle);
             return engine.GetBoltGroupShearCapacity();
         }
 

@@ -11,7 +11,6 @@ using EquationNomenclature = ENConnectionDesign.EquationNomenclature;
 using IDesign = ConnectionDesignFramework.Framework.IDesign;
 using LanguageReportElements = SteelFrameConnectionElements.LanguageStrings.LanguageReport;
 using LanguageReportMain = ENConnectionDesign.LanguageStrings.LanguageReport;
-using static ENConnectionDesign.CommonUtils.Utils;
 namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
 {
     /// <summary>

@@ -1,0 +1,50 @@
+using System;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Joint;
+using CSAConnectionDesign.Connections;
+using SteelFrameConnectionElements;
+using Xunit;
+
+namespace CSAConnectionDesign.Tests
+{
+    /// <summary>
+    /// What the web cover plate beam splice hands to its joint, over a database that holds only the
+    /// defaults its constructor reads.
+    /// </summary>
+    public class SpliceConnectionsTests
+    {
+        static ConnectionDatabase NewDatabase()
+        {
+            var database = new ConnectionDatabase();
+            int welds = database.AddDataBase("CSA", "", DataBaseElementType.Weld);
+            database.AddWeld(welds, database.AddTable(welds, "Electrodes", "", DataBaseElementType.Weld), 1, "E49XX");
+            int bolts = database.AddDataBase("CSA", "", DataBaseElementType.Bolt);
+            database.AddBolt(bolts, database.AddTable(bolts, "Bolts", "", DataBaseElementType.Bolt), 1, "M20 A325M");
+            int materials = database.AddDataBase("CSA", "", DataBaseElementType.Material);
+            database.AddMaterial(materials, database.AddTable(materials, "Steel", "", DataBaseElementType.Material), 1, "350W", MaterialTypes.Steel);
+            int sections = database.AddDataBase("CSA", "", DataBaseElementType.Section);
+            database.AddSection(sections, database.AddTable(sections, "W", "", DataBaseElementType.Section), 1, "W310X39", SectionShapes.I);
+            return database;
+        }
+
+        [Fact]
+        public void SymmetricalSpliceGivesTheRightBeamTheLeftBoltLayout()
+        {
+            var splice = new WebCoverPlateBS(Guid.NewGuid(), NewDatabase());
+            splice.LMemberPlateBoltsNrow = 4;
+            splice.RMemberPlateBoltsNrow = 2;
+            var joint = new BSShearPlateJoint();
+            var parameters = new DesignParametersCSA();
+
+            splice.AssingData(joint, parameters);
+            Assert.Equal(4, joint.RightPlateBeamNrow);
+            Assert.True(parameters.HasOppositeConnection);
+            Assert.False(splice.IsActive(43)); // RMemberPlateBoltsNrow
+
+            splice.SymmetricalConnection = false;
+            splice.AssingData(joint, parameters);
+            Assert.Equal(2, joint.RightPlateBeamNrow);
+            Assert.True(splice.IsActive(43));
+        }
+    }
+}
