@@ -45,59 +45,59 @@ namespace CSAConnectionDesignVM.Connections
             // bitmap, and no sketch appears if none is true. The order of these checks is the
             // order in which the sketches are printed.
             if (mConnection.CSABEPBSUnstiffened2Flush_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened2Flush.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened2Flush.bmp");
 
             if (mConnection.CSABEPBSUnstiffened4Flush_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Flush.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Flush.bmp");
 
             if (mConnection.CSABEPBSUnstiffened4Extended_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Extended.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Extended.bmp");
 
             if (mConnection.CSABEPBSStiffened4Extended_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened4Extended.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened4Extended.bmp");
 
             if (mConnection.CSABEPBSUnstiffened6Extended_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened6Extended.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened6Extended.bmp");
 
             if (mConnection.CSABEPBSUnstiffened8Extended_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened8Extended.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened8Extended.bmp");
 
             if (mConnection.CSABEPBSStiffened8Extended_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8Extended.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8Extended.bmp");
 
             if (mConnection.CSABEPBSStiffened8ExtendedSeismic_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8ExtendedSeismic.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8ExtendedSeismic.bmp");
 
             if (mConnection.CSABEPHaunched_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPHaunched.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPHaunched.bmp");
 
             // The "4Col" variants are the same layouts as above, drawn with four bolt columns.
             if (mConnection.CSABEPBSUnstiffened2Flush4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened2Flush4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened2Flush4Col.bmp");
 
             if (mConnection.CSABEPBSUnstiffened4Flush4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Flush4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Flush4Col.bmp");
 
             if (mConnection.CSABEPBSUnstiffened4Extended4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Extended4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened4Extended4Col.bmp");
 
             if (mConnection.CSABEPBSStiffened4Extended4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened4Extended4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened4Extended4Col.bmp");
 
             if (mConnection.CSABEPBSUnstiffened6Extended4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened6Extended4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened6Extended4Col.bmp");
 
             if (mConnection.CSABEPBSUnstiffened8Extended4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened8Extended4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSUnstiffened8Extended4Col.bmp");
 
             if (mConnection.CSABEPBSStiffened8Extended4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8Extended4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8Extended4Col.bmp");
 
             if (mConnection.CSABEPBSStiffened8ExtendedSeismic4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8ExtendedSeismic4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPBSStiffened8ExtendedSeismic4Col.bmp");
 
             if (mConnection.CSABEPHaunched4Col_Visible())
-                Reporter.Bitmap(string.Empty, @"CSABEPHaunched4Col.bmp", null);
+                Reporter.Bitmap(string.Empty, @"CSABEPHaunched4Col.bmp");
 
 
 

@@ -50,11 +50,11 @@ namespace CSAConnectionDesignVM.Connections
             Reporter.TitleEnd();
 
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_00000048);//Considerations
-            // The enum index is cast to uint because IsActive takes the index in that form. The
-            // same pattern applies to every check below.
-            if (mConnection.IsActive((uint)BoltGroup.Index.PryingFactor))
+            // The enum index is cast to int, the form IsActive takes. The same pattern applies to
+            // every check below.
+            if (mConnection.IsActive((int)BoltGroup.Index.PryingFactor))
                 Reporter.Value(CSAStrings.LABEL_GON_0000001D, mConnection.PryingFactor.ToSmartString(DataType.Real));
-            if (mConnection.IsActive((uint)BoltGroup.Index.SurfaceConditions))
+            if (mConnection.IsActive((int)BoltGroup.Index.SurfaceConditions))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000018, LanguageReport.Description(mConnection.ContactSurfaceClass));
             Reporter.TitleEnd();
             // This closes the untitled group opened after the report title.
@@ -69,50 +69,50 @@ namespace CSAConnectionDesignVM.Connections
             // TitleEnd of this block.
             Reporter.TitleBegin(string.Empty);//PropertyGroups
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004E);//Layout
-            if (mConnection.IsActive((uint)BoltGroup.Index.Bolt))
+            if (mConnection.IsActive((int)BoltGroup.Index.Bolt))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.Bolt);
-            if (mConnection.IsActive((uint)BoltGroup.Index.ArrangementType))
+            if (mConnection.IsActive((int)BoltGroup.Index.ArrangementType))
                 Reporter.Value(CSAStrings.LABEL_GON_00000005, LanguageReport.Description(mConnection.ArrangementType));
             // Coordinates are given as a table, not a single value, so they use DataTable.
-            if (mConnection.IsActive((uint)BoltGroup.Index.BoltsCoordinate))
+            if (mConnection.IsActive((int)BoltGroup.Index.BoltsCoordinate))
                 Reporter.DataTable(CSAStrings.LABEL_GON_00000006, mConnection.BoltsCoordinates);
-            if (mConnection.IsActive((uint)BoltGroup.Index.Ncol))
+            if (mConnection.IsActive((int)BoltGroup.Index.Ncol))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000113, mConnection.Ncol.ToString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.Nrow))
+            if (mConnection.IsActive((int)BoltGroup.Index.Nrow))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000109, mConnection.Nrow.ToString());
             // Lengths are converted to the user's unit system before formatting. Counts such as
             // Ncol and Nrow are printed as plain integers.
-            if (mConnection.IsActive((uint)BoltGroup.Index.Spah))
+            if (mConnection.IsActive((int)BoltGroup.Index.Spah))
                 Reporter.Value(CSAStrings.LABEL_GON_0000001E, mConnection.Spah.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.Spav))
+            if (mConnection.IsActive((int)BoltGroup.Index.Spav))
                 Reporter.Value(CSAStrings.LABEL_GON_00000008, mConnection.Spav.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.LeH))
+            if (mConnection.IsActive((int)BoltGroup.Index.LeH))
                 Reporter.Value(CSAStrings.LABEL_DEP_0000010D, mConnection.LeH.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.Lev))
+            if (mConnection.IsActive((int)BoltGroup.Index.Lev))
                 Reporter.Value(CSAStrings.LABEL_DEP_0000010C, mConnection.Lev.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.Staggered))
+            if (mConnection.IsActive((int)BoltGroup.Index.Staggered))
                 Reporter.Value(CSAStrings.LABEL_GON_00000009, mConnection.Staggered.ToYesNoString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.ShearPlanes))
+            if (mConnection.IsActive((int)BoltGroup.Index.ShearPlanes))
                 Reporter.Value(CSAStrings.LABEL_GON_0000000A, LanguageReport.Description(mConnection.ShearPlanes));
 
             // Entries ending in 1 and 2 describe the two connected plies. Each ply is checked on
             // its own, so one can be shown without the other.
-            if (mConnection.IsActive((uint)BoltGroup.Index.PlateMaterial1))
+            if (mConnection.IsActive((int)BoltGroup.Index.PlateMaterial1))
                 Reporter.Value(CSAStrings.LABEL_GON_0000000B, mConnection.PlateMaterial1);
-            if (mConnection.IsActive((uint)BoltGroup.Index.PlateThickness1))
+            if (mConnection.IsActive((int)BoltGroup.Index.PlateThickness1))
                 Reporter.Value(CSAStrings.LABEL_GON_0000000C, mConnection.PlateThickness1.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.HoleType1))
+            if (mConnection.IsActive((int)BoltGroup.Index.HoleType1))
                 Reporter.Value(CSAStrings.LABEL_GON_0000000D, LanguageReport.Description(mConnection.HoleType1));
-            if (mConnection.IsActive((uint)BoltGroup.Index.VertSlot1))
+            if (mConnection.IsActive((int)BoltGroup.Index.VertSlot1))
                 Reporter.Value(CSAStrings.LABEL_GON_0000000E, LanguageReport.Description(mConnection.VertSlot1));
 
-            if (mConnection.IsActive((uint)BoltGroup.Index.PlateMaterial2))
+            if (mConnection.IsActive((int)BoltGroup.Index.PlateMaterial2))
                 Reporter.Value(CSAStrings.LABEL_GON_0000000F, mConnection.PlateMaterial2);
-            if (mConnection.IsActive((uint)BoltGroup.Index.PlateThickness2))
+            if (mConnection.IsActive((int)BoltGroup.Index.PlateThickness2))
                 Reporter.Value(CSAStrings.LABEL_GON_00000010, mConnection.PlateThickness2.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.HoleType2))
+            if (mConnection.IsActive((int)BoltGroup.Index.HoleType2))
                 Reporter.Value(CSAStrings.LABEL_GON_00000011, LanguageReport.Description(mConnection.HoleType2));
-            if (mConnection.IsActive((uint)BoltGroup.Index.VertSlot2))
+            if (mConnection.IsActive((int)BoltGroup.Index.VertSlot2))
                 Reporter.Value(CSAStrings.LABEL_GON_00000012, LanguageReport.Description(mConnection.VertSlot2));
 
             Reporter.TitleEnd();
@@ -123,21 +123,21 @@ namespace CSAConnectionDesignVM.Connections
 
             Reporter.TitleBegin(string.Empty);//PropertyGroups
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_00000030);//Bolting
-            if (mConnection.IsActive((uint)BoltGroup.Index.OptimizeBolt))
+            if (mConnection.IsActive((int)BoltGroup.Index.OptimizeBolt))
                 Reporter.Value(CSAStrings.LABEL_GON_00000013, mConnection.OptimizeBolt.ToYesNoString());
             Reporter.TitleEnd();
             // The column and row limits reuse the same minimum and maximum labels. Only the
             // enclosing section title tells the two apart in the printed report.
             Reporter.TitleBegin(CSAStrings.LABEL_GON_00000016);//MinOptimize
-            if (mConnection.IsActive((uint)BoltGroup.Index.MinCols))
+            if (mConnection.IsActive((int)BoltGroup.Index.MinCols))
                 Reporter.Value(CSAStrings.LABEL_GON_00000014, mConnection.MinCols.ToString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.MaxCols))
+            if (mConnection.IsActive((int)BoltGroup.Index.MaxCols))
                 Reporter.Value(CSAStrings.LABEL_GON_00000015, mConnection.MaxCols.ToString());
             Reporter.TitleEnd();
             Reporter.TitleBegin(CSAStrings.LABEL_GON_00000017);//MaxOptimize
-            if (mConnection.IsActive((uint)BoltGroup.Index.MinRows))
+            if (mConnection.IsActive((int)BoltGroup.Index.MinRows))
                 Reporter.Value(CSAStrings.LABEL_GON_00000014, mConnection.MinRows.ToString());
-            if (mConnection.IsActive((uint)BoltGroup.Index.MaxRows))
+            if (mConnection.IsActive((int)BoltGroup.Index.MaxRows))
                 Reporter.Value(CSAStrings.LABEL_GON_00000015, mConnection.MaxRows.ToString());
             Reporter.TitleEnd();
             Reporter.TitleEnd();

@@ -62,11 +62,11 @@ namespace CSAConnectionDesignVM.Connections
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_00000053);// Bolt Properties-Beam
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000000D);//Minimum Clear Distance
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);//Section Properties
-            if (mConnection.IsActive((uint)CapPlateCC.Index.BeamSection))
+            if (mConnection.IsActive((int)CapPlateCC.Index.BeamSection))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000019, mConnection.BeamSection);
-            if (mConnection.IsActive((uint)CapPlateCC.Index.BeamPlateMaterial))
+            if (mConnection.IsActive((int)CapPlateCC.Index.BeamPlateMaterial))
                 Reporter.Value(CSAStrings.LABEL_DEP_0000001A, mConnection.BeamPlateMaterial);
-            if (mConnection.IsActive((uint)CapPlateCC.Index.BuiltUp))
+            if (mConnection.IsActive((int)CapPlateCC.Index.BuiltUp))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000038, mConnection.BuiltUp.ToYesNoString());
             Reporter.TitleEnd();
             // This closes only Minimum Clear Distance. The Bolt Properties-Beam heading is still
@@ -75,11 +75,11 @@ namespace CSAConnectionDesignVM.Connections
 
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_00000005); //Bolt Properties- Organ
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);//Section Properties
-            if (mConnection.IsActive((uint)CapPlateCC.Index.ColumnSection))
+            if (mConnection.IsActive((int)CapPlateCC.Index.ColumnSection))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000024, mConnection.ColumnSection);
-            if (mConnection.IsActive((uint)CapPlateCC.Index.ColumnPlateMaterial))
+            if (mConnection.IsActive((int)CapPlateCC.Index.ColumnPlateMaterial))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000025, mConnection.ColumnPlateMaterial);
-            if (mConnection.IsActive((uint)CapPlateCC.Index.SupportOrientation))
+            if (mConnection.IsActive((int)CapPlateCC.Index.SupportOrientation))
                 Reporter.Value(CSAStrings.LABEL_SER_00000012, LanguageReport.Description(mConnection.SupportOrientation));
             Reporter.TitleEnd();
             Reporter.TitleEnd();
@@ -96,61 +96,61 @@ namespace CSAConnectionDesignVM.Connections
                 Reporter.Value(CSAStrings.LABEL_DEP_00000113, mJoint.ColumnsNumber.ToString());
             if (this.mConnection.RowsNumber_Visible())
                 Reporter.Value(CSAStrings.LABEL_DEP_00000109, mJoint.RowsNumber.ToString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Tp))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Tp))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000105, mConnection.Tp.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.BeamPlateTp))
+            if (mConnection.IsActive((int)CapPlateCC.Index.BeamPlateTp))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000039, mConnection.BeamPlateTp.ToUnitSystem().ToSmartString());
 
-            if (mConnection.IsActive((uint)CapPlateCC.Index.CapPlateMaterial))
+            if (mConnection.IsActive((int)CapPlateCC.Index.CapPlateMaterial))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000116, mConnection.CapPlateMaterial);
 
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Bolt))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Bolt))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.Bolt);
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Lev))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Lev))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000047, mConnection.Lev.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Leh))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Leh))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000048, mConnection.Leh.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Pf))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Pf))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000049, mConnection.Pf.ToUnitSystem().ToSmartString());
             // The joint holds this spacing as a bare number. The "0 in" sample supplies its unit,
             // so the number is read in inches and then converted to the user's unit system like
             // the other lengths.
             if (mConnection.LongBoltSpacing_Visible())
                 Reporter.Value(CSAStrings.LABEL_DEP_000000CB, Quantity.FromSample(mJoint.LongBoltSpacing, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.SpaV))
+            if (mConnection.IsActive((int)CapPlateCC.Index.SpaV))
                 Reporter.Value(CSAStrings.LABEL_DEP_000000E7, mConnection.SpaV.ToUnitSystem().ToSmartString());
 
-            if (mConnection.IsActive((uint)CapPlateCC.Index.CapPlateBoltsBoltHT))
+            if (mConnection.IsActive((int)CapPlateCC.Index.CapPlateBoltsBoltHT))
                 Reporter.Value(CSAStrings.LABEL_DEP_0000010E, LanguageReport.Description(mConnection.CapPlateBoltsBoltHT));
-            if (mConnection.IsActive((uint)CapPlateCC.Index.CapPlateBoltsBoltVertSlot))
+            if (mConnection.IsActive((int)CapPlateCC.Index.CapPlateBoltsBoltVertSlot))
                 Reporter.Value(CSAStrings.LABEL_DEP_0000010F, LanguageReport.Description(mConnection.CapPlateBoltsBoltVertSlot));
             // This closes the Layout level. The untitled group and the cap plate title stay open
             // for the Beam Plates, Welds and Factors sections.
             Reporter.TitleEnd();//end of Cap Plate Bolt Properties
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004F);//Beam Plates
-            if (mConnection.IsActive((uint)CapPlateCC.Index.BeamPlateBoltsBoltHT))
+            if (mConnection.IsActive((int)CapPlateCC.Index.BeamPlateBoltsBoltHT))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000037, LanguageReport.Description(mConnection.BeamPlateBoltsBoltHT));
-            if (mConnection.IsActive((uint)CapPlateCC.Index.BeamPlateBoltsBoltVertSlot))
+            if (mConnection.IsActive((int)CapPlateCC.Index.BeamPlateBoltsBoltVertSlot))
                 Reporter.Value(CSAStrings.LABEL_DEP_00000038, LanguageReport.Description(mConnection.BeamPlateBoltsBoltVertSlot));
             Reporter.TitleEnd();//end of Beam Bolt Properties
             Reporter.TitleBegin(CSAStrings.LABEL_SER_00000069);//Welds
-            if (mConnection.IsActive((uint)CapPlateCC.Index.ColumnWeld))
+            if (mConnection.IsActive((int)CapPlateCC.Index.ColumnWeld))
                 Reporter.Value(CSAStrings.LABEL_MAR_0000003E, mConnection.ColumnWeld);
-            if (mConnection.IsActive((uint)CapPlateCC.Index.ColumnWeldSize))
+            if (mConnection.IsActive((int)CapPlateCC.Index.ColumnWeldSize))
                 Reporter.Value(CSAStrings.LABEL_MAR_0000003F, mConnection.ColumnWeldSize.ToUnitSystem().ToSmartString());
             Reporter.TitleEnd();//end of Weld Properties
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_00000104);//Factors
             // Ns is printed as a described option. The other factors are quantities shown in the
             // user's unit system.
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Ns))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Ns))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000040, LanguageReport.Description(mConnection.Ns));
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Cc))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Cc))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000041, mConnection.Cc.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Ts))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Ts))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000042, mConnection.Ts.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.bs))
+            if (mConnection.IsActive((int)CapPlateCC.Index.bs))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000043, mConnection.bs.ToUnitSystem().ToSmartString());
-            if (mConnection.IsActive((uint)CapPlateCC.Index.Fy))
+            if (mConnection.IsActive((int)CapPlateCC.Index.Fy))
                 Reporter.Value(CSAStrings.LABEL_MAR_00000044, mConnection.Fy.ToUnitSystem().ToSmartString());
             Reporter.TitleEnd();
             // This closes the untitled group opened under the cap plate title.

@@ -21,7 +21,7 @@ namespace CSAConnectionDesign.Connections
     [CSAConnection("Combined", "BeamToColumnFlange", "Mitred knee")]
     [Model(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamCSA))]
     [Design(typeof(MitredKneeJoint), typeof(DesignParametersCSA))]
-    public class MitredKneeBCF : SteelConnection, IMitredKneeBCF
+    public partial class MitredKneeBCF : SteelConnection, IMitredKneeBCF
     {
         private readonly IConnectionDatabase mDatabase;
 
@@ -170,18 +170,18 @@ namespace CSAConnectionDesign.Connections
             BeamFinalDepth = Quantity.ParsePersistenceString("400 mm");
             BeamSlopeAngle = 0;
             BeamFlangePosition = BuiltUpIFlangePosition.Middle;
-            LengthBetweenSupports = Quantity.ParsePersistenceString("3 m");
+            LengthBetweenSupports = Quantity.ParsePersistenceString("3000 mm");
             HaunchSection = mDatabase.Sections.DefaultI.Name;
             HaunchInitialDepth = Quantity.ParsePersistenceString("300 mm");
             HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
-            HaunchLength = Quantity.ParsePersistenceString("1 m");
+            HaunchLength = Quantity.ParsePersistenceString("1000 mm");
             GravityPlasticHingeShear = Quantity.ParsePersistenceString("0 kN");
             ColumnType = MemberSectionType.Prismatic;
             ColumnSection = mDatabase.Sections.DefaultI.Name;
             ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnInitialDepth = Quantity.ParsePersistenceString("600 mm");
             ColumnFinalDepth = Quantity.ParsePersistenceString("400 mm");
-            ColumnLength = Quantity.ParsePersistenceString("3 m");
+            ColumnLength = Quantity.ParsePersistenceString("3000 mm");
             ColumnFlangePosition = BuiltUpIFlangePosition.Middle;
             Bolt = mDatabase.Bolts.Default.Name;
             IncludeStitchBolts = false;

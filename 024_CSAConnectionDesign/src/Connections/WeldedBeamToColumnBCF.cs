@@ -186,7 +186,7 @@ namespace CSAConnectionDesign.Connections
             RBSb = Quantity.ParsePersistenceString("400 mm");
             RBSc = Quantity.ParsePersistenceString("40 mm");
             HingeLocationDistance = Quantity.ParsePersistenceString("0 mm");
-            LengthBetweenSupports = Quantity.ParsePersistenceString("3 m");
+            LengthBetweenSupports = Quantity.ParsePersistenceString("3000 mm");
             GravityPlasticHingeShear = Quantity.ParsePersistenceString("0 kN");
             HasOppositeConnection = false;
             CenteredBeamMembers = true;
@@ -202,7 +202,7 @@ namespace CSAConnectionDesign.Connections
             LeftRBSb = Quantity.ParsePersistenceString("400 mm");
             LeftRBSc = Quantity.ParsePersistenceString("40 mm");
             LeftHingeLocationDistance = Quantity.ParsePersistenceString("0 mm");
-            LeftLengthBetweenSupports = Quantity.ParsePersistenceString("3 m");
+            LeftLengthBetweenSupports = Quantity.ParsePersistenceString("3000 mm");
             LeftGravityPlasticHingeShear = Quantity.ParsePersistenceString("0 kN");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;

@@ -1444,5 +1444,17 @@ namespace CSAConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_MAR_00000045", resourceCulture);
             }
         }
+            
+        public static string LABEL_DEP_0000014E {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000014E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000014F {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000014F", resourceCulture);
+            }
+        }
     }
 }

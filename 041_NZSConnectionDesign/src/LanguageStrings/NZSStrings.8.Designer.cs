@@ -1837,5 +1837,53 @@ namespace NZSConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_SER_000000AC", resourceCulture);
             }
         }
+
+        public static string LABEL_SER_00000174 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000174", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000022 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000022", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000026 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000026", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_0000001E {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_0000001F {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000020 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000020", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000021 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000021", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GON_00000027 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000027", resourceCulture);
+            }
+        }
     }
 }

@@ -420,7 +420,11 @@ namespace SteelFrameConnectionElements
         UpperLowerBeam = 85,
         UpperLowerColumn = 86,
         MiddleFlangeAndWeb = 87,
-        Vertical = 88
+        Vertical = 88,
+        TopMiddle = 89,
+        BottomMiddle = 90,
+        LeftMiddle = 91,
+        RightMiddle = 92
     }
 
     /// <summary>
@@ -645,7 +649,9 @@ namespace SteelFrameConnectionElements
         NOERECTIONANGLES,
         SINGLEANGLE,
         Individually,
-        Angle
+        Angle,
+        Extended,
+        CantileverGusset
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
