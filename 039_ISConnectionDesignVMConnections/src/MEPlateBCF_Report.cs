@@ -39,9 +39,9 @@ namespace ISConnectionDesignVM.Connections
         {
             // An empty title opens an untitled grouping level, so the named subsections below sit
             // at the same depth as those in the other top-level sections.
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000006B);
-            _ = Reporter.TitleBegin(string.Empty);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000006D);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000006B);
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000006D);
             // Each diagram is drawn only when its visibility check passes. The checks are
             // independent, so any combination that reports true adds its picture, in this fixed
             // order.
@@ -109,10 +109,10 @@ namespace ISConnectionDesignVM.Connections
 
             // This closes the subsection opened with the diagrams. The next section opens and
             // closes at once, so only its heading appears.
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000005D);
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000005E);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000005D);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000005E);
             // The integers passed to IsActive are field identifiers known to the connection. Each
             // value's number must stay paired with its own field, or a value will show under the
             // wrong condition.
@@ -121,13 +121,13 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_00000078, mConnection.FrictionCoefficient.ToSmartString(DataType.Double));
             }
 
-            _ = Reporter.TitleEnd();
+            Reporter.TitleEnd();
             // This closes both the untitled level and the top-level section opened at the start.
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000006C);
-            _ = Reporter.TitleBegin(string.Empty);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A5);
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000006C);
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A5);
             // Yes/no flags go through ToYesNoString so the output reads as text, not as a raw
             // boolean.
             if (mConnection.IsActive(10))
@@ -140,10 +140,10 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_000000B4, mConnection.CenteredBeamMembers.ToYesNoString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000000F);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000CC);
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000000F);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000CC);
             if (mConnection.IsActive(12))
             {
                 // Enumerations are shown through Description() rather than their member names.
@@ -183,8 +183,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_000000B6, mConnection.BeamFlangePosition.Description());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A6);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A6);
             if (mConnection.IsActive(19))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000021, mConnection.MiniHaunchSection);
@@ -202,8 +202,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_0000007F, mConnection.MiniHaunchLength.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A7);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A7);
             if (mConnection.IsActive(22))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000021, mConnection.HaunchSection);
@@ -224,12 +224,12 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_0000007F, mConnection.HaunchLength.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
             // The left-beam block repeats the beam and haunch structure above, but with its own
             // field numbers and its own properties.
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000CF);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000CC);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000CF);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000CC);
             if (mConnection.IsActive(26))
             {
                 Reporter.Value(ISStrings.LABEL_SER_000000B5, mConnection.LeftBeamType.Description());
@@ -267,8 +267,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_000000B8, mConnection.LeftBeamConnectorType.Description());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A6);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A6);
             if (mConnection.IsActive(33))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000021, mConnection.LeftMiniHaunchSection);
@@ -284,8 +284,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_0000007F, mConnection.LeftMiniHaunchLength.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A7);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A7);
             if (mConnection.IsActive(36))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000021, mConnection.LeftHaunchSection);
@@ -306,12 +306,12 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_0000007F, mConnection.LeftHaunchLength.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
             // The support has only one subsection, so three TitleEnd calls follow it: one for the
             // subsection, one for the support heading, and one for the untitled level.
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_00000005);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000CC);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_00000005);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000CC);
             if (mConnection.IsActive(40))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000021, mConnection.SupportSection);
@@ -332,12 +332,12 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_000000BA, mConnection.ColumnFlangePosition.Description());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000D0);
-            _ = Reporter.TitleBegin(string.Empty);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_0000006D);
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000D0);
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_0000006D);
             if (mConnection.IsActive(44))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000081, mConnection.BEPlateType.Description());
@@ -373,8 +373,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_00000085, mConnection.BottomFlushExtensionDistance.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A8);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A8);
             if (mConnection.IsActive(49))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000086, mConnection.BeamTopFlangeWeldType.Description());
@@ -440,8 +440,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_00000092, mConnection.HaunchToBeamWeldSize.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000A9);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000A9);
             if (mConnection.IsActive(62))
             {
                 Reporter.Value(ISStrings.LABEL_SER_00000093, mConnection.Bolt);
@@ -498,15 +498,15 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_00000095, mConnection.EndPlateBoltsBoltVertSlot.Description());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000AA);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000AA);
             if (mConnection.IsActive(72))
             {
                 Reporter.Value(ISStrings.LABEL_SER_000000BD, mConnection.OuterTopBoltBeamFlangeDistance.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000AB);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000AB);
             if (mConnection.IsActive(73))
             {
                 // Bolt row counts are integers and print without units. The distance and spacing
@@ -524,8 +524,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_0000009C, mConnection.InnerTopBoltSpaV.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000AC);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000AC);
             if (mConnection.IsActive(76))
             {
                 Reporter.Value(ISStrings.LABEL_SER_0000009D, mConnection.InnerBottomBoltRow.ToString());
@@ -541,15 +541,15 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_0000009F, mConnection.InnerBottomBoltSpaV.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000AD);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000AD);
             if (mConnection.IsActive(79))
             {
                 Reporter.Value(ISStrings.LABEL_SER_000000A0, mConnection.OuterBottomBeamFlangeDistance.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000AE);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000AE);
             if (mConnection.IsActive(80))
             {
                 Reporter.Value(ISStrings.LABEL_SER_000000A1, mConnection.InnerHaunchBoltRow.ToString());
@@ -565,21 +565,21 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_000000A3, mConnection.InnerHaunchBoltSpaV.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000AF);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000AF);
             if (mConnection.IsActive(83))
             {
                 Reporter.Value(ISStrings.LABEL_SER_000000A4, mConnection.OuterHaunchBoltBeamFlangeDistance.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
+            Reporter.TitleEnd();
             // This closes the bolt-rows subsection, then the untitled level, then the top-level
             // section opened for the plate.
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000D1);
-            _ = Reporter.TitleBegin(string.Empty);
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000CD);
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000D1);
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000CD);
             // Stiffener diagrams and descriptions use their own visibility methods rather than
             // IsActive numbers. Changing which one is used changes when the line appears.
             if (mConnection.ENTransverseStiffeners_Visible())
@@ -666,8 +666,8 @@ namespace ISConnectionDesignVM.Connections
                 Reporter.Value(ISStrings.LABEL_SER_000000C8, mConnection.StiffenersWeldSize.ToUnitSystem().ToSmartString());
             }
 
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleBegin(ISStrings.LABEL_SER_000000CE);
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(ISStrings.LABEL_SER_000000CE);
             if (mConnection.ENDoubler_Visible())
             {
                 Reporter.Bitmap(string.Empty, "ENDoubler.bmp");
@@ -722,9 +722,9 @@ namespace ISConnectionDesignVM.Connections
 
             // These three TitleEnd calls close the doubler subsection, the untitled level and the
             // stiffener section, which leaves the report's title stack empty at the end.
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
-            _ = Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
         }
     }
 }

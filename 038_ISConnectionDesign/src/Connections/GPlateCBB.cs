@@ -136,11 +136,11 @@ namespace ISConnectionDesign.Connections
 
                 case SectionShapes.HSS_RECT: // rectangle hollow
                 case SectionShapes.T:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.Rectangular: // FB
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return false;
 
                 default:
@@ -164,10 +164,10 @@ namespace ISConnectionDesign.Connections
 
                 case SectionShapes.C:
                 case SectionShapes.T:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 
                 default:
@@ -193,11 +193,11 @@ namespace ISConnectionDesign.Connections
 
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 
                 case SectionShapes.Rectangular: // FB 
@@ -222,12 +222,12 @@ namespace ISConnectionDesign.Connections
             switch (rSection.Shape)
             {
                 case SectionShapes.HSS_RECT: // rectangle hollow
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return false;
 
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
@@ -274,14 +274,14 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.I:
                 case SectionShapes.T:
                 case SectionShapes.HSS_RECT: // rectangle hollow
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.Rectangular:
                     return false;
 
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 
                 default:
@@ -308,12 +308,12 @@ namespace ISConnectionDesign.Connections
                     return !IsDirectlyConnectedTee(rSection.Shape, rotationAngle);
 
                 case SectionShapes.I:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.T:
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return false;
 
                 default:
@@ -439,12 +439,12 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.T:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
                     return true;
 
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return !(connectionType == ConnectionTypes.Welded);
 
                 default:
@@ -468,11 +468,11 @@ namespace ISConnectionDesign.Connections
 
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.HSS_RECT: // square hollow
+                case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
                 case SectionShapes.HSS_CALVALIN: // circular Hollow
-                case SectionShapes.HSS_CALVALIN: // circular Rod
+                case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 
                 case SectionShapes.Rectangular: // FB 

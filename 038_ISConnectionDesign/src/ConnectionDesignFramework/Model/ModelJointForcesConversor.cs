@@ -310,13 +310,13 @@ namespace ConnectionDesignFramework.Model
 
 		#region "Private functions"
 		/// <summary>
-		/// Only strength and stability cases reach the load tables. Any other design load type is
-		/// skipped entirely and makes no row.
+		/// Only factored (design) and service cases reach the load tables, the two kinds the IS
+		/// designs' load filters take. Any other design load type is skipped and makes no row.
 		/// </summary>
 		static DesignLoadType[] AllowableLoadTypes =
 		{
-			DesignLoadType.StabilityRequired,
-			DesignLoadType.StrengthRequired
+			DesignLoadType.Design,
+			DesignLoadType.Service
 		};
 
 		/// <summary>

@@ -200,7 +200,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
             m_jointAdditional = jointAdditional;
 
             // A single design object covers both flanges because the joint is symmetric. The index
-            // 0 and JointType.TypeB_FCP select that case, while the split design uses the CS1 and
+            // 0 and JointType.Beam select that case, while the split design uses the CS1 and
             // CS2 indices with TypeCS.
             m_symmetricDesign = new FlangeCoverPlateDesign(loads,
                                                            designer,
@@ -213,7 +213,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
                                                            jointAdditional,
                                                            0,
                                                            slipResistanceApplicable,
-                                                           JointType.TypeB_FCP);
+                                                           JointType.Beam);
 
             // The starting row count is taken from LeftBoltsRows. Only one row count exists here,
             // and it applies to both plates.
@@ -394,7 +394,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
                                                      jointAdditional,
                                                      (int)YIndex.CS1,
                                                      slipResistanceApplicable,
-                                                     JointType.TypeCS);
+                                                     JointType.Column);
             // The top design takes RightBoltsRows and the bottom design takes LeftBoltsRows. The
             // two parts start from different row counts but share the same starting plate
             // thicknesses.
@@ -420,7 +420,7 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
                                                         jointAdditional,
                                                         (int)YIndex.CS2,
                                                         slipResistanceApplicable,
-                                                        JointType.TypeCS);
+                                                        JointType.Column);
 
             m_bottomDesign.BoltsRows = optimizableParameters.LeftBoltsRows;
             m_bottomDesign.TopPlateThickness = optimizableParameters.TopPlateThickness;
