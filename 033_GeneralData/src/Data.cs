@@ -79,7 +79,7 @@ namespace General.Data
 	/// <summary>
 	/// Chooses whether a lookup of an absent value throws or falls back to the column default.
 	/// </summary>
-	public enum MissingValueOption { ThrowException, ReturnDefaultValue }
+	public enum MissingValueOption { ThrowException, ReturnDefaultValue, CreateNewValue }
 
 	public enum NodeState { Leaf, Collapsed, Expanded }
 

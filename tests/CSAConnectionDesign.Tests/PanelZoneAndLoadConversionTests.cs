@@ -89,6 +89,30 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void GussetLoadsGiveEachBraceItsOwnForceAndKeepTheColumnMomentsApart()
+        {
+            var sheet = new LoadsCBB("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "1.0D+1.4W";
+            sheet[row].ColM3 = (50000000.0).FromDataType(DataType.Moment);
+            sheet[row].ColM2 = (20000000.0).FromDataType(DataType.Moment);
+            sheet[row].Brace1Axial = (300000.0).FromDataType(DataType.Force);
+            sheet[row].Brace2Axial = (-250000.0).FromDataType(DataType.Force);
+            var cursor = CSALoadConversor.CreateLoadCursor(sheet.Count, i => sheet.Description[i], i => DesignLoadType.Design);
+            var loads = new GussetCBBDesignLoadsCSA(cursor);
+
+            CSALoadConversor.FillLoadsCBB(cursor, sheet, loads);
+
+            // Brace 1 is the upper right brace, brace 2 the upper left one.
+            cursor.Current = 0;
+            Assert.Equal(300000.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.UpperRight), 6);
+            Assert.Equal(-250000.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.UpperLeft), 6);
+            Assert.Equal(0.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.LowerLeft), 6);
+            Assert.Equal(50000000.0, loads.ColM33, 6);
+            Assert.Equal(20000000.0, loads.ColM22, 6);
+        }
+
+        [Fact]
         public void SinglePlateInAMomentConnectionDropsTheBeamAxialAndKeepsTheColumnForces()
         {
             var sheet = new LoadsV2AxCAxCM3("Loads");

@@ -97,5 +97,37 @@ namespace ISConnectionDesign.Tests
             Assert.NotEqual(StatusType.NotDesigned, results.Status);
             Assert.Equal(report.Capacities.Values.Max(c => c.Ratio), results.CriticalRatio, 9);
         }
+
+        [Fact]
+        public void WebCoverPlateDesignsABeamSpliceAndLogsItsEquations()
+        {
+            ISteelFrameConnectionElements elements;
+            IISConnectionDesign component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "Load 0", DesignLoadType.Design);
+            IModelJointBeamSplice joint = elements.ModelJointFactory.CreateModelJointBeamSplice(1, loadsData);
+            joint.IsFixed = true;
+            foreach (IBeam beam in new[] { joint.LeftBeam, joint.RightBeam })
+            {
+                beam.Section = "IPE300";
+                beam.Material = "S355";
+                beam.Forces.Vt[0] = 50000;
+            }
+            joint.DesignParameters = component.ModelJointFactory.CreateModelJointDesignSupportBeamIS();
+            Guid id = connections.New("Bentley.IS.WebCoverPlateBS");
+            var webPlate = (WebCoverPlateBS)connections[id];
+            webPlate.LPlateMaterial = "S355";
+            webPlate.LMemberPlateBoltsBolt = webPlate.RMemberPlateBoltsBolt = "M20-10.9";
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            IDesignResults results = connections.Design(id);
+            var report = new Report();
+            // The report logs each equation, the minimum cover plate thickness among them.
+            connections.DesignReport(id, report);
+
+            Assert.NotEqual(StatusType.NotDesigned, results.Status);
+            Assert.Equal(report.Capacities.Values.Max(c => c.Ratio), results.CriticalRatio, 9);
+        }
     }
 }

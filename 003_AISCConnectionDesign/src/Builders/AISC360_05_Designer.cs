@@ -16,6 +16,7 @@ using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Design.BoltsGroup;
+using SteelFrameConnectionElements.Design.WeldGroup;
 using AISCConnectionDesign.Connections;
 using static SteelFrameConnectionElements.Design.WeldGroup.WeldGroupDesignInfo;
 using AISCConnectionDesign.AISC360.Design.HSSMitredKnee;

@@ -550,7 +550,10 @@ namespace ConnectionDesignFramework.Database
         H_SYMMETRICAL,
         I_ANY,
         I_SYMMETRICAL,
-        UProfile
+        UProfile,
+        Null,
+        WShapeCSA,
+        WShapeASTM
     }
 
     [ComVisible(true)]

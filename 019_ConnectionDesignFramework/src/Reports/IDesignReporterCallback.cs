@@ -109,6 +109,7 @@ namespace ConnectionDesignFramework.Reports
         AISC360Chapter,
         AISC360Section,
         General,
+        New
     }
 
     /// <summary>

@@ -669,6 +669,27 @@ namespace CSAConnectionDesign.Builders
 
         #endregion
 
+        #region Bracing gussets
+
+        /// <summary>
+        /// Beam, column and brace forces of a gusset of beam, column and braces, as given.
+        /// </summary>
+        public static void FillLoadsCBB(LoadsCursor loadsCursor, LoadsCBB sheetLoads, GussetCBBDesignLoadsCSA designLoads)
+        {
+            for (int i = 0; i < loadsCursor.Count; i++)
+            {
+                int loadIndex = loadsCursor.ID(i);
+                designLoads.Assign(i, sheetLoads.Description[loadIndex],
+                    sheetLoads.Axial[loadIndex].ToDouble(), sheetLoads.V2[loadIndex].ToDouble(), sheetLoads.M33[loadIndex].ToDouble(),
+                    sheetLoads.LeftBeamAxial[loadIndex].ToDouble(), sheetLoads.LeftBeamV2[loadIndex].ToDouble(), sheetLoads.LeftBeamM3[loadIndex].ToDouble(),
+                    sheetLoads.ColAxial[loadIndex].ToDouble(), sheetLoads.ColV2[loadIndex].ToDouble(), sheetLoads.ColM3[loadIndex].ToDouble(), sheetLoads.ColM2[loadIndex].ToDouble(),
+                    sheetLoads.Brace1Axial[loadIndex].ToDouble(), sheetLoads.Brace2Axial[loadIndex].ToDouble(),
+                    sheetLoads.Brace3Axial[loadIndex].ToDouble(), sheetLoads.Brace4Axial[loadIndex].ToDouble());
+            }
+        }
+
+        #endregion
+
         #region Truss gussets
 
         /// <summary>

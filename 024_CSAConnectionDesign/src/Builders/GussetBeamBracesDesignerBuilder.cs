@@ -13,7 +13,7 @@ namespace CSAConnectionDesign.Builders
     /// Holds the joint, code, loads, optimizer and loads cursor for a gusset brace connection. The
     /// class has only a constructor, so these fields are only stored.
     /// </summary>
-    internal class GussetBeamBracesDesignerBuilder
+    internal partial class GussetBeamBracesDesignerBuilder
     {
         private readonly GussetBeamBracesJoint m_joint;
         private readonly DesignCodeCSA m_designCode;

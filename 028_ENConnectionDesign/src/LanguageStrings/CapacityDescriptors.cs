@@ -1,7 +1,7 @@
 namespace ENConnectionDesign.LanguageStrings {
     /// <summary>
     /// Holds the index of every strength check together with three lookups keyed on that index:
-    /// Name, Description and Type. The constants run without gaps from 0 to 285. Each lookup
+    /// Name, Description and Type. The constants run without gaps from 0 to 286. Each lookup
     /// repeats the same numbers as its own switch cases, so adding, removing or renumbering an
     /// entry means editing the constant and all three switches together. If they drift apart, a
     /// check is reported with another check's caption or value kind.
@@ -350,6 +350,7 @@ namespace ENConnectionDesign.LanguageStrings {
         public const int ChordFaceFailure = 283;
         public const int ChordPunchingShearFailure = 284;
         public const int ChordFaceFailureBending = 285;
+        public const int TeePlateToCapWeldCapacity = 286;
         /// <summary>
         /// Picks the brace-bearing caption by connection type. Only types 0 and 1 have a caption;
         /// any other type gives an empty string, so the report line has no text.
@@ -419,7 +420,7 @@ namespace ENConnectionDesign.LanguageStrings {
         }
         /// <summary>
         /// Returns the identifier of the constant that has value Index, as text. For example, 27
-        /// gives "BoltShear". Any index outside 0 to 285, including negatives, gives an empty
+        /// gives "BoltShear". Any index outside 0 to 286, including negatives, gives an empty
         /// string rather than an exception. Callers that match on this text depend on it staying
         /// equal to the constant names.
         /// </summary>
@@ -711,6 +712,7 @@ namespace ENConnectionDesign.LanguageStrings {
                 case 283: return "ChordFaceFailure";
                 case 284: return "ChordPunchingShearFailure";
                 case 285: return "ChordFaceFailureBending";
+                case 286: return "TeePlateToCapWeldCapacity";
                 // An unknown index yields an empty name, matching the empty caption from
                 // Description. Type, however, does not return an empty or neutral kind for such an
                 // index.
@@ -726,7 +728,7 @@ namespace ENConnectionDesign.LanguageStrings {
         }
         /// <summary>
         /// Maps an index to its report caption. Many indices share one resource, so the caption is
-        /// not unique per check. Indices outside 0 to 285 give an empty string. ConnectionTypeID is
+        /// not unique per check. Indices outside 0 to 286 give an empty string. ConnectionTypeID is
         /// read only for the six entries that delegate to a selector, and for those only 0 and 1
         /// produce text.
         /// </summary>
@@ -1031,6 +1033,7 @@ namespace ENConnectionDesign.LanguageStrings {
                 case 283: return ENStrings.REPORT_SER_00000033;
                 case 284: return ENStrings.REPORT_SER_00000034;
                 case 285: return ENStrings.REPORT_SER_00000035;
+                case 286: return ENStrings.REPORT_SCR_00000346;
                 default: return string.Empty;
             }
         }
@@ -1335,6 +1338,7 @@ namespace ENConnectionDesign.LanguageStrings {
                 case 283: return General.Core.DataType.Double;
                 case 284: return General.Core.DataType.ForcePerLength;
                 case 285: return General.Core.DataType.Moment;
+                case 286: return General.Core.DataType.Stress;
                 // Unlike Name and Description, an unknown index does not give an empty result
                 // here. It falls to the comparison kind, so a caller cannot detect an invalid
                 // index from Type alone.

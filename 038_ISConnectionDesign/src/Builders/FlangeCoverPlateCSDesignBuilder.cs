@@ -54,7 +54,7 @@ namespace ISConnectionDesign.Builders
         private SectionIInfo GetBottomColumnSectionInfo()
         {
             return
-                new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.Outside);
+                new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.TopFlange);
         }
 
         /// <summary>
@@ -446,9 +446,9 @@ namespace ISConnectionDesign.Builders
             {
                 if (m_joint.BottomColumnSection.Shape == SectionShapes.I)
                 {
-                    // This branch always uses Outside rather than BottomColumnFlangePosition,
+                    // This branch always uses TopFlange rather than BottomColumnFlangePosition,
                     // unlike CreateBottomMemberDesignInfo.
-                    SectionIInfo iInfo = new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.Outside);
+                    SectionIInfo iInfo = new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.TopFlange);
 
                     dimInfo = new SectionDimensionsInfo(
                                             iInfo.d,

@@ -70,6 +70,10 @@ namespace SteelFrameConnectionElements
         BoltedFlangePlate,
         FullDepthEndPlate,
         BottomFlangePlate,
-        BottomFlangeCleat
+        BottomFlangeCleat,
+        FishPlateConnection,
+        Rigid,
+        WelderConnectorPlate,
+        Nothing
     }
 }

@@ -180,7 +180,10 @@ namespace SteelFrameConnectionElements
         Short,
         Member,
         MemberWeak,
-        BeamWeak
+        BeamWeak,
+        BeamWebToColumnFlange,
+        BeamWebToColumnWeb,
+        ColumnClip
     };
 
     /// <summary>
@@ -424,7 +427,18 @@ namespace SteelFrameConnectionElements
         TopMiddle = 89,
         BottomMiddle = 90,
         LeftMiddle = 91,
-        RightMiddle = 92
+        RightMiddle = 92,
+        Top1 = 93,
+        Top1Support = 94,
+        Top2 = 95,
+        Top2Support = 96,
+        Bottom1 = 97,
+        Bottom1Support = 98,
+        Bottom2 = 99,
+        Bottom2Support = 100,
+        TopBeam = 101,
+        BottomBeam = 102,
+        ColumnSupport = 103
     }
 
     /// <summary>
@@ -505,7 +519,11 @@ namespace SteelFrameConnectionElements
         LowerUpper,
         UpperLower,
         WidthPlatePosition,
-        HorizontalOrVertical
+        HorizontalOrVertical,
+        Top,
+        Bottom,
+        TopConn,
+        BottomConn
     }
 
     /// <summary>
@@ -1407,7 +1425,13 @@ namespace SteelFrameConnectionElements
         EndFlangedPlate,
         TaperedEndBrace,
         TeeStem,
-        TeeStemFlanges
+        TeeStemFlanges,
+        StemPlateFlush,
+        StemPlateExtended,
+        EndPlateFlush,
+        EndPlateExtended,
+        EndPlateRounded,
+        WeldedBarExtended
     }
     public enum FilletArrangeType
     {
@@ -1499,7 +1523,8 @@ namespace SteelFrameConnectionElements
         LongitudinalArc,
         Welded,
         TopSideBottom,
-        Type7
+        Type7,
+        LTopBotSide
     }
     public enum FilletWeldGroupType
     {
@@ -1640,7 +1665,9 @@ namespace SteelFrameConnectionElements
         WelderTeeSection,
         NotApplicable,
         StubEnd,
-        TeeEnd
+        TeeEnd,
+        WTee,
+        StemPlate
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1714,7 +1741,8 @@ namespace SteelFrameConnectionElements
         FlangeOutwards = 42,
         FlangeInwards = 43,
         InFirst = 44,
-        InSecond = 45
+        InSecond = 45,
+        Upper = 46
     }
     public enum MEPBoltConfiguration
     {

@@ -65,7 +65,8 @@ namespace SteelFrameConnectionElements
         Shop = 60,
         Field = 61,
         Blunt = 62,
-        FilletWeldAllAround = 63
+        FilletWeldAllAround = 63,
+        MinimumWeld = 64
 }
 
 }

@@ -330,6 +330,11 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             return m_specifications.CombinedMomentAndAxial(P, M, F_y, A, Z);
         }
 
+        public double StiffCombinedMomentAxialMaxRatio()
+        {
+            return m_specifications.UtilizationFactorStiff();
+        }
+
         public double UnsCombinedMomentAxialMaxRatioCHS(double D, double t, double F_y)
         {
             return m_specifications.UtilizationFactorCHSUns(D, t, F_y);
@@ -662,6 +667,24 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         {
             switch (weldGroupType)
             {
+                case FilletWeldGroupType.Line:
+                    return WeldGroupType.Line;
+                case FilletWeldGroupType.DoubleLine:
+                    return WeldGroupType.DoubleLine;
+                case FilletWeldGroupType.ChannelsVertical:
+                    return WeldGroupType.ChannelsVertical;
+                case FilletWeldGroupType.ChannelsHorizontal:
+                    return WeldGroupType.ChannelsHorizontal;
+                case FilletWeldGroupType.ChannelUnequalFlanges:
+                    return WeldGroupType.ChannelUnequalFlanges;
+                case FilletWeldGroupType.ChannelWithLips:
+                    return WeldGroupType.ChannelWithLips;
+                case FilletWeldGroupType.Rectangle:
+                    return WeldGroupType.Rectangle;
+                case FilletWeldGroupType.ISection:
+                    return WeldGroupType.ISection;
+                case FilletWeldGroupType.Circular:
+                    return WeldGroupType.Circular;
                 case FilletWeldGroupType.GeneralBCFP_W:
                     return WeldGroupType.GeneralBCFP_W;
                 case FilletWeldGroupType.GeneralBCF_P:

@@ -14,15 +14,15 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{" + Nomenclature.Index_t_p + "} = {$" + TimesFactor.ToSmartString() + "} * (8 [mm]) = {$" + TimesFactor.ToSmartString() + "} * (8 [mm]) = {{" + Result.ToSmartString(eUnitType.mm) + "}}",
-                                                    2,
-                                                    0);
+                                                    "",
+                                                    2);
             }
             else
             {
                 // The unscaled log shows the literal 8 [mm], not the converted Result.
                 AddEquationToLog("{" + Nomenclature.Index_t_p + "} = 8 [mm]",
-                                                    2,
-                                                    0);
+                                                    "",
+                                                    2);
             }
         }
 

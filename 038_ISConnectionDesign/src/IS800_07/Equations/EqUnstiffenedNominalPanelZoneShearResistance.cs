@@ -18,7 +18,8 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // Logs the comparison with its boolean outcome as text. This happens on every
                 // evaluation while logging is active.
                 AddEquationToLog("{6}/{7}>67.0*{8}{3} ® {3}{9}/{10}>67.0*{11}{3} ® {3}{5}{12}{5}",
-                    new string[] {  Nomenclature.DisplayName(75),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(75),
                                     Nomenclature.DisplayName(323),
                                     Nomenclature.DisplayName(104),
                                     d_c.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
@@ -46,7 +47,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                    new string[] { Nomenclature.DisplayName(348),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(348),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(329),
                                     V_cr.ToSmartString(DataType.ForcesLargeDecimal, ENTERS.SQUARE_BRACKET),
@@ -55,7 +57,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                    new string[] { Nomenclature.DisplayName(348),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(348),
                                     Nomenclature.DisplayName(329),
                                     V_cr.ToSmartString(DataType.ForcesLargeDecimal, ENTERS.SQUARE_BRACKET),
                                     Result.ToSmartString(DataType.ForcesLargeDecimal, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2");
@@ -86,7 +89,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                    new string[] { Nomenclature.DisplayName(348),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(348),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(353),
                                     V_p.ToSmartString(DataType.ForcesLargeDecimal, ENTERS.SQUARE_BRACKET),
@@ -95,7 +99,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                    new string[] { Nomenclature.DisplayName(348),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(348),
                                     Nomenclature.DisplayName(353),
                                     V_p.ToSmartString(DataType.ForcesLargeDecimal, ENTERS.SQUARE_BRACKET),
                                     Result.ToSmartString(DataType.ForcesLargeDecimal, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.1");

@@ -19,7 +19,8 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // n_col is formatted with IntSIInt, while n_c and n_t go through Convert.ToString.
                 // Values enter the placeholders from {6} upward in array order.
                 AddEquationToLog("{6} = {7} * (({8}*{9} + 0.28*{8}*{10})*Min({11}, {12})) = {7} * (({13}*{14} + 0.28*{13}*{15})*Min({16}, {17})) = {5}{18}{5}",
-                    new string[] {  NomenclatureMEP.DisplayName(35),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureMEP.DisplayName(35),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     NomenclatureMEP.DisplayName(106),
                                     NomenclatureMEP.DisplayName(67),
@@ -36,7 +37,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = ({7}*{8} + 0.28*{7}*{9})*Min({10}, {11}) = ({12}*{13} + 0.28*{12}*{14})*Min({15}, {16}) = {5}{17}{5}",
-                    new string[] {  NomenclatureMEP.DisplayName(35),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureMEP.DisplayName(35),
                                     NomenclatureMEP.DisplayName(106),
                                     NomenclatureMEP.DisplayName(67),
                                     NomenclatureMEP.DisplayName(68),

@@ -327,9 +327,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             if (!m_geometry.EndPlateAttachedToGusset)
                 return null;
 
-            // A weld marked noWeld is treated as giving no capacity check at all, not as zero
+            // A weld marked None is treated as giving no capacity check at all, not as zero
             // capacity.
-            if (m_geometry.WeldsGussetToEndPlate.WeldType == WeldTypeDraw.noWeld)
+            if (m_geometry.WeldsGussetToEndPlate.WeldType == WeldTypeDraw.None)
                 return null;
 
             var weld = m_geometry.WeldsGussetToEndPlate.Weld;
@@ -344,7 +344,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             if (!m_geometry.EndPlateAttachedToBeamWebAndFlange)
                 return null;
 
-            if (m_geometry.WeldsBeamWebToEndPlate.WeldType == WeldTypeDraw.noWeld)
+            if (m_geometry.WeldsBeamWebToEndPlate.WeldType == WeldTypeDraw.None)
                 return null;
 
             var weld = m_geometry.WeldsBeamWebToEndPlate.Weld;
@@ -361,7 +361,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             if (!m_geometry.EndPlateAttachedToBeamWebAndFlange)
                 return null;
 
-            if (m_geometry.WeldsBeamFlangeToEndPlate.WeldType == WeldTypeDraw.noWeld)
+            if (m_geometry.WeldsBeamFlangeToEndPlate.WeldType == WeldTypeDraw.None)
                 return null;
 
             var weld = m_geometry.WeldsBeamFlangeToEndPlate.Weld;

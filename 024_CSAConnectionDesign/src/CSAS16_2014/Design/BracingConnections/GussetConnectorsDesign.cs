@@ -204,14 +204,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 {
                     case SectionShapes.WShapeCSA:
                     case SectionShapes.WShapeASTM:
-                    case SectionShapes.MShape:
+                    case SectionShapes.M:
                     case SectionShapes.L:
                         return TubeEnd.BeamSectionT;
 
                     case SectionShapes.C:
                         return TubeEnd.BeamPlate.Section.tf;
 
-                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
                     case SectionShapes.HSS_RECT:
                         return TubeEnd.BeamSectionTw;
 

@@ -80,12 +80,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         private GussetToBraceConnectors GetConnectorType(BracePosition Index)
         {
             if (GetWebConnectorReport(Index) is SplicePlateDesign)
-                return GussetToBraceConnectors.SlotedSplicePlate;
+                return GussetToBraceConnectors.SplicePlate;
             else if (GetWebConnectorReport(Index) is DirectlyBoltedDesign)
-                return GussetToBraceConnectors.SimplyBolted;
+                return GussetToBraceConnectors.DirectlyBolted;
             else if (GetWebConnectorReport(Index) is DirectlyWeldedBraceDesign)
-                return GussetToBraceConnectors.DirectlyWelded;
-            return GussetToBraceConnectors.SimplyBolted;
+                return GussetToBraceConnectors.DirectlyFilletWelded;
+            return GussetToBraceConnectors.DirectlyBolted;
         }
 
         #endregion
@@ -95,7 +95,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         {
             if (m_designer != null)
             {
-                m_designer.ReportTitle(LanguageReport.InterfaceBetween(((TMember)GetBrace(Index)).Location), ETitleType.Component);
+                m_designer.ReportTitle(LanguageReport.InterfaceBetween(((TMember)GetBrace(Index)).Location), ETitleType.ConnectionElement);
             }
         }
 

@@ -18,6 +18,8 @@ using SteelFrameConnectionElements.Optimization;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using CapacityDescriptors = ENConnectionDesign.LanguageStrings.CapacityDescriptors;
+using ConnectionWarnings = ENConnectionDesign.LanguageStrings.ConnectionWarnings;
 
 namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 {
@@ -99,107 +101,107 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         public RCapacity ReportBoltCapacity()
         {
-            return m_designer.ReportCapacity(GetBoltCapacity, m_loads.Axial, (int)EReportLocation.elrCapacityRatioBolt, m_location);
+            return m_designer.ReportCapacity(GetBoltCapacity, m_loads.Axial, CapacityDescriptors.BoltGroupShear, m_location);
         }
 
         public RCapacity ReportBoltBearingAtBrace()
         {
-            return m_designer.ReportCapacity(GetBoltBearingAtBrace, m_loads.Axial, (int)EReportLocation.elrBoltBearingAtBrace, m_location);
+            return m_designer.ReportCapacity(GetBoltBearingAtBrace, m_loads.Axial, CapacityDescriptors.BraceBearing, m_location);
         }
         public RCapacity ReportBoltBearingAtGusset()
         {
-            return m_designer.ReportCapacity(GetBoltBearingAtGusset, m_loads.Axial, (int)EReportLocation.elrBoltBearingAtGusset, m_location);
+            return m_designer.ReportCapacity(GetBoltBearingAtGusset, m_loads.Axial, CapacityDescriptors.GussetBearing, m_location);
         }
         public RCapacity ReportBlockShearRuptureAtBrace()
         {
-            return m_designer.ReportCapacity(GetBlockShearRuptureAtBrace, m_loads.Axial, (int)EReportLocation.elrBlockShearRuptureAtBrace, m_location);
+            return m_designer.ReportCapacity(GetBlockShearRuptureAtBrace, m_loads.Axial, CapacityDescriptors.BraceBlockShear, m_location);
         }
         public RCapacity ReportBlockShearRuptureAtGusset()
         {
-            return m_designer.ReportCapacity(GetBlockShearRuptureAtGusset, m_loads.Axial, (int)EReportLocation.elrBlockShearRuptureAtGusset, m_location);
+            return m_designer.ReportCapacity(GetBlockShearRuptureAtGusset, m_loads.Axial, CapacityDescriptors.GussetBlockShear, m_location);
         }
         public RCapacity ReportTeeConnectorToBraceWeldDesignStrength()
         {
-            return m_designer.ReportCapacity(GetTeeConnectorToBraceFilletWeldDesignStrength, GetAxialTension, (int)EReportLocation.elrFilletWeldTeeStemToBrace, m_location);
+            return m_designer.ReportCapacity(GetTeeConnectorToBraceFilletWeldDesignStrength, GetAxialTension, CapacityDescriptors.BraceTeeConnectorWeldCapacity, m_location);
         }
         public RCapacity ReportSlottedPlateWeldDesignStrength()
         {
-            return m_designer.ReportCapacity(GetSlottedPlateFilletWeldDesignStrength, GetSlottedBraceFilletWeldStressDemand, (int)EReportLocation.elrFilletWeldSlottedTabPlate, m_location);
+            return m_designer.ReportCapacity(GetSlottedPlateFilletWeldDesignStrength, GetSlottedBraceFilletWeldStressDemand, CapacityDescriptors.BraceWeldCapacity, m_location);
         }
 
         public RCapacity ReportTeePlateToCapWeldDesignStrength()
         {
-            return m_designer.ReportCapacity(GetTeePlateToCapWeldDesignStrength, GetTeePlateToCapFilletWeldStressDemand, (int)EReportLocation.elrFilletWeldTeePlateToCap, m_location);
+            return m_designer.ReportCapacity(GetTeePlateToCapWeldDesignStrength, GetTeePlateToCapFilletWeldStressDemand, CapacityDescriptors.TeePlateToCapWeldCapacity, m_location);
         }
         public RCapacity ReportCrossSectionalTensileFailure()
         {
-            return m_designer.ReportCapacity(GetBraceCrossSectionalTensileFailure, GetAxialTension, (int)EReportLocation.elrCrossSectionalTensionFailure, m_location);
+            return m_designer.ReportCapacity(GetBraceCrossSectionalTensileFailure, GetAxialTension, CapacityDescriptors.BraceCrossSectionalResistance, m_location);
         }
         public RCapacity ReportTabPlateAxialWithShearLagCapacity()
         {
-            return m_designer.ReportCapacity(GetTabPlateAxialWithShearLagCapacity, m_loads.Axial, (int)EReportLocation.elrShearLagFailure, m_location);
+            return m_designer.ReportCapacity(GetTabPlateAxialWithShearLagCapacity, m_loads.Axial, CapacityDescriptors.BraceAxialShearLag, m_location);
         }
         public RCapacity ReportTeeCapPlatePunchingShearCapacity()
         {
-            return m_designer.ReportCapacity(GetTeeCapPlatePunchingShearCapacity, GetAxialTension, (int)EReportLocation.elrPunchingShearCapPlates, m_location);
+            return m_designer.ReportCapacity(GetTeeCapPlatePunchingShearCapacity, GetAxialTension, CapacityDescriptors.CapPlatePunchingShear, m_location);
         }
         public RCapacity ReportTeeConnectorHSSBraceWallLocalYielding()
         {
-            return m_designer.ReportCapacity(GetTeeConnectorHSSBraceWallLocalYielding, m_loads.Axial, (int)EReportLocation.elrLocalYielding, m_location);
+            return m_designer.ReportCapacity(GetTeeConnectorHSSBraceWallLocalYielding, m_loads.Axial, CapacityDescriptors.HSSWallLocalYielding, m_location);
         }
         public RCapacity ReportTeeConnectorHSSBraceWallLocalCrippling()
         {
-            return m_designer.ReportCapacity(GetTeeConnectorHSSBraceWallLocalCrippling, GetAxialCompression, (int)EReportLocation.elrLocalCripplingReduced, m_location);
+            return m_designer.ReportCapacity(GetTeeConnectorHSSBraceWallLocalCrippling, GetAxialCompression, CapacityDescriptors.HSSWallLocalCrippling, m_location);
         }
         public RCapacity ReportTieRodPlateWeldDesignStrength()
         {
-            return m_designer.ReportCapacity(GetTieRodPlateWeldDesignStrength, GetSlottedBraceFilletWeldStressDemand, (int)EReportLocation.elrFilletWeldTieRodPlate, m_location);
+            return m_designer.ReportCapacity(GetTieRodPlateWeldDesignStrength, GetSlottedBraceFilletWeldStressDemand, CapacityDescriptors.BraceTieRodWeldCapacity, m_location);
         }
 
         public RCapacity ReportBoltBearingAtCoverPlate()
         {
-            return m_designer.ReportCapacity(GetBoltBearingAtCoverPlate, m_loads.Axial, (int)EReportLocation.elrBoltBearingAtCoverPlate, m_location);
+            return m_designer.ReportCapacity(GetBoltBearingAtCoverPlate, m_loads.Axial, CapacityDescriptors.CoverPlateBoltBearing, m_location);
         }
         public RCapacity ReportBlockShearRuptureAtCoverPlate()
         {
-            return m_designer.ReportCapacity(GetBlockShearRuptureAtCoverPlate, GetAxialTension, (int)EReportLocation.elrBlockShearRuptureAtCoverPlate, m_location);
+            return m_designer.ReportCapacity(GetBlockShearRuptureAtCoverPlate, GetAxialTension, CapacityDescriptors.CoverPlateBlockShear, m_location);
         }
         public RCapacity ReportTensileRuptureCapacityAtCoverPlate()
         {
-            return m_designer.ReportCapacity(GetTensileRuptureCapacityAtCoverPlate, GetAxialTension, (int)EReportLocation.elrTensileRuptureCapacityAtCoverPlate, m_location);
+            return m_designer.ReportCapacity(GetTensileRuptureCapacityAtCoverPlate, GetAxialTension, CapacityDescriptors.CoverPlateTensileRupture, m_location);
         }
         public RCapacity ReportCoverPlateCompressionCapacity()
         {
-            return m_designer.ReportCapacity(GetCoverPlateCompressionCapacity, GetAxialCompression, (int)EReportLocation.elrCompressionCapacityAtCoverPlate, m_location);
+            return m_designer.ReportCapacity(GetCoverPlateCompressionCapacity, GetAxialCompression, CapacityDescriptors.CoverPlateCompression, m_location);
         }
         public RCapacity ReportTabPlateCompressionCapacity()
         {
-            return m_designer.ReportCapacity(GetTabPlateCompressionCapacity, GetAxialCompression, (int)EReportLocation.elrTabPlateCompression, m_location);
+            return m_designer.ReportCapacity(GetTabPlateCompressionCapacity, GetAxialCompression, CapacityDescriptors.BraceTabBucklingResistance, m_location);
         }
 
         private bool IsSlottedConnector()
         {
-            return (m_brace.ConnectionType == HollowSectionEndConnectionType.ecSplitTee ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecForkedTab ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecForkedTabWithCoverPlates);
+            return (m_brace.ConnectionType == HollowSectionEndConnectionType.Slotted ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.SlottedWithForkPlates ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.SlottedWithCoverPlates);
         }
 
         private bool IsTeeConnector()
         {
-            return (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates);
+            return (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates);
         }
 
         private bool IsTeeBuiltUpConnector()
         {
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee)
             {
-                return (m_brace.TeeConnectorType == EndTeeConnectorType.ecBuiltUp);
+                return (m_brace.TeeConnectorType == EndTeeConnectorType.Builtup);
             }
 
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate ||
-                m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
+                m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates)
             {
                 return true;
             }
@@ -209,14 +211,14 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private bool IsForkedPlateConnector()
         {
-            return (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecForkedTab);
+            return (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.SlottedWithForkPlates);
         }
 
         private bool IsConnectorWithcoverPlates()
         {
-            return (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecForkedTabWithCoverPlates);
+            return (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.SlottedWithCoverPlates);
         }
 
         /// <summary>
@@ -250,9 +252,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                 double materialFyn = m_brace.fyn;
                 // Tee connectors take the cap plate grade when one is given; otherwise the brace
                 // grade is used.
-                if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates)
+                if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates)
                 {
                     if (m_brace.TeeCapPlateFyn.HasValue)
                     {
@@ -270,9 +272,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             if (IsBoltedPlateForHollowSection())
             {
                 double materialFyn = m_brace.fyn;
-                if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate ||
-                    m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates)
+                if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
+                    m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates)
                 {
                     if (m_brace.TeeCapPlateFyn.HasValue)
                     {
@@ -431,7 +433,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             }
 
             // A full-penetration stem weld has no fillet size, so zero is passed to the formulas.
-            if (m_brace.TeeStemFlangeWeldType == WeldTypeDraw.wdFullPenetratedWeld)
+            if (m_brace.TeeStemFlangeWeldType == WeldTypeDraw.FullPenetration)
             {
                 return 0;
             }
@@ -440,14 +442,14 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private double GetTeeCapPlatePunchingWe()
         {
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee ||
-                m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee ||
+                m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates)
             {
                 return m_designCode.HSSTeeConnectorCapPlatePunchingWe(
                     GetSimpleTabPlateThickness(), GetTeeTabPlateToCapWeldSize());
             }
 
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates)
             {
                 return m_designCode.HSSTeeForkedPlateCapPlatePunchingWe(
                     GetSimpleTabPlateThickness(), GetTeeTabPlateToCapWeldSize(), m_gusset.Thickness);
@@ -462,12 +464,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             // instead of a zero perimeter.
             double L = DesignCodeEN.ToleranceForLengths();
 
-            if (m_brace.Shape == SectionShapes.ecRoundHSS)
+            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
             {
                 L = m_designCode.HSSMemberHalfPerimeterRound(m_brace.SectionDepth, reductionWidth, numberOfHalfs);
             }
 
-            if (m_brace.Shape == SectionShapes.ecRectangularHSS)
+            if (m_brace.Shape == SectionShapes.HSS_RECT)
             {
                 // This reads the thickness Value, which throws if the hollow thickness is unset
                 // for a rectangular section.
@@ -483,15 +485,15 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             double perimeter = GetHollowSectionPerimeter(0, 2);
 
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee ||
-                m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee ||
+                m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates)
             {
                return m_designCode.HSSTeeCapPlateToHSSWeldLength(
                     GetSimpleTabPlateThickness(), GetTeeTabPlateToCapWeldSize(), m_teeCapPlateThickness.Value,
                     perimeter);
             }
 
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates)
             {
                 return m_designCode.HSSTeeForkedPlateCapPlateToHSSWeldLength(
                     GetSimpleTabPlateThickness(), GetTeeTabPlateToCapWeldSize(), m_teeCapPlateThickness.Value,
@@ -502,15 +504,15 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private double GetTeeHSSLocalCripplingLw()
         {
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee ||
-                m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeWithCoverPlates)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee ||
+                m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithCoverPlates)
             {
                 return m_designCode.HSSWallLocalCripplingLw(
                     GetSimpleTabPlateThickness(), GetTeeTabPlateToCapWeldSize(), m_teeCapPlateThickness.Value,
                     m_brace.SectionWidth);
             }
 
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates)
             {
                 return m_designCode.HSSWallLocalCripplingTeeForkedPlateLw(
                     GetSimpleTabPlateThickness(), GetTeeTabPlateToCapWeldSize(), m_teeCapPlateThickness.Value,
@@ -531,9 +533,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private double GetTabPlateThickness()
         {
-            if (m_brace.Shape == SectionShapes.ecRoundHSS)
+            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
             {
-                if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+                if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
                 {
                     return GetFlattenedHSSEndThickness();
                 }
@@ -546,9 +548,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private double GetSimpleTabPlateThickness()
         {
-            if (m_brace.Shape == SectionShapes.ecRoundHSS)
+            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
             {
-                if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+                if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
                 {
                     return GetHollowSectionSimpleThickness();
                 }
@@ -588,7 +590,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             // Only back-to-back sections shift the bolt centre off the stored point; every other
             // shape uses it unchanged.
-            if (m_brace.Shape == SectionShapes.ecDoubleAngle || m_brace.Shape == SectionShapes.ecDoubleChannel)
+            if (m_brace.Shape == SectionShapes.T2L || m_brace.Shape == SectionShapes.I2C)
             {
                 // distance to the rows of bolts
                 double transverseDistance = m_brace.SectionDepth / 2 - m_brace.TransversalEdgeDistance -
@@ -659,26 +661,26 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             // eq 6.8 and 6.9, no eccentricitty if symmetric section and two tabplates that reduce effective lA to traslate its najor axis resistance into axial force resistance of the part connected to the gusset
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecRoundHSS:
-                case SectionShapes.ecRectangularHSS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     switch (m_brace.ConnectionType)
                     {
-                        case HollowSectionEndConnectionType.ecTeeForkedPlate:
-                        case HollowSectionEndConnectionType.ecForkedTab:
-                        case HollowSectionEndConnectionType.ecTeeWithCoverPlates:
-                        case HollowSectionEndConnectionType.ecForkedTabWithCoverPlates:
+                        case HollowSectionEndConnectionType.TeeWithForkPlates:
+                        case HollowSectionEndConnectionType.SlottedWithForkPlates:
+                        case HollowSectionEndConnectionType.TeeWithCoverPlates:
+                        case HollowSectionEndConnectionType.SlottedWithCoverPlates:
                             return false;
                         default:
                             return true;
                     }
-                case SectionShapes.ecTieRod:
-                case SectionShapes.ecTee:
-                case SectionShapes.ecAngle:
-                case SectionShapes.ecDoubleAngle:
+                case SectionShapes.ROUND_BAR:
+                case SectionShapes.T:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
                     return true;
-                case SectionShapes.ecDoubleChannel:
-                case SectionShapes.ecChannel:
-                case SectionShapes.ecCustomSection:// user checked connection can be without eccentricity
+                case SectionShapes.I2C:
+                case SectionShapes.C:
+                case SectionShapes.Generic:// user checked connection can be without eccentricity
                     return false;
                 default:
                     // Shapes not listed here throw.
@@ -803,7 +805,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                                                      GetLeftPointWidth(),GetRightPointWidth(),
                                                      GetWhitmoreRightPointWidth(),
                                                      GetWhitmoreLeftPointWidth(), GetNextPointWidth(),
-                                                     BracePosition.elrEtabsLeftEnd,
+                                                     BracePosition.Left,
                                                      m_connectionToBeamExists,
                                                      true);
 
@@ -836,8 +838,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecDoubleAngle:
-                case SectionShapes.ecDoubleChannel:
+                case SectionShapes.T2L:
+                case SectionShapes.I2C:
                     // cases I and III
                     double anta = m_designCode.PlateBlockShearAntCaseI(thickness, m_brace.TransversalEdgeDistance,
                     m_bolts.TransverseSpacing, GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
@@ -852,14 +854,14 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     // The smaller net tension area governs, giving the lowest block shear
                     // resistance.
                     return Math.Min(anta, antb);
-                case SectionShapes.ecTee:
-                case SectionShapes.ecChannel:
+                case SectionShapes.T:
+                case SectionShapes.C:
                     // case III
                     return m_designCode.PlateBlockShearAntCaseIII(thickness, m_bolts.TransverseSpacing,
                             GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
-                case SectionShapes.ecRectangularHSS:
-                case SectionShapes.ecRoundHSS:
-                case SectionShapes.ecTieRod:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
                     // Case I and III
                     double anta0 = m_designCode.PlateBlockShearAntCaseI(thickness, GetCalculatedTransversalEdgeDistance(),
                    m_bolts.TransverseSpacing, GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
@@ -879,7 +881,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     }
 
                     return ant0;
-                case SectionShapes.ecAngle:
+                case SectionShapes.L:
                     return m_designCode.PlateBlockShearAntCaseII(thickness, GetCalculatedTransversalEdgeDistance(),
                                m_bolts.TransverseSpacing, GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
                 default:
@@ -913,11 +915,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             { 
-                case SectionShapes.ecRectangularHSS:
+                case SectionShapes.HSS_RECT:
                     // The weld k factor depends on the section shape; any shape other than
                     // rectangular or round hollow throws.
                     return 1.225;
-                case SectionShapes.ecRoundHSS:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.00;
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -928,21 +930,21 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecChannel:
-                case SectionShapes.ecTee:
-                case SectionShapes.ecDoubleAngle:
-                case SectionShapes.ecDoubleChannel:
-                case SectionShapes.ecCustomSection:
+                case SectionShapes.C:
+                case SectionShapes.T:
+                case SectionShapes.T2L:
+                case SectionShapes.I2C:
+                case SectionShapes.Generic:
                     return m_brace.SectionDepth;
-                case SectionShapes.ecTieRod:
+                case SectionShapes.ROUND_BAR:
                     // A tie rod plate is exactly as wide as its bolt spread plus two edge
                     // distances.
                     return 2 * m_brace.TransversalEdgeDistance +
                                  (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing;
-                case SectionShapes.ecRoundHSS:
-                case SectionShapes.ecRectangularHSS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
 
-                    if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+                    if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
                     {
                         return GetFlattenedHSSEndWidth();
                     }
@@ -952,7 +954,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     return
                         Math.Max(2*m_brace.TransversalEdgeDistance +(m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing,
                                  m_brace.SectionDepth + 4*m_hollowBraceWeldSize.Value);
-                case SectionShapes.ecAngle:
+                case SectionShapes.L:
                     return m_brace.SectionWidth;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -963,9 +965,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecRectangularHSS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.EndPlateCSRHSWeldLength(GetTabPlateWidth());
-                case SectionShapes.ecRoundHSS:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.EndPlateCSCHSWeldLength(GetTabPlateWidth());
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -975,13 +977,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         private bool IsBoltedPlateForHollowSection()
         {
             // Only rectangular and round hollow sections are bolted through a plate.
-            ArrayList list = new ArrayList() { SectionShapes.ecRectangularHSS, SectionShapes.ecRoundHSS };
+            ArrayList list = new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN };
             return list.Contains(m_brace.Shape);
         }
 
         private bool IsTieRodConnector()
         {
-            return m_brace.Shape == SectionShapes.ecTieRod;
+            return m_brace.Shape == SectionShapes.ROUND_BAR;
         }
 
         private bool IsEvenNumberOfBoltRows()
@@ -1011,7 +1013,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                                                      GetLeftPointEdge(), GetRightPointEdge(),
                                                      GetWhitmoreRightPointEdge(),
                                                      GetWhitmoreLeftPointEdge(), GetNextPointEdge(),
-                                                     BracePosition.elrEtabsLeftEnd,
+                                                     BracePosition.Left,
                                                      m_connectionToBeamExists,
                                                      true);
             double edgeDistanceLeft;
@@ -1197,7 +1199,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                                             BoltsRowsTransversely,
                                             GetConnectorNumber(), 
                                             m_brace.HoleType,  // use brace hole type properties
-                                            m_brace.SlotDirection == SlotDirection.dsLongitudinal // if slotted, where
+                                            m_brace.SlotDirection == SlotDirection.Longitudinal // if slotted, where
                                             );
         }
 
@@ -1224,7 +1226,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                                             m_gusset.Thickness,
                                             BoltsRowsTransversely,
                                             m_gusset.HoleType,
-                                            m_gusset.SlotDirection == SlotDirection.dsLongitudinal // if slotted, where
+                                            m_gusset.SlotDirection == SlotDirection.Longitudinal // if slotted, where
                                             );
         }
 
@@ -1242,7 +1244,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     }
                 }
 
-                return (int)ENErrorMessage.ENTabPlateClearance;
+                return ConnectionWarnings.ConnectorSizeNotAdequateForBrace;
             }
 
             return null;
@@ -1252,25 +1254,25 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecDoubleAngle:
-                case SectionShapes.ecDoubleChannel:
+                case SectionShapes.T2L:
+                case SectionShapes.I2C:
                     // For back-to-back sections, the edge distance counts towards the space used
                     // by the bolt rows.
                     if (m_brace.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing >
                         GetAvailableConnectingTransverseSpaceInAngles())
                     {
-                        return (int)ENErrorMessage.ENNotEnoughSpace;
+                        return ConnectionWarnings.ConnectorBoltsInvalidPositions;
                     }
                     return null;
-                case SectionShapes.ecChannel:
-                case SectionShapes.ecTee:
+                case SectionShapes.C:
+                case SectionShapes.T:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing>
                         GetAvailableConnectingTransverseSpaceInChannelsAndTees())
                     {
-                        return (int)ENErrorMessage.ENNotEnoughSpace;
+                        return ConnectionWarnings.ConnectorBoltsInvalidPositions;
                     }
                     return null;
-                case SectionShapes.ecAngle:
+                case SectionShapes.L:
                     // An angle is only checked with an even number of rows; an odd number is
                     // always accepted here.
                     if (IsEvenNumberOfBoltRows())
@@ -1278,17 +1280,17 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                         if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing >
                             GetAvailableConnectingTransverseSpaceInChannelsAndTees())
                         {
-                            return (int)ENErrorMessage.ENNotEnoughSpace;
+                            return ConnectionWarnings.ConnectorBoltsInvalidPositions;
                         }
                     }                  
                     return null;             
-                case SectionShapes.ecRectangularHSS:
-                case SectionShapes.ecRoundHSS:
-                case SectionShapes.ecTieRod:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing >
                         GetAvailableConnectingTransverseSpaceInPlates())
                     {
-                        return (int)ENErrorMessage.ENNotEnoughSpace;
+                        return ConnectionWarnings.ConnectorBoltsInvalidPositions;
                     }
                     return null;
                 default:
@@ -1317,7 +1319,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             {
                 return null;
             }
-            return (int)ENErrorMessage.ENBoltsOutsidePlate;
+            return ConnectionWarnings.BoltsOutsideGussetPlate;
         }
 
         private int? CheckRolledTeeConnectorAdequateForBrace()
@@ -1334,7 +1336,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             if (m_brace.TeeConnectorSectionBf.Value.IsLessThan(m_brace.SectionWidth + 4*m_hollowBraceWeldSize.Value) ||
                 GetTabPlateWidth().IsLessThan(m_brace.SectionDepth + 4*m_hollowBraceWeldSize.Value))
             {
-                return (int)ENErrorMessage.ENHollowSectionDimensions;
+                return ConnectionWarnings.RolledTeeConnectorFlangeSizeNotAdequateForBrace;
             }
 
             return null;
@@ -1354,7 +1356,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             double fastened = (m_boltsRowsLongitudinally - 1)*m_bolts.LongitudinalSpacing;
             if (availableSpace.IsLessThan(fastened))
             {
-                return (int)ENErrorMessage.ENNotEnoughSpaceForTee;
+                return ConnectionWarnings.RolledTeeConnectorDepthNotAdequateForBrace;
             }
 
             return null;
@@ -1378,7 +1380,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             if (TieRodInCompression())
             {
-                return (int)ENErrorMessage.ENTieRodInCompression;
+                return ConnectionWarnings.TieRodInCompression;
             }
 
             return null;
@@ -1479,7 +1481,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             if (m_teeTabPlateToCapWeldSize.HasValue)
             {
                 // A full-penetration weld has no fillet size to check, so null is returned.
-                if (m_brace.TeeStemFlangeWeldType != WeldTypeDraw.wdFullPenetratedWeld)
+                if (m_brace.TeeStemFlangeWeldType != WeldTypeDraw.FullPenetration)
                 {
                     return new SmallDimensionCheckConstrains(GetTeeTabPlateToCapWeldSize(), m_designCode.BracingComponentsMinimumWeldSize(), null);
                 }
@@ -1497,23 +1499,23 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecTieRod:
-                case SectionShapes.ecAngle:
-                case SectionShapes.ecTee:
-                case SectionShapes.ecDoubleAngle:
+                case SectionShapes.ROUND_BAR:
+                case SectionShapes.L:
+                case SectionShapes.T:
+                case SectionShapes.T2L:
                     return 1;
-                case SectionShapes.ecRectangularHSS:
-                case SectionShapes.ecRoundHSS:
-                    if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTeeForkedPlate ||
-                        m_brace.ConnectionType == HollowSectionEndConnectionType.ecForkedTab)
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                    if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
+                        m_brace.ConnectionType == HollowSectionEndConnectionType.SlottedWithForkPlates)
                     {
                         // Forked tabs put a plate on each side of the gusset, giving two
                         // connectors.
                         return 2;
                     }
                     return 1;
-                case SectionShapes.ecChannel:
-                case SectionShapes.ecDoubleChannel:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
                     // Channels and double channels always count as two connectors.
                     return 2;
                 default:
@@ -1530,7 +1532,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                 return false;
             }
 
-            var list = new ArrayList() { SectionShapes.ecTee, SectionShapes.ecChannel };
+            var list = new ArrayList() { SectionShapes.T, SectionShapes.C };
 
             if (!list.Contains(m_brace.Shape))
             {
@@ -1617,7 +1619,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             int numberOfConnectors = GetConnectorNumber();
             // Flattened ends are integral to the brace: the wall thickness replaces the tab
             // thickness, and two connectors are counted so the formulae see both flats.
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
             {
                 // for flattened ends there are two flats but they are integral to brace and they are not conecting two things 
                 // by bearing. I think bolts are in double shear and block shear must be checked with T=0
@@ -1671,7 +1673,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
             switch (m_brace.Shape)
             {
-                case SectionShapes.ecDoubleAngle:
+                case SectionShapes.T2L:
                     grossArea = m_brace.SectionArea;
                     // Angles with one transverse row pick the Eurocode angle cases: one bolt uses
                     // case 1, and several bolts along the length use cases 2 and 3.
@@ -1704,22 +1706,22 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                         capacityNRd = m_designCode.DesignUltimateNetSectionTensionResistance(netArea, GetBraceFu());
                     }
                     break;
-                case SectionShapes.ecAngle:
-                case SectionShapes.ecTee:
-                case SectionShapes.ecChannel:
-                case SectionShapes.ecDoubleChannel:
+                case SectionShapes.L:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
                     grossArea = m_brace.SectionArea;
                     // Reduct the area of two bolt flanges;
                     netArea = m_brace.SectionArea - (m_boltsRowsTransversely*GetBoltBraceTransversalHoleSize()*GetSimpleTabPlateThickness());
                     // Same thickness transversal and longitudinal
                     capacityNRd = m_designCode.DesignUltimateNetSectionTensionResistance(netArea, GetBraceFu());
                     break;
-                case SectionShapes.ecRoundHSS:
-                case SectionShapes.ecRectangularHSS:
-                case SectionShapes.ecTieRod:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.ROUND_BAR:
                     // Whole area, bolt rows could be double if a T is present
                     int connectorNumber = GetConnectorNumber();
-                    if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+                    if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
                     {
                         // formulae require multiposition tagplates so for this section there are actually 2 tabplates considered
                         connectorNumber = GetFlattenedEndPortionConnectorNumber();
@@ -1836,7 +1838,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                 return null;
             }
 
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
             {
                 return null;
             }
@@ -1987,7 +1989,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                                             m_coverPlateThickness, BoltsRowsTransversely,
                                             2, // ALWAYS TWO IN CASE OF COVER PLATES
                                             m_brace.HoleType,  // use brace hole type properties
-                                            m_brace.SlotDirection == SlotDirection.dsLongitudinal // if slotted, where
+                                            m_brace.SlotDirection == SlotDirection.Longitudinal // if slotted, where
                                             );
 
             // Total bolt resistance
@@ -2174,7 +2176,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportGeometryBoltedBraceOrTabPlateSide()
         {
-            m_designer.ReportBegin(EParagraphType.ptRemark, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceBoltedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceBoltedSide);
          
             try
             {
@@ -2211,7 +2213,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportGeometryBoltedGussetSide()
         {
-            m_designer.ReportBegin(EParagraphType.ptRemark, global::ENConnectionDesign.LanguageStrings.LanguageReport.GussetBoltedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.GussetBoltedSide);
           
             try
             {
@@ -2229,7 +2231,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportGeometryWeldedBrace()
         {
-            m_designer.ReportBegin(EParagraphType.ptRemark, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceWeldedSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceWeldedSide);
            
             try
             {
@@ -2249,7 +2251,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     if (IsTeeBuiltUpConnector())
                     {
                         // The tab-to-cap weld size is checked only for fillet welds.
-                        if (m_brace.TeeStemFlangeWeldType == WeldTypeDraw.wdFilletWeld)
+                        if (m_brace.TeeStemFlangeWeldType == WeldTypeDraw.Fillet)
                         {
                             m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.EndTeeTabToCapPlateWeldSize,
                                 CheckTeeTabPlateToCapPlateWeldSize, DataType.dtThickness);
@@ -2277,7 +2279,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportCommonBoltedCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ptResult, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceBoltedSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceBoltedSide);
 
             try
             {
@@ -2298,7 +2300,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportWeldsCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ptResult, global::ENConnectionDesign.LanguageStrings.LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.Welds);
 
             try
             {
@@ -2315,7 +2317,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportTeeCapPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ptResult, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndTeeConnection);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndTeeConnection);
 
             try
             {
@@ -2329,7 +2331,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportGussetCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ptResult, global::ENConnectionDesign.LanguageStrings.LanguageReport.GussetBoltedSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.GussetBoltedSide);
           
             try
             {
@@ -2344,7 +2346,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportHollowSectionBraceCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ptResult, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.BraceSide);
 
             try
             {
@@ -2360,7 +2362,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private void ReportCoverPlatesCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.ptResult, global::ENConnectionDesign.LanguageStrings.LanguageReport.CoverPlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.CoverPlates);
           
             try
             {
@@ -2413,7 +2415,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         private void OptimizeTabPlateThickness()
         {
             // A flattened end has no separate tab plate to resize.
-            if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecFlattenedEnd)
+            if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
             {
                 return;
             }
@@ -2555,7 +2557,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             {
                 OptimizeBraceToCapPlateWeldSize();
                 // Rolled tees have no cap plate or stem weld to size.
-                if (m_brace.TeeConnectorType != EndTeeConnectorType.ecRolled)
+                if (m_brace.TeeConnectorType != EndTeeConnectorType.Rolled)
                 {
                     OptimizeCapPlateThickness();
                     OptimizeTabPlateToCapPlateWeldSize();
@@ -2664,13 +2666,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
             if (IsBoltedPlateForHollowSection())
             {
-                if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecSplitTee)
+                if (m_brace.ConnectionType == HollowSectionEndConnectionType.Slotted)
                 {
                     m_designer.AddWarning(this, CheckConnectorSizeAdequateForBrace());
                 }
 
-                if (m_brace.ConnectionType == HollowSectionEndConnectionType.ecTee &&
-                    m_brace.TeeConnectorType == EndTeeConnectorType.ecRolled)
+                if (m_brace.ConnectionType == HollowSectionEndConnectionType.Tee &&
+                    m_brace.TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     m_designer.AddWarning(this, CheckRolledTeeConnectorAdequateForBrace());
                     m_designer.AddWarning(this, CheckRolledTeeConnectorLongitudinalBoltValidPositions());
@@ -2679,7 +2681,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
             if (IsTieRodConnector())
             {
-                m_designer.AddWarning(this, CheckTieRodConnectionIsTensionOnly(), WarningTypes.elrWarning);
+                m_designer.AddWarning(this, CheckTieRodConnectionIsTensionOnly(), WarningTypes.Warning);
             }
         }
 

@@ -115,19 +115,19 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
             if(m_upperRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.SubTitle);
                 m_upperRightBranchDirectlyWeldedDesigner.Report(); 
             }
             if(m_upperRightBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.SubTitle);
                 m_upperRightBranchClawAngleDesigner.Report(); 
             }
             if(m_upperRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.SubTitle);
                 m_upperRightBranchSplicePlateDesigner.Report(); 
             }
             if(m_upperRightBranchDesigner != null)
@@ -152,19 +152,19 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
             if(m_upperBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.SubTitle); 
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.SubTitle); 
                 m_upperBranchDirectlyWeldedDesigner.Report(); 
             }
             if(m_upperBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.SubTitle); 
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.SubTitle); 
                 m_upperBranchClawAngleDesigner.Report(); 
             }
             if(m_upperBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.SubTitle); 
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.SubTitle); 
                 m_upperBranchSplicePlateDesigner.Report(); 
             }
             if(m_upperBranchDesigner != null)
@@ -188,19 +188,19 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
             if(m_upperLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.SubTitle); 
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.SubTitle); 
                 m_upperLeftBranchDirectlyWeldedDesigner.Report(); 
             }
             if(m_upperLeftBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.SubTitle); 
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.SubTitle); 
                 m_upperLeftBranchClawAngleDesigner.Report(); 
             }
             if(m_upperLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.SubTitle); 
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.SubTitle); 
                 m_upperLeftBranchSplicePlateDesigner.Report(); 
             }
             if(m_upperLeftBranchDesigner != null)
@@ -240,19 +240,19 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
             if(m_lowerLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.SubTitle);
                 m_lowerLeftBranchDirectlyWeldedDesigner.Report(); 
             }
             if(m_lowerLeftBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.SubTitle);
                 m_lowerLeftBranchClawAngleDesigner.Report(); 
             }
             if(m_lowerLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.SubTitle);
                 m_lowerLeftBranchSplicePlateDesigner.Report(); 
             }
             if(m_lowerLeftBranchDesigner != null)
@@ -276,19 +276,19 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
             if(m_lowerBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.SubTitle);
                 m_lowerBranchDirectlyWeldedDesigner.Report(); 
             }
             if(m_lowerBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.Normal);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.SubTitle);
                 m_lowerBranchClawAngleDesigner.Report(); 
             }
             if(m_lowerBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.SubTitle);
                 m_lowerBranchSplicePlateDesigner.Report(); 
             }
             if(m_lowerBranchDesigner != null)
@@ -312,19 +312,19 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
             if(m_lowerRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.SubTitle);
                 m_lowerRightBranchDirectlyWeldedDesigner.Report(); 
             }
             if(m_lowerRightBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.SubTitle);
                 m_lowerRightBranchClawAngleDesigner.Report(); 
             }
             if(m_lowerRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.Normal); 
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.SubTitle);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.SubTitle);
                 m_lowerRightBranchSplicePlateDesigner.Report(); 
             }
             if(m_lowerRightBranchDesigner != null)
@@ -1394,7 +1394,7 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
         /// </summary>
         public void CreateUpperGussetDirectlyWeldedPlateDesigner(SupportBeamDesignLoadsDWPlateEN loads,
                                                                  GussetDWPlateDesignInfo gusset,
-                                                                 BeamDesignInfo chord,
+                                                                 DirectlyWeldedPlate.BeamDesignInfo chord,
                                                                  double optimizableWeldSize,
                                                                  ENGussetConfiguration gussetConfiguration,
                                                                  double slopeAngle,
@@ -1420,7 +1420,7 @@ namespace ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches
         /// </summary>
         public void CreateLowerGussetDirectlyWeldedPlateDesigner(SupportBeamDesignLoadsDWPlateEN loads,
                                                                  GussetDWPlateDesignInfo gusset,
-                                                                 BeamDesignInfo chord,
+                                                                 DirectlyWeldedPlate.BeamDesignInfo chord,
                                                                  double optimizableWeldSize,
                                                                  ENGussetConfiguration gussetConfiguration,
                                                                  double slopeAngle,

@@ -226,9 +226,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
             // None, throws. The doubler check numbering also accepts None.
             switch (m_panelZoneInfo.BeamMomentConnectionType)
             {
-                case MomentConnectorTypes.EndPlateConnection:
+                case MomentConnectorTypes.BoltedEndPlate:
                     return "24";
-                case MomentConnectorTypes.FlangePlateConnection:
+                case MomentConnectorTypes.FlangePlate:
                     return "17";
                 case MomentConnectorTypes.FishPlateConnection:
                     return "17";
@@ -264,7 +264,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         /// </summary>
         private void DesignCheck_ColumnWithTransverseDiagonalShearStiffeners()
         {
-            m_designer.ReportBegin(EParagraphType.List, 
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, 
                 String.Format(LanguageReport.DC_DesignCapacityOfColumnWithTransverseStiffenersDiagonal, GetProperDesignCheckNumberToReport()));
             // ReportEnd in the finally keeps the report paragraph balanced even if a check throws.
             try 
@@ -314,7 +314,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         private double? FullLengthTensionYieldResistance()
         {
             // With no weld the weld capacity is null rather than zero.
-            if (m_stiffener.WeldType != WeldTypeDraw.NoWeld)
+            if (m_stiffener.WeldType != WeldTypeDraw.None)
             {
                 double fw = m_designCode.FilletWeldCapacityPerUnitLength(m_stiffener.WeldStrength, m_stiffener.WeldSize);
                 double le = m_designCode.MinimumLengthOfFilletWeldAlongColumnFlangesAndWeb(m_stiffener.Width, m_stiffener.Length);
@@ -350,7 +350,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         /// <returns>Capacity</returns>
         private double? YieldResistanceAtCentre()
         {
-            if (m_stiffener.WeldType != WeldTypeDraw.NoWeld)
+            if (m_stiffener.WeldType != WeldTypeDraw.None)
             {
                 double fw = m_designCode.FilletWeldCapacityPerUnitLength(m_stiffener.WeldStrength, m_stiffener.WeldSize);
                 // Same 2 x 2 factor, applied to the partial weld length instead of the stiffener

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         /// </summary>
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Normal, LanguageStrings.LanguageReport.Doublers);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Doublers);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.CPS_WebDoublerThickness, CheckDoublerWebPlateThickness, DataType.Dimension);
@@ -95,9 +95,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         {
             switch (m_panelZoneInfo.BeamMomentConnectionType)
             {
-                case MomentConnectorTypes.EndPlateConnection:
+                case MomentConnectorTypes.BoltedEndPlate:
                     return "21";
-                case MomentConnectorTypes.FlangePlateConnection:
+                case MomentConnectorTypes.FlangePlate:
                     return "14";
                 case MomentConnectorTypes.FishPlateConnection:
                 case MomentConnectorTypes.None:
@@ -137,7 +137,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         {
             // The weld-size check applies only to doubly sided welds; other weld types return null
             // so no check is produced.
-            if (m_stiffener.TopBotWeldType == WeldTypeDraw.DoublySidedWeld)
+            if (m_stiffener.TopBotWeldType == WeldTypeDraw.FilletDouble)
                 return new SmallDimensionCheckConstrains(m_stiffener.TopBotWeldSize, m_stiffener.Thickness, null);
             else
                 return null;
@@ -149,7 +149,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         /// <returns>Minimum weld size.</returns>
         private SmallDimensionCheckConstrains CheckDoublerWebPlateFlangesWeldSize()
         {
-            if (m_stiffener.FlangesWeldType == WeldTypeDraw.DoublySidedWeld)
+            if (m_stiffener.FlangesWeldType == WeldTypeDraw.FilletDouble)
                 return new SmallDimensionCheckConstrains(m_stiffener.FlangesWeldSize, m_stiffener.Thickness, null);
             else
                 return null;

@@ -236,7 +236,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 		{
 			// Butt welds have no per-length fillet capacity, so null marks the value as not
 			// applicable.
-			if (m_webWeldType == WeldTypeDraw.FullPenetrationButtWelds)
+			if (m_webWeldType == WeldTypeDraw.FullPenetration)
 				return null;
 
 			return m_designCode.FilletWeldCapacityPerUnitLength(m_webWeldStrength, WebWeldSize);
@@ -289,7 +289,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 
 		private void ReportDesignCheck_ConnectionDesignStrengthLimitsCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.SubHeader3, LanguageReport.WBC_DC1_ConnectionDesignStrengthLimits);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WBC_DC1_ConnectionDesignStrengthLimits);
 			try
 			{
 				ReportConnectionDesignShearResistance();
@@ -303,7 +303,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 
 		private void ReportDesignCheck_WebDesignStrengthLimitsCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.SubHeader3, LanguageReport.WBC_DC2_WebDesignStrengthLimits);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WBC_DC2_WebDesignStrengthLimits);
 			try
 			{
 				ReportBeamWebShearWithMaximumFlexureResistance();
@@ -316,7 +316,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 
 		private void ReportDesignCheck_BeamFlangeWeldsCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.SubHeader3, LanguageReport.WBC_DC3_BeamFlangeWeldsCapacities);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WBC_DC3_BeamFlangeWeldsCapacities);
 			try
 			{
 				ReportTopFlangeTransverseWeldResistance();
@@ -333,7 +333,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 
 		private void ReportDesignCheck_BeamWebWeldsCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.SubHeader3, LanguageReport.WBC_DC4_BeamWebWeldsCapacities);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WBC_DC4_BeamWebWeldsCapacities);
 			try
 			{
 				ReportWebWeldResistance();
@@ -617,7 +617,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 
 		public void CollectWarnings()
 		{
-			if (m_support.JointType == JointType.ColumnFlange)
+			if (m_support.JointType == JointType.BeamToColumnFlange)
 			{
 				m_designer.AddWarning(this, CheckBeamFlangeInSupport(), WarningTypes.Warning);
 			}
@@ -647,14 +647,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 		public void AssignFlangeWeldStrength(double strength)
 		{
 			m_flangeHasFilletWeld = true;
-			m_flangeWeldType = WeldTypeDraw.FilletWelds;
+			m_flangeWeldType = WeldTypeDraw.Fillet;
 			m_flangeWeldStrength = strength;
 		}
 
 		public void AssignWebWeldStrength(double strength)
 		{
 			m_webHasFilletWeld = true;
-			m_webWeldType = WeldTypeDraw.FilletWelds;
+			m_webWeldType = WeldTypeDraw.Fillet;
 			m_webWeldStrength = strength;
 		}
 
