@@ -215,7 +215,7 @@ namespace ASConnectionDesign.Builders
                 joint.SpaH, joint.SpaV, joint.LeH, joint.LeV, joint.Staggered,
                 new PlateInfo(joint.PlateMaterial1, joint.PlateThickness1, joint.HoleType1, joint.VertSlot1, joint.PlateType1, 1),
                 new PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, joint.PlateType2,
-                (int)joint.ShearPlanes == (int)ShearPlanes.Single ? 1 : 2))
+                (int)joint.ShearPlanes == (int)ShearPlanes.One ? 1 : 2))
             { Bolt = joint.Bolt, Ncol = joint.Ncol, Nrow = joint.Nrow };
 
             BoltsGroupOptimizationInfo boltOptimization = new BoltsGroupOptimizationInfo(joint.OptimizeBolt, joint.MaxCols, joint.MinCols, joint.MaxRows, joint.MinRows);
@@ -356,7 +356,7 @@ namespace ASConnectionDesign.Builders
             // The two zeros and the root-and-toe weld draw mode are fixed inputs for this joint
             // type.
             ColumnPanelZoneInfo columnPanelZoneInformation = new ColumnPanelZoneInfo(joint.SupportSection, joint.BeamSection, joint.SupportMaterial, joint.BeamMaterial, 0, 0, joint.TransverseStiffenersLocation,
-                joint.WebPanelZoneStiffenersType, joint.BeamFlangePosition, joint.SupportFlangePosition, joint.IsColumnEnd, MomentConnectorTypes.BoltedConnection, joint.BeamTopFlangeWeldType, joint.BeamBottomFlangeWeldType,
+                joint.WebPanelZoneStiffenersType, joint.BeamFlangePosition, joint.SupportFlangePosition, joint.IsColumnEnd, MomentConnectorTypes.BoltedEndPlate, joint.BeamTopFlangeWeldType, joint.BeamBottomFlangeWeldType,
                 WeldTypeDraw.RootAndToe, joint.ColumnEndDistance, joint.ColumnFlangeDoublerLocation, joint.ColumnFlangeDoublerThickness, joint.ColumnFlangeDoublerMaterial, joint.GetColumnFlangeDoublerWidth(),
                 joint.GetColumnFlangeDoublerWeldSize(), joint.ColumnFlangeDoublerPlateType);
             ColumnPanelZoneDesign columnPanelZoneDesigner = new ColumnPanelZoneDesign(factored, designObjects.Designer, designObjects.DesignCode, columnPanelZoneInformation, beamColumnConection);
@@ -367,7 +367,7 @@ namespace ASConnectionDesign.Builders
                 TransverseStiffenersInfo transverseStiffenerInformation = new TransverseStiffenersInfo(joint.TransverseStiffenersLocation, joint.IsStiffenersFullDepth, joint.StiffenersTp, joint.StiffenersWidth,
                     joint.TransStiffenerLength, joint.StiffenersWeldSize, joint.StiffenersWeld.Fexx, joint.StiffenerWeldType, joint.StiffenersMaterial.Fy, joint.StiffenersCornerClipWidth, joint.StiffenersPlateType);
                 TransverseStiffenersDesign transverseStiffenersDesigner = new TransverseStiffenersDesign(factored, designObjects.Designer, designObjects.DesignCode, transverseStiffenerInformation, columnPanelZoneInformation,
-                    MomentConnectorTypes.BoltedConnection, beamColumnConection);
+                    MomentConnectorTypes.BoltedEndPlate, beamColumnConection);
                 columnPanelZoneDesigner.TransverseStiffenersDesigner = transverseStiffenersDesigner;
             }
             // Doubler plates and diagonal stiffeners are mutually exclusive, because both depend
@@ -744,7 +744,7 @@ namespace ASConnectionDesign.Builders
         {
             LoadsCursor cursor = ASLoadConversor.CreateLoadCursor(
                 loads.Count, loadIndex => loads.Description[loadIndex], loadIndex => DesignLoadType.Ultimate);
-            bool duContinuous_R = joint.BeamRotation == SectionRotationAngle.DegreeMinus180;
+            bool duContinuous_R = joint.BeamRotation == SectionRotationAngle.Angle_180;
             bool duContinuous_L = joint.ColumnPositionType == JointType.Flush;
 
             // Only the beam's continuity flag affects load conversion. The column's flag goes only

@@ -1,8 +1,10 @@
+using ASConnectionDesign.AS4100_1998.Design.WeldGroup;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using SteelFrameConnectionElements.Design.WeldGroup;
 using SteelFrameConnectionElements.Optimization;
 
 namespace ASConnectionDesign.Builders

@@ -183,7 +183,8 @@ namespace SteelFrameConnectionElements
         BeamWeak,
         BeamWebToColumnFlange,
         BeamWebToColumnWeb,
-        ColumnClip
+        ColumnClip,
+        Flush
     };
 
     /// <summary>

@@ -66,7 +66,8 @@ namespace SteelFrameConnectionElements
         Field = 61,
         Blunt = 62,
         FilletWeldAllAround = 63,
-        MinimumWeld = 64
+        MinimumWeld = 64,
+        RootAndToe = 65
 }
 
 }

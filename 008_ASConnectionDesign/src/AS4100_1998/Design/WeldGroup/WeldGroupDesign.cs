@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using ASConnectionDesign.AS4100_1998.DesignCode;
+using ASConnectionDesign.LanguageStrings;
+using ASConnectionDesign.Loads;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Design;
+using SteelFrameConnectionElements.Design.WeldGroup;
+using SteelFrameConnectionElements.Optimization;
+
+namespace ASConnectionDesign.AS4100_1998.Design.WeldGroup
+{
+    /// <summary>
+    /// A fillet weld group under forces and moments at its centroid, by the elastic method of the
+    /// code's weld group equations: the design force per unit length at each critical point,
+    /// v*x = Fx/Lw - Mz*y/Iwp, v*y = Fy/Lw + Mz*x/Iwp, v*z = Fz/Lw + Mx*y/Iwx - My*x/Iwy, their
+    /// resultant against the fillet's design capacity per unit length phi*0.6*fuw*tt (AS 4100 9.7.3.10).
+    /// </summary>
+    internal class WeldGroupDesign : IDesign, IDesignReport, IOptimizationNotification
+    {
+        internal const int WeldGroupStrengthCapacity = 378;
+        private const int CircleSamples = 72;
+
+        private readonly WeldGroupDesignLoads m_loads;
+        private readonly ConnectionDesigner m_designer;
+        private readonly SteelFrameConnectionOptimizer m_optimizer;
+        private readonly DesignCodeAS m_designCode;
+        private readonly WeldGroupDesignInfo m_geometry;
+        private readonly int m_location;
+
+        public WeldGroupDesign(WeldGroupDesignLoads loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignCodeAS designCode,
+            WeldGroupDesignInfo geometry, double weldSize, int location)
+        {
+            m_loads = loads;
+            m_designer = designer;
+            m_optimizer = optimizer;
+            m_designCode = designCode;
+            m_geometry = geometry;
+            WeldSize = weldSize;
+            m_location = location;
+        }
+
+        public double WeldSize { get; set; }
+
+        public AfterOptimizationEvent AfterOptimization { get; set; }
+
+        int IDesignReport.Location { get { return m_location; } }
+
+        /// <summary>
+        /// The points, about the centroid, where the force per unit length is largest: it is linear
+        /// in the position, so over straight welds it peaks at a corner of the rectangle that holds
+        /// them; over a circle, at a point of it.
+        /// </summary>
+        private IEnumerable<Tuple<double, double>> CriticalPoints()
+        {
+            if (m_geometry.WeldGroupType == FilletWeldGroupType.Circular)
+            {
+                double radius = m_geometry.D / 2;
+                for (int i = 0; i < CircleSamples; i++)
+                {
+                    double angle = 2 * Math.PI * i / CircleSamples;
+                    yield return Tuple.Create(radius * Math.Cos(angle), radius * Math.Sin(angle));
+                }
+                yield break;
+            }
+
+            m_designCode.WeldGroupCentroid(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A, out double cx, out double cy);
+            m_geometry.GetExtent(out double width, out double depth);
+            foreach (double x in new[] { -cx, width - cx })
+                foreach (double y in new[] { -cy, depth - cy })
+                    yield return Tuple.Create(x, y);
+        }
+
+        /// <summary>
+        /// The largest resultant design force per unit length of the current load over the
+        /// critical points.
+        /// </summary>
+        internal double GetResultantForcePerUnitLength()
+        {
+            double length = m_geometry.Length;
+            double iwx = m_designCode.WeldGroupIwx(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A);
+            double iwy = m_designCode.WeldGroupIwy(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A);
+            double iwp = m_designCode.WeldGroupIwp(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A);
+            double maximum = 0;
+            foreach (var point in CriticalPoints())
+            {
+                double x = point.Item1, y = point.Item2;
+                double vx = m_designCode.WeldGroupDesignForceX(m_loads.Fx, length, m_loads.Mz, y, iwp);
+                double vy = m_designCode.WeldGroupDesignForceY(m_loads.Fy, length, m_loads.Mz, x, iwp);
+                double vz = m_designCode.WeldGroupDesignForceZ(m_loads.Fz, length, m_loads.Mx, m_loads.My, x, y, iwx, iwy);
+                maximum = Math.Max(maximum, m_designCode.WeldResultantDesignForcePerUnitLength(vx, vy, vz));
+            }
+            return maximum;
+        }
+
+        internal double? GetWeldCapacityPerUnitLength()
+        {
+            return m_designCode.FilletWeldCapacityPerUnitLength(m_geometry.Weld.Fexx, WeldSize);
+        }
+
+        internal RCapacity ReportWeldGroupCapacity()
+        {
+            return m_designer.ReportCapacity(GetWeldCapacityPerUnitLength, GetResultantForcePerUnitLength, WeldGroupStrengthCapacity, m_location);
+        }
+
+        #region IDesignReport
+
+        public void ReportGeometry()
+        {
+        }
+
+        public void ReportCapacities()
+        {
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Welds);
+            try
+            {
+                ReportWeldGroupCapacity();
+            }
+            finally { m_designer.ReportEnd(); }
+        }
+
+        public void CollectWarnings()
+        {
+        }
+
+        public void CollectNotes()
+        {
+        }
+
+        #endregion
+
+        public void Report()
+        {
+            m_designer.ReportText($"\t{LanguageReport.DesignCode}: {m_designCode.Description}");
+            m_designer.ReportText(string.Empty);
+            if (m_loads == null)
+                return;
+            new DesignTemplate(m_designer, this, new global::ASConnectionDesign.Design.EquationNomenclature(), m_loads.DataTable).Report();
+        }
+
+        /// <summary>
+        /// The least weld size of the code's list that carries every load.
+        /// </summary>
+        public void Optimize()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportWeldGroupCapacity);
+            m_optimizer.OptimizeWeldSize(null, () => WeldSize, value => WeldSize = value, () => true, capacities, m_designCode.AllowedWeldSizes());
+            m_optimizer.Run();
+        }
+    }
+}
