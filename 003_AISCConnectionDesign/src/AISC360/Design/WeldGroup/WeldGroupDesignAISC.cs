@@ -23,8 +23,6 @@ namespace AISCConnectionDesign.AISC360.Design
     /// </summary>
     internal class WeldGroupDesignAISC : IDesign, IDesignReport, IOptimizationNotification
     {
-        private const int CircleSamples = 72;
-
         private readonly WeldGroupDesignLoads m_loads;
         private readonly ConnectionDesigner m_designer;
         private readonly SteelFrameConnectionOptimizer m_optimizer;
@@ -65,22 +63,11 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private IEnumerable<Tuple<double, double>> CriticalPoints()
         {
-            if (m_geometry.WeldGroupType == FilletWeldGroupType.Circular)
+            return m_geometry.CriticalPoints(() =>
             {
-                double radius = m_geometry.D / 2;
-                for (int i = 0; i < CircleSamples; i++)
-                {
-                    double angle = 2 * Math.PI * i / CircleSamples;
-                    yield return Tuple.Create(radius * Math.Cos(angle), radius * Math.Sin(angle));
-                }
-                yield break;
-            }
-
-            m_designCode.WeldGroupCentroid(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A, out double cx, out double cy);
-            m_geometry.GetExtent(out double width, out double depth);
-            foreach (double x in new[] { -cx, width - cx })
-                foreach (double y in new[] { -cy, depth - cy })
-                    yield return Tuple.Create(x, y);
+                m_designCode.WeldGroupCentroid(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A, out double cx, out double cy);
+                return Tuple.Create(cx, cy);
+            });
         }
 
         #endregion

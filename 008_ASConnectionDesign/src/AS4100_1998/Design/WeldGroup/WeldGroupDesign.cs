@@ -23,8 +23,6 @@ namespace ASConnectionDesign.AS4100_1998.Design.WeldGroup
     internal class WeldGroupDesign : IDesign, IDesignReport, IOptimizationNotification
     {
         internal const int WeldGroupStrengthCapacity = 378;
-        private const int CircleSamples = 72;
-
         private readonly WeldGroupDesignLoads m_loads;
         private readonly ConnectionDesigner m_designer;
         private readonly SteelFrameConnectionOptimizer m_optimizer;
@@ -57,22 +55,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WeldGroup
         /// </summary>
         private IEnumerable<Tuple<double, double>> CriticalPoints()
         {
-            if (m_geometry.WeldGroupType == FilletWeldGroupType.Circular)
+            return m_geometry.CriticalPoints(() =>
             {
-                double radius = m_geometry.D / 2;
-                for (int i = 0; i < CircleSamples; i++)
-                {
-                    double angle = 2 * Math.PI * i / CircleSamples;
-                    yield return Tuple.Create(radius * Math.Cos(angle), radius * Math.Sin(angle));
-                }
-                yield break;
-            }
-
-            m_designCode.WeldGroupCentroid(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A, out double cx, out double cy);
-            m_geometry.GetExtent(out double width, out double depth);
-            foreach (double x in new[] { -cx, width - cx })
-                foreach (double y in new[] { -cy, depth - cy })
-                    yield return Tuple.Create(x, y);
+                m_designCode.WeldGroupCentroid(m_geometry.WeldGroupType, m_geometry.D, m_geometry.B, m_geometry.A, out double cx, out double cy);
+                return Tuple.Create(cx, cy);
+            });
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 
@@ -77,6 +78,34 @@ namespace SteelFrameConnectionElements.Design.WeldGroup
                     width = B;
                     break;
             }
+        }
+
+        private const int CircleSamples = 72;
+
+        /// <summary>
+        /// The points, about the centroid, where a force per unit length that is linear in the
+        /// position is largest: over straight welds, the corners of the rectangle that holds them
+        /// (the centroid, measured from the group's corner, comes from the design code); over a
+        /// circle, points of it.
+        /// </summary>
+        public IEnumerable<Tuple<double, double>> CriticalPoints(Func<Tuple<double, double>> centroid)
+        {
+            if (WeldGroupType == FilletWeldGroupType.Circular)
+            {
+                double radius = D / 2;
+                for (int i = 0; i < CircleSamples; i++)
+                {
+                    double angle = 2 * Math.PI * i / CircleSamples;
+                    yield return Tuple.Create(radius * Math.Cos(angle), radius * Math.Sin(angle));
+                }
+                yield break;
+            }
+
+            Tuple<double, double> c = centroid();
+            GetExtent(out double width, out double depth);
+            foreach (double x in new[] { -c.Item1, width - c.Item1 })
+                foreach (double y in new[] { -c.Item2, depth - c.Item2 })
+                    yield return Tuple.Create(x, y);
         }
     }
 }
