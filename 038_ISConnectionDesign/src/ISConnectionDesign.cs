@@ -129,7 +129,7 @@ namespace ISConnectionDesign.Framework
             Registry.RegisterConnection<WebCoverPlateCS, LoadsCV2M3Ax, ConnectionDesignFramework.Joint.CSShearPlateJoint,
                                         DesignParametersIS>
               (Builder1.DesignWebCoverPlateColumnSplice);
-            Registry.RegisterConnection<GPlateCBB, LoadsCBB, ConnectionDesignFramework.Joint.GussetBeamBracesJoint,
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, ConnectionDesignFramework.Joint.GussetBeamBracesJointDXF,
                                         DesignParametersIS>
                 (Builder1.DesignBracingConnectionCBB);
 

@@ -58,10 +58,10 @@ namespace ISConnectionDesignVM.Connections
             [PropertyValues(200)] // List of Enum Values.
             public DisplayedKeyValuePair<int>[] LColCnx_CA_BP_bolts_bolt_HTList => new[]
             {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standardhole, ISStrings.DROPDOWN_SER_0000003C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversizedhole, ISStrings.DROPDOWN_SER_0000003D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Shortslotholes, ISStrings.DROPDOWN_SER_0000003E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Longslotholes, ISStrings.DROPDOWN_SER_0000003F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
             };
             [PropertyVisible(200)]
             public bool IsVisibleLColCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(200);
@@ -286,10 +286,10 @@ namespace ISConnectionDesignVM.Connections
             [PropertyValues(211)] // List of Enum Values.
             public DisplayedKeyValuePair<int>[] LeftColumnBEPlateTypeList => new[]
             {
-                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.Stiffened, ISStrings.DROPDOWN_SER_00000038),
-                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.Extended, ISStrings.DROPDOWN_SER_00000080),
-                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.FlushwithBottom, ISStrings.DROPDOWN_SER_00000069),
-                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.FlushwithTop, ISStrings.DROPDOWN_SER_0000003A)
+                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.Flush, ISStrings.DROPDOWN_SER_00000038),
+                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.ExtendedTop, ISStrings.DROPDOWN_SER_00000080),
+                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.ExtendedBottom, ISStrings.DROPDOWN_SER_00000069),
+                    new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.ExtendedBoth, ISStrings.DROPDOWN_SER_0000003A)
             };
             [PropertyVisible(211)]
             public bool IsVisibleLeftColumnBEPlateType => mConnection.IsActive(211);
@@ -368,9 +368,9 @@ namespace ISConnectionDesignVM.Connections
             [PropertyValues(215)] // List of Enum Values.
             public DisplayedKeyValuePair<int>[] LeftColumnBeamTopFlangeWeldTypeList => new[]
             {
-                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.CJP, ISStrings.DROPDOWN_SER_0000001E),
+                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.FullPenetration, ISStrings.DROPDOWN_SER_0000001E),
                     new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, ISStrings.DROPDOWN_SER_0000001F),
-                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.PJP, ISStrings.DROPDOWN_SER_0000003B)
+                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.PartialPenetration, ISStrings.DROPDOWN_SER_0000003B)
             };
             [PropertyVisible(215)]
             public bool IsVisibleLeftColumnBeamTopFlangeWeldType => mConnection.IsActive(215);
@@ -424,9 +424,9 @@ namespace ISConnectionDesignVM.Connections
             [PropertyValues(218)] // List of Enum Values.
             public DisplayedKeyValuePair<int>[] LeftColumnBeamBottomFlangeWeldTypeList => new[]
             {
-                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.CJP, ISStrings.DROPDOWN_SER_0000001E),
+                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.FullPenetration, ISStrings.DROPDOWN_SER_0000001E),
                     new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, ISStrings.DROPDOWN_SER_0000001F),
-                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.PJP, ISStrings.DROPDOWN_SER_0000003B)
+                    new DisplayedKeyValuePair<int>((int)WeldTypeDraw.PartialPenetration, ISStrings.DROPDOWN_SER_0000003B)
             };
             [PropertyVisible(218)]
             public bool IsVisibleLeftColumnBeamBottomFlangeWeldType => mConnection.IsActive(218);
@@ -532,10 +532,10 @@ namespace ISConnectionDesignVM.Connections
             [PropertyValues(224)] // List of Enum Values.
             public DisplayedKeyValuePair<int>[] LeftColumnColumnPlateBoltsBoltHTList => new[]
             {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standardhole, ISStrings.DROPDOWN_SER_0000003C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversizedhole, ISStrings.DROPDOWN_SER_0000003D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Shortslotholes, ISStrings.DROPDOWN_SER_0000003E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Longslotholes, ISStrings.DROPDOWN_SER_0000003F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
             };
             [PropertyVisible(224)]
             public bool IsVisibleLeftColumnColumnPlateBoltsBoltHT => mConnection.IsActive(224);

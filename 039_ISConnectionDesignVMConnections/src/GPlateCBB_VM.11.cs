@@ -8,6 +8,7 @@ using General.ControlsBuilder;
 using ISConnectionDesign;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
+using lStrings = ISConnectionDesign.LanguageStrings.ISStrings;
 using SteelFrameConnectionElements;
 using System;
 using System.Threading.Tasks;
@@ -108,9 +109,9 @@ namespace ISConnectionDesignVM.Connections
                     // of property 226.
                     return new DisplayedKeyValuePair<Int32>[] {
                         new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversized, ISStrings.DROPDOWN_SER_0000003D),
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlotted, ISStrings.DROPDOWN_SER_0000003E),
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlotted, ISStrings.DROPDOWN_SER_0000003F),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F),
                     };
                 }
             }

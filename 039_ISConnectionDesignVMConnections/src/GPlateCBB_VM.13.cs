@@ -473,10 +473,10 @@ namespace ISConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] URBrace_Claw_Bolts_bolt_HTList =>
 				new[]
 				{
-					new DisplayedKeyValuePair<int>((int)HoleTypes.HT_STD, ISStrings.DROPDOWN_SER_0000003C),
-					new DisplayedKeyValuePair<int>((int)HoleTypes.HT_SSL, ISStrings.DROPDOWN_SER_0000003D),
-					new DisplayedKeyValuePair<int>((int)HoleTypes.HT_LSL, ISStrings.DROPDOWN_SER_0000003E),
-					new DisplayedKeyValuePair<int>((int)HoleTypes.HT_OVS, ISStrings.DROPDOWN_SER_0000003F),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003D),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003E),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003F),
 				};
 
 			[PropertyVisible(301)]

@@ -564,7 +564,7 @@ namespace ISConnectionDesignVM.Connections
 
                 // Both single rolled angles and coupled angles are accepted for the claw.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections
-                    , Item => mDatabase.Sections[Item].Shape == SectionShapes.RollAngle || mDatabase.Sections[Item].Shape == SectionShapes.CoupledAngle);
+                    , Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles);
 
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials
                     , Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

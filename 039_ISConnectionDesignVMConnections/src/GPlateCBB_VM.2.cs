@@ -186,7 +186,7 @@ namespace ISConnectionDesignVM.Connections
                             (int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Top,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000049),
                         new General.Core.DisplayedKeyValuePair<int>(
-                            (int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom,
+                            (int)SteelFrameConnectionElements.BuiltUpIFlangePosition.BottomFlange,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000004A) };
                 }
             }
@@ -270,11 +270,11 @@ namespace ISConnectionDesignVM.Connections
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowCircular ||
+                                ConnectionDesignFramework.Database.SectionShapes.HSS_ROUND ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowFormed ||
+                                ConnectionDesignFramework.Database.SectionShapes.HollowSection ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
@@ -286,15 +286,15 @@ namespace ISConnectionDesignVM.Connections
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowRectangular ||
+                                ConnectionDesignFramework.Database.SectionShapes.HSS_RECT ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowSquare ||
+                                ConnectionDesignFramework.Database.SectionShapes.HSSSquare ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HSS_Round);
+                                ConnectionDesignFramework.Database.SectionShapes.HSS_ROUND);
                 // Only materials of type Steel are offered for the brace.
                 mArticleFactoryURBrace_Material =
                     new
@@ -529,23 +529,23 @@ namespace ISConnectionDesignVM.Connections
                     return new[] {
                         new General.Core.DisplayedKeyValuePair<int>(
                             (int)SteelFrameConnectionElements.BraceRotationAngle.
-                                Rot_Lo_SUp_RUp_SEnd_Ri,
+                                None,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000007D),
                         new General.Core.DisplayedKeyValuePair<int>(
                             (int)SteelFrameConnectionElements.BraceRotationAngle.
-                                Rot_Lo_SUp_RUp_SEnd_Lo,
+                                Angle0,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000077),
                         new General.Core.DisplayedKeyValuePair<int>(
                             (int)SteelFrameConnectionElements.BraceRotationAngle.
-                                Rot_Lo_SUp_RLo_SEnd_Ri,
+                                Angle90,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000078),
                         new General.Core.DisplayedKeyValuePair<int>(
                             (int)SteelFrameConnectionElements.BraceRotationAngle.
-                                Rot_Lo_SUp_RLo_SEnd_Lo,
+                                Angle180,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000079),
                         new General.Core.DisplayedKeyValuePair<int>(
                             (int)SteelFrameConnectionElements.BraceRotationAngle.
-                                Rot_Ri_SLo_RLo_SEnd_LoOrRi,
+                                Angle270,
                             ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000007A)
                     };
                 }
@@ -935,11 +935,11 @@ namespace ISConnectionDesignVM.Connections
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowCircular ||
+                                ConnectionDesignFramework.Database.SectionShapes.HSS_ROUND ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowFormed ||
+                                ConnectionDesignFramework.Database.SectionShapes.HollowSection ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
@@ -951,15 +951,15 @@ namespace ISConnectionDesignVM.Connections
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowRectangular ||
+                                ConnectionDesignFramework.Database.SectionShapes.HSS_RECT ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HollowSquare ||
+                                ConnectionDesignFramework.Database.SectionShapes.HSSSquare ||
                             ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                     ConnectionDesignFramework.Database.SectionFilter>)mDatabase.Sections)[Item].Shape ==
-                                ConnectionDesignFramework.Database.SectionShapes.HSS_Round);
+                                ConnectionDesignFramework.Database.SectionShapes.HSS_ROUND);
                 // Only steel materials are offered, matching the UR brace.
                 mArticleFactoryULBrace_Material =
                     new

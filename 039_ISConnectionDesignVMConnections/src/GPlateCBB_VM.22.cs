@@ -187,7 +187,7 @@ namespace ISConnectionDesignVM.Connections
                 // Each key is the enum's int value, paired with its localized display string. A
                 // new array is built on every read. An enum member not listed here cannot be
                 // picked from the dropdown.
-                get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.GPlateCBB, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000019), new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.AngleCBB, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000007E), new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipBB, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000007F), new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.Ustiffener, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000075) }; }
+                get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.None, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000019), new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000007E), new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000007F), new General.Core.DisplayedKeyValuePair<int>((int)GussetConnectorType.DirectlyWelded, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000075) }; }
             }
 
             [PropertyVisible(493)]
@@ -269,7 +269,7 @@ namespace ISConnectionDesignVM.Connections
                 // Offers four hole types keyed by their HoleTypes values. The slot-direction field
                 // that follows has its own ID and visibility, so it can be hidden for hole types
                 // where it does not apply.
-                get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.STD, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003C), new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.OVS, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003D), new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.SSL, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003E), new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.LSL, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003F) }; }
+                get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003C), new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003D), new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003E), new General.Core.DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003F) }; }
             }
 
             [PropertyVisible(498)]

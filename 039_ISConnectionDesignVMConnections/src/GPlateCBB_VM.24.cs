@@ -213,7 +213,7 @@ namespace ISConnectionDesignVM.Connections
                 // The angle list admits only I-shaped and mono-symmetric sections from the section
                 // catalogue. The field name does not narrow it any further than this predicate
                 // does.
-                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.MonoSymmetric);
+                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.I_Unsymmetrical);
                 // Each list has its own factory, even where the catalogue and filter are the same
                 // as another list, so the lists do not share factory state.
                 mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

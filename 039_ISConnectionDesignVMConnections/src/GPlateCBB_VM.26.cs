@@ -310,7 +310,7 @@ namespace ISConnectionDesignVM.Connections
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted, ISStrings.DROPDOWN_SER_0000003D),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Sizedhole, ISStrings.DROPDOWN_SER_0000003F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F),
                     };
                 }
             }
@@ -349,7 +349,7 @@ namespace ISConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int)SlotDirection.Normal, ISStrings.DROPDOWN_SER_00000056),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Elongated, ISStrings.DROPDOWN_SER_00000057),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, ISStrings.DROPDOWN_SER_00000057),
                     };
                 }
             }

@@ -38,7 +38,7 @@ private partial class GPlateCBB_VM_Zone20 : ConnectionDesignFrameworkVM.RegionZo
 		{
 			// Only sections whose shape is an end tee are listed here, so no other section can be
 			// chosen for the end tee.
-			return mDatabase.Sections[Item].Shape == SectionShapes.EndTeeSection;
+			return mDatabase.Sections[Item].Shape == SectionShapes.T;
 		});
 		mArticleFactoryLLBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
 		{
@@ -62,7 +62,7 @@ private partial class GPlateCBB_VM_Zone20 : ConnectionDesignFrameworkVM.RegionZo
 		{
 			// The claw accepts both equal-leg and unequal-leg angles. Any other section shape is
 			// left out of the list.
-			return mDatabase.Sections[Item].Shape == SectionShapes.AngleSteel || mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngleSteel;
+			return mDatabase.Sections[Item].Shape == SectionShapes.LEqual || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal;
 		});
 		mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
 		{
@@ -587,9 +587,9 @@ private partial class GPlateCBB_VM_Zone20 : ConnectionDesignFrameworkVM.RegionZo
 			// integer values of the ConnectionTypes enum, so they match what the getter returns.
 			return new DisplayedKeyValuePair<Int32>[]
 			{
-				new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.SC_RigidConnected, ISStrings.DROPDOWN_SER_00000052),
+				new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.Welded, ISStrings.DROPDOWN_SER_00000052),
 
-				new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.SC_BoltedConnected, ISStrings.DROPDOWN_SER_00000053),
+				new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.Bolted, ISStrings.DROPDOWN_SER_00000053),
 			};
 		}
 	}

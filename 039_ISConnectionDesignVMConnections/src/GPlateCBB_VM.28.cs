@@ -345,7 +345,7 @@ namespace ISConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Intermittent, ISStrings.DROPDOWN_SER_0000001E), // Intermittent
+                        new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, ISStrings.DROPDOWN_SER_0000001E), // Intermittent
                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Continuous, ISStrings.DROPDOWN_SER_0000001F), // Continuous
                     };
                 }
@@ -488,9 +488,9 @@ namespace ISConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C), // Standard
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.IndividualOversize, ISStrings.DROPDOWN_SER_0000003D), // Individual Oversize
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D), // Individual Oversize
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted, ISStrings.DROPDOWN_SER_0000003E), // Slotted
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedIndividual, ISStrings.DROPDOWN_SER_0000003F), // Long Slotted Individual
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F), // Long Slotted Individual
                     };
                 }
             }
@@ -561,9 +561,9 @@ namespace ISConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C), // Standard
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.IndividualOversize, ISStrings.DROPDOWN_SER_0000003D), // Individual Oversize
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D), // Individual Oversize
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted, ISStrings.DROPDOWN_SER_0000003E), // Slotted
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedIndividual, ISStrings.DROPDOWN_SER_0000003F), // Long Slotted Individual
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F), // Long Slotted Individual
                     };
                 }
             }

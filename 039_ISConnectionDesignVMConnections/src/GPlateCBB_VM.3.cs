@@ -63,19 +63,19 @@ namespace ISConnectionDesignVM.Connections
         // getter returns.
         get => new[] {
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brVertical,
+            ( int ) BraceRotationAngle.None,
              LanguageStrings.ISStrings.DROPDOWN_SER_0000007D ),
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brHorizontal,
+            ( int ) BraceRotationAngle.Angle0,
              LanguageStrings.ISStrings.DROPDOWN_SER_00000077 ),
            new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brInvertedL,
+            ( int ) BraceRotationAngle.Angle90,
              LanguageStrings.ISStrings.DROPDOWN_SER_00000078 ),
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brAxial,
+            ( int ) BraceRotationAngle.Angle180,
              LanguageStrings.ISStrings.DROPDOWN_SER_00000079 ),
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brChevron,
+            ( int ) BraceRotationAngle.Angle270,
              LanguageStrings.ISStrings.DROPDOWN_SER_0000007A ),
         };
       }
@@ -568,19 +568,19 @@ namespace ISConnectionDesignVM.Connections
         // is the enum value cast to int.
         get => new[] {
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brVertical,
+            ( int ) BraceRotationAngle.None,
              LanguageStrings.ISStrings.DROPDOWN_SER_0000007D ),
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brHorizontal,
+            ( int ) BraceRotationAngle.Angle0,
              LanguageStrings.ISStrings.DROPDOWN_SER_00000077 ),
            new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brInvertedL,
+            ( int ) BraceRotationAngle.Angle90,
              LanguageStrings.ISStrings.DROPDOWN_SER_00000078 ),
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brAxial,
+            ( int ) BraceRotationAngle.Angle180,
              LanguageStrings.ISStrings.DROPDOWN_SER_00000079 ),
           new DisplayedKeyValuePair<Int32>(
-            ( int ) BraceRotationAngle.brChevron,
+            ( int ) BraceRotationAngle.Angle270,
              LanguageStrings.ISStrings.DROPDOWN_SER_0000007A ),
         };
       }

@@ -269,7 +269,7 @@ namespace ISConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int) ConnectionTypes.Bolted, ISStrings.DROPDOWN_SER_00000052),
-                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.WeldedToBeam, ISStrings.DROPDOWN_SER_00000053),
+                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.Welded, ISStrings.DROPDOWN_SER_00000053),
                     };
                 }
             }
@@ -340,10 +340,10 @@ namespace ISConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) (HoleTypes.Normal), ISStrings.DROPDOWN_SER_0000003C),
-                        new DisplayedKeyValuePair<int>((int) (HoleTypes.Oversized), ISStrings.DROPDOWN_SER_0000003D),
-                        new DisplayedKeyValuePair<int>((int) (HoleTypes.Short), ISStrings.DROPDOWN_SER_0000003E),
-                        new DisplayedKeyValuePair<int>((int) (HoleTypes.Long), ISStrings.DROPDOWN_SER_0000003F),
+                        new DisplayedKeyValuePair<int>((int) (HoleTypes.Standard), ISStrings.DROPDOWN_SER_0000003C),
+                        new DisplayedKeyValuePair<int>((int) (HoleTypes.Oversize), ISStrings.DROPDOWN_SER_0000003D),
+                        new DisplayedKeyValuePair<int>((int) (HoleTypes.ShortSlot), ISStrings.DROPDOWN_SER_0000003E),
+                        new DisplayedKeyValuePair<int>((int) (HoleTypes.LongSlot), ISStrings.DROPDOWN_SER_0000003F),
                     };
                 }
             }

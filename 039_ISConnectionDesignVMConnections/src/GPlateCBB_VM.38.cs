@@ -68,10 +68,10 @@ namespace ISConnectionDesignVM.Connections
 			[PropertyValues((int)IGPlateCBB_Handles.LRBrace_Splice_Bolts_bolt_HT)]
 			public DisplayedKeyValuePair<int>[] LRBrace_Splice_Bolts_bolt_HTList => new DisplayedKeyValuePair<int>[]
 			{
-				new DisplayedKeyValuePair<int>((int)HoleTypes.NONE, ISStrings.DROPDOWN_SER_0000003C),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.SL_SHORT, ISStrings.DROPDOWN_SER_0000003D),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.SL_MEDIUM, ISStrings.DROPDOWN_SER_0000003E),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.SL_LONG, ISStrings.DROPDOWN_SER_0000003F)
+				new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 			};
 			[PropertyVisible((int)IGPlateCBB_Handles.LRBrace_Splice_Bolts_bolt_HT)]
 			public bool IsVisibleLRBrace_Splice_Bolts_bolt_HT => this.mConnection.IsActive((int)IGPlateCBB_Handles.LRBrace_Splice_Bolts_bolt_HT);
@@ -95,8 +95,8 @@ namespace ISConnectionDesignVM.Connections
 			[PropertyValues((int)IGPlateCBB_Handles.LRBrace_Splice_Bolts_bolt_VertSlot)]
 			public DisplayedKeyValuePair<int>[] LRBrace_Splice_Bolts_bolt_VertSlotList => new DisplayedKeyValuePair<int>[]
 			{
-				new DisplayedKeyValuePair<int>((int)SlotDirection.FREE_SLOT_VERTICAL, ISStrings.DROPDOWN_SER_00000057),
-				new DisplayedKeyValuePair<int>((int)SlotDirection.FREE_SLOT, ISStrings.DROPDOWN_SER_00000056)
+				new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, ISStrings.DROPDOWN_SER_00000057),
+				new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, ISStrings.DROPDOWN_SER_00000056)
 			};
 			[PropertyVisible((int)IGPlateCBB_Handles.LRBrace_Splice_Bolts_bolt_VertSlot)]
 			public bool IsVisibleLRBrace_Splice_Bolts_bolt_VertSlot => this.mConnection.IsActive((int)IGPlateCBB_Handles.LRBrace_Splice_Bolts_bolt_VertSlot);
@@ -164,7 +164,7 @@ namespace ISConnectionDesignVM.Connections
 				// passed in. The lambdas read this.mDatabase when a list is built, so they see the
 				// database contents at that time.
 				mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,
-					(string Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL; });
+					(string Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				// A null filter offers every bolt, weld or section of the matching table without
 				// restriction.
 				mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
@@ -173,11 +173,11 @@ namespace ISConnectionDesignVM.Connections
 				// The angle list keeps only sections whose Shape is STEEL_I or STEEL_RECTANGULAR;
 				// every other shape is left out of the dropdown.
 				mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,
-					(string Item) => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.STEEL_I) || (this.mDatabase.Sections[Item].Shape == SectionShapes.STEEL_RECTANGULAR); });
+					(string Item) => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.I) || (this.mDatabase.Sections[Item].Shape == SectionShapes.Rectangular); });
 				// Clip-angle materials use the same steel-only rule as the shear plate material,
 				// through a separate factory.
 				mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,
-					(string Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL; });
+					(string Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
 				mArticleFactoryLRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
 				mArticleFactoryLRColCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
@@ -225,10 +225,10 @@ namespace ISConnectionDesignVM.Connections
 			[PropertyValues((int)IGPlateCBB_Handles.LRColCnx_ClipType)]
 			public DisplayedKeyValuePair<int>[] LRColCnx_ClipTypeList => new DisplayedKeyValuePair<int>[]
 			{
-				new DisplayedKeyValuePair<int>((int)GussetConnectorType.NONE, ISStrings.DROPDOWN_SER_00000019),
-				new DisplayedKeyValuePair<int>((int)GussetConnectorType.FRICTIONAL, ISStrings.DROPDOWN_SER_0000007E),
-				new DisplayedKeyValuePair<int>((int)GussetConnectorType.BEARING, ISStrings.DROPDOWN_SER_0000007F),
-				new DisplayedKeyValuePair<int>((int)GussetConnectorType.CLIP_ANGLE, ISStrings.DROPDOWN_SER_00000075)
+				new DisplayedKeyValuePair<int>((int)GussetConnectorType.None, ISStrings.DROPDOWN_SER_00000019),
+				new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, ISStrings.DROPDOWN_SER_0000007E),
+				new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, ISStrings.DROPDOWN_SER_0000007F),
+				new DisplayedKeyValuePair<int>((int)GussetConnectorType.DirectlyWelded, ISStrings.DROPDOWN_SER_00000075)
 			};
 			[PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_ClipType)]
 			public bool IsVisibleLRColCnx_ClipType => this.mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_ClipType);

@@ -33,10 +33,10 @@ namespace ISConnectionDesignVM.Connections {
                     get {
                         return new DisplayedKeyValuePair<int>[]
                 {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STANDARD, ISStrings.DROPDOWN_SER_0000003C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVERSIZED, ISStrings.DROPDOWN_SER_0000003D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SHORT_SLOTTED, ISStrings.DROPDOWN_SER_0000003E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LONG_SLOTTED, ISStrings.DROPDOWN_SER_0000003F),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F),
                 };
                     }
                 }
@@ -95,8 +95,8 @@ namespace ISConnectionDesignVM.Connections {
                         return new DisplayedKeyValuePair<int>[]
                 {
 
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.PARALLEL, ISStrings.DROPDOWN_SER_00000056),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.PERPENDICULAR, ISStrings.DROPDOWN_SER_00000057),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel, ISStrings.DROPDOWN_SER_00000056),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Perpendicular, ISStrings.DROPDOWN_SER_00000057),
 
                 };
                     }
@@ -624,8 +624,8 @@ namespace ISConnectionDesignVM.Connections {
                     // A fresh array is built on each read.
                     get {
                         return new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, ISStrings.DROPDOWN_SER_00000052),
-                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, ISStrings.DROPDOWN_SER_00000053),
+                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, ISStrings.DROPDOWN_SER_00000052),
+                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, ISStrings.DROPDOWN_SER_00000053),
                 };
                     }
                 }
@@ -735,10 +735,10 @@ namespace ISConnectionDesignVM.Connections {
                     get {
                         return new DisplayedKeyValuePair<int>[]
                 {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STANDARD, ISStrings.DROPDOWN_SER_0000003C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVERSIZED, ISStrings.DROPDOWN_SER_0000003D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SHORT_SLOTTED, ISStrings.DROPDOWN_SER_0000003E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LONG_SLOTTED, ISStrings.DROPDOWN_SER_0000003F),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F),
                 };
                     }
                 }
@@ -811,8 +811,8 @@ namespace ISConnectionDesignVM.Connections {
                     get {
                         return new DisplayedKeyValuePair<int>[]
                 {
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.PARALLEL, ISStrings.DROPDOWN_SER_00000056),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.PERPENDICULAR, ISStrings.DROPDOWN_SER_00000057),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel, ISStrings.DROPDOWN_SER_00000056),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Perpendicular, ISStrings.DROPDOWN_SER_00000057),
                 };
                     }
                 }

@@ -40,11 +40,11 @@ namespace ISConnectionDesignVM.Connections
                 mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item =>
                 mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSU ||
                 mDatabase.Sections[Item].Shape == SectionShapes.C||
-                mDatabase.Sections[Item].Shape == SectionShapes.SQUARE || mDatabase.Sections[Item].Shape == SectionShapes.I ||
+                mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare || mDatabase.Sections[Item].Shape == SectionShapes.I ||
                 mDatabase.Sections[Item].Shape == SectionShapes.C||
-                mDatabase.Sections[Item].Shape == SectionShapes.PIPE2);
+                mDatabase.Sections[Item].Shape == SectionShapes.SteelPipe);
                 // Only steel materials are offered for the brace.
-                mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
             public override bool IsAnyDataActive()

@@ -103,8 +103,8 @@ namespace ISConnectionDesignVM.Connections
         // The welded choice comes first in the list; a new array is built on every read.
         return new DisplayedKeyValuePair<int>[]
         {
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.LCA_WELDEDCNX, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000052),
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.LCA_BOLTEDCNX, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000053)
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welded, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000052),
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolted, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000053)
         };
       } } // endproperty
       [PropertyVisible(877)]
@@ -141,10 +141,10 @@ namespace ISConnectionDesignVM.Connections
       public DisplayedKeyValuePair<int>[] LRColCnx_CA_BP_bolts_bolt_HTList { get {
         return new DisplayedKeyValuePair<int>[]
         {
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STNDRD, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003C),
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVERSIZE, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003D),
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SHORTSLOTTED, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003E),
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LONGSLOTTED, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003F)
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003C),
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003D),
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003E),
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_0000003F)
         };
       } } // endproperty
       [PropertyVisible(879)]
@@ -166,8 +166,8 @@ namespace ISConnectionDesignVM.Connections
       public DisplayedKeyValuePair<int>[] LRColCnx_CA_BP_bolts_bolt_VertSlotList { get {
         return new DisplayedKeyValuePair<int>[]
         {
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HORIZONTAL, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000056),
-          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VERTICAL, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000057)
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000056),
+          new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, ISConnectionDesign.LanguageStrings.ISStrings.DROPDOWN_SER_00000057)
         };
       } } // endproperty
       [PropertyVisible(880)]
@@ -357,7 +357,7 @@ namespace ISConnectionDesignVM.Connections
         // Article Factory List Creation
 
         mArticleFactoryLRBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-          (string Item) => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL); });
+          (string Item) => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel); });
 
         // A null filter leaves the bolt list unfiltered, so every bolt in the database is offered.
         mArticleFactoryLRBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
@@ -374,7 +374,7 @@ namespace ISConnectionDesignVM.Connections
                                                      (mDatabase.Sections[Item].Shape == SectionShapes.RIGHT_ANGLE); });
 
         mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-          (string Item) => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL); });
+          (string Item) => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel); });
 
         mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 

@@ -232,10 +232,10 @@ namespace ISConnectionDesignVM.Connections
 				get
 				{
 					return new DisplayedKeyValuePair<Int32>[] {
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.STD, ISStrings.DROPDOWN_SER_0000003C),
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OVr_OVd, ISStrings.DROPDOWN_SER_0000003D),
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.SSL_OVd, ISStrings.DROPDOWN_SER_0000003E),
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LSL_OVd, ISStrings.DROPDOWN_SER_0000003F)
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 				};
 				}
 			}
@@ -631,10 +631,10 @@ namespace ISConnectionDesignVM.Connections
 				get
 				{
 					return new DisplayedKeyValuePair<Int32>[] {
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.STD, ISStrings.DROPDOWN_SER_0000003C),
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OVr_OVd, ISStrings.DROPDOWN_SER_0000003D),
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.SSL_OVd, ISStrings.DROPDOWN_SER_0000003E),
-				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LSL_OVd, ISStrings.DROPDOWN_SER_0000003F)
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+				new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 				};
 				}
 			}

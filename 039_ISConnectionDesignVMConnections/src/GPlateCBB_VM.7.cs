@@ -2,9 +2,6 @@ namespace ISConnectionDesignVM.Connections
 {
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Framework;
-    using ConnectionDesignFramework.Reporting;
-    using ConnectionDesignFramework.Reporting.Model;
-    using ConnectionDesignFramework.Reporting.TexTable;
     using ConnectionDesignFrameworkVM;
     using ConnectionDesignFrameworkVM.Database;
     using General.Core;
@@ -48,7 +45,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 // A new array is built on every read, so each caller gets its own copy and the
                 // labels are read from ISStrings again each time.
-                get => new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.Slot1), ISStrings.DROPDOWN_SER_00000040), new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.Slot2), ISStrings.DROPDOWN_SER_00000041) };
+                get => new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.AlongTheBeam), ISStrings.DROPDOWN_SER_00000040), new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.PerpendicularToTheBeam), ISStrings.DROPDOWN_SER_00000041) };
             }
 
             /// <summary>
@@ -79,7 +76,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 // The entry order here fixes the order shown in the dropdown, and each key is the
                 // integer value of a HoleTypes member.
-                get => new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.Normal), ISStrings.DROPDOWN_SER_0000003C), new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.ObloneX), ISStrings.DROPDOWN_SER_0000003D), new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.ObloneY), ISStrings.DROPDOWN_SER_0000003E), new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.Slotted), ISStrings.DROPDOWN_SER_0000003F) };
+                get => new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.Standard), ISStrings.DROPDOWN_SER_0000003C), new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.Oversize), ISStrings.DROPDOWN_SER_0000003D), new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.ShortSlot), ISStrings.DROPDOWN_SER_0000003E), new General.Core.DisplayedKeyValuePair<int>(((int)HoleTypes.Slotted), ISStrings.DROPDOWN_SER_0000003F) };
             }
 
             [PropertyVisible(147)]
@@ -106,7 +103,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 // The same two entries and labels as the list at 43, kept separate because each
                 // list is bound to its own id.
-                get => new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.Slot1), ISStrings.DROPDOWN_SER_00000040), new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.Slot2), ISStrings.DROPDOWN_SER_00000041) };
+                get => new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.AlongTheBeam), ISStrings.DROPDOWN_SER_00000040), new General.Core.DisplayedKeyValuePair<int>(((int)SlotDirection.PerpendicularToTheBeam), ISStrings.DROPDOWN_SER_00000041) };
             }
 
             [PropertyVisible(148)]

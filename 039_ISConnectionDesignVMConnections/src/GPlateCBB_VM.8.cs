@@ -51,8 +51,8 @@ namespace ISConnectionDesignVM.Connections
                 // other section shape in the database is left out of this list.
                 mArticleFactoryLColCnx_CA_Angle =
                     new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.ANGLE_EQUAL
-                                   || mDatabase.Sections[Item].Shape == SectionShapes.ANGLE_UNEQUAL));
+                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.LEqual
+                                   || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal));
 
                 
                 // This uses the same steel-only filter as the stiffener plate material, but in its

@@ -512,8 +512,8 @@ namespace ISConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Std, ISStrings.DROPDOWN_SER_0000003C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSized, ISStrings.DROPDOWN_SER_0000003D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
                     };
@@ -562,8 +562,8 @@ namespace ISConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Predefined, ISStrings.DROPDOWN_SER_00000056),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Diagonal, ISStrings.DROPDOWN_SER_00000057)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, ISStrings.DROPDOWN_SER_00000056),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, ISStrings.DROPDOWN_SER_00000057)
                     };
                 }
             }

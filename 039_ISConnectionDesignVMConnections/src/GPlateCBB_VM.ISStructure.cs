@@ -31,7 +31,7 @@ namespace ISConnectionDesignVM.Connections
 				mArticleFactoryURBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.AngleEqual || mDatabase.Sections[Item].Shape == SectionShapes.AngleUnequal;
+					return mDatabase.Sections[Item].Shape == SectionShapes.LEqual || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal;
 				});
 				// This repeats the steel-only filter used for the shear-plate material, so the
 				// clip-angle material list offers the same set.

@@ -500,10 +500,10 @@ namespace ISConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]{
-					new DisplayedKeyValuePair<int>((int)HoleTypes.STD, ISStrings.DROPDOWN_SER_0000003C),
-					new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, ISStrings.DROPDOWN_SER_0000003D),
-					new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, ISStrings.DROPDOWN_SER_0000003E),
-					new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, ISStrings.DROPDOWN_SER_0000003F),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+					new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F),
 					};
                 }
             }
@@ -543,8 +543,8 @@ namespace ISConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]{
-					new DisplayedKeyValuePair<int>((int)SlotDirection.SHORT, ISStrings.DROPDOWN_SER_00000057),
-					new DisplayedKeyValuePair<int>((int)SlotDirection.LONG, ISStrings.DROPDOWN_SER_00000056),
+					new DisplayedKeyValuePair<int>((int)SlotDirection.Short, ISStrings.DROPDOWN_SER_00000057),
+					new DisplayedKeyValuePair<int>((int)SlotDirection.Long, ISStrings.DROPDOWN_SER_00000056),
 					};
                 }
             }

@@ -334,7 +334,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBeams || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
+                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
                 // Only steel grades are offered for the column; the same filter is repeated for
                 // each beam.
                 mArticleFactoryColumn_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -469,7 +469,7 @@ namespace ISConnectionDesignVM.Connections
                     // Each key is the enum value cast to int, matching what the ColumnOrientation
                     // getter returns, so the drop-down can select the current entry. A new array
                     // is built on every read.
-                    DisplayedKeyValuePair<int>[] aKVPArr = new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)SupportOrientation.X_Axis, ISStrings.DROPDOWN_SER_00000056), new DisplayedKeyValuePair<int>((int)SupportOrientation.Y_Axis, ISStrings.DROPDOWN_SER_00000057)};
+                    DisplayedKeyValuePair<int>[] aKVPArr = new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)SupportOrientation.Vertical, ISStrings.DROPDOWN_SER_00000056), new DisplayedKeyValuePair<int>((int)SupportOrientation.Horizontal, ISStrings.DROPDOWN_SER_00000057)};
                     return aKVPArr;
                 }
             }
@@ -545,7 +545,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                mArticleFactoryRightBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBeams);
+                mArticleFactoryRightBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.I);
                 mArticleFactoryRightBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
@@ -689,7 +689,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                mArticleFactoryLeftBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBeams);
+                mArticleFactoryLeftBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.I);
                 mArticleFactoryLeftBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 

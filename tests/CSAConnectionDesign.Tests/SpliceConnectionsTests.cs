@@ -1,4 +1,6 @@
 using System;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using CSAConnectionDesign.Connections;
@@ -13,6 +15,20 @@ namespace CSAConnectionDesign.Tests
     /// </summary>
     public class SpliceConnectionsTests
     {
+        public SpliceConnectionsTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "CSAConnectionDesign.Tests");
+        }
+
         static ConnectionDatabase NewDatabase()
         {
             var database = new ConnectionDatabase();

@@ -29,10 +29,11 @@ namespace ISConnectionDesign.Tests
         {
             public readonly List<string> Lines = new List<string>();
             public readonly Dictionary<string, ICapacity> Capacities = new Dictionary<string, ICapacity>();
+            public readonly List<IDoubleCheck> Checks = new List<IDoubleCheck>();
             public void Begin(EParagraphType Paragraph, string Name) { Lines.Add(Name); }
             public void End() { }
             public void Capacity(ICapacity Capacity) { Capacities[Capacity.FullName] = Capacity; Lines.Add(Capacity.FullName); }
-            public void DoubleCheck(IDoubleCheck DoubleCheck) { Lines.Add(DoubleCheck.ToString()); }
+            public void DoubleCheck(IDoubleCheck DoubleCheck) { Checks.Add(DoubleCheck); Lines.Add(DoubleCheck.ToString()); }
             public void IntegerCheck(IIntegerCheck IntegerCheck) { Lines.Add(IntegerCheck.ToString()); }
             public void IntermediateResult(IIntermediateResult IntermediateResult) { Lines.Add(IntermediateResult.ToString()); }
             public void DataTable(string Name, IDataTable Data) { Lines.Add(Name); }
@@ -128,6 +129,78 @@ namespace ISConnectionDesign.Tests
 
             Assert.NotEqual(StatusType.NotDesigned, results.Status);
             Assert.Equal(report.Capacities.Values.Max(c => c.Ratio), results.CriticalRatio, 9);
+        }
+
+        /// <summary>
+        /// A beam-to-column joint built by 048's factory: an IPE300 beam 6 m long on a W14X90 column,
+        /// S355, with one design load of the given shear.
+        /// </summary>
+        static T BeamToColumn<T>(ISteelFrameConnectionElements Elements, IISConnectionDesign Component, bool OnFlange, double Shear) where T : class, IModelJoint
+        {
+            IModelJointDesignLoadsInformation loadsData = Elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "Load 0", DesignLoadType.Design);
+            IModelJoint joint;
+            IBeam beam;
+            IColumn column;
+            if (OnFlange)
+            {
+                IModelJointBeamColumnFlange bcf = Elements.ModelJointFactory.CreateModelJointBeamColumnFlange(1, loadsData, false);
+                joint = bcf; beam = bcf.Beam; column = bcf.Column;
+                bcf.IsFixed = true;
+            }
+            else
+            {
+                IModelJointBeamColumnWeb bcw = Elements.ModelJointFactory.CreateModelJointBeamColumnWeb(1, loadsData, false);
+                joint = bcw; beam = bcw.Beam; column = bcw.Column;
+                bcw.IsFixed = true;
+            }
+            beam.Section = "IPE300";
+            beam.Material = "S355";
+            beam.Length = 6000;
+            beam.Forces.Vt[0] = Shear;
+            column.Section = "W14X90";
+            column.Material = "S355";
+            joint.DesignParameters = Component.ModelJointFactory.CreateModelJointDesignSupportBeamIS();
+            return (T)joint;
+        }
+
+        [Theory]
+        // W14X90: flange width 368.3 mm; clear web depth d - 2k = 355.6 - 2 x 33.27 = 289.06 mm.
+        [InlineData("Bentley.IS.SeatingAngleBCF", true, 368.3)]
+        [InlineData("Bentley.IS.SeatingAngleBCW", false, 289.06)]
+        public void SeatingAngleIsNoLongerThanTheColumnFaceItSitsOn(string ClassName, bool OnFlange, double Width)
+        {
+            ISteelFrameConnectionElements elements;
+            IISConnectionDesign component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            Guid id = connections.New(ClassName);
+
+            Assert.Null(connections.AssignModelJoint(id, BeamToColumn<IModelJoint>(elements, component, OnFlange, 100000)));
+            Assert.NotEqual(StatusType.NotDesigned, connections.Design(id).Status);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // The default seat, 203.2 mm long, against the width the support offers.
+            IDoubleCheck length = report.Checks.Single(c => c.HasMaxValue && Math.Abs(c.Value - 203.2) < 1e-9);
+            Assert.Equal(Width, length.MaxValue, 6);
+            Assert.True(length.Passes);
+        }
+
+        [Fact]
+        public void CleatAnglesOnAColumnWebTakeAnIBeamButNoChannel()
+        {
+            ISteelFrameConnectionElements elements;
+            IISConnectionDesign component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.IS.CleatAngleBCW");
+            var joint = BeamToColumn<IModelJointBeamColumnWeb>(elements, component, false, 90000);
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            Assert.True(connections.Errors(id) == null || connections.Errors(id).Count == 0);
+
+            joint.Beam.Section = "C8X11.5";
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            Assert.True(connections.Errors(id).Count > 0);
         }
     }
 }

@@ -364,5 +364,29 @@ namespace ISConnectionDesign.Tests
                 ReferencesStorage.Enabled = false;
             }
         }
+
+        [Fact]
+        public void WebShearBucklingStressAndUnstiffenedYieldingLengthsAreLogged()
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                // Cl. 8.4.2.2(a), f_yw = 250: lambda_w <= 0.8 gives 250/sqrt(3) = 144.3376; at 1.0,
+                // (1 - 0.8*(1.0 - 0.8)) * 144.3376 = 0.84 * 144.3376 = 121.2436.
+                Assert.Equal(144.3376, EqWebBucklingShearStressCase1.Calc(250), 4);
+                Assert.Equal(121.2436, EqWebBucklingShearStressCase2.Calc(1.0, 250), 4);
+                // Effective lengths of an unstiffened row, e + 2 m_x + 0.625 e_x = 50 + 80 + 37.5 = 167.5,
+                // and in a group, twice (0.5 w + 2 m_x + 0.625 e_x) = 2 * (25 + 80 + 37.5) = 285.
+                Assert.Equal(167.5, EqUnstiffenedCornerYielding.Calc(50, 40, 60), 9);
+                Assert.Equal(285.0, EqUnstiffenedGroupYielding.Calc(2, 50, 40, 60), 9);
+                Assert.Equal(4, ReferencesStorage.DesignLog.Equations.Length);
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
     }
 }

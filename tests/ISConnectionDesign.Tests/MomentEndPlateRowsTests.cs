@@ -11,6 +11,7 @@ using ConnectionDesignHost;
 using ISConnectionDesign.Builders;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.IS800_07.DesignCode;
+using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design.BoltedEndPlate;
 using Xunit;
 
@@ -99,6 +100,20 @@ namespace ISConnectionDesign.Tests
             double? tdb = code.BoltTensionResistance(BoltGrade.CLASS_8_8, Math.PI * 20 * 20 / 4);
 
             Assert.Equal(141145.5, tdb.Value, 1);
+        }
+
+        [Fact]
+        public void ColumnOfTheMomentEndPlateReadsTheSameFlangesInTheSteelElementsRows()
+        {
+            var database = (IConnectionDatabase)mCdf.Database;
+            var column = new IS800_07.Design.MomentEndPlate.Infos.ColumnDesignInfo(database.Sections["W14X90"], database.Materials["S355"],
+                HoleTypes.Standard, SlotDirection.Horizontal, BuiltUpIFlangePosition.None, ConnectorPosition.Right);
+            SteelFrameConnectionElements.Design.BoltedEndPlate.ColumnDesignInfo rows = column;
+
+            // W14X90: flanges 368.3 x 18.03 mm, read alike on both sides of the conversion.
+            Assert.Equal(368.3, rows.bfTop, 6);
+            Assert.Equal(column.bfTop, rows.bfTop, 9);
+            Assert.Equal(column.tfTop, rows.tfTop, 9);
         }
     }
 }

@@ -154,7 +154,8 @@ namespace ConnectionDesignFramework.Database
         Concrete,
         Metal,
         FE_BS_M_S,
-        Any
+        Any,
+        NotDefined
     }
 
     /// <summary>
@@ -553,7 +554,28 @@ namespace ConnectionDesignFramework.Database
         UProfile,
         Null,
         WShapeCSA,
-        WShapeASTM
+        WShapeASTM,
+        TopHat,
+        TopHat_NoBackBend,
+        HSU,
+        Tupe,
+        DoubleTupe,
+        SHC,
+        SLC,
+        AngleLip,
+        ACUTE_ANGLE,
+        RIGHT_ANGLE,
+        EATangents,
+        BuildUp_D,
+        IWideFlange,
+        _2C,
+        L_L,
+        ISMC,
+        CustomRound,
+        CustomIsectionWithChannel,
+        CustomAngle,
+        RectangleShape,
+        CircleShape
     }
 
     [ComVisible(true)]

@@ -140,7 +140,7 @@ namespace CSAConnectionDesign.Builders
         {
             // The cleat is always placed on the support web here, whatever the support section
             // type.
-            var supportInfo = new SupportIDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportFlangePosition, ConnectorPosition.Web);
+            var supportInfo = new SupportIDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportFlangePosition, ConnectorPosition.Vertical);
             return new SupportDesignInfo(supportInfo, m_joint.SupportSection, m_joint.SupportElementType, m_joint.SupportHoleType, m_joint.SupportVertSlot, m_joint.SupportLeV);
         }
 

@@ -890,7 +890,7 @@ namespace CSAConnectionDesign.Builders
 					CSALoadConversor.ConvertLoadsMitredKnee(cursor, loads, joint.GetBeamTopFlangeAngleInDegrees());
 
 			// Info regarding properties of bolted end plate
-			var boltedEndPlateInfo = new BoltedEndPlateInfo(joint.BeamType, new SteelFrameConnectionElements.Design.SectionIInfo(joint.BeamSection, SteelFrameConnectionElements.BuiltUpIFlangePosition.Middle), joint.HaunchSection, joint.BeamInitialDepth, joint.HaunchInitialDepth, joint.BeamMaterial, new SteelFrameConnectionElements.Design.SectionIInfo(joint.ColumnSection, SteelFrameConnectionElements.BuiltUpIFlangePosition.Middle), joint.ColumnMaterial, joint.EndPlateMaterial, joint.EndPlateHoleType, joint.EndPlateVertSlot, joint.EndPlateSpaH, joint.EndPlateLeH, joint.EndPlateLeV,
+			var boltedEndPlateInfo = new BoltedEndPlateInfo(joint.BeamType, new SteelFrameConnectionElements.Design.SectionIInfo(joint.BeamSection, SteelFrameConnectionElements.BuiltUpIFlangePosition.None), joint.HaunchSection, joint.BeamInitialDepth, joint.HaunchInitialDepth, joint.BeamMaterial, new SteelFrameConnectionElements.Design.SectionIInfo(joint.ColumnSection, SteelFrameConnectionElements.BuiltUpIFlangePosition.None), joint.ColumnMaterial, joint.EndPlateMaterial, joint.EndPlateHoleType, joint.EndPlateVertSlot, joint.EndPlateSpaH, joint.EndPlateLeH, joint.EndPlateLeV,
 				// Top Flange
 				new FlangeInfo (designParameters.SeismicProvisions, joint.GetBeamTopFlangeAngleInDegrees(), joint.OuterTopBoltBeamFlangeDistance, joint.InnerTopBoltBeamFlangeDistance, joint.TopBoltSpaV, joint.FlangeWeldType, joint.FlangeWeld, 2)
 					{BoltConfiguration = joint.TopBoltConfiguration, BoltConfigurationSeismic = joint.TopBoltConfigurationSeismic, WeldSize = joint.FlangeWeldSize},
@@ -949,7 +949,7 @@ namespace CSAConnectionDesign.Builders
 			// A beam splice has no support column. An empty section and a null support material
 			// stand in for it, and there is no column end.
 			var boltedEndPlateInfo = new BoltedEndPlateInfo(joint.BeamType,
-															new SteelFrameConnectionElements.Design.SectionIInfo(joint.BeamSection, SteelFrameConnectionElements.BuiltUpIFlangePosition.Middle),
+															new SteelFrameConnectionElements.Design.SectionIInfo(joint.BeamSection, SteelFrameConnectionElements.BuiltUpIFlangePosition.None),
 															joint.HaunchSection,
 															joint.BeamInitialDepth,
 															joint.HaunchInitialDepth,

@@ -98,7 +98,7 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private SupportDesignInfo CreateSupportDesignInfo()
         {
-            var supportI = new SupportIDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportFlangePosition, ConnectorPosition.Web);
+            var supportI = new SupportIDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportFlangePosition, ConnectorPosition.Vertical);
             return new SupportDesignInfo(supportI, m_joint.SupportSection, m_joint.SupportHoleType, m_joint.SupportVertSlot, 0.0, m_joint.SupportLeH);
         }
 

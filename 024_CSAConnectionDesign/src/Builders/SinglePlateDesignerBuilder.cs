@@ -91,7 +91,7 @@ namespace CSAConnectionDesign.Builders
                 m_joint.SupportSection,
                 m_joint.SupportMaterial,
                 m_joint.SupportFlangePosition,
-                ConnectorPosition.WebSide
+                ConnectorPosition.Vertical
                 );
 
 
@@ -286,6 +286,7 @@ namespace CSAConnectionDesign.Builders
                     // give 100 - 5 = 95, so a DistanceBoltLineWeldLine of 60 returns 155.
                     return m_joint.SupportSection.bfTop / 2d - m_joint.SupportSection.tw / 2d + m_joint.DistanceBoltLineWeldLine;
                 case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
+                case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
                     return m_joint.DistanceBoltLineWeldLine;
                 default:
                     // Only girder web, girder flange and column flange supports are handled. Any

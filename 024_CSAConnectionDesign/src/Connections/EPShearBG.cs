@@ -175,14 +175,14 @@ namespace CSAConnectionDesign.Connections
 
                     // The beam section must match one of the listed shapes, otherwise the code is
                     // 48.
-                    if (!MatchesShape(BeamSection, SectionShapes.FlatBar, SectionShapes.Special))
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Special))
                         return 48;
 
                     // The inner if has no braces, so code 49 is returned only when all of these
                     // hold: the skew is non-zero beyond tolerance, the beam is not of plate shape,
                     // and the skew's magnitude is below 1. For example, a skew of 0.5 on a
                     // non-plate beam is rejected, while 0 and 1.5 pass this check.
-                    if (Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.FlatBar) == false)
+                    if (Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) == false)
                         if (Math.Abs(SkewAngle) < 1)
                             return 49;
                     break;
@@ -204,7 +204,7 @@ namespace CSAConnectionDesign.Connections
                         return 6;
                     break;
                 case 13:
-                    if (!MatchesShape(BeamSection, SectionShapes.FlatBar))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
 
                     break;
@@ -237,7 +237,7 @@ namespace CSAConnectionDesign.Connections
                         return 1;
 
                     // The support must match the plate shape. Otherwise the code is 12.
-                    if (!MatchesShape(SupportSection, SectionShapes.FlatBar))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 12;
 
                     break;
@@ -253,7 +253,7 @@ namespace CSAConnectionDesign.Connections
 
                     break;
                 case 21:
-                    if (!MatchesShape(SupportSection, SectionShapes.FlatBar))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 2;
 
                     break;
@@ -409,7 +409,7 @@ namespace CSAConnectionDesign.Connections
             switch (ID)
             {
                 case 6: return this.ConsiderSlipResistanceAtBeam;
-                case 9: return this.MatchesShape(this.BeamSection, SectionShapes.FlatBar);
+                case 9: return this.MatchesShape(this.BeamSection, SectionShapes.I);
                 // The distance to the top of the girder only applies when the members are aligned
                 // left to left.
                 case 12: return this.centered == GirderBeamAlignment.LeftToLeft;

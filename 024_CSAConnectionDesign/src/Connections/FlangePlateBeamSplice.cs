@@ -111,7 +111,7 @@ namespace CSAConnectionDesign.Connections
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.Middle;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Rotation = SectionRotationAngle.Angle_0;
             WeldedAtOneSide = false;
             IncludeInnerPlate = false;

@@ -115,10 +115,10 @@ namespace CSAConnectionDesign.Connections
             Setback = Quantity.ParsePersistenceString("10 mm");
             TopColumnSection = mDatabase.Sections.DefaultI.Name;
             TopColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            TopColumnFlangePosition = BuiltUpIFlangePosition.Middle;
+            TopColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
             BotColumnSection = mDatabase.Sections.DefaultI.Name;
             BotColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BottomColumnFlangePosition = BuiltUpIFlangePosition.Middle;
+            BottomColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
             WeldedAtOneSide = false;
             IncludeInnerPlate = false;
             FlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;

@@ -157,11 +157,11 @@ namespace CSAConnectionDesign.Connections
             Setback = Quantity.ParsePersistenceString("10 mm");
             LMemberSection = mDatabase.Sections.DefaultI.Name;
             LMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            LeftBeamFlangePosition = BuiltUpIFlangePosition.Middle;
+            LeftBeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             LeftBeamRotation = SectionRotationAngle.Angle_0;
             RMemberSection = mDatabase.Sections.DefaultI.Name;
             RMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            RightBeamFlangePosition = BuiltUpIFlangePosition.Middle;
+            RightBeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             RightBeamRotation = SectionRotationAngle.Angle_0;
             PlateTp = Quantity.ParsePersistenceString("10 mm");
             LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;

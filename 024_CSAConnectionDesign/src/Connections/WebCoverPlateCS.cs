@@ -124,10 +124,10 @@ namespace CSAConnectionDesign.Connections
             Setback = Quantity.ParsePersistenceString("10 mm");
             TopColumnSection = mDatabase.Sections.DefaultI.Name;
             TopColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            TopColumnFlangePosition = BuiltUpIFlangePosition.Middle;
+            TopColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
             BotColumnSection = mDatabase.Sections.DefaultI.Name;
             BotColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BottomColumnFlangePosition = BuiltUpIFlangePosition.Middle;
+            BottomColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
             LPlateTp = Quantity.ParsePersistenceString("10 mm");
             LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             SymmetricalConnection = true;

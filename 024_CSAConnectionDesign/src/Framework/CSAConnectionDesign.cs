@@ -1,9 +1,11 @@
+using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using CSAConnectionDesign.Builders;
 using CSAConnectionDesign.Connections;
+using CSAConnectionDesign.LanguageStrings;
 
 namespace CSAConnectionDesign.Framework
 {
@@ -24,6 +26,7 @@ namespace CSAConnectionDesign.Framework
 
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
+            Registry.RegisterTextProvider(typeof(TextProvider));
             var builder = new CSAS16_14_Builder();
             Registry.RegisterConnection<SinglePlateBCF, LoadsV2AxCAxCM3, SinglePlateJoint, DesignParametersCSA>(builder.DesignSinglePlateBCF);
             Registry.RegisterConnection<SinglePlateBCW, LoadsV2AxCAxCM2, SinglePlateJoint, DesignParametersCSA>(builder.DesignSinglePlateBCW);
@@ -62,7 +65,8 @@ namespace CSAConnectionDesign.Framework
 
         /// <summary>
         /// One entry per conversor of ModelJointForcesConversorCSA: the model joint it reads, the
-        /// design data it takes and the load table it fills.
+        /// design data it takes and the load table it fills. The flange plate splices take either design
+        /// data, so their conversors stand for both.
         /// </summary>
         private void RegisterLoadConversors(IConnectionDesignComponentRegisterer Registry)
         {
@@ -86,17 +90,19 @@ namespace CSAConnectionDesign.Framework
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamCSA, LoadsPVM_BS>(ModelJointForcesConversorCSA.PVM_BS);
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamCSA, LoadsV2>(ModelJointForcesConversorCSA.V2);
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignCSA, LoadsM3Ax>(ModelJointForcesConversorCSA.M3Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamCSA, LoadsM3Ax>(ModelJointForcesConversorCSA.M3Ax);
 
             Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamCSA, LoadsCAx>(ModelJointForcesConversorCSA.CAx);
             Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamCSA, LoadsCV2>(ModelJointForcesConversorCSA.CV2);
             Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignCSA, LoadsCM3Ax>(ModelJointForcesConversorCSA.CM3M2Ax);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamCSA, LoadsCM3Ax>(ModelJointForcesConversorCSA.CM3M2Ax);
 
             Registry.RegisterModelJointDataConversor<ModelJointColumnBase, ModelJointDesignCSA, LoadsAxV2V3M2M3>(ModelJointForcesConversorCSA.AxV2V3M2M3);
             Registry.RegisterModelJointDataConversor<ModelJointColumnBeamBrace, ModelJointDesignCSA, LoadsCBB>(ModelJointForcesConversorCSA.CBB);
             Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignCSA, BoltGroupLoad>(ModelJointForcesConversorCSA.BoltGroup);
             Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignCSA, WeldGroupLoad>(ModelJointForcesConversorCSA.WeldGroup);
             Registry.RegisterModelJointDataConversor<ModelJointChordBranches, ModelJointDesignCSA, LoadsTGB>(ModelJointForcesConversorCSA.TGB);
-            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignCSA, LoadsCM3CV2CAx>(ModelJointForcesConversorCSA.CM3CV2CAx);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignSupportBeamCSA, LoadsCM3CV2CAx>(ModelJointForcesConversorCSA.CM3CV2CAx);
         }
 
         /// <summary>
@@ -112,6 +118,32 @@ namespace CSAConnectionDesign.Framework
                 }
                 return mModelJointFactory;
             }
+        }
+
+        /// <summary>
+        /// Maps the framework's integer location, warning and error codes to text through the
+        /// language string tables (locations from the steel frame element tables). The part holds no
+        /// capacity names table: a capacity is named by its number.
+        /// </summary>
+        private class TextProvider : ITextProvider
+        {
+            string ITextProvider.CapacityName(int Capacity)
+            { return Capacity.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.Location(int Location)
+            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
+
+            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
+            { return General.Core.DataType.Double; }
+
+            string ITextProvider.CapacityDescription(int Capacity)
+            { return string.Empty; }
+
+            string ITextProvider.WarningMessage(int Warning)
+            { return ConnectionWarnings.Message(Warning); }
+
+            string ITextProvider.ErrorMessage(int Error)
+            { return ConnectionErrors.Message(Error); }
         }
     }
 }

@@ -100,7 +100,7 @@ namespace ISConnectionDesign.Builders
         {
             MomentEndPlateInfo plate = new MomentEndPlateInfo(m_joint.Material, m_joint.SupportSpaH, m_joint.PlateWidth, m_joint.PlateThickness, m_joint.BoltsSupport, m_joint.BoltColumns, m_joint.PlateHoleType, m_joint.PlateVertSlot, m_joint.PlateLeV, m_joint.FlushExtensionDistance, m_joint.BottomFlushExtensionDistance, m_joint.BeamTopFlangeWeldType, m_joint.BeamBottomFlangeWeldType, m_joint.BeamTopFlangeWeldSize, m_joint.BeamBottomFlangeWeldSize, m_joint.BeamWebWeldSize, m_joint.BeamWebWeld.Fexx, m_joint.BeamTopFlangeWeld.Fexx, m_joint.BeamBottomFlangeWeld.Fexx, new BoltsRowsInfo(GetOuterTopBoltNRow(), m_joint.OuterTopBoltBeamFlangeDistance, 0), new BoltsRowsInfo(m_joint.InnerTopBoltRow, m_joint.InnerTopBoltBeamFlangeDistance, m_joint.InnerTopBoltSpaV),
                 new BoltsRowsInfo(GetOuterBottomBoltNRow(), m_joint.OuterBottomBeamFlangeDistance, 0), new BoltsRowsInfo(m_joint.InnerBottomBoltRow, m_joint.InnerBottomBoltBeamFlangeDistance, m_joint.InnerBottomBoltSpaV), m_joint.BEPlateType, WebDoublerLocation.None, TransverseStiffenerLocation.None);
-            if (m_joint.BeamType == MemberSectionType.Haunched || (m_joint.BeamType == MemberSectionType.BUILT_UP && m_joint.IncludeMiniHaunch))
+            if (m_joint.BeamType == MemberSectionType.Haunched || (m_joint.BeamType == MemberSectionType.Prismatic && m_joint.IncludeMiniHaunch))
                 plate.AssignHaunchInfo(CreateHaunchInfo(), CreateInnerHaunchBoltsRowsInfo(), CreateOuterHaunchBoltsRowsInfo());
             return plate;
         }

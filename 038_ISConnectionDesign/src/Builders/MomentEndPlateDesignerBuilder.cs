@@ -26,12 +26,12 @@ namespace ISConnectionDesign.Builders
         private readonly SteelFrameConnectionOptimizer m_optimizer;
         private readonly DesignParametersIS m_designParameters;
         /// <summary>
-        /// A tapered beam uses the full haunch. Otherwise the mini haunch is used, with the final
+        /// A haunched beam uses the full haunch. Otherwise the mini haunch is used, with the final
         /// depth fixed at 0.
         /// </summary>
         private HaunchInfo CreateHaunchInfo()
         {
-            if (m_joint.BeamType == MemberSectionType.Tapered)
+            if (m_joint.BeamType == MemberSectionType.Haunched)
             {
                 return new HaunchInfo(m_joint.HaunchSection,m_joint.BeamMaterial, m_joint.HaunchInitialDepth,m_joint.HaunchFinalDepth, 
                     m_joint.HaunchLength, m_joint.SlopeAngle);
@@ -53,9 +53,9 @@ namespace ISConnectionDesign.Builders
                     new BoltsRowsInfo(m_joint.OuterTopBoltNRow, m_joint.OuterTopBoltBeamFlangeDistance, m_joint.OuterTopBoltSpaV), new BoltsRowsInfo(m_joint.InnerTopBoltRow, m_joint.InnerTopBoltBeamFlangeDistance, m_joint.InnerTopBoltSpaV),
                     new BoltsRowsInfo(m_joint.OuterBottomBoltNRow, m_joint.OuterBottomBeamFlangeDistance, m_joint.OuterBottomBoltSpaV), new BoltsRowsInfo(m_joint.InnerBottomBoltRow ,m_joint.InnerBottomBoltBeamFlangeDistance, m_joint.InnerBottomBoltSpaV),
                     m_joint.BEPlateType, m_joint.DoublerLocation, m_joint.TransverseStiffenersLocation);
-            // Haunch bolt rows are added only for a tapered beam, or for a standard beam with the
+            // Haunch bolt rows are added only for a haunched beam, or for a prismatic beam with the
             // mini haunch switched on. Any other beam type never gets haunch data.
-            if (m_joint.BeamType == MemberSectionType.Tapered || (m_joint.BeamType == MemberSectionType.Standard && m_joint.IncludeMiniHaunch))
+            if (m_joint.BeamType == MemberSectionType.Haunched || (m_joint.BeamType == MemberSectionType.Prismatic && m_joint.IncludeMiniHaunch))
             {
                 // Inner haunch rows are passed before outer rows here, while the constructor above
                 // takes top and bottom rows in outer, inner order.
@@ -78,7 +78,7 @@ namespace ISConnectionDesign.Builders
             new BeamInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.SlopeAngle, m_joint.BeamFlangePosition);
 
         private ColumnDesignInfo CreateColumnDesignInfo() =>
-            new ColumnDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportHoleType, m_joint.SupportVertSlot, m_joint.ColumnFlangePosition, ConnectorPosition.EndPlate);
+            new ColumnDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportHoleType, m_joint.SupportVertSlot, m_joint.ColumnFlangePosition, ConnectorPosition.Right);
 
         private TransverseStiffenerInfo CreateTransverseStiffenerInfo() =>
             new TransverseStiffenerInfo(m_joint.TransverseStiffenersLocation, m_joint.StiffenersMaterial, m_joint.IsStiffenersFullDepth,

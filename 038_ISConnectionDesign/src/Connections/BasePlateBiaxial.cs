@@ -126,8 +126,8 @@ namespace ISConnectionDesign.Connections
       // This calls base.ResetToDefaults and not the override. ResetToDefaults calls back into this
       // method, so the virtual call would recurse forever.
       base.ResetToDefaults();
-      BasePlateDesignAxis = BasePlateDesignAxisOption.LongitudinalAxis;
-      PressureDistribution = BasePlatePressureDistributionTypes.Exact;
+      BasePlateDesignAxis = BasePlateDesignAxisOption.Major;
+      PressureDistribution = BasePlatePressureDistributionTypes.Linear;
       ConsiderStrainCompatibility = false;
       BearingStressCalculationMethod = BearingStressCalcMethod.AllBearingSurface;
       OptimizePlateThickness = true;
@@ -556,9 +556,9 @@ namespace ISConnectionDesign.Connections
           // The column offset along an axis is only editable when that axis is designed. The same
           // test sets ConsiderColumnLongitudinalOffset and ConsiderColumnTransversalOffset in
           // AssingData.
-          return BasePlateDesignAxis == BasePlateDesignAxisOption.LongitudinalAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+          return BasePlateDesignAxis == BasePlateDesignAxisOption.Major || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
         case 23:
-          return BasePlateDesignAxis == BasePlateDesignAxisOption.TransversalAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+          return BasePlateDesignAxis == BasePlateDesignAxisOption.Minor || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
         case 24:
           // Stiffener type and channel section are hidden for round HSS columns. The channel
           // section also requires the WithChannels type.
@@ -968,8 +968,8 @@ namespace ISConnectionDesign.Connections
       jnt.AnchorShearReinforcementBarsNumberMinorAxis = AnchorShearReinforcementBarsNumberMinorAxis;
       // These flags are derived from the design axis, not stored. Both are true when the axis is
       // Both.
-      jnt.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.LongitudinalAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
-      jnt.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.TransversalAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+      jnt.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Major || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+      jnt.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Minor || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
       // UpdateData runs last so the joint recomputes from a complete set of inputs.
       jnt.UpdateData();
     }

@@ -101,7 +101,7 @@ using ConnectionDesignFramework.Registry;
 			this.CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
 			// With the default Along position, DistTopEdge is inactive even though it has a
 			// default of 80 mm.
-			this.PosC = ConnectionPosition.Along;
+			this.PosC = ConnectionPosition.CenterLocated;
 			this.DistTopEdge = Quantity.ParsePersistenceString("80 mm");
 			this.BeamPlateBoltsBolted = ConnectionTypes.Bolted;
 			this.BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -553,10 +553,10 @@ using ConnectionDesignFramework.Registry;
 					return this.MatchesShape(this.SupportSection, SectionShapes.I) && !this.IsBuiltUpSectionSymmetric(this.SupportSection);
 				case 27:
 					return false;
-				// DistTopEdge is active only for the Inside position. DistTopEdge_Visible uses the
+				// DistTopEdge is active only for the TopLocated position. DistTopEdge_Visible uses the
 				// opposite condition.
 				case 31: //LABEL_SER_000000E2
-					return this.PosC == ConnectionPosition.Inside;
+					return this.PosC == ConnectionPosition.TopLocated;
 				case 32:
 					return false;
 				case 33: // LABEL_SER_00000093
@@ -825,7 +825,7 @@ using ConnectionDesignFramework.Registry;
 			jnt.AngleSupportVertSlot = this.SupSidePlateBoltVertSlot;
 			// These three values are fixed for this connection type whatever the inputs: an angle
 			// support type, one bolt column on the support side and the long side not on the beam.
-			jnt.SupportPositionType = JointType.SupportTypeAngle;
+			jnt.SupportPositionType = JointType.BeamToColumnFlange;
 			jnt.AngleSupportNcol = 1;
 			jnt.ShortSideOnBeam = false;
 			// This runs last so the joint recomputes from the complete set of values assigned
@@ -1368,7 +1368,7 @@ using ConnectionDesignFramework.Registry;
 		/// </summary>
 		public bool DistTopEdge_Visible()
 		{
-			return PosC != ConnectionPosition.Inside;
+			return PosC != ConnectionPosition.TopLocated;
 		}
 		#endregion
 

@@ -92,7 +92,7 @@ namespace ISConnectionDesign.Connections
             Double = true;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.OnBeamWeb;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("80 mm");
             BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -231,17 +231,17 @@ namespace ISConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    // The beam must be UHotRolled or RHS; any other shape in the database gives
+                    // The beam must be I or H shaped; any other shape in the database gives
                     // code 41 before the angle rule is tested.
-                    if (!this.MatchesShape(BeamSection, SectionShapes.C, SectionShapes.HSS_RECT))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.H_Shape))
                     {
                         return 41;
                     }
-                    // A skew or slope of 1 degree or more is accepted only on a UHotRolled beam.
+                    // A skew or slope of 1 degree or more is accepted only on an I beam.
                     // Below 1 degree, any beam shape allowed by the previous check passes. Both
                     // angles must pass for the case to return null.
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.C)) || Math.Abs(SkewAngle) < 1) ||
-                        !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.C)) || Math.Abs(SlopeAngle) < 1))
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1) ||
+                        !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1))
                     {
                         return 42;
                     }
@@ -294,9 +294,9 @@ namespace ISConnectionDesign.Connections
                     break;
                 case 18:// "Multiple sections combo box (web plate)"
 
-                    // This applies only to a UHotRolled beam. Other shapes give code 2 whatever
+                    // This applies only to an I beam. Other shapes give code 2 whatever
                     // the flange position is.
-                    if (!this.MatchesShape(BeamSection, SectionShapes.C))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.I))
                     {
                         return 2;
                     }
@@ -335,9 +335,9 @@ namespace ISConnectionDesign.Connections
                     {
                         return 1; // Invalid section
                     }
-                    // The support must be UHotRolled or Channel. This is the same pair the two
+                    // The support must be I or rectangular hollow. This is the same pair the two
                     // support-type visibility methods distinguish.
-                    if (!this.MatchesShape(SupportSection, SectionShapes.C, SectionShapes.C))
+                    if (!this.MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
                     {
                         return 7;
                     }
@@ -450,10 +450,10 @@ namespace ISConnectionDesign.Connections
                     }
                     break;
                 case 45://Bolt hole to be in support
-                    // Returns 12 unless the support is UHotRolled, or is a Channel with a welded
-                    // support connection. A bolted Channel support is therefore rejected.
-                    if ((!this.MatchesShape(SupportSection, SectionShapes.C) || SupportPlateBoltsBolted != ConnectionTypes.Welded) &&
-                        (!this.MatchesShape(SupportSection, SectionShapes.C)))
+                    // Returns 12 unless the support is I shaped, or is rectangular hollow with a welded
+                    // support connection. A bolted hollow support is therefore rejected.
+                    if ((!this.MatchesShape(SupportSection, SectionShapes.HSS_RECT) || SupportPlateBoltsBolted != ConnectionTypes.Welded) &&
+                        (!this.MatchesShape(SupportSection, SectionShapes.I)))
                     {
                         return 12;
                     }
@@ -610,18 +610,18 @@ namespace ISConnectionDesign.Connections
                 // These PelriMex always return false here, so they are never editable and are never
                 // taken back from the joint.
                 case 14: return false;
-                // This is tied to a UHotRolled beam, the only shape the HasError angle rule allows
+                // This is tied to an I beam, the only shape the HasError angle rule allows
                 // to carry a slope.
-                case 15: return (this.MatchesShape(BeamSection, SectionShapes.C));
+                case 15: return (this.MatchesShape(BeamSection, SectionShapes.I));
                 case 18: return false;
                 case 19:
-                    // Rotation is offered only for an RHS beam.
-                    return (this.MatchesShape(BeamSection, SectionShapes.HSS_RECT));
+                    // Rotation is offered only for an H shaped beam.
+                    return (this.MatchesShape(BeamSection, SectionShapes.H_Shape));
                 case 27: return false;
                 case 28: return false;
                 // The distance from the top edge applies only when the connection is on the
                 // flange. DistTopEdge_Visible uses the opposite test.
-                case 32: return (PosC == ConnectionPosition.On_the_flange);
+                case 32: return (PosC == ConnectionPosition.TopLocated);
                 case 33: return false;
                 case 34: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 35: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
@@ -801,7 +801,7 @@ namespace ISConnectionDesign.Connections
             // The support side is always sent as bolted with a single column of bolts, and with
             // the short leg not on the beam, whatever the user inputs are. These values must be
             // set before UpdateData.
-            cleatJoint.SupportPositionType = JointType.Bolted;
+            cleatJoint.SupportPositionType = JointType.BeamToColumnWeb;
             cleatJoint.AngleSupportNcol = 1;
             cleatJoint.ShortSideOnBeam = false;
             // UpdateData runs last so the joint recomputes from the complete set of values.
@@ -1212,13 +1212,13 @@ namespace ISConnectionDesign.Connections
         public bool ISCleatAngleBCW_Visible()
         {
             // Both support views need a bolted beam side. They split on the support shape
-            // (UHotRolled or Channel), the same pair HasError allows for the support.
-            return MatchesShape(this.SupportSection, SectionShapes.C) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            // (I or rectangular hollow), the same pair HasError allows for the support.
+            return MatchesShape(this.SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool ISCleatAngleRHSBCW_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.C) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            return MatchesShape(this.SupportSection, SectionShapes.HSS_RECT) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool ENSingleNotchedSup_Visible()
@@ -1252,7 +1252,7 @@ namespace ISConnectionDesign.Connections
         {
             // This is the opposite of IsActive(32): the drawing element shows when the distance
             // input is not in use.
-            return PosC != ConnectionPosition.On_the_flange;
+            return PosC != ConnectionPosition.TopLocated;
         }
 
         #endregion

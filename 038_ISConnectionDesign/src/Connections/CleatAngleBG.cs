@@ -274,25 +274,25 @@ namespace ISConnectionDesign.Connections
             return 1;
           }
 
-          // The beam section must be a TWFL or a TSTUB shape. The existence check above runs
+          // The beam section must be an I or an H shape. The existence check above runs
           // first, so this test only sees a name the database resolves.
-          if (!MatchesShape(BeamSection, SectionShapes.TWFL, SectionShapes.T))
+          if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.H_Shape))
           {
             return 41;
           }
 
-          // Error 42 unless the skew is under 1 in magnitude, or it is non-zero and the beam is a
-          // TWFL shape. A TSTUB beam with a skew of 0.5 passes; the same beam with a skew of 2
-          // fails. A TWFL beam passes either way.
-          if (!((Math.Abs(SkewAngle) > MathExtensions::MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TWFL))
+          // Error 42 unless the skew is under 1 in magnitude, or it is non-zero and the beam is an
+          // I shape. An H beam with a skew of 0.5 passes; the same beam with a skew of 2
+          // fails. An I beam passes either way.
+          if (!((Math.Abs(SkewAngle) > MathExtensions::MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I))
               || Math.Abs(SkewAngle) < 1.0))
           {
             return 42;
           }
 
-          // The slope gets the same rule as the skew above, with the same error 42. A non-TWFL
+          // The slope gets the same rule as the skew above, with the same error 42. A non-I
           // beam must keep the slope magnitude under 1.
-          if (!((Math.Abs(SlopeAngle) > MathExtensions::MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TWFL))
+          if (!((Math.Abs(SlopeAngle) > MathExtensions::MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I))
               || Math.Abs(SlopeAngle) < 1.0))
           {
             return 42;
@@ -365,7 +365,7 @@ namespace ISConnectionDesign.Connections
           break;
         case 20:
 
-          if (!MatchesShape(BeamSection, SectionShapes.TWFL))
+          if (!MatchesShape(BeamSection, SectionShapes.I))
           {
             return 2;
           }
@@ -415,7 +415,7 @@ namespace ISConnectionDesign.Connections
             return 1;
           }
 
-          if (!MatchesShape(SupportSection, SectionShapes.TWFL))
+          if (!MatchesShape(SupportSection, SectionShapes.I))
           {
             return 8;
           }
@@ -441,7 +441,7 @@ namespace ISConnectionDesign.Connections
           break;
         case 28:
 
-          if (!MatchesShape(BeamSection, SectionShapes.TWFL))
+          if (!MatchesShape(BeamSection, SectionShapes.I))
           {
             return 2;
           }
@@ -561,12 +561,12 @@ namespace ISConnectionDesign.Connections
           break;
         case 46:
 
-          // Error 12 is raised only when the support is not a TWFL shape. A TWF support with a
-          // welded support side is let through by the outer test before the TWFL check is reached.
-          if (!MatchesShape(SupportSection, SectionShapes.TWF)
+          // Error 12 is raised only when the support is not an I shape. A plate support with a
+          // welded support side is let through by the outer test before the I check is reached.
+          if (!MatchesShape(SupportSection, SectionShapes.BPlate)
               || SupportPlateBoltsBolted != ConnectionTypes.Welded)
           {
-            if (!MatchesShape(SupportSection, SectionShapes.TWFL))
+            if (!MatchesShape(SupportSection, SectionShapes.I))
             {
               return 12;
             }
@@ -741,18 +741,18 @@ namespace ISConnectionDesign.Connections
         case 16:
           return false;
         case 17:
-          return MatchesShape(BeamSection, SectionShapes.TWFL);
+          return MatchesShape(BeamSection, SectionShapes.I);
         case 20:
           return false;
         case 21:
-          return MatchesShape(BeamSection, SectionShapes.T);
+          return MatchesShape(BeamSection, SectionShapes.H_Shape);
         case 28:
           return false;
         case 29:
           return false;
         case 33:
-          // The distance from the top edge applies only when the connection position is Outstand.
-          return PosC == ConnectionPosition.Outstand;
+          // The distance from the top edge applies only when the connection position is TopLocated.
+          return PosC == ConnectionPosition.TopLocated;
         case 34:
           return false;
         case 35:
@@ -1166,7 +1166,7 @@ namespace ISConnectionDesign.Connections
       joint.AngleSupportVertSlot = SupSidePlateBoltVertSlot;
       // These joint values are fixed for this connection rather than user inputs: the support is a
       // beam, the support-side angle has one bolt column, and the short side is not on the beam.
-      joint.SupportPositionType = JointType.Beam;
+      joint.SupportPositionType = JointType.BeamToGirder;
       joint.AngleSupportNcol = 1;
       joint.ShortSideOnBeam = false;
       // UpdateData runs last, after every joint field is set, so the joint recalculates from a
@@ -1769,8 +1769,8 @@ namespace ISConnectionDesign.Connections
     /// <returns>True or False</returns>
     public bool ISCleatAngleBG_Visible()
     {
-      // This view needs a TWFL support and a bolted beam side.
-      return MatchesShape(SupportSection, SectionShapes.TWFL) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+      // This view needs an I support and a bolted beam side.
+      return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
     }
 
     /// <summary>
@@ -1822,8 +1822,8 @@ namespace ISConnectionDesign.Connections
     /// <returns>True or False</returns>
     public bool DistTopEdge_Visible()
     {
-      // Visible for every position except Outstand.
-      return PosC != ConnectionPosition.Outstand;
+      // Visible for every position except TopLocated.
+      return PosC != ConnectionPosition.TopLocated;
     }
 
     /// <inheritdoc />

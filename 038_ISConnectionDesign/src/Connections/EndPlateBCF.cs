@@ -81,7 +81,7 @@ namespace ISConnectionDesign.Connections
             this.tp = Quantity.ParsePersistenceString("6 mm");
             this.EndPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
             this.FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-            this.PosC = ConnectionPosition.Outer;
+            this.PosC = ConnectionPosition.CenterLocated;
             this.DistTopEdge = Quantity.ParsePersistenceString("70 mm");
             this.EndPlateWeldsWeld = this.mDatabase.Welds.Default.Name;
             this.EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -169,8 +169,8 @@ namespace ISConnectionDesign.Connections
                 case 9:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (this.mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.Unclassified, SectionShapes.I)) return 41;
-                    if ((!(Math.Abs(this.SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.Unclassified)) && !(Math.Abs(SkewAngle) < 1)) || (!(Math.Abs(this.SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.Unclassified)) && !(Math.Abs(SlopeAngle) < 1))) return 42;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 41;
+                    if ((!(Math.Abs(this.SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SkewAngle) < 1)) || (!(Math.Abs(this.SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SlopeAngle) < 1))) return 42;
                     break;
                 case 10:
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -191,7 +191,7 @@ namespace ISConnectionDesign.Connections
                     if (!(Math.Abs(SlopeAngle) < 45.0 + MathEx.ZERO)) return 4;
                     break;
                 case 15:
-                    if (!MatchesShape(BeamSection, SectionShapes.Unclassified)) return 2;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                     break;
                 case 17:
                     // Cope depths and lengths may be zero, which means no cope, but not negative.
@@ -209,8 +209,8 @@ namespace ISConnectionDesign.Connections
                 case 21:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (this.mDatabase.Sections[SupportSection] == null) return 1;
-                    // The support section must be of shape H or Undefined, or error 7 is returned.
-                    if (!MatchesShape(SupportSection, SectionShapes.Unclassified, SectionShapes.H_Shape)) return 7;
+                    // The support section must be I or built-up, or error 7 is returned.
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Builtup)) return 7;
                     break;
                 case 22:
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -218,7 +218,7 @@ namespace ISConnectionDesign.Connections
                     if (!ValidMaterial(SupportPlateMaterial)) return 14;
                     break;
                 case 25:
-                    if (!MatchesShape(BeamSection, SectionShapes.I) || FullDepthEndPlate) if (MatchesShape(BeamSection, SectionShapes.I)) return 44;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT) || FullDepthEndPlate) if (MatchesShape(BeamSection, SectionShapes.HSS_RECT)) return 44;
                     break;
                 case 26:
                     if (!(this.tp.ToDouble() > 0)) return 6;
@@ -342,26 +342,26 @@ namespace ISConnectionDesign.Connections
                 // the support is considered.
                 case 7: return this.ConsiderSlipResistanceAtSupport;
                 case 8: return this.ConsiderSlipResistanceAtSupport;
-                case 12: return MatchesShape(BeamSection, SectionShapes.Unclassified);
-                case 13: return MatchesShape(BeamSection, SectionShapes.Unclassified);
+                case 12: return MatchesShape(BeamSection, SectionShapes.I);
+                case 13: return MatchesShape(BeamSection, SectionShapes.I);
                 // ID 15 is never active. BeamFlangePosition is therefore never compared, read back
                 // from the joint, or offered for editing.
                 case 15: return false;
-                case 16: return MatchesShape(BeamSection, SectionShapes.I);
+                case 16: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // A full-depth end plate hides all four cope inputs.
                 case 17: return !FullDepthEndPlate;
                 case 18: return !FullDepthEndPlate;
                 case 19: return !FullDepthEndPlate;
                 case 20: return !FullDepthEndPlate;
-                // The support flange position is shown only for an Undefined support section that
+                // The support flange position is shown only for an I support section that
                 // is not a symmetric built-up section.
-                case 24: return MatchesShape(SupportSection, SectionShapes.Unclassified) && !IsBuiltUpSectionSymmetric(this.SupportSection);
+                case 24: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(this.SupportSection);
                 // FlushExtensionDistance and InnerTopBoltBeamFlangeDistance apply only to a
                 // full-depth plate. PosC and Lev apply only to a plate that is not full depth.
                 case 28: return this.FullDepthEndPlate;
                 case 29: return !this.FullDepthEndPlate;
                 // DistTopEdge needs both the inner position and a plate that is not full depth.
-                case 30: return this.PosC == ConnectionPosition.Inner && !this.FullDepthEndPlate;
+                case 30: return this.PosC == ConnectionPosition.TopLocated && !this.FullDepthEndPlate;
                 case 36: return this.FullDepthEndPlate;
                 case 38: return !this.FullDepthEndPlate;
                 // A vertical slot direction applies only to short or long slotted holes.
@@ -483,7 +483,7 @@ namespace ISConnectionDesign.Connections
             t.EndPlateSupportVertSlot = EndPlateBoltVertSlot;
             // These settings do not come from user input. This connection always uses a support
             // flange, two bolt columns and shear type.
-            t.SupportPositionType = JointType.SupportFlange;
+            t.SupportPositionType = JointType.BeamToColumnFlange;
             t.EndPlateSupportNcol = 2;
             t.SupportConnectionType = ConnectionTypes.Shear;
             // This runs after every field is set, so the joint recomputes from a complete set of

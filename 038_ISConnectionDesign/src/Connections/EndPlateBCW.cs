@@ -103,7 +103,7 @@ namespace ISConnectionDesign.Connections {
 			this.EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
 
-			this.PosC = ConnectionPosition.Left;
+			this.PosC = ConnectionPosition.CenterLocated;
 			this.DistTopEdge = Quantity.ParsePersistenceString("70 mm");
 			this.EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
 			this.EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -291,12 +291,12 @@ namespace ISConnectionDesign.Connections {
 				// The shape tests below therefore always see a section that exists.
 				if (mDatabase.Sections[this.BeamSection] == null) return 1; 
 
-				if (!this.MatchesShape(this.BeamSection,SectionShapes.Any,SectionShapes.I)) return 41;
+				if (!this.MatchesShape(this.BeamSection,SectionShapes.I,SectionShapes.HSS_RECT)) return 41;
 				// Each angle passes if it is under 1 in magnitude. Otherwise it passes only if the
-				// beam section matches SectionShapes.Any. For example, a 0.5 skew always passes,
+				// beam section matches SectionShapes.I. For example, a 0.5 skew always passes,
 				// while a 10 skew depends on that shape test.
-				if (!((Math.Abs(this.SkewAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection,SectionShapes.Any)) || Math.Abs(this.SkewAngle) < 1) ||
-				!((Math.Abs(this.SlopeAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection,SectionShapes.Any)) || Math.Abs(this.SlopeAngle) < 1)) {
+				if (!((Math.Abs(this.SkewAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection,SectionShapes.I)) || Math.Abs(this.SkewAngle) < 1) ||
+				!((Math.Abs(this.SlopeAngle) > MathEx.ZERO && this.MatchesShape(this.BeamSection,SectionShapes.I)) || Math.Abs(this.SlopeAngle) < 1)) {
 					return 42;
 				}
 				break;
@@ -326,7 +326,7 @@ namespace ISConnectionDesign.Connections {
 				break;
 
 				case (16):
-					if (!this.MatchesShape(this.BeamSection,SectionShapes.Any)) return 2;
+					if (!this.MatchesShape(this.BeamSection,SectionShapes.I)) return 2;
 				break;
 				case (18):
 					   // Cope sizes may be zero, meaning no cope, but never negative.
@@ -345,7 +345,7 @@ namespace ISConnectionDesign.Connections {
 				if (string.IsNullOrWhiteSpace(this.SupportSection)) return 0;
 				if (mDatabase.Sections[this.SupportSection] == null) return 1; 
 
-				if (!this.MatchesShape(this.SupportSection,SectionShapes.Any,SectionShapes.Rectangular)) return 7;
+				if (!this.MatchesShape(this.SupportSection,SectionShapes.I,SectionShapes.Builtup)) return 7;
 				break;
 
 				case (23):
@@ -358,7 +358,7 @@ namespace ISConnectionDesign.Connections {
 				case (26):
 				// Error 44 is raised when an I-shaped beam section is combined with a full-depth
 				// end plate.
-				if (this.MatchesShape(this.BeamSection,SectionShapes.I) && this.FullDepthEndPlate) return 44;
+				if (this.MatchesShape(this.BeamSection,SectionShapes.HSS_RECT) && this.FullDepthEndPlate) return 44;
 				break;
 
 				case (27):
@@ -516,15 +516,15 @@ namespace ISConnectionDesign.Connections {
 				case (9):
 					return this.ConsiderSlipResistanceAtSupport;
 				case (13):
-					return this.MatchesShape(this.BeamSection,SectionShapes.Any);
+					return this.MatchesShape(this.BeamSection,SectionShapes.I);
 				case (14):
-					return this.MatchesShape(this.BeamSection,SectionShapes.Any);
+					return this.MatchesShape(this.BeamSection,SectionShapes.I);
 				// PelriMex 16 and 25 (the flange positions) are never active. They are never compared
 				// or acquired, though they are still saved, copied and sent to the joint.
 				case (16):
 					return false;
 				case (17):
-					return this.MatchesShape(this.BeamSection,SectionShapes.I);
+					return this.MatchesShape(this.BeamSection,SectionShapes.HSS_RECT);
 				// Cope inputs 18 to 21 and the connection position (30) only apply when the end
 				// plate is not full depth.
 				case (18):
@@ -546,7 +546,7 @@ namespace ISConnectionDesign.Connections {
 				// The distance to the top edge is only used for a centred connection on a
 				// partial-depth plate.
 				case (31):
-					return (this.PosC==ConnectionPosition.CenterLocated) && (!this.FullDepthEndPlate);
+					return (this.PosC==ConnectionPosition.TopLocated) && (!this.FullDepthEndPlate);
 				case (37):
 					return this.FullDepthEndPlate;
 				case (39):

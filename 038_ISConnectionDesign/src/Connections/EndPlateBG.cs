@@ -177,7 +177,7 @@ namespace ISConnectionDesign.Connections
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-            PosC = ConnectionPosition.Outer;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("70 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -641,7 +641,7 @@ namespace ISConnectionDesign.Connections
             joint.SupportVertSlot = SupportPlateBoltVertSlot;
             joint.EndPlateSupportHoleType = EndPlateBoltHT;
             joint.EndPlateSupportVertSlot = EndPlateBoltVertSlot;
-            joint.SupportPositionType = JointType.Direct;
+            joint.SupportPositionType = JointType.BeamToGirder;
             joint.EndPlateSupportNcol = 2;
             joint.SupportConnectionType = ConnectionTypes.Bearing;
             // Called after all assignments so the joint can recompute derived data from the

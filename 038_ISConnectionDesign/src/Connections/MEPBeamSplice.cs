@@ -69,7 +69,7 @@ namespace ISConnectionDesign.Connections
             FrictionCoefficient = 0.48;
             // Geometry
             SlopeAngle = 0;
-            BeamType = MemberSectionType.IShape;
+            BeamType = MemberSectionType.Prismatic;
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             IncludeMiniHaunch = false;
@@ -439,9 +439,9 @@ namespace ISConnectionDesign.Connections
                     break;
 
                 case 52:
-                    if (!(InnerBottomBoltRow > 0 && BeamType == MemberSectionType.IShape ||
-                        BeamType == MemberSectionType.W_H ||
-                        (BeamType == MemberSectionType.IShape && IncludeMiniHaunch)))
+                    if (!(InnerBottomBoltRow > 0 && BeamType == MemberSectionType.Prismatic ||
+                        BeamType == MemberSectionType.Haunched ||
+                        (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)))
                         return 33;
                     break;
 
@@ -772,22 +772,22 @@ namespace ISConnectionDesign.Connections
 
             // Geometry
             if (ID == 14)
-                return BeamType == MemberSectionType.IShape;
+                return BeamType == MemberSectionType.Prismatic;
             if (ID == 15)
-                return BeamType == MemberSectionType.IShape && IncludeMiniHaunch;
+                return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
             if (ID == 16)
-                return BeamType == MemberSectionType.IShape && IncludeMiniHaunch;
+                return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
             if (ID == 17)
-                return BeamType == MemberSectionType.IShape && IncludeMiniHaunch;
+                return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
             if (ID == 18)
-                return BeamType == MemberSectionType.W_H;
+                return BeamType == MemberSectionType.Haunched;
             if (ID == 19)
-                return BeamType == MemberSectionType.W_H;
+                return BeamType == MemberSectionType.Haunched;
             // The haunch final depth is never active, whatever the beam type.
             if (ID == 20)
                 return false;
             if (ID == 21)
-                return BeamType == MemberSectionType.W_H;
+                return BeamType == MemberSectionType.Haunched;
 
             // End plate and stiffener
             if (ID == 25)
@@ -810,24 +810,24 @@ namespace ISConnectionDesign.Connections
             if (ID == 32)
                 return BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
             if (ID == 35)
-                return (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
+                return (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true));
             // The haunch flange weld name and size need a full joint penetration type as well as a
             // haunch. ID 35, the type itself, only needs the haunch.
             if (ID == 36)
                 return HaunchFlangeWeldType == WeldTypeDraw.FullPenetration &&
-                    (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
+                    (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true));
             if (ID == 37)
                 return HaunchFlangeWeldType == WeldTypeDraw.FullPenetration &&
-                    (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
+                    (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true));
             if (ID == 38)
-                return (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
+                return (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true));
             if (ID == 39)
-                return (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true));
+                return (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true));
             
             // Bolts
             if (ID == 42)
@@ -852,21 +852,21 @@ namespace ISConnectionDesign.Connections
             // side.
             if (ID == 55)
                 return (BEPlateType == ExtendedPlateConfiguration.stiffened &&
-                    (BeamType != MemberSectionType.W_H &&
-                    !(BeamType == MemberSectionType.IShape && IncludeMiniHaunch)));
+                    (BeamType != MemberSectionType.Haunched &&
+                    !(BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)));
             if (ID == 56)
-                return BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true);
+                return BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true);
             if (ID == 57)
-                return BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true);
+                return BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true);
             if (ID == 58)
-                return (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true)) && InnerHaunchBoltRow > 1;
+                return (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true)) && InnerHaunchBoltRow > 1;
             if (ID == 59)
                 return BEPlateType == ExtendedPlateConfiguration.stiffened &&
-                    (BeamType == MemberSectionType.W_H ||
-                    (BeamType == MemberSectionType.IShape && IncludeMiniHaunch));
+                    (BeamType == MemberSectionType.Haunched ||
+                    (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
 
             return base.IsActive(ID);
         }
@@ -1634,31 +1634,31 @@ namespace ISConnectionDesign.Connections
 
         public bool ENMEPPlateSpliceFlush_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceOneWay_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceBothWays_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == false;
         }
         public bool ENMEPHaunchedSpliceFlush_Visible()
         {
             // Any beam type other than IBeam counts as haunched, not just WBeam.
-            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.Flush && BeamType != MemberSectionType.IShape;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.Flush && BeamType != MemberSectionType.Prismatic;
         }
         public bool ENMEPHaunchedSpliceOneWay_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
-                 BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.IShape;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true ||
+                 BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.Prismatic;
         }
         public bool ENMEPHaunchedSpliceBothWays_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.IShape;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.Prismatic;
         }
         /// <summary>
         /// The 4-column variants test the same conditions as the 2-column ones. BoltColumns is not
@@ -1666,30 +1666,30 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         public bool ENMEPPlateSpliceFlush4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceOneWay4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == false;
         }
         public bool ENMEPlateSpliceBothWays4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == false;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == false;
         }
         public bool ENMEPHaunchedSpliceFlush4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.Flush && BeamType != MemberSectionType.IShape;
+            return BEPlateType == ExtendedPlateConfiguration.Flush && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.Flush && BeamType != MemberSectionType.Prismatic;
         }
         public bool ENMEPHaunchedSpliceOneWay4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.IShape;
+            return BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.oneWay && BeamType != MemberSectionType.Prismatic;
         }
         public bool ENMEPHaunchedSpliceBothWays4Col_Visible()
         {
-            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.IShape && IncludeMiniHaunch == true ||
-                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.IShape;
+            return BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true ||
+                BEPlateType == ExtendedPlateConfiguration.stiffened && BeamType != MemberSectionType.Prismatic;
         }
 
         /// <summary>
@@ -1706,10 +1706,10 @@ namespace ISConnectionDesign.Connections
 
             List<int> ListoError = new List<int>();
 
-            if (MJoint.LeftBeam.MemberType ==  MemberSectionType.KSectionBeam)
+            if (MJoint.LeftBeam.MemberType ==  MemberSectionType.Tapered)
                     ListoError.Add(34);
 
-            if (MJoint.RightBeam.MemberType ==  MemberSectionType.KSectionBeam)
+            if (MJoint.RightBeam.MemberType ==  MemberSectionType.Tapered)
                     ListoError.Add(34);
 
             if (MJoint.LeftBeam.SkewAngle > 0.0)

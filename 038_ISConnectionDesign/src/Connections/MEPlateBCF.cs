@@ -60,7 +60,7 @@ namespace ISConnectionDesign.Connections
             HasOppositeConnection = false;
             // Geometry control Tab Beam
             CenteredBeamMembers = false;
-            BeamType = MemberSectionType.IWarren;
+            BeamType = MemberSectionType.Prismatic;
             // Section, material, weld and bolt defaults are taken by name from the connection
             // database, so they always name entries that exist in it; mDatabase must be set before
             // this method runs.
@@ -85,7 +85,7 @@ namespace ISConnectionDesign.Connections
             HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
             HaunchLength = Quantity.ParsePersistenceString("300 mm");
             //Geometry control Tab "Left beam"
-            LeftBeamType = MemberSectionType.IWarren;
+            LeftBeamType = MemberSectionType.Prismatic;
             LeftBeamSection = mDatabase.Sections.DefaultI.Name;
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             LeftBeamSkewAngle = 0.0;
@@ -342,7 +342,7 @@ namespace ISConnectionDesign.Connections
             //beam selection
             trg.BeamType = this.BeamType;
             // Section, material and angles are copied together with BeamType. Otherwise the
-            // target's Finite or Built switch would enable inputs whose values came from a
+            // target's Prismatic or Haunched switch would enable inputs whose values came from a
             // different beam.
             trg.BeamSection = this.BeamSection;
             trg.BeamPlateMaterial = this.BeamPlateMaterial;
@@ -494,10 +494,10 @@ namespace ISConnectionDesign.Connections
 
                 // supporting column section left
                 case 15:
-                    return MatchesShape(SupportSection, SectionShapes.I) && BeamType == MemberSectionType.Finite;
+                    return MatchesShape(SupportSection, SectionShapes.I) && BeamType == MemberSectionType.Prismatic;
                 // beam section 
                 case 17:
-                    return BeamType == MemberSectionType.Finite;
+                    return BeamType == MemberSectionType.Prismatic;
                 // beam plate material
                 case 18:
                     // Always returns false, so this material field can never be edited. The same
@@ -505,31 +505,31 @@ namespace ISConnectionDesign.Connections
                     return false;
                 // include mini haunch
                 case 19:
-                    // The check of BeamType comes first. While the beam is Built, the
+                    // The check of BeamType comes first. While the beam is Haunched, the
                     // IncludeMiniHaunch flag has no effect on this field.
-                    return BeamType == MemberSectionType.Finite && IncludeMiniHaunch;
+                    return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
                 // mini haunch section
                 case 20:
                 // mini haunch initial depth
                 case 21:
-                    return BeamType == MemberSectionType.Finite && IncludeMiniHaunch;
+                    return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
                 // uniform thickness
                 case 22:
-                    // Cases 50, 51 and 53 are enabled only for Built beams. This is the opposite
-                    // of cases 45 to 49, which need a Finite beam.
-                    return BeamType == MemberSectionType.BUILT_UP;
+                    // Cases 50, 51 and 53 are enabled only for Haunched beams. This is the opposite
+                    // of cases 45 to 49, which need a Prismatic beam.
+                    return BeamType == MemberSectionType.Haunched;
                 case 23:
-                    return BeamType == MemberSectionType.BUILT_UP;
+                    return BeamType == MemberSectionType.Haunched;
                 // plate material
                 case 24:
                     return false;
                 case 25:
-                    return BeamType == MemberSectionType.BUILT_UP;
+                    return BeamType == MemberSectionType.Haunched;
 
                 // left beam section
                 case 26:
                     // Cases 54 to 58 need an opposite connection on an I-shaped support section.
-                    // Case 57 additionally needs the left beam to be Finite.
+                    // Case 57 additionally needs the left beam to be Prismatic.
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 // left beam section select
                 case 27:
@@ -539,7 +539,7 @@ namespace ISConnectionDesign.Connections
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 // left lff angle
                 case 29:
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Finite;
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Prismatic;
                 // left beam endplate thickness
                 case 30:
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
@@ -547,31 +547,31 @@ namespace ISConnectionDesign.Connections
                 case 31:
                     // Unlike cases 54 to 58, this field does not check the shape of the support
                     // section.
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic;
                 // left beam plate material
                 case 32:
                     return false;
                 // left beam include mini haunch
                 case 33:
-                    // Cases 61 to 63 apply the same three conditions, Finite, opposite connection
+                    // Cases 61 to 63 apply the same three conditions, Prismatic, opposite connection
                     // and mini haunch, to the left beam.
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
                 // left beam mini haunch section
                 case 34:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
                 // left beam mini haunch initial depth
                 case 35:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
                 // left beam uniform thickness
                 case 36:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
                 case 37:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
                 //beam left material
                 case 38:
                     return false;
                 case 39:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
 
                 // supporting column material
                 case 43:
@@ -602,23 +602,23 @@ namespace ISConnectionDesign.Connections
                     return BeamBottomFlangeWeldType != WeldTypeDraw.FlangesOnly;
                 // Haunch web weld type
                 case 57:
-                    // "Has a haunch" means the beam is Built, or it is Finite with a mini haunch.
+                    // "Has a haunch" means the beam is Haunched, or it is Prismatic with a mini haunch.
                     // Cases 85 to 89 and 108 to 111 all repeat this test.
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // Web weld leg size
                 case 58:
                     // The weld leg size is entered only when all welds are drawn and the beam has
                     // a haunch as defined in case 85.
-                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
                 // Haunch weld size (disabled if welded radces are not considered)
                 case 59:
-                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
                 // Haunch web weld type
                 case 60:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // Web weld leg size
                 case 61:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // Bolt table
                 case 66:
                     // The bolt table is disabled only for plain Flush plates. FlushCompressionRow
@@ -660,24 +660,24 @@ namespace ISConnectionDesign.Connections
                 // flush to bottom (extension to compression flange)
                 case 79:
                     // Enabled only for an EPS plate on a beam without a haunch. In other words,
-                    // the beam must be Finite without a mini haunch, or of any type other than
-                    // Built or Finite.
-                    return BEPlateType == ExtendedPlateConfiguration.EPS && BeamType != MemberSectionType.BUILT_UP && !(BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    // the beam must be Prismatic without a mini haunch, or of any type other than
+                    // Haunched or Prismatic.
+                    return BEPlateType == ExtendedPlateConfiguration.EPS && BeamType != MemberSectionType.Haunched && !(BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // slot angle haunch /parallel
                 case 80:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // edge distance haunch /perpendicular
                 case 81:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // x spacing row 2
                 case 82:
                     // The second haunch row spacing needs a haunch and at least 2 inner haunch
                     // rows.
-                    return (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+                    return (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
                 // spacing outer haunch
                 case 83:
                     // The outer haunch spacing needs both an EPS plate and a haunch.
-                    return BEPlateType == ExtendedPlateConfiguration.EPS && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return BEPlateType == ExtendedPlateConfiguration.EPS && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
 
                 // Stiffeners top flange outer bevel angle
                 case 84:
@@ -1973,68 +1973,68 @@ namespace ISConnectionDesign.Connections
         {
             // The non-short-circuit & evaluates every operand. With bool operands, the result is
             // the same as &&.
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 2);
         }
 
         public bool EnExtEPlateOneWayTop_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 2);
         }
 
         public bool ENExtEPlateBothWay_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 2);
         }
 
         public bool ENMEPHaunchedFullDepth_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
-                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & this.IncludeMiniHaunch) |
+                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched) & (this.BoltColumns == 2));
         }
 
         public bool ENMEPHaunchedOneWayTop_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
-                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & this.IncludeMiniHaunch) |
+                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched) & (this.BoltColumns == 2));
         }
 
         public bool ENMEPHaunchedBothWay_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
-                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & this.IncludeMiniHaunch) |
+                ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched) & (this.BoltColumns == 2));
         }
 
         public bool ENExtEPlateFullDepth4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 4);
         }
 
         public bool EnExtEPlateOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 4);
         }
 
         public bool ENExtEPlateBothWay4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 4);
         }
 
         public bool ENMEPHaunchedFullDepth4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
-                (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.IncludeMiniHaunch) ||
+                (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched) & (this.BoltColumns == 4);
         }
 
         public bool ENMEPHaunchedOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
-                  (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.IncludeMiniHaunch) ||
+                  (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched) & (this.BoltColumns == 4);
         }
 
         public bool ENMEPHaunchedBothWay4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
-                (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.IncludeMiniHaunch) ||
+                (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched) & (this.BoltColumns == 4);
         }
 
         public bool ENTransverseStiffeners_Visible()

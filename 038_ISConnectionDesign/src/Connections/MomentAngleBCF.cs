@@ -73,7 +73,7 @@ namespace ISConnectionDesign.Connections {
             ///
             /// Left beam
             ///
-            this.LeftBeamType = MemberSectionType.W_H;
+            this.LeftBeamType = MemberSectionType.Prismatic;
             this.LeftBeamSection = this.mDatabase.Sections.DefaultI.Name;
             this.LeftBeamMaterial = this.mDatabase.Materials.DefaultSteel.Name;
             this.LeftBeamSkewAngle = 0;
@@ -650,7 +650,7 @@ namespace ISConnectionDesign.Connections {
                 case 18://"Material";
                     return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 19://"Skew angle";
-                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I) && this.LeftBeamType == MemberSectionType.W_H;
+                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I) && this.LeftBeamType == MemberSectionType.Prismatic;
                 case 20://"Slope angle";
                     return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I);
 
@@ -659,26 +659,26 @@ namespace ISConnectionDesign.Connections {
                     // section, depth and length (23 to 25) also need the switch on. The haunch
                     // inputs (26, 27, 29) apply to an H-shape opposite beam instead. A given left
                     // beam type therefore activates at most one of the two groups.
-                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.W_H;
+                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.Prismatic;
 
                 case 22://"Mini-haunch connector";
                     return false;
 
                 case 23:  // "Section";
-                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.W_H && this.IncludeLeftMiniHaunch;
+                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.Prismatic && this.IncludeLeftMiniHaunch;
                 case 24:  // "Initial depth";
-                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.W_H && this.IncludeLeftMiniHaunch;
+                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.Prismatic && this.IncludeLeftMiniHaunch;
                 case 25:  // "Length";
-                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.W_H && this.IncludeLeftMiniHaunch;
+                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.Prismatic && this.IncludeLeftMiniHaunch;
 
                 case 26:  // "Section";
-                    return this.HasOppositeConnection  && this.LeftBeamType == MemberSectionType.H_Section;
+                    return this.HasOppositeConnection  && this.LeftBeamType == MemberSectionType.Haunched;
                 case 27:  // "Initial depth";
-                    return this.HasOppositeConnection  && this.LeftBeamType == MemberSectionType.H_Section;
+                    return this.HasOppositeConnection  && this.LeftBeamType == MemberSectionType.Haunched;
                 case 28:  // "Final depth";
                     return false;
                 case 29:  // "Length";
-                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.H_Section;
+                    return this.HasOppositeConnection && this.LeftBeamType == MemberSectionType.Haunched;
 
                 case 32:
                     // Support flange position matters only for an I-shaped support that

@@ -308,8 +308,8 @@ namespace ISConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
                     // Raises error 8 when the beam section does not match
-                    // SectionShapes.Rectangular.
-                    if (!MatchesShape(BeamSection, SectionShapes.Rectangular))
+                    // SectionShapes.I.
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 8;
                     break;
                 case 11:
@@ -327,7 +327,7 @@ namespace ISConnectionDesign.Connections
                 case 14:
                     // ID 14 is never active (IsActive returns false). This check still runs
                     // whenever HasError is called with 14.
-                    if (!MatchesShape(BeamSection, SectionShapes.Rectangular))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
                     break;
                 case 15:
@@ -335,9 +335,9 @@ namespace ISConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    // The support may be Rectangular or LoadRectangular. ID 29 below restricts
-                    // when LoadRectangular is allowed.
-                    if (!MatchesShape(SupportSection, SectionShapes.Rectangular, SectionShapes.LoadRectangular))
+                    // The support may be I or rectangular hollow. ID 29 below restricts
+                    // when rectangular hollow is allowed.
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
                         return 7;
                     break;
                 case 16:
@@ -396,13 +396,13 @@ namespace ISConnectionDesign.Connections
                         return 6;
                     break;
 
-                // A LoadRectangular support passes only when the seat is welded to it. Every other
-                // case needs a Rectangular support, or error 12 is raised. Example:
-                // LoadRectangular with Bolted fails the first test and also the Rectangular test,
+                // A rectangular hollow support passes only when the seat is welded to it. Every other
+                // case needs an I support, or error 12 is raised. Example:
+                // rectangular hollow with Bolted fails the first test and also the I test,
                 // so 12 is returned.
                 case 29:
-                    if (!MatchesShape(SupportSection, SectionShapes.LoadRectangular) || SupportConnectionType != ConnectionTypes.Welded)
-                        if (!MatchesShape(SupportSection, SectionShapes.Rectangular))
+                    if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT) || SupportConnectionType != ConnectionTypes.Welded)
+                        if (!MatchesShape(SupportSection, SectionShapes.I))
                             return 12;
                     break;
                 case 30:
@@ -519,8 +519,8 @@ namespace ISConnectionDesign.Connections
                 case 56:
                     // The same support shape rule as ID 29, applied to the top angle's own
                     // connection to the support.
-                    if (!MatchesShape(SupportSection, SectionShapes.LoadRectangular) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
-                        if (!MatchesShape(SupportSection, SectionShapes.Rectangular))
+                    if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
+                        if (!MatchesShape(SupportSection, SectionShapes.I))
                             return 12;
                     break;
 
@@ -755,16 +755,16 @@ namespace ISConnectionDesign.Connections
                 case 9:
                     return ConsiderSlipResistanceAtBeam;
                 case 12:
-                    return MatchesShape(SupportSection, SectionShapes.Rectangular);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 // The beam flange position is never edited or compared for this connection.
                 case 14:
                     return false;
                 case 17:
-                    // The support flange position matters only when a Rectangular support is built
+                    // The support flange position matters only when an I support is built
                     // up and not symmetric.
-                    return MatchesShape(SupportSection, SectionShapes.Rectangular) && IsBuiltUpSectionSymmetric(SupportSection) == false;
+                    return MatchesShape(SupportSection, SectionShapes.I) && IsBuiltUpSectionSymmetric(SupportSection) == false;
                 case 18:
-                    return MatchesShape(SupportSection, SectionShapes.Rectangular);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 22:
                     return SupportConnectionType == ConnectionTypes.Welded;
                 case 24:
@@ -1201,7 +1201,7 @@ namespace ISConnectionDesign.Connections
             // These are fixed for this connection and have no input of their own. The support is
             // always Internal, the beam and top angle bolt groups always have one row, and the
             // angles are not symmetric.
-            FAJ.SupportPositionType = SteelFrameConnectionElements.JointType.Interior;
+            FAJ.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnFlange;
 
             FAJ.TopAngleBeamBoltsNrow = 1;
 
@@ -1991,15 +1991,15 @@ namespace ISConnectionDesign.Connections
     /// <returns>Returns false if property is not visible else returns true</returns>
         public bool ISSeatingAngleB_Visible()
         {
-         // True when the support is Rectangular and at least one side of the seat is bolted.
-         return MatchesShape(SupportSection, SectionShapes.Rectangular) && (SupportConnectionType == ConnectionTypes.Bolted || BeamConnectionType == ConnectionTypes.Bolted);
+         // True when the support is I shaped and at least one side of the seat is bolted.
+         return MatchesShape(SupportSection, SectionShapes.I) && (SupportConnectionType == ConnectionTypes.Bolted || BeamConnectionType == ConnectionTypes.Bolted);
         }
 
         public bool ISSeatingAngleW_Visible()
       {
-         // True when the support is Rectangular and at least one side of the seat is welded. The
+         // True when the support is I shaped and at least one side of the seat is welded. The
          // bolted and welded cases can both be visible at once.
-         return MatchesShape(SupportSection, SectionShapes.Rectangular) && ( SupportConnectionType != ConnectionTypes.Bolted || BeamConnectionType != ConnectionTypes.Bolted); 
+         return MatchesShape(SupportSection, SectionShapes.I) && ( SupportConnectionType != ConnectionTypes.Bolted || BeamConnectionType != ConnectionTypes.Bolted); 
       }
 
         public bool BeamBoltsNrow_Visible()

@@ -298,7 +298,7 @@ namespace ISConnectionDesign.Connections
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
 
-					if (!MatchesShape(BeamSection, SectionShapes.BuiltupI))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 08;
 
 
@@ -326,7 +326,7 @@ namespace ISConnectionDesign.Connections
 				// Reports on the beam flange position whenever the beam is not a built-up I.
 				// IsActive keeps this input hidden regardless.
 				case 14: 
-					if (!MatchesShape(BeamSection, SectionShapes.BuiltupI))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 02;
 
 					break;
@@ -337,7 +337,7 @@ namespace ISConnectionDesign.Connections
 					if (mDatabase.Sections[SupportSection] == null)
 						return 1;
 
-					if (!MatchesShape(SupportSection, SectionShapes.BuiltupI, SectionShapes.I))
+					if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
 						return 07;
 
 
@@ -420,7 +420,7 @@ namespace ISConnectionDesign.Connections
 
 					break;
 				case 29: 
-					if (!(MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltupI))
+					if (!(MatchesShape(SupportSection, SectionShapes.HSS_RECT) && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.I))
 						return 12;
 
 					break;
@@ -563,7 +563,7 @@ namespace ISConnectionDesign.Connections
 				case 56: 
 					// Same support rule as case 29, but checked against the top angle's own
 					// support connection type.
-					if (!(MatchesShape(SupportSection, SectionShapes.I) && TopAngleSupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltupI))
+					if (!(MatchesShape(SupportSection, SectionShapes.HSS_RECT) && TopAngleSupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.I))
 						return 12;
 
 					break;
@@ -736,7 +736,7 @@ namespace ISConnectionDesign.Connections
 				case 09:
 					return ConsiderSlipResistanceAtBeam;
 				case 12: 
-					return MatchesShape(SupportSection, SectionShapes.BuiltupI);
+					return MatchesShape(SupportSection, SectionShapes.I);
 				// The beam and support flange positions are never edited or compared here. They
 				// are still copied, saved and sent to the joint.
 				case 14: 
@@ -744,7 +744,7 @@ namespace ISConnectionDesign.Connections
 				case 17: 
 					return false;
 				case 18: 
-					return MatchesShape(SupportSection, SectionShapes.BuiltupI);
+					return MatchesShape(SupportSection, SectionShapes.I);
 				// The welded seat length depends on how the angle meets the support, not how it
 				// meets the beam.
 				case 22: 
@@ -1044,7 +1044,7 @@ namespace ISConnectionDesign.Connections
 			// These values are fixed for this connection and have no input of their own. The
 			// support is a cut joint, each bolted leg has one row, and the angle layout is not
 			// symmetric.
-			tmpJoint.SupportPositionType = JointType.Cut;
+			tmpJoint.SupportPositionType = JointType.BeamToColumnWeb;
 			tmpJoint.TopAngleBeamBoltsNrow = 1;
 			tmpJoint.TopAngleSupportBoltsNrow = 1;
 			tmpJoint.BeamBoltsNrow = 1;
@@ -1545,14 +1545,14 @@ namespace ISConnectionDesign.Connections
 
 		public bool ISSeatingAngleB_Visible()
 		{
-			return MatchesShape(SupportSection, SectionShapes.BuiltupI) && (SupportConnectionType == ConnectionTypes.Bolted || BeamConnectionType == ConnectionTypes.Bolted);
+			return MatchesShape(SupportSection, SectionShapes.I) && (SupportConnectionType == ConnectionTypes.Bolted || BeamConnectionType == ConnectionTypes.Bolted);
 		}
 
 		public bool ISSeatingAngleW_Visible()
 		{
 			// By De Morgan this is true when neither leg is bolted. It is the complement of the
 			// bolted view for built-up supports.
-			return MatchesShape(SupportSection, SectionShapes.BuiltupI) && (SupportConnectionType != ConnectionTypes.Bolted || !(BeamConnectionType == ConnectionTypes.Bolted));
+			return MatchesShape(SupportSection, SectionShapes.I) && (SupportConnectionType != ConnectionTypes.Bolted || !(BeamConnectionType == ConnectionTypes.Bolted));
 		}
 
 		public bool BeamBoltsNrow_Visible()

@@ -637,10 +637,10 @@ namespace ISConnectionDesign.Connections
             DesignParametersIS designParameters = DesignParameters as DesignParametersIS;
 
             // These joint settings are fixed for this connection and do not depend on any input.
-            joint.SinglePlateType = SinglePlateTypes.Notched;
+            joint.SinglePlateType = SinglePlateTypes.Standard;
             joint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.MethodB;
             joint.IsBeamEndInsideSupport = true;
-            joint.SupportPositionType = JointType.SteelOfSteel;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
 
             // Design parameters are optional; when they are not of the expected type, only the
             // joint receives data and these code-level options are dropped.

@@ -193,13 +193,13 @@ namespace ISConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!MatchesShape(BeamSection, SectionShapes.AllowsI, SectionShapes.LDouble))
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
                     {
                         return 41;
                     }
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.AllowsI)) ||
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) ||
                         Math.Abs(SkewAngle) < 1.0) ||
-                        !((Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.AllowsI)) ||
+                        !((Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) ||
                         Math.Abs(slopeAngle) < 1.0))
                     {
                         return 42;
@@ -253,7 +253,7 @@ namespace ISConnectionDesign.Connections
                 case 20:
                     // The flange-position check only applies to I-family beams. IsActive always
                     // reports ID 20 as inactive, so this input is never compared or read back.
-                    if (!MatchesShape(BeamSection, SectionShapes.AllowsI))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                     {
                         return 2;
                     }
@@ -296,7 +296,7 @@ namespace ISConnectionDesign.Connections
                     }
                     // Supports may be I, RHS or CHS sections. Which drawing is shown depends on
                     // the ISWeb*_Visible methods below.
-                    if (!MatchesShape(SupportSection, SectionShapes.AllowsI, SectionShapes.AllowsRhs, SectionShapes.AllowsCHS))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                     {
                         return 9;
                     }
@@ -530,31 +530,31 @@ namespace ISConnectionDesign.Connections
                 case 9:
                     // The opposite-connection inputs are switched off for RHS supports. The
                     // opposite length (ID 10) also needs OppositeConnection to be set.
-                    return !MatchesShape(SupportSection, SectionShapes.AllowsRhs);
+                    return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
                 case 10:
-                    return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.AllowsRhs);
+                    return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
                 case 14:
-                    return MatchesShape(BeamSection, SectionShapes.AllowsI);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 15:
-                    return MatchesShape(BeamSection, SectionShapes.AllowsI);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 18:
-                    return MatchesShape(SupportSection, SectionShapes.AllowsI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 19:
                     // StiffenPlate applies only to I-section supports where the beam end is not
                     // inside the support.
-                    return (!IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.AllowsI));
+                    return (!IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.I));
                 case 20:
                     // Always inactive, so BeamFlangePosition is only used through defaults, saved
                     // data and AssignModelData.
                     return false;
                 case 21:
-                    return MatchesShape(BeamSection, SectionShapes.LDouble);
+                    return MatchesShape(BeamSection, SectionShapes.C);
                 case 28:
-                    return MatchesShape(SupportSection, SectionShapes.AllowsI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 29:
                     // The support flange position only matters for an I-family support whose
                     // built-up section is not symmetric.
-                    return (MatchesShape(SupportSection, SectionShapes.AllowsI) && !IsBuiltUpSectionSymmetric(SupportSection));
+                    return (MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection));
                 case 33:
                     return PosC == ConnectionPosition.NearSide;
                 case 38:
@@ -782,10 +782,10 @@ namespace ISConnectionDesign.Connections
             SinglePlateJoint SGJ = (Joint as SinglePlateJoint);
             DesignParametersIS DPIS = (DesignParameters as DesignParametersIS);
 
-            SGJ.SinglePlateType = SinglePlateTypes.BeamToColumnWeb;
+            SGJ.SinglePlateType = SinglePlateTypes.Standard;
             SGJ.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.CoPPro;
             SGJ.MomentConnection = false;
-            SGJ.SupportPositionType = JointType.BeamToColumn;
+            SGJ.SupportPositionType = JointType.BeamToColumnWeb;
 
             if (DPIS != null)
                 DPIS.ShearPlanePassesThroughBoltThreads = ShearPlanePassesThroughBoltThreads;
@@ -1540,15 +1540,15 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         public bool ISWebSidePlateBCW_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.AllowsI);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
         public bool ISWebSidePlateRHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.AllowsRhs);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         public bool ISWebSidePlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.AllowsCHS);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         /// <summary>
         /// True only for a top cope alone: dc1 and ct are both positive, and the bottom cope is not

@@ -550,8 +550,8 @@ namespace ISConnectionDesign.Connections
             var SteelParam = DesignParameters as DesignParametersIS;
 
             Target.IsBeamEndInsideSupport = IsBeamEndInsideSupport;
-            Target.SinglePlateType = SinglePlateTypes.TYPEII;
-            Target.SupportPositionType = JointType.JOINT_ONLY;
+            Target.SinglePlateType = SinglePlateTypes.Standard;
+            Target.SupportPositionType = JointType.BeamToGirder;
             Target.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.SupportHasZeroEccentricity;
             // DesignParameters may be of another type, leaving SteelParam null. The
             // design-parameter values are then skipped, while the joint is still filled.

@@ -11,7 +11,9 @@ namespace SteelFrameConnectionElements
         WeldedShearLugs,
         WeldedStubs,
         BasePlateShearLug,
-        Welded
+        Welded,
+        NoKey,
+        ShearStud
     };
 
     public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial,

@@ -17,7 +17,7 @@ namespace SteelFrameConnectionElements
 
 
     [Guid("6D41EFBF-F496-4917-AD51-85B7830CA193"), ComVisible(true)]
-    public enum SeismicDesignCategory { A, B, C, D, E, F };
+    public enum SeismicDesignCategory { A, B, C, D, E, F, SeismicDesignCategoryDorE };
 
 
 
@@ -72,7 +72,8 @@ namespace SteelFrameConnectionElements
 		IWarren,
 		Composite,
 		ExtenderBeam,
-		Undefined
+		Undefined,
+		NotIStndMssSctn
 };
 
 

@@ -77,7 +77,8 @@ namespace SteelFrameConnectionElements
         SIZE29,
         SIZE32,
         FivedEights,
-        H13
+        H13,
+        Diameter12
     }
     /// <summary>
     /// Only quarter turns are represented.

@@ -721,7 +721,8 @@ namespace SteelFrameConnectionElements
         RoundStem,
         NutBolt,
         Nut,
-        None
+        None,
+        StandardHeavyHexagonHead
     }
     public enum AdjacentBranchConfiguration
     {
@@ -743,7 +744,8 @@ namespace SteelFrameConnectionElements
         BarsAndReinf,
         SuppliedAnchorReinf,
         ACIBehavior,
-        PostInstalled
+        PostInstalled,
+        Rebar
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -766,6 +768,7 @@ namespace SteelFrameConnectionElements
         HeadedStud,
         Headed3in1Hole,
         Rebar,
+        PostInstalled
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -1020,7 +1023,14 @@ namespace SteelFrameConnectionElements
         SkipDesignBasePlateAndAnchors = 19,
         Transversal = 20,
         ContinuousBasePlate = 21,
-        MajorMinor = 22
+        MajorMinor = 22,
+        TransversalStiffenerXX = 23,
+        LongitudinalStiffenerYY = 24,
+        FoundationTensionMethod = 25,
+        FoundationAxialMethod = 26,
+        DesignAxisX = 27,
+        DesignAxisY = 28,
+        BothDesignAxis = 29
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -1063,7 +1073,11 @@ namespace SteelFrameConnectionElements
         Rectan,
         Side2Side,
         FourAnchors,
-        SixAnchors
+        SixAnchors,
+        DiscreteAnchors,
+        BearingOverFullBasePlate,
+        ReinforcementBars,
+        MixedAnchorsWithDiscreteInRows
     }
     public enum ExtendedEndPlateForms
     {
@@ -1190,7 +1204,8 @@ namespace SteelFrameConnectionElements
         GROSS_AREA,
         Simple,
         Conservative,
-        Simplified
+        Simplified,
+        ApplyBothShearAndPressureForce
     }
     public enum HollowSectionEndConnectionType
     {
@@ -1432,7 +1447,24 @@ namespace SteelFrameConnectionElements
         EndPlateFlush,
         EndPlateExtended,
         EndPlateRounded,
-        WeldedBarExtended
+        WeldedBarExtended,
+        SlottedEndTee,
+        WthCoverPlatesSlottedEndTee,
+        ScllopedSlidingEndTee,
+        WthCoverPlatesSlottedEndPlate,
+        Cover_Plates_90,
+        Cover_Plates_180,
+        BoltedTeeConnector,
+        BoltedRectangularTabPlates,
+        ScllopedSlidingEndPlate,
+        Direct,
+        BoltedEndPlateTeeConnector,
+        BoltedEndPlateSplited,
+        TeeAndPerpendOrParallPlate,
+        TeeAndPerpendicularPlate,
+        SlottedPlateAndPerpendOrParallPlate,
+        SlottedPlateAndPerpendicularPlate,
+        BracePlates
     }
     public enum FilletArrangeType
     {
@@ -1603,6 +1635,8 @@ namespace SteelFrameConnectionElements
         Z,
         YY,
         ZZ,
+        Longitudinal,
+        Transversal
     }
     public enum HSSSpliceMomentBoltConfiguration
     {
@@ -1668,7 +1702,11 @@ namespace SteelFrameConnectionElements
         StubEnd,
         TeeEnd,
         WTee,
-        StemPlate
+        StemPlate,
+        BuiltUpTee,
+        BoltedPlates,
+        Weld,
+        WeldAndBoltsToStemPlate
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1688,7 +1726,8 @@ namespace SteelFrameConnectionElements
         LongitudinalLess,
         AnchorCenterLocation,
         YesMinimal,
-        EffectiveLength
+        EffectiveLength,
+        ConserveEffectiveLength
     }
 
     [ComVisible(true)]
@@ -1886,7 +1925,9 @@ namespace SteelFrameConnectionElements
         RiseLeft270,
         RiseRight90,
         Segment_270,
-        Segment_90
+        Segment_90,
+        MirrorUpMirrorLeft,
+        MirrorDownMirrorLeft
     }
     public enum ChordConnectedFaceLocation
     {
@@ -1934,6 +1975,7 @@ namespace SteelFrameConnectionElements
         EPS,
         FlushCompressionRow,
         BackToBack,
+        ShearOnly
     }
 
     public enum GirderBeamAlignment
@@ -2100,7 +2142,12 @@ namespace SteelFrameConnectionElements
         BottomEdge,
         BottomEdgeWithBracket,
         LeftEdge,
-        LeftEdgeWithBracket
+        LeftEdgeWithBracket,
+        OnTopOfCenteredPedestal,
+        LeftOfCenteredPedestal,
+        Free,
+        RightOfCenteredPedestal,
+        BottomOfCenteredPedestal
     }
 
     /// <summary>
@@ -2121,7 +2168,8 @@ namespace SteelFrameConnectionElements
         InPlaneOfTheBendingAssumingALinearPressureDistribution,
         Exact,
         BilinearWithZeroCrossing,
-        Auto
+        Auto,
+        AccordingToEN1993_1_8
     }
 
     /// <summary>
@@ -2172,7 +2220,8 @@ namespace SteelFrameConnectionElements
         BothFlangesShearLugs,
         Homogeneous,
         MinorFlangesShearLug,
-        LongitudinalPerpendicular
+        LongitudinalPerpendicular,
+        ShearLugWeldTransversal
     }
 
     /// <summary>
@@ -2217,6 +2266,10 @@ namespace SteelFrameConnectionElements
         I_BasePlate,
         T_StiffenedBasePlate,
         TwoStiffeners,
-        WelddedToFlangeTips
+        WelddedToFlangeTips,
+        Bearing,
+        Welding,
+        StiffenerLeft,
+        StiffenerBoth
     }
 }

@@ -67,7 +67,10 @@ namespace SteelFrameConnectionElements
         Blunt = 62,
         FilletWeldAllAround = 63,
         MinimumWeld = 64,
-        RootAndToe = 65
+        RootAndToe = 65,
+        WeldAnglePlanView = 66,
+        Undefined = 67,
+        FieldWeldByUserSpecifiedStrength = 68
 }
 
 }

@@ -1192,6 +1192,10 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     break;
 
                 case FilletArrangeType.LateralBothSides:
+                // A single plate's welds to the support and a beam web's welds to an end plate run
+                // along both faces.
+                case FilletArrangeType.WebSidePlate:
+                case FilletArrangeType.Welded:
                     // Only the longer of the top and bottom fillets is used, so unequal transverse
                     // welds are treated as two welds of the larger length.
                     arrange.OnlyBothSidesWeld(1, Math.Max(Ltop, Lbot) / Lw);

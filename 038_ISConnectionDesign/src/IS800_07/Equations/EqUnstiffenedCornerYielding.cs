@@ -17,7 +17,8 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // The coefficients 2.0 and 0.625 in this text are typed by hand and must be kept
                 // in step with the arithmetic in Calc.
                 AddEquationToLog("{6} = {7} * ({8} + 2.0*{9} + 0.625*{10}) = {7} * ({11} + 2.0*{12} + 0.625*{13}) = {5}{14}{5}",
-                    new string[] {  NomenclatureMEP.DisplayName(54),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureMEP.DisplayName(54),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     NomenclatureMEP.DisplayName(16),
                                     NomenclatureMEP.DisplayName(64),
@@ -30,7 +31,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = {7} + 2.0*{8} + 0.625*{9} = {10} + 2.0*{11} + 0.625*{12} = {5}{13}{5}",
-                    new string[] {  NomenclatureMEP.DisplayName(54),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureMEP.DisplayName(54),
                                     NomenclatureMEP.DisplayName(16),
                                     NomenclatureMEP.DisplayName(64),
                                     NomenclatureMEP.DisplayName(22),

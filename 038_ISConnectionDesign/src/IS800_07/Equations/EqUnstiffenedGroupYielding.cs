@@ -17,7 +17,8 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // Entries map to placeholders from {6} upward, so the symbol and value of w must
                 // stay at the positions used by the 0.5 term.
                 AddEquationToLog("{6} = {7} * (0.5*{8} + 2.0*{9} + 0.625*{10}) = {7} * (0.5*{11} + 2.0*{12} + 0.625*{13}) = {5}{14}{5}",
-                    new string[] {  NomenclatureMEP.DisplayName(54),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureMEP.DisplayName(54),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     NomenclatureMEP.DisplayName(92),
                                     NomenclatureMEP.DisplayName(64),
@@ -30,7 +31,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = 0.5*{7} + 2.0*{8} + 0.625*{9} = 0.5*{10} + 2.0*{11} + 0.625*{12} = {5}{13}{5}",
-                    new string[] {  NomenclatureMEP.DisplayName(54),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    NomenclatureMEP.DisplayName(54),
                                     NomenclatureMEP.DisplayName(92),
                                     NomenclatureMEP.DisplayName(64),
                                     NomenclatureMEP.DisplayName(22),

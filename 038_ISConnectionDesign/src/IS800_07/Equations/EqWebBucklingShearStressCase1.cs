@@ -11,7 +11,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}/(3.0){1}1/2{1}) = {7} * ({9}/(3.0){1}1/2{1}) = {5}{10}{5}",
-                    new string[] {  Nomenclature.DisplayName(326),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(326),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(139),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
@@ -20,7 +21,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = {7}/(3.0){1}1/2{1} = {8}/(3.0){1}1/2{1} = {5}{9}{5}",
-                    new string[] {  Nomenclature.DisplayName(326),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(326),
                                     Nomenclature.DisplayName(139),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Medium);

@@ -15,7 +15,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ((1.0 - 0.8*({8} - 0.8))*({9}/(3.0){1}1/2{1})) = {7} * ((1.0 - 0.8*({10} - 0.8))*({11}/(3.0){1}1/2{1})) = {5}{12}{5}",
-                    new string[] {  Nomenclature.DisplayName(326),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(326),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(212),
                                     Nomenclature.DisplayName(139),
@@ -26,7 +27,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = (1.0 - 0.8*({7} - 0.8))*({8}/(3.0){1}1/2{1}) = (1.0 - 0.8*({9} - 0.8))*({10}/(3.0){1}1/2{1}) = {5}{11}{5}",
-                    new string[] {  Nomenclature.DisplayName(326),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(326),
                                     Nomenclature.DisplayName(212),
                                     Nomenclature.DisplayName(139),
                                     lambda_w.ToSmartString(),

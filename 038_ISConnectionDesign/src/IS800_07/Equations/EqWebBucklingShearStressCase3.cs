@@ -15,7 +15,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}/((3.0){1}1/2{1}*{9}{1}2.0{1})) = {7} * ({10}/((3.0){1}1/2{1}*{11}{1}2.0{1})) = {5}{12}{5}",
-                    new string[] {  Nomenclature.DisplayName(326),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(326),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(139),
                                     Nomenclature.DisplayName(212),
@@ -26,7 +27,8 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = {7}/((3.0){1}1/2{1}*{8}{1}2.0{1}) = {9}/((3.0){1}1/2{1}*{10}{1}2.0{1}) = {5}{11}{5}",
-                    new string[] {  Nomenclature.DisplayName(326),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                    Nomenclature.DisplayName(326),
                                     Nomenclature.DisplayName(139),
                                     Nomenclature.DisplayName(212),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),

@@ -36,7 +36,8 @@ namespace SteelFrameConnectionElements.BasePlate
         Left,
         Right,
         COLUMN_FACE,
-        ColumnWeldGroup
+        ColumnWeldGroup,
+        LongitudinalPosition
     }
 
     public delegate string TOnGetTitle(string LoadDescription);

@@ -37,7 +37,8 @@ namespace SteelFrameConnectionElements.Loads
 		ASD = 24,
 		DL = 25,
 		Asymmetric = 26,
-		ServiceabilityConsiderSlipResistance = 27
+		ServiceabilityConsiderSlipResistance = 27,
+		Undefined = 28
 	}
 
 	/// <summary>

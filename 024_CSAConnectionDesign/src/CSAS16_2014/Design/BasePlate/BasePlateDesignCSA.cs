@@ -1237,7 +1237,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 GetPlateStiffenerGeometry(out xyz[] LowerLeftGeometry, out xyz[] UpperRightGeometry);
                 // Anchors are checked against both L-shaped unions of the four stiffener strips.
-                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsNotOverlapPlateStiffener(LowerLeftGeometry, UpperRightGeometry), WarningTypes.AddedOnce);
+                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsNotOverlapPlateStiffener(LowerLeftGeometry, UpperRightGeometry), WarningTypes.Geometry);
             }
 
             if (m_stiffener.StiffenerType == TStiffenerType.stChannel)
@@ -1246,7 +1246,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 // measured from the column centre in Y.
                 var CenterCoordinate = new xyz(0.0, GetColumnCenterCoordinates().y + (m_column.Depth + m_stiffener.WidthOnSupport) / 2.0);
 
-                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsInChannelStiffener(CenterCoordinate, GetDesignAxis(), m_stiffener.WidthOnSupport), WarningTypes.AddedOnce);
+                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsInChannelStiffener(CenterCoordinate, GetDesignAxis(), m_stiffener.WidthOnSupport), WarningTypes.Geometry);
             }
         }
 
@@ -1254,20 +1254,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             // The warning uses the largest transversal eccentricity found by MaximumValue.
             var TransEccentricity = m_designer.MaximumValue(GetTransversalEccentricity, out int _);
-            m_designer.AddWarning(this, m_geometricChecks.CheckTransversalMomentValid(TransEccentricity), WarningTypes.BeforeReportCapacity);
+            m_designer.AddWarning(this, m_geometricChecks.CheckTransversalMomentValid(TransEccentricity), WarningTypes.Design);
 
-            m_designer.AddWarning(this, m_geometricChecks.CheckPlateFitOnConcreteSupport(), WarningTypes.AddedOnce);
+            m_designer.AddWarning(this, m_geometricChecks.CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
 
-            m_designer.AddWarning(this, m_geometricChecks.CheckColumnFitOnPlate(GetColumnCenterCoordinates()), WarningTypes.AddedOnce);
+            m_designer.AddWarning(this, m_geometricChecks.CheckColumnFitOnPlate(GetColumnCenterCoordinates()), WarningTypes.Geometry);
 
             // Checks that involve anchors run only when anchors exist.
             if (m_fasteners.Count != 0)
-                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsEccentricity(), WarningTypes.BeforeReportCapacity);
+                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsEccentricity(), WarningTypes.Design);
 
             if (ConsiderShearLug())
-                m_designer.AddWarning(this, m_geometricChecks.CheckShearKeyOutOfPlate(), WarningTypes.AddedOnce);
+                m_designer.AddWarning(this, m_geometricChecks.CheckShearKeyOutOfPlate(), WarningTypes.Geometry);
 
-            m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsValidLocation(), WarningTypes.AddedOnce);
+            m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsValidLocation(), WarningTypes.Geometry);
 
             if (HasStiffener() == true)
                 CollectWarningsCollectStiffenerWarnings();
@@ -1312,7 +1312,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void ReportConcreteSupportCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.ConcreteBase(m_concreteSupport.IsPedestal));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ConcreteBase(m_concreteSupport.IsPedestal));
             try
             {
                 ReportSupportConcreteBearing();
@@ -1335,7 +1335,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void ReportBasePlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BasePlate);
             try
             {
                 ReportBasePlateFlexuralYieldingAtBearing();
@@ -1452,8 +1452,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         /// </summary>
         public void Report()
         {
-            // Warnings are collected before any report output. AddedOnce warnings print under
-            // Dimensions; BeforeReportCapacity warnings print after the capacities.
+            // Warnings are collected before any report output. Geometry warnings print under
+            // Dimensions; design warnings print after the capacities.
             CollectWarnings();
 
             m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})", ETitleType.MainTitle);
@@ -1461,7 +1461,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             try
             {
                 ReportGeometry();
-                m_designer.ReportWarnings(this, WarningTypes.AddedOnce);
+                m_designer.ReportWarnings(this, WarningTypes.Geometry);
             }
             finally
             {
@@ -1474,7 +1474,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             try
             {
                 ReportCapacities();
-                m_designer.ReportWarnings(this, WarningTypes.BeforeReportCapacity);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
             }
             finally

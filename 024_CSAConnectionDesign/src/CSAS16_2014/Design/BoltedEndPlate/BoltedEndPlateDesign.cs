@@ -215,33 +215,33 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             double yieldLine;
             switch(tensionFlange.GetConfiguration())
             {
-                case BEPBoltConfiguration.C2RowFlush:
+                case BEPBoltConfiguration.Unstiffened2Flush:
                     yieldLine = m_designCode.EndPlateYieldPattern_2RowFlush(b, pff, g, h[0]);
                     break;
 
-                case BEPBoltConfiguration.C4RowFlush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
                     yieldLine = m_designCode.EndPlateYieldPattern_4RowFlush(b, pff, pb, g, h[0], h[1]);
                     break;
 
-                case BEPBoltConfiguration.C4RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened4Extended:
                     yieldLine = m_designCode.EndPlateYieldPattern_4RowExtendedUnstiffened(b, pff, pfo, g, h[0], h[1]);
                     break;
 
-                case BEPBoltConfiguration.C4RowExtStiff:
+                case BEPBoltConfiguration.Stiffened4Extended:
                     yieldLine = m_designCode.EndPlateYieldPattern_4RowExtendedStiffened(b, pff, pfo, g, de, h[0], h[1]);
                     break;
 
-                case BEPBoltConfiguration.C6RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened6Extended:
                     yieldLine = m_designCode.EndPlateYieldPattern_6RowExtendedUnstiffened(b, pff, pfo, pb, g,
                                                                                           h[0], h[1], h[2]);
                     break;
 
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     yieldLine = m_designCode.EndPlateYieldPattern_8RowExtendedUnstiffened(b, pff, pfo, pb, g,
                                                                                           h[0], h[1], h[3]);
                     break;
 
-                case BEPBoltConfiguration.C8RowExtStiff:
+                case BEPBoltConfiguration.Stiffened8Extended:
                     yieldLine = m_designCode.EndPlateYieldPattern_8RowExtendedStiffened(b, pff, pfo, pb, g, de,
                                                                                         h[0], h[1], h[3]);
                     break;
@@ -270,25 +270,25 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
             switch (tensionFlange.GetConfiguration())
             {
-                case BEPBoltConfiguration.C2RowFlush:
+                case BEPBoltConfiguration.Unstiffened2Flush:
                     return m_designCode.BoltRuptureNoPrying_2RowFlush(Tu, h[0]);
 
-                case BEPBoltConfiguration.C4RowFlush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
                     return m_designCode.BoltRuptureNoPrying_4RowFlush(Tu, h[0], h[1]);
 
-                case BEPBoltConfiguration.C4RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened4Extended:
                     return m_designCode.BoltRuptureNoPrying_4RowExtendedUnstiffened(Tu, h[0], h[1]);
 
-                case BEPBoltConfiguration.C4RowExtStiff:
+                case BEPBoltConfiguration.Stiffened4Extended:
                     return m_designCode.BoltRuptureNoPrying_4RowExtendedStiffened(Tu, h[0], h[1]);
 
-                case BEPBoltConfiguration.C6RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened6Extended:
                     return m_designCode.BoltRuptureNoPrying_6RowExtendedUnstiffened(Tu, h[0], h[1], h[2]);
 
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     return m_designCode.BoltRuptureNoPrying_8RowExtendedUnstiffened(Tu, h[0], h[1], h[2], h[3]);
 
-                case BEPBoltConfiguration.C8RowExtStiff:
+                case BEPBoltConfiguration.Stiffened8Extended:
                     return m_designCode.BoltRuptureNoPrying_8RowExtendedStiffened(Tu, h[0], h[1], h[2], h[3]);
 
                 default:
@@ -333,25 +333,25 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
             switch (tensionFlange.GetConfiguration())
             {
-                case BEPBoltConfiguration.C2RowFlush:
+                case BEPBoltConfiguration.Unstiffened2Flush:
                     return m_designCode.BoltRupturePrying_2RowFlush(Tu, q, P_o, h[0]);
 
-                case BEPBoltConfiguration.C4RowFlush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
                     return m_designCode.BoltRupturePrying_4RowFlush(Tu, q, P_o, h[0], h[1]);
 
-                case BEPBoltConfiguration.C4RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened4Extended:
                     return m_designCode.BoltRupturePrying_4RowExtendedUnstiffened(Tu, qo, q, P_o, h[0], h[1]);
 
-                case BEPBoltConfiguration.C4RowExtStiff:
+                case BEPBoltConfiguration.Stiffened4Extended:
                     return m_designCode.BoltRupturePrying_4RowExtendedStiffened(Tu, qo, q, P_o, h[0], h[1]);
 
-                case BEPBoltConfiguration.C6RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened6Extended:
                     return m_designCode.BoltRupturePrying_6RowExtendedUnstiffened(Tu, qo, q, P_o, h[0], h[1], h[2]);
 
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     return m_designCode.BoltRupturePrying_8RowExtendedUnstiffened(Tu, qo, q, P_o, h[0], h[1], h[2], h[3]);
 
-                case BEPBoltConfiguration.C8RowExtStiff:
+                case BEPBoltConfiguration.Stiffened8Extended:
                     return m_designCode.BoltRupturePrying_8RowExtendedStiffened(Tu, qo, q, P_o, h[0], h[1], h[2], h[3]);
 
                 default:
@@ -383,17 +383,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             // configurations return null, and an unknown one throws.
             switch (flange.GetConfiguration())
             {
-                case BEPBoltConfiguration.C4RowExtUnstiff: // BUEP
+                case BEPBoltConfiguration.Unstiffened4Extended: // BUEP
                     return m_designCode.ParametricLimitations_BUEP(param, limit, bfb);
                     
-                case BEPBoltConfiguration.C8RowExtStiff: // BSEP
+                case BEPBoltConfiguration.Stiffened8Extended: // BSEP
                     return m_designCode.ParametricLimitations_BSEP(param, limit, bfb);
                     
-                case BEPBoltConfiguration.C2RowFlush:
-                case BEPBoltConfiguration.C4RowFlush:
-                case BEPBoltConfiguration.C4RowExtStiff:
-                case BEPBoltConfiguration.C6RowExtUnstiff:
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened2Flush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
+                case BEPBoltConfiguration.Stiffened4Extended:
+                case BEPBoltConfiguration.Unstiffened6Extended:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     return null;
 
                 default:
@@ -770,17 +770,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
             switch(GetTensionFlange().GetConfiguration())
             {
-                case BEPBoltConfiguration.C4RowExtUnstiff: // BUEP
+                case BEPBoltConfiguration.Unstiffened4Extended: // BUEP
                     return m_designCode.BoltMomentCapacityBUEP(Fub, h[0], h[1], m_geometry.Bolt.Diameter);
 
-                case BEPBoltConfiguration.C8RowExtStiff: // BSEP
+                case BEPBoltConfiguration.Stiffened8Extended: // BSEP
                     return m_designCode.BoltMomentCapacityBSEP(Fub, h[0], h[1], h[2], h[3], m_geometry.Bolt.Diameter);
 
-                case BEPBoltConfiguration.C2RowFlush:
-                case BEPBoltConfiguration.C4RowFlush:
-                case BEPBoltConfiguration.C4RowExtStiff:
-                case BEPBoltConfiguration.C6RowExtUnstiff:
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened2Flush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
+                case BEPBoltConfiguration.Stiffened4Extended:
+                case BEPBoltConfiguration.Unstiffened6Extended:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     return null;
 
                 default:
@@ -807,7 +807,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
             switch (tensionFlange.GetConfiguration())
             {
-                case BEPBoltConfiguration.C4RowExtUnstiff: // BUEP
+                case BEPBoltConfiguration.Unstiffened4Extended: // BUEP
                     L = m_designCode.YielLineLength_BUEP(b,
                                                          m_geometry.BoltGauge,
                                                          tensionFlange.Distance_pfi,
@@ -816,7 +816,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
                                                          h[1]);
                     break;
 
-                case BEPBoltConfiguration.C8RowExtStiff: // BSEP
+                case BEPBoltConfiguration.Stiffened8Extended: // BSEP
                     L = m_designCode.YielLineLength_BSEP(b,
                                                          m_geometry.EdgeDistance_dev,
                                                          m_geometry.BoltGauge,
@@ -829,11 +829,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
                                                          h[3]);
                     break;
 
-                case BEPBoltConfiguration.C2RowFlush:
-                case BEPBoltConfiguration.C4RowFlush:
-                case BEPBoltConfiguration.C4RowExtStiff:
-                case BEPBoltConfiguration.C6RowExtUnstiff:
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened2Flush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
+                case BEPBoltConfiguration.Stiffened4Extended:
+                case BEPBoltConfiguration.Unstiffened6Extended:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     return null;
 
                 default:
@@ -849,18 +849,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             // extended plates. Stiffened and flush plates return null.
             switch(GetTensionFlange().GetConfiguration())
             {
-                case BEPBoltConfiguration.C4RowExtUnstiff:
-                case BEPBoltConfiguration.C6RowExtUnstiff:
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened4Extended:
+                case BEPBoltConfiguration.Unstiffened6Extended:
+                case BEPBoltConfiguration.Unstiffened8Extended:
 
                     return m_designCode.ShearYieldingExtendedPortion_BUEP(m_geometry.PlateMaterial.Fy,
                                                                           m_geometry.GetEndPlateWidth(),
                                                                           m_geometry.EndPlateThickness);
 
-                case BEPBoltConfiguration.C2RowFlush:
-                case BEPBoltConfiguration.C4RowFlush:
-                case BEPBoltConfiguration.C4RowExtStiff:
-                case BEPBoltConfiguration.C8RowExtStiff:
+                case BEPBoltConfiguration.Unstiffened2Flush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
+                case BEPBoltConfiguration.Stiffened4Extended:
+                case BEPBoltConfiguration.Stiffened8Extended:
                     return null;
 
                 default:
@@ -877,19 +877,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 
             switch (tensionFlange.GetConfiguration())
             {
-                case BEPBoltConfiguration.C4RowExtUnstiff:
-                case BEPBoltConfiguration.C6RowExtUnstiff:
-                case BEPBoltConfiguration.C8RowExtUnstiff:
+                case BEPBoltConfiguration.Unstiffened4Extended:
+                case BEPBoltConfiguration.Unstiffened6Extended:
+                case BEPBoltConfiguration.Unstiffened8Extended:
 
                     return m_designCode.ShearRuptureExtendedPortion_BUEP(m_geometry.PlateMaterial.Fu,
                                                                           m_geometry.EndPlateThickness,
                                                                           m_geometry.GetEndPlateWidth(),
                                                                           diamBolts);
 
-                case BEPBoltConfiguration.C2RowFlush:
-                case BEPBoltConfiguration.C4RowFlush:
-                case BEPBoltConfiguration.C4RowExtStiff:
-                case BEPBoltConfiguration.C8RowExtStiff:
+                case BEPBoltConfiguration.Unstiffened2Flush:
+                case BEPBoltConfiguration.Unstiffened4Flush:
+                case BEPBoltConfiguration.Stiffened4Extended:
+                case BEPBoltConfiguration.Stiffened8Extended:
                     return null;
 
                 default:

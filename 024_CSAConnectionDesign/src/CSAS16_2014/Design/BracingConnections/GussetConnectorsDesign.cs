@@ -576,7 +576,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 connector.SupportMaterialFu, connector.MemberBeamSection.tfTop, connector.HoleType, connector.SlotDirection, connector.SupportHoleType, connector.SupportSlotDirection,
                 connector.PlateType, connector.ComponentType);
 
-            designInfo.AssignGussetInfo(connector.TopStiffenerMaterial, connector.TopStiffenerThickness, connector.TopStiffenerComponentType, new WeldedPlateInfo(connector.TopStiffenerWeldSize, connector.TopStiffenerWeld),
+            designInfo.AssignGussetInfo(connector.TopStiffenerMaterial, connector.TopStiffenerThickness, connector.TopStiffenerComponentType, new WeldedPlateInfo(connector.TopStiffenerWeldSize, connector.TopStiffenerWeld, WeldTypeDraw.Fillet),
                 delegate { return connector.TopStiffenerWeldLength; });
 
             var gusetDesigner = new GussetBoltedEndPlateDesign(GetTopGussetEndPlateLoads(index), m_designer, m_optimizer, m_designCode, designInfo, GetTopEndPlateZoneLocation(index), connector.SupportPositionType);
@@ -592,7 +592,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 connector.MemberBeamSection.tfTop, connector.HoleType, connector.SlotDirection, connector.SupportHoleType, connector.SupportSlotDirection,
                 connector.PlateType, connector.ComponentType);
 
-            designInfo.AssignGussetInfo(connector.BottomStiffenerMaterial, connector.BottomStiffenerThickness, connector.BottomStiffenerComponentType, new WeldedPlateInfo(connector.BottomStiffenerWeldSize, connector.BottomStiffenerWeld),
+            designInfo.AssignGussetInfo(connector.BottomStiffenerMaterial, connector.BottomStiffenerThickness, connector.BottomStiffenerComponentType, new WeldedPlateInfo(connector.BottomStiffenerWeldSize, connector.BottomStiffenerWeld, WeldTypeDraw.Fillet),
                 delegate { return connector.BottomStiffenerWeldLength; });
 
             var gusetDesigner = new GussetBoltedEndPlateDesign(GetBottomGussetEndPlateLoads(index), m_designer, m_optimizer, m_designCode, designInfo, GetBottomEndPlateZoneLocation(index), connector.SupportPositionType);
@@ -612,7 +612,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 connector.HoleType, connector.SlotDirection, connector.SupportHoleType, connector.SupportSlotDirection,
                 connector.PlateType, connector.ComponentType);
 
-            designInfo.AssignBeamInfo(new WeldedPlateInfo(connector.WebWeldSize, connector.WebWeld), new WeldedPlateInfo(connector.TopFlangeWeldSize, connector.TopFlangeWeld, connector.TopFlangeWeldType),
+            designInfo.AssignBeamInfo(new WeldedPlateInfo(connector.WebWeldSize, connector.WebWeld, WeldTypeDraw.Fillet), new WeldedPlateInfo(connector.TopFlangeWeldSize, connector.TopFlangeWeld, connector.TopFlangeWeldType),
                 connector.MemberBeamSection, connector.BeamMaterial.Fy);
 
             var beamDesigner = new GussetBoltedEndPlateDesign(GetBeamEndPlateLoads(index), m_designer, m_optimizer, m_designCode, designInfo, GetBeamEndPlateZoneLocation(index), connector.SupportPositionType);
@@ -697,7 +697,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 Connector.AngleSupportNrow = design.SupportBoltsRows;
                 Connector.BeamWeldSize = design.BeamWeldSize;
                 Connector.SupportWeldSize = design.SupportWeldSize;
-                Connector.AngleLength = design.WeldedAngleLength;
+                Connector.UserLength = design.WeldedAngleLength;
             };
 
             return design;

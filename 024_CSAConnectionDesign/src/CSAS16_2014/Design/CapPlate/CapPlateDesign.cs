@@ -588,7 +588,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.CapPlate
          this.ReportBoltMomentCapacity();
          this.ReportPlateMomentCapacity();
 
-         m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Beam);
+         m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
          try
          {
             this.ReportBeamFlexuralYielding();

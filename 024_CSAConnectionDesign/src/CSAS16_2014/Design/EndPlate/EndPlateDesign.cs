@@ -155,7 +155,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
             try
             {
                 // The horizontal edge distance is reported only for the EndPlate joint type.
-                if (m_jointType == JointType.EndPlate)
+                if (m_jointType == JointType.BeamToColumnFlange)
                     m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckEndPlateSupportLeH, DataType.Length);
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckEndPlateSupportLeV, DataType.Length);
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportSpaV, DataType.Length);
@@ -187,14 +187,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         }
         private double GetSupportConnectedThickness()
         {
-            // Beam and CantileverSupported joints connect to the support web; EndPlate joints bear
-            // on the top flange. Any other joint type throws.
+            // Girder and column web joints connect to the support web; column flange joints and
+            // girder top flange joints bear on the flange. Any other joint type throws.
             switch (m_jointType)
             {
-                case JointType.Beam:
-                case JointType.CantileverSupported:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return m_supportInfo.tw;
-                case JointType.EndPlate:
+                case JointType.BeamToColumnFlange:
+                case JointType.TopFlange:
                     return m_supportInfo.tfTop;
             }
             throw new ArgumentException("Wrong joint type for this connection");
@@ -377,11 +378,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
             double minimumWebWidth;
             // The width used for the warnings comes from a different support dimension for each
             // joint type; every type not listed uses the support depth.
-            if (m_jointType == JointType.EndPlate || m_jointType == JointType.Header)
+            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.Header)
             {
                 minimumWebWidth = m_supportInfo.Width;
             }
-            else if (m_jointType == JointType.Beam)
+            else if (m_jointType == JointType.BeamToGirder)
             {
                 minimumWebWidth = m_supportInfo.T;
             }
@@ -728,7 +729,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         {
             SupportDesigner().ReportSupportCapacities();
             // Out-of-plane web strength is reported only when the support is a beam.
-            if (m_jointType == JointType.Beam)
+            if (m_jointType == JointType.BeamToGirder)
             {
                 SupportPlateTransverselyLoadedDesigner().ReportSupportWebStrengthDueToOutOfPlaneToTransverseLoad();
             }

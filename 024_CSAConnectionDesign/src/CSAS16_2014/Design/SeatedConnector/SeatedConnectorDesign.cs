@@ -303,7 +303,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private void ReportBeamCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Beam);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
 			// ReportEnd sits in finally so each ReportBegin is closed even when a capacity throws.
 			try
 			{

@@ -798,12 +798,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
                 case JointType.BeamCantileveredWeb:
                     return MathEx.INFINITE; // Infinite width for cantilever.
                 case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
                     return m_supportInfo.FreeDepth;
                 case JointType.BeamToColumnFlange:
                     return m_supportInfo.Width;
                 default:
-                    // Only cantilevered web, column web and column flange joints are supported
-                    // here. Any other joint type throws, including girders.
+                    // Only cantilevered web, column web, girder and column flange joints are
+                    // supported here. Any other joint type throws.
                     throw new ArgumentException("Only BCF BCW BG joints considered");
             }
         }

@@ -1516,7 +1516,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         /// </summary>
         private void CollectWarnings()
         {
-            m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.INVALID_INPUT);
+            m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.Design);
 
             m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
 
@@ -1524,7 +1524,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
             if (m_fasteners.Count != 0)
             {
-                m_designer.AddWarning(this, this.CheckAnchorsEccentricity(), WarningTypes.INVALID_INPUT);
+                m_designer.AddWarning(this, this.CheckAnchorsEccentricity(), WarningTypes.Design);
             }
 
             if (m_designCode.ShearKeyType != ShearKeyType.None)
@@ -1697,7 +1697,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 this.ReportCapacities();
 
-                m_designer.ReportWarnings(this, WarningTypes.INVALID_INPUT);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
 
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
             }

@@ -503,12 +503,12 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     /// </summary>
     double? GetMinimumTopNotchDepth()
     {
-      if( m_jointType != JointType.Beam )
+      if( m_jointType != JointType.BeamToGirder )
         return null;
 
       var test = GetMinimumNotchDepth();
 
-      if( m_jointType == JointType.Beam )
+      if( m_jointType == JointType.BeamToGirder )
       {
         switch( m_beam.GirderAlignment )
         {
@@ -531,7 +531,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     double? GetMinimumBottomNotchDepth()
     {
-      if( m_jointType != JointType.Beam )
+      if( m_jointType != JointType.BeamToGirder )
         return null;
 
       // A deeper girder with tops aligned leaves room below the beam, so no bottom cope is
@@ -641,10 +641,10 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     {
       switch( m_jointType )
       {
-        case JointType.Beam:
+        case JointType.BeamToGirder:
           return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange() + GetDistanceFromGirderTopFlangeToBeamTopFlange();
-        case JointType.Column:
-        case JointType.Girder:
+        case JointType.BeamToColumnWeb:
+        case JointType.BeamToColumnFlange:
           if( m_support.IsColumnEnd )
             return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange();
           else
@@ -663,7 +663,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     double GetBottomEndDistanceOfTheSupportingMember()
     {
-      return m_designCode.BottomEndDistanceOfTheSupportingMember( GetDistanceFromTheSupportingMemberBottomEndToTheLastBoltRow(), GetSupportBoltsHorizontalSpacing(), m_supportBolts.Diameter, m_jointType == JointType.Beam );
+      return m_designCode.BottomEndDistanceOfTheSupportingMember( GetDistanceFromTheSupportingMemberBottomEndToTheLastBoltRow(), GetSupportBoltsHorizontalSpacing(), m_supportBolts.Diameter, m_jointType == JointType.BeamToGirder );
     }
 
     double GetDistanceFromTheFirstBoltRowToTheTopBeamFlange()
@@ -1135,9 +1135,9 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     double GetBoltGroupEccentricityAtBeam()
     {
       var beamToOppositeWebEccentricity = GetBeamFistBoltColumnDistanceToSupport() + ( m_beamBolts.Columns - 1 ) * m_beamBolts.TransverseSpacing / 2.0;
-      // For a beam or column support with a connection on the opposite side of the web, the
+      // For a girder or column web support with a connection on the opposite side of the web, the
       // eccentricity is measured to the web centreline, adding half the supporting thickness.
-      if( m_jointType != JointType.Girder )
+      if( m_jointType != JointType.BeamToColumnFlange )
         if( m_designCode.HasOppositeConnectionOnWeb )
           beamToOppositeWebEccentricity += GetSupportConnectedThickness() / 2.0;
 
@@ -1821,9 +1821,9 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     #region Tying Capacity Methods
     private double GetSupportConnectedThickness()
     {
-      // A hollow column uses its wall. Beam and column supports use the web, and a girder uses the
-      // bottom flange. Any other joint type gives 0.
-      return IsColumnHollowSection() ? m_support.T : ( m_jointType == JointType.Beam || m_jointType == JointType.Column ) ? m_support.Tw : m_jointType == JointType.Girder ? m_support.TfBottom : 0;
+      // A hollow column uses its wall. Girder and column web supports use the web, and a column
+      // flange its flange. Any other joint type gives 0.
+      return IsColumnHollowSection() ? m_support.T : ( m_jointType == JointType.BeamToGirder || m_jointType == JointType.BeamToColumnWeb ) ? m_support.Tw : m_jointType == JointType.BeamToColumnFlange ? m_support.TfBottom : 0;
     }
 
     double GetColumnWebEta1Factor()
@@ -1843,8 +1843,8 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     double GetHollowSectionSupportingMemberConnectedWidth()
     {
-      // A hollow girder connects on its A face. A hollow column connects on its B face.
-      return m_jointType == JointType.Girder ? m_support.A : m_support.B;
+      // A hollow column connects on its A face under a flange joint, on its B face otherwise.
+      return m_jointType == JointType.BeamToColumnFlange ? m_support.A : m_support.B;
     }
 
     double GetColumnWallEta1Factor()
@@ -1987,15 +1987,15 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         ReportSupportShearNetSectionCapacity();
         ReportBoltsGroupSupportBearingCapacity();
 
-        // Beam supports end the section here. The finally block still closes it, so tying and weld
-        // checks are skipped for beam supports.
-        if( m_jointType == JointType.Beam )
+        // Girder supports end the section here. The finally block still closes it, so tying and weld
+        // checks are skipped for girder supports.
+        if( m_jointType == JointType.BeamToGirder )
           return;
 
         // Hollow supports get the wall tying check. Open columns get the web tying check.
         if( IsColumnHollowSection() )
           ReportSupportingColumnWallTyingCapacity();
-        else if( m_jointType == JointType.Column )
+        else if( m_jointType == JointType.BeamToColumnWeb )
           ReportSupportingColumnWebTyingCapacity();
 
         ReportAngleSupportWeldCapacity();
@@ -2126,9 +2126,9 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
           m_designer.ReportCheck( LanguageReport.VerticalBoltSpacing, CheckSupportVerticalBoltSpacing, DataType.Dimension );
           m_designer.ReportCheck( LanguageReport.HorizontalBoltSpacing, CheckSupportHorizontalBoltSpacing, DataType.Dimension );
 
-          // The horizontal edge distance on the support is checked only for girders, where the
+          // The horizontal edge distance on the support is checked only for column flanges, where the
           // bolts go into a flange.
-          if( m_jointType == JointType.Girder )
+          if( m_jointType == JointType.BeamToColumnFlange )
             m_designer.ReportCheck( LanguageReport.HorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance, DataType.Dimension );
         }
       }
@@ -2171,14 +2171,14 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
     {
       switch( m_jointType )
       {
-        case JointType.Beam:
+        case JointType.BeamToGirder:
           return MathEx.INFINITE;
-        case JointType.Column:
+        case JointType.BeamToColumnWeb:
           return m_support.FreeDepth;
-        case JointType.Girder:
+        case JointType.BeamToColumnFlange:
           return m_support.Width;
         default:
-          // Only beam, column and girder joints have a connected width. Anything else throws.
+          // Only girder, column web and column flange joints have a connected width. Anything else throws.
           throw new ArgumentException( "Only BCF BCW BG joints considered" );
       }
     }

@@ -160,7 +160,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		{
 			// Only a beam welded into a girder web is offset vertically against its support; every
 			// other joint type is drawn centred.
-			if (m_jointType != JointType.WeldWeb)
+			if (m_jointType != JointType.BeamToGirder)
 			{
 				return 0;
 			}
@@ -278,10 +278,10 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			}
 			switch (m_jointType)
 			{
-				case JointType.CleatedWeb:
-				case JointType.WeldWeb:
+				case JointType.BeamToColumnWeb:
+				case JointType.BeamToGirder:
 					return m_support.Tw;
-				case JointType.BottomFlange: return m_support.TfBottom;
+				case JointType.BeamToColumnFlange: return m_support.TfBottom;
 			}
 			// Joint types not listed give zero thickness, which makes thickness-based capacities
 			// zero.
@@ -382,13 +382,13 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		/// </summary>
 		private double? GetMinimumTopNotchDepth()
 		{
-			if (m_jointType != JointType.WeldWeb)
+			if (m_jointType != JointType.BeamToGirder)
 			{
 				return null;
 			}
 			double minimum = GetMinimumNotchDepth();
 			// This condition always holds here because of the return above.
-			if (m_jointType == JointType.WeldWeb)
+			if (m_jointType == JointType.BeamToGirder)
 			{
 				switch (m_beam.GirderAlignment)
 				{
@@ -417,7 +417,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		/// <returns></returns>
 		private double? GetMinimumBottomNotchDepth()
 		{
-			if (m_jointType != JointType.WeldWeb)
+			if (m_jointType != JointType.BeamToGirder)
 			{
 				return null;
 			}
@@ -471,13 +471,13 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		{
 			switch (m_jointType)
 			{
-				case JointType.WeldWeb:
+				case JointType.BeamToGirder:
 					// A girder web joint has no connected width limit, so this reports an
 					// unbounded width.
 					return MathEx.INFINITE;
-				case JointType.CleatedWeb:
+				case JointType.BeamToColumnWeb:
 					return m_support.FreeDepth;
-				case JointType.BottomFlange:
+				case JointType.BeamToColumnFlange:
 					return m_support.Width;
 			}
 			// Any joint type other than the three handled here throws.
@@ -542,7 +542,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private double GetGirderPositiveLimitY()
 		{
-			if (m_jointType != JointType.WeldWeb)
+			if (m_jointType != JointType.BeamToGirder)
 			{
 				return m_support.Depth / 2;
 			}
@@ -561,7 +561,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private double GetGirderNegativeLimitY()
 		{
-			if (m_jointType != JointType.WeldWeb)
+			if (m_jointType != JointType.BeamToGirder)
 			{
 				return -m_support.Depth / 2;
 			}
@@ -704,7 +704,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			{
 				return null;
 			}
-			if (m_jointType != JointType.WeldWeb)
+			if (m_jointType != JointType.BeamToGirder)
 			{
 				return null;
 			}
@@ -1120,8 +1120,8 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		{
 			switch (m_jointType)
 			{
-				case JointType.CleatedWeb:
-				case JointType.BottomFlange:
+				case JointType.BeamToColumnWeb:
+				case JointType.BeamToColumnFlange:
 					if (m_support.IsColumnEnd)
 					{
 						return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange();
@@ -1132,7 +1132,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 						// distance is unbounded.
 						return MathEx.INFINITE;
 					}
-				case JointType.WeldWeb:
+				case JointType.BeamToGirder:
 					// In a girder web, the girder-to-beam top offset is added to the distance from
 					// the beam top flange.
 					return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange() + GetDistanceFromGirderTopFlangeToBeamTopFlange();
@@ -1173,7 +1173,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 		private double GetBottomEndDistanceOfTheSupportingMember()
 		{
 			return m_designCode.BottomEndDistanceOfTheSupportingMember(GetDistanceFromTheSupportingMemberBottomEndToTheLastBoltRow(), GetSupportBoltsHorizontalSpacing(),
-				m_supportBolts.Diameter, m_jointType == JointType.WeldWeb);
+				m_supportBolts.Diameter, m_jointType == JointType.BeamToGirder);
 		}
 
 		private double GetSupportShearGrossArea()
@@ -1251,9 +1251,9 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private double GetHollowSectionSupportingMemberConnectedWidth()
 		{
-			if (m_jointType == JointType.BottomFlange)
+			if (m_jointType == JointType.BeamToColumnFlange)
 			{
-				// For hollow sections, a bottom flange joint uses dimension A as the connected
+				// For hollow sections, a column flange joint uses dimension A as the connected
 				// width; other joints use B.
 				return m_support.A;
 			}
@@ -1374,7 +1374,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 				ReportBoltsGroupSupportBearingCapacity();
 				// A girder web joint stops after shear and bearing; the finally block still closes
 				// the paragraph.
-				if (m_jointType == JointType.WeldWeb)
+				if (m_jointType == JointType.BeamToGirder)
 				{
 					// No tyieng o block tearing
 					return;
@@ -1384,7 +1384,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 				{
 					ReportSupportingColumnWallTyingCapacity();
 				}
-				if (m_jointType == JointType.CleatedWeb)
+				if (m_jointType == JointType.BeamToColumnWeb)
 				{
 					ReportSupportingColumnWebTyingCapacity();
 				}
@@ -1468,7 +1468,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			{
 				m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportVerticalBoltSpacing, DataType.Length);
 				m_designer.ReportCheck(LanguageReport.HorizontalBoltSpacing, CheckSupportHorizontalBoltSpacing, DataType.Length);
-				if (m_jointType == JointType.BottomFlange)
+				if (m_jointType == JointType.BeamToColumnFlange)
 				{
 					m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckSupportHorizontalEdgeDistance, DataType.Length);
 				}
@@ -1684,7 +1684,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			m_designer.AddWarning(this, CheckSupportBoltsTransversalPosition(), WarningTypes.Warning);
 			if (m_endPlate.IsFullDepth)
 			{
-				if (m_jointType == JointType.WeldWeb)
+				if (m_jointType == JointType.BeamToGirder)
 				{
 					m_designer.AddWarning(this, CheckEndPlateDepthInsideAvailableGirderWebSpace(), WarningTypes.Warning);
 				}

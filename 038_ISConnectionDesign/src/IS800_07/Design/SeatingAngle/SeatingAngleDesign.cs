@@ -682,16 +682,16 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         #endregion
 
         /// <summary>
-        /// A column flange has no limiting width. A column web is limited by the clear depth
-        /// between flanges, and a girder by its flange width. Any other joint type throws.
+        /// A girder has no limiting width. A column web is limited by the clear depth
+        /// between flanges, and a column flange by its width. Any other joint type throws.
         /// </summary>
         private double GetSupportConnectedWidth()
         {
             switch (m_supportPositionType)
             {
-            case JointType.BeamtoCFlaneWeb: return MathEx.INFINITE;
-            case JointType.Beamtoweb: return m_support.FreeDepth;
-            case JointType.BeamtoBeam: return m_support.ConnectedFlangeWidth;
+            case JointType.BeamToGirder: return MathEx.INFINITE;
+            case JointType.BeamToColumnWeb: return m_support.FreeDepth;
+            case JointType.BeamToColumnFlange: return m_support.ConnectedFlangeWidth;
             default: throw new ArgumentException("Only BCF BCW BG joints considered"); 
             }
         }

@@ -7,6 +7,10 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         NO_STIFFENER,
         STIFFENER,
         Lateral,
-        OverhangingFlange
+        OverhangingFlange,
+        BearingStiffener,
+        WeldedStiffener,
+        FullyCoveringTheBasePlate,
+        WelDedToFlanges
     }
 }

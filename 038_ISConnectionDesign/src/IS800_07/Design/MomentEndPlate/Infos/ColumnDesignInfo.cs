@@ -38,12 +38,16 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
 
         /// <summary>
         /// The steel elements' bolted end plate rows read the same column; this code has no column
-        /// end case, so the column runs on past the joint.
+        /// end case, so the column runs on past the joint. Their info names the side by column
+        /// (RightColumn, LeftColumn) and reads as top the flange that this info reads as bottom
+        /// on the same named side, so each side is handed over as the one whose flanges read alike.
         /// </summary>
         public static implicit operator SteelFrameConnectionElements.Design.BoltedEndPlate.ColumnDesignInfo(ColumnDesignInfo column)
         {
+            ConnectorPosition side = column.m_connectorPosition == ConnectorPosition.Right || column.m_connectorPosition == ConnectorPosition.Right_Bottom ||
+                column.m_connectorPosition == ConnectorPosition.Right_Top ? ConnectorPosition.LeftColumn : ConnectorPosition.RightColumn;
             return new SteelFrameConnectionElements.Design.BoltedEndPlate.ColumnDesignInfo(column.m_section, column.m_material, column.m_holeType, column.m_slotDirection,
-                column.m_flangePosition, column.m_connectorPosition, false);
+                column.m_flangePosition, side, false);
         }
 
         #region Section Geometry Properties
