@@ -115,7 +115,8 @@ namespace ConnectionDesignHost
 
         /// <summary>
         /// Designs (optimizes first where the connection says so) and prints the results; a
-        /// connection whose load table is empty is not designed and is reported as such.
+        /// connection whose load table is empty is not designed and is reported as such, and so is
+        /// one with loads whose class has no design (its designer builder yields none).
         /// </summary>
         static bool PrintResults(IConnections Connections, Guid ID, string Title)
         {
@@ -124,12 +125,20 @@ namespace ConnectionDesignHost
             IDesignResults results = Connections.Design(ID);
             if (results == null)
             {
-                Console.WriteLine("{0}: {1}: no loads, not designed", Title, Connections.ClassData(ID).ClassName);
+                Console.WriteLine(HasLoads(Connections, ID) ? "{0}: {1}: the class has no design" : "{0}: {1}: no loads, not designed",
+                    Title, Connections.ClassData(ID).ClassName);
                 return false;
             }
             Console.WriteLine("{0}: {1}: {2}, critical ratio {3} (load {4})", Title, Connections.ClassData(ID).ClassName, results.Status,
                 results.CriticalRatio.ToString("0.000", CultureInfo.InvariantCulture), results.CriticalLoad);
             return true;
+        }
+
+        /// <summary>The connection's load table (its Loads, as the framework finds it) holds a load.</summary>
+        static bool HasLoads(IConnections Connections, Guid ID)
+        {
+            object connection = Connections[ID];
+            return (connection.GetType().GetProperty("Loads")?.GetValue(connection, null) as ISpreadSheetData)?.Count > 0;
         }
 
         /// <summary>
@@ -146,6 +155,7 @@ namespace ConnectionDesignHost
             IAssignmentResults assigned = Cdf.Factory.CreateAssigner(connections).Assign(Model.Templates(Cdf.Factory.CreateConnectionsList()), true, joints, null);
             IReporter reporter = Cdf.Factory.CreateReporter(connections);
             var all = new List<Guid>();
+            var undesigned = new List<Guid>();
             for (int i = 0; i < assigned.Count; i++)
             {
                 IModelJointAssignmentResults joint = assigned[i];
@@ -157,6 +167,8 @@ namespace ConnectionDesignHost
                     all.Add(id);
                     if (PrintResults(connections, id, "Joint " + joint.ModelJointID))
                         reporter.Include(id);
+                    else if (HasLoads(connections, id))
+                        undesigned.Add(id);
                 }
             }
             var report = new ConsoleReport();
@@ -169,6 +181,18 @@ namespace ConnectionDesignHost
                 // The data report's classes are registered by the design code's view-model component.
                 Console.WriteLine("No data report: {0}", e.InnerException.Message);
                 reporter.Design(report);
+            }
+            // A connection whose class has no design gives its data report alone.
+            foreach (Guid id in undesigned)
+            {
+                try
+                {
+                    connections.DataReport(id, report);
+                }
+                catch (ReporterException e) when (e.InnerException is ConnectionViewModelNotInstantiatedByBuilderException)
+                {
+                    Console.WriteLine("No data report: {0}", e.InnerException.Message);
+                }
             }
             // Each connection's drawings, one DXF file a diagram (one where the connection names none).
             if (DxfFolder == null)

@@ -1,11 +1,8 @@
 using CSAConnectionDesign.Connections;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.DesignCode;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using General.Model;
 using SteelFrameConnectionElements;
-using Support.ExtensionMethods.Linear;
 
 namespace CSAConnectionDesignVM.Connections
 {

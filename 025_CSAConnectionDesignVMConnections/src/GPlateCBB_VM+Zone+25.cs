@@ -192,8 +192,8 @@ namespace CSAConnectionDesignVM.Connections
 				// matches, because the keys are read from the enum and not written as literals.
 				get { return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Std, CSAStrings.DROPDOWN_DEP_0000000C), 
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Overs, CSAStrings.DROPDOWN_DEP_0000000D), 
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), 
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D), 
 						new DisplayedKeyValuePair<int>((int)HoleTypes.SSLV, CSAStrings.DROPDOWN_DEP_0000000E), 
 						new DisplayedKeyValuePair<int>((int)HoleTypes.SSLH, CSAStrings.DROPDOWN_DEP_0000000F),
 
@@ -239,8 +239,8 @@ namespace CSAConnectionDesignVM.Connections
 				// key back into the enum.
 				get { return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Forward, CSAStrings.DROPDOWN_DEP_00000067), 
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Backward, CSAStrings.DROPDOWN_DEP_00000068),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000067), 
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000068),
 
 					}; }
 			}
@@ -753,8 +753,8 @@ namespace CSAConnectionDesignVM.Connections
                 // choices are added or removed, because they are built separately.
                 get { return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Std, CSAStrings.DROPDOWN_DEP_0000000C), 
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Overs, CSAStrings.DROPDOWN_DEP_0000000D), 
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), 
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D), 
                         new DisplayedKeyValuePair<int>((int)HoleTypes.SSLV, CSAStrings.DROPDOWN_DEP_0000000E), 
                         new DisplayedKeyValuePair<int>((int)HoleTypes.SSLH, CSAStrings.DROPDOWN_DEP_0000000F),
 

@@ -419,7 +419,7 @@ namespace CSAConnectionDesignVM.Connections
 				// Claw and splice plate
 				mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter> (mDatabase.Sections, (Item) =>
 					mDatabase.Sections[Item].Shape == SectionShapes.L ||
-					mDatabase.Sections[Item].Shape == SectionShapes.NJhorizontalPofile);
+					mDatabase.Sections[Item].Shape == SectionShapes.Angle);
 
 				mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter> (mDatabase.Materials, (Item) =>
 					mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -3,17 +3,12 @@ using CSAConnectionDesignVM.Connections;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
-using ConnectionDesignFramework.Helpers.HTML_Highlighting;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.Model.LanguageDic;
-using General.Model.Localization;
 using SteelFrameConnectionElements;
 using System;
 using General.DesktopControls;
-using static General.Model.Localization.DescriptionText;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -165,8 +160,8 @@ namespace CSAConnectionDesignVM.Connections
                     // returns, so the editor can find the current entry.
                     return new[]
                 {
-                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.WeldedHollowSection, CSAStrings.DROPDOWN_DEP_0000000A),
-                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.WeldedHollowSectionAS4600, CSAStrings.DROPDOWN_DEP_0000000B)
+                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, CSAStrings.DROPDOWN_DEP_0000000A),
+                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, CSAStrings.DROPDOWN_DEP_0000000B)
                 };
                 }
             }
@@ -207,13 +202,13 @@ namespace CSAConnectionDesignVM.Connections
                     // from this list.
                     return new[]
                 {
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_TieRod, CSAStrings.DROPDOWN_MAR_00000007),
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_Bolts_bolt, CSAStrings.DROPDOWN_SER_00000016),
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_Bolts_plugweld, CSAStrings.DROPDOWN_SER_00000017),
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_Gusset_square, CSAStrings.DROPDOWN_SER_00000005),
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_Gusset_trim, CSAStrings.DROPDOWN_SER_00000018),
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_EndPlate, CSAStrings.DROPDOWN_SER_00000019),
-                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.URBrace_DC_EndTee, CSAStrings.DROPDOWN_SER_0000001A)//a "T" section is used
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Tee, CSAStrings.DROPDOWN_MAR_00000007),
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TeeWithForkPlates, CSAStrings.DROPDOWN_SER_00000016),
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TeeWithCoverPlates, CSAStrings.DROPDOWN_SER_00000017),
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted, CSAStrings.DROPDOWN_SER_00000005),
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.SlottedWithForkPlates, CSAStrings.DROPDOWN_SER_00000018),
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.SlottedWithCoverPlates, CSAStrings.DROPDOWN_SER_00000019),
+                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Flattened, CSAStrings.DROPDOWN_SER_0000001A)//a "T" section is used
                 };
                 }
             }
@@ -248,8 +243,8 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new[]
                 {
-                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.FilletWeldGap, CSAStrings.DROPDOWN_SER_00000006),
-                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.FilletWeldNoGap, CSAStrings.DROPDOWN_SER_00000007)
+                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Rolled, CSAStrings.DROPDOWN_SER_00000006),
+                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Builtup, CSAStrings.DROPDOWN_SER_00000007)
                 };
                 }
             }
@@ -507,10 +502,10 @@ namespace CSAConnectionDesignVM.Connections
                     // are the HoleTypes values cast to int.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.UB_Bolt_Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.UB_Bolt_Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.UB_Bolt_ShortSlotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.UB_Bolt_LongSlotted, CSAStrings.DROPDOWN_DEP_0000000F)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }

@@ -1,14 +1,10 @@
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.DesignParameter;
-using ConnectionDesignFramework.Framework.FramePart;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.Geometry2D;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Framework.Views;
 using ConnectionDesignFrameworkVM;
 
 namespace CSAConnectionDesignVM.Connections

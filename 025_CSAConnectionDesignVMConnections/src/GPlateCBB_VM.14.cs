@@ -41,7 +41,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Besides true angles, tee-stem sections are also offered for this item. Both are
                 // looked up by name in the section table.
-                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.TeeStem));
+                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.T));
                 // This uses the same steel-only rule as the shear plate material, but in a
                 // separate factory, so the two lists can be given different criteria.
                 mArticleFactoryURColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
@@ -316,10 +316,10 @@ namespace CSAConnectionDesignVM.Connections
               => new DisplayedKeyValuePair<int>[]
             {
                 new DisplayedKeyValuePair<int>((int)GussetConnectorType.None, CSAStrings.DROPDOWN_DEP_0000002B),
-                new DisplayedKeyValuePair<int>((int)GussetConnectorType.T, CSAStrings.DROPDOWN_SER_0000000F),
-                new DisplayedKeyValuePair<int>((int)GussetConnectorType.D, CSAStrings.DROPDOWN_SER_0000000E),
-                new DisplayedKeyValuePair<int>((int)GussetConnectorType.TDTHIN, CSAStrings.DROPDOWN_SER_00000002),
-                new DisplayedKeyValuePair<int>((int)GussetConnectorType.TDTHICK, CSAStrings.DROPDOWN_SER_00000003),
+                new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, CSAStrings.DROPDOWN_SER_0000000F),
+                new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, CSAStrings.DROPDOWN_SER_0000000E),
+                new DisplayedKeyValuePair<int>((int)GussetConnectorType.DirectlyWelded, CSAStrings.DROPDOWN_SER_00000002),
+                new DisplayedKeyValuePair<int>((int)GussetConnectorType.BoltedEndPlate, CSAStrings.DROPDOWN_SER_00000003),
             };
 
             /// <summary>
@@ -456,7 +456,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] URColCnx_SP_BP_bolts_bolt_HTList
               => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, CSAStrings.DROPDOWN_DEP_0000000C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F),

@@ -12,8 +12,6 @@ using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
 using SteelFrameConnectionElements;
 using static CSAConnectionDesign.LanguageStrings.CSAStrings;
-using static General.Core.QuantityDescriptor;
-using StringQuantityDescriptor = ConnectionDesignFrameworkVM.Connections.ConnectionViewModelHelper.StringQuantityDescriptor;
 using System.Linq;
 
 
@@ -327,7 +325,7 @@ namespace CSAConnectionDesignVM.Connections
 
                 // Steel Plate
                 mArticleFactoryURBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                         item => mDatabase.Materials[item].MaterialType == MaterialTypes.SteelMaterial);
+                         item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
                 // Bolts Own Plate
                 mArticleFactoryURBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
@@ -343,11 +341,11 @@ namespace CSAConnectionDesignVM.Connections
                 // Angles plate
 
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                         item => mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.AngleLegsUnequal);
+                         item => mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.LUnequal);
 
                 // Angle Plate material 
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                         item => mDatabase.Materials[item].MaterialType == MaterialTypes.SteelMaterial);
+                         item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
 
                 // Bolts Supported Plate

@@ -1,11 +1,9 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Section;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
-using CSAConnectionDesignVM.Framework;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;

@@ -11,7 +11,6 @@
             using ConnectionDesignFrameworkVM.Database;
             using CSAConnectionDesign.Connections;
             using ConnectionDesignFrameworkVM;
-            using CSAConnectionDesign.Checkup;
             
             namespace CSAConnectionDesignVM.Connections
             {
@@ -31,10 +30,10 @@
                             // callers should not hold it and expect later edits to show. The keys
                             // are the HoleTypes enum values cast to int, matching what the hole
                             // type setter casts back.
-                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)HoleTypes.holeA, CSAStrings.DROPDOWN_DEP_0000000C),
-                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.holeB, CSAStrings.DROPDOWN_DEP_0000000D),
-                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.holeC, CSAStrings.DROPDOWN_DEP_0000000E),
-                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.holeD, CSAStrings.DROPDOWN_DEP_0000000F)
+                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                             };
                           }
                        }
@@ -75,8 +74,8 @@
                             // Only the horizontal and vertical slot directions are offered; a
                             // value outside these two can still be set through the int setter,
                             // since the cast does not check it.
-                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)SlotDirection.HorzSlot, CSAStrings.DROPDOWN_DEP_00000067),
-                                                                    new DisplayedKeyValuePair<int>((int)SlotDirection.VertiSlot, CSAStrings.DROPDOWN_DEP_00000068)
+                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000067),
+                                                                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000068)
                             };
                           }
                        }
@@ -293,10 +292,10 @@
                        {
                           get
                           {
-                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)HoleTypes.holeA, CSAStrings.DROPDOWN_DEP_0000000C),
-                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.holeB, CSAStrings.DROPDOWN_DEP_0000000D),
-                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.holeC, CSAStrings.DROPDOWN_DEP_0000000E),
-                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.holeD, CSAStrings.DROPDOWN_DEP_0000000F)
+                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                                                                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                             };
                           }
                        }
@@ -320,8 +319,8 @@
                        {
                           get
                           {
-                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)SlotDirection.HorzSlot, CSAStrings.DROPDOWN_DEP_00000067),
-                                                                    new DisplayedKeyValuePair<int>((int)SlotDirection.VertiSlot, CSAStrings.DROPDOWN_DEP_00000068)
+                            return new DisplayedKeyValuePair<int>[]{new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000067),
+                                                                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000068)
                             };
                           }
                        }

@@ -178,7 +178,7 @@ namespace CSAConnectionDesignVM.Connections
                 // The claw section list allows both double angles and split tees, unlike the end
                 // tee list, which allows single angles only.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>
-                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.SplitTee);
+                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.WT);
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                         (mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryULBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

@@ -198,9 +198,9 @@ namespace CSAConnectionDesignVM.Connections
                     mDatabase.Sections[Item].Shape == SectionShapes.T2L ||
                     mDatabase.Sections[Item].Shape == SectionShapes.I ||
                     mDatabase.Sections[Item].Shape == SectionShapes.T ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.Round ||
+                    mDatabase.Sections[Item].Shape == SectionShapes.Circular ||
                     mDatabase.Sections[Item].Shape == SectionShapes.L ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.Unspecified;
+                    mDatabase.Sections[Item].Shape == SectionShapes.Undefined;
                 });
                 // Brace material is limited to steel.
                 mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)

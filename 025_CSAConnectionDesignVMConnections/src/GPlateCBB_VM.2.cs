@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Connections;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.LanguageStrings;
 using System;
@@ -56,11 +55,11 @@ namespace CSAConnectionDesignVM.Connections
                     // The filter indexes mDatabase.Sections by the item key on every comparison,
                     // so it relies on every key handed in by the factory being present in that
                     // same collection.
-                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeL || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeLs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMCs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSS || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSSs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWT;
+                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.MC ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSS || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSS ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.W_shape || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.W_shape ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WT;
                 });
                 // Only materials whose type is Steel are offered for the brace, whatever else the
                 // database holds.
@@ -521,11 +520,11 @@ namespace CSAConnectionDesignVM.Connections
                 // section list. Keep the two filters in step when changing either one.
                 mArticleFactoryULBrace_Section = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (string Item) =>
                 {
-                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeL || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeLs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMCs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSS || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSSs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWT;
+                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.MC ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSS || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSS ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.W_shape || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.W_shape ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WT;
                 });
                 // Only steel materials are offered, as for the UR brace.
                 mArticleFactoryULBrace_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (string Item) =>

@@ -16,8 +16,6 @@ using ConnectionDesignFrameworkVM.Database;
 using SteelFrameConnectionElements;
 
 using CSAConnectionDesign.Connections;
-using CSAConnectionDesign.MemberSections;
-using CSAConnectionDesign.Elements;
 using CSAConnectionDesign.LanguageStrings;
 
 namespace CSAConnectionDesignVM.Connections
@@ -459,7 +457,7 @@ namespace CSAConnectionDesignVM.Connections
                     // There are four hole types in display order. Each key is the HoleTypes value
                     // as an int, so it round-trips through the property above.
                     DisplayedKeyValuePair<int>[] values = new DisplayedKeyValuePair<int>[4];
-                    values[0] = new DisplayedKeyValuePair<int>((int)HoleTypes.Normal, CSAStrings.DROPDOWN_DEP_0000000C);
+                    values[0] = new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C);
                     values[1] = new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted, CSAStrings.DROPDOWN_DEP_0000000D);
                     values[2] = new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000E);
                     values[3] = new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000F);
@@ -692,7 +690,7 @@ namespace CSAConnectionDesignVM.Connections
 				#region UL_ColCnx_CA_Angle Article Factory
 				// Both Angle and SShape sections pass this filter, so the angle picker also lists
 				// S-shapes.
-				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, delegate(string Item){return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.SShape;});
+				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, delegate(string Item){return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.S;});
 				#endregion
 				
 				#region UL_ColCnx_CA_Material Article Factory

@@ -138,10 +138,10 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.StdBolt,CSAStrings.DROPDOWN_DEP_0000000C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.StdBoltVertSlot,CSAStrings.DROPDOWN_DEP_0000000D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.CustomBoltVertSlot,CSAStrings.DROPDOWN_DEP_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.CustomBoltHorizSlot,CSAStrings.DROPDOWN_DEP_0000000F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,CSAStrings.DROPDOWN_DEP_0000000C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,CSAStrings.DROPDOWN_DEP_0000000D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,CSAStrings.DROPDOWN_DEP_0000000E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -171,8 +171,8 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.X_direction_Horizontal_slot,CSAStrings.DROPDOWN_DEP_00000067),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.Y_direction_Vertical_slot,CSAStrings.DROPDOWN_DEP_00000068)
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,CSAStrings.DROPDOWN_DEP_00000067),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,CSAStrings.DROPDOWN_DEP_00000068)
                     };
                 }
             }
@@ -398,10 +398,10 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.StdBolt,CSAStrings.DROPDOWN_DEP_0000000C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.StdBoltVertSlot,CSAStrings.DROPDOWN_DEP_0000000D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.CustomBoltVertSlot,CSAStrings.DROPDOWN_DEP_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.CustomBoltHorizSlot,CSAStrings.DROPDOWN_DEP_0000000F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,CSAStrings.DROPDOWN_DEP_0000000C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,CSAStrings.DROPDOWN_DEP_0000000D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,CSAStrings.DROPDOWN_DEP_0000000E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -427,8 +427,8 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.X_direction_Horizontal_slot,CSAStrings.DROPDOWN_DEP_00000067),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.Y_direction_Vertical_slot,CSAStrings.DROPDOWN_DEP_00000068)
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,CSAStrings.DROPDOWN_DEP_00000067),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,CSAStrings.DROPDOWN_DEP_00000068)
                     };
                 }
             }

@@ -61,7 +61,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Clip angle choices are limited to single and double angle sections. Any other
                 // shape in the sections catalogue is left out of the list.
                 mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
-                    { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.TwoL; }
+                    { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles; }
                 );
                 mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }

@@ -4,11 +4,9 @@ using ConnectionDesignFramework.Framework;
 using CSAConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using Bentley.Symbology;
 using Convert = System.Convert;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Analysis;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 

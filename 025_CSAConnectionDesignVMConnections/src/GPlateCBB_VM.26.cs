@@ -33,7 +33,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // End tee sections are limited to rectangular hollow sections; other shapes in the
                 // catalogue never reach this editor list.
-                mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.RectangularHollowSection; });
+                mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT; });
                 mArticleFactoryLLBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryLLBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // Weld and bolt factories take no filter, so the whole weld or bolt catalogue is
@@ -45,7 +45,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryLLBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 // The claw angle accepts both plain and coplanar angle sections; dropping either
                 // test would hide that shape from the user.
-                mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.AngleSection || mDatabase.Sections[Item].Shape == SectionShapes.CoplanarAngleSection; });
+                mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.L; });
                 mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryLLBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryLLBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -69,8 +69,6 @@ namespace CSAConnectionDesignVM.Connections
                 }
                 return false;
             }
-            CSAConnectionDesign.Connections.IGPlateCBB mConnection;
-            private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_EndTeeConnectorMaterial, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
             {
@@ -84,7 +82,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Section, SectionFilter> mArticleFactoryLLBrace_DC_EndTeeSection;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_EndTeeSection, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
             {
@@ -97,7 +94,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLLBrace_DC_EndPlateMaterial;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_EndPlateMaterial, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_EndPlateMaterialArticleContent(string[] Criteria)
             {
@@ -108,7 +104,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLLBrace_DC_CoverPlatesMaterial;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_CoverPlatesMaterial, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
             {
@@ -119,7 +114,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Weld, WeldFilter> mArticleFactoryLLBrace_DC_EndWeld;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_EndWeld, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_EndWeldArticleContent(string[] Criteria)
             {
@@ -130,7 +124,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_EndWeld.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Bolt, BoltFilter> mArticleFactoryLLBrace_DC_Bolts_bolt;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_Bolts_bolt, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_Bolts_boltArticleContent(string[] Criteria)
             {
@@ -141,7 +134,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLLBrace_DC_TieRod_PlateMaterial;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_TieRod_PlateMaterial, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
             {
@@ -152,7 +144,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Weld, WeldFilter> mArticleFactoryLLBrace_DC_TieRod_Weld;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_TieRod_Weld, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_TieRod_WeldArticleContent(string[] Criteria)
             {
@@ -163,7 +154,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_TieRod_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Weld, WeldFilter> mArticleFactoryLLBrace_DC_Weld;
             [PropertyArticleItemsValues((int)C.LLBrace_DC_Weld, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_DC_WeldArticleContent(string[] Criteria)
             {
@@ -174,7 +164,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_DC_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Section, SectionFilter> mArticleFactoryLLBrace_Claw_Angle;
             [PropertyArticleItemsValues((int)C.LLBrace_Claw_Angle, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_Claw_AngleArticleContent(string[] Criteria)
             {
@@ -187,7 +176,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLLBrace_Claw_Material;
             [PropertyArticleItemsValues((int)C.LLBrace_Claw_Material, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_Claw_MaterialArticleContent(string[] Criteria)
             {
@@ -198,7 +186,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Bolt, BoltFilter> mArticleFactoryLLBrace_Claw_Bolts_bolt;
             [PropertyArticleItemsValues((int)C.LLBrace_Claw_Bolts_bolt, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
@@ -209,7 +196,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLLBrace_Splice_Material;
             [PropertyArticleItemsValues((int)C.LLBrace_Splice_Material, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_Splice_MaterialArticleContent(string[] Criteria)
             {
@@ -220,7 +206,6 @@ namespace CSAConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLBrace_Splice_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
-            private ArticleCollectionFactory<Bolt, BoltFilter> mArticleFactoryLLBrace_Splice_Bolts_bolt;
             [PropertyArticleItemsValues((int)C.LLBrace_Splice_Bolts_bolt, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
             public NameImagePair[] LLBrace_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
@@ -391,13 +376,13 @@ mConnection.LLBrace_DC_EndConnectionType = (SteelFrameConnectionElements.HollowS
                     // come from the enum, so reordering the entries does not change the stored
                     // values.
                     return new[] {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.End_Plate, CSAStrings.DROPDOWN_MAR_00000007),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Diaphragm_Plate, CSAStrings.DROPDOWN_SER_00000016),
-        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Battened, CSAStrings.DROPDOWN_SER_00000017),
-        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.End_Tee_Welded, CSAStrings.DROPDOWN_SER_00000005),
-        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.End_Tee_Screwed, CSAStrings.DROPDOWN_SER_00000018),
-        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.End_Tee_Bolted, CSAStrings.DROPDOWN_SER_00000019),
-        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Collar_Plate, CSAStrings.DROPDOWN_SER_0000001A)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee, CSAStrings.DROPDOWN_MAR_00000007),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeWithForkPlates, CSAStrings.DROPDOWN_SER_00000016),
+        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.TeeWithCoverPlates, CSAStrings.DROPDOWN_SER_00000017),
+        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted, CSAStrings.DROPDOWN_SER_00000005),
+        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.SlottedWithForkPlates, CSAStrings.DROPDOWN_SER_00000018),
+        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.SlottedWithCoverPlates, CSAStrings.DROPDOWN_SER_00000019),
+        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Flattened, CSAStrings.DROPDOWN_SER_0000001A)
                     };
                 }
             }
@@ -436,7 +421,7 @@ mConnection.LLBrace_DC_EndTeeConnectorType = (SteelFrameConnectionElements.EndTe
                     // the only values the setter is meant to receive.
                     return new[] {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.EndTeeConnectorType.Plate, CSAStrings.DROPDOWN_SER_00000006),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.EndTeeConnectorType.Angle, CSAStrings.DROPDOWN_SER_00000007)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.EndTeeConnectorType.Builtup, CSAStrings.DROPDOWN_SER_00000007)
                     };
                 }
             }

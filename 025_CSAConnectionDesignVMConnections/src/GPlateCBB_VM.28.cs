@@ -2,19 +2,13 @@ using CSAConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.Controls.FileSystemExplorer;
 using System;
 using General.Core;
 using System.Windows;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using CSAConnectionDesignVM.Properties;
 using CSAConnectionDesign.Connections;
-using ConnectionDesignFrameworkVM.DrawingEngines.Canvas2D.Shapes;
-using ConnectionDesignFrameworkVM.DrawingEngines.Canvas2D;
 using SteelFrameConnectionElements;
-using CSAConnectionDesign.Connections.Serializables;
-using CSAConnectionDesignVM.Connections.GPlateCBB;
 
 namespace CSAConnectionDesignVM.Connections
 {

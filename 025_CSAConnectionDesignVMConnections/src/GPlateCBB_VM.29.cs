@@ -1,6 +1,5 @@
 using System;
 using Bentley.Structural.Units;
-using General.Controls;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework;
@@ -10,12 +9,9 @@ using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.LanguageStrings;
-using WrapDocument = ConnectionDesignFrameworkVM.MainWindowViewModel.WrapDocument;
 using CSAConnectionDesign.Connections;
 
 using SteelFrameConnectionElements;
-using CSAConnectionDesign.Connections.WebGussetPlateConnections;
-using Bentley.Str.Units;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -357,8 +353,8 @@ namespace CSAConnectionDesignVM.Connections
                 // shape never appears in the angle list.
                 mArticleFactoryLLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections,
-                    Item => mDatabase.Sections[Item].Shape == SectionShapes.LeftAngle || mDatabase.Sections[Item].Shape
-                                                                                      == SectionShapes.RightAngle);
+                    Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape
+                                                                                      == SectionShapes.L);
                 mArticleFactoryLLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,
                     Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -270,9 +270,9 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // The keys are the ConnectionTypes values cast to int. They must match the
                     // cast in the setter above.
-                    return new[] {new DisplayedKeyValuePair<int>((int)ConnectionTypes.IWM_Welded,
+                    return new[] {new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted,
                                                                   CSAStrings.DROPDOWN_DEP_0000000A),
-                                   new DisplayedKeyValuePair<int>((int)ConnectionTypes.IWM_Bolted,
+                                   new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded,
                                                                   CSAStrings.DROPDOWN_DEP_0000000B)};
                 }
             }

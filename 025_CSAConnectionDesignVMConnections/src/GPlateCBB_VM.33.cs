@@ -4,7 +4,6 @@ namespace CSAConnectionDesignVM.Connections
     using System;
 
     using Bentley.Structural.Units;
-    using CSAConnectionDesignVM.Connections;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFrameworkVM;
     using General.Core;
@@ -12,7 +11,6 @@ namespace CSAConnectionDesignVM.Connections
     using SteelFrameConnectionElements;
     using UUL = CSAConnectionDesign.LanguageStrings.CSAStrings;
     using CSAConnectionDesign.Connections;
-    using CSAConnectionDesignVM;
     #endregion
     public partial class GPlateCBB_VM : IConnectionViewModel
     {

@@ -1,10 +1,6 @@
 using System;
 using CSAConnectionDesign.Connections;
-using CSAConnectionDesign.EndPlateCode;
-using CSAConnectionDesignVM.EndPlate;
-using ConnectionDesignFramework.Structure;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Detailing;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
@@ -57,7 +53,7 @@ namespace CSAConnectionDesignVM.Connections
                     // current language resources.
                     return new DisplayedKeyValuePair<int>[] {
                     new DisplayedKeyValuePair<int>(((int)SlotDirection.Normal), CSAStrings.DROPDOWN_DEP_00000067),
-                    new DisplayedKeyValuePair<int>(((int)SlotDirection.Center), CSAStrings.DROPDOWN_DEP_00000068)
+                    new DisplayedKeyValuePair<int>(((int)SlotDirection.Vertical), CSAStrings.DROPDOWN_DEP_00000068)
                 };
                 }
             }
@@ -331,7 +327,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         // The item key indexes the database material list; each call looks the
                         // entry up again instead of caching it.
-                        return ((TArticleList<ConnectionDesignFramework.Database.Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Mild_Steel;
+                        return ((TArticleList<ConnectionDesignFramework.Database.Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel;
                     }
                   );
             }

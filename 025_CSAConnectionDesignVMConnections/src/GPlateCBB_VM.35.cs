@@ -57,7 +57,7 @@ namespace CSAConnectionDesignVM.Connections
 
             // Both single and compound angles are accepted for the claw angle.
             mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-               Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.CompoundAngle);
+               Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles);
 
             mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

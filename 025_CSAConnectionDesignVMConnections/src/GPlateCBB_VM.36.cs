@@ -2,16 +2,12 @@ using System;
 using System.Threading.Tasks;
 using General.Core;
 using General.ControlsBuilder;
-using General.Base;
 using General.DesktopControls.PropertyEditor;
 using CSAConnectionDesign;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.DrawingPlane;
-using ElementWithPM.Global;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework;
 using CSAConnectionDesign.Connections;
-using ConnectionDesignFramework.Code;
 using CSAConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
@@ -234,9 +230,9 @@ namespace CSAConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Short_slotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Long_slotted, CSAStrings.DROPDOWN_DEP_0000000F)                         
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)                         
                     };
                 }
             }
@@ -349,7 +345,7 @@ namespace CSAConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>((int) WeldTypeDraw.Fillet, CSAStrings.DROPDOWN_DEP_00000030),
-                        new DisplayedKeyValuePair<int>((int) WeldTypeDraw.PJPGrooveWeld, CSAStrings.DROPDOWN_DEP_00000031),
+                        new DisplayedKeyValuePair<int>((int) WeldTypeDraw.PartialPenetration, CSAStrings.DROPDOWN_DEP_00000031),
                     };
                 }
             }
@@ -501,9 +497,9 @@ namespace CSAConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Short_slotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Long_slotted, CSAStrings.DROPDOWN_DEP_0000000F)                         
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)                         
                     };
                 }
             }
@@ -572,9 +568,9 @@ namespace CSAConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Short_slotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Long_slotted, CSAStrings.DROPDOWN_DEP_0000000F)                         
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)                         
                     };
                 }
             }

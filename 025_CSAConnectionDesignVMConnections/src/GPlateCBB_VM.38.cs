@@ -238,10 +238,10 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.penSTD, CSAStrings.DROPDOWN_DEP_0000000C),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.penOVS, CSAStrings.DROPDOWN_DEP_0000000D),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.penSSL, CSAStrings.DROPDOWN_DEP_0000000E),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.penLSL, CSAStrings.DROPDOWN_DEP_0000000F)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -276,8 +276,8 @@ namespace CSAConnectionDesignVM.Connections
                     // enum's numeric order.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.sldHORZ, CSAStrings.DROPDOWN_DEP_00000068),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.sldVERT, CSAStrings.DROPDOWN_DEP_00000067)
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000068),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000067)
                     };
                 }
             }
@@ -406,7 +406,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Only steel materials are offered for the splice plate.
                 mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,
-                    (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.cnSteel);
+                    (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
                 mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
@@ -415,12 +415,12 @@ namespace CSAConnectionDesignVM.Connections
                 // Clip angles may be either of the two angle shapes. Any other section shape is
                 // left out of the list.
                 mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections
-                    , (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.cnAngle || mDatabase.Sections[Item].Shape == SectionShapes.cnWAngle));
+                    , (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.L));
                 // Clip angle material uses the same steel-only rule as the splice plate. It has
                 // its own factory so each list keeps its own collection.
                 mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,
-                    (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.cnSteel);
+                    (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
                 mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

@@ -3,7 +3,6 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFramework.Database.Extensions;
 using ConnectionDesignFrameworkVM;
 using SteelFrameConnectionElements;
 using CSAConnectionDesign.LanguageStrings;
@@ -334,8 +333,8 @@ namespace CSAConnectionDesignVM.Connections
                     // Only BOLTED and WELDED are offered, even if ConnectionTypes holds other
                     // members.
                     return new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, CSAStrings.DROPDOWN_DEP_0000000A),
-                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, CSAStrings.DROPDOWN_DEP_0000000B),
+                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, CSAStrings.DROPDOWN_DEP_0000000A),
+                    new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, CSAStrings.DROPDOWN_DEP_0000000B),
                 };
                 }
             }
@@ -409,10 +408,10 @@ namespace CSAConnectionDesignVM.Connections
                     // The order of these entries is the order shown in the dropdown. Each key is
                     // the enum's int value, not its position in the list.
                     return new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STD, CSAStrings.DROPDOWN_DEP_0000000C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVSZ, CSAStrings.DROPDOWN_DEP_0000000D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSLT, CSAStrings.DROPDOWN_DEP_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LSLT, CSAStrings.DROPDOWN_DEP_0000000F),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F),
                 };
                 }
             }

@@ -6,12 +6,9 @@ using ConnectionDesignFramework.Database;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Columns;
-using ConnectionDesignFramework.Members;
 using ConnectionDesignFramework;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.ColumnsFilter;
 using SteelFrameConnectionElements;
 using ConnectionDesignFrameworkVM;
 
@@ -54,7 +51,7 @@ namespace CSAConnectionDesignVM.Connections
             // Cleat angle choices accept both angle sections and round pipe sections; any other
             // shape is left out of the pick list.
             mArticleFactoryLRBeamCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>
-               (mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.CAngle || mDatabase.Sections[Item].Shape == SectionShapes.HSSRoundPipe; });
+               (mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.PipeSection; });
             // Uses its own factory rather than sharing the shear plate one, although the steel
             // filter is the same, so each pick list is built independently.
             mArticleFactoryLRBeamCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>
@@ -305,9 +302,9 @@ namespace CSAConnectionDesignVM.Connections
                // A new array is built on every read; the keys are the enum values, so they stay
                // correct if the enum numbering changes.
                return new DisplayedKeyValuePair<int>[] {
-                  new DisplayedKeyValuePair<int>((int)GussetConnectorType.Gusset_Beam, CSAStrings.DROPDOWN_SER_0000000E),
-                  new DisplayedKeyValuePair<int>((int)GussetConnectorType.Gusset_Wind_column, CSAStrings.DROPDOWN_SER_0000000F),
-                  new DisplayedKeyValuePair<int>((int)GussetConnectorType.Gusset_Proprietary, CSAStrings.DROPDOWN_SER_00000002)};
+                  new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, CSAStrings.DROPDOWN_SER_0000000E),
+                  new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, CSAStrings.DROPDOWN_SER_0000000F),
+                  new DisplayedKeyValuePair<int>((int)GussetConnectorType.DirectlyWelded, CSAStrings.DROPDOWN_SER_00000002)};
             }
          }
 
@@ -473,9 +470,9 @@ namespace CSAConnectionDesignVM.Connections
                // Offers four hole types; the key order here sets the order shown in the drop-down.
                return new DisplayedKeyValuePair<int>[] {
                   new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), //Standard
-                  new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize, CSAStrings.DROPDOWN_DEP_0000000D), //OverSize
-                  new DisplayedKeyValuePair<int>((int)HoleTypes.SSlot, CSAStrings.DROPDOWN_DEP_0000000E), //SSlot
-                  new DisplayedKeyValuePair<int>((int)HoleTypes.LSlot, CSAStrings.DROPDOWN_DEP_0000000F)}; //LSlot
+                  new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D), //OverSize
+                  new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E), //SSlot
+                  new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)}; //LSlot
             }
          }
 
@@ -522,8 +519,8 @@ namespace CSAConnectionDesignVM.Connections
                // Only two slot directions are offered, so values of the enum outside these two
                // cannot be picked from the list.
                return new DisplayedKeyValuePair<int>[] {
-                  new DisplayedKeyValuePair<int>((int)SlotDirection.Std, CSAStrings.DROPDOWN_DEP_00000067), //Std
-                  new DisplayedKeyValuePair<int>((int)SlotDirection.Vert, CSAStrings.DROPDOWN_DEP_00000068)}; //Vert
+                  new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000067), //Std
+                  new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000068)}; //Vert
             }
          }
 

@@ -59,7 +59,7 @@ namespace CSAConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int) SlotDirection.Out, CSAStrings.DROPDOWN_DEP_00000067),
-                        new DisplayedKeyValuePair<int>((int) SlotDirection.In, CSAStrings.DROPDOWN_DEP_00000068)
+                        new DisplayedKeyValuePair<int>((int) SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000068)
                     };
                 }
             }

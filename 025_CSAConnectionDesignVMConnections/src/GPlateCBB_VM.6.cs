@@ -387,7 +387,7 @@ namespace CSAConnectionDesignVM.Connections
                     mDatabase.Sections,
                     (string Item) =>
                     {
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.AngleEqual || mDatabase.Sections[Item].Shape == SectionShapes.AngleUnequal);
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.LEqual || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal);
                     });
                 #endregion
 

@@ -9,7 +9,6 @@ using CSAConnectionDesign.Connections;
 
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.Editors.Object;
 
 using SteelFrameConnectionElements;
 

@@ -1,5 +1,4 @@
 using CSAConnectionDesign.Connections;
-using CSAConnectionDesign.Database;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

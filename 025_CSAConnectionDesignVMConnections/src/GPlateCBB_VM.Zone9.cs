@@ -1,5 +1,4 @@
 using CSAConnectionDesign.Connections;
-using CSAConnectionDesign.Database;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

@@ -1,11 +1,9 @@
 using System;
-using ConnectionDesignFramework.UserInterface;
 using ConnectionDesignFramework.Framework;
 using CSAConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Base;
 using ConnectionDesignFrameworkVM;
 using SteelFrameConnectionElements;
 using General.Core;
@@ -366,7 +364,7 @@ namespace CSAConnectionDesignVM.Connections
                 // the beam zones, so a change to allowed materials has to be made in all three
                 // places.
                 this.mArticleFactoryColumn_Material =
-                    new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL));
+                    new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
             }
             #endregion Constructor
 
@@ -554,8 +552,8 @@ namespace CSAConnectionDesignVM.Connections
                     // above only receives those two. The array is built anew on every read.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SupportOrientation.ColumnIsWeakAxisPerpendicularBeamIsBeforeWeakAxis, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000067),
-                        new DisplayedKeyValuePair<int>((int)SupportOrientation.ColumnIsStrongAxisPerpendicularBeamIsAfterStrongAxis, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000068),
+                        new DisplayedKeyValuePair<int>((int)SupportOrientation.WeakOriented, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000067),
+                        new DisplayedKeyValuePair<int>((int)SupportOrientation.StrongOriented, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000068),
                     };
                 }
             }
@@ -684,7 +682,7 @@ namespace CSAConnectionDesignVM.Connections
                 this.mArticleFactoryRightBeam_Section =
                     new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I));
                 this.mArticleFactoryRightBeam_Material =
-                    new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL));
+                    new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
             }
             #endregion Constructor
 
@@ -911,7 +909,7 @@ namespace CSAConnectionDesignVM.Connections
                 this.mArticleFactoryLeftBeam_Section =
                     new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I));
                 this.mArticleFactoryLeftBeam_Material =
-                    new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL));
+                    new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
             }
             #endregion Constructor
 

@@ -118,19 +118,19 @@ namespace CSAConnectionDesignVM.Connections
                     // fields below through IsActive.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.MiterPlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.Tee,
                             CSAStrings.DROPDOWN_MAR_00000007),
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TeeConnectorDiaphragmPlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TeeWithForkPlates,
                             CSAStrings.DROPDOWN_SER_00000016),
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TeeConnectorGussetPlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TeeWithCoverPlates,
                             CSAStrings.DROPDOWN_SER_00000017),
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.FlangePlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.Slotted,
                             CSAStrings.DROPDOWN_SER_00000005),
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.EndPlateDiaphragmPlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.SlottedWithForkPlates,
                             CSAStrings.DROPDOWN_SER_00000018),
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.EndPlateGussetPlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.SlottedWithCoverPlates,
                             CSAStrings.DROPDOWN_SER_00000019),
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.EndPlateNoGussetPlate,
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.Flattened,
                             CSAStrings.DROPDOWN_SER_0000001A)
                     };
                 }
@@ -163,9 +163,9 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.SplitTeeSection,
+                        new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.Rolled,
                             CSAStrings.DROPDOWN_SER_00000006),
-                        new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.PlateStem,
+                        new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.Builtup,
                             CSAStrings.DROPDOWN_SER_00000007)
                     };
                 }
@@ -351,10 +351,10 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.StandardHole, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.OversizedHole, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortCentralSlottedHole, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongCentralSlottedHole, CSAStrings.DROPDOWN_DEP_0000000F)
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -392,7 +392,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         new DisplayedKeyValuePair<int>((int) SlotDirection.VerticalSlot,
                             CSAStrings.DROPDOWN_DEP_00000068),
-                        new DisplayedKeyValuePair<int>((int) SlotDirection.HorizontalSlot,
+                        new DisplayedKeyValuePair<int>((int) SlotDirection.Horizontal,
                             CSAStrings.DROPDOWN_DEP_00000067)
                     };
                 }
@@ -455,7 +455,7 @@ namespace CSAConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int) WeldTypeDraw.FilletWeld, CSAStrings.DROPDOWN_DEP_00000030),
-                        new DisplayedKeyValuePair<int>((int) WeldTypeDraw.PartialPenetrationGrooveWeld,
+                        new DisplayedKeyValuePair<int>((int) WeldTypeDraw.PartialPenetration,
                             CSAStrings.DROPDOWN_DEP_00000031)
                     };
                 }
@@ -575,10 +575,10 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.StandardHole, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.OversizedHole, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortCentralSlottedHole, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongCentralSlottedHole, CSAStrings.DROPDOWN_DEP_0000000F)
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -612,7 +612,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         new DisplayedKeyValuePair<int>((int) SlotDirection.VerticalSlot, 
                             CSAStrings.DROPDOWN_DEP_00000068),
-                        new DisplayedKeyValuePair<int>((int) SlotDirection.HorizontalSlot, 
+                        new DisplayedKeyValuePair<int>((int) SlotDirection.Horizontal, 
                             CSAStrings.DROPDOWN_DEP_00000067)
                     };
                 }

@@ -8,7 +8,6 @@ namespace CSAConnectionDesignVM.Connections
    using SteelFrameConnectionElements;
    using CSAConnectionDesign.LanguageStrings;
    using ConnectionDesignFrameworkVM;
-   using CSAConnectionDesign.Wrappers;  
 
    public partial class GPlateCBB_VM : IConnectionViewModel
    {
@@ -49,9 +48,9 @@ namespace CSAConnectionDesignVM.Connections
                // Each entry pairs an enum value, as an int, with its localized caption.
                return new DisplayedKeyValuePair<int>[]
                       {	
-                           new DisplayedKeyValuePair<int>((int)GussetConnectorType.FLOW_TO_COLUMN_PERPENDICULAR_FLANGE, CSAStrings.DROPDOWN_SER_0000000F),
-							new DisplayedKeyValuePair<int>((int)GussetConnectorType.FLOW_TO_COLUMN_PARALLEL_FLANGE, CSAStrings.DROPDOWN_SER_0000000E),
-							new DisplayedKeyValuePair<int>((int)GussetConnectorType.FLOW_TO_COLUMN_WEB, CSAStrings.DROPDOWN_SER_00000003)
+                           new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, CSAStrings.DROPDOWN_SER_0000000F),
+							new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, CSAStrings.DROPDOWN_SER_0000000E),
+							new DisplayedKeyValuePair<int>((int)GussetConnectorType.BoltedEndPlate, CSAStrings.DROPDOWN_SER_00000003)
                       };
             }
          }
@@ -455,8 +454,8 @@ namespace CSAConnectionDesignVM.Connections
             {
                return new DisplayedKeyValuePair<int>[]
                       {	
-                           new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, CSAStrings.DROPDOWN_DEP_0000000A),
-							new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, CSAStrings.DROPDOWN_DEP_0000000B)
+                           new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, CSAStrings.DROPDOWN_DEP_0000000A),
+							new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, CSAStrings.DROPDOWN_DEP_0000000B)
                       };
             }
          }
@@ -538,10 +537,10 @@ namespace CSAConnectionDesignVM.Connections
             {
                return new DisplayedKeyValuePair<int>[]
                       {	
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.STANDARD, CSAStrings.DROPDOWN_DEP_0000000C),
-							new DisplayedKeyValuePair<int>((int)HoleTypes.OVERSIZE, CSAStrings.DROPDOWN_DEP_0000000D),
-							new DisplayedKeyValuePair<int>((int)HoleTypes.SHORTSLOT, CSAStrings.DROPDOWN_DEP_0000000E),
-							new DisplayedKeyValuePair<int>((int)HoleTypes.LONGSLOT, CSAStrings.DROPDOWN_DEP_0000000F)
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+							new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+							new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+							new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                       };
             }
          }
@@ -575,8 +574,8 @@ namespace CSAConnectionDesignVM.Connections
             {
                return new DisplayedKeyValuePair<int>[]
                       {	
-                           new DisplayedKeyValuePair<int>((int)SlotDirection.HORIZONTAL, CSAStrings.DROPDOWN_DEP_00000067),
-							new DisplayedKeyValuePair<int>((int)SlotDirection.VERTICAL, CSAStrings.DROPDOWN_DEP_00000068)
+                           new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000067),
+							new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000068)
                       };
             }
          }

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Member.SUS;
 
 namespace CSAConnectionDesignVM.Connections
 {

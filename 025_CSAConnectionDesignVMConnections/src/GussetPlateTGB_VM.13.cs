@@ -1,9 +1,6 @@
 using CSAConnectionDesign.Connections;
-using CSAConnectionDesign.Connections.Knee;
 using CSAConnectionDesign.LanguageStrings;
-using CSAConnectionDesignVM.Articles;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Services;
 using ConnectionDesignFrameworkVM;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;

@@ -171,9 +171,9 @@ namespace CSAConnectionDesignVM.Connections {
                     // list instance.
                     return new DisplayedKeyValuePair<int>[] {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, CSAStrings.DROPDOWN_DEP_0000000F)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -204,8 +204,8 @@ namespace CSAConnectionDesignVM.Connections {
             public DisplayedKeyValuePair<int>[] LLBranch_Claw_Bolts_bolt_VertSlotList {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.SlotLoadAperpendicular, CSAStrings.DROPDOWN_DEP_00000068),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.SlotLoadParallel, CSAStrings.DROPDOWN_DEP_00000067)
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Perpendicular, CSAStrings.DROPDOWN_DEP_00000068),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel, CSAStrings.DROPDOWN_DEP_00000067)
                     };
                 }
             }
@@ -437,9 +437,9 @@ namespace CSAConnectionDesignVM.Connections {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, CSAStrings.DROPDOWN_DEP_0000000F)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -465,8 +465,8 @@ namespace CSAConnectionDesignVM.Connections {
             public DisplayedKeyValuePair<int>[] LLBranch_Splice_Bolts_bolt_VertSlotList {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.SlotLoadAperpendicular, CSAStrings.DROPDOWN_DEP_00000068),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.SlotLoadParallel, CSAStrings.DROPDOWN_DEP_00000067)
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Perpendicular, CSAStrings.DROPDOWN_DEP_00000068),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel, CSAStrings.DROPDOWN_DEP_00000067)
                     };
                 }
             }

@@ -51,7 +51,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryLBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 
                 // Only LU shapes are offered for the claw angle.
-                mArticleFactoryLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.LU);
+                mArticleFactoryLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.LUnequal);
 
                 mArticleFactoryLBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
@@ -85,7 +85,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_Welded
 
-			[Property(379, CSAStrings.LABEL_DEP_0000002F, typeof(CSAStrings), OrderIndex = 0, Html = "BoltedWelded", IsLeading = false)]
+			[Property(379, nameof(CSAStrings.LABEL_DEP_0000002F), typeof(CSAStrings), OrderIndex = 0, Html = "BoltedWelded", IsLeading = false)]
 			public int LBranch_DC_Welded
 			{
 				get
@@ -115,8 +115,8 @@ namespace CSAConnectionDesignVM.Connections
 					// to match that enum's values.
 					return new DisplayedKeyValuePair<int>[]
 				{
-					new DisplayedKeyValuePair<int>((int)General.Core.Boolean.True, CSAStrings.DROPDOWN_DEP_0000000A),
-					new DisplayedKeyValuePair<int>((int)General.Core.Boolean.False, CSAStrings.DROPDOWN_DEP_0000000B)
+					new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, CSAStrings.DROPDOWN_DEP_0000000A),
+					new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, CSAStrings.DROPDOWN_DEP_0000000B)
 				};
 				}
 			}
@@ -135,7 +135,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_EndConnectionType
 
-			[Property(380, CSAStrings.LABEL_SER_0000004D, typeof(CSAStrings), OrderIndex = 1, Html = "EndConnectionType", IsLeading = false)]
+			[Property(380, nameof(CSAStrings.LABEL_SER_0000004D), typeof(CSAStrings), OrderIndex = 1, Html = "EndConnectionType", IsLeading = false)]
 			public int LBranch_DC_EndConnectionType
 			{
 				get
@@ -188,7 +188,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_s
 
-			[Property(381, CSAStrings.LABEL_DEP_0000001E, typeof(CSAStrings), OrderIndex = 2, Html = "SetbackCBB", IsLeading = true)]
+			[Property(381, nameof(CSAStrings.LABEL_DEP_0000001E), typeof(CSAStrings), OrderIndex = 2, Html = "SetbackCBB", IsLeading = true)]
 			[QuantitySpecifications("20 mm")]
 			public Quantity LBranch_s
 			{
@@ -220,7 +220,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_WithAngles
 
-			[Property(382, CSAStrings.LABEL_SER_0000004B, typeof(CSAStrings), OrderIndex = 3, Html = "GussetAngles", IsLeading = false)]
+			[Property(382, nameof(CSAStrings.LABEL_SER_0000004B), typeof(CSAStrings), OrderIndex = 3, Html = "GussetAngles", IsLeading = false)]
 			public bool LBranch_WithAngles
 			{
 				get
@@ -249,7 +249,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_WithPlates
 
-			[Property(383, CSAStrings.LABEL_SER_0000004C, typeof(CSAStrings), OrderIndex = 4, Html = "GussetSplices", IsLeading = false)]
+			[Property(383, nameof(CSAStrings.LABEL_SER_0000004C), typeof(CSAStrings), OrderIndex = 4, Html = "GussetSplices", IsLeading = false)]
 			public bool LBranch_WithPlates
 			{
 				get
@@ -278,7 +278,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_EndTeeConnectorType
 
-			[Property(384, CSAStrings.LABEL_SER_0000004E, typeof(CSAStrings), OrderIndex = 5, Html = "EndConnectionType", IsLeading = false)]
+			[Property(384, nameof(CSAStrings.LABEL_SER_0000004E), typeof(CSAStrings), OrderIndex = 5, Html = "EndConnectionType", IsLeading = false)]
 			public int LBranch_DC_EndTeeConnectorType
 			{
 				get
@@ -304,8 +304,8 @@ namespace CSAConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 				{
-					new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.WELDED, CSAStrings.DROPDOWN_SER_00000006),
-					new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.BOLTED, CSAStrings.DROPDOWN_SER_00000007)
+					new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Welded, CSAStrings.DROPDOWN_SER_00000006),
+					new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Bolted, CSAStrings.DROPDOWN_SER_00000007)
 				};
 				}
 			}
@@ -325,7 +325,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// <summary>
 			/// Shares id 385 with the material property below, which links this list to that field.
 			/// </summary>
-			[PropertyArticleItemsValues(385, CSAStrings.LABEL_DEP_0000004D, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(385, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
 			{
 				// Criteria picks the overload. Null gives the unfiltered collection, one element
@@ -346,7 +346,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(385, CSAStrings.LABEL_DEP_00000029, typeof(CSAStrings), OrderIndex = 6, Html = "MaterialCSA", IsLeading = false)]
+			[Property(385, nameof(CSAStrings.LABEL_DEP_00000029), typeof(CSAStrings), OrderIndex = 6, Html = "MaterialCSA", IsLeading = false)]
 			public string LBranch_DC_EndTeeConnectorMaterial
 			{
 				get
@@ -378,7 +378,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// <summary>
 			/// Shares id 386 with the section property below.
 			/// </summary>
-			[PropertyArticleItemsValues(386, CSAStrings.LABEL_DEP_0000004C, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(386, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -395,7 +395,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(386, CSAStrings.LABEL_DEP_0000006E, typeof(CSAStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
+			[Property(386, nameof(CSAStrings.LABEL_DEP_0000006E), typeof(CSAStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
 			public string LBranch_DC_EndTeeSection
 			{
 				get
@@ -427,7 +427,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// <summary>
 			/// Each id here must also appear in the IsAnyDataActive list.
 			/// </summary>
-			[PropertyArticleItemsValues(389, CSAStrings.LABEL_DEP_0000004D, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(389, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_EndPlateMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -447,7 +447,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_CoverPlatesMaterial
 
-			[PropertyArticleItemsValues(391, CSAStrings.LABEL_DEP_0000004D, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(391, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -467,7 +467,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_EndWeld
 
-			[PropertyArticleItemsValues(394, CSAStrings.LABEL_DEP_00000051, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(394, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_EndWeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -487,7 +487,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_Bolts_bolt
 
-			[PropertyArticleItemsValues(401, CSAStrings.LABEL_DEP_00000030, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(401, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_Bolts_boltArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -507,7 +507,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_TieRod_PlateMaterial
 
-			[PropertyArticleItemsValues(412, CSAStrings.LABEL_DEP_0000004D, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(412, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -527,7 +527,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_TieRod_Weld
 
-			[PropertyArticleItemsValues(415, CSAStrings.LABEL_DEP_00000051, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(415, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -547,7 +547,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_DC_Weld
 
-			[PropertyArticleItemsValues(422, CSAStrings.LABEL_DEP_00000051, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(422, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_DC_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -567,7 +567,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_Claw_Angle
 
-			[PropertyArticleItemsValues(425, CSAStrings.LABEL_DEP_0000004C, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(425, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_Claw_AngleArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -587,7 +587,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_Claw_Material
 
-			[PropertyArticleItemsValues(426, CSAStrings.LABEL_DEP_0000004D, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(426, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_Claw_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -607,7 +607,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_Claw_Bolts_bolt
 
-			[PropertyArticleItemsValues(428, CSAStrings.LABEL_DEP_00000030, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(428, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -627,7 +627,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_Splice_Material
 
-			[PropertyArticleItemsValues(437, CSAStrings.LABEL_DEP_0000004D, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(437, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_Splice_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -647,7 +647,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			#region LBranch_Splice_Bolts_bolt
 
-			[PropertyArticleItemsValues(438, CSAStrings.LABEL_DEP_00000030, typeof(CSAStrings))]
+			[PropertyArticleItemsValues(438, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
 			public NameImagePair[] LBranch_Splice_Bolts_boltArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)

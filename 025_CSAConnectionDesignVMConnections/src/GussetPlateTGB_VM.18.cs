@@ -5,11 +5,8 @@ using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Connections;
-using ConnectionDesignFramework.ConfigurationProperties;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.VM;
 using ConnectionDesignFrameworkVM;
-using CSAConnectionDesignVM.Connections.GussetPlateTGB;
 using System;
 
 namespace CSAConnectionDesignVM.Connections
@@ -30,10 +27,6 @@ namespace CSAConnectionDesignVM.Connections
         {
             #region Private Members
 
-            /// <summary>
-            /// Connection
-            /// </summary>
-            private readonly IGussetPlateTGB mConnection;
             #endregion
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_Setback.
@@ -611,9 +604,9 @@ namespace CSAConnectionDesignVM.Connections
                     // setter's cast back to HoleTypes will not round-trip.
                     return new DisplayedKeyValuePair<int>[]
                     {new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.Short_slotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.Long_slotted, CSAStrings.DROPDOWN_DEP_0000000F)};
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)};
                 }
             }
             /// <summary>

@@ -84,15 +84,15 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Unset,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.None,
                             CSAStrings.DROPDOWN_SER_00000015),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ZeroDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0,
                             CSAStrings.DROPDOWN_SER_00000011),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.NinetyDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90,
                             CSAStrings.DROPDOWN_SER_00000012),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.OneEightyDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180,
                             CSAStrings.DROPDOWN_SER_00000013),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.TwoSeventyDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270,
                             CSAStrings.DROPDOWN_SER_00000014)
                     };
                 }
@@ -287,7 +287,7 @@ namespace CSAConnectionDesignVM.Connections
                 // test indexes mDatabase.Sections again, so the lambda reads the database at the
                 // time the collection is built, not when the factory is created.
                 mArticleFactoryULBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.AngleEqual || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Box || mDatabase.Sections[Item].Shape == SectionShapes.HSSRoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.MShape || mDatabase.Sections[Item].Shape == SectionShapes.SShape; });
+                    (Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.LEqual || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.S; });
                 
                 // The material picker lists steel materials only; any other MaterialType is
                 // filtered out.
@@ -302,7 +302,7 @@ namespace CSAConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                Properties[] ArticleProperties =
+                int[] ArticleProperties =
                 {
                     Properties.ULBranch_Section, Properties.ULBranch_Material, Properties.ULBranch_SlopeAngle, Properties.ULBranch_Rotation, Properties.ULBranch_OSL,
                     Properties.ULBranch_LSOG, Properties.ULBranch_Invert, Properties.ULBranch_OffsetWP, Properties.ULBranch_GussetPlate_Le, Properties.ULBranch_GussetPlate_LeS,
@@ -451,15 +451,15 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Unset,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.None,
                             CSAStrings.DROPDOWN_SER_00000015),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ZeroDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0,
                             CSAStrings.DROPDOWN_SER_00000011),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.NinetyDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90,
                             CSAStrings.DROPDOWN_SER_00000012),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.OneEightyDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180,
                             CSAStrings.DROPDOWN_SER_00000013),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.TwoSeventyDegrees,
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270,
                             CSAStrings.DROPDOWN_SER_00000014)
                     };
                 }

@@ -648,7 +648,7 @@ namespace CSAConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int)(HoleTypes.Standard), CSAStrings.DROPDOWN_DEP_0000000C),
-                        new DisplayedKeyValuePair<int>((int)(HoleTypes.OverSize), CSAStrings.DROPDOWN_DEP_0000000D),
+                        new DisplayedKeyValuePair<int>((int)(HoleTypes.Oversize), CSAStrings.DROPDOWN_DEP_0000000D),
                         new DisplayedKeyValuePair<int>((int)(HoleTypes.ShortSlot), CSAStrings.DROPDOWN_DEP_0000000E),
                         new DisplayedKeyValuePair<int>((int)(HoleTypes.LongSlot), CSAStrings.DROPDOWN_DEP_0000000F)
                     };

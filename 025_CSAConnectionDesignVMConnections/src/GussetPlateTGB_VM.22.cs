@@ -274,10 +274,10 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] LRBranch_Splice_Bolts_bolt_HTList =>
                 new DisplayedKeyValuePair<int>[]
                 {
-                    new DisplayedKeyValuePair<int>((int) HoleTypes.StandardHole,CSAStrings.DROPDOWN_DEP_0000000C),
-                    new DisplayedKeyValuePair<int>((int) HoleTypes.OversizeHole,CSAStrings.DROPDOWN_DEP_0000000D),
-                    new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlottedHole,CSAStrings.DROPDOWN_DEP_0000000E),
-                    new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlottedHole,CSAStrings.DROPDOWN_DEP_0000000F)
+                    new DisplayedKeyValuePair<int>((int) HoleTypes.Standard,CSAStrings.DROPDOWN_DEP_0000000C),
+                    new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize,CSAStrings.DROPDOWN_DEP_0000000D),
+                    new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot,CSAStrings.DROPDOWN_DEP_0000000E),
+                    new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot,CSAStrings.DROPDOWN_DEP_0000000F)
                  };
               
             [PropertyVisible(517)]

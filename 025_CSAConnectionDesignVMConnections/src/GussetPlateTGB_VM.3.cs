@@ -34,7 +34,7 @@ namespace CSAConnectionDesignVM.Connections
                     // entry is looked up once for each comparison, so the indexer must accept
                     // every key that the factory passes in. A shape that is not in this list never
                     // appears in the picker.
-                    return (((mDatabase.Sections[Item].Shape == SectionShapes.Structural) || (mDatabase.Sections[Item].Shape == SectionShapes.C)) || ((mDatabase.Sections[Item].Shape == SectionShapes.C_Shape))) || ((((mDatabase.Sections[Item].Shape == SectionShapes.MC_Shape) || (mDatabase.Sections[Item].Shape == SectionShapes.Round_Tube)) || ((mDatabase.Sections[Item].Shape == SectionShapes.Square_Tube) || (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular_Tube))) || (mDatabase.Sections[Item].Shape == SectionShapes.I_Shape)) || (mDatabase.Sections[Item].Shape == SectionShapes.L);
+                    return (((mDatabase.Sections[Item].Shape == SectionShapes.SteelSection) || (mDatabase.Sections[Item].Shape == SectionShapes.C)) || ((mDatabase.Sections[Item].Shape == SectionShapes.C))) || ((((mDatabase.Sections[Item].Shape == SectionShapes.MC) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND)) || ((mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT))) || (mDatabase.Sections[Item].Shape == SectionShapes.I)) || (mDatabase.Sections[Item].Shape == SectionShapes.L);
                 });
                 mArticleFactoryLLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
@@ -431,7 +431,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // Uses the same shape filter as the other brace zone. Both lists must be kept
                     // in step so that the two braces offer the same sections.
-                    return (((mDatabase.Sections[Item].Shape == SectionShapes.Structural) || (mDatabase.Sections[Item].Shape == SectionShapes.C)) || ((mDatabase.Sections[Item].Shape == SectionShapes.C_Shape))) || ((((mDatabase.Sections[Item].Shape == SectionShapes.MC_Shape) || (mDatabase.Sections[Item].Shape == SectionShapes.Round_Tube)) || ((mDatabase.Sections[Item].Shape == SectionShapes.Square_Tube) || (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular_Tube))) || (mDatabase.Sections[Item].Shape == SectionShapes.I_Shape)) || (mDatabase.Sections[Item].Shape == SectionShapes.L);
+                    return (((mDatabase.Sections[Item].Shape == SectionShapes.SteelSection) || (mDatabase.Sections[Item].Shape == SectionShapes.C)) || ((mDatabase.Sections[Item].Shape == SectionShapes.C))) || ((((mDatabase.Sections[Item].Shape == SectionShapes.MC) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND)) || ((mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT))) || (mDatabase.Sections[Item].Shape == SectionShapes.I)) || (mDatabase.Sections[Item].Shape == SectionShapes.L);
                 });
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {

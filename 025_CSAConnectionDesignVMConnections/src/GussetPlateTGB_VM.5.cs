@@ -3,12 +3,12 @@ using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
-using General.Code;
 using General.Core;
 using ConnectionDesignFrameworkVM;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
 using Bentley.Structural.Units;
+using CSAConnectionDesign.Connections;
 using static CSAConnectionDesign.Connections.GussetPlateTGB;
 namespace CSAConnectionDesignVM.Connections
 {
@@ -54,10 +54,10 @@ namespace CSAConnectionDesignVM.Connections
                     // list. The same four hole types are offered for the splice bolts further
                     // down, so changes here are usually mirrored there.
                     return new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STD, CSAStrings.DROPDOWN_DEP_0000000C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, CSAStrings.DROPDOWN_DEP_0000000D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, CSAStrings.DROPDOWN_DEP_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, CSAStrings.DROPDOWN_DEP_0000000F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
@@ -368,10 +368,10 @@ namespace CSAConnectionDesignVM.Connections
                     // Keep these options in step with URBranch_Claw_Bolts_bolt_HTList when the set
                     // of hole types changes.
                     return new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STD, CSAStrings.DROPDOWN_DEP_0000000C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, CSAStrings.DROPDOWN_DEP_0000000D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, CSAStrings.DROPDOWN_DEP_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, CSAStrings.DROPDOWN_DEP_0000000F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }

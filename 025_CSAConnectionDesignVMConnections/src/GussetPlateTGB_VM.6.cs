@@ -38,7 +38,7 @@ namespace CSAConnectionDesignVM.Connections
 				{
 					// The filter looks the item up by name in mDatabase.Materials when it is
 					// evaluated, not when the factory is built.
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				// The end tee section list offers only catalogue sections whose shape is
 				// HSS_ROUND.
@@ -48,11 +48,11 @@ namespace CSAConnectionDesignVM.Connections
 				}));
 				mArticleFactoryUBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				mArticleFactoryUBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				// A null filter leaves every weld in the catalogue active.
 				mArticleFactoryUBranch_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
@@ -60,7 +60,7 @@ namespace CSAConnectionDesignVM.Connections
 				mArticleFactoryUBranch_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 				mArticleFactoryUBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				mArticleFactoryUBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				mArticleFactoryUBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
@@ -71,12 +71,12 @@ namespace CSAConnectionDesignVM.Connections
 				}));
 				mArticleFactoryUBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				mArticleFactoryUBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 				mArticleFactoryUBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				mArticleFactoryUBranch_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 			}

@@ -1,16 +1,13 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Units;
 using General.DesktopControls.PropertyEditor;
 using CSAConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.LanguageStrings;
-using CSAConnectionDesignVM.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -18,7 +15,7 @@ namespace CSAConnectionDesignVM.Connections
   {
     private partial class GussetPlateTGB_VM_Zone12 : RegionZoneViewModel
     {
-      [Property(233, CSAStrings.LABEL_SER_00000023_KEY, typeof(CSAStrings), Html = "HoleSlotAllCodes", IsLeading=false, OrderIndex = 67)]
+      [Property(233, nameof(CSAStrings.LABEL_SER_00000023), typeof(CSAStrings), Html = "HoleSlotAllCodes", IsLeading=false, OrderIndex = 67)]
       public int UBranch_Splice_Bolts_bolt_HT
       {
         // The hole type is exposed as an int so the dropdown can bind to the integer keys of the
@@ -60,7 +57,7 @@ namespace CSAConnectionDesignVM.Connections
         get => mConnection.IsActive(233);
       }
 
-      [Property(234, CSAStrings.LABEL_SER_00000024_KEY, typeof(CSAStrings), Html = "HoleSlotAllCodes", IsLeading=false, OrderIndex = 68)]
+      [Property(234, nameof(CSAStrings.LABEL_SER_00000024), typeof(CSAStrings), Html = "HoleSlotAllCodes", IsLeading=false, OrderIndex = 68)]
       public int UBranch_Splice_Bolts_bolt_VertSlot
       {
         get => Convert.ToInt32(mConnection.UBranch_Splice_Bolts_bolt_VertSlot);
@@ -91,7 +88,7 @@ namespace CSAConnectionDesignVM.Connections
         get => mConnection.IsActive(234);
       }
 
-      [Property(235, CSAStrings.LABEL_DEP_00000161_KEY, typeof(CSAStrings), Html = "GussetSplices", IsLeading=false, OrderIndex = 69)]
+      [Property(235, nameof(CSAStrings.LABEL_DEP_00000161), typeof(CSAStrings), Html = "GussetSplices", IsLeading=false, OrderIndex = 69)]
       public bool UBranch_Splice_Double
       {
         get => mConnection.UBranch_Splice_Double;
@@ -115,7 +112,7 @@ namespace CSAConnectionDesignVM.Connections
       /// Displayed and edited in millimetres to one decimal place, as set by the quantity
       /// specification.
       /// </summary>
-      [Property(236, CSAStrings.LABEL_SER_00000020_KEY, typeof(CSAStrings), Html = "ConnEccCBB", IsLeading=false, OrderIndex = 70)]
+      [Property(236, nameof(CSAStrings.LABEL_SER_00000020), typeof(CSAStrings), Html = "ConnEccCBB", IsLeading=false, OrderIndex = 70)]
       [QuantitySpecifications("0.0 mm")]
       public Bentley.Structural.Units.Quantity UBranch_Splice_Ecc
       {
@@ -137,9 +134,9 @@ namespace CSAConnectionDesignVM.Connections
       }
     }
 
-    [PropertyGroup(CSAStrings.LABEL_DEP_0000004A_KEY, typeof(CSAStrings), 0, 45)]
-    [PropertyGroup(CSAStrings.LABEL_CAR_00000034_KEY, typeof(CSAStrings), 46, 57)]
-    [PropertyGroup(CSAStrings.LABEL_CAR_00000035_KEY, typeof(CSAStrings), 58, 70)]
+    [PropertyGroup(nameof(CSAStrings.LABEL_DEP_0000004A), typeof(CSAStrings), 0, 45)]
+    [PropertyGroup(nameof(CSAStrings.LABEL_CAR_00000034), typeof(CSAStrings), 46, 57)]
+    [PropertyGroup(nameof(CSAStrings.LABEL_CAR_00000035), typeof(CSAStrings), 58, 70)]
     private partial class GussetPlateTGB_VM_Zone13 : RegionZoneViewModel
     {
       private readonly IGussetPlateTGB mConnection;
@@ -171,7 +168,7 @@ namespace CSAConnectionDesignVM.Connections
         // materials catalogue when the collection is built.
         mArticleFactoryULBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // The end tee section list is limited to HSS tube shapes.
-        mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.HSS_Tube);
+        mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.HSS);
         mArticleFactoryULBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryULBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // Weld and bolt factories take no predicate, so every catalogue entry is offered.
@@ -211,7 +208,7 @@ namespace CSAConnectionDesignVM.Connections
       /// Handle 243 links this item list to its property; the same material label key is shared by
       /// every steel material picker in this zone.
       /// </summary>
-      [PropertyArticleItemsValues(243, CSAStrings.LABEL_DEP_0000004D_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(243, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
       {
         // A null criteria array means no narrowing, so the full filtered collection is returned.
@@ -226,21 +223,21 @@ namespace CSAConnectionDesignVM.Connections
       /// <summary>
       /// Handle 244 supplies the tube-only section list for the end tee.
       /// </summary>
-      [PropertyArticleItemsValues(244, CSAStrings.LABEL_DEP_0000004C_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(244, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_EndTeeSection.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_DC_EndTeeSection.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(247, CSAStrings.LABEL_DEP_0000004D_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(247, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_EndPlateMaterialArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_EndPlateMaterial.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_DC_EndPlateMaterial.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(249, CSAStrings.LABEL_DEP_0000004D_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(249, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_CoverPlatesMaterial.CreateCollection();
@@ -250,7 +247,7 @@ namespace CSAConnectionDesignVM.Connections
       /// <summary>
       /// Weld lists share one label key and differ only by handle and factory.
       /// </summary>
-      [PropertyArticleItemsValues(252, CSAStrings.LABEL_DEP_00000051_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(252, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_EndWeldArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_EndWeld.CreateCollection();
@@ -260,28 +257,28 @@ namespace CSAConnectionDesignVM.Connections
       /// <summary>
       /// Bolt lists are unfiltered, so any catalogue bolt can be picked for this branch.
       /// </summary>
-      [PropertyArticleItemsValues(259, CSAStrings.LABEL_DEP_00000030_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(259, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_Bolts_boltArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_Bolts_bolt.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_DC_Bolts_bolt.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_DC_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(270, CSAStrings.LABEL_DEP_0000004D_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(270, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_TieRod_PlateMaterial.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(273, CSAStrings.LABEL_DEP_00000051_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(273, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_TieRod_Weld.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_DC_TieRod_Weld.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_DC_TieRod_Weld.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(280, CSAStrings.LABEL_DEP_00000051_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(280, nameof(CSAStrings.LABEL_DEP_00000051), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_WeldArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_DC_Weld.CreateCollection();
@@ -291,21 +288,21 @@ namespace CSAConnectionDesignVM.Connections
       /// <summary>
       /// Handle 283 supplies the angle-only section list for the claw.
       /// </summary>
-      [PropertyArticleItemsValues(283, CSAStrings.LABEL_DEP_0000004C_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(283, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_Claw_AngleArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_Claw_Angle.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_Claw_Angle.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(284, CSAStrings.LABEL_DEP_0000004D_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(284, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_Claw_MaterialArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_Claw_Material.CreateCollection();
         if(Criteria.Length <= 1) return mArticleFactoryULBranch_Claw_Material.CreateCollection(Criteria[0]);
         return mArticleFactoryULBranch_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
       }
-      [PropertyArticleItemsValues(286, CSAStrings.LABEL_DEP_00000030_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(286, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_Claw_Bolts_bolt.CreateCollection();
@@ -315,7 +312,7 @@ namespace CSAConnectionDesignVM.Connections
       /// <summary>
       /// Splice plate material, like the other plates here, is limited to steel.
       /// </summary>
-      [PropertyArticleItemsValues(295, CSAStrings.LABEL_DEP_0000004D_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(295, nameof(CSAStrings.LABEL_DEP_0000004D), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_Splice_MaterialArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_Splice_Material.CreateCollection();
@@ -326,7 +323,7 @@ namespace CSAConnectionDesignVM.Connections
       /// Splice bolts use their own factory instance, though it draws on the same unfiltered bolt
       /// catalogue as the other bolt lists.
       /// </summary>
-      [PropertyArticleItemsValues(296, CSAStrings.LABEL_DEP_00000030_KEY, typeof(CSAStrings))]
+      [PropertyArticleItemsValues(296, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_Splice_Bolts_boltArticleContent(string[] Criteria)
       {
         if(Criteria == null) return mArticleFactoryULBranch_Splice_Bolts_bolt.CreateCollection();

@@ -6,12 +6,9 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using DC  = ConnectionDesignFramework.Database;
-using LA  = General.DesktopControls.LayoutAttributes;
 using PE  = General.DesktopControls.PropertyEditor;
 using U   = Bentley.Structural.Units;
 using DVM = ConnectionDesignFrameworkVM;
-using CSAConnectionDesign.Loading;
-using CSAConnectionDesign.CUI.WorkSpace;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -22,8 +19,8 @@ namespace CSAConnectionDesignVM.Connections
     /// in the second, so a new property must take an OrderIndex inside the range of the group it
     /// belongs to.
     /// </summary>
-    [PE.PropertyGroup(typeof(CSAStrings), "LABEL_SER_00000073", Ordering = 0, LastOrderIndex = 4)] // Region 1
-    [PE.PropertyGroup(typeof(CSAStrings), "LABEL_CAR_0000002C", Ordering = 5, LastOrderIndex = 6)] // Region 2
+    [PE.PropertyGroup("LABEL_SER_00000073", typeof(CSAStrings), 0, 4)] // Region 1
+    [PE.PropertyGroup("LABEL_CAR_0000002C", typeof(CSAStrings), 5, 6)] // Region 2
     private class GussetPlateTGB_VM_Zone10 : DVM.RegionZoneViewModel
     {
       /// <summary>

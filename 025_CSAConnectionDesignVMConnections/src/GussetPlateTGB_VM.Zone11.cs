@@ -6,20 +6,17 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using DC  = ConnectionDesignFramework.Database;
-using LA  = General.DesktopControls.LayoutAttributes;
 using PE  = General.DesktopControls.PropertyEditor;
 using U   = Bentley.Structural.Units;
 using DVM = ConnectionDesignFrameworkVM;
-using CSAConnectionDesign.Loading;
-using CSAConnectionDesign.CUI.WorkSpace;
 
 namespace CSAConnectionDesignVM.Connections
 {
   public partial class GussetPlateTGB_VM
   {
-    [PE.PropertyGroup(typeof(CSAStrings), "LABEL_DEP_0000004A", Ordering = 0, LastOrderIndex = 45)] // Region 1
-    [PE.PropertyGroup(typeof(CSAStrings), "LABEL_CAR_00000034", Ordering = 46, LastOrderIndex = 57)] // Region 2
-    [PE.PropertyGroup(typeof(CSAStrings), "LABEL_CAR_00000035", Ordering = 58, LastOrderIndex = 70)] // Region 3
+    [PE.PropertyGroup("LABEL_DEP_0000004A", typeof(CSAStrings), 0, 45)] // Region 1
+    [PE.PropertyGroup("LABEL_CAR_00000034", typeof(CSAStrings), 46, 57)] // Region 2
+    [PE.PropertyGroup("LABEL_CAR_00000035", typeof(CSAStrings), 58, 70)] // Region 3
     private partial class GussetPlateTGB_VM_Zone11 : DVM.RegionZoneViewModel
     {
       /// <summary>

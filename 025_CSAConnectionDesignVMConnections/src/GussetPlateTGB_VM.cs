@@ -28,7 +28,7 @@ namespace CSAConnectionDesignVM.Connections
                 // the collection is built.
                 mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
                     mDatabase.Sections[item].Shape == SectionShapes.I ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Tubular ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS ||
                     mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN
                 );
 
@@ -55,7 +55,7 @@ namespace CSAConnectionDesignVM.Connections
             #region Chord Section
 
             //Connection 所要使用的Section & Article 集合
-            [PropertyArticleItemsValuesAttribute(12, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004C, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            [PropertyArticleItemsValuesAttribute(12, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004C), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public NameImagePair[] Chord_SectionArticleContent(string[] Criteria)
             {
                 // A null criteria array returns the full filtered collection. One element filters
@@ -71,7 +71,7 @@ namespace CSAConnectionDesignVM.Connections
             /// This attribute uses id 13, the same id as Chord_Material, which ties this list of
             /// steel materials to that property.
             /// </summary>
-            [PropertyArticleItemsValuesAttribute(13, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004D, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            [PropertyArticleItemsValuesAttribute(13, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004D), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public NameImagePair[] Chord_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryChord_Material.CreateCollection();
@@ -83,7 +83,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Id 12 links this property to its article list above, to IsVisibleChord_Section and
             /// to IsActive(12). All of them must use the same id.
             /// </summary>
-            [PropertyAttribute(12, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000006E, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "ChordSection", IsLeading = true)]
+            [PropertyAttribute(12, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000006E), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "ChordSection", IsLeading = true)]
             public string Chord_Section
             {
                 set
@@ -122,7 +122,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region Chord Material
 
-            [PropertyAttribute(13, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000029, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
+            [PropertyAttribute(13, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000029), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
             public string Chord_Material
             {
                 set
@@ -157,7 +157,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Id 14 is the last entry in the id list of this zone. OrderIndex 2 places it after
             /// the section and the material.
             /// </summary>
-            [PropertyAttribute(14, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_0000001E, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "BracesRotation", IsLeading = true)]
+            [PropertyAttribute(14, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_0000001E), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "BracesRotation", IsLeading = true)]
             public bool ChordSectionRotated
             {
                 set
@@ -198,8 +198,8 @@ namespace CSAConnectionDesignVM.Connections
         /// fall in the second. Moving a property's OrderIndex across 6/7 moves it to the other
         /// group.
         /// </summary>
-        [PropertyGroupAttribute(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004A, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 0, 6)]
-        [PropertyGroupAttribute(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000067, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 7, 10)]
+        [PropertyGroupAttribute(nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004A), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 0, 6)]
+        [PropertyGroupAttribute(nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000067), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 7, 10)]
         private class GussetPlateTGB_VM_Zone3 : RegionZoneViewModel
         {
             readonly CSAConnectionDesign.Connections.IGussetPlateTGB mConnection;
@@ -214,15 +214,15 @@ namespace CSAConnectionDesignVM.Connections
                 // flange, tubular, pipe and S shapes. This list is the same as the one used for
                 // UBranch, so a change to one should be considered for the other.
                 mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
-                    mDatabase.Sections[item].Shape == SectionShapes.Single_Angle ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Double_Angle_Long_Leg_Back_to_Back ||
+                    mDatabase.Sections[item].Shape == SectionShapes.L ||
+                    mDatabase.Sections[item].Shape == SectionShapes.DoubleAngleLLBB ||
                     mDatabase.Sections[item].Shape == SectionShapes.C ||
-                    mDatabase.Sections[item].Shape == SectionShapes.WT_Cut_From_I_Beams ||
+                    mDatabase.Sections[item].Shape == SectionShapes.WT ||
                     mDatabase.Sections[item].Shape == SectionShapes.I ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Tubular ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Double_Channel ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS ||
+                    mDatabase.Sections[item].Shape == SectionShapes.DoubleCShape ||
                     mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN ||
-                    mDatabase.Sections[item].Shape == SectionShapes.S_shape);
+                    mDatabase.Sections[item].Shape == SectionShapes.S);
 
                 mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item =>
                     mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
@@ -246,7 +246,7 @@ namespace CSAConnectionDesignVM.Connections
             #region URBranch Section
 
             //Connection 所要使用的Section & Article 集合
-            [PropertyArticleItemsValuesAttribute(15, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004C, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            [PropertyArticleItemsValuesAttribute(15, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004C), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public NameImagePair[] URBranch_SectionArticleContent(string[] Criteria)
             {
                 // Criteria handling is the same as for the chord. Null returns everything, the
@@ -256,7 +256,7 @@ namespace CSAConnectionDesignVM.Connections
                     return Criteria.Length > 1 ? mArticleFactoryURBranch_Section.CreateCollection(Criteria[0], Criteria[1]) : mArticleFactoryURBranch_Section.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValuesAttribute(16, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004D, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            [PropertyArticleItemsValuesAttribute(16, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004D), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public NameImagePair[] URBranch_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryURBranch_Material.CreateCollection();
@@ -264,7 +264,7 @@ namespace CSAConnectionDesignVM.Connections
                     return Criteria.Length > 1 ? mArticleFactoryURBranch_Material.CreateCollection(Criteria[0], Criteria[1]) : mArticleFactoryURBranch_Material.CreateCollection(Criteria[0]);
             }
 
-            [PropertyAttribute(15, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000006E, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [PropertyAttribute(15, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000006E), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string URBranch_Section
             {
                 set
@@ -295,7 +295,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region URBranch Material
 
-            [PropertyAttribute(16, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000029, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
+            [PropertyAttribute(16, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000029), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
             public string URBranch_Material
             {
                 set
@@ -330,7 +330,7 @@ namespace CSAConnectionDesignVM.Connections
             /// The slope angle is compared with exact double equality. A value that differs only by
             /// rounding still counts as a change and raises a notification.
             /// </summary>
-            [PropertyAttribute(17, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_0000001F, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [PropertyAttribute(17, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_0000001F), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double URBranch_SlopeAngle
             {
                 set
@@ -366,7 +366,7 @@ namespace CSAConnectionDesignVM.Connections
             /// enum value. The keys offered in URBranch_RotationList (0 to 4) must match the
             /// underlying enum values, or a selection maps to the wrong rotation.
             /// </summary>
-            [PropertyAttribute(18, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000079, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [PropertyAttribute(18, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000079), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int URBranch_Rotation
             {
                 get
@@ -424,7 +424,7 @@ namespace CSAConnectionDesignVM.Connections
             /// The OSL and LSOG flags are independent booleans. Nothing here stops both of them
             /// being set at the same time.
             /// </summary>
-            [PropertyAttribute(19, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000020, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
+            [PropertyAttribute(19, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000020), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
             public bool URBranch_OSL
             {
                 set
@@ -455,7 +455,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region URBranch_LSOG
 
-            [PropertyAttribute(20, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000021, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+            [PropertyAttribute(20, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000021), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
             public bool URBranch_LSOG
             {
                 set
@@ -489,7 +489,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// This property has no Html value, unlike the other properties in this zone.
             /// </summary>
-            [PropertyAttribute(21, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000018, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 6, IsLeading = true)]
+            [PropertyAttribute(21, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000018), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 6, IsLeading = true)]
             public bool URBranch_Invert
             {
                 set
@@ -525,7 +525,7 @@ namespace CSAConnectionDesignVM.Connections
             /// group by OrderIndex. The specification string gives the quantity setting for the
             /// field as 200 mm.
             /// </summary>
-            [PropertyAttribute(22, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000022, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
+            [PropertyAttribute(22, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000022), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecificationsAttribute("200 mm")]
             public Quantity URBranch_OffsetWP
             {
@@ -563,7 +563,7 @@ namespace CSAConnectionDesignVM.Connections
             /// The edge-length fields use their own specification values: 20 mm here and 50 mm for
             /// LeS and LeI.
             /// </summary>
-            [PropertyAttribute(23, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000023, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [PropertyAttribute(23, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000023), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecificationsAttribute("20 mm")]
             public Quantity URBranch_GussetPlate_Le
             {
@@ -595,7 +595,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region URBranch_GussetPlate_LeS
 
-            [PropertyAttribute(24, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000024, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
+            [PropertyAttribute(24, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000024), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecificationsAttribute("50 mm")]
             public Quantity URBranch_GussetPlate_LeS
             {
@@ -627,7 +627,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region URBranch_GussetPlate_LeI
 
-            [PropertyAttribute(25, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000025, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
+            [PropertyAttribute(25, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_CAR_00000025), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecificationsAttribute("50 mm")]
             public Quantity URBranch_GussetPlate_LeI
             {
@@ -661,8 +661,8 @@ namespace CSAConnectionDesignVM.Connections
 
         #region UBranch
 
-        [PropertyGroupAttribute(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004A, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 0, 6)]
-        [PropertyGroupAttribute(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000067, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 7, 10)]
+        [PropertyGroupAttribute(nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004A), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 0, 6)]
+        [PropertyGroupAttribute(nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_SER_00000067), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), 7, 10)]
         private partial class GussetPlateTGB_VM_Zone4 : RegionZoneViewModel
         {
             readonly CSAConnectionDesign.Connections.IGussetPlateTGB mConnection;
@@ -674,15 +674,15 @@ namespace CSAConnectionDesignVM.Connections
                 mDatabase = Database;
 
                 mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
-                    mDatabase.Sections[item].Shape == SectionShapes.Single_Angle ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Double_Angle_Long_Leg_Back_to_Back ||
+                    mDatabase.Sections[item].Shape == SectionShapes.L ||
+                    mDatabase.Sections[item].Shape == SectionShapes.DoubleAngleLLBB ||
                     mDatabase.Sections[item].Shape == SectionShapes.C ||
-                    mDatabase.Sections[item].Shape == SectionShapes.WT_Cut_From_I_Beams ||
+                    mDatabase.Sections[item].Shape == SectionShapes.WT ||
                     mDatabase.Sections[item].Shape == SectionShapes.I ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Tubular ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Double_Channel ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS ||
+                    mDatabase.Sections[item].Shape == SectionShapes.DoubleCShape ||
                     mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN ||
-                    mDatabase.Sections[item].Shape == SectionShapes.S_shape);
+                    mDatabase.Sections[item].Shape == SectionShapes.S);
 
                 mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item =>
                     mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
@@ -704,7 +704,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             #region UBranch Section
-            [PropertyArticleItemsValuesAttribute(26, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004C, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            [PropertyArticleItemsValuesAttribute(26, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004C), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public NameImagePair[] UBranch_SectionArticleContent(string[] Criteria)
             {
                 // A null criteria array returns the full list. One or two entries narrow it. An
@@ -714,7 +714,7 @@ namespace CSAConnectionDesignVM.Connections
                     return Criteria.Length > 1 ? mArticleFactoryUBranch_Section.CreateCollection(Criteria[0], Criteria[1]) : mArticleFactoryUBranch_Section.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValuesAttribute(27, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004D, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            [PropertyArticleItemsValuesAttribute(27, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000004D), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public NameImagePair[] UBranch_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryUBranch_Material.CreateCollection();
@@ -725,7 +725,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Id 26 links this property to UBranch_SectionArticleContent and to IsActive(26).
             /// </summary>
-            [PropertyAttribute(26, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000006E, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [PropertyAttribute(26, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_0000006E), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string UBranch_Section
             {
                 set
@@ -760,7 +760,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Id 27 links this property to UBranch_MaterialArticleContent. OrderIndex 1 keeps it
             /// directly after the section.
             /// </summary>
-            [PropertyAttribute(27, CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000029, typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
+            [PropertyAttribute(27, nameof(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000029), typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
             public string UBranch_Material
             {
                 set

@@ -2,14 +2,11 @@
 
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Framework.Calculations.Messages;
-using ConnectionDesignFramework.Framework.Validations;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
-using CSAConnectionDesignVM.Resources;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
@@ -260,11 +257,11 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.None,CSAStrings.DROPDOWN_MAR_00000007),/*None*/
                         new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.HSSFlattened,CSAStrings.DROPDOWN_SER_00000016),/*HSS Flattened*/
-                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.SquareHSSFlattened,CSAStrings.DROPDOWN_SER_00000017),/*Square HSS (Flattened)*/
+                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.TeeWithCoverPlates,CSAStrings.DROPDOWN_SER_00000017),/*Square HSS (Flattened)*/
                         new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.Direct,CSAStrings.DROPDOWN_SER_00000005),/*Direct*/
-                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.DoubleAngle,CSAStrings.DROPDOWN_SER_00000018),/*Double Angle*/
-                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.SingleAngle,CSAStrings.DROPDOWN_SER_00000019),/*Single Angle*/
-                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.EndTee,CSAStrings.DROPDOWN_SER_0000001A),/*End Tee*/
+                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.SlottedWithForkPlates,CSAStrings.DROPDOWN_SER_00000018),/*Double Angle*/
+                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.SlottedWithCoverPlates,CSAStrings.DROPDOWN_SER_00000019),/*Single Angle*/
+                        new DisplayedKeyValuePair<int>((Int32)HollowSectionEndConnectionType.Flattened,CSAStrings.DROPDOWN_SER_0000001A),/*End Tee*/
                     };
 
             [PropertyVisible(96)]
@@ -370,8 +367,8 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] URBranch_DC_EndTeeConnectorTypeList =>
                     new[]
                     {
-                        new DisplayedKeyValuePair<int>((Int32)EndTeeConnectorType.PlateEnd ,CSAStrings.DROPDOWN_SER_00000006),/*Plate End*/
-                        new DisplayedKeyValuePair<int>((Int32)EndTeeConnectorType.SHSEnd, CSAStrings.DROPDOWN_SER_00000007),/*'SHS' End*/
+                        new DisplayedKeyValuePair<int>((Int32)EndTeeConnectorType.Rolled ,CSAStrings.DROPDOWN_SER_00000006),/*Plate End*/
+                        new DisplayedKeyValuePair<int>((Int32)EndTeeConnectorType.Builtup, CSAStrings.DROPDOWN_SER_00000007),/*'SHS' End*/
 
                     };
 
@@ -644,7 +641,7 @@ namespace CSAConnectionDesignVM.Connections
                     new[]
                     {
                         new DisplayedKeyValuePair<int>((Int32)WeldTypeDraw.Continuous,CSAStrings.DROPDOWN_DEP_00000030),/*Continuous*/
-                        new DisplayedKeyValuePair<int>((Int32)WeldTypeDraw.Intermittent,CSAStrings.DROPDOWN_DEP_00000031),/*Intermittent*/
+                        new DisplayedKeyValuePair<int>((Int32)WeldTypeDraw.FullPenetration,CSAStrings.DROPDOWN_DEP_00000031),/*Intermittent*/
                     };
 
             [PropertyVisible(112)]

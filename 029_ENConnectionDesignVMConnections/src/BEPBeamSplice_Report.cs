@@ -172,7 +172,6 @@ namespace ENConnectionDesignVM.Connections
 
             Reporter.TitleEnd();
             Reporter.TitleEnd();
-            Reporter.TitleEnd();
 
             //OUTPUTS
 

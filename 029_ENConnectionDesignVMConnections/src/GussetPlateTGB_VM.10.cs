@@ -34,7 +34,7 @@ namespace ENConnectionDesignVM.Connections
                 // The tee section list is limited to the SquareHSS shape. The predicate looks each
                 // candidate key up again in mDatabase.Sections.
                 mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.SquareHSS);
+                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.HSSSquare);
 
                 // Material factories filter on MaterialType == Metal. Each list gets its own
                 // factory instance even though the predicates are identical.

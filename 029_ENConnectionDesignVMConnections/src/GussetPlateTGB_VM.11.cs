@@ -230,8 +230,8 @@ namespace ENConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{ 
-						new DisplayedKeyValuePair<int>((int) WeldTypeDraw.Angle, ENStrings.DROPDOWN_SCR_00000021),
-						new DisplayedKeyValuePair<int>((int) WeldTypeDraw.Round, ENStrings.DROPDOWN_SCR_00000022)
+						new DisplayedKeyValuePair<int>((int) WeldTypeDraw.Slot, ENStrings.DROPDOWN_SCR_00000021),
+						new DisplayedKeyValuePair<int>((int) WeldTypeDraw.Fillet, ENStrings.DROPDOWN_SCR_00000022)
 					};
 				}
 			}

@@ -397,7 +397,7 @@ namespace ENConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<Int32>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                        new DisplayedKeyValuePair<Int32>((int)HoleTypes.OverSize, ENStrings.DROPDOWN_SCR_00000041 ),
+                        new DisplayedKeyValuePair<Int32>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041 ),
                         new DisplayedKeyValuePair<Int32>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042 ),
                         new DisplayedKeyValuePair<Int32>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043),
                     };
@@ -761,7 +761,7 @@ namespace ENConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<Int32>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                        new DisplayedKeyValuePair<Int32>((int)HoleTypes.OverSize, ENStrings.DROPDOWN_SCR_00000041 ),
+                        new DisplayedKeyValuePair<Int32>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041 ),
                         new DisplayedKeyValuePair<Int32>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042 ),
                         new DisplayedKeyValuePair<Int32>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043),
                     };

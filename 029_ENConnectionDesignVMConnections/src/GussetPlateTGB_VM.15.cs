@@ -9,14 +9,12 @@ namespace ENConnectionDesignVM.Connections
     using ConnectionDesignFrameworkVM;
 
     using General.Core;
-    using General.DataModel;
     using General.DesktopControls.PropertyEditor;
 
     using SteelFrameConnectionElements;
 
     using Bentley.Structural.Units;
 
-    using GusssetPlateTGB_Enums = ENConnectionDesign.Enumerations.GussetPlateTGB_Enums;
 
 
     public partial class GussetPlateTGB_VM : IConnectionViewModel
@@ -426,9 +424,9 @@ namespace ENConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[ ]
                     {
                         new DisplayedKeyValuePair<int>( (int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                        new DisplayedKeyValuePair<int>( (int)HoleTypes.Oversized, ENStrings.DROPDOWN_SCR_00000041),
-                        new DisplayedKeyValuePair<int>( (int)HoleTypes.ShortSlotted, ENStrings.DROPDOWN_SCR_00000042),
-                        new DisplayedKeyValuePair<int>( (int)HoleTypes.LongSlotted, ENStrings.DROPDOWN_SCR_00000043 )
+                        new DisplayedKeyValuePair<int>( (int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
+                        new DisplayedKeyValuePair<int>( (int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
+                        new DisplayedKeyValuePair<int>( (int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043 )
                     };
                 }
             }
@@ -463,8 +461,8 @@ namespace ENConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[ ]
                     {
-                        new DisplayedKeyValuePair<int>( (int)SlotDirection.NormalToFree, ENStrings.DROPDOWN_SCR_00000068),
-                        new DisplayedKeyValuePair<int>( (int)SlotDirection.ParallelToFree, ENStrings.DROPDOWN_SCR_00000067 )
+                        new DisplayedKeyValuePair<int>( (int)SlotDirection.Horizontal, ENStrings.DROPDOWN_SCR_00000068),
+                        new DisplayedKeyValuePair<int>( (int)SlotDirection.Vertical, ENStrings.DROPDOWN_SCR_00000067 )
                     };
                 }
             }

@@ -26,10 +26,10 @@ namespace ENConnectionDesignVM.Connections
         {
           return new DisplayedKeyValuePair<int>[]
             {
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.STANDARD), ENStrings.DROPDOWN_SCR_00000040),
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.OVERSIZED), ENStrings.DROPDOWN_SCR_00000041),
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.SHORT_SLOTTED), ENStrings.DROPDOWN_SCR_00000042),
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.LONG_SLOTTED), ENStrings.DROPDOWN_SCR_00000043)
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.Standard), ENStrings.DROPDOWN_SCR_00000040),
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.Oversize), ENStrings.DROPDOWN_SCR_00000041),
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.ShortSlot), ENStrings.DROPDOWN_SCR_00000042),
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.LongSlot), ENStrings.DROPDOWN_SCR_00000043)
             };
         }
       }
@@ -81,8 +81,8 @@ namespace ENConnectionDesignVM.Connections
         {
           return new DisplayedKeyValuePair<int>[]
             {
-                  new DisplayedKeyValuePair<int>((int)(SlotDirection.HORIZANTAL), ENStrings.DROPDOWN_SCR_00000068),
-                  new DisplayedKeyValuePair<int>((int)(SlotDirection.VERTICAL), ENStrings.DROPDOWN_SCR_00000067)
+                  new DisplayedKeyValuePair<int>((int)(SlotDirection.Horizontal), ENStrings.DROPDOWN_SCR_00000068),
+                  new DisplayedKeyValuePair<int>((int)(SlotDirection.Vertical), ENStrings.DROPDOWN_SCR_00000067)
             };
         }
       }
@@ -616,10 +616,10 @@ namespace ENConnectionDesignVM.Connections
         {
           return new DisplayedKeyValuePair<int>[]
             {
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.STANDARD), ENStrings.DROPDOWN_SCR_00000040),
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.OVERSIZED), ENStrings.DROPDOWN_SCR_00000041),
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.SHORT_SLOTTED), ENStrings.DROPDOWN_SCR_00000042),
-                  new DisplayedKeyValuePair<int>((int)(HoleTypes.LONG_SLOTTED), ENStrings.DROPDOWN_SCR_00000043)
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.Standard), ENStrings.DROPDOWN_SCR_00000040),
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.Oversize), ENStrings.DROPDOWN_SCR_00000041),
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.ShortSlot), ENStrings.DROPDOWN_SCR_00000042),
+                  new DisplayedKeyValuePair<int>((int)(HoleTypes.LongSlot), ENStrings.DROPDOWN_SCR_00000043)
             };
         }
       }
@@ -658,8 +658,8 @@ namespace ENConnectionDesignVM.Connections
         {
           return new DisplayedKeyValuePair<int>[]
             {
-                  new DisplayedKeyValuePair<int>((int)(SlotDirection.HORIZANTAL), ENStrings.DROPDOWN_SCR_00000068),
-                  new DisplayedKeyValuePair<int>((int)(SlotDirection.VERTICAL), ENStrings.DROPDOWN_SCR_00000067)
+                  new DisplayedKeyValuePair<int>((int)(SlotDirection.Horizontal), ENStrings.DROPDOWN_SCR_00000068),
+                  new DisplayedKeyValuePair<int>((int)(SlotDirection.Vertical), ENStrings.DROPDOWN_SCR_00000067)
             };
         }
       }

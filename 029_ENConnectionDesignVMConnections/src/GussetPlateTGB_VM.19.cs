@@ -442,7 +442,7 @@ namespace ENConnectionDesignVM.Connections
                 mArticleFactoryLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
                     // The claw is an angle, so only AngleSection shapes are listed here.
-                    return mDatabase.Sections[Item].Shape == SectionShapes.AngleSection;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.Angle;
                 });
                 mArticleFactoryLBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {

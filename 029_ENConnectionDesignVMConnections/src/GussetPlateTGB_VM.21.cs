@@ -119,10 +119,10 @@ namespace ENConnectionDesignVM.Connections
                     // same instance twice.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, ENStrings.DROPDOWN_SCR_00000040),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, ENStrings.DROPDOWN_SCR_00000041),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, ENStrings.DROPDOWN_SCR_00000042),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, ENStrings.DROPDOWN_SCR_00000043),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043),
                     };
                 }
             }
@@ -468,10 +468,10 @@ namespace ENConnectionDesignVM.Connections
                     // edited, the other has to be edited by hand.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, ENStrings.DROPDOWN_SCR_00000040),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, ENStrings.DROPDOWN_SCR_00000041),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, ENStrings.DROPDOWN_SCR_00000042),
-                                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, ENStrings.DROPDOWN_SCR_00000043),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
+                                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043),
                     };
                 }
             }

@@ -12,6 +12,7 @@ using ENConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 using ENConnectionDesign.LanguageStrings;
 using General.Core.Drawing;
+using MaterialTypes = ConnectionDesignFramework.Database.MaterialTypes;
 
 namespace ENConnectionDesignVM.Connections
 {
@@ -61,7 +62,7 @@ namespace ENConnectionDesignVM.Connections
                 // Only angle sections are offered for the claw angle under id 511.
                 mArticleFactoryLRBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) =>
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.AngleL;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.L;
                     });
                 mArticleFactoryLRBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) =>
                     {

@@ -35,7 +35,7 @@ namespace ENConnectionDesignVM.Connections
                 // brace may use has to be added here and in the matching filter of the second
                 // zone.
                 this.mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>
-                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_Symmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.I_NonSymmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
+                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_SYMMETRICAL || this.mDatabase.Sections[Item].Shape == SectionShapes.I_Unsymmetrical || this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
 
                 // Only materials whose type is steel are offered for the branch.
                 this.mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -212,7 +212,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyValues(62)]
             public DisplayedKeyValuePair<int>[] UBranch_RotationList
              {
-                get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_0_degree, ENStrings.DROPDOWN_JOA_00000001), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_30_degree, ENStrings.DROPDOWN_SER_00000001), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_45_degree, ENStrings.DROPDOWN_SER_00000002), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_60_degree, ENStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_90_degree, ENStrings.DROPDOWN_SER_00000004) }; }
+                get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, ENStrings.DROPDOWN_JOA_00000001), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_30_degree, ENStrings.DROPDOWN_SER_00000001), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle45, ENStrings.DROPDOWN_SER_00000002), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_60_degree, ENStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, ENStrings.DROPDOWN_SER_00000004) }; }
              }
             [PropertyVisible(62)]
             public bool IsVisibleUBranch_Rotation { get { return this.mConnection.IsActive(62); } }
@@ -376,7 +376,7 @@ namespace ENConnectionDesignVM.Connections
                 // Same shape filter as the first branch. Keeping the two lists identical makes
                 // both braces offer the same sections.
                 this.mArticleFactoryULBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>
-                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_Symmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.I_NonSymmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
+                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_SYMMETRICAL || this.mDatabase.Sections[Item].Shape == SectionShapes.I_Unsymmetrical || this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
 
                 // Only steel materials are offered, as for the first branch.
                 this.mArticleFactoryULBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -528,9 +528,9 @@ namespace ENConnectionDesignVM.Connections
             [PropertyValues(73)]
             public DisplayedKeyValuePair<int>[] ULBranch_RotationList
             {
-                get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_0_degree, ENStrings.DROPDOWN_JOA_00000001), 
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_30_degree, ENStrings.DROPDOWN_SER_00000001), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_45_degree, ENStrings.DROPDOWN_SER_00000002), 
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_60_degree, ENStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_90_degree, ENStrings.DROPDOWN_SER_00000004) }; }
+                get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, ENStrings.DROPDOWN_JOA_00000001), 
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_30_degree, ENStrings.DROPDOWN_SER_00000001), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle45, ENStrings.DROPDOWN_SER_00000002), 
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_60_degree, ENStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, ENStrings.DROPDOWN_SER_00000004) }; }
             }
             [PropertyVisible(73)]
             public bool IsVisibleULBranch_Rotation { get { return this.mConnection.IsActive(73); } }

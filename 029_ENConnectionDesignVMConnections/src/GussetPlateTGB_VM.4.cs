@@ -100,8 +100,8 @@ namespace ENConnectionDesignVM.Connections
                 // mDatabase.Sections, so the name must exist there.
                 mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
                 { return mDatabase.Sections[Item].Shape == SectionShapes.IIsection || mDatabase.Sections[Item].Shape == SectionShapes.IIsectionHE || mDatabase.Sections[Item].Shape == SectionShapes.IIsectionUnequalFlanges ||
-                mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.SquareTube ||
-                mDatabase.Sections[Item].Shape == SectionShapes.Round || mDatabase.Sections[Item].Shape == SectionShapes.CrossSection || mDatabase.Sections[Item].Shape == SectionShapes.RectangularBar; });
+                mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare ||
+                mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR || mDatabase.Sections[Item].Shape == SectionShapes.Cruciform || mDatabase.Sections[Item].Shape == SectionShapes.FlatBar; });
 
 				// Only materials of type Steel are offered for the brace.
 				mArticleFactoryLLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => { 
@@ -447,8 +447,8 @@ namespace ENConnectionDesignVM.Connections
                 // if the allowed shapes change, or the two braces will offer different sections.
                 mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
                 { return mDatabase.Sections[Item].Shape == SectionShapes.IIsection || mDatabase.Sections[Item].Shape == SectionShapes.IIsectionHE || mDatabase.Sections[Item].Shape == SectionShapes.IIsectionUnequalFlanges ||
-                mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.SquareTube ||
-                mDatabase.Sections[Item].Shape == SectionShapes.Round || mDatabase.Sections[Item].Shape == SectionShapes.CrossSection || mDatabase.Sections[Item].Shape == SectionShapes.RectangularBar; });
+                mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare ||
+                mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR || mDatabase.Sections[Item].Shape == SectionShapes.Cruciform || mDatabase.Sections[Item].Shape == SectionShapes.FlatBar; });
 
                 // Only Steel materials are offered, matching the LLBranch material filter.
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => {

@@ -170,15 +170,15 @@ namespace ENConnectionDesignVM.Connections
                 // looked up by name in mDatabase.Sections when the filter runs, so adding a shape
                 // here means adding one more comparison to this chain.
                 mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections,
-                                                                                                        (string Item) => (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.AngleSectionShape)
-                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.RectangularHollowSectionShape)
-                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.BeamSectionShape)
-                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.SquareHollowSectionShape)
+                                                                                                        (string Item) => (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Angle)
+                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HSS_RECT)
+                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Beam)
+                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HSSSquare)
                                                                                                                       || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HEAsymBeamShape)
                                                                                                                       || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HEBeamShape)
                                                                                                                       || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HESBeamShape)
-                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.ChannelSectionShape)
-                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.CircularHollowSectionShape));
+                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.C)
+                                                                                                                      || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HSS_ROUND));
 
                 // Brace materials are limited to entries whose MaterialType is Steel.
                 mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials,

@@ -110,7 +110,7 @@ namespace ENConnectionDesignVM.Connections
                 // the outcome.
                 this.mArticleFactoryLBranch_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 // A null filter means every weld in the catalog is offered, unlike the material
                 // list, which keeps only steel.
@@ -347,7 +347,7 @@ namespace ENConnectionDesignVM.Connections
                 // changing the rule for one input means editing only that factory.
                 this.mArticleFactoryURBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 // Offers only sections whose shape is WeldedSQHollowBox.
                 this.mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
@@ -356,18 +356,18 @@ namespace ENConnectionDesignVM.Connections
                     });
                 this.mArticleFactoryURBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 this.mArticleFactoryURBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 // Welds and bolts get a null filter, so their whole catalogs are listed.
                 this.mArticleFactoryURBranch_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 this.mArticleFactoryURBranch_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 this.mArticleFactoryURBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 this.mArticleFactoryURBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 this.mArticleFactoryURBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
@@ -378,12 +378,12 @@ namespace ENConnectionDesignVM.Connections
                     });
                 this.mArticleFactoryURBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 this.mArticleFactoryURBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 this.mArticleFactoryURBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 this.mArticleFactoryURBranch_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
             }

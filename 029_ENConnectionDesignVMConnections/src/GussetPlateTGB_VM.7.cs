@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Framework;
 
 using SteelFrameConnectionElements;
 
-using ConnectionFWVM = ConnectionDesignFramework.ViewModel;
 
 using Bentley.Structural.Units;
 
@@ -86,7 +85,7 @@ namespace ENConnectionDesignVM.Connections
                 // Offers seven end-connection variants: three bolted, three welded and one
                 // welded-and-bolted, in that display order. A variant left out of this array
                 // cannot be chosen from the dropdown.
-                get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch1Endplate1Bolted, ENStrings.DROPDOWN_SCR_0000006D), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch2Endplate2Bolted, ENStrings.DROPDOWN_SER_00000008), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch3Endplate3Bolted, ENStrings.DROPDOWN_SER_00000009), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch1Endplate1Welded, ENStrings.DROPDOWN_SCR_0000006E), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch2Endplate2Welded, ENStrings.DROPDOWN_SER_0000000A), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch3Endplate3Welded, ENStrings.DROPDOWN_SER_0000000B), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.UniformFin1Branch4Endplate2WeldedAndBolted, ENStrings.DROPDOWN_SER_0000000C) }; }
+                get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Tee, ENStrings.DROPDOWN_SCR_0000006D), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TeeWithOptionalClaw, ENStrings.DROPDOWN_SER_00000008), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TeeWithOptionalSpliceBackToBack, ENStrings.DROPDOWN_SER_00000009), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Claw, ENStrings.DROPDOWN_SCR_0000006E), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ClawWithOptionalSpliceBackToBack, ENStrings.DROPDOWN_SER_0000000A), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ClawWithOptionalSpliceSideBySide, ENStrings.DROPDOWN_SER_0000000B), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ClawBackToBack, ENStrings.DROPDOWN_SER_0000000C) }; }
             }
 
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndConnectionType)]

@@ -55,9 +55,9 @@ namespace ENConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] URBranch_DC_Bolts_bolt_HTList => new[]
 			{
 				new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, ENStrings.DROPDOWN_SCR_00000041),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.Shortslotted, ENStrings.DROPDOWN_SCR_00000042),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.Longslotted, ENStrings.DROPDOWN_SCR_00000043),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043),
 			};
 			/// <summary>
 			/// Visibility is decided entirely by the connection's IsActive for code 149. A hidden
@@ -121,9 +121,9 @@ namespace ENConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] URGusset_DC_Bolts_bolt_HTList => new[]
 			{
 				new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, ENStrings.DROPDOWN_SCR_00000041),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.Shortslotted, ENStrings.DROPDOWN_SCR_00000042),
-				new DisplayedKeyValuePair<int>((int)HoleTypes.Longslotted, ENStrings.DROPDOWN_SCR_00000043),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
+				new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043),
 			};
 			[PropertyVisible(151)]
 			public bool IsVisibleURGusset_DC_Bolts_bolt_HT => mConnection.IsActive(151);

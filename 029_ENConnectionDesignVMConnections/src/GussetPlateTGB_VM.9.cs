@@ -67,7 +67,7 @@ namespace ENConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                 new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, ENStrings.DROPDOWN_SCR_00000041),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043)
 
@@ -420,7 +420,7 @@ namespace ENConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                 new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ENStrings.DROPDOWN_SCR_00000040),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, ENStrings.DROPDOWN_SCR_00000041),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ENStrings.DROPDOWN_SCR_00000041),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ENStrings.DROPDOWN_SCR_00000042),
                 new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ENStrings.DROPDOWN_SCR_00000043)
 

@@ -88,7 +88,6 @@ namespace ENConnectionDesignVM.Connections
 
             Reporter.TitleEnd();
             Reporter.TitleEnd();
-            Reporter.TitleEnd();
 
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000096);
 

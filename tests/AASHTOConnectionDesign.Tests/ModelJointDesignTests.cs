@@ -81,7 +81,7 @@ namespace AASHTOConnectionDesign.Tests
                 member.Material = "A992";
                 member.SetBack = 6;
             }
-            IModelJointDesignSupportBeam design = Component.ModelJointFactory.CreateModelJointDesignSupportBeamMomentAASHTO(Kinds.Length);
+            var design = Component.ModelJointFactory.CreateModelJointDesignSupportBeamMomentAASHTO(Kinds.Length);
             Forces(design.Beam.Forces);
             joint.DesignParameters = design;
             return joint;

@@ -39,7 +39,7 @@ namespace ASConnectionDesign.Tests
             new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(mCdf.Database);
         }
 
-        DesignResultsCollector DesignCleat(double shear)
+        DesignResultsCollector DesignCleat(double shear, double axial = 0)
         {
             // Rolled members, as a model joint gives them (the connection's own default flange
             // position, CenteredOnWeb, is one the I-section design rejects).
@@ -55,7 +55,7 @@ namespace ASConnectionDesign.Tests
             var loads = new LoadsV2Ax("Loads");
             int row = loads.Append();
             loads.Description[row] = "ULS";
-            loads.Axial[row] = Quantity.FromF(0, GlobalUnitSystem.Force.Unit);
+            loads.Axial[row] = Quantity.FromF(axial, GlobalUnitSystem.Force.Unit);
             loads.V2[row] = Quantity.FromF(shear, GlobalUnitSystem.Force.Unit);
             loads.LoadType[row] = (int)DesignLoadType.Ultimate;
 
@@ -91,6 +91,18 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(50e3, light.CriticalCapacity.Solicitation, 6);
             Assert.True(light.CriticalCapacity.Ratio > 0);
             Assert.Equal(2 * light.CriticalCapacity.Ratio, heavy.CriticalCapacity.Ratio, 9);
+        }
+
+        [Fact]
+        public void CleatUnderATyingForceOnARolledColumnIsDesigned()
+        {
+            // The tying checks sort the support by kind (open steel, hollow or pipe section): the
+            // catalogue's I-section column is an open steel section, and the axial force adds checks
+            // to the shear-only design.
+            DesignResultsCollector shear = DesignCleat(50e3), tied = DesignCleat(50e3, 20e3);
+
+            Assert.True(tied.CriticalCapacity.Ratio >= shear.CriticalCapacity.Ratio);
+            Assert.True(tied.Capacities().Length > shear.Capacities().Length);
         }
     }
 }

@@ -7,6 +7,7 @@ using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignHost;
@@ -40,7 +41,7 @@ namespace CSAConnectionDesignVM.Tests
             public void Value(string Name, string Value) { Values.Add(Name + " = " + Value); }
         }
 
-        static IConnections NewConnections()
+        internal static IConnections NewConnections()
         {
             var cdf = new CDF();
             cdf.Configuration.Units = EUnits.N_mm;
@@ -64,7 +65,8 @@ namespace CSAConnectionDesignVM.Tests
         }
 
         // The classes the component registers whose view model holds the load table only; GPlateCBB_VM
-        // and GussetPlateTGB_VM build catalogue lists through ArticleCollectionFactory (WPF).
+        // and GussetPlateTGB_VM build catalogue lists through ArticleCollectionFactory (WPF). BEPBeamSplice
+        // is left out: 024 registers no such connection yet.
         public static IEnumerable<object[]> Registered()
         {
             foreach (var types in new[]
@@ -75,7 +77,7 @@ namespace CSAConnectionDesignVM.Tests
                 new[] { typeof(EPShearBCF), typeof(EPShearBCF_VM) }, new[] { typeof(EPShearBCW), typeof(EPShearBCW_VM) },
                 new[] { typeof(EPShearBG), typeof(EPShearBG_VM) }, new[] { typeof(FlangePlateBCF), typeof(FlangePlateBCF_VM) },
                 new[] { typeof(FlangePlateBCW), typeof(FlangePlateBCW_VM) }, new[] { typeof(BoltedEndPlateBCF), typeof(BoltedEndPlateBCF_VM) },
-                new[] { typeof(MitredKneeBCF), typeof(MitredKneeBCF_VM) }, new[] { typeof(BEPBeamSplice), typeof(BEPBeamSplice_VM) },
+                new[] { typeof(MitredKneeBCF), typeof(MitredKneeBCF_VM) },
                 new[] { typeof(BasePlate), typeof(BasePlate_VM) }, new[] { typeof(WeldedBeamToColumnBCF), typeof(WeldedBeamToColumnBCF_VM) },
                 new[] { typeof(FlangePlateColumnSplice), typeof(FlangePlateColumnSplice_VM) }, new[] { typeof(FlangePlateBeamSplice), typeof(FlangePlateBeamSplice_VM) },
                 new[] { typeof(WebCoverPlateBS), typeof(WebCoverPlateBS_VM) }, new[] { typeof(WebCoverPlateCS), typeof(WebCoverPlateCS_VM) },

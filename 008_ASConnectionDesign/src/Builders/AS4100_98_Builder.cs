@@ -289,6 +289,7 @@ namespace ASConnectionDesign.Builders
             return flangePlateDesignerBuilder.CreateDesigner();
         }
 
+#if AS_DESIGNS_PENDING
         /// <summary>
         /// Pinned base plate. All cases are ultimate. The body matches DesignBasePlateFixed; what
         /// separates the two must come from the joint or the parameters.
@@ -325,6 +326,7 @@ namespace ASConnectionDesign.Builders
 
             return basePlateBuilder.CreateDesign();
         }
+#endif
 
         /// <summary>
         /// Bolted moment end plate on a column flange. It adds a column panel zone design, and
@@ -502,6 +504,7 @@ namespace ASConnectionDesign.Builders
             return design;
         }
 
+#if AS_DESIGNS_PENDING
         /// <summary>
         /// Simple end plate on a column flange. Load types are taken from the entered cases.
         /// </summary>
@@ -531,6 +534,7 @@ namespace ASConnectionDesign.Builders
 
             return endPlateDesignerBuilder.CreateDesigner();
         }
+#endif
 
         /// <summary>
         /// Web cover plate beam splice. The splice filter decides which load cases each capacity
@@ -565,6 +569,7 @@ namespace ASConnectionDesign.Builders
             return webCoverPlateDesignerBuilder.CreateDesigner();
         }
 
+#if AS_DESIGNS_PENDING
         /// <summary>
         /// Flange plate beam splice. The conversion takes into account whether a shear connection
         /// exists, and the design objects are built only after conversion succeeds.
@@ -581,6 +586,7 @@ namespace ASConnectionDesign.Builders
 
             return flangePlateBSDesignerBuilder.CreateDesigner();
         }
+#endif
 
         /// <summary>
         /// Flange plate column splice. It follows the same pattern as the flange plate beam splice.
@@ -643,6 +649,7 @@ namespace ASConnectionDesign.Builders
             return weldedBeamToColumnBuilder.CreateDesigner();
         }
 
+#if AS_DESIGNS_PENDING
         /// <summary>
         /// Gusset bracing connection. The raw loads and the cursor are handed to the builder, so no
         /// conversion and no null check happen here.
@@ -656,6 +663,7 @@ namespace ASConnectionDesign.Builders
             GussetBeamBracesDesignerBuilder gussetBeamBracesDesignerBuilder = new GussetBeamBracesDesignerBuilder(joint, designObjects.DesignCode, loads, designObjects.Designer, designObjects.Optimizer, designParameters, cursor);
             return gussetBeamBracesDesignerBuilder.CreateDesigner();
         }
+#endif
 
         /// <summary>
         /// Bearing pad on a column flange. All cases are ultimate.
@@ -775,6 +783,7 @@ namespace ASConnectionDesign.Builders
             return design;
         }
 
+#if AS_DESIGNS_PENDING
         /// <summary>
         /// Truss gusset with chord and branches. The loads are filled into an object built from the
         /// cursor, and there is no null check.
@@ -791,6 +800,7 @@ namespace ASConnectionDesign.Builders
                 trussLoads, joint, designObjects.DesignCode, 0);
             return builder.CreateDesigner();
         }
+#endif
 
         /// <summary>
         /// Tubular chord and branches. The optimisation setting is passed to the builder along with

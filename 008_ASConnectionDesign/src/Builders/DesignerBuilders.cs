@@ -5,6 +5,7 @@ using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedSplice;
 using ColumnSplice = ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice;
 using BeamSplice = ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice;
 using ASConnectionDesign.AS4100_1998.Design.Stiffeners;
+using ASConnectionDesign.AS4100_1998.Design.WeldedBeamToColumn;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
 using SteelFrameConnectionElements.Optimization;
@@ -578,6 +579,7 @@ namespace ASConnectionDesign.Builders
 
 
 
+#if AS_DESIGNS_PENDING
     class FlangePlateBSDesignerBuilder
     {
         int m_location;
@@ -673,7 +675,7 @@ namespace ASConnectionDesign.Builders
                 info = new BeamSplice.BeamInfo(m_joint.BeamMaterial, dim, prop, isReinfocementAdded, m_joint.Setback);
 
             }
-            else if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HollowRectangular)
+            else if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 // A hollow rectangular section is treated as symmetric, so the top and bottom
                 // widths, flange thicknesses and k values are repeated. tw is passed in the k1
@@ -690,7 +692,7 @@ namespace ASConnectionDesign.Builders
                     m_joint.BeamSection.tw,
                     m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
                 AS4100_1998.Design.BeamPropertiesInfo prop = new BeamPropertiesInfo(
-                    ConnectionDesignFramework.Database.SectionShapes.HollowRectangular,
+                    ConnectionDesignFramework.Database.SectionShapes.HSS_RECT,
                     m_joint.BeamSection.Area,
                     m_joint.BeamSection.Ixx,
                     m_joint.BeamSection.Sxx,
@@ -770,4 +772,5 @@ namespace ASConnectionDesign.Builders
             return designer;
         }
     }
+#endif
 }

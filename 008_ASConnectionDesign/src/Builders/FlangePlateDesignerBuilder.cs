@@ -93,7 +93,7 @@ namespace ASConnectionDesign.Builders
             var isFlangeVertical = true;
             // A continuity plate is reported only for a Linear support position; any other support
             // type passes false.
-            var continuityPlatePresent = m_joint.SupportPositionType == JointType.Linear;
+            var continuityPlatePresent = m_joint.SupportPositionType == JointType.BeamToColumnWeb;
             return new SupportInfo(m_joint.SupportMaterial, m_joint.SupportSection, isFlangeVertical,
                 continuityPlatePresent);
         }
@@ -263,7 +263,7 @@ namespace ASConnectionDesign.Builders
             }
 
             // Add column panel zone design.
-            if (m_joint.SupportPositionType == JointType.ColumnFlange)
+            if (m_joint.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 // Panel zone checks are added only when the beam frames into a column flange.
                 // Other support types skip stiffener and doubler design entirely.

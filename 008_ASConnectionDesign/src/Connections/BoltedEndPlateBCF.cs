@@ -104,7 +104,7 @@ namespace ASConnectionDesign.Connections
                         ColumnEndDistance = Quantity.ParsePersistenceString("200 mm");
                         SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
                         EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        PlateComponentType = PlateComponentType.EndPlate;
+                        PlateComponentType = PlateComponentType.Plate;
                         // Default geometry is given in mm strings. ParsePersistenceString reads
                         // the persisted text form, which carries its own unit.
                         Tp = Quantity.ParsePersistenceString("28 mm");
@@ -152,14 +152,14 @@ namespace ASConnectionDesign.Connections
                         BeamStiffenerWeld = mDatabase.Welds.Default.Name;
                         BeamStiffenerWeldSize = Quantity.ParsePersistenceString("5 mm");
                         BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        BeamStiffenerPlateType = PlateComponentType.EndPlate;
+                        BeamStiffenerPlateType = PlateComponentType.Plate;
                         // Column flange doublers, transverse stiffeners and web panel-zone
                         // stiffeners all start as None. This keeps inputs 76–78, 80–92 and 94–110
                         // inactive until one of them is selected.
                         ColumnFlangeDoublerLocation = ColumnFlangeDoublerLocation.None;
                         ColumnFlangeDoublerThickness = Quantity.ParsePersistenceString("20 mm");
                         ColumnFlangeDoublerMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        ColumnFlangeDoublerPlateType = PlateComponentType.EndPlate;
+                        ColumnFlangeDoublerPlateType = PlateComponentType.Plate;
                         TransverseStiffenersLocation = TransverseStiffenerLocation.None;                        
                         IsFullDepth = false;
                         IsSloped = false;
@@ -170,7 +170,7 @@ namespace ASConnectionDesign.Connections
                         CcWidth = Quantity.ParsePersistenceString("25 mm");
                         Ts = Quantity.ParsePersistenceString("10 mm");
                         StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-                        StiffenersPlateType = PlateComponentType.EndPlate;
+                        StiffenersPlateType = PlateComponentType.Plate;
                         StiffenerWeldType = WeldTypeDraw.Groove;
                         StiffenersWeld = mDatabase.Welds.Default.Name;
                         StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
@@ -183,7 +183,7 @@ namespace ASConnectionDesign.Connections
             DoublersFlush = false;
             DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
             WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-            WebStiffenerPlateType = PlateComponentType.EndPlate;
+            WebStiffenerPlateType = PlateComponentType.Plate;
             WebStiffenerWeldType = WeldTypeDraw.Groove;
             WebStiffenerWeld = mDatabase.Welds.Default.Name;
             WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");

@@ -321,7 +321,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
         joint.BottomFlangePlateSupportWeldSize = BottomFlangePlateSupportWeldSize.ToDouble();
         // Fixed values not held by this class: the support axis type and two bolt columns are
         // always sent.
-        joint.SupportPositionType = JointType.BeamToColumnFlange;
+        joint.SupportPositionType = JointType.BeamToColumnWeb;
         joint.FlangePlateBeamNcol = 2;
         // Runs after all fields are set so the joint updates from a complete set.
         joint.UpdateData();

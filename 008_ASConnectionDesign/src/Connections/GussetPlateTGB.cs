@@ -292,22 +292,22 @@ namespace ASConnectionDesign.Connections
         private TrussBranchPosition GetBranchPosition(int branchCodeLocation)
         {
             if (branchCodeLocation == BRANCH_UR_CODE)
-                return TrussBranchPosition.Upper_Right;
+                return TrussBranchPosition.UpperRight;
 
             if (branchCodeLocation == BRANCH_U_CODE)
-                return TrussBranchPosition.Upper_Center;
+                return TrussBranchPosition.Upper;
 
             if (branchCodeLocation == BRANCH_UL_CODE)
-                return TrussBranchPosition.Upper_Left;
+                return TrussBranchPosition.UpperLeft;
 
             if (branchCodeLocation == BRANCH_LL_CODE)
-                return TrussBranchPosition.Lower_Left;
+                return TrussBranchPosition.LowerLeft;
 
             if (branchCodeLocation == BRANCH_L_CODE)
-                return TrussBranchPosition.Lower_Center;
+                return TrussBranchPosition.Lower;
 
             if (branchCodeLocation == BRANCH_LR_CODE)
-                return TrussBranchPosition.Lower_Right;
+                return TrussBranchPosition.LowerRight;
 
             // Any code outside the six branch constants ends here, including a gusset code. The
             // exception carries no message or parameter name.
@@ -426,8 +426,8 @@ namespace ASConnectionDesign.Connections
             var position = GetBranchPosition(branchCodeLocation);
             // Upper_Center and Lower_Center hide the slope angle, while the four corner positions
             // show it.
-            if (position == TrussBranchPosition.Lower_Center ||
-                position == TrussBranchPosition.Upper_Center)
+            if (position == TrussBranchPosition.Lower ||
+                position == TrussBranchPosition.Upper)
                 return false;
 
             return true;
@@ -456,8 +456,8 @@ namespace ASConnectionDesign.Connections
 
             // Same centre test as VisibleSlopeAngle, reached only after the manual-mode check has
             // passed.
-            if (position == TrussBranchPosition.Lower_Center ||
-                position == TrussBranchPosition.Upper_Center)
+            if (position == TrussBranchPosition.Lower ||
+                position == TrussBranchPosition.Upper)
                 return false;
 
             return true;
@@ -529,7 +529,7 @@ namespace ASConnectionDesign.Connections
 
             // Only I2 sections have their flanges compared. Any other section found in the
             // database is accepted as symmetric without a dimension check.
-            if (section.Shape != SectionShapes.I2)
+            if (section.Shape != SectionShapes.I)
                 return true;
 
             // Both differences must be strictly below DesignTolerances.SectionDimension. A

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -51,7 +52,7 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterModelJointDataConversor<ModelJointColumnBeamBrace, ModelJointDesignAS, LoadsCBB>(ModelJointForcesConversorAS.CBB);
             Registry.RegisterModelJointDataConversor<ModelJointChordBranches, ModelJointDesignAS, LoadsTGB>(ModelJointForcesConversorAS.TGB);
             Registry.RegisterModelJointDataConversor<ModelJointTubularChordBranches, ModelJointDesignAS, LoadsChordBranches>(ModelJointForcesConversorAS.TubularChordBranches);
-            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignAS, LoadsCM3CV2CAx>(ModelJointForcesConversorAS.CM3CV2CAx);
+            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignSupportBeamAS, LoadsCM3CV2CAx>(ModelJointForcesConversorAS.CM3CV2CAx);
 
             // Bolt and weld groups do not come from a member joint.
             Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignAS, BoltGroupLoad>(ModelJointForcesConversorAS.BoltGroup);
@@ -71,6 +72,7 @@ namespace ASConnectionDesign.Framework
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
+            Registry.RegisterTextProvider(typeof(TextProvider));
             var builder = new AS4100_98_Builder();
             Registry.RegisterConnection<WebSidePlateBCF, LoadsV2Ax, SinglePlateJoint, DesignParametersAS>(builder.DesignWebSidePlateBCF);
             Registry.RegisterConnection<WebSidePlateBCW, LoadsV2AxOpV2, SinglePlateJoint, DesignParametersAS>(builder.DesignWebSidePlateBCW);
@@ -78,14 +80,10 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<AngleCleatBCF, LoadsV2Ax, ClipAngleJoint, DesignParametersAS>(builder.DesignCleatAngleBCF);
             Registry.RegisterConnection<AngleCleatBCW, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersAS>(builder.DesignCleatAngleBCW);
             Registry.RegisterConnection<AngleCleatBG, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersAS>(builder.DesignCleatAngleBG);
-            Registry.RegisterConnection<EndPlateBCF, LoadsV2Ax, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCF);
-            Registry.RegisterConnection<EndPlateBCW, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
-            Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<SeatedBCW, LoadsV2OpV2, FlangeAnglesJoint, DesignParametersAS>(builder.DesignSeatedBCW);
             Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAS>(builder.DesignBoltsGroup);
             Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersAS>(builder.DesignFlangePlateBCF);
             Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersAS>(builder.DesignFlangePlateBCW);
-            Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAS>(builder.DesignBasePlate);
             Registry.RegisterConnection<BoltedEndPlateBCF, LoadsStiffenerE, BoltedEndPlateJoint, DesignParametersAS>(builder.DesignBoltedEndPlateBCF);
             Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersAS>(builder.DesignMitredKneeBCF);
             Registry.RegisterConnection<BEPBeamSplice, LoadsMitredKnee, BEPlateBeamSpliceJoint, DesignParametersAS>(builder.DesignBoltedEndPlateBS);
@@ -95,11 +93,44 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<EndPlateCS, LoadsCM3Ax, EndPlateCSJoint, DesignParametersAS>(builder.DesignEndPlateCS);
             Registry.RegisterConnection<EndPlateBS, LoadsV2M3Ax, EndPlateBSJoint, DesignParametersAS>(builder.DesignEndPlateBS);
             Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAS>(builder.DesignHSSMitredKnee);
-            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersAS>(builder.DesignBracingConnectionCBB);
-            Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAS>(builder.DesignTrussGussetChordBranches);
             Registry.RegisterConnection<TubularChordBranches, LoadsChordBranches, TubularChordBranchesJoint, DesignParametersAS>(builder.DesignTubularChordBranches);
             Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJoint, DesignParametersAS>(builder.DesignCapPlate);
+#if AS_DESIGNS_PENDING
+            Registry.RegisterConnection<EndPlateBCF, LoadsV2Ax, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCF);
+            Registry.RegisterConnection<EndPlateBCW, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
+            Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
+            Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAS>(builder.DesignBasePlate);
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersAS>(builder.DesignBracingConnectionCBB);
+            Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAS>(builder.DesignTrussGussetChordBranches);
+#endif
+
             RegisterLoadConversors(Registry);
+        }
+
+        /// <summary>
+        /// The framework's integer capacity, warning and error codes as text. No file of the part gives
+        /// names for the AS codes, so each shows its own number (locations come from the steel frame
+        /// elements' table).
+        /// </summary>
+        private class TextProvider : ITextProvider
+        {
+            string ITextProvider.CapacityName(int Capacity)
+            { return Capacity.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.Location(int Location)
+            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
+
+            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
+            { return General.Core.DataType.Double; }
+
+            string ITextProvider.CapacityDescription(int Capacity)
+            { return string.Empty; }
+
+            string ITextProvider.WarningMessage(int Warning)
+            { return Warning.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.ErrorMessage(int Error)
+            { return Error.ToString(CultureInfo.InvariantCulture); }
         }
 
         /// <summary>

@@ -51,6 +51,10 @@ namespace ASConnectionDesign.Loads
 		/// <summary>Tension in the bottom flange.</summary>
 		public double Nx_ftBot() => Math.Max(Current.Nx_fBot, 0.0);
 
+		public double Nx_fcBot() => Math.Min(Current.Nx_fBot, 0.0);
+
+		public double Nx_s() => Current.Nx_s;
+
 		public double Nx_fr() => Current.Nx_fr;
 
 		public double Vx_v() => Current.Vx_v;

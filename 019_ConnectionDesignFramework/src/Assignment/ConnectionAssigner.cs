@@ -347,12 +347,14 @@ namespace ConnectionDesignFramework.Assignment
                     continue;
                 }
 
-                if (DesignResults == null)
+                // A class with no design (its designer builder yields none) is assigned as not
+                // designed; a connection without loads still cannot be.
+                if (DesignResults == null && mRegisteredTypes.ConnectionClass(Template.ClassData.ClassName).Loads(Connection).Count == 0)
                 {
                     throw new InvalidOperationException("Connection cannot be design without loads");
                 }
 
-                IConnectionClassDesignData ClassDesignData = new ConnectionClassDesignData(ConnectionRunner.ClassData, new ConnectionDesignData(DesignResults.Status, Connection, Template.TemplateName));
+                IConnectionClassDesignData ClassDesignData = new ConnectionClassDesignData(ConnectionRunner.ClassData, new ConnectionDesignData(DesignResults == null ? StatusType.NotDesigned : DesignResults.Status, Connection, Template.TemplateName));
 
                 AssignerAction AssignResults = Assigner.TryAssign(ClassDesignData);
 

@@ -575,7 +575,23 @@ namespace ConnectionDesignFramework.Database
         CustomIsectionWithChannel,
         CustomAngle,
         RectangleShape,
-        CircleShape
+        CircleShape,
+        Plates,
+        WT_ShapesFromI,
+        WT_ShapesFromM,
+        WT_ShapesFromS,
+        RolledU,
+        LU,
+        TU,
+        IIsection,
+        IIsectionHE,
+        IIsectionUnequalFlanges,
+        HEAsymBeamShape,
+        HEBeamShape,
+        HESBeamShape,
+        WeldedSQHollowBox,
+        WeldedBUHollowSection,
+        TeeHSS
     }
 
     [ComVisible(true)]

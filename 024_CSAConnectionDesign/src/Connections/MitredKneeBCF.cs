@@ -659,7 +659,7 @@ namespace CSAConnectionDesign.Connections
             joint.BeamStiffenerMaterial = mDatabase.Materials[BeamStiffenerMaterial];
             joint.ColumnPositionType = JointType.BeamToColumnFlange;
             joint.BoltColumns = 2;
-            joint.PlateBehaviour = MEPConnectionDesignType.FreeStanding;
+            joint.PlateBehaviour = MEPConnectionDesignType.CSA;
             joint.UpdateData();
         }
 

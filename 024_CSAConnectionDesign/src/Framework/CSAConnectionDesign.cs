@@ -46,7 +46,7 @@ namespace CSAConnectionDesign.Framework
             Registry.RegisterConnection<WebCoverPlateCS, LoadsCV2, CSShearPlateJoint, DesignParametersCSA>(builder.DesignWebCoverPlateColumnSplice);
             Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersCSA>(builder.DesignFlangePlateBeamSplice);
             Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersCSA>(builder.DesignFlangePlateColumnSplice);
-            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersCSA>(builder.DesignBracingConnectionCBB);
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersCSA>(builder.DesignBracingConnectionCBB);
             Registry.RegisterConnection<BoltedEndPlateBCF, LoadsStiffenerE, BoltedEndPlateJoint, DesignParametersCSA>(builder.DesignBoltedEndPlateBCF);
             Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersCSA>(builder.DesignMitredKneeBCF);
             Registry.RegisterConnection<WeldedBeamToColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersCSA>(builder.WeldedBeamToColumnBCF);

@@ -1342,12 +1342,48 @@ namespace CSAConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_SER_00000067", resourceCulture);
             }
         }
+        public static string LABEL_SER_00000068 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000068", resourceCulture);
+            }
+        }
+        
         
         public static string LABEL_SER_00000069 {
             get {
                 return ResourceManager.GetString("LABEL_SER_00000069", resourceCulture);
             }
         }
+        public static string LABEL_SER_0000006A {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_0000006B {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_0000006C {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_0000006D {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_0000006E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006E", resourceCulture);
+            }
+        }
+        
         
         public static string LABEL_SER_0000006F {
             get {

@@ -68,7 +68,7 @@ namespace ENConnectionDesign.Builders
         /// </summary>
         private HaunchInfo CreateHaunchInfo()
         {
-            if (m_joint.BeamType == SteelFrameConnectionElements.MemberSectionType.BUILT_UP)
+            if (m_joint.BeamType == SteelFrameConnectionElements.MemberSectionType.Haunched)
             {
                 return new HaunchInfo(m_joint.HaunchSection, m_joint.BeamMaterial, m_joint.HaunchInitialDepth, 
                     m_joint.HaunchFinalDepth, m_joint.HaunchLength, m_joint.SlopeAngle);
@@ -124,8 +124,8 @@ namespace ENConnectionDesign.Builders
 
             // Haunch data is attached only for built-up beams or for rolled beams with a mini
             // haunch; other beams get no haunch rows.
-            if (m_joint.BeamType == MemberSectionType.BUILT_UP ||
-                (m_joint.BeamType == MemberSectionType.IRolled && m_joint.IncludeMiniHaunch))
+            if (m_joint.BeamType == MemberSectionType.Haunched ||
+                (m_joint.BeamType == MemberSectionType.Prismatic && m_joint.IncludeMiniHaunch))
             {
                 boltedEndPlateDesignInfo.AssignHaunchInfo(CreateHaunchInfo(),
                     CreateInnerHaunchBoltsRowsInfo(),

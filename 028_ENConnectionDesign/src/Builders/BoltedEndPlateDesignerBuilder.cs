@@ -136,7 +136,7 @@ namespace ENConnectionDesign.Builders
         {
             // The column connector position is always MiddleFlangeAndWeb, whatever the joint
             // settings are.
-            return new ColumnDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportHoleType, m_joint.SupportVertSlot, m_joint.ColumnFlangePosition, SteelFrameConnectionElements.ConnectorPosition.MiddleFlangeAndWeb);
+            return new ColumnDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial, m_joint.SupportHoleType, m_joint.SupportVertSlot, m_joint.ColumnFlangePosition, SteelFrameConnectionElements.ConnectorPosition.Right);
         }
 
         /// <summary>

@@ -10,9 +10,9 @@ namespace ENConnectionDesign.Builders
 {
     /// <summary>
     /// This class stores the joint, loads, code, optimizer and loads cursor for a gusset beam-brace
-    /// design. As shown, it only captures these and builds nothing.
+    /// design; CreateDesigner (GussetBeamBracesDesignerBuilder.CreateDesigner.cs) builds the design.
     /// </summary>
-    internal class GussetBeamBracesDesignerBuilder
+    internal partial class GussetBeamBracesDesignerBuilder
     {
         private readonly GussetBeamBracesJoint m_joint;
         private readonly DesignCodeEN m_designCode;

@@ -25,51 +25,45 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerBranchClawAngleDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerBranchClawAngleDesigner(
-				axial: GetLowerBranchClawAngleAxial(),
-				boltsInfo:
+				GetLowerBranchClawAngleAxial(),
 				new BoltsClawAngleDesignInfo(
 					m_joint.LowerBranchClawAnglesBolt.Diameter,
 					m_joint.LowerBranchClawAnglesBolt.Area,
 					m_joint.LowerBranchClawAnglesBolt.PitchOfThread,
 					m_joint.LowerBranchClawAnglesBolt.MinimumPretension,
 					m_joint.LowerBranchClawAnglesBolt.Grade,
-					spaH: m_joint.LowerBranchClawAnglesSpaH,
-					gage: m_joint.LowerBranchClawAnglesSpaH,
-					startGage: m_joint.LowerBranchClawAnglesGage),
-				clawAngleInfo:
+					m_joint.LowerBranchClawAnglesSpaH,
+					m_joint.LowerBranchClawAnglesSpaH,
+					m_joint.LowerBranchClawAnglesGage),
 				new ClawAngleDesignInfo(
 					m_joint.LowerBranchClawAnglesMaterial,
 					m_joint.LowerBranchClawAnglesHT,
 					m_joint.LowerBranchClawAnglesVertSlot,
-					lEH: m_joint.LowerBranchClawAnglesLeH,
-					lEV: m_joint.LowerBranchClawAnglesLeV,
-					section: m_joint.LowerBranchClawAnglesSection.Shape,
-					longSideOverGusset: m_joint.LowerBranchClawAnglesLongSideOverGusset),
-				gussetClawAngleInfo:
+					m_joint.LowerBranchClawAnglesLeH,
+					m_joint.LowerBranchClawAnglesLeV,
+					m_joint.LowerBranchClawAnglesSection.Shape,
+					m_joint.LowerBranchClawAnglesLongSideOverGusset),
 				new GussetClawAngleDesignInfo(
 					m_joint.LowerGussetMaterial,
 					m_joint.LowerBranchClawAnglesHT,
 					m_joint.LowerBranchClawAnglesVertSlot,
 					m_joint.LowerGussetThickness,
 					m_joint.LowerBranchClawAnglesLeH),
-				braceClawAngleInfo:
 				new BraceClawAngleDesignInfo(
 					m_joint.LowerBranchMaterial,
 					m_joint.LowerBranchClawAnglesHT,
 					m_joint.LowerBranchClawAnglesVertSlot,
-					section: m_joint.LowerBranchSection.Shape,
-					d: m_joint.LowerBranchSection.Depth,
-					tf: m_joint.LowerBranchSection.tf,
-					bf: m_joint.LowerBranchSection.bf,
-					area: m_joint.LowerBranchSection.Area,
-					lEH: m_joint.LowerBranchClawAnglesLeH,
-					setback: m_joint.LowerBranchSetBack,
-					welded: IsWeldedMember(m_joint.LowerBranchSection)),
-				optimizableDesignInfo:
+					m_joint.LowerBranchSection.Shape,
+					m_joint.LowerBranchSection.Depth,
+					m_joint.LowerBranchSection.tf,
+					m_joint.LowerBranchSection.bf,
+					m_joint.LowerBranchSection.Area,
+					m_joint.LowerBranchClawAnglesLeH,
+					m_joint.LowerBranchSetBack,
+					IsWeldedMember(m_joint.LowerBranchSection)),
 				new ClawAngleOptimizableDesignInfo(
 					m_joint.LowerBranchClawAnglesSection,
 					m_joint.LowerBranchClawAnglesNrow),
-				checkClawAngleBoltsInsideGusset:
 				m_joint.CheckLowerBranchClawAngleBoltsInsideGusset);
 		}
 
@@ -85,8 +79,7 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerBranchSplicePlateDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerBranchSplicePlateDesigner(
-				axial: GetLowerBranchSplicePlateAxial(),
-				boltsInfo:
+				GetLowerBranchSplicePlateAxial(),
 				new BoltsSplicePlateDesignInfo(
 					m_joint.LowerBranchSplicePlatesBolt.Diameter,
 					m_joint.LowerBranchSplicePlatesBolt.Area,
@@ -95,7 +88,6 @@ namespace ENConnectionDesign.Builders
 					m_joint.LowerBranchSplicePlatesBolt.Grade,
 					m_joint.LowerBranchSplicePlatesSpaH,
 					m_joint.LowerBranchSplicePlatesSpaV),
-				splicePlateInfo:
 				new SplicePlateDesignInfo(
 					m_joint.LowerBranchSplicePlatesMaterial,
 					m_joint.LowerBranchSplicePlatesHT,
@@ -104,35 +96,31 @@ namespace ENConnectionDesign.Builders
 					m_joint.LowerBranchSplicePlatesLeV,
 					m_joint.LowerBranchSplicePlatesEccentricity,
 					m_joint.LowerBranchSplicePlatesDouble),
-				gussetSplicePlateInfo:
 				new GussetSplicePlateDesignInfo(
 					m_joint.LowerGussetMaterial,
 					m_joint.LowerBranchSplicePlatesHT,
 					m_joint.LowerBranchSplicePlatesVertSlot,
 					m_joint.LowerGussetThickness,
 					m_joint.LowerBranchSplicePlatesLeH),
-				braceSplicePlateInfo:
 				new BraceSplicePlateDesignInfo(
 					m_joint.LowerBranchMaterial,
 					m_joint.LowerBranchSplicePlatesHT,
 					m_joint.LowerBranchSplicePlatesVertSlot,
-					section: m_joint.LowerBranchSection.Shape,
-					d: m_joint.LowerBranchSection.Depth,
-					tw: m_joint.LowerBranchSection.tw,
-					tf: m_joint.LowerBranchSection.tf,
-					bottomFlangeThickness: GetLowerBranchBottomFlangeThickness(),
-					k: m_joint.LowerBranchSection.Shape == SectionShapes.Generic ? m_joint.LowerBranchSection.kTop : m_joint.LowerBranchSection.k,
-					bottomK: GetLowerBranchBottomK(),
-					area: m_joint.LowerBranchSection.Area,
-					lEH: m_joint.LowerBranchSplicePlatesLeH,
-					setback: m_joint.LowerBranchSetBack,
-					welded: IsWeldedMember(m_joint.LowerBranchSection)),
-				optimizableDesignInfo:
+					m_joint.LowerBranchSection.Shape,
+					m_joint.LowerBranchSection.Depth,
+					m_joint.LowerBranchSection.tw,
+					m_joint.LowerBranchSection.tf,
+					GetLowerBranchBottomFlangeThickness(),
+					m_joint.LowerBranchSection.Shape == SectionShapes.Generic ? m_joint.LowerBranchSection.kTop : m_joint.LowerBranchSection.k,
+					GetLowerBranchBottomK(),
+					m_joint.LowerBranchSection.Area,
+					m_joint.LowerBranchSplicePlatesLeH,
+					m_joint.LowerBranchSetBack,
+					IsWeldedMember(m_joint.LowerBranchSection)),
 				new SplicePlateOptimizableDesignInfo(
 					m_joint.LowerBranchSplicePlatesNrow,
 					m_joint.LowerBranchSplicePlatesNcol,
 					m_joint.LowerBranchSplicePlatesT),
-				checkSplicePlateBoltsInsideGusset:
 				m_joint.CheckLowerBranchSplicePlateBoltsInsideGusset);
 		}
 
@@ -148,53 +136,47 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerRightBraceDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerRightBranchDesigner(
-				axial: GetLowerRightBranchAxial(),
-				braceSpecialGeometryInfo:
+				GetLowerRightBranchAxial(),
 				new BraceSpecialGeometryInfo(
-					upperGussetMaterial: m_joint.LowerGussetMaterial,
-					lowerGussetMaterial: m_joint.LowerGussetMaterial,
-					shearLag: 0,
-					gussetThickness: m_joint.LowerGussetThickness,
-					braceDepth: null,
-					braceWidth: null,
-					attachedPlateDepth: null,
-					weldedTakeOff: null,
-					attachedPlateThickness:
+					m_joint.LowerGussetMaterial,
+					m_joint.LowerGussetMaterial,
+					0,
+					m_joint.LowerGussetThickness,
+					null,
+					null,
+					null,
+					null,
 					GetLowerRightBranchAttachedPlateThickness(),
-					lppToe: 0,
-					mEW: 0,
-					gussetDispersionLenghts: CreateLowerRightBranchGussetDispersionLengths(),
-					culminationReduces: false,
-					lappedGussetBucklingBehavior: LappedGussetBucklingBehavior.CaseNone,
-					section: m_joint.LowerRightBranchSection.Shape,
-					stressPathLength: m_joint.LowerGussetFreeEdgeLength,
-					plateThickness: GetLowerRightBranchAttachedPlateThickness(),
-					isDoubleTabPlateConfiguration:
+					0,
+					0,
+					CreateLowerRightBranchGussetDispersionLengths(),
+					false,
+					LappedGussetBucklingBehavior.CaseNone,
+					m_joint.LowerRightBranchSection.Shape,
+					m_joint.LowerGussetFreeEdgeLength,
+					GetLowerRightBranchAttachedPlateThickness(),
 					m_joint.LowerRightBranchIsHollowBolted && HasDoubleTabPlate(m_joint.LowerRightBranchDirectlyBoltedEndConnectionType),
-					unbracedL: GetLowerRightBranchGussetUnbracedLength()),
-				adjacentMembersDesignInfo:
+					GetLowerRightBranchGussetUnbracedLength()),
 				new AdjacentMembersDesignInfo(
 					null,
-					material: m_joint.ChordMaterial,
-					shearLag: 0,
-					thickness: Chord().ThicknessConnectedToGusset,
-					considerBMinorLocalBuckling: false,
-					welded: IsWeldedMember(m_joint.ChordSection)),
-				hollowSectionEndConnectionType: GetLowerRightBranchHollowEndConnectionType(),
-				slopeAngle: m_joint.LowerRightBranchSimpleSlopeAngle,
-				totalSetback: m_joint.LowerRightBranchTotalSetback,
-				setback: m_joint.LowerRightBranchSetBack,
-				weldedHeel:
+					m_joint.ChordMaterial,
+					0,
+					Chord().ThicknessConnectedToGusset,
+					false,
+					IsWeldedMember(m_joint.ChordSection)),
+				GetLowerRightBranchHollowEndConnectionType(),
+				m_joint.LowerRightBranchSimpleSlopeAngle,
+				m_joint.LowerRightBranchTotalSetback,
+				m_joint.LowerRightBranchSetBack,
 				m_joint.LowerRightBranchIsDirectlyWeldedToGusset
 					? Math.Max(
 						m_joint.LowerRightBranchDirectlyWeldedHeelL,
 						m_joint.LowerRightBranchDirectlyWeldedToeL)
 					: 0,
-				hasClawAngleOrSplicePlateEndConnection:
 				m_joint.LowerRightBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C || m_joint.LowerRightBranchIsHollowBolted || m_joint.LowerRightBranchIsTieRodBolted,
-				isBraceInLowerGusset: GetLowerGussetConfiguration(),
-				checkUpperGussetCoordinatesGeometry: m_joint.CheckLowerGussetCoordinatesGeometry,
-				checkBraceCollisionWithChord: m_joint.CheckLowerRightBranchCollisionWithChord);
+				GetLowerGussetConfiguration(),
+				m_joint.CheckLowerGussetCoordinatesGeometry,
+				m_joint.CheckLowerRightBranchCollisionWithChord);
 		}
 
 		#endregion
@@ -209,8 +191,7 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerRightBranchDirectlyBoltedDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerRightBranchDirectlyBoltedDesigner(
-				axial: GetLowerRightBranchAxial(),
-				boltedBraceInfo:
+				GetLowerRightBranchAxial(),
 				new BoltedBraceDesignInfo(
 					GetLowerRightBranchAttachedPlateDepth(),
 					GetLowerRightBranchTabPlateMaterial(),
@@ -238,24 +219,20 @@ namespace ENConnectionDesign.Builders
 					m_joint.LowerRightBranchSection.Shape,
 					m_joint.LowerRightBranchDirectlyBoltedTeeStemFlangeWeldType,
 					m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorMaterial.Fy),
-				gussetPlateInfo:
 				new GussetPlateDesignInfo(
 					m_joint.LowerGussetMaterial, m_joint.LowerGussetDirectlyBoltedHoleType, m_joint.LowerGussetDirectlyBoltedSlotDirection, m_joint.LowerGussetThickness, m_joint.LowerRightBranchDirectlyBoltedLeH, m_joint.LowerRightBranchDirectlyBoltedLeV, m_joint.LowerGussetVertexes),
-				boltGroupDesignInfo:
 				new BoltGroupDesignInfo(m_joint.LowerRightBranchDirectlyBoltedBolt.Diameter, m_joint.LowerRightBranchDirectlyBoltedBolt.PitchOfThread, m_joint.LowerRightBranchDirectlyBoltedBolt.Area, m_joint.LowerRightBranchDirectlyBoltedSpaH, m_joint.LowerRightBranchDirectlyBoltedSpaV, m_joint.LowerRightBranchDirectlyBoltedBolt.Grade),
-				optimizableCoordinates:
 				new DirectlyBoltedOptimizableDesignInfo(
 					m_joint.LowerRightBranchDirectlyBoltedNcol,
 					m_joint.LowerRightBranchDirectlyBoltedNrow,
 					GetLowerRightBranchAttachedPlateThickness(),
 					GetLowerRightBranchTeeCapPlateThickness()),
-				hollowBraceOptimizableWeldParameters:
 				new HollowBraceOptimizableWeldParameters(
 					GetLowerRightBranchBoltedEndPlateWeldSize(),
 					GetLowerRightBranchBoltedEndPlateWeldLength(),
 					GetLowerRightBranchBoltedEndTeePlateToCapWeldSize()),
-				totalSlope: m_joint.LowerRightBranchTotalSlopeAngle,
-				isBraceInLowerGusset: GetLowerGussetConfiguration());
+				m_joint.LowerRightBranchTotalSlopeAngle,
+				GetLowerGussetConfiguration());
 
 			// Cover plate data matters only for hollow sections bolted through a tee connector end
 			// plate or a split end plate. For every other end type the designer gets no cover
@@ -266,10 +243,10 @@ namespace ENConnectionDesign.Builders
 				 || m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.BoltedEndPlateSplited)
 				{
 					designer.AssignAdditionalCoverPlateInfoForLowerRightBranchDirectlyBolted(
-						coverPlatesThickness: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesThickness,
-						coverPlateFy: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesMaterial.Fy,
-						coverPlateE: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesMaterial.E,
-						coverPlateSpliceGap: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesSpliceGap);
+						m_joint.LowerRightBranchDirectlyBoltedCoverPlatesThickness,
+						m_joint.LowerRightBranchDirectlyBoltedCoverPlatesMaterial.Fy,
+						m_joint.LowerRightBranchDirectlyBoltedCoverPlatesMaterial.E,
+						m_joint.LowerRightBranchDirectlyBoltedCoverPlatesSpliceGap);
 				}
 			}
 
@@ -280,11 +257,11 @@ namespace ENConnectionDesign.Builders
 			designer.AssignAdditionalGeometryInfoForLowerRightBranchDirectlyBolted(
 				new AdjacentMembersDesignInfo(
 					null,
-					material: m_joint.ChordMaterial,
-					shearLag: 0,
-					thickness: Chord().ThicknessConnectedToGusset,
-					considerBMinorLocalBuckling: false,
-					welded: IsWeldedMember(m_joint.ChordSection)),
+					m_joint.ChordMaterial,
+					0,
+					Chord().ThicknessConnectedToGusset,
+					false,
+					IsWeldedMember(m_joint.ChordSection)),
 				GetLowerRightBranchGussetUnbracedLength(),
 				m_joint.LowerRightCenterLastPoint,
 				m_joint.LowerRightBranchSectionMidPointToCentroidDistance,
@@ -312,24 +289,21 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerRightBranchDirectlyWeldedDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerRightBranchDirectlyWeldedDesigner(
-				axial: GetLowerRightBranchAxial(),
-				gussetDWBraceInfo:
+				GetLowerRightBranchAxial(),
 				new GussetDWBraceDesignInfo(
 					m_joint.LowerGussetMaterial,
 					m_joint.LowerGussetThickness,
 					m_joint.LowerGussetFreeEdgeLength),
-				weldedBraceInfo:
 				new WeldedBraceDesignInfo(
-					material: m_joint.LowerRightBranchMaterial,
-					plateThickness: GetLowerRightBranchAttachedPlateThickness(),
-					plateDepth: GetLowerRightBranchAttachedPlateDepth(),
-					heelL: m_joint.LowerRightBranchDirectlyWeldedHeelL,
-					toeL: m_joint.LowerRightBranchDirectlyWeldedToeL,
-					setBack: m_joint.LowerRightDirectlyWeldedSetBack,
-					section: m_joint.LowerRightBranchSection.Shape,
-					plateDim1: 0,
-					weldSize: m_joint.LowerRightBranchDirectlyWeldedWeldSize),
-				optimizableDesignInfo:
+					m_joint.LowerRightBranchMaterial,
+					GetLowerRightBranchAttachedPlateThickness(),
+					GetLowerRightBranchAttachedPlateDepth(),
+					m_joint.LowerRightBranchDirectlyWeldedHeelL,
+					m_joint.LowerRightBranchDirectlyWeldedToeL,
+					m_joint.LowerRightDirectlyWeldedSetBack,
+					m_joint.LowerRightBranchSection.Shape,
+					0,
+					m_joint.LowerRightBranchDirectlyWeldedWeldSize),
 				new WeldedBraceOptimizableDesignInfo(
 					m_joint.LowerRightBranchDirectlyWeldedHeelL,
 					m_joint.LowerRightBranchDirectlyWeldedToeL));
@@ -342,51 +316,45 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerRightBranchClawAngleDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerRightBranchClawAngleDesigner(
-				axial: GetLowerRightBranchClawAngleAxial(),
-				boltsInfo:
+				GetLowerRightBranchClawAngleAxial(),
 				new BoltsClawAngleDesignInfo(
 					m_joint.LowerRightBranchClawAnglesBolt.Diameter,
 					m_joint.LowerRightBranchClawAnglesBolt.Area,
 					m_joint.LowerRightBranchClawAnglesBolt.PitchOfThread,
 					m_joint.LowerRightBranchClawAnglesBolt.MinimumPretension,
 					m_joint.LowerRightBranchClawAnglesBolt.Grade,
-					spaH: m_joint.LowerRightBranchClawAnglesSpaH,
-					gage: m_joint.LowerRightBranchClawAnglesSpaH,
-					startGage: m_joint.LowerRightBranchClawAnglesGage),
-				clawAngleInfo:
+					m_joint.LowerRightBranchClawAnglesSpaH,
+					m_joint.LowerRightBranchClawAnglesSpaH,
+					m_joint.LowerRightBranchClawAnglesGage),
 				new ClawAngleDesignInfo(
 					m_joint.LowerRightBranchClawAnglesMaterial,
 					m_joint.LowerRightBranchClawAnglesHT,
 					m_joint.LowerRightBranchClawAnglesVertSlot,
-					lEH: m_joint.LowerRightBranchClawAnglesLeH,
-					lEV: m_joint.LowerRightBranchClawAnglesLeV,
-					section: m_joint.LowerRightBranchClawAnglesSection.Shape,
-					longSideOverGusset: m_joint.LowerRightBranchClawAnglesLongSideOverGusset),
-				gussetClawAngleInfo:
+					m_joint.LowerRightBranchClawAnglesLeH,
+					m_joint.LowerRightBranchClawAnglesLeV,
+					m_joint.LowerRightBranchClawAnglesSection.Shape,
+					m_joint.LowerRightBranchClawAnglesLongSideOverGusset),
 				new GussetClawAngleDesignInfo(
 					m_joint.LowerGussetMaterial,
 					m_joint.LowerRightBranchClawAnglesHT,
 					m_joint.LowerRightBranchClawAnglesVertSlot,
 					m_joint.LowerGussetThickness,
 					m_joint.LowerRightBranchClawAnglesLeH),
-				braceClawAngleInfo:
 				new BraceClawAngleDesignInfo(
 					m_joint.LowerRightBranchMaterial,
 					m_joint.LowerRightBranchClawAnglesHT,
 					m_joint.LowerRightBranchClawAnglesVertSlot,
-					section: m_joint.LowerRightBranchSection.Shape,
-					d: m_joint.LowerRightBranchSection.Depth,
-					tf: m_joint.LowerRightBranchSection.tf,
-					bf: m_joint.LowerRightBranchSection.bf,
-					area: m_joint.LowerRightBranchSection.Area,
-					lEH: m_joint.LowerRightBranchClawAnglesLeH,
-					setback: m_joint.LowerRightBranchSetBack,
-					welded: IsWeldedMember(m_joint.LowerRightBranchSection)),
-				optimizableDesignInfo:
+					m_joint.LowerRightBranchSection.Shape,
+					m_joint.LowerRightBranchSection.Depth,
+					m_joint.LowerRightBranchSection.tf,
+					m_joint.LowerRightBranchSection.bf,
+					m_joint.LowerRightBranchSection.Area,
+					m_joint.LowerRightBranchClawAnglesLeH,
+					m_joint.LowerRightBranchSetBack,
+					IsWeldedMember(m_joint.LowerRightBranchSection)),
 				new ClawAngleOptimizableDesignInfo(
 					m_joint.LowerRightBranchClawAnglesSection,
 					m_joint.LowerRightBranchClawAnglesNrow),
-				checkClawAngleBoltsInsideGusset:
 				new GetBooleanDelegate(m_joint.CheckLowerRightBranchClawAngleBoltsInsideGusset));
 		}
 
@@ -397,8 +365,7 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerRightBranchSplicePlateDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerRightBranchSplicePlateDesigner(
-				axial: GetLowerRightBranchSplicePlateAxial(),
-				boltsInfo:
+				GetLowerRightBranchSplicePlateAxial(),
 				new BoltsSplicePlateDesignInfo(
 					m_joint.LowerRightBranchSplicePlatesBolt.Diameter,
 					m_joint.LowerRightBranchSplicePlatesBolt.Area,
@@ -407,7 +374,6 @@ namespace ENConnectionDesign.Builders
 					m_joint.LowerRightBranchSplicePlatesBolt.Grade,
 					m_joint.LowerRightBranchSplicePlatesSpaH,
 					m_joint.LowerRightBranchSplicePlatesSpaV),
-				splicePlateInfo:
 				new SplicePlateDesignInfo(
 					m_joint.LowerRightBranchSplicePlatesMaterial,
 					m_joint.LowerRightBranchSplicePlatesHT,
@@ -416,35 +382,31 @@ namespace ENConnectionDesign.Builders
 					m_joint.LowerRightBranchSplicePlatesLeV,
 					m_joint.LowerRightBranchSplicePlatesEccentricity,
 					m_joint.LowerRightBranchSplicePlatesDouble),
-				gussetSplicePlateInfo:
 				new GussetSplicePlateDesignInfo(
 					m_joint.LowerGussetMaterial,
 					m_joint.LowerRightBranchSplicePlatesHT,
 					m_joint.LowerRightBranchSplicePlatesVertSlot,
 					m_joint.LowerGussetThickness,
 					m_joint.LowerRightBranchSplicePlatesLeH),
-				braceSplicePlateInfo:
 				new BraceSplicePlateDesignInfo(
 					m_joint.LowerRightBranchMaterial,
 					m_joint.LowerRightBranchSplicePlatesHT,
 					m_joint.LowerRightBranchSplicePlatesVertSlot,
-					section: m_joint.LowerRightBranchSection.Shape,
-					d: m_joint.LowerRightBranchSection.Depth,
-					tw: m_joint.LowerRightBranchSection.tw,
-					tf: m_joint.LowerRightBranchSection.tf,
-					bottomFlangeThickness: GetLowerRightBranchBottomFlangeThickness(),
-					k: m_joint.LowerRightBranchSection.Shape == SectionShapes.Generic ? m_joint.LowerRightBranchSection.kTop : m_joint.LowerRightBranchSection.k,
-					bottomK: GetLowerRightBranchBottomK(),
-					area: m_joint.LowerRightBranchSection.Area,
-					lEH: m_joint.LowerRightBranchSplicePlatesLeH,
-					setback: m_joint.LowerRightBranchSetBack,
-					welded: IsWeldedMember(m_joint.LowerRightBranchSection)),
-				optimizableDesignInfo:
+					m_joint.LowerRightBranchSection.Shape,
+					m_joint.LowerRightBranchSection.Depth,
+					m_joint.LowerRightBranchSection.tw,
+					m_joint.LowerRightBranchSection.tf,
+					GetLowerRightBranchBottomFlangeThickness(),
+					m_joint.LowerRightBranchSection.Shape == SectionShapes.Generic ? m_joint.LowerRightBranchSection.kTop : m_joint.LowerRightBranchSection.k,
+					GetLowerRightBranchBottomK(),
+					m_joint.LowerRightBranchSection.Area,
+					m_joint.LowerRightBranchSplicePlatesLeH,
+					m_joint.LowerRightBranchSetBack,
+					IsWeldedMember(m_joint.LowerRightBranchSection)),
 				new SplicePlateOptimizableDesignInfo(
 					m_joint.LowerRightBranchSplicePlatesNrow,
 					m_joint.LowerRightBranchSplicePlatesNcol,
 					m_joint.LowerRightBranchSplicePlatesT),
-				checkSplicePlateBoltsInsideGusset:
 				new GetBooleanDelegate(m_joint.CheckLowerRightBranchSplicePlateBoltsInsideGusset));
 		}
 
@@ -459,27 +421,25 @@ namespace ENConnectionDesign.Builders
 		void CreateUpperGussetDirectlyWeldedPlateDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateUpperGussetDirectlyWeldedPlateDesigner(
-				loads: GetUpperGussetChordInterfaceLoads(),
-				gussetPlateInfo:
+				GetUpperGussetChordInterfaceLoads(),
 				new GussetDWPlateDesignInfo(
 					m_joint.UpperGussetMaterial,
 					m_joint.UpperGussetThickness,
 					m_joint.UpperGussetWeldLength),
-				beamInfo:
 				new BeamDesignInfo(
-					material: m_joint.ChordMaterial,
-					plateThickness: Chord().ThicknessConnectedToGusset,
-					outOfPlaneWidth: m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-					area: m_joint.ChordSection.Area,
-					inPlaneWidth: m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-					kValue: m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.k : 0,
-					plasticModulus: m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
-					section: m_joint.ChordSection.Shape,
-					welded: IsWeldedMember(m_joint.ChordSection)),
-				beamDWPlateWeldSize: m_joint.UpperConnectorBeamDirectlyWeldedBeamWeldSize,
-				isPlateInUpperGusset: GetUpperGussetConfiguration(),
-				slopeAngle: m_joint.UpperRightBranchSimpleSlopeAngle,
-				isGenericBeam: m_joint.ChordSection.Shape == SectionShapes.Generic && m_joint.ChordSectionRotated);
+					m_joint.ChordMaterial,
+					Chord().ThicknessConnectedToGusset,
+					m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+					m_joint.ChordSection.Area,
+					m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+					m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.k : 0,
+					m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
+					m_joint.ChordSection.Shape,
+					IsWeldedMember(m_joint.ChordSection)),
+				m_joint.UpperConnectorBeamDirectlyWeldedBeamWeldSize,
+				GetUpperGussetConfiguration(),
+				m_joint.UpperRightBranchSimpleSlopeAngle,
+				m_joint.ChordSection.Shape == SectionShapes.Generic && m_joint.ChordSectionRotated);
 
 			// Hooks the reporting of the upper gusset to chord interface load equations onto the
 			// designer, so the designer must already exist before this assignment.
@@ -498,27 +458,25 @@ namespace ENConnectionDesign.Builders
 		void CreateLowerGussetDirectlyWeldedPlateDesigner(TrussGussetChordBranchesDesign designer)
 		{
 			designer.CreateLowerGussetDirectlyWeldedPlateDesigner(
-				loads: GetLowerGussetChordInterfaceLoads(),
-				gussetPlateInfo:
+				GetLowerGussetChordInterfaceLoads(),
 				new GussetDWPlateDesignInfo(
 					m_joint.LowerGussetMaterial,
 					m_joint.LowerGussetThickness,
 					m_joint.LowerGussetWeldLength),
-				beamInfo:
 				new BeamDesignInfo(
-					material: m_joint.ChordMaterial,
-					plateThickness: Chord().ThicknessConnectedToGusset,
-					outOfPlaneWidth: m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-					area: m_joint.ChordSection.Area,
-					inPlaneWidth: m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-					kValue: m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.k : 0,
-					plasticModulus: m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
-					section: m_joint.ChordSection.Shape,
-					welded: IsWeldedMember(m_joint.ChordSection)),
-				beamDWPlateWeldSize: m_joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize,
-				isPlateInUpperGusset: GetLowerGussetConfiguration(),
-				slopeAngle: m_joint.LowerRightBranchSimpleSlopeAngle,
-				isGenericBeam: m_joint.ChordSection.Shape == SectionShapes.Generic && m_joint.ChordSectionRotated);
+					m_joint.ChordMaterial,
+					Chord().ThicknessConnectedToGusset,
+					m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+					m_joint.ChordSection.Area,
+					m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+					m_joint.ChordSection.Shape == SectionShapes.Generic ? m_joint.ChordSection.k : 0,
+					m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
+					m_joint.ChordSection.Shape,
+					IsWeldedMember(m_joint.ChordSection)),
+				m_joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize,
+				GetLowerGussetConfiguration(),
+				m_joint.LowerRightBranchSimpleSlopeAngle,
+				m_joint.ChordSection.Shape == SectionShapes.Generic && m_joint.ChordSectionRotated);
 
 			// Hooks the reporting of the lower gusset to chord interface load equations onto the
 			// designer just created. It must come after the create call.

@@ -756,7 +756,7 @@ namespace ENConnectionDesign.Connections
 			LateralTorsionBucklingModificationFactor = 1.0;
 			LateralTorsionBucklingBetaFactor = 0.75;
 			SlopeAngle = 0.0;
-			BeamType = MemberSectionType.IRolled;
+			BeamType = MemberSectionType.Prismatic;
 			// Every default name comes from the current database, so a database whose default
 			// section, steel, weld or bolt is missing fails here during construction.
 			BeamSection = mDatabase.Sections.DefaultI.Name;
@@ -1065,8 +1065,8 @@ namespace ENConnectionDesign.Connections
 			// This rule works out as follows. A rolled beam without a mini haunch needs at least
 			// one inner bottom row. A welded beam, or a rolled beam with a mini haunch, passes
 			// with any count. Any other beam type always fails.
-			case 80: if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.IRolled) && BeamType != MemberSectionType.IWelded &&
-				!(BeamType == MemberSectionType.IRolled && IncludeMiniHaunch)) return 19; break;
+			case 80: if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.Prismatic) && BeamType != MemberSectionType.Haunched &&
+				!(BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)) return 19; break;
 			case 81: if (InnerBottomBoltBeamFlangeDistance.ToDouble()     <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 82: if (InnerBottomBoltSpaV.ToDouble()                   <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
 			case 83: if (OuterBottomBeamFlangeDistance.ToDouble()         <= 0) return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero; break;
@@ -1604,21 +1604,21 @@ namespace ENConnectionDesign.Connections
 			case 33: return LateralTorsionBucklingAlphaLTFactorType     == ModificationFactor.Equation;
 			case 34: return LateralTorsionBucklingAlphaLTFactorType     == ModificationFactor.Equation;
 			case 36: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
-			case 42: return BeamType == MemberSectionType.IRolled;
+			case 42: return BeamType == MemberSectionType.Prismatic;
 			// PelriMex 43–45 (the mini haunch) and 46, 47 and 49 (the haunch) depend on rolled versus
 			// welded, so they are never active together. VariableName and
 			// ObtainEditionVariableData rely on this by sharing labels and edit slots between the
 			// two groups.
-			case 43: return BeamType == MemberSectionType.IRolled && IncludeMiniHaunch;
-			case 44: return BeamType == MemberSectionType.IRolled && IncludeMiniHaunch;
-			case 45: return BeamType == MemberSectionType.IRolled && IncludeMiniHaunch;
-			case 46: return BeamType == MemberSectionType.IWelded;
-			case 47: return BeamType == MemberSectionType.IWelded;
+			case 43: return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
+			case 44: return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
+			case 45: return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
+			case 46: return BeamType == MemberSectionType.Haunched;
+			case 47: return BeamType == MemberSectionType.Haunched;
 			// The haunch final depth is never active. EqualData never compares it, AcquireData
 			// never reads it and it is never offered for editing, yet AssignModelData still sets
 			// it and AssingData still passes it to the joint.
 			case 48: return false;
-			case 49: return BeamType == MemberSectionType.IWelded;
+			case 49: return BeamType == MemberSectionType.Haunched;
 			case 53: return BEPlateType == ExtendedPlateConfiguration.Flush;
 			case 54: return BEPlateType == ExtendedPlateConfiguration.Flush || BEPlateType == ExtendedPlateConfiguration.ExtendedTop;
 			// A butt weld has no chosen weld material or size, so those inputs switch off when the
@@ -1629,11 +1629,11 @@ namespace ENConnectionDesign.Connections
 			case 60: return BeamBottomFlangeWeldType != WeldTypeDraw.Butt;
 			// The haunch weld and haunch bolt inputs apply whenever a haunch exists, either
 			// because the beam is welded or because it is rolled with a mini haunch.
-			case 63: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
-			case 64: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch));
-			case 65: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch));
-			case 66: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
-			case 67: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
+			case 63: return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
+			case 64: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
+			case 65: return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
+			case 66: return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
+			case 67: return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
 			// SpaH2 applies only to the four-column layout. With the default of 2 columns it stays
 			// inactive.
 			case 70: return BoltColumns == 4;
@@ -1651,13 +1651,13 @@ namespace ENConnectionDesign.Connections
 			// welded nor a rolled beam with a mini haunch. For example, a rolled beam with no mini
 			// haunch qualifies, while a welded beam or a rolled beam with a mini haunch uses ID 87
 			// instead.
-			case 83: return BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && BeamType != MemberSectionType.IWelded && (BeamType != MemberSectionType.IRolled || !IncludeMiniHaunch);
-			case 84: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
-			case 85: return BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch);
-			case 86: return (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+			case 83: return BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && BeamType != MemberSectionType.Haunched && (BeamType != MemberSectionType.Prismatic || !IncludeMiniHaunch);
+			case 84: return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
+			case 85: return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
+			case 86: return (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
 			// This is the haunched counterpart of ID 83. Both require a BothWay plate, but they
 			// cover opposite beam cases, so at most one of the two is active.
-			case 87: return BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType == MemberSectionType.IWelded || (BeamType == MemberSectionType.IRolled && IncludeMiniHaunch));
+			case 87: return BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
 			default: return base.IsActive(ID);
 			}
 		}
@@ -1891,21 +1891,21 @@ namespace ENConnectionDesign.Connections
 		public bool ENMEPPlateSpliceFlush_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPlateSpliceOneWay_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPlateSpliceBothWays_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 2);
 		}
@@ -1916,28 +1916,28 @@ namespace ENConnectionDesign.Connections
 		public bool ENMEPHaunchedSpliceFlush_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType != MemberSectionType.IRolled &&
+			BeamType != MemberSectionType.Prismatic &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPHaunchedSpliceOneWay_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
-			BeamType != MemberSectionType.IRolled &&
+			BeamType != MemberSectionType.Prismatic &&
 			BoltColumns == 2);
 		}
 		public bool ENMEPHaunchedSpliceBothWays_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
-			BeamType != MemberSectionType.IRolled &&
+			BeamType != MemberSectionType.Prismatic &&
 			BoltColumns == 2);
 		}
 
@@ -1948,49 +1948,49 @@ namespace ENConnectionDesign.Connections
 		public bool ENMEPPlateSpliceFlush4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPlateSpliceOneWay4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPlateSpliceBothWays4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			!IncludeMiniHaunch &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPHaunchedSpliceFlush4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.Flush &&
-			BeamType != MemberSectionType.IRolled &&
+			BeamType != MemberSectionType.Prismatic &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPHaunchedSpliceOneWay4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.ExtendedTop &&
-			BeamType != MemberSectionType.IRolled &&
+			BeamType != MemberSectionType.Prismatic &&
 			BoltColumns == 4);
 		}
 		public bool ENMEPHaunchedSpliceBothWays4Col_Visible()
 		{
 			return (BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
-			BeamType == MemberSectionType.IRolled &&
+			BeamType == MemberSectionType.Prismatic &&
 			IncludeMiniHaunch) ||
 			(BEPlateType == ExtendedPlateConfiguration.ExtendedBoth &&
-			BeamType != MemberSectionType.IRolled &&
+			BeamType != MemberSectionType.Prismatic &&
 			BoltColumns == 4);
 		}
 

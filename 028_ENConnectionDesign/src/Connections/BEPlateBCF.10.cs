@@ -337,15 +337,15 @@ namespace ENConnectionDesign.Connections
         {
             // The non-short-circuit & evaluates every operand. With bool operands, the result is
             // the same as &&.
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 2);
         }
         public bool EnExtEPlateOneWayTop_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 2);
         }
         public bool EnExtEPlateBothWay_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 2);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 2);
         }
         /// <summary>
         /// For an I-profile beam, the haunched sketch is chosen by IncludeMiniHaunch alone, without
@@ -353,7 +353,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedFullDepth_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & this.IncludeMiniHaunch) |
                 ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         /// <summary>
@@ -362,7 +362,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedOneWayTop_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & this.IncludeMiniHaunch) |
                 ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         /// <summary>
@@ -371,20 +371,20 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedBothWay_Visible()
         {
-            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & this.IncludeMiniHaunch) |
+            return ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & this.IncludeMiniHaunch) |
                 ((this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 2));
         }
         public bool EnExtEPlateFullDepth4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 4);
         }
         public bool EnExtEPlateOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 4);
         }
         public bool EnExtEPlateBothWay4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.BoltColumns == 4);
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.BoltColumns == 4);
         }
         /// <summary>
         /// Here &amp; binds tighter than ||, so this reads as (FullDepth and IProfile and
@@ -393,7 +393,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedFullDepth4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.IncludeMiniHaunch) ||
                 (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.FullDepth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
         /// <summary>
@@ -401,7 +401,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedOneWayTop4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.IncludeMiniHaunch) ||
                   (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
         /// <summary>
@@ -409,7 +409,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENMEPHaunchedBothWay4Col_Visible()
         {
-            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.I_SHAPE) & (this.IncludeMiniHaunch) ||
+            return (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Prismatic) & (this.IncludeMiniHaunch) ||
                 (this.BEPlateType == SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth) & (this.BeamType == SteelFrameConnectionElements.MemberSectionType.Tapered) & (this.BoltColumns == 4);
         }
 

@@ -397,9 +397,9 @@ namespace ENConnectionDesign.Connections
                     return 6;
                 break;
             case 104:
-                if ((InnerBottomBoltRow <= 0 || BeamType != global::SteelFrameConnectionElements.MemberSectionType.I_SHAPE) &&
-                   BeamType != global::SteelFrameConnectionElements.MemberSectionType.Diagonal &&
-                   (BeamType != global::SteelFrameConnectionElements.MemberSectionType.I_SHAPE ||
+                if ((InnerBottomBoltRow <= 0 || BeamType != global::SteelFrameConnectionElements.MemberSectionType.Prismatic) &&
+                   BeamType != global::SteelFrameConnectionElements.MemberSectionType.Tapered &&
+                   (BeamType != global::SteelFrameConnectionElements.MemberSectionType.Prismatic ||
                      IncludeMiniHaunch != true))
                     return 19;
                 break;

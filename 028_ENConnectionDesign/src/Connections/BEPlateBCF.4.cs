@@ -82,7 +82,7 @@ namespace ENConnectionDesign.Connections
             //beam selection
             trg.BeamType = this.BeamType;
             // Section, material and angles are copied together with BeamType. Otherwise the
-            // target's Finite or Built switch would enable inputs whose values came from a
+            // target's Prismatic or Tapered switch would enable inputs whose values came from a
             // different beam.
             trg.BeamSection = this.BeamSection;
             trg.BeamPlateMaterial = this.BeamPlateMaterial;
@@ -271,10 +271,10 @@ namespace ENConnectionDesign.Connections
 
                 // supporting column section left
                 case 43:
-                    return MatchesShape(SupportSection, SectionShapes.I) && BeamType == MemberSectionType.Finite;
+                    return MatchesShape(SupportSection, SectionShapes.I) && BeamType == MemberSectionType.Prismatic;
                 // beam section 
                 case 45:
-                    return BeamType == MemberSectionType.Finite;
+                    return BeamType == MemberSectionType.Prismatic;
                 // beam plate material
                 case 46:
                     // Always returns false, so this material field can never be edited. The same
@@ -282,31 +282,31 @@ namespace ENConnectionDesign.Connections
                     return false;
                 // include mini haunch
                 case 47:
-                    // The check of BeamType comes first. While the beam is Built, the
+                    // The check of BeamType comes first. While the beam is Tapered, the
                     // IncludeMiniHaunch flag has no effect on this field.
-                    return BeamType == MemberSectionType.Finite && IncludeMiniHaunch;
+                    return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
                 // mini haunch section
                 case 48:
                 // mini haunch initial depth
                 case 49:
-                    return BeamType == MemberSectionType.Finite && IncludeMiniHaunch;
+                    return BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
                 // uniform thickness
                 case 50:
-                    // Cases 50, 51 and 53 are enabled only for Built beams. This is the opposite
-                    // of cases 45 to 49, which need a Finite beam.
-                    return BeamType == MemberSectionType.BUILT_UP;
+                    // Cases 50, 51 and 53 are enabled only for Tapered beams. This is the opposite
+                    // of cases 45 to 49, which need a Prismatic beam.
+                    return BeamType == MemberSectionType.Tapered;
                 case 51:
-                    return BeamType == MemberSectionType.BUILT_UP;
+                    return BeamType == MemberSectionType.Tapered;
                 // plate material
                 case 52:
                     return false;
                 case 53:
-                    return BeamType == MemberSectionType.BUILT_UP;
+                    return BeamType == MemberSectionType.Tapered;
 
                 // left beam section
                 case 54:
                     // Cases 54 to 58 need an opposite connection on an I-shaped support section.
-                    // Case 57 additionally needs the left beam to be Finite.
+                    // Case 57 additionally needs the left beam to be Prismatic.
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 // left beam section select
                 case 55:
@@ -316,7 +316,7 @@ namespace ENConnectionDesign.Connections
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 // left lff angle
                 case 57:
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Finite;
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Prismatic;
                 // left beam endplate thickness
                 case 58:
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
@@ -324,31 +324,31 @@ namespace ENConnectionDesign.Connections
                 case 59:
                     // Unlike cases 54 to 58, this field does not check the shape of the support
                     // section.
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic;
                 // left beam plate material
                 case 60:
                     return false;
                 // left beam include mini haunch
                 case 61:
-                    // Cases 61 to 63 apply the same three conditions, Finite, opposite connection
+                    // Cases 61 to 63 apply the same three conditions, Prismatic, opposite connection
                     // and mini haunch, to the left beam.
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
                 // left beam mini haunch section
                 case 62:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
                 // left beam mini haunch initial depth
                 case 63:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Finite && IncludeLeftMiniHaunch;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
                 // left beam uniform thickness
                 case 64:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Tapered;
                 case 65:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Tapered;
                 //beam left material
                 case 66:
                     return false;
                 case 67:
-                    return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+                    return HasOppositeConnection && LeftBeamType == MemberSectionType.Tapered;
 
                 // supporting column material
                 case 71:
@@ -379,23 +379,23 @@ namespace ENConnectionDesign.Connections
                     return BeamBottomFlangeWeldType != WeldTypeDraw.FlangesOnly;
                 // Haunch web weld type
                 case 85:
-                    // "Has a haunch" means the beam is Built, or it is Finite with a mini haunch.
+                    // "Has a haunch" means the beam is Tapered, or it is Prismatic with a mini haunch.
                     // Cases 85 to 89 and 108 to 111 all repeat this test.
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // Web weld leg size
                 case 86:
                     // The weld leg size is entered only when all welds are drawn and the beam has
                     // a haunch as defined in case 85.
-                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
                 // Haunch weld size (disabled if welded radces are not considered)
                 case 87:
-                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return HaunchFlangeWeldType == WeldTypeDraw.All && (BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
                 // Haunch web weld type
                 case 88:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // Web weld leg size
                 case 89:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // Bolt table
                 case 94:
                     // The bolt table is disabled only for plain Flush plates. FlushCompressionRow
@@ -437,24 +437,24 @@ namespace ENConnectionDesign.Connections
                 // flush to bottom (extension to compression flange)
                 case 107:
                     // Enabled only for an EPS plate on a beam without a haunch. In other words,
-                    // the beam must be Finite without a mini haunch, or of any type other than
-                    // Built or Finite.
-                    return BEPlateType == ExtendedPlateConfiguration.EPS && BeamType != MemberSectionType.BUILT_UP && !(BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    // the beam must be Prismatic without a mini haunch, or of any type other than
+                    // Tapered or Prismatic.
+                    return BEPlateType == ExtendedPlateConfiguration.EPS && BeamType != MemberSectionType.Tapered && !(BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // slot angle haunch /parallel
                 case 108:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // edge distance haunch /perpendicular
                 case 109:
-                    return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch);
+                    return BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
                 // x spacing row 2
                 case 110:
                     // The second haunch row spacing needs a haunch and at least 2 inner haunch
                     // rows.
-                    return (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+                    return (BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
                 // spacing outer haunch
                 case 111:
                     // The outer haunch spacing needs both an EPS plate and a haunch.
-                    return BEPlateType == ExtendedPlateConfiguration.EPS && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.Finite && IncludeMiniHaunch));
+                    return BEPlateType == ExtendedPlateConfiguration.EPS && (BeamType == MemberSectionType.Tapered || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
 
                 // Stiffeners top flange outer bevel angle
                 case 112:

@@ -211,9 +211,9 @@ namespace ENConnectionDesign.Connections
             joint.WebStiffenerWeld = mDatabase.Welds[WebStiffenerWeld];
             joint.WebStiffenerWeldSize = WebStiffenerWeldSize.ToDouble();
             // The support position and the plate behaviour are fixed here rather than taken from
-            // user input. This makes the connection always a combined-position moment end plate,
+            // user input. This makes the connection always a column flange moment end plate,
             // whatever was set on the joint before.
-            joint.SupportPositionType = JointType.Combined;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
             joint.PlateBehaviour = MEPConnectionDesignType.Moment;
 
             // Apply changes to the joint

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.Connections
         {
             // ResetToDefaults runs first so every value set below overrides the base defaults;
             // anything not assigned here keeps the base value.
-            ResetToDefaults();
+            base.ResetToDefaults();
 
             //Analysis
             ShearPlanePassesThroughBoltThreads = true;
@@ -89,7 +89,7 @@ namespace ENConnectionDesign.Connections
             HasOppositeConnection = false;
             // Geometry control Tab Beam
             CenteredBeamMembers = false;
-            BeamType = MemberSectionType.IWarren;
+            BeamType = MemberSectionType.Prismatic;
             // Section, material, weld and bolt defaults are taken by name from the connection
             // database, so they always name entries that exist in it; mDatabase must be set before
             // this method runs.
@@ -114,7 +114,7 @@ namespace ENConnectionDesign.Connections
             HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
             HaunchLength = Quantity.ParsePersistenceString("300 mm");
             //Geometry control Tab "Left beam"
-            LeftBeamType = MemberSectionType.IWarren;
+            LeftBeamType = MemberSectionType.Prismatic;
             LeftBeamSection = mDatabase.Sections.DefaultI.Name;
             LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             LeftBeamSkewAngle = 0.0;

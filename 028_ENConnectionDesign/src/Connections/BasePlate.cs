@@ -65,7 +65,7 @@ namespace ENConnectionDesign.Connections
       BasePlateDesignAxis = BasePlateDesignAxisOption.StrongAxis;
       PressureDistribution = BasePlatePressureDistributionTypes.Linear;
       ConsiderStrainCompatibility = false;
-      BearingStressCalculationMethod = BearingStressCalcMethod.Simplified;
+      BearingStressCalculationMethod = BearingStressCalcMethod.EffectiveArea;
       OptimizePlateThickness = true;
       // Quantities are parsed from persistence strings so that each keeps its unit. The thickness
       // optimisation range defaults to 20 mm to 70 mm in 2 mm steps.
@@ -158,7 +158,7 @@ namespace ENConnectionDesign.Connections
       // inactive.
       ShearKeyType = ShearKeyType.None;
       ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
-      ShearLugOrientation = BasePlateShearLugOrientation.LongitudinalPerpendicular;
+      ShearLugOrientation = BasePlateShearLugOrientation.Longitudinal;
       ConsiderShearLugWidthAsBasePlate = true;
       ShearLugWidth = Quantity.ParsePersistenceString("100 mm");
       ShearLugDepth = Quantity.ParsePersistenceString("100 mm");

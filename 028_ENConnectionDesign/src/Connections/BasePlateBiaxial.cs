@@ -21,6 +21,84 @@ namespace ENConnectionDesign.Connections
     [Model(typeof(IModelJointColumnBase), typeof(IModelJointDesign))]
     public class BasePlateBiaxial : SteelConnectionElements.SteelConnection, IBasePlateBiaxial
     {
+        /// <summary>
+        /// Variable IDs of the inputs, as BasePlateBiaxial_Report names them, numbered as VariableName,
+        /// IsActive and EqualData number them.
+        /// </summary>
+        public enum EResultID
+        {
+            ColumnSection = 53,
+            ColumnMaterial = 54,
+            ColumnLongitudinalOffset = 55,
+            ColumnTransversalOffset = 56,
+            BasePlateConnectionType = 57,
+            StiffenerChannelSection = 58,
+            BasePlateLocation = 59,
+            BasePlateLongitudinalOffset = 60,
+            BasePlateTransversalOffset = 61,
+            BasePlateLongitudinalDim = 62,
+            BasePlateTransversalDim = 63,
+            BasePlateThickness = 64,
+            BasePlateMaterial = 65,
+            BasePlateWeld = 66,
+            BasePlateWeldSize = 67,
+            OverrideConcreteAreaPlateAreaRatio = 68,
+            ConcreteAreaPlateAreaRatio = 69,
+            ShearKeyType = 70,
+            ShearLugMaterial = 71,
+            ShearLugOrientation = 72,
+            ConsiderShearLugWidthAsBasePlate = 73,
+            ShearLugWidth = 74,
+            ShearLugDepth = 75,
+            ShearLugThickness = 76,
+            ShearLugWeldType = 77,
+            ShearLugWeld = 78,
+            ShearLugWeldSize = 79,
+            StubSection = 80,
+            StubMaterial = 81,
+            StubEffectiveDepth = 82,
+            ShearStubWeld = 83,
+            ShearStubWeldSize = 84,
+            SupportWithPedestal = 85,
+            SupportPedestalLongitudinalDim = 86,
+            SupportPedestalTransversalDim = 87,
+            SupportLongitudinalDim = 88,
+            SupportTransversalDim = 89,
+            SupportThickness = 90,
+            SupportMaterial = 91,
+            SupportConsiderGrout = 92,
+            SupportGroutThickness = 93,
+            SupportCover = 94,
+            AnchorGeometry = 95,
+            AnchorCoordinates = 96,
+            AnchorsNrRows = 97,
+            AnchorsNrPerRow = 98,
+            AnchorsLeV = 99,
+            AnchorsLeH = 100,
+            AnchorsSpa = 101,
+            AnchorType = 102,
+            AnchorHeadType = 103,
+            AnchorLockNutProvided = 104,
+            Anchor = 105,
+            AnchorsLength = 106,
+            AnchorMaterial = 107,
+            SplittingFailure = 108,
+            CrackedConcrete = 109,
+            AnchorBrittleSteel = 110,
+            AnchorsWelded = 111,
+            LeverArm = 112,
+            AnchorTensionReinforcement = 113,
+            AnchorTensionReinforcementDiameter = 114,
+            AnchorTensionReinforcementGrade = 115,
+            AnchorTensionReinforcementBarsNumber = 116,
+            AnchorShearReinforcement = 117,
+            AnchorShearReinforcementSurface = 118,
+            AnchorShearReinforcementDiameter = 119,
+            AnchorShearReinforcementGrade = 120,
+            AnchorShearReinforcementBarsNumberMajorAxis = 121,
+            AnchorShearReinforcementBarsNumberMinorAxis = 122
+        }
+
         private readonly IConnectionDatabase mDatabase;
 
         #region Methods
@@ -189,8 +267,8 @@ namespace ENConnectionDesign.Connections
             base.ResetToDefaults();
 
             BiaxialDesignProcedure = true;
-            BasePlateDesignAxis = BasePlateDesignAxisOption.DesignAxisX;
-            PressureDistribution = BasePlatePressureDistributionTypes.AccordingToEN1993_1_8;
+            BasePlateDesignAxis = BasePlateDesignAxisOption.StrongAxis;
+            PressureDistribution = BasePlatePressureDistributionTypes.Uniform;
             ConsiderStrainCompatibility = false;
             BearingStressCalculationMethod = BearingStressCalcMethod.ApplyBothShearAndPressureForce;
             OptimizePlateThickness = true;
@@ -267,9 +345,9 @@ namespace ENConnectionDesign.Connections
             BasePlateWeldSize = Quantity.ParsePersistenceString("6 mm");
             OverrideConcreteAreaPlateAreaRatio = false;
             ConcreteAreaPlateAreaRatio = 1.00;
-            ShearKeyType = ShearKeyType.NoKey;
+            ShearKeyType = ShearKeyType.None;
             ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
-            ShearLugOrientation = BasePlateShearLugOrientation.ShearLugWeldTransversal;            
+            ShearLugOrientation = BasePlateShearLugOrientation.Transversal;            
             ConsiderShearLugWidthAsBasePlate = true;
             ShearLugWidth = Quantity.ParsePersistenceString("100 mm");
             ShearLugDepth = Quantity.ParsePersistenceString("100 mm");
@@ -507,8 +585,8 @@ namespace ENConnectionDesign.Connections
                 // The column offset along each axis only matters when that axis is designed.
                 // AssingData applies the same axis test when it sets
                 // ConsiderColumnLongitudinalOffset and ConsiderColumnTransversalOffset.
-                case 55: return (BasePlateDesignAxis == BasePlateDesignAxisOption.DesignAxisX || BasePlateDesignAxis == BasePlateDesignAxisOption.BothDesignAxis);
-                case 56: return (BasePlateDesignAxis == BasePlateDesignAxisOption.DesignAxisY || BasePlateDesignAxis == BasePlateDesignAxisOption.BothDesignAxis);
+                case 55: return (BasePlateDesignAxis == BasePlateDesignAxisOption.StrongAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both);
+                case 56: return (BasePlateDesignAxis == BasePlateDesignAxisOption.WeakAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both);
                 // A circular column has no connection type choice, and the channel stiffener
                 // section also requires stiffeners on both sides.
                 case 57: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
@@ -1078,8 +1156,8 @@ namespace ENConnectionDesign.Connections
             xJoint.AnchorShearReinforcementBarsNumberMinorAxis = AnchorShearReinforcementBarsNumberMinorAxis;
             // These two flags are derived from the design axis rather than stored, and both are
             // true for BothDesignAxis.
-            xJoint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.DesignAxisX || BasePlateDesignAxis == BasePlateDesignAxisOption.BothDesignAxis;
-            xJoint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.DesignAxisY || BasePlateDesignAxis == BasePlateDesignAxisOption.BothDesignAxis;
+            xJoint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.StrongAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+            xJoint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.WeakAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
             // UpdateData runs last, so it sees every value set above.
             xJoint.UpdateData();
         }
@@ -1592,7 +1670,7 @@ namespace ENConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             IModelJointColumnBase xModelJoint = ModelJoint as IModelJointColumnBase;
-            IModelJointDesign xModelDesignParameters = ModelJoint.DesignParameters;
+            IModelJointDesign xModelDesignParameters = ModelJoint.DesignParameters as IModelJointDesign;
             List<int> xErrors = new List<int>();
             if (xModelJoint.Column.MemberType == MemberSectionType.NotIStndMssSctn)
                 xErrors.Add(39); //EN-2-CB-BP-ERR-003: The column's cross section is not supported by the connection.

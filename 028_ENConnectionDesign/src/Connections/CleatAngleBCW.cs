@@ -499,7 +499,7 @@ namespace ENConnectionDesign.Connections
             Double = true;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Web;
+            PosC = ConnectionPosition.BottomLocated;
             DistTopEdge = Quantity.ParsePersistenceString("80 mm");
             BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;

@@ -277,7 +277,7 @@ namespace ENConnectionDesign.Connections
 			case 53 : 
 				if(string.IsNullOrWhiteSpace(SupportSection)) {return 0;}
 				if(mDatabase.Sections[SupportSection] == null) {return 1;}
-				if(!this.MatchesShape(SupportSection,SectionShapes.Builtup,SectionShapes.HeadPlateBent)) { return 7; }
+				if(!this.MatchesShape(SupportSection,SectionShapes.Builtup,SectionShapes.I)) { return 7; }
 				
 				break;
 			case 54 : 

@@ -326,7 +326,7 @@ namespace ENConnectionDesign.Connections
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-            PosC = ConnectionPosition.Outer;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("70 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -866,9 +866,9 @@ namespace ENConnectionDesign.Connections
                     return (FullDepthEndPlate);
                 case 61:
                     return !(FullDepthEndPlate);
-                // The top-edge distance needs both an Inner position and a partial-depth plate.
+                // The top-edge distance needs both a top located position and a partial-depth plate.
                 case 62:
-                    return (PosC == ConnectionPosition.Inner) && (!(FullDepthEndPlate));
+                    return (PosC == ConnectionPosition.TopLocated) && (!(FullDepthEndPlate));
                 case 68:
                     return (FullDepthEndPlate);
                 case 70:

@@ -1142,7 +1142,7 @@ namespace ENConnectionDesign.Connections
             var parameters = DesignParameters as DesignParametersEN;
 
             // This connection always designs a nominal plate.
-            singlePlateJoint.SinglePlateType = SteelFrameConnectionElements.SinglePlateTypes.NominalPlate;
+            singlePlateJoint.SinglePlateType = SteelFrameConnectionElements.SinglePlateTypes.Standard;
 
             // Note - here we're using general setup properties:
             // Assign section
@@ -1150,7 +1150,7 @@ namespace ENConnectionDesign.Connections
             // Assign beam section
             singlePlateJoint.BeamSection = mDatabase.Sections[BeamSection];
             // Assign joint type
-            singlePlateJoint.SupportPositionType = SteelFrameConnectionElements.JointType.MiddleWeb;
+            singlePlateJoint.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnFlange;
             // Both the type above and this flag are fixed for this connection and do not depend on
             // any input.
             singlePlateJoint.IsBeamEndInsideSupport = true;

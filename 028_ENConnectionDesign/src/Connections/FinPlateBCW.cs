@@ -1426,11 +1426,11 @@ namespace ENConnectionDesign.Connections
             _Joint.SupportSection = mDatabase.Sections[SupportSection];
             _Joint.IsBeamEndInsideSupport = IsBeamEndInsideSupport;
             _Joint.BeamSection = mDatabase.Sections[BeamSection];
-            // These settings are fixed for this connection: a one-sided welded plate on a
-            // beam-type support, with eccentricity measured to the bolt centre and no moment
+            // These settings are fixed for this connection: a standard plate on a
+            // column web, with eccentricity measured to the bolt centre and no moment
             // connection.
-            _Joint.SinglePlateType = SinglePlateTypes.OneSidedWeld;
-            _Joint.SupportPositionType = JointType.Beam;
+            _Joint.SinglePlateType = SinglePlateTypes.Standard;
+            _Joint.SupportPositionType = JointType.BeamToColumnWeb;
             _Joint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.EccentricityToCenterOfBolts;
             _Joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             _Joint.TopCopeDepth = dc1.ToDouble();

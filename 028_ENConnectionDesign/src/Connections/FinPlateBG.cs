@@ -342,7 +342,7 @@ namespace ENConnectionDesign.Connections
             StiffenPlate = false;
             // With the Default alignment, DistTopGirder (ID 51) is inactive. It only counts when
             // the alignment is Top.
-            centered = GirderBeamAlignment.Default;
+            centered = GirderBeamAlignment.Centered;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.Central;
             Rotation = SectionRotationAngle.Angle_0;
@@ -1314,8 +1314,8 @@ namespace ENConnectionDesign.Connections
             Joint_.BeamSection = mDatabase.Sections[BeamSection];
             // The plate type, position type and eccentricity method are fixed for this connection
             // and do not come from any input.
-            Joint_.SinglePlateType = SinglePlateTypes.FinPlate;
-            Joint_.SupportPositionType = JointType.BeamToSupport;
+            Joint_.SinglePlateType = SinglePlateTypes.Standard;
+            Joint_.SupportPositionType = JointType.BeamToGirder;
             Joint_.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.SupportProposal;
             Joint_.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             Joint_.CenteredMembers = centered;

@@ -1235,7 +1235,7 @@ namespace ENConnectionDesign.Connections
             DesignParametersEN localDesignParameters = DesignParameters as DesignParametersEN;
             // This connection always presents the support to the joint as an interior joint. The
             // connection's own settings never change this.
-            localJoint.SupportPositionType = JointType.Interior;
+            localJoint.SupportPositionType = JointType.BeamToColumnFlange;
             localJoint.SupportSection = mDatabase.Sections[this.SupportSection];
             localJoint.SupportMaterial = mDatabase.Materials[this.SupportPlateMaterial];
             localJoint.BeamSection = mDatabase.Sections[this.BeamSection];

@@ -683,7 +683,7 @@ namespace ENConnectionDesign.Connections
             var DesignParametersCast = DesignParameters as DesignParametersEN;
 
             // This connection always frames into a column.
-            JointCast.SupportPositionType = JointType.Column;
+            JointCast.SupportPositionType = JointType.BeamToColumnWeb;
 
             // A name missing from the database is passed on as whatever the indexer returns for
             // it. HasError reports such names, but this method does not stop on them.

@@ -1108,7 +1108,7 @@ namespace ENConnectionDesign.Connections
             var designParameters = DesignParameters as DesignParametersEN;
 
 			// This connection always sets this support position type.
-			target.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
+			target.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnFlange;
 			target.SupportSection = mDatabase.Sections[SupportSection];
 			target.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
 			target.BeamSection = mDatabase.Sections[BeamSection];

@@ -671,7 +671,7 @@ namespace ENConnectionDesign.Connections {
             var LocalDesignParameters = DesignParameters as DesignParametersEN;
 
             // The support position is always fixed at 90 degrees for this joint type.
-            LocalJoint.SupportPositionType = JointType._90;
+            LocalJoint.SupportPositionType = JointType.BeamToColumnWeb;
 
             // Names are resolved through the database indexers. A name the database does not hold
             // gives whatever the indexer returns for it, which HasError reports beforehand as

@@ -1,4 +1,6 @@
 using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Reports;
+using ENConnectionDesign.LanguageStrings;
 
 namespace ENConnectionDesign.Loads
 {
@@ -30,6 +32,7 @@ namespace ENConnectionDesign.Loads
         public double ColV3 => mLoads[mLoadsCursor.Current].ColV3;
         public double ColM22 => mLoads[mLoadsCursor.Current].ColM22;
         public double ColM33 => mLoads[mLoadsCursor.Current].ColM33;
+        public IDataTable DataTable => new StructArrayDataTable<Load>(mLoads);
 
         private readonly struct Load
         {
@@ -43,11 +46,17 @@ namespace ENConnectionDesign.Loads
                 this.ColM33 = ColM33;
             }
 
+            [DataTableColumn(0, "REPORT_SCR_000003B2", typeof(ENStrings))]
             public string Description { get; }
+            [DataTableColumn(1, "N", General.Core.DataType.FORCE)]
             public double ColAxial { get; }
+            [DataTableColumn(2, "V2", General.Core.DataType.FORCE)]
             public double ColV2 { get; }
+            [DataTableColumn(3, "V3", General.Core.DataType.FORCE)]
             public double ColV3 { get; }
+            [DataTableColumn(4, "M2", General.Core.DataType.MOMENT)]
             public double ColM22 { get; }
+            [DataTableColumn(5, "M3", General.Core.DataType.MOMENT)]
             public double ColM33 { get; }
         }
     }

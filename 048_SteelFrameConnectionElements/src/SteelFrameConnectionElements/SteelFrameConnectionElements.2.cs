@@ -184,7 +184,8 @@ namespace SteelFrameConnectionElements
         BeamWebToColumnFlange,
         BeamWebToColumnWeb,
         ColumnClip,
-        Flush
+        Flush,
+        MitredKnee
     };
 
     /// <summary>
@@ -1464,7 +1465,13 @@ namespace SteelFrameConnectionElements
         TeeAndPerpendicularPlate,
         SlottedPlateAndPerpendOrParallPlate,
         SlottedPlateAndPerpendicularPlate,
-        BracePlates
+        BracePlates,
+        TeeWithOptionalClaw,
+        TeeWithOptionalSpliceBackToBack,
+        Claw,
+        ClawWithOptionalSpliceBackToBack,
+        ClawWithOptionalSpliceSideBySide,
+        ClawBackToBack
     }
     public enum FilletArrangeType
     {
@@ -1706,7 +1713,9 @@ namespace SteelFrameConnectionElements
         BuiltUpTee,
         BoltedPlates,
         Weld,
-        WeldAndBoltsToStemPlate
+        WeldAndBoltsToStemPlate,
+        TeeShaped,
+        Gusset
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1782,7 +1791,8 @@ namespace SteelFrameConnectionElements
         FlangeInwards = 43,
         InFirst = 44,
         InSecond = 45,
-        Upper = 46
+        Upper = 46,
+        After = 47
     }
     public enum MEPBoltConfiguration
     {
@@ -1927,7 +1937,9 @@ namespace SteelFrameConnectionElements
         Segment_270,
         Segment_90,
         MirrorUpMirrorLeft,
-        MirrorDownMirrorLeft
+        MirrorDownMirrorLeft,
+        Angle_30_degree,
+        Angle_60_degree
     }
     public enum ChordConnectedFaceLocation
     {

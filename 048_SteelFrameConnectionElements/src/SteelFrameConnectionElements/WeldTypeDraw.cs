@@ -70,7 +70,8 @@ namespace SteelFrameConnectionElements
         RootAndToe = 65,
         WeldAnglePlanView = 66,
         Undefined = 67,
-        FieldWeldByUserSpecifiedStrength = 68
+        FieldWeldByUserSpecifiedStrength = 68,
+        Slot = 69
 }
 
 }

@@ -3,6 +3,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Design
 {
@@ -90,6 +91,30 @@ namespace ASConnectionDesign.AS4100_1998.Design
             SupportingMemberDepth          = supportingMemberDepth;
             SupportingMemberThickness      = supportingMemberThickness;
             SupportingMemberMaterialFy     = supportingMemberMaterialFy;
+        }
+
+        /// <summary>
+        /// A beam welded to a column: section and material only, no bolt layout or girder.
+        /// </summary>
+        public BeamDesignInfo(Section section, Material material, Double skewAngle, Double slopeAngle, Double horizontalEccentricity, BuiltUpIFlangePosition flangePosition)
+            : this()
+        {
+            SectionIInfo sectionI = new SectionIInfo(section, flangePosition);
+            Fyn                            = material.Fy;
+            E                              = material.E;
+            Depth                          = sectionI.d;
+            bfTop                          = sectionI.bfTop;
+            bfBottom                       = sectionI.bfBot;
+            tfTop                          = sectionI.tfTop;
+            tfBottom                       = sectionI.tfBot;
+            tw                             = sectionI.tw;
+            Ktop                           = sectionI.kTop;
+            Kbottom                        = sectionI.kBot;
+            Shape                          = section.Shape;
+            Area                           = section.Area;
+            SkewAngle                      = skewAngle;
+            SlopeAngle                     = slopeAngle;
+            HorizontalEdgeDistance         = horizontalEccentricity;
         }
 
         public       Double            Depth                     { get; private set; }

@@ -374,9 +374,10 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (plateType)
             {
+                case PlateComponentType.Plate:
                 case PlateComponentType.EndPlate:
                     {
-                        // End plates are graded against the plate grade table and angles against
+                        // Plates are graded against the plate grade table and sections against
                         // the section grade table, so the same fy can pass for one component and
                         // fail for the other.
                         var gr = MaterialSteelGradeForPlates(platey);
@@ -386,6 +387,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         }
                         return 37;
                     }
+                case PlateComponentType.Section:
                 case PlateComponentType.Angle:
                     {
                         var gr = MaterialSteelGradeForSections(platey);
@@ -396,8 +398,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         return 37;
                     }
                 default:
-                    // Only end plates and angles have a recommended grade; any other component
-                    // type throws rather than reporting no warning.
+                    // Only plates (and end plates) and sections (and angles) have a recommended
+                    // grade; any other component type throws rather than reporting no warning.
                     throw new ArgumentException();
             }
         }

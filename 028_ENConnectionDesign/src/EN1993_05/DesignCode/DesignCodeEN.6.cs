@@ -438,13 +438,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case MemberSectionType.IRolled:
                     maxDepthWidthRatios = new double[4];
                     double[] arr = m_designParameters.NationalAnnexParameters.BucklingCurveLimits;
-                    // Copies the national-annex limits into a fresh array so the shared annex data
-                    // is not changed. With i running from arr.Length down to 0, the first pass
-                    // reads arr[0] into slot 4 - arr.Length, and each later pass takes the next
-                    // entry. The last pass, with i = 0, reads arr[arr.Length], so arr must hold
-                    // fewer than four limits, or the write at 4 - i lands at index 4 and goes past
-                    // the end.
-                    for (int i = arr.Length; i >= 0; i--) { maxDepthWidthRatios[4 - i] = arr[arr.Length - i]; }
+                    // Copies the national-annex limits into the last slots of a fresh array, so the
+                    // shared annex data is not changed: with i running from arr.Length down to 1,
+                    // arr[0] goes to slot 4 - arr.Length and each later entry to the next slot.
+                    for (int i = arr.Length; i > 0; i--) { maxDepthWidthRatios[4 - i] = arr[arr.Length - i]; }
                     break;
                 default:
                     throw new InvalidOperationException("Invalid member type");

@@ -33,7 +33,29 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat
         public ConnectedElementType MemberType => m_memberType;
         public HoleTypes HoleType => m_holeType;
         public SlotDirection SlotDirection => m_slotDirection;
-        public SectionShapes Shape => m_supportI.Shape;
+        /// <summary>
+        /// The support's kind as the angle cleat design tells supports apart: an open steel section,
+        /// a hollow (rectangular or square) or a pipe section; other catalogue shapes as they are.
+        /// </summary>
+        public SectionShapes Shape
+        {
+            get
+            {
+                switch (m_supportI.Shape)
+                {
+                    case SectionShapes.I:
+                    case SectionShapes.H:
+                        return SectionShapes.SteelSection;
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSSSquare:
+                        return SectionShapes.HollowSection;
+                    case SectionShapes.HSS_ROUND:
+                        return SectionShapes.PipeSection;
+                    default:
+                        return m_supportI.Shape;
+                }
+            }
+        }
         public double E => m_supportI.E;
         public double Fy => m_supportI.Fy;
         public double Fu => m_supportI.Fu;

@@ -10,6 +10,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using BaseDesignInfo = CSAConnectionDesign.CSAS16_2014.Design.BasePlate.BaseDesignInfo;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 {
@@ -146,7 +147,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         {
             bool FShearLugOverlaped = false;
 
-            if (m_designCode.ShearKeyType == ShearKeyType.Plate)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
             {
                 FShearLugOverlaped = MathXYZ.IsPointInPolygon(m_fasteners.Coordinates[Index], GetShearLugGeometry(), DesignCodeAS.ToleranceForLengths());
             }
@@ -264,11 +265,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         /// </summary>
         public int? CheckAnchorsInChannelStiffener(xyz centerCoordinates, BasePlateAxis designAxis, double stiffenerWidthOnSupport)
         {
-            double length = (designAxis == BasePlateAxis.Transversal) ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim;
+            double length = (designAxis == BasePlateAxis.Major) ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim;
 
             xyz[] geoemtryToCheck = m_designCode.CreateRectangularGeometry(centerCoordinates, length, stiffenerWidthOnSupport);
 
-            if (designAxis == BasePlateAxis.Longitudinal)
+            if (designAxis == BasePlateAxis.Minor)
             {
                 // Coordinates in AS code are always given in reference to transversal global axis
                 geoemtryToCheck = MathXYZ.RotateAboutZ(-90, geoemtryToCheck);

@@ -69,7 +69,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
         private double GetBasePlateFy()
         {
-            return m_designCode.MinimumYieldStressConnectors(m_basePlate.Thickness, m_basePlate.fyn, PlateComponentType.Other);
+            return m_designCode.MinimumYieldStressConnectors(m_basePlate.Thickness, m_basePlate.fyn, m_basePlate.PlateComponentType);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
             xyz anchorCoordinates;
             double distanceFromCornerToBoltCentre;
             
-            if(m_column.Shape == SectionShapes.CircularHS)
+            if(m_column.Shape == SectionShapes.Circular)
             {
                 anchorCoordinates = GetCornerAnchorCoordinates();
                 distanceFromCornerToBoltCentre = m_designCode.BasePlateYieldingDistanceFromCornerToBoltCentreCHS(anchorCoordinates.x, anchorCoordinates.y, m_column.Depth);

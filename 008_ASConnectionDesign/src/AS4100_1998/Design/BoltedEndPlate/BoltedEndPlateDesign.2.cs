@@ -56,21 +56,21 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         }
 
         /// <summary>
-        /// Total bolts on this flange: bolt rows times BoltColumns. Forms 4E0 and 4E10 have one
-        /// row, 4E16 and 4E20 have two, 4E4 has three, and 4E8 and 4E24 have four.
+        /// Total bolts on this flange: bolt rows times BoltColumns. The two-bolt forms (out, in)
+        /// have one row, the four-bolt forms two, the six-bolt form three, the eight-bolt forms four.
         /// </summary>
         public int GetBoltsNumber() {
             switch (ExtendedEndPlateForm) {
-                case ExtendedEndPlateForms.Form4E0: return m_boltColumns;
-                case ExtendedEndPlateForms.Form4E10: return m_boltColumns;
+                case ExtendedEndPlateForms.Unstiffened2Bolts_out: return m_boltColumns;
+                case ExtendedEndPlateForms.Unstiffened2Bolts_in: return m_boltColumns;
 
-                case ExtendedEndPlateForms.Form4E16: return 2 * m_boltColumns;
-                case ExtendedEndPlateForms.Form4E20: return 2 * m_boltColumns;
+                case ExtendedEndPlateForms.Unstiffened4Bolts: return 2 * m_boltColumns;
+                case ExtendedEndPlateForms.Stiffened4Bolts: return 2 * m_boltColumns;
 
-                case ExtendedEndPlateForms.Form4E4: return 3 * m_boltColumns;
+                case ExtendedEndPlateForms.Unstiffened6Bolts: return 3 * m_boltColumns;
 
-                case ExtendedEndPlateForms.Form4E8: return 4 * m_boltColumns;
-                case ExtendedEndPlateForms.Form4E24: return 4 * m_boltColumns;
+                case ExtendedEndPlateForms.Stiffened8Bolts: return 4 * m_boltColumns;
+                case ExtendedEndPlateForms.Unstiffened8Bolts: return 4 * m_boltColumns;
 
                 // Throws for any form not listed, so a new form must be added here and in every
                 // other switch on ExtendedEndPlateForm.
@@ -92,34 +92,34 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             double g_1 = Clearance_spo + t_fb;
 
             switch (ExtendedEndPlateForm) {
-                case ExtendedEndPlateForms.Form4E10: {
+                case ExtendedEndPlateForms.Unstiffened2Bolts_in: {
                     // With no bolts outside the flange, the single row sits past the flange, a_e
                     // plus the flange band from the plate end.
                     boltPitches.Add(a_e + t_fb);
 
                     break;
                 }
-                case ExtendedEndPlateForms.Form4E0: {
+                case ExtendedEndPlateForms.Unstiffened2Bolts_out: {
                     boltPitches.Add(a_e);
 
                     break;
                 }
-                case ExtendedEndPlateForms.Form4E16:
-                case ExtendedEndPlateForms.Form4E20: {
+                case ExtendedEndPlateForms.Unstiffened4Bolts:
+                case ExtendedEndPlateForms.Stiffened4Bolts: {
                     boltPitches.Add(a_e);
                     boltPitches.Add(g_1);
                     //no third row of holes
                     break;
                 }
-                case ExtendedEndPlateForms.Form4E8:
-                case ExtendedEndPlateForms.Form4E24: {
+                case ExtendedEndPlateForms.Stiffened8Bolts:
+                case ExtendedEndPlateForms.Unstiffened8Bolts: {
                     boltPitches.Add(a_e);
                     boltPitches.Add(BoltPitches_sp1);
                     boltPitches.Add(g_1);
                     boltPitches.Add(BoltPitches_sp3);
                     break;
                 }
-                case ExtendedEndPlateForms.Form4E4: {
+                case ExtendedEndPlateForms.Unstiffened6Bolts: {
                     boltPitches.Add(a_e);
                     boltPitches.Add(g_1);
                     boltPitches.Add(BoltPitches_sp3);
@@ -131,23 +131,23 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             return boltPitches;
         }
         /// <summary>
-        /// Length of plate beyond the flange face. Form 4E10 uses only the edge distance. Other
+        /// Length of plate beyond the flange face. The two-bolt inner form uses only the edge distance. Other
         /// forms add the outer clearance, plus one sp1 pitch when two rows sit outside. For
         /// example, a_e = 35, spo = 40 and sp1 = 70 give 75 for one outer row and 145 for two.
         /// </summary>
         public double GetOutLength(double a_e) {
             int outBoltsCount;
             switch (ExtendedEndPlateForm) {
-                case ExtendedEndPlateForms.Form4E10: return a_e;
+                case ExtendedEndPlateForms.Unstiffened2Bolts_in: return a_e;
 
-                case ExtendedEndPlateForms.Form4E0:
-                case ExtendedEndPlateForms.Form4E16:
-                case ExtendedEndPlateForms.Form4E20:
-                case ExtendedEndPlateForms.Form4E4: outBoltsCount = 1;
+                case ExtendedEndPlateForms.Unstiffened2Bolts_out:
+                case ExtendedEndPlateForms.Unstiffened4Bolts:
+                case ExtendedEndPlateForms.Stiffened4Bolts:
+                case ExtendedEndPlateForms.Unstiffened6Bolts: outBoltsCount = 1;
                     break;
 
-                case ExtendedEndPlateForms.Form4E8:
-                case ExtendedEndPlateForms.Form4E24: outBoltsCount = 2;
+                case ExtendedEndPlateForms.Stiffened8Bolts:
+                case ExtendedEndPlateForms.Unstiffened8Bolts: outBoltsCount = 2;
                     break;
                 default: throw new ArgumentException();
             }
@@ -160,28 +160,28 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             return GetBoltsNumber() / m_boltColumns;
         }
         /// <summary>
-        /// Forms 4E20 and 4E8 return true. Any other unlisted form throws.
+        /// The stiffened four- and eight-bolt forms return true. Any other unlisted form throws.
         /// </summary>
         public bool IsStiffened()
         {
 
             switch (ExtendedEndPlateForm)
             {
-                case ExtendedEndPlateForms.Form4E0:
-                case ExtendedEndPlateForms.Form4E10:
-                case ExtendedEndPlateForms.Form4E16:
-                case ExtendedEndPlateForms.Form4E4:
-                case ExtendedEndPlateForms.Form4E24:    
+                case ExtendedEndPlateForms.Unstiffened2Bolts_out:
+                case ExtendedEndPlateForms.Unstiffened2Bolts_in:
+                case ExtendedEndPlateForms.Unstiffened4Bolts:
+                case ExtendedEndPlateForms.Unstiffened6Bolts:
+                case ExtendedEndPlateForms.Unstiffened8Bolts:    
                     return false;
 
-                case ExtendedEndPlateForms.Form4E20:
-                case ExtendedEndPlateForms.Form4E8: return true;
+                case ExtendedEndPlateForms.Stiffened4Bolts:
+                case ExtendedEndPlateForms.Stiffened8Bolts: return true;
                 default: throw new ArgumentException();
             }
         }
         public bool HasNoBoltsOutside()
         {
-            return ExtendedEndPlateForm == ExtendedEndPlateForms.Form4E10;
+            return ExtendedEndPlateForm == ExtendedEndPlateForms.Unstiffened2Bolts_in;
         }
     }
 

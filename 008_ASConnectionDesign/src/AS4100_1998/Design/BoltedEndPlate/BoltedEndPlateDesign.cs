@@ -88,14 +88,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             return result;
         }
         /// <summary>
-        /// Both "top" getters read the same load terms as the bottom getters: tension comes from
-        /// Nx_ftBot and compression from Nx_fcTop. ReportStiffenerCapacities passes these as
-        /// delegates to the panel zone.
+        /// Each flange's tension and compression force due to bending. ReportStiffenerCapacities
+        /// passes these as delegates to the panel zone.
         /// </summary>
-        double? GetTopFlangeTensionForceDueBending() { return m_loads.Nx_ftBot(); }
+        double? GetTopFlangeTensionForceDueBending() { return m_loads.Nx_ftTop(); }
         double? GetTopFlangeCompressionForceDueBending() { return m_loads.Nx_fcTop(); }
         double? GetBottomFlangeTensionForceDueBending() { return m_loads.Nx_ftBot(); }
-        double? GetBottomFlangeCompressionForceDueBending() { return m_loads.Nx_fcTop(); }
+        double? GetBottomFlangeCompressionForceDueBending() { return m_loads.Nx_fcBot(); }
         #endregion
         #region BoltedEndPlate Page3 Calculator
 
@@ -112,7 +111,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         {
             // Full-penetration welds have no fillet capacity. Null tells the report to skip this
             // check.
-            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FULL_PENETRATION)
+            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FullPenetration)
                 return null;
             return m_designCode.WeldCapacityForFillets(m_geometry.TopFlange.Weld.Fexx, m_geometry.TopFlange.WeldSize, m_geometry.GetTopFlangeWeldLength());
         }
@@ -120,14 +119,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         double? GetBottomFlangeWeldsToBeamCapacity()
         {
             
-            if (m_geometry.BottomFlange.WeldType == WeldTypeDraw.FULL_PENETRATION)
+            if (m_geometry.BottomFlange.WeldType == WeldTypeDraw.FullPenetration)
                 return null;
             return m_designCode.WeldCapacityForFillets(m_geometry.BottomFlange.Weld.Fexx, m_geometry.BottomFlange.WeldSize, m_geometry.GetBottomFlangeWeldLength());
         }
 
         double? GetWebFilletWeldShearCapacity()
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.FULL_PENETRATION)
+            if (m_geometry.WebWeldType == WeldTypeDraw.FullPenetration)
                 return null;
             // The final argument 2 is passed to the fillet capacity; these web welds use the
             // 12.1.2 basis.
@@ -136,7 +135,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         double? GetWebFilletWeldAxialCapacity()
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.FULL_PENETRATION)
+            if (m_geometry.WebWeldType == WeldTypeDraw.FullPenetration)
                 return null;
             return m_designCode.WeldCapacityForFillets(m_geometry.WebWeld.Fexx, m_geometry.WebWeldSize, m_geometry.GetWebFilletWeldAxialLength(), 2);   //12.1.2
         }
@@ -196,7 +195,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         double? GetStiffenerToBeamWeldCapacity()
         {
-            if (m_geometry.StiffenerWeldType == WeldTypeDraw.FULL_PENETRATION)
+            if (m_geometry.StiffenerWeldType == WeldTypeDraw.FullPenetration)
                 return null;
             // The weld length is the stiffener width, 1.73 times the depth. Null means neither
             // flange is stiffened, so no check is made.
@@ -208,7 +207,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         double? GetStiffenerToPlateWeldCapacity()
         {
-            if (m_geometry.StiffenerWeldType == WeldTypeDraw.FULL_PENETRATION)
+            if (m_geometry.StiffenerWeldType == WeldTypeDraw.FullPenetration)
                 return null;
             double? depth = GetMinStiffenerDepth();
             if (!depth.HasValue) return null;      //13.6.2.1 b)
@@ -429,7 +428,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             double? depth = GetMinStiffenerDepth();
             if (depth.HasValue)
             {
-                double min_thk = m_designCode.MinBeamStiffenerThickness(m_geometry.BeamSection.tw, GetBeam_fyw(), GetStiffener_fys(), depth.Value, m_geometry.StiffenerMaterial.E);
+                double? min_thk = m_designCode.MinBeamStiffenerThickness(m_geometry.BeamSection.tw, GetBeam_fyw(), GetStiffener_fys(), depth.Value, m_geometry.StiffenerMaterial.E);
                 return ConnectionDesignFramework.Design.SmallDimensionCheckConstrains.Create(m_geometry.StiffenerThickness, min_thk, null);
             }
             return null;
@@ -440,7 +439,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo1()
         {
-            m_designer.ReportBegin(EParagraphType.CHECK_GROUP, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 m_designer.ReportCheck(LanguageReport.EndPlateWidth, CheckEndPlateWidth, DataType.SMALL);
@@ -450,7 +449,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
                 m_designer.ReportCheck(LanguageReport.EndPlateThickness, CheckEndPlateThickness, DataType.SMALL);
                 m_designer.ReportCheck(LanguageReport.BoltDiameter_df, CheckBoltDiameter, DataType.SMALL);
                 // The beam size check is only reported for hollow sections.
-                if (m_geometry.BeamType == MemberSectionType.HSS_SHAPE)
+                if (m_geometry.BeamType == MemberSectionType.HSS)
                     m_designer.ReportCheck(LanguageReport.BeamSize, CheckBeamSize, DataType.SMALL);
                 m_designer.ReportCheck(LanguageReport.ClearenceTop_spo, CheckTopClearance_spo, DataType.SMALL);
                 m_designer.ReportCheck(LanguageReport.ClearenceBottom_spo, CheckBottomClearance_spo, DataType.SMALL);
@@ -462,12 +461,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         }
         void DesignCheckNo2()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC2_DesignCapacityOfFlangeWeldsToBeam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC2_DesignCapacityOfFlangeWeldsToBeam);
             try
             {
                 ReportTopFlangeWeldsToBeamCapacity();
                 ReportBottomFlangeWeldsToBeamCapacity();
-                if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FULL_PENETRATION && m_geometry.BottomFlange.WeldType == WeldTypeDraw.FULL_PENETRATION)
+                if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FullPenetration && m_geometry.BottomFlange.WeldType == WeldTypeDraw.FullPenetration)
                     m_designer.ReportText(LanguageReport.UseFullPenetrationButtWelds);
             }
             finally
@@ -477,12 +476,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         }
         void DesignCheckNo3()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC3_DesignCapacityOfWebWeldsToBeam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC3_DesignCapacityOfWebWeldsToBeam);
             try
             {
                 ReportWebFilletWeldShearCapacity();
                 ReportWebFilletWeldAxialCapacity();
-                if (m_geometry.WebWeldType == WeldTypeDraw.FULL_PENETRATION)
+                if (m_geometry.WebWeldType == WeldTypeDraw.FullPenetration)
                     m_designer.ReportText(LanguageReport.UseFullPenetrationButtWelds);
             }
             finally
@@ -493,7 +492,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo4()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC4_DesignCapacityOfBoltsAtTensionFlange);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC4_DesignCapacityOfBoltsAtTensionFlange);
             try
             {
                 ReportTopBoltsMomentCapacity();
@@ -507,7 +506,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo5()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC5_DesignCapacityOfBoltsInShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC5_DesignCapacityOfBoltsInShear);
             try
             {
                 ReportBoltsShearCapacity();
@@ -520,7 +519,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo6()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC6_DesignCapacityOfEndPlateAtTensionFlange);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC6_DesignCapacityOfEndPlateAtTensionFlange);
             try
             {
                 ReportEndPlateTensionTopFlangeCapacity();
@@ -534,7 +533,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo7()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC7_DesignCapacityOfEndPlateInShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC7_DesignCapacityOfEndPlateInShear);
             try
             {
                 ReportEndPlateShearYieldingCapacity();
@@ -552,7 +551,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo8()
         {
-            m_designer.ReportBegin(EParagraphType.CHECK_GROUP, LanguageReport.DC8_DesignRequirementsForStiffenerToEndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC8_DesignRequirementsForStiffenerToEndPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.StiffenerThickness, CheckBeamStiffenerThickness, DataType.SMALL);
@@ -565,12 +564,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void DesignCheckNo9()
         {
-            m_designer.ReportBegin(EParagraphType.CHECKING, LanguageReport.DC9_DesignCapacityOfStiffenerWeldsToEndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC9_DesignCapacityOfStiffenerWeldsToEndPlate);
             try
             {                                                           //13.6.2.2
                 m_designer.ReportCapacity(GetStiffenerToBeamWeldCapacity, GetStiffenerToBeamShearCapacity, HyperText.DesignCapacityOfBeamWebStiffenerWeldsToEndPlate, m_location);
                 m_designer.ReportCapacity(GetStiffenerToPlateWeldCapacity, GetStiffenerToPlateTensionCapacity, HyperText.DesignCapacityOfBeamFlangeStiffenerWeldsToEndPlate, m_location);
-                if ((m_geometry.TopFlange.IsStiffened() || m_geometry.BottomFlange.IsStiffened()) && m_geometry.StiffenerWeldType == WeldTypeDraw.FULL_PENETRATION)
+                if ((m_geometry.TopFlange.IsStiffened() || m_geometry.BottomFlange.IsStiffened()) && m_geometry.StiffenerWeldType == WeldTypeDraw.FullPenetration)
                     m_designer.ReportText(LanguageReport.UseFullPenetrationButtWelds);
             }
             finally
@@ -668,7 +667,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         }
         void OptimizeFlangeWelds()
         {
-            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FULL_PENETRATION && m_geometry.BottomFlange.WeldType == WeldTypeDraw.FULL_PENETRATION) return;
+            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FullPenetration && m_geometry.BottomFlange.WeldType == WeldTypeDraw.FullPenetration) return;
             double[] weld_size = new double[] { 3, 4, 5, 6, 8, 10, 12 };
             CapacityInfo info = new CapacityInfo();
             info.Reset();
@@ -680,7 +679,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void OptimizeWebWelds(UpdateDataDelegate update)
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.FULL_PENETRATION) return;
+            if (m_geometry.WebWeldType == WeldTypeDraw.FullPenetration) return;
             double[] weld_size = new double[] { 3, 4, 5, 6, 8, 10, 12 };
             CapacityInfo info = new CapacityInfo();
             info.Reset();
@@ -705,7 +704,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         #endregion
         #region Constructor
 
-        public BoltedEndPlateDesign(BoltedEndPlateInfo geometry, MomentConnectionsLoadsAS loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignCodeAS designCode, DesignParametersAS designParameters, int location, ColumnPanelZoneDesign panelZone)
+        public BoltedEndPlateDesign(BoltedEndPlateInfo geometry, MomentConnectionsLoadsAS loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignCodeAS designCode, DesignParametersAS designParameters, int location = 0, ColumnPanelZoneDesign panelZone = null)
         {
             m_geometry = geometry;
             m_loads = loads;
@@ -792,7 +791,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
 
         void IDesignReport.CollectWarnings()
         {
-            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.RECOMMENDED_DETAILING_RULE_CLAUDE);
+            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.Detailing);
             if (m_panelZone != null) m_panelZone.CollectWarnings(this);
         }
         void IDesignReport.CollectNotes()

@@ -361,7 +361,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryBolts()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection,
+            m_designer.ReportBegin(EParagraphType.GeometryCheck,
                 LanguageStrings.LanguageReport.Bolts);
             // ReportEnd sits in finally so every ReportBegin stays paired with an end even if a
             // check throws.
@@ -388,7 +388,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryWelds()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection,
+            m_designer.ReportBegin(EParagraphType.GeometryCheck,
                 LanguageStrings.LanguageReport.Welds);
             try
             {
@@ -403,7 +403,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryPlate()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection,
+            m_designer.ReportBegin(EParagraphType.GeometryCheck,
                 LanguageStrings.LanguageReport.EndPlate);
             try
             {
@@ -420,7 +420,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private void ReportGeometryMembers()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection,
+            m_designer.ReportBegin(EParagraphType.GeometryCheck,
                 LanguageStrings.LanguageReport.Column);
             try
             {

@@ -1363,7 +1363,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
 
         public void CollectWarnings()
         {
-            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.Caution);
+            m_designer.AddWarning(this, m_designCode.CheckWeldCategoryForRecommendedDetailing(), WarningTypes.Warning);
             if (m_columnPanelZoneDesigner != null)
             {
                 m_columnPanelZoneDesigner.CollectWarnings(this);
@@ -1426,7 +1426,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
             ReportBottomFlangeBeamCapacities();
 
             // Panel zone and stiffener capacities apply only to stiffened moment connections.
-            if (m_jointType == JointType.StiffenedMomentConnection)
+            if (m_jointType == JointType.BeamToColumnFlange)
             {
                 ReportCompressionZoneCapacities();
                 ReportStiffenerCapacities();
@@ -1438,7 +1438,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
         /// </summary>
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryConnectorBeamSide();

@@ -643,7 +643,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
         private double StiffenerFy()
         {
             return m_designCode.MinimumYieldStressConnectors(
-                m_stiffenerThickness, m_stiffenerMaterial.Fy, CE.PlateComponentType.FlatPlateWithWeldedBoltedTogetherToAnotherElement);
+                m_stiffenerThickness, m_stiffenerMaterial.Fy, CE.PlateComponentType.Plate);
         }
 
         private double ConnectorHorizontalLength()
@@ -848,7 +848,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 
         int? CheckTopPlateGradeForRecommendedDetailing()
         {
-            return m_designCode.CheckPlateGradeForRecommendedDetailing_250_300(m_stiffenerMaterial.Fy, CE.PlateComponentType.FlatPlateWithWeldedBoltedTogetherToAnotherElement);
+            return m_designCode.CheckPlateGradeForRecommendedDetailing_250_300(m_stiffenerMaterial.Fy, CE.PlateComponentType.Plate);
         }
 
         public CFD.Framework.AfterOptimizationEvent AfterOptimization { get; set; }

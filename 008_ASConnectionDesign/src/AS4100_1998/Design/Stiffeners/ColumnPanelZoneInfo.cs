@@ -44,6 +44,18 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
 
 
 
+        /// <summary>
+        /// A column with no flange doubler plates.
+        /// </summary>
+        public ColumnPanelZoneInfo(Section columnSection, Section beamSection, Material columnMaterial, Material beamMaterial,
+            double topFlangeWeldSizeTw, double bottomFlangeWeldSizeTw, TransverseStiffenerLocation transverseStiffenerLocation, WebStiffenerType webStiffenerType, BuiltUpIFlangePosition beamFlangePosition, BuiltUpIFlangePosition columnFlangePosition, bool isColumnEnd,
+            MomentConnectorTypes beamMomentConnectionType, WeldTypeDraw topFlangeWeldType, WeldTypeDraw bottomFlangeWeldType, WeldTypeDraw beamSideConnectorWeldType, double columnEndDistance)
+            : this(columnSection, beamSection, columnMaterial, beamMaterial, topFlangeWeldSizeTw, bottomFlangeWeldSizeTw, transverseStiffenerLocation, webStiffenerType,
+                beamFlangePosition, columnFlangePosition, isColumnEnd, beamMomentConnectionType, topFlangeWeldType, bottomFlangeWeldType, beamSideConnectorWeldType, columnEndDistance,
+                ColumnFlangeDoublerLocation.None, 0, columnMaterial, 0, 0, PlateComponentType.Plate)
+        {
+        }
+
         public ColumnPanelZoneInfo (Section columnSection, Section beamSection, Material columnMaterial, Material beamMaterial,
             double topFlangeWeldSizeTw, double bottomFlangeWeldSizeTw, TransverseStiffenerLocation transverseStiffenerLocation, WebStiffenerType webStiffenerType, BuiltUpIFlangePosition beamFlangePosition, BuiltUpIFlangePosition columnFlangePosition, bool isColumnEnd,
             MomentConnectorTypes beamMomentConnectionType, WeldTypeDraw topFlangeWeldType, WeldTypeDraw bottomFlangeWeldType, WeldTypeDraw beamSideConnectorWeldType, double columnEndDistance,

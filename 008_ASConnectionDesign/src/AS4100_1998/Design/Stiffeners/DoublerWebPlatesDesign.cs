@@ -136,6 +136,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
 
         public double DesignWidth { get { return GetWidthOfSupplementaryWebPlates(); } }
         public double Thickness { get { return m_stiffener.Thickness; } }
+        public double PlateYieldStress { get { return GetStiffenerFy(); } }
         public WebDoublerLocation PlateLocation { get { return m_stiffener.Location; } }
     }
 }

@@ -185,10 +185,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             switch (m_shearLug.Orientation)
             {
-                case BasePlateShearLugOrientation.LongitudinalDirection:
+                case BasePlateShearLugOrientation.Longitudinal:
                     return CreateRectangularGeometry(xyz.ZERO, m_shearLug.Thickness, m_shearLug.Width);
 
-                case BasePlateShearLugOrientation.TransversalDirection:
+                case BasePlateShearLugOrientation.Transversal:
                     return CreateRectangularGeometry(xyz.ZERO, m_shearLug.Width, m_shearLug.Thickness);
 
                 default:
@@ -471,7 +471,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.I:
                 case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
@@ -506,7 +505,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             double f;
             switch (m_column.Shape)
             {
-                case SectionShapes.I:
                 case SectionShapes.I:
                 case SectionShapes.C:
                     switch (GetDesignAxis())
@@ -641,7 +639,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.I:
                 case SectionShapes.I:
                     AddBendingLinesForIColumn(result);
                     break;
@@ -1176,16 +1173,16 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         private void CollectWarnings()
         {
-            m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.StructuralWarning);
-            m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.DrawingWarning);
-            m_designer.AddWarning(this, CheckColumnFitOnPlate(), WarningTypes.DrawingWarning);
+            m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.Design);
+            m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, CheckColumnFitOnPlate(), WarningTypes.Geometry);
             // The anchor eccentricity check is skipped when there are no fasteners, because a
             // centroid of an empty set is meaningless.
             if (m_fasteners.Count != 0)
-                m_designer.AddWarning(this, CheckAnchorsEccentricity(), WarningTypes.StructuralWarning);
+                m_designer.AddWarning(this, CheckAnchorsEccentricity(), WarningTypes.Design);
             if (m_designCode.ShearKeyType != ShearKeyType.None)
-                m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.DrawingWarning);
-            m_designer.AddWarning(this, CheckAnchorsValidLocation(), WarningTypes.DrawingWarning);
+                m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, CheckAnchorsValidLocation(), WarningTypes.Geometry);
             if (HasStiffener())
                 CollectWarningsCollectStiffenerWarnings();
         }
@@ -1193,14 +1190,14 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         private void CollectWarningsCollectStiffenerWarnings()
         {
             if (m_stiffener.StiffenerType == TStiffenerType.FullyCoveringTheBasePlate)
-                m_designer.AddWarning(this, CheckAnchorsNotOverlapPlateStiffener(), WarningTypes.DrawingWarning);
+                m_designer.AddWarning(this, CheckAnchorsNotOverlapPlateStiffener(), WarningTypes.Geometry);
             if (m_stiffener.StiffenerType == TStiffenerType.WelDedToFlanges)
-                m_designer.AddWarning(this, CheckAnchorsInChannelStiffener(), WarningTypes.DrawingWarning);
+                m_designer.AddWarning(this, CheckAnchorsInChannelStiffener(), WarningTypes.Geometry);
         }
 
         private void ReportGeometryBasePlate()
         {
-            m_designer.ReportBegin(EParagraphType.Simple, global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlate);
             try
             {
                 m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlateLongDim, CheckPlateLongitudinalDimension);
@@ -1216,7 +1213,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         private void ReportGeometryColumnSide()
         {
-            m_designer.ReportBegin(EParagraphType.Simple, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
             try
             {
                 m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.EffectiveWeldThroatThickness, CheckColumnToBaseplateWeldThroatThickness);
@@ -1242,7 +1239,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         private void ReportColumnSideCapcities()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
             try
             {
                 ReportColumnWeldResistance();
@@ -1255,7 +1252,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         private void ReportBasePlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlate);
             try
             {
                 ReportBasePlateFlexuralYieldingAtBearing();
@@ -1273,7 +1270,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         private void ReportBaseCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, global::ENConnectionDesign.LanguageStrings.LanguageReport.ConcreteBase(this.m_concreteSupport.isPedestal));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.ConcreteBase(this.m_concreteSupport.isPedestal));
             try
             {
                 ReportConcreteBaseBearingResistace();
@@ -1316,25 +1313,25 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             // list them later in the report.
             CollectWarnings();
 
-            m_designer.ReportTitle(string.Format("{0} ({1})", global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlate, m_designCode.Description), ETitleType.Large);
-            m_designer.ReportBegin(EParagraphType.Simple, global::ENConnectionDesign.LanguageStrings.LanguageReport.Dimensions);
+            m_designer.ReportTitle(string.Format("{0} ({1})", global::ENConnectionDesign.LanguageStrings.LanguageReport.BasePlate, m_designCode.Description), ETitleType.MainTitle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.Dimensions);
             try
             {
                 ReportGeometry();
-                m_designer.ReportWarnings(this, WarningTypes.DrawingWarning);
+                m_designer.ReportWarnings(this, WarningTypes.Geometry);
             }
             finally
             {
                 m_designer.ReportEnd();
             }
-            m_designer.ReportBegin(EParagraphType.Subtitle, global::ENConnectionDesign.LanguageStrings.LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.Capacities);
             // The critical capacity is pushed before the capacities are reported and popped in
             // finally, so the ratio line reflects only this plate's checks.
             m_designer.PushCriticalCapacity();
             try
             {
                 ReportCapacities();
-                m_designer.ReportWarnings(this, WarningTypes.StructuralWarning);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
             }
             finally

@@ -750,7 +750,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		/// </summary>
 		private int? CheckTransversalMomentValid()
 		{
-			if(new ArrayList() { BasePlateDesignAxisOption.Major, BasePlateDesignAxisOption.Both }.Contains(m_designCode.BasePlateDesignAxis))
+			if(new ArrayList() { BasePlateDesignAxisOption.StrongAxis, BasePlateDesignAxisOption.Both }.Contains(m_designCode.BasePlateDesignAxis))
 			{
 				return null;
 			}
@@ -1070,7 +1070,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void CollectDesignWarnings()
 		{
-			m_designer.AddWarning(this, CheckFastenersBelowColumnFlange(), WarningTypes.Error);
+			m_designer.AddWarning(this, CheckFastenersBelowColumnFlange(), WarningTypes.Design);
 		}
 
 		#endregion
@@ -1079,22 +1079,22 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void CollectWarnings()
 		{
-			m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.Error);
-			m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.Warning);
-			m_designer.AddWarning(this, CheckColumnFitOnPlate(), WarningTypes.Warning);
+			m_designer.AddWarning(this, CheckTransversalMomentValid(), WarningTypes.Design);
+			m_designer.AddWarning(this, CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
+			m_designer.AddWarning(this, CheckColumnFitOnPlate(), WarningTypes.Geometry);
 
 			if (m_fasteners.Count != 0)
 			{
-				m_designer.AddWarning(this, CheckAnchorsEccentricity(), WarningTypes.Error);
+				m_designer.AddWarning(this, CheckAnchorsEccentricity(), WarningTypes.Design);
 			}
 
 			if (m_designCode.ShearKeyType != ShearKeyType.None)
 			{
-				m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.Warning);
+				m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.Geometry);
 			}
 
-			m_designer.AddWarning(this, CheckAnchorsValidLocation(), WarningTypes.Warning);
-			m_designer.AddWarning(this, CheckConnectionMoment(), WarningTypes.Error);
+			m_designer.AddWarning(this, CheckAnchorsValidLocation(), WarningTypes.Geometry);
+			m_designer.AddWarning(this, CheckConnectionMoment(), WarningTypes.Design);
 		}
 
 		#endregion
@@ -1105,7 +1105,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportGeometryBasePlate()
 		{
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BasePlate);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BasePlate);
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.BasePlateLongDim, CheckPlateLongitudinalDimension);
@@ -1123,7 +1123,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportGeometryColumnSide()
 		{
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Column);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Column);
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.EffectiveWeldThroatThickness, CheckColumnToBaseplateWeldThroatThickness);
@@ -1157,7 +1157,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportColumnSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Column);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Column);
 			try
 			{
 				ReportColumnFlangeWeld();
@@ -1170,7 +1170,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		}
 		private void ReportBasePlateCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BasePlate);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BasePlate);
 			try
 			{
 				ReportBasePlateFlexuralYieldingAtBearing();
@@ -1185,7 +1185,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private void ReportBaseCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.ConcreteBase(m_concreteSupport.isPedestal));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ConcreteBase(m_concreteSupport.isPedestal));
 			try
 			{
 				switch (m_bearingStressCalcMethod)
@@ -1281,24 +1281,24 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			CollectWarnings();
 			m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})");
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Dimensions);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
 			try
 			{
 				ReportGeometry();
-				m_designer.ReportWarnings(this, WarningTypes.Warning);
+				m_designer.ReportWarnings(this, WarningTypes.Geometry);
 			}
 			finally
 			{
 				m_designer.ReportEnd();
 			}
 
-			m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Capacities);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
 			m_designer.PushCriticalCapacity();
 			try
 			{
 				ReportCapacities();
 				CollectDesignWarnings();
-				m_designer.ReportWarnings(this, WarningTypes.Error);
+				m_designer.ReportWarnings(this, WarningTypes.Design);
 				m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
 			}
 			finally

@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             // The flag is true when the design axis setting includes the minor axis, alone or with
             // both axes. The filler then also carries the minor-axis data.
             var filler = new TLocationLoadsColumnFiller(m_loads.Count,
-                new ArrayList() { BasePlateDesignAxis.MinorAxis, BasePlateDesignAxis.BothAxes }.Contains(m_designCode.BasePlateDesignAxis));
+                new ArrayList() { BasePlateDesignAxis.WeakAxis, BasePlateDesignAxis.Both }.Contains(m_designCode.BasePlateDesignAxis));
             filler.AssignLocation(m_joint.ColumnTransversalOffset, m_joint.ColumnLongitudinalOffset);
             // The load values are read inside the designer's ExecuteMethod wrapper, at the
             // designer's current load cursor position. The filler is sized from the load count.
@@ -96,12 +96,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             var geoInfo = CreateBasePlateAnalysisGeometryInfo();
             var transposedGeoInfo = CreateBasePlateTransposeAnalysisGeometryInfo();
             var axis = m_designCode.BasePlateDesignAxis;
-            // This relies on the enum order: values from MajorAxis up to, but not including,
-            // BothAxes take the uniaxial path. Any other value returns null, and the load objects
-            // built later receive that null.
-            if (axis >= BasePlateDesignAxis.MajorAxis && axis < BasePlateDesignAxis.BothAxes)
+            // A single axis (strong or weak) takes the uniaxial path, both axes the biaxial one. Any
+            // other value returns null, and the load objects built later receive that null.
+            if (axis == BasePlateDesignAxis.StrongAxis || axis == BasePlateDesignAxis.WeakAxis)
                 return new BasePlateUniaxialLoads(loc, false, geoInfo, transposedGeoInfo, info);
-            if (axis == BasePlateDesignAxis.BothAxes)
+            if (axis == BasePlateDesignAxis.Both)
                 return new BasePlateBiaxialLoads(loc, false, geoInfo, transposedGeoInfo, info);
             return null;
         }
@@ -174,7 +173,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         /// </summary>
         xyz[] GetFastenerCoordinates()
         {
-            return m_joint.AnchorGeometry == BasePlateAnchorsGeometry.GeneralGeometry ?
+            return m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Custom ?
                 m_joint.AnchorCoordinates :
                 new AnchorCoordinatesCalculator(
                 m_BPLongitudinalDim,
@@ -854,11 +853,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         public void FastenersDesignMajorAxisReportAdditionalInformation()
         {
-            GetFastenersDesignMajorAxis().ReportAdditionalInformation(ENConnectionDesign.LanguageStrings.LanguageReport.Description(BasePlateDesignAxisOption.MajorAxis));
+            GetFastenersDesignMajorAxis().ReportAdditionalInformation(ENConnectionDesign.LanguageStrings.LanguageReport.Description(BasePlateDesignAxisOption.StrongAxis));
         }
         public void FastenersDesignMinorAxisReportAdditionalInformation()
         {
-            GetFastenersDesignMinorAxis().ReportAdditionalInformation(ENConnectionDesign.LanguageStrings.LanguageReport.Description(BasePlateDesignAxisOption.MinorAxis));
+            GetFastenersDesignMinorAxis().ReportAdditionalInformation(ENConnectionDesign.LanguageStrings.LanguageReport.Description(BasePlateDesignAxisOption.WeakAxis));
         }
 
         public bool ReportedFailedLoadCaseMajorAxis()
@@ -1143,6 +1142,22 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 m_fastenerLength = value;
                 InvalidateAll();
             }
+        }
+
+        /// <summary>
+        /// A base plate of this code is designed whatever its layout.
+        /// </summary>
+        public bool IsValidDesign()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// The description of the design code in use.
+        /// </summary>
+        public string DesignCodeDescription
+        {
+            get { return m_designCode.Description; }
         }
 
         /// <summary>

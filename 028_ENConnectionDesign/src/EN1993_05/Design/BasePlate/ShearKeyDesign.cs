@@ -411,7 +411,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             // ReportEnd in the finally block keeps the report section balanced even when a check
             // throws.
             m_designer.ReportBegin(
-                EParagraphType.Main,
+                EParagraphType.DesignCapacity,
                 LanguageReport.ShearKey);
             try
             {

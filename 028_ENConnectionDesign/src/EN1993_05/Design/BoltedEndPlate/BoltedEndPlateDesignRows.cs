@@ -421,7 +421,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
         void ReportCompressionZone()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, m_compression.Description);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, m_compression.Description);
             try
             {
                 foreach (Resistance r in m_compression)
@@ -435,17 +435,17 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
         void ReportTensionZoneTStubs()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageStrings.LanguageReport.TensionZoneTStubs);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.TensionZoneTStubs);
             try
             {
                 foreach (RowResistances row in m_rowResistances)
                 {
-                    m_designer.ReportBegin(EParagraphType.SubSection, row.Description);
+                    m_designer.ReportBegin(EParagraphType.DesignCapacity, row.Description);
                     try
                     {
                         foreach (ResistancesList list in row)
                         {
-                            m_designer.ReportBegin(EParagraphType.SubSection, list.Description);
+                            m_designer.ReportBegin(EParagraphType.DesignCapacity, list.Description);
                             try
                             {
                                 foreach (Resistance r in list)

@@ -45,19 +45,19 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
             double xsign, ysign;
             switch (index)
             {
-                case BracePosition.DownLeft:
+                case BracePosition.LowerLeft:
                     xsign = 1d;
                     ysign = 1d;
                     break;
-                case BracePosition.DownRight:
+                case BracePosition.LowerRight:
                     xsign = 1d;
                     ysign = -1d;
                     break;
-                case BracePosition.UpLeft:
+                case BracePosition.UpperLeft:
                     xsign = -1d;
                     ysign = 1d;
                     break;
-                case BracePosition.UpRight:
+                case BracePosition.UpperRight:
                     xsign = -1d;
                     ysign = -1d;
                     break;
@@ -142,7 +142,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                     case SectionShapes.L:
                     case SectionShapes.T:
                     case SectionShapes.CustomIsectionWithChannel:
-                    case SectionShapes.L:
                         return connector.BeamSectionT;
                     case SectionShapes.ISMC:
                         return connector.BeamPlate.Section.tf;
@@ -296,7 +295,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                         return bc.BoltedPlateWidth;
 
                     return connector.BeamPlate.Section.d;
-                case SectionShapes.L:
                     var bcAngle = connector as BoltedRoundPlateConnector;
                     if (bcAngle != null)
                         return bcAngle.BoltedPlateWidth;
@@ -486,7 +484,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.L:
-                case SectionShapes.L:
                 case SectionShapes.CustomIsectionWithChannel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.a;
@@ -513,7 +510,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
             {
                 case SectionShapes.L:
                 case SectionShapes.CustomIsectionWithChannel:
-                case SectionShapes.L:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.b;
                     else
@@ -552,7 +548,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                 case SectionShapes.ISMC:
                 case SectionShapes.CustomAngle:
                 case SectionShapes.C:
-                case SectionShapes.L:
                 case SectionShapes.CustomRound:
                     return connector.BeamSectionArea;
                 default:
@@ -576,7 +571,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                     else
                         return (connector.BeamPlate.Section.b - connector.BeamSectionT);
                 case SectionShapes.T:
-                case SectionShapes.L:
                     var connectorI = connector as BoltedRoundPlateConnector;
                     if (connectorI != null)
                         return (connectorI.BoltedPlateWidth);
@@ -668,7 +662,6 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                 case SectionShapes.C:
                 case SectionShapes.CustomIsectionWithChannel:
                 case SectionShapes.ISMC:
-                case SectionShapes.L:
                 case SectionShapes.CustomRound:
                 case SectionShapes.CustomAngle:
                     return false;

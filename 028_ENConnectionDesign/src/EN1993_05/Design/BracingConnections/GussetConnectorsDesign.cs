@@ -182,7 +182,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
                 m_designer,
                 optimizer,
                 m_designCode,
-                new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.Thickness, Connector.BeamPlate.L), new BeamDesignInfo( Connector.SupportPlate.Material, Connector.SupportingMemberFlangeThickness, GetSupportingMemberOutOfPlaneWidth( Connector ), Connector.SupportPlate.Section.Area, GetSupportingMemberInPlaneDepth( Connector ), 0, GetSupportingMemberInPlaneSectionModulus( Connector ), SectionShapes.I,false), Connector.WeldSize,
+                new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.Thickness, Connector.BeamPlate.L), new DirectlyWeldedPlate.BeamDesignInfo( Connector.SupportPlate.Material, Connector.SupportingMemberFlangeThickness, GetSupportingMemberOutOfPlaneWidth( Connector ), Connector.SupportPlate.Section.Area, GetSupportingMemberInPlaneDepth( Connector ), 0, GetSupportingMemberInPlaneSectionModulus( Connector ), SectionShapes.I,false), Connector.WeldSize,
                 IsConnectedToBeam( Index ), Connector.Location );
 
             // Once optimization finishes, the chosen beam weld size is copied back to the

@@ -9,6 +9,7 @@ using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Optimization;
 using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesign.Loads;
+using LanguageReport = ENConnectionDesign.LanguageStrings.LanguageReport;
 using System;
 
 namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
@@ -268,8 +269,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
 
         public void ReportConnectorHeading( ConnectorPosition index ) {
             m_designer.ReportTitle( LocationDescriptors.Description( GetConnector( index ).Location ),
-                                    ETitleType.Main );
-            m_designer.ReportTitle( LanguageReport.Description( GetConnectorType( index ) ), ETitleType.Minor );
+                                    ETitleType.MainTitle );
+            m_designer.ReportTitle( LanguageReport.Description( GetConnectorType( index ) ), ETitleType.SubTitle );
         }
     }
 }

@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
             if ( m_distributedLoads == null )
                 return;
 
-            m_designer.ReportBegin( EParagraphType.SimpleGroup,
+            m_designer.ReportBegin( EParagraphType.DesignCapacity,
                                     LanguageReport.BraceInterfaceForces );
             try {
                 for ( var i = 0; i < m_designer.LoadsCursor.Count; i++ ) {

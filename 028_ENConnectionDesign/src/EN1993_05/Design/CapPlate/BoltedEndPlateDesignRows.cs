@@ -898,7 +898,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
         private void ReportCompressionZone()
         {
-            m_designer.ReportBegin(EParagraphType.Text, m_compression.Description);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, m_compression.Description);
             try
             {
                 foreach (Resistance r in m_compression)
@@ -918,17 +918,17 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
         /// </summary>
         private void ReportTensionZoneTStubs()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.TensionZoneTStubs);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TensionZoneTStubs);
             try
             {
                 foreach (RowResistances row in m_rowResistances)
                 {
-                    m_designer.ReportBegin(EParagraphType.Text, row.Description);
+                    m_designer.ReportBegin(EParagraphType.DesignCapacity, row.Description);
                     try
                     {
                         foreach (ResistancesList r in row)
                         {
-                            m_designer.ReportBegin(EParagraphType.Text, r.Description);
+                            m_designer.ReportBegin(EParagraphType.DesignCapacity, r.Description);
                             try
                             {
                                 foreach (Resistance t in r)

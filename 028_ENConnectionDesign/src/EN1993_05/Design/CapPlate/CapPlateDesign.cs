@@ -168,7 +168,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryHSSSection()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
 			// ReportEnd is placed in finally so the paragraph opened by ReportBegin is always
 			// closed, even when a check throws.
 			try
@@ -266,7 +266,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportHSSSectionCapacities()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, global::ENConnectionDesign.LanguageStrings.LanguageReport.EndPlate);
 			try
 			{
 				ReportPlateAndBoltCapacity();
@@ -497,7 +497,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryISectionConnector()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.ExtendedEndPlate);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.ExtendedEndPlate);
 			try
 			{
 				m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.HorizontalBoltSpacing, CheckPlateTransversalBoltSpacing, General.Core.DataType.LengthMilli);
@@ -543,7 +543,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryISectionBeamSide()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.Beam);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.Beam);
 			try
 			{
 				m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.HorizontalBoltSpacing, CheckBeamtHorizontalBoltSpacing, General.Core.DataType.LengthMilli);
@@ -572,7 +572,7 @@ namespace ENConnectionDesign.EN1993_05.Design.CapPlate
 
 		private void ReportGeometryISectionSupportSide()
 		{
-			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
+			m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, global::ENConnectionDesign.LanguageStrings.LanguageReport.Column);
 				try
 				{
 					m_designer.ReportCheck(global::ENConnectionDesign.LanguageStrings.LanguageReport.TopFlangeEffectiveWeldThroatThickness, CheckTopFlangeWeldThroatThickness, General.Core.DataType.LengthMilli);

@@ -557,7 +557,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
         #region ReportGeometry methods
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckAngleLongitudinalEdgeDistance, DataType.Length);
@@ -571,7 +571,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle + " (" + LanguageReport.Brace + ") ");
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle + " (" + LanguageReport.Brace + ") ");
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransversalEdgeDistanceBraceSide, DataType.Length);
@@ -584,7 +584,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle + " (" + LanguageReport.Gusset + ") ");
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle + " (" + LanguageReport.Gusset + ") ");
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckAngleTransversalEdgeDistanceGussetSide, DataType.Length);
@@ -597,7 +597,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Brace);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Brace);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckBraceLongitudinalEdgeDistance, DataType.Length);
@@ -611,7 +611,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Gusset);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Gusset);
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckGussetLongitudinalEdgeDistance, DataType.Length);
@@ -626,7 +626,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
         #region ReportCapacities methods
         private void ReportClawAngleSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Angle);
             try
             {
                 ReportBoltShearCapacity();
@@ -644,7 +644,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportBraceSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             try
             {
                 ReportBoltBearingAtBrace();
@@ -658,7 +658,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
 
         private void ReportGussetSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 ReportBoltBearingAtGusset();

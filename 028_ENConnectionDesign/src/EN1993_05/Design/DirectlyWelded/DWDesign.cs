@@ -551,11 +551,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         /// </summary>
         double GetFlangeWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 return TopExtentionFlangeWeldSize;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return FlangeWeldSize;
             }
@@ -564,11 +564,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetWebWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 return StiffenerVerticalWebWeldSize;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return WebWeldSize;
             }
@@ -973,7 +973,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportBeamGeometryTensionZone()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Beam);
             try
             {
                 m_designer.ReportCheck(LanguageReport.EffectiveWidthBeamFlange, CheckEffectiveLengthTopFlange, DataType.Length);
@@ -987,25 +987,25 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportWeldsSizeThroat()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Welds);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Welds);
             try
             {
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && m_flangeWeldType != WeldTypeDraw.FullPenetration)
+                if (m_positionType == JointType.BeamToColumnFlange && m_flangeWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck(LanguageReport.FlangeWeldSizeRequiredThroat, CheckFlangeWeldSize, DataType.Length);
                 }
 
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && m_flangeWeldType != WeldTypeDraw.FullPenetration)
+                if (m_positionType == JointType.BeamToColumnFlange && m_flangeWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck("Minimum effective throat thickness", CheckFlangeThroatThickness, DataType.Length);
                 }
 
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FullPenetration)
+                if (m_positionType == JointType.BeamToColumnFlange && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck(LanguageReport.WebWeldSizeRequiredThroat, CheckWebWeldSize, DataType.Length);
                 }
 
-                if (m_positionType == JointType.BEAM_COLUMN_JOINT && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FullPenetration)
+                if (m_positionType == JointType.BeamToColumnFlange && GetWebWeldSize() != 0 && m_webWeldType != WeldTypeDraw.FullPenetration)
                 {
                     m_designer.ReportCheck("Minimum effective throat thickness", CheckWebThroatThickness, DataType.Length);
                 }
@@ -1104,14 +1104,14 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         {
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_JOINT: 
+                case JointType.BeamToColumnFlange: 
                     ReportBeamTopFlangeTensionCapacity();
                     ReportBeamBottomFlangeTensionCapacity();
                     ReportColumnWebTensionCapacityAtTopFlange();
                     ReportColumnWebTensionCapacityAtBottomFlange();
                     break;
               
-                case JointType.BEAM_COLUMN_EXTENSION_JOINT:
+                case JointType.BeamToColumnWeb:
                     ReportExtensionTensionCapacity();
                     break;
               
@@ -1123,13 +1123,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         {
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_JOINT:
+                case JointType.BeamToColumnFlange:
                     ReportBeamTopFlangeCompressionCapacity();
                     ReportBeamBottomFlangeCompressionCapacity();
                     m_columnPanelZoneDesigner.ReportColumnWebInTransverseCompressionResistanceAtTopFlange();
                     m_columnPanelZoneDesigner.ReportColumnWebInTransverseCompressionResistanceAtBottomFlange();
                     break;
-                case JointType.BEAM_COLUMN_EXTENSION_JOINT:
+                case JointType.BeamToColumnWeb:
                     ReportExtensionCompressionCapacity();
                     ReportTopExtensionStiffenerCompressionCrossSectionalResistance();
                     ReportTopExtensionStiffenerFlexuralBucklingResistance();
@@ -1143,7 +1143,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         {
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_JOINT:
+                case JointType.BeamToColumnFlange:
                     m_columnPanelZoneDesigner.ReportDesignColumnPanelZoneShearResistance();
                     break;
                 
@@ -1154,7 +1154,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         {
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_EXTENSION_JOINT:
+                case JointType.BeamToColumnWeb:
                     ReportVerticalStiffenerWebWeldResistance();
                     break;
                
@@ -1165,14 +1165,14 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         {
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_JOINT:
+                case JointType.BeamToColumnFlange:
                     if (m_flangeWeldType == WeldTypeDraw.PartialPenetration)
                     {
                         ReportTopFlangeFilletWeldTransverseForceResistance();
                         ReportBottomFlangeFilletWeldTransverseForceResistance();
                     }
                     break;
-                case JointType.BEAM_COLUMN_EXTENSION_JOINT:
+                case JointType.BeamToColumnWeb:
                     ReportTopFlangeFilletWeldTransverseForceResistance();
                     ReportBottomFlangeFilletWeldTransverseForceResistance();
                     break;
@@ -1184,13 +1184,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         {
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_JOINT:
+                case JointType.BeamToColumnFlange:
                     if (m_webWeldType == WeldTypeDraw.PartialPenetration)
                     {
                         ReportFilletWeldShearResistance();
                     }
                     break;
-                case JointType.BEAM_COLUMN_EXTENSION_JOINT:
+                case JointType.BeamToColumnWeb:
                     ReportFilletWeldShearResistance();
                     break;
               
@@ -1200,7 +1200,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportTensionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.TensionZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TensionZone);
             try
             {
                 ReportDesignerTensionZoneCapacities();                
@@ -1213,7 +1213,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportCompressionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.CompressionZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CompressionZone);
             try
             {
                 ReportDesignerCompressionZoneCapacities();
@@ -1226,7 +1226,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportHorizontalShearZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.HorizontalShearZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.HorizontalShearZone);
             try
             {
                 ReportDesignerHorizontalShearCapacities();
@@ -1239,7 +1239,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportVerticalShearZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.VerticalShearZone);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.VerticalShearZone);
             try
             {
                 ReportDesignerVerticalShearCapacities();
@@ -1278,7 +1278,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void ReportWeldZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.WeldDesign);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WeldDesign);
             try
             {
                 ReportFlangesWeldsResistance();
@@ -1312,12 +1312,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         #region Wrappers
         double GetBeamTopFlangeWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
 
                 return TopExtentionFlangeWeldSize;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return FlangeWeldSize;
             }
@@ -1326,11 +1326,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void SetBeamTopFlangeWeldSize(double Value)
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 TopExtentionFlangeWeldSize = Value;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 FlangeWeldSize = Value;
             }
@@ -1338,13 +1338,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         bool GetValidBeamTopFlangeWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 // The valid range is a leg smaller than twice the flange thickness. For tf=10,
                 // legs up to 20 are excluded.
                 return TopExtentionFlangeWeldSize < 2 * m_beamMember.tfTop;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return FlangeWeldSize < 2 * m_beamMember.tfTop;
             }
@@ -1353,11 +1353,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetBeamBottomFlangeWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 return BottomExtentionFlangeWeldSize;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 // In a plain joint the top and bottom wrappers share FlangeWeldSize. Optimising
                 // the bottom weld can therefore change the top weld sized earlier.
@@ -1368,11 +1368,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void SetBeamBottomFlangeWeldSize(double Value)
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 BottomExtentionFlangeWeldSize = Value;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 FlangeWeldSize = Value;
             }
@@ -1380,11 +1380,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         bool GetValidBeamBottomFlangeWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 return BottomExtentionFlangeWeldSize < 2 * m_beamMember.tfBot;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return FlangeWeldSize < 2 * m_beamMember.tfBot;
             }
@@ -1393,11 +1393,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetBeamWebWeldSize()
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 return StiffenerVerticalWebWeldSize;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return WebWeldSize;
             }
@@ -1406,11 +1406,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         void SetBeamWebWeldSize(double Value)
         {
-            if (m_positionType == JointType.BEAM_COLUMN_EXTENSION_JOINT)
+            if (m_positionType == JointType.BeamToColumnWeb)
             {
                 StiffenerVerticalWebWeldSize = Value;
             }
-            else if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            else if (m_positionType == JointType.BeamToColumnFlange)
             {
                 WebWeldSize = Value;
             }
@@ -1479,10 +1479,10 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
             switch (m_positionType)
             {
-                case JointType.BEAM_COLUMN_JOINT:
+                case JointType.BeamToColumnFlange:
                     capacityInfo.AddCapacity(ReportFilletWeldShearResistance);
                     break;
-                case JointType.BEAM_COLUMN_EXTENSION_JOINT:
+                case JointType.BeamToColumnWeb:
                     capacityInfo.AddCapacity(ReportVerticalStiffenerWebWeldResistance);
                     break;
             }
@@ -1499,7 +1499,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             // have no extension plate and return before any search.
             DimensionInfo tp = new DimensionInfo("tp", 50 * GlobalUnitSystem.Length.mm, 6 * GlobalUnitSystem.Length.mm, 2* GlobalUnitSystem.Length.mm);
 
-            if (m_positionType == JointType.BEAM_COLUMN_JOINT)
+            if (m_positionType == JointType.BeamToColumnFlange)
             {
                 return;
             }
@@ -1654,7 +1654,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         public void CollectWarnings()
         {
             // The flange-fit check uses the supporting member's joint type, not m_positionType.
-            if(m_supportingMember.JointType == JointType.BEAM_COLUMN_JOINT)
+            if(m_supportingMember.JointType == JointType.BeamToColumnFlange)
             {
                 m_designer.AddWarning(this, CheckBeamFlangeInSupport(), WarningTypes.Checking);
             }

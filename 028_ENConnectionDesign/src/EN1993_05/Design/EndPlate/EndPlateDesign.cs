@@ -1724,7 +1724,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 return;
             }
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlate);
             try
             {
                 if (!m_endPlate.IsFullDepth)
@@ -1740,7 +1740,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.EndPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlateSupportSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckPlateVerticalBoltSpacing,
@@ -1761,7 +1761,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 if (HasTopNotch())
@@ -1794,7 +1794,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalBoltSpacing, CheckSupportVerticalBoltSpacing,
@@ -1816,7 +1816,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.EndPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.EndPlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageReport.EffectiveWeldThroatThickness,

@@ -65,7 +65,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
         {
             // ReportEnd sits in finally so that the chapter nesting stays balanced even if a
             // capacity check throws.
-            m_designer.ReportBegin(EParagraphType.Main, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 ReportPlateCapacity();
@@ -210,7 +210,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
         private void ReportCapacitiesBendingMomentAndAxialTension()
         {
             // The chapter is closed in finally for the same balanced-nesting reason.
-            m_designer.ReportBegin(EParagraphType.Main, LanguageStrings.LanguageReport.BendingMomentAxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BendingMomentAxialTension);
             try
             {
                 ReportMomentDC3BoltsInTension();
@@ -230,7 +230,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
 
         private void ReportCapacitiesShear()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageStrings.LanguageReport.Shear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Shear);
             try
             {
                 ReportMomentDC7BoltsInShear();
@@ -843,7 +843,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
 
         private void ReportGeometryEndPlate()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageStrings.LanguageReport.EndPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.EndPlate);
             try
             {
                 // The thickness and bolt spacing checks apply only to circular sections. The

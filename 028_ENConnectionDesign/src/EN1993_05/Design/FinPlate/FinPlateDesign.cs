@@ -241,7 +241,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double GetSupportWebWeldLineToFlangeEdgeLength()
         {
-            if(m_supportPositionType == JointType.BeamToColumn || m_supportPositionType == JointType.BeamColumnWebSplice)
+            if(m_supportPositionType == JointType.BeamToGirder || m_supportPositionType == JointType.BeamToColumnWeb)
             {
                 // This is the distance from the support web weld line to the outer edge of the
                 // wider flange. For example, a 200 mm flange and a 10 mm web give 100 − 5 = 95 mm.
@@ -258,7 +258,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             // When the beam sits outside a web-connected support, the bolt lever arm is extended
             // by the half-flange outstand. Every eccentricity that uses this method grows with it.
-            if (!m_beamInsideSupport && (m_supportPositionType == JointType.BeamToColumn || m_supportPositionType == JointType.BeamColumnWebSplice))
+            if (!m_beamInsideSupport && (m_supportPositionType == JointType.BeamToGirder || m_supportPositionType == JointType.BeamToColumnWeb))
             {
                 return m_bolts.DistanceToWeldLine + GetSupportWebWeldLineToFlangeEdgeLength();
             }
@@ -391,7 +391,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             // Minimum notch depths exist only for the BeamColumn joint type. A null lower limit
             // leaves the notch depth check without a minimum.
-            if (m_supportPositionType != JointType.BeamToColumn)
+            if (m_supportPositionType != JointType.BeamToGirder)
             {
                 return null;
             }
@@ -401,7 +401,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             // When the beam is deeper than the column and their top flanges are aligned, half the
             // depth difference is added. For example, beam 500 and column 400 add 50 mm to the
             // minimum top notch depth.
-            if (m_supportPositionType == JointType.BeamToColumn &&
+            if (m_supportPositionType == JointType.BeamToGirder &&
                 m_beam.GirderAlignment == GirderBeamAlignment.Top &&
                 MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
             {
@@ -418,7 +418,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetMinimumBottomNotchDepth()
         {
-            if (m_supportPositionType != JointType.BeamToColumn)
+            if (m_supportPositionType != JointType.BeamToGirder)
             {
                 return null;
             }
@@ -625,8 +625,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamToColumn:
-                case JointType.BeamColumnWebSplice:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return (IsSupportIShaped() && m_designParameters.HasOppositeConnectionOnWeb);
                 default:
                     return false;
@@ -637,8 +637,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamToColumn:
-                case JointType.BeamColumnWebSplice:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return (IsPunchableSupportingMember() && !m_designParameters.HasOppositeConnectionOnWeb);
                 case JointType.BeamToColumnFlange:
                     // On a column flange, only a hollow section support gets the local shear
@@ -654,8 +654,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamToColumn:
-                case JointType.BeamColumnWebSplice:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return IsPunchableSupportingMember();
                 case JointType.BeamToColumnFlange:
                     return (!IsSupportIShaped());
@@ -1286,7 +1286,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private double? GetRolledColumnWebTyingCapacity()
         {
             if (m_support.Shape == SectionShapes.I && 
-                m_supportPositionType == JointType.BeamColumnWebSplice &&
+                m_supportPositionType == JointType.BeamToColumnWeb &&
                 !m_finPlate.StiffenPlate)
             {
                 // This is the support depth less both K distances, passed on as the clear web
@@ -1305,7 +1305,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private double? GetRHSColumnWallTyingCapacity()
         {
             // The wall tying check for hollow supports is skipped for the BeamColumn joint type.
-            if (m_support.Shape == SectionShapes.HSS_RECT && m_supportPositionType != JointType.BeamToColumn)
+            if (m_support.Shape == SectionShapes.HSS_RECT && m_supportPositionType != JointType.BeamToGirder)
             {
                 return m_designCode.DesignFinPlateRHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.BfBottom,
                     GetPlateLength(), PlateThickness, WeldSize);
@@ -1318,7 +1318,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetCHSColumnWallTyingCapacity()
         {
-            if (m_support.Shape == SectionShapes.HSS_CALVALIN && m_supportPositionType != JointType.BeamToColumn)
+            if (m_support.Shape == SectionShapes.HSS_CALVALIN && m_supportPositionType != JointType.BeamToGirder)
             {
                 return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.Depth,
                     GetPlateLength());
@@ -1695,11 +1695,11 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             switch (m_supportPositionType)
             {
-                case JointType.BeamToColumn:
+                case JointType.BeamToGirder:
                     // For this joint type the support width does not limit the connection, so it
                     // is reported as infinite.
                     return MathEx.INFINITE;
-                case JointType.BeamColumnWebSplice:
+                case JointType.BeamToColumnWeb:
                     return m_support.FreeDepth;
                 case JointType.BeamToColumnFlange:
                     return m_support.Width;
@@ -1867,7 +1867,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         #region Reports
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateBeamSide);
             try
             {
                 ReportBoltsGroupShearCapacity();
@@ -1887,7 +1887,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.PlateSupportSide);
             try
             {
                 ReportSupportWeldCapacity();
@@ -1901,7 +1901,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportBoltsGroupBeamWebBearingCapacity();
@@ -1922,7 +1922,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.Support);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
                 ReportSupportWebLocalShearCapacityOneSide();
@@ -1945,7 +1945,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportStructuralIntegrityConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.StructuralIntegrityPlateSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 ReportPlateNetAreaTensionCapacity();
@@ -1962,7 +1962,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportStructuralIntegrityBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.StructuralIntegrityBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityBeamSide);
             try
             {
                 ReportBeamWebNetAreaTensionCapacity();
@@ -1980,9 +1980,9 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             // Column tying capacities are not reported for the BeamColumn joint type. The section
             // header is skipped as well, so no empty section appears.
-            if (m_supportPositionType != JointType.BeamToColumn)
+            if (m_supportPositionType != JointType.BeamToGirder)
             {
-                m_designer.ReportBegin(EParagraphType.Equation, LanguageReport.StructuralIntegritySupportSide);
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegritySupportSide);
                 try
                 {
                     ReportRolledColumnWebTyingCapacity();
@@ -2039,7 +2039,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.ShearPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ShearPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckPlateLength, DataType.Distance);
@@ -2060,7 +2060,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometryConnectorBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.DesignCapacity, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.BeamSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.BeamSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckPlateBeamVerticalEdgeDistance,
@@ -2083,7 +2083,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.DesignCapacity, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, String.Format(LanguageReport.ShearPlateTitle, LanguageReport.SupportSide(m_location)));
             try
             {
                 m_designer.ReportCheck(LanguageReport.WeldSize, CheckPlateWeldSize, DataType.Distance);
@@ -2098,7 +2098,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         }
         private void ReportGeometryBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 if (IsBeamWebThicknessNeededToBeReported())
@@ -2142,7 +2142,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private void ReportGeometrySupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SupportSide(m_location));
             try
             {
                 if (ThicknessToPreventShearPunchingApply())

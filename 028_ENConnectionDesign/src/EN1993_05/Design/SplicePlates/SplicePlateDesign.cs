@@ -407,7 +407,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         void ReportSplicePlatesCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SplicePlates);
             // The try/finally keeps every ReportBegin paired with ReportEnd even if a check
             // throws, so later sections are not nested wrongly.
             try
@@ -426,7 +426,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         void ReportBraceCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BeamSide(m_location));
             try
             {
                 if (IsBraceBlockShearApplicable())
@@ -440,7 +440,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SupportSide(m_location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
             try
             {
                 // Gusset block tearing is reported only with more than one longitudinal row. The
@@ -665,7 +665,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         }
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.SplicePlates);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SplicePlates);
             try
             {
                 ReportGeometrySplicePlate();

@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         protected RCapacity ReportPlateBoltsBearingCapacity()
         {
-            return m_designer.ReportCapacity(GetBoltsBearingPlateCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.BoltGroupBearing, m_location);
+            return m_designer.ReportCapacity(GetBoltsBearingPlateCapacity, m_loads.Shear, LanguageStrings.CapacityDescriptors.SupportBoltGroupBearing, m_location);
         }
 
         protected RCapacity ReportShearAngleLegGrossSectionCapacity()
@@ -406,7 +406,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private void ReportGeometryCleatAngle()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Angle);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Angle);
             // The try/finally keeps each ReportBegin paired with ReportEnd, so a failing check
             // cannot leave a report section open.
             try
@@ -422,7 +422,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private void ReportGeometryConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BearingPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BearingPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckDivisionPlateLongitudinalSpacing, DataType.Long);
@@ -438,7 +438,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
         private void ReportConnectorAngleCapacities()
         {
             // The section title names the support side taken from the location.
-            m_designer.ReportBegin(EParagraphType.SubSection, string.Format(LanguageReport.AngleSide, LanguageReport.SupportSide(m_location)));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.AngleSide, LanguageReport.SupportSide(m_location)));
             try
             {
                 ReportColumnSideBoltsShearCapacity();
@@ -455,7 +455,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private void ReportConnectorPlateCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BearingPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BearingPlate);
             try
             {
                 ReportPlateSideBoltsShearCapacity();

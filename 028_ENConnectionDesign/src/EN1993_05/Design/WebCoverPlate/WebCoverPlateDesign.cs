@@ -889,7 +889,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         {
             // ReportBegin and ReportEnd are paired in a finally block so a failing check cannot
             // leave a section open.
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.WebPlate);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, this.CheckPlateLength);
@@ -917,7 +917,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportGeometryMemberSide()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BeamSide(m_location));
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
             try
             {
                 m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsWebLongitudinalSpacing);
@@ -934,7 +934,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportConnectorCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.WebPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WebPlate);
             try
             {
                 this.ReportBoltsSlipCapacity();
@@ -966,7 +966,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportConnectorStructuralIntegrityCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.StructuralIntegrityPlateSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateSide);
             try
             {
                 this.ReportPlateNetAreaTensionCapacity();
@@ -981,7 +981,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportMemberStructuralIntegrityCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, MemberTitleStructuralIntegrity());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, MemberTitleStructuralIntegrity());
             try
             {
                 this.ReportMemberNeAreaTensionCapacity();
@@ -995,7 +995,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportMinimumResistanceMajorAxis()
         {
-            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.MinimumWebPlateCapacitiesMajor);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MinimumWebPlateCapacitiesMajor);
             try
             {
                 this.ReportPlateMinimumShearResistanceMajorAxis();
@@ -1033,7 +1033,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
 
         void ReportMemberCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Text, MemberTitle());
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, MemberTitle());
             try
             {    
                 this.ReportBoltsMemberWebShearDirectionBearingCapacity();

@@ -1,0 +1,175 @@
+using System;
+using ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate;
+using ASConnectionDesign.AS4100_1998.DesignCode;
+using ASConnectionDesign.LanguageStrings;
+using ASConnectionDesign.Loads;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Reports;
+using MathExtensions;
+using SteelFrameConnectionElements;
+
+namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
+{
+    /// <summary>
+    /// AS 4100 checks of the transverse stiffeners of a column panel zone at the beam flanges:
+    /// their geometry and the capacity of the stiffened column at a tension or compression flange.
+    /// </summary>
+    internal class TransverseStiffenersDesign
+    {
+        /// <summary>
+        /// Capacity names of the stiffened column checks.
+        /// </summary>
+        internal const int StiffenedTensionCapacityName = 120;
+        internal const int StiffenedCompressionCapacityName = 121;
+
+        private readonly MomentConnectionsLoadsAS m_loads;
+        private readonly ConnectionDesigner m_designer;
+        private readonly DesignCodeAS m_designCode;
+        private readonly TransverseStiffenersInfo m_stiffener;
+        private readonly ColumnPanelZoneInfo m_panelZoneInfo;
+        private readonly MomentConnectorTypes m_beamConnectorType;
+
+        public TransverseStiffenersDesign(MomentConnectionsLoadsAS loads, ConnectionDesigner designer, DesignCodeAS designCode,
+            TransverseStiffenersInfo transverseStiffenersInfo, ColumnPanelZoneInfo panelZoneInfo, MomentConnectorTypes beamConnectorType)
+        {
+            m_loads = loads;
+            m_designer = designer;
+            m_designCode = designCode;
+            m_stiffener = transverseStiffenersInfo;
+            m_panelZoneInfo = panelZoneInfo;
+            m_beamConnectorType = beamConnectorType;
+        }
+
+        /// <summary>
+        /// Transverse stiffeners of a flange plate connection at the given column face.
+        /// </summary>
+        public TransverseStiffenersDesign(MomentConnectionsLoadsAS loads, ConnectionDesigner designer, DesignCodeAS designCode,
+            TransverseStiffenersInfo transverseStiffenersInfo, ColumnPanelZoneInfo panelZoneInfo, MomentConnectorTypes beamConnectorType, JointFace jointFace)
+            : this(loads, designer, designCode, transverseStiffenersInfo, panelZoneInfo, beamConnectorType)
+        {
+        }
+
+        /// <summary>
+        /// Transverse stiffeners of a bolted end plate connection.
+        /// </summary>
+        public TransverseStiffenersDesign(MomentConnectionsLoadsAS loads, ConnectionDesigner designer, DesignCodeAS designCode,
+            TransverseStiffenersInfo transverseStiffenersInfo, ColumnPanelZoneInfo panelZoneInfo, MomentConnectorTypes beamConnectorType, BoltedEndPlateInfo beamEndPlateInfo)
+            : this(loads, designer, designCode, transverseStiffenersInfo, panelZoneInfo, beamConnectorType)
+        {
+        }
+
+        public double Thickness => m_stiffener.Thickness;
+
+        public double WeldSize => m_stiffener.WeldSize;
+
+        public TransverseStiffenerLocation Location => m_stiffener.Location;
+
+        /// <summary>
+        /// True when a stiffener pair stands at the top (or bottom) beam flange.
+        /// </summary>
+        public bool IsAt(bool top)
+        {
+            return m_stiffener.Location == TransverseStiffenerLocation.Both ||
+                m_stiffener.Location == (top ? TransverseStiffenerLocation.Top : TransverseStiffenerLocation.Bottom);
+        }
+
+        /// <summary>
+        /// Reports the geometry checks of the stiffeners.
+        /// </summary>
+        public void ReportGeometry()
+        {
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TransverseStiffeners);
+            try
+            {
+                m_designer.ReportCheck(LanguageReport.CPS_TransverseStiffenerWidth, CheckWidth, General.Core.DataType.Dimension);
+                m_designer.ReportCheck(LanguageReport.CPS_TransverseStiffenerThickness, CheckThickness, General.Core.DataType.Dimension);
+                m_designer.ReportCheck(LanguageReport.CPS_TransverseStiffenerLength, CheckLength, General.Core.DataType.Dimension);
+            }
+            finally
+            {
+                m_designer.ReportEnd();
+            }
+        }
+
+        /// <summary>
+        /// Capacity of the column stiffened at a tension flange: the least unstiffened capacity plus
+        /// the stiffeners' yield capacity.
+        /// </summary>
+        public RCapacity ReportTensionCapacity(CapacityValueDelegate tensionForce, Func<double> unstiffenedCapacity, int location)
+        {
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC_DesignCapacityOfColumnWithTransverseStiffenersAtTension);
+            try
+            {
+                return m_designer.ReportCapacity(() => unstiffenedCapacity() + m_designCode.StiffenerAtTensionFlangeCapacity(GetStiffenerFy(), GetStiffenersArea()),
+                    () => Math.Abs(tensionForce() ?? 0), StiffenedTensionCapacityName, location);
+            }
+            finally
+            {
+                m_designer.ReportEnd();
+            }
+        }
+
+        /// <summary>
+        /// Capacity of the column stiffened at a compression flange.
+        /// </summary>
+        public RCapacity ReportCompressionCapacity(CapacityValueDelegate compressionForce, Func<double> webYieldingCapacity, int location)
+        {
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.DC_DesignCapacityOfColumnWithTransverseStiffenersAtCompression);
+            try
+            {
+                return m_designer.ReportCapacity(() => m_designCode.TransverseStiffenerCompressionCapacity(webYieldingCapacity(), GetStiffenersArea(), GetStiffenerFy()),
+                    () => Math.Abs(compressionForce() ?? 0), StiffenedCompressionCapacityName, location);
+            }
+            finally
+            {
+                m_designer.ReportEnd();
+            }
+        }
+
+        /// <summary>
+        /// Net area of the stiffener pair: the width clear of the corner snipe times the thickness.
+        /// </summary>
+        private double GetStiffenersArea()
+        {
+            return m_designCode.PairTransverseStiffenerNetArea(m_stiffener.Width - m_stiffener.CornerSnipe, m_stiffener.Thickness);
+        }
+
+        private double GetStiffenerFy()
+        {
+            return m_designCode.MinimumYieldStressConnectors(m_stiffener.Thickness, m_stiffener.fy, m_stiffener.PlateType);
+        }
+
+        /// <summary>
+        /// Width: at least bfb/3 - twc/2, at most (bfc - twc)/2.
+        /// </summary>
+        private SmallDimensionCheckConstrains CheckWidth()
+        {
+            double bfb = MathEx.Min(m_panelZoneInfo.bfbTop, m_panelZoneInfo.bfbBottom);
+            double bfc = MathEx.Min(m_panelZoneInfo.bfcTop, m_panelZoneInfo.bfcBottom);
+            return new SmallDimensionCheckConstrains(m_stiffener.Width,
+                m_designCode.MinimumTransverseStiffenerWidthAtColumnSide(bfb, m_panelZoneInfo.twc),
+                m_designCode.MaximumTransverseStiffenerWidth(bfc, m_panelZoneInfo.twc));
+        }
+
+        /// <summary>
+        /// Thickness: at least half the thicker beam flange.
+        /// </summary>
+        private SmallDimensionCheckConstrains CheckThickness()
+        {
+            double tfb = MathEx.Max(m_panelZoneInfo.tfbTop, m_panelZoneInfo.tfbBottom);
+            return new SmallDimensionCheckConstrains(m_stiffener.Thickness, m_designCode.MinimumTransverseStiffenerThickness(tfb), null);
+        }
+
+        /// <summary>
+        /// Length: a partial-depth stiffener reaches at least half the column depth; none is longer
+        /// than the clear depth between the column flanges.
+        /// </summary>
+        private SmallDimensionCheckConstrains CheckLength()
+        {
+            double clearDepth = m_panelZoneInfo.dc - m_panelZoneInfo.tfcTop - m_panelZoneInfo.tfcBottom;
+            double? minimum = m_stiffener.IsFullDepth ? (double?)null : m_designCode.MinimumTransverseStiffenerLengthColumnSide(m_panelZoneInfo.dc);
+            return new SmallDimensionCheckConstrains(m_stiffener.Length, minimum, clearDepth);
+        }
+    }
+}

@@ -1,0 +1,1125 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Reports;
+using CSAConnectionDesign.LanguageStrings;
+using General.Core;
+
+namespace CSAConnectionDesignVM.Connections
+{
+    public partial class GussetPlateTGB_Report
+    {
+        /// <summary>
+        /// Writes the connection's inputs zone by zone, in the order and under the group headings
+        /// the view model shows them, each row gated by IsActive with the connection's own
+        /// variable ID and labelled as the connection labels that variable.
+        /// </summary>
+        public void Run(IDataReporterCallback Reporter)
+        {
+            // Zone 2
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(12))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.Chord_Section);
+            if (mConnection.IsActive(13))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.Chord_Material);
+            if (mConnection.IsActive(14))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001E, mConnection.ChordSectionRotated.ToYesNoString());
+            Reporter.TitleEnd();
+            // Zone 3
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(15))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.URBranch_Section);
+            if (mConnection.IsActive(16))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.URBranch_Material);
+            if (mConnection.IsActive(17))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001F, mConnection.URBranch_SlopeAngle.ToSmartString());
+            if (mConnection.IsActive(18))
+                Reporter.Value(CSAStrings.LABEL_SER_00000079, LanguageReport.Description(mConnection.URBranch_Rotation));
+            if (mConnection.IsActive(19))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000020, mConnection.URBranch_OSL.ToYesNoString());
+            if (mConnection.IsActive(20))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000021, mConnection.URBranch_LSOG.ToYesNoString());
+            if (mConnection.IsActive(21))
+                Reporter.Value(CSAStrings.LABEL_SER_00000018, mConnection.URBranch_Invert.ToYesNoString());
+            if (mConnection.IsActive(22))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000022, QuantityText(mConnection.URBranch_OffsetWP));
+            if (mConnection.IsActive(23))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000023, QuantityText(mConnection.URBranch_GussetPlate_Le));
+            if (mConnection.IsActive(24))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000024, QuantityText(mConnection.URBranch_GussetPlate_LeS));
+            if (mConnection.IsActive(25))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000025, QuantityText(mConnection.URBranch_GussetPlate_LeI));
+            Reporter.TitleEnd();
+            // Zone 4
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(26))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.UBranch_Section);
+            if (mConnection.IsActive(27))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_Material);
+            if (mConnection.IsActive(28))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001F, mConnection.UBranch_SlopeAngle.ToSmartString());
+            if (mConnection.IsActive(29))
+                Reporter.Value(CSAStrings.LABEL_SER_00000079, LanguageReport.Description(mConnection.UBranch_Rotation));
+            if (mConnection.IsActive(30))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000020, mConnection.UBranch_OSL.ToYesNoString());
+            if (mConnection.IsActive(31))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000021, mConnection.UBranch_LSOG.ToYesNoString());
+            if (mConnection.IsActive(32))
+                Reporter.Value(CSAStrings.LABEL_SER_00000018, mConnection.UBranch_Invert.ToYesNoString());
+            if (mConnection.IsActive(33))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000022, QuantityText(mConnection.UBranch_OffsetWP));
+            if (mConnection.IsActive(34))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000023, QuantityText(mConnection.UBranch_GussetPlate_Le));
+            if (mConnection.IsActive(35))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000024, QuantityText(mConnection.UBranch_GussetPlate_LeS));
+            if (mConnection.IsActive(36))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000025, QuantityText(mConnection.UBranch_GussetPlate_LeI));
+            Reporter.TitleEnd();
+            // Zone 5
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(37))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.ULBranch_Section);
+            if (mConnection.IsActive(38))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.ULBranch_Material);
+            if (mConnection.IsActive(39))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001F, mConnection.ULBranch_SlopeAngle.ToSmartString());
+            if (mConnection.IsActive(40))
+                Reporter.Value(CSAStrings.LABEL_SER_00000079, LanguageReport.Description(mConnection.ULBranch_Rotation));
+            if (mConnection.IsActive(41))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000020, mConnection.ULBranch_OSL.ToYesNoString());
+            if (mConnection.IsActive(42))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000021, mConnection.ULBranch_LSOG.ToYesNoString());
+            if (mConnection.IsActive(43))
+                Reporter.Value(CSAStrings.LABEL_SER_00000018, mConnection.ULBranch_Invert.ToYesNoString());
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_SER_00000067);
+            if (mConnection.IsActive(44))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000022, QuantityText(mConnection.ULBranch_OffsetWP));
+            if (mConnection.IsActive(45))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000023, QuantityText(mConnection.ULBranch_GussetPlate_Le));
+            if (mConnection.IsActive(46))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000024, QuantityText(mConnection.ULBranch_GussetPlate_LeS));
+            if (mConnection.IsActive(47))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000025, QuantityText(mConnection.ULBranch_GussetPlate_LeI));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 6
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(48))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.LLBranch_Section);
+            if (mConnection.IsActive(49))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LLBranch_Material);
+            if (mConnection.IsActive(50))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001F, mConnection.LLBranch_SlopeAngle.ToSmartString());
+            if (mConnection.IsActive(51))
+                Reporter.Value(CSAStrings.LABEL_SER_00000079, LanguageReport.Description(mConnection.LLBranch_Rotation));
+            if (mConnection.IsActive(52))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000020, mConnection.LLBranch_OSL.ToYesNoString());
+            if (mConnection.IsActive(53))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000021, mConnection.LLBranch_LSOG.ToYesNoString());
+            if (mConnection.IsActive(54))
+                Reporter.Value(CSAStrings.LABEL_SER_00000018, mConnection.LLBranch_Invert.ToYesNoString());
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_SER_00000067);
+            if (mConnection.IsActive(55))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000022, QuantityText(mConnection.LLBranch_OffsetWP));
+            if (mConnection.IsActive(56))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000023, QuantityText(mConnection.LLBranch_GussetPlate_Le));
+            if (mConnection.IsActive(57))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000024, QuantityText(mConnection.LLBranch_GussetPlate_LeS));
+            if (mConnection.IsActive(58))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000025, QuantityText(mConnection.LLBranch_GussetPlate_LeI));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 7
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(59))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.LBranch_Section);
+            if (mConnection.IsActive(60))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_Material);
+            if (mConnection.IsActive(61))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001F, mConnection.LBranch_SlopeAngle.ToSmartString());
+            if (mConnection.IsActive(62))
+                Reporter.Value(CSAStrings.LABEL_SER_00000079, LanguageReport.Description(mConnection.LBranch_Rotation));
+            if (mConnection.IsActive(63))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000020, mConnection.LBranch_OSL.ToYesNoString());
+            if (mConnection.IsActive(64))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000021, mConnection.LBranch_LSOG.ToYesNoString());
+            if (mConnection.IsActive(65))
+                Reporter.Value(CSAStrings.LABEL_SER_00000018, mConnection.LBranch_Invert.ToYesNoString());
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_SER_00000067);
+            if (mConnection.IsActive(66))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000022, QuantityText(mConnection.LBranch_OffsetWP));
+            if (mConnection.IsActive(67))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000023, QuantityText(mConnection.LBranch_GussetPlate_Le));
+            if (mConnection.IsActive(68))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000024, QuantityText(mConnection.LBranch_GussetPlate_LeS));
+            if (mConnection.IsActive(69))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000025, QuantityText(mConnection.LBranch_GussetPlate_LeI));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 8
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(70))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.LRBranch_Section);
+            if (mConnection.IsActive(71))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LRBranch_Material);
+            if (mConnection.IsActive(72))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000001F, mConnection.LRBranch_SlopeAngle.ToSmartString());
+            if (mConnection.IsActive(73))
+                Reporter.Value(CSAStrings.LABEL_SER_00000079, LanguageReport.Description(mConnection.LRBranch_Rotation));
+            if (mConnection.IsActive(74))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000020, mConnection.LRBranch_OSL.ToYesNoString());
+            if (mConnection.IsActive(75))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000021, mConnection.LRBranch_LSOG.ToYesNoString());
+            if (mConnection.IsActive(76))
+                Reporter.Value(CSAStrings.LABEL_SER_00000018, mConnection.LRBranch_Invert.ToYesNoString());
+            if (mConnection.IsActive(77))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000022, QuantityText(mConnection.LRBranch_OffsetWP));
+            if (mConnection.IsActive(78))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000023, QuantityText(mConnection.LRBranch_GussetPlate_Le));
+            if (mConnection.IsActive(79))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000024, QuantityText(mConnection.LRBranch_GussetPlate_LeS));
+            if (mConnection.IsActive(80))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000025, QuantityText(mConnection.LRBranch_GussetPlate_LeI));
+            Reporter.TitleEnd();
+            // Zone 9
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(81))
+                Reporter.Value(CSAStrings.LABEL_SER_00000047, QuantityText(mConnection.UBranch_GussetPlate_t));
+            if (mConnection.IsActive(82))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_GussetPlate_Material);
+            if (mConnection.IsActive(83))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000026, QuantityText(mConnection.UBranch_GussetPlate_VerLength));
+            if (mConnection.IsActive(84))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000027, QuantityText(mConnection.UBranch_GussetPlate_HorLength));
+            if (mConnection.IsActive(85))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000028, QuantityText(mConnection.UBranch_GussetPlate_WPY));
+            if (mConnection.IsActive(86))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000011F, mConnection.UChordCnx_DW_BP_welds_Weld);
+            if (mConnection.IsActive(87))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000016A, QuantityText(mConnection.UChordCnx_DW_BP_welds_Weld_Size));
+            Reporter.TitleEnd();
+            // Zone 10
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(88))
+                Reporter.Value(CSAStrings.LABEL_SER_00000047, QuantityText(mConnection.LBranch_GussetPlate_t));
+            if (mConnection.IsActive(89))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_GussetPlate_Material);
+            if (mConnection.IsActive(90))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000026, QuantityText(mConnection.LBranch_GussetPlate_VerLength));
+            if (mConnection.IsActive(91))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000027, QuantityText(mConnection.LBranch_GussetPlate_HorLength));
+            if (mConnection.IsActive(92))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000028, QuantityText(mConnection.LBranch_GussetPlate_WPY));
+            if (mConnection.IsActive(93))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000011F, mConnection.LChordCnx_DW_BP_welds_Weld);
+            if (mConnection.IsActive(94))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000016A, QuantityText(mConnection.LChordCnx_DW_BP_welds_Weld_Size));
+            Reporter.TitleEnd();
+            // Zone 11
+            Reporter.TitleBegin(string.Empty);
+            if (mConnection.IsActive(95))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000002F, LanguageReport.Description(mConnection.URBranch_DC_Welded));
+            if (mConnection.IsActive(96))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004D, LanguageReport.Description(mConnection.URBranch_DC_EndConnectionType));
+            if (mConnection.IsActive(97))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.URBranch_s));
+            if (mConnection.IsActive(98))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004B, mConnection.URBranch_WithAngles.ToYesNoString());
+            if (mConnection.IsActive(99))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004C, mConnection.URBranch_WithPlates.ToYesNoString());
+            if (mConnection.IsActive(100))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004E, LanguageReport.Description(mConnection.URBranch_DC_EndTeeConnectorType));
+            if (mConnection.IsActive(102))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.URBranch_DC_EndTeeSection);
+            if (mConnection.IsActive(103))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004F, QuantityText(mConnection.URBranch_DC_EndTeePlateThickness));
+            if (mConnection.IsActive(104))
+                Reporter.Value(CSAStrings.LABEL_SER_00000050, QuantityText(mConnection.URBranch_DC_EndFlangePlateThickness));
+            if (mConnection.IsActive(106))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.URBranch_DC_EndPlateThickness));
+            if (mConnection.IsActive(108))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007B, QuantityText(mConnection.URBranch_DC_CoverPlatesSpliceGap));
+            if (mConnection.IsActive(109))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007C, QuantityText(mConnection.URBranch_DC_CoverPlatesThickness));
+            if (mConnection.IsActive(110))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.URBranch_DC_EndWeld);
+            if (mConnection.IsActive(111))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000029, QuantityText(mConnection.URBranch_DC_EndWeldSize));
+            if (mConnection.IsActive(112))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007F, LanguageReport.Description(mConnection.URBranch_DC_EndWeldType));
+            if (mConnection.IsActive(113))
+                Reporter.Value(CSAStrings.LABEL_SER_00000052, QuantityText(mConnection.URBranch_DC_EndTeeStemFlangeWeldSize));
+            if (mConnection.IsActive(114))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.URBranch_DC_EndPlateBraceWeldClearance));
+            if (mConnection.IsActive(115))
+                Reporter.Value(CSAStrings.LABEL_SER_00000054, mConnection.URBranchDirectlyWeldReturn.ToYesNoString());
+            if (mConnection.IsActive(116))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002A, QuantityText(mConnection.URBranchDirectlyBoltedEndPlateSlottedWeldLength));
+            if (mConnection.IsActive(118))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.URBranch_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(119))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.URBranch_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(120))
+                Reporter.Value(CSAStrings.LABEL_SER_00000080, LanguageReport.Description(mConnection.URGusset_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(121))
+                Reporter.Value(CSAStrings.LABEL_SER_00000081, LanguageReport.Description(mConnection.URGusset_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(122))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.URBranch_DC_Bolts_ncol.ToString());
+            if (mConnection.IsActive(123))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.URBranch_DC_Bolts_nrow.ToString());
+            if (mConnection.IsActive(124))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.URBranch_DC_Bolts_spaH));
+            if (mConnection.IsActive(125))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.URBranch_DC_Bolts_spaV));
+            if (mConnection.IsActive(126))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.URBranch_DC_Leh));
+            if (mConnection.IsActive(127))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.URBranch_DC_Lev));
+            if (mConnection.IsActive(128))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.URBranch_DC_TieRod_PlateMaterial);
+            if (mConnection.IsActive(129))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000150, QuantityText(mConnection.URBranch_DC_TieRod_PlateThickness));
+            if (mConnection.IsActive(130))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.URBranch_DC_TieRod_Setback));
+            if (mConnection.IsActive(131))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.URBranch_DC_TieRod_Weld);
+            if (mConnection.IsActive(132))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.URBranch_DC_TieRod_WeldSize));
+            if (mConnection.IsActive(133))
+                Reporter.Value(CSAStrings.LABEL_SER_00000082, QuantityText(mConnection.URBranch_DC_TieRod_WeldLength));
+            if (mConnection.IsActive(134))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.URBranch_DC_TieRod_WeldClearance));
+            if (mConnection.IsActive(135))
+                Reporter.Value(CSAStrings.LABEL_SER_00000083, QuantityText(mConnection.URBranch_FlattenedEndClearance));
+            if (mConnection.IsActive(136))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005C, QuantityText(mConnection.URBranch_DC_Toe_L));
+            if (mConnection.IsActive(137))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005D, QuantityText(mConnection.URBranch_DC_Heel_L));
+            if (mConnection.IsActive(138))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002B, mConnection.URBranch_DC_Weld);
+            if (mConnection.IsActive(139))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.URBranch_DC_Weld_Size));
+            if (mConnection.IsActive(140))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005F, QuantityText(mConnection.URBranch_DC_s));
+            if (mConnection.IsActive(141))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000028, mConnection.URBranch_Claw_Angle);
+            if (mConnection.IsActive(142))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.URBranch_Claw_Material);
+            if (mConnection.IsActive(143))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000031, mConnection.URBranch_Claw_LSOGus.ToYesNoString());
+            if (mConnection.IsActive(144))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.URBranch_Claw_Bolts_bolt);
+            if (mConnection.IsActive(145))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.URBranch_Claw_Bolts_nrow.ToString());
+            if (mConnection.IsActive(146))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000032, QuantityText(mConnection.URBranch_Claw_Gage));
+            if (mConnection.IsActive(147))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.URBranch_Claw_Bolts_spaV));
+            if (mConnection.IsActive(148))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.URBranch_Claw_Bolts_bolt_HT));
+            if (mConnection.IsActive(149))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.URBranch_Claw_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(150))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.URBranch_Claw_Leh));
+            if (mConnection.IsActive(151))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000033, QuantityText(mConnection.URBranch_Claw_Lev));
+            if (mConnection.IsActive(152))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.URBranch_Claw_Ecc));
+            if (mConnection.IsActive(153))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.URBranch_Splice_Material);
+            if (mConnection.IsActive(154))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.URBranch_Splice_Bolts_bolt);
+            if (mConnection.IsActive(155))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.URBranch_Splice_Bolts_ncol.ToString());
+            if (mConnection.IsActive(156))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.URBranch_Splice_Bolts_nrow.ToString());
+            if (mConnection.IsActive(157))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.URBranch_Splice_Bolts_spaH));
+            if (mConnection.IsActive(158))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.URBranch_Splice_Bolts_spaV));
+            if (mConnection.IsActive(159))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.URBranch_Splice_Leh));
+            if (mConnection.IsActive(160))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.URBranch_Splice_Lev));
+            if (mConnection.IsActive(161))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.URBranch_Splice_t));
+            if (mConnection.IsActive(162))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.URBranch_Splice_Bolts_bolt_HT));
+            if (mConnection.IsActive(163))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.URBranch_Splice_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(164))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000161, mConnection.URBranch_Splice_Double.ToYesNoString());
+            if (mConnection.IsActive(165))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.URBranch_Splice_Ecc));
+            Reporter.TitleEnd();
+            // Zone 12
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(166))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000002F, LanguageReport.Description(mConnection.UBranch_DC_Welded));
+            if (mConnection.IsActive(167))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004D, LanguageReport.Description(mConnection.UBranch_DC_EndConnectionType));
+            if (mConnection.IsActive(168))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.UBranch_s));
+            if (mConnection.IsActive(169))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004B, mConnection.UBranch_WithAngles.ToYesNoString());
+            if (mConnection.IsActive(170))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004C, mConnection.UBranch_WithPlates.ToYesNoString());
+            if (mConnection.IsActive(171))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004E, LanguageReport.Description(mConnection.UBranch_DC_EndTeeConnectorType));
+            if (mConnection.IsActive(172))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_DC_EndTeeConnectorMaterial);
+            if (mConnection.IsActive(173))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.UBranch_DC_EndTeeSection);
+            if (mConnection.IsActive(174))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004F, QuantityText(mConnection.UBranch_DC_EndTeePlateThickness));
+            if (mConnection.IsActive(175))
+                Reporter.Value(CSAStrings.LABEL_SER_00000050, QuantityText(mConnection.UBranch_DC_EndFlangePlateThickness));
+            if (mConnection.IsActive(176))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_DC_EndPlateMaterial);
+            if (mConnection.IsActive(177))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.UBranch_DC_EndPlateThickness));
+            if (mConnection.IsActive(178))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007A, mConnection.UBranch_DC_CoverPlatesMaterial);
+            if (mConnection.IsActive(179))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007B, QuantityText(mConnection.UBranch_DC_CoverPlatesSpliceGap));
+            if (mConnection.IsActive(180))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007C, QuantityText(mConnection.UBranch_DC_CoverPlatesThickness));
+            if (mConnection.IsActive(181))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.UBranch_DC_EndWeld);
+            if (mConnection.IsActive(182))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000029, QuantityText(mConnection.UBranch_DC_EndWeldSize));
+            if (mConnection.IsActive(183))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007F, LanguageReport.Description(mConnection.UBranch_DC_EndWeldType));
+            if (mConnection.IsActive(184))
+                Reporter.Value(CSAStrings.LABEL_SER_00000052, QuantityText(mConnection.UBranch_DC_EndTeeStemFlangeWeldSize));
+            if (mConnection.IsActive(185))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.UBranch_DC_EndPlateBraceWeldClearance));
+            if (mConnection.IsActive(186))
+                Reporter.Value(CSAStrings.LABEL_SER_00000054, mConnection.UBranchDirectlyWeldReturn.ToYesNoString());
+            if (mConnection.IsActive(187))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002A, QuantityText(mConnection.UBranchDirectlyBoltedEndPlateSlottedWeldLength));
+            if (mConnection.IsActive(188))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.UBranch_DC_Bolts_bolt);
+            if (mConnection.IsActive(189))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.UBranch_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(190))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.UBranch_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(191))
+                Reporter.Value(CSAStrings.LABEL_SER_00000080, LanguageReport.Description(mConnection.UGusset_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(192))
+                Reporter.Value(CSAStrings.LABEL_SER_00000081, LanguageReport.Description(mConnection.UGusset_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(193))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.UBranch_DC_Bolts_ncol.ToString());
+            if (mConnection.IsActive(194))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.UBranch_DC_Bolts_nrow.ToString());
+            if (mConnection.IsActive(195))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.UBranch_DC_Bolts_spaH));
+            if (mConnection.IsActive(196))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.UBranch_DC_Bolts_spaV));
+            if (mConnection.IsActive(197))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.UBranch_DC_Leh));
+            if (mConnection.IsActive(198))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.UBranch_DC_Lev));
+            if (mConnection.IsActive(199))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_DC_TieRod_PlateMaterial);
+            if (mConnection.IsActive(200))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000150, QuantityText(mConnection.UBranch_DC_TieRod_PlateThickness));
+            if (mConnection.IsActive(201))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.UBranch_DC_TieRod_Setback));
+            if (mConnection.IsActive(202))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.UBranch_DC_TieRod_Weld);
+            if (mConnection.IsActive(203))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.UBranch_DC_TieRod_WeldSize));
+            if (mConnection.IsActive(204))
+                Reporter.Value(CSAStrings.LABEL_SER_00000082, QuantityText(mConnection.UBranch_DC_TieRod_WeldLength));
+            if (mConnection.IsActive(205))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.UBranch_DC_TieRod_WeldClearance));
+            if (mConnection.IsActive(206))
+                Reporter.Value(CSAStrings.LABEL_SER_00000083, QuantityText(mConnection.UBranch_FlattenedEndClearance));
+            if (mConnection.IsActive(207))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005C, QuantityText(mConnection.UBranch_DC_Toe_L));
+            if (mConnection.IsActive(208))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005D, QuantityText(mConnection.UBranch_DC_Heel_L));
+            if (mConnection.IsActive(209))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002B, mConnection.UBranch_DC_Weld);
+            if (mConnection.IsActive(210))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.UBranch_DC_Weld_Size));
+            if (mConnection.IsActive(211))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005F, QuantityText(mConnection.UBranch_DC_s));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000034);
+            if (mConnection.IsActive(212))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000028, mConnection.UBranch_Claw_Angle);
+            if (mConnection.IsActive(213))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_Claw_Material);
+            if (mConnection.IsActive(214))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000031, mConnection.UBranch_Claw_LSOGus.ToYesNoString());
+            if (mConnection.IsActive(215))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.UBranch_Claw_Bolts_bolt);
+            if (mConnection.IsActive(216))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.UBranch_Claw_Bolts_nrow.ToString());
+            if (mConnection.IsActive(217))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000032, QuantityText(mConnection.UBranch_Claw_Gage));
+            if (mConnection.IsActive(218))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.UBranch_Claw_Bolts_spaV));
+            if (mConnection.IsActive(219))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.UBranch_Claw_Bolts_bolt_HT));
+            if (mConnection.IsActive(220))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.UBranch_Claw_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(221))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.UBranch_Claw_Leh));
+            if (mConnection.IsActive(222))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000033, QuantityText(mConnection.UBranch_Claw_Lev));
+            if (mConnection.IsActive(223))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.UBranch_Claw_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000035);
+            if (mConnection.IsActive(224))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.UBranch_Splice_Material);
+            if (mConnection.IsActive(225))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.UBranch_Splice_Bolts_bolt);
+            if (mConnection.IsActive(226))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.UBranch_Splice_Bolts_ncol.ToString());
+            if (mConnection.IsActive(227))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.UBranch_Splice_Bolts_nrow.ToString());
+            if (mConnection.IsActive(228))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.UBranch_Splice_Bolts_spaH));
+            if (mConnection.IsActive(229))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.UBranch_Splice_Bolts_spaV));
+            if (mConnection.IsActive(230))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.UBranch_Splice_Leh));
+            if (mConnection.IsActive(231))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.UBranch_Splice_Lev));
+            if (mConnection.IsActive(232))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.UBranch_Splice_t));
+            if (mConnection.IsActive(233))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.UBranch_Splice_Bolts_bolt_HT));
+            if (mConnection.IsActive(234))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.UBranch_Splice_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(235))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000161, mConnection.UBranch_Splice_Double.ToYesNoString());
+            if (mConnection.IsActive(236))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.UBranch_Splice_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 13
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(237))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000002F, LanguageReport.Description(mConnection.ULBranch_DC_Welded));
+            if (mConnection.IsActive(238))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004D, LanguageReport.Description(mConnection.ULBranch_DC_EndConnectionType));
+            if (mConnection.IsActive(239))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.ULBranch_s));
+            if (mConnection.IsActive(240))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004B, mConnection.ULBranch_WithAngles.ToYesNoString());
+            if (mConnection.IsActive(241))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004C, mConnection.ULBranch_WithPlates.ToYesNoString());
+            if (mConnection.IsActive(242))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004E, LanguageReport.Description(mConnection.ULBranch_DC_EndTeeConnectorType));
+            if (mConnection.IsActive(243))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.ULBranch_DC_EndTeeConnectorMaterial);
+            if (mConnection.IsActive(244))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.ULBranch_DC_EndTeeSection);
+            if (mConnection.IsActive(245))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004F, QuantityText(mConnection.ULBranch_DC_EndTeePlateThickness));
+            if (mConnection.IsActive(246))
+                Reporter.Value(CSAStrings.LABEL_SER_00000050, QuantityText(mConnection.ULBranch_DC_EndFlangePlateThickness));
+            if (mConnection.IsActive(247))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.ULBranch_DC_EndPlateMaterial);
+            if (mConnection.IsActive(248))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.ULBranch_DC_EndPlateThickness));
+            if (mConnection.IsActive(249))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007A, mConnection.ULBranch_DC_CoverPlatesMaterial);
+            if (mConnection.IsActive(250))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007B, QuantityText(mConnection.ULBranch_DC_CoverPlatesSpliceGap));
+            if (mConnection.IsActive(251))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007C, QuantityText(mConnection.ULBranch_DC_CoverPlatesThickness));
+            if (mConnection.IsActive(252))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.ULBranch_DC_EndWeld);
+            if (mConnection.IsActive(253))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000029, QuantityText(mConnection.ULBranch_DC_EndWeldSize));
+            if (mConnection.IsActive(254))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007F, LanguageReport.Description(mConnection.ULBranch_DC_EndWeldType));
+            if (mConnection.IsActive(255))
+                Reporter.Value(CSAStrings.LABEL_SER_00000052, QuantityText(mConnection.ULBranch_DC_EndTeeStemFlangeWeldSize));
+            if (mConnection.IsActive(256))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.ULBranch_DC_EndPlateBraceWeldClearance));
+            if (mConnection.IsActive(257))
+                Reporter.Value(CSAStrings.LABEL_SER_00000054, mConnection.ULBranchDirectlyWeldReturn.ToYesNoString());
+            if (mConnection.IsActive(258))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002A, QuantityText(mConnection.ULBranchDirectlyBoltedEndPlateSlottedWeldLength));
+            if (mConnection.IsActive(259))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.ULBranch_DC_Bolts_bolt);
+            if (mConnection.IsActive(260))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.ULBranch_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(261))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.ULBranch_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(262))
+                Reporter.Value(CSAStrings.LABEL_SER_00000080, LanguageReport.Description(mConnection.ULGusset_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(263))
+                Reporter.Value(CSAStrings.LABEL_SER_00000081, LanguageReport.Description(mConnection.ULGusset_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(264))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.ULBranch_DC_Bolts_ncol.ToString());
+            if (mConnection.IsActive(265))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.ULBranch_DC_Bolts_nrow.ToString());
+            if (mConnection.IsActive(266))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.ULBranch_DC_Bolts_spaH));
+            if (mConnection.IsActive(267))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.ULBranch_DC_Bolts_spaV));
+            if (mConnection.IsActive(268))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.ULBranch_DC_Leh));
+            if (mConnection.IsActive(269))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.ULBranch_DC_Lev));
+            if (mConnection.IsActive(270))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.ULBranch_DC_TieRod_PlateMaterial);
+            if (mConnection.IsActive(271))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000150, QuantityText(mConnection.ULBranch_DC_TieRod_PlateThickness));
+            if (mConnection.IsActive(272))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.ULBranch_DC_TieRod_Setback));
+            if (mConnection.IsActive(273))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.ULBranch_DC_TieRod_Weld);
+            if (mConnection.IsActive(274))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.ULBranch_DC_TieRod_WeldSize));
+            if (mConnection.IsActive(275))
+                Reporter.Value(CSAStrings.LABEL_SER_00000082, QuantityText(mConnection.ULBranch_DC_TieRod_WeldLength));
+            if (mConnection.IsActive(276))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.ULBranch_DC_TieRod_WeldClearance));
+            if (mConnection.IsActive(277))
+                Reporter.Value(CSAStrings.LABEL_SER_00000083, QuantityText(mConnection.ULBranch_FlattenedEndClearance));
+            if (mConnection.IsActive(278))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005C, QuantityText(mConnection.ULBranch_DC_Toe_L));
+            if (mConnection.IsActive(279))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005D, QuantityText(mConnection.ULBranch_DC_Heel_L));
+            if (mConnection.IsActive(280))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002B, mConnection.ULBranch_DC_Weld);
+            if (mConnection.IsActive(281))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.ULBranch_DC_Weld_Size));
+            if (mConnection.IsActive(282))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005F, QuantityText(mConnection.ULBranch_DC_s));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000034);
+            if (mConnection.IsActive(283))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000028, mConnection.ULBranch_Claw_Angle);
+            if (mConnection.IsActive(284))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.ULBranch_Claw_Material);
+            if (mConnection.IsActive(285))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000031, mConnection.ULBranch_Claw_LSOGus.ToYesNoString());
+            if (mConnection.IsActive(286))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.ULBranch_Claw_Bolts_bolt);
+            if (mConnection.IsActive(287))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.ULBranch_Claw_Bolts_nrow.ToString());
+            if (mConnection.IsActive(288))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000032, QuantityText(mConnection.ULBranch_Claw_Gage));
+            if (mConnection.IsActive(289))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.ULBranch_Claw_Bolts_spaV));
+            if (mConnection.IsActive(290))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.ULBranch_Claw_Bolts_bolt_HT));
+            if (mConnection.IsActive(291))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.ULBranch_Claw_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(292))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.ULBranch_Claw_Leh));
+            if (mConnection.IsActive(293))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000033, QuantityText(mConnection.ULBranch_Claw_Lev));
+            if (mConnection.IsActive(294))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.ULBranch_Claw_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000035);
+            if (mConnection.IsActive(295))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.ULBranch_Splice_Material);
+            if (mConnection.IsActive(296))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.ULBranch_Splice_Bolts_bolt);
+            if (mConnection.IsActive(297))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.ULBranch_Splice_Bolts_ncol.ToString());
+            if (mConnection.IsActive(298))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.ULBranch_Splice_Bolts_nrow.ToString());
+            if (mConnection.IsActive(299))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.ULBranch_Splice_Bolts_spaH));
+            if (mConnection.IsActive(300))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.ULBranch_Splice_Bolts_spaV));
+            if (mConnection.IsActive(301))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.ULBranch_Splice_Leh));
+            if (mConnection.IsActive(302))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.ULBranch_Splice_Lev));
+            if (mConnection.IsActive(303))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.ULBranch_Splice_t));
+            if (mConnection.IsActive(304))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.ULBranch_Splice_Bolts_bolt_HT));
+            if (mConnection.IsActive(305))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.ULBranch_Splice_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(306))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000161, mConnection.ULBranch_Splice_Double.ToYesNoString());
+            if (mConnection.IsActive(307))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.ULBranch_Splice_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 14
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(308))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000002F, LanguageReport.Description(mConnection.LLBranch_DC_Welded));
+            if (mConnection.IsActive(309))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004D, LanguageReport.Description(mConnection.LLBranch_DC_EndConnectionType));
+            if (mConnection.IsActive(310))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.LLBranch_s));
+            if (mConnection.IsActive(311))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004B, mConnection.LLBranch_WithAngles.ToYesNoString());
+            if (mConnection.IsActive(312))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004C, mConnection.LLBranch_WithPlates.ToYesNoString());
+            if (mConnection.IsActive(313))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004E, LanguageReport.Description(mConnection.LLBranch_DC_EndTeeConnectorType));
+            if (mConnection.IsActive(314))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LLBranch_DC_EndTeeConnectorMaterial);
+            if (mConnection.IsActive(315))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.LLBranch_DC_EndTeeSection);
+            if (mConnection.IsActive(316))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004F, QuantityText(mConnection.LLBranch_DC_EndTeePlateThickness));
+            if (mConnection.IsActive(317))
+                Reporter.Value(CSAStrings.LABEL_SER_00000050, QuantityText(mConnection.LLBranch_DC_EndFlangePlateThickness));
+            if (mConnection.IsActive(318))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LLBranch_DC_EndPlateMaterial);
+            if (mConnection.IsActive(319))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.LLBranch_DC_EndPlateThickness));
+            if (mConnection.IsActive(320))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007A, mConnection.LLBranch_DC_CoverPlatesMaterial);
+            if (mConnection.IsActive(321))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007B, QuantityText(mConnection.LLBranch_DC_CoverPlatesSpliceGap));
+            if (mConnection.IsActive(322))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007C, QuantityText(mConnection.LLBranch_DC_CoverPlatesThickness));
+            if (mConnection.IsActive(323))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.LLBranch_DC_EndWeld);
+            if (mConnection.IsActive(324))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000029, QuantityText(mConnection.LLBranch_DC_EndWeldSize));
+            if (mConnection.IsActive(325))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007F, LanguageReport.Description(mConnection.LLBranch_DC_EndWeldType));
+            if (mConnection.IsActive(326))
+                Reporter.Value(CSAStrings.LABEL_SER_00000052, QuantityText(mConnection.LLBranch_DC_EndTeeStemFlangeWeldSize));
+            if (mConnection.IsActive(327))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.LLBranch_DC_EndPlateBraceWeldClearance));
+            if (mConnection.IsActive(328))
+                Reporter.Value(CSAStrings.LABEL_SER_00000054, mConnection.LLBranchDirectlyWeldReturn.ToYesNoString());
+            if (mConnection.IsActive(329))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002A, QuantityText(mConnection.LLBranchDirectlyBoltedEndPlateSlottedWeldLength));
+            if (mConnection.IsActive(330))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LLBranch_DC_Bolts_bolt);
+            if (mConnection.IsActive(331))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LLBranch_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(332))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LLBranch_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(333))
+                Reporter.Value(CSAStrings.LABEL_SER_00000080, LanguageReport.Description(mConnection.LLGusset_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(334))
+                Reporter.Value(CSAStrings.LABEL_SER_00000081, LanguageReport.Description(mConnection.LLGusset_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(335))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LLBranch_DC_Bolts_ncol.ToString());
+            if (mConnection.IsActive(336))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.LLBranch_DC_Bolts_nrow.ToString());
+            if (mConnection.IsActive(337))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LLBranch_DC_Bolts_spaH));
+            if (mConnection.IsActive(338))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.LLBranch_DC_Bolts_spaV));
+            if (mConnection.IsActive(339))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LLBranch_DC_Leh));
+            if (mConnection.IsActive(340))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.LLBranch_DC_Lev));
+            if (mConnection.IsActive(341))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LLBranch_DC_TieRod_PlateMaterial);
+            if (mConnection.IsActive(342))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000150, QuantityText(mConnection.LLBranch_DC_TieRod_PlateThickness));
+            if (mConnection.IsActive(343))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.LLBranch_DC_TieRod_Setback));
+            if (mConnection.IsActive(344))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.LLBranch_DC_TieRod_Weld);
+            if (mConnection.IsActive(345))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.LLBranch_DC_TieRod_WeldSize));
+            if (mConnection.IsActive(346))
+                Reporter.Value(CSAStrings.LABEL_SER_00000082, QuantityText(mConnection.LLBranch_DC_TieRod_WeldLength));
+            if (mConnection.IsActive(347))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.LLBranch_DC_TieRod_WeldClearance));
+            if (mConnection.IsActive(348))
+                Reporter.Value(CSAStrings.LABEL_SER_00000083, QuantityText(mConnection.LLBranch_FlattenedEndClearance));
+            if (mConnection.IsActive(349))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005C, QuantityText(mConnection.LLBranch_DC_Toe_L));
+            if (mConnection.IsActive(350))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005D, QuantityText(mConnection.LLBranch_DC_Heel_L));
+            if (mConnection.IsActive(351))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002B, mConnection.LLBranch_DC_Weld);
+            if (mConnection.IsActive(352))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.LLBranch_DC_Weld_Size));
+            if (mConnection.IsActive(353))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005F, QuantityText(mConnection.LLBranch_DC_s));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000034);
+            if (mConnection.IsActive(354))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000028, mConnection.LLBranch_Claw_Angle);
+            if (mConnection.IsActive(355))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LLBranch_Claw_Material);
+            if (mConnection.IsActive(356))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000031, mConnection.LLBranch_Claw_LSOGus.ToYesNoString());
+            if (mConnection.IsActive(357))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LLBranch_Claw_Bolts_bolt);
+            if (mConnection.IsActive(358))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LLBranch_Claw_Bolts_nrow.ToString());
+            if (mConnection.IsActive(359))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000032, QuantityText(mConnection.LLBranch_Claw_Gage));
+            if (mConnection.IsActive(360))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LLBranch_Claw_Bolts_spaV));
+            if (mConnection.IsActive(361))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LLBranch_Claw_Bolts_bolt_HT));
+            if (mConnection.IsActive(362))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LLBranch_Claw_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(363))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LLBranch_Claw_Leh));
+            if (mConnection.IsActive(364))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000033, QuantityText(mConnection.LLBranch_Claw_Lev));
+            if (mConnection.IsActive(365))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.LLBranch_Claw_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000035);
+            if (mConnection.IsActive(366))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LLBranch_Splice_Material);
+            if (mConnection.IsActive(367))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LLBranch_Splice_Bolts_bolt);
+            if (mConnection.IsActive(368))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LLBranch_Splice_Bolts_ncol.ToString());
+            if (mConnection.IsActive(369))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.LLBranch_Splice_Bolts_nrow.ToString());
+            if (mConnection.IsActive(370))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LLBranch_Splice_Bolts_spaH));
+            if (mConnection.IsActive(371))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.LLBranch_Splice_Bolts_spaV));
+            if (mConnection.IsActive(372))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LLBranch_Splice_Leh));
+            if (mConnection.IsActive(373))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.LLBranch_Splice_Lev));
+            if (mConnection.IsActive(374))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.LLBranch_Splice_t));
+            if (mConnection.IsActive(375))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LLBranch_Splice_Bolts_bolt_HT));
+            if (mConnection.IsActive(376))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LLBranch_Splice_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(377))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000161, mConnection.LLBranch_Splice_Double.ToYesNoString());
+            if (mConnection.IsActive(378))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.LLBranch_Splice_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 15
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(379))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000002F, LanguageReport.Description(mConnection.LBranch_DC_Welded));
+            if (mConnection.IsActive(380))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004D, LanguageReport.Description(mConnection.LBranch_DC_EndConnectionType));
+            if (mConnection.IsActive(381))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.LBranch_s));
+            if (mConnection.IsActive(382))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004B, mConnection.LBranch_WithAngles.ToYesNoString());
+            if (mConnection.IsActive(383))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004C, mConnection.LBranch_WithPlates.ToYesNoString());
+            if (mConnection.IsActive(384))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004E, LanguageReport.Description(mConnection.LBranch_DC_EndTeeConnectorType));
+            if (mConnection.IsActive(385))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_DC_EndTeeConnectorMaterial);
+            if (mConnection.IsActive(386))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.LBranch_DC_EndTeeSection);
+            if (mConnection.IsActive(387))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004F, QuantityText(mConnection.LBranch_DC_EndTeePlateThickness));
+            if (mConnection.IsActive(388))
+                Reporter.Value(CSAStrings.LABEL_SER_00000050, QuantityText(mConnection.LBranch_DC_EndFlangePlateThickness));
+            if (mConnection.IsActive(389))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_DC_EndPlateMaterial);
+            if (mConnection.IsActive(390))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.LBranch_DC_EndPlateThickness));
+            if (mConnection.IsActive(391))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007A, mConnection.LBranch_DC_CoverPlatesMaterial);
+            if (mConnection.IsActive(392))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007B, QuantityText(mConnection.LBranch_DC_CoverPlatesSpliceGap));
+            if (mConnection.IsActive(393))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007C, QuantityText(mConnection.LBranch_DC_CoverPlatesThickness));
+            if (mConnection.IsActive(394))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.LBranch_DC_EndWeld);
+            if (mConnection.IsActive(395))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000029, QuantityText(mConnection.LBranch_DC_EndWeldSize));
+            if (mConnection.IsActive(396))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007F, LanguageReport.Description(mConnection.LBranch_DC_EndWeldType));
+            if (mConnection.IsActive(397))
+                Reporter.Value(CSAStrings.LABEL_SER_00000052, QuantityText(mConnection.LBranch_DC_EndTeeStemFlangeWeldSize));
+            if (mConnection.IsActive(398))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.LBranch_DC_EndPlateBraceWeldClearance));
+            if (mConnection.IsActive(399))
+                Reporter.Value(CSAStrings.LABEL_SER_00000054, mConnection.LBranchDirectlyWeldReturn.ToYesNoString());
+            if (mConnection.IsActive(400))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002A, QuantityText(mConnection.LBranchDirectlyBoltedEndPlateSlottedWeldLength));
+            if (mConnection.IsActive(401))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LBranch_DC_Bolts_bolt);
+            if (mConnection.IsActive(402))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LBranch_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(403))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LBranch_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(404))
+                Reporter.Value(CSAStrings.LABEL_SER_00000080, LanguageReport.Description(mConnection.LGusset_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(405))
+                Reporter.Value(CSAStrings.LABEL_SER_00000081, LanguageReport.Description(mConnection.LGusset_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(406))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LBranch_DC_Bolts_ncol.ToString());
+            if (mConnection.IsActive(407))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.LBranch_DC_Bolts_nrow.ToString());
+            if (mConnection.IsActive(408))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LBranch_DC_Bolts_spaH));
+            if (mConnection.IsActive(409))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.LBranch_DC_Bolts_spaV));
+            if (mConnection.IsActive(410))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LBranch_DC_Leh));
+            if (mConnection.IsActive(411))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.LBranch_DC_Lev));
+            if (mConnection.IsActive(412))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_DC_TieRod_PlateMaterial);
+            if (mConnection.IsActive(413))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000150, QuantityText(mConnection.LBranch_DC_TieRod_PlateThickness));
+            if (mConnection.IsActive(414))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.LBranch_DC_TieRod_Setback));
+            if (mConnection.IsActive(415))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.LBranch_DC_TieRod_Weld);
+            if (mConnection.IsActive(416))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.LBranch_DC_TieRod_WeldSize));
+            if (mConnection.IsActive(417))
+                Reporter.Value(CSAStrings.LABEL_SER_00000082, QuantityText(mConnection.LBranch_DC_TieRod_WeldLength));
+            if (mConnection.IsActive(418))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.LBranch_DC_TieRod_WeldClearance));
+            if (mConnection.IsActive(419))
+                Reporter.Value(CSAStrings.LABEL_SER_00000083, QuantityText(mConnection.LBranch_FlattenedEndClearance));
+            if (mConnection.IsActive(420))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005C, QuantityText(mConnection.LBranch_DC_Toe_L));
+            if (mConnection.IsActive(421))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005D, QuantityText(mConnection.LBranch_DC_Heel_L));
+            if (mConnection.IsActive(422))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002B, mConnection.LBranch_DC_Weld);
+            if (mConnection.IsActive(423))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.LBranch_DC_Weld_Size));
+            if (mConnection.IsActive(424))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005F, QuantityText(mConnection.LBranch_DC_s));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000034);
+            if (mConnection.IsActive(425))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000028, mConnection.LBranch_Claw_Angle);
+            if (mConnection.IsActive(426))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_Claw_Material);
+            if (mConnection.IsActive(427))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000031, mConnection.LBranch_Claw_LSOGus.ToYesNoString());
+            if (mConnection.IsActive(428))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LBranch_Claw_Bolts_bolt);
+            if (mConnection.IsActive(429))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LBranch_Claw_Bolts_nrow.ToString());
+            if (mConnection.IsActive(430))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000032, QuantityText(mConnection.LBranch_Claw_Gage));
+            if (mConnection.IsActive(431))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LBranch_Claw_Bolts_spaV));
+            if (mConnection.IsActive(432))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LBranch_Claw_Bolts_bolt_HT));
+            if (mConnection.IsActive(433))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LBranch_Claw_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(434))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LBranch_Claw_Leh));
+            if (mConnection.IsActive(435))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000033, QuantityText(mConnection.LBranch_Claw_Lev));
+            if (mConnection.IsActive(436))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.LBranch_Claw_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000035);
+            if (mConnection.IsActive(437))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LBranch_Splice_Material);
+            if (mConnection.IsActive(438))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LBranch_Splice_Bolts_bolt);
+            if (mConnection.IsActive(439))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LBranch_Splice_Bolts_ncol.ToString());
+            if (mConnection.IsActive(440))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.LBranch_Splice_Bolts_nrow.ToString());
+            if (mConnection.IsActive(441))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LBranch_Splice_Bolts_spaH));
+            if (mConnection.IsActive(442))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.LBranch_Splice_Bolts_spaV));
+            if (mConnection.IsActive(443))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LBranch_Splice_Leh));
+            if (mConnection.IsActive(444))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.LBranch_Splice_Lev));
+            if (mConnection.IsActive(445))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.LBranch_Splice_t));
+            if (mConnection.IsActive(446))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LBranch_Splice_Bolts_bolt_HT));
+            if (mConnection.IsActive(447))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LBranch_Splice_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(448))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000161, mConnection.LBranch_Splice_Double.ToYesNoString());
+            if (mConnection.IsActive(449))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.LBranch_Splice_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+            // Zone 16
+            Reporter.TitleBegin(string.Empty);
+            Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004A);
+            if (mConnection.IsActive(450))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000002F, LanguageReport.Description(mConnection.LRBranch_DC_Welded));
+            if (mConnection.IsActive(451))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004D, LanguageReport.Description(mConnection.LRBranch_DC_EndConnectionType));
+            if (mConnection.IsActive(452))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.LRBranch_s));
+            if (mConnection.IsActive(453))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004B, mConnection.LRBranch_WithAngles.ToYesNoString());
+            if (mConnection.IsActive(454))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004C, mConnection.LRBranch_WithPlates.ToYesNoString());
+            if (mConnection.IsActive(455))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004E, LanguageReport.Description(mConnection.LRBranch_DC_EndTeeConnectorType));
+            if (mConnection.IsActive(456))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LRBranch_DC_EndTeeConnectorMaterial);
+            if (mConnection.IsActive(457))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000006E, mConnection.LRBranch_DC_EndTeeSection);
+            if (mConnection.IsActive(458))
+                Reporter.Value(CSAStrings.LABEL_SER_0000004F, QuantityText(mConnection.LRBranch_DC_EndTeePlateThickness));
+            if (mConnection.IsActive(459))
+                Reporter.Value(CSAStrings.LABEL_SER_00000050, QuantityText(mConnection.LRBranch_DC_EndFlangePlateThickness));
+            if (mConnection.IsActive(460))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LRBranch_DC_EndPlateMaterial);
+            if (mConnection.IsActive(461))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.LRBranch_DC_EndPlateThickness));
+            if (mConnection.IsActive(462))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007A, mConnection.LRBranch_DC_CoverPlatesMaterial);
+            if (mConnection.IsActive(463))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007B, QuantityText(mConnection.LRBranch_DC_CoverPlatesSpliceGap));
+            if (mConnection.IsActive(464))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007C, QuantityText(mConnection.LRBranch_DC_CoverPlatesThickness));
+            if (mConnection.IsActive(465))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.LRBranch_DC_EndWeld);
+            if (mConnection.IsActive(466))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000029, QuantityText(mConnection.LRBranch_DC_EndWeldSize));
+            if (mConnection.IsActive(467))
+                Reporter.Value(CSAStrings.LABEL_SER_0000007F, LanguageReport.Description(mConnection.LRBranch_DC_EndWeldType));
+            if (mConnection.IsActive(468))
+                Reporter.Value(CSAStrings.LABEL_SER_00000052, QuantityText(mConnection.LRBranch_DC_EndTeeStemFlangeWeldSize));
+            if (mConnection.IsActive(469))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.LRBranch_DC_EndPlateBraceWeldClearance));
+            if (mConnection.IsActive(470))
+                Reporter.Value(CSAStrings.LABEL_SER_00000054, mConnection.LRBranchDirectlyWeldReturn.ToYesNoString());
+            if (mConnection.IsActive(471))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002A, QuantityText(mConnection.LRBranchDirectlyBoltedEndPlateSlottedWeldLength));
+            if (mConnection.IsActive(472))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LRBranch_DC_Bolts_bolt);
+            if (mConnection.IsActive(473))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LRBranch_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(474))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LRBranch_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(475))
+                Reporter.Value(CSAStrings.LABEL_SER_00000080, LanguageReport.Description(mConnection.LRGusset_DC_Bolts_bolt_HT));
+            if (mConnection.IsActive(476))
+                Reporter.Value(CSAStrings.LABEL_SER_00000081, LanguageReport.Description(mConnection.LRGusset_DC_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(477))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LRBranch_DC_Bolts_ncol.ToString());
+            if (mConnection.IsActive(478))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.LRBranch_DC_Bolts_nrow.ToString());
+            if (mConnection.IsActive(479))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LRBranch_DC_Bolts_spaH));
+            if (mConnection.IsActive(480))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.LRBranch_DC_Bolts_spaV));
+            if (mConnection.IsActive(481))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LRBranch_DC_Leh));
+            if (mConnection.IsActive(482))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.LRBranch_DC_Lev));
+            if (mConnection.IsActive(483))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LRBranch_DC_TieRod_PlateMaterial);
+            if (mConnection.IsActive(484))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000150, QuantityText(mConnection.LRBranch_DC_TieRod_PlateThickness));
+            if (mConnection.IsActive(485))
+                Reporter.Value(CSAStrings.LABEL_DEP_0000001E, QuantityText(mConnection.LRBranch_DC_TieRod_Setback));
+            if (mConnection.IsActive(486))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000089, mConnection.LRBranch_DC_TieRod_Weld);
+            if (mConnection.IsActive(487))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.LRBranch_DC_TieRod_WeldSize));
+            if (mConnection.IsActive(488))
+                Reporter.Value(CSAStrings.LABEL_SER_00000082, QuantityText(mConnection.LRBranch_DC_TieRod_WeldLength));
+            if (mConnection.IsActive(489))
+                Reporter.Value(CSAStrings.LABEL_SER_00000053, QuantityText(mConnection.LRBranch_DC_TieRod_WeldClearance));
+            if (mConnection.IsActive(490))
+                Reporter.Value(CSAStrings.LABEL_SER_00000083, QuantityText(mConnection.LRBranch_FlattenedEndClearance));
+            if (mConnection.IsActive(491))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005C, QuantityText(mConnection.LRBranch_DC_Toe_L));
+            if (mConnection.IsActive(492))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005D, QuantityText(mConnection.LRBranch_DC_Heel_L));
+            if (mConnection.IsActive(493))
+                Reporter.Value(CSAStrings.LABEL_CAR_0000002B, mConnection.LRBranch_DC_Weld);
+            if (mConnection.IsActive(494))
+                Reporter.Value(CSAStrings.LABEL_DEP_000000C9, QuantityText(mConnection.LRBranch_DC_Weld_Size));
+            if (mConnection.IsActive(495))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005F, QuantityText(mConnection.LRBranch_DC_s));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000034);
+            if (mConnection.IsActive(496))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000028, mConnection.LRBranch_Claw_Angle);
+            if (mConnection.IsActive(497))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LRBranch_Claw_Material);
+            if (mConnection.IsActive(498))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000031, mConnection.LRBranch_Claw_LSOGus.ToYesNoString());
+            if (mConnection.IsActive(499))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LRBranch_Claw_Bolts_bolt);
+            if (mConnection.IsActive(500))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LRBranch_Claw_Bolts_nrow.ToString());
+            if (mConnection.IsActive(501))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000032, QuantityText(mConnection.LRBranch_Claw_Gage));
+            if (mConnection.IsActive(502))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LRBranch_Claw_Bolts_spaV));
+            if (mConnection.IsActive(503))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LRBranch_Claw_Bolts_bolt_HT));
+            if (mConnection.IsActive(504))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LRBranch_Claw_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(505))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LRBranch_Claw_Leh));
+            if (mConnection.IsActive(506))
+                Reporter.Value(CSAStrings.LABEL_CAR_00000033, QuantityText(mConnection.LRBranch_Claw_Lev));
+            if (mConnection.IsActive(507))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.LRBranch_Claw_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleBegin(CSAStrings.LABEL_CAR_00000035);
+            if (mConnection.IsActive(508))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000029, mConnection.LRBranch_Splice_Material);
+            if (mConnection.IsActive(509))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000030, mConnection.LRBranch_Splice_Bolts_bolt);
+            if (mConnection.IsActive(510))
+                Reporter.Value(CSAStrings.LABEL_SER_00000056, mConnection.LRBranch_Splice_Bolts_ncol.ToString());
+            if (mConnection.IsActive(511))
+                Reporter.Value(CSAStrings.LABEL_SER_00000057, mConnection.LRBranch_Splice_Bolts_nrow.ToString());
+            if (mConnection.IsActive(512))
+                Reporter.Value(CSAStrings.LABEL_SER_00000058, QuantityText(mConnection.LRBranch_Splice_Bolts_spaH));
+            if (mConnection.IsActive(513))
+                Reporter.Value(CSAStrings.LABEL_SER_00000059, QuantityText(mConnection.LRBranch_Splice_Bolts_spaV));
+            if (mConnection.IsActive(514))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005A, QuantityText(mConnection.LRBranch_Splice_Leh));
+            if (mConnection.IsActive(515))
+                Reporter.Value(CSAStrings.LABEL_SER_0000005B, QuantityText(mConnection.LRBranch_Splice_Lev));
+            if (mConnection.IsActive(516))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000105, QuantityText(mConnection.LRBranch_Splice_t));
+            if (mConnection.IsActive(517))
+                Reporter.Value(CSAStrings.LABEL_SER_00000023, LanguageReport.Description(mConnection.LRBranch_Splice_Bolts_bolt_HT));
+            if (mConnection.IsActive(518))
+                Reporter.Value(CSAStrings.LABEL_SER_00000024, LanguageReport.Description(mConnection.LRBranch_Splice_Bolts_bolt_VertSlot));
+            if (mConnection.IsActive(519))
+                Reporter.Value(CSAStrings.LABEL_DEP_00000161, mConnection.LRBranch_Splice_Double.ToYesNoString());
+            if (mConnection.IsActive(520))
+                Reporter.Value(CSAStrings.LABEL_SER_00000020, QuantityText(mConnection.LRBranch_Splice_Ecc));
+            Reporter.TitleEnd();
+            Reporter.TitleEnd();
+        }
+
+        /// <summary>
+        /// A length the connection was never given (null: the design then keeps the joint's own
+        /// value) is shown empty.
+        /// </summary>
+        private static string QuantityText(Quantity Value)
+        {
+            return Value == null ? string.Empty : Value.ToUnitSystem().ToSmartString();
+        }
+    }
+}
