@@ -215,6 +215,12 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case SteelFrameConnectionElements.ConnectionTypes.Unconnected:
+					return AISCSpecifications.ConnectionTypes.Unconnected;
+				case SteelFrameConnectionElements.ConnectionTypes.Bolted:
+					return AISCSpecifications.ConnectionTypes.Bolted;
+				case SteelFrameConnectionElements.ConnectionTypes.Welded:
+					return AISCSpecifications.ConnectionTypes.Welded;
 				case SteelFrameConnectionElements.ConnectionTypes.Simple:
 					return AISCSpecifications.ConnectionTypes.Simple;
 				case SteelFrameConnectionElements.ConnectionTypes.SlipCritical:
@@ -249,6 +255,10 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case SteelFrameConnectionElements.HoleTypes.Standard:
+					return AISCSpecifications.HoleTypes.Standard;
+				case SteelFrameConnectionElements.HoleTypes.Kidney:
+					return AISCSpecifications.HoleTypes.Kidney;
 				case SteelFrameConnectionElements.HoleTypes.LongSlot:
 					return AISCSpecifications.HoleTypes.LongSlot;
 				case SteelFrameConnectionElements.HoleTypes.Oversize:
@@ -343,6 +353,10 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case SteelFrameConnectionElements.SlotDirection.ParallelToForce:
+					return AISCSpecifications.SlotDirection.ParallelToForce;
+				case SteelFrameConnectionElements.SlotDirection.TransverseToForce:
+					return AISCSpecifications.SlotDirection.TransverseToForce;
 				case SteelFrameConnectionElements.SlotDirection.Vertical:
 					return AISCSpecifications.SlotDirection.Vertical;
 				case SteelFrameConnectionElements.SlotDirection.Horizontal:

@@ -1,3 +1,4 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("AISCConnectionDesign.Tests")]
+[assembly: InternalsVisibleTo("GBConnectionDesign")]

@@ -35,19 +35,19 @@ namespace ASConnectionDesignVM.Connections
 
 				// The material factories are built separately with identical filters, so each one
 				// can later be narrowed on its own without touching the others.
-				mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Gradable);
+				mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
-				mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.Hollow_Round);
+				mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.HSS_ROUND);
 
-				mArticleFactoryLLBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Gradable);
+				mArticleFactoryLLBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
-				mArticleFactoryLLBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Gradable);
+				mArticleFactoryLLBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
 				mArticleFactoryLLBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds, null);
 
 				mArticleFactoryLLBrace_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>( mDatabase.Bolts, null);
 
-				mArticleFactoryLLBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Gradable);
+				mArticleFactoryLLBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
 				mArticleFactoryLLBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds, null);
 
@@ -55,13 +55,13 @@ namespace ASConnectionDesignVM.Connections
 
 				// The claw angle list admits top-hat shapes as well as L shapes, so any code that
 				// reads the chosen claw section cannot assume it is an angle.
-				mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.L_Shape || mDatabase.Sections[item].Shape == SectionShapes.Top_Hat);
+				mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.TopHat);
 
-				mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Gradable);
+				mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
 				mArticleFactoryLLBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>( mDatabase.Bolts, null);
 
-				mArticleFactoryLLBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Gradable);
+				mArticleFactoryLLBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 
 				mArticleFactoryLLBrace_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>( mDatabase.Bolts, null);
 
@@ -451,8 +451,8 @@ namespace ASConnectionDesignVM.Connections
 					// shows through the getter.
 					return new DisplayedKeyValuePair<Int32>[]
 					{
-						new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.Directly_Bolted,ASStrings.DROPDOWN_SER_00000099),
-						new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.Directly_Bolted_EndPlate,ASStrings.DROPDOWN_SER_0000009A),
+						new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.HSSMember,ASStrings.DROPDOWN_SER_00000099),
+						new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.ClawAngle,ASStrings.DROPDOWN_SER_0000009A),
 					};
 				}
 			}
@@ -668,12 +668,12 @@ namespace ASConnectionDesignVM.Connections
 					// in the dropdown, not the order of the enum values.
 					return new DisplayedKeyValuePair<Int32>[]
 					{
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Plate_Welded,ASStrings.DROPDOWN_SER_00000064),
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Tee_Connector_Welded,ASStrings.DROPDOWN_SER_0000008C),
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Tee_Connector_Embedded,ASStrings.DROPDOWN_SER_0000008D),
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Plate_Bolted,ASStrings.DROPDOWN_SER_00000065),
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Articulated_Tie_Rod,ASStrings.DROPDOWN_SER_0000008E),
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Cruciform,ASStrings.DROPDOWN_SER_0000008F),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.None,ASStrings.DROPDOWN_SER_00000064),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Center,ASStrings.DROPDOWN_SER_0000008C),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.OverlapBottom,ASStrings.DROPDOWN_SER_0000008D),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.NonCircularFlange,ASStrings.DROPDOWN_SER_00000065),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.OverlapTop,ASStrings.DROPDOWN_SER_0000008E),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.OverlapBoth,ASStrings.DROPDOWN_SER_0000008F),
 						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Welded,ASStrings.DROPDOWN_SER_00000090),
 					};
 				}

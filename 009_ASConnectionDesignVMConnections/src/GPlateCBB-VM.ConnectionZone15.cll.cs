@@ -34,7 +34,7 @@ namespace ASConnectionDesignVM.Connections
 				// Material; other types are filtered out by key lookup.
 				mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material,MaterialFilter>(mDatabase.Materials, Item =>
 						{
-							return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Material;
+							return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel;
 						});
 			}
 	

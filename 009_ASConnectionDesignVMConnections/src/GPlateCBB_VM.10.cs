@@ -268,9 +268,9 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                   {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Round, LanguageStrings.ASStrings.DROPDOWN_SER_0000000D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Slot1Vert, LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlotLong, LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlotOversize, LanguageStrings.ASStrings.DROPDOWN_SER_00000010)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NSL, LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, LanguageStrings.ASStrings.DROPDOWN_SER_00000010)
                   };
                 }
             }
@@ -356,9 +356,9 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                   {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Round, LanguageStrings.ASStrings.DROPDOWN_SER_0000000D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Slot1Vert, LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlotLong, LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlotOversize, LanguageStrings.ASStrings.DROPDOWN_SER_00000010)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NSL, LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, LanguageStrings.ASStrings.DROPDOWN_SER_00000010)
                   };
                 }
             }

@@ -186,8 +186,8 @@ namespace ASConnectionDesignVM.Connections
           // A new array is built on every read. The display strings come from the language
           // resources, so they follow the current string table.
           return new DisplayedKeyValuePair<int>[] {
-             new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.PlateComponentType.InnerPair, Strings.DROPDOWN_SER_00000043),
-             new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.PlateComponentType.OuterPair, Strings.DROPDOWN_SER_00000044)};
+             new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.PlateComponentType.TopFlange, Strings.DROPDOWN_SER_00000043),
+             new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.PlateComponentType.BottomFlange, Strings.DROPDOWN_SER_00000044)};
         }
       }
 
@@ -343,7 +343,7 @@ namespace ASConnectionDesignVM.Connections
         // Claw sections may be either angles (L shape) or channels (C shape). The shape is looked
         // up twice per candidate, once for each test.
         mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>
-            (mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.LShape || mDatabase.Sections[Item].Shape == SectionShapes.C);
+            (mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.C);
 
         mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>
             (mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

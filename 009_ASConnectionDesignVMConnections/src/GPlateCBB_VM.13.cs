@@ -4,7 +4,6 @@ using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using Serilog;
 using Bentley.Structural.Units;
 using System;
 using System.Windows;

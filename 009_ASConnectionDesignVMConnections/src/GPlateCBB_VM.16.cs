@@ -275,8 +275,8 @@ namespace ASConnectionDesignVM.Connections
                     // returns.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Weld),ASStrings.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Bolt),ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Manual),ASStrings.DROPDOWN_SER_0000000B),
+                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.AldaDor),ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }
@@ -354,7 +354,7 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(((int) HoleTypes.Standard),ASStrings.DROPDOWN_SER_0000000D),
-                        new DisplayedKeyValuePair<int>(((int) HoleTypes.Oversized),ASStrings.DROPDOWN_SER_0000000E),
+                        new DisplayedKeyValuePair<int>(((int) HoleTypes.LongSlot),ASStrings.DROPDOWN_SER_0000000E),
                         new DisplayedKeyValuePair<int>(((int) HoleTypes.ShortSlot),ASStrings.DROPDOWN_SER_0000000F),
                         new DisplayedKeyValuePair<int>(((int) HoleTypes.LongSlot),ASStrings.DROPDOWN_SER_00000010)
                     };
@@ -391,8 +391,8 @@ namespace ASConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>(((int) SlotDirection.LongSlotsParallelToCritSect),ASStrings.DROPDOWN_SER_0000005B),
-                        new DisplayedKeyValuePair<int>(((int) SlotDirection.LongSlotsNormalToCritSect),ASStrings.DROPDOWN_SER_0000005C)
+                        new DisplayedKeyValuePair<int>(((int) SlotDirection.Parallel),ASStrings.DROPDOWN_SER_0000005B),
+                        new DisplayedKeyValuePair<int>(((int) SlotDirection.Perpendicular),ASStrings.DROPDOWN_SER_0000005C)
                     };
                 }
             }
@@ -575,8 +575,8 @@ namespace ASConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Weld),ASStrings.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Bolt),ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Manual),ASStrings.DROPDOWN_SER_0000000B),
+                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.AldaDor),ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }
@@ -629,7 +629,7 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(((int) HoleTypes.Standard),ASStrings.DROPDOWN_SER_0000000D),
-                        new DisplayedKeyValuePair<int>(((int) HoleTypes.Oversized),ASStrings.DROPDOWN_SER_0000000E),
+                        new DisplayedKeyValuePair<int>(((int) HoleTypes.LongSlot),ASStrings.DROPDOWN_SER_0000000E),
                         new DisplayedKeyValuePair<int>(((int) HoleTypes.ShortSlot),ASStrings.DROPDOWN_SER_0000000F),
                         new DisplayedKeyValuePair<int>(((int) HoleTypes.LongSlot),ASStrings.DROPDOWN_SER_00000010)
                     };

@@ -316,7 +316,7 @@ namespace ASConnectionDesignVM.Connections
 
                 mArticleFactoryURBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, 
-                    (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Section; });
+                    (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // The bolt and weld factories get no predicate, so they list every catalogue
                 // entry, subject only to the criteria passed at call time.
                 mArticleFactoryURBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
@@ -330,7 +330,7 @@ namespace ASConnectionDesignVM.Connections
                     (string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T2L; });
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, 
-                    (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Section; });
+                    (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryURBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
                     mDatabase.Bolts);
                 mArticleFactoryURBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(

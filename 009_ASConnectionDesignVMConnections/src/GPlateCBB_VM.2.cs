@@ -38,15 +38,15 @@ namespace ASConnectionDesignVM.Connections
                     // with its enum key rather than following resource numbering.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_ZERODEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Auto,
                             ASStrings.DROPDOWN_SER_00000091),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_90DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle0,
                             ASStrings.DROPDOWN_SER_00000088),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_180DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle90,
                             ASStrings.DROPDOWN_SER_0000008A),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_270DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle180,
                             ASStrings.DROPDOWN_SER_00000089),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_360DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle270,
                             ASStrings.DROPDOWN_SER_0000008B)
                     };
                 }
@@ -367,13 +367,13 @@ namespace ASConnectionDesignVM.Connections
                 // item up in mDatabase.Sections again by the same key, so the key passed to the
                 // filter must be a valid index into that collection.
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item =>
-                   mDatabase.Sections[Item].Shape == SectionShapes.Slotted_Channel ||
+                   mDatabase.Sections[Item].Shape == SectionShapes.C ||
     mDatabase.Sections[Item].Shape == SectionShapes.C ||
-    mDatabase.Sections[Item].Shape == SectionShapes.Slotted_I_Beam ||
-    mDatabase.Sections[Item].Shape == SectionShapes.I_PFC ||
-    mDatabase.Sections[Item].Shape == SectionShapes.I_Tapered_Flanges ||
-    mDatabase.Sections[Item].Shape == SectionShapes.I_Parallel_Flanges ||
-    mDatabase.Sections[Item].Shape == SectionShapes.I_Composite ||
+    mDatabase.Sections[Item].Shape == SectionShapes.I ||
+    mDatabase.Sections[Item].Shape == SectionShapes.C ||
+    mDatabase.Sections[Item].Shape == SectionShapes.I ||
+    mDatabase.Sections[Item].Shape == SectionShapes.I ||
+    mDatabase.Sections[Item].Shape == SectionShapes.BuiltupI ||
     mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
     mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
                 );
@@ -615,15 +615,15 @@ new int[] {
                     // must stay paired with its own label.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_ZERODEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Auto,
                             ASStrings.DROPDOWN_SER_00000091),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_90DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle0,
                             ASStrings.DROPDOWN_SER_00000088),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_180DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle90,
                             ASStrings.DROPDOWN_SER_0000008A),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_270DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle180,
                             ASStrings.DROPDOWN_SER_00000089),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.RotationAngle_360DEG,
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.BraceRotationAngle.Angle270,
                             ASStrings.DROPDOWN_SER_0000008B)
                     };
                 }

@@ -610,7 +610,7 @@ namespace ASConnectionDesignVM.Connections
                         // Only materials of the general steel type are offered for this material
                         // choice. The lookup runs per candidate name, so the filter sees the
                         // current catalogue contents and not a copy taken here.
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.tGeneralSteel;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     }
                 );
                 // Initialize article factories for ULColCnx_SP_BP_bolts_bolt
@@ -630,7 +630,7 @@ namespace ASConnectionDesignVM.Connections
                     mDatabase.Sections,
                     delegate(string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.tAngle || mDatabase.Sections[Item].Shape == SectionShapes.tColdFormAngleArm;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle;
                     }
                 );
                 // Initialize article factories for ULColCnx_CA_Material
@@ -641,7 +641,7 @@ namespace ASConnectionDesignVM.Connections
                         // This is the same general steel filter as the one above. The two stay
                         // separate factories, so each material list can be changed without
                         // touching the other.
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.tGeneralSteel;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     }
                 );
                 // Initialize article factories for ULColCnx_CA_SP_bolts_bolt

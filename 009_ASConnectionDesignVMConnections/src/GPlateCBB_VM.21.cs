@@ -157,11 +157,11 @@ namespace ASConnectionDesignVM.Connections
             [PropertyValues(509)]
             public DisplayedKeyValuePair<int>[] ULColCnx_ClipTypeList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.NONE), ASStrings.DROPDOWN_SER_0000002A),
-                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.ANGLES_HOLE_OVERSIZED_WELD), ASStrings.DROPDOWN_MAD_00000008),
-                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.ANGLES_BOLTED), ASStrings.DROPDOWN_SER_00000068),
-                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.ANGLES_SCOPED_WELDED), ASStrings.DROPDOWN_SER_00000069),
-                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.ANGLES_CUT), ASStrings.DROPDOWN_MAD_00000007),
+                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.None), ASStrings.DROPDOWN_SER_0000002A),
+                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.BoltedEndPlate), ASStrings.DROPDOWN_MAD_00000008),
+                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.SinglePlate), ASStrings.DROPDOWN_SER_00000068),
+                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.ClipAngles), ASStrings.DROPDOWN_SER_00000069),
+                new DisplayedKeyValuePair<int>((int)(GussetConnectorType.DirectlyWelded), ASStrings.DROPDOWN_MAD_00000007),
             };
 
             /// <summary>
@@ -219,8 +219,8 @@ namespace ASConnectionDesignVM.Connections
             [PropertyValues(511)]
             public DisplayedKeyValuePair<int>[] ULColCnx_SP_PlateTypeList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)(PlateComponentType.CUSTOM), ASStrings.DROPDOWN_SER_00000043),
-                new DisplayedKeyValuePair<int>((int)(PlateComponentType.ARTICLE), ASStrings.DROPDOWN_SER_00000044),
+                new DisplayedKeyValuePair<int>((int)(PlateComponentType.TopFlange), ASStrings.DROPDOWN_SER_00000043),
+                new DisplayedKeyValuePair<int>((int)(PlateComponentType.BottomFlange), ASStrings.DROPDOWN_SER_00000044),
             };
 
             [PropertyVisible(511)]
@@ -321,10 +321,10 @@ namespace ASConnectionDesignVM.Connections
             [PropertyValues(515)]
             public DisplayedKeyValuePair<int>[] ULColCnx_SP_BP_bolts_bolt_HTList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)(HoleTypes.STD), ASStrings.DROPDOWN_SER_0000000D),
-                new DisplayedKeyValuePair<int>((int)(HoleTypes.OVER), ASStrings.DROPDOWN_SER_0000000E),
-                new DisplayedKeyValuePair<int>((int)(HoleTypes.OVAL), ASStrings.DROPDOWN_SER_0000000F),
-                new DisplayedKeyValuePair<int>((int)(HoleTypes.LUGS), ASStrings.DROPDOWN_SER_00000010),
+                new DisplayedKeyValuePair<int>((int)(HoleTypes.ShortSlot), ASStrings.DROPDOWN_SER_0000000D),
+                new DisplayedKeyValuePair<int>((int)(HoleTypes.LongSlot), ASStrings.DROPDOWN_SER_0000000E),
+                new DisplayedKeyValuePair<int>((int)(HoleTypes.NSL), ASStrings.DROPDOWN_SER_0000000F),
+                new DisplayedKeyValuePair<int>((int)(HoleTypes.Oversize), ASStrings.DROPDOWN_SER_00000010),
             };
 
             [PropertyVisible(515)]
@@ -352,8 +352,8 @@ namespace ASConnectionDesignVM.Connections
             [PropertyValues(516)]
             public DisplayedKeyValuePair<int>[] ULColCnx_SP_BP_bolts_bolt_VertSlotList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)(SlotDirection.VERTICAL), ASStrings.DROPDOWN_SER_0000005B),
-                new DisplayedKeyValuePair<int>((int)(SlotDirection.HORIZONTAL), ASStrings.DROPDOWN_SER_0000005C),
+                new DisplayedKeyValuePair<int>((int)(SlotDirection.Vertical), ASStrings.DROPDOWN_SER_0000005B),
+                new DisplayedKeyValuePair<int>((int)(SlotDirection.Horizontal), ASStrings.DROPDOWN_SER_0000005C),
             };
 
             [PropertyVisible(516)]

@@ -125,7 +125,7 @@ namespace ASConnectionDesignVM.Connections
 				/*ULBeamCnx_DW_BP_welds_Weld*/
 				mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds);
 				/*mArticleFactoryULBeamCnx_CA_Angle*/
-				mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string @Item) { return mDatabase.Sections[@Item].Shape == SectionShapes.L || mDatabase.Sections[@Item].Shape == SectionShapes.Chanel; });
+				mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string @Item) { return mDatabase.Sections[@Item].Shape == SectionShapes.L || mDatabase.Sections[@Item].Shape == SectionShapes.C; });
 				/*ULBeamCnx_CA_Material*/
 				mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string @Item) { return mDatabase.Materials[@Item].MaterialType == MaterialTypes.Steel; });
 				/*ULBeamCnx_CA_SP_bolts_bolt*/
@@ -268,9 +268,9 @@ namespace ASConnectionDesignVM.Connections
     				// GussetConnectorType values, because the setter casts the chosen key straight
     				// back to that enum.
     				return new DisplayedKeyValuePair<int>[] {
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.TwoAngles, ASStrings.DROPDOWN_SER_00000068),
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.ChannelAndAngle, ASStrings.DROPDOWN_SER_00000069),
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Flange, ASStrings.DROPDOWN_MAD_00000008)
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.SinglePlate, ASStrings.DROPDOWN_SER_00000068),
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.ClipAngles, ASStrings.DROPDOWN_SER_00000069),
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.BoltedEndPlate, ASStrings.DROPDOWN_MAD_00000008)
     					};
     			}
     		}
@@ -407,10 +407,10 @@ namespace ASConnectionDesignVM.Connections
     				// Lists the four hole types the user can choose from. Each key is the
     				// HoleTypes value cast to int, which is what the setter expects to receive.
     				return new DisplayedKeyValuePair<int>[] {
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STD, ASStrings.DROPDOWN_SER_0000000D),
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVS, ASStrings.DROPDOWN_SER_0000000E),
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SSL, ASStrings.DROPDOWN_SER_0000000F),
-    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LSL, ASStrings.DROPDOWN_SER_00000010)
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D),
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E),
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NSL, ASStrings.DROPDOWN_SER_0000000F),
+    					new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, ASStrings.DROPDOWN_SER_00000010)
     					};
     			}
     		}

@@ -354,10 +354,10 @@ namespace ASConnectionDesignVM.Connections {
             [PropertyValues(585)]
             public DisplayedKeyValuePair<int>[] ULBeamCnx_CA_SP_bolts_bolt_HTList =>
                 new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Regular, ASStrings.DROPDOWN_SER_0000000D), 
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeShort, ASStrings.DROPDOWN_SER_0000000E), 
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeLong, ASStrings.DROPDOWN_SER_0000000F), 
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Slot, ASStrings.DROPDOWN_SER_00000010) 
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D), 
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E), 
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.NSL, ASStrings.DROPDOWN_SER_0000000F), 
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ASStrings.DROPDOWN_SER_00000010) 
                 };
 
             [PropertyVisible(585)]

@@ -277,7 +277,7 @@ namespace ASConnectionDesignVM.Connections
                   // Keeps only database materials whose type is steel, so the gusset plate
                   // dropdown never offers another material. The item name is used as a key into
                   // the same material collection the factory enumerates.
-                  return mDatabase.Materials[Item].MaterialType==MaterialTypes.MATERIAL_TYPE_STEEL;
+                  return mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel;
                });
 
          }

@@ -26,7 +26,7 @@ namespace ASConnectionDesignVM.Connections
 				// The filter looks up each catalogue item by name and keeps it only if its shape
 				// is one of the listed AS3678 tabulated shapes. A shape not named here never
 				// appears in the brace section list.
-				mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_C || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_Ch || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_I || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_Iweb || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_L || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_L_Back2Back || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_L_Unequal || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_PFC || mDatabase.Sections[Item].Shape == SectionShapes.AS3678_TA_T);
+				mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.T);
 				// Only materials of type Steel are offered for the brace.
 				mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 			}
@@ -69,14 +69,7 @@ namespace ASConnectionDesignVM.Connections
 				// A null Criteria gives the full filtered list. Otherwise Criteria must hold at
 				// least one element, because Criteria[0] is read without a length check. Only the
 				// first two elements reach the factory, and any further ones are ignored.
-				NameImagePair[] result = ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Section.CreateCollection(new string[]
-				{
-					Criteria[0]
-				}) : mArticleFactoryLRBrace_Section.CreateCollection(new string[]
-				{
-					Criteria[0],
-					Criteria[1]
-				})) : mArticleFactoryLRBrace_Section.CreateCollection());
+				NameImagePair[] result = ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Section.CreateCollection(Criteria[0]) : mArticleFactoryLRBrace_Section.CreateCollection(Criteria[0], Criteria[1])) : mArticleFactoryLRBrace_Section.CreateCollection());
 				return result;
 			}
 
@@ -85,14 +78,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				// Same criteria rule as the section list: null gives every steel material,
 				// otherwise one or two criteria are passed on and the rest are dropped.
-				NameImagePair[] result = ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Material.CreateCollection(new string[]
-				{
-					Criteria[0]
-				}) : mArticleFactoryLRBrace_Material.CreateCollection(new string[]
-				{
-					Criteria[0],
-					Criteria[1]
-				})) : mArticleFactoryLRBrace_Material.CreateCollection());
+				NameImagePair[] result = ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Material.CreateCollection(Criteria[0]) : mArticleFactoryLRBrace_Material.CreateCollection(Criteria[0], Criteria[1])) : mArticleFactoryLRBrace_Material.CreateCollection());
 				return result;
 			}
 

@@ -70,7 +70,7 @@ namespace ASConnectionDesignVM.Connections
                 // The predicate looks up each candidate by name in mDatabase.Materials on every
                 // call, so the list follows the database's current contents. Only entries whose
                 // MaterialType is mtNormalStructural pass.
-                this.mArticleFactoryLLBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.mtNormalStructural);
+                this.mArticleFactoryLLBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The bolt and weld factories get no predicate, unlike the material and angle
                 // factories.
                 this.mArticleFactoryLLBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
@@ -78,8 +78,8 @@ namespace ASConnectionDesignVM.Connections
                 this.mArticleFactoryLLBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
                 // Both angle shapes pass, ssAngle and ssAngleLegs, so either kind of section can
                 // be chosen as the clip angle.
-                this.mArticleFactoryLLBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.ssAngle || this.mDatabase.Sections[Item].Shape == SectionShapes.ssAngleLegs);
-                this.mArticleFactoryLLBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.mtNormalStructural);
+                this.mArticleFactoryLLBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.Angle || this.mDatabase.Sections[Item].Shape == SectionShapes.Angle);
+                this.mArticleFactoryLLBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 this.mArticleFactoryLLBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
                 this.mArticleFactoryLLBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
                 this.mArticleFactoryLLBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
@@ -264,9 +264,9 @@ namespace ASConnectionDesignVM.Connections
                     // A new array is built on every read. Its order is the order in which the
                     // three clip types are offered.
                     return new DisplayedKeyValuePair<int>[] {
-    new DisplayedKeyValuePair<int>(((int)(GussetConnectorType.gctTypeSeat)), ASStrings.DROPDOWN_SER_00000068),
-    new DisplayedKeyValuePair<int>(((int)(GussetConnectorType.gctTypeCleat)), ASStrings.DROPDOWN_SER_00000069),
-    new DisplayedKeyValuePair<int>(((int)(GussetConnectorType.gctTypeClamping)), ASStrings.DROPDOWN_MAD_00000008)};
+    new DisplayedKeyValuePair<int>(((int)(GussetConnectorType.SinglePlate)), ASStrings.DROPDOWN_SER_00000068),
+    new DisplayedKeyValuePair<int>(((int)(GussetConnectorType.ClipAngles)), ASStrings.DROPDOWN_SER_00000069),
+    new DisplayedKeyValuePair<int>(((int)(GussetConnectorType.BoltedEndPlate)), ASStrings.DROPDOWN_MAD_00000008)};
                 }
             }
 
@@ -418,10 +418,10 @@ namespace ASConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-    new DisplayedKeyValuePair<int>(((int)(HoleTypes.htStandardRound)), ASStrings.DROPDOWN_SER_0000000D),
-    new DisplayedKeyValuePair<int>(((int)(HoleTypes.htOversized)), ASStrings.DROPDOWN_SER_0000000E),
-    new DisplayedKeyValuePair<int>(((int)(HoleTypes.htShortSlotted)), ASStrings.DROPDOWN_SER_0000000F),
-    new DisplayedKeyValuePair<int>(((int)(HoleTypes.htStandardSlot)), ASStrings.DROPDOWN_SER_00000010)};
+    new DisplayedKeyValuePair<int>(((int)(HoleTypes.ShortSlot)), ASStrings.DROPDOWN_SER_0000000D),
+    new DisplayedKeyValuePair<int>(((int)(HoleTypes.LongSlot)), ASStrings.DROPDOWN_SER_0000000E),
+    new DisplayedKeyValuePair<int>(((int)(HoleTypes.NSL)), ASStrings.DROPDOWN_SER_0000000F),
+    new DisplayedKeyValuePair<int>(((int)(HoleTypes.Oversize)), ASStrings.DROPDOWN_SER_00000010)};
                 }
             }
 
@@ -460,8 +460,8 @@ namespace ASConnectionDesignVM.Connections
                     // The slot direction list is offered separately from the hole type and is
                     // always these two entries, whatever hole type is chosen.
                     return new DisplayedKeyValuePair<int>[] {
-    new DisplayedKeyValuePair<int>(((int)(SlotDirection.sdHorizontal)), ASStrings.DROPDOWN_SER_0000005B),
-    new DisplayedKeyValuePair<int>(((int)(SlotDirection.sdVertical)), ASStrings.DROPDOWN_SER_0000005C)};
+    new DisplayedKeyValuePair<int>(((int)(SlotDirection.Horizontal)), ASStrings.DROPDOWN_SER_0000005B),
+    new DisplayedKeyValuePair<int>(((int)(SlotDirection.Vertical)), ASStrings.DROPDOWN_SER_0000005C)};
                 }
             }
 

@@ -30,7 +30,7 @@ namespace ASConnectionDesignVM.Connections
                 // the database, so it only works for names the collection already holds.
                 mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});
                 // Only hollow box sections pass this filter.
-                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item)=>{return mDatabase.Sections[Item].Shape == SectionShapes.HollowBox;});
+                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item)=>{return mDatabase.Sections[Item].Shape == SectionShapes.BOX;});
                 mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});
                 mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});
                 // A null filter means no restriction, so every weld in the database is offered.
@@ -41,7 +41,7 @@ namespace ASConnectionDesignVM.Connections
                 mArticleFactoryLRBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Equal and unequal angles are both accepted; any other section shape is left out
                 // of the list.
-                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item)=>{return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.UnEqualAngle;});
+                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item)=>{return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal;});
                 mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});
                 mArticleFactoryLRBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});

@@ -122,8 +122,8 @@ namespace ASConnectionDesignVM.Connections
                 get
                 {
                     DisplayedKeyValuePair<int>[] types = new DisplayedKeyValuePair<int>[2]{
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Single, ASStrings.DROPDOWN_SER_00000043),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Double,ASStrings.DROPDOWN_SER_00000044) };
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.BottomFlange,ASStrings.DROPDOWN_SER_00000044) };
                     return types;
                 }
             }
@@ -363,10 +363,10 @@ namespace ASConnectionDesignVM.Connections
                 get
                 {
                     DisplayedKeyValuePair<int>[] types = new DisplayedKeyValuePair<int>[4]{
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.HoleNormal, ASStrings.DROPDOWN_SER_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.HoleLower, ASStrings.DROPDOWN_SER_0000000E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.HoleUpper,ASStrings.DROPDOWN_SER_0000000F),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.HoleOversize,ASStrings.DROPDOWN_SER_00000010) };
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.NSL,ASStrings.DROPDOWN_SER_0000000F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,ASStrings.DROPDOWN_SER_00000010) };
                     return types;
                 }
             }
@@ -410,8 +410,8 @@ namespace ASConnectionDesignVM.Connections
                 get
                 {
                     DisplayedKeyValuePair<int>[] types = new DisplayedKeyValuePair<int>[2]{
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.VerticalInt, ASStrings.DROPDOWN_SER_0000005C),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Oversize,ASStrings.DROPDOWN_SER_0000005B) };
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, ASStrings.DROPDOWN_SER_0000005C),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,ASStrings.DROPDOWN_SER_0000005B) };
                     return types;
                 }
             }

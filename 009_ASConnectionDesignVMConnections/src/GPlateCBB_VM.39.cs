@@ -72,7 +72,7 @@ namespace ASConnectionDesignVM.Connections
                 mArticleFactoryLRBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Database.Weld, Database.WeldFilter>(mDatabase.Welds, null);
                 // The predicate indexes mDatabase.Sections by the item key, so it assumes every
                 // key it is given is present in that table.
-                mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Database.Section, Database.SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.AngleEqualLeg);
+                mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Database.Section, Database.SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.LEqual);
                 mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Database.Material, Database.MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Database.Bolt, Database.BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Database.Weld, Database.WeldFilter>(mDatabase.Welds, null);

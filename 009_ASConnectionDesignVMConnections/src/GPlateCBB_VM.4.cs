@@ -38,7 +38,7 @@ namespace ASConnectionDesignVM.Connections
                 // being present in mDatabase.Materials.
                 mArticleFactoryRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, delegate( string Item )
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.mtSteel;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 } );
                 // Bolt and weld factories take no filter, so every bolt or weld in the database is
                 // offered.
@@ -48,13 +48,13 @@ namespace ASConnectionDesignVM.Connections
                 // section shape is left out.
                 mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, delegate( string Item )
                 {
-                    return ( mDatabase.Sections[Item].Shape == SectionShapes.ssAngle ) ||
-                           ( mDatabase.Sections[Item].Shape == SectionShapes.ssTeeCut );
+                    return ( mDatabase.Sections[Item].Shape == SectionShapes.Angle ) ||
+                           ( mDatabase.Sections[Item].Shape == SectionShapes.WT );
                 } );
                 // Same steel-only rule as the plate material list, applied to the angle material.
                 mArticleFactoryRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, delegate( string Item )
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.mtSteel;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 } );
                 mArticleFactoryRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>( mDatabase.Bolts );
                 mArticleFactoryRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds );
@@ -63,7 +63,7 @@ namespace ASConnectionDesignVM.Connections
                 // Same steel-only rule, applied to the right column end plate material.
                 mArticleFactoryRightColumnEndplateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, delegate( string Item )
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.mtSteel;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 } );
                 mArticleFactoryRightColumnBeamTopFlangeWeld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds );
                 mArticleFactoryRightColumnBeamBottomFlangeWeld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds );
@@ -428,9 +428,9 @@ namespace ASConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                        new DisplayedKeyValuePair<Int32>( (Int32)GussetConnectorType.gctNoConnector, ASStrings.DROPDOWN_MAD_00000008 ),
-                        new DisplayedKeyValuePair<Int32>( (Int32)GussetConnectorType.gctShearConnector, ASStrings.DROPDOWN_SER_00000068 ),
-                        new DisplayedKeyValuePair<Int32>( (Int32)GussetConnectorType.gctFullConnector, ASStrings.DROPDOWN_MAD_00000007 )
+                        new DisplayedKeyValuePair<Int32>( (Int32)GussetConnectorType.BoltedEndPlate, ASStrings.DROPDOWN_MAD_00000008 ),
+                        new DisplayedKeyValuePair<Int32>( (Int32)GussetConnectorType.SinglePlate, ASStrings.DROPDOWN_SER_00000068 ),
+                        new DisplayedKeyValuePair<Int32>( (Int32)GussetConnectorType.DirectlyWelded, ASStrings.DROPDOWN_MAD_00000007 )
                     };
                 }
             }
@@ -508,8 +508,8 @@ namespace ASConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                        new DisplayedKeyValuePair<Int32>( (Int32)PlateComponentType.pctObjectPlate, ASStrings.DROPDOWN_SER_00000043 ),
-                        new DisplayedKeyValuePair<Int32>( (Int32)PlateComponentType.pctWebShearTab, ASStrings.DROPDOWN_SER_00000044 )
+                        new DisplayedKeyValuePair<Int32>( (Int32)PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043 ),
+                        new DisplayedKeyValuePair<Int32>( (Int32)PlateComponentType.BottomFlange, ASStrings.DROPDOWN_SER_00000044 )
                     };
                 }
             }
@@ -638,10 +638,10 @@ namespace ASConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.htStandard, ASStrings.DROPDOWN_SER_0000000D ),
-                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.htOversized, ASStrings.DROPDOWN_SER_0000000E ),
-                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.htMaxSlotNW90, ASStrings.DROPDOWN_SER_0000000F ),
-                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.htMaxSlotMC90, ASStrings.DROPDOWN_SER_00000010 )
+                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D ),
+                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E ),
+                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.NSL, ASStrings.DROPDOWN_SER_0000000F ),
+                        new DisplayedKeyValuePair<Int32>( (Int32)HoleTypes.Oversize, ASStrings.DROPDOWN_SER_00000010 )
                     };
                 }
             }

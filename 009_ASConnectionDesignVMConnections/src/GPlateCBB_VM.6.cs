@@ -164,8 +164,8 @@ namespace ASConnectionDesignVM.Connections
                     {
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,ASStrings.DROPDOWN_SER_0000000D),
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,ASStrings.DROPDOWN_SER_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Short_slotted,ASStrings.DROPDOWN_SER_0000000F),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Long_slotted,ASStrings.DROPDOWN_SER_00000010)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.NSL,ASStrings.DROPDOWN_SER_0000000F),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,ASStrings.DROPDOWN_SER_00000010)
                     };
                 }
             }
@@ -262,8 +262,8 @@ namespace ASConnectionDesignVM.Connections
                     {
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ASStrings.DROPDOWN_SER_0000000D),
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ASStrings.DROPDOWN_SER_0000000E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Short_slotted, ASStrings.DROPDOWN_SER_0000000F),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Long_slotted, ASStrings.DROPDOWN_SER_00000010)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.NSL, ASStrings.DROPDOWN_SER_0000000F),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ASStrings.DROPDOWN_SER_00000010)
                     };
                 }
             }

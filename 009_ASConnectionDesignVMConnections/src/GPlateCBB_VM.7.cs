@@ -108,8 +108,8 @@ namespace ASConnectionDesignVM.Connections
                         // Both channel shapes must be listed here; dropping one would hide those
                         // sections from the dropdown without any error.
                         return (
-                            Database.Sections[Item].Shape == SectionShapes.CHannelWelded ||
-                            Database.Sections[Item].Shape == SectionShapes.ChannelRolled
+                            Database.Sections[Item].Shape == SectionShapes.C ||
+                            Database.Sections[Item].Shape == SectionShapes.C
                         );
                     }
                 );

@@ -79,10 +79,10 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             [DesktopControls.PropertyEditor.PropertyValues((int)ASConnectionDesign.Connections.CBBWorksheetRows.LColCnx_SP_BP_bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] LColCnx_SP_BP_bolts_bolt_HTList => new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000D),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000010),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000D),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.NSL, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000010),
             };
 
             /// <summary>
@@ -115,7 +115,7 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             [DesktopControls.PropertyEditor.PropertyValues((int)ASConnectionDesign.Connections.CBBWorksheetRows.LColCnx_SP_BP_bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LColCnx_SP_BP_bolts_bolt_VertSlotList => new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)SlotDirection.None, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005B),
+            new DisplayedKeyValuePair<int>((int)SlotDirection.NONE, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005B),
             new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005C),
             };
 
@@ -460,10 +460,10 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             [DesktopControls.PropertyEditor.PropertyValues((int)ASConnectionDesign.Connections.CBBWorksheetRows.LColCnx_CA_SP_bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] LColCnx_CA_SP_bolts_bolt_HTList => new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000D),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHole, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000010),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000D),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000E),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.NSL, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000F),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000010),
             };
 
             [DesktopControls.PropertyEditor.PropertyVisible((int)ASConnectionDesign.Connections.CBBWorksheetRows.LColCnx_CA_SP_bolts_bolt_HT)]
@@ -486,7 +486,7 @@ namespace ASConnectionDesignVM.Connections
 
             [DesktopControls.PropertyEditor.PropertyValues((int)ASConnectionDesign.Connections.CBBWorksheetRows.LColCnx_CA_SP_bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LColCnx_CA_SP_bolts_bolt_VertSlotList => new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)SlotDirection.None, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005B),
+            new DisplayedKeyValuePair<int>((int)SlotDirection.NONE, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005B),
             new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005C),
             };
 

@@ -135,20 +135,20 @@ namespace ASConnectionDesignVM.Connections
                 // criterion. The same list is used for the other upper brace, so both must be
                 // edited together.
                 mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                                         Item => mDatabase.Sections[Item].Shape == SectionShapes.UBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.PBrace || 
-                                         mDatabase.Sections[Item].Shape == SectionShapes.LBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.UplandBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.TBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.IBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.LLBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.PPBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.Back2BackUBrace);
+                                         Item => mDatabase.Sections[Item].Shape == SectionShapes.U ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.PipeSection || 
+                                         mDatabase.Sections[Item].Shape == SectionShapes.L ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.U ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.T ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.I ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.PipeSection ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.DoubleCShape);
 
                 // Only hot-rolled materials are offered for the brace, so other material types
                 // never appear in the picker.
                 mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                                                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.HotRolled);
+                                                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
             #endregion
 
@@ -314,11 +314,11 @@ namespace ASConnectionDesignVM.Connections
                     // Keys are taken straight from BraceRotationAngle, so reordering or
                     // renumbering the enum keeps this list consistent; the display order here is
                     // what the user sees.
-                    return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_Straight, ASStrings.DROPDOWN_SER_00000091),
-                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_90, ASStrings.DROPDOWN_SER_00000088),
-                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_180, ASStrings.DROPDOWN_SER_0000008A),
-                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle_270, ASStrings.DROPDOWN_SER_00000089),
-                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.NoAngle, ASStrings.DROPDOWN_SER_0000008B)
+                    return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Auto, ASStrings.DROPDOWN_SER_00000091),
+                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, ASStrings.DROPDOWN_SER_00000088),
+                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, ASStrings.DROPDOWN_SER_0000008A),
+                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, ASStrings.DROPDOWN_SER_00000089),
+                                                              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, ASStrings.DROPDOWN_SER_0000008B)
                 };
                 }
             }
@@ -595,18 +595,18 @@ namespace ASConnectionDesignVM.Connections
 
 
                 mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                                         Item => mDatabase.Sections[Item].Shape == SectionShapes.UBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.PBrace || 
-                                         mDatabase.Sections[Item].Shape == SectionShapes.LBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.UplandBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.TBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.IBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.LLBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.PPBrace ||
-                                         mDatabase.Sections[Item].Shape == SectionShapes.Back2BackUBrace);
+                                         Item => mDatabase.Sections[Item].Shape == SectionShapes.U ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.PipeSection || 
+                                         mDatabase.Sections[Item].Shape == SectionShapes.L ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.U ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.T ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.I ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.PipeSection ||
+                                         mDatabase.Sections[Item].Shape == SectionShapes.DoubleCShape);
 
                 mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                                                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.HotRolled);
+                                                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
             #endregion
 

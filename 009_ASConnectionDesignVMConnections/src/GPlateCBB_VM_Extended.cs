@@ -58,8 +58,8 @@ namespace ASConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] WeldCategoryList =>
 				new DisplayedKeyValuePair<int>[]
 				{
-					new DisplayedKeyValuePair<int>((int)(ASConnectionDesign.WeldingCategory.StructuralWeld_Category_S), ASStrings.DROPDOWN_SER_00000006),
-					new DisplayedKeyValuePair<int>((int)(ASConnectionDesign.WeldingCategory.NonStructuralWeld_Category_N), ASStrings.DROPDOWN_SER_00000007)
+					new DisplayedKeyValuePair<int>((int)(ASConnectionDesign.WeldingCategory.SP), ASStrings.DROPDOWN_SER_00000006),
+					new DisplayedKeyValuePair<int>((int)(ASConnectionDesign.WeldingCategory.GP), ASStrings.DROPDOWN_SER_00000007)
 				};
 
 			/// <summary>
@@ -290,10 +290,10 @@ namespace ASConnectionDesignVM.Connections
 				{
 					mConnection=Connection;
 					mDatabase=Database;
-					mArticleFactoryColumn_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(Item) =>mDatabase.Sections[Item].Shape==SectionShapes.I_Symmetrical||mDatabase.Sections[Item].Shape==SectionShapes.I_Asymmetrical||mDatabase.Sections[Item].Shape==SectionShapes.Rectangular_Hollow ? true : false);
+					mArticleFactoryColumn_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(Item) =>mDatabase.Sections[Item].Shape==SectionShapes.I_SYMMETRICAL||mDatabase.Sections[Item].Shape==SectionShapes.I_Unsymmetrical||mDatabase.Sections[Item].Shape==SectionShapes.HSS_RECT ? true : false);
 					// Only metallic materials are offered for the column; the beam material lists
 					// use the same filter.
-					mArticleFactoryColumn_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(Item) =>mDatabase.Materials[Item].MaterialType==MaterialTypes.Metallic ? true : false);
+					mArticleFactoryColumn_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(Item) =>mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel ? true : false);
 				}
 
 				#endregion
@@ -409,8 +409,8 @@ namespace ASConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] ColumnOrientationList =>
 				new DisplayedKeyValuePair<int>[]
 				{
-					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SupportOrientation.OutstandLeft), ASStrings.DROPDOWN_SER_0000005B),
-					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SupportOrientation.OutstandRight), ASStrings.DROPDOWN_SER_0000005C)
+					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SupportOrientation.Vertical), ASStrings.DROPDOWN_SER_0000005B),
+					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SupportOrientation.Horizontal), ASStrings.DROPDOWN_SER_0000005C)
 				};
 
 			[PropertyVisible(21)]
@@ -449,8 +449,8 @@ namespace ASConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] SupportingMemberFlangePositionList =>
 				new DisplayedKeyValuePair<int>[]
 				{
-					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.BuiltUpI_Top), ASStrings.DROPDOWN_SER_00000008),
-					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.BuiltUpI_Bottom), ASStrings.DROPDOWN_SER_00000009)
+					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.Middle), ASStrings.DROPDOWN_SER_00000008),
+					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.Inside), ASStrings.DROPDOWN_SER_00000009)
 				};
 
 			[PropertyVisible(23)]
@@ -488,8 +488,8 @@ namespace ASConnectionDesignVM.Connections
 				{
 					mConnection=Connection;
 					mDatabase=Database;
-					mArticleFactoryRightBeam_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(Item) =>mDatabase.Sections[Item].Shape==SectionShapes.I_Symmetrical ? true : false);
-					mArticleFactoryRightBeam_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(Item) =>mDatabase.Materials[Item].MaterialType==MaterialTypes.Metallic ? true : false);
+					mArticleFactoryRightBeam_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(Item) =>mDatabase.Sections[Item].Shape==SectionShapes.I_SYMMETRICAL ? true : false);
+					mArticleFactoryRightBeam_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(Item) =>mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel ? true : false);
 				}
 
 				#endregion
@@ -591,8 +591,8 @@ namespace ASConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] RightBeamFlangePositionList =>
 				new DisplayedKeyValuePair<int>[]
 				{
-					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.BuiltUpI_Top), ASStrings.DROPDOWN_SER_00000008),
-					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.BuiltUpI_Bottom), ASStrings.DROPDOWN_SER_00000009)
+					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.Middle), ASStrings.DROPDOWN_SER_00000008),
+					new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.BuiltUpIFlangePosition.Inside), ASStrings.DROPDOWN_SER_00000009)
 				};
 
 			[PropertyVisible(26)]
@@ -630,8 +630,8 @@ namespace ASConnectionDesignVM.Connections
 				{
 					mConnection=Connection;
 					mDatabase=Database;
-					mArticleFactoryLeftBeam_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(Item) =>mDatabase.Sections[Item].Shape==SectionShapes.I_Symmetrical ? true : false);
-					mArticleFactoryLeftBeam_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(Item) =>mDatabase.Materials[Item].MaterialType==MaterialTypes.Metallic ? true : false);
+					mArticleFactoryLeftBeam_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(Item) =>mDatabase.Sections[Item].Shape==SectionShapes.I_SYMMETRICAL ? true : false);
+					mArticleFactoryLeftBeam_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(Item) =>mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel ? true : false);
 				}
 
 				#endregion

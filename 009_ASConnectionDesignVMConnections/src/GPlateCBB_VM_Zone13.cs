@@ -39,7 +39,7 @@ namespace ASConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds, null);
                 // Only sections whose shape is EA or A are offered for the clip angle. Any other
                 // section shape is left out of the list.
-                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, delegate(String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.EA || mDatabase.Sections[Item].Shape == SectionShapes.A; });
+                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, delegate(String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.EA || mDatabase.Sections[Item].Shape == SectionShapes.Angle; });
                 mArticleFactoryURColCnx_CA_Material = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryURColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt,BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryURColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds, null);

@@ -10,7 +10,6 @@ using ConnectionDesignFrameworkVM;
 namespace ASConnectionDesignVM.Connections
 {
     using LanguageStrings = ASConnectionDesign.LanguageStrings.ASStrings;
-    using Resources = ConnectionDesignFrameworkVM.Resources;
     using ASConnectionDesign.Connections;
     public partial class GPlateCBB_VM : IConnectionViewModel
     {

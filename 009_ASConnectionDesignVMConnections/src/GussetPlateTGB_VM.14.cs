@@ -129,20 +129,20 @@ namespace ASConnectionDesignVM.Connections
                 // predicate, so each of those lists every entry in its table.
                 mArticleFactoryLLBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Fe);
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // This factory keeps only TeeSections, unlike the claw angle factory below, which
                 // keeps only EqualAngle. The two must not be swapped, because each option then
                 // offers only that shape.
                 mArticleFactoryLLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
                      this.mDatabase.Sections, 
-                     (Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.TeeSections);
+                     (Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.T);
                 
                 mArticleFactoryLLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Fe);
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLLBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Fe);
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // A null predicate here means every weld in the database is listed.
                 mArticleFactoryLLBranch_DC_EndWeld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(
                     this.mDatabase.Welds, null);
@@ -152,7 +152,7 @@ namespace ASConnectionDesignVM.Connections
                 
                 mArticleFactoryLLBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Fe);
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLLBranch_DC_TieRod_Weld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(
                     this.mDatabase.Welds, null);
                 mArticleFactoryLLBranch_DC_Weld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(
@@ -165,13 +165,13 @@ namespace ASConnectionDesignVM.Connections
                     
                 mArticleFactoryLLBranch_Claw_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Fe);
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLLBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(
                     this.mDatabase.Bolts, null);
 
                 mArticleFactoryLLBranch_Splice_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Fe);
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLLBranch_Splice_Bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(
                     this.mDatabase.Bolts, null);
 
@@ -493,8 +493,8 @@ namespace ASConnectionDesignVM.Connections
                     // This list holds the only two choices the dropdown for id 328 offers. Each
                     // key is the enum's integer value, so it must match what the getter returns.
                     return new DisplayedKeyValuePair<int>[] {
-                            new DisplayedKeyValuePair<int>((int)BraceConnectorType.CylindricalConnector, LanguageStrings.ASStrings.DROPDOWN_SER_00000099),
-                            new DisplayedKeyValuePair<int>((int)BraceConnectorType.OpenConnector, LanguageStrings.ASStrings.DROPDOWN_SER_0000009A)
+                            new DisplayedKeyValuePair<int>((int)BraceConnectorType.HSSMember, LanguageStrings.ASStrings.DROPDOWN_SER_00000099),
+                            new DisplayedKeyValuePair<int>((int)BraceConnectorType.ClawAngle, LanguageStrings.ASStrings.DROPDOWN_SER_0000009A)
                         };
                 }
             }
@@ -535,8 +535,8 @@ namespace ASConnectionDesignVM.Connections
                     // The keys are the integer values of the bolted and welded ConnectionTypes
                     // members. The dropdown selects by these integers.
                     return new DisplayedKeyValuePair<int>[] {
-                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.sfceBoltedConnection, LanguageStrings.ASStrings.DROPDOWN_SER_0000000B),
-                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.sfceWeldedConnection, LanguageStrings.ASStrings.DROPDOWN_SER_0000000C)
+                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Manual, LanguageStrings.ASStrings.DROPDOWN_SER_0000000B),
+                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.AldaDor, LanguageStrings.ASStrings.DROPDOWN_SER_0000000C)
                         };
                 }
             }

@@ -60,7 +60,7 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int firstProperty = (int) GussetPlateTGB.Property.LBranch_ConnectorType;
+                int firstProperty = (int) GussetPlateTGBProperty.LBranch_ConnectorType;
                 // Scans a fixed block of 76 consecutive property pelrimex starting at
                 // LBranch_ConnectorType, so this zone's properties must stay contiguous in the
                 // GussetPlateTGB.Property enum. Adding or removing a branch property without
@@ -74,7 +74,7 @@ namespace ASConnectionDesignVM.Connections
             /// Supplies the dropdown entries for the end tee connector material. The attribute ties
             /// this method to that property id and to its label resource.
             /// </summary>
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
             {
                 // A null criteria array asks for the unfiltered list. One entry narrows by a
@@ -85,98 +85,98 @@ namespace ASConnectionDesignVM.Connections
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_EndTeeSection, "LABEL_SER_00000052", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_EndTeeSection, "LABEL_SER_00000052", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_EndTeeSection.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_EndTeeSection.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_EndPlateMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_EndPlateMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_EndPlateMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_EndPlateMaterial.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_EndPlateMaterial.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_CoverPlatesMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_CoverPlatesMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_CoverPlatesMaterial.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_CoverPlatesMaterial.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_EndWeld, "LABEL_SER_00000057", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_EndWeld, "LABEL_SER_00000057", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_EndWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_EndWeld.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_EndWeld.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_EndWeld.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_Bolts_bolt, "LABEL_SER_0000003A", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_Bolts_bolt, "LABEL_SER_0000003A", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_Bolts_bolt.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_Bolts_bolt.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_TieRod_PlateMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_TieRod_PlateMaterial, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_TieRod_PlateMaterial.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_TieRod_Weld, "LABEL_SER_00000057", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_TieRod_Weld, "LABEL_SER_00000057", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_TieRod_Weld.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_TieRod_Weld.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_TieRod_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_DC_Weld, "LABEL_SER_00000057", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_DC_Weld, "LABEL_SER_00000057", typeof(ASStrings))]
             public NameImagePair[] LBranch_DC_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_DC_Weld.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_DC_Weld.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_DC_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_Claw_Angle, "LABEL_SER_00000052", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_Claw_Angle, "LABEL_SER_00000052", typeof(ASStrings))]
             public NameImagePair[] LBranch_Claw_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_Claw_Angle.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_Claw_Angle.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_Claw_Material, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_Claw_Material, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_Claw_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_Claw_Material.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_Claw_Material.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_Claw_Bolts_bolt, "LABEL_SER_0000003A", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_Claw_Bolts_bolt, "LABEL_SER_0000003A", typeof(ASStrings))]
             public NameImagePair[] LBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_Claw_Bolts_bolt.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_Claw_Bolts_bolt.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_Claw_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_Splice_Material, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_Splice_Material, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_Splice_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_Splice_Material.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_Splice_Material.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_Splice_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues((int) GussetPlateTGB.Property.LBranch_Splice_Bolts_bolt, "LABEL_SER_0000003A", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int) GussetPlateTGBProperty.LBranch_Splice_Bolts_bolt, "LABEL_SER_0000003A", typeof(ASStrings))]
             public NameImagePair[] LBranch_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryLBranch_Splice_Bolts_bolt.CreateCollection();
                 if (Criteria.Length == 1) return mArticleFactoryLBranch_Splice_Bolts_bolt.CreateCollection(Criteria[0]);
                 return mArticleFactoryLBranch_Splice_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [Property((int) GussetPlateTGB.Property.LBranch_ConnectorType, "LABEL_SER_000001AF", typeof(ASStrings), OrderIndex = 0, Html = "BoltedBraceConnectorType", IsLeading = false)]
+            [Property((int) GussetPlateTGBProperty.LBranch_ConnectorType, "LABEL_SER_000001AF", typeof(ASStrings), OrderIndex = 0, Html = "BoltedBraceConnectorType", IsLeading = false)]
             public int LBranch_ConnectorType
             {
                 // Convert.ToInt32 on the enum gives its underlying integer value, which is the key
@@ -195,7 +195,7 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues((int) GussetPlateTGB.Property.LBranch_ConnectorType)]
+            [PropertyValues((int) GussetPlateTGBProperty.LBranch_ConnectorType)]
             public DisplayedKeyValuePair<int>[] LBranch_ConnectorTypeList
             {
                 get
@@ -205,8 +205,8 @@ namespace ASConnectionDesignVM.Connections
                     // more.
                     return new DisplayedKeyValuePair<int>[] 
                     { 
-                        new DisplayedKeyValuePair<int>((int) BraceConnectorType.BoltedWeldedDCEndInterlockingTee, ASStrings.DROPDOWN_SER_00000099), 
-                        new DisplayedKeyValuePair<int>((int) BraceConnectorType.BoltedWeldedDCEndPlateCstmSplice, ASStrings.DROPDOWN_SER_0000009A)
+                        new DisplayedKeyValuePair<int>((int) BraceConnectorType.HSSMember, ASStrings.DROPDOWN_SER_00000099), 
+                        new DisplayedKeyValuePair<int>((int) BraceConnectorType.ClawAngle, ASStrings.DROPDOWN_SER_0000009A)
                     };
                 }
             }
@@ -214,9 +214,9 @@ namespace ASConnectionDesignVM.Connections
             /// The property is shown only while the connection reports it as active. Visibility is
             /// not stored here; it is recomputed on every read.
             /// </summary>
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_ConnectorType)]
-            public bool IsVisibleLBranch_ConnectorType { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_ConnectorType); } }
-            [Property((int) GussetPlateTGB.Property.LBranch_DC_Welded, "LABEL_SER_00000039", typeof(ASStrings), OrderIndex = 1, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_ConnectorType)]
+            public bool IsVisibleLBranch_ConnectorType { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_ConnectorType); } }
+            [Property((int) GussetPlateTGBProperty.LBranch_DC_Welded, "LABEL_SER_00000039", typeof(ASStrings), OrderIndex = 1, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public int LBranch_DC_Welded
             {
                 get { return Convert.ToInt32(mConnection.LBranch_DC_Welded); }
@@ -227,7 +227,7 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues((int) GussetPlateTGB.Property.LBranch_DC_Welded)]
+            [PropertyValues((int) GussetPlateTGBProperty.LBranch_DC_Welded)]
             public DisplayedKeyValuePair<int>[] LBranch_DC_WeldedList
             {
                 get
@@ -236,14 +236,14 @@ namespace ASConnectionDesignVM.Connections
                     // LBranch_DC_Welded getter returns.
                     return new DisplayedKeyValuePair<int>[] 
                     { 
-                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.BoltedConnection, ASStrings.DROPDOWN_SER_0000000B), 
-                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.WeldedConnection, ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.Manual, ASStrings.DROPDOWN_SER_0000000B), 
+                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.AldaDor, ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_DC_Welded)]
-            public bool IsVisibleLBranch_DC_Welded { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_DC_Welded); } }
-            [Property((int) GussetPlateTGB.Property.LBranch_DC_EndConnectionType, "LABEL_SER_00000187", typeof(ASStrings), OrderIndex = 2, Html = "EndConnectionType", IsLeading = false)]
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_DC_Welded)]
+            public bool IsVisibleLBranch_DC_Welded { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_DC_Welded); } }
+            [Property((int) GussetPlateTGBProperty.LBranch_DC_EndConnectionType, "LABEL_SER_00000187", typeof(ASStrings), OrderIndex = 2, Html = "EndConnectionType", IsLeading = false)]
             public int LBranch_DC_EndConnectionType
             {
                 get { return Convert.ToInt32(mConnection.LBranch_DC_EndConnectionType); }
@@ -254,7 +254,7 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues((int) GussetPlateTGB.Property.LBranch_DC_EndConnectionType)]
+            [PropertyValues((int) GussetPlateTGBProperty.LBranch_DC_EndConnectionType)]
             public DisplayedKeyValuePair<int>[] LBranch_DC_EndConnectionTypeList
             {
                 get
@@ -264,22 +264,22 @@ namespace ASConnectionDesignVM.Connections
                     // casts back.
                     return new DisplayedKeyValuePair<int>[] 
                     { 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TubeEndPlate, ASStrings.DROPDOWN_SER_00000064), 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.InverseTeeInterlocked, ASStrings.DROPDOWN_SER_0000008C), 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TubeEndPlateWeldedInsideAndOut, ASStrings.DROPDOWN_SER_0000008D), 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TubeEndPlateWithCoverPlates, ASStrings.DROPDOWN_SER_00000065), 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.InverseTeeInterlockedWithCoverPlates, ASStrings.DROPDOWN_SER_0000008E), 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.TubeEndPlateWeldedInsideAndOutWithCoverPlates, ASStrings.DROPDOWN_SER_0000008F), 
-                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.SemiRigidEndPlate, ASStrings.DROPDOWN_SER_00000090)
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.None, ASStrings.DROPDOWN_SER_00000064), 
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.Center, ASStrings.DROPDOWN_SER_0000008C), 
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.OverlapBottom, ASStrings.DROPDOWN_SER_0000008D), 
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.NonCircularFlange, ASStrings.DROPDOWN_SER_00000065), 
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.OverlapTop, ASStrings.DROPDOWN_SER_0000008E), 
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.OverlapBoth, ASStrings.DROPDOWN_SER_0000008F), 
+                        new DisplayedKeyValuePair<int>((int) HollowSectionEndConnectionType.AngleSingleSided, ASStrings.DROPDOWN_SER_00000090)
                     };
                 }
             }
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_DC_EndConnectionType)]
-            public bool IsVisibleLBranch_DC_EndConnectionType { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_DC_EndConnectionType); } }
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_DC_EndConnectionType)]
+            public bool IsVisibleLBranch_DC_EndConnectionType { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_DC_EndConnectionType); } }
             /// <summary>
             /// IsLeading is true only for the setback among the properties shown here.
             /// </summary>
-            [Property((int) GussetPlateTGB.Property.LBranch_s, "LABEL_SER_0000021E", typeof(ASStrings), OrderIndex = 3, Html = "SetbackCBB", IsLeading = true)]
+            [Property((int) GussetPlateTGBProperty.LBranch_s, "LABEL_SER_0000021E", typeof(ASStrings), OrderIndex = 3, Html = "SetbackCBB", IsLeading = true)]
             [QuantitySpecifications("20 mm")]
             public Quantity LBranch_s
             {
@@ -293,9 +293,9 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_s)]
-            public bool IsVisibleLBranch_s { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_s); } }
-            [Property((int) GussetPlateTGB.Property.LBranch_WithAngles, "LABEL_SER_00000185", typeof(ASStrings), OrderIndex = 4, Html = "GussetAngles", IsLeading = false)]
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_s)]
+            public bool IsVisibleLBranch_s { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_s); } }
+            [Property((int) GussetPlateTGBProperty.LBranch_WithAngles, "LABEL_SER_00000185", typeof(ASStrings), OrderIndex = 4, Html = "GussetAngles", IsLeading = false)]
             public bool LBranch_WithAngles
             {
                 get { return mConnection.LBranch_WithAngles; }
@@ -308,9 +308,9 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_WithAngles)]
-            public bool IsVisibleLBranch_WithAngles { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_WithAngles); } }
-            [Property((int) GussetPlateTGB.Property.LBranch_WithPlates, "LABEL_SER_00000186", typeof(ASStrings), OrderIndex = 5, Html = "GussetSplices", IsLeading = false)]
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_WithAngles)]
+            public bool IsVisibleLBranch_WithAngles { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_WithAngles); } }
+            [Property((int) GussetPlateTGBProperty.LBranch_WithPlates, "LABEL_SER_00000186", typeof(ASStrings), OrderIndex = 5, Html = "GussetSplices", IsLeading = false)]
             public bool LBranch_WithPlates
             {
                 get { return mConnection.LBranch_WithPlates; }
@@ -323,13 +323,13 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_WithPlates)]
-            public bool IsVisibleLBranch_WithPlates { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_WithPlates); } }
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_WithPlates)]
+            public bool IsVisibleLBranch_WithPlates { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_WithPlates); } }
             /// <summary>
             /// This property reuses the "EndConnectionType" help page of
             /// LBranch_DC_EndConnectionType, but it has its own label and its own enum.
             /// </summary>
-            [Property((int) GussetPlateTGB.Property.LBranch_DC_EndTeeConnectorType, "LABEL_SER_00000188", typeof(ASStrings), OrderIndex = 6, Html = "EndConnectionType", IsLeading = false)]
+            [Property((int) GussetPlateTGBProperty.LBranch_DC_EndTeeConnectorType, "LABEL_SER_00000188", typeof(ASStrings), OrderIndex = 6, Html = "EndConnectionType", IsLeading = false)]
             public int LBranch_DC_EndTeeConnectorType
             {
                 get { return Convert.ToInt32(mConnection.LBranch_DC_EndTeeConnectorType); }
@@ -340,7 +340,7 @@ namespace ASConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues((int) GussetPlateTGB.Property.LBranch_DC_EndTeeConnectorType)]
+            [PropertyValues((int) GussetPlateTGBProperty.LBranch_DC_EndTeeConnectorType)]
             public DisplayedKeyValuePair<int>[] LBranch_DC_EndTeeConnectorTypeList
             {
                 get
@@ -349,17 +349,17 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[] 
                     { 
                         new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.Standard, ASStrings.DROPDOWN_SER_00000066), 
-                        new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.SemiRigid, ASStrings.DROPDOWN_SER_00000067)
+                        new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.END_TEE, ASStrings.DROPDOWN_SER_00000067)
                     };
                 }
             }
-            [PropertyVisible((int) GussetPlateTGB.Property.LBranch_DC_EndTeeConnectorType)]
-            public bool IsVisibleLBranch_DC_EndTeeConnectorType { get { return mConnection.IsActive((int) GussetPlateTGB.Property.LBranch_DC_EndTeeConnectorType); } }
+            [PropertyVisible((int) GussetPlateTGBProperty.LBranch_DC_EndTeeConnectorType)]
+            public bool IsVisibleLBranch_DC_EndTeeConnectorType { get { return mConnection.IsActive((int) GussetPlateTGBProperty.LBranch_DC_EndTeeConnectorType); } }
             /// <summary>
             /// The material is held as a name string. The setter does not check it against the
             /// steel-only list; the list only restricts what the editor offers.
             /// </summary>
-            [Property((int) GussetPlateTGB.Property.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 7, Html = "MaterialAS-NZS", IsLeading = false)]
+            [Property((int) GussetPlateTGBProperty.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 7, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LBranch_DC_EndTeeConnectorMaterial
             {
                 get { return mConnection.LBranch_DC_EndTeeConnectorMaterial; }

@@ -2,7 +2,6 @@
 
 using ASConnectionDesign.Connections;
 using ASConnectionDesign.LanguageStrings;
-using BentleyConstants = Bentley.Constants;
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
@@ -294,7 +293,7 @@ namespace ASConnectionDesignVM.Connections
 						// A section is listed for the branch only if its shape is one of these
 						// nine; any other shape in the database is left out of the picker, even if
 						// the connection model holds it.
-						return mDatabase.Sections[Item].Shape == SectionShapes.CH || mDatabase.Sections[Item].Shape == SectionShapes.LSECTION || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.UBEAM || mDatabase.Sections[Item].Shape == SectionShapes.RHSRECTANGULAR || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.FLATBAR || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.TSECTION;
+						return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.UniversalBeam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.FlatBar || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.T;
 					});
 				}
 				{
@@ -302,7 +301,7 @@ namespace ASConnectionDesignVM.Connections
 					{
 						// Only AS/NZ steel grades are offered, which matches the "MaterialAS-NZS"
 						// help page on the material property.
-						return mDatabase.Materials[Item].MaterialType == MaterialTypes.AS_NZ_STEEL_GRADE;
+						return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 					});
 				}
 			}

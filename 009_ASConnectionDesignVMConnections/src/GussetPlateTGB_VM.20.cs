@@ -58,7 +58,7 @@ namespace ASConnectionDesignVM.Connections
             /// splice plates, so a new PlateComponentType value has to be added to both lists.
             /// </summary>
             [PropertyValues(442)]
-            public DisplayedKeyValuePair<int>[] LBranch_DC_TieRod_PlateComponentTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)PlateComponentType.Plain, ASStrings.DROPDOWN_SER_00000043), new DisplayedKeyValuePair<int>((int)PlateComponentType.Corrugate, ASStrings.DROPDOWN_SER_00000044) }; } }
+            public DisplayedKeyValuePair<int>[] LBranch_DC_TieRod_PlateComponentTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043), new DisplayedKeyValuePair<int>((int)PlateComponentType.BottomFlange, ASStrings.DROPDOWN_SER_00000044) }; } }
             [PropertyVisible(443)]
             public bool IsVisibleLBranch_DC_TieRod_Setback { get { return mConnection.IsActive(443); } }
             [Property(443, "LABEL_SER_0000021E", typeof(ASStrings), Html = "TieRodBrace", OrderIndex = 39)]
@@ -199,7 +199,7 @@ namespace ASConnectionDesignVM.Connections
             /// has a matching entry.
             /// </summary>
             [PropertyValues(461)]
-            public DisplayedKeyValuePair<int>[] LBranch_Claw_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.STD, ASStrings.DROPDOWN_SER_0000000D), new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, ASStrings.DROPDOWN_SER_0000000E), new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, ASStrings.DROPDOWN_SER_0000000F), new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, ASStrings.DROPDOWN_SER_00000010) }; } }
+            public DisplayedKeyValuePair<int>[] LBranch_Claw_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D), new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E), new DisplayedKeyValuePair<int>((int)HoleTypes.NSL, ASStrings.DROPDOWN_SER_0000000F), new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ASStrings.DROPDOWN_SER_00000010) }; } }
             [PropertyVisible(462)]
             public bool IsVisibleLBranch_Claw_Bolts_bolt_VertSlot { get { return mConnection.IsActive(462); } }
             /// <summary>
@@ -245,7 +245,7 @@ namespace ASConnectionDesignVM.Connections
 
             public int LBranch_Splice_PlatesComponentType { get { return Convert.ToInt32(mConnection.LBranch_Splice_PlatesComponentType); } set { if ((int)mConnection.LBranch_Splice_PlatesComponentType == value) return; mConnection.LBranch_Splice_PlatesComponentType = (PlateComponentType)value; NotifyPropertiesChanged(); } }
             [PropertyValues(467)]
-            public DisplayedKeyValuePair<int>[] LBranch_Splice_PlatesComponentTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)PlateComponentType.Plain, ASStrings.DROPDOWN_SER_00000043), new DisplayedKeyValuePair<int>((int)PlateComponentType.Corrugate, ASStrings.DROPDOWN_SER_00000044) }; } }
+            public DisplayedKeyValuePair<int>[] LBranch_Splice_PlatesComponentTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043), new DisplayedKeyValuePair<int>((int)PlateComponentType.BottomFlange, ASStrings.DROPDOWN_SER_00000044) }; } }
             /// <summary>
             /// Only this input in the class has no PropertyVisible member with its id. Its
             /// OrderIndex of 64 puts it last in the group.

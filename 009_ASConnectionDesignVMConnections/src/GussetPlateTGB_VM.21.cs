@@ -212,7 +212,7 @@ namespace ASConnectionDesignVM.Connections
                     return (new DisplayedKeyValuePair<int>[]
                     {
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,ASStrings.DROPDOWN_SER_0000000D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OverSized,ASStrings.DROPDOWN_SER_0000000E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,ASStrings.DROPDOWN_SER_0000000E),
                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,ASStrings.DROPDOWN_SER_0000000F),
                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,ASStrings.DROPDOWN_SER_00000010)
                     });
@@ -355,17 +355,17 @@ namespace ASConnectionDesignVM.Connections
                 // Only catalogue items whose material type is steel are offered for the end tee
                 // connector. The other material factories apply the same filter.
                 mArticleFactoryLRBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-            delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial; });
+            delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 // Only hot finished structural tee sections are offered for the end tee.
                 mArticleFactoryLRBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.HotFinishedStructuralTeeSections; });
+                    delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.T; });
 
                 mArticleFactoryLRBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-            delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial; });
+            delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 mArticleFactoryLRBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-            delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial; });
+            delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 // Passing null as the filter leaves the weld list unfiltered. The bolt factories
                 // and the other weld factories do the same.
@@ -374,7 +374,7 @@ namespace ASConnectionDesignVM.Connections
                 mArticleFactoryLRBranch_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 
                 mArticleFactoryLRBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-     delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial; });
+     delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 mArticleFactoryLRBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 
@@ -382,15 +382,15 @@ namespace ASConnectionDesignVM.Connections
 
                 // The claw angle is restricted to hot finished angle sections.
                 mArticleFactoryLRBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.HotFinishedAngleSections; });
+                delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angle; });
 
                 mArticleFactoryLRBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                    delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial; });
+                    delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 mArticleFactoryLRBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 
                 mArticleFactoryLRBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                    delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial; });
+                    delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 mArticleFactoryLRBranch_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 #endregion

@@ -230,8 +230,8 @@ namespace ASConnectionDesignVM.Connections
 					// dropdown. Each key is the enum's own number, so reordering the entries does
 					// not change the stored values.
 					return new[] {
-						new DisplayedKeyValuePair<int>((int) HoleTypes.Std, ASStrings.DROPDOWN_SER_0000000D),
-						new DisplayedKeyValuePair<int>((int) HoleTypes.OverSz, ASStrings.DROPDOWN_SER_0000000E),
+						new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D),
+						new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E),
 						new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000F),
 						new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_00000010)
 					};
@@ -279,8 +279,8 @@ namespace ASConnectionDesignVM.Connections
 					// Vert is listed before Horz, so that is the order the dropdown shows. The
 					// keys are enum numbers, so reordering changes only the display.
 					return new[] {
-						new DisplayedKeyValuePair<int>((int) SlotDirection.Vert, ASStrings.DROPDOWN_SER_0000005C),
-						new DisplayedKeyValuePair<int>((int) SlotDirection.Horz, ASStrings.DROPDOWN_SER_0000005B)
+						new DisplayedKeyValuePair<int>((int) SlotDirection.Vertical, ASStrings.DROPDOWN_SER_0000005C),
+						new DisplayedKeyValuePair<int>((int) SlotDirection.Horizontal, ASStrings.DROPDOWN_SER_0000005B)
 					};
 				}
 			}
@@ -325,8 +325,8 @@ namespace ASConnectionDesignVM.Connections
 					// The entries match the branch hole type list. If HoleTypes changes, both
 					// lists need the same change, because neither is built from the other.
 					return new[] {
-						new DisplayedKeyValuePair<int>((int) HoleTypes.Std, ASStrings.DROPDOWN_SER_0000000D),
-						new DisplayedKeyValuePair<int>((int) HoleTypes.OverSz, ASStrings.DROPDOWN_SER_0000000E),
+						new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D),
+						new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E),
 						new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000F),
 						new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_00000010)
 					};
@@ -372,8 +372,8 @@ namespace ASConnectionDesignVM.Connections
 					// This duplicates the branch slot direction list. Keep both lists in step, or
 					// the gusset and branch dropdowns will offer different choices.
 					return new[] {
-						new DisplayedKeyValuePair<int>((int) SlotDirection.Vert, ASStrings.DROPDOWN_SER_0000005C),
-						new DisplayedKeyValuePair<int>((int) SlotDirection.Horz, ASStrings.DROPDOWN_SER_0000005B)
+						new DisplayedKeyValuePair<int>((int) SlotDirection.Vertical, ASStrings.DROPDOWN_SER_0000005C),
+						new DisplayedKeyValuePair<int>((int) SlotDirection.Horizontal, ASStrings.DROPDOWN_SER_0000005B)
 					};
 				}
 			}
@@ -656,8 +656,8 @@ namespace ASConnectionDesignVM.Connections
 					// Each key is the enum's own number, so the stored value does not depend on
 					// where an entry sits in this list.
 					return new[] {
-						new DisplayedKeyValuePair<int>((int) PlateComponentType.Regular, ASStrings.DROPDOWN_SER_00000043),
-						new DisplayedKeyValuePair<int>((int) PlateComponentType.Shearlug, ASStrings.DROPDOWN_SER_00000044)
+						new DisplayedKeyValuePair<int>((int) PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043),
+						new DisplayedKeyValuePair<int>((int) PlateComponentType.BottomFlange, ASStrings.DROPDOWN_SER_00000044)
 					};
 				}
 			}

@@ -30,7 +30,7 @@ namespace ASConnectionDesignVM.Connections
                 // so each check indexes the section by that name.
                 mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.Parallel_sided_channel || mDatabase.Sections[Item].Shape == SectionShapes.Tapered_flange_channel || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.C_lipped || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T_structural || mDatabase.Sections[Item].Shape == SectionShapes.T_lipped || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.LipChannel || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
                 });
                 // The material list is limited to steel grades. The same filter is repeated in
                 // Zone7, so a change here should be matched there.
@@ -197,15 +197,15 @@ namespace ASConnectionDesignVM.Connections
                     // Each entry pairs an enum value with its display string. A new array is built
                     // on every read, and the order here is the order shown in the dropdown.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Atz,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Auto,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000091),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtLbz,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle0,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000088),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtLrz,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle90,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008A),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtWLy,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle180,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000089),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtWRy,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle270,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008B)
                     };
                 }
@@ -406,7 +406,7 @@ namespace ASConnectionDesignVM.Connections
                 // lipped C, angle, tees, RHS and CHS. This list should be kept identical to Zone6.
                 mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.Parallel_sided_channel || mDatabase.Sections[Item].Shape == SectionShapes.Tapered_flange_channel || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.C_lipped || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T_structural || mDatabase.Sections[Item].Shape == SectionShapes.T_lipped || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.LipChannel || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
                 });
                 // The material list is limited to steel grades.
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
@@ -566,15 +566,15 @@ namespace ASConnectionDesignVM.Connections
                     // A new array is built on every read. The order of the entries is the display
                     // order.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Atz,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Auto,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000091),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtLbz,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle0,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000088),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtLrz,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle90,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008A),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtWLy,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle180,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000089),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.AtWRy,
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle270,
                             ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008B)
                     };
                 }

@@ -10,7 +10,6 @@ using ASConnectionDesign.Connections;
 
 
 
-using MultiplicityApplicabilityTypes=ConnectionDesignFramework.Framework.MultiplicityApplicabilityTypes;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework;
@@ -214,8 +213,8 @@ namespace ASConnectionDesignVM.Connections
 					// so they line up with the getter and setter above; each key is paired with
 					// its dropdown caption.
 					return(new DisplayedKeyValuePair<Int32>[]
-					{ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateComponentType.Internal, ASStrings.DROPDOWN_SER_00000043),
-new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateComponentType.External, ASStrings.DROPDOWN_SER_00000044)
+					{ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043),
+new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateComponentType.BottomFlange, ASStrings.DROPDOWN_SER_00000044)
  });
 				}
 			}
@@ -439,7 +438,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 					(Item) => { return(mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel); });
 				// End tee sections are limited to shapes of type TeeStructuralPlate.
 				mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-					(Item) => { return(mDatabase.Sections[Item].Shape==SectionShapes.TeeStructuralPlate); });
+					(Item) => { return(mDatabase.Sections[Item].Shape==SectionShapes.T); });
 				mArticleFactoryURBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 					(Item) => { return(mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel); });
 				mArticleFactoryURBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
@@ -459,7 +458,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 				// Claw angles are limited to shapes of type AngleBentPlate. Materials for every
 				// plate, tee and angle in this zone are limited to steel.
 				mArticleFactoryURBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-					(Item) => { return(mDatabase.Sections[Item].Shape==SectionShapes.AngleBentPlate); });
+					(Item) => { return(mDatabase.Sections[Item].Shape==SectionShapes.Angle); });
 				mArticleFactoryURBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 					(Item) => { return(mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel); });
 				mArticleFactoryURBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts,

@@ -9,7 +9,6 @@ using System;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Bentley.Structural.Units;
-using ConnectionDescription = ConnectionDesignFramework.ConnectionDescription;
 using ASConnectionDesign.LanguageStrings;
 
 namespace ASConnectionDesignVM.Connections
@@ -77,8 +76,8 @@ namespace ASConnectionDesignVM.Connections
                 get
                 {
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)BraceConnectorType.PlateConnector,ASStrings.DROPDOWN_SER_00000099),
-                        new DisplayedKeyValuePair<int>((int)BraceConnectorType.ShearConnector,ASStrings.DROPDOWN_SER_0000009A)
+                        new DisplayedKeyValuePair<int>((int)BraceConnectorType.HSSMember,ASStrings.DROPDOWN_SER_00000099),
+                        new DisplayedKeyValuePair<int>((int)BraceConnectorType.ClawAngle,ASStrings.DROPDOWN_SER_0000009A)
                     };
                 }
             }
@@ -135,8 +134,8 @@ namespace ASConnectionDesignVM.Connections
                     // in the model still reads back through the getter but has no matching entry
                     // here.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED,ASStrings.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED,ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Manual,ASStrings.DROPDOWN_SER_0000000B),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.AldaDor,ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }
@@ -186,13 +185,13 @@ namespace ASConnectionDesignVM.Connections
                     // Seven end connection layouts are offered, and their order here is the order
                     // shown in the drop-down, not the enum order.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.BOLTED,ASStrings.DROPDOWN_SER_00000064),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FLATPLATE2ORTHOGONALCHANNELS1PSL2FW,ASStrings.DROPDOWN_SER_0000008C),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.PSL2CHANNELSANDSTIFFENERANDFW,ASStrings.DROPDOWN_SER_0000008D),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FLATPLATEPSL2FW,ASStrings.DROPDOWN_SER_00000065),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FLATPLATE1PSL2FW,ASStrings.DROPDOWN_SER_0000008E),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.PSL2CHANNELSANDFW,ASStrings.DROPDOWN_SER_0000008F),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.PSL2CHANNELNOSTIFFENERSANDFW,ASStrings.DROPDOWN_SER_00000090)
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.None,ASStrings.DROPDOWN_SER_00000064),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Center,ASStrings.DROPDOWN_SER_0000008C),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.OverlapBottom,ASStrings.DROPDOWN_SER_0000008D),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.NonCircularFlange,ASStrings.DROPDOWN_SER_00000065),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.OverlapTop,ASStrings.DROPDOWN_SER_0000008E),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.OverlapBoth,ASStrings.DROPDOWN_SER_0000008F),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.AngleSingleSided,ASStrings.DROPDOWN_SER_00000090)
                     };
                 }
             }
@@ -346,8 +345,8 @@ namespace ASConnectionDesignVM.Connections
                 {
                     // Only an end plate or a cover plate can be chosen for the tee connector.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.EndPlate,ASStrings.DROPDOWN_SER_00000066),
-                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.CoverPlate,ASStrings.DROPDOWN_SER_00000067)
+                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.MODIFIED_END_TEE,ASStrings.DROPDOWN_SER_00000066),
+                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.END_TEE,ASStrings.DROPDOWN_SER_00000067)
                     };
                 }
             }
@@ -608,8 +607,8 @@ namespace ASConnectionDesignVM.Connections
                     // URBranch_DC_CoverPlatesComponentTypeList, so a change to the wording or
                     // choices should be made in both lists.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Bent,ASStrings.DROPDOWN_SER_00000043),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Double,ASStrings.DROPDOWN_SER_00000044)
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.TopFlange,ASStrings.DROPDOWN_SER_00000043),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.BottomFlange,ASStrings.DROPDOWN_SER_00000044)
                     };
                 }
             }
@@ -780,8 +779,8 @@ namespace ASConnectionDesignVM.Connections
                 get
                 {
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Bent,ASStrings.DROPDOWN_SER_00000043),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Double,ASStrings.DROPDOWN_SER_00000044)
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.TopFlange,ASStrings.DROPDOWN_SER_00000043),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.BottomFlange,ASStrings.DROPDOWN_SER_00000044)
                     };
                 }
             }

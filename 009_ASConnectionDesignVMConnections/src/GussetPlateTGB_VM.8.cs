@@ -20,7 +20,7 @@ namespace ASConnectionDesignVM.Connections {
 				});
 				// The end tee section list offers only sections of shape R.
 				mArticleFactoryUBranch_DC_EndTeeSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<global::ConnectionDesignFramework.Database.Section, global::ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, delegate (string Item) {
-					return (mDatabase.Sections[Item].Shape == global::ConnectionDesignFramework.Database.SectionShapes.R);
+					return (mDatabase.Sections[Item].Shape == global::ConnectionDesignFramework.Database.SectionShapes.Rolled);
 				});
 				mArticleFactoryUBranch_DC_EndPlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<global::ConnectionDesignFramework.Database.Material, global::ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, delegate (string Item) {
 					return (mDatabase.Materials[Item].MaterialType == global::ConnectionDesignFramework.Database.MaterialTypes.Steel);

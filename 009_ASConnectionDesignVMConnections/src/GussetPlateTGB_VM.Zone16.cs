@@ -18,7 +18,7 @@
          [PropertyGroup("LABEL_SER_00000050", typeof(ASConnectionDesign.LanguageStrings.ASStrings), 0, 49)]
          [PropertyGroup("LABEL_SER_0000022B", typeof(ASConnectionDesign.LanguageStrings.ASStrings), 50, 61)]
          [PropertyGroup("LABEL_SER_0000022C", typeof(ASConnectionDesign.LanguageStrings.ASStrings), 62, 75)]
-         class GussetPlateTGB_VM_Zone16 : RegionZoneViewModel
+         partial class GussetPlateTGB_VM_Zone16 : RegionZoneViewModel
          {
             /// <summary>
             /// The first attribute argument, 505, is the property id this pick list serves. It must
@@ -169,8 +169,8 @@
                   // dropdown.
                   DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
             {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(BraceConnectorType.BoltedHollowSectionBraceConnector)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000099),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(BraceConnectorType.WeldedHollowSectionBraceConnector)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000009A),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(BraceConnectorType.HSSMember)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000099),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(BraceConnectorType.ClawAngle)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000009A),
             };
                   return templist;
                }
@@ -251,13 +251,13 @@
                   // size must match the initializer count or compilation fails.
                   DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[7]
             {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.Clipped)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000064),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.ClippedWithFishPlate)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008C),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.ClippedWithGussetAngle)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008D),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.Plain)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000065),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.PlainWithFishPlate)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008E),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.PlainWithGussetAngle)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008F),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.PlainWithTEEEnd)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000090),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.None)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000064),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.Center)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008C),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.OverlapBottom)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008D),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.NonCircularFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000065),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.OverlapTop)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008E),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.OverlapBoth)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008F),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.AngleSingleSided)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000090),
             };
                   return templist;
                }
@@ -572,8 +572,8 @@
                   // are the enum values converted to int.
                   DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
             {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.AutomaticOptimalPlateSize)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000043),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.UserDefinedPlateSize)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.TopFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000043),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.BottomFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
             };
                   return templist;
                }
@@ -685,8 +685,8 @@
                   // that each can change alone.
                   DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
             {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.AutomaticOptimalPlateSize)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000043),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.UserDefinedPlateSize)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.TopFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000043),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.BottomFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
             };
                   return templist;
                }

@@ -16,19 +16,11 @@ namespace ASConnectionDesignVM.Connections
         private partial class GussetPlateTGB_VM_Zone12 : RegionZoneViewModel
         {
             /// <summary>
-            /// The number passed to IsActive must match the id in the attribute above it, so the
-            /// editor shows or hides this row in step with the connection's own active state for id
-            /// 237.
-            /// </summary>
-            [PropertyVisible(237)]
-            public bool IsVisibleUBranch_Claw_Ecc { get { return ((IConnection)mConnection).IsActive(237); } }
-
-            /// <summary>
             /// Pelrimex run 238 to 251 in this class, and each property's OrderIndex goes up by one with
             /// its id (238 → 62 … 251 → 75). Keep both sequences in step when inserting a row, or
             /// the editor order and the visibility lookups drift apart.
             /// </summary>
-            [Property(238, Language.Tags.LABEL_SER_00000033, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 62, Html = "MaterialAS-NZS")]
+            [Property(238, "LABEL_SER_00000033", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 62, Html = "MaterialAS-NZS")]
             public string UBranch_Splice_Material
             {
                 get { return mConnection.UBranch_Splice_Material; }
@@ -49,7 +41,7 @@ namespace ASConnectionDesignVM.Connections
             /// The editor works with an int key, while the connection stores a PlateComponentType.
             /// The getter and setter convert between the two.
             /// </summary>
-            [Property(239, Language.Tags.LABEL_SER_000000C1, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 63, Html = "PlateComponentType")]
+            [Property(239, "LABEL_SER_000000C1", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 63, Html = "PlateComponentType")]
             public int UBranch_Splice_PlatesComponentType
             {
                 // Convert.ToInt32 on an enum value gives its underlying number. That number is the
@@ -77,7 +69,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(239)]
             public bool IsVisibleUBranch_Splice_PlatesComponentType { get { return ((IConnection)mConnection).IsActive(239); } }
 
-            [Property(240, Language.Tags.LABEL_SER_0000003A, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 64, Html = "BoltsAS")]
+            [Property(240, "LABEL_SER_0000003A", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 64, Html = "BoltsAS")]
             public string UBranch_Splice_Bolts_bolt
             {
                 get { return mConnection.UBranch_Splice_Bolts_bolt; }
@@ -91,7 +83,7 @@ namespace ASConnectionDesignVM.Connections
             /// Column and row counts are plain ints. Any value the editor accepts is passed through
             /// unchanged.
             /// </summary>
-            [Property(241, Language.Tags.LABEL_SER_00000191, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 65, Html = "BoltsGroupAS")]
+            [Property(241, "LABEL_SER_00000191", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 65, Html = "BoltsGroupAS")]
             public int UBranch_Splice_Bolts_ncol
             {
                 // Together with nrow and the two spacings, this sets the bolt group's extent. For
@@ -104,7 +96,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(241)]
             public bool IsVisibleUBranch_Splice_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(241); } }
 
-            [Property(242, Language.Tags.LABEL_SER_00000192, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 66, Html = "BoltsGroupAS")]
+            [Property(242, "LABEL_SER_00000192", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 66, Html = "BoltsGroupAS")]
             public int UBranch_Splice_Bolts_nrow
             {
                 get { return mConnection.UBranch_Splice_Bolts_nrow; }
@@ -118,7 +110,7 @@ namespace ASConnectionDesignVM.Connections
             /// spaH and spaV share the "70 mm" specification, while the two edge distances below
             /// use "40 mm". Each Quantity row carries its own specification string.
             /// </summary>
-            [Property(243, Language.Tags.LABEL_SER_00000121, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 67, Html = "BoltsGroupAS")]
+            [Property(243, "LABEL_SER_00000121", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 67, Html = "BoltsGroupAS")]
             [QuantitySpecifications("70 mm")]
             public Quantity UBranch_Splice_Bolts_spaH
             {
@@ -131,7 +123,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(243)]
             public bool IsVisibleUBranch_Splice_Bolts_spaH { get { return ((IConnection)mConnection).IsActive(243); } }
 
-            [Property(244, Language.Tags.LABEL_SER_00000193, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 68, Html = "BoltsGroupAS")]
+            [Property(244, "LABEL_SER_00000193", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 68, Html = "BoltsGroupAS")]
             [QuantitySpecifications("70 mm")]
             public Quantity UBranch_Splice_Bolts_spaV
             {
@@ -142,7 +134,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(244)]
             public bool IsVisibleUBranch_Splice_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(244); } }
 
-            [Property(245, Language.Tags.LABEL_SER_00000194, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 69, Html = "BoltsGroupAS")]
+            [Property(245, "LABEL_SER_00000194", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 69, Html = "BoltsGroupAS")]
             [QuantitySpecifications("40 mm")]
             public Quantity UBranch_Splice_Leh
             {
@@ -153,7 +145,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(245)]
             public bool IsVisibleUBranch_Splice_Leh { get { return ((IConnection)mConnection).IsActive(245); } }
 
-            [Property(246, Language.Tags.LABEL_SER_00000195, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 70, Html = "BoltsGroupAS")]
+            [Property(246, "LABEL_SER_00000195", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 70, Html = "BoltsGroupAS")]
             [QuantitySpecifications("40 mm")]
             public Quantity UBranch_Splice_Lev
             {
@@ -164,7 +156,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(246)]
             public bool IsVisibleUBranch_Splice_Lev { get { return ((IConnection)mConnection).IsActive(246); } }
 
-            [Property(247, Language.Tags.LABEL_SER_0000018B, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 71, Html = "GussetSplices")]
+            [Property(247, "LABEL_SER_0000018B", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 71, Html = "GussetSplices")]
             [QuantitySpecifications("10 mm")]
             public Quantity UBranch_Splice_t
             {
@@ -179,7 +171,7 @@ namespace ASConnectionDesignVM.Connections
             /// The hole type and the slot direction are separate rows with separate pelrimex (248 and
             /// 249). Whether each is shown depends only on its own IsActive result.
             /// </summary>
-            [Property(248, Language.Tags.LABEL_SER_00000177, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 72, Html = "HoleSlotAllCodes")]
+            [Property(248, "LABEL_SER_00000177", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 72, Html = "HoleSlotAllCodes")]
             public int UBranch_Splice_Bolts_bolt_HT
             {
                 get { return Convert.ToInt32(mConnection.UBranch_Splice_Bolts_bolt_HT); }
@@ -199,7 +191,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(248)]
             public bool IsVisibleUBranch_Splice_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(248); } }
 
-            [Property(249, Language.Tags.LABEL_SER_00000178, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 73, Html = "HoleSlotAllCodes")]
+            [Property(249, "LABEL_SER_00000178", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 73, Html = "HoleSlotAllCodes")]
             public int UBranch_Splice_Bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.UBranch_Splice_Bolts_bolt_VertSlot); }
@@ -219,7 +211,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(249)]
             public bool IsVisibleUBranch_Splice_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(249); } }
 
-            [Property(250, Language.Tags.LABEL_SER_000001D1, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 74, Html = "GussetSplices")]
+            [Property(250, "LABEL_SER_000001D1", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 74, Html = "GussetSplices")]
             public bool UBranch_Splice_Double
             {
                 get { return mConnection.UBranch_Splice_Double; }
@@ -233,7 +225,7 @@ namespace ASConnectionDesignVM.Connections
             /// The "0.0 mm" specification differs from the other lengths here, which use whole
             /// millimetres.
             /// </summary>
-            [Property(251, Language.Tags.LABEL_SER_00000174, typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 75, Html = "ConnEccCBB")]
+            [Property(251, "LABEL_SER_00000174", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 75, Html = "ConnEccCBB")]
             [QuantitySpecifications("0.0 mm")]
             public Quantity UBranch_Splice_Ecc
             {

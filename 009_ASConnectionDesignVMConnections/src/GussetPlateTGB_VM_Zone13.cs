@@ -14,8 +14,8 @@ namespace ASConnectionDesignVM.Connections
     public partial class GussetPlateTGB_VM
     {
         [PropertyGroup("LABEL_SER_00000050", typeof(LanguageStrings.ASStrings), 0, 49)]
-        [PropertyGroup(Language.Tags.LABEL_SER_0000022B, typeof(LanguageStrings.ASStrings), 50, 61)]
-        [PropertyGroup(Language.Tags.LABEL_SER_0000022C, typeof(LanguageStrings.ASStrings), 62, 75)]
+        [PropertyGroup("LABEL_SER_0000022B", typeof(LanguageStrings.ASStrings), 50, 61)]
+        [PropertyGroup("LABEL_SER_0000022C", typeof(LanguageStrings.ASStrings), 62, 75)]
         private partial class GussetPlateTGB_VM_Zone13 : RegionZoneViewModel
         {
             /// <summary>
@@ -67,7 +67,7 @@ namespace ASConnectionDesignVM.Connections
                 mArticleFactoryULBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
                 mArticleFactoryULBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryULBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
-                mArticleFactoryULBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.EqAngle );
+                mArticleFactoryULBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.LEqual );
                 mArticleFactoryULBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
                 mArticleFactoryULBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryULBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
@@ -91,7 +91,7 @@ namespace ASConnectionDesignVM.Connections
                 return false;
             }
 
-            [PropertyArticleItemsValues(259, Language.Tags.LABEL_SER_00000053, typeof(LanguageStrings.ASStrings))]
+            [PropertyArticleItemsValues(259, "LABEL_SER_00000053", typeof(LanguageStrings.ASStrings))]
             public NameImagePair[] ULBranch_DC_EndTeeConnectorMaterialArticleContent(String[] Criteria)
             {
                 // A null criteria list returns the full filtered collection. With one entry only

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using GBConnectionDesign.Connections;
-using GBConnectionDesign.JointCnnt;
 using GBConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using General.Core;

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.DesignCode;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using GBConnectionDesign;
@@ -115,12 +114,12 @@ namespace GBConnectionDesignVM.Connections
                 get
                 {
                     // There are two oversize or short-slot entries with different keys,
-                    // OversizeOrSlotH and OversizeOrSlotV. Each maps to its own enum value and its
+                    // Oversize and ShortSlot. Each maps to its own enum value and its
                     // own caption string, so neither can be dropped as a duplicate.
                     return new[]{
                                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),      //Standard hole                                        
-                                    new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeOrSlotH, GBStrings.DROPDOWN_RCL_00000019),      //Oversize or short slotted holes
-                                    new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeOrSlotV, GBStrings.DROPDOWN_RCL_0000001A),      //Oversize or short slotted holes
+                                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),      //Oversize or short slotted holes
+                                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),      //Oversize or short slotted holes
                                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)     //Long-slotted holes
                                 };
                 }
@@ -152,8 +151,8 @@ namespace GBConnectionDesignVM.Connections
                     // Only two SlotDirection values are listed. A value of any other member would
                     // still be shown by the getter but could not be picked here.
                     return new[]{
-                                    new DisplayedKeyValuePair<int>((int)SlotDirection.NotSpecified, GBStrings.DROPDOWN_RCL_00000012),      //Not specified                                        
-                                    new DisplayedKeyValuePair<int>((int)SlotDirection.VeticalSlot, GBStrings.DROPDOWN_RCL_00000011)      //Slot direction is normal to the load direction
+                                    new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, GBStrings.DROPDOWN_RCL_00000012),      //Not specified                                        
+                                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, GBStrings.DROPDOWN_RCL_00000011)      //Slot direction is normal to the load direction
                                 };
                 }
             }
@@ -425,7 +424,7 @@ namespace GBConnectionDesignVM.Connections
                 {
                     return new[]{
                                     new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Welded, GBStrings.DROPDOWN_RCL_00000080),      //Welded                                        
-                                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.BoltedClosedOrFlattenedEnd, GBStrings.DROPDOWN_RCL_00000081)      //Bolted (closed or flattened end with bolts)
+                                    new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Bolted, GBStrings.DROPDOWN_RCL_00000081)      //Bolted (closed or flattened end with bolts)
                                 };
                 }
             }
@@ -458,8 +457,8 @@ namespace GBConnectionDesignVM.Connections
                 get
                 {
                     return new[]{
-                                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.TeeStubSection, GBStrings.DROPDOWN_RCL_00000082),      //Sectional                                        
-                                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.PlateCut, GBStrings.DROPDOWN_RCL_00000083)      //Plate Cut
+                                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Section, GBStrings.DROPDOWN_RCL_00000082),      //Sectional                                        
+                                    new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Plate, GBStrings.DROPDOWN_RCL_00000083)      //Plate Cut
                                 };
                 }
             }

@@ -102,9 +102,9 @@ namespace GBConnectionDesignVM.Connections
                     // entries and should be kept in step with this one.
                     return new DisplayedKeyValuePair<int>[] {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,  GBStrings.DROPDOWN_RCL_00000018),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, GBStrings.DROPDOWN_RCL_00000019),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted,   GBStrings.DROPDOWN_RCL_0000001A),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Punched,   GBStrings.DROPDOWN_RCL_0000001B)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,   GBStrings.DROPDOWN_RCL_0000001B)
                     };
                 }
             }
@@ -377,9 +377,9 @@ namespace GBConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[] {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,  GBStrings.DROPDOWN_RCL_00000018),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, GBStrings.DROPDOWN_RCL_00000019),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted,   GBStrings.DROPDOWN_RCL_0000001A),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Punched,   GBStrings.DROPDOWN_RCL_0000001B)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,   GBStrings.DROPDOWN_RCL_0000001B)
                     };
                 }
             }

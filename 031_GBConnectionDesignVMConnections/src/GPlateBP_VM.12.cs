@@ -35,7 +35,7 @@ namespace GBConnectionDesignVM.Connections
                 // Each drop-down list gets its own factory. The plate material and clip angle
                 // material lists both keep only database materials whose MaterialType is STEEL, so
                 // non-steel grades never appear in them.
-                mArticleFactoryULColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryULColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // A null filter is passed for the bolt and weld factories, so their lists are
                 // built from every entry in the database collection.
                 mArticleFactoryULColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
@@ -43,8 +43,8 @@ namespace GBConnectionDesignVM.Connections
                 mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // The clip angle list accepts both single and double angle sections. Any other
                 // section shape is filtered out.
-                mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DAngle);
-                mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles);
+                mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryULColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryULColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryULColCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
@@ -389,7 +389,7 @@ namespace GBConnectionDesignVM.Connections
                     {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Angle,GBStrings.DROPDOWN_RCL_00000084),
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Plate,GBStrings.DROPDOWN_RCL_00000085),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Single_Plate,GBStrings.DROPDOWN_RCL_00000086)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.SinglePlate,GBStrings.DROPDOWN_RCL_00000086)
                     };
                 }
             }
@@ -830,10 +830,10 @@ namespace GBConnectionDesignVM.Connections
                     // through, short slot, long slot and oversize.
                     return new DisplayedKeyValuePair<int>[]  
                     {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.kThru,GBStrings.DROPDOWN_RCL_00000018),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.kShortSlot,GBStrings.DROPDOWN_RCL_00000019),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.kLongSlot,GBStrings.DROPDOWN_RCL_0000001A),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.kOverSize,GBStrings.DROPDOWN_RCL_0000001B)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard,GBStrings.DROPDOWN_RCL_00000018),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize,GBStrings.DROPDOWN_RCL_00000019),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,GBStrings.DROPDOWN_RCL_0000001A),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot,GBStrings.DROPDOWN_RCL_0000001B)
                     };
                 }
             }

@@ -286,9 +286,9 @@ namespace GBConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000018),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000019),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001A),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlotted,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001B),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000019),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001A),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot,GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001B),
                       
                     };
                 }

@@ -1,24 +1,12 @@
 using System;
 using System.Drawing;
 using Bentley.Structural.Units;
-using Bentley.Symbology;
-using Location = Bentley.Geometry.Location;
-using Direction = Bentley.Geometry.Direction;
-using Point = Bentley.Geometry.Point;
-using Vector = Bentley.Geometry.Vector;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Properties;
-using ConnectionDesignFramework.Headers;
-using ConnectionDesignFramework.ConnectionRecognition;
-using ConnectionDesignFramework.SectionRecognition;
-using ConnectionDesignFramework.Documentation;
-using ConnectionDesignFramework.Graphics;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 
@@ -77,10 +65,10 @@ namespace GBConnectionDesignVM.Connections
             [PropertyValues(314)]
             public DisplayedKeyValuePair<int>[] ULColCnx_CA_BP_bolts_bolt_HTList => new[]
             {
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.KR_Round, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000018),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Lz, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000019),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.KR_LongVert, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001A),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.KR_ShortVert, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001B)
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000018),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000019),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001A),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001B)
             };
             [PropertyVisible(314)]
             public bool IsVisibleULColCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(314);

@@ -24,24 +24,24 @@ namespace GBConnectionDesignVM.Connections
         mDatabase = Database;
 
         // Base plate materials are limited to entries whose MaterialType is
-        // MaterialTypes.Material. The support list below uses MaterialTypes.MaterialC instead, so
+        // MaterialTypes.Steel. The support list below uses MaterialTypes.Concrete instead, so
         // the two combos never offer the same entries.
         mArticleFactoryBasePlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-          (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Material);
+          (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // A null filter passes the whole weld catalog to the factory with no type restriction.
         mArticleFactoryBasePlateWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 
-        // The support uses the MaterialC subset, while the plate and anchor combos use the
-        // Material subset.
+        // The support uses the Concrete subset, while the plate and anchor combos use the
+        // Steel subset.
         mArticleFactorySupportMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-          (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.MaterialC);
+          (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Concrete);
 
         // A null filter passes the whole anchor catalog to the factory with no type restriction.
         mArticleFactoryAnchor = new ArticleCollectionFactory<Anchor, AnchorFilter>(mDatabase.Anchors, null);
-        // Anchor materials use the same Material filter as the base plate, but through a separate
+        // Anchor materials use the same Steel filter as the base plate, but through a separate
         // factory so each combo builds its own collection.
         mArticleFactoryAnchorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-          (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Material);
+          (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
       }
 
       /// <summary>
@@ -618,7 +618,7 @@ namespace GBConnectionDesignVM.Connections
 
       /// <summary>
       /// This property reuses the material label of the base plate. Its list comes from the
-      /// MaterialC-filtered factory.
+      /// Concrete-filtered factory.
       /// </summary>
       [Property(79, "LABEL_RCL_0000001F", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 17, Html = "MaterialConcreteGB",
         IsLeading = false)]

@@ -48,7 +48,7 @@ namespace GBConnectionDesignVM.Connections
         mArticleFactoryURBrace_DC_EndTeeSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate
              (string Item)
            {
-             return mDatabase.Sections[Item].Shape == SectionShapes.Wide_Flanges;
+             return mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeShape;
            });
 
         mArticleFactoryURBrace_DC_EndPlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate
@@ -63,7 +63,7 @@ namespace GBConnectionDesignVM.Connections
         mArticleFactoryURBrace_Claw_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate
              (string Item)
             {
-              return ((mDatabase.Sections[Item].Shape == SectionShapes.Angles_with_Legs_of_Unequal_Length) || (mDatabase.Sections[Item].Shape == SectionShapes.Equal_Leg_Angles));
+              return ((mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.L));
             });
 
         mArticleFactoryURBrace_Claw_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate
@@ -473,10 +473,10 @@ namespace GBConnectionDesignVM.Connections
           // The hole-type dropdown offers four entries, keyed by the HoleTypes enum value so the
           // int stored by URBrace_DC_Bolts_bolt_HT round-trips.
           return new DisplayedKeyValuePair<int>[]{
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STD, GBStrings.DROPDOWN_RCL_00000018),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LSL, GBStrings.DROPDOWN_RCL_00000019),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVS, GBStrings.DROPDOWN_RCL_0000001A),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SSL, GBStrings.DROPDOWN_RCL_0000001B)};
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)};
         }
       }
 
@@ -511,8 +511,8 @@ namespace GBConnectionDesignVM.Connections
           // Vertical is listed before horizontal; the order here is only display order, since the
           // key is the enum value.
           return new DisplayedKeyValuePair<int>[]{
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Ver, GBStrings.DROPDOWN_RCL_00000012),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Hor, GBStrings.DROPDOWN_RCL_00000011)};
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, GBStrings.DROPDOWN_RCL_00000012),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, GBStrings.DROPDOWN_RCL_00000011)};
         }
       }
 

@@ -185,7 +185,7 @@ namespace GBConnectionDesignVM.Connections
 					return new DisplayedKeyValuePair<int>[]
 					{
 						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TeeSlotted, GBStrings.DROPDOWN_RCL_00000080),
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndPlate, GBStrings.DROPDOWN_RCL_00000081),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Bolted, GBStrings.DROPDOWN_RCL_00000081),
 					};
 				}
 			}
@@ -224,8 +224,8 @@ namespace GBConnectionDesignVM.Connections
 					// on each read, so the text follows the current language.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Round, GBStrings.DROPDOWN_RCL_00000082),
-						new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Square, GBStrings.DROPDOWN_RCL_00000083),
+						new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Section, GBStrings.DROPDOWN_RCL_00000082),
+						new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Plate, GBStrings.DROPDOWN_RCL_00000083),
 					};
 				}
 			}
@@ -615,10 +615,10 @@ namespace GBConnectionDesignVM.Connections
 					// Std.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Std, GBStrings.DROPDOWN_RCL_00000018),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, GBStrings.DROPDOWN_RCL_00000019),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, GBStrings.DROPDOWN_RCL_0000001A),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, GBStrings.DROPDOWN_RCL_0000001B),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B),
 					};
 				}
 			}

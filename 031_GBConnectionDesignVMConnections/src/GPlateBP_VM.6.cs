@@ -39,7 +39,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Splice_Bolts_spaV
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(147, GBStrings.LABEL_RCL_00000061, typeof(GBStrings),
+      [Property(147, nameof(GBStrings.LABEL_RCL_00000061), typeof(GBStrings),
         OrderIndex = 44, Html = "BoltsGroup", IsLeading = false)]
 
       // Connection quantity properties must specify a format for display in the PropertyEditor.
@@ -73,7 +73,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Splice_Leh
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(148, GBStrings.LABEL_RCL_00000142, typeof(GBStrings),
+      [Property(148, nameof(GBStrings.LABEL_RCL_00000142), typeof(GBStrings),
         OrderIndex = 45, Html = "BoltsGroup", IsLeading = false)]
 
       // Connection quantity properties must specify a format for display in the PropertyEditor.
@@ -103,7 +103,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Splice_Lev
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(149, GBStrings.LABEL_RCL_00000143, typeof(GBStrings),
+      [Property(149, nameof(GBStrings.LABEL_RCL_00000143), typeof(GBStrings),
         OrderIndex = 46, Html = "BoltsGroup", IsLeading = false)]
 
       // Connection quantity properties must specify a format for display in the PropertyEditor.
@@ -133,7 +133,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Splice_t
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(150, GBStrings.LABEL_RCL_0000007C, typeof(GBStrings),
+      [Property(150, nameof(GBStrings.LABEL_RCL_0000007C), typeof(GBStrings),
         OrderIndex = 47, Html = "splatebs", IsLeading = false)]
 
       // Connection quantity properties must specify a format for display in the PropertyEditor.
@@ -163,7 +163,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Splice_Bolts_bolt
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(151, GBStrings.LABEL_RCL_0000005D, typeof(GBStrings),
+      [Property(151, nameof(GBStrings.LABEL_RCL_0000005D), typeof(GBStrings),
         OrderIndex = 48, Html = "Bolt", IsLeading = false)]
       public string URBrace_Splice_Bolts_bolt
       {
@@ -190,7 +190,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Boltholetype
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(152, GBStrings.LABEL_RCL_000001A2, typeof(GBStrings),
+      [Property(152, nameof(GBStrings.LABEL_RCL_000001A2), typeof(GBStrings),
         OrderIndex = 49, Html = "HTSlot", IsLeading = false)]
       // Provide int values when IsNumericProperty() is false
       public int URBrace_Splice_Bolts_bolt_HT
@@ -235,7 +235,7 @@ namespace GBConnectionDesignVM.Connections
       }
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(153, GBStrings.LABEL_RCL_000001A3, typeof(GBStrings),
+      [Property(153, nameof(GBStrings.LABEL_RCL_000001A3), typeof(GBStrings),
         OrderIndex = 50, Html = "HTSlot", IsLeading = false)]
       // Provide int values when IsNumericProperty() is false
       public int URBrace_Splice_Bolts_bolt_VertSlot
@@ -281,7 +281,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_NumBolts
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(154, GBStrings.LABEL_RCL_0000012F, typeof(GBStrings),
+      [Property(154, nameof(GBStrings.LABEL_RCL_0000012F), typeof(GBStrings),
         OrderIndex = 51, Html = "splatebs", IsLeading = false)]
       // Provide bool values when IsNumericProperty() is false and HasStringRepresentation() is true
       public bool URBrace_Splice_Double
@@ -311,7 +311,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URBrace_Splice_Ecc
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(155, GBStrings.LABEL_RCL_000001B0, typeof(GBStrings),
+      [Property(155, nameof(GBStrings.LABEL_RCL_000001B0), typeof(GBStrings),
         OrderIndex = 52, Html = "ConnEccCBB", IsLeading = false)]
 
       // Connection quantity properties must specify a format for display in the PropertyEditor.
@@ -341,12 +341,12 @@ namespace GBConnectionDesignVM.Connections
       #endregion
     }
 
-    [PropertyGroup(GBStrings.LABEL_RCL_0000006C, typeof(GBStrings), 0, 1)]
-    [PropertyGroup(GBStrings.LABEL_RCL_0000014E, typeof(GBStrings), 2, 16)]
-    [PropertyGroup(GBStrings.LABEL_RCL_000001CA, typeof(GBStrings), 17, 18)]
-    [PropertyGroup(GBStrings.LABEL_RCL_000001CB, typeof(GBStrings), 19, 22)]
-    [PropertyGroup(GBStrings.LABEL_RCL_000001CC, typeof(GBStrings), 23, 35)]
-    [PropertyGroup(GBStrings.LABEL_RCL_000001CD, typeof(GBStrings), 36, 48)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_0000006C), typeof(GBStrings), 0, 1)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_0000014E), typeof(GBStrings), 2, 16)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_000001CA), typeof(GBStrings), 17, 18)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_000001CB), typeof(GBStrings), 19, 22)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_000001CC), typeof(GBStrings), 23, 35)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_000001CD), typeof(GBStrings), 36, 48)]
     private partial class GPlateBP_VM_Zone8 : RegionZoneViewModel
     {
       #region Private member fields
@@ -494,7 +494,7 @@ namespace GBConnectionDesignVM.Connections
       /// </summary>
       /// <param name="Criteria">The ordered criteria to resolve an article item list of a handle.</param>
       /// <returns>An array of name-image pairs of the requested article item list.</returns>
-      [PropertyArticleItemsValues(159, GBStrings.LABEL_RCL_00000042, typeof(GBStrings))]
+      [PropertyArticleItemsValues(159, nameof(GBStrings.LABEL_RCL_00000042), typeof(GBStrings))]
       public NameImagePair[] URColCnx_SP_MaterialArticleContent(string[] Criteria)
       {
         // A null Criteria returns the full filtered list; one criterion narrows by the first key
@@ -512,7 +512,7 @@ namespace GBConnectionDesignVM.Connections
       #endregion
 
 
-      [PropertyArticleItemsValues(167, GBStrings.LABEL_RCL_0000005D, typeof(GBStrings))]
+      [PropertyArticleItemsValues(167, nameof(GBStrings.LABEL_RCL_0000005D), typeof(GBStrings))]
       public NameImagePair[] URColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -524,7 +524,7 @@ namespace GBConnectionDesignVM.Connections
       }
 
 
-      [PropertyArticleItemsValues(170, GBStrings.LABEL_RCL_00000045, typeof(GBStrings))]
+      [PropertyArticleItemsValues(170, nameof(GBStrings.LABEL_RCL_00000045), typeof(GBStrings))]
       public NameImagePair[] URColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -535,7 +535,7 @@ namespace GBConnectionDesignVM.Connections
           return mArticleFactoryURColCnx_SP_SP_welds_Weld.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues(173, GBStrings.LABEL_RCL_00000045, typeof(GBStrings))]
+      [PropertyArticleItemsValues(173, nameof(GBStrings.LABEL_RCL_00000045), typeof(GBStrings))]
       public NameImagePair[] URColCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -555,7 +555,7 @@ namespace GBConnectionDesignVM.Connections
       /// </summary>
       /// <param name="Criteria">The ordered criteria to resolve an article item list of a handle.</param>
       /// <returns>An array of name-image pairs of the requested article item list.</returns>
-      [PropertyArticleItemsValues(175, GBStrings.LABEL_RCL_00000041, typeof(GBStrings))]
+      [PropertyArticleItemsValues(175, nameof(GBStrings.LABEL_RCL_00000041), typeof(GBStrings))]
       public NameImagePair[] URColCnx_CA_AngleArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -566,7 +566,7 @@ namespace GBConnectionDesignVM.Connections
           return mArticleFactoryURColCnx_CA_Angle.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues(176, GBStrings.LABEL_RCL_00000042, typeof(GBStrings))]
+      [PropertyArticleItemsValues(176, nameof(GBStrings.LABEL_RCL_00000042), typeof(GBStrings))]
       public NameImagePair[] URColCnx_CA_MaterialArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -577,7 +577,7 @@ namespace GBConnectionDesignVM.Connections
           return mArticleFactoryURColCnx_CA_Material.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues(187, GBStrings.LABEL_RCL_0000005D, typeof(GBStrings))]
+      [PropertyArticleItemsValues(187, nameof(GBStrings.LABEL_RCL_0000005D), typeof(GBStrings))]
       public NameImagePair[] URColCnx_CA_SP_bolts_boltArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -588,7 +588,7 @@ namespace GBConnectionDesignVM.Connections
           return mArticleFactoryURColCnx_CA_SP_bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues(190, GBStrings.LABEL_RCL_00000045, typeof(GBStrings))]
+      [PropertyArticleItemsValues(190, nameof(GBStrings.LABEL_RCL_00000045), typeof(GBStrings))]
       public NameImagePair[] URColCnx_CA_SP_welds_WeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -599,7 +599,7 @@ namespace GBConnectionDesignVM.Connections
           return mArticleFactoryURColCnx_CA_SP_welds_Weld.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues(199, GBStrings.LABEL_RCL_0000005D, typeof(GBStrings))]
+      [PropertyArticleItemsValues(199, nameof(GBStrings.LABEL_RCL_0000005D), typeof(GBStrings))]
       public NameImagePair[] URColCnx_CA_BP_bolts_boltArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -610,7 +610,7 @@ namespace GBConnectionDesignVM.Connections
           return mArticleFactoryURColCnx_CA_BP_bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues(202, GBStrings.LABEL_RCL_00000045, typeof(GBStrings))]
+      [PropertyArticleItemsValues(202, nameof(GBStrings.LABEL_RCL_00000045), typeof(GBStrings))]
       public NameImagePair[] URColCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -625,7 +625,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URColCnx_ClipType
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(156, GBStrings.LABEL_RCL_000001B3, typeof(GBStrings),
+      [Property(156, nameof(GBStrings.LABEL_RCL_000001B3), typeof(GBStrings),
         OrderIndex = 0, IsLeading = false, Html = "CnxType")]
       // Provide int values when IsNumericProperty() is false
       public int URColCnx_ClipType
@@ -671,7 +671,7 @@ namespace GBConnectionDesignVM.Connections
       #region IDH_URColCnx_sC
 
       // Mark visible properties with the PropertyAttribute for the Property Editor
-      [Property(157, GBStrings.LABEL_RCL_000001B4, typeof(GBStrings),
+      [Property(157, nameof(GBStrings.LABEL_RCL_000001B4), typeof(GBStrings),
         OrderIndex = 1, IsLeading = false, Html = "Setback")]
 
       // Connection quantity properties must specify a format for display in the PropertyEditor.

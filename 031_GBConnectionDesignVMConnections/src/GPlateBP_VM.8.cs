@@ -1,14 +1,10 @@
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.EventManagement;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using SteelFrameModel;
-using SteelprofilesGeneralized;
-using GeneralVM;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
@@ -64,10 +60,10 @@ namespace GBConnectionDesignVM.Connections
                     // Keys are the HoleTypes values cast to int, so the editor selection
                     // round-trips through the int property. A new array is built on each read.
                     return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htSTD, GBStrings.DROPDOWN_RCL_00000018),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htOVSZ, GBStrings.DROPDOWN_RCL_00000019),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htSSLT, GBStrings.DROPDOWN_RCL_0000001A),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htLSLT, GBStrings.DROPDOWN_RCL_0000001B)};
+                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)};
                 }
             }
             [PropertyVisible(188)]
@@ -104,8 +100,8 @@ namespace GBConnectionDesignVM.Connections
                     // Horizontal comes first in the list, and the order here sets the drop-down
                     // order.
                     return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.dirHORZ, GBStrings.DROPDOWN_RCL_00000012),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.dirVERT, GBStrings.DROPDOWN_RCL_00000011)};
+                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, GBStrings.DROPDOWN_RCL_00000012),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, GBStrings.DROPDOWN_RCL_00000011)};
                 }
             }
             [PropertyVisible(189)]
@@ -388,10 +384,10 @@ namespace GBConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htSTD, GBStrings.DROPDOWN_RCL_00000018),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htOVSZ, GBStrings.DROPDOWN_RCL_00000019),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htSSLT, GBStrings.DROPDOWN_RCL_0000001A),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.htLSLT, GBStrings.DROPDOWN_RCL_0000001B)};
+                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)};
                 }
             }
             [PropertyVisible(200)]
@@ -426,8 +422,8 @@ namespace GBConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.dirHORZ, GBStrings.DROPDOWN_RCL_00000012),
-                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.dirVERT, GBStrings.DROPDOWN_RCL_00000011)};
+                    { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, GBStrings.DROPDOWN_RCL_00000012),
+                      new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, GBStrings.DROPDOWN_RCL_00000011)};
                 }
             }
             [PropertyVisible(201)]
@@ -656,7 +652,7 @@ namespace GBConnectionDesignVM.Connections
                 // Only materials whose MaterialType is Plate are offered for the gusset plate. The
                 // lambda indexes mDatabase.Materials by the item it is given, so an item that is
                 // not in that collection fails inside the delegate and is not filtered out.
-                mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Plate; }));
+                mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 // Reinforcement welds are also listed without a filter, the same as the beam-side
                 // weld.
                 mArticleFactoryULBrace_ReinforcementWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

@@ -330,7 +330,7 @@ namespace GBConnectionDesignVM.Connections
                 // I-shaped section.
                 mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections,
                     Item =>
-                    { return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.ILike; }
+                    { return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.I; }
                 );
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
                     Item =>

@@ -18,7 +18,7 @@ namespace GBConnectionDesignVM.Connections
     private partial class GPlateBP_VM_Zone3 : RegionZoneViewModel
     {
 
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_OSL, GBStrings.LABEL_RCL_00000190, typeof(GBStrings), OrderIndex = 5, Html = "BraceOrient", IsLeading = true)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_OSL, nameof(GBStrings.LABEL_RCL_00000190), typeof(GBStrings), OrderIndex = 5, Html = "BraceOrient", IsLeading = true)]
       public bool URBrace_OSL
       {
         get
@@ -48,7 +48,7 @@ namespace GBConnectionDesignVM.Connections
         }
       }
 
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_LSOG, GBStrings.LABEL_RCL_00000191, typeof(GBStrings), OrderIndex = 6, Html = "BraceLSOG", IsLeading = true)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_LSOG, nameof(GBStrings.LABEL_RCL_00000191), typeof(GBStrings), OrderIndex = 6, Html = "BraceLSOG", IsLeading = true)]
       public bool URBrace_LSOG
       {
         get
@@ -72,7 +72,7 @@ namespace GBConnectionDesignVM.Connections
         }
       }
 
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_INVERT, GBStrings.LABEL_RCL_00000192, typeof(GBStrings), OrderIndex = 7, IsLeading = true)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_INVERT, nameof(GBStrings.LABEL_RCL_00000192), typeof(GBStrings), OrderIndex = 7, IsLeading = true)]
       public bool URBrace_Invert
       {
         get
@@ -101,7 +101,7 @@ namespace GBConnectionDesignVM.Connections
       /// The quantity specification gives the display format and unit for this value, here whole
       /// kips.
       /// </summary>
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_DV, GBStrings.LABEL_RCL_00000193, typeof(GBStrings), OrderIndex = 8, Html = "VerForce", IsLeading = false)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_DV, nameof(GBStrings.LABEL_RCL_00000193), typeof(GBStrings), OrderIndex = 8, Html = "VerForce", IsLeading = false)]
       [QuantitySpecifications("0 kp")]
       public Quantity URBrace_dV
       {
@@ -129,7 +129,7 @@ namespace GBConnectionDesignVM.Connections
       /// <summary>
       /// This is shown in feet with no decimals by default.
       /// </summary>
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_LENGTH, GBStrings.LABEL_RCL_0000016C, typeof(GBStrings), OrderIndex = 9, Html = "MemberLength", IsLeading = true)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_LENGTH, nameof(GBStrings.LABEL_RCL_0000016C), typeof(GBStrings), OrderIndex = 9, Html = "MemberLength", IsLeading = true)]
       [QuantitySpecifications("10 ft")]
       public Quantity URBrace_Length
       {
@@ -158,7 +158,7 @@ namespace GBConnectionDesignVM.Connections
       /// The work-point offsets are shown in inches with two decimals. The x and y offsets share
       /// the same Html hint.
       /// </summary>
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_WPX, GBStrings.LABEL_RCL_00000194, typeof(GBStrings), OrderIndex = 10, Html = "BraceDispl", IsLeading = false)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_WPX, nameof(GBStrings.LABEL_RCL_00000194), typeof(GBStrings), OrderIndex = 10, Html = "BraceDispl", IsLeading = false)]
       [QuantitySpecifications("0.00 in")]
       public Quantity URBrace_WP_x
       {
@@ -183,7 +183,7 @@ namespace GBConnectionDesignVM.Connections
         }
       }
 
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_WPY, GBStrings.LABEL_RCL_00000195, typeof(GBStrings), OrderIndex = 11, Html = "BraceDispl", IsLeading = false)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_WPY, nameof(GBStrings.LABEL_RCL_00000195), typeof(GBStrings), OrderIndex = 11, Html = "BraceDispl", IsLeading = false)]
       [QuantitySpecifications("0.00 in")]
       public Quantity URBrace_WP_y
       {
@@ -212,7 +212,7 @@ namespace GBConnectionDesignVM.Connections
       /// The three gusset edge distances share the GussetL hint and differ only in their default
       /// display.
       /// </summary>
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_GUSSETPLATE_LE, GBStrings.LABEL_RCL_00000196, typeof(GBStrings), OrderIndex = 12, Html = "GussetL", IsLeading = false)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_GUSSETPLATE_LE, nameof(GBStrings.LABEL_RCL_00000196), typeof(GBStrings), OrderIndex = 12, Html = "GussetL", IsLeading = false)]
       [QuantitySpecifications("1.0 in")]
       public Quantity URBrace_GussetPlate_Le
       {
@@ -237,7 +237,7 @@ namespace GBConnectionDesignVM.Connections
         }
       }
 
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_GUSSETPLATE_LES, GBStrings.LABEL_RCL_00000197, typeof(GBStrings), OrderIndex = 13, Html = "GussetL", IsLeading = false)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_GUSSETPLATE_LES, nameof(GBStrings.LABEL_RCL_00000197), typeof(GBStrings), OrderIndex = 13, Html = "GussetL", IsLeading = false)]
       [QuantitySpecifications("2.0 in")]
       public Quantity URBrace_GussetPlate_LeS
       {
@@ -262,7 +262,7 @@ namespace GBConnectionDesignVM.Connections
         }
       }
 
-      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_GUSSETPLATE_LEI, GBStrings.LABEL_RCL_00000198, typeof(GBStrings), OrderIndex = 14, Html = "GussetL", IsLeading = false)]
+      [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.URBRACE_GUSSETPLATE_LEI, nameof(GBStrings.LABEL_RCL_00000198), typeof(GBStrings), OrderIndex = 14, Html = "GussetL", IsLeading = false)]
       [QuantitySpecifications("2.0 in")]
       public Quantity URBrace_GussetPlate_LeI
       {
@@ -295,8 +295,8 @@ namespace GBConnectionDesignVM.Connections
     /// offsets and gusset edge distances. Changing an OrderIndex can move a property into the other
     /// group.
     /// </summary>
-    [PropertyGroup(GBStrings.LABEL_RCL_0000006C, typeof(GBStrings), 0, 9)]
-    [PropertyGroup(GBStrings.LABEL_RCL_000001C6, typeof(GBStrings), 10, 14)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_0000006C), typeof(GBStrings), 0, 9)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_000001C6), typeof(GBStrings), 10, 14)]
     private class GPlateBP_VM_Zone4 : RegionZoneViewModel
       {
       private readonly GBConnectionDesign.Connections.IGPlateBP mConnection;
@@ -320,14 +320,14 @@ namespace GBConnectionDesignVM.Connections
         mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
           mDatabase.Sections,
           Item => mDatabase.Sections[Item].Shape == SectionShapes.I
-               || mDatabase.Sections[Item].Shape == SectionShapes.RectHSSFillet
-               || mDatabase.Sections[Item].Shape == SectionShapes.RectHSSWelded
-               || mDatabase.Sections[Item].Shape == SectionShapes.RoundHSSFillet
-               || mDatabase.Sections[Item].Shape == SectionShapes.RoundHSSWelded
+               || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
+               || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
+               || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND
+               || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND
                || mDatabase.Sections[Item].Shape == SectionShapes.I
 
-               || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSSFillet
-               || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSSWelded);
+               || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare
+               || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare);
 
         // Only steel materials are offered for the brace. Other material types in the database are
         // filtered out of the list.
@@ -387,7 +387,7 @@ namespace GBConnectionDesignVM.Connections
         /// entry only that entry is used. A non-null array must hold at least one element, because
         /// Criteria[0] is read without a length check.
         /// </summary>
-        [PropertyArticleItemsValues(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_SECTION, GBStrings.LABEL_RCL_00000041, typeof(GBStrings))]
+        [PropertyArticleItemsValues(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_SECTION, nameof(GBStrings.LABEL_RCL_00000041), typeof(GBStrings))]
         public NameImagePair[] ULBrace_SectionArticleContent(string[] Criteria)
         {
           if (Criteria == null)
@@ -403,7 +403,7 @@ namespace GBConnectionDesignVM.Connections
         /// This follows the same Criteria rules as the section list: null, one entry, or the first
         /// two entries.
         /// </summary>
-        [PropertyArticleItemsValues(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_MATERIAL, GBStrings.LABEL_RCL_00000042, typeof(GBStrings))]
+        [PropertyArticleItemsValues(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_MATERIAL, nameof(GBStrings.LABEL_RCL_00000042), typeof(GBStrings))]
         public NameImagePair[] ULBrace_MaterialArticleContent(string[] Criteria)
         {
           if (Criteria == null)
@@ -415,7 +415,7 @@ namespace GBConnectionDesignVM.Connections
             return mArticleFactoryULBrace_Material.CreateCollection(Criteria[0]);
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_SECTION, GBStrings.LABEL_RCL_0000001A, typeof(GBStrings), OrderIndex = 0, Html = "ColumnGB", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_SECTION, nameof(GBStrings.LABEL_RCL_0000001A), typeof(GBStrings), OrderIndex = 0, Html = "ColumnGB", IsLeading = true)]
         public string ULBrace_Section
         {
           get
@@ -446,7 +446,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_MATERIAL, GBStrings.LABEL_RCL_0000001F, typeof(GBStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_MATERIAL, nameof(GBStrings.LABEL_RCL_0000001F), typeof(GBStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
         public string ULBrace_Material
         {
           get
@@ -474,7 +474,7 @@ namespace GBConnectionDesignVM.Connections
         /// The slope angle is a plain double with no quantity specification, so no unit is attached
         /// in the editor.
         /// </summary>
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_SLOPEANGLE, GBStrings.LABEL_RCL_0000018D, typeof(GBStrings), OrderIndex = 2, Html = "SlopeAngle", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_SLOPEANGLE, nameof(GBStrings.LABEL_RCL_0000018D), typeof(GBStrings), OrderIndex = 2, Html = "SlopeAngle", IsLeading = true)]
         
         public double ULBrace_SlopeAngle
         {
@@ -505,7 +505,7 @@ namespace GBConnectionDesignVM.Connections
         /// int back. The cast does not check the value, so any int written here is stored as that
         /// enum value.
         /// </summary>
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_ROTATION, GBStrings.LABEL_RCL_0000018E, typeof(GBStrings), OrderIndex = 3, Html = "BraceTRotation", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_ROTATION, nameof(GBStrings.LABEL_RCL_0000018E), typeof(GBStrings), OrderIndex = 3, Html = "BraceTRotation", IsLeading = true)]
         public int ULBrace_Rotation
         {
           get
@@ -533,10 +533,10 @@ namespace GBConnectionDesignVM.Connections
             return new DisplayedKeyValuePair<int>[]
             {
               new DisplayedKeyValuePair<int>((int)BraceRotationAngle.None, GBStrings.DROPDOWN_RCL_0000007B),
-              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotation_45, GBStrings.DROPDOWN_RCL_0000007C),
-              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotation_90, GBStrings.DROPDOWN_RCL_0000007D),
-              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotation_135, GBStrings.DROPDOWN_RCL_0000007E),
-              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotation_180, GBStrings.DROPDOWN_RCL_0000007F)
+              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle45, GBStrings.DROPDOWN_RCL_0000007C),
+              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, GBStrings.DROPDOWN_RCL_0000007D),
+              new DisplayedKeyValuePair<int>((int)BraceRotationAngle._135, GBStrings.DROPDOWN_RCL_0000007E),
+              new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, GBStrings.DROPDOWN_RCL_0000007F)
             };
           }
         }
@@ -552,7 +552,7 @@ namespace GBConnectionDesignVM.Connections
         /// <summary>
         /// This is not marked leading, unlike most of the other brace flags around it.
         /// </summary>
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_DOUBLESECTION, GBStrings.LABEL_RCL_0000018F, typeof(GBStrings), OrderIndex = 4, Html = "BraceTDouble", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_DOUBLESECTION, nameof(GBStrings.LABEL_RCL_0000018F), typeof(GBStrings), OrderIndex = 4, Html = "BraceTDouble", IsLeading = false)]
         public bool ULBrace_DoubleSection
         {
           get
@@ -576,7 +576,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_OSL, GBStrings.LABEL_RCL_00000190, typeof(GBStrings), OrderIndex = 5, Html = "BraceOrient", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_OSL, nameof(GBStrings.LABEL_RCL_00000190), typeof(GBStrings), OrderIndex = 5, Html = "BraceOrient", IsLeading = true)]
         public bool ULBrace_OSL
         {
           get
@@ -600,7 +600,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_LSOG, GBStrings.LABEL_RCL_00000191, typeof(GBStrings), OrderIndex = 6, Html = "BraceLSOG", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_LSOG, nameof(GBStrings.LABEL_RCL_00000191), typeof(GBStrings), OrderIndex = 6, Html = "BraceLSOG", IsLeading = true)]
         public bool ULBrace_LSOG
         {
           get
@@ -627,7 +627,7 @@ namespace GBConnectionDesignVM.Connections
         /// <summary>
         /// This has no Html hint, unlike its neighbours, so no help topic is tied to it.
         /// </summary>
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_INVERT, GBStrings.LABEL_RCL_00000192, typeof(GBStrings), OrderIndex = 7, IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_INVERT, nameof(GBStrings.LABEL_RCL_00000192), typeof(GBStrings), OrderIndex = 7, IsLeading = true)]
         public bool ULBrace_Invert
         {
           get
@@ -656,7 +656,7 @@ namespace GBConnectionDesignVM.Connections
         /// This uses the same format as the upper right brace's dV, so both braces display loads
         /// alike.
         /// </summary>
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_DV, GBStrings.LABEL_RCL_00000193, typeof(GBStrings), OrderIndex = 8, Html = "VerForce", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_DV, nameof(GBStrings.LABEL_RCL_00000193), typeof(GBStrings), OrderIndex = 8, Html = "VerForce", IsLeading = false)]
         [QuantitySpecifications("0 kp")]
         public Quantity ULBrace_dV
         {
@@ -681,7 +681,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_LENGTH, GBStrings.LABEL_RCL_0000016C, typeof(GBStrings), OrderIndex = 9, Html = "MemberLength", IsLeading = true)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_LENGTH, nameof(GBStrings.LABEL_RCL_0000016C), typeof(GBStrings), OrderIndex = 9, Html = "MemberLength", IsLeading = true)]
         [QuantitySpecifications("10 ft")]
         public Quantity ULBrace_Length
         {
@@ -706,7 +706,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_WPX, GBStrings.LABEL_RCL_00000194, typeof(GBStrings), OrderIndex = 10, Html = "BraceDispl", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_WPX, nameof(GBStrings.LABEL_RCL_00000194), typeof(GBStrings), OrderIndex = 10, Html = "BraceDispl", IsLeading = false)]
         [QuantitySpecifications("0.00 in")]
         public Quantity ULBrace_WP_x
         {
@@ -731,7 +731,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_WPY, GBStrings.LABEL_RCL_00000195, typeof(GBStrings), OrderIndex = 11, Html = "BraceDispl", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_WPY, nameof(GBStrings.LABEL_RCL_00000195), typeof(GBStrings), OrderIndex = 11, Html = "BraceDispl", IsLeading = false)]
         [QuantitySpecifications("0.00 in")]
         public Quantity ULBrace_WP_y
         {
@@ -756,7 +756,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
         
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_GUSSETPLATE_LE, GBStrings.LABEL_RCL_00000196, typeof(GBStrings), OrderIndex = 12, Html = "GussetL", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_GUSSETPLATE_LE, nameof(GBStrings.LABEL_RCL_00000196), typeof(GBStrings), OrderIndex = 12, Html = "GussetL", IsLeading = false)]
         [QuantitySpecifications("1.0 in")]
         public Quantity ULBrace_GussetPlate_Le
         {
@@ -781,7 +781,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_GUSSETPLATE_LES, GBStrings.LABEL_RCL_00000197, typeof(GBStrings), OrderIndex = 13, Html = "GussetL", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_GUSSETPLATE_LES, nameof(GBStrings.LABEL_RCL_00000197), typeof(GBStrings), OrderIndex = 13, Html = "GussetL", IsLeading = false)]
         [QuantitySpecifications("2.0 in")]
         public Quantity ULBrace_GussetPlate_LeS
         {
@@ -806,7 +806,7 @@ namespace GBConnectionDesignVM.Connections
           }
         }
 
-        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_GUSSETPLATE_LEI, GBStrings.LABEL_RCL_00000198, typeof(GBStrings), OrderIndex = 14, Html = "GussetL", IsLeading = false)]
+        [Property(GBConnectionDesign.Connections.GPlateBP_DBKeys.ULBRACE_GUSSETPLATE_LEI, nameof(GBStrings.LABEL_RCL_00000198), typeof(GBStrings), OrderIndex = 14, Html = "GussetL", IsLeading = false)]
         [QuantitySpecifications("2.0 in")]
         public Quantity ULBrace_GussetPlate_LeI
         {
@@ -833,9 +833,9 @@ namespace GBConnectionDesignVM.Connections
         #endregion
       #endregion
     }
-    [PropertyGroup(GBStrings.LABEL_RCL_00000043, typeof(GBStrings), 0, 10)]
-    [PropertyGroup(GBStrings.LABEL_RCL_00000044, typeof(GBStrings), 11, 19)]
-    [PropertyGroup(GBStrings.LABEL_RCL_0000003B, typeof(GBStrings), 20, 30)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_00000043), typeof(GBStrings), 0, 10)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_00000044), typeof(GBStrings), 11, 19)]
+    [PropertyGroup(nameof(GBStrings.LABEL_RCL_0000003B), typeof(GBStrings), 20, 30)]
     private partial class GPlateBP_VM_Zone5 : RegionZoneViewModel
     {
       /// <summary>

@@ -1,6 +1,5 @@
 using General.Core;
 using GBConnectionDesign.Connections;
-using GBConnectionDesign.GenericConnectionDesign;
 using General.ControlsBuilder.Annotations;
 using Bentley.Structural.Units;
 using System.Collections.Generic;

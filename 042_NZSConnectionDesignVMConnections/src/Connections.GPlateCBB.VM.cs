@@ -259,17 +259,17 @@ namespace NZSConnectionDesignVM.Connections
                 // factories. So no filter of its own is applied here.
                 mArticleFactoryLLBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, WeldFilter>(mDatabase.Welds, null);
                 // The predicate indexes mDatabase.Materials by the item key on every evaluation.
-                // Only items whose MaterialType is General pass, so each key offered must exist in
+                // Only items whose MaterialType is Steel pass, so each key offered must exist in
                 // Materials.
-                mArticleFactoryLLBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.General);
+                mArticleFactoryLLBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLLBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLLBeamCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, WeldFilter>(mDatabase.Welds, null);
-                // Only sections of shape L3 or OL are offered for the angle list. The Sections
+                // Only sections of shape L or LUnequal are offered for the angle list. The Sections
                 // lookup runs twice per item when the first test fails.
-                mArticleFactoryLLBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L3 || mDatabase.Sections[Item].Shape == SectionShapes.OL);
-                // Same General-only material rule as the plate material factory, kept as a
+                mArticleFactoryLLBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal);
+                // Same Steel-only material rule as the plate material factory, kept as a
                 // separate instance for the angle material list.
-                mArticleFactoryLLBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.General);
+                mArticleFactoryLLBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLLBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLLBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLLBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, BoltFilter>(mDatabase.Bolts, null);
@@ -363,7 +363,7 @@ namespace NZSConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// Id 744 serves the plate material list, which is restricted to General materials by
+            /// Id 744 serves the plate material list, which is restricted to Steel materials by
             /// its factory.
             /// </summary>
             [PropertyArticleItemsValues(744, "LABEL_CAR_0000003A", typeof(LanguageStrings.NZSStrings))]
@@ -406,7 +406,7 @@ namespace NZSConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// Id 758 serves the angle section list, limited to L3 and OL shapes by its factory.
+            /// Id 758 serves the angle section list, limited to L and LUnequal shapes by its factory.
             /// </summary>
             [PropertyArticleItemsValues(758, "LABEL_CAR_00000039", typeof(LanguageStrings.NZSStrings))]
             public General.DesktopControls.PropertyEditor.NameImagePair[] LLBeamCnx_CA_AngleArticleContent(string[] Criteria)
@@ -421,7 +421,7 @@ namespace NZSConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// Id 759 serves the angle material list, with the same General-only restriction as id
+            /// Id 759 serves the angle material list, with the same Steel-only restriction as id
             /// 744.
             /// </summary>
             [PropertyArticleItemsValues(759, "LABEL_CAR_0000003A", typeof(LanguageStrings.NZSStrings))]

@@ -175,10 +175,10 @@ namespace NZSConnectionDesignVM.Connections
           {
             return new[]
                    {
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole, NZSStrings.DROPDOWN_CAR_0000000B),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeHole, NZSStrings.DROPDOWN_CAR_0000000C),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole, NZSStrings.DROPDOWN_CAR_0000000D),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole, NZSStrings.DROPDOWN_CAR_0000000E)
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E)
                    };
           }
         }
@@ -265,10 +265,10 @@ namespace NZSConnectionDesignVM.Connections
           {
             return new[]
                    {
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole, NZSStrings.DROPDOWN_CAR_0000000B),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeHole, NZSStrings.DROPDOWN_CAR_0000000C),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole, NZSStrings.DROPDOWN_CAR_0000000D),
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole, NZSStrings.DROPDOWN_CAR_0000000E)
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E)
                    };
           }
         }

@@ -174,8 +174,8 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Generic, NZSStrings.DROPDOWN_CAR_00000045),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.GussetPlate, NZSStrings.DROPDOWN_CAR_00000046)
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046)
                     };
                 }
             }
@@ -309,7 +309,7 @@ namespace NZSConnectionDesignVM.Connections
                 mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<ADB.Section, ADB.SectionFilter>(mDatabase.Sections,
                         delegate (string Item)
                         {
-                            return (mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Pfc);
+                            return (mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.C);
                         });
 
                 mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<ADB.Material, ADB.MaterialFilter>(mDatabase.Materials,

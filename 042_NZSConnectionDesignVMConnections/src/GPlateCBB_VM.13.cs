@@ -208,9 +208,9 @@ namespace NZSConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSizeHole, NZSStrings.DROPDOWN_CAR_0000000C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlots, NZSStrings.DROPDOWN_CAR_0000000D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlots, NZSStrings.DROPDOWN_CAR_0000000E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
                      };
                 }
             }
@@ -355,7 +355,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {                       
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.Splice, NZSStrings.DROPDOWN_CAR_00000045),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046),
                      };
                 }
@@ -539,9 +539,9 @@ namespace NZSConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSizeHole, NZSStrings.DROPDOWN_CAR_0000000C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlots, NZSStrings.DROPDOWN_CAR_0000000D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlots, NZSStrings.DROPDOWN_CAR_0000000E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
                      };
                 }
             }

@@ -3,11 +3,13 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
+using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.Framework;
 using NZSConnectionDesign.LanguageStrings;
+using LanguageStrings = NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using General.Core;
 
@@ -76,13 +78,13 @@ namespace NZSConnectionDesignVM.Connections
             // A new array is built on every read, so the editor always gets a fresh list. Each key
             // is the int value of a HoleTypes member, the same value the getter returns.
             return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)HoleTypes.Normal,
+                    { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,
                           NZSStrings.DROPDOWN_CAR_0000000B),
-                      new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSlotted,
+                      new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,
                           NZSStrings.DROPDOWN_CAR_0000000C),
-                      new DisplayedKeyValuePair<int>((int)HoleTypes.LargeSlotted,
+                      new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedSlot,
                           NZSStrings.DROPDOWN_CAR_0000000D),
-                      new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted,
+                      new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,
                           NZSStrings.DROPDOWN_CAR_0000000E)
                     };
           }
@@ -115,9 +117,9 @@ namespace NZSConnectionDesignVM.Connections
             // Only two slot directions are offered here, even if SlotDirection has more members. A
             // stored value outside these two would show no selection.
             return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)SlotDirection.InclinedAsRow,
+                    { new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel,
                           NZSStrings.DROPDOWN_CAR_0000005F),
-                      new DisplayedKeyValuePair<int>((int)SlotDirection.HorizOut,
+                      new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,
                           NZSStrings.DROPDOWN_CAR_00000060)
                     };
           }

@@ -9,6 +9,7 @@ namespace NZSConnectionDesignVM.Connections
     using General.DesktopControls.PropertyEditor;
     using NZSConnectionDesign;
     using NZSConnectionDesign.Connections;
+    using LanguageStrings = NZSConnectionDesign.LanguageStrings;
     using Bentley.Structural.Units;
     using System;
     using System.Runtime;
@@ -107,9 +108,9 @@ namespace NZSConnectionDesignVM.Connections
                     // The int keys here must be the GussetConnectorType values that the setter
                     // casts back. A new enum member only becomes selectable once it is added here.
                     return new DisplayedKeyValuePair<int>[] {
-                      new DisplayedKeyValuePair<int>((int)GussetConnectorType.none , LanguageStrings.NZSStrings.DROPDOWN_SER_00000003),
-                      new DisplayedKeyValuePair<int>((int)GussetConnectorType.BoltedWelded , LanguageStrings.NZSStrings.DROPDOWN_JOA_00000007),
-                      new DisplayedKeyValuePair<int>((int)GussetConnectorType.WeldedBolted , LanguageStrings.NZSStrings.DROPDOWN_SER_0000000D)
+                      new DisplayedKeyValuePair<int>((int)GussetConnectorType.None , LanguageStrings.NZSStrings.DROPDOWN_SER_00000003),
+                      new DisplayedKeyValuePair<int>((int)GussetConnectorType.Plate , LanguageStrings.NZSStrings.DROPDOWN_JOA_00000007),
+                      new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate , LanguageStrings.NZSStrings.DROPDOWN_SER_0000000D)
                     };
                 }
             }
@@ -259,8 +260,8 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     // Only Horizontal and Vertical are offered as plate types.
                     return new DisplayedKeyValuePair<int>[] {
-                      new DisplayedKeyValuePair<int>((int)PlateComponentType.Horizontal , LanguageStrings.NZSStrings.DROPDOWN_CAR_00000045),
-                      new DisplayedKeyValuePair<int>((int)PlateComponentType.Vertical , LanguageStrings.NZSStrings.DROPDOWN_CAR_00000046)
+                      new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate , LanguageStrings.NZSStrings.DROPDOWN_CAR_00000045),
+                      new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate , LanguageStrings.NZSStrings.DROPDOWN_CAR_00000046)
                     };
                 }
             }
@@ -399,10 +400,10 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     // NONE is offered last, after the three real hole types.
                     return new DisplayedKeyValuePair<int>[] {
-                      new DisplayedKeyValuePair<int>((int)HoleTypes.STD , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000B),
-                      new DisplayedKeyValuePair<int>((int)HoleTypes.OverSized , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C),
+                      new DisplayedKeyValuePair<int>((int)HoleTypes.Standard , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000B),
+                      new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C),
                       new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D),
-                      new DisplayedKeyValuePair<int>((int)HoleTypes.NONE , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E)
+                      new DisplayedKeyValuePair<int>((int)HoleTypes.NoHoles , LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E)
                     };
                 }
             }

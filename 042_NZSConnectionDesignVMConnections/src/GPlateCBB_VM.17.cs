@@ -115,9 +115,9 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new General.Core.DisplayedKeyValuePair<int>[] {
                           new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Standard),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000B)
-                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Oversized),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C)
-                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Short_Slotted),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D)
-                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Long_Slotted),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E)
+                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Oversize),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C)
+                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.ShortSlot),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D)
+                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.LongSlot),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E)
                     };
                 }
             }
@@ -485,9 +485,9 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new General.Core.DisplayedKeyValuePair<int>[] {
                           new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Standard),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000B)
-                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Oversized),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C)
-                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Short_Slotted),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D)
-                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Long_Slotted),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E)
+                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.Oversize),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C)
+                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.ShortSlot),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D)
+                         ,new General.Core.DisplayedKeyValuePair<int>(((int)SteelFrameConnectionElements.HoleTypes.LongSlot),NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E)
                     };
                 }
             }

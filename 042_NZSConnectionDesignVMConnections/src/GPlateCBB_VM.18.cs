@@ -303,7 +303,7 @@ namespace NZSConnectionDesignVM.Connections
                 // would hide the other kind from the list.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngle || mDatabase.Sections[Item].Shape == SectionShapes.L;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.LUnequal || mDatabase.Sections[Item].Shape == SectionShapes.L;
                 }
                 );
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)

@@ -141,19 +141,19 @@ namespace NZSConnectionDesignVM.Connections
                     // given being present in that collection. Zone6 has its own copy of this list,
                     // and the two must be kept identical for the left and right braces to offer
                     // the same sections.
-                    return mDatabase.Sections[Item].Shape == SectionShapes.UBcft ||
+                    return mDatabase.Sections[Item].Shape == SectionShapes.UniversalBeam ||
 
-                        mDatabase.Sections[Item].Shape == SectionShapes.SHcft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.SRcft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.SBcft ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.SHS ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.Solid ||
 
-                        mDatabase.Sections[Item].Shape == SectionShapes.HSsft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.HSrft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.HSeft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.HScft ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.Elliptical ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND ||
 
 
-                         mDatabase.Sections[Item].Shape == SectionShapes.ANcft;
+                         mDatabase.Sections[Item].Shape == SectionShapes.Angle;
                 });
                 // The material pick list is restricted to steel by MaterialType. Grades of any
                 // other type never appear, even when they exist in the database.
@@ -792,19 +792,19 @@ namespace NZSConnectionDesignVM.Connections
                 // the accepted shapes has to be made in both places.
                 mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.UBcft ||
+                    return mDatabase.Sections[Item].Shape == SectionShapes.UniversalBeam ||
 
-                        mDatabase.Sections[Item].Shape == SectionShapes.SHcft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.SRcft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.SBcft ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.SHS ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.Solid ||
 
-                        mDatabase.Sections[Item].Shape == SectionShapes.HSsft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.HSrft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.HSeft ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.HScft ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.Elliptical ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND ||
 
 
-                         mDatabase.Sections[Item].Shape == SectionShapes.ANcft;
+                         mDatabase.Sections[Item].Shape == SectionShapes.Angle;
                 });
 
                 // Materials for the upper-left brace are also limited to the steel MaterialType.

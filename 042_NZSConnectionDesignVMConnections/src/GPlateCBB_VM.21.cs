@@ -131,10 +131,10 @@ namespace NZSConnectionDesignVM.Connections
                     get {
                         return new[]
                         {
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.STD, NZSStrings.DROPDOWN_CAR_0000000B),
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.OVS, NZSStrings.DROPDOWN_CAR_0000000C),
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.SSLOT, NZSStrings.DROPDOWN_CAR_0000000D),
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.LSLOT, NZSStrings.DROPDOWN_CAR_0000000E),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
                         };
                     }
                 }
@@ -172,7 +172,7 @@ namespace NZSConnectionDesignVM.Connections
                     get {
                         return new[]
                         {
-                            new DisplayedKeyValuePair<int>((int) SlotDirection.Line, NZSStrings.DROPDOWN_CAR_00000060),
+                            new DisplayedKeyValuePair<int>((int) SlotDirection.Perpendicular, NZSStrings.DROPDOWN_CAR_00000060),
                             new DisplayedKeyValuePair<int>((int) SlotDirection.Parallel, NZSStrings.DROPDOWN_CAR_0000005F),
                         };
                     }
@@ -302,7 +302,7 @@ namespace NZSConnectionDesignVM.Connections
                         return new[]
                         {
                             new DisplayedKeyValuePair<int>((int) PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
-                            new DisplayedKeyValuePair<int>((int) PlateComponentType.Posts, NZSStrings.DROPDOWN_CAR_00000046),
+                            new DisplayedKeyValuePair<int>((int) PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046),
                         };
                     }
                 }
@@ -513,10 +513,10 @@ namespace NZSConnectionDesignVM.Connections
                     get {
                         return new[]
                         {
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.STD, NZSStrings.DROPDOWN_CAR_0000000B),
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.OVS, NZSStrings.DROPDOWN_CAR_0000000C),
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.SSLOT, NZSStrings.DROPDOWN_CAR_0000000D),
-                            new DisplayedKeyValuePair<int>((int) HoleTypes.LSLOT, NZSStrings.DROPDOWN_CAR_0000000E),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                            new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
                         };
                     }
                 }
@@ -549,7 +549,7 @@ namespace NZSConnectionDesignVM.Connections
                     get {
                         return new[]
                         {
-                            new DisplayedKeyValuePair<int>((int) SlotDirection.Line, NZSStrings.DROPDOWN_CAR_00000060),
+                            new DisplayedKeyValuePair<int>((int) SlotDirection.Perpendicular, NZSStrings.DROPDOWN_CAR_00000060),
                             new DisplayedKeyValuePair<int>((int) SlotDirection.Parallel, NZSStrings.DROPDOWN_CAR_0000005F),
                         };
                     }

@@ -29,7 +29,7 @@ namespace NZSConnectionDesignVM.Connections
 					// The indexer lookup assumes the key exists in the materials catalogue; an
 					// item the factory passes in that is missing there would fail here rather than
 					// be filtered out.
-					return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.MET_Steel;
+					return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				// Bolt and weld factories take a null delegate, so they do not apply this panel's
 				// steel or angle filtering to their catalogue lists.
@@ -41,14 +41,14 @@ namespace NZSConnectionDesignVM.Connections
 				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, new IsActiveArticleItemDelegate(
 				delegate (string Item)
 				{
-					return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.UnequalAngle;
+					return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.LUnequal;
 				}));
 				// The clip angle material uses the same steel-only rule as the plate material, in
 				// a separate factory so each list is built independently.
 				mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, new IsActiveArticleItemDelegate(
 				delegate (string Item)
 				{
-					return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.MET_Steel;
+					return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				mArticleFactoryULColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts,null);
 				mArticleFactoryULColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds,null);
@@ -324,11 +324,11 @@ namespace NZSConnectionDesignVM.Connections
                     // A new array is built on every read, so the list follows the current language
                     // strings; the order here is the order shown in the dropdown.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.NoClip, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000002A),
+                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.None, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000002A),
                         new DisplayedKeyValuePair<int>((int)GussetConnectorType.Angle, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000007),
-                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.EA_Slotted_Holes, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_00000003),
-                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.UA_Slotted_Holes, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_0000000D),
-                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.SHS, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_00000004),
+                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_00000003),
+                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_0000000D),
+                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.HSS, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_00000004),
                     };
                 }
             }
@@ -396,8 +396,8 @@ namespace NZSConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Gusset_plate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_00000045),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Stiffener_plate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_00000046),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_00000045),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_00000046),
                     };
                 }
             }
@@ -513,10 +513,10 @@ namespace NZSConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard_Hole, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000B),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized_Hole, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slotted_Hole, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Long_Slotted_Hole_AS, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000B),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000000E),
                     };
                 }
             }
@@ -553,8 +553,8 @@ namespace NZSConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.SD_Horizontal, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000005F),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.SD_Vertical, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_00000060),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_0000005F),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_CAR_00000060),
                     };
                 }
             }

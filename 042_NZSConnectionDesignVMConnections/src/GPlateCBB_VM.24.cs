@@ -25,9 +25,9 @@ namespace NZSConnectionDesignVM.Connections
                     // enum's integer value, which the matching int property stores.
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int) ConnectionTypes.Welded, NZSStrings.DROPDOWN_SER_00000003),
-                            new DisplayedKeyValuePair<int>((int) ConnectionTypes.Bolted, NZSStrings.DROPDOWN_JOA_00000007),
-                            new DisplayedKeyValuePair<int>((int) ConnectionTypes.Lapped, NZSStrings.DROPDOWN_SER_0000000D),
+                            new DisplayedKeyValuePair<int>((int) GussetConnectorType.ClipAngles, NZSStrings.DROPDOWN_SER_00000003),
+                            new DisplayedKeyValuePair<int>((int) GussetConnectorType.Plate, NZSStrings.DROPDOWN_JOA_00000007),
+                            new DisplayedKeyValuePair<int>((int) GussetConnectorType.SinglePlate, NZSStrings.DROPDOWN_SER_0000000D),
                         };
                 }
             }
@@ -124,8 +124,8 @@ namespace NZSConnectionDesignVM.Connections
                     // more members.
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int) PlateComponentType.BoltPlate, NZSStrings.DROPDOWN_CAR_00000045),
-                            new DisplayedKeyValuePair<int>((int) PlateComponentType.WeldPlate, NZSStrings.DROPDOWN_CAR_00000046),
+                            new DisplayedKeyValuePair<int>((int) PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+                            new DisplayedKeyValuePair<int>((int) PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046),
                         };
                 }
             }
@@ -204,10 +204,10 @@ namespace NZSConnectionDesignVM.Connections
                     // hides that option but leaves any stored value in place.
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.round, NZSStrings.DROPDOWN_CAR_0000000B),
-                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.roundOverSize, NZSStrings.DROPDOWN_CAR_0000000C),
-                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.slot, NZSStrings.DROPDOWN_CAR_0000000D),
-                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.thread, NZSStrings.DROPDOWN_CAR_0000000E),
+                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
                         };
                 }
             }
@@ -236,7 +236,7 @@ namespace NZSConnectionDesignVM.Connections
                     // Only two slot directions are offered, horizontal and then vertical.
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Horizantal, NZSStrings.DROPDOWN_CAR_0000005F),
+                            new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Horizontal, NZSStrings.DROPDOWN_CAR_0000005F),
                             new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Vertical, NZSStrings.DROPDOWN_CAR_00000060),
                         };
                 }
@@ -479,14 +479,13 @@ namespace NZSConnectionDesignVM.Connections
             [Property((int)enumGPlateCBB.ULBeamCnx_CA_WeldedToSupport, "LABEL_SER_00000029", typeof(NZSStrings), OrderIndex = 24, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public int ULBeamCnx_CA_WeldedToSupport
             {
-                // This field uses the same ConnectionTypes enum as the clip type list but offers
-                // only two members. Lapped is not offered here.
+                // This field uses the ConnectionTypes enum and offers only two members.
                 get => Convert.ToInt32(this.mConnection.ULBeamCnx_CA_WeldedToSupport);
                 set
                 {
                     if ((int)this.mConnection.ULBeamCnx_CA_WeldedToSupport == value)
                         return;
-                    // The cast takes any int. A Lapped value written elsewhere would be kept and
+                    // The cast takes any int. Another value written elsewhere would be kept and
                     // shown with no matching choice.
                     this.mConnection.ULBeamCnx_CA_WeldedToSupport = (SteelFrameConnectionElements.ConnectionTypes)value;
                     this.NotifyPropertiesChanged();

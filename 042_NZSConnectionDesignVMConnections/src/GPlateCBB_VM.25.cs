@@ -52,7 +52,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_SP_bolts_bolt_VertSlot
 
-			[Property(585, Label: "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
+			[Property(585, labelResourceKey: "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int ULBeamCnx_CA_SP_bolts_bolt_VertSlot
 			{
 				// The editor works with ints. The enum is converted here and cast back in the
@@ -93,7 +93,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// OrderIndex fixes the row position in the editor. The indices run 28 to 49 through
 			/// this zone, one per property, so a new row needs a free index.
 			/// </summary>
-			[Property(586, Label: "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(586, labelResourceKey: "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
 			public int ULBeamCnx_CA_SP_bolts_nrow
 			{
 				get { return mConnection.ULBeamCnx_CA_SP_bolts_nrow; }
@@ -114,7 +114,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_SP_bolts_ncol
 
-			[Property(587, Label: "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(587, labelResourceKey: "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
 			public int ULBeamCnx_CA_SP_bolts_ncol
 			{
 				get { return mConnection.ULBeamCnx_CA_SP_bolts_ncol; }
@@ -136,7 +136,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// <summary>
 			/// The default spacing is 70 mm, twice the 35 mm default edge distances on Leh and Lev.
 			/// </summary>
-			[Property(588, Label: "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(588, labelResourceKey: "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("70.0 mm")]
 			public Quantity ULBeamCnx_CA_SP_bolts_spaH
 			{
@@ -158,7 +158,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_SP_bolts_spaV
 
-			[Property(589, Label: "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(589, labelResourceKey: "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("70.0 mm")]
 			public Quantity ULBeamCnx_CA_SP_bolts_spaV
 			{
@@ -178,7 +178,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_SP_Leh
 
-			[Property(590, Label: "LABEL_SER_00000026", typeof(NZSStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(590, labelResourceKey: "LABEL_SER_00000026", typeof(NZSStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("35.0 mm")]
 			public Quantity ULBeamCnx_CA_SP_Leh
 			{
@@ -198,7 +198,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_SP_Lev
 
-			[Property(591, Label: "LABEL_SER_00000027", typeof(NZSStrings), OrderIndex = 34, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(591, labelResourceKey: "LABEL_SER_00000027", typeof(NZSStrings), OrderIndex = 34, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("35.0 mm")]
 			public Quantity ULBeamCnx_CA_SP_Lev
 			{
@@ -222,7 +222,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// Weld is held as a string, so no list of choices is given here and any text is passed
 			/// straight to the connection.
 			/// </summary>
-			[Property(592, Label: "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex = 35, Html = "FilletWeldsAS", IsLeading = false)]
+			[Property(592, labelResourceKey: "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex = 35, Html = "FilletWeldsAS", IsLeading = false)]
 			public string ULBeamCnx_CA_SP_welds_Weld
 			{
 				get { return mConnection.ULBeamCnx_CA_SP_welds_Weld; }
@@ -245,7 +245,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// The default fillet weld size is 3 mm. Weld_Size is a separate property from Weld and
 			/// is not tied to it here.
 			/// </summary>
-			[Property(593, Label: "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 36, Html = "FilletWeldsAS", IsLeading = false)]
+			[Property(593, labelResourceKey: "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 36, Html = "FilletWeldsAS", IsLeading = false)]
 			[QuantitySpecifications("3.0 mm")]
 			public Quantity ULBeamCnx_CA_SP_welds_Weld_Size
 			{
@@ -265,7 +265,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_WeldedToBeam
 
-			[Property(594, Label: "LABEL_SER_0000005F", typeof(NZSStrings), OrderIndex = 37, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
+			[Property(594, labelResourceKey: "LABEL_SER_0000005F", typeof(NZSStrings), OrderIndex = 37, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
 			public int ULBeamCnx_CA_WeldedToBeam
 			{
 				get { return Convert.ToInt32(mConnection.ULBeamCnx_CA_WeldedToBeam); }
@@ -296,7 +296,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_bolts_bolt
 
-			[Property(595, Label: "LABEL_CAR_00000021", typeof(NZSStrings), OrderIndex = 38, Html = "BoltsAS", IsLeading = false)]
+			[Property(595, labelResourceKey: "LABEL_CAR_00000021", typeof(NZSStrings), OrderIndex = 38, Html = "BoltsAS", IsLeading = false)]
 			public string ULBeamCnx_CA_BP_bolts_bolt
 			{
 				get { return mConnection.ULBeamCnx_CA_BP_bolts_bolt; }
@@ -319,7 +319,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// The BP bolts repeat the SP hole type and slot layout with pelrimex 596 and 597, and they
 			/// reuse the same labels and dropdown strings.
 			/// </summary>
-			[Property(596, Label: "LABEL_SER_00000023", typeof(NZSStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
+			[Property(596, labelResourceKey: "LABEL_SER_00000023", typeof(NZSStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int ULBeamCnx_CA_BP_bolts_bolt_HT
 			{
 				get { return Convert.ToInt32(mConnection.ULBeamCnx_CA_BP_bolts_bolt_HT); }
@@ -348,7 +348,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_bolts_bolt_VertSlot
 
-			[Property(597, Label: "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 40, Html = "HoleSlotAllCodes", IsLeading = false)]
+			[Property(597, labelResourceKey: "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 40, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int ULBeamCnx_CA_BP_bolts_bolt_VertSlot
 			{
 				get { return Convert.ToInt32(mConnection.ULBeamCnx_CA_BP_bolts_bolt_VertSlot); }
@@ -375,7 +375,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_bolts_nrow
 
-			[Property(598, Label: "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(598, labelResourceKey: "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
 			public int ULBeamCnx_CA_BP_bolts_nrow
 			{
 				get { return mConnection.ULBeamCnx_CA_BP_bolts_nrow; }
@@ -394,7 +394,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_bolts_ncol
 
-			[Property(599, Label: "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(599, labelResourceKey: "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
 			public int ULBeamCnx_CA_BP_bolts_ncol
 			{
 				get { return mConnection.ULBeamCnx_CA_BP_bolts_ncol; }
@@ -413,7 +413,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_bolts_spaH
 
-			[Property(600, Label: "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(600, labelResourceKey: "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("70.0 mm")]
 			public Quantity ULBeamCnx_CA_BP_bolts_spaH
 			{
@@ -433,7 +433,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_bolts_spaV
 
-			[Property(601, Label: "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(601, labelResourceKey: "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("70.0 mm")]
 			public Quantity ULBeamCnx_CA_BP_bolts_spaV
 			{
@@ -457,7 +457,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// BP Leh uses label LABEL_SER_0000002A where SP Leh uses LABEL_SER_00000026, while
 			/// both Lev rows share LABEL_SER_00000027.
 			/// </summary>
-			[Property(602, Label: "LABEL_SER_0000002A", typeof(NZSStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(602, labelResourceKey: "LABEL_SER_0000002A", typeof(NZSStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("35.0 mm")]
 			public Quantity ULBeamCnx_CA_BP_Leh
 			{
@@ -477,7 +477,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_Lev
 
-			[Property(603, Label: "LABEL_SER_00000027", typeof(NZSStrings), OrderIndex = 46, Html = "BoltsGroupAS", IsLeading = false)]
+			[Property(603, labelResourceKey: "LABEL_SER_00000027", typeof(NZSStrings), OrderIndex = 46, Html = "BoltsGroupAS", IsLeading = false)]
 			[QuantitySpecifications("35.0 mm")]
 			public Quantity ULBeamCnx_CA_BP_Lev
 			{
@@ -497,7 +497,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_welds_Weld
 
-			[Property(604, Label: "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex = 47, Html = "FilletWeldsAS", IsLeading = false)]
+			[Property(604, labelResourceKey: "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex = 47, Html = "FilletWeldsAS", IsLeading = false)]
 			public string ULBeamCnx_CA_BP_welds_Weld
 			{
 				get { return mConnection.ULBeamCnx_CA_BP_welds_Weld; }
@@ -516,7 +516,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			#region ULBeamCnx_CA_BP_welds_Weld_Size
 
-			[Property(605, Label: "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 48, Html = "FilletWeldsAS", IsLeading = false)]
+			[Property(605, labelResourceKey: "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 48, Html = "FilletWeldsAS", IsLeading = false)]
 			[QuantitySpecifications("3.0 mm")]
 			public Quantity ULBeamCnx_CA_BP_welds_Weld_Size
 			{
@@ -540,7 +540,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// The default length of 200 mm sets the starting size shown in the editor. The
 			/// connection keeps whatever value is set here.
 			/// </summary>
-			[Property(606, Label: "LABEL_SER_0000002C", typeof(NZSStrings), OrderIndex = 49, Html = "LengthCnx", IsLeading = false)]
+			[Property(606, labelResourceKey: "LABEL_SER_0000002C", typeof(NZSStrings), OrderIndex = 49, Html = "LengthCnx", IsLeading = false)]
 			[QuantitySpecifications("200.0 mm")]
 			public Quantity ULBeamCnx_CA_SP_L
 			{
@@ -631,7 +631,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// list, one criterion gives one filter argument, and two or more pass only the first
 			/// two.
 			/// </summary>
-			[PropertyArticleItemsValues(608, Label: "LABEL_CAR_0000003A", typeof(NZSStrings))]
+			[PropertyArticleItemsValues(608, labelResourceKey: "LABEL_CAR_0000003A", typeof(NZSStrings))]
 			public NameImagePair[] LLBrace_GussetPlate_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -651,7 +651,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// Property 607, the first of the pelrimex 607 to 611 that IsAnyDataActive checks.
 			/// OrderIndex restarts at 0 because this zone is its own property group.
 			/// </summary>
-			[Property(607, Label: "LABEL_SER_00000046", typeof(NZSStrings), OrderIndex = 0, Html = "GussetAS", IsLeading = false)]
+			[Property(607, labelResourceKey: "LABEL_SER_00000046", typeof(NZSStrings), OrderIndex = 0, Html = "GussetAS", IsLeading = false)]
 			[QuantitySpecifications("20 mm")]
 			public Quantity LLBrace_GussetPlate_t
 			{

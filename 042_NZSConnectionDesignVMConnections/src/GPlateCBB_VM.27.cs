@@ -156,13 +156,13 @@ namespace NZSConnectionDesignVM.Connections
                     // List order is the order shown in the dropdown, and it is independent of the
                     // enum's numeric values.
                     return new DisplayedKeyValuePair<int>[]{
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.BracePlate, LangSpells.DROPDOWN_SER_00000009),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.BracePlates, LangSpells.DROPDOWN_SER_00000009),
                         new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndRHSCloseGap, LangSpells.DROPDOWN_JOA_00000002),
                         new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndRHSWideGap, LangSpells.DROPDOWN_JOA_00000003),
                         new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndRHSSquashCloseGap, LangSpells.DROPDOWN_SER_0000000A),
                         new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndRHSSquashWideGap, LangSpells.DROPDOWN_JOA_00000004),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ConnectorPlateTeeShaped, LangSpells.DROPDOWN_JOA_00000005),
-                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ConnectorPlateRectangular, LangSpells.DROPDOWN_JOA_00000006),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TeeConnector, LangSpells.DROPDOWN_JOA_00000005),
+                        new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Plate, LangSpells.DROPDOWN_JOA_00000006),
                     };
                 }
             }
@@ -193,7 +193,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]{
                         new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Rolled, LangSpells.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Fabricated, LangSpells.DROPDOWN_SER_0000000C),
+                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Builtup, LangSpells.DROPDOWN_SER_0000000C),
                     };
                 }
             }
@@ -330,7 +330,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]{
                         new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, LangSpells.DROPDOWN_CAR_00000045),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Gusset, LangSpells.DROPDOWN_CAR_00000046),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, LangSpells.DROPDOWN_CAR_00000046),
                     };
                 }
             }
@@ -408,7 +408,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]{
                         new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, LangSpells.DROPDOWN_CAR_00000045),
-                        new DisplayedKeyValuePair<int>((int)PlateComponentType.Gusset, LangSpells.DROPDOWN_CAR_00000046),
+                        new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, LangSpells.DROPDOWN_CAR_00000046),
                     };
                 }
             }
@@ -592,7 +592,7 @@ namespace NZSConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]{
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LangSpells.DROPDOWN_CAR_0000000B),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LangSpells.DROPDOWN_CAR_0000000C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize, LangSpells.DROPDOWN_CAR_0000000D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LangSpells.DROPDOWN_CAR_0000000D),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LangSpells.DROPDOWN_CAR_0000000E),
                     };
                 }

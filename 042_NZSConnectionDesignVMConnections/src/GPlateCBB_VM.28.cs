@@ -19,7 +19,7 @@ namespace NZSConnectionDesignVM.Connections
             #region Major Layers
 
             #region Main Parameters
-            [Property(639, "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 27, Html = nameof(Framework.ConnectionDesignStringID.HoleSlotAllCodes), IsLeading = false)]
+            [Property(639, "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 27, Html = nameof(HtmlType.HoleSlotAllCodes), IsLeading = false)]
             public int LLBrace_DC_Bolts_bolt_VertSlot
             {
                 // Converting the enum to int lets the grid bind this value to the integer keys of
@@ -73,7 +73,7 @@ namespace NZSConnectionDesignVM.Connections
             /// they fix the row order in the grid. A new entry needs its own index, or later
             /// entries must be shifted.
             /// </summary>
-            [Property(640, "LABEL_JOA_00000008", typeof(NZSStrings), OrderIndex = 28, Html = nameof(Framework.ConnectionDesignStringID.HoleSlotAllCodes), IsLeading = false)]
+            [Property(640, "LABEL_JOA_00000008", typeof(NZSStrings), OrderIndex = 28, Html = nameof(HtmlType.HoleSlotAllCodes), IsLeading = false)]
             public int LLGusset_DC_Bolts_bolt_HT
             {
                 // This is the same int-to-enum bridge as the slot direction. Here the list offers
@@ -107,7 +107,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(640)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_HT => mConnection.IsActive(640);
 
-            [Property(641, "LABEL_JOA_00000009", typeof(NZSStrings), OrderIndex = 29, Html = nameof(Framework.ConnectionDesignStringID.HoleSlotAllCodes), IsLeading = false)]
+            [Property(641, "LABEL_JOA_00000009", typeof(NZSStrings), OrderIndex = 29, Html = nameof(HtmlType.HoleSlotAllCodes), IsLeading = false)]
             public int LLGusset_DC_Bolts_bolt_VertSlot
             {
                 // This entry is for the gusset side and uses the same two slot choices as the
@@ -142,7 +142,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The setter does no range check, so zero or negative counts reach the model
             /// unchanged.
             /// </summary>
-            [Property(642, "LABEL_SER_00000055", typeof(NZSStrings), OrderIndex = 30, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(642, "LABEL_SER_00000055", typeof(NZSStrings), OrderIndex = 30, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             public int LLBrace_DC_Bolts_ncol
             {
                 get => mConnection.LLBrace_DC_Bolts_ncol;
@@ -158,7 +158,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(642)]
             public bool IsVisibleLLBrace_DC_Bolts_ncol => mConnection.IsActive(642);
 
-            [Property(643, "LABEL_SER_00000056", typeof(NZSStrings), OrderIndex = 31, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(643, "LABEL_SER_00000056", typeof(NZSStrings), OrderIndex = 31, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             public int LLBrace_DC_Bolts_nrow
             {
                 get => mConnection.LLBrace_DC_Bolts_nrow;
@@ -178,7 +178,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The QuantitySpecifications string gives the size attached to this Quantity entry in
             /// the grid, here 70 mm.
             /// </summary>
-            [Property(644, "LABEL_CAR_000000F7", typeof(NZSStrings), OrderIndex = 32, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(644, "LABEL_CAR_000000F7", typeof(NZSStrings), OrderIndex = 32, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity LLBrace_DC_Bolts_spaH
             {
@@ -197,7 +197,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(644)]
             public bool IsVisibleLLBrace_DC_Bolts_spaH => mConnection.IsActive(644);
 
-            [Property(645, "LABEL_SER_00000057", typeof(NZSStrings), OrderIndex = 33, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(645, "LABEL_SER_00000057", typeof(NZSStrings), OrderIndex = 33, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity LLBrace_DC_Bolts_spaV
             {
@@ -218,7 +218,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The edge distance defaults to 40 mm against a bolt spacing of 70 mm. Neither value
             /// is checked against the other here.
             /// </summary>
-            [Property(646, "LABEL_SER_00000058", typeof(NZSStrings), OrderIndex = 34, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(646, "LABEL_SER_00000058", typeof(NZSStrings), OrderIndex = 34, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity LLBrace_DC_Leh
             {
@@ -235,7 +235,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(646)]
             public bool IsVisibleLLBrace_DC_Leh => mConnection.IsActive(646);
 
-            [Property(647, "LABEL_SER_00000059", typeof(NZSStrings), OrderIndex = 35, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(647, "LABEL_SER_00000059", typeof(NZSStrings), OrderIndex = 35, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity LLBrace_DC_Lev
             {
@@ -274,7 +274,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(648)]
             public bool IsVisibleLLBrace_DC_TieRod_PlateMaterial => mConnection.IsActive(648);
 
-            [Property(649, "LABEL_JOA_0000000A", typeof(NZSStrings), OrderIndex = 37, Html = nameof(Framework.ConnectionDesignStringID.TieRodBrace), IsLeading = false)]
+            [Property(649, "LABEL_JOA_0000000A", typeof(NZSStrings), OrderIndex = 37, Html = nameof(HtmlType.TieRodBrace), IsLeading = false)]
             [QuantitySpecifications("10 mm")]
             public Quantity LLBrace_DC_TieRod_PlateThickness
             {
@@ -295,7 +295,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The int is cast to PlateComponentType without checks. The list below offers keys 0
             /// and 1.
             /// </summary>
-            [Property(650, "LABEL_CAR_000000A7", typeof(NZSStrings), OrderIndex = 38, Html = nameof(Framework.ConnectionDesignStringID.PlateComponentType), IsLeading = false)]
+            [Property(650, "LABEL_CAR_000000A7", typeof(NZSStrings), OrderIndex = 38, Html = nameof(HtmlType.PlateComponentType), IsLeading = false)]
             public int LLBrace_DC_TieRod_PlateComponentType
             {
                 get => Convert.ToInt32(mConnection.LLBrace_DC_TieRod_PlateComponentType);
@@ -321,7 +321,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(650)]
             public bool IsVisibleLLBrace_DC_TieRod_PlateComponentType => mConnection.IsActive(650);
 
-            [Property(651, "LABEL_JOA_0000000B", typeof(NZSStrings), OrderIndex = 39, Html = nameof(Framework.ConnectionDesignStringID.BraceSetback), IsLeading = false)]
+            [Property(651, "LABEL_JOA_0000000B", typeof(NZSStrings), OrderIndex = 39, Html = nameof(HtmlType.BraceSetback), IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Quantity LLBrace_DC_TieRod_Setback
             {
@@ -342,7 +342,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The weld is held as free text with no list, so any string the grid passes is stored
             /// as given.
             /// </summary>
-            [Property(652, "LABEL_CAR_00000076", typeof(NZSStrings), OrderIndex = 40, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(652, "LABEL_CAR_00000076", typeof(NZSStrings), OrderIndex = 40, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             public string LLBrace_DC_TieRod_Weld
             {
                 get => mConnection.LLBrace_DC_TieRod_Weld;
@@ -358,7 +358,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(652)]
             public bool IsVisibleLLBrace_DC_TieRod_Weld => mConnection.IsActive(652);
 
-            [Property(653, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 41, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(653, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 41, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             [QuantitySpecifications("6 mm")]
             public Quantity LLBrace_DC_TieRod_WeldSize
             {
@@ -375,7 +375,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(653)]
             public bool IsVisibleLLBrace_DC_TieRod_WeldSize => mConnection.IsActive(653);
 
-            [Property(654, "LABEL_JOA_0000000C", typeof(NZSStrings), OrderIndex = 42, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(654, "LABEL_JOA_0000000C", typeof(NZSStrings), OrderIndex = 42, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LLBrace_DC_TieRod_WeldLength
             {
@@ -392,7 +392,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(654)]
             public bool IsVisibleLLBrace_DC_TieRod_WeldLength => mConnection.IsActive(654);
 
-            [Property(655, "LABEL_SER_00000052", typeof(NZSStrings), OrderIndex = 43, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(655, "LABEL_SER_00000052", typeof(NZSStrings), OrderIndex = 43, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             [QuantitySpecifications("5 mm")]
             public Quantity LLBrace_DC_TieRod_WeldClearance
             {
@@ -430,7 +430,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(656)]
             public bool IsVisibleLLBrace_FlattenedEndClearance => mConnection.IsActive(656);
 
-            [Property(657, "LABEL_SER_0000005A", typeof(NZSStrings), OrderIndex = 45, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(657, "LABEL_SER_0000005A", typeof(NZSStrings), OrderIndex = 45, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LLBrace_DC_Toe_L
             {
@@ -447,7 +447,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(657)]
             public bool IsVisibleLLBrace_DC_Toe_L => mConnection.IsActive(657);
 
-            [Property(658, "LABEL_SER_0000005B", typeof(NZSStrings), OrderIndex = 46, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(658, "LABEL_SER_0000005B", typeof(NZSStrings), OrderIndex = 46, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LLBrace_DC_Heel_L
             {
@@ -464,7 +464,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(658)]
             public bool IsVisibleLLBrace_DC_Heel_L => mConnection.IsActive(658);
 
-            [Property(659, "LABEL_SER_0000005C", typeof(NZSStrings), OrderIndex = 47, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(659, "LABEL_SER_0000005C", typeof(NZSStrings), OrderIndex = 47, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             public string LLBrace_DC_Weld
             {
                 get => mConnection.LLBrace_DC_Weld;
@@ -484,7 +484,7 @@ namespace NZSConnectionDesignVM.Connections
             /// This reuses the label LABEL_CAR_00000077 and the 6 mm size from the tie-rod weld at
             /// 653, but writes to a separate model value.
             /// </summary>
-            [Property(660, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 48, Html = nameof(Framework.ConnectionDesignStringID.FilletWeldsAS), IsLeading = false)]
+            [Property(660, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 48, Html = nameof(HtmlType.FilletWeldsAS), IsLeading = false)]
             [QuantitySpecifications("6 mm")]
             public Quantity LLBrace_DC_Weld_Size
             {
@@ -501,7 +501,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(660)]
             public bool IsVisibleLLBrace_DC_Weld_Size => mConnection.IsActive(660);
 
-            [Property(661, "LABEL_SER_0000005D", typeof(NZSStrings), OrderIndex = 49, Html = nameof(Framework.ConnectionDesignStringID.GussetDistBetweenWeldAndPlateEnd), IsLeading = false)]
+            [Property(661, "LABEL_SER_0000005D", typeof(NZSStrings), OrderIndex = 49, Html = nameof(HtmlType.GussetDistBetweenWeldAndPlateEnd), IsLeading = false)]
             [QuantitySpecifications("25 mm")]
             public Quantity LLBrace_DC_s
             {
@@ -518,7 +518,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(661)]
             public bool IsVisibleLLBrace_DC_s => mConnection.IsActive(661);
 
-            [Property(662, "LABEL_CAR_00000019", typeof(NZSStrings), OrderIndex = 50, Html = nameof(Framework.ConnectionDesignStringID.GussetAngles), IsLeading = false)]
+            [Property(662, "LABEL_CAR_00000019", typeof(NZSStrings), OrderIndex = 50, Html = nameof(HtmlType.GussetAngles), IsLeading = false)]
             public string LLBrace_Claw_Angle
             {
                 get => mConnection.LLBrace_Claw_Angle;
@@ -558,7 +558,7 @@ namespace NZSConnectionDesignVM.Connections
             /// This is a bool value, so the grid shows it without a value list. The equality guard
             /// still stops the same value from being written twice.
             /// </summary>
-            [Property(664, "LABEL_JOA_0000000E", typeof(NZSStrings), OrderIndex = 52, Html = nameof(Framework.ConnectionDesignStringID.GussetAngles), IsLeading = false)]
+            [Property(664, "LABEL_JOA_0000000E", typeof(NZSStrings), OrderIndex = 52, Html = nameof(HtmlType.GussetAngles), IsLeading = false)]
             public bool LLBrace_Claw_LSOGus
             {
                 get => mConnection.LLBrace_Claw_LSOGus;
@@ -574,7 +574,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(664)]
             public bool IsVisibleLLBrace_Claw_LSOGus => mConnection.IsActive(664);
 
-            [Property(665, "LABEL_CAR_00000021", typeof(NZSStrings), OrderIndex = 53, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(665, "LABEL_CAR_00000021", typeof(NZSStrings), OrderIndex = 53, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             public string LLBrace_Claw_Bolts_bolt
             {
                 get => mConnection.LLBrace_Claw_Bolts_bolt;
@@ -594,7 +594,7 @@ namespace NZSConnectionDesignVM.Connections
             /// This reuses LABEL_SER_00000055 from the brace column count at 642, but it writes the
             /// claw row count.
             /// </summary>
-            [Property(666, "LABEL_SER_00000055", typeof(NZSStrings), OrderIndex = 54, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(666, "LABEL_SER_00000055", typeof(NZSStrings), OrderIndex = 54, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             public int LLBrace_Claw_Bolts_nrow
             {
                 get => mConnection.LLBrace_Claw_Bolts_nrow;
@@ -614,7 +614,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The gage defaults to 100 mm. Like the other Quantity entries, it has no bounds check
             /// in this setter.
             /// </summary>
-            [Property(667, "LABEL_JOA_0000000F", typeof(NZSStrings), OrderIndex = 55, Html = nameof(Framework.ConnectionDesignStringID.BoltsGroupAS), IsLeading = false)]
+            [Property(667, "LABEL_JOA_0000000F", typeof(NZSStrings), OrderIndex = 55, Html = nameof(HtmlType.BoltsGroupAS), IsLeading = false)]
             [QuantitySpecifications("100 mm")]
             public Quantity LLBrace_Claw_Gage
             {

@@ -34,11 +34,11 @@ namespace NZSConnectionDesignVM.Connections
                     // attribute.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Custom, NZSStrings.DROPDOWN_JOA_00000001),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotated1, NZSStrings.DROPDOWN_SER_00000010),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotated2, NZSStrings.DROPDOWN_SER_00000011),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotated3, NZSStrings.DROPDOWN_SER_00000012),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Rotated4, NZSStrings.DROPDOWN_SER_00000013)
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ArbitraryRotation, NZSStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, NZSStrings.DROPDOWN_SER_00000010),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, NZSStrings.DROPDOWN_SER_00000011),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, NZSStrings.DROPDOWN_SER_00000012),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, NZSStrings.DROPDOWN_SER_00000013)
                     };
                 }
             }
@@ -418,8 +418,8 @@ namespace NZSConnectionDesignVM.Connections
                     mDatabase.Sections,
                     (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L ||
                                mDatabase.Sections[Item].Shape == SectionShapes.C ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.HollowRectangle ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.HollowRound ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND ||
                                mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
                                mDatabase.Sections[Item].Shape == SectionShapes.I ||
                                mDatabase.Sections[Item].Shape == SectionShapes.T ||
@@ -674,11 +674,11 @@ namespace NZSConnectionDesignVM.Connections
                     // back to that enum.
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Custom, NZSStrings.DROPDOWN_JOA_00000001),
-                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Rotated1, NZSStrings.DROPDOWN_SER_00000010),
-                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Rotated2, NZSStrings.DROPDOWN_SER_00000011),
-                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Rotated3, NZSStrings.DROPDOWN_SER_00000012),
-                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Rotated4, NZSStrings.DROPDOWN_SER_00000013)
+                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.ArbitraryRotation, NZSStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Angle0, NZSStrings.DROPDOWN_SER_00000010),
+                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Angle90, NZSStrings.DROPDOWN_SER_00000011),
+                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Angle180, NZSStrings.DROPDOWN_SER_00000012),
+                        new DisplayedKeyValuePair<Int32>((Int32)BraceRotationAngle.Angle270, NZSStrings.DROPDOWN_SER_00000013)
                     };
                 }
             }

@@ -57,7 +57,7 @@ namespace NZSConnectionDesignVM.Connections
                 // shape is left out.
                 mArticleFactoryLLColCnx_CA_Angle = new ArticleCollectionFactory
                     <Section, SectionFilter>
-                    ( mDatabase.Sections, Item => mDatabase . Sections [ Item ] . Shape == SectionShapes.L || mDatabase . Sections [ Item ] . Shape == SectionShapes.AngleLegRoundedToe );
+                    ( mDatabase.Sections, Item => mDatabase . Sections [ Item ] . Shape == SectionShapes.L || mDatabase . Sections [ Item ] . Shape == SectionShapes.Angle );
 
 
                 mArticleFactoryLLColCnx_CA_Material = new ArticleCollectionFactory
@@ -344,16 +344,16 @@ namespace NZSConnectionDesignVM.Connections
                     new DisplayedKeyValuePair<int>((int)GussetConnectorType.Bolted,
                         $"{NZSStrings.DROPDOWN_CAR_0000002A}"),
 
-                    new DisplayedKeyValuePair<int>((int)GussetConnectorType.CBBPlateLobed,
+                    new DisplayedKeyValuePair<int>((int)GussetConnectorType.Plate,
                         $"{NZSStrings.DROPDOWN_JOA_00000007}"),
 
-                    new DisplayedKeyValuePair<int>((int)GussetConnectorType.GussetResidentialTieDown,
+                    new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles,
                         $"{NZSStrings.DROPDOWN_SER_00000003}"),
 
                     new DisplayedKeyValuePair<int>((int)GussetConnectorType.Welded,
                         $"{NZSStrings.DROPDOWN_SER_0000000D}"),
 
-                    new DisplayedKeyValuePair<int>((int)GussetConnectorType.GussetTieDown,
+                    new DisplayedKeyValuePair<int>((int)GussetConnectorType.DirectlyWelded,
                         $"{NZSStrings.DROPDOWN_SER_00000004}"),
 
                 };
@@ -412,10 +412,10 @@ namespace NZSConnectionDesignVM.Connections
                 get => new[]
                 {
 
-                    new DisplayedKeyValuePair<int>((int)PlateComponentType.Upper,
+                    new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate,
                         $"{NZSStrings.DROPDOWN_CAR_00000045}"),
 
-                    new DisplayedKeyValuePair<int>((int)PlateComponentType.Lower,
+                    new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate,
                         $"{NZSStrings.DROPDOWN_CAR_00000046}"),
 
                 };
@@ -501,10 +501,10 @@ namespace NZSConnectionDesignVM.Connections
                 get => new[]
                 {
 
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.None,
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.NoHoles,
                         $"{NZSStrings.DROPDOWN_CAR_0000000B}"),
 
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Normal,
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,
                         $"{NZSStrings.DROPDOWN_CAR_0000000C}"),
 
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,
@@ -532,9 +532,8 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if ((int)mConnection.LLColCnx_SP_BP_bolts_bolt_VertSlot == value) { return; }
-                    // The value is stored as a SlotDirection, but the list below builds its keys
-                    // from General.Core.Orientation values. The two enums therefore have to share
-                    // numeric values for the displayed choice to match the stored one.
+                    // The value is stored as a SlotDirection, and the list below builds its keys
+                    // from SlotDirection values, so the displayed choice matches the stored one.
                     mConnection.LLColCnx_SP_BP_bolts_bolt_VertSlot = (SlotDirection)value;
                     NotifyPropertiesChanged();
                 }
@@ -544,15 +543,15 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(695)]
             public DisplayedKeyValuePair<int>[] LLColCnx_SP_BP_bolts_bolt_VertSlotList
             {
-                // Keys are Orientation values cast to int. They must match the numbers that the
+                // Keys are SlotDirection values cast to int. They must match the numbers that the
                 // setter above casts to SlotDirection.
                 get => new[]
                 {
 
-                    new DisplayedKeyValuePair<int>((int)General.Core.Orientation.Vertical,
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,
                         $"{NZSStrings.DROPDOWN_CAR_0000005F}"),
 
-                    new DisplayedKeyValuePair<int>((int)General.Core.Orientation.Horizontal,
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,
                         $"{NZSStrings.DROPDOWN_CAR_00000060}"),
 
                 };

@@ -424,8 +424,8 @@ namespace NZSConnectionDesignVM.Connections
                 // A new array is built on every read, so callers should not rely on getting the
                 // same instance twice.
                 get { return new DisplayedKeyValuePair<int>[] { 
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.BoltedConnection, NZSStrings.DROPDOWN_CAR_00000009),
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.WeldedConnection, NZSStrings.DROPDOWN_CAR_0000000A)
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolted, NZSStrings.DROPDOWN_CAR_00000009),
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welded, NZSStrings.DROPDOWN_CAR_0000000A)
                }; }
             }
             [PropertyVisibleAttribute(712)]
@@ -528,7 +528,7 @@ namespace NZSConnectionDesignVM.Connections
                 // same options.
                 get { return new DisplayedKeyValuePair<int>[] { 
                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, NZSStrings.DROPDOWN_CAR_0000000C),
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E)
                }; }
@@ -569,8 +569,8 @@ namespace NZSConnectionDesignVM.Connections
             {
                 // Only the two long-slot directions are offered.
                 get { return new DisplayedKeyValuePair<int>[] { 
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.LongSlotsPerpToSupport, NZSStrings.DROPDOWN_CAR_0000005F),
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.LongSlotsParallelToSupport, NZSStrings.DROPDOWN_CAR_00000060)
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Perpendicular, NZSStrings.DROPDOWN_CAR_0000005F),
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Parallel, NZSStrings.DROPDOWN_CAR_00000060)
                }; }
             }
             [PropertyVisibleAttribute(716)]
@@ -849,8 +849,8 @@ namespace NZSConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] LLColCnx_CA_WeldedToBeamList
             {
                 get { return new DisplayedKeyValuePair<int>[] { 
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.BoltedConnection, NZSStrings.DROPDOWN_CAR_00000009),
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.WeldedConnection, NZSStrings.DROPDOWN_CAR_0000000A)
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolted, NZSStrings.DROPDOWN_CAR_00000009),
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welded, NZSStrings.DROPDOWN_CAR_0000000A)
                }; }
             }
             [PropertyVisibleAttribute(725)]
@@ -922,7 +922,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get { return new DisplayedKeyValuePair<int>[] { 
                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
-                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, NZSStrings.DROPDOWN_CAR_0000000C),
+                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E)
                }; }

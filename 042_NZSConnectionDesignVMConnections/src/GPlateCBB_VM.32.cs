@@ -60,8 +60,8 @@ namespace NZSConnectionDesignVM.Connections
                     // A new array is built on every read. Callers should not keep a reference and
                     // expect it to match a later read.
                     return new[] {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.FinU, NZSStrings.DROPDOWN_SER_00000003),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.HSS1, NZSStrings.DROPDOWN_JOA_00000007),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.ClipAngles, NZSStrings.DROPDOWN_SER_00000003),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.HSS, NZSStrings.DROPDOWN_JOA_00000007),
 						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.SinglePlate, NZSStrings.DROPDOWN_SER_0000000D),
                     };
                 }
@@ -191,7 +191,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new[] {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.Web, NZSStrings.DROPDOWN_CAR_00000045),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.Connection, NZSStrings.DROPDOWN_CAR_00000046),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046),
                     };
                 }
             }
@@ -305,8 +305,8 @@ namespace NZSConnectionDesignVM.Connections
                     return new[] {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.StdSlot, NZSStrings.DROPDOWN_CAR_0000000D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OvsSlot, NZSStrings.DROPDOWN_CAR_0000000E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OversizedSlot, NZSStrings.DROPDOWN_CAR_0000000E),
                     };
                 }
             }

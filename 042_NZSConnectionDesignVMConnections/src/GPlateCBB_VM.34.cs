@@ -174,7 +174,7 @@ namespace NZSConnectionDesignVM.Connections
                    delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // End tee sections are limited to Box-shaped sections.
                 mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                   delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Box; });
+                   delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.BOX; });
 
                 mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                    delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -191,7 +191,7 @@ namespace NZSConnectionDesignVM.Connections
 
                 //Claw
                 mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.AngleLegsEqual || mDatabase.Sections[Item].Shape == SectionShapes.AngleLegsUnequal; });
+                    delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal; });
                 // The claw material accepts steel only, the same rule applied to the other plate
                 // materials.
                 mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,

@@ -90,10 +90,10 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(850)]
             public DisplayedKeyValuePair<int>[] LRBrace_Claw_Bolts_bolt_HTList => new[]
             {
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, NZSStrings.DROPDOWN_CAR_0000000B),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, NZSStrings.DROPDOWN_CAR_0000000C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, NZSStrings.DROPDOWN_CAR_0000000D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, NZSStrings.DROPDOWN_CAR_0000000E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
             };
             [PropertyVisible(850)]
             public bool IsVisibleLRBrace_Claw_Bolts_bolt_HT => mConnection.IsActive(850);
@@ -118,7 +118,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(851)]
             public DisplayedKeyValuePair<int>[] LRBrace_Claw_Bolts_bolt_VertSlotList => new[]
             {
-                new DisplayedKeyValuePair<int>((int)SlotDirection.Horisontal, NZSStrings.DROPDOWN_CAR_00000060),
+                new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, NZSStrings.DROPDOWN_CAR_00000060),
                 new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, NZSStrings.DROPDOWN_CAR_0000005F),
             };
             [PropertyVisible(851)]
@@ -214,8 +214,8 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(856)]
             public DisplayedKeyValuePair<int>[] LRBrace_Splice_PlatesComponentTypeList => new[]
             {
-                new DisplayedKeyValuePair<int>((int)PlateComponentType.SinglePlate, NZSStrings.DROPDOWN_CAR_00000045),
-                new DisplayedKeyValuePair<int>((int)PlateComponentType.DoublePlate, NZSStrings.DROPDOWN_CAR_00000046),
+                new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+                new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046),
             };
             [PropertyVisible(856)]
             public bool IsVisibleLRBrace_Splice_PlatesComponentType => mConnection.IsActive(856);
@@ -379,10 +379,10 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(865)]
             public DisplayedKeyValuePair<int>[] LRBrace_Splice_Bolts_bolt_HTList => new[]
             {
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, NZSStrings.DROPDOWN_CAR_0000000B),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, NZSStrings.DROPDOWN_CAR_0000000C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, NZSStrings.DROPDOWN_CAR_0000000D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, NZSStrings.DROPDOWN_CAR_0000000E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000E),
             };
             [PropertyVisible(865)]
             public bool IsVisibleLRBrace_Splice_Bolts_bolt_HT => mConnection.IsActive(865);
@@ -402,7 +402,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(866)]
             public DisplayedKeyValuePair<int>[] LRBrace_Splice_Bolts_bolt_VertSlotList => new[]
             {
-                new DisplayedKeyValuePair<int>((int)SlotDirection.Horisontal, NZSStrings.DROPDOWN_CAR_00000060),
+                new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, NZSStrings.DROPDOWN_CAR_00000060),
                 new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, NZSStrings.DROPDOWN_CAR_0000005F),
             };
             [PropertyVisible(866)]

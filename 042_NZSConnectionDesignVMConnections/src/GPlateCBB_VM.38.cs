@@ -43,7 +43,7 @@ namespace NZSConnectionDesignVM.Connections
                 // Create the factory for collection ItemsSource for property 889, that will only show
                 // angle sections
                 mArticleFactoryLRColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(
-                    mDatabase.Sections, (Item) => { return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rleg || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Lleg; });
+                    mDatabase.Sections, (Item) => { return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.LegLarger; });
 
                 // Create the factory for collection ItemsSource for property 890, that will only show
                 // steel materials of the angle

@@ -25,15 +25,15 @@ namespace NZSConnectionDesignVM.Connections
                     {
                         // The lookup uses each catalogue key passed in by the factory, so every
                         // key it passes must exist in the sections table.
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.EQAngleShape ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngleShape ||
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.L ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.LUnequal ||
                             mDatabase.Sections[Item].Shape == SectionShapes.C ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.RectangularHollowShape ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.Rolled_W_Shape ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.FabricatedIShape ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.W_shape ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.BuiltupI ||
                             mDatabase.Sections[Item].Shape == SectionShapes.I ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.CircularHollowShape ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.Rolled_WT_Shape);
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.WT);
                     }
                 );
 

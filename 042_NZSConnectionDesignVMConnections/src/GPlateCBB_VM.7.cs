@@ -124,9 +124,9 @@ namespace NZSConnectionDesignVM.Connections
 			    // the LColCnx_ClipType setter, which converts the chosen key back to the enum. A
 			    // new array is built on every get.
 			    get { return new DisplayedKeyValuePair<int>[]{
-			         new DisplayedKeyValuePair<int>((int)GussetConnectorType.PLATE, NZSStrings.DROPDOWN_JOA_00000007)
-			        ,new DisplayedKeyValuePair<int>((int)GussetConnectorType.CLIP_ANGLE, NZSStrings.DROPDOWN_SER_00000003)
-			        ,new DisplayedKeyValuePair<int>((int)GussetConnectorType.WELD, NZSStrings.DROPDOWN_SER_00000004)
+			         new DisplayedKeyValuePair<int>((int)GussetConnectorType.Plate, NZSStrings.DROPDOWN_JOA_00000007)
+			        ,new DisplayedKeyValuePair<int>((int)GussetConnectorType.ClipAngles, NZSStrings.DROPDOWN_SER_00000003)
+			        ,new DisplayedKeyValuePair<int>((int)GussetConnectorType.Weld, NZSStrings.DROPDOWN_SER_00000004)
 			    };}
 			}
 			#endregion
@@ -204,8 +204,8 @@ namespace NZSConnectionDesignVM.Connections
 			    // The keys are PlateComponentType values cast to int, matching the cast in the
 			    // LColCnx_SP_PlateType setter.
 			    get { return new DisplayedKeyValuePair<int>[]{
-			        new DisplayedKeyValuePair<int>((int)PlateComponentType.End, NZSStrings.DROPDOWN_CAR_00000045)
-			        ,new DisplayedKeyValuePair<int>((int)PlateComponentType.Supplementary, NZSStrings.DROPDOWN_CAR_00000046)
+			        new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045)
+			        ,new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046)
 			    };}
 			}
 			#endregion

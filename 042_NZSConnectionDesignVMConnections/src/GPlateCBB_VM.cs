@@ -299,7 +299,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				this.mConnection = Connection;
 				this.mDatabase = Database;
-				this.mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, Item => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.IProfile) || (this.mDatabase.Sections[Item].Shape == SectionShapes.I) || (this.mDatabase.Sections[Item].Shape == SectionShapes.ITapered); });
+				this.mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, Item => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.IShaped) || (this.mDatabase.Sections[Item].Shape == SectionShapes.I) || (this.mDatabase.Sections[Item].Shape == SectionShapes.ITapered); });
 				// Only steel materials are offered, whatever else the database holds.
 				this.mArticleFactoryColumn_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, Item => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
@@ -519,7 +519,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				this.mConnection = Connection;
 				this.mDatabase = Database;
-				this.mArticleFactoryRightBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, Item => { return this.mDatabase.Sections[Item].Shape == SectionShapes.IProfile; });
+				this.mArticleFactoryRightBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, Item => { return this.mDatabase.Sections[Item].Shape == SectionShapes.IShaped; });
 				this.mArticleFactoryRightBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, Item => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
 			
@@ -663,7 +663,7 @@ namespace NZSConnectionDesignVM.Connections
 				this.mConnection = Connection;
 				this.mDatabase = Database;
 				// The left beam uses the same rolled-I filter as the right beam.
-				this.mArticleFactoryLeftBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, Item => { return this.mDatabase.Sections[Item].Shape == SectionShapes.IProfile; });
+				this.mArticleFactoryLeftBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, Item => { return this.mDatabase.Sections[Item].Shape == SectionShapes.IShaped; });
 				this.mArticleFactoryLeftBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, Item => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
 			

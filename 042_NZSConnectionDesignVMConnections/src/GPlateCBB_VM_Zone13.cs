@@ -29,7 +29,7 @@ namespace NZSConnectionDesignVM.Connections
 		[PropertyGroupAttribute("LABEL_SER_0000006E", typeof(NZSStrings), 20, 23)]
 		[PropertyGroupAttribute("LABEL_SER_00000067", typeof(NZSStrings), 24, 36)]
 		[PropertyGroupAttribute("LABEL_SER_0000006F", typeof(NZSStrings), 37, 49)]   
-		private class GPlateCBB_VM_Zone13 : RegionZoneViewModel
+		private partial class GPlateCBB_VM_Zone13 : RegionZoneViewModel
 		{
 			#region Fields
 			
@@ -102,7 +102,7 @@ namespace NZSConnectionDesignVM.Connections
 
 				// Either shape passes. Adding a connector shape that should be offered here means
 				// extending this OR.
-				mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.L || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.TeeCutFromWideFlangeBeam);
+				mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.L || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.WT);
 
 				// This uses the same steel-only rule as the plate material above, applied to the
 				// clip material list.
@@ -350,10 +350,10 @@ namespace NZSConnectionDesignVM.Connections
 				    return new DisplayedKeyValuePair<int>[]
 						{
 							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Angle, NZSStrings.DROPDOWN_CAR_0000002A),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.WTee, NZSStrings.DROPDOWN_JOA_00000007),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Channel, NZSStrings.DROPDOWN_SER_00000003),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.AngleSpaced, NZSStrings.DROPDOWN_SER_0000000D),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.AngleGusset, NZSStrings.DROPDOWN_SER_00000004),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Tee, NZSStrings.DROPDOWN_JOA_00000007),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.ClipAngles, NZSStrings.DROPDOWN_SER_00000003),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.SinglePlate, NZSStrings.DROPDOWN_SER_0000000D),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.DirectlyWelded, NZSStrings.DROPDOWN_SER_00000004),
 						};
 				}
 			}
@@ -439,8 +439,8 @@ namespace NZSConnectionDesignVM.Connections
 				    // PlateComponentType values can still be set through the setter cast.
 				    return new DisplayedKeyValuePair<int>[]
 						{
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.RectangularPrimary, NZSStrings.DROPDOWN_CAR_00000045),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.RectangularSecondary, NZSStrings.DROPDOWN_CAR_00000046)
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046)
 						};
 				}
 			}
@@ -582,10 +582,10 @@ namespace NZSConnectionDesignVM.Connections
 				{
 				    return new DisplayedKeyValuePair<int>[]
 						{
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.StandardDrilledSizes, NZSStrings.DROPDOWN_CAR_0000000B),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.StandardPunchedSizes, NZSStrings.DROPDOWN_CAR_0000000C),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OversizedDrilledSizes, NZSStrings.DROPDOWN_CAR_0000000D),
-							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlottedDrilledSizes, NZSStrings.DROPDOWN_CAR_0000000E)
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.StandardDrilled, NZSStrings.DROPDOWN_CAR_0000000B),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.StandardPunched, NZSStrings.DROPDOWN_CAR_0000000C),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000D),
+							new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000E)
 						};
 				}
 			}

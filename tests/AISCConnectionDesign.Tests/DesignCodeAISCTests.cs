@@ -49,10 +49,33 @@ namespace AISCConnectionDesign.Tests
         }
 
         [Fact]
+        public void A_bolted_plate_ruptures_in_shear_on_its_net_length_and_a_welded_one_on_its_gross_length()
+        {
+            // AISC J4.2: phi 0.6 Fu Anv, phi = 0.75; two plates 5.5 in x 1/4 in, Fu 65 ksi, two rows of
+            // 3/4 in bolts in standard holes (3/4 + 1/8 in each taken off the length when bolted).
+            TDesignCodeAISC code = NewDesignCode();
+            code.Factors = new AISCFactorsLRFD2016();
+            Assert.Equal(0.75 * 0.6 * 65 * (5.5 - 2 * 0.875) * 0.25 * 2, code.ShearRupture(ConnectionTypes.Bolted, 0.75, HoleTypes.Standard,
+                SlotDirection.ParallelToForce, 5.5, 4, 0.25, 65, 1, 2, 2), 6);
+            Assert.Equal(0.75 * 0.6 * 65 * 5.5 * 0.25 * 2, code.ShearRupture(ConnectionTypes.Welded, 0.75, HoleTypes.Standard,
+                SlotDirection.ParallelToForce, 5.5, 4, 0.25, 65, 1, 2, 2), 6);
+        }
+
+        [Fact]
         public void A_hollow_section_end_type_without_a_net_area_rule_throws()
         {
             Assert.Throws<ArgumentException>(() => NewDesignCode().GetNetAreaForBoltedHollowSections(HollowSectionEndConnectionType.Tee,
                 5000, 6, 10, 20, HoleTypes.Standard, SlotDirection.Horizontal, 2));
+        }
+
+        [Fact]
+        public void Two_welded_plates_on_one_web_take_the_rupture_demand_of_welds_on_both_sides()
+        {
+            // AISC Manual p. 9-5: 0.6 FEXX (2^1/2 / 2) D/16 per weld line; two lines of D = 4, E70: 2 * 0.6 * 70 * 0.7071 * 0.25 = 14.85 kip/in.
+            // WeldedPlateDesignAISC counts the two plates (2, one side each), as the clip angle counts a double angle (1, both sides).
+            double expected = 2 * 0.6 * 70 * Math.Sqrt(2) / 2 * 4 / 16;
+            Assert.Equal(expected, NewDesignCode().ConnectingElementRuptureRequiredStrengthAtWelds(70, 4, 2, false), 6);
+            Assert.Equal(expected, NewDesignCode().ConnectingElementRuptureRequiredStrengthAtWelds(70, 4, 1, true), 6);
         }
 
         // Built as AISC360_05_DesignObjects.CreateDesignCodeSeismic builds it.

@@ -59,6 +59,8 @@ namespace ASConnectionDesignVM.Tests
             Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<TubularChordBranches, LoadsChordBranches, TubularChordBranchesJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAS>(null);
+            Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAS>(null);
         }
     }
 
@@ -68,7 +70,7 @@ namespace ASConnectionDesignVM.Tests
     /// class. Its view models and reports are reached as the connection pad and the reporter reach
     /// them, through IConnections.ViewModel and DataReport.
     /// </summary>
-    public class ViewModelTests
+    public partial class ViewModelTests
     {
         internal class DataReport : IDataReporterCallback
         {

@@ -60,11 +60,10 @@ namespace ConnectionDesignHost.Tests
 
         /// <summary>
         /// Classes whose whole report the start does not reach here: the base plate's goes on to its
-        /// pressure diagrams, which WPF draws (WPF does not run here); the data reports of these others
-        /// (the EN view models') stop the start before the design report.
+        /// pressure diagrams, which WPF draws (WPF does not run here); the end plate splice's data report
+        /// stops at its joint's description, which 048's joint gives for tube columns only.
         /// </summary>
-        static readonly string[] StopsBeforeItsDesignReport = { "Bentley.EN.BasePlate", "Bentley.EN.BEPBeamSplice", "Bentley.EN.EndPlateCS",
-            "Bentley.EN.TubularMitredKneeBCF", "Bentley.EN.TubularMitredKneeBCW" };
+        static readonly string[] StopsBeforeItsDesignReport = { "Bentley.EN.BasePlate", "Bentley.EN.EndPlateCS" };
 
         [Fact]
         public void StartDesignsTheENConnectionClassesFromTheSamplesOfTheirJoints()

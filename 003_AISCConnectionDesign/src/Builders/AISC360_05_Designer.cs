@@ -107,6 +107,7 @@ namespace AISCConnectionDesign.Builders
       return new BentPlateDesignAISC(designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, joint.Connector, beamMemberInfo, beamMaterial, supportMemberInfo, designParameters);
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignBasePlate(DesignConfiguration configuration, LoadsAxV2V3M2M3 loads, BasePlateJoint joint, DesignParametersAISC designParameters)
     {
       // When optimizing, the load cases are replaced by their envelope before the cursor is built,
@@ -140,6 +141,7 @@ namespace AISCConnectionDesign.Builders
           joint, aisc360_05_designObjects.DesignCode, aci318DesignObjects.ConcreteDesignCode, designLoads, designParameters);
       return basePlateColumnAISCDesignerBuilder.CreateDesign();
     }
+#endif
 
     public IDesign DesignDirecltyWeldedBCF(DesignConfiguration configuration, LoadsStiffenerM loads, DWJoint joint, DesignParametersAISC designParameters)
     {
@@ -252,6 +254,7 @@ namespace AISCConnectionDesign.Builders
       return fullyDirectlyWeldedDesignerBuilder.CreateBCFDesign();
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignFlangePlate(DesignConfiguration configuration, LoadsStiffenerM loads, FlangePlateJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -305,6 +308,7 @@ namespace AISCConnectionDesign.Builders
 
       return design;
     }
+#endif
 
     public IDesign DesignFlangePlateColumnSplice(DesignConfiguration configuration, LoadsM3M2Ax loads, FlangePlateCSJoint joint, DesignParametersAISC designParameters)
     {
@@ -325,6 +329,7 @@ namespace AISCConnectionDesign.Builders
       return designerBulider.CreateDesign();
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignFlangePlateBeamSplice(DesignConfiguration configuration, LoadsM3Ax loads, FlangePlateBSJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -354,6 +359,7 @@ namespace AISCConnectionDesign.Builders
       };
       return design;
     }
+#endif
 
     public IDesign DesignThroughPlateBCF(DesignConfiguration configuration, LoadsV2AxCAxCM3 loads, ThroughPlateJoint joint, DesignParametersAISC designParameters)
     {
@@ -372,6 +378,7 @@ namespace AISCConnectionDesign.Builders
       return new SectionIInfo(section, BuiltUpIFlangePosition.None);
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignMomentEndPlate(DesignConfiguration configuration, LoadsStiffenerE loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -439,6 +446,7 @@ namespace AISCConnectionDesign.Builders
 
       return designerBulider.CreateDesigner();
     }
+#endif
 
     public IDesign DesignSinglePlateBeamSplice(DesignConfiguration configuration, LoadsV2 loads, BSShearPlateJoint joint, DesignParametersAISC designParameters)
     {
@@ -484,6 +492,7 @@ namespace AISCConnectionDesign.Builders
       return new StandardTeeDesignAISC(designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, joint.Connector, designParameters);
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignPRConnector(DesignConfiguration configuration, LoadsStiffenerM loads, PRConnectorJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -567,6 +576,7 @@ namespace AISCConnectionDesign.Builders
       prDesign.ColumnPanelZoneDesigner = columnPanelZoneDesigner;
       return prDesign;
     }
+#endif
 
     public IDesign DesignCapPlate(DesignConfiguration configuration, LoadsCM3CV2CAx loads, CapPlateJoint joint, DesignParametersAISC designParameters)
     {
@@ -624,6 +634,7 @@ namespace AISCConnectionDesign.Builders
     }
 
     #region Gusset Connection
+#if AISC_DESIGNS_PENDING
     public IDesign DesignGussetBeamBraces(DesignConfiguration configuration, LoadsCBB loads, GussetBeamBracesJoint joint, DesignParametersAISC designParameters)
     {
       // Brace gussets use the seismic switch for braces instead of the general seismic provisions
@@ -737,6 +748,7 @@ namespace AISCConnectionDesign.Builders
 
       return endPlateMomentParallelBuilder.CreateDesign();
     }
+#endif
 
     public IDesign DesignEndPlateCS(DesignConfiguration configuration, LoadsCAx loads, EndPlateCSJoint joint, DesignParametersAISC designParameters)
     {
@@ -779,6 +791,7 @@ namespace AISCConnectionDesign.Builders
       return endPlateBSBuilder.CreateDesigner();
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignHorizontalGussetColumnBeamBraces(DesignConfiguration configuration, LoadsHCBB loads, HCBBGussetJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -821,6 +834,7 @@ namespace AISCConnectionDesign.Builders
 
       return gbbBuilder.CreateDesigner();
     }
+#endif
 
     #endregion
 
@@ -936,6 +950,7 @@ namespace AISCConnectionDesign.Builders
       return design;
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignTrussGussetChordBranches(DesignConfiguration configuration, LoadsTGB loads, TrussGussetBranchesJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -953,5 +968,6 @@ namespace AISCConnectionDesign.Builders
 
       return trussGussetBranchesBuilder.CreateDesigner();
     }
+#endif
   }
 }

@@ -480,7 +480,7 @@ namespace AISCConnectionDesign.Connections
 			castJoint.SupportConnectionType = SupportPlateBoltsBolted;
 			castJoint.SupportSection = mDatabase.Sections[SupportSection];
 			// The support is always treated as the column flange case, whatever the model holds.
-			castJoint.SupportPositionType = JointType.SecondColumn;
+			castJoint.SupportPositionType = JointType.BeamToColumnFlange;
 			castJoint.BeamSection = mDatabase.Sections[BeamSection];
 			castJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
 			// The cope dimensions go to the beam's Coped record as plain doubles in the Quantity's

@@ -852,7 +852,7 @@ namespace AISCConnectionDesign.Connections
             // HasError, not here.
             mJoint.SupportSection = mDatabase.Sections[this.SupportSection];
             // This connection always frames into a column web.
-            mJoint.SupportPositionType = JointType.Web;
+            mJoint.SupportPositionType = JointType.BeamToColumnWeb;
             mJoint.BeamSection = mDatabase.Sections[this.BeamSection];
             mJoint.BeamMaterial = mDatabase.Materials[this.BeamPlateMaterial];
             mJoint.Beam.Coped.dc1 = this.Dc1.ToDouble();

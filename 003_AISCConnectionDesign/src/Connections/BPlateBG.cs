@@ -1059,7 +1059,7 @@ namespace AISCConnectionDesign.Connections
             joint.SupportSection = mDatabase.Sections[this.SupportSection];
             // The support position is always sent as centered whatever the alignment setting. The
             // beam-to-girder alignment goes separately through CenteredMembers.
-            joint.SupportPositionType = JointType.Centered;
+            joint.SupportPositionType = JointType.BeamToGirder;
             joint.BeamSection = mDatabase.Sections[this.BeamSection];
             joint.BeamMaterial = mDatabase.Materials[this.BeamPlateMaterial];
             joint.CenteredMembers = centered;

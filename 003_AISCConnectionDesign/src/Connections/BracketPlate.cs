@@ -489,7 +489,7 @@ namespace AISCConnectionDesign.Connections
             jj.SupportSection = mDatabase.Sections[Section];
             jj.LoadEccentricity = ECL.ToDouble();
             jj.WeldSetback = DistVW.ToDouble();
-            jj.SupportPositionType = JointType.Flange;
+            jj.SupportPositionType = JointType.BeamToColumnFlange;
             jj.BracketType = BracketConnectorTypes.SHELFANGLE;
 
             jj.BracketNcol = 2;

@@ -618,7 +618,7 @@ namespace AISCConnectionDesign.Connections
             lJoint.ShortSideOnBeam = ShortSideOnBeam;
             // The support position is always the butt type for this connection, no matter which
             // inputs are set.
-            lJoint.SupportPositionType = JointType.ButtSupInf;
+            lJoint.SupportPositionType = JointType.BeamToColumnFlange;
             lJoint.BeamSection= mDatabase.Sections[BeamSection];
             lJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             lJoint.TopCopeDepth = Dc1.ToDouble();

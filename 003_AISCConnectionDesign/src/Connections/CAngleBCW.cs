@@ -533,7 +533,7 @@ namespace AISCConnectionDesign.Connections
             Joint_.BeamConnectionType = BeamPlateBoltsBolted;
             Joint_.SupportConnectionType = SupportPlateBoltsBolted;
             Joint_.ShortSideOnBeam = ShortSideOnBeam;
-            Joint_.SupportPositionType = SteelFrameConnectionElements.JointType.SIDE;
+            Joint_.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
             Joint_.BeamSection = mDatabase.Sections[BeamSection];
             Joint_.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             Joint_.TopCopeDepth = Dc1.ToDouble();

@@ -859,7 +859,7 @@ namespace AISCConnectionDesign.Connections
             joint.ShortSideOnBeam = ShortSideOnBeam;
             // The support position type is always Type1 for this connection. It has no input of
             // its own.
-            joint.SupportPositionType = JointType.Type1;
+            joint.SupportPositionType = JointType.BeamToGirder;
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             joint.CenteredMembers = centered;

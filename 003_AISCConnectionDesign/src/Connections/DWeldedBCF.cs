@@ -1170,7 +1170,7 @@ namespace AISCConnectionDesign.Connections
             var CDFJoint = Joint as DWJoint;
             var JointDesignParameters = DesignParameters as DesignParametersAISC;
 
-            CDFJoint.SupportPositionType = JointType.Column;
+            CDFJoint.SupportPositionType = JointType.BeamToColumnFlange;
             CDFJoint.SupportSection = mDatabase.Sections[SupportSection];
             CDFJoint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
 

@@ -618,7 +618,7 @@ namespace AISCConnectionDesign.Connections
 
             // The support is always treated as a column. The flange weld type is always fillet and
             // the web weld type is always bolted, whatever the user enters.
-            aDWJoint.SupportPositionType = JointType.Column;
+            aDWJoint.SupportPositionType = JointType.BeamToColumnWeb;
             aDWJoint.SupportSection      = mDatabase.Sections[SupportSection];
             aDWJoint.SupportMaterial     = mDatabase.Materials[SupportPlateMaterial];
 

@@ -736,7 +736,7 @@ namespace AISCConnectionDesign.Connections
             DesignParametersAISC designParameters = DesignParameters as DesignParametersAISC;
             joint.SupportConnectionType = Bolted;
             joint.SupportSection = mDatabase.Sections[SupportSection];
-            joint.SupportPositionType = JointType.Vertical;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
             // The number of bolt columns on the support is fixed at two and is not an input.
             joint.EndPlateSupportNcol = 2;
             joint.BeamSection = mDatabase.Sections[BeamSection];

@@ -430,7 +430,7 @@ namespace AISCConnectionDesign.Connections
             DesignParametersAISC localDesignParameters = DesignParameters as DesignParametersAISC;
             localJoint.SupportConnectionType = Bolted;
             localJoint.SupportSection = mDatabase.Sections[SupportSection];
-            localJoint.SupportPositionType = JointType.JointTypeLine;
+            localJoint.SupportPositionType = JointType.BeamToColumnWeb;
             // Two bolt columns are fixed; no input sets this.
             localJoint.EndPlateSupportNcol = 2;
             localJoint.BeamSection = mDatabase.Sections[BeamSection];

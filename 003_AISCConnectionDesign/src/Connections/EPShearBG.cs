@@ -669,7 +669,7 @@ namespace AISCConnectionDesign.Connections {
             // A name missing from the database gives a null member here. HasError reports this as
             // code 55 before design.
             endPlateJoint.SupportSection = mDatabase.Sections[SupportSection];
-            endPlateJoint.SupportPositionType = JointType.BeamToSupport;
+            endPlateJoint.SupportPositionType = JointType.BeamToGirder;
             // The number of bolt columns on the end plate is fixed at two and is not a user input.
             endPlateJoint.EndPlateSupportNcol = 2;
             endPlateJoint.BeamSection = mDatabase.Sections[BeamSection];

@@ -438,7 +438,7 @@ namespace AISCConnectionDesign.Connections
             AssignJoint.SupportSection = mDatabase.Sections[MemberSection];
             // The support is always treated as welded at a midspan position, whatever the inputs
             // say.
-            AssignJoint.SupportPositionType = JointType.PMidspan;
+            AssignJoint.SupportPositionType = JointType.BeamToGirder;
             AssignJoint.SupportConnectionType = ConnectionTypes.Welded;
 
             AssignJoint.BeamConnectionType = FPlateBeamPlateBoltsBolted;

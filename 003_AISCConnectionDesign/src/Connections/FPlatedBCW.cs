@@ -628,7 +628,7 @@ namespace AISCConnectionDesign.Connections
             var DesignParameters_Ax = DesignParameters as DesignParametersAISC;
             DesignJoint_Ax.SupportSection = mDatabase.Sections[SupportSection];
 
-            DesignJoint_Ax.SupportPositionType = JointType.On;
+            DesignJoint_Ax.SupportPositionType = JointType.BeamToColumnWeb;
 
             DesignJoint_Ax.SupportConnectionType = ConnectionTypes.Welded;
 

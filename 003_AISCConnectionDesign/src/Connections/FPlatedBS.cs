@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.Connections
       // This calls the base implementation directly, because this.ResetToDefaults is overridden to
       // call back into this method and would recurse without end.
       base.ResetToDefaults();
-      this.DesignCode = AISCSpecifications.AISCDesignCode.AISC_16_LRFD;
+      this.DesignCode = AISCDesignCode.AISC_16_LRFD;
       this.IsCorrosionExposed = false;
       this.HoleDef = true;
       this.ShearedEdges = false;
@@ -556,9 +556,9 @@ namespace AISCConnectionDesign.Connections
       cnn.WeldsBeam = this.mDatabase.Welds[this.PlateWeldsWeld];
       cnn.WeldsBeamArrangeF = this.Arrangef;
       cnn.TopPlateWeldD = this.BeamPlateWeldsWeldD;
-      cnn.TopPlateWeldSetback = this.TopWeldSetback.ToDouble();
+      cnn.TopPlateWeldSetBack = this.TopWeldSetback.ToDouble();
       cnn.BottomPlateWeldD = this.BottomFplateWeldsWeldD;
-      cnn.BottomPlateWeldSetback = this.BottomWeldSetback.ToDouble();
+      cnn.BottomPlateWeldSetBack = this.BottomWeldSetback.ToDouble();
       cnn.TopPlateLength = this.TopFPlateL.ToDouble();
       cnn.TopPlateWidth = this.TopFPlateB.ToDouble();
       cnn.TopPlateThickness = this.TopFPlateTp.ToDouble();
@@ -622,9 +622,9 @@ namespace AISCConnectionDesign.Connections
       if (this.IsActive(36) && cnx.WeldsBeam != null) this.PlateWeldsWeld = cnx.WeldsBeam.Name;
       if (this.IsActive(37)) this.Arrangef = cnx.WeldsBeamArrangeF;
       if (this.IsActive(38)) this.BeamPlateWeldsWeldD = cnx.TopPlateWeldD;
-      if (this.IsActive(39)) this.TopWeldSetback = Quantity.FromSample(cnx.TopPlateWeldSetback, this.TopWeldSetback);
+      if (this.IsActive(39)) this.TopWeldSetback = Quantity.FromSample(cnx.TopPlateWeldSetBack, this.TopWeldSetback);
       if (this.IsActive(40)) this.BottomFplateWeldsWeldD = cnx.BottomPlateWeldD;
-      if (this.IsActive(41)) this.BottomWeldSetback = Quantity.FromSample(cnx.BottomPlateWeldSetback, this.BottomWeldSetback);
+      if (this.IsActive(41)) this.BottomWeldSetback = Quantity.FromSample(cnx.BottomPlateWeldSetBack, this.BottomWeldSetback);
     }
 
     #endregion

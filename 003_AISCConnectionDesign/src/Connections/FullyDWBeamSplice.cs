@@ -14,6 +14,7 @@ using MathExtensions;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System.Linq;
+using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
 
 namespace AISCConnectionDesign.Connections
 {
@@ -28,7 +29,7 @@ namespace AISCConnectionDesign.Connections
 				  typeof(IModelJointDesignSupportBeamMomentAISC))]
 	[Design(typeof(FullyWeldedBeamSpliceJoint),
 			typeof(DesignParametersAISC))]
-	public class FullyDWBeamSplice : SteelConnection, IFullyDWBeamSplice
+	public partial class FullyDWBeamSplice : SteelConnection, IFullyDWBeamSplice
 	{
 		/// <summary>
 		/// Used for internal uses to read the database, created automatically,  do not erase
@@ -54,38 +55,38 @@ namespace AISCConnectionDesign.Connections
 			DesignCode = AISCDesignCode.AISC_16_LRFD;
 			IsApex = false;
 			SlopeAngle = 0.0;
-			BeamType = MemberSectionType.ePrismatic;
+			BeamType = MemberSectionType.Prismatic;
 			// Defaults are parsed from persisted unit strings so each Quantity carries its unit.
 			// The final depths (10 in) are smaller than the initial depths (20 in), so a tapered
 			// default narrows along the member.
 			BeamInitialDepth = Quantity.ParsePersistenceString("20 in");
 			BeamFinalDepth = Quantity.ParsePersistenceString("10 in");
 			BeamLength = Quantity.ParsePersistenceString("10 ft");
-			RightBeamFlangePosition = BuiltUpIFlangePosition.eStartFlangeDown;
+			RightBeamFlangePosition = BuiltUpIFlangePosition.FlangeDown;
 			HaunchInitialDepth = Quantity.ParsePersistenceString("10 in");
 			// A final haunch depth of 0 in gives a default haunch that tapers to nothing.
 			// HaunchFinalDepth is never active, so it keeps whatever it is set to.
 			HaunchFinalDepth = Quantity.ParsePersistenceString("0 in");
 			HaunchLength = Quantity.ParsePersistenceString("1 ft");
-			LeftBeamType = MemberSectionType.ePrismatic;
+			LeftBeamType = MemberSectionType.Prismatic;
 			LeftBeamInitialDepth = Quantity.ParsePersistenceString("20 in");
 			LeftBeamFinalDepth = Quantity.ParsePersistenceString("10 in");
 			LeftBeamLength = Quantity.ParsePersistenceString("10 ft");
-			LeftBeamFlangePosition = BuiltUpIFlangePosition.eStartFlangeDown;
+			LeftBeamFlangePosition = BuiltUpIFlangePosition.FlangeDown;
 			LeftHaunchInitialDepth = Quantity.ParsePersistenceString("10 in");
 			LeftHaunchFinalDepth = Quantity.ParsePersistenceString("0 in");
 			LeftHaunchLength = Quantity.ParsePersistenceString("1 ft");
-			BeamTopFlangeWeldType = WeldTypeDraw.eFillet;
+			BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
 			// All five welds start on the database default weld with size 4. The size is shown
 			// with a "/16" suffix, so 4 reads as 4/16.
 			BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
 			BeamTopFlangeWeldD = 4;
-			BeamBottomFlangeWeldType = WeldTypeDraw.eFillet;
+			BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
 			BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
 			BeamBottomFlangeWeldD = 4;
 			WebShearWeld = mDatabase.Welds.Default.Name;
 			WebShearWeldD = 4;
-			HaunchFlangeWeldType = WeldTypeDraw.eFillet;
+			HaunchFlangeWeldType = WeldTypeDraw.Fillet;
 			HaunchFlangeWeld = mDatabase.Welds.Default.Name;
 			HaunchFlangeWeldD = 4;
 			HaunchToBeamWeld = mDatabase.Welds.Default.Name;
@@ -182,11 +183,11 @@ namespace AISCConnectionDesign.Connections
 					// and neither side is haunched. Examples are prismatic with tapered, or
 					// tapered with prismatic. Any pairing that includes a haunched side, and any
 					// pairing of the same type, skips the block.
-					if ((BeamType != MemberSectionType.ePrismatic || LeftBeamType == MemberSectionType.eHaunched) &&
-					    (LeftBeamType != MemberSectionType.ePrismatic || BeamType == MemberSectionType.eHaunched) &&
-					    (BeamType != MemberSectionType.eTapered || LeftBeamType == MemberSectionType.eHaunched) &&
-					    (LeftBeamType != MemberSectionType.eTapered || BeamType == MemberSectionType.eHaunched) &&
-					    (BeamType != MemberSectionType.eHaunched || LeftBeamType != MemberSectionType.eHaunched))
+					if ((BeamType != MemberSectionType.Prismatic || LeftBeamType == MemberSectionType.Haunched) &&
+					    (LeftBeamType != MemberSectionType.Prismatic || BeamType == MemberSectionType.Haunched) &&
+					    (BeamType != MemberSectionType.Tapered || LeftBeamType == MemberSectionType.Haunched) &&
+					    (LeftBeamType != MemberSectionType.Tapered || BeamType == MemberSectionType.Haunched) &&
+					    (BeamType != MemberSectionType.Haunched || LeftBeamType != MemberSectionType.Haunched))
 					{
 						// A mixed prismatic/tapered pairing is rejected with code 59 unless the
 						// splice is at an apex. The same rule is repeated under eLeftBeamType, so
@@ -197,7 +198,7 @@ namespace AISCConnectionDesign.Connections
 				case VariablesID.eTaperedBeamSection:
 					if (string.IsNullOrWhiteSpace(BeamSectionTapered)) return 56;
 					if (mDatabase.Sections[BeamSectionTapered] == null) return 55;
-					if (!MatchesShape(BeamSectionTapered, SectionShapes.eISection)) return 25;
+					if (!MatchesShape(BeamSectionTapered, SectionShapes.I)) return 25;
 					// At an apex the left beam inputs are inactive, so the depth-match checks
 					// below apply only to a splice with a separate left beam.
 					if (!IsApex)
@@ -206,15 +207,15 @@ namespace AISCConnectionDesign.Connections
 						// test that matches the current pairing and passes ends validation with no
 						// error. A pairing that matches none of them, such as haunched with
 						// prismatic, always reaches code 5.
-						if (BeamType == MemberSectionType.eHaunched && LeftBeamType == MemberSectionType.eHaunched &&
+						if (BeamType == MemberSectionType.Haunched && LeftBeamType == MemberSectionType.Haunched &&
 						IsDepthEqualHaunchedHaunched(BeamSection, LeftBeamSection, HaunchInitialDepth.ToDouble(), LeftHaunchInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.eTapered && LeftBeamType == MemberSectionType.eTapered &&
+						if (BeamType == MemberSectionType.Tapered && LeftBeamType == MemberSectionType.Tapered &&
 						IsDepthEqualTaperedTapered(BeamSectionTapered, LeftBeamSectionTapered, BeamInitialDepth.ToDouble(), LeftBeamInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.ePrismatic && LeftBeamType == MemberSectionType.eTapered &&
+						if (BeamType == MemberSectionType.Prismatic && LeftBeamType == MemberSectionType.Tapered &&
 						IsDepthEqualPrismaticTapered(BeamSection, LeftBeamSectionTapered, LeftBeamInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.eTapered && LeftBeamType == MemberSectionType.ePrismatic &&
+						if (BeamType == MemberSectionType.Tapered && LeftBeamType == MemberSectionType.Prismatic &&
 						IsDepthEqualPrismaticTapered(LeftBeamSection, BeamSectionTapered, BeamInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.ePrismatic && LeftBeamType == MemberSectionType.ePrismatic &&
+						if (BeamType == MemberSectionType.Prismatic && LeftBeamType == MemberSectionType.Prismatic &&
 						    PrismaticFlangesCoincide(BeamSection, LeftBeamSection)) break;
 						// Code 5 means the two sides' depths or flanges did not line up at the
 						// splice for the current type pairing.
@@ -224,20 +225,20 @@ namespace AISCConnectionDesign.Connections
 				case VariablesID.ePrismaticBeamSection:
 					if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
 					if (mDatabase.Sections[BeamSection] == null) return 55;
-					if (!MatchesShape(BeamSection, SectionShapes.eISection)) return 33;
+					if (!MatchesShape(BeamSection, SectionShapes.I)) return 33;
 					// The same depth-match rules as the tapered-section case, so whichever section
 					// field is active reports a mismatch.
 					if (!IsApex)
 					{
-						if (BeamType == MemberSectionType.eHaunched && LeftBeamType == MemberSectionType.eHaunched &&
+						if (BeamType == MemberSectionType.Haunched && LeftBeamType == MemberSectionType.Haunched &&
 						IsDepthEqualHaunchedHaunched(BeamSection, LeftBeamSection, HaunchInitialDepth.ToDouble(), LeftHaunchInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.eTapered && LeftBeamType == MemberSectionType.eTapered &&
+						if (BeamType == MemberSectionType.Tapered && LeftBeamType == MemberSectionType.Tapered &&
 						IsDepthEqualTaperedTapered(BeamSectionTapered, LeftBeamSectionTapered, BeamInitialDepth.ToDouble(), LeftBeamInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.ePrismatic && LeftBeamType == MemberSectionType.eTapered &&
+						if (BeamType == MemberSectionType.Prismatic && LeftBeamType == MemberSectionType.Tapered &&
 						IsDepthEqualPrismaticTapered(BeamSection, LeftBeamSectionTapered, LeftBeamInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.eTapered && LeftBeamType == MemberSectionType.ePrismatic &&
+						if (BeamType == MemberSectionType.Tapered && LeftBeamType == MemberSectionType.Prismatic &&
 						IsDepthEqualPrismaticTapered(LeftBeamSection, BeamSectionTapered, BeamInitialDepth.ToDouble())) break;
-						if (BeamType == MemberSectionType.ePrismatic && LeftBeamType == MemberSectionType.ePrismatic &&
+						if (BeamType == MemberSectionType.Prismatic && LeftBeamType == MemberSectionType.Prismatic &&
 						    PrismaticFlangesCoincide(BeamSection, LeftBeamSection)) break;
 						return 5;
 					}
@@ -259,14 +260,14 @@ namespace AISCConnectionDesign.Connections
 					if (!ValidMaterial(BeamPlateMaterial)) return 45;
 					break;
 				case VariablesID.eRightFlangePosition:
-					if (!MatchesShape(BeamSection, SectionShapes.eISection)) return 22;
+					if (!MatchesShape(BeamSection, SectionShapes.I)) return 22;
 					break;
 				case VariablesID.eHaunchSection:
 					if (string.IsNullOrWhiteSpace(HaunchSection)) return 56;
 					if (mDatabase.Sections[HaunchSection] == null) return 55;
 					// A haunch may be an I-section or a plate, and any other shape returns 44.
-					if (!MatchesShape(HaunchSection, SectionShapes.eISection) &&
-					    !MatchesShape(HaunchSection, new[] { SectionShapes.ePlate })) return 44;
+					if (!MatchesShape(HaunchSection, SectionShapes.I) &&
+					    !MatchesShape(HaunchSection, new[] { SectionShapes.BPlate })) return 44;
 					break;
 				case VariablesID.eHaunchInitialDepth:
 					// The haunch checks compare against 0.0 rather than MathEx.ZERO, so a tiny
@@ -277,11 +278,11 @@ namespace AISCConnectionDesign.Connections
 					if (HaunchLength.ToDouble() <= 0.0) return 27;
 					break;
 				case VariablesID.eLeftBeamType:
-					if ((BeamType != MemberSectionType.ePrismatic || LeftBeamType == MemberSectionType.eHaunched) &&
-					    (LeftBeamType != MemberSectionType.ePrismatic || BeamType == MemberSectionType.eHaunched) &&
-					    (BeamType != MemberSectionType.eTapered || LeftBeamType == MemberSectionType.eHaunched) &&
-					    (LeftBeamType != MemberSectionType.eTapered || BeamType == MemberSectionType.eHaunched) &&
-					    (BeamType != MemberSectionType.eHaunched || LeftBeamType != MemberSectionType.eHaunched))
+					if ((BeamType != MemberSectionType.Prismatic || LeftBeamType == MemberSectionType.Haunched) &&
+					    (LeftBeamType != MemberSectionType.Prismatic || BeamType == MemberSectionType.Haunched) &&
+					    (BeamType != MemberSectionType.Tapered || LeftBeamType == MemberSectionType.Haunched) &&
+					    (LeftBeamType != MemberSectionType.Tapered || BeamType == MemberSectionType.Haunched) &&
+					    (BeamType != MemberSectionType.Haunched || LeftBeamType != MemberSectionType.Haunched))
 					{
 						if (!IsApex) return 59;
 					}
@@ -291,12 +292,12 @@ namespace AISCConnectionDesign.Connections
 				case VariablesID.eLeftTaperedBeamSection:
 					if (string.IsNullOrWhiteSpace(LeftBeamSectionTapered)) return 56;
 					if (mDatabase.Sections[LeftBeamSectionTapered] == null) return 55;
-					if (!MatchesShape(LeftBeamSectionTapered, SectionShapes.eISection)) return 25;
+					if (!MatchesShape(LeftBeamSectionTapered, SectionShapes.I)) return 25;
 					break;
 				case VariablesID.eLeftPrismaticBeamSection:
 					if (string.IsNullOrWhiteSpace(LeftBeamSection)) return 56;
 					if (mDatabase.Sections[LeftBeamSection] == null) return 55;
-					if (!MatchesShape(LeftBeamSection, SectionShapes.eISection)) return 33;
+					if (!MatchesShape(LeftBeamSection, SectionShapes.I)) return 33;
 					break;
 				case VariablesID.eLeftBeamInitialDepth:
 					if (LeftBeamInitialDepth.ToDouble() <= MathEx.ZERO) return 27;
@@ -313,13 +314,13 @@ namespace AISCConnectionDesign.Connections
 					if (!ValidMaterial(LeftBeamMaterial)) return 45;
 					break;
 				case VariablesID.eLeftFlangePosition:
-					if (!MatchesShape(LeftBeamSection, SectionShapes.eISection)) return 22;
+					if (!MatchesShape(LeftBeamSection, SectionShapes.I)) return 22;
 					break;
 				case VariablesID.eLeftHaunchSection:
 					if (string.IsNullOrWhiteSpace(LeftHaunchSection)) return 56;
 					if (mDatabase.Sections[LeftHaunchSection] == null) return 55;
-					if (!MatchesShape(LeftHaunchSection, SectionShapes.eISection) &&
-					    !MatchesShape(LeftHaunchSection, new[] { SectionShapes.ePlate })) return 44;
+					if (!MatchesShape(LeftHaunchSection, SectionShapes.I) &&
+					    !MatchesShape(LeftHaunchSection, new[] { SectionShapes.BPlate })) return 44;
 					break;
 				case VariablesID.eLeftHaunchInitialDepth:
 					if (LeftHaunchInitialDepth.ToDouble() <= 0.0) return 27;
@@ -460,43 +461,43 @@ namespace AISCConnectionDesign.Connections
 			switch ((VariablesID)ID)
 			{
 				case VariablesID.eSlopeAngle: return IsApex;
-				case VariablesID.eTaperedBeamSection: return BeamType == MemberSectionType.eTapered;
+				case VariablesID.eTaperedBeamSection: return BeamType == MemberSectionType.Tapered;
 				// The prismatic section field also serves the haunched type, since a haunched beam
 				// is a prismatic section plus a haunch.
-				case VariablesID.ePrismaticBeamSection: return BeamType != MemberSectionType.eTapered;
-				case VariablesID.eBeamInitialDepth: return BeamType == MemberSectionType.eTapered;
-				case VariablesID.eBeamFinalDepth: return BeamType == MemberSectionType.eTapered;
-				case VariablesID.eBeamLength: return BeamType == MemberSectionType.eTapered;
+				case VariablesID.ePrismaticBeamSection: return BeamType != MemberSectionType.Tapered;
+				case VariablesID.eBeamInitialDepth: return BeamType == MemberSectionType.Tapered;
+				case VariablesID.eBeamFinalDepth: return BeamType == MemberSectionType.Tapered;
+				case VariablesID.eBeamLength: return BeamType == MemberSectionType.Tapered;
 				case VariablesID.eRightFlangePosition: return false;
-				case VariablesID.eHaunchSection: return BeamType == MemberSectionType.eHaunched;
-				case VariablesID.eHaunchInitialDepth: return BeamType == MemberSectionType.eHaunched;
+				case VariablesID.eHaunchSection: return BeamType == MemberSectionType.Haunched;
+				case VariablesID.eHaunchInitialDepth: return BeamType == MemberSectionType.Haunched;
 				case VariablesID.eHaunchFinalDepth: return false;
-				case VariablesID.eHaunchLength: return BeamType == MemberSectionType.eHaunched;
+				case VariablesID.eHaunchLength: return BeamType == MemberSectionType.Haunched;
 				case VariablesID.eLeftBeamType: return !IsApex;
-				case VariablesID.eLeftTaperedBeamSection: return !IsApex && LeftBeamType == MemberSectionType.eTapered;
-				case VariablesID.eLeftPrismaticBeamSection: return !IsApex && LeftBeamType != MemberSectionType.eTapered;
-				case VariablesID.eLeftBeamInitialDepth: return !IsApex && LeftBeamType == MemberSectionType.eTapered;
-				case VariablesID.eLeftBeamFinalDepth: return !IsApex && LeftBeamType == MemberSectionType.eTapered;
-				case VariablesID.eLeftBeamLength: return !IsApex && LeftBeamType == MemberSectionType.eTapered;
+				case VariablesID.eLeftTaperedBeamSection: return !IsApex && LeftBeamType == MemberSectionType.Tapered;
+				case VariablesID.eLeftPrismaticBeamSection: return !IsApex && LeftBeamType != MemberSectionType.Tapered;
+				case VariablesID.eLeftBeamInitialDepth: return !IsApex && LeftBeamType == MemberSectionType.Tapered;
+				case VariablesID.eLeftBeamFinalDepth: return !IsApex && LeftBeamType == MemberSectionType.Tapered;
+				case VariablesID.eLeftBeamLength: return !IsApex && LeftBeamType == MemberSectionType.Tapered;
 				case VariablesID.eLeftBeamMaterial: return !IsApex;
 				case VariablesID.eLeftFlangePosition: return false;
-				case VariablesID.eLeftHaunchSection: return !IsApex && LeftBeamType == MemberSectionType.eHaunched;
-				case VariablesID.eLeftHaunchInitialDepth: return !IsApex && LeftBeamType == MemberSectionType.eHaunched;
+				case VariablesID.eLeftHaunchSection: return !IsApex && LeftBeamType == MemberSectionType.Haunched;
+				case VariablesID.eLeftHaunchInitialDepth: return !IsApex && LeftBeamType == MemberSectionType.Haunched;
 				case VariablesID.eLeftHaunchFinalDepth: return false;
-				case VariablesID.eLeftHaunchLength: return !IsApex && LeftBeamType == MemberSectionType.eHaunched;
+				case VariablesID.eLeftHaunchLength: return !IsApex && LeftBeamType == MemberSectionType.Haunched;
 				// Weld name and size apply only to fillet flange welds. The web weld has no type,
 				// so it falls to the base class.
-				case VariablesID.eBeamTopFlangeWeld: return BeamTopFlangeWeldType == WeldTypeDraw.eFillet;
-				case VariablesID.eBeamTopFlangeWeldD: return BeamTopFlangeWeldType == WeldTypeDraw.eFillet;
-				case VariablesID.eBeamBottomFlangeWeld: return BeamBottomFlangeWeldType == WeldTypeDraw.eFillet;
-				case VariablesID.eBeamBottomFlangeWeldD: return BeamBottomFlangeWeldType == WeldTypeDraw.eFillet;
-				case VariablesID.eHaunchFlangeWeldType: return BeamType == MemberSectionType.eHaunched;
-				case VariablesID.eHaunchFlangeWeld: return BeamType == MemberSectionType.eHaunched &&
-				                                           HaunchFlangeWeldType == WeldTypeDraw.eFillet;
-				case VariablesID.eHaunchFlangeWeldD: return BeamType == MemberSectionType.eHaunched &&
-				                                            HaunchFlangeWeldType == WeldTypeDraw.eFillet;
-				case VariablesID.eHaunchToBeamWeld: return BeamType == MemberSectionType.eHaunched;
-				case VariablesID.eHaunchToBeamWeldD: return BeamType == MemberSectionType.eHaunched;
+				case VariablesID.eBeamTopFlangeWeld: return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
+				case VariablesID.eBeamTopFlangeWeldD: return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
+				case VariablesID.eBeamBottomFlangeWeld: return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
+				case VariablesID.eBeamBottomFlangeWeldD: return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
+				case VariablesID.eHaunchFlangeWeldType: return BeamType == MemberSectionType.Haunched;
+				case VariablesID.eHaunchFlangeWeld: return BeamType == MemberSectionType.Haunched &&
+				                                           HaunchFlangeWeldType == WeldTypeDraw.Fillet;
+				case VariablesID.eHaunchFlangeWeldD: return BeamType == MemberSectionType.Haunched &&
+				                                            HaunchFlangeWeldType == WeldTypeDraw.Fillet;
+				case VariablesID.eHaunchToBeamWeld: return BeamType == MemberSectionType.Haunched;
+				case VariablesID.eHaunchToBeamWeldD: return BeamType == MemberSectionType.Haunched;
 				default: return base.IsActive(ID);
 			}
 		}
@@ -984,33 +985,33 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Used internally to enable controls
         /// </summary>
-        public bool cnxFullyWeldedPrismaticBeamSplice_Visible() => BeamType == MemberSectionType.ePrismatic;
+        public bool cnxFullyWeldedPrismaticBeamSplice_Visible() => BeamType == MemberSectionType.Prismatic;
         
         /// <summary>
         /// Used internally to enable controls
         /// </summary>
-        public bool cnxFullyWeldedTaperedBeamSplice_Visible() => BeamType == MemberSectionType.eTapered;
+        public bool cnxFullyWeldedTaperedBeamSplice_Visible() => BeamType == MemberSectionType.Tapered;
         
         /// <summary>
         /// Used internally to enable controls
         /// </summary>
-        public bool cnxFullyWeldedHaunchedBeamSplice_Visible() => BeamType == MemberSectionType.eHaunched;
+        public bool cnxFullyWeldedHaunchedBeamSplice_Visible() => BeamType == MemberSectionType.Haunched;
 
         /// <summary>
         /// Used internally to enable controls
         /// </summary>
-        public bool BeamTopFlangeWeldD_Visible() => BeamTopFlangeWeldType != WeldTypeDraw.eFillet;
+        public bool BeamTopFlangeWeldD_Visible() => BeamTopFlangeWeldType != WeldTypeDraw.Fillet;
 
         /// <summary>
         /// Used internally to enable controls
         /// </summary>
-        public bool BeamBottomFlangeWeldD_Visible() => BeamBottomFlangeWeldType != WeldTypeDraw.eFillet;
+        public bool BeamBottomFlangeWeldD_Visible() => BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
 
         /// <summary>
         /// Used internally to enable controls
         /// </summary>
-        public bool HaunchFlangeWeldD_Visible() => BeamType != MemberSectionType.eHaunched && 
-                                                   HaunchFlangeWeldType != WeldTypeDraw.eFillet;
+        public bool HaunchFlangeWeldD_Visible() => BeamType != MemberSectionType.Haunched && 
+                                                   HaunchFlangeWeldType != WeldTypeDraw.Fillet;
 
         /// <summary>
         /// Checks whether the model joint can be assigned to this connection

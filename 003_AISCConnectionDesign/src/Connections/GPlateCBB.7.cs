@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.Connections
             // beam connector is a clip angle. Within that, either leg being welded is enough; if
             // both legs are bolted the angle length field stays hidden.
             return (HasLRBrace && HasRightBeam &&
-                (LRBeamCnx_ClipType == SteelFrameConnectionElements.GussetConnectorType.ClipAngle) &&
+                (LRBeamCnx_ClipType == SteelFrameConnectionElements.GussetConnectorType.ClipAngles) &&
                 ((LRBeamCnx_CA_WeldedToSupport == SteelFrameConnectionElements.ConnectionTypes.Welded) ||
                 (LRBeamCnx_CA_WeldedToBeam == SteelFrameConnectionElements.ConnectionTypes.Welded)));
 
@@ -45,7 +45,7 @@ namespace AISCConnectionDesign.Connections
             // The brace and beam checks come first, so a stale clip-type or weld setting left over
             // after the brace or beam is removed cannot make the field appear.
             return (HasLRBrace && HasRightBeam &&
-                (LRBeamCnx_ClipType == SteelFrameConnectionElements.GussetConnectorType.ClipAngle) &&
+                (LRBeamCnx_ClipType == SteelFrameConnectionElements.GussetConnectorType.ClipAngles) &&
                 (LRBeamCnx_CA_WeldedToSupport == SteelFrameConnectionElements.ConnectionTypes.Welded));
         }
 

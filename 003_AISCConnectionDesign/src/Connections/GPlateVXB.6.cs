@@ -49,9 +49,9 @@ namespace AISCConnectionDesign.Connections
                         // text, while bolt type above is passed as the value itself.
                         case 235:
                             if (IsActive(60))
-                                return new EditionVariableData(60, Description(URBrace_DC_Bolts_bolt_HT));
+                                return new EditionVariableData(60, URBrace_DC_Bolts_bolt_HT.Description());
                             else if (IsActive(114))
-                                return new EditionVariableData(114, Description(URBrace_Splice_Bolts_bolt_HT));
+                                return new EditionVariableData(114, URBrace_Splice_Bolts_bolt_HT.Description());
                             break;
                         // Lengths go through ToUnitSystem before ToSmartString so the text follows
                         // the active unit system rather than the stored internal units. Code 230
@@ -151,7 +151,7 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 206:
                             if (IsActive(104))
-                                return new EditionVariableData(104, Description(URBrace_Claw_Bolts_bolt_HT));
+                                return new EditionVariableData(104, URBrace_Claw_Bolts_bolt_HT.Description());
                             break;
                         // The claw has only a vertical bolt spacing; code 230 for horizontal
                         // spacing always reads the direct connection or splice fields and never
@@ -196,9 +196,9 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 235:
                             if (IsActive(132))
-                                return new EditionVariableData(132, Description(ULBrace_DC_Bolts_bolt_HT));
+                                return new EditionVariableData(132, ULBrace_DC_Bolts_bolt_HT.Description());
                             else if (IsActive(193))
-                                return new EditionVariableData(193, Description(ULBrace_Splice_Bolts_bolt_HT));
+                                return new EditionVariableData(193, ULBrace_Splice_Bolts_bolt_HT.Description());
                             break;
                         case 230:
                             if (IsActive(138))
@@ -278,7 +278,7 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 206:
                             if (IsActive(176))
-                                return new EditionVariableData(176, Description(ULBrace_Claw_Bolts_bolt_HT));
+                                return new EditionVariableData(176, ULBrace_Claw_Bolts_bolt_HT.Description());
                             break;
                         case 200:
                             if (IsActive(180))
@@ -313,9 +313,9 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 235:
                             if (IsActive(204))
-                                return new EditionVariableData(204, Description(LLBrace_DC_Bolts_bolt_HT));
+                                return new EditionVariableData(204, LLBrace_DC_Bolts_bolt_HT.Description());
                             else if (IsActive(258))
-                                return new EditionVariableData(258, Description(LLBrace_Splice_Bolts_bolt_HT));
+                                return new EditionVariableData(258, LLBrace_Splice_Bolts_bolt_HT.Description());
                             break;
                         case 230:
                             if (IsActive(210))
@@ -395,7 +395,7 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 206:
                             if (IsActive(248))
-                                return new EditionVariableData(248, Description(LLBrace_Claw_Bolts_bolt_HT));
+                                return new EditionVariableData(248, LLBrace_Claw_Bolts_bolt_HT.Description());
                             break;
                         case 200:
                             if (IsActive(252))
@@ -430,9 +430,9 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 235:
                             if (IsActive(276))
-                                return new EditionVariableData(276, Description(LRBrace_DC_Bolts_bolt_HT));
+                                return new EditionVariableData(276, LRBrace_DC_Bolts_bolt_HT.Description());
                             else if (IsActive(330))
-                                return new EditionVariableData(330, Description(LRBrace_Splice_Bolts_bolt_HT));
+                                return new EditionVariableData(330, LRBrace_Splice_Bolts_bolt_HT.Description());
                             break;
                         case 230:
                             if (IsActive(282))
@@ -512,7 +512,7 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 206:
                             if (IsActive(320))
-                                return new EditionVariableData(320, Description(LRBrace_Claw_Bolts_bolt_HT));
+                                return new EditionVariableData(320, LRBrace_Claw_Bolts_bolt_HT.Description());
                             break;
                         case 200:
                             if (IsActive(324))

@@ -692,13 +692,13 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool UpperGussetPlateVerticalLength_Visible()
 		{
-			return Manual == GussetDimensionCalculationMethod.automatic &&
+			return Manual == GussetDimensionCalculationMethod.Automatic &&
 				BranchExistsInJoint(GUSSET_UPPER_CODE);
 		}
 
 		public bool UpperGussetPlateHorizontalLength_Visible()
 		{
-			return Manual == GussetDimensionCalculationMethod.automatic &&
+			return Manual == GussetDimensionCalculationMethod.Automatic &&
 				BranchExistsInJoint(GUSSET_UPPER_CODE);
 		}
 
@@ -708,13 +708,13 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool LowerGussetPlateVerticalLength_Visible()
 		{
-			return Manual == GussetDimensionCalculationMethod.automatic &&
+			return Manual == GussetDimensionCalculationMethod.Automatic &&
 				BranchExistsInJoint(GUSSET_LOWER_CODE);
 		}
 
 		public bool LowerGussetPlateHorizontalLength_Visible()
 		{
-			return Manual == GussetDimensionCalculationMethod.automatic &&
+			return Manual == GussetDimensionCalculationMethod.Automatic &&
 				BranchExistsInJoint(GUSSET_LOWER_CODE);
 		}
 

@@ -106,15 +106,15 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         private TrussBranchPosition GetBranchPosition(int branchCodeLocation)
         {
-            // The LL and LR codes map to LowerChordRight and LowerChordLeft respectively, the
+            // The LL and LR codes map to LowerRight and LowerLeft respectively, the
             // reverse of what the code names suggest; the mapping is kept as written because
             // callers depend on it.
-            if (branchCodeLocation == BRANCH_UR_CODE) return TrussBranchPosition.UpperChordRight;
-            else if (branchCodeLocation == BRANCH_U_CODE) return TrussBranchPosition.UpperChordCenter;
-            else if (branchCodeLocation == BRANCH_UL_CODE) return TrussBranchPosition.UpperChordLeft;
-            else if (branchCodeLocation == BRANCH_LL_CODE) return TrussBranchPosition.LowerChordRight;
-            else if (branchCodeLocation == BRANCH_L_CODE) return TrussBranchPosition.LowerChordCenter;
-            else if (branchCodeLocation == BRANCH_LR_CODE) return TrussBranchPosition.LowerChordLeft;
+            if (branchCodeLocation == BRANCH_UR_CODE) return TrussBranchPosition.UpperRight;
+            else if (branchCodeLocation == BRANCH_U_CODE) return TrussBranchPosition.Upper;
+            else if (branchCodeLocation == BRANCH_UL_CODE) return TrussBranchPosition.UpperLeft;
+            else if (branchCodeLocation == BRANCH_LL_CODE) return TrussBranchPosition.LowerRight;
+            else if (branchCodeLocation == BRANCH_L_CODE) return TrussBranchPosition.Lower;
+            else if (branchCodeLocation == BRANCH_LR_CODE) return TrussBranchPosition.LowerLeft;
             else throw new System.ArgumentException();
         }
         /// <summary>
@@ -161,7 +161,7 @@ namespace AISCConnectionDesign.Connections
         private bool VisibleSlopeAngle(int branchCodeLocation)
         {
             TrussBranchPosition branchLocation = GetBranchPosition(branchCodeLocation);
-            if ((branchLocation == TrussBranchPosition.UpperChordCenter) || (branchLocation == TrussBranchPosition.LowerChordCenter)) return false;
+            if ((branchLocation == TrussBranchPosition.Upper) || (branchLocation == TrussBranchPosition.Lower)) return false;
             return true;
         }
         /// <summary>
@@ -171,9 +171,9 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         private bool VisibleBranchGeometryDistancesL1_L2(int branchCodeLocation)
         {
-            if (Manual == GussetDimensionCalculationMethod.UserDefined) return false;
+            if (Manual == GussetDimensionCalculationMethod.Manual) return false;
             TrussBranchPosition branchLocation = GetBranchPosition(branchCodeLocation);
-            if ((branchLocation == TrussBranchPosition.UpperChordCenter) || (branchLocation == TrussBranchPosition.LowerChordCenter)) return false;
+            if ((branchLocation == TrussBranchPosition.Upper) || (branchLocation == TrussBranchPosition.Lower)) return false;
             return true;
         }
         private bool IsDirectlyConnectedBrace_T_C_I2C(string sectionName, BraceRotationAngle rotationAngle)

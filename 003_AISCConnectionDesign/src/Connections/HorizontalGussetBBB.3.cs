@@ -46,7 +46,7 @@ namespace AISCConnectionDesign.Connections
                 case 20:
                     // Shown for a brace whose section is a pipe or a hollow structural section. ID
                     // 147 is the narrower rule that accepts a pipe only.
-                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CALVALIN, SectionShapes.HollowStructuralSection);
+                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSS);
                 case 22:
                     return false;
                 case 27:
@@ -58,11 +58,11 @@ namespace AISCConnectionDesign.Connections
                 case 31:
                     // This needs a front beam. After that, either the top-aligned flag or a front
                     // beam connector of kind Beam is enough to show it.
-                    return HasFrontBeam && (this.HorizontalMembersTopAligned || this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam);
+                    return HasFrontBeam && (this.HorizontalMembersTopAligned || this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles);
                 case 32:
                     // This is the side-beam rule that matches ID 31, but it does not check for a
                     // front beam. The side beam is always part of the joint.
-                    return this.RightBeamToGussetConnectorType == GussetConnectorType.Beam || this.HorizontalMembersTopAligned;
+                    return this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles || this.HorizontalMembersTopAligned;
                 case 33:
                     return HasFrontBeam == true;
                 case 34:
@@ -81,28 +81,28 @@ namespace AISCConnectionDesign.Connections
                     // PelriMex 37 to 75 cover side-beam connector options used when the beams are not
                     // top aligned. PelriMex 38 to 40 apply to the Shoe connector. PelriMex 41 onward apply
                     // to the Beam connector and are narrowed further by the angle leg settings.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Shoe));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 39:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Shoe));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 40:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Shoe));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 41:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 42:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 43:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 44:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 45:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 46:
                     // This applies only to single-angle Beam connectors. A double angle hides it.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && !this.RightBeamToGussetIsDoubleAngle));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && !this.RightBeamToGussetIsDoubleAngle));
                 case 47:
                     // Shown only when both angle legs, on the beam side and the support side, are
                     // welded. If only one leg is welded, it stays hidden.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 48:
                     // PelriMex 48, 60 and 61 end in "&& false", so they are never shown. The same holds
                     // for front-beam PelriMex 98, 110, 111 and 135, and for side-beam ID 85.
@@ -110,70 +110,70 @@ namespace AISCConnectionDesign.Connections
                 case 49:
                     // PelriMex 49 to 59 depend on the beam-side angle leg being bolted. The
                     // support-side leg does not affect them.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 50:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 51:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 52:
                     // A value that depends on bolt columns only matters with at least two columns.
                     // With exactly one column it is hidden.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && this.RightBeamToGussetAngleBeamSideBoltNcols > 1));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && this.RightBeamToGussetAngleBeamSideBoltNcols > 1));
                 case 53:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 54:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 55:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 56:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 57:
                     // Shown only for short or long slotted holes in the member. Any other hole
                     // type hides it.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 58:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 59:
                     // This is the same slotted-hole rule as ID 57, but it reads the hole type in
                     // the angle, not in the member.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 60:
                     return (this.HorizontalMembersTopAligned == false && false);
                 case 61:
                     return (this.HorizontalMembersTopAligned == false && false);
                 case 62:
                     // This is shown for any Beam connector, whichever way the legs are joined.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 63:
                     // PelriMex 63 to 73 mirror PelriMex 49 to 59, but they follow the support-side leg and
                     // its own bolt columns and hole types.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 64:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 65:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 66:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && this.RightBeamToGussetAngleSupportSideBoltNcols > 1));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && this.RightBeamToGussetAngleSupportSideBoltNcols > 1));
                 case 67:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 68:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 69:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 70:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 71:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 72:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 73:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 74:
                     // PelriMex 74 and 75 are the welded counterparts of the bolted support-side
                     // options. For a Beam connector, exactly one of these two groups is shown.
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 75:
-                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.Beam && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
+                    return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 76:
                     // PelriMex 76 to 86 apply only when the beams are top aligned. Their checks do not
                     // look at the connector kind. The repeated test reduces to a single "top
@@ -213,92 +213,92 @@ namespace AISCConnectionDesign.Connections
                 case 88:
                     // PelriMex 88 to 90 apply to the front-beam Shoe connector and match side-beam PelriMex
                     // 38 to 40.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Shoe));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 89:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Shoe));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 90:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Shoe));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 91:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 92:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 93:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 94:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 95:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 96:
                     // This applies to a single-angle front connector only, in the same way as ID
                     // 46.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && !this.FrontBeamToGussetIsDoubleAngle));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && !this.FrontBeamToGussetIsDoubleAngle));
                 case 97:
                     // Both front angle legs must be welded for this to show, in the same way as ID
                     // 47.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 98:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && false);
                 case 99:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 100:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 101:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 102:
                     // This needs at least two bolt columns on the front beam-side leg.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && this.FrontBeamToGussetAngleBeamSideBoltNcols > 1));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && this.FrontBeamToGussetAngleBeamSideBoltNcols > 1));
                 case 103:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 104:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 105:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 106:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 107:
                     // These front-beam slotted-hole checks follow the same rule as side-beam PelriMex
                     // 57 and 59.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 108:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 109:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 110:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && false);
                 case 111:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && false);
                 case 112:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 113:
                     // PelriMex 113 to 123 follow the front support-side leg, in the same way as PelriMex 63
                     // to 73.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 114:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 115:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 116:
                     // This needs at least two bolt columns on the front support-side leg.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && this.FrontBeamToGussetAngleSupportSideBoltNcols > 1));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && this.FrontBeamToGussetAngleSupportSideBoltNcols > 1));
                 case 117:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 118:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 119:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 120:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 121:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 122:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 123:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 124:
                     // PelriMex 124 and 125 are the welded support-side options for the front beam.
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 125:
-                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.Beam && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
+                    return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 126:
                     // PelriMex 126 to 136 repeat PelriMex 76 to 86 for the front beam. They need both top
                     // alignment and a front beam.

@@ -10,8 +10,8 @@ using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {
-    [Connection("Bentley.AISC.HorizontalGussetBBB", shortName: "HBBB", version: "", guid: "{4AB16787-A3B0-4FB7-944C-DF0ADEF9B633}")]
-    [AISCConnection(supportingMember: "Gusset", framingType: "HorizontalBeamsBrace", connectedMember: "Gusset")]
+    [Connection("Bentley.AISC.HorizontalGussetBBB", Acronym: "HBBB", MainPageUrl: "", FeatureID: "{4AB16787-A3B0-4FB7-944C-DF0ADEF9B633}")]
+    [AISCConnection(ConnectorType: "Gusset", JointType: "HorizontalBeamsBrace", Connector: "Gusset")]
     [Model(typeof(IModelJointHBBB), typeof(IModelJointDesignAISC))]
     [Design(typeof(HBBBGussetJoint), typeof(DesignParametersAISC))]
 
@@ -91,7 +91,7 @@ namespace AISCConnectionDesign.Connections
 
             // The directly welded values are filled in even though the angle connector is chosen.
             // A later switch to direct welding then finds valid starting values.
-            RightBeamToGussetConnectorType = GussetConnectorType.AngleConnector;
+            RightBeamToGussetConnectorType = GussetConnectorType.ClipAngles;
             RightBeamToGussetDirectlyWeldedWeld = mDatabase.Welds.Default.Name;
             RightBeamToGussetDirectlyWeldedWeldD = 5;
             RightBeamToGussetDirectlyWeldedWeldLength = Quantity.ParsePersistenceString("5 in");
@@ -157,7 +157,7 @@ namespace AISCConnectionDesign.Connections
 
             // The front beam block mirrors the right beam block value for value. Edit both when
             // changing a shared default.
-            FrontBeamToGussetConnectorType = GussetConnectorType.AngleConnector;
+            FrontBeamToGussetConnectorType = GussetConnectorType.ClipAngles;
             FrontBeamToGussetDirectlyWeldedWeld = mDatabase.Welds.Default.Name;
             FrontBeamToGussetDirectlyWeldedWeldD = 5;
             FrontBeamToGussetDirectlyWeldedWeldLength = Quantity.ParsePersistenceString("5 in");

@@ -68,7 +68,7 @@ namespace AISCConnectionDesign.Connections
             // connection therefore depends on mDatabase being set before this method runs.
             this.ColumnSection = mDatabase.Sections.DefaultI.Name;
             this.ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
-            this.ColumnOrientation = SupportOrientation.MajorAxis;
+            this.ColumnOrientation = SupportOrientation.StrongOriented;
             #endregion
             #region Beams - Right Beam ------------------------------------
             #region Beams - Right Beam - general tab
@@ -143,7 +143,7 @@ namespace AISCConnectionDesign.Connections
             // The angle starts out fillet welded on both legs. The bolt count, spacing and hole
             // settings in this group are still set, so a later switch to bolted has a full layout
             // ready.
-            this.RightBeamToGussetAngleBeamSideConnectionType = ConnectionTypes.FilletWelded;
+            this.RightBeamToGussetAngleBeamSideConnectionType = ConnectionTypes.Welded;
             this.RightBeamToGussetAngleBeamSideBolts = mDatabase.Bolts.Default.Name;
             this.RightBeamToGussetAngleBeamSideBoltNcols = 1;
             this.RightBeamToGussetAngleBeamSideBoltNrows = 2;
@@ -159,7 +159,7 @@ namespace AISCConnectionDesign.Connections
             this.RightBeamToGussetAngleBeamSideWeldD = 3;
             #endregion
             #region Right Diagonal Braces - brace connection tab - Clip Angle - Secondary Group
-            this.RightBeamToGussetAngleSupportSideConnectionType = ConnectionTypes.FilletWelded;
+            this.RightBeamToGussetAngleSupportSideConnectionType = ConnectionTypes.Welded;
             this.RightBeamToGussetAngleSupportSideBolts = mDatabase.Bolts.Default.Name;
             this.RightBeamToGussetAngleSupportSideBoltNcols = 1;
             this.RightBeamToGussetAngleSupportSideBoltNrows = 2;
@@ -220,7 +220,7 @@ namespace AISCConnectionDesign.Connections
             this.FrontBeamToGussetAngleLocatedAtTop = true;
             this.FrontBeamToGussetAngleLength = Bentley.Structural.Units.Quantity.ParsePersistenceString("5.5 in");
             #region Diagonal Braces - Brace To Front Beam - Beam To Gusset tab - Clip Angle - Main Group
-            this.FrontBeamToGussetAngleBeamSideConnectionType = ConnectionTypes.FilletWelded;
+            this.FrontBeamToGussetAngleBeamSideConnectionType = ConnectionTypes.Welded;
             this.FrontBeamToGussetAngleBeamSideBolts = mDatabase.Bolts.Default.Name;
             this.FrontBeamToGussetAngleBeamSideBoltNcols = 1;
             this.FrontBeamToGussetAngleBeamSideBoltNrows = 2;
@@ -236,7 +236,7 @@ namespace AISCConnectionDesign.Connections
             this.FrontBeamToGussetAngleBeamSideWeldD = 3;
             #endregion
             #region Diagonal Braces - Brace To Front Beam - Beam To Gusset tab - Clip Angle - Secondary Group
-            this.FrontBeamToGussetAngleSupportSideConnectionType = ConnectionTypes.FilletWelded;
+            this.FrontBeamToGussetAngleSupportSideConnectionType = ConnectionTypes.Welded;
             this.FrontBeamToGussetAngleSupportSideBolts = mDatabase.Bolts.Default.Name;
             this.FrontBeamToGussetAngleSupportSideBoltNcols = 1;
             this.FrontBeamToGussetAngleSupportSideBoltNrows = 2;

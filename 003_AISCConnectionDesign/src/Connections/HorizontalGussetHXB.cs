@@ -29,6 +29,92 @@ namespace AISCConnectionDesign.Connections
 
         #endregion
 
+        /// <summary>
+        /// The IDs of the connection's design parameters (VariableName, IsActive, EqualData), by the
+        /// names its data report gives them.
+        /// </summary>
+        public enum EPN
+        {
+            FrontRightBrace_brace_section = 6,
+            FrontRightBrace_brace_material = 7,
+            FrontRightBrace_skewAngle = 8,
+            FrontRightBrace_brace_setback = 9,
+            FrontRightBrace_LongLegOnGusset = 10,
+            FrontRightBrace_TopConnected = 11,
+            FrontRightBrace_BraceInvert = 12,
+            RearRightBrace_brace_section = 13,
+            RearRightBrace_brace_material = 14,
+            RearRightBrace_skewAngle = 15,
+            RearRightBrace_brace_setback = 16,
+            RearRightBrace_LongLegOnGusset = 17,
+            RearRightBrace_TopConnected = 18,
+            RearRightBrace_BraceInvert = 19,
+            RearLeftBrace_brace_section = 20,
+            RearLeftBrace_brace_material = 21,
+            RearLeftBrace_skewAngle = 22,
+            RearLeftBrace_brace_setback = 23,
+            RearLeftBrace_LongLegOnGusset = 24,
+            RearLeftBrace_TopConnected = 25,
+            RearLeftBrace_BraceInvert = 26,
+            FrontLeftBrace_brace_section = 27,
+            FrontLeftBrace_brace_material = 28,
+            FrontLeftBrace_skewAngle = 29,
+            FrontLeftBrace_brace_setback = 30,
+            FrontLeftBrace_LongLegOnGusset = 31,
+            FrontLeftBrace_TopConnected = 32,
+            FrontLeftBrace_BraceInvert = 33,
+            Brace_ContinuousBrace1_3 = 34,
+            Brace_ContinuousBrace2_4 = 35,
+            Brace_L1 = 36,
+            Brace_L2 = 37,
+            Plates_Thickness = 38,
+            Plates_Material = 39,
+            FrontRightBraceBolts_boltGrade = 40,
+            FrontRightBraceBolts_PlateHoleType = 41,
+            FrontRightBraceBolts_PlateSlotDirection = 42,
+            FrontRightBraceBolts_HoleType = 43,
+            FrontRightBraceBolts_SlotDirection = 44,
+            FrontRightBraceBolts_GageAlongTopNcols = 45,
+            FrontRightBraceBolts_GageAcrossTopNrows = 46,
+            FrontRightBraceBolts_DistVertSpacingSpa_V = 47,
+            FrontRightBraceBolts_DistHorzSpacingSpa_H = 48,
+            FrontRightBraceBolts_EdgeVertDistanceLevH = 49,
+            FrontRightBraceBolts_EdgeHorzDistanceLevH = 50,
+            RearRightBraceBolts_boltGrade = 51,
+            RearRightBraceBolts_PlateHoleType = 52,
+            RearRightBraceBolts_PlateSlotDirection = 53,
+            RearRightBraceBolts_HoleType = 54,
+            RearRightBraceBolts_SlotDirection = 55,
+            RearRightBraceBolts_GageAlongTopNcols = 56,
+            RearRightBraceBolts_GageAcrossTopNrows = 57,
+            RearRightBraceBolts_DistVertSpacingSpa_V = 58,
+            RearRightBraceBolts_DistHorzSpacingSpa_H = 59,
+            RearRightBraceBolts_EdgeVertDistanceLevV = 60,
+            RearRightBraceBolts_EdgeHorzDistanceLevH = 61,
+            RearLeftBraceBolts_boltGrade = 62,
+            RearLeftBraceBolts_PlateHoleType = 63,
+            RearLeftBraceBolts_PlateSlotDirection = 64,
+            RearLeftBraceBolts_HoleType = 65,
+            RearLeftBraceBolts_SlotDirection = 66,
+            RearLeftBraceBolts_GageAlongTopNcols = 67,
+            RearLeftBraceBolts_GageAcrossTopNrows = 68,
+            RearLeftBraceBolts_DistVertSpacingSpa_V = 69,
+            RearLeftBraceBolts_DistHorzSpacingSpa_H = 70,
+            RearLeftBraceBolts_EdgeVertDistanceLevV = 71,
+            RearLeftBraceBolts_EdgeHorzDistanceLevH = 72,
+            FrontLeftBraceBolts_boltGrade = 73,
+            FrontLeftBraceBolts_PlateHoleType = 74,
+            FrontLeftBraceBolts_PlateSlotDirection = 75,
+            FrontLeftBraceBolts_HoleType = 76,
+            FrontLeftBraceBolts_SlotDirection = 77,
+            FrontLeftBraceBolts_GageAlongTopNcols = 78,
+            FrontLeftBraceBolts_GageAcrossTopNrows = 79,
+            FrontLeftBraceBolts_DistVertSpacingSpa_V = 80,
+            FrontLeftBraceBolts_DistHorzSpacingSpa_H = 81,
+            FrontLeftBraceBolts_EdgeVertDistanceLevV = 82,
+            FrontLeftBraceBolts_EdgeHorzDistanceLevH = 83
+        }
+
         #region Private Methods
         // Copies data in spreadsheets
         private void CopySpreadsheetsTo( IHorizontalGussetHXB Target )
@@ -453,22 +539,22 @@ namespace AISCConnectionDesign.Connections
                 // The long-leg choice (PelriMex 10, 17, 24, 31) only matters for single or double angle
                 // sections. For any other shape it is skipped when comparing and acquiring.
                 case 10:
-                    return MatchesShape(FrontRightBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
+                    return MatchesShape(FrontRightBraceSection, SectionShapes.L, SectionShapes.T2L);
                 // The invert flags (PelriMex 12, 19, 26, 33) are always reported inactive. As a result,
                 // EqualData never compares them and AcquireData never reads them back from the
                 // joint, although they are still saved, loaded, copied and sent to the joint.
                 case 12:
                     return false;
                 case 17:
-                    return MatchesShape(RearRightBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
+                    return MatchesShape(RearRightBraceSection, SectionShapes.L, SectionShapes.T2L);
                 case 19:
                     return false;
                 case 24:
-                    return MatchesShape(RearLeftBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
+                    return MatchesShape(RearLeftBraceSection, SectionShapes.L, SectionShapes.T2L);
                 case 26:
                     return false;
                 case 31:
-                    return MatchesShape(FrontLeftBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
+                    return MatchesShape(FrontLeftBraceSection, SectionShapes.L, SectionShapes.T2L);
                 case 33:
                     return false;
                 // Each continuous-brace flag is only active while the other one is off. Once one

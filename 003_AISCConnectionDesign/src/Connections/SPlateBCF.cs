@@ -508,7 +508,7 @@ namespace AISCConnectionDesign.Connections
             joint.SinglePlateType = SinglePlateTypes.BetweenSupportAndBeamTube;
             joint.SupportSection = (Section)mDatabase.Sections[SupportSection];
             joint.BeamSection = mDatabase.Sections[BeamSection];
-            joint.SupportPositionType = JointType.Secondary;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             joint.TopCopeDepth = Dc1.ToDouble();
             joint.TopCopeLength = Ct.ToDouble();

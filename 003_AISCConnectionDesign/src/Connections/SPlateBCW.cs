@@ -698,7 +698,7 @@ namespace AISCConnectionDesign.Connections
       mJoint.IsBeamEndInsideSupport = IsBeamEndInsideSupport;
       mJoint.SinglePlateType = SinglePlateType;
       mJoint.BeamSection = mDatabase.Sections[BeamSection];
-      mJoint.SupportPositionType = JointType.AXIS;
+      mJoint.SupportPositionType = JointType.BeamToColumnWeb;
       mJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
 
       mJoint.TopCopeDepth = Dc1.ToDouble();

@@ -687,7 +687,7 @@ namespace AISCConnectionDesign.Connections
             Data.SinglePlateType = SinglePlateType;
             Data.BeamSection = (Section)mDatabase.Sections[BeamSection];
             // The support here is always a member beam (the girder), not a column.
-            Data.SupportPositionType = JointType.MemberBeam;
+            Data.SupportPositionType = JointType.BeamToGirder;
             Data.BeamMaterial = (Material)mDatabase.Materials[BeamPlateMaterial];
             Data.CenteredMembers = centered;
             Data.DistTopGirder = DistTopGirder.ToDouble();

@@ -1077,7 +1077,7 @@ namespace AISCConnectionDesign.Connections
             stiffeneSeated.BeamSection = mDatabase.Sections[BeamSection];
             // Support position and the single row counts for the top angle are fixed for this
             // connection type and cannot be set by the user.
-            stiffeneSeated.SupportPositionType = JointType.ExternalSymmetric;
+            stiffeneSeated.SupportPositionType = JointType.BeamToColumnFlange;
             stiffeneSeated.TopAngleBeamNrow = 1;
             stiffeneSeated.TopAngleSupportNrow = 1;
             stiffeneSeated.StiffenerSupportNcol = 2;

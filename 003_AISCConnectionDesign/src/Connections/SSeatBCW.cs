@@ -842,7 +842,7 @@ namespace AISCConnectionDesign.Connections
 			// These layout values are fixed for this connection type and are not user inputs: a
 			// centred support position, one bolt row on each top angle leg, and two columns of
 			// bolts from the stiffener to the support.
-			mStiffenerSeatedJoint.SupportPositionType = JointType.Center;
+			mStiffenerSeatedJoint.SupportPositionType = JointType.BeamToColumnWeb;
 			mStiffenerSeatedJoint.TopAngleBeamNrow = 1;
 			mStiffenerSeatedJoint.TopAngleSupportNrow = 1;
 			mStiffenerSeatedJoint.StiffenerSupportNcol = 2;

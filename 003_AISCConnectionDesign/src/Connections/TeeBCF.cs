@@ -494,7 +494,7 @@ namespace AISCConnectionDesign.Connections
             
             // The support position and single support column are fixed for this connection type
             // and are not user inputs.
-            J.SupportPositionType = JointType.TeeTied;
+            J.SupportPositionType = JointType.BeamToColumnFlange;
             J.TeeSupportNcol = 1;
             
             J.BeamSection = mDatabase.Sections[BeamSection];

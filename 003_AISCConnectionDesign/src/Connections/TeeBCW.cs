@@ -675,7 +675,7 @@ namespace AISCConnectionDesign.Connections
             joint.SupportSection = mDatabase.Sections[SupportSection];
             joint.Section = mDatabase.Sections[Tee];
             // This connection always frames into the column web.
-            joint.SupportPositionType = SteelFrameConnectionElements.JointType.Web;
+            joint.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
             // Fixed at one support column. There is no input for it, and TeeSupportNcol_Visible
             // only shows or hides a sheet.
             joint.TeeSupportNcol = 1;

@@ -736,7 +736,7 @@ namespace AISCConnectionDesign.Connections
             Jnt.Section = mDatabase.Sections[Tee];
             // The support position and the single support bolt column are fixed for this
             // connection type, not user inputs.
-            Jnt.SupportPositionType = JointType.FlushBeamextreme_d;
+            Jnt.SupportPositionType = JointType.BeamToGirder;
             Jnt.TeeSupportNcol = 1;
             Jnt.BeamSection = mDatabase.Sections[BeamSection];
             Jnt.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];

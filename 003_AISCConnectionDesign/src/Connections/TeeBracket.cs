@@ -567,7 +567,7 @@ namespace AISCConnectionDesign.Connections
             TheJoint.Section = mDatabase.Sections[Btee];
             // The support position and tee bracket type are fixed for this connection, not user
             // inputs.
-            TheJoint.SupportPositionType = JointType.AInterior;
+            TheJoint.SupportPositionType = JointType.BeamToColumnFlange;
             TheJoint.BracketType = BracketConnectorTypes.Tee;
             // Always two bolt columns. Only the row count is an input.
             TheJoint.BracketNcol = 2;

@@ -465,7 +465,7 @@ namespace AISCConnectionDesign.Connections {
 			Jnt.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
 			// The support position is always set to centered; PosC is passed separately as the
 			// position of the plate.
-			Jnt.SupportPositionType = JointType.Centered;
+			Jnt.SupportPositionType = JointType.BeamToColumnWeb;
 			Jnt.Beam.Coped.dc1 = Dc1.ToDouble();
 			Jnt.Beam.Coped.ct = Ct.ToDouble();
 			Jnt.Beam.Coped.dc2 = Dc2.ToDouble();

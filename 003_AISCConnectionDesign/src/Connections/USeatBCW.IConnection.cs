@@ -656,7 +656,7 @@ namespace AISCConnectionDesign.Connections
             cntJoint.ShortSideonBeam = SeatShortSideOnBeam;
             // This connection always bears on the column web, so the position type is fixed here
             // rather than taken from a stored field.
-            cntJoint.SupportPositionType = JointType.CenterlineOfColumnWeb;
+            cntJoint.SupportPositionType = JointType.BeamToColumnWeb;
             // The top angle rows and the seat-to-beam rows are always one. Only the
             // seat-to-support row count (Nrow) can be edited.
             cntJoint.TopAngleBeamNrow = 1;

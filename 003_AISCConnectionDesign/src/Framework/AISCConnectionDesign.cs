@@ -1,3 +1,4 @@
+using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -30,6 +31,7 @@ namespace AISCConnectionDesign.Framework
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
+            Registry.RegisterTextProvider(typeof(TextProvider));
             var builder = new AISC360_05_Designer();
             Registry.RegisterConnection<SPlateBCF, LoadsV2AxCAxCM3, SinglePlateJoint, DesignParametersAISC>(builder.DesignSinglePlateBCF);
             Registry.RegisterConnection<SPlateBCW, LoadsV2AxCAxCM2, SinglePlateJoint, DesignParametersAISC>(builder.DesignSinglePlateBCW);
@@ -61,6 +63,16 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<DWflangesBCW, LoadsM3Ax, DWJoint, DesignParametersAISC>(builder.DesignDirecltyWeldedBCW);
             Registry.RegisterConnection<FullyWeldedBCF, LoadsStiffenerE, FullyDWJoint, DesignParametersAISC>(builder.DesignFullyDirecltyWeldedBCF);
             Registry.RegisterConnection<FullyDWBeamSplice, LoadsV2M3Ax, FullyWeldedBeamSpliceJoint, DesignParametersAISC>(builder.DesignFullyDirecltyWeldedBS);
+            Registry.RegisterConnection<EndPlateBS, LoadsV2M3Ax, EndPlateBSJoint, DesignParametersAISC>(builder.DesignEndPlateBS);
+            Registry.RegisterConnection<EndPlateCS, LoadsCAx, EndPlateCSJoint, DesignParametersAISC>(builder.DesignEndPlateCS);
+            Registry.RegisterConnection<TubularMitredKneeBCF, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAISC>(builder.DesignHSSMitredKnee);
+            Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAISC>(builder.DesignHSSMitredKnee);
+            Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJointDxf, DesignParametersAISC>(builder.DesignCapPlate);
+            Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAISC>(builder.DesignBoltsGroup);
+            Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersAISC>(builder.DesignWeldGroup);
+
+            // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
+#if AISC_DESIGNS_PENDING
             Registry.RegisterConnection<FPlatesBCF, LoadsStiffenerM, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlate);
             Registry.RegisterConnection<FPlatedBCW, LoadsM3Ax, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlateBCWAndBG);
             Registry.RegisterConnection<FPlateBG, LoadsM3Ax, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlateBCWAndBG);
@@ -70,12 +82,7 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<MEPlateBCW, LoadsV2M3Ax, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlateBCW);
             Registry.RegisterConnection<MEPlateKneeBCF, LoadsStiffenerEKnee, MEPlateKneeJoint, DesignParametersAISC>(builder.DesignMomentEndPlateKnee);
             Registry.RegisterConnection<MEPlateBeamSplice, LoadsV2M3Ax, BEPlateBeamSpliceJoint, DesignParametersAISC>(builder.DesignBEPlateBeamSplice);
-            Registry.RegisterConnection<EndPlateBS, LoadsV2M3Ax, EndPlateBSJoint, DesignParametersAISC>(builder.DesignEndPlateBS);
-            Registry.RegisterConnection<EndPlateCS, LoadsCAx, EndPlateCSJoint, DesignParametersAISC>(builder.DesignEndPlateCS);
-            Registry.RegisterConnection<TubularMitredKneeBCF, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAISC>(builder.DesignHSSMitredKnee);
-            Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAISC>(builder.DesignHSSMitredKnee);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAISC>(builder.DesignBasePlate);
-            Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJointDxf, DesignParametersAISC>(builder.DesignCapPlate);
             Registry.RegisterConnection<GPlateBP, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2, GussetBasePlateBracesJoint, DesignParametersAISC>(builder.DesignGussetBasePlate);
             Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAISC>(builder.DesignGussetBeamBraces);
             Registry.RegisterConnection<GPlateCVR, LoadsCVR, ChevronGussetJointDXF, DesignParametersAISC>(builder.DesignChevronGusset);
@@ -84,8 +91,7 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<HorizontalGussetBBB, LoadsHCBB, HBBBGussetJoint, DesignParametersAISC>(builder.DesignHorizontalGussetBeamBraces);
             Registry.RegisterConnection<HorizontalGussetHXB, LoadsHXB, HXBJoint, DesignParametersAISC>(builder.DesignHorizontalGussetXBraces);
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAISC>(builder.DesignTrussGussetChordBranches);
-            Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAISC>(builder.DesignBoltsGroup);
-            Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersAISC>(builder.DesignWeldGroup);
+#endif
             RegisterLoadConversors(Registry);
         }
 
@@ -148,6 +154,32 @@ namespace AISCConnectionDesign.Framework
                 }
                 return mModelJointFactory;
             }
+        }
+
+        /// <summary>
+        /// Maps the framework's integer location, warning and error codes to text (locations from the
+        /// steel frame element tables). The part holds no capacity, warning or error tables: each is
+        /// named by its number.
+        /// </summary>
+        private class TextProvider : ITextProvider
+        {
+            string ITextProvider.CapacityName(int Capacity)
+            { return Capacity.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.Location(int Location)
+            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
+
+            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
+            { return General.Core.DataType.Double; }
+
+            string ITextProvider.CapacityDescription(int Capacity)
+            { return string.Empty; }
+
+            string ITextProvider.WarningMessage(int Warning)
+            { return Warning.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.ErrorMessage(int Error)
+            { return Error.ToString(CultureInfo.InvariantCulture); }
         }
     }
 }

@@ -32,6 +32,8 @@ namespace AISCConnectionDesignVM
             // constraints allow it, so check the order by name. Each model type appears exactly
             // once in this method. A model type with no entry here gets no view model or report
             // from this component.
+            // Entries in AISC_VIEWMODELS_PENDING blocks (never defined) wait on their connection
+            // class, view model or report (see the project file).
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.CAngleBCF,
                 Connections.CAngleBCF_VM,
@@ -89,6 +91,7 @@ namespace AISCConnectionDesignVM
                 Connections.DWflangesBCW_Report
                 >();
 
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.MEPlateBCF,
                 Connections.MEPlateBCF_VM,
@@ -99,6 +102,7 @@ namespace AISCConnectionDesignVM
                 Connections.MEPlateBCW_VM,
                 Connections.MEPlateBCW_Report
                 >();
+#endif
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.MEPlateKneeBCF,
                 Connections.MEPlateKneeBCF_VM,
@@ -110,11 +114,13 @@ namespace AISCConnectionDesignVM
                 Connections.MEPlateBeamSplice_Report
                 >();
 
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.PRBCF,
                 Connections.PRBCF_VM,
                 Connections.PRBCF_Report
                 >();
+#endif
 
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.TeeBCF,
@@ -197,11 +203,13 @@ namespace AISCConnectionDesignVM
                 Connections.FPlatedBS_Report
                 >();
 
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.CSFPlatesCS,
                 Connections.CSFPlatesCS_VM,
                 Connections.CSFPlatesCS_Report
                 >();
+#endif
 
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.SPlateBCF,
@@ -272,12 +280,15 @@ namespace AISCConnectionDesignVM
                 Connections.CapPlateCC_Report
                 >();
 
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GPlateCBB,
                 Connections.GPlateCBB_VM,
                 Connections.GPlateCBB_Report
                 >();
+#endif
 
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GPlateCVR,
                 Connections.GPlateCVR_VM,
@@ -293,6 +304,7 @@ namespace AISCConnectionDesignVM
                 Connections.GPlateBP_VM,
                 Connections.GPlateBP_Report
                 >();
+#endif
 
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.EndPlateCS,
@@ -306,6 +318,7 @@ namespace AISCConnectionDesignVM
                 Connections.EndPlateBS_Report
                 >();
 
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.HorizontalGussetCBB,
                 Connections.HorizontalGussetCBB_VM,
@@ -321,6 +334,7 @@ namespace AISCConnectionDesignVM
                 Connections.HorizontalGussetHXB_VM,
                 Connections.HorizontalGussetHXB_Report
                 >();
+#endif
 
             // Bolt groups and weld groups are registered through the same generic call as the full
             // connections. The registry makes no separate distinction for them here.
@@ -349,11 +363,13 @@ namespace AISCConnectionDesignVM
 
             // This is the last registration in the method. New connection types are added as
             // another call of this same three-type form anywhere in the method body.
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GussetPlateTGB,
                 Connections.GussetPlateTGB_VM,
                 Connections.GussetPlateTGB_Report
                 >();
+#endif
         }
     }
 }

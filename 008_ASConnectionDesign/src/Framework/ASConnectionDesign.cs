@@ -100,7 +100,7 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<EndPlateBCW, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAS>(builder.DesignBasePlate);
-            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersAS>(builder.DesignBracingConnectionCBB);
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAS>(builder.DesignBracingConnectionCBB);
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAS>(builder.DesignTrussGussetChordBranches);
 #endif
 

@@ -4391,5 +4391,352 @@ namespace ASConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_CAR_00000011", resourceCulture);
             }
         }
+            public static string DROPDOWN_PLT_PCT_NQCONDUIT {
+            get {
+                return ResourceManager.GetString("DROPDOWN_PLT_PCT_NQCONDUIT", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_PLT_PCT_NYCONDUIT {
+            get {
+                return ResourceManager.GetString("DROPDOWN_PLT_PCT_NYCONDUIT", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_SLOT_HTYPE_LONGSLOT {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SLOT_HTYPE_LONGSLOT", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_SLOT_HTYPE_OVERSIZE {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SLOT_HTYPE_OVERSIZE", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_SLOT_HTYPE_SHORTSLOT {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SLOT_HTYPE_SHORTSLOT", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_SLOT_HTYPE_STANDARD {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SLOT_HTYPE_STANDARD", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_SLOT_VDIR_HORIZONTL {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SLOT_VDIR_HORIZONTL", resourceCulture);
+            }
+        }
+
+        public static string DROPDOWN_SLOT_VDIR_VERTICAL {
+            get {
+                return ResourceManager.GetString("DROPDOWN_SLOT_VDIR_VERTICAL", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CBB_COL_BRACE_SP_DOUBLE {
+            get {
+                return ResourceManager.GetString("LABEL_CBB_COL_BRACE_SP_DOUBLE", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GRP_CL_COL_SP {
+            get {
+                return ResourceManager.GetString("LABEL_GRP_CL_COL_SP", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GRP_CL_GENERAL {
+            get {
+                return ResourceManager.GetString("LABEL_GRP_CL_GENERAL", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GRP_CL_P3_BP_BO {
+            get {
+                return ResourceManager.GetString("LABEL_GRP_CL_P3_BP_BO", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GRP_CL_P3_BP_WT {
+            get {
+                return ResourceManager.GetString("LABEL_GRP_CL_P3_BP_WT", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GRP_CL_P3_SP {
+            get {
+                return ResourceManager.GetString("LABEL_GRP_CL_P3_SP", resourceCulture);
+            }
+        }
+
+        public static string LABEL_GRP_CL_STIFFCLIP {
+            get {
+                return ResourceManager.GetString("LABEL_GRP_CL_STIFFCLIP", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAD_00000024 {
+            get {
+                return ResourceManager.GetString("LABEL_MAD_00000024", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAD_00000025 {
+            get {
+                return ResourceManager.GetString("LABEL_MAD_00000025", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAD_00000026 {
+            get {
+                return ResourceManager.GetString("LABEL_MAD_00000026", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAD_00000027 {
+            get {
+                return ResourceManager.GetString("LABEL_MAD_00000027", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAD_00000028 {
+            get {
+                return ResourceManager.GetString("LABEL_MAD_00000028", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_BOLT {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_BOLT", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_CBB_ECC {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_CBB_ECC", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_CLAW_LEV {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_CLAW_LEV", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_GAGE {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_GAGE", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_LEH {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_LEH", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_LEV {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_LEV", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_MATERIAL {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_MATERIAL", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_NCOL {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_NCOL", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_NROW {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_NROW", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_PCT {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_PCT", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_SPACING {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_SPACING", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_SV {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_SV", resourceCulture);
+            }
+        }
+
+        public static string LABEL_PLT_T {
+            get {
+                return ResourceManager.GetString("LABEL_PLT_T", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A1 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A1", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A2 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A2", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A3 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A3", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A5 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A5", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A6 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A6", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A7 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A7", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000001A9 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000001A9", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000022B {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000022B", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000022C {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000022C", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000023E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000023E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000023F {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000023F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000240 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000240", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000241 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000241", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000242 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000242", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000243 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000243", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000244 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000244", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000245 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000245", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000246 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000246", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000247 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000247", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000248 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000248", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000024C {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000024C", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000024D {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000024D", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000024E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000024E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SLOT_HTYPE {
+            get {
+                return ResourceManager.GetString("LABEL_SLOT_HTYPE", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SLOT_VDIR {
+            get {
+                return ResourceManager.GetString("LABEL_SLOT_VDIR", resourceCulture);
+            }
+        }
     }
 }

@@ -591,7 +591,9 @@ namespace ConnectionDesignFramework.Database
         HESBeamShape,
         WeldedSQHollowBox,
         WeldedBUHollowSection,
-        TeeHSS
+        TeeHSS,
+        Noneexisted,
+        ITapered
     }
 
     [ComVisible(true)]

@@ -63,7 +63,8 @@ namespace ConnectionDesignFramework.Design
         Undefined,
         PotentialContractualIssue,
         UpdateRequired,
-        Detailing
+        Detailing,
+        Future
     }
 
     /// <summary>

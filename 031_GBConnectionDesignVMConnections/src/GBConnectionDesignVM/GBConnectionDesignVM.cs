@@ -45,6 +45,7 @@ namespace GBConnectionDesignVM
             // Beam splice shear plate, grouped apart from the beam-to-column and beam-to-girder
             // shear plates above.
             Registry.RegisterConnectionViewModel<SPlateBSBS, SPlateBSBS_VM, SPlateBSBS_Report>();
+            Registry.RegisterConnectionViewModel<SPlateBSCS, SPlateBSCS_VM, SPlateBSCS_Report>();
 
             // Cover plate splices, registered as web and flange variants for beams and columns.
             Registry.RegisterConnectionViewModel<WebCoverPlateBS, WebCoverPlateBS_VM, WebCoverPlateBS_Report>();

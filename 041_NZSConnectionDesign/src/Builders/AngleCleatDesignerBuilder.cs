@@ -110,9 +110,9 @@ namespace NZSConnectionDesign.Builders
 
         private SupportDesignInfo CreateSupportIDesignInfo()
         {
-            // The support is always described at ConnectorPosition.LeftEnd, whatever the value of
-            // location.
-            SteelFrameConnectionElements.Design.SupportIDesignInfo info = new SteelFrameConnectionElements.Design.SupportIDesignInfo(this.m_joint.SupportSection, this.m_joint.SupportMaterial, this.m_joint.SupportFlangePosition, ConnectorPosition.LeftEnd);
+            // The support is always described at ConnectorPosition.Vertical (as the CSA builder does),
+            // whatever the value of location.
+            SteelFrameConnectionElements.Design.SupportIDesignInfo info = new SteelFrameConnectionElements.Design.SupportIDesignInfo(this.m_joint.SupportSection, this.m_joint.SupportMaterial, this.m_joint.SupportFlangePosition, ConnectorPosition.Vertical);
             return new SupportDesignInfo(info, this.m_joint.SupportSection, this.m_joint.SupportElementType, this.m_joint.SupportHoleType, this.m_joint.SupportVertSlot, this.m_joint.SupportLeV, this.m_joint.SupportLeH);
         }
 

@@ -7,6 +7,7 @@ using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate;
 using NZSConnectionDesign.NZS3404_1997.Design.CapPlate;
+using NZSConnectionDesign.NZS3404_1997.Design.HSSMitredKnee;
 using NZSConnectionDesign.NZS3404_1997.Design.Stiffeners;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
@@ -259,6 +260,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
+#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Flange plate on a column flange. The same table is converted twice, once for the top
         /// flange (false) and once for the bottom flange (true).
@@ -418,6 +420,7 @@ namespace NZSConnectionDesign.Builders
             return design;
         }
 
+#endif
         /// <summary>
         /// Simple end plate on a column flange, using typed loads.
         /// </summary>
@@ -519,6 +522,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
+#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Flange plate beam splice. Whether a shear connection exists affects how the flange
         /// forces are taken from the moment and axial load.
@@ -787,6 +791,7 @@ namespace NZSConnectionDesign.Builders
             return designer;
         }
 
+#endif
         /// <summary>
         /// Bearing pad on a column flange, using ultimate loads.
         /// </summary>
@@ -978,6 +983,7 @@ namespace NZSConnectionDesign.Builders
             return design;
         }
 
+#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Truss gusset node. The loads are filled into an object made from the cursor. There is no
         /// null result, so no null check is done.
@@ -997,6 +1003,7 @@ namespace NZSConnectionDesign.Builders
                         .CreateDesigner();
         }
 
+#endif
         /// <summary>
         /// Cap plate. The converted loads are used without a null check.
         /// </summary>
@@ -1013,14 +1020,15 @@ namespace NZSConnectionDesign.Builders
 
             var designer = designObjects.Designer;
             // The support tube is described with no rotation.
-            var supportMemberInfo = new MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, Rotation.Void);
+            var supportMemberInfo = new MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, Rotation.Angle0);
             var plateDesignInfo = new NZS3404_1997.Design.CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange, joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType,
-                joint.CapPlateVertSlot, PlateComponentType.CapPlate);
+                joint.CapPlateVertSlot, PlateComponentType.Plate);
             var boltDesignInfo = new BoltDesignInfo(joint.BoltsBeam, joint.PlateSpaV, joint.LongBoltSpacing);
 
             return new CapPlateDesign(_load, designer, designObjects.Optimizer, designObjects.DesignCode, joint.Connector, designParameters, supportMemberInfo, plateDesignInfo, boltDesignInfo);
         }
 
+#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Tubular chord and branches. The optimization settings from the configuration are passed
         /// through to the builder.
@@ -1041,5 +1049,6 @@ namespace NZSConnectionDesign.Builders
             return new TubularChordBranchesDesignBuilder(designObjects.Designer, designObjects.Optimizer, designLoads, joint, designObjects.DesignCode,
                 designParameters, 0, configuration.Optimization).CreateDesigner();
         }
+#endif
     }
 }

@@ -1,8 +1,10 @@
 using NZSConnectionDesign.Loads;
+using NZSConnectionDesign.NZS3404_1997.Design.WeldGroup;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using SteelFrameConnectionElements.Design.WeldGroup;
 using SteelFrameConnectionElements.Optimization;
 
 namespace NZSConnectionDesign.Builders
@@ -30,10 +32,10 @@ namespace NZSConnectionDesign.Builders
         {
             return new WeldGroupDesignInfo(
                   weld: m_joint.Weld,
-                  groupType: m_joint.WeldGroupType,
-                  sizeA: m_joint.FilletGroupWeldSizeA,
-                  sizeD: m_joint.FilletGroupWeldSizeD,
-                  sizeB: m_joint.FilletGroupWeldSizeB);
+                  weldGroupType: m_joint.WeldGroupType,
+                  a: m_joint.FilletGroupWeldSizeA,
+                  d: m_joint.FilletGroupWeldSizeD,
+                  b: m_joint.FilletGroupWeldSizeB);
         }
 
         public WeldGroupDesignerBuilder(WeldGroupJoint joint, WeldGroupDesignLoads designLoads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignCodeNZS designCode, DesignParametersNZS designParameters, int location)

@@ -265,7 +265,7 @@ namespace NZSConnectionDesign.Connections
                     if (Setback.ToDouble() < 0.0) return 7;
                     break;
                 case 16:
-                    if (!MatchesShape(BeamSection, SectionShapes.Any)) return 2;
+                    if (mDatabase.Sections[BeamSection] == null) return 2;
                     break;
                 case 18:
                     // The cope checks allow zero, which means no cope at that end of the beam.
@@ -283,7 +283,7 @@ namespace NZSConnectionDesign.Connections
                 case 22:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.Any)) return 12;
+                    if (mDatabase.Sections[SupportSection] == null) return 12;
                     break;
                 case 23:
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -507,7 +507,7 @@ namespace NZSConnectionDesign.Connections
                 case 17:
                     return MatchesShape(BeamSection, SectionShapes.I); // affecting beam
                 case 24:
-                    return MatchesShape(SupportSection, SectionShapes.Any);
+                    return mDatabase.Sections[SupportSection] != null;
                 case 25:
                     return false;
                 case 30:
@@ -678,7 +678,7 @@ namespace NZSConnectionDesign.Connections
             fJoint.BeamConnectionType = BeamPlateBoltsBolted;
             fJoint.SupportConnectionType = SupportPlateBoltsBolted;
             fJoint.ShortSideOnBeam = ShortSideOnBeam;
-            fJoint.SupportPositionType = JointType.BeamToColumnFlange;
+            fJoint.SupportPositionType = JointType.BeamToColumnWeb;
             fJoint.BeamSection = mDatabase.Sections[BeamSection];
             fJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             fJoint.TopCopeDepth = Dc1.ToDouble();
@@ -1149,7 +1149,7 @@ namespace NZSConnectionDesign.Connections
         public bool NZSAngleCleatBCW_Visible()
         {
             // True when the support section matches any shape and the beam side is bolted.
-            return MatchesShape(SupportSection, SectionShapes.Any) && (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+            return mDatabase.Sections[SupportSection] != null && (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
         }
 
         /// <summary>

@@ -576,7 +576,7 @@ namespace NZSConnectionDesign.Connections
             Joint2.BeamConnectionType = BeamPlateBoltsBolted;
             Joint2.SupportConnectionType = SupportPlateBoltsBolted;
             Joint2.ShortSideOnBeam = ShortSideOnBeam;
-            Joint2.SupportPositionType = JointType.BeamToWeb;
+            Joint2.SupportPositionType = JointType.Beamtoweb;
             Joint2.BeamSection = mDatabase.Sections[BeamSection];
             Joint2.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             Joint2.CenteredMembers = centered;

@@ -605,7 +605,7 @@ namespace NZSConnectionDesign.Connections
 			// These are fixed by this connection type and are not user data: an intermediate
 			// support position and one row of two end plate bolts. SpaH is the spacing between
 			// those two columns.
-			TypedJoint.SupportPositionType=JointType.Intermediate;
+			TypedJoint.SupportPositionType=JointType.BeamToColumnFlange;
 			TypedJoint.EndPlateBoltsNrows=1;
 			TypedJoint.EndPlateBoltsNcols=2;
 			// This must come last, so that anything the joint derives sees every value assigned

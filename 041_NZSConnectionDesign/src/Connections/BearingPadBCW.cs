@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.Connections
             EndPlateLength = Quantity.ParsePersistenceString("200 mm");
             EndPlateWidth = Quantity.ParsePersistenceString("150 mm");
             EndPlateThickness = Quantity.ParsePersistenceString("10 mm");
-            EndPlateComponentType = PlateComponentType.Bolted;
+            EndPlateComponentType = PlateComponentType.Plate;
             EndPlateWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldSize = Quantity.ParsePersistenceString("8 mm");
             EndPlateWeldAcrossBeamFlanges = true;
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.Connections
             BearingPadLength = Quantity.ParsePersistenceString("200 mm");
             BearingPadWidth = Quantity.ParsePersistenceString("120 mm");
             BearingPadThickness = Quantity.ParsePersistenceString("10 mm");
-            BearingPadComponentType = PlateComponentType.Bolted;
+            BearingPadComponentType = PlateComponentType.Plate;
             BearingPadWeld = mDatabase.Welds.Default.Name;
             BearingPadWeldSize = Quantity.ParsePersistenceString("8 mm");
             BearingPadWeldAcrossPadBottom = true;
@@ -548,7 +548,7 @@ namespace NZSConnectionDesign.Connections
             Joint1.BearingPadWeldAcrossPadBottom = BearingPadWeldAcrossPadBottom;
             // These four values are fixed for this connection rather than user inputs: full
             // support position and one row of two end-plate bolts.
-            Joint1.SupportPositionType = JointType.Full;
+            Joint1.SupportPositionType = JointType.BeamToColumnWeb;
             Joint1.EndPlateBoltsNrows = 1;
             Joint1.EndPlateBoltsNcols = 2;
             // UpdateData runs last so it sees every value set above.

@@ -241,7 +241,7 @@ namespace NZSConnectionDesign.Connections
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
             SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Left;
-            PlateType = SteelFrameConnectionElements.PlateComponentType.Web;
+            PlateType = SteelFrameConnectionElements.PlateComponentType.Plate;
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;

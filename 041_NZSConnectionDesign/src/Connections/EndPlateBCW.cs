@@ -80,9 +80,9 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
         Lev = Quantity.ParsePersistenceString("40 mm");
         Leh = Quantity.ParsePersistenceString("40 mm");
         SupportPlateBoltHT = default;
-        SupportPlateBoltVertSlot = SlotDirection.Outside;
+        SupportPlateBoltVertSlot = SlotDirection.Vertical;
         EndPlateBoltHT = default;
-        EndPlateBoltVertSlot = SlotDirection.Outside;
+        EndPlateBoltVertSlot = SlotDirection.Vertical;
     }
 
     /// <summary>
@@ -159,7 +159,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
 
                 var shapes1 = new[]
                 {
-                    SectionShapes.WideFlangeShape, SectionShapes.Builtup
+                    SectionShapes.I, SectionShapes.CBUILTUP
                 };
 
                 if (mDatabase.Sections[BeamSection] is null) return 1;
@@ -167,9 +167,9 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
                 // A skew or slope of 1 degree or more is accepted only for a wide-flange beam;
                 // anything under 1 degree passes for either shape. For example, a skew of 5 on a
                 // built-up section returns 47, while a skew of 0.5 on the same section passes.
-                if (!(((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.WideFlangeShape))
+                if (!(((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I))
                        || Math.Abs(SkewAngle) < 1)
-                      && ((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.WideFlangeShape))
+                      && ((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I))
                           || Math.Abs(SlopeAngle) < 1))) return 47;
                 break;
             case (int)Keys.BeamPlateMaterial:
@@ -190,7 +190,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
                 if (!(Math.Abs(SlopeAngle) < 45 + MathEx.ZERO)) return 6;
                 break;
             case (int)Keys.BeamFlangePosition:
-                if (!MatchesShape(BeamSection, SectionShapes.WideFlangeShape)) return 2;
+                if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                 break;
             case (int)Keys.Dc1:
                 // Cope depths and lengths may be zero, which means no cope, but not negative. The
@@ -209,7 +209,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
             case (int)Keys.SupportSection:
                 if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                 if (mDatabase.Sections[SupportSection] is null) return 1;
-                if (!MatchesShape(SupportSection, SectionShapes.WideFlangeShape)) return 12;
+                if (!MatchesShape(SupportSection, SectionShapes.I)) return 12;
                 break;
             case (int)Keys.SupportPlateMaterial:
                 if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -353,19 +353,19 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
                 // is consulted.
                 return OppositeConnection && !MatchesShape(SupportSection, [SectionShapes.S]);
             case Keys.SkewAngle:
-                return MatchesShape(BeamSection, SectionShapes.WideFlangeShape);
+                return MatchesShape(BeamSection, SectionShapes.I);
             case Keys.SlopeAngle:
-                return MatchesShape(BeamSection, SectionShapes.WideFlangeShape);
+                return MatchesShape(BeamSection, SectionShapes.I);
             case Keys.BeamFlangePosition:
                 return false;
             case Keys.Rotation:
-                return MatchesShape(BeamSection, SectionShapes.Builtup);
+                return MatchesShape(BeamSection, SectionShapes.CBUILTUP);
             case Keys.SupportFlangePosition:
                 return false;
             case Keys.BoltDistanceToTopBeamFlange:
                 // The bolt distance is meaningful only when the connection is placed below the
                 // beam top flange.
-                return PosC == ConnectionPosition.BelowBeamTopFlange;
+                return PosC == ConnectionPosition.TopLocated;
             case Keys.SupportPlateBoltVertSlot:
                 // A slot direction applies only to slotted or oversized holes; for other hole
                 // types it is inactive and is neither compared nor read back.
@@ -563,7 +563,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
         // These joint settings are fixed for this connection type and are not user inputs: two
         // bolt columns, bolted support, database positioning, bolt distance used for location, and
         // a partial-depth plate.
-        joint.SupportPositionType = JointType.FromDatabase;
+        joint.SupportPositionType = JointType.BeamToColumnWeb;
         joint.EndPlateSupportNcol = 2;
         joint.SupportConnectionType = ConnectionTypes.Bolted;
         joint.UseBoltDistanceToLocateAngle = true;

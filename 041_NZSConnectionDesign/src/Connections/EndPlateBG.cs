@@ -84,10 +84,10 @@ namespace NZSConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             SupportFlangePosition = BuiltUpIFlangePosition.Left;
-            PlateType = PlateComponentType.Full;
+            PlateType = PlateComponentType.Plate;
             tp = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.AtLeft;
+            PosC = ConnectionPosition.CenterLocated;
             BoltDistanceToTopBeamFlange = Bentley.Structural.Units.Quantity.ParsePersistenceString("80 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
@@ -472,7 +472,7 @@ namespace NZSConnectionDesign.Connections
 
                 // BoltDistanceToTopBeamFlange
                 case 29:
-                    return (PosC == ConnectionPosition.AtTop);
+                    return (PosC == ConnectionPosition.TopLocated);
 
                 // HoleTypeSupport
                 case 39:
@@ -714,7 +714,7 @@ namespace NZSConnectionDesign.Connections
             // These joint settings are fixed for this connection type and are not user inputs.
             // There are always two bolt columns, the support is welded, and the plate is not full
             // depth.
-            _joint.SupportPositionType = JointType.Standard;
+            _joint.SupportPositionType = JointType.BeamToGirder;
             _joint.EndPlateSupportNcol = 2;
             _joint.SupportConnectionType = ConnectionTypes.Weldable;
             _joint.UseBoltDistanceToLocateAngle = true;

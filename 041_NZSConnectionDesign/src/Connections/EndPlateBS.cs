@@ -191,7 +191,7 @@ namespace NZSConnectionDesign.Connections
             BeamRotation = SectionRotationAngle.Angle_0;
             tp = Quantity.ParsePersistenceString("60 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateComponentType = PlateComponentType.ExtendedOneWayFourBolt;
+            PlateComponentType = PlateComponentType.Plate;
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("10 mm");
             BoltsOnFourSides = false;

@@ -512,7 +512,7 @@ namespace NZSConnectionDesign.Connections
 			TeePlateVerticalThickness = Quantity.ParsePersistenceString("12 mm");
 
 			// Seat bolts
-			SupportConnectionType = ConnectionTypes.Tension;
+			SupportConnectionType = ConnectionTypes.Welded;
 			SupportBolts = mDatabase.Bolts.Default.Name;
 			SupportBoltsNrow = 1;
 			SupportBoltsNcol = 2;
@@ -539,7 +539,7 @@ namespace NZSConnectionDesign.Connections
 			TopAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
 			TopAngleLengthWhenWelded = Quantity.ParsePersistenceString("4 in");
 			TopAngleShortSideOnBeam = true;
-			TopAngleBeamConnectionType = ConnectionTypes.Strong;
+			TopAngleBeamConnectionType = ConnectionTypes.Bolted;
 			TopAngleBeamBolts = mDatabase.Bolts.Default.Name;
 			TopAngleBeamBoltsNcol = 2;
 			TopAngleBeamBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
@@ -549,7 +549,7 @@ namespace NZSConnectionDesign.Connections
 			TopAngleBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
 
 			// Top Angles to Supporting member connection
-			TopAngleSupportConnectionType = ConnectionTypes.Tension;
+			TopAngleSupportConnectionType = ConnectionTypes.Welded;
 			TopAngleSupportBolts = mDatabase.Bolts.Default.Name;
 			TopAngleSupportBoltsNcol = 2;
 			TopAngleSupportBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
@@ -693,7 +693,7 @@ namespace NZSConnectionDesign.Connections
 				// code specific to the field. The first failure wins.
 				if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
 				if (mDatabase.Sections[BeamSection] == null) return 1;
-				if (!MatchesShape(BeamSection, SectionShapes.Built_Up)) return 12;
+				if (!MatchesShape(BeamSection, SectionShapes.I)) return 12;
 				break;
 
 			// Beam material
@@ -712,14 +712,14 @@ namespace NZSConnectionDesign.Connections
 
 			// Beam flange position
 			case 10:
-				if (!MatchesShape(BeamSection, SectionShapes.Built_Up)) return 2;
+				if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
 				break;
 
 			// Support section
 			case 11:
 				if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
 				if (mDatabase.Sections[SupportSection] == null) return 1;
-				if (!MatchesShape(SupportSection, SectionShapes.Built_Up, SectionShapes.EA)) return 30;
+				if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.EA)) return 30;
 				break;
 
 			// Support material
@@ -781,8 +781,8 @@ namespace NZSConnectionDesign.Connections
 				// for an EA support that carries a Tee seat, or an EA support that carries an
 				// Angle seat with Tension to the support. Any other pairing returns error 33.
 				if ((!MatchesShape(SupportSection, SectionShapes.EA) || ConnectorType != SeatConnectorType.Tee)
-					&& (!MatchesShape(SupportSection, SectionShapes.EA) || ConnectorType != SeatConnectorType.Angle || SupportConnectionType != ConnectionTypes.Tension))
-						if (!MatchesShape(SupportSection, SectionShapes.Built_Up)) return 33;
+					&& (!MatchesShape(SupportSection, SectionShapes.EA) || ConnectorType != SeatConnectorType.Angle || SupportConnectionType != ConnectionTypes.Welded))
+						if (!MatchesShape(SupportSection, SectionShapes.I)) return 33;
 				break;
 
 			// Bolted connection for angle, stiffeners and plates
@@ -910,8 +910,8 @@ namespace NZSConnectionDesign.Connections
 			case 59:
 				// The same rule applies to the top angle: an EA support passes only with Tension
 				// to the support, and a Built_Up support passes with either type.
-				if (!MatchesShape(SupportSection, SectionShapes.EA) || TopAngleSupportConnectionType != ConnectionTypes.Tension)
-					if (!MatchesShape(SupportSection, SectionShapes.Built_Up)) return 33;
+				if (!MatchesShape(SupportSection, SectionShapes.EA) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
+					if (!MatchesShape(SupportSection, SectionShapes.I)) return 33;
 				break;
 
 			// Bolt material
@@ -1076,7 +1076,7 @@ namespace NZSConnectionDesign.Connections
 			{
 			// Horizontal eccentricity
 			case 8:
-				return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.Built_Up);
+				return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I);
 
 			// Beam flange position
 			case 10:
@@ -1088,11 +1088,11 @@ namespace NZSConnectionDesign.Connections
 			case 13:
 				// The flange position matters only for an asymmetric Built_Up support. In a
 				// symmetric section, either flange gives the same geometry.
-				return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.Built_Up) && !IsBuiltUpSectionSymmetric(SupportSection);
+				return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
 
 			// Column end 
 			case 14:
-				return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.Built_Up);
+				return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I);
 
 			// Angle properties
 				
@@ -1105,7 +1105,7 @@ namespace NZSConnectionDesign.Connections
 				return ConnectorType == SeatConnectorType.Angle;
 			// Angle length
 			case 19:
-				return SupportConnectionType == ConnectionTypes.Tension && ConnectorType == SeatConnectorType.Angle;
+				return SupportConnectionType == ConnectionTypes.Welded && ConnectorType == SeatConnectorType.Angle;
 			// Angle stiffener flag
 			case 20:
 				return ConnectorType == SeatConnectorType.Angle;
@@ -1150,10 +1150,10 @@ namespace NZSConnectionDesign.Connections
 			// Seat to support
 			// Bolt grade
 			case 31: 
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 			// no. of bolts of bolts in one row
 			case 32: 
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 
 			// Number of columns of bolts
 			case 33: 
@@ -1163,45 +1163,45 @@ namespace NZSConnectionDesign.Connections
 
 			// Bolt pitch
 			case 34: 
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt Gage
 			case 35: 
 				// Vertical bolt spacing is meaningful only when there is more than one row. With a
 				// single row, SupportBoltsSpaV is left out of comparison and read-back.
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong && SupportBoltsNrow > 1;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && SupportBoltsNrow > 1;
 
 			// Edge distance from top of angle to bolts
 			case 36: 
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 
 			// Edge distance from end of angle to bolts
 			case 37: 
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 
 			// Angle hole type
 			case 38: 
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 
 			// Slot
 			case 39: 
 				// The slot direction applies only to Short or Oversize holes. Standard holes have
 				// no slot to orient.
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong && (AngleSupportBoltsHoleType == HoleTypes.Short || AngleSupportBoltsHoleType == HoleTypes.Oversize);
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && (AngleSupportBoltsHoleType == HoleTypes.ShortSlot || AngleSupportBoltsHoleType == HoleTypes.Oversize);
 
 			// Tee hole type
 			case 40:
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong;
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
 
 			// Slot
 			case 41:
-				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Strong && (SupportBoltsHoleType == HoleTypes.Short || SupportBoltsHoleType == HoleTypes.Oversize);
+				return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted && (SupportBoltsHoleType == HoleTypes.ShortSlot || SupportBoltsHoleType == HoleTypes.Oversize);
 			// Weld material to support
 			case 42:
-				return (ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Tension) || ConnectorType == SeatConnectorType.Tee;
+				return (ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Welded) || ConnectorType == SeatConnectorType.Tee;
 			// Weld size to support
 			case 43:
-				return (ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Tension) || ConnectorType == SeatConnectorType.Tee;
+				return (ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Welded) || ConnectorType == SeatConnectorType.Tee;
 
 			// Top Bolted Angles to Beam connection
 				
@@ -1210,64 +1210,64 @@ namespace NZSConnectionDesign.Connections
 				// Because && binds tighter than ||, the whole test reduces to
 				// TopAngleBeamConnectionType being Tension; the support side type has no effect on
 				// the result.
-				return (TopAngleBeamConnectionType == ConnectionTypes.Tension) && (TopAngleSupportConnectionType == ConnectionTypes.Tension) || TopAngleBeamConnectionType == ConnectionTypes.Tension;
+				return (TopAngleBeamConnectionType == ConnectionTypes.Welded) && (TopAngleSupportConnectionType == ConnectionTypes.Welded) || TopAngleBeamConnectionType == ConnectionTypes.Welded;
 
 			// Bolt grade
 			case 52:
-				return TopAngleBeamConnectionType == ConnectionTypes.Strong;
+				return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 
 			// No. of column of bolts
 			case 53:
-				return TopAngleBeamConnectionType == ConnectionTypes.Strong;
+				return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt spacing 2
 			case 54:
-				return TopAngleBeamConnectionType == ConnectionTypes.Strong;
+				return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt spacing 3
 			case 55:
-				return TopAngleBeamConnectionType == ConnectionTypes.Strong;
+				return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt spacing 4
 			case 56:
-				return TopAngleBeamConnectionType == ConnectionTypes.Strong;
+				return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 
 			// Weld material to beam
 			case 57:
-				return TopAngleBeamConnectionType == ConnectionTypes.Tension;
+				return TopAngleBeamConnectionType == ConnectionTypes.Welded;
 
 			// Weld size to beam
 			case 58:
-				return TopAngleBeamConnectionType == ConnectionTypes.Tension;
+				return TopAngleBeamConnectionType == ConnectionTypes.Welded;
 
 			// Top Angles to Supporting member
 			// Bolt material
 			case 60:
-				return TopAngleSupportConnectionType == ConnectionTypes.Strong;
+				return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 
 			// No. of column of bolts
 			case 61:
-				return TopAngleSupportConnectionType == ConnectionTypes.Strong;
+				return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt spacing 2
 			case 62:
-				return TopAngleSupportConnectionType == ConnectionTypes.Strong;
+				return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt spacing 3
 			case 63:
-				return TopAngleSupportConnectionType == ConnectionTypes.Strong;
+				return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 
 			// Bolt spacing 4
 			case 64:
-				return TopAngleSupportConnectionType == ConnectionTypes.Strong;
+				return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
 
 			// Weld material to supporting member
 			case 65:
-				return TopAngleSupportConnectionType == ConnectionTypes.Tension;
+				return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 
 			// Weld size to supporting member
 			case 66: 
-				return TopAngleSupportConnectionType == ConnectionTypes.Tension;
+				return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 			}
 
 			// PelriMex without a case here (1 to 7, 9, 11, 12, 15, 17, 44 to 48, 50, 51 and 59, among
@@ -1469,7 +1469,7 @@ namespace NZSConnectionDesign.Connections
 			j.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
 
 			// The support position is always the flange for this connection
-			j.SupportPositionType = JointType.Flange;            
+			j.SupportPositionType = JointType.BeamToColumnFlange;            
 			// Top angle and beam bolt groups are always a single row for this connection. The top
 			// angles expose only a column count, and the seat-to-beam bolts expose only a
 			// horizontal spacing.
@@ -1478,7 +1478,7 @@ namespace NZSConnectionDesign.Connections
 			j.BeamBoltsNrow = 1;        
 			j.SymmetricAngleConfiguration = false;
 			j.UseSimplifiedBeamSideGeometry = true;        
-			j.BeamConnectionType = ConnectionTypes.Strong;
+			j.BeamConnectionType = ConnectionTypes.Bolted;
 			// UpdateData comes last so the joint derives its data from the full set of inputs,
 			// including the fixed values just above.
 			j.UpdateData();
@@ -2011,24 +2011,24 @@ namespace NZSConnectionDesign.Connections
 			// These visibility flags gate the UI panels. The bolted angle, tee and welded angle
 			// panels exclude one another for a Built_Up support, and none of them shows for any
 			// other support shape.
-			return MatchesShape(SupportSection, SectionShapes.Built_Up) && SupportConnectionType == ConnectionTypes.Strong && ConnectorType == SeatConnectorType.Angle;
+			return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.Angle;
 		}
 
 		public bool ASSeatingTee_Visible()
 		{
-			return MatchesShape(SupportSection, SectionShapes.Built_Up) && ConnectorType == SeatConnectorType.Tee;
+			return MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.Tee;
 		}
 
 		public bool ASSeatingAngleWelded_Visible()
 		{
 			// Any support connection type other than Strong counts as welded here, which matches
 			// how IsActive treats Tension.
-			return MatchesShape(SupportSection, SectionShapes.Built_Up) && SupportConnectionType != ConnectionTypes.Strong && ConnectorType == SeatConnectorType.Angle;
+			return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType != ConnectionTypes.Bolted && ConnectorType == SeatConnectorType.Angle;
 		}
 
 		public bool TopAngleBeamBoltsNrow_Visible()
 		{
-			return TopAngleBeamConnectionType == ConnectionTypes.Strong;
+			return TopAngleBeamConnectionType == ConnectionTypes.Bolted;
 		}
 		#endregion
 

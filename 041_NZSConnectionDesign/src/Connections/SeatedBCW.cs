@@ -435,7 +435,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     else if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    else if(!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Plate))
+                    else if(!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.BuiltupI))
                         return 30;
                     break;
 
@@ -515,8 +515,8 @@ namespace NZSConnectionDesign.Connections
 
                 // SUPPORT: CHECK 
                 case 31:
-                    if (!(MatchesShape(SupportSection, SectionShapes.Plate) && ConnectorType == SeatConnectorType.Tee) &&
-                        !(MatchesShape(SupportSection, SectionShapes.Plate) && ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Welded))
+                    if (!(MatchesShape(SupportSection, SectionShapes.BuiltupI) && ConnectorType == SeatConnectorType.Tee) &&
+                        !(MatchesShape(SupportSection, SectionShapes.BuiltupI) && ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Welded))
                     {
                         if (!MatchesShape(SupportSection, SectionShapes.I))
                             return 33;
@@ -680,7 +680,7 @@ namespace NZSConnectionDesign.Connections
 
                 // TOP ANGLE - SUPPORT CHECK CONNECTION TYPE
                 case 60:
-                    if (!MatchesShape(SupportSection, SectionShapes.Plate) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
+                    if (!MatchesShape(SupportSection, SectionShapes.BuiltupI) || TopAngleSupportConnectionType != ConnectionTypes.Welded)
                     {
                         if (!MatchesShape(SupportSection, SectionShapes.I))
                             return 33;
@@ -1329,7 +1329,7 @@ namespace NZSConnectionDesign.Connections
 
             // These joint settings have no user variable. They are fixed for this connection, and
             // AcquireData never reads them back.
-            fa.SupportPositionType = JointType.Atop;
+            fa.SupportPositionType = JointType.BeamToColumnWeb;
             fa.TopAngleBeamBoltsNrow = 1;
             fa.TopAngleSupportBoltsNrow = 1;
             // The beam side is always bolted with a single row. Only the horizontal spacing (ID

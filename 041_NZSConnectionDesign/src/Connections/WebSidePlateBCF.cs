@@ -607,10 +607,10 @@ namespace NZSConnectionDesign.Connections
             var TargetSinglePlateJoint = Joint as SinglePlateJoint;
             var TargetDesignParametersNZS = DesignParameters as DesignParametersNZS;
 
-            TargetSinglePlateJoint.SinglePlateType = SinglePlateTypes.Fin;
+            TargetSinglePlateJoint.SinglePlateType = SinglePlateTypes.Standard;
             TargetSinglePlateJoint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.EccentricityMethodCurrent;
             TargetSinglePlateJoint.IsBeamEndInsideSupport = true;
-            TargetSinglePlateJoint.SupportPositionType = JointType.BeamToColumnWeb;
+            TargetSinglePlateJoint.SupportPositionType = JointType.BeamToColumnFlange;
 
             TargetSinglePlateJoint.SinglePlateLeV = Lev.ToDouble();
             TargetSinglePlateJoint.DistBeamTopFirstBoltsRow = DistBeamTopFirstBoltsRow.ToDouble();

@@ -83,7 +83,7 @@ namespace NZSConnectionDesign.Connections
 
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateType = PlateComponentType.PlateOnBeam;
+            PlateType = PlateComponentType.Plate;
             PosC = ConnectionPosition.CenterLocated;
             Bolt = mDatabase.Bolts.Default.Name;
             DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
@@ -95,9 +95,9 @@ namespace NZSConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
             PlateBoltsHT = HoleTypes.Standard;
-            PlateBoltsVertSlot = SlotDirection.UpEnd;
+            PlateBoltsVertSlot = SlotDirection.Vertical;
             BeamPlateBoltsHT = HoleTypes.Standard;
-            BeamPlateBoltsVertSlot = SlotDirection.UpEnd;
+            BeamPlateBoltsVertSlot = SlotDirection.Vertical;
 
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -301,10 +301,10 @@ namespace NZSConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.BeamSection] == null)
                         return 1;
                     // The beam must match NotSet or I, otherwise 46 is returned.
-                    if (!base.MatchesShape(this.BeamSection, SectionShapes.NotSet, SectionShapes.I))
+                    if (!base.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.I))
                         return 46;
-                    if (((!(Math.Abs(this.SkewAngle) > MathEx.ZERO) || !base.MatchesShape(this.BeamSection, SectionShapes.NotSet)) && !(Math.Abs(this.SkewAngle) < 1)) ||
-                        ((!(Math.Abs(this.slopeAngle) > MathEx.ZERO) || !base.MatchesShape(this.BeamSection, SectionShapes.NotSet)) && !(Math.Abs(this.slopeAngle) < 1)))
+                    if (((!(Math.Abs(this.SkewAngle) > MathEx.ZERO) || !base.MatchesShape(this.BeamSection, SectionShapes.I)) && !(Math.Abs(this.SkewAngle) < 1)) ||
+                        ((!(Math.Abs(this.slopeAngle) > MathEx.ZERO) || !base.MatchesShape(this.BeamSection, SectionShapes.I)) && !(Math.Abs(this.slopeAngle) < 1)))
                         return 47;
                     break;
 
@@ -348,7 +348,7 @@ namespace NZSConnectionDesign.Connections
                 case 18: // Beam Flange Position
                     // Field 18 is always hidden by IsActive, but it is still checked here against
                     // the NotSet shape.
-                    if (!base.MatchesShape(this.BeamSection, SectionShapes.NotSet))
+                    if (!base.MatchesShape(this.BeamSection, SectionShapes.I))
                         return 2;
                     break;
 
@@ -379,7 +379,7 @@ namespace NZSConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.SupportSection] == null)
                         return 1;
                     // The support must match NotSet, RHS or CHS. Other shapes return 8.
-                    if (!base.MatchesShape(this.SupportSection, SectionShapes.NotSet, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!base.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 8;
                     break;
 
@@ -598,17 +598,17 @@ namespace NZSConnectionDesign.Connections
                     // Skew and slope inputs are only offered when the beam matches NotSet. This
                     // ties in with the angle check in HasError, which rejects angles of 1 or more
                     // for other shapes.
-                    return base.MatchesShape(this.BeamSection, SectionShapes.NotSet);
+                    return base.MatchesShape(this.BeamSection, SectionShapes.I);
                 case 13:
-                    return base.MatchesShape(this.BeamSection, SectionShapes.NotSet);
+                    return base.MatchesShape(this.BeamSection, SectionShapes.I);
 
                 case 16:
-                    return base.MatchesShape(this.SupportSection, SectionShapes.NotSet);
+                    return base.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 case 17:
                     // The stiffener option is only offered when the beam end lies outside the
                     // support and the support matches NotSet.
-                    return this.IsBeamEndInsideSupport == false && base.MatchesShape(this.SupportSection, SectionShapes.NotSet);
+                    return this.IsBeamEndInsideSupport == false && base.MatchesShape(this.SupportSection, SectionShapes.I);
                     
                 // Fields 18 and 27 are always hidden, so they are never compared in EqualData and
                 // never read back in AcquireData.
@@ -618,7 +618,7 @@ namespace NZSConnectionDesign.Connections
                 case 19:
                     return base.MatchesShape(this.BeamSection, SectionShapes.I);
                 case 26:
-                    return base.MatchesShape(this.SupportSection, SectionShapes.NotSet);
+                    return base.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 case 27:
                     return false;
@@ -738,11 +738,11 @@ namespace NZSConnectionDesign.Connections
 
             // This connection always uses this plate type, eccentricity method, shear-only
             // behaviour and continuity support position, whatever the inputs are.
-            joint.SinglePlateType = SinglePlateTypes.FlangePlateWeldedBeam;
+            joint.SinglePlateType = SinglePlateTypes.Standard;
 
             joint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.MEd_Nsd_Vsd_Included;
             joint.MomentConnection = false;
-            joint.SupportPositionType = JointType.Continuity;
+            joint.SupportPositionType = JointType.BeamToColumnWeb;
             joint.SinglePlateLeV = this.Lev.ToDouble();
             joint.DistBeamTopFirstBoltsRow = this.DistBeamTopFirstBoltsRow.ToDouble();
 
@@ -1122,7 +1122,7 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool NZSWebSidePlateBCW_Visible()
         {
-            return base.MatchesShape(this.SupportSection, SectionShapes.NotSet);
+            return base.MatchesShape(this.SupportSection, SectionShapes.I);
         }
 
         public bool NZSWebSidePlateRHS_Visible()

@@ -409,7 +409,7 @@ namespace NZSConnectionDesign.Connections
       SupportFlangePosition = BuiltUpIFlangePosition.Centered;
       plateTp = Quantity.ParsePersistenceString("10 mm");
       PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-      PlateType = PlateComponentType.Inner;
+      PlateType = PlateComponentType.Plate;
       PosC = ConnectionPosition.Inside;
       Bolt = mDatabase.Bolts.Default.Name;
       DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
@@ -422,9 +422,9 @@ namespace NZSConnectionDesign.Connections
       Lev = Quantity.ParsePersistenceString("40 mm");
       Leh = Quantity.ParsePersistenceString("50 mm");
       PlateBoltsHT = HoleTypes.Standard;
-      PlateBoltsVertSlot = SlotDirection.Increased;
+      PlateBoltsVertSlot = SlotDirection.Vertical;
       BeamPlateBoltsHT = HoleTypes.Standard;
-      BeamPlateBoltsVertSlot = SlotDirection.Increased;
+      BeamPlateBoltsVertSlot = SlotDirection.Vertical;
       Weld = mDatabase.Welds.Default.Name;
       WeldSize = Quantity.ParsePersistenceString("8 mm");
     }
@@ -545,9 +545,9 @@ namespace NZSConnectionDesign.Connections
 
       // Fixed choices for this connection type: web side plate, 2D eccentricity, and a column-type
       // support position.
-      Joint1.SinglePlateType = SinglePlateTypes.WEBSIDEPLATE;
+      Joint1.SinglePlateType = SinglePlateTypes.Standard;
       Joint1.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod._2D;
-      Joint1.SupportPositionType = JointType.Column;
+      Joint1.SupportPositionType = JointType.BeamToGirder;
       Joint1.SinglePlateLeV = Lev.ToDouble();
       Joint1. DistBeamTopFirstBoltsRow = DistBeamTopFirstBoltsRow.ToDouble ();
 

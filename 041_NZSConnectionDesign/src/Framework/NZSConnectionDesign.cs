@@ -1,3 +1,4 @@
+using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -38,18 +39,20 @@ namespace NZSConnectionDesign.Framework
 
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamNZS, LoadsMitredKnee>((BS, Design, Load) => ModelJointForcesConversorNZS.MitredKnee(BS, Design, Load));
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamNZS, LoadsSerV2Ax>((BS, Design, Load) => ModelJointForcesConversorNZS.SerV2Ax(BS, Design, Load));
-            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignNZS, LoadsV2M3Ax>((BS, Design, Load) => ModelJointForcesConversorNZS.V2M3Ax(BS, Design, Load));
+            Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignSupportBeamNZS, LoadsV2M3Ax>((BS, Design, Load) => ModelJointForcesConversorNZS.V2M3Ax(BS, Design, Load));
             Registry.RegisterModelJointDataConversor<ModelJointBeamSplice, ModelJointDesignNZS, LoadsM3Ax>((BS, Design, Load) => ModelJointForcesConversorNZS.M3Ax(BS, Design, Load));
 
             Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamNZS, LoadsSerCV2Ax>((CS, Design, Load) => ModelJointForcesConversorNZS.SerCV2Ax(CS, Design, Load));
-            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignNZS, LoadsCM3Ax>((CS, Design, Load) => ModelJointForcesConversorNZS.CM3Ax(CS, Design, Load));
+            Registry.RegisterModelJointDataConversor<ModelJointColumnSplice, ModelJointDesignSupportBeamNZS, LoadsCM3Ax>((CS, Design, Load) => ModelJointForcesConversorNZS.CM3Ax(CS, Design, Load));
 
             Registry.RegisterModelJointDataConversor<ModelJointColumnBase, ModelJointDesignNZS, LoadsAxV2V3M2M3>((CB, Design, Load) => ModelJointForcesConversorNZS.AxV2V3M2M3(CB, Design, Load));
             Registry.RegisterModelJointDataConversor<ModelJointColumnBeamBrace, ModelJointDesignNZS, LoadsCBB>((CBB, Design, Load) => ModelJointForcesConversorNZS.CBB(CBB, Design, Load));
             Registry.RegisterModelJointDataConversor<ModelJointChordBranches, ModelJointDesignNZS, LoadsTGB>((TGB, Design, Load) => ModelJointForcesConversorNZS.TGB(TGB, Design, Load));
-            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignNZS, LoadsCM3CV2CAx>((CC, Design, Load) => ModelJointForcesConversorNZS.CM3CV2CAx(CC, Design, Load));
+            Registry.RegisterModelJointDataConversor<ModelJointColumnCap, ModelJointDesignSupportBeamNZS, LoadsCM3CV2CAx>((CC, Design, Load) => ModelJointForcesConversorNZS.CM3CV2CAx(CC, Design, Load));
             Registry.RegisterModelJointDataConversor<ModelJointTubularChordBranches, ModelJointDesignNZS, LoadsChordBranches>((TCB, Design, Load) => ModelJointForcesConversorNZS.TubularChordBranches(TCB, Design, Load));
             Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignNZS, BoltGroupLoad>((Empty, Design, Load) => ModelJointForcesConversorNZS.BoltGroup(Empty, Design, Load));
+            // The weld group's loads, like the bolt group's, come from its own table: the model gives none.
+            Registry.RegisterModelJointDataConversor<EmptyModelJoint, ModelJointDesignNZS, WeldGroupLoad>((Empty, Design, Load) => { });
         }
 
         string IConnectionDesignComponent.Name
@@ -61,44 +64,75 @@ namespace NZSConnectionDesign.Framework
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
+            Registry.RegisterTextProvider(typeof(TextProvider));
             NZS3404_97_Builder builder = new NZS3404_97_Builder();
 
             Registry.RegisterConnection<WebSidePlateBCF, LoadsV2Ax, SinglePlateJoint, DesignParametersNZS>(builder.DesignWebSidePlateBCF);
             Registry.RegisterConnection<WebSidePlateBCW, LoadsV2AxOpV2, SinglePlateJoint, DesignParametersNZS>(builder.DesignWebSidePlateBCW);
             Registry.RegisterConnection<WebSidePlateBG, LoadsV2AxOpV2, SinglePlateJoint, DesignParametersNZS>(builder.DesignWebSidePlateBG);
-            Registry.RegisterConnection<AngleCleatBCF, LoadsV2Ax, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBCF);
-            Registry.RegisterConnection<AngleCleatBCW, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBCW);
-            Registry.RegisterConnection<AngleCleatBG, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBG);
-            Registry.RegisterConnection<SeatedBCF, LoadsV2, FlangeAnglesJoint, DesignParametersNZS>(builder.DesignSeatedBCF);
-            Registry.RegisterConnection<SeatedBCW, LoadsV2OpV2, FlangeAnglesJoint, DesignParametersNZS>(builder.DesignSeatedBCW);
-            Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCF);
-            Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCW);
             Registry.RegisterConnection<EndPlateBCF, LoadsV2Ax, SimpleEndPlateJoint, DesignParametersNZS>(builder.DesignEndPlateBCF);
             Registry.RegisterConnection<EndPlateBCW, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersNZS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersNZS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<EndPlateCS, LoadsCM3Ax, EndPlateCSJoint, DesignParametersNZS>(builder.DesignEndPlateCS);
             Registry.RegisterConnection<EndPlateBS, LoadsV2M3Ax, EndPlateBSJoint, DesignParametersNZS>(builder.DesignEndPlateBS);
+            Registry.RegisterConnection<WebCoverPlateBS, LoadsSerV2Ax, BSShearPlateJoint, DesignParametersNZS>(builder.DesignWebCoverPlateBeamSplice);
+            Registry.RegisterConnection<WebCoverPlateCS, LoadsSerCV2Ax, CSShearPlateJoint, DesignParametersNZS>(builder.DesignWebCoverPlateColumnSplice);
             Registry.RegisterConnection<BearingPadBCF, LoadsV2, BearingPadJoint, DesignParametersNZS>(builder.DesignBearingPadBCF);
             Registry.RegisterConnection<BearingPadBCW, LoadsV2OpV2, BearingPadJoint, DesignParametersNZS>(builder.DesignBearingPadBCW);
+            Registry.RegisterConnection<SeatedBCF, LoadsV2, FlangeAnglesJoint, DesignParametersNZS>(builder.DesignSeatedBCF);
+            Registry.RegisterConnection<SeatedBCW, LoadsV2OpV2, FlangeAnglesJoint, DesignParametersNZS>(builder.DesignSeatedBCW);
+            Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJoint, DesignParametersNZS>(builder.DesignCapPlate);
+            Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersNZS>(builder.DesignBoltsGroup);
+            Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersNZS>(builder.DesignWeldGroup);
+            Registry.RegisterConnection<TubularMitredKneeBCF, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersNZS>(builder.DesignHSSMitredKnee);
+            Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersNZS>(builder.DesignHSSMitredKnee);
+            Registry.RegisterConnection<AngleCleatBCF, LoadsV2Ax, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBCF);
+            Registry.RegisterConnection<AngleCleatBCW, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBCW);
+
+            // Connections whose designs, designer builders or connection classes are not built yet (NZS_DESIGNS_PENDING in NZS3404_97_Builder).
+#if NZS_DESIGNS_PENDING
+            Registry.RegisterConnection<AngleCleatBG, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBG);
+            Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCF);
+            Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCW);
             Registry.RegisterConnection<BoltedEndPlateBCF, LoadsStiffenerE, BoltedEndPlateJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBCF);
             Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersNZS>(builder.DesignMitredKneeBCF);
             Registry.RegisterConnection<BEPBeamSplice, LoadsMitredKnee, BEPlateBeamSpliceJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBS);
-            Registry.RegisterConnection<WebCoverPlateBS, LoadsSerV2Ax, BSShearPlateJoint, DesignParametersNZS>(builder.DesignWebCoverPlateBeamSplice);
-            Registry.RegisterConnection<WebCoverPlateCS, LoadsSerCV2Ax, CSShearPlateJoint, DesignParametersNZS>(builder.DesignWebCoverPlateColumnSplice);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersNZS>(builder.DesignBasePlate);
             Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateColumnSplice);
             Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBeamSplice);
             Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersNZS>(builder.DesignWeldedBeamToColumn);
             Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersNZS>(builder.DesignBracingConnectionCBB);
-            Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersNZS>(builder.DesignWeldGroup);
-            Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersNZS>(builder.DesignBoltsGroup);
-            Registry.RegisterConnection<TubularMitredKneeBCF, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersNZS>(builder.DesignHSSMitredKnee);
-            Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersNZS>(builder.DesignHSSMitredKnee);
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersNZS>(builder.DesignTrussGussetChordBranches, LanguageStrings.CapacityConnectorTypePelriMex.Truss_Gusset_Branches);
-            Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJoint, DesignParametersNZS>(builder.DesignCapPlate);
             Registry.RegisterConnection<TubularChordBranches, LoadsChordBranches, TubularChordBranchesJoint, DesignParametersNZS>(builder.DesignTubularChordBranches);
+#endif
 
             RegisterLoadConversors(Registry);
+        }
+
+        /// <summary>
+        /// The framework's integer capacity, warning and error codes as text. No file of the part gives
+        /// names for the NZS codes, so each shows its own number (locations come from the steel frame
+        /// elements' table).
+        /// </summary>
+        private class TextProvider : ITextProvider
+        {
+            string ITextProvider.CapacityName(int Capacity)
+            { return Capacity.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.Location(int Location)
+            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
+
+            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
+            { return General.Core.DataType.Double; }
+
+            string ITextProvider.CapacityDescription(int Capacity)
+            { return string.Empty; }
+
+            string ITextProvider.WarningMessage(int Warning)
+            { return Warning.ToString(CultureInfo.InvariantCulture); }
+
+            string ITextProvider.ErrorMessage(int Error)
+            { return Error.ToString(CultureInfo.InvariantCulture); }
         }
 
         /// <summary>

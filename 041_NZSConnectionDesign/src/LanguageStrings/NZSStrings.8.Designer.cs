@@ -1885,5 +1885,71 @@ namespace NZSConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_GON_00000027", resourceCulture);
             }
         }
+
+        public static string LABEL_DEP_00000014 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000014", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000045 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000045", resourceCulture);
+            }
+        }
+
+        public static string LABEL_DEP_00000158 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000158", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000064 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000064", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000067 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000067", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000006D {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006D", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000006E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000006F {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_0000016D {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000016D", resourceCulture);
+            }
+        }
+
+        public static string LABEL_JOA_00000011 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000011", resourceCulture);
+            }
+        }
+
+        public static string LABEL_JOA_00000012 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000012", resourceCulture);
+            }
+        }
     }
 }

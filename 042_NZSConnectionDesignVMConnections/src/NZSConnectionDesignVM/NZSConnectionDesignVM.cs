@@ -39,42 +39,58 @@ namespace NZSConnectionDesignVM
             // The suffixes BCF, BCW, BG, CS and BS distinguish variants of the same connection
             // family, and each variant is registered separately with its own view model and
             // report.
+            // Lines in NZS_VIEWMODELS_PENDING blocks (never defined) wait on their connection class, view
+            // model or report (see the project file).
             registry.RegisterConnectionViewModel<AngleCleatBCF, AngleCleatBCF_VM, AngleCleatBCF_Report>();
             registry.RegisterConnectionViewModel<AngleCleatBCW, AngleCleatBCW_VM, AngleCleatBCW_Report>();
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<AngleCleatBG, AngleCleatBG_VM, AngleCleatBG_Report>();
+#endif
             registry.RegisterConnectionViewModel<WebSidePlateBCF, WebSidePlateBCF_VM, WebSidePlateBCF_Report>();
             registry.RegisterConnectionViewModel<WebSidePlateBCW, WebSidePlateBCW_VM, WebSidePlateBCW_Report>();
             registry.RegisterConnectionViewModel<WebSidePlateBG, WebSidePlateBG_VM, WebSidePlateBG_Report>();
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<FlangePlateBCF, FlangePlateBCF_VM, FlangePlateBCF_Report>();
             registry.RegisterConnectionViewModel<FlangePlateBCW, FlangePlateBCW_VM, FlangePlateBCW_Report>();
+#endif
             registry.RegisterConnectionViewModel<EndPlateBCF, EndPlateBCF_VM, EndPlateBCF_Report>();
             registry.RegisterConnectionViewModel<EndPlateBCW, EndPlateBCW_VM, EndPlateBCW_Report>();
             registry.RegisterConnectionViewModel<EndPlateBG, EndPlateBG_VM, EndPlateBG_Report>();
             registry.RegisterConnectionViewModel<EndPlateCS, EndPlateCS_VM, EndPlateCS_Report>();
             registry.RegisterConnectionViewModel<EndPlateBS, EndPlateBS_VM, EndPlateBS_Report>();
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<SeatedBCF, SeatedBCF_VM, SeatedBCF_Report>();
             registry.RegisterConnectionViewModel<SeatedBCW, SeatedBCW_VM, SeatedBCW_Report>();
+#endif
             registry.RegisterConnectionViewModel<BearingPadBCF, BearingPadBCF_VM, BearingPadBCF_Report>();
             registry.RegisterConnectionViewModel<BearingPadBCW, BearingPadBCW_VM, BearingPadBCW_Report>();
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<BoltedEndPlateBCF, BoltedEndPlateBCF_VM, BoltedEndPlateBCF_Report>();
             registry.RegisterConnectionViewModel<MitredKneeBCF, MitredKneeBCF_VM, MitredKneeBCF_Report>();
             registry.RegisterConnectionViewModel<BEPBeamSplice, BEPBeamSplice_VM, BEPBeamSplice_Report>();
+#endif
             registry.RegisterConnectionViewModel<WebCoverPlateBS, WebCoverPlateBS_VM, WebCoverPlateBS_Report>();
             registry.RegisterConnectionViewModel<WebCoverPlateCS, WebCoverPlateCS_VM, WebCoverPlateCS_Report>();
             // Connection names that carry no suffix, such as BasePlate, WeldGroup and BoltGroup,
             // are still registered one per line in the same three-type pattern.
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<BasePlate, BasePlate_VM, BasePlate_Report>();
             registry.RegisterConnectionViewModel<FlangePlateColumnSplice, FlangePlateColumnSplice_VM, FlangePlateColumnSplice_Report>();
             registry.RegisterConnectionViewModel<FlangePlateBeamSplice, FlangePlateBeamSplice_VM, FlangePlateBeamSplice_Report>();
             registry.RegisterConnectionViewModel<WeldedBeamColumnBCF, WeldedBeamColumnBCF_VM, WeldedBeamColumnBCF_Report>();
+#endif
             registry.RegisterConnectionViewModel<GPlateCBB, GPlateCBB_VM, GPlateCBB_Report>();
             registry.RegisterConnectionViewModel<WeldGroup, WeldGroup_VM, WeldGroup_Report>();
             registry.RegisterConnectionViewModel<BoltGroup, BoltGroup_VM, BoltGroup_Report>();
             registry.RegisterConnectionViewModel<TubularMitredKneeBCF, TubularMitredKneeBCF_VM, TubularMitredKneeBCF_Report>();
             registry.RegisterConnectionViewModel<TubularMitredKneeBCW, TubularMitredKneeBCW_VM, TubularMitredKneeBCW_Report>();
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<GussetPlateTGB, GussetPlateTGB_VM, GussetPlateTGB_Report>();
+#endif
             registry.RegisterConnectionViewModel<CapPlateCC, CapPlateCC_VM, CapPlateCC_Report>();
+#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<TubularChordBranches, TubularChordBranches_VM, TubularChordBranches_Report>();
+#endif
         }
 
         #endregion

@@ -9,7 +9,9 @@ namespace SteelFrameConnectionElements
         PlateOnBeam,
         Web,
         FlatPlateWithWeldedBoltedTogetherToAnotherElement,
-        ExtendedOneWayFourBolt };
+        ExtendedOneWayFourBolt,
+        Generic,
+        Shims };
 
     public enum PlateDirection
     {

@@ -185,7 +185,13 @@ namespace SteelFrameConnectionElements
         BeamWebToColumnWeb,
         ColumnClip,
         Flush,
-        MitredKnee
+        MitredKnee,
+        FillerBeam,
+        StubGirderFlange,
+        StubGirderCoverPlateGirderFlange,
+        BeamWeb,
+        GusetPlateToWeb,
+        Coped
     };
 
     /// <summary>
@@ -329,7 +335,9 @@ namespace SteelFrameConnectionElements
         Manual = 65,
         Outside = 66,
         TopFlange = 67,
-        Continuous = 68
+        Continuous = 68,
+        ConnectionStartsAfterCopeOrNoCope = 69,
+        DiectlyBoltedToBeamWeb = 70
     }
 
     /// <summary>
@@ -1471,7 +1479,11 @@ namespace SteelFrameConnectionElements
         Claw,
         ClawWithOptionalSpliceBackToBack,
         ClawWithOptionalSpliceSideBySide,
-        ClawBackToBack
+        ClawBackToBack,
+        EndRHSCloseGap,
+        EndRHSWideGap,
+        EndRHSSquashCloseGap,
+        EndRHSSquashWideGap
     }
     public enum FilletArrangeType
     {
@@ -1792,7 +1804,8 @@ namespace SteelFrameConnectionElements
         InFirst = 44,
         InSecond = 45,
         Upper = 46,
-        After = 47
+        After = 47,
+        WestFlangeInNorth = 48
     }
     public enum MEPBoltConfiguration
     {
@@ -2019,7 +2032,9 @@ namespace SteelFrameConnectionElements
         BEAM_ON_SUPPORTING_MEMBER_TOP_FLANGE,
         Default,
         GA_Skewed,
-        Special
+        Special,
+        BeamAndGirderWebsCentredInColumn,
+        ShiftBeamCentreToAlignBeamFlangeAndGirderWeb
     }
 
     public enum BracketConnectorTypes

@@ -71,7 +71,10 @@ namespace SteelFrameConnectionElements
         WeldAnglePlanView = 66,
         Undefined = 67,
         FieldWeldByUserSpecifiedStrength = 68,
-        Slot = 69
+        Slot = 69,
+        Intermittent = 70,
+        Flat = 71,
+        FilletWithWeldBackingBar = 72
 }
 
 }

@@ -316,7 +316,7 @@ namespace AISCConnectionDesign.AISC360.Design
                m_connector.SupportPlate.Transpose(true);
                try
                {
-                    return m_designCode.EccentricBearing(m_connector.SupportPlate, m_designParameters.HoleDeformation);
+                    return m_designCode.EccentricBearing(m_connector.SupportPlate, m_designParameters.HoleDeformation, 1);
                }
                finally
                {
@@ -380,7 +380,7 @@ namespace AISCConnectionDesign.AISC360.Design
                m_connector.AngleBeam.Transpose(true);
                try
                {
-                    return m_designCode.BoltGroupShear(m_connector.AngleBeam, m_connector.BeamPlate.HoleType, GetConnectorNumber());
+                    return m_designCode.BoltGroupShear(m_connector.AngleBeam, m_connector.BeamPlate.HoleType, GetConnectorNumber(), 0, 0);
                }
                finally
                {
@@ -723,6 +723,44 @@ namespace AISCConnectionDesign.AISC360.Design
                {
                     return m_connector.Location;
                }
+          }
+
+          /// <summary>
+          /// The angle section against the checks the angle governs (tension, buckling, bearing on
+          /// the angle) and the transverse edge distances its legs give.
+          /// </summary>
+          private void OptimizeSection()
+          {
+               CapacityInfo capacities = new CapacityInfo();
+               capacities.Reset();
+               capacities.AddCapacity(ReportTensionYielding);
+               capacities.AddCapacity(ReportTensionRupture);
+               capacities.AddCapacity(ReportBuckling);
+               capacities.AddCapacity(ReportBoltBearing);
+               capacities.AddCheck(CheckBeamLeV);
+               capacities.AddCheck(CheckSupportLeV);
+               m_optimizer.OptimizePlateSection(m_connector.UpdateData, GetPlateSection, SetPlateSection, capacities);
+          }
+
+          /// <summary>
+          /// The bolts along the angles (the beam angle holds their count, the support angle takes
+          /// it) against the bolt, bearing and block shear checks.
+          /// </summary>
+          private void OptimizeBolts()
+          {
+               CapacityInfo capacities = new CapacityInfo();
+               capacities.Reset();
+               capacities.AddCapacity(ReportBoltShearStrength);
+               capacities.AddCapacity(ReportRevisedBoltStrength);
+               capacities.AddCapacity(ReportBoltBearing);
+               capacities.AddCapacity(ReportBoltBearingAtGusset);
+               capacities.AddCapacity(ReportBoltBearingAtBrace);
+               capacities.AddCapacity(ReportBlockShearRuptureAtBrace);
+               capacities.AddCapacity(ReportBlockShearRuptureAtGusset);
+               capacities.AddCapacity(ReportBlockShearRuptureInBrace);
+               capacities.AddCapacity(ReportBlockShearRuptureInGusset);
+               m_optimizer.OptimizeNRowBolts(m_connector.UpdateData, () => m_connector.AngleBeam.ncol, value => m_connector.AngleBeam.ncol = value,
+                    () => m_connector.AngleBeam.ncol <= m_connector.AngleBeam.MaxColumns, capacities);
           }
 
           public void Optimize()

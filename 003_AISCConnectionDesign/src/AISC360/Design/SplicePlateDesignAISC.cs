@@ -459,6 +459,42 @@ namespace AISCConnectionDesign.AISC360.Design
             return m_designCode.BlockShearRupture(Ant, Agv, Anv, Ubs, Plate.Material.Fu, Plate.Material.Fy);
         }
 
+        /// <summary>
+        /// The splice plate thickness against the plate's own tension and compression checks, as
+        /// the report gives them; bearing and block shear are settled with the bolts.
+        /// </summary>
+        private void OptimizePlate()
+        {
+            CapacityInfo capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportSplicePlateTensionYielding);
+            capacities.AddCapacity(ReportSplicePlateTensionRupture);
+            capacities.AddCapacity(ReportSplicePlateCompressionStrength);
+            m_optimizer.OptimizePlateThickness(m_connector.UpdateData, m_connector.SplicePlate, capacities);
+        }
+
+        /// <summary>
+        /// The splice plate's bolt rows and columns (the connector hands them to brace and gusset
+        /// plates) against the bolt, bearing and block shear checks; the rows fit within the clear
+        /// brace web depth.
+        /// </summary>
+        private void OptimizeBolts()
+        {
+            CapacityInfo capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportBoltCapacity);
+            capacities.AddCapacity(ReportRevisedBoltStrength);
+            capacities.AddCapacity(ReportSplicePlateBearing);
+            capacities.AddCapacity(ReportSPlicePlateBlockShearOutside);
+            capacities.AddCapacity(ReportSPlicePlateBlockShearInside);
+            capacities.AddCapacity(ReportBracePlateBearing);
+            capacities.AddCapacity(ReportBracePlateBlockShear);
+            capacities.AddCapacity(ReportGussetPlateBearing);
+            capacities.AddCapacity(ReportGussetPlateBlockShear);
+            m_optimizer.OptimizeBoltedPlate(m_connector.UpdateData, m_connector.SplicePlate,
+                () => new SmallDimensionCheckConstrains(m_connector.SplicePlate.Length, null, GetAvailableBraceWebDepth()), capacities);
+        }
+
         #region IDesign
 
         /// <summary>
@@ -518,7 +554,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // Each ReportBegin is closed in a finally block, so a failing check cannot leave the
             // report paragraph open.
-            m_designer.ReportBegin(EParagraphType.Text, SplicePlates);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.SplicePlates);
             try
             {
                 m_designer.ReportCheck(TransversalEdgeDistance, CheckPlateLeV, DataType.LENGTH);
@@ -534,7 +570,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SUBCONTENT, SplicePlates);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.SplicePlates);
             try
             {
                 ReportBoltCapacity();
@@ -556,7 +592,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SUBCONTENT, BeamSide(m_connector.Location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, BeamSide(m_connector.Location));
             try
             {
                 // Skipped when the brace block shear does not apply, instead of reporting an empty
@@ -572,7 +608,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.SUBCONTENT, SupportSide(m_connector.Location));
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, SupportSide(m_connector.Location));
             try
             {
                 // Gusset block shear is reported only with two or more rows, matching the check in

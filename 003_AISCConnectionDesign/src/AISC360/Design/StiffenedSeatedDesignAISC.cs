@@ -1027,6 +1027,84 @@ namespace AISCConnectionDesign.AISC360.Design
         #region Main
 
         // <summary>
+        // The stiffener section (angle or tee) is sized against the checks the report gives the
+        // stiffener on its support side; a plate stiffener has no section to choose.
+        // </summary>
+        private void OptimizeConnectorSection()
+        {
+            if (mConnector.StiffenerType == StiffenerTypes.Plate) return;
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportStiffenerTopSideBearing);
+            if (mConnector.StiffenerSupport.PlateType == ConnectionTypes.Bolted)
+            {
+                if (mConnector.StiffenerType == StiffenerTypes.Angle)
+                {
+                    capacities.AddCapacity(ReportSeatAngleShearYielding);
+                    capacities.AddCapacity(ReportSeatAngleShearRupture);
+                }
+                else
+                {
+                    capacities.AddCapacity(ReportSeatTeeStemShearYielding);
+                    capacities.AddCapacity(ReportSeatTeeFlangeShearYielding);
+                    capacities.AddCapacity(ReportSeatTeeFlangeShearRupture);
+                }
+            }
+            else
+            {
+                capacities.AddCapacity(ReportSupportWeldCapacity);
+            }
+            mOptimizer.OptimizePlateSection(null, GetSection, SetSection, capacities);
+        }
+
+        // <summary>
+        // Bolt rows and columns on the stiffener's support leg against the bolt shear and the
+        // bearing on stiffener and support; the rows fit within the stiffener length on the support.
+        // </summary>
+        private void OptimizeBoltedSupport()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportSupportBoltCapacity);
+            capacities.AddCapacity(ReportStiffenerBoltBearing);
+            if (SupportSideReportAvailable())
+            {
+                capacities.AddCapacity(ReportSupportBoltBearing);
+            }
+            mOptimizer.OptimizeBoltedPlate(null, mConnector.StiffenerSupport, CheckStiffenerSupportBoltsLength, capacities);
+        }
+
+        // <summary>
+        // The room for the bolt rows: the stiffener length on the support.
+        // </summary>
+        private SmallDimensionCheckConstrains CheckStiffenerSupportBoltsLength()
+        {
+            double length = GetSupportShearFilletLenght();
+            return new SmallDimensionCheckConstrains(length, null, length);
+        }
+
+        // <summary>
+        // The stiffener-to-support weld size against the support weld checks the report gives,
+        // within the fillet size limits.
+        // </summary>
+        private void OptimizeWeldedSupport()
+        {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportSupportWeldCapacity);
+            if (SupportIsHSS())
+            {
+                if (FaceCapacityAvailable())
+                {
+                    capacities.AddCapacity(ReportSupportFaceCapacity);
+                }
+                capacities.AddCapacity(ReportSupportReducedWeldCapacity);
+            }
+            capacities.AddCheckInteger(CheckStiffenerSupportWeldSize);
+            mOptimizer.OptimizeWeldedPlate(null, mConnector.StiffenerSupport, CheckStiffenerSupportWeldSize, capacities);
+        }
+
+        // <summary>
         // Optimizes Connection.
         // </summary>
         public void Optimize()

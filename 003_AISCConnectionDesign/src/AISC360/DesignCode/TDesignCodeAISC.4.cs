@@ -797,12 +797,12 @@ public partial class TDesignCodeAISC : DesignCodeBase
     {
         switch (connectionType)
         {
-            case ConnectionTypes.TypeBeamA:
+            case ConnectionTypes.Bolted:
                 // The beam-type plate uses the vertical net length, L less the holes along nrow.
                 // The seat uses the gross length L with no holes deducted.
                 return ShearRupture(Fu, tp, ShearEffectiveLength(Diameter, holeType, vertSlot, L, b, ncol, nrow, false),
                     ConnectorNumber);
-            case ConnectionTypes.TypeBSeatA:
+            case ConnectionTypes.Welded:
                 return ShearRupture(Fu, tp, L, ConnectorNumber);
             default:
                 return 0;

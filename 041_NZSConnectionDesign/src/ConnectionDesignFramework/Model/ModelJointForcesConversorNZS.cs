@@ -13,10 +13,11 @@ namespace ConnectionDesignFramework.Model
   internal static class ModelJointForcesConversorNZS
   {
     /// <summary>
-    /// Only dead and live load cases reach the design sheets; every other load type is skipped. The
-    /// tubular chord conversion is the only one that ignores this list.
+    /// Only ultimate and serviceability load cases, the types the NZS designs and their load filters
+    /// read, reach the design sheets; every other load type is skipped. The tubular chord conversion
+    /// is the only one that ignores this list.
     /// </summary>
-    private static DesignLoadType[] AllowableLoadTypes = new[] { DesignLoadType.DL, DesignLoadType.LL };
+    private static DesignLoadType[] AllowableLoadTypes = new[] { DesignLoadType.Ultimate, DesignLoadType.Service };
 
     /// <summary>
     /// Array.IndexOf returns -1 when the type is absent, so any type not in AllowableLoadTypes is
@@ -161,6 +162,7 @@ namespace ConnectionDesignFramework.Model
           sheetLoads.Description[index] = loadsData.Description(i);
           sheetLoads.Axial[index] = Quantity.FromF(memberForces.Ps[i], GlobalUnitSystem.Force.Unit);
           sheetLoads.M33[index] = Quantity.FromF_L(memberForces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
+          sheetLoads.LoadType[index] = (int)loadsData.LoadType(i);
         }
       }
     }

@@ -201,9 +201,11 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (plateType)
             {
+                case PlateComponentType.Plate:
                 case PlateComponentType.EndPlate:
                     if (MaterialSteelGradeForPlates(platey) == SteelGradePlates.ASNZS3678_250) return null;
                     break;
+                case PlateComponentType.Section:
                 case PlateComponentType.Angle:
                     if (MaterialSteelGradeForSections(platey) == SteelGradeSections.ASNZS3679_1_250) return null;
                     break;
@@ -226,9 +228,11 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (plateType)
             {
+                case PlateComponentType.Plate:
                 case PlateComponentType.EndPlate:
                     if (MaterialSteelGradeForPlates(platey) == SteelGradePlates.ASNZS3678_350) return null;
                     break;
+                case PlateComponentType.Section:
                 case PlateComponentType.Angle:
                     // Angles always pass this check whatever their yield stress; only end plates
                     // are tested against Grade 350.

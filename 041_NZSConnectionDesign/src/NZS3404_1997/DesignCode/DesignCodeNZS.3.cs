@@ -980,6 +980,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // returned otherwise. Plate and section grades are looked up in different tables.
             switch (plateType)
             {
+                case PlateComponentType.Plate:
                 case PlateComponentType.Pad:
                     var steelGradePlates = MaterialSteelGradeForPlates(platey);
                     if (steelGradePlates == SteelGradePlates.ASNZS3678_250)

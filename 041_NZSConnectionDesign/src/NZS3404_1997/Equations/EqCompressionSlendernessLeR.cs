@@ -25,11 +25,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // below, and 6 onward from the symbols and values that follow. Reordering the
                 // array shifts every placeholder.
                 const string sEQ = "{6} = {7} * (3.46*({8}/{9} - 2)*(1/SinDeg({10})){1}1/2{1}) = {7} * (3.46*({11}/{12} - 2)*(1/SinDeg({13})){1}1/2{1}) = {5}{14}{5}" ;
-                    AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_5}",
-                                                  "LEqs|width={IMG_R_5}", 
+                    AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_5}}",
+                                                  "LEqs|width={{IMG_R_5}}", 
                                                   "Unit1", 
                                                   "symbol",
-                                                  "LEqs|width={IMG_R_8}",
+                                                  "LEqs|width={{IMG_R_8}}",
                                                   "LEqs|inherit=Result",
 
                                                   NomenclatureTubular.EqS_over_r,
@@ -51,11 +51,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 const string sEQ = "{6} = 3.46*({7}/{8} - 2)*(1/SinDeg({9})){1}1/2{1} = 3.46*({10}/{11} - 2)*(1/SinDeg({12})){1}1/2{1} = {5}{13}{5}";
-                AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_5}",
-                                              "LEqs|width={IMG_R_5}",
+                AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_5}}",
+                                              "LEqs|width={{IMG_R_5}}",
                                               "Unit1",
                                               "symbol",
-                                              "LEqs|width={IMG_R_8}",
+                                              "LEqs|width={{IMG_R_8}}",
                                               "LEqs|inherit=Result",
 
                                               NomenclatureTubular.EqS_over_r,

@@ -20,11 +20,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // The symbolic half uses the λ_n symbol and the numeric half repeats the same
                 // expression with the λ_n value in index 9.
                 const string sEQ = "{6} = {7} * ((2100*({8} - 13.5))/({8}{1}2{1} - 15.3*{8} + 2050)) = {7} * ((2100*({9} - 13.5))/({9}{1}2{1} - 15.3*{9} + 2050)) = {5}{10}{5}" ;
-                    AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_1}",
-                                                  "LEqs|width={IMG_R_5}", 
+                    AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_1}}",
+                                                  "LEqs|width={{IMG_R_5}}", 
                                                   "Unit1", 
                                                   "symbol",
-                                                  "LEqs|width={IMG_R_8}",
+                                                  "LEqs|width={{IMG_R_8}}",
                                                   "LEqs|inherit=Result",
 
                                                   NomenclatureMembers.alpha_a,
@@ -42,11 +42,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 const string sEQ = "{6} = (2100*({7} - 13.5))/({7}{1}2{1} - 15.3*{7} + 2050) = (2100*({8} - 13.5))/({8}{1}2{1} - 15.3*{8} + 2050) = {5}{9}{5}";
-                AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_1}",
-                                              "LEqs|width={IMG_R_5}",
+                AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_1}}",
+                                              "LEqs|width={{IMG_R_5}}",
                                               "Unit1",
                                               "symbol",
-                                              "LEqs|width={IMG_R_8}",
+                                              "LEqs|width={{IMG_R_8}}",
                                               "LEqs|inherit=Result",
 
                                               NomenclatureMembers.alpha_a,

@@ -21,11 +21,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // The multiplier value (7) appears in both the symbolic and the numeric half. The
                 // symbols are 8 and 9, the values 10 and 11, and the result 12.
                 const string sEQ = "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}" ;
-                    AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_8}",
-                                                  "LEqs|width={IMG_R_5}", 
+                    AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_8}}",
+                                                  "LEqs|width={{IMG_R_5}}", 
                                                   "Unit1", 
                                                   "symbol",
-                                                  "LEqs|width={IMG_R_8}",
+                                                  "LEqs|width={{IMG_R_8}}",
                                                   "LEqs|inherit=Result",
 
                                                   NomenclatureBasePlate.br_over_A_1_concrete,
@@ -47,11 +47,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // Without the multiplier every placeholder index from 7 on is one lower than in
                 // the scaled layout, matching the shorter array.
                 const string sEQ = "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}";
-                AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_8}",
-                                              "LEqs|width={IMG_R_5}",
+                AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_8}}",
+                                              "LEqs|width={{IMG_R_5}}",
                                               "Unit1",
                                               "symbol",
-                                              "LEqs|width={IMG_R_8}",
+                                              "LEqs|width={{IMG_R_8}}",
                                               "LEqs|inherit=Result",
 
                                               NomenclatureBasePlate.br_over_A_1_concrete,

@@ -22,11 +22,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // The result is shown with the Number_dp2 format, that is, two decimals. The area
                 // uses mm² and the strength uses MPa formatting.
                 const string sEQ = "{6} = {7} * ({8}*{9}*{10}/2) = {7} * ({11}*{12}*{13}/2) = {5}{14}{5}" ;
-                    AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_8}",
-                                                  "LEqs|width={IMG_R_5}", 
+                    AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_8}}",
+                                                  "LEqs|width={{IMG_R_5}}", 
                                                   "Unit1", 
                                                   "symbol",
-                                                  "LEqs|width={IMG_R_8}",
+                                                  "LEqs|width={{IMG_R_8}}",
                                                   "LEqs|inherit=Result",
 
                                                   NomenclatureBasePlate.Nb_concrete,
@@ -48,11 +48,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 const string sEQ = "{6} = {7}*{8}*{9}/2 = {10}*{11}*{12}/2 = {5}{13}{5}";
-                AddEquationToLog(sEQ, new[] { "LEqs|width={IMG_R_8}",
-                                              "LEqs|width={IMG_R_5}",
+                AddEquationToLog(sEQ, new[] { "LEqs|width={{IMG_R_8}}",
+                                              "LEqs|width={{IMG_R_5}}",
                                               "Unit1",
                                               "symbol",
-                                              "LEqs|width={IMG_R_8}",
+                                              "LEqs|width={{IMG_R_8}}",
                                               "LEqs|inherit=Result",
 
                                               NomenclatureBasePlate.Nb_concrete,

@@ -270,7 +270,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 				m_loads.AmplifiedForceMagnitude () / (m_isDoubleConnector ? 2 : 1),
 				m_loads.AmplifiedForceAngle (), GetBeamWeldEccentricity ());
 			return m_designCode.ConnectingElementRuptureRequiredStrengthAtWelds (
-				m_plate.Weld.Fexx, weldSize, GetConnectorNumber ());
+				m_plate.Weld.Fexx, weldSize, GetConnectorNumber (), false);
 		}
 
 		double GetSupportRuptureRequiredStrengthAtWelds ()

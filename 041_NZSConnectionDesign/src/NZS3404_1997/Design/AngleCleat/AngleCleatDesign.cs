@@ -1044,7 +1044,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         #region Reports
         private void ReportDC2_SupportBoltDesignLimit()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC2_SupportBoltDesignLimit);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC2_SupportBoltDesignLimit);
             try
             {
                 if (m_supportBolted)
@@ -1065,7 +1065,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC3_SupportCleatLegLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC3_SupportCleatLegLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC3_SupportCleatLegLimits);
             try
             {
                 if (m_supportBolted)
@@ -1085,7 +1085,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC4_SupportDesignStrengthLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC4_SupportDesignStrengthLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC4_SupportDesignStrengthLimits);
             try
             {
                 if (m_supportBolted)
@@ -1108,7 +1108,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC6_WebConnectionDesignStrenghtLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC6_WebConnectionDesignStrenghtLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC6_WebConnectionDesignStrenghtLimits);
             try
             {
                 if (m_beamBolted)
@@ -1126,7 +1126,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC7_WebBoltGroupDesignStrengthLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC7_WebBoltGroupDesignStrengthLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC7_WebBoltGroupDesignStrengthLimits);
             try
             {
                 if (m_beamBolted)
@@ -1143,7 +1143,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC8_WebLegDesignStrenghtLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC8_WebLegDesignStrenghtLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC8_WebLegDesignStrenghtLimits);
             try
             {
                 ReportBeamAngleCleatGrossInteractionShearPhiVgwi();
@@ -1158,7 +1158,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC9_SectionWebDesignStrengthLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC9_SectionWebDesignStrengthLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC9_SectionWebDesignStrengthLimits);
             try
             {
                 if (m_beamBolted)
@@ -1197,7 +1197,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private void ReportDC10_Welds()
         {
-            m_designer.ReportBegin(EParagraphType.Short, LanguageReport.CA_DC10_WeldDesign);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC10_WeldDesign);
             try
             {
                 if (!m_beamBolted)
@@ -1677,7 +1677,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Long, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryBeamSide();

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignFrameworkVM;
+using ConnectionDesignHost;
+using AISCConnectionDesign.Connections;
+using AISCConnectionDesign.LanguageStrings;
+using AISCConnectionDesignVM.Connections;
+using General.Core;
+using SteelFrameConnectionElements;
+using UnitConversions;
+using Xunit;
+
+namespace AISCConnectionDesignVM.Tests
+{
+    /// <summary>
+    /// The AISC view-model component as the start loads it: CDF in N and mm with the start's
+    /// catalogue, the structural type, the AISC design code (part 003), then this component, each
+    /// by assembly path and main class. Its view models are reached as the connection pad reaches
+    /// them, through IConnections.ViewModel.
+    /// </summary>
+    public class ComponentTests
+    {
+        internal class DataReport : IDataReporterCallback
+        {
+            public readonly List<string> Lines = new List<string>();
+            public int Depth;
+            public void Bitmap(string Description, string FileName) { Lines.Add(FileName); }
+            public void Data(string Data) { Lines.Add(Data); }
+            public void DataTable(string Name, IDataTable Data) { Lines.Add(Name); }
+            public void TitleBegin(string Title) { Depth++; }
+            public void TitleEnd() { Depth--; }
+            public void Value(string Name, string Value) { Lines.Add(Name + " = " + Value); }
+        }
+
+        static IConnections NewConnections()
+        {
+            var cdf = new CDF();
+            cdf.Configuration.Units = EUnits.N_mm;
+            BaseUnitSystem.Set("AISCConnectionDesignVM.Tests", UnitSystems.SI, new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree, Force = ForceUnit.Newton, Length = LengthUnit.Millimeter, Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius, TemperatureChange = TemperatureChangeUnit.Celsius, Time = TimeUnit.Second
+            });
+            cdf.Configuration.Culture = "en-US";
+            cdf.Configuration.ReportImagesFolderPath = Path.GetTempPath();
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            cdf.LoadStructuralType(typeof(ISteelFrameConnectionElements).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
+            cdf.LoadComponent(typeof(CAngleBCF).Assembly.Location, "AISCConnectionDesign.Framework.AISCConnectionDesign");
+            cdf.LoadComponent(typeof(CAngleBCF_VM).Assembly.Location, "AISCConnectionDesignVM.AISCConnectionDesignVM");
+            return cdf.Factory.CreateConnectionsList();
+        }
+
+        // Every connection class the component registers gets its own view model from the pad's
+        // call, with the connection's Optimize and at least one region.
+        [Fact]
+        public void EachRegisteredConnectionGetsItsViewModel()
+        {
+            IConnections connections = NewConnections();
+            var registered = new List<string>();
+            foreach (Type type in typeof(CAngleBCF).Assembly.GetTypes())
+            {
+                var attribute = (ConnectionAttribute)Attribute.GetCustomAttribute(type, typeof(ConnectionAttribute), false);
+                Type viewModelType = typeof(CAngleBCF_VM).Assembly.GetType("AISCConnectionDesignVM.Connections." + type.Name + "_VM");
+                if (attribute == null || viewModelType == null)
+                    continue;
+                Guid id;
+                try { id = connections.New(attribute.ClassName); }
+                catch (ConnectionClassDoesNotExistException) { continue; }  // not registered by 003 yet
+                var viewModel = connections.ViewModel(id) as IConnectionViewModel;
+                if (viewModel == null)
+                    continue;
+                registered.Add(type.Name);
+                Assert.IsType(viewModelType, viewModel);
+                viewModel.Optimize = true;
+                Assert.True(connections[id].Optimize);
+                Assert.NotEmpty(viewModel.Assemble());
+            }
+            Assert.Contains("CAngleBCF", registered);
+            Assert.Contains("EndPlateCS", registered);
+            Assert.Contains("TeeBCF", registered);
+        }
+    
+        // The reporter reaches the component's report through DataReport: EndPlateCS (a splice of
+        // tube columns) lists its column section under the connection's label and closes every
+        // heading it opens.
+        [Fact]
+        public void EndPlateCSDataReportListsTheColumnSection()
+        {
+            IConnections connections = NewConnections();
+            Guid id = connections.New("Bentley.AISC.EndPlateCS");
+            var connection = (EndPlateCS)connections[id];
+            connection.ColumnSection = "HSS8X8X1/2";
+
+            var report = new DataReport();
+            connections.DataReport(id, report);
+
+            Assert.Contains(AISCStrings.LABEL_SCR_00000028 + " = HSS8X8X1/2", report.Lines);
+            Assert.Equal(0, report.Depth);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Globalization;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace ConnectionDesignHost.Tests
+{
+    /// <summary>
+    /// Host/samples/nzs-column-splice.txt through the start: a splice between two HSS8X8X1/2 columns
+    /// designed to NZS 3404 with the NZS end plate column splice, under two ultimate loads.
+    /// </summary>
+    public class NZSSampleTests
+    {
+        static double Demand(string Output, int Capacity)
+        {
+            Match match = Regex.Match(Output, @"\b" + Capacity + @": capacity [0-9.]+, demand ([0-9.]+),");
+            Assert.True(match.Success, Output);
+            return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void StartDesignsTheNZSEndPlateColumnSpliceSampleFromItsLoads()
+        {
+            string sample = HostTests.Sample("nzs-column-splice.txt"), output;
+            Assert.Equal(0, HostTests.RunStart(out output, sample));
+
+            Assert.Contains("Loaded NZSConnectionDesign.Framework.NZSConnectionDesign", output);
+            Assert.Contains("  Bentley.NZS.EndPlateCS (Column splice)", output);
+            Assert.Contains("  Bentley.NZS.WebSidePlateBCF (Beam to column flange)", output);
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.EndPlateCS");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            // The bolts under tension and bending (capacity 332) take the equivalent axial force
+            // P + M A / Z of the critical load: 250 kN + 5 kNm x 8709.7 mm2 / 511.3e3 mm3.
+            Assert.Equal(250000 + 5e6 * 8709.7 / 511.3e3, Demand(output, 332), 1);
+
+            // The same model with the moments doubled: only the moment part of the force doubles.
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Doubled(sample, "Mr")));
+            Assert.Equal(250000 + 10e6 * 8709.7 / 511.3e3, Demand(output, 332), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-tubular-knee-bcf.txt: two HSS6X6X3/8 members meeting square at a knee. The
+        /// shear checks (418 column, 419 beam) take each member's own end shear: 10 kN and 20 kN.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSTubularMitredKneeSampleFromItsLoads()
+        {
+            string sample = HostTests.Sample("nzs-tubular-knee-bcf.txt"), output;
+            Assert.Equal(0, HostTests.RunStart(out output, sample));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.TubularMitredKneeBCF");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(10000, Demand(output, 418), 1);
+            Assert.Equal(20000, Demand(output, 419), 1);
+        }
+    }
+}

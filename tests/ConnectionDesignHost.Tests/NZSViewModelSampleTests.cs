@@ -1,0 +1,27 @@
+using Xunit;
+
+namespace ConnectionDesignHost.Tests
+{
+    /// <summary>
+    /// Host/samples/nzs-column-splice.txt through the start with the NZS view-model component loaded
+    /// after the NZS code: the reporter prints the end plate column splice's data report before its
+    /// design report.
+    /// </summary>
+    public class NZSDataReportTests
+    {
+        [Fact]
+        public void StartPrintsTheNZSEndPlateColumnSplicesDataReport()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-column-splice.txt")));
+
+            Assert.Contains("Loaded NZSConnectionDesignVM.NZSConnectionDesignVM", output);
+            Assert.DoesNotContain("No data report", output);
+            // The column's section and the template's bolts and bolt count, under NZSStrings' keys
+            // (their own text: placeholders), gated on EndPlateCS's own variable IDs.
+            Assert.Contains("LABEL_CAR_0000005F = HSS8X8X1/2", output);
+            Assert.Contains("LABEL_CAR_00000021 = M20-10.9", output);
+            Assert.Contains("LABEL_MAR_00000035 = 4", output);
+        }
+    }
+}

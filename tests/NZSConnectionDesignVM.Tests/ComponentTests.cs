@@ -1,0 +1,170 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignFrameworkVM;
+using ConnectionDesignHost;
+using General.Core;
+using General.DesktopControls.RegionZonesControl;
+using NZSConnectionDesign.Connections;
+using NZSConnectionDesign.LanguageStrings;
+using NZSConnectionDesignVM.Connections;
+using SteelFrameConnectionElements;
+using UnitConversions;
+using Xunit;
+
+namespace NZSConnectionDesignVM.Tests
+{
+    /// <summary>
+    /// The NZS view-model component as the start loads it: CDF in N and mm with the start's
+    /// catalogue, the structural type, the NZS design code (part 041), then this component, each by
+    /// assembly path and main class. Its view models and reports are reached as the connection pad
+    /// and the reporter reach them, through IConnections.ViewModel and DataReport. AngleCleatBCF/BCW
+    /// and TubularMitredKneeBCF/BCW have view models and reports here, but 041 does not register
+    /// those connections yet, so no connection of theirs can be made.
+    /// </summary>
+    public class ComponentTests
+    {
+        internal class DataReport : IDataReporterCallback
+        {
+            public readonly List<string> Lines = new List<string>();
+            public int Depth;
+            public void Bitmap(string Description, string FileName) { }
+            public void Data(string Data) { Lines.Add(Data); }
+            public void DataTable(string Name, IDataTable Data) { Lines.Add(Name); }
+            public void TitleBegin(string Title) { Depth++; }
+            public void TitleEnd() { Depth--; }
+            public void Value(string Name, string Value) { Lines.Add(Name + " = " + Value); }
+        }
+
+        static IConnections NewConnections()
+        {
+            return NewCdf().Factory.CreateConnectionsList();
+        }
+
+        static CDF NewCdf()
+        {
+            var cdf = new CDF();
+            cdf.Configuration.Units = EUnits.N_mm;
+            BaseUnitSystem.Set("NZSConnectionDesignVM.Tests", UnitSystems.SI, new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree, Force = ForceUnit.Newton, Length = LengthUnit.Millimeter, Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius, TemperatureChange = TemperatureChangeUnit.Celsius, Time = TimeUnit.Second
+            });
+            cdf.Configuration.Culture = "en-US";
+            cdf.Configuration.ReportImagesFolderPath = Path.GetTempPath();
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            cdf.LoadStructuralType(typeof(ISteelFrameConnectionElements).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
+            cdf.LoadComponent(typeof(WebSidePlateBCF).Assembly.Location, "NZSConnectionDesign.Framework.NZSConnectionDesign");
+            cdf.LoadComponent(typeof(WebSidePlateBCF_VM).Assembly.Location, "NZSConnectionDesignVM.NZSConnectionDesignVM");
+            return cdf;
+        }
+
+        [Theory]
+        [InlineData("Bentley.NZS.WebSidePlateBCF", typeof(WebSidePlateBCF_VM))]
+        [InlineData("Bentley.NZS.WebSidePlateBCW", typeof(WebSidePlateBCW_VM))]
+        [InlineData("Bentley.NZS.WebSidePlateBG", typeof(WebSidePlateBG_VM))]
+        [InlineData("Bentley.NZS.EndPlateBCF", typeof(EndPlateBCF_VM))]
+        [InlineData("Bentley.NZS.EndPlateBCW", typeof(EndPlateBCW_VM))]
+        [InlineData("Bentley.NZS.EndPlateBG", typeof(EndPlateBG_VM))]
+        [InlineData("Bentley.NZS.EndPlateCS", typeof(EndPlateCS_VM))]
+        [InlineData("Bentley.NZS.EndPlateBS", typeof(EndPlateBS_VM))]
+        [InlineData("Bentley.NZS.WebCoverPlateBS", typeof(WebCoverPlateBS_VM))]
+        [InlineData("Bentley.NZS.WebCoverPlateCS", typeof(WebCoverPlateCS_VM))]
+        [InlineData("Bentley.NZS.BearingPadBCF", typeof(BearingPadBCF_VM))]
+        [InlineData("Bentley.NZS.BearingPadBCW", typeof(BearingPadBCW_VM))]
+        [InlineData("Bentley.NZS.CapPlateCC", typeof(CapPlateCC_VM))]
+        [InlineData("Bentley.NZS.BoltGroup", typeof(BoltGroup_VM))]
+        [InlineData("Bentley.NZS.WeldGroup", typeof(WeldGroup_VM))]
+        public void ViewModelEditsTheLoadTableAndTheReportRuns(string ClassName, Type ViewModelType)
+        {
+            IConnections connections = NewConnections();
+            Guid id = connections.New(ClassName);
+            object connection = connections[id];
+            var viewModel = (IConnectionViewModel)connections.ViewModel(id);
+            Assert.IsType(ViewModelType, viewModel);
+            int changes = 0;
+            viewModel.DataValueChanged += (Sender, e) => changes++;
+
+            viewModel.Optimize = true;
+            Assert.True(connections[id].Optimize);
+
+            // The load table is the one zone: a row set through the zone's worksheet field, as the
+            // property editor sets it, lands in the connection's own load table.
+            IRegion[] regions = viewModel.Assemble();
+            IZone zone = Assert.Single(Assert.Single(regions).Zones);
+            var field = zone.Data.GetType().GetProperty("Loads");
+            Array rows = Array.CreateInstance(field.PropertyType.GetElementType(), 1);
+            object row = Activator.CreateInstance(field.PropertyType.GetElementType());
+            row.GetType().GetProperty("Description").SetValue(row, "ULS 1");
+            rows.SetValue(row, 0);
+            field.SetValue(zone.Data, rows);
+
+            var loads = (IEnumerable)connection.GetType().GetProperty("Loads").GetValue(connection);
+            object record = Assert.Single(loads);
+            Assert.Equal("ULS 1", record.GetType().GetProperty("Description").GetValue(record));
+            Assert.Equal(1, changes);
+
+            // The registered report runs on the new connection and closes every heading it opens.
+            var report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.NotEmpty(report.Lines);
+            Assert.Equal(0, report.Depth);
+        }
+
+        [Fact]
+        public void DataReportListsTheActiveInputsUnderTheirCaptions()
+        {
+            IConnections connections = NewConnections();
+            Guid id = connections.New("Bentley.NZS.WebSidePlateBCF");
+            var connection = (WebSidePlateBCF)connections[id];
+            connection.FrictionCoefficient = 0.35;
+            connection.Setback = 12.0.FromDataType(DataType.Length);
+
+            var report = new DataReport();
+            connections.DataReport(id, report);
+
+            // Rows under the connection's own captions (NZSStrings keys are their own text): the
+            // setback (14) is always shown, the friction coefficient (6) only with slip resistance.
+            Assert.Contains(NZSStrings.LABEL_CAR_0000000F + " = " + connection.Setback.ToUnitSystem().ToSmartString(), report.Lines);
+            Assert.DoesNotContain(report.Lines, Line => Line.StartsWith(NZSStrings.LABEL_CAR_00000006 + " = "));
+            Assert.Equal(0, report.Depth);
+
+            connection.ConsiderSlipResistanceAtBeam = true;
+            report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.Contains(NZSStrings.LABEL_CAR_00000006 + " = " + 0.35.ToSmartString(), report.Lines);
+        }
+
+        [Fact]
+        public void GPlateCBBDataReportListsTheInputsAsItsViewModelShowsThem()
+        {
+            // 041 does not register GPlateCBB yet, so the connection is made on the loaded catalogue.
+            var connection = new GPlateCBB(Guid.NewGuid(), (IConnectionDatabase)NewCdf().Database);
+            connection.Column_Section = "310UC97";
+            connection.HasLLBrace = false;
+            connection.URBrace_s = 20.0.FromDataType(DataType.Length);
+            connection.URColCnx_ClipType = GussetConnectorType.SINGLEANGLE;
+
+            // The report the component registers for GPlateCBB.
+            var report = new DataReport();
+            new GPlateCBB_Report(connection, null).Run(report);
+
+            // Each row under the connection's own label of its variable (NZSStrings keys are their
+            // own text): zone 2's column section (18), zone 1's lower left brace flag (14), zone 12's
+            // brace setback (250) and zone 13's column connector type (326).
+            Assert.Contains(NZSStrings.LABEL_SER_00000011 + " = 310UC97", report.Lines);
+            Assert.Contains(NZSStrings.LABEL_SER_0000000D + " = " + false.ToYesNoString(), report.Lines);
+            Assert.Contains(NZSStrings.LABEL_JOA_0000000B + " = " + connection.URBrace_s.ToUnitSystem().ToSmartString(), report.Lines);
+            Assert.Contains(NZSStrings.LABEL_SER_0000005E + " = SINGLEANGLE", report.Lines);
+            // Every group heading begun is ended.
+            Assert.Equal(0, report.Depth);
+        }
+    }
+}
