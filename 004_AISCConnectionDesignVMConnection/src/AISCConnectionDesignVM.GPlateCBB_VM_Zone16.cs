@@ -17,7 +17,7 @@ namespace AISCConnectionDesignVM.Connections
         [PropertyGroup("LABEL_SCR_0000018D", typeof(AISCStrings), 48, 59)]
         [PropertyGroup("LABEL_SCR_0000018E", typeof(AISCStrings), 60, 72)]
         [PropertyGroup("LABEL_SCR_0000018C", typeof(AISCStrings), 73, 77)]
-        class GPlateCBB_VM_Zone16 : ConnectionDesignFrameworkVM.RegionZoneViewModel
+        partial class GPlateCBB_VM_Zone16 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             /// <summary>
             /// This is the connection being edited. Every getter reads from it and every setter
@@ -84,7 +84,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBrace_Claw_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
                     ConnectionDesignFramework.Database.SectionShapes shape = mDatabase.Sections[Item].Shape;
-                    return shape == ConnectionDesignFramework.Database.SectionShapes.LShapeAngle || shape == ConnectionDesignFramework.Database.SectionShapes.TShape;
+                    return shape == ConnectionDesignFramework.Database.SectionShapes.L || shape == ConnectionDesignFramework.Database.SectionShapes.T;
                 });
                 mArticleFactoryULBrace_Claw_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
@@ -375,8 +375,8 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [PropertyValues(446)]
             public DisplayedKeyValuePair<int>[] ULBrace_ConnectorTypeList => new DisplayedKeyValuePair<int>[] {
-                    new DisplayedKeyValuePair<int>((int)BraceConnectorType.AISC, AISCStrings.DROPDOWN_MAR_00000005),
-                    new DisplayedKeyValuePair<int>((int)BraceConnectorType.RHS, AISCStrings.DROPDOWN_MAR_00000006)
+                    new DisplayedKeyValuePair<int>((int)BraceConnectorType.DIRECTLY_BOLTED, AISCStrings.DROPDOWN_MAR_00000005),
+                    new DisplayedKeyValuePair<int>((int)BraceConnectorType.ClawAnglesAndWebPlates, AISCStrings.DROPDOWN_MAR_00000006)
                 };
             /// <summary>
             /// Visibility is decided only by the connection's IsActive for this id. The view model

@@ -1,6 +1,5 @@
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Tools;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
@@ -8,7 +7,6 @@ using SteelFrameConnectionElements;
 using System;
 
 using AISCStrings = AISCConnectionDesign.LanguageStrings.AISCStrings;
-using LocalizeManager = ConnectionDesignFramework.Localize.Managers.LocalizeManager;
 using Convert = System.Convert;
 using Bentley.Structural.Units;
 
@@ -101,7 +99,7 @@ namespace AISCConnectionDesignVM.Connections
           {
             new DisplayedKeyValuePair<Int32>((Int32) WeldTypeDraw.FilletWeld, AISCStrings.DROPDOWN_JOA_00000033),
             new DisplayedKeyValuePair<Int32>((Int32) WeldTypeDraw.SquareGroove, AISCStrings.DROPDOWN_JOA_00000034),
-            new DisplayedKeyValuePair<Int32>((Int32) WeldTypeDraw.BevelGroove, AISCStrings.DROPDOWN_JOA_00000035)
+            new DisplayedKeyValuePair<Int32>((Int32) WeldTypeDraw.Bevel, AISCStrings.DROPDOWN_JOA_00000035)
           };
         }
       }
@@ -285,10 +283,10 @@ namespace AISCConnectionDesignVM.Connections
         {
           return new DisplayedKeyValuePair<Int32>[]
           {
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.StandardHole, AISCStrings.DROPDOWN_JOA_0000009C),
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.OversizedHole, AISCStrings.DROPDOWN_JOA_0000009D),
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.ShortSlottedHole, AISCStrings.DROPDOWN_JOA_0000009E),
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.LongSlottedHole, AISCStrings.DROPDOWN_JOA_0000009F)
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
           };
         }
       }
@@ -375,10 +373,10 @@ namespace AISCConnectionDesignVM.Connections
         {
           return new DisplayedKeyValuePair<Int32>[]
           {
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.StandardHole, AISCStrings.DROPDOWN_JOA_0000009C),
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.OversizedHole, AISCStrings.DROPDOWN_JOA_0000009D),
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.ShortSlottedHole, AISCStrings.DROPDOWN_JOA_0000009E),
-            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.LongSlottedHole, AISCStrings.DROPDOWN_JOA_0000009F)
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+            new DisplayedKeyValuePair<Int32>((Int32) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
           };
         }
       }

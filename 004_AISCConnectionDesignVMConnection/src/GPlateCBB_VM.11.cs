@@ -1,15 +1,8 @@
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Database;
-using AISCConnectionDesign.Properties;
-using AISCConnectionDesign.SectionChecks;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Controller;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Report;
-using ConnectionDesignFramework.Utility;
-using ConnectionDesignFramework.Report.TemplateSteps;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using Bentley.Structural.Units;

@@ -285,7 +285,7 @@ namespace AISCConnectionDesignVM.Connections
 				// accepted so either angle form can be chosen.
 				mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.CAngle;
+					return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Angle;
 				}
 				);
 				// This has the same steel-only rule as the plate material. It is kept separate so

@@ -6,12 +6,7 @@ using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DrawingTools;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Members;
-using ConnectionDesignFramework.ReportTools;
-using ConnectionDesignFramework.Settings;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using SteelFrameConnectionElements;
@@ -403,7 +398,7 @@ namespace AISCConnectionDesignVM.Connections
                 // these nine; adding a shape here is the only change needed to offer it. The
                 // database is indexed once per comparison, so an item name missing from
                 // mDatabase.Sections fails on the first lookup.
-                return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.HSSRND;
+                return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND;
           });
 
       mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)

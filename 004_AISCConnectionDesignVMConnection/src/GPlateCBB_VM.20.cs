@@ -3,26 +3,20 @@ using System;
 using AISCConnectionDesign;
 using AISCConnectionDesign.LanguageStrings;
 
-using AISCConnectionDesignCore;
 
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.MenubarsAndToolbars;
-using General.Settings.Base;
 using General.DesktopControls.PropertyEditor;
 using General.DesktopControls;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.AISCGraphic;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.FrameworkComponents;
 using ConnectionDesignFramework.LanguageStrings;
 
 using ConnectionDesignFrameworkVM;
 
 using SteelFrameConnectionElements;
-using Bentley.Structural.Analytical;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -623,7 +617,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     DisplayedKeyValuePair<int>[] tmp = { 
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),  
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedDiameter, AISCStrings.DROPDOWN_JOA_0000009D), 
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D), 
                         new DisplayedKeyValuePair<int>((int)HoleTypes.DoubleRoundSlot, AISCStrings.DROPDOWN_JOA_0000009E), 
                         new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedDoubleRoundSlot, AISCStrings.DROPDOWN_JOA_0000009F) };
                     return tmp;

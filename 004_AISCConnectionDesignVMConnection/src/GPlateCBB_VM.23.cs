@@ -11,7 +11,6 @@ using AISCConnectionDesign.LanguageStrings;
 
 using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Connections.Results;
 namespace AISCConnectionDesignVM.Connections
 {
     public partial class GPlateCBB_VM : IConnectionViewModel
@@ -77,7 +76,7 @@ namespace AISCConnectionDesignVM.Connections
                 this.mDatabase = Database;
                 // Only materials whose type is steel are offered for the plate; the filter looks
                 // each item up again in the database by its key.
-                mArticleFactoryULBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.MaterialTypeSteel; });
+                mArticleFactoryULBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // Bolt and weld lists pass a null filter, so every bolt or weld in the database is
                 // offered.
                 mArticleFactoryULBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
@@ -85,8 +84,8 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
                 // Angle choices accept both regular and slender angle shapes; any other section
                 // shape is left out of the list.
-                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (Item) => { return this.mDatabase.Sections[Item].Shape == SectionShapes.SectionShapeAngle || this.mDatabase.Sections[Item].Shape == SectionShapes.SectionShapeSlender_Angle; });
-                mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.MaterialTypeSteel; });
+                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (Item) => { return this.mDatabase.Sections[Item].Shape == SectionShapes.Angle || this.mDatabase.Sections[Item].Shape == SectionShapes.Angle; });
+                mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryULBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
                 mArticleFactoryULBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
                 mArticleFactoryULBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);

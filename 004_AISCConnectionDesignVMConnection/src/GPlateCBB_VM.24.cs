@@ -9,7 +9,6 @@ namespace AISCConnectionDesignVM.Connections
 
 	using AISCConnectionDesign.Connections;
 	using AISCConnectionDesign.LanguageStrings;
-	using ConnectionDesignFramework.CommandsAndModes;
 
   using Bentley.Structural.Units;
 
@@ -596,7 +595,7 @@ namespace AISCConnectionDesignVM.Connections
       {
 	      get
 					    {
-						    return new DisplayedKeyValuePair<int >[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009D),new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009E),new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, AISCStrings.DROPDOWN_JOA_0000009F) }; 
+						    return new DisplayedKeyValuePair<int >[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F) }; 
 					    }
       }
       [PropertyVisible (599)]

@@ -275,7 +275,7 @@ namespace AISCConnectionDesignVM.Connections
                 // the gusset plate material list never offers other material types.
                 mArticleFactoryLLBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) =>
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
             public override bool IsAnyDataActive()
@@ -293,7 +293,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Item 623 is the same id as the material property below, which ties this list to that
             /// field in the editor.
             /// </summary>
-            [PropertyArticleItemsValuesAttribute(623, "LABEL_SCR_00000276", typeof(LanguageStrings.AISCStrings), null)]
+            [PropertyArticleItemsValuesAttribute(623, "LABEL_SCR_00000276", typeof(LanguageStrings.AISCStrings))]
             public NameImagePair[] LLBrace_GussetPlate_MaterialArticleContent(string[] Criteria)
             {
                 // A null array yields the unfiltered list, one element filters by its first entry

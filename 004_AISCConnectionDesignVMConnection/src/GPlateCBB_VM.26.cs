@@ -1,6 +1,5 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using Connection = AISCConnectionDesign.Connections.Connection;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM;
 using General.Core;
@@ -67,7 +66,7 @@ namespace AISCConnectionDesignVM.Connections
                                                                 {
                                                                     // Only wide-flange tee shapes qualify for the end
                                                                     // tee section.
-                                                                    return mDatabase.Sections[Item].Shape == SectionShapes.TeeWideFlange;
+                                                                    return mDatabase.Sections[Item].Shape == SectionShapes.WT;
                                                                 });
 
 

@@ -5,7 +5,6 @@ using AISCConnectionDesign.Connections;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using General.Core;
-using AISCConnectionDesignVM.Helpers;
 using General.ControlsBuilder;
 using AISCConnectionDesign.LanguageStrings;
 using General.DesktopControls.PropertyEditor;

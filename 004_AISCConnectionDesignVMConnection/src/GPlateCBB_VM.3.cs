@@ -197,7 +197,7 @@ namespace AISCConnectionDesignVM.Connections
                 // item up again by its name through the Materials indexer, so an item name must
                 // resolve in that collection.
                 mArticleFactoryRColCnx_SP_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,
-                                                                                                     (string Item) => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.eSteel); });
+                                                                                                     (string Item) => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel); });
                 // A null filter leaves the bolt list unrestricted, so every bolt in the database
                 // is offered.
                 mArticleFactoryRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -205,11 +205,11 @@ namespace AISCConnectionDesignVM.Connections
                 // The cleat section list admits only two shapes, eL_DoubleL and eWT. Any other
                 // shape is left out even if it is in the database.
                 mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections,
-                                                                                                     (string Item) => { return ((mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.eL_DoubleL) || (mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.eWT)); });
+                                                                                                     (string Item) => { return ((mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.LDouble) || (mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WT)); });
                 // This is the same steel-only rule as the endplate material. The two factories are
                 // built separately, so each property keeps its own collection.
                 mArticleFactoryRColCnx_CA_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,
-                                                                                                     (string Item) => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.eSteel); });
+                                                                                                     (string Item) => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel); });
                 // Each bolt or weld property gets its own factory even when the source and filter
                 // are the same. Changing the filter of one does not affect the others.
                 mArticleFactoryRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -218,7 +218,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryRColCnx_CA_BP_welds_Weld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 // This material list is also limited to steel.
                 mArticleFactoryRightColumnEndplateMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,
-                                                                                                     (string Item) => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.eSteel); });
+                                                                                                     (string Item) => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel); });
                 // The weld lists are unfiltered, so every database weld is offered for both
                 // flanges and for the web.
                 mArticleFactoryRightColumnBeamTopFlangeWeld = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);

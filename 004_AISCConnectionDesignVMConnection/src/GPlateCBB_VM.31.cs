@@ -6,8 +6,6 @@ using General.ControlsBuilder;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Results;
-using AISCConnectionDesign.Results.CBBType;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -1,16 +1,12 @@
-using AISCConnection.Calculators;
 using AISCConnectionDesign;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Tools;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
 using SteelFrameConnectionElements;
-using AISCConnection.Report.Calculator;
-using AISCConnection.Report;
 
 namespace AISCConnectionDesignVM.Connections
 {

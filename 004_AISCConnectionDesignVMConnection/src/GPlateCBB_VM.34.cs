@@ -42,8 +42,8 @@ namespace AISCConnectionDesignVM.Connections
                 // value the setter above can cast back.
                 get { return new DisplayedKeyValuePair<int>[]{ new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlotted,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)}; }
+										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)}; }
             }
             /// <summary>
             /// The row is shown only while the model reports this region as active. Visibility is
@@ -68,8 +68,8 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues((int)eGPlateCBBCnxRegions.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_CA_BP_bolts_bolt_VertSlotList
             {
-                get { return new DisplayedKeyValuePair<int>[]{ new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HorizontalSlots,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
-										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VerticalSlots,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)}; }
+                get { return new DisplayedKeyValuePair<int>[]{ new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+										new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical,AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)}; }
             }
             [PropertyVisible((int)eGPlateCBBCnxRegions.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)]
             public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive((int)eGPlateCBBCnxRegions.LLBeamCnx_CA_BP_bolts_bolt_VertSlot); } }
@@ -236,7 +236,7 @@ namespace AISCConnectionDesignVM.Connections
                 // must be assigned before this line because the lambda reads it. The lambda
                 // indexes Materials by the item key, so every item it is given must be a key the
                 // indexer accepts.
-                mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelMaterial);
+                mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
             public override bool IsAnyDataActive()

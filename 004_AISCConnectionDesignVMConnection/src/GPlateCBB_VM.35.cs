@@ -1,6 +1,5 @@
 using System;
-
-using General.Core; using General.Core.Output;
+using General.Core;
 
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
@@ -13,7 +12,6 @@ using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesignVM;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Setup;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
@@ -43,21 +41,21 @@ namespace AISCConnectionDesignVM.Connections
             // Plate materials are limited to steel; the same steel predicate is repeated for every
             // material factory, so a change to the allowed material types must be made in each of
             // them.
-            mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+            mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             mArticleFactoryLRBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
             mArticleFactoryLRBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
-            mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+            mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             // End tee sections are drawn from W shapes only.
             mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.I);
-            mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
-            mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+            mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
+            mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
             // Claw angles accept both single and double angle shapes; any other shape is excluded
             // from the list.
-            mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DBLANGLE);
-            mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+            mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles);
+            mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             mArticleFactoryLRBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
-            mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+            mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             mArticleFactoryLRBrace_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
             mArticleFactoryLRBrace_ReinforcementWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
       }
@@ -357,7 +355,7 @@ namespace AISCConnectionDesignVM.Connections
             /// setter will accept any integer.
             /// </summary>
             [PropertyValues(806)]
-      public DisplayedKeyValuePair<Int32>[] LRBrace_ConnectorTypeList { get{ return new DisplayedKeyValuePair<Int32>[] {new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.DIRECTLY_BOLTED_END_PLATE,AISCStrings.DROPDOWN_MAR_00000005),new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.BRACE_CLAW,AISCStrings.DROPDOWN_MAR_00000006)};}}
+      public DisplayedKeyValuePair<Int32>[] LRBrace_ConnectorTypeList { get{ return new DisplayedKeyValuePair<Int32>[] {new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.DIRECTLY_BOLTED,AISCStrings.DROPDOWN_MAR_00000005),new DisplayedKeyValuePair<Int32>((Int32)BraceConnectorType.ClawAnglesAndWebPlates,AISCStrings.DROPDOWN_MAR_00000006)};}}
 
 
       /// <summary>
@@ -511,7 +509,7 @@ namespace AISCConnectionDesignVM.Connections
       /// Only BOLTED and WELDED are offered in the dropdown.
       /// </summary>
       [PropertyValues(811)]
-      public DisplayedKeyValuePair<Int32>[] LRBrace_DC_WeldedList { get{ return new DisplayedKeyValuePair<Int32>[] {new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.BOLTED,AISCStrings.DROPDOWN_JOA_0000000E),new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.WELDED,AISCStrings.DROPDOWN_JOA_0000000F)};}}
+      public DisplayedKeyValuePair<Int32>[] LRBrace_DC_WeldedList { get{ return new DisplayedKeyValuePair<Int32>[] {new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.Bolted,AISCStrings.DROPDOWN_JOA_0000000E),new DisplayedKeyValuePair<Int32>((Int32)ConnectionTypes.Welded,AISCStrings.DROPDOWN_JOA_0000000F)};}}
 
 
       [PropertyVisibleAttribute( 811 )]

@@ -4,15 +4,10 @@ using System.Collections.Generic;
 //Connection Design Framework
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ViewModel;
 using ConnectionDesignFrameworkVM;
 
 //AISC Algorithm
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Connections.Elements;
-using AISCConnectionDesign.Connections.Elements.Anchorages;
-using AISCConnectionDesign.Resources;
-using AISCConnectionDesign.Design.Entities;
 
 //General.Core
 using General.Core;
@@ -82,7 +77,7 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                    {
                        new DisplayedKeyValuePair<int> ((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                       new DisplayedKeyValuePair<int> ((int)HoleTypes.OverSize, AISCStrings.DROPDOWN_JOA_0000009D),
+                       new DisplayedKeyValuePair<int> ((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
                        new DisplayedKeyValuePair<int> ((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
                        new DisplayedKeyValuePair<int> ((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                    };
@@ -178,7 +173,7 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                    {
                         new DisplayedKeyValuePair<int> ((int)HoleTypes.Standard,  AISCStrings.DROPDOWN_JOA_0000009C),
-                       new DisplayedKeyValuePair<int> ((int)HoleTypes.OverSize,  AISCStrings.DROPDOWN_JOA_0000009D),
+                       new DisplayedKeyValuePair<int> ((int)HoleTypes.Oversize,  AISCStrings.DROPDOWN_JOA_0000009D),
                        new DisplayedKeyValuePair<int> ((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
                        new DisplayedKeyValuePair<int> ((int)HoleTypes.LongSlot,  AISCStrings.DROPDOWN_JOA_0000009F)
                    };

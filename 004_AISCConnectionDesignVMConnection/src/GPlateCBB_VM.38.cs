@@ -488,7 +488,7 @@ namespace AISCConnectionDesignVM.Connections
                 // table again every time it is tested.
                 mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     (TArticleList<Material, MaterialFilter>)mDatabase.Materials,
-                    (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.steel);
+                    (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 // A null filter means every bolt in the catalogue is offered.
                 mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
                     (TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
@@ -505,7 +505,7 @@ namespace AISCConnectionDesignVM.Connections
                 // factory.
                 mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     (TArticleList<Material, MaterialFilter>)mDatabase.Materials,
-                    (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.steel);
+                    (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
                     (TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
                 mArticleFactoryLRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General;

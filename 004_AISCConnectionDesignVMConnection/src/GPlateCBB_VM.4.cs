@@ -83,8 +83,8 @@ namespace AISCConnectionDesignVM.Connections
                         //three types
                         return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Single_Plate, AISCStrings.DROPDOWN_JOA_00000002),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Angles,AISCStrings.DROPDOWN_JOA_00000003),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.SinglePlate, AISCStrings.DROPDOWN_JOA_00000002),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.ClipAngles,AISCStrings.DROPDOWN_JOA_00000003),
                             new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.GussetConnectorType.Clipped, AISCStrings.DROPDOWN_SER_0000000B)
                         };
                     }
@@ -239,9 +239,9 @@ namespace AISCConnectionDesignVM.Connections
                         return new DisplayedKeyValuePair<int>[]
                         {
                             new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted,AISCStrings.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,AISCStrings.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009F)
                         };
                     }
                 }
@@ -671,9 +671,9 @@ namespace AISCConnectionDesignVM.Connections
                         return new DisplayedKeyValuePair<int>[]
                         {
                             new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted,AISCStrings.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,AISCStrings.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009F)
                         };
                     }
                 }

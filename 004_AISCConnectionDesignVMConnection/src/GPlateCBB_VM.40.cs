@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

@@ -7,9 +7,6 @@ using ConnectionDesignFrameworkVM;
 using Bentley.Structural.Units;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesignVM.Framework;
-using AISCConnectionDesignVM.LocalizedResources;
-using AISCConnectionDesign.Materials;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -203,10 +203,10 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(163)]
             public DisplayedKeyValuePair<int>[] RightColumnColumnPlateBoltsBoltHTList => new[]
                     {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                 };
             [PropertyVisible(163)]
             public bool IsVisibleRightColumnColumnPlateBoltsBoltHT => mConnection.IsActive(163);
@@ -246,10 +246,10 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(165)]
             public DisplayedKeyValuePair<int>[] RightColumnEndPlateBoltsBoltHTList => new[]
                     {
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                 };
             [PropertyVisible(165)]
             public bool IsVisibleRightColumnEndPlateBoltsBoltHT => mConnection.IsActive(165);

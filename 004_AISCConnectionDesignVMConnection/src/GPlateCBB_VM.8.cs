@@ -4,20 +4,12 @@ using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Data;
-using ConnectionDesignFramework.Effects.DataStructures;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Graphics;
-using ConnectionDesignFramework.Utils;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Graphics.DataStructures;
-using Bentley.Structural.Model.Physical;
-using ConnectionDesignFramework.Utils.DataStructures.Graphics;
 using ConnectionDesignFrameworkVM;
-using AISCConnectionDesignVM.Utils;
 
 
 namespace AISCConnectionDesignVM.Connections

@@ -1,7 +1,5 @@
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Framework.DBLocationReferencer;
-using ConnectionDesignFramework.Types.StatusCheckTypes;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
@@ -49,17 +47,17 @@ namespace AISCConnectionDesignVM.Connections
                 // Only materials whose MaterialType is General are offered for the single plate.
                 // The lambda reads mDatabase.Materials each time it runs, so it sees the database
                 // as it is when the list is built, not as it was at construction.
-                mArticleFactoryLRBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.General);
+                mArticleFactoryLRBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Any);
                 // This factory gets no predicate, unlike the material and angle factories.
                 mArticleFactoryLRBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRBeamCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLRBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Only sections with shape LSection or LTypeASection are offered as clip angles.
                 // Any other shape in mDatabase.Sections is left out.
-                mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.LSection || mDatabase.Sections[Item].Shape == SectionShapes.LTypeASection);
+                mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.L);
                 // This uses the same General-only rule as the single-plate material, but in its
                 // own factory, so the two lists are built independently.
-                mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.General);
+                mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Any);
                 mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLRBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);

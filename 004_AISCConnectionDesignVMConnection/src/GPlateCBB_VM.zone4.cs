@@ -2,7 +2,6 @@ using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Reporting.HandlerFunctions;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
@@ -192,8 +191,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                                                                new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.TFlange, AISCStrings.DROPDOWN_JOA_00000076),
-                                                                new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.BFlange, AISCStrings.DROPDOWN_JOA_00000077),
+                                                                new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.TopFlange, AISCStrings.DROPDOWN_JOA_00000076),
+                                                                new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.BottomFlange, AISCStrings.DROPDOWN_JOA_00000077),
                 };
                 }
             }

@@ -2,7 +2,6 @@ using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Reporting.HandlerFunctions;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;

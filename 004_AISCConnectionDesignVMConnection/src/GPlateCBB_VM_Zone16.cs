@@ -7,7 +7,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Members;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Callbacks;
 using ConnectionDesignFrameworkVM;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Drawing;

@@ -2,7 +2,6 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.General;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
