@@ -68,19 +68,6 @@ namespace ASConnectionDesign.Tests
             return results;
         }
 
-        /// <summary>
-        /// The part gives no capacity texts yet (its main class is out): names are their numbers.
-        /// </summary>
-        class TextProvider : ITextProvider
-        {
-            public string CapacityName(int Capacity) => Capacity.ToString();
-            public string Location(int Location) => Location.ToString();
-            public General.Core.DataType CapacityDataType(int Capacity) => General.Core.DataType.Force;
-            public string CapacityDescription(int Capacity) => Capacity.ToString();
-            public string WarningMessage(int Warning) => Warning.ToString();
-            public string ErrorMessage(int Error) => Error.ToString();
-        }
-
         [Fact]
         public void CleatIsDesignedAgainstItsShear()
         {

@@ -82,16 +82,6 @@ namespace ASConnectionDesign.Tests
             return results;
         }
 
-        class TextProvider : ITextProvider
-        {
-            public string CapacityName(int Capacity) => Capacity.ToString();
-            public string Location(int Location) => Location.ToString();
-            public General.Core.DataType CapacityDataType(int Capacity) => General.Core.DataType.Force;
-            public string CapacityDescription(int Capacity) => Capacity.ToString();
-            public string WarningMessage(int Warning) => Warning.ToString();
-            public string ErrorMessage(int Error) => Error.ToString();
-        }
-
         [Fact]
         public void FlangeWeldsAreDesignedAgainstTheFlangeForce()
         {

@@ -1,4 +1,3 @@
-using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -31,7 +30,7 @@ namespace AISCConnectionDesign.Framework
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
-            Registry.RegisterTextProvider(typeof(TextProvider));
+            Registry.RegisterTextProvider(typeof(SteelFrameConnectionElements.LanguageStrings.NumberedTextProvider));
             var builder = new AISC360_05_Designer();
             Registry.RegisterConnection<SPlateBCF, LoadsV2AxCAxCM3, SinglePlateJoint, DesignParametersAISC>(builder.DesignSinglePlateBCF);
             Registry.RegisterConnection<SPlateBCW, LoadsV2AxCAxCM2, SinglePlateJoint, DesignParametersAISC>(builder.DesignSinglePlateBCW);
@@ -156,30 +155,5 @@ namespace AISCConnectionDesign.Framework
             }
         }
 
-        /// <summary>
-        /// Maps the framework's integer location, warning and error codes to text (locations from the
-        /// steel frame element tables). The part holds no capacity, warning or error tables: each is
-        /// named by its number.
-        /// </summary>
-        private class TextProvider : ITextProvider
-        {
-            string ITextProvider.CapacityName(int Capacity)
-            { return Capacity.ToString(CultureInfo.InvariantCulture); }
-
-            string ITextProvider.Location(int Location)
-            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
-
-            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
-            { return General.Core.DataType.Double; }
-
-            string ITextProvider.CapacityDescription(int Capacity)
-            { return string.Empty; }
-
-            string ITextProvider.WarningMessage(int Warning)
-            { return Warning.ToString(CultureInfo.InvariantCulture); }
-
-            string ITextProvider.ErrorMessage(int Error)
-            { return Error.ToString(CultureInfo.InvariantCulture); }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -72,7 +71,7 @@ namespace ASConnectionDesign.Framework
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
-            Registry.RegisterTextProvider(typeof(TextProvider));
+            Registry.RegisterTextProvider(typeof(SteelFrameConnectionElements.LanguageStrings.NumberedTextProvider));
             var builder = new AS4100_98_Builder();
             Registry.RegisterConnection<WebSidePlateBCF, LoadsV2Ax, SinglePlateJoint, DesignParametersAS>(builder.DesignWebSidePlateBCF);
             Registry.RegisterConnection<WebSidePlateBCW, LoadsV2AxOpV2, SinglePlateJoint, DesignParametersAS>(builder.DesignWebSidePlateBCW);
@@ -105,32 +104,6 @@ namespace ASConnectionDesign.Framework
 #endif
 
             RegisterLoadConversors(Registry);
-        }
-
-        /// <summary>
-        /// The framework's integer capacity, warning and error codes as text. No file of the part gives
-        /// names for the AS codes, so each shows its own number (locations come from the steel frame
-        /// elements' table).
-        /// </summary>
-        private class TextProvider : ITextProvider
-        {
-            string ITextProvider.CapacityName(int Capacity)
-            { return Capacity.ToString(CultureInfo.InvariantCulture); }
-
-            string ITextProvider.Location(int Location)
-            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
-
-            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
-            { return General.Core.DataType.Double; }
-
-            string ITextProvider.CapacityDescription(int Capacity)
-            { return string.Empty; }
-
-            string ITextProvider.WarningMessage(int Warning)
-            { return Warning.ToString(CultureInfo.InvariantCulture); }
-
-            string ITextProvider.ErrorMessage(int Error)
-            { return Error.ToString(CultureInfo.InvariantCulture); }
         }
 
         /// <summary>

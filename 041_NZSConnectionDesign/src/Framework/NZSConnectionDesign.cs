@@ -1,4 +1,3 @@
-using System.Globalization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -64,7 +63,7 @@ namespace NZSConnectionDesign.Framework
         /// </summary>
         void IConnectionDesignComponent.RegisterTypes(IConnectionDesignComponentRegisterer Registry)
         {
-            Registry.RegisterTextProvider(typeof(TextProvider));
+            Registry.RegisterTextProvider(typeof(SteelFrameConnectionElements.LanguageStrings.NumberedTextProvider));
             NZS3404_97_Builder builder = new NZS3404_97_Builder();
 
             Registry.RegisterConnection<WebSidePlateBCF, LoadsV2Ax, SinglePlateJoint, DesignParametersNZS>(builder.DesignWebSidePlateBCF);
@@ -107,32 +106,6 @@ namespace NZSConnectionDesign.Framework
 #endif
 
             RegisterLoadConversors(Registry);
-        }
-
-        /// <summary>
-        /// The framework's integer capacity, warning and error codes as text. No file of the part gives
-        /// names for the NZS codes, so each shows its own number (locations come from the steel frame
-        /// elements' table).
-        /// </summary>
-        private class TextProvider : ITextProvider
-        {
-            string ITextProvider.CapacityName(int Capacity)
-            { return Capacity.ToString(CultureInfo.InvariantCulture); }
-
-            string ITextProvider.Location(int Location)
-            { return SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Name(Location); }
-
-            General.Core.DataType ITextProvider.CapacityDataType(int Capacity)
-            { return General.Core.DataType.Double; }
-
-            string ITextProvider.CapacityDescription(int Capacity)
-            { return string.Empty; }
-
-            string ITextProvider.WarningMessage(int Warning)
-            { return Warning.ToString(CultureInfo.InvariantCulture); }
-
-            string ITextProvider.ErrorMessage(int Error)
-            { return Error.ToString(CultureInfo.InvariantCulture); }
         }
 
         /// <summary>
