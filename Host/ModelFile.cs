@@ -109,7 +109,8 @@ namespace ConnectionDesignHost
         {
             foreach (JointLines lines in mJoints)
             {
-                string create = "CreateModelJoint" + lines.Joint[2];
+                // An empty joint (a bolt or weld group's, with no members) comes from CreateEmptyModelJoint.
+                string create = lines.Joint[2] == "Empty" ? "CreateEmptyModelJoint" : "CreateModelJoint" + lines.Joint[2];
                 object factory = new object[] { Elements.ModelJointFactory, Elements.TrussModelJointFactory }.FirstOrDefault(f => f.GetType().GetMethod(create) != null);
                 if (factory == null)
                     throw new MissingMethodException("No structural type factory makes joints of kind " + lines.Joint[2]);

@@ -138,7 +138,9 @@ namespace ConnectionDesignHost
         static bool HasLoads(IConnections Connections, Guid ID)
         {
             object connection = Connections[ID];
-            return (connection.GetType().GetProperty("Loads")?.GetValue(connection, null) as ISpreadSheetData)?.Count > 0;
+            PropertyInfo loads = connection.GetType().GetProperty("Loads", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                ?? connection.GetType().GetProperty("Loads");
+            return (loads?.GetValue(connection, null) as ISpreadSheetData)?.Count > 0;
         }
 
         /// <summary>

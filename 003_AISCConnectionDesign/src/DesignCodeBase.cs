@@ -291,6 +291,16 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case SteelFrameConnectionElements.MomentConnectorTypes.Default:
+					return AISCSpecifications.MomentConnectorTypes.Default;
+				case SteelFrameConnectionElements.MomentConnectorTypes.FlangePlate:
+					return AISCSpecifications.MomentConnectorTypes.FlangePlate;
+				case SteelFrameConnectionElements.MomentConnectorTypes.MomentEndPlate:
+					return AISCSpecifications.MomentConnectorTypes.MomentEndPlate;
+				case SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded:
+					return AISCSpecifications.MomentConnectorTypes.DirectlyWelded;
+				case SteelFrameConnectionElements.MomentConnectorTypes.PrConnector:
+					return AISCSpecifications.MomentConnectorTypes.PrConnector;
 				case SteelFrameConnectionElements.MomentConnectorTypes.None:
 					return AISCSpecifications.MomentConnectorTypes.NONE;
 				case SteelFrameConnectionElements.MomentConnectorTypes.SlipCritical:
@@ -325,6 +335,8 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case ConnectionDesignFramework.Database.SectionShapes.I:
+					return AISCSpecifications.SectionShapes.I;
 				case ConnectionDesignFramework.Database.SectionShapes.L:
 					return AISCSpecifications.SectionShapes.L;
 				case ConnectionDesignFramework.Database.SectionShapes.C:

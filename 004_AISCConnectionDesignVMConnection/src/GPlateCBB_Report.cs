@@ -1,10 +1,5 @@
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Member;
-using ConnectionDesignFramework.Reports.UI_Elements;
-using ConnectionDesignFramework.Support;
-using ConnectionDesignFramework.Reports.ReportViewModel;
-using ConnectionDesignFramework.GlobalInputVM;
 
 
 namespace AISCConnectionDesignVM.Connections

@@ -38,8 +38,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     DisplayedKeyValuePair<int>[] tmp = { 
-                        new DisplayedKeyValuePair<int>((int)DCEndTeeConnectorType.Beam, AISCStrings.DROPDOWN_JOA_000000B6),
-                        new DisplayedKeyValuePair<int>((int)DCEndTeeConnectorType.Brace, AISCStrings.DROPDOWN_JOA_000000B7)};
+                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Welded, AISCStrings.DROPDOWN_JOA_000000B6),
+                        new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Bolted, AISCStrings.DROPDOWN_JOA_000000B7)};
                     return tmp;
                 }
             }

@@ -347,8 +347,8 @@ namespace AISCConnectionDesignVM.Connections
                     // A new array is built on every read, so the editor gets a fresh list each
                     // time and changes to it never reach the model.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.knbolted, AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.knWelded, AISCStrings.DROPDOWN_JOA_0000000F),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F),
                         
                 };
                 }
@@ -438,9 +438,9 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[] {
                         new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.Short_slotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.Long_slotted, AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -697,8 +697,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.knbolted, AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.knWelded, AISCStrings.DROPDOWN_JOA_0000000F),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F),
                 };
                 }
             }

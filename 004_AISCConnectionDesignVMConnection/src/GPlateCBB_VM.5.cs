@@ -313,8 +313,8 @@ namespace AISCConnectionDesignVM.Connections
           // the dropdown.
           return new[]
           {
-            new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, AISCStrings.DROPDOWN_JOA_0000000E),
-            new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, AISCStrings.DROPDOWN_JOA_0000000F),
+            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F),
           };
         }
       }
@@ -390,10 +390,10 @@ namespace AISCConnectionDesignVM.Connections
         {
           return new[]
           {
-            new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.OVERSIZE, AISCStrings.DROPDOWN_JOA_0000009D),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.SSLOT, AISCStrings.DROPDOWN_JOA_0000009E),
-            new DisplayedKeyValuePair<int>((int)HoleTypes.LSLOT, AISCStrings.DROPDOWN_JOA_0000009F)
+            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
           };
         }
       }
@@ -434,8 +434,8 @@ namespace AISCConnectionDesignVM.Connections
         {
           return new[]
           {
-            new DisplayedKeyValuePair<int>((int)SlotDirection.HORI, AISCStrings.DROPDOWN_JOA_00000082),
-            new DisplayedKeyValuePair<int>((int)SlotDirection.VERT, AISCStrings.DROPDOWN_JOA_00000083)
+            new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000082),
+            new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000083)
           };
         }
       }

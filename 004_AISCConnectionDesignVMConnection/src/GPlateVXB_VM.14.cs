@@ -7,12 +7,9 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Scene;
 using ConnectionDesignFrameworkVM;
 
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Codes;
-using AISCConnectionDesign.Model;
 using AISCConnectionDesign.LanguageStrings;
 
 using SteelFrameConnectionElements;
@@ -514,7 +511,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [PropertyValues(312)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndWeldTypeList => new DisplayedKeyValuePair<int>[] {
-                                                                                    new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.FilletDoubleSided), AISCStrings.DROPDOWN_JOA_00000033),
+                                                                                    new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.FilletDouble), AISCStrings.DROPDOWN_JOA_00000033),
                                                                                     new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.FilletPartial), AISCStrings.DROPDOWN_JOA_00000034)
                                                                                 };
             [PropertyVisible(312)]
@@ -707,10 +704,10 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [PropertyValues(320)]
             public DisplayedKeyValuePair<int>[] LRBrace_Claw_Bolts_bolt_HTList => new DisplayedKeyValuePair<int>[] {
-                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.STD), AISCStrings.DROPDOWN_JOA_0000009C),
-                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.OVS), AISCStrings.DROPDOWN_JOA_0000009D),
-                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.SSL), AISCStrings.DROPDOWN_JOA_0000009E),
-                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.LSL), AISCStrings.DROPDOWN_JOA_0000009F)
+                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.Standard), AISCStrings.DROPDOWN_JOA_0000009C),
+                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.Oversize), AISCStrings.DROPDOWN_JOA_0000009D),
+                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.ShortSlot), AISCStrings.DROPDOWN_JOA_0000009E),
+                                                                                    new DisplayedKeyValuePair<int>((int)(HoleTypes.LongSlot), AISCStrings.DROPDOWN_JOA_0000009F)
                                                                                     };
 
             /// <summary>

@@ -218,13 +218,13 @@ namespace AISCConnectionDesignVM.Connections
                 // be added to this test before users can pick it.
                 mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                     Item => mDatabase.Sections[Item].Shape == SectionShapes.CustomHSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
-                            || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSS || mDatabase.Sections[Item].Shape == SectionShapes.ChannelQshape
-                            || mDatabase.Sections[Item].Shape == SectionShapes.AngleLshape || mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeWshape
-                            || mDatabase.Sections[Item].Shape == SectionShapes.TeeTshape);
+                            || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare || mDatabase.Sections[Item].Shape == SectionShapes.C
+                            || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.W_shape
+                            || mDatabase.Sections[Item].Shape == SectionShapes.T);
 
                 // Lower-right brace materials are restricted to carbon steel, so any other
                 // material type never appears in the list.
-                mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.CarbonSteel);
+                mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
 
@@ -592,7 +592,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 // Gusset plate materials are limited to carbon steel, the same filter as the
                 // lower-right brace material.
-                mArticleFactoryURBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.CarbonSteel);
+                mArticleFactoryURBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
             /// <summary>

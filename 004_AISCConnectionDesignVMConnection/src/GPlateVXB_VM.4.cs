@@ -405,10 +405,10 @@ namespace AISCConnectionDesignVM.Connections
                     // one list has to be copied to the other, or the two dropdowns will stop
                     // matching.
                     return new List<DisplayedKeyValuePair<int>>{
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.STD, Lang.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, Lang.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, Lang.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, Lang.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, Lang.DROPDOWN_JOA_0000009C),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, Lang.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, Lang.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, Lang.DROPDOWN_JOA_0000009F)
                     }.ToArray();
                 }
             }
@@ -615,10 +615,10 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new List<DisplayedKeyValuePair<int>>{
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.STD, Lang.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, Lang.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, Lang.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, Lang.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, Lang.DROPDOWN_JOA_0000009C),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, Lang.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, Lang.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, Lang.DROPDOWN_JOA_0000009F)
                     }.ToArray();
                 }
             }

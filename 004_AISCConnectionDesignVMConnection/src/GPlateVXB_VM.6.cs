@@ -27,9 +27,9 @@ namespace AISCConnectionDesignVM.Connections
                 if (Criteria == null) return mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection();
                 // Only the first two criteria reach the factory. Any further entries in the array
                 // are ignored.
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
                 // With exactly one criterion, only the first filter is passed.
-                return mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection(criteria0: Criteria[0]);
+                return mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0]);
             }
 
             /// <summary>
@@ -40,8 +40,8 @@ namespace AISCConnectionDesignVM.Connections
             public NameImagePair[] ULBrace_DC_EndWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryULBrace_DC_EndWeld.CreateCollection();
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_DC_EndWeld.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
-                return mArticleFactoryULBrace_DC_EndWeld.CreateCollection(criteria0: Criteria[0]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_DC_EndWeld.CreateCollection(Criteria[0], Criteria[1]);
+                return mArticleFactoryULBrace_DC_EndWeld.CreateCollection(Criteria[0]);
             }
 
             /// <summary>
@@ -51,16 +51,16 @@ namespace AISCConnectionDesignVM.Connections
             public NameImagePair[] ULBrace_Claw_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryULBrace_Claw_Angle.CreateCollection();
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_Claw_Angle.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
-                return mArticleFactoryULBrace_Claw_Angle.CreateCollection(criteria0: Criteria[0]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
+                return mArticleFactoryULBrace_Claw_Angle.CreateCollection(Criteria[0]);
             }
 
             [PropertyArticleItemsValues(173, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] ULBrace_Claw_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryULBrace_Claw_Material.CreateCollection();
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_Claw_Material.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
-                return mArticleFactoryULBrace_Claw_Material.CreateCollection(criteria0: Criteria[0]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
+                return mArticleFactoryULBrace_Claw_Material.CreateCollection(Criteria[0]);
             }
 
             /// <summary>
@@ -71,16 +71,16 @@ namespace AISCConnectionDesignVM.Connections
             public NameImagePair[] ULBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection();
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
-                return mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection(criteria0: Criteria[0]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
+                return mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0]);
             }
 
             [PropertyArticleItemsValues(184, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] ULBrace_Splice_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryULBrace_Splice_Material.CreateCollection();
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_Splice_Material.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
-                return mArticleFactoryULBrace_Splice_Material.CreateCollection(criteria0: Criteria[0]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_Splice_Material.CreateCollection(Criteria[0], Criteria[1]);
+                return mArticleFactoryULBrace_Splice_Material.CreateCollection(Criteria[0]);
             }
 
             /// <summary>
@@ -90,8 +90,8 @@ namespace AISCConnectionDesignVM.Connections
             public NameImagePair[] ULBrace_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryULBrace_Splice_Bolts_bolt.CreateCollection();
-                if (Criteria.Length > 1) return mArticleFactoryULBrace_Splice_Bolts_bolt.CreateCollection(criteria0: Criteria[0], criteria1: Criteria[1]);
-                return mArticleFactoryULBrace_Splice_Bolts_bolt.CreateCollection(criteria0: Criteria[0]);
+                if (Criteria.Length > 1) return mArticleFactoryULBrace_Splice_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
+                return mArticleFactoryULBrace_Splice_Bolts_bolt.CreateCollection(Criteria[0]);
             }
 
 

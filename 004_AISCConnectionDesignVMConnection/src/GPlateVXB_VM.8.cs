@@ -1,4 +1,3 @@
-using RC = ConnectionDesignFrameworkVM.Database.RevitCategories;
 
 #region Namespaces
 
@@ -11,7 +10,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
-using CEleStrSF = SteelFrameConnectionElements.Structure.CElementStructure;
 using LangStrings = AISCConnectionDesign.LanguageStrings.AISCStrings;
 
 #endregion
@@ -47,10 +45,10 @@ namespace AISCConnectionDesignVM.Connections
                     // the dropdown shows.
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._STD,  LangStrings.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._NSL,  LangStrings.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._SSL,  LangStrings.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._OVS,  LangStrings.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard,  LangStrings.DROPDOWN_JOA_0000009C),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize,  LangStrings.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,  LangStrings.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot,  LangStrings.DROPDOWN_JOA_0000009F)
                         };
                 }
             }
@@ -461,10 +459,10 @@ namespace AISCConnectionDesignVM.Connections
                     // match what the getter returns.
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._STD,  LangStrings.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._NSL,  LangStrings.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._SSL,  LangStrings.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes._OVS,  LangStrings.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard,  LangStrings.DROPDOWN_JOA_0000009C),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize,  LangStrings.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,  LangStrings.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot,  LangStrings.DROPDOWN_JOA_0000009F)
                         };
                 }
             }

@@ -1,11 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DDM;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Forces;
-using ConnectionDesignFramework.Information;
-using ConnectionDesignFramework.Material;
-using ConnectionDesignFramework.Steel_Section;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
@@ -13,15 +8,12 @@ using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Miscellaneous;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;
 using System.Xml.XPath;
 using SteelFrameConnectionElements;
 using Environment = System.Environment;
-using AISCConnectionDesign.Contribution;
-using AISCConnectionDesignVM.Design_Verification_Reports;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -274,10 +266,10 @@ namespace AISCConnectionDesignVM.Connections
             { 
                                 get { 
                         return new DisplayedKeyValuePair<int>[]{
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.OSL, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSLP, AISCStrings.DROPDOWN_JOA_0000009E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.SSLN, AISCStrings.DROPDOWN_JOA_0000009F)}; 
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)}; 
                     } 
                 }
 

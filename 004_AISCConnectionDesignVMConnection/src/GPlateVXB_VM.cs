@@ -2,7 +2,6 @@ using AISCConnectionDesign.Connections;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.LogBook;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
@@ -160,10 +159,10 @@ namespace AISCConnectionDesignVM.Connections
                     // round, square and rectangular HSS. Any other shape in the database is left
                     // out of the picker. The filter looks each name up in mDatabase.Sections, so
                     // it relies on every name the factory passes in existing there.
-                    return mDatabase.Sections[Item].Shape == SectionShapes.AISC_W_Shape || mDatabase.Sections[Item].Shape == SectionShapes.AISC_M_Shape 
-                    || mDatabase.Sections[Item].Shape == SectionShapes.AISC_S_Shape || mDatabase.Sections[Item].Shape == SectionShapes.AISC_HP_Shape || mDatabase.Sections[Item].Shape == SectionShapes.AISC_MC_Shape
-                    || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Rectangular
-                    || mDatabase.Sections[Item].Shape == SectionShapes.AISC_C_Shape;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.W_shape || mDatabase.Sections[Item].Shape == SectionShapes.M 
+                    || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.AISC_HP_Shape || mDatabase.Sections[Item].Shape == SectionShapes.MC
+                    || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
+                    || mDatabase.Sections[Item].Shape == SectionShapes.C;
                 });
                 // Brace material choices are limited to entries whose MaterialType is Steel. The
                 // lookup assumes each name handed to the filter is a key in mDatabase.Materials.
@@ -600,10 +599,10 @@ namespace AISCConnectionDesignVM.Connections
                 // must be edited together to keep both braces offering the same sections.
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.AISC_W_Shape || mDatabase.Sections[Item].Shape == SectionShapes.AISC_M_Shape 
-                    || mDatabase.Sections[Item].Shape == SectionShapes.AISC_S_Shape || mDatabase.Sections[Item].Shape == SectionShapes.AISC_HP_Shape || mDatabase.Sections[Item].Shape == SectionShapes.AISC_MC_Shape
-                    || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Rectangular
-                    || mDatabase.Sections[Item].Shape == SectionShapes.AISC_C_Shape;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.W_shape || mDatabase.Sections[Item].Shape == SectionShapes.M 
+                    || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.AISC_HP_Shape || mDatabase.Sections[Item].Shape == SectionShapes.MC
+                    || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
+                    || mDatabase.Sections[Item].Shape == SectionShapes.C;
                 });
                 // Only steel materials are offered for the lower-left brace, matching the ULBrace
                 // filter.

@@ -2,11 +2,7 @@ using System;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using AISCConnectionDesignVM.Framework;
-using AISCConnectionDesignVM.PropertyEditorDataTemplates;
-using AISCConnectionDesignVM.Framework.RegionBorderEditor;
 
-using ConnectionDesignFramework.Framework.RegionBorderEditor;
 
 namespace AISCConnectionDesignVM.Connections
 {

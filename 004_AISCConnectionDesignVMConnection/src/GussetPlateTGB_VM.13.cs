@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.General;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 

@@ -7,7 +7,6 @@ using System;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM;
 using SteelFrameConnectionElements;
-using AISCConnectionDesignVM.VMHelpers;
 using AISCConnectionDesign.LanguageStrings;
 namespace AISCConnectionDesignVM.Connections
 {

@@ -2,12 +2,10 @@ using System;
 using System.Windows;
 
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.PropertyEditor;
 
 using ConnectionDesignFrameworkVM;
 
 using AISCConnectionDesign;
-using AISCConnectionDesign.Configurations;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 

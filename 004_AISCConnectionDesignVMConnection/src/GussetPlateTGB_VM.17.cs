@@ -2,7 +2,6 @@ using AISCConnectionDesign;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

@@ -3,17 +3,11 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using System;
 using Bentley.Structural.Units;
-using General.Logging;
-using General.ServiceOrientation;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Calculation;
 using ConnectionDesignFrameworkVM.Database;
-using AISCConnectionDesign.Table;
 using SteelFrameConnectionElements;
-using AISCConnectionDesignVM.Elements;
-using AISCConnectionDesignVM.Utilities;
 using AISCConnectionDesign.LanguageStrings;
 using Connection = AISCConnectionDesign.Connections;
 

@@ -33,7 +33,7 @@ namespace AISCConnectionDesignVM.Connections
                         // Only section shapes from this list can be offered for the brace, so a
                         // shape missing here never shows up in the picker. Each comparison looks
                         // the section up by name again in the catalogue.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.Hss || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                        return mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                                mDatabase.Sections[Item].Shape == SectionShapes.Tel || mDatabase.Sections[Item].Shape == SectionShapes.TUB || mDatabase.Sections[Item].Shape == SectionShapes.WTLL || mDatabase.Sections[Item].Shape == SectionShapes.WTR ||
                                mDatabase.Sections[Item].Shape == SectionShapes.TS;
                     }
@@ -169,10 +169,10 @@ namespace AISCConnectionDesignVM.Connections
                     // separate keys, so they stay distinct choices.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationZero, AISCStrings.DROPDOWN_JOA_0000006E),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationPlus90, AISCStrings.DROPDOWN_JOA_0000006F),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationPlus180, AISCStrings.DROPDOWN_JOA_00000070),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationPlus270, AISCStrings.DROPDOWN_JOA_00000071),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, AISCStrings.DROPDOWN_JOA_0000006E),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, AISCStrings.DROPDOWN_JOA_0000006F),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, AISCStrings.DROPDOWN_JOA_00000070),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, AISCStrings.DROPDOWN_JOA_00000071),
                     new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationZero2, AISCStrings.DROPDOWN_JOA_00000072)
                     };
                 }
@@ -360,7 +360,7 @@ namespace AISCConnectionDesignVM.Connections
                     {
                         // Keep this shape list the same as the upper-branch filter so both braces
                         // offer the same choices.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.Hss || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                        return mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Tel || mDatabase.Sections[Item].Shape == SectionShapes.TUB || mDatabase.Sections[Item].Shape == SectionShapes.WTLL || mDatabase.Sections[Item].Shape == SectionShapes.WTR ||
                             mDatabase.Sections[Item].Shape == SectionShapes.TS;
                     }
@@ -485,10 +485,10 @@ namespace AISCConnectionDesignVM.Connections
                     // keys are the enum values that the setter casts back.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationZero, AISCStrings.DROPDOWN_JOA_0000006E),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationPlus90, AISCStrings.DROPDOWN_JOA_0000006F),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationPlus180, AISCStrings.DROPDOWN_JOA_00000070),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationPlus270, AISCStrings.DROPDOWN_JOA_00000071),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, AISCStrings.DROPDOWN_JOA_0000006E),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, AISCStrings.DROPDOWN_JOA_0000006F),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, AISCStrings.DROPDOWN_JOA_00000070),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, AISCStrings.DROPDOWN_JOA_00000071),
                     new DisplayedKeyValuePair<int>((int)BraceRotationAngle.BraceRotationZero2, AISCStrings.DROPDOWN_JOA_00000072)
                     };
                 }

@@ -1,11 +1,7 @@
-using General.Controls.Services;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using AISCConnectionDesign.Linkers;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
-using Bentley.Structural.AxUnits;
-using Bentley.Structural.Elements;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
@@ -474,10 +470,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.HT_STD, AISCStrings.DROPDOWN_JOA_0000009C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.HT_OVER, AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.HT_SHORTSLOT, AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.HT_LONGSLOT, AISCStrings.DROPDOWN_JOA_0000009F)
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
 					};
                 }
             }
@@ -514,8 +510,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.NA, AISCStrings.DROPDOWN_JOA_00000083),
-						new DisplayedKeyValuePair<int>((int)SlotDirection.VERTICAL, AISCStrings.DROPDOWN_JOA_00000082)
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082)
 					};
                 }
             }

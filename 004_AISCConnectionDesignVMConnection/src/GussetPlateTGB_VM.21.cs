@@ -144,10 +144,10 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyEditor.PropertyValues(455)]
 			public DisplayedKeyValuePair<int>[] LBranch_Splice_Bolts_bolt_HTList => new DisplayedKeyValuePair<int>[] 
 			{ 
-				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STD, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVS, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SSLH, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SLSH, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 
 			};
 			[PropertyEditor.PropertyVisible(455)]
@@ -177,8 +177,8 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyEditor.PropertyValues(456)]
 			public DisplayedKeyValuePair<int>[] LBranch_Splice_Bolts_bolt_VertSlotList => new DisplayedKeyValuePair<int>[] 
 			{ 
-				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.H_Gravity, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Diagonal, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+				new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, Resources.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
 
 			};
 			[PropertyEditor.PropertyVisible(456)]

@@ -1,16 +1,13 @@
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Database;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.Controls;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 using ConnectionDesignFrameworkVM.Database;
-using AISCConnectionDesign.Support;
 using General.Core;
 
 namespace AISCConnectionDesignVM.Connections

@@ -105,7 +105,7 @@ namespace AISCConnectionDesignVM.Connections
                             mDatabase.Sections[Item].Shape == SectionShapes.INVALID ||
                             mDatabase.Sections[Item].Shape == SectionShapes.L ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.RECTANGLE ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T;
@@ -434,7 +434,7 @@ namespace AISCConnectionDesignVM.Connections
                             mDatabase.Sections[Item].Shape == SectionShapes.INVALID ||
                             mDatabase.Sections[Item].Shape == SectionShapes.L ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.RECTANGLE ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T;

@@ -1,7 +1,6 @@
 using System;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Prompts;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.DesktopControls.PropertyEditor;
@@ -9,8 +8,6 @@ using General.Core;
 using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM;
-using AISCConnectionDesignVM.Prompts;
-using AISCConnectionDesignVM.Properties;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
 

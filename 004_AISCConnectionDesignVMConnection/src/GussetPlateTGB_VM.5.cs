@@ -9,7 +9,6 @@ using Bentley.Structural.Units;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.Utilities.ExtensionMethods;
 using static AISCConnectionDesign.Connections.IGussetPlateTGB;
 
 namespace AISCConnectionDesignVM.Connections

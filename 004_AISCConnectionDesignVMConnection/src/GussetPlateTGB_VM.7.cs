@@ -141,10 +141,10 @@ namespace AISCConnectionDesignVM.Connections
                     // A new array is built on every read, so the display strings come from
                     // AISCStrings at the time of the call. The order here is the order the four
                     // hole types appear in the dropdown.
-                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)};
+                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
             [PropertyVisible(123)]
@@ -173,8 +173,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Only STD and VER are offered, in that order. The key is the enum's int
                     // value, not the position in the array.
-                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.STD, AISCStrings.DROPDOWN_JOA_00000083),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VER, AISCStrings.DROPDOWN_JOA_00000082)};
+                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
             [PropertyVisible(124)]
@@ -201,10 +201,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // This is the same four entries, in the same order, as the branch hole list. A
                     // change to one list does not carry over to the other.
-                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)};
+                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
             [PropertyVisible(125)]
@@ -228,8 +228,8 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.STD, AISCStrings.DROPDOWN_JOA_00000083),
-                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VER, AISCStrings.DROPDOWN_JOA_00000082)};
+                    return new[] { new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+                                   new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
             [PropertyVisible(126)]

@@ -1,10 +1,5 @@
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Database;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.ResultSummary;
-using Bentley.Desktop.Localization;
-using Bentley.Geometry;
-using Bentley.Geometry.Graphics;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
@@ -13,9 +8,7 @@ using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.ElementsBuilder;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionVMBase;
 using System;
 
 namespace AISCConnectionDesignVM.Connections
@@ -37,7 +30,7 @@ namespace AISCConnectionDesignVM.Connections
         // only steel entries, the tee section list keeps only AISC WT shapes and the claw angle
         // list keeps only AISC equal-leg angles. Weld and bolt lists are not filtered.
         mArticleFactoryUBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
-        mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.WTSection_AISC);
+        mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.WT);
         mArticleFactoryUBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryUBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryUBranch_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
@@ -45,7 +38,7 @@ namespace AISCConnectionDesignVM.Connections
         mArticleFactoryUBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryUBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
         mArticleFactoryUBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
-        mArticleFactoryUBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.AngleSectionLegsAegal_AISC);
+        mArticleFactoryUBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.LEqual);
         mArticleFactoryUBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryUBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
         mArticleFactoryUBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);

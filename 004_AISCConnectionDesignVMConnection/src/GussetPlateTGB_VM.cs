@@ -250,7 +250,7 @@ namespace AISCConnectionDesignVM.Connections
                 Item => { return (mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Tubing
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSS
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Square
-                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangle
+                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C

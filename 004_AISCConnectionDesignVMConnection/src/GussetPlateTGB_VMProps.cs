@@ -7,6 +7,7 @@ using LSC = AISCConnectionDesign.LanguageStrings.AISCStrings;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
+using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;
 using LanguageStrings = AISCConnectionDesign.LanguageStrings;

@@ -51,7 +51,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryRightBeamToGussetDirectlyWeldedWeld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds);
                 // Only AISC_L shapes are offered, because this field picks the clip angle section.
                 // Other shapes in the same table never appear in the list.
-                mArticleFactoryRightBeamToGussetAngleSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.AISC_L);
+                mArticleFactoryRightBeamToGussetAngleSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L);
                 // Only steel materials are offered for the angle. The filter checks each item's
                 // MaterialType, not its name.
                 mArticleFactoryRightBeamToGussetAngleMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);

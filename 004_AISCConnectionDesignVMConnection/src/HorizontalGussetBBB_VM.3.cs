@@ -2,7 +2,6 @@ using System;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using General.Core;
-using ConnectionDesignFramework.Framework.AutomationLibrarySupport;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;

@@ -10,7 +10,6 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
 using static AISCConnectionDesign.Connections.IHorizontalGussetBBB;
-using static SteelFrameConnectionElements.IConnectionPointContainer;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -1,19 +1,13 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.RC;
-using AISCConnectionDesignVM.DesignChecks.HSS_with_finPlates;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Messages;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.GraphicsModels.Core;
-using StructuresSite.Messages;
 using System.Windows.Threading;
-using Connection = SteelFrameConnectionElements.Connection;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -478,9 +472,9 @@ namespace AISCConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] FrontBeamToGussetAngleBeamSideBoltsMemberHoleTypeList => new DisplayedKeyValuePair<int>[]
             {   
                 new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlottedShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlottedLongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
 
             };
 
@@ -542,9 +536,9 @@ namespace AISCConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] FrontBeamToGussetAngleBeamSideBoltsAngleHoleTypeList => new DisplayedKeyValuePair<int>[]
             {   
                 new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlottedShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlottedLongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
 
             };
 

@@ -143,7 +143,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Only equal-leg angles, unequal-leg angles and WT shapes are offered as brace
                 // sections. The filter looks each item up again in mDatabase.Sections, so it
                 // assumes every key it is given exists there.
-                mArticleFactoryFrontRightBraceSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.AngleEqualLeg || mDatabase.Sections[Item].Shape == SectionShapes.AngleUnEqualLeg || mDatabase.Sections[Item].Shape == SectionShapes.WTShape); //SFCDR-17247
+                mArticleFactoryFrontRightBraceSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.LEqual || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal || mDatabase.Sections[Item].Shape == SectionShapes.WTShape); //SFCDR-17247
                 // Only steel materials are listed for the brace.
                 mArticleFactoryFrontRightBraceMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel); //SFCDR-17247
             }

@@ -20,7 +20,7 @@ namespace AISCConnectionDesignVM.Connections {
 		[PropertyGroup("LABEL_MAR_0000001C", typeof(AISCStrings), 11, 24)]
 		[PropertyGroup("LABEL_MAR_00000020", typeof(AISCStrings), 25, 38)]
 		[PropertyGroup("LABEL_SER_00000018", typeof(AISCStrings), 39, 49)]
-		class HorizontalGussetCBB_VM_Zone8 : ConnectionDesignFrameworkVM.RegionZoneViewModel {
+		partial class HorizontalGussetCBB_VM_Zone8 : ConnectionDesignFrameworkVM.RegionZoneViewModel {
 			readonly IHorizontalGussetCBB mConnection;
 			readonly IConnectionDatabase mDatabase;
 			ArticleCollectionFactory<Weld, WeldFilter> mArticleFactoryFrontBeamToGussetDirectlyWeldedWeld;

@@ -200,10 +200,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NONE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HOLE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HSLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -258,8 +258,8 @@ namespace AISCConnectionDesignVM.Connections
                     // later would not appear in this dropdown unless it is listed.
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HORIZONTAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VERTICAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }
@@ -312,10 +312,10 @@ namespace AISCConnectionDesignVM.Connections
                     // removed, every hole-type list in this zone needs the same change.
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NONE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HOLE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HSLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -362,8 +362,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HORIZONTAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VERTICAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }
@@ -499,8 +499,8 @@ namespace AISCConnectionDesignVM.Connections
                     // matching what the getter returns.
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.BOLTED, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.WELDED, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolted, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welded, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F)
                     };
                 }
             }
@@ -824,10 +824,10 @@ namespace AISCConnectionDesignVM.Connections
                     // again on each get.
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NONE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HOLE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HSLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -876,8 +876,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HORIZONTAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VERTICAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }
@@ -930,10 +930,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.NONE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HOLE, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.HSLOT, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -986,8 +986,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HORIZONTAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VERTICAL, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }

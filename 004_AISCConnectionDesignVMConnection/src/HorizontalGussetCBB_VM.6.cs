@@ -3,17 +3,13 @@ using diag = System.Diagnostics;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
-using ConnectionDesignFramework.Connection.DataPaths.ControlsBuilder;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Geometry3d;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesignVM.Database;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Connection.DataPaths.Xml;
 
 namespace AISCConnectionDesignVM.Connections
 {

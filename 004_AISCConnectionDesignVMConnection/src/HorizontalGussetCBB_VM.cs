@@ -29,7 +29,7 @@ namespace AISCConnectionDesignVM.Connections
                 // every name passed in comes from that table.
                 mArticleFactoryRightBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.eW;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.W_shape;
                 });
 
                 // Material choices are limited to entries whose type is steel. The same filter is
@@ -37,7 +37,7 @@ namespace AISCConnectionDesignVM.Connections
                 // same materials.
                 mArticleFactoryRightBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.eSTEEL;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
 
@@ -192,12 +192,12 @@ namespace AISCConnectionDesignVM.Connections
                 // offer the same list of sections.
                 mArticleFactoryFrontBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.eW;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.W_shape;
                 });
 
                 mArticleFactoryFrontBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.eSTEEL;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
 
@@ -335,14 +335,14 @@ namespace AISCConnectionDesignVM.Connections
                 // out here, unlike the beam zones.
                 mArticleFactoryFrontRightBraceSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.eSQUARE ||
-                           mDatabase.Sections[Item].Shape == SectionShapes.eHSS ||
-                           mDatabase.Sections[Item].Shape == SectionShapes.eRND;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare ||
+                           mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
+                           mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND;
                 });
 
                 mArticleFactoryFrontRightBraceMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.eSTEEL;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
 
@@ -590,7 +590,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 mArticleFactoryFrontRightGussetMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.eSTEEL;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
 

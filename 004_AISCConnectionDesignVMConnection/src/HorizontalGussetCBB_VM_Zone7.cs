@@ -1,11 +1,9 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.MemberAISCShapes;
-using AISCConnectionDesign.Utilities;
 using Bentley.Structural;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Documents;
+using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
@@ -238,8 +236,8 @@ namespace AISCConnectionDesignVM.Connections
 					// cached list; the order here is the order shown, Welded first.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.ctWeldedConnection, AISCStrings.DROPDOWN_JOA_0000000E), // Welded
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.ctBoltedConnection, AISCStrings.DROPDOWN_JOA_0000000F)  // Bolted
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000E), // Welded
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000F)  // Bolted
                     };
 				}
 			}
@@ -394,10 +392,10 @@ namespace AISCConnectionDesignVM.Connections
 					// offer the same choices.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Circular, AISCStrings.DROPDOWN_JOA_0000009C), // Standard
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C), // Standard
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009D), // Long
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009E), // Oversized
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Short, AISCStrings.DROPDOWN_JOA_0000009F)  // Short slot
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009E), // Oversized
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F)  // Short slot
                     };
 				}
 			}
@@ -462,10 +460,10 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Circular, AISCStrings.DROPDOWN_JOA_0000009C), // Standard
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C), // Standard
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009D), // Long
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009E), // Oversized
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Short, AISCStrings.DROPDOWN_JOA_0000009F)  // Short slot
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009E), // Oversized
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F)  // Short slot
                     };
 				}
 			}
@@ -554,8 +552,8 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.ctWeldedConnection, AISCStrings.DROPDOWN_JOA_0000000E), // Welded
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.ctBoltedConnection, AISCStrings.DROPDOWN_JOA_0000000F)  // Bolted
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000E), // Welded
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000F)  // Bolted
                     };
 				}
 			}

@@ -17,10 +17,7 @@ namespace CSAConnectionDesign
     {
         Corner,
         Y,
-        K,
-        NoRestraint,
-        ExtendedEnd,
-        AxiallyRestrained
+        K
     }
 
     /// <summary>

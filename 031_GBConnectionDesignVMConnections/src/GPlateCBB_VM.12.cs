@@ -18,7 +18,6 @@ namespace GBConnectionDesignVM.Connections
     using General.Core;
     using General.DesktopControls.PropertyEditor;
     using GBConnectionDesign.Connections;
-    using GBConnectionDesign.Database;
     using GBConnectionDesign.LanguageStrings;
     using System;
     

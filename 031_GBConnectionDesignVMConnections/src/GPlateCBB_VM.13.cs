@@ -31,11 +31,11 @@ namespace GBConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                // Only catalogue entries whose MaterialType is ANY_STEEL are offered for the shear
+                // Only catalogue entries whose MaterialType is Steel are offered for the shear
                 // plate.
                 mArticleFactoryURBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, delegate (string Item)
                 {
-                    return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.ANY_STEEL;
+                    return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel;
                 });
                 // A null predicate means no filter here: every bolt in the catalogue is offered.
                 mArticleFactoryURBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
@@ -46,7 +46,7 @@ namespace GBConnectionDesignVM.Connections
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, delegate (string Item) { return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.EA || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.UA; });
                 // Clip-angle material uses the same steel-only rule as the shear-plate material,
                 // but through a separate factory.
-                mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, delegate (string Item) { return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.ANY_STEEL; });
+                mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, delegate (string Item) { return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryURBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
                 mArticleFactoryURBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
                 mArticleFactoryURBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
@@ -673,6 +673,7 @@ namespace GBConnectionDesignVM.Connections
 
 
 
+#if GPLATECBB_ZONE14_FIRST_LAYOUT // fields 316-348 in an earlier layout; GPlateCBB_VM.14.cs and .15.cs hold them as built
             /// <summary>
             /// This weld size has its own visibility property with ID 316, which also matches its
             /// pick list.
@@ -1376,6 +1377,7 @@ namespace GBConnectionDesignVM.Connections
             {
                 get { return mConnection.IsActive(348); }
             }
+#endif
         }
     }
 }

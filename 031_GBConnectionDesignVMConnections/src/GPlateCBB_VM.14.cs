@@ -326,9 +326,9 @@ namespace GBConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] URBeamCnx_CA_SP_bolts_bolt_HTList => new[]
             {
                 new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, GBStrings.DROPDOWN_RCL_00000019),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, GBStrings.DROPDOWN_RCL_0000001A),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, GBStrings.DROPDOWN_RCL_0000001B)
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)
             };
 
             [PropertyVisible(328)]
@@ -598,9 +598,9 @@ namespace GBConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] URBeamCnx_CA_BP_bolts_bolt_HTList => new[]
             {
                 new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, GBStrings.DROPDOWN_RCL_00000019),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, GBStrings.DROPDOWN_RCL_0000001A),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, GBStrings.DROPDOWN_RCL_0000001B)
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)
             };
 
             [PropertyVisible(340)]

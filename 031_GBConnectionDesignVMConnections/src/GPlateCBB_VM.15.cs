@@ -1,6 +1,5 @@
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Interfaces;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using GBConnectionDesign.LanguageStrings;

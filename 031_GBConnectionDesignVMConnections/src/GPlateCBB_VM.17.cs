@@ -1,18 +1,13 @@
-using ConnectionDesignFramework.Enums;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
-using ConnectionDesignFramework.ViewModels.Controls;
 using ConnectionDesignFrameworkVM;
 using Entities = SteelFrameConnectionElements;
 using GBConnectionDesign.Connections;
-using GBConnectionDesign.Connections.ViewModels;
 using GBConnectionDesign.LanguageStrings;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
 using System.Xml.Serialization;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Enums.Helpers;
 
 namespace GBConnectionDesignVM.Connections
 {

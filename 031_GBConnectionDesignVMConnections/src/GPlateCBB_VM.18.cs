@@ -8,24 +8,16 @@ using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Controls;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 
-using GBConnectionDesign.Code;
 using GBConnectionDesign.Connections;
-using GBConnectionDesign.Infrastructure;
-using GBConnectionDesign.Reports;
-using GBConnectionDesign.Rendering;
 using GBConnectionDesign.LanguageStrings;
 
-using GBConnectionDesign.Code.Framework;
 using GBConnectionDesignVM;
-using GBConnectionDesignVM.Code.Framework;
-using GBConnectionDesignVM.Database;
 
 using SteelFrameConnectionElements;
 
@@ -39,10 +31,10 @@ namespace GBConnectionDesignVM.Connections
 		{
 			/// <summary>
 			/// The list is built anew on every read. Its keys are the integer values of
-			/// BSConnectorType and must match the enum the bolt type property casts to.
+			/// HoleTypes and must match the enum the bolt type property casts to.
 			/// </summary>
 			[PropertyValues(403)]
-			public DisplayedKeyValuePair<int>[] ULBrace_Splice_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)BSConnectorType.SingleBoreBolt, GBStrings.DROPDOWN_RCL_00000018), new DisplayedKeyValuePair<int>((int)BSConnectorType.DoubleBoreBolt, GBStrings.DROPDOWN_RCL_00000019), new DisplayedKeyValuePair<int>((int)BSConnectorType.LongDoubleBoreBolt, GBStrings.DROPDOWN_RCL_0000001A), new DisplayedKeyValuePair<int>((int)BSConnectorType.TallDoubleBoreBolt, GBStrings.DROPDOWN_RCL_0000001B) }; } }
+			public DisplayedKeyValuePair<int>[] ULBrace_Splice_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018), new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019), new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A), new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B) }; } }
 			/// <summary>
 			/// Visibility is tied to the same id, 403, as the values list, so the dropdown and its
 			/// visibility come from one IsActive check on the connection.

@@ -44,8 +44,8 @@ namespace GBConnectionDesignVM.Connections
         // SOLREC. The predicate looks each key up in mDatabase.Sections again when the filter
         // runs, so it reflects the database at that time, not at construction.
         mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return (mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN) || (mDatabase.Sections[Item].Shape == SectionShapes.EL) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS) || (mDatabase.Sections[Item].Shape == SectionShapes.HSSR) || (mDatabase.Sections[Item].Shape == SectionShapes.PX) || (mDatabase.Sections[Item].Shape == SectionShapes.PIE) || (mDatabase.Sections[Item].Shape == SectionShapes.SOLRND) || (mDatabase.Sections[Item].Shape == SectionShapes.SOLREC); });
-        // Only entries whose MaterialType is STEEL are offered as brace materials.
-        mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL); });
+        // Only entries whose MaterialType is Steel are offered as brace materials.
+        mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel); });
       }
 
       public override bool IsAnyDataActive()

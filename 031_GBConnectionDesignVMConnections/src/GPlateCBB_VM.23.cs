@@ -1,13 +1,11 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Logging;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using GBConnectionDesign.LanguageStrings;
 using GBConnectionDesign.Connections;
-using PEMMDLMessageTypes;
 using System;
 
 namespace GBConnectionDesignVM.Connections

@@ -1,6 +1,5 @@
 using System;
 
-using ConnectionDesignFramework.Framework.Forces;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 

@@ -2,6 +2,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using System;
 using System.Linq;
+using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
@@ -63,7 +64,7 @@ namespace GBConnectionDesignVM.Connections
                 // key and looks the record up again in the database by that key.
                 mArticleFactoryLLColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) =>
                 {
-                    return (mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                    return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 });
 
                 // Bolt and weld factories take no predicate, so their lists hold every catalogue
@@ -78,14 +79,14 @@ namespace GBConnectionDesignVM.Connections
                 // is left out of the list.
                 mArticleFactoryLLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) =>
                 {
-                    return ((mDatabase.Sections[Item].Shape == SectionShapes.SECT_EQ_ANGLE) || (mDatabase.Sections[Item].Shape == SectionShapes.SECT_UNEQ_ANGLE));
+                    return ((mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.L));
                 });
 
                 // Same steel-only rule as the splice plate material, but held in its own factory
                 // so the two lists stay apart.
                 mArticleFactoryLLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) =>
                 {
-                    return (mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                    return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 });
 
                 mArticleFactoryLLColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

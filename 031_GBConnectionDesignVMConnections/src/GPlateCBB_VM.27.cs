@@ -227,10 +227,10 @@ namespace GBConnectionDesignVM.Connections
                     // Order of entries is the order shown in the dropdown; each key must equal the
                     // HoleTypes value the setter casts back.
                     return new General.Core.DisplayedKeyValuePair<Int32>[] {
-                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.STD, GBStrings.DROPDOWN_RCL_00000018),
-                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OVS, GBStrings.DROPDOWN_RCL_00000019),
-                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.SSLS, GBStrings.DROPDOWN_RCL_0000001A),
-                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LSLS, GBStrings.DROPDOWN_RCL_0000001B)
+                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
+                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+                        new General.Core.DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)
                     };
                 }
             }

@@ -37,7 +37,7 @@ namespace GBConnectionDesignVM.Connections
                 {
                     // Both plain angles and angles with a root radius are accepted. A section of
                     // any other shape is left out of the clip angle list.
-                    return mDatabase.Sections[Item].Shape == SectionShapes.AngleSection || mDatabase.Sections[Item].Shape == SectionShapes.AngleSectionWithRadius;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.L;
                 });
                 mArticleFactoryLLBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {

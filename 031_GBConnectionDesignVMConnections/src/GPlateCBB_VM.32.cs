@@ -372,7 +372,7 @@ namespace GBConnectionDesignVM.Connections
                 // section shape is left out of the clip-angle list.
                 mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections,
-                    (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleL);
+                    (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles);
 
                 mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,

@@ -6,7 +6,6 @@ using General.Core;
 using General.ControlsBuilder;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.Reflection;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using SteelFrameConnectionElements;
@@ -34,7 +33,7 @@ namespace GBConnectionDesignVM.Connections
       /// Rows and columns share labels with the bracket-plate bolt group below; OrderIndex, not the
       /// label, decides where each row appears.
       /// </summary>
-      [Property(764, GBStrings.LABEL_RCL_00000060, typeof(GBStrings), OrderIndex = 28, Html = "BoltsGroup", IsLeading = false)]
+      [Property(764, nameof(GBStrings.LABEL_RCL_00000060), typeof(GBStrings), OrderIndex = 28, Html = "BoltsGroup", IsLeading = false)]
       public int LRColCnx_CA_SP_bolts_nrow
       {
         get { return mConnection.LRColCnx_CA_SP_bolts_nrow; }
@@ -55,7 +54,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(764); }
       }
 
-      [Property(765, GBStrings.LABEL_RCL_0000005F, typeof(GBStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
+      [Property(765, nameof(GBStrings.LABEL_RCL_0000005F), typeof(GBStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
       public int LRColCnx_CA_SP_bolts_ncol
       {
         get { return mConnection.LRColCnx_CA_SP_bolts_ncol; }
@@ -77,7 +76,7 @@ namespace GBConnectionDesignVM.Connections
       /// groups both use 76 mm for spacing, while SP edge distances use 40 mm and BP edge distances
       /// use 35 mm.
       /// </summary>
-      [Property(766, GBStrings.LABEL_RCL_00000061, typeof(GBStrings), OrderIndex = 30, Html = "BoltsGroup", IsLeading = false)]
+      [Property(766, nameof(GBStrings.LABEL_RCL_00000061), typeof(GBStrings), OrderIndex = 30, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("76 mm")]
       public Quantity LRColCnx_CA_SP_bolts_spaH
       {
@@ -97,7 +96,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(766); }
       }
 
-      [Property(767, GBStrings.LABEL_RCL_00000062, typeof(GBStrings), OrderIndex = 31, Html = "BoltsGroup", IsLeading = false)]
+      [Property(767, nameof(GBStrings.LABEL_RCL_00000062), typeof(GBStrings), OrderIndex = 31, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("76 mm")]
       public Quantity LRColCnx_CA_SP_bolts_spaV
       {
@@ -115,7 +114,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(767); }
       }
 
-      [Property(768, GBStrings.LABEL_RCL_000001BB, typeof(GBStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
+      [Property(768, nameof(GBStrings.LABEL_RCL_000001BB), typeof(GBStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("40 mm")]
       public Quantity LRColCnx_CA_SP_Leh
       {
@@ -133,7 +132,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(768); }
       }
 
-      [Property(769, GBStrings.LABEL_RCL_000001BC, typeof(GBStrings), OrderIndex = 33, Html = "BoltsGroup", IsLeading = false)]
+      [Property(769, nameof(GBStrings.LABEL_RCL_000001BC), typeof(GBStrings), OrderIndex = 33, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("40 mm")]
       public Quantity LRColCnx_CA_SP_Lev
       {
@@ -155,7 +154,7 @@ namespace GBConnectionDesignVM.Connections
       /// The weld is kept as a plain string name, with no list of values in this zone, so any text
       /// is passed straight to the connection.
       /// </summary>
-      [Property(770, GBStrings.LABEL_RCL_000001B5, typeof(GBStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
+      [Property(770, nameof(GBStrings.LABEL_RCL_000001B5), typeof(GBStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
       public string LRColCnx_CA_SP_welds_Weld
       {
         get { return mConnection.LRColCnx_CA_SP_welds_Weld; }
@@ -176,7 +175,7 @@ namespace GBConnectionDesignVM.Connections
       /// The weld size is an int, unlike the spacings and edge distances, which are Quantity values
       /// with units.
       /// </summary>
-      [Property(771, GBStrings.LABEL_RCL_000001FC, typeof(GBStrings), OrderIndex = 35, Html = "FilletWeld", IsLeading = false)]
+      [Property(771, nameof(GBStrings.LABEL_RCL_000001FC), typeof(GBStrings), OrderIndex = 35, Html = "FilletWeld", IsLeading = false)]
       public int LRColCnx_CA_SP_welds_Weld_D
       {
         get { return mConnection.LRColCnx_CA_SP_welds_Weld_D; }
@@ -193,7 +192,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(771); }
       }
 
-      [Property(772, GBStrings.LABEL_RCL_000001BD, typeof(GBStrings), OrderIndex = 36, Html = "boltedWelded", IsLeading = false)]
+      [Property(772, nameof(GBStrings.LABEL_RCL_000001BD), typeof(GBStrings), OrderIndex = 36, Html = "boltedWelded", IsLeading = false)]
       public int LRColCnx_CA_WeldedToBeam
       {
         // The connection stores this as a ConnectionTypes enum; the editor binds to int, so the
@@ -225,8 +224,8 @@ namespace GBConnectionDesignVM.Connections
           return new[]
                    {
                      //Sets the header (attribute) drop down
-                     new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, GBStrings.DROPDOWN_RCL_00000089), //Bolted
-                     new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, GBStrings.DROPDOWN_RCL_0000008A), //Welded
+                     new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, GBStrings.DROPDOWN_RCL_00000089), //Bolted
+                     new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, GBStrings.DROPDOWN_RCL_0000008A), //Welded
                    };
         }
       }
@@ -236,7 +235,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(772); }
       }
 
-      [Property(773, GBStrings.LABEL_RCL_0000005D, typeof(GBStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
+      [Property(773, nameof(GBStrings.LABEL_RCL_0000005D), typeof(GBStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
       public string LRColCnx_CA_BP_bolts_bolt
       {
         get { return mConnection.LRColCnx_CA_BP_bolts_bolt; }
@@ -253,7 +252,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(773); }
       }
 
-      [Property(774, GBStrings.LABEL_RCL_000001A2, typeof(GBStrings), OrderIndex = 38, Html = "HTSlot", IsLeading = false)]
+      [Property(774, nameof(GBStrings.LABEL_RCL_000001A2), typeof(GBStrings), OrderIndex = 38, Html = "HTSlot", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_bolt_HT
       {
         // Hole type is held as a HoleTypes enum and shown as int; the setter casts any int back to
@@ -279,10 +278,10 @@ namespace GBConnectionDesignVM.Connections
           return new[]
                    {
                      //Sets the header (attribute) drop down
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.STD, GBStrings.DROPDOWN_RCL_00000018), //STD
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018), //STD
                      new DisplayedKeyValuePair<int>((int)HoleTypes.OVR, GBStrings.DROPDOWN_RCL_00000019), //OVR
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.SSLT, GBStrings.DROPDOWN_RCL_0000001A), //SSLT
-                     new DisplayedKeyValuePair<int>((int)HoleTypes.LSLT, GBStrings.DROPDOWN_RCL_0000001B), //LSLT
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A), //SSLT
+                     new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B), //LSLT
                    };
         }
       }
@@ -292,7 +291,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(774); }
       }
 
-      [Property(775, GBStrings.LABEL_RCL_000001A3, typeof(GBStrings), OrderIndex = 39, Html = "HTSlot", IsLeading = false)]
+      [Property(775, nameof(GBStrings.LABEL_RCL_000001A3), typeof(GBStrings), OrderIndex = 39, Html = "HTSlot", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_bolt_VertSlot
       {
         // Slot direction is stored as SlotDirection and edited as int, the same round trip as the
@@ -319,7 +318,7 @@ namespace GBConnectionDesignVM.Connections
                    {
                      //Sets the header (attribute) drop down
                      new DisplayedKeyValuePair<int>((int)SlotDirection.NONE, GBStrings.DROPDOWN_RCL_00000011), //"None"
-                     new DisplayedKeyValuePair<int>((int)SlotDirection.VERTICAL, GBStrings.DROPDOWN_RCL_00000012), //"Vertical"
+                     new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, GBStrings.DROPDOWN_RCL_00000012), //"Vertical"
                    };
         }
       }
@@ -329,7 +328,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(775); }
       }
 
-      [Property(776, GBStrings.LABEL_RCL_00000060, typeof(GBStrings), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false)]
+      [Property(776, nameof(GBStrings.LABEL_RCL_00000060), typeof(GBStrings), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_nrow
       {
         get { return mConnection.LRColCnx_CA_BP_bolts_nrow; }
@@ -346,7 +345,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(776); }
       }
 
-      [Property(777, GBStrings.LABEL_RCL_0000005F, typeof(GBStrings), OrderIndex = 41, Html = "BoltsGroup", IsLeading = false)]
+      [Property(777, nameof(GBStrings.LABEL_RCL_0000005F), typeof(GBStrings), OrderIndex = 41, Html = "BoltsGroup", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_ncol
       {
         get { return mConnection.LRColCnx_CA_BP_bolts_ncol; }
@@ -363,7 +362,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(777); }
       }
 
-      [Property(778, GBStrings.LABEL_RCL_00000061, typeof(GBStrings), OrderIndex = 42, Html = "BoltsGroup", IsLeading = false)]
+      [Property(778, nameof(GBStrings.LABEL_RCL_00000061), typeof(GBStrings), OrderIndex = 42, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("76 mm")]
       public Quantity LRColCnx_CA_BP_bolts_spaH
       {
@@ -381,7 +380,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(778); }
       }
 
-      [Property(779, GBStrings.LABEL_RCL_00000062, typeof(GBStrings), OrderIndex = 43, Html = "BoltsGroup", IsLeading = false)]
+      [Property(779, nameof(GBStrings.LABEL_RCL_00000062), typeof(GBStrings), OrderIndex = 43, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("76 mm")]
       public Quantity LRColCnx_CA_BP_bolts_spaV
       {
@@ -399,7 +398,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(779); }
       }
 
-      [Property(780, GBStrings.LABEL_RCL_000001BB, typeof(GBStrings), OrderIndex = 44, Html = "BoltsGroup", IsLeading = false)]
+      [Property(780, nameof(GBStrings.LABEL_RCL_000001BB), typeof(GBStrings), OrderIndex = 44, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("35 mm")]
       public Quantity LRColCnx_CA_BP_Leh
       {
@@ -417,7 +416,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(780); }
       }
 
-      [Property(781, GBStrings.LABEL_RCL_000001BC, typeof(GBStrings), OrderIndex = 45, Html = "BoltsGroup", IsLeading = false)]
+      [Property(781, nameof(GBStrings.LABEL_RCL_000001BC), typeof(GBStrings), OrderIndex = 45, Html = "BoltsGroup", IsLeading = false)]
       [QuantitySpecificationsAttribute("35 mm")]
       public Quantity LRColCnx_CA_BP_Lev
       {
@@ -435,7 +434,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(781); }
       }
 
-      [Property(782, GBStrings.LABEL_RCL_000001BE, typeof(GBStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
+      [Property(782, nameof(GBStrings.LABEL_RCL_000001BE), typeof(GBStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
       public string LRColCnx_CA_BP_welds_Weld
       {
         get { return mConnection.LRColCnx_CA_BP_welds_Weld; }
@@ -452,7 +451,7 @@ namespace GBConnectionDesignVM.Connections
         get { return mConnection.IsActive(782); }
       }
 
-      [Property(783, GBStrings.LABEL_RCL_000001FC, typeof(GBStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
+      [Property(783, nameof(GBStrings.LABEL_RCL_000001FC), typeof(GBStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
       public int LRColCnx_CA_BP_welds_Weld_D
       {
         get { return mConnection.LRColCnx_CA_BP_welds_Weld_D; }
@@ -473,7 +472,7 @@ namespace GBConnectionDesignVM.Connections
       /// OrderIndex 48 is the last index of the final property group declared on Zone26, which
       /// spans 36 to 48.
       /// </summary>
-      [Property(784, GBStrings.LABEL_RCL_000001BF, typeof(GBStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
+      [Property(784, nameof(GBStrings.LABEL_RCL_000001BF), typeof(GBStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
       [QuantitySpecificationsAttribute("250.0 mm")]
       public Quantity LRColCnx_CA_SP_L
       {
@@ -492,12 +491,12 @@ namespace GBConnectionDesignVM.Connections
       }
     }
 
-    [PropertyGroupAttribute(GBStrings.LABEL_RCL_0000006C, typeof(GBStrings), 0, 1)]
-    [PropertyGroupAttribute(GBStrings.LABEL_RCL_0000014E, typeof(GBStrings), 2, 16)]
-    [PropertyGroupAttribute(GBStrings.LABEL_RCL_000001CA, typeof(GBStrings), 17, 18)]
-    [PropertyGroupAttribute(GBStrings.LABEL_RCL_000001CB, typeof(GBStrings), 19, 22)]
-    [PropertyGroupAttribute(GBStrings.LABEL_RCL_0000006D, typeof(GBStrings), 23, 35)]
-    [PropertyGroupAttribute(GBStrings.LABEL_RCL_000001CD, typeof(GBStrings), 36, 48)]
+    [PropertyGroupAttribute(nameof(GBStrings.LABEL_RCL_0000006C), typeof(GBStrings), 0, 1)]
+    [PropertyGroupAttribute(nameof(GBStrings.LABEL_RCL_0000014E), typeof(GBStrings), 2, 16)]
+    [PropertyGroupAttribute(nameof(GBStrings.LABEL_RCL_000001CA), typeof(GBStrings), 17, 18)]
+    [PropertyGroupAttribute(nameof(GBStrings.LABEL_RCL_000001CB), typeof(GBStrings), 19, 22)]
+    [PropertyGroupAttribute(nameof(GBStrings.LABEL_RCL_0000006D), typeof(GBStrings), 23, 35)]
+    [PropertyGroupAttribute(nameof(GBStrings.LABEL_RCL_000001CD), typeof(GBStrings), 36, 48)]
     private partial class GPlateCBB_VM_Zone26 : RegionZoneViewModel
     {
       /// <summary>

@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Message;
 
 using General.Core;
 using General.DesktopControls.PropertyEditor;
@@ -30,7 +29,7 @@ namespace GBConnectionDesignVM.Connections
                 // The plate material list offers only materials whose type is steel. The predicate
                 // runs against mDatabase.Materials, so each item name it receives must be a key in
                 // that collection.
-                mArticleFactoryLRBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.e_steel; });
+                mArticleFactoryLRBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // No predicate is passed for bolts, so this list applies no filter of its own.
                 mArticleFactoryLRBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 // Each weld list gets its own factory instance, even though they share
@@ -43,7 +42,7 @@ namespace GBConnectionDesignVM.Connections
                 mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.AngleBuiltUp; });
                 // This uses the same steel-only rule as the plate material. It is a separate
                 // factory so the two material lists can be filtered independently.
-                mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.e_steel; });
+                mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLRBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
@@ -209,8 +208,8 @@ namespace GBConnectionDesignVM.Connections
                     // the setter would still accept it.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.TypeSinglePlate, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000084),
-                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.TypeDoubleAngle, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000085),
+                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.SinglePlate, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000084),
+                        new DisplayedKeyValuePair<int>((int)GussetConnectorType.Double_Angle, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000085),
                         new DisplayedKeyValuePair<int>((int)GussetConnectorType.TypeCorner, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000086)
                     };
                 }
@@ -340,7 +339,7 @@ namespace GBConnectionDesignVM.Connections
                     // in.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.Normal, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000018),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000018),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_00000019),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001A),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBConnectionDesign.LanguageStrings.GBStrings.DROPDOWN_RCL_0000001B)

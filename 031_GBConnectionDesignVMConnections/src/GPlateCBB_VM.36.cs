@@ -3,6 +3,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using GBConnectionDesign;
+using LanguageStrings = GBConnectionDesign.LanguageStrings;
 using GBConnectionDesign.Connections;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

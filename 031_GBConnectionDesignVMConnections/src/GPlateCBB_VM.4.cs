@@ -9,7 +9,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Checks;
 
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;

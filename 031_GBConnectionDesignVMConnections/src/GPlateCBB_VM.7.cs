@@ -1,6 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.VMFramework;
-using ConnectionDesignFramework.VMFramework.Library;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using GBConnectionDesign.Connections;
@@ -415,9 +413,9 @@ namespace GBConnectionDesignVM.Connections
                     // change what is stored.
                     DisplayedKeyValuePair<int>[] mHoleTypeList = new DisplayedKeyValuePair<int>[]  {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized_Short_Slotted, GBStrings.DROPDOWN_RCL_00000019),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Short_Slotted, GBStrings.DROPDOWN_RCL_0000001A),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversized, GBStrings.DROPDOWN_RCL_0000001B)
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)
                     };
                     return mHoleTypeList;
                 }

@@ -459,7 +459,7 @@ namespace GBConnectionDesignVM.Connections
                     new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, GBStrings.DROPDOWN_RCL_00000018),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortEdge, GBStrings.DROPDOWN_RCL_00000019),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, GBStrings.DROPDOWN_RCL_00000019),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, GBStrings.DROPDOWN_RCL_0000001A),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, GBStrings.DROPDOWN_RCL_0000001B)
                     };

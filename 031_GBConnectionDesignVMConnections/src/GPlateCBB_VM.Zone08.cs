@@ -51,7 +51,7 @@ namespace GBConnectionDesignVM.Connections
                 // Only steel materials are offered for the lower-right brace.
                 mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                                                                 (mDatabase.Materials, Item =>
-                                                                                        mDatabase.Materials[Item].MaterialType == MaterialTypes.eSteel);
+                                                                                        mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
             /// <summary>

@@ -5,14 +5,11 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using GBConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.CoordinateCalculator;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using GBConnectionDesign.LanguageStrings;
-using GBConnectionDesignVM.Community;
 using General.ControlsBuilder;
 
 namespace GBConnectionDesignVM.Connections
@@ -438,11 +435,11 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    // The keys are the Beneath and Above enum values as ints. The beam flange
+                    // The keys are the BottomFlange and TopFlange enum values as ints. The beam flange
                     // lists repeat this pair, so all positions share one set of choices.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Beneath, GBStrings.DROPDOWN_RCL_00000087),
-                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Above, GBStrings.DROPDOWN_RCL_00000088)
+                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.BottomFlange, GBStrings.DROPDOWN_RCL_00000087),
+                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.TopFlange, GBStrings.DROPDOWN_RCL_00000088)
                     };
                 }
             }
@@ -642,8 +639,8 @@ namespace GBConnectionDesignVM.Connections
                     // These are the same two choices as the column flange position list, Beneath
                     // and Above.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Beneath, GBStrings.DROPDOWN_RCL_00000087),
-                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Above, GBStrings.DROPDOWN_RCL_00000088)
+                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.BottomFlange, GBStrings.DROPDOWN_RCL_00000087),
+                        new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.TopFlange, GBStrings.DROPDOWN_RCL_00000088)
                     };
                 }
             }

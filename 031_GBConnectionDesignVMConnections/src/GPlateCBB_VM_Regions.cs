@@ -1,20 +1,13 @@
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.DesignCodes;
-using ConnectionDesignFramework.Dialogs;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Templates;
 using ConnectionDesignFrameworkVM;
 
 using General.Core;
 using General.DesktopControls;
-using General.Dialogs;
-using General.VisualElements;
 using ConnectionDesignFramework.Database;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
 using GBConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Code.GBValidation;
-using ConnectionDesignFramework.Common;
 
 namespace GBConnectionDesignVM.Connections
 {

@@ -62,9 +62,6 @@ namespace ISConnectionDesign
         /// The plate is welded to one flange of the knee and to the two flanges of the column.
         /// </summary>
         K,
-        Gusset1,
-        Gusset2,
-        Gusset2V35,
         I,
     }
     /// <summary>

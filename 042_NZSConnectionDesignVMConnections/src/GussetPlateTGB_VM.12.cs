@@ -18,9 +18,9 @@ namespace NZSConnectionDesignVM.Connections {
 				/// inputs.
 				/// </summary>
 				[Property(
-					Key: 235
-					, StringsResourcePelriMex: "LABEL_CAR_0000001A"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 235
+					, labelResourceKey: "LABEL_CAR_0000001A"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 61
 					, Html = "MaterialAS-NZS") ]
 				public string UBranch_Splice_Material {
@@ -48,9 +48,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 236
-					, StringsResourcePelriMex: "LABEL_CAR_000000A7"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 236
+					, labelResourceKey: "LABEL_CAR_000000A7"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 62
 					, Html = nameof(PlateComponentType)) ]
 				public int UBranch_Splice_PlatesComponentType {
@@ -90,9 +90,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 237
-					, StringsResourcePelriMex: "LABEL_CAR_00000021"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 237
+					, labelResourceKey: "LABEL_CAR_00000021"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 63
 					, Html = "BoltsAS") ]
 				public string UBranch_Splice_Bolts_bolt {
@@ -113,9 +113,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 238
-					, StringsResourcePelriMex: "LABEL_SER_00000055"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 238
+					, labelResourceKey: "LABEL_SER_00000055"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 64
 					, Html = "BoltsGroupAS") ]
 				public int UBranch_Splice_Bolts_ncol {
@@ -136,9 +136,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 239
-					, StringsResourcePelriMex: "LABEL_SER_00000056"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 239
+					, labelResourceKey: "LABEL_SER_00000056"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 65
 					, Html = "BoltsGroupAS") ]
 				public int UBranch_Splice_Bolts_nrow {
@@ -163,9 +163,9 @@ namespace NZSConnectionDesignVM.Connections {
 				/// figure is given for the vertical spacing below.
 				/// </summary>
 				[Property(
-					Key: 240
-					, StringsResourcePelriMex: "LABEL_CAR_000000F7"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 240
+					, labelResourceKey: "LABEL_CAR_000000F7"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 66
 					, Html = "BoltsGroupAS") ]
 				[QuantitySpecifications("70 mm")]
@@ -187,9 +187,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 241
-					, StringsResourcePelriMex: "LABEL_SER_00000057"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 241
+					, labelResourceKey: "LABEL_SER_00000057"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 67
 					, Html = "BoltsGroupAS") ]
 				[QuantitySpecifications("70 mm")]
@@ -215,9 +215,9 @@ namespace NZSConnectionDesignVM.Connections {
 				/// for the bolt spacings.
 				/// </summary>
 				[Property(
-					Key: 242
-					, StringsResourcePelriMex: "LABEL_SER_00000058"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 242
+					, labelResourceKey: "LABEL_SER_00000058"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 68
 					, Html = "BoltsGroupAS") ]
 				[QuantitySpecifications("40 mm")]
@@ -239,9 +239,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 243
-					, StringsResourcePelriMex: "LABEL_SER_00000059"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 243
+					, labelResourceKey: "LABEL_SER_00000059"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 69
 					, Html = "BoltsGroupAS") ]
 				[QuantitySpecifications("40 mm")]
@@ -266,9 +266,9 @@ namespace NZSConnectionDesignVM.Connections {
 				/// The splice thickness t carries a 10 mm specification.
 				/// </summary>
 				[Property(
-					Key: 244
-					, StringsResourcePelriMex: "LABEL_SER_0000002E"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 244
+					, labelResourceKey: "LABEL_SER_0000002E"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 70
 					, Html = "GussetSplices") ]
 				[QuantitySpecifications("10 mm")]
@@ -290,9 +290,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 245
-					, StringsResourcePelriMex: "LABEL_SER_00000023"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 245
+					, labelResourceKey: "LABEL_SER_00000023"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 71
 					, Html = "HoleSlotAllCodes") ]
 				public int UBranch_Splice_Bolts_bolt_HT {
@@ -330,9 +330,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 246
-					, StringsResourcePelriMex: "LABEL_SER_00000024"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 246
+					, labelResourceKey: "LABEL_SER_00000024"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 72
 					, Html = "HoleSlotAllCodes") ]
 				public int UBranch_Splice_Bolts_bolt_VertSlot {
@@ -370,9 +370,9 @@ namespace NZSConnectionDesignVM.Connections {
 					}
 				}
 				[Property(
-					Key: 247
-					, StringsResourcePelriMex: "LABEL_CAR_0000013A"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 247
+					, labelResourceKey: "LABEL_CAR_0000013A"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 73
 					, Html = "GussetSplices") ]
 				public bool UBranch_Splice_Double {
@@ -397,9 +397,9 @@ namespace NZSConnectionDesignVM.Connections {
 				/// this zone, it starts from no offset.
 				/// </summary>
 				[Property(
-					Key: 248
-					, StringsResourcePelriMex: "LABEL_SER_00000020"
-					, StringsResourceType: typeof(NZSStrings)
+					id: 248
+					, labelResourceKey: "LABEL_SER_00000020"
+					, labelTypeResource: typeof(NZSStrings)
 					, OrderIndex = 74
 					, Html = "ConnEccCBB") ]
 				[QuantitySpecifications("0.0 mm")]
@@ -566,9 +566,9 @@ namespace NZSConnectionDesignVM.Connections {
 		/// beside the article picker for the end tee connector material.
 		/// </summary>
 		[PropertyArticleItemsValues(
-			Key: 255
-			, StringsResourcePelriMex: "LABEL_CAR_0000003A"
-			, StringsResourceType: typeof(NZSStrings)) ]
+			id: 255
+			, labelResourceKey: "LABEL_CAR_0000003A"
+			, labelTypeResource: typeof(NZSStrings)) ]
 		public NameImagePair[] ULBranch_DC_EndTeeConnectorMaterialArticleContent( string[] Criteria ) {
 			// A null Criteria asks for the full filtered collection. A single criterion passes
 			// only Criteria[0]. Two or more pass the first two, and any further entries are

@@ -65,8 +65,8 @@ namespace NZSConnectionDesignVM.Connections {
             public DisplayedKeyValuePair<int>[] ULBranch_DC_EndWeldTypeList {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
-                                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.FlantWeld,NZSStrings.DROPDOWN_CAR_0000002F),
-                                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.VertWeld,NZSStrings.DROPDOWN_CAR_00000030)};
+                                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet,NZSStrings.DROPDOWN_CAR_0000002F),
+                                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Butt,NZSStrings.DROPDOWN_CAR_00000030)};
                 }
             }
             [PropertyVisible(ConnectionAttribute.ULBranch_DC_EndWeldType)]
@@ -192,7 +192,7 @@ namespace NZSConnectionDesignVM.Connections {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
                                          new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,NZSStrings.DROPDOWN_CAR_0000000B),
-                                         new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize,NZSStrings.DROPDOWN_CAR_0000000C),
+                                         new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,NZSStrings.DROPDOWN_CAR_0000000C),
                                          new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,NZSStrings.DROPDOWN_CAR_0000000D),
                                          new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot ,NZSStrings.DROPDOWN_CAR_0000000E)};
                 }
@@ -258,7 +258,7 @@ namespace NZSConnectionDesignVM.Connections {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
                                          new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,NZSStrings.DROPDOWN_CAR_0000000B),
-                                         new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize,NZSStrings.DROPDOWN_CAR_0000000C),
+                                         new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,NZSStrings.DROPDOWN_CAR_0000000C),
                                          new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,NZSStrings.DROPDOWN_CAR_0000000D),
                                          new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot ,NZSStrings.DROPDOWN_CAR_0000000E)};
                 }
@@ -458,8 +458,8 @@ namespace NZSConnectionDesignVM.Connections {
             public DisplayedKeyValuePair<int>[] ULBranch_DC_TieRod_PlateComponentTypeList {
                 get {
                     return new DisplayedKeyValuePair<int>[] {
-                                         new DisplayedKeyValuePair<int>((int)PlateComponentType.Flat,NZSStrings.DROPDOWN_CAR_00000045),
-                                         new DisplayedKeyValuePair<int>((int)PlateComponentType.Tapered,NZSStrings.DROPDOWN_CAR_00000046)};
+                                         new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate,NZSStrings.DROPDOWN_CAR_00000045),
+                                         new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate,NZSStrings.DROPDOWN_CAR_00000046)};
                 }
             }
             [PropertyVisible(ConnectionAttribute.ULBranch_DC_TieRod_PlateComponentType)]

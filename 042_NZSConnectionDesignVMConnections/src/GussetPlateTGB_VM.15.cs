@@ -517,13 +517,13 @@ namespace NZSConnectionDesignVM.Connections
 				get
 				{
 					return new DisplayedKeyValuePair<int>[] {
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Fishplated, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_00000009),
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Teebars, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000002),
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.RoleThroughFishplate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000003),
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Tubular, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_0000000A),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Standard, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_00000009),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Cleat, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000002),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CleatAndRBracket, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000003),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Asymmetric, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_SER_0000000A),
 						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.DirectWeld, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000004),
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ClawPlates, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000005),
-						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TieRod, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000006),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CleatAndRBracketAndGusset, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000005),
+						new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CleatPlateAndGussetPlate, NZSConnectionDesign.LanguageStrings.NZSStrings.DROPDOWN_JOA_00000006),
 					};
 				}
 			}

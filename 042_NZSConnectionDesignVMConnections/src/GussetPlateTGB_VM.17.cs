@@ -242,8 +242,8 @@ namespace NZSConnectionDesignVM.Connections
                     // property above.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((Int32)PlateComponentType.ffl_Steel_Strip, NZSStrings.DROPDOWN_CAR_00000045),
-                        new DisplayedKeyValuePair<int>((Int32)PlateComponentType.ffl_Channel_as_Pair,NZSStrings.DROPDOWN_CAR_00000046)
+                        new DisplayedKeyValuePair<int>((Int32)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+                        new DisplayedKeyValuePair<int>((Int32)PlateComponentType.EndPlate,NZSStrings.DROPDOWN_CAR_00000046)
                     };
                 }
             }
@@ -620,10 +620,10 @@ namespace NZSConnectionDesignVM.Connections
                     // an int.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.StdHoles, NZSStrings.DROPDOWN_CAR_0000000B),
-                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.OversizeHoles,NZSStrings.DROPDOWN_CAR_0000000C),
-                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.ShortSlots,NZSStrings.DROPDOWN_CAR_0000000D),
-                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.LongSlots,NZSStrings.DROPDOWN_CAR_0000000E)
+                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.Oversize,NZSStrings.DROPDOWN_CAR_0000000C),
+                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.ShortSlot,NZSStrings.DROPDOWN_CAR_0000000D),
+                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.LongSlot,NZSStrings.DROPDOWN_CAR_0000000E)
                     };
                 }
             }

@@ -207,10 +207,10 @@ namespace NZSConnectionDesignVM.Connections
           // HoleTypes, or the getter's current value will match no entry.
           return new DisplayedKeyValuePair<Int32>[]
                 {
-                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.STD, NZSStrings.DROPDOWN_CAR_0000000B),
-                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.SSLOT, NZSStrings.DROPDOWN_CAR_0000000C),
-                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LSLOT, NZSStrings.DROPDOWN_CAR_0000000D),
-                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OVSIZED, NZSStrings.DROPDOWN_CAR_0000000E)
+                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, NZSStrings.DROPDOWN_CAR_0000000B),
+                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, NZSStrings.DROPDOWN_CAR_0000000C),
+                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, NZSStrings.DROPDOWN_CAR_0000000D),
+                    new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, NZSStrings.DROPDOWN_CAR_0000000E)
                 };
         }
       }
@@ -256,8 +256,8 @@ namespace NZSConnectionDesignVM.Connections
           // LLBranch_Splice_Bolts_bolt_VertSlot returns.
           return new DisplayedKeyValuePair<Int32>[]
                 {
-                    new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.NONVERTICAL, NZSStrings.DROPDOWN_CAR_00000060),
-                    new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.VERTICAL, NZSStrings.DROPDOWN_CAR_0000005F)
+                    new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Horizontal, NZSStrings.DROPDOWN_CAR_00000060),
+                    new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Vertical, NZSStrings.DROPDOWN_CAR_0000005F)
                 };
         }
       }
@@ -411,8 +411,8 @@ namespace NZSConnectionDesignVM.Connections
           // among them.
           return new DisplayedKeyValuePair<Int32>[]
                 {
-                    new DisplayedKeyValuePair<Int32>((Int32)PlateComponentType.PLATES, NZSStrings.DROPDOWN_CAR_00000045),
-                    new DisplayedKeyValuePair<Int32>((Int32)PlateComponentType.ASSITECTURAL, NZSStrings.DROPDOWN_CAR_00000046)
+                    new DisplayedKeyValuePair<Int32>((Int32)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+                    new DisplayedKeyValuePair<Int32>((Int32)PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046)
                 };
         }
       }

@@ -147,11 +147,11 @@ namespace NZSConnectionDesignVM.Connections
                     // 90; a new enum member will not appear until it is added here.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._0_Deg, NZSStrings.DROPDOWN_JOA_00000001),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._22_5_Deg, NZSStrings.DROPDOWN_SER_00000010),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._45_Deg, NZSStrings.DROPDOWN_SER_00000011),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._67_5_Deg, NZSStrings.DROPDOWN_SER_00000012),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._90_Deg, NZSStrings.DROPDOWN_SER_00000013),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ArbitraryRotation, NZSStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, NZSStrings.DROPDOWN_SER_00000010),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, NZSStrings.DROPDOWN_SER_00000011),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, NZSStrings.DROPDOWN_SER_00000012),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, NZSStrings.DROPDOWN_SER_00000013),
                     };
                 }
             }
@@ -358,15 +358,15 @@ namespace NZSConnectionDesignVM.Connections
                         // The indexer is looked up once per comparison, so a section name is
                         // resolved up to nine times per test; the filter must return false for
                         // every shape not listed rather than throw.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.ZeeUnEqualLegs ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.ZeeEqualLegs ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.ChannelLippedParallelFlanges ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.ChannelLippedTaperedFlanges ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.IBeamParallelFlanges ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.IBeamTaperedFlanges ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.AngleUnEqualLegsThickLegs ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.AngleUnEqualLegsThinLegs ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.AngleEqualLegs;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.Z ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.Z ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.LipChannel ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.LipChannel ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.I ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.ITapered ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.LUnequal ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.LUnequal ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.LEqual;
                     });
 
                 // Only steel grades are offered, since the gusset connection is designed for steel
@@ -526,11 +526,11 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._0_Deg, NZSStrings.DROPDOWN_JOA_00000001),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._22_5_Deg, NZSStrings.DROPDOWN_SER_00000010),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._45_Deg, NZSStrings.DROPDOWN_SER_00000011),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._67_5_Deg, NZSStrings.DROPDOWN_SER_00000012),
-                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle._90_Deg, NZSStrings.DROPDOWN_SER_00000013),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ArbitraryRotation, NZSStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, NZSStrings.DROPDOWN_SER_00000010),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, NZSStrings.DROPDOWN_SER_00000011),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, NZSStrings.DROPDOWN_SER_00000012),
+                        new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, NZSStrings.DROPDOWN_SER_00000013),
                     };
                 }
             }

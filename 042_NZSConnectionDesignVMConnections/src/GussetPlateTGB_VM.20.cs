@@ -5,6 +5,7 @@ using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign;
 using NZSConnectionDesign.Connections;
 using SteelFrameConnectionElements;
+using LanguageStrings = NZSConnectionDesign.LanguageStrings;
 
 namespace NZSConnectionDesignVM.Connections
 {

@@ -12,6 +12,7 @@ using NZSConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
 using Bentley.Structural.Units;
 using General.DesktopControls;
+using PropertyEditor = General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 namespace NZSConnectionDesignVM.Connections
@@ -240,11 +241,11 @@ namespace NZSConnectionDesignVM.Connections
 					// order. The second text belongs to UserDefined.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ToStrongAxis, NZSStrings.DROPDOWN_JOA_00000001),
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.UserDefined, NZSStrings.DROPDOWN_SER_00000010),
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ToWeakAxis, NZSStrings.DROPDOWN_SER_00000011),
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ToLongside, NZSStrings.DROPDOWN_SER_00000012),
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ToOppositeLongside, NZSStrings.DROPDOWN_SER_00000013)
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ArbitraryRotation, NZSStrings.DROPDOWN_JOA_00000001),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, NZSStrings.DROPDOWN_SER_00000010),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, NZSStrings.DROPDOWN_SER_00000011),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, NZSStrings.DROPDOWN_SER_00000012),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, NZSStrings.DROPDOWN_SER_00000013)
 					};
 				}
 			}
@@ -512,8 +513,8 @@ namespace NZSConnectionDesignVM.Connections
 					// values.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)PlateComponentType.Gusset, NZSStrings.DROPDOWN_CAR_00000045),
-						new DisplayedKeyValuePair<int>((int)PlateComponentType.End, NZSStrings.DROPDOWN_CAR_00000046)
+						new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+						new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046)
 					};
 				}
 			}

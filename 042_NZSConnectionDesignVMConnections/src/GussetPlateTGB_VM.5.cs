@@ -208,8 +208,8 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyValues(93)]
             public DisplayedKeyValuePair<int>[] LGussetPlateTypeList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)PlateComponentType.Standard, NZSStrings.DROPDOWN_CAR_00000045),
-                new DisplayedKeyValuePair<int>((int)PlateComponentType.Folded, NZSStrings.DROPDOWN_CAR_00000046),
+                new DisplayedKeyValuePair<int>((int)PlateComponentType.Plate, NZSStrings.DROPDOWN_CAR_00000045),
+                new DisplayedKeyValuePair<int>((int)PlateComponentType.EndPlate, NZSStrings.DROPDOWN_CAR_00000046),
             };
 
             /// <summary>

@@ -28,7 +28,7 @@ namespace NZSConnectionDesignVM.Connections
         		// The chord list offers only hollow sections: rectangular, round or square HSS.
         		// Any other shape in the database is filtered out before the user sees it.
         		mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>
-				(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.RoundHss || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
+				(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
 				// Only steel materials are offered for the chord. The filter checks the database
 				// entry's material type, not its name.
 				mArticleFactoryChord_Material = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -243,10 +243,10 @@ namespace NZSConnectionDesignVM.Connections
 				 mDatabase.Sections[Item].Shape == SectionShapes.SquareRod ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.C ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.BShape ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.RoundHss ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundFlat ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.RoundRod ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
 				
 				mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -664,10 +664,10 @@ namespace NZSConnectionDesignVM.Connections
 				 mDatabase.Sections[Item].Shape == SectionShapes.SquareRod ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.C ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.BShape ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.RoundHss ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundFlat ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.RoundRod ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
 				
 				mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>

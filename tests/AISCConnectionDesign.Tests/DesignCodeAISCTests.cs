@@ -95,7 +95,7 @@ namespace AISCConnectionDesign.Tests
         [Fact]
         public void A_moment_connector_type_the_specification_has_no_counterpart_for_throws()
         {
-            Assert.Throws<ArgumentException>(() => NewSeismicDesignCode().SeismicMf(6325, 60, 14, 17, SteelFrameConnectionElements.MomentConnectorTypes.FlangePlate));
+            Assert.Throws<ArgumentException>(() => NewSeismicDesignCode().SeismicMf(6325, 60, 14, 17, SteelFrameConnectionElements.MomentConnectorTypes.TransversePlates));
         }
 
         [Fact]

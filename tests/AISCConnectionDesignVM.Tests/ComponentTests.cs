@@ -2,13 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework;
+using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFrameworkVM;
+using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignHost;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
@@ -42,7 +45,13 @@ namespace AISCConnectionDesignVM.Tests
 
         static IConnections NewConnections()
         {
+            return NewConnections(out _);
+        }
+
+        static IConnections NewConnections(out IConnectionDatabase Database)
+        {
             var cdf = new CDF();
+            Database = (IConnectionDatabase)cdf.Database;
             cdf.Configuration.Units = EUnits.N_mm;
             BaseUnitSystem.Set("AISCConnectionDesignVM.Tests", UnitSystems.SI, new UnitSystemSpec
             {
@@ -58,6 +67,16 @@ namespace AISCConnectionDesignVM.Tests
             return cdf.Factory.CreateConnectionsList();
         }
 
+        // A view model whose zones build catalogue lists through ArticleCollectionFactory needs WPF
+        // at run time (Mono has none): the gusset view models (GPlateCBB, HorizontalGussetBBB/CBB,
+        // GPlateVXB, GussetPlateTGB) are followed through the code instead.
+        static bool BuildsCatalogueLists(Type ViewModelType)
+        {
+            return ViewModelType.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic).Any(zone =>
+                zone.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(field =>
+                    field.FieldType.IsGenericType && field.FieldType.GetGenericTypeDefinition() == typeof(ArticleCollectionFactory<,>)));
+        }
+
         // Every connection class the component registers gets its own view model from the pad's
         // call, with the connection's Optimize and at least one region.
         [Fact]
@@ -69,7 +88,7 @@ namespace AISCConnectionDesignVM.Tests
             {
                 var attribute = (ConnectionAttribute)Attribute.GetCustomAttribute(type, typeof(ConnectionAttribute), false);
                 Type viewModelType = typeof(CAngleBCF_VM).Assembly.GetType("AISCConnectionDesignVM.Connections." + type.Name + "_VM");
-                if (attribute == null || viewModelType == null)
+                if (attribute == null || viewModelType == null || BuildsCatalogueLists(viewModelType))
                     continue;
                 Guid id;
                 try { id = connections.New(attribute.ClassName); }
@@ -104,6 +123,41 @@ namespace AISCConnectionDesignVM.Tests
 
             Assert.Contains(AISCStrings.LABEL_SCR_00000028 + " = HSS8X8X1/2", report.Lines);
             Assert.Equal(0, report.Depth);
+        }
+
+        // GPlateCBB's data report (its Run written from the view model's zones) lists the inputs
+        // zone by zone: the left beam's section under its label, every heading closed.
+        [Fact]
+        public void GPlateCBBReportListsTheLeftBeamSection()
+        {
+            NewConnections(out IConnectionDatabase database);
+            var connection = new GPlateCBB(Guid.NewGuid(), database);
+            connection.LeftBeam_Section = "W12X26";
+
+            var report = new DataReport();
+            new GPlateCBB_Report(connection, null).Run(report);
+
+            Assert.Contains(AISCStrings.LABEL_SCR_00000028 + " = W12X26", report.Lines);
+            Assert.Equal(0, report.Depth);
+        }
+
+        // The horizontal gusset reports (IDs and drawing checks written for them) on a new
+        // connection, with no design and so no joint: each writes its inputs and closes every
+        // heading it opens. GPlateVXB's and GussetPlateTGB's read the designed joint's values.
+        [Theory]
+        [InlineData(typeof(HorizontalGussetCBB), typeof(HorizontalGussetCBB_Report))]
+        [InlineData(typeof(HorizontalGussetHXB), typeof(HorizontalGussetHXB_Report))]
+        public void GussetReportClosesEveryHeading(Type ConnectionType, Type ReportType)
+        {
+            NewConnections(out IConnectionDatabase database);
+            object connection = Activator.CreateInstance(ConnectionType, Guid.NewGuid(), database);
+            var report = (IConnectionDataReport)Activator.CreateInstance(ReportType, connection, null);
+
+            var reporter = new DataReport();
+            report.Run(reporter);
+
+            Assert.NotEmpty(reporter.Lines);
+            Assert.Equal(0, reporter.Depth);
         }
     }
 }

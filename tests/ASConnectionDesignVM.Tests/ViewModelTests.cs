@@ -45,6 +45,10 @@ namespace ASConnectionDesignVM.Tests
             Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<SeatedBCW, LoadsV2OpV2, FlangeAnglesJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<SeatedBCF, LoadsV2, FlangeAnglesJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<BearingPadBCF, LoadsV2, BearingPadJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<BearingPadBCW, LoadsV2OpV2, BearingPadJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAS>(null);
@@ -126,6 +130,8 @@ namespace ASConnectionDesignVM.Tests
                 new[] { typeof(EndPlateCS), typeof(EndPlateCS_VM) }, new[] { typeof(EndPlateBS), typeof(EndPlateBS_VM) },
                 new[] { typeof(TubularMitredKneeBCW), typeof(TubularMitredKneeBCW_VM) }, new[] { typeof(TubularChordBranches), typeof(TubularChordBranches_VM) },
                 new[] { typeof(CapPlateCC), typeof(CapPlateCC_VM) }, new[] { typeof(BasePlate), typeof(BasePlate_VM) },
+                new[] { typeof(SeatedBCF), typeof(SeatedBCF_VM) }, new[] { typeof(BearingPadBCF), typeof(BearingPadBCF_VM) },
+                new[] { typeof(BearingPadBCW), typeof(BearingPadBCW_VM) }, new[] { typeof(WeldGroup), typeof(WeldGroup_VM) },
             })
                 yield return types;
         }

@@ -44,5 +44,24 @@ namespace CSAConnectionDesign.Tests
             // 0.67 phi_w A_w X_u = 0.67 * 0.67 * (2 * 200 * 8 / sqrt(2)) * 482.6 = 490199 N.
             Assert.Equal(1.0, both / (0.67 * 0.67 * (2 * 200 * 8 / Math.Sqrt(2)) * 482.6), 3);
         }
+
+        [Fact]
+        public void AWebCoverPlateWeldedAllAroundWithoutReturnsIsRatedAsItsTwoSideLines()
+        {
+            // The web cover plates' welds to the beams and columns run all around the plate
+            // (FilletArrangeType.Full); with no top and bottom fillets they are the two 200 mm side
+            // lines: 0.67 x 0.67 x (2 x 200 x 8 / sqrt(2)) x 482.6 = 490199 N.
+            var weld = new Weld(0, 0, 1, "E70XX", (object sender, int id, string name, out double fexx) => fexx = 482.6);
+            Assert.Equal(1.0, m_code.WeldGroupShear(FilletArrangeType.Full, 8, weld, 200, 0, 0, 90, 0, 1) / (0.67 * 0.67 * (2 * 200 * 8 / Math.Sqrt(2)) * 482.6), 3);
+        }
+
+        [Fact]
+        public void AGussetWeldedToItsChordIsRatedAsTwoFilletLines()
+        {
+            // The directly welded gusset plate's two fillets, one on each face, as two connectors
+            // of one line each: 2 x 0.67 x 0.67 x (200 x 8 / sqrt(2)) x 482.6 = 490199 N along 200 mm.
+            var weld = new Weld(0, 0, 1, "E70XX", (object sender, int id, string name, out double fexx) => fexx = 482.6);
+            Assert.Equal(1.0, m_code.WeldGroupShear(FilletArrangeType.Lateral, 8, weld, 200, 0, 0, 90, 0, 2) / (0.67 * 0.67 * (2 * 200 * 8 / Math.Sqrt(2)) * 482.6), 3);
+        }
     }
 }

@@ -18,6 +18,13 @@ namespace ConnectionDesignHost.Tests
             return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
+        static double Capacity(string Output, int Capacity)
+        {
+            Match match = Regex.Match(Output, @"\b" + Capacity + @": capacity ([0-9.]+),");
+            Assert.True(match.Success, Output);
+            return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
         /// <summary>
         /// The force on the most loaded of the plate's two bolts (one column, rows 70 mm apart, 50 mm
         /// from the support face): half the shear down, and across the moment of the shear about the
@@ -46,6 +53,80 @@ namespace ConnectionDesignHost.Tests
             // The same model with the forces doubled: the bolt force follows.
             Assert.Equal(0, HostTests.RunStart(out output, HostTests.Doubled(sample, "Vt|Ps")));
             Assert.Equal(BoltForce(180000, 10000), Demand(output, 4), 1);
+        }
+    
+
+        /// <summary>
+        /// Host/samples/as-endplate-shear-bcf.txt: the shear end plate's defaults (two bolt rows 70 mm
+        /// apart, 40 mm end distances: a 150 mm plate) welded to the 7.1 mm web of the IPE300, whose
+        /// fy of 355 MPa the design code reads as grade C350 (350 MPa).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASShearEndPlateSampleFromItsLoads()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-endplate-shear-bcf.txt")));
+
+            Assert.Contains("  Bentley.AS.EndPlateBCF (Beam to column flange)", output);
+            // The beam web in shear along the plate weld (capacity 67) governs:
+            // 0.9 x 0.6 x 350 x 7.1 x 150 = 201285 N against the 90 kN end shear.
+            Assert.Equal(201285, Capacity(output, 67), 0);
+            Assert.Equal(90000, Demand(output, 67), 1);
+            Assert.Equal(90000 / 201285.0, HostTests.CriticalRatio(output, "Bentley.AS.EndPlateBCF"), 3);
+        }
+
+        /// <summary>
+        /// The other AS connection classes that attach to a member joint, each from its sample
+        /// through the start to a status and a ratio under one.
+        /// </summary>
+        [Theory]
+        [InlineData("as-endplate-shear-bcw.txt", "Bentley.AS.EndPlateBCW")]
+        [InlineData("as-endplate-shear-bg.txt", "Bentley.AS.EndPlateBG")]
+        [InlineData("as-bearingpad-bcf.txt", "Bentley.AS.BearingPadBCF")]
+        [InlineData("as-bearingpad-bcw.txt", "Bentley.AS.BearingPadBCW")]
+        [InlineData("as-seated-bcf.txt", "Bentley.AS.SeatedBCF")]
+        public void StartDesignsTheASSample(string Sample, string ClassName)
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample(Sample)));
+            double ratio = HostTests.CriticalRatio(output, ClassName);
+            Assert.True(ratio > 0 && ratio < 1, output);
+        }
+
+        /// <summary>
+        /// The seat's default is an unstiffened angle: the design checks the angle in bending
+        /// (capacity 220) and not the tee seat's stem weld (capacity 224).
+        /// </summary>
+        [Fact]
+        public void TheSeatedSampleIsDesignedAsTheAngleSeatItsConnectionHolds()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-seated-bcf.txt")));
+            Assert.Equal(90000, Demand(output, 220), 1);
+            Assert.DoesNotMatch(@"\b224: capacity", output);
+        }
+    
+
+        /// <summary>
+        /// Host/samples/as-weld-group.txt and as-bolt-group.txt: the groups on the empty joint, their
+        /// loads from the templates' own load tables.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASWeldAndBoltGroupSamplesFromTheirLoadTables()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-weld-group.txt")));
+            // 100 kN along one 250 mm line: v* = 400 N/mm; 8 mm fillet of E70XX (482.6 MPa), SP:
+            // phi vw = 0.8 x 0.6 x 482.6 x (8 / sqrt 2) = 1310.4 N/mm.
+            Assert.Equal(400, Demand(output, 378), 3);
+            Assert.Equal(1310.4, Capacity(output, 378), 1);
+            Assert.Equal(400 / 1310.4, HostTests.CriticalRatio(output, "Bentley.AS.WeldGroup"), 3);
+
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-bolt-group.txt")));
+            // 2 x 3 bolts at 76.2 mm: Sum r^2 = 6 x 38.1^2 + 4 x 76.2^2 = 31935.42; 100 kN at 100 mm,
+            // corner bolt: (1e7 x 76.2 / Sum r^2, 100000 / 6 + 1e7 x 38.1 / Sum r^2) = 37244.04 N.
+            Assert.Equal(37244.04, Demand(output, 379), 2);
+            Assert.True(HostTests.CriticalRatio(output, "Bentley.AS.BoltGroup") > 0);
         }
     }
 }

@@ -59,24 +59,21 @@ namespace ConnectionDesignHost.Tests
         }
 
         /// <summary>
-        /// Classes whose whole report the start does not reach here: the base plate's goes on to its
-        /// pressure diagrams, which WPF draws (WPF does not run here); the end plate splice's data report
-        /// stops at its joint's description, which 048's joint gives for tube columns only.
+        /// Classes whose whole report the start does not reach here: the base plates' go on to their
+        /// pressure diagrams, which WPF draws (WPF does not run here).
         /// </summary>
-        static readonly string[] StopsBeforeItsDesignReport = { "Bentley.EN.BasePlate", "Bentley.EN.EndPlateCS" };
+        static readonly string[] StopsBeforeItsDesignReport = { "Bentley.EN.BasePlate", "Bentley.EN.BasePlateBiaxial" };
 
         [Fact]
         public void StartDesignsTheENConnectionClassesFromTheSamplesOfTheirJoints()
         {
             string[] samples = { "en-bcf.txt", "en-bcw.txt", "en-bg.txt", "en-beam-splice.txt", "en-hss-beam-splice.txt",
-                "en-column-splice.txt", "en-column-base.txt", "en-column-cap.txt", "en-mitred-knee.txt", "en-truss-gusset.txt" };
+                "en-column-splice.txt", "en-hss-column-splice.txt", "en-column-base.txt", "en-column-cap.txt", "en-mitred-knee.txt",
+                "en-truss-gusset.txt", "en-bolt-group.txt", "en-weld-group.txt" };
             var designed = new List<string>();
             foreach (string sample in samples.Select(HostTests.Sample))
                 foreach (string className in File.ReadAllLines(sample).Where(l => l.StartsWith("template ", StringComparison.Ordinal)).Select(l => l.Split(' ')[2]))
                 {
-                    // The biaxial base plate stops in the base plate analysis (see the README).
-                    if (className == "Bentley.EN.BasePlateBiaxial")
-                        continue;
                     string output;
                     int code = HostTests.RunStart(out output, WithTemplateOf(sample, className));
                     // Each one to a status and a ratio of its loads, then its report, whose capacities
@@ -90,7 +87,23 @@ namespace ConnectionDesignHost.Tests
                     Assert.Contains("Max global ratio heading: ", output);
                     Assert.True(code == 0, output);
                 }
-            Assert.Equal(27, designed.Distinct().Count());
+            Assert.Equal(30, designed.Distinct().Count());
+        }
+
+        /// <summary>
+        /// The bolt and weld groups sit on the empty joint, which hands them no member forces: they
+        /// design to the loads of their templates.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheENBoltAndWeldGroupsToTheirTemplatesLoads()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("en-bolt-group.txt")));
+            Assert.Equal("60000", Capacity(output, "BoltShear").Groups[2].Value);
+
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("en-weld-group.txt")));
+            // 100 kN along the class's weld line, 250 mm long: 400 N/mm.
+            Assert.Equal("400", Capacity(output, "WeldCapacityPerUnitLength").Groups[2].Value);
         }
     }
 }

@@ -52,5 +52,72 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(10000, Demand(output, 418), 1);
             Assert.Equal(20000, Demand(output, 419), 1);
         }
+
+        /// <summary>
+        /// Host/samples/nzs-cleat-bg.txt: the angle cleat on a W14X90 girder, whose support checks
+        /// take the girder web (a beam-to-girder joint); support bolt bearing (112) takes the end shear.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSAngleCleatOnAGirder()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-cleat-bg.txt")));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.AngleCleatBG");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(90000, Demand(output, 112), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-bolted-end-plate-bcf.txt: an IPE300 fixed to a W14X90 column flange by the
+        /// bolted moment end plate. The end plate takes the critical moment (133: 45 kNm) and the column
+        /// web (crippling 118) the compression flange force M/(d - tf) - N/2 = 45e6/(300 - 10.7) - 2500 N.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSBoltedEndPlateWithItsColumnPanelZone()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-bolted-end-plate-bcf.txt")));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.BoltedEndPlateBCF");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(45e6, Demand(output, 133), 1);
+            Assert.Equal(45e6 / (300 - 10.7) - 2500, Demand(output, 118), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-mitred-knee-bcf.txt and nzs-bep-beam-splice.txt: the bolted mitred knee and
+        /// the bolted end plate beam splice between IPE300 members, each taking the critical moment (133).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSMitredKneeAndEndPlateBeamSplice()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-mitred-knee-bcf.txt")));
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.MitredKneeBCF");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(45e6, Demand(output, 133), 1);
+
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-bep-beam-splice.txt")));
+            ratio = HostTests.CriticalRatio(output, "Bentley.NZS.BEPBeamSplice");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(45e6, Demand(output, 133), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-welded-bcf.txt: the same beam welded to the column flange. The welds take
+        /// the critical moment (133: 45 kNm) and shear (134: 40 kN).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSWeldedBeamToColumn()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-welded-bcf.txt")));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.WeldedBeamColumnBCF");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(45e6, Demand(output, 133), 1);
+            Assert.Equal(40000, Demand(output, 134), 1);
+        }
     }
 }

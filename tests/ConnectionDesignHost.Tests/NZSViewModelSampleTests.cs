@@ -3,9 +3,9 @@ using Xunit;
 namespace ConnectionDesignHost.Tests
 {
     /// <summary>
-    /// Host/samples/nzs-column-splice.txt through the start with the NZS view-model component loaded
-    /// after the NZS code: the reporter prints the end plate column splice's data report before its
-    /// design report.
+    /// Host/samples/nzs-column-splice.txt and nzs-seated-bcf.txt through the start with the NZS
+    /// view-model component loaded after the NZS code: the reporter prints the end plate column
+    /// splice's and the seat's data reports before their design reports.
     /// </summary>
     public class NZSDataReportTests
     {
@@ -22,6 +22,23 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains("LABEL_CAR_0000005F = HSS8X8X1/2", output);
             Assert.Contains("LABEL_CAR_00000021 = M20-10.9", output);
             Assert.Contains("LABEL_MAR_00000035 = 4", output);
+        }
+
+        [Fact]
+        public void StartPrintsTheNZSSeatsDataReportBeforeItsDesign()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-seated-bcf.txt")));
+
+            int design = output.IndexOf("Joint 1: Bentley.NZS.SeatedBCF: ");
+            Assert.True(design >= 0);
+            string data = output.Substring(design);
+            Assert.DoesNotContain("No data report", data);
+            // A welded angle seat: its section and welded length (19) are shown, the tee's plate
+            // width (25) is not.
+            Assert.Contains("LABEL_CAR_0000005F = L4X4X3/8", data);
+            Assert.Contains("LABEL_MAR_00000003 = ", data);
+            Assert.DoesNotContain("LABEL_MAR_00000009 = ", data);
         }
     }
 }

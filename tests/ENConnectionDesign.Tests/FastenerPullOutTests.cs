@@ -30,8 +30,10 @@ namespace ENConnectionDesign.Tests
             var code = new DesignCodeEN(new DesignParametersEN());
             double ag = Math.PI * 10 * 10;
             // A 30 mm head of an M20 anchor: the square rule 30^2 - 314.16 = 585.84 (square and
-            // hexagonal heads), the hexagon rule sqrt(3)/2 x 30^2 - 314.16 = 465.26 (the USM heads).
+            // hexagonal heads, the heavy hexagon too: the biaxial base plate's default head), the
+            // hexagon rule sqrt(3)/2 x 30^2 - 314.16 = 465.26 (the USM heads).
             Assert.Equal(585.84, code.FastenerBearingArea(AnchorHeadTypes.Square, 30, ag), 2);
+            Assert.Equal(585.84, code.FastenerBearingArea(AnchorHeadTypes.HeavyHexagonal, 30, ag), 2);
             Assert.Equal(465.26, code.FastenerBearingArea(AnchorHeadTypes.HexUSM, 30, ag), 2);
             Assert.Throws<ArgumentException>(() => code.FastenerBearingArea(AnchorHeadTypes.None, 30, ag));
         }

@@ -58,6 +58,20 @@ namespace ENConnectionDesign.Tests
             Assert.Equal(1332.5, capacity.Value, 1);
         }
 
+        [Fact]
+        public void WeldGroupInertiasFollowTheConnectionsGroupType()
+        {
+            var code = new DesignCodeEN(new DesignParametersEN());
+            // d = 200, b = 100, a = 50 mm (weld lines of unit throat). One line: Iwx = d^3 / 12 =
+            // 666666.7, Iwy = 0. Two lines b apart: Iwx = d^3 / 6 = 1333333.3, Iwy = b^2 d / 2 =
+            // 1.0e6. Channels toe to toe (flanges a): Iwx = a d^2 + d^3 / 6 = 3333333.3.
+            Assert.Equal(666666.7, code.WeldGroupIwx(FilletWeldGroupType.Line, 200, 100, 50), 1);
+            Assert.Equal(0.0, code.WeldGroupIwy(FilletWeldGroupType.Line, 200, 100, 50), 9);
+            Assert.Equal(1333333.3, code.WeldGroupIwx(FilletWeldGroupType.DoubleLine, 200, 100, 50), 1);
+            Assert.Equal(1.0e6, code.WeldGroupIwy(FilletWeldGroupType.DoubleLine, 200, 100, 50), 1);
+            Assert.Equal(3333333.3, code.WeldGroupIwx(FilletWeldGroupType.ChannelsVertical, 200, 100, 50), 1);
+        }
+
         private static Bolt M20(BoltGrade boltGrade)
         {
             return new Bolt(0, 0, 1, "M20", (object sender, int id, string name, out BoltGrade grade, out BoltThreads threads, out bool slipCritical,

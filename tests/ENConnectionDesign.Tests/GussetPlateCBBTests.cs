@@ -1,9 +1,14 @@
 using System;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Model;
 using ENConnectionDesign.Connections;
+using General.Core;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
 using Xunit;
 
 namespace ENConnectionDesign.Tests
@@ -60,6 +65,25 @@ namespace ENConnectionDesign.Tests
             Assert.Equal(1.25, parameters.NationalAnnexParameters.PartialSafetyFactorsData.gammaM2, 6);
             Assert.True(joint.HasUpperRightBrace);
             Assert.False(joint.HasLeftBeam);
+        }
+
+        [Fact]
+        public void EachBraceOfTheModelGivesItsOwnSetback()
+        {
+            var elements = (ISteelFrameConnectionElements)new CDF().LoadStructuralType(typeof(ISteelFrameConnectionElements).Assembly.Location,
+                "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
+            IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "1.35G+1.5Q", DesignLoadType.Ultimate);
+            // Only the upper left brace (the model's brace 2), 30 mm back from the working point.
+            IModelJointColumnBeamBrace joint = elements.ModelJointFactory.CreateModelJointColumnBeamBrace(1, loadsData, false, false, Braces._2);
+            joint.Brace2.SetBack = 30;
+            var gusset = new GPlateCBB(Guid.NewGuid(), new ConnectionDatabase());
+
+            gusset.AssignModelData(joint, new ModelJointFactory().CreateModelJointDesign(), null);
+
+            Assert.True(gusset.HasULBrace);
+            Assert.Equal(30.0, gusset.ULBrace_s.ToDouble(), 9);
+            Assert.Equal(0.0, gusset.URBrace_s.ToDouble(), 9);
         }
     }
 }

@@ -85,12 +85,12 @@ namespace GBConnectionDesign.Tests
                 yield return new object[] { type, typeof(SPlateBCF_VM).Assembly.GetType("GBConnectionDesignVM.Connections." + type.Name + "_VM") };
         }
 
-        // The classes whose view model is the load table alone: GPlateBP's zones build catalogue
-        // lists (ArticleCollectionFactory), which Mono cannot create.
+        // The classes whose view model is the load table alone: GPlateBP's and GPlateCBB's zones build
+        // catalogue lists (ArticleCollectionFactory), which Mono cannot create.
         public static IEnumerable<object[]> LoadTableOnly()
         {
             foreach (object[] data in Registered())
-                if ((Type)data[0] != typeof(GPlateBP))
+                if ((Type)data[0] != typeof(GPlateBP) && (Type)data[0] != typeof(GPlateCBB))
                     yield return data;
         }
 
@@ -163,6 +163,34 @@ namespace GBConnectionDesign.Tests
                 }
             }
             Assert.Equal(284, fields);
+        }
+
+        // GPlateCBB's zones are read from their types (they build catalogue lists): each field has an ID
+        // of its own across the view model, and each visibility switch names a field of its zone.
+        [Fact]
+        public void GPlateCBBViewModelFieldsHaveDistinctIDs()
+        {
+            var ids = new HashSet<int>();
+            foreach (Type zone in typeof(GPlateCBB_VM).GetNestedTypes(BindingFlags.NonPublic))
+            {
+                var zoneIds = new HashSet<int>();
+                foreach (PropertyInfo property in zone.GetProperties())
+                {
+                    PropertyAttribute field = property.GetCustomAttribute<PropertyAttribute>();
+                    if (field != null)
+                    {
+                        Assert.True(ids.Add(field.Id), property.Name);
+                        zoneIds.Add(field.Id);
+                    }
+                }
+                foreach (PropertyInfo property in zone.GetProperties())
+                {
+                    PropertyVisibleAttribute visible = property.GetCustomAttribute<PropertyVisibleAttribute>();
+                    if (visible != null)
+                        Assert.True(zoneIds.Contains(visible.Index), property.Name);
+                }
+            }
+            Assert.Equal(825, ids.Count);
         }
 
         [Fact]
@@ -238,6 +266,26 @@ namespace GBConnectionDesign.Tests
                 var loaded = (SPlateBCF)connections[connections.LoadCtx(file)];
                 Assert.Equal(5, loaded.Nrow);
                 Assert.Equal("M20-10.9", loaded.Bolt);
+            }
+            finally { File.Delete(file); }
+        }
+
+        // The GB gusset's file keeps its own GB load table (the table of the class it derives from
+        // stands under the same name).
+        [Fact]
+        public void GPlateCBBFileKeepsItsLoads()
+        {
+            IConnections connections = NewConnections();
+            Guid id = New(connections, typeof(GPlateCBB));
+            var connection = (GPlateCBB)connections[id];
+            int row = connection.Loads.Append();
+            connection.Loads[row].Description = "ULS 1";
+            string file = Path.GetTempFileName();
+            try
+            {
+                connections.SaveCtx(id, file);
+                var loaded = (GPlateCBB)connections[connections.LoadCtx(file)];
+                Assert.Equal("ULS 1", Assert.Single(loaded.Loads).Description);
             }
             finally { File.Delete(file); }
         }

@@ -33,6 +33,16 @@ namespace NZSConnectionDesign.Tests
         }
 
         [Fact]
+        public void ColumnWebCripplingTakesTheSteelModulusOf200GPa()
+        {
+            // phi*0.8*t_wc^2*(1 + 3*(b_sc/d_c)*(t_wc/t_fc)^1.5)*sqrt(E*f_ycw*t_fc/t_wc) with E = 200000 MPa:
+            // 0.8*100*(1 + 3*0.25*0.5^1.5)*sqrt(200000*300*20/10) = 80*1.265165*10954.45 = 1108735 N.
+            Assert.Equal(1108735, EqUnstiffenedColumnWebCripplingAtBeamCompressionFlangeArrangeI.Calc(1.0, 10, 100, 400, 20, 300), 0);
+            // Near the column end the factor is 0.4: half of it.
+            Assert.Equal(554368, EqUnstiffenedColumnWebCripplingAtBeamCompressionFlangeArrangeII.Calc(1.0, 10, 100, 400, 20, 300), 0);
+        }
+
+        [Fact]
         public void AnchorInteractionAppliesOnlyWhenBothActionsExceedAFifth()
         {
             // N = 30 > 0.2*100 and V = 25 > 0.2*100: interaction 30/100 + 25/100 = 0.55.

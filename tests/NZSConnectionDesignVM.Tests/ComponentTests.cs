@@ -25,9 +25,9 @@ namespace NZSConnectionDesignVM.Tests
     /// The NZS view-model component as the start loads it: CDF in N and mm with the start's
     /// catalogue, the structural type, the NZS design code (part 041), then this component, each by
     /// assembly path and main class. Its view models and reports are reached as the connection pad
-    /// and the reporter reach them, through IConnections.ViewModel and DataReport. AngleCleatBCF/BCW
-    /// and TubularMitredKneeBCF/BCW have view models and reports here, but 041 does not register
-    /// those connections yet, so no connection of theirs can be made.
+    /// and the reporter reach them, through IConnections.ViewModel and DataReport. The gusset view
+    /// models (GPlateCBB_VM, GussetPlateTGB_VM) build catalogue lists through ArticleCollectionFactory,
+    /// which Mono cannot run, so only their data reports are tested.
     /// </summary>
     public class ComponentTests
     {
@@ -79,6 +79,13 @@ namespace NZSConnectionDesignVM.Tests
         [InlineData("Bentley.NZS.WebCoverPlateCS", typeof(WebCoverPlateCS_VM))]
         [InlineData("Bentley.NZS.BearingPadBCF", typeof(BearingPadBCF_VM))]
         [InlineData("Bentley.NZS.BearingPadBCW", typeof(BearingPadBCW_VM))]
+        [InlineData("Bentley.NZS.SeatedBCF", typeof(SeatedBCF_VM))]
+        [InlineData("Bentley.NZS.SeatedBCW", typeof(SeatedBCW_VM))]
+        [InlineData("Bentley.NZS.AngleCleatBCF", typeof(AngleCleatBCF_VM))]
+        [InlineData("Bentley.NZS.AngleCleatBCW", typeof(AngleCleatBCW_VM))]
+        [InlineData("Bentley.NZS.AngleCleatBG", typeof(AngleCleatBG_VM))]
+        [InlineData("Bentley.NZS.TubularMitredKneeBCF", typeof(TubularMitredKneeBCF_VM))]
+        [InlineData("Bentley.NZS.TubularMitredKneeBCW", typeof(TubularMitredKneeBCW_VM))]
         [InlineData("Bentley.NZS.CapPlateCC", typeof(CapPlateCC_VM))]
         [InlineData("Bentley.NZS.BoltGroup", typeof(BoltGroup_VM))]
         [InlineData("Bentley.NZS.WeldGroup", typeof(WeldGroup_VM))]
@@ -140,6 +147,52 @@ namespace NZSConnectionDesignVM.Tests
             report = new DataReport();
             connections.DataReport(id, report);
             Assert.Contains(NZSStrings.LABEL_CAR_00000006 + " = " + 0.35.ToSmartString(), report.Lines);
+        }
+
+        [Fact]
+        public void SeatedBCWDataReportGatesItsRowsOnTheSeatKind()
+        {
+            IConnections connections = NewConnections();
+            Guid id = connections.New("Bentley.NZS.SeatedBCW");
+            var connection = (SeatedBCW)connections[id];
+            connection.ConnectorType = SeatConnectorType.Tee;
+            connection.TeeSeatPlateWidth = 180.0.FromDataType(DataType.Length);
+
+            var report = new DataReport();
+            connections.DataReport(id, report);
+
+            // A tee seat: its plate width (26) is shown, the angle's stiffener flag (21) is not.
+            Assert.Contains(NZSStrings.LABEL_MAR_00000009 + " = " + connection.TeeSeatPlateWidth.ToUnitSystem().ToSmartString(), report.Lines);
+            Assert.DoesNotContain(report.Lines, Line => Line.StartsWith(NZSStrings.LABEL_MAR_00000004 + " = "));
+            Assert.Equal(0, report.Depth);
+
+            connection.ConnectorType = SeatConnectorType.Angle;
+            report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.DoesNotContain(report.Lines, Line => Line.StartsWith(NZSStrings.LABEL_MAR_00000009 + " = "));
+            Assert.Contains(NZSStrings.LABEL_MAR_00000004 + " = " + connection.HasAngleStiffener.ToYesNoString(), report.Lines);
+        }
+
+        [Fact]
+        public void GussetPlateTGBDataReportListsTheInputsAsItsViewModelShowsThem()
+        {
+            // 041 does not register GussetPlateTGB yet (its design is out), so the connection is made
+            // on the loaded catalogue.
+            var connection = new GussetPlateTGB(Guid.NewGuid(), (IConnectionDatabase)NewCdf().Database);
+            connection.Chord_Section = "HSS8X8X1/2";
+            connection.LLBranch_DC_Leh = 32.0.FromDataType(DataType.Length);
+            connection.LRBranch_Splice_Ecc = 45.0.FromDataType(DataType.Length);
+
+            var report = new DataReport();
+            new GussetPlateTGB_Report(connection, null).Run(report);
+
+            // Each row under the connection's own label of its variable: zone 2's chord section (13),
+            // zone 14's lower left bolt edge distance (357) and zone 16's lower right splice
+            // eccentricity (548).
+            Assert.Contains(NZSStrings.LABEL_CAR_0000005F + " = HSS8X8X1/2", report.Lines);
+            Assert.Contains(NZSStrings.LABEL_SER_00000058 + " = " + connection.LLBranch_DC_Leh.ToUnitSystem().ToSmartString(), report.Lines);
+            Assert.Contains(NZSStrings.LABEL_SER_00000020 + " = " + connection.LRBranch_Splice_Ecc.ToUnitSystem().ToSmartString(), report.Lines);
+            Assert.Equal(0, report.Depth);
         }
 
         [Fact]

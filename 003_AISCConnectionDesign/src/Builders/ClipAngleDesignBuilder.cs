@@ -80,7 +80,7 @@ namespace AISCConnectionDesign.Builders
 		ClipAngle.SupportDesignInfo CreateSupportIDesignInfo()
 		{
 			SupportIDesignInfo sectionInfoI = new SupportIDesignInfo(m_joint.SupportSection, m_joint.SupportMaterial,
-				m_joint.SupportFlangePosition, SteelFrameConnectionElements.ConnectorPosition.None);
+				m_joint.SupportFlangePosition, SteelFrameConnectionElements.ConnectorPosition.Vertical);
 			return new ClipAngle.SupportDesignInfo(sectionInfoI, m_joint.SupportSection, m_joint.SupportElementType, m_joint.SupportHoleType,
 				m_joint.SupportVertSlot, m_joint.SupportLeV, m_joint.SupportLeH);
 		}

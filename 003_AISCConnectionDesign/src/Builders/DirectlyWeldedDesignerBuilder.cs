@@ -128,7 +128,7 @@ namespace AISCConnectionDesign.Builders
             // The thinner and narrower of the top and bottom beam flanges are used, so unequal
             // flanges are checked on the smaller one.
             transverseStiffenerDesigner.AssignConnectorInfo(MathExtensions.MathEx.Min(m_joint.BeamSection.tfTop, m_joint.BeamSection.tfBot), MathExtensions.MathEx.Min(m_joint.BeamSection.bfTop, m_joint.BeamSection.bfBot),
-                    MomentConnectorTypes.TransversePlates);
+                    MomentConnectorTypes.DirectlyWelded);
 
             // Opposite-connector data is assigned only when an opposite connection exists.
             // Otherwise the designer keeps its own defaults.
@@ -230,10 +230,10 @@ namespace AISCConnectionDesign.Builders
                 {
                     AISC341.Design.StiffenerTransverseDesignerAISCSeismic transStig341Designer = new AISC341.Design.StiffenerTransverseDesignerAISCSeismic(m_seismicLoads, 
                                             m_designer, m_optimizer, m_designCodeAISCSeismic, m_designParameters, m_joint.SkewAngle,
-                                             MomentConnectorTypes.TransversePlates, m_joint.TransverseStiffenerInfo);
+                                             MomentConnectorTypes.DirectlyWelded, m_joint.TransverseStiffenerInfo);
 
                     transStig341Designer.AssignConnectorInfo(Math.Min(m_joint.BeamSection.tfTop, m_joint.BeamSection.tfBot), Math.Min(m_joint.BeamSection.bfTop, m_joint.BeamSection.bfBot),
-                                                   MomentConnectorTypes.TransversePlates);
+                                                   MomentConnectorTypes.DirectlyWelded);
 
                     if (m_designParameters.HasOppositeConnection)
                         transStig341Designer.AssignOppositeConnectorData(m_joint.LeftBeamConnectorThickness, m_joint.FlangeForcesCoincide);
@@ -283,7 +283,7 @@ namespace AISCConnectionDesign.Builders
                                                                                         new ConnectionDesignFramework.GetBooleanDelegate(m_joint.CheckConnectorFitInBeam), m_joint.Location);
 
             ColumnPanelZoneDesignerAISC columnPanelZoneDesigner = new ColumnPanelZoneDesignerAISC(m_columnPanelZoneLoads, m_designer, m_optimizer, m_designCodeAISC, m_designParameters,
-                                                                                                                 m_joint.BeamMemberInfo, m_joint.SupportMemberInfo, m_joint.ColumnPanelZoneInfo, MomentConnectorTypes.TransversePlates);
+                                                                                                                 m_joint.BeamMemberInfo, m_joint.SupportMemberInfo, m_joint.ColumnPanelZoneInfo, MomentConnectorTypes.DirectlyWelded);
             if (m_designParameters.HasOppositeConnection)
                 columnPanelZoneDesigner.AssignOppositeData(m_joint.OppositeBeamMemberInfo, m_joint.OppositeConnectorInfo);
 
@@ -316,7 +316,7 @@ namespace AISCConnectionDesign.Builders
 
 
             ColumnPanelZoneDesignerAISC columnPanelZoneDesigner = new ColumnPanelZoneDesignerAISC(m_columnPanelZoneLoads, m_designer, m_optimizer, m_designCodeAISC, m_designParameters,
-                                                                                                                 m_joint.BeamMemberInfo, m_joint.SupportMemberInfo, m_joint.ColumnPanelZoneInfo, MomentConnectorTypes.TransversePlates);
+                                                                                                                 m_joint.BeamMemberInfo, m_joint.SupportMemberInfo, m_joint.ColumnPanelZoneInfo, MomentConnectorTypes.DirectlyWelded);
             if (m_designParameters.HasOppositeConnection)
                 columnPanelZoneDesigner.AssignOppositeData(m_joint.OppositeBeamMemberInfo, m_joint.OppositeConnectorInfo);
 

@@ -60,7 +60,7 @@ namespace AISCConnectionDesign.Builders
             double slopeAngleBottomFlange = beamInfo.SlopeAngleBottomFlange;
             ColumnPanelZoneDesignerAISC colDesigner = new ColumnPanelZoneDesignerAISC(m_columnPanelZoneLoads,
                                                       m_designer, m_optimizer, m_designCodeAISC, m_designParameters,
-                                                      beamInfo, CreateSupportMemberInfo(), CreateColumnPanelZoneInfo(), MomentConnectorTypes.Flanges);
+                                                      beamInfo, CreateSupportMemberInfo(), CreateColumnPanelZoneInfo(), MomentConnectorTypes.DirectlyWelded);
 
             // Opposite beam and connector data are assigned only when the design parameters report
             // an opposite connection; otherwise the panel zone designer works with the single beam
@@ -292,7 +292,7 @@ namespace AISCConnectionDesign.Builders
             // connector, and the smaller column flange values are used below, which gives the
             // governing values when the flanges are unequal.
             currentDesigner.AssignConnectorInfo(MathExtensions.MathEx.Min(m_joint.BeamSection.tfTop, m_joint.BeamSection.tfBot),
-                                                MathExtensions.MathEx.Min(m_joint.BeamSection.bfTop, m_joint.BeamSection.bfBot), MomentConnectorTypes.Flanges); 
+                                                MathExtensions.MathEx.Min(m_joint.BeamSection.bfTop, m_joint.BeamSection.bfBot), MomentConnectorTypes.DirectlyWelded); 
 
 
             if(m_designParameters.HasOppositeConnection)

@@ -90,7 +90,7 @@ namespace AISCConnectionDesign.Builders
         private SinglePlate.SupportDesignInfo CreateSupportDesignInfo()
         {
             return new SinglePlate.SupportDesignInfo(m_joint.SupportSection, m_joint.SupportFlangePosition, m_joint.SupportMaterial, m_joint.SupportElementType,
-                SteelFrameConnectionElements.ConnectorPosition.SinglePlate);
+                SteelFrameConnectionElements.ConnectorPosition.Column);
         }
 
         private SinglePlate.SinglePlateDesignInfo CreateSinglePlateDesignInfo()
@@ -108,7 +108,7 @@ namespace AISCConnectionDesign.Builders
         private SinglePlate.WeldDesignInfo CreateWeldDesignInfo()
         {
             return new SinglePlate.WeldDesignInfo(m_joint.SinglePlateWeld,
-                SteelFrameConnectionElements.FilletArrangeType.SinglePlateAllAround, m_joint.SideFillet, m_joint.TopFillet, m_joint.BottomFillet);
+                SteelFrameConnectionElements.FilletArrangeType.SinglePlateW, m_joint.SideFillet, m_joint.TopFillet, m_joint.BottomFillet);
         }
 
         private SinglePlate.BoltGroupDesignInfo CreateBoltGroupDesignInfo()

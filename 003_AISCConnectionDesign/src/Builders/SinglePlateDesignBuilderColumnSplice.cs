@@ -110,7 +110,7 @@ namespace AISCConnectionDesign.Builders
 
             // Only W and HSS shapes are filled in. Any other shape falls through with the default
             // dims and props, and no error is raised.
-            if (m_joint.TopColumnSection.Shape == SectionShapes.W_shape)
+            if (m_joint.TopColumnSection.Shape == SectionShapes.I)
             {
                 // Se for um perfil I
                 var sectionI = new SectionIInfo(m_joint.TopColumnSection, m_joint.TopColumnFlangePosition);
@@ -130,7 +130,7 @@ namespace AISCConnectionDesign.Builders
                 );
 
                 props = new SectionPropertiesInfo(
-                    SectionShapes.W_shape,
+                    SectionShapes.I,
                     sectionI.Area,
                     sectionI.Ixx,
                     sectionI.SxxTop,
@@ -184,7 +184,7 @@ namespace AISCConnectionDesign.Builders
 
             // Same shape handling as the top column. Shapes other than W and HSS keep the default
             // dims and props.
-            if (m_joint.BottomColumnSection.Shape == SectionShapes.W_shape)
+            if (m_joint.BottomColumnSection.Shape == SectionShapes.I)
             {
                 // Se for um perfil I
                 var sectionI = new SectionIInfo(m_joint.BottomColumnSection, m_joint.BottomColumnFlangePosition);
@@ -202,7 +202,7 @@ namespace AISCConnectionDesign.Builders
                 );
 
                 props = new SectionPropertiesInfo(
-                    SectionShapes.W_shape,
+                    SectionShapes.I,
                     sectionI.Area,
                     sectionI.Ixx,
                     sectionI.SxxTop,
@@ -264,7 +264,7 @@ namespace AISCConnectionDesign.Builders
                     0.0,
                     m_joint.TopPlateHoleType,
                     m_joint.TopPlateVertSlot,
-                    ConnectionPosition.ColumnSplice,
+                    ConnectionPosition.CenterLocated,
                     m_joint.DoublePlate,
                     m_joint.ShearSplicePlateType
                 );
@@ -283,7 +283,7 @@ namespace AISCConnectionDesign.Builders
                     m_joint.TopColumnWelds,
                     GetTopWeldFilletArrangeType(),
                     m_joint.WeldSetback,
-                    ConnectionPosition.ColumnSplice,
+                    ConnectionPosition.CenterLocated,
                     m_joint.DoublePlate,
                     m_joint.ShearSplicePlateType
                 );
@@ -304,7 +304,7 @@ namespace AISCConnectionDesign.Builders
                     0.0,
                     m_joint.BottomPlateHoleType,
                     m_joint.BottomPlateVertSlot,
-                    ConnectionPosition.ColumnSplice,
+                    ConnectionPosition.CenterLocated,
                     m_joint.DoublePlate,
                     m_joint.ShearSplicePlateType
                 );
@@ -322,7 +322,7 @@ namespace AISCConnectionDesign.Builders
                     m_joint.BottomColumnWelds,
                     GetBottomWeldFilletArrangeType(),
                     m_joint.WeldSetback,
-                    ConnectionPosition.ColumnSplice,
+                    ConnectionPosition.CenterLocated,
                     m_joint.DoublePlate,
                     m_joint.ShearSplicePlateType
                 );

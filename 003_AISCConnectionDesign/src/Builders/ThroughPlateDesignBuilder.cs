@@ -217,7 +217,7 @@ namespace AISCConnectionDesign.Builders
         private WeldDesignInfo CreateWeldDesignInfo()
         {
             return new WeldDesignInfo(m_joint.ThroughPlateWeld,
-                                        FilletArrangeType.NoWeldEdge2,
+                                        FilletArrangeType.SinglePlateW,
                                         m_joint.Connector.ShearPlateSupport.SideFillet,
                                         0,
                                         0);

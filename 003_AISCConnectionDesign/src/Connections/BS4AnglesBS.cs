@@ -229,7 +229,7 @@ namespace AISCConnectionDesign.Connections
                 case 8: 
 					if (string.IsNullOrWhiteSpace(LbeamSection)) return 56;
 					if (mDatabase.Sections[LbeamSection] == null) return 55;
-					if (!MatchesShape(LbeamSection, SectionShapes.W_shape)) return 33;
+					if (!MatchesShape(LbeamSection, SectionShapes.I)) return 33;
 				break;
                 case 9: 
 					if (string.IsNullOrWhiteSpace(LbeamPlateMaterial)) return 56;
@@ -238,18 +238,18 @@ namespace AISCConnectionDesign.Connections
 				break;
                 // This shape check runs even though ID 10 is never active. It reports a non-W left
                 // beam under a second code, 22, in addition to code 33 on ID 8.
-                case 10: if (!MatchesShape(LbeamSection, SectionShapes.W_shape)) return 22; break;
+                case 10: if (!MatchesShape(LbeamSection, SectionShapes.I)) return 22; break;
                 case 11: 
 					if (string.IsNullOrWhiteSpace(RBeamSection)) return 56;
 					if (mDatabase.Sections[RBeamSection] == null) return 55;
-					if (!MatchesShape(RBeamSection, SectionShapes.W_shape)) return 33;
+					if (!MatchesShape(RBeamSection, SectionShapes.I)) return 33;
 				break;
                 case 12: 
 					if (string.IsNullOrWhiteSpace(RbeamPlateMaterial)) return 56;
 					if (mDatabase.Materials[RbeamPlateMaterial] == null) return 55;
 					if (!ValidMaterial(RbeamPlateMaterial)) return 45;
 				break;
-                case 13: if (!MatchesShape(RBeamSection, SectionShapes.W_shape)) return 22; break;
+                case 13: if (!MatchesShape(RBeamSection, SectionShapes.I)) return 22; break;
                 case 16: 
 					if (string.IsNullOrWhiteSpace(LeftCAngleAngle)) return 56;
 					if (mDatabase.Sections[LeftCAngleAngle] == null) return 55;

@@ -490,7 +490,7 @@ namespace AISCConnectionDesign.Connections
             jj.LoadEccentricity = ECL.ToDouble();
             jj.WeldSetback = DistVW.ToDouble();
             jj.SupportPositionType = JointType.BeamToColumnFlange;
-            jj.BracketType = BracketConnectorTypes.SHELFANGLE;
+            jj.BracketType = BracketConnectorTypes.Plate;
 
             jj.BracketNcol = 2;
             jj.SupportMaterial = mDatabase.Materials[PlateMaterial];

@@ -325,9 +325,9 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[BeamSection] is null)
                         return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.S, SectionShapes.WT))
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.WT))
                         return 73;
-                    if (((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.S)) && !(Math.Abs(SkewAngle) < 1d)) || ((!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.S)) && !(Math.Abs(SlopeAngle) < 1d)))
+                    if (((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SkewAngle) < 1d)) || ((!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SlopeAngle) < 1d)))
                         return 74;
                     break;
                 case 9:
@@ -358,7 +358,7 @@ namespace AISCConnectionDesign.Connections
                         return 26;
                     break;
                 case 16:
-                    if (!MatchesShape(BeamSection, SectionShapes.S))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 22;
                     break;
                 case 18:
@@ -385,7 +385,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[SupportSection] is null)
                         return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.S))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 33;
                     break;
                 case 23:
@@ -471,7 +471,7 @@ namespace AISCConnectionDesign.Connections
                 case 46:
                     if (!MatchesShape(SupportSection, SectionShapes.WOrHP) || (SupportPlateBoltsBolted != ConnectionTypes.Welded))
                     {
-                        if (!MatchesShape(SupportSection, SectionShapes.S))
+                        if (!MatchesShape(SupportSection, SectionShapes.I))
                             return 49;
                     }
                     break;
@@ -626,13 +626,13 @@ namespace AISCConnectionDesign.Connections
                     // Active only for an I-shaped support under the four listed codes. The default
                     // code, AISC_16_LRFD, is not among them, so this option is inactive on a new
                     // connection.
-                    return MatchesShape(SupportSection, SectionShapes.S) && (DesignCode == AISCDesignCode.AISC_89_ASD || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
+                    return MatchesShape(SupportSection, SectionShapes.I) && (DesignCode == AISCDesignCode.AISC_89_ASD || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
                 case 11:
                     return centered is GirderBeamAlignment.GA_Skewed;
                 case 12:
-                    return MatchesShape(BeamSection, SectionShapes.S);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 13:
-                    return MatchesShape(BeamSection, SectionShapes.S);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 // Beam and support flange positions (16 and 24) are never active. They are still
                 // copied, saved and sent to the joint, but they are never compared in EqualData or
                 // read back in AcquireData.
@@ -1737,13 +1737,13 @@ namespace AISCConnectionDesign.Connections
         {
             // The girder bolt picture needs an I-shaped support and a bolted beam leg. For a non-I
             // support neither the bolted nor the welded picture applies.
-            return MatchesShape(SupportSection, SectionShapes.S) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
     
         // Cnx_ClipAngle_Girder_Weld
         public bool CnxClipAngleGirderWeld_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.S) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
     
         // Cnx_ClipAngleSup_Bolt_Doub

@@ -529,6 +529,10 @@ namespace AISCConnectionDesign.Connections
         {
             ShearedEdges = true;
             IsCorrosionExposed = false;
+            URBrace_Length = Quantity.ParsePersistenceString("0 in");
+            ULBrace_Length = Quantity.ParsePersistenceString("0 in");
+            LLBrace_Length = Quantity.ParsePersistenceString("0 in");
+            LRBrace_Length = Quantity.ParsePersistenceString("0 in");
         }
 
         /// <summary>

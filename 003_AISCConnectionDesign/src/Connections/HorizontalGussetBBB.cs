@@ -37,7 +37,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         private void AssignDefaultVariablesValue()
         {
-            ResetToDefaults();
+            base.ResetToDefaults();
 
             // Code-check options come first so later values are set under a known design code.
             DesignCode = AISCDesignCode.AISC_16_LRFD;

@@ -857,5 +857,143 @@ namespace AISCConnectionDesign.Connections
         Bentley.Structural.Units.Quantity URColCnx_SP_tp { get; set; }
         HoleTypes URGusset_DC_Bolts_bolt_HT { get; set; }
         SlotDirection URGusset_DC_Bolts_bolt_VertSlot { get; set; }
+        string LRBeamCnx_CA_Angle { get; set; }
+        string LRBeamCnx_CA_BP_bolts_bolt { get; set; }
+        Quantity LRBeamCnx_CA_Eccentricity { get; set; }
+        Quantity LRBeamCnx_CA_Gage { get; set; }
+        bool LRBeamCnx_CA_LongSideOnSupport { get; set; }
+        string LRBeamCnx_CA_Material { get; set; }
+        Quantity LRBeamCnx_CA_SP_Leh { get; set; }
+        Quantity LRBeamCnx_CA_SP_Lev { get; set; }
+        string LRBeamCnx_CA_SP_bolts_bolt { get; set; }
+        HoleTypes LRBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
+        SlotDirection LRBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+        int LRBeamCnx_CA_SP_bolts_ncol { get; set; }
+        int LRBeamCnx_CA_SP_bolts_nrow { get; set; }
+        Quantity LRBeamCnx_CA_SP_bolts_spaH { get; set; }
+        Quantity LRBeamCnx_CA_SP_bolts_spaV { get; set; }
+        string LRBeamCnx_CA_SP_welds_Weld { get; set; }
+        int LRBeamCnx_CA_SP_welds_Weld_D { get; set; }
+        ConnectionTypes LRBeamCnx_CA_WeldedToBeam { get; set; }
+        ConnectionTypes LRBeamCnx_CA_WeldedToSupport { get; set; }
+        string LRBeamCnx_DW_BP_welds_Weld { get; set; }
+        int LRBeamCnx_DW_BP_welds_Weld_D { get; set; }
+        Quantity LRBeamCnx_SP_BP_Leh { get; set; }
+        Quantity LRBeamCnx_SP_BP_Lev { get; set; }
+        Quantity LRBeamCnx_SP_BP_bolts_spaV { get; set; }
+        Quantity LRBeamCnx_SP_Eccentricity { get; set; }
+        string LRBeamCnx_SP_SP_welds_Weld { get; set; }
+        int LRBeamCnx_SP_SP_welds_Weld_D { get; set; }
+        Quantity LRBeamCnx_SP_a { get; set; }
+        Quantity LRBrace_GussetPlate_sC { get; set; }
+        string LRColCnx_CA_Angle { get; set; }
+        Quantity LRColCnx_CA_BP_Leh { get; set; }
+        Quantity LRColCnx_CA_BP_Lev { get; set; }
+        string LRColCnx_CA_BP_bolts_bolt { get; set; }
+        HoleTypes LRColCnx_CA_BP_bolts_bolt_HT { get; set; }
+        SlotDirection LRColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+        int LRColCnx_CA_BP_bolts_ncol { get; set; }
+        int LRColCnx_CA_BP_bolts_nrow { get; set; }
+        Quantity LRColCnx_CA_BP_bolts_spaH { get; set; }
+        Quantity LRColCnx_CA_BP_bolts_spaV { get; set; }
+        string LRColCnx_CA_BP_welds_Weld { get; set; }
+        int LRColCnx_CA_BP_welds_Weld_D { get; set; }
+        Quantity LRColCnx_CA_Eccentricity { get; set; }
+        Quantity LRColCnx_CA_Gage { get; set; }
+        bool LRColCnx_CA_LongSideOnSupport { get; set; }
+        string LRColCnx_CA_Material { get; set; }
+        Quantity LRColCnx_CA_SP_L { get; set; }
+        Quantity LRColCnx_CA_SP_Leh { get; set; }
+        Quantity LRColCnx_CA_SP_Lev { get; set; }
+        string LRColCnx_CA_SP_bolts_bolt { get; set; }
+        HoleTypes LRColCnx_CA_SP_bolts_bolt_HT { get; set; }
+        SlotDirection LRColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+        int LRColCnx_CA_SP_bolts_ncol { get; set; }
+        int LRColCnx_CA_SP_bolts_nrow { get; set; }
+        Quantity LRColCnx_CA_SP_bolts_spaH { get; set; }
+        Quantity LRColCnx_CA_SP_bolts_spaV { get; set; }
+        string LRColCnx_CA_SP_welds_Weld { get; set; }
+        int LRColCnx_CA_SP_welds_Weld_D { get; set; }
+        ConnectionTypes LRColCnx_CA_WeldedToBeam { get; set; }
+        ConnectionTypes LRColCnx_CA_WeldedToSupport { get; set; }
+        SteelFrameConnectionElements.GussetConnectorType LRColCnx_ClipType { get; set; }
+        string LRColCnx_DW_BP_welds_Weld { get; set; }
+        int LRColCnx_DW_BP_welds_Weld_D { get; set; }
+        Quantity LRColCnx_SP_BP_Leh { get; set; }
+        Quantity LRColCnx_SP_BP_Lev { get; set; }
+        string LRColCnx_SP_BP_bolts_bolt { get; set; }
+        SteelFrameConnectionElements.HoleTypes LRColCnx_SP_BP_bolts_bolt_HT { get; set; }
+        SteelFrameConnectionElements.SlotDirection LRColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+        int LRColCnx_SP_BP_bolts_ncol { get; set; }
+        int LRColCnx_SP_BP_bolts_nrow { get; set; }
+        Quantity LRColCnx_SP_BP_bolts_spaH { get; set; }
+        Quantity LRColCnx_SP_BP_bolts_spaV { get; set; }
+        Quantity LRColCnx_SP_Eccentricity { get; set; }
+        string LRColCnx_SP_Material { get; set; }
+        string LRColCnx_SP_SP_welds_Weld { get; set; }
+        int LRColCnx_SP_SP_welds_Weld_D { get; set; }
+        Quantity LRColCnx_SP_a { get; set; }
+        Quantity LRColCnx_SP_tp { get; set; }
+        Quantity RColCnx_CA_BP_Leh { get; set; }
+        Quantity RColCnx_CA_BP_Lev { get; set; }
+        string RColCnx_CA_BP_bolts_bolt { get; set; }
+        HoleTypes RColCnx_CA_BP_bolts_bolt_HT { get; set; }
+        SlotDirection RColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+        int RColCnx_CA_BP_bolts_ncol { get; set; }
+        int RColCnx_CA_BP_bolts_nrow { get; set; }
+        Quantity RColCnx_CA_BP_bolts_spaH { get; set; }
+        Quantity RColCnx_CA_BP_bolts_spaV { get; set; }
+        string RColCnx_CA_BP_welds_Weld { get; set; }
+        int RColCnx_CA_BP_welds_Weld_D { get; set; }
+        Quantity RColCnx_CA_SP_L { get; set; }
+        Quantity RColCnx_CA_SP_Leh { get; set; }
+        Quantity RColCnx_CA_SP_Lev { get; set; }
+        int RColCnx_CA_SP_bolts_ncol { get; set; }
+        int RColCnx_CA_SP_bolts_nrow { get; set; }
+        Quantity RColCnx_CA_SP_bolts_spaH { get; set; }
+        Quantity RColCnx_CA_SP_bolts_spaV { get; set; }
+        string RColCnx_CA_SP_welds_Weld { get; set; }
+        int RColCnx_CA_SP_welds_Weld_D { get; set; }
+        ConnectionTypes RColCnx_CA_WeldedToBeam { get; set; }
+        ExtendedPlateConfiguration RightColumnBEPlateType { get; set; }
+        WeldTypeDraw RightColumnBeamTopFlangeWeldType { get; set; }
+        Quantity RightColumnBottomFlushExtensionDistance { get; set; }
+        string RightColumnEndplateMaterial { get; set; }
+        Quantity RightColumnFlushExtensionDistance { get; set; }
+        Quantity RightColumnTp { get; set; }
+
+        /// <summary>
+        /// Variable IDs of the lower right column connection's angle (zone 25 of 004's view model):
+        /// each is its property's OrderIndex + 884, the zone's offset.
+        /// </summary>
+        public enum ActiveProperties
+        {
+            LRColCnx_CA_WeldedToSupport = 907,
+            LRColCnx_CA_Gage = 908,
+            LRColCnx_CA_SP_bolts_bolt = 909,
+            LRColCnx_CA_SP_bolts_bolt_HT = 910,
+            LRColCnx_CA_SP_bolts_bolt_VertSlot = 911,
+            LRColCnx_CA_SP_bolts_nrow = 912,
+            LRColCnx_CA_SP_bolts_ncol = 913,
+            LRColCnx_CA_SP_bolts_spaH = 914,
+            LRColCnx_CA_SP_bolts_spaV = 915,
+            LRColCnx_CA_SP_Leh = 916,
+            LRColCnx_CA_SP_Lev = 917,
+            LRColCnx_CA_SP_welds_Weld = 918,
+            LRColCnx_CA_SP_welds_Weld_D = 919,
+            LRColCnx_CA_WeldedToBeam = 920,
+            LRColCnx_CA_BP_bolts_bolt = 921,
+            LRColCnx_CA_BP_bolts_bolt_HT = 922,
+            LRColCnx_CA_BP_bolts_bolt_VertSlot = 923,
+            LRColCnx_CA_BP_bolts_nrow = 924,
+            LRColCnx_CA_BP_bolts_ncol = 925,
+            LRColCnx_CA_BP_bolts_spaH = 926,
+            LRColCnx_CA_BP_bolts_spaV = 927,
+            LRColCnx_CA_BP_Leh = 928,
+            LRColCnx_CA_BP_Lev = 929,
+            LRColCnx_CA_BP_welds_Weld = 930,
+            LRColCnx_CA_BP_welds_Weld_D = 931,
+            LRColCnx_CA_SP_L = 932
+        }
     }
 }

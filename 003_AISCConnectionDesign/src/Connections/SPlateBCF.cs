@@ -505,7 +505,7 @@ namespace AISCConnectionDesign.Connections
             ConnectionDesignFramework.Joint.SinglePlateJoint joint = (ConnectionDesignFramework.Joint.SinglePlateJoint)Joint;
             ConnectionDesignFramework.Joint.DesignParametersAISC dpAISC = DesignParameters as ConnectionDesignFramework.Joint.DesignParametersAISC;
             // The plate type is fixed for this connection and is not a user input.
-            joint.SinglePlateType = SinglePlateTypes.BetweenSupportAndBeamTube;
+            joint.SinglePlateType = SinglePlateTypes.Standard;
             joint.SupportSection = (Section)mDatabase.Sections[SupportSection];
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.SupportPositionType = JointType.BeamToColumnFlange;

@@ -111,7 +111,7 @@ namespace AISCConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             SupportFlangePosition = BuiltUpIFlangePosition.Right;
-            SinglePlateType = SinglePlateTypes.StandardCleat;
+            SinglePlateType = SinglePlateTypes.Standard;
             plateTp = Quantity.ParsePersistenceString("0.25 in");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PosC = ConnectionPosition.Right;
@@ -503,7 +503,7 @@ namespace AISCConnectionDesign.Connections
                     return Math.Abs(SlopeAngle) < 1.0;
 
                 case 0xE: //'IsBeamEndInsideSupport'
-                    return SinglePlateType == SinglePlateTypes.StiffenedCleat;
+                    return SinglePlateType == SinglePlateTypes.Extended;
 
                 case 0x10: //'DistTopGirder'
                     // The distance to the top of the girder is used only with Centered alignment.
@@ -525,7 +525,7 @@ namespace AISCConnectionDesign.Connections
                     return MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.CubicalPole });
 
                 case 0x15: //'BeamBraced'
-                    return SinglePlateType == SinglePlateTypes.StiffenedCleat;
+                    return SinglePlateType == SinglePlateTypes.Extended;
 
                 case 0x1C: //'SupportFlangePosition'
                     return false;
@@ -536,12 +536,12 @@ namespace AISCConnectionDesign.Connections
                     return PosC == ConnectionPosition.Left;
 
                 case 0x24: //'Ncol'
-                    return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.UserDefined || SinglePlateType == SinglePlateTypes.StiffenedCleat;
+                    return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.UserDefined || SinglePlateType == SinglePlateTypes.Extended;
 
                 case 0x25: //'SpaH'
                     // Horizontal spacing matters only when there is more than one bolt column,
                     // under the same two conditions that make Ncol active.
-                    return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.UserDefined && Ncol > 1) || (SinglePlateType == SinglePlateTypes.StiffenedCleat && Ncol > 1);
+                    return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.UserDefined && Ncol > 1) || (SinglePlateType == SinglePlateTypes.Extended && Ncol > 1);
 
                 case 0x2A: //'DistXCgP'
                     return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.UserDefined && MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I });
@@ -1118,12 +1118,12 @@ namespace AISCConnectionDesign.Connections
         #region Visible and hide conditions
         public bool CnxSinglePlateGirder_Visible()
         {
-            return MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I }) && SinglePlateType == SinglePlateTypes.StandardCleat;
+            return MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I }) && SinglePlateType == SinglePlateTypes.Standard;
         }
 
         public bool cnxExtendedSinglePlateGirder_Visible()
         {
-            return MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I }) && SinglePlateType == SinglePlateTypes.StiffenedCleat;
+            return MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I }) && SinglePlateType == SinglePlateTypes.Extended;
         }
 
         public bool CnxCopedSup_Visible()

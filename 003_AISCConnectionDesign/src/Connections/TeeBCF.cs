@@ -78,7 +78,7 @@ namespace AISCConnectionDesign.Connections
             Length = Quantity.ParsePersistenceString("5.5 in");
             PosC = ConnectionPosition.VerticalSeat;
             DistTopEdge = Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = ConnectionTypes.ShopConnection;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             BeamPlateBoltsNcol = 1;
             BeamPlateBoltsNrow = 2;
@@ -93,7 +93,7 @@ namespace AISCConnectionDesign.Connections
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldD = 3;
             BeamPlateWeldsArrangef = FilletArrangeType.BothSides;
-            SupportPlateBoltsBolted = ConnectionTypes.ShopConnection;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNrow = 2;
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
@@ -196,7 +196,7 @@ namespace AISCConnectionDesign.Connections
                 case 8: 
                     if (String.IsNullOrWhiteSpace(BeamSection)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Sections[BeamSection] == null) return (Int32)ValidationErrors.NoRow;
-                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.IShaped, SectionShapes.HSS_CALVALIN }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
+                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.I, SectionShapes.HSS_CALVALIN }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
                 case 9:
                     if (String.IsNullOrWhiteSpace(BeamPlateMaterial)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Materials[BeamPlateMaterial] == null) return (Int32)ValidationErrors.NoRow;
@@ -213,7 +213,7 @@ namespace AISCConnectionDesign.Connections
                 case 18: 
                     if (String.IsNullOrWhiteSpace(SupportSection)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Sections[SupportSection] == null) return (Int32)ValidationErrors.NoRow;
-                    if (MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.IShaped, SectionShapes.HSSSquare }) == false) return (Int32)ValidationErrors.SectionForColumnNotValid; break;
+                    if (MatchesShape(SupportSection, new SectionShapes[] { SectionShapes.I, SectionShapes.HSSSquare }) == false) return (Int32)ValidationErrors.SectionForColumnNotValid; break;
                 case 19:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Materials[SupportPlateMaterial] == null) return (Int32)ValidationErrors.NoRow;
@@ -246,8 +246,8 @@ namespace AISCConnectionDesign.Connections
                 case 39: if (BeamPlateWeldsWeldD <= 0) return (Int32)ValidationErrors.NegativeOrZero; break;
                 // TEE to support, connection 
                 case 41:
-                    if (!(MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.HSSSquare} ) && SupportPlateBoltsBolted == ConnectionTypes.FieldConnection))
-                        if (MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.IShaped} ) == false) return (Int32)ValidationErrors.InactiveValue; 
+                    if (!(MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.HSSSquare} ) && SupportPlateBoltsBolted == ConnectionTypes.Welded))
+                        if (MatchesShape(SupportSection, new SectionShapes[]{SectionShapes.I} ) == false) return (Int32)ValidationErrors.InactiveValue; 
                     break;
                 case 42: 
                     if (String.IsNullOrWhiteSpace(SupportPlateBoltsBolt)) return (Int32)ValidationErrors.Nodefined;
@@ -357,52 +357,52 @@ namespace AISCConnectionDesign.Connections
         {
             switch (ID)
             {
-                case 3: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ||
-                               SupportPlateBoltsBolted == ConnectionTypes.ShopConnection;
-                case 5: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection;
+                case 3: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ||
+                               SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 5: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 // SlopeAngle is always inactive, so EqualData, AcquireData and
                 // ObtainEditionVariableData never use it. AssingData still passes it to the joint.
                 case 10: return false;
                 case 13: return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
-                case 20: return MatchesShape(SupportSection, SectionShapes.IShaped);
-                case 23: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection &&
-                                SupportPlateBoltsBolted == ConnectionTypes.FieldConnection; 
+                case 20: return MatchesShape(SupportSection, SectionShapes.I);
+                case 23: return BeamPlateBoltsBolted == ConnectionTypes.Welded &&
+                                SupportPlateBoltsBolted == ConnectionTypes.Welded; 
                 // DistTopEdge applies only when the tee is placed from the top edge. Its
                 // positive-value check in HasError belongs to the same ID.
                 case 25: return PosC == ConnectionPosition.TopLocated ? true : false;
                 
-                case 27: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false;
-                case 28: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false;
-                case 29: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false;
+                case 27: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false;
+                case 28: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false;
+                case 29: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false;
                 // The horizontal spacing needs more than one column. With the default single
                 // column it stays inactive even for a shop connection.
-                case 30: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && BeamPlateBoltsNcol > 1; 
-                case 31: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false; 
-                case 32: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false; 
-                case 33: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection ? true : false; 
-                case 34: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection; 
+                case 30: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1; 
+                case 31: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false; 
+                case 32: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false; 
+                case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false; 
+                case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolted; 
                 // The slot direction applies only to short-slotted or oversized holes. The same
                 // pattern is used for PelriMex 37, 48 and 50.
-                case 35: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && 
+                case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && 
 				    ( BeamPlateBoltsBoltHT == HoleTypes.WSTB || BeamPlateBoltsBoltHT == HoleTypes.Oversize); 
-                case 36: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection;
-                case 37: return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection &&
+                case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
 				    ( BeamSidePlateBoltHT == HoleTypes.WSTB || BeamSidePlateBoltHT == HoleTypes.Oversize); 
-                case 38: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection;
-                case 39: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection;
-                case 40: return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection;
+                case 38: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
+                case 39: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
+                case 40: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                  
-                case 42: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 43: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 44: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 45: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 46: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 47: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 48: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection && ( SupportPlateBoltsBoltHT == HoleTypes.WSTB || SupportPlateBoltsBoltHT == HoleTypes.Oversize); 
-                case 49: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection; 
-                case 50: return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection && ( SupSidePlateBoltHT == HoleTypes.WSTB || SupSidePlateBoltHT == HoleTypes.Oversize); 
-                case 51: return SupportPlateBoltsBolted == ConnectionTypes.FieldConnection; 
-                case 52: return SupportPlateBoltsBolted == ConnectionTypes.FieldConnection;
+                case 42: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 43: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 44: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 45: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 47: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && ( SupportPlateBoltsBoltHT == HoleTypes.WSTB || SupportPlateBoltsBoltHT == HoleTypes.Oversize); 
+                case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
+                case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && ( SupSidePlateBoltHT == HoleTypes.WSTB || SupSidePlateBoltHT == HoleTypes.Oversize); 
+                case 51: return SupportPlateBoltsBolted == ConnectionTypes.Welded; 
+                case 52: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 default: return base.IsActive(ID);
             }
         }
@@ -907,27 +907,27 @@ namespace AISCConnectionDesign.Connections
         #region Data Methods
         public bool CnxTeeSupportBolt_Visible()
         {
-            return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection;
+            return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         public bool CnxTeeSupportWeld_Visible()
         {
-            return SupportPlateBoltsBolted == ConnectionTypes.FieldConnection;
+            return SupportPlateBoltsBolted == ConnectionTypes.Welded;
         }
         public bool CnxBCFTeeBeamBolt_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && MatchesShape(SupportSection, SectionShapes.IShaped);
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted && MatchesShape(SupportSection, SectionShapes.I);
         }
         public bool CnxBCFTeeBeamWeld_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && MatchesShape(SupportSection, SectionShapes.IShaped);
+            return BeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.I);
         }
         public bool CnxHSSTeeBeamBolt_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.ShopConnection && MatchesShape(SupportSection, SectionShapes.HSSSquare);
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted && MatchesShape(SupportSection, SectionShapes.HSSSquare);
         }
         public bool CnxHSSTeeBeamWeld_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && MatchesShape(SupportSection, SectionShapes.HSSSquare);
+            return BeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.HSSSquare);
         }
         public bool CnxCopedSup_Visible()
         {
@@ -948,11 +948,11 @@ namespace AISCConnectionDesign.Connections
         {
             // The tee length is hidden only when both sides are field connections, which matches
             // IsActive for ID 23.
-            return !(BeamPlateBoltsBolted == ConnectionTypes.FieldConnection && SupportPlateBoltsBolted == ConnectionTypes.FieldConnection);
+            return !(BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded);
         }
         public bool TeeSupportNcol_Visible()
         {
-            return SupportPlateBoltsBolted == ConnectionTypes.ShopConnection;
+            return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
         #endregion
 

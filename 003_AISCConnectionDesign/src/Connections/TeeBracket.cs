@@ -292,7 +292,7 @@ namespace AISCConnectionDesign.Connections
                         if (mDatabase.Sections[section] == null) return 55;
                         // The support section must be a hot-rolled shape. Other shapes in the
                         // database give 33.
-                        if (!MatchesShape(section, new SectionShapes[] { SectionShapes.Rolled }))
+                        if (!MatchesShape(section, new SectionShapes[] { SectionShapes.I }))
                             return 33;
                         break;
                     }

@@ -241,7 +241,7 @@ namespace AISCConnectionDesign.Connections
           if (mDatabase.Sections[BeamSection] == null)
             return 55;
           // The beam may be any built-up section or any rolled section.
-          if (!MatchesShape(BeamSection, SectionShapes.Builtup, SectionShapes.Any))
+          if (!MatchesShape(BeamSection, SectionShapes.Builtup, SectionShapes.I))
             return 73;
           break;
         case 9:
@@ -445,7 +445,7 @@ namespace AISCConnectionDesign.Connections
           // built-up section makes top and bottom equivalent.
           return MatchesShape(BeamSection, SectionShapes.Builtup) && !IsBuiltUpSectionSymmetric(BeamSection);
         case 12:
-          return MatchesShape(BeamSection, SectionShapes.Any);
+          return MatchesShape(BeamSection, SectionShapes.I);
         case 22:
           // The distance to the top plate edge is used only when the connection is positioned on
           // the supporting plate.

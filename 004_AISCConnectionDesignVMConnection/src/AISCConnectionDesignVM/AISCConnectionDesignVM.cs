@@ -280,24 +280,22 @@ namespace AISCConnectionDesignVM
                 Connections.CapPlateCC_Report
                 >();
 
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GPlateCBB,
                 Connections.GPlateCBB_VM,
                 Connections.GPlateCBB_Report
                 >();
-#endif
 
+            Registry.RegisterConnectionViewModel<
+                AISCConnectionDesign.Connections.GPlateVXB,
+                Connections.GPlateVXB_VM,
+                Connections.GPlateVXB_Report
+                >();
 #if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GPlateCVR,
                 Connections.GPlateCVR_VM,
                 Connections.GPlateCVR_Report
-                >();
-            Registry.RegisterConnectionViewModel<
-                AISCConnectionDesign.Connections.GPlateVXB,
-                Connections.GPlateVXB_VM,
-                Connections.GPlateVXB_Report
                 >();
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GPlateBP,
@@ -318,7 +316,6 @@ namespace AISCConnectionDesignVM
                 Connections.EndPlateBS_Report
                 >();
 
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.HorizontalGussetCBB,
                 Connections.HorizontalGussetCBB_VM,
@@ -334,7 +331,6 @@ namespace AISCConnectionDesignVM
                 Connections.HorizontalGussetHXB_VM,
                 Connections.HorizontalGussetHXB_Report
                 >();
-#endif
 
             // Bolt groups and weld groups are registered through the same generic call as the full
             // connections. The registry makes no separate distinction for them here.
@@ -363,13 +359,11 @@ namespace AISCConnectionDesignVM
 
             // This is the last registration in the method. New connection types are added as
             // another call of this same three-type form anywhere in the method body.
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GussetPlateTGB,
                 Connections.GussetPlateTGB_VM,
                 Connections.GussetPlateTGB_Report
                 >();
-#endif
         }
     }
 }

@@ -504,7 +504,6 @@ namespace ASConnectionDesign.Builders
             return design;
         }
 
-#if AS_DESIGNS_PENDING
         /// <summary>
         /// Simple end plate on a column flange. Load types are taken from the entered cases.
         /// </summary>
@@ -515,7 +514,7 @@ namespace ASConnectionDesign.Builders
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
             SupportBeamDesignLoadsShearConnectionsAS connectionLoads = ASLoadConversor.ConvertLoadsV2Ax(cursor, Loads, joint);
             if (connectionLoads == null) return null;
-            EndPlateDesignerBuilder endPlateDesignerBuilder = new EndPlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            EndPlateDesignerBuilder endPlateDesignerBuilder = new EndPlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return endPlateDesignerBuilder.CreateDesigner();
         }
@@ -530,11 +529,10 @@ namespace ASConnectionDesign.Builders
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
             SupportBeamDesignLoadsShearConnectionsAS connectionLoads = ASLoadConversor.ConvertLoadsV2AxOppV2(cursor, Loads, joint);
             if (connectionLoads == null) return null;
-            EndPlateDesignerBuilder endPlateDesignerBuilder = new EndPlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters);
+            EndPlateDesignerBuilder endPlateDesignerBuilder = new EndPlateDesignerBuilder(joint, connectionLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
 
             return endPlateDesignerBuilder.CreateDesigner();
         }
-#endif
 
         /// <summary>
         /// Web cover plate beam splice. The splice filter decides which load cases each capacity

@@ -154,7 +154,7 @@ namespace ASConnectionDesign.Builders
             null, null, m_location);
 
             // Any connector type other than Angle is treated as a tee seat.
-            if (m_joint.ConnectorType == SeatConnectorType.Angle)
+            if (m_joint.ConnectorType == SeatConnectorType.SeatingAngle)
             {
                 design.AssignAngleSeat(this.AngleDesignInfo(), m_joint.SeatAngleSection);
                 // The stiffener is only attached to angle seats. A tee seat carries its own
@@ -193,7 +193,7 @@ namespace ASConnectionDesign.Builders
             design.AfterOptimization += delegate
             {
 
-                if (m_joint.ConnectorType == SeatConnectorType.Angle)
+                if (m_joint.ConnectorType == SeatConnectorType.SeatingAngle)
                 {
                     m_joint.SeatAngleSection = design.AngleSection;
                     m_joint.AngleLengthWhenWelded = design.AngleWeldedLength;

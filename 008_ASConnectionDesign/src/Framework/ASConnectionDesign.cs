@@ -79,7 +79,11 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<AngleCleatBCF, LoadsV2Ax, ClipAngleJoint, DesignParametersAS>(builder.DesignCleatAngleBCF);
             Registry.RegisterConnection<AngleCleatBCW, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersAS>(builder.DesignCleatAngleBCW);
             Registry.RegisterConnection<AngleCleatBG, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersAS>(builder.DesignCleatAngleBG);
+            Registry.RegisterConnection<SeatedBCF, LoadsV2, FlangeAnglesJoint, DesignParametersAS>(builder.DesignSeatedBCF);
             Registry.RegisterConnection<SeatedBCW, LoadsV2OpV2, FlangeAnglesJoint, DesignParametersAS>(builder.DesignSeatedBCW);
+            Registry.RegisterConnection<BearingPadBCF, LoadsV2, BearingPadJoint, DesignParametersAS>(builder.DesignBearingPadBCF);
+            Registry.RegisterConnection<BearingPadBCW, LoadsV2OpV2, BearingPadJoint, DesignParametersAS>(builder.DesignBearingPadBCW);
+            Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersAS>(builder.DesignWeldGroup);
             Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAS>(builder.DesignBoltsGroup);
             Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersAS>(builder.DesignFlangePlateBCF);
             Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersAS>(builder.DesignFlangePlateBCW);
@@ -94,10 +98,10 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersAS>(builder.DesignHSSMitredKnee);
             Registry.RegisterConnection<TubularChordBranches, LoadsChordBranches, TubularChordBranchesJoint, DesignParametersAS>(builder.DesignTubularChordBranches);
             Registry.RegisterConnection<CapPlateCC, LoadsCM3CV2CAx, CapPlateJoint, DesignParametersAS>(builder.DesignCapPlate);
-#if AS_DESIGNS_PENDING
             Registry.RegisterConnection<EndPlateBCF, LoadsV2Ax, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCF);
             Registry.RegisterConnection<EndPlateBCW, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
+#if AS_DESIGNS_PENDING
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAS>(builder.DesignBasePlate);
             Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAS>(builder.DesignBracingConnectionCBB);
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAS>(builder.DesignTrussGussetChordBranches);

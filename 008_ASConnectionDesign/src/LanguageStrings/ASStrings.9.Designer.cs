@@ -4738,5 +4738,131 @@ namespace ASConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("LABEL_SLOT_VDIR", resourceCulture);
             }
         }
+
+        public static string REPORT_CAR_00000433 {
+            get {
+                return ResourceManager.GetString("REPORT_CAR_00000433", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000BE {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000BE", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000BF {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000BF", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C0 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C0", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C2 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C2", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C3 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C3", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C4 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C4", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C5 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C5", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C6 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C6", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C7 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C7", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C8 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C8", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000C9 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000C9", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000CB {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000CB", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000CC {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000CC", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_000000CD {
+            get {
+                return ResourceManager.GetString("LABEL_SER_000000CD", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000006 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000006", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000007", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000008", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000009 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000009", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_0000000A {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_0000000A", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000012 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000012", resourceCulture);
+            }
+        }
     }
 }

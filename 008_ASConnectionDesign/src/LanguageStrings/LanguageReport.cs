@@ -2484,6 +2484,8 @@ namespace ASConnectionDesign.LanguageStrings
         /// </summary>
         public static string ConcreteCover => ASStrings.REPORT_SER_0000022A;
 
+        public static string AnchorSpacing => "AnchorSpacing";
+
         /// <summary>
         /// Gets the value "Effective length of the embedments".
         /// </summary>
@@ -3904,6 +3906,8 @@ namespace ASConnectionDesign.LanguageStrings
         /// Applicability Limits K-Overlapped report text
         /// </summary>
         public static string GapRatio => ASStrings.REPORT_SER_00000666; //"Gap Ratio";
+
+        public static string FEP_PlateFlexibility => ASStrings.REPORT_CAR_00000433;
 
         /// <summary>
         /// Applicability Limits K-Gapped report text

@@ -243,9 +243,9 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private DesignWeldInfo CreateBeamWeldInfo()
         {
-            // Beam and support welds both use the sides-and-top-tail arrangement and share the
+            // Beam and support welds both run along the side with top and bottom returns and share the
             // same side fillet value; only the top and bottom fillets differ by side.
-            return new DesignWeldInfo(m_joint.WeldBeam, FilletArrangeType.SidesAndTopTail, m_joint.SideFillet, m_joint.TopFilletBeam, m_joint.BottomFilletBeam);
+            return new DesignWeldInfo(m_joint.WeldBeam, FilletArrangeType.TopLateralBottom, m_joint.SideFillet, m_joint.TopFilletBeam, m_joint.BottomFilletBeam);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private DesignWeldInfo CreateSupportWeldInfo()
         {
-            return new DesignWeldInfo(m_joint.WeldSupport, FilletArrangeType.SidesAndTopTail, m_joint.SideFillet, m_joint.TopFilletSupport, m_joint.BottomFilletSupport);
+            return new DesignWeldInfo(m_joint.WeldSupport, FilletArrangeType.TopLateralBottom, m_joint.SideFillet, m_joint.TopFilletSupport, m_joint.BottomFilletSupport);
         }
 
         /// <summary>

@@ -69,11 +69,11 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.T:
                 case SectionShapes.C:
-                case SectionShapes.NMWS:
+                case SectionShapes.L:
                     return UpperBranchVerticalData().ConnectedThickness;
 
                 case SectionShapes.DOUBLE_SLOTTED_C:
-                case SectionShapes.DOUBLE_OPPOSED_L:
+                case SectionShapes.LDouble:
                     // The paired shapes report half of ConnectedThickness, so a combined value of
                     // 20 gives 10 here.
                     return 0.5 * UpperBranchVerticalData().ConnectedThickness;
@@ -247,9 +247,9 @@ namespace CSAConnectionDesign.Builders {
         case SectionShapes.I:
         case SectionShapes.T:
         case SectionShapes.C:
-        case SectionShapes.NMWS:
+        case SectionShapes.L:
         case SectionShapes.DOUBLE_SLOTTED_C:
-        case SectionShapes.DOUBLE_OPPOSED_L:
+        case SectionShapes.LDouble:
           return UpperLeftBranchVerticalData().InPlaneDepth;
 
         case SectionShapes.HSS_RECT:
@@ -392,7 +392,7 @@ namespace CSAConnectionDesign.Builders {
     private double? GetUpperLeftBranchAttachedPlateAvailableTransaversalBoltingLength() {
       switch (m_joint.UpperLeftBranchSection.Shape) {
         case SectionShapes.T:
-        case SectionShapes.DOUBLE_OPPOSED_L:
+        case SectionShapes.LDouble:
           // The outstanding leg thickness is taken off the in-plane depth to give the length left
           // for transverse bolting.
           return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
@@ -405,10 +405,10 @@ namespace CSAConnectionDesign.Builders {
             return null;
 
         case SectionShapes.I:
-        case SectionShapes.NMWS:
+        case SectionShapes.L:
         case SectionShapes.DOUBLE_SLOTTED_C:
-          // W, NMWS and double slotted C lose 1.5 times the outstanding leg thickness from the
-          // in-plane depth. T and double opposed L lose only one thickness, and C loses none.
+          // W, L and double slotted C lose 1.5 times the outstanding leg thickness from the
+          // in-plane depth. T and double L lose only one thickness, and C loses none.
           return UpperLeftBranchVerticalData().InPlaneDepth - 1.5 * UpperLeftBranchVerticalData().OutstandingLegThickness;
 
         case SectionShapes.C:
@@ -497,11 +497,11 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.T:
                 case SectionShapes.C:
-                case SectionShapes.NMWS:
+                case SectionShapes.L:
                     return UpperLeftBranchVerticalData().ConnectedThickness;
 
                 case SectionShapes.DOUBLE_SLOTTED_C:
-                case SectionShapes.DOUBLE_OPPOSED_L:
+                case SectionShapes.LDouble:
                     // The paired shapes report half of ConnectedThickness, as in the upper branch,
                     // so a combined value of 20 gives 10.
                     return 0.5 * UpperLeftBranchVerticalData().ConnectedThickness;

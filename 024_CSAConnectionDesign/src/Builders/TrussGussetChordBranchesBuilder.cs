@@ -591,13 +591,17 @@ namespace CSAConnectionDesign.Builders
         {
             switch (rotation)
             {
+                case BraceRotationAngle.Angle0:
                 case BraceRotationAngle.NoRise0:
                 case BraceRotationAngle.NoRise180:
                     return 0;
+                case BraceRotationAngle.Angle90:
                 case BraceRotationAngle.RiseRight90:
                     return 90;
+                case BraceRotationAngle.Angle180:
                 case BraceRotationAngle.RiseLeft180:
                     return 180;
+                case BraceRotationAngle.Angle270:
                 case BraceRotationAngle.RiseLeft270:
                     return 270;
                 default:

@@ -99,7 +99,7 @@ namespace CSAConnectionDesign.Builders
             // vertical leg is the shared transverse plate dimension, so the weld follows the
             // larger bolted side.
             return new WeldDesignInfo( m_joint.LeftBeamWeld,
-                                                   FilletArrangeType.WrapAllAround,
+                                                   FilletArrangeType.Full,
                                                    PlateTransversalDimension(),
                                                    c,
                                                    c,
@@ -252,7 +252,7 @@ namespace CSAConnectionDesign.Builders
             double c = m_joint.RightPlateWidth - m_joint.Setback / 2 - m_joint.WeldSetback;
 
             return new WeldDesignInfo( m_joint.RightBeamWeld,
-                                                   FilletArrangeType.WrapAllAround,
+                                                   FilletArrangeType.Full,
                                                    PlateTransversalDimension(),
                                                    c,
                                                    c,

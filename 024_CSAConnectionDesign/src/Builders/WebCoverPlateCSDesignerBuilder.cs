@@ -117,13 +117,13 @@ namespace CSAConnectionDesign.Builders
             // Half the setback is taken because the gap is split between the two column ends.
             // Example: width 200, setback 10, weld setback 5 gives 200 - 5 - 5 = 190.
             double columnPlateLengthWeld = m_joint.UserWidth - m_joint.Setback / 2 - m_joint.WeldSetback;
-            return new WeldDesignInfo(m_joint.TopColumnWelds, FilletArrangeType.Ende, PlateTransversalDimension(), columnPlateLengthWeld, columnPlateLengthWeld, m_joint.WeldSetback);
+            return new WeldDesignInfo(m_joint.TopColumnWelds, FilletArrangeType.Full, PlateTransversalDimension(), columnPlateLengthWeld, columnPlateLengthWeld, m_joint.WeldSetback);
         }
 
         WeldDesignInfo BottomWeldInfo()
         {
             double columnPlateLengthWeld = m_joint.UserWidth - m_joint.Setback / 2 - m_joint.WeldSetback;
-            return new WeldDesignInfo(m_joint.BottomColumnWelds, FilletArrangeType.Ende, PlateTransversalDimension(), columnPlateLengthWeld, columnPlateLengthWeld, m_joint.WeldSetback);
+            return new WeldDesignInfo(m_joint.BottomColumnWelds, FilletArrangeType.Full, PlateTransversalDimension(), columnPlateLengthWeld, columnPlateLengthWeld, m_joint.WeldSetback);
         }
 
         /// <summary>

@@ -377,7 +377,7 @@ namespace ENConnectionDesign.Connections
             AnchorsLeH = Quantity.ParsePersistenceString("50 mm");
             AnchorsSpa = Quantity.ParsePersistenceString("75 mm");
             AnchorType = AnchorTypes.PostInstalled;
-            AnchorHeadType = AnchorHeadTypes.StandardHeavyHexagonHead;
+            AnchorHeadType = AnchorHeadTypes.HeavyHexagonal;
             AnchorLockNutProvided = true;
             Anchor = mDatabase.Anchors.Default.Name;
             // The anchor length default, 25 mm, is used as it stands.

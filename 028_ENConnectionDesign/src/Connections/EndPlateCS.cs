@@ -73,7 +73,7 @@ namespace ENConnectionDesign.Connections {
             LateralTorsionBucklingModificationFactorType = ModificationFactor.Equation;
             LateralTorsionBucklingModificationFactor = 1;
             LateralTorsionBucklingBetaFactor = 0.75;
-            ColumnSection = mDatabase.Sections.DefaultI.Name;
+            ColumnSection = mDatabase.Sections.DefaultHssRect.Name;
             ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Lengths are built from persistence strings that carry their unit, so each default
             // keeps its millimetre unit rather than a bare number.
@@ -203,7 +203,7 @@ namespace ENConnectionDesign.Connections {
                         return 0;
                     if (mDatabase.Sections[ColumnSection] == null)
                         return 1;
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 29;
                     break;
                 case 37:
@@ -504,10 +504,10 @@ namespace ENConnectionDesign.Connections {
                 case 31: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 32: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 34: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
-                case 43: return MatchesShape(ColumnSection, SectionShapes.I);
+                case 43: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 case 44: return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
-                case 45: return MatchesShape(ColumnSection, SectionShapes.I);
-                case 46: return MatchesShape(ColumnSection, SectionShapes.I);
+                case 45: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
+                case 46: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 // The slot direction matters only for the KN and KL hole types. The default hole
                 // type is KNH, which leaves ID 50 inactive.
                 case 50: return EndPlateBoltHT == HoleTypes.KN || EndPlateBoltHT == HoleTypes.KL;
@@ -1013,11 +1013,11 @@ namespace ENConnectionDesign.Connections {
 		}
 
         /// <summary>
-        /// The I-section and circular diagrams are shown only for their own shape. A section that
+        /// The rectangular and circular diagrams are shown only for their own shape. A section that
         /// is neither shows neither diagram.
         /// </summary>
         public bool ENEndPlateColumnSplice_Visible() {
-            return MatchesShape(ColumnSection, SectionShapes.I);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
         }
 
         public bool ENEndPlateColumnSpliceCalvalin_Visible() {

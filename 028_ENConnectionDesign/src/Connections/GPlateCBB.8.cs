@@ -361,8 +361,8 @@ namespace ENConnectionDesign.Connections
                 ULBrace_LSOG = modelJoint.Brace2.LongLegConnectedToPlate;
             if (modelJoint.Brace2 != null)
                 ULBrace_Invert = modelJoint.Brace2.InvertedLongitudinalAxis;
-            if (modelJoint.Brace1 != null)
-                ULBrace_s = Quantity.FromSample(modelJoint.Brace1.SetBack, ULBrace_s);
+            if (modelJoint.Brace2 != null)
+                ULBrace_s = Quantity.FromSample(modelJoint.Brace2.SetBack, ULBrace_s);
             if (modelJoint.Brace3 != null)
                 LLBrace_Section = modelJoint.Brace3.Section;
             if (modelJoint.Brace3 != null)
@@ -377,8 +377,8 @@ namespace ENConnectionDesign.Connections
                 LLBrace_LSOG = modelJoint.Brace3.LongLegConnectedToPlate;
             if (modelJoint.Brace3 != null)
                 LLBrace_Invert = modelJoint.Brace3.InvertedLongitudinalAxis;
-            if (modelJoint.Brace1 != null)
-                LLBrace_s = Quantity.FromSample(modelJoint.Brace1.SetBack, LLBrace_s);
+            if (modelJoint.Brace3 != null)
+                LLBrace_s = Quantity.FromSample(modelJoint.Brace3.SetBack, LLBrace_s);
 
             if (modelJoint.Brace4 != null)
                 LRBrace_Section = modelJoint.Brace4.Section;
@@ -394,8 +394,8 @@ namespace ENConnectionDesign.Connections
                 LRBrace_LSOG = modelJoint.Brace4.LongLegConnectedToPlate;
             if (modelJoint.Brace4 != null)
                 LRBrace_Invert = modelJoint.Brace4.InvertedLongitudinalAxis;
-            if (modelJoint.Brace1 != null)
-                LRBrace_s = Quantity.FromSample(modelJoint.Brace1.SetBack, LRBrace_s);
+            if (modelJoint.Brace4 != null)
+                LRBrace_s = Quantity.FromSample(modelJoint.Brace4.SetBack, LRBrace_s);
         }
 
         /**********************Showing or hiding methods********************/

@@ -1,6 +1,12 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Registry;
+using General.Core;
+using General.DataRepository;
 
 namespace ENConnectionDesign.Connections
 {
@@ -47,6 +53,98 @@ namespace ENConnectionDesign.Connections
             LateralTorsionBucklingModificationFactorType = ModificationFactor.Equation;
             LateralTorsionBucklingModificationFactor = 1.0;
             LateralTorsionBucklingBetaFactor = 0.75;
+            // The brace setbacks the model joint gives (AssignModelData) keep these lengths' unit.
+            URBrace_s = Quantity.ParsePersistenceString("0 mm");
+            ULBrace_s = Quantity.ParsePersistenceString("0 mm");
+            LLBrace_s = Quantity.ParsePersistenceString("0 mm");
+            LRBrace_s = Quantity.ParsePersistenceString("0 mm");
+        }
+
+        /// <summary>
+        /// A member's inputs count only while the joint has the member: the beams with their
+        /// connections to the column, and each brace with its gusset and connectors (the ID blocks
+        /// that VariableName and AcquireData number).
+        /// </summary>
+        public override bool IsActive(int ID)
+        {
+            if ((ID >= 50 && ID <= 52) || (ID >= 108 && ID <= 140))
+                return HasRightBeam && base.IsActive(ID);
+            if ((ID >= 53 && ID <= 55) || (ID >= 141 && ID <= 173))
+                return HasLeftBeam && base.IsActive(ID);
+            if ((ID >= 56 && ID <= 68) || (ID >= 174 && ID <= 250))
+                return HasURBrace && base.IsActive(ID);
+            if ((ID >= 69 && ID <= 81) || (ID >= 251 && ID <= 327))
+                return HasULBrace && base.IsActive(ID);
+            if ((ID >= 82 && ID <= 94) || (ID >= 328 && ID <= 404))
+                return HasLLBrace && base.IsActive(ID);
+            if ((ID >= 95 && ID <= 107) || (ID >= 405 && ID <= 481))
+                return HasLRBrace && base.IsActive(ID);
+            return base.IsActive(ID);
+        }
+
+        /// <summary>
+        /// The descriptor properties, saved under their own names in the kinds the framework's
+        /// descriptors give them (enums as int, quantities as text), so that a saved connection or
+        /// a template reads back the geometry the user set; a quantity with no value is not written.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            foreach (PropertyInfo Property in DescriptorProperties())
+            {
+                object Value = Property.GetValue(this, null);
+                if (Value is Quantity)
+                    QuantityRepositoryTools.Write(Data, Property.Name, (Quantity)Value);
+                else if (Value is string)
+                    Data.Write(Property.Name, (string)Value);
+                else if (Value is bool)
+                    Data.Write(Property.Name, (bool)Value);
+                else if (Value is double)
+                    Data.Write(Property.Name, (double)Value);
+                else if (Value is int || Value is Enum)
+                    Data.Write(Property.Name, Convert.ToInt32(Value));
+            }
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            foreach (PropertyInfo Property in DescriptorProperties().Where(p => Data.Exists(p.Name)))
+            {
+                Type Type = Property.PropertyType;
+                Quantity Value;
+                if (Type == typeof(Quantity) && QuantityRepositoryTools.TryParseInvarialtCulture_F_AT(Data.Read(Property.Name, ""), out Value))
+                    Property.SetValue(this, Value, null);
+                else if (Type == typeof(string))
+                    Property.SetValue(this, Data.Read(Property.Name, ""), null);
+                else if (Type == typeof(bool))
+                    Property.SetValue(this, Data.Read(Property.Name, false), null);
+                else if (Type == typeof(double))
+                    Property.SetValue(this, Data.Read(Property.Name, 0.0), null);
+                else if (Type == typeof(int) || Type.IsEnum)
+                    Property.SetValue(this, Type.IsEnum ? Enum.ToObject(Type, Data.Read(Property.Name, 0)) : Data.Read(Property.Name, 0), null);
+            }
+        }
+
+        /// <summary>
+        /// The descriptor properties and the load table, as the part's other connections copy theirs.
+        /// </summary>
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            foreach (PropertyInfo Property in DescriptorProperties())
+                Property.SetValue(Target, Property.GetValue(this, null), null);
+            CopySpreadsheetsTo((IGPlateCBB)Target);
+        }
+
+        /// <summary>The descriptor properties of a single value (the load table is saved on its own).</summary>
+        private System.Collections.Generic.IEnumerable<PropertyInfo> DescriptorProperties()
+        {
+            return GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanWrite && Attribute.IsDefined(p, typeof(DescriptorAttribute), false) &&
+                            (p.PropertyType == typeof(Quantity) || !p.PropertyType.IsClass || p.PropertyType == typeof(string)));
         }
 
         /// <summary>

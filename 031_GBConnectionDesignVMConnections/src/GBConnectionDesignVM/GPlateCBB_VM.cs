@@ -86,9 +86,9 @@ namespace GBConnectionDesignVM
                       GBStrings.DROPDOWN_RCL_00000018),
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,
                       GBStrings.DROPDOWN_RCL_00000019),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Short,
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,
                       GBStrings.DROPDOWN_RCL_0000001A),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Long,
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,
                       GBStrings.DROPDOWN_RCL_0000001B),
                   };
                }

@@ -64,7 +64,7 @@ namespace NZSConnectionDesign.Builders
             // The coped beam check is always attached, even when SupportPositionType is not Coped.
             // Only the fit-in-girder check depends on coping.
             designer.CopedBeamDesign = this.CreateCopedBeamDesign();
-            if (this.m_joint.SupportPositionType == JointType.Coped)
+            if (this.m_joint.SupportPositionType == JointType.BeamToGirder)
             {
                 designer.FitInGirderCheck = new GetBooleanDelegate(this.m_joint.CheckConnectorFitInGirder);
             }

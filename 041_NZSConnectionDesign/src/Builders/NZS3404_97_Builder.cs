@@ -351,6 +351,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesign();
         }
 
+#endif
         /// <summary>
         /// End plate beam splice. The mitred knee load format is reused, with the splice slope
         /// angle used to turn the loads.
@@ -371,19 +372,19 @@ namespace NZSConnectionDesign.Builders
             // Both sides of a splice are the beam, so the beam section stands in as the support
             // section and the support material is null.
             var beamEndPlateInfo = new BoltedEndPlateInfo(
-                joint.BeamType, new SectionIInfo(joint.BeamSection), joint.HaunchSection,
+                joint.BeamType, new SectionIInfo(joint.BeamSection, joint.RightBeamFlangePosition), joint.HaunchSection,
                 joint.BeamInitialDepth, joint.HaunchInitialDepth, joint.BeamMaterial,
-                new SectionIInfo(joint.BeamSection), null,
+                new SectionIInfo(joint.BeamSection, joint.RightBeamFlangePosition), null,
                 joint.Material, joint.PlateComponentType, joint.PlateHoleType, joint.PlateVertSlot, joint.SupportSpaH,
                 joint.SupportSpaH2, joint.PlateLeH, joint.PlateLeV,
                 new FlangeInfo(joint.SlopeAngle, joint.OuterTopBoltBeamFlangeDistance, joint.InnerTopBoltBeamFlangeDistance, joint.InnerTopBoltSpaV,
                 joint.BeamTopFlangeWeldType, joint.BeamTopFlangeWeld, joint.BoltColumns)
                 { OuterBoltsRowNro = joint.OuterTopBoltsNro, InnerBoltsRowNro = joint.InnerTopBoltRow, WeldSize = joint.BeamTopFlangeWeldSize },
                 new FlangeInfo(joint.GetBottomFlangeSlopeAngle(), joint.OuterBottomBoltBeamFlangeDistance, joint.InnerBottomBoltBeamFlangeDistance, joint.InnerBottomBoltSpaV,
-                joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeldType : joint.BeamBottomFlangeWeldType,
-                joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeld : joint.BeamBottomFlangeWeld,
+                joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeldType : joint.BeamBottomFlangeWeldType,
+                joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeld : joint.BeamBottomFlangeWeld,
                 joint.BoltColumns)
-                { OuterBoltsRowNro = joint.OuterBottomBoltsNro, InnerBoltsRowNro = joint.InnerBottomBoltRow, WeldSize = joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeldSize : joint.BeamBottomFlangeWeldSize },
+                { OuterBoltsRowNro = joint.OuterBottomBoltsNro, InnerBoltsRowNro = joint.InnerBottomBoltRow, WeldSize = joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeldSize : joint.BeamBottomFlangeWeldSize },
                 joint.BeamWebWeldType, joint.BeamWebWeld, joint.ThicknessOfStiffener, joint.BeamStiffenerMaterial, joint.BeamStiffenerPlateType,
                 joint.StiffenerWeldType, joint.StiffenerWeld, joint.StiffenerWeldSize, false, 0)
             {
@@ -420,7 +421,6 @@ namespace NZSConnectionDesign.Builders
             return design;
         }
 
-#endif
         /// <summary>
         /// Simple end plate on a column flange, using typed loads.
         /// </summary>
@@ -574,6 +574,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
+#endif
         /// <summary>
         /// Welded beam to column moment connection, using ultimate loads only.
         /// </summary>
@@ -595,6 +596,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
+#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Gusset Beam Braces
         /// </summary>
@@ -613,6 +615,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
+#endif
         /// <summary>
         /// Bolted End Plate
         /// </summary>
@@ -643,11 +646,11 @@ namespace NZSConnectionDesign.Builders
                  joint.BeamTopFlangeWeldType, joint.BeamTopFlangeWeld, joint.BoltColumns)
                  { OuterBoltsRowNro = joint.OuterTopBoltsNro, InnerBoltsRowNro = joint.InnerTopBoltRow, WeldSize = joint.BeamTopFlangeWeldSize },
                  new FlangeInfo(joint.GetBottomFlangeSlopeAngle(), joint.OuterBottomBoltBeamFlangeDistance, joint.InnerBottomBoltBeamFlangeDistance, joint.InnerBottomBoltSpaV,
-                 joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeldType : joint.BeamBottomFlangeWeldType,
-                 joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeld : joint.BeamBottomFlangeWeld,
+                 joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeldType : joint.BeamBottomFlangeWeldType,
+                 joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeld : joint.BeamBottomFlangeWeld,
                  joint.BoltColumns)
-                 { OuterBoltsRowNro = joint.OuterBottomBoltsNro, InnerBoltsRowNro = joint.InnerBottomBoltRow, WeldSize = joint.BeamType == MemberSectionType.Haunch ? joint.HaunchFlangeWeldSize : joint.BeamBottomFlangeWeldSize },
-                 WeldTypeDraw.FlangeFillet, joint.BeamWebWeld, joint.ThicknessOfStiffener, joint.BeamStiffenerMaterial, joint.BeamStiffenerPlateType, joint.BeamStiffenerWeldType,
+                 { OuterBoltsRowNro = joint.OuterBottomBoltsNro, InnerBoltsRowNro = joint.InnerBottomBoltRow, WeldSize = joint.BeamType == MemberSectionType.Haunched ? joint.HaunchFlangeWeldSize : joint.BeamBottomFlangeWeldSize },
+                 WeldTypeDraw.Fillet, joint.BeamWebWeld, joint.ThicknessOfStiffener, joint.BeamStiffenerMaterial, joint.BeamStiffenerPlateType, joint.BeamStiffenerWeldType,
                  joint.BeamStiffenerWeld, joint.BeamStiffenerWeldSize, joint.IsColumnEnd, joint.ColumnEndDistance)
             {
                 // The stiffener flag from the joint is carried in, so the optimizer starts from
@@ -664,14 +667,14 @@ namespace NZSConnectionDesign.Builders
             (
                 joint.SupportSection, joint.BeamSection, joint.SupportMaterial, joint.BeamMaterial,
                 joint.BeamTopFlangeWeldSize, joint.BeamBottomFlangeWeldSize, joint.TransverseStiffenersLocation, joint.WebPanelZoneStiffenersType, joint.BeamFlangePosition,
-                joint.SupportFlangePosition, joint.IsColumnEnd, MomentConnectorTypes.BoltedEndPlate, joint.BeamTopFlangeWeldType, joint.BeamBottomFlangeWeldType, WeldTypeDraw.FlangeFillet,
+                joint.SupportFlangePosition, joint.IsColumnEnd, MomentConnectorTypes.BoltedEndPlate, joint.BeamTopFlangeWeldType, joint.BeamBottomFlangeWeldType, WeldTypeDraw.Fillet,
                 joint.ColumnEndDistance, joint.ColumnFlangeDoublerLocation, joint.ColumnFlangeDoublerThickness, joint.ColumnFlangeDoublerMaterial, joint.GetColumnFlangeDoublerWidth(),
-                joint.GetColumnFlangeDoublerWeldSize(), PlateComponentType.CapPlate, joint.HasOppositeBeam, joint.SlopeAngle, joint.RightArm, joint.LeftArm);
+                joint.GetColumnFlangeDoublerWeldSize(), joint.ColumnFlangeDoublerPlateType, joint.HasOppositeBeam, joint.SlopeAngle, joint.RightArm, joint.LeftArm);
 
             var columnPanelZoneDesign = new ColumnPanelZoneDesign(_load, designObjects.Designer, designObjects.DesignCode, columnPanelZoneInfo, beamEndPlateInfo, 0);
 
-            // Transverse stiffeners are designed unless they sit only in the panel zone.
-            if (joint.TransverseStiffenersLocation != TransverseStiffenerLocation.OnlyPanelZone)
+            // Transverse stiffeners are designed only when a location is set.
+            if (joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 var transverseStiffenersDesigner = new TransverseStiffenersDesign(
                     _load, designObjects.Designer, designObjects.DesignCode,
@@ -684,7 +687,7 @@ namespace NZSConnectionDesign.Builders
 
             // Supplementary web plates and diagonal stiffeners are different web stiffener types,
             // so at most one of these two blocks runs.
-            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.SupplementaryWebPlates)
+            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
             {
                 var supplementaryWebPlatesDesigner = new DoublerWebPlatesDesign(designObjects.Designer, designObjects.DesignCode, columnPanelZoneInfo,
                    new DoublerWebPlatesInfo(joint.DoublerLocation, joint.DoublersFlush, joint.WebStiffenerTp, joint.PanelZoneStiffenerLength,
@@ -693,7 +696,7 @@ namespace NZSConnectionDesign.Builders
                 columnPanelZoneDesign.SupplementaryWebPlatesDesigner = supplementaryWebPlatesDesigner;
             }
 
-            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffeners)
+            if (joint.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
             {
                 var diagonalStiffenersDesigner = new DiagonalStiffenersDesign(_load, designObjects.Designer, designObjects.DesignCode,
                    new DiagonalStiffenersInfo(joint.WebStiffenerTp, joint.WebStiffenerWidth, joint.DiagonalStiffenerLength, joint.WebStiffenerWeldSize,
@@ -751,9 +754,9 @@ namespace NZSConnectionDesign.Builders
             var beamEndPlateInfo = new BoltedEndPlateInfo
             (
                 joint.BeamType,
-                new SectionIInfo(joint.BeamSection), joint.HaunchSection,
+                new SectionIInfo(joint.BeamSection, BuiltUpIFlangePosition.None), joint.HaunchSection,
                 joint.BeamInitialDepth, joint.HaunchInitialDepth, joint.BeamMaterial,
-                new SectionIInfo(joint.ColumnSection), joint.ColumnMaterial,
+                new SectionIInfo(joint.ColumnSection, BuiltUpIFlangePosition.None), joint.ColumnMaterial,
                 joint.EndPlateMaterial, joint.PlateComponentType, joint.EndPlateHoleType, joint.EndPlateVertSlot, joint.EndPlateSpaH, 0, joint.EndPlateLeH, joint.EndPlateLeV,
                 new FlangeInfo(joint.GetBeamTopFlangeAngleInDegrees(), joint.OuterTopBoltBeamFlangeDistance, joint.InnerTopBoltBeamFlangeDistance, joint.InnerTopBoltSpaV,
                         joint.FlangeWeldType, joint.FlangeWeld, 2)
@@ -791,7 +794,6 @@ namespace NZSConnectionDesign.Builders
             return designer;
         }
 
-#endif
         /// <summary>
         /// Bearing pad on a column flange, using ultimate loads.
         /// </summary>

@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.Builders
 
         readonly DesignCodeNZS m_designCode;
         /// <summary>
-        /// Stored from the constructor but not read by any member of this class.
+        /// Stored from the constructor and handed to the design.
         /// </summary>
         int m_location;
 
@@ -57,48 +57,48 @@ namespace NZSConnectionDesign.Builders
             // so StiffenersWeld and StiffenersMaterial must be set even when only the sizes
             // matter.
             return new TransverseStiffenersInfo(
-                  location: m_joint.TransverseStiffenersLocation,
-                    stiffenersFullDepth: m_joint.IsStiffenersFullDepth,
-                    thicknessTp: m_joint.StiffenersTp,
-                    width: m_joint.StiffenersWidth,
-                    length: m_joint.TransStiffenerLength,
-                    weldSize: m_joint.StiffenersWeldSize,
-                fexx: m_joint.StiffenersWeld.Fexx,
-                    weldType: m_joint.StiffenerWeldType,
-                    materialFy: m_joint.StiffenersMaterial.Fy,
-                    cornerClipWidth: m_joint.StiffenersCornerClipWidth,
-                    type: m_joint.StiffenersPlateType);
+                  m_joint.TransverseStiffenersLocation,
+                    m_joint.IsStiffenersFullDepth,
+                    m_joint.StiffenersTp,
+                    m_joint.StiffenersWidth,
+                    m_joint.TransStiffenerLength,
+                    m_joint.StiffenersWeldSize,
+                m_joint.StiffenersWeld.Fexx,
+                    m_joint.StiffenerWeldType,
+                    m_joint.StiffenersMaterial.Fy,
+                    m_joint.StiffenersCornerClipWidth,
+                    m_joint.StiffenersPlateType);
         }
         DoublerWebPlatesInfo CreateWebDoublerPlatesInfo()
         {
             return new DoublerWebPlatesInfo(
-                  location: m_joint.DoublerLocation,
-                    doublersFlush: m_joint.DoublersFlush,
-                    thicknessTp: m_joint.WebStiffenerTp,
-                    length: m_joint.PanelZoneStiffenerLength,
-                    weldSizeWebD: m_joint.WebStiffenerWebWeldSize,
-                    weldSize: m_joint.WebStiffenerWeldSize,
-                    materialFy: m_joint.WebStiffenerMaterial.Fy,
-                    webWeldType: m_joint.WebStiffenerWebWeldType,
-                    weldType: m_joint.WebStiffenerWeldType,
-                    type: m_joint.WebStiffenerPlateType);
+                  m_joint.DoublerLocation,
+                    m_joint.DoublersFlush,
+                    m_joint.WebStiffenerTp,
+                    m_joint.PanelZoneStiffenerLength,
+                    m_joint.WebStiffenerWebWeldSize,
+                    m_joint.WebStiffenerWeldSize,
+                    m_joint.WebStiffenerMaterial.Fy,
+                    m_joint.WebStiffenerWebWeldType,
+                    m_joint.WebStiffenerWeldType,
+                    m_joint.WebStiffenerPlateType);
         }
 
         DiagonalStiffenersInfo CreateDiagonalStiffenerInfo()
         {
             return new DiagonalStiffenersInfo(
-                  thickness: m_joint.DiagonalStiffenerInfo.Thickness,
-                  width: m_joint.DiagonalStiffenerInfo.Width,
-                  length: m_joint.DiagonalStiffenerInfo.Length,
-                  weldSize: m_joint.DiagonalStiffenerInfo.WeldSize,
-                  materialFy: m_joint.DiagonalStiffenerInfo.MaterialFy,
-                  cornerClipLength: m_joint.DiagonalStiffenerInfo.CornerClipLength,
-                  slopeAngle: m_joint.DiagonalStiffenerInfo.SlopeAngle,
-                  weldFexx: m_joint.DiagonalStiffenerInfo.WeldFexx,
-                  weldType: m_joint.WebStiffenerWeldType,
-                  webWeldedFullLength: m_joint.WebShearStiffenerWeldedFullLength,
-                  weldLength: m_joint.WebStiffenerWeldLength,
-                  type: m_joint.WebStiffenerPlateType
+                  m_joint.DiagonalStiffenerInfo.Thickness,
+                  m_joint.DiagonalStiffenerInfo.Width,
+                  m_joint.DiagonalStiffenerInfo.Length,
+                  m_joint.DiagonalStiffenerInfo.WeldSize,
+                  m_joint.DiagonalStiffenerInfo.MaterialFy,
+                  m_joint.DiagonalStiffenerInfo.CornerClipLength,
+                  m_joint.DiagonalStiffenerInfo.SlopeAngle,
+                  m_joint.DiagonalStiffenerInfo.WeldFexx,
+                  m_joint.WebStiffenerWeldType,
+                  m_joint.WebShearStiffenerWeldedFullLength,
+                  m_joint.WebStiffenerWeldLength,
+                  m_joint.WebStiffenerPlateType
             );
         }
 
@@ -109,32 +109,32 @@ namespace NZSConnectionDesign.Builders
         ColumnPanelZoneInfo CreateColumnPanelZoneInfo()
         {
             return new ColumnPanelZoneInfo(
-                  supportSection: m_joint.SupportSection,
-                  beamSection: m_joint.BeamSection,
-                  supportMaterial: m_joint.SupportMaterial,
-                  beamMaterial: m_joint.BeamMaterial,
-                  beamFlangeWeldSize: m_joint.BeamFlangeWeldSize,
-                  beamWebWeldSize: m_joint.BeamFlangeWeldSize,// flange weld size is used for the web as well
-                  transverseStiffenersLocation: m_joint.TransverseStiffenersLocation,
-                  webStiffenersType: m_joint.WebPanelZoneStiffenersType,
-                  beamFlangePosition: m_joint.BeamFlangePosition,
-                  supportFlangePosition: m_joint.SupportFlangePosition,
-                  isColumnAtEnd: m_joint.IsColumnEnd,
-                  beamConnectorType: m_joint.BeamConnectorType,
-                  beamFlangeWeldType: m_joint.BeamFlangeWeldType,
+                  m_joint.SupportSection,
+                  m_joint.BeamSection,
+                  m_joint.SupportMaterial,
+                  m_joint.BeamMaterial,
+                  m_joint.BeamFlangeWeldSize,
+                  m_joint.BeamFlangeWeldSize,// flange weld size is used for the web as well
+                  m_joint.TransverseStiffenersLocation,
+                  m_joint.WebPanelZoneStiffenersType,
+                  m_joint.BeamFlangePosition,
+                  m_joint.SupportFlangePosition,
+                  m_joint.IsColumnEnd,
+                  m_joint.BeamConnectorType,
+                  m_joint.BeamFlangeWeldType,
                   m_joint.BeamFlangeWeldType,
                   m_joint.BeamWebWeldType,
-                  columnCenterDistance: m_joint.ColumnEndDistance,
-                  flangeDoublerLocation: SteelFrameConnectionElements.ColumnFlangeDoublerLocation.None,
-                  horizontalEccentricity: 0.0,
-                  springConstant: null,
-                  plateThickness: 0,
-                  distanceToFillet: 0,
-                  plateComponent: SteelFrameConnectionElements.PlateComponentType.Beam,
-                  hasOppositeBeam: m_joint.HasOppositeBeam,
-                  slopeAngle: m_joint.SlopeAngle,
-                  rightArm: m_joint.RightArm,
-                  leftArm: m_joint.LeftArm
+                  m_joint.ColumnEndDistance,
+                  SteelFrameConnectionElements.ColumnFlangeDoublerLocation.None,
+                  0,
+                  null,
+                  0,
+                  0,
+                  SteelFrameConnectionElements.PlateComponentType.Plate,
+                  m_joint.HasOppositeBeam,
+                  m_joint.SlopeAngle,
+                  m_joint.RightArm,
+                  m_joint.LeftArm
             );
         }
 
@@ -154,21 +154,21 @@ namespace NZSConnectionDesign.Builders
         DoublerWebPlatesDesign CreateSupplementaryWebPlatesDesigner()
         {
             return new DoublerWebPlatesDesign(
-                designer: m_designer,
-                materialFactor: m_designCode,
-                panelZoneInfo: CreateColumnPanelZoneInfo(),
-                webDoublerPlatesInfo: CreateWebDoublerPlatesInfo()
+                m_designer,
+                m_designCode,
+                CreateColumnPanelZoneInfo(),
+                CreateWebDoublerPlatesInfo()
             );
         }
 
         DiagonalStiffenersDesign CreateDiagonalStiffenerDesigner()
         {
             return new DiagonalStiffenersDesign(
-                  loads: m_designLoads,
-                  designer: m_designer,
-                  materialFactor: m_designCode,
-                  diagonalStiffenerInfo: CreateDiagonalStiffenerInfo(),
-                  panelZoneInfo: CreateColumnPanelZoneInfo());
+                  m_designLoads,
+                  m_designer,
+                  m_designCode,
+                  CreateDiagonalStiffenerInfo(),
+                  CreateColumnPanelZoneInfo());
         }
 
         ColumnPanelZoneDesign CreateColumnPanelZoneDesigner()
@@ -186,11 +186,11 @@ namespace NZSConnectionDesign.Builders
             }
             // Doubler plates and diagonal stiffeners are both keyed on WebPanelZoneStiffenersType,
             // so at most one of them is attached.
-            if (m_joint.WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler_Plate)
+            if (m_joint.WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler)
             {
                 designer.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
             }
-            if(m_joint.WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal_Stiffeners)
+            if(m_joint.WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal)
             {
                 designer.DiagonalStiffenersDesigner = CreateDiagonalStiffenerDesigner();
             }
@@ -225,20 +225,20 @@ namespace NZSConnectionDesign.Builders
         public WeldedBeamToColumnDesign CreateDesigner()
         {
             WeldedBeamToColumnDesign designer = new WeldedBeamToColumnDesign(
-                      designer: m_designer,
-                      optimizer: m_optimizer,
-                      designCode: m_designCode,
-                      designLoads: m_designLoads,
-                      optimizableParameters: CreateOptimizableParameters(),
-                      beamDesignInfo: CreateBeamDesignInfo(),
-                      supportingMemberDesignInfo: CreateSupportingMemberDesignInfo(),
+                      m_designer,
+                      m_optimizer,
+                      m_designCode,
+                      m_designLoads,
+                      CreateOptimizableParameters(),
+                      CreateBeamDesignInfo(),
+                      CreateSupportingMemberDesignInfo(),
                       m_joint.SupportPositionType,
-                      loadsIndeterminacy: WeldedBeamToColumnDesign.LoadsIndeterminacy.STATICALLY_DETERMINATE);
-            if(m_joint.BeamFlangeWeldType == SteelFrameConnectionElements.WeldTypeDraw.Full_Strength)
+                      m_location);
+            if(m_joint.BeamFlangeWeldType == SteelFrameConnectionElements.WeldTypeDraw.FullPenetration)
             {
                 designer.AssignFlangeWeldStrength(m_joint.BeamFlangeWeld.Fexx);
             }
-            if(m_joint.BeamWebWeldType == SteelFrameConnectionElements.WeldTypeDraw.Full_Strength)
+            if(m_joint.BeamWebWeldType == SteelFrameConnectionElements.WeldTypeDraw.FullPenetration)
             {
                 designer.AssignWebWeldStrength(m_joint.BeamWebWeld.Fexx);
             }

@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.Connections
             WeldCategory = WeldingCategory.SP;
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            centered = GirderBeamAlignment.BeamAndGirderWebsCentredInColumn;
+            centered = GirderBeamAlignment.Centered;
             // Lengths are stored as unit-carrying Quantity values parsed from strings. Each string
             // must carry its unit so that conversion is correct.
             DistTopGirder = Quantity.ParsePersistenceString("2 mm");
@@ -437,7 +437,7 @@ namespace NZSConnectionDesign.Connections
                 case 6: return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 8: return ConsiderSlipResistanceAtBeam;
                 case 9: return BeamPlateBoltsBolted == ConnectionTypes.Welded || SupportPlateBoltsBolted == ConnectionTypes.Welded;
-                case 13: return centered == GirderBeamAlignment.ShiftBeamCentreToAlignBeamFlangeAndGirderWeb;
+                case 13: return centered == GirderBeamAlignment.Custom;
                 // Skew, slope and beam flange position are always inactive. Their values still
                 // reach the joint in AssingData, but they are never compared, validated through
                 // the active test, or read back in AcquireData.
@@ -576,7 +576,7 @@ namespace NZSConnectionDesign.Connections
             Joint2.BeamConnectionType = BeamPlateBoltsBolted;
             Joint2.SupportConnectionType = SupportPlateBoltsBolted;
             Joint2.ShortSideOnBeam = ShortSideOnBeam;
-            Joint2.SupportPositionType = JointType.Beamtoweb;
+            Joint2.SupportPositionType = JointType.BeamToGirder;
             Joint2.BeamSection = mDatabase.Sections[BeamSection];
             Joint2.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             Joint2.CenteredMembers = centered;

@@ -286,7 +286,7 @@ namespace NZSConnectionDesign.Connections
             SpaH2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
             IncludeStitchBolts = true;
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateComponentType = PlateComponentType.W1;
+            PlateComponentType = PlateComponentType.Plate;
             EndPlateThickness = Bentley.Structural.Units.Quantity.ParsePersistenceString("28 mm");
             EndPlateLeV = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
             EndPlateLeH = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
@@ -298,7 +298,7 @@ namespace NZSConnectionDesign.Connections
             InnerTopBoltsNro = 1;
             InnerTopBoltBeamFlangeDistance = Bentley.Structural.Units.Quantity.ParsePersistenceString("65 mm");
             InnerTopBoltSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
-            BeamTopFlangeWeldType = WeldTypeDraw.Typical;
+            BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
             BeamTopFlangeWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
             OuterBottomBoltsNro = 1;
@@ -306,10 +306,10 @@ namespace NZSConnectionDesign.Connections
             InnerBottomBoltsNro = 1;
             InnerBottomBoltBeamFlangeDistance = Bentley.Structural.Units.Quantity.ParsePersistenceString("65 mm");
             InnerBottomBoltSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
-            BeamBottomFlangeWeldType = WeldTypeDraw.Typical;
+            BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
             BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
             BeamBottomFlangeWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-            HaunchFlangeWeldType = WeldTypeDraw.Typical;
+            HaunchFlangeWeldType = WeldTypeDraw.Fillet;
             HaunchFlangeWeld = mDatabase.Welds.Default.Name;
             HaunchFlangeWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
             WebShearWeld = mDatabase.Welds.Default.Name;
@@ -318,11 +318,11 @@ namespace NZSConnectionDesign.Connections
             HaunchToBeamWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("8 mm");
             HasBeamStiffeners = false;
             ThicknessOfStiffener = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-            StiffenerWeldType = WeldTypeDraw.Typical;
+            StiffenerWeldType = WeldTypeDraw.Fillet;
             StiffenerWeld = mDatabase.Welds.Default.Name;
             StiffenerWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
             BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamStiffenerPlateType = PlateComponentType.W1;
+            BeamStiffenerPlateType = PlateComponentType.Plate;
 
         }
 
@@ -421,7 +421,7 @@ namespace NZSConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null)
                         return (int)Errors.NonListedData;
 
-                    if (!MatchesShape(BeamSection, SectionShapes.GenericI))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return (int)Errors.NotMatchingSection;
 
                     break;
@@ -445,8 +445,8 @@ namespace NZSConnectionDesign.Connections
                     if (mDatabase.Sections[HaunchSection] == null)
                         return (int)Errors.NonListedData;
 
-                    if (!MatchesShape(HaunchSection, SectionShapes.GenericI) &&
-                        !MatchesShape(HaunchSection, SectionShapes.Tubular))
+                    if (!MatchesShape(HaunchSection, SectionShapes.I) &&
+                        !MatchesShape(HaunchSection, SectionShapes.HSS_RECT))
                         return (int)Errors.SectionMismatch;
 
                     break;
@@ -754,7 +754,7 @@ namespace NZSConnectionDesign.Connections
                 // The slot direction matters only for LV and OVS holes.
                 case 26:
                     return
-                        EndPlateHoleType == HoleTypes.LV
+                        EndPlateHoleType == HoleTypes.LongSlot
                         || EndPlateHoleType == HoleTypes.Oversize;
 
                 case 28:
@@ -767,10 +767,10 @@ namespace NZSConnectionDesign.Connections
                     return InnerTopBoltsNro > 1;
 
                 case 33:
-                    return BeamTopFlangeWeldType == WeldTypeDraw.Typical;
+                    return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
 
                 case 34:
-                    return BeamTopFlangeWeldType == WeldTypeDraw.Typical;
+                    return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
 
                 case 36:
                     return OuterBottomBoltsNro > 0;
@@ -782,10 +782,10 @@ namespace NZSConnectionDesign.Connections
                     return InnerBottomBoltsNro > 1;
 
                 case 41:
-                    return BeamBottomFlangeWeldType == WeldTypeDraw.Typical;
+                    return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
 
                 case 42:
-                    return BeamBottomFlangeWeldType == WeldTypeDraw.Typical;
+                    return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
 
                 case 43:
                     return BeamType == MemberSectionType.Haunched;
@@ -793,12 +793,12 @@ namespace NZSConnectionDesign.Connections
                 case 44:
                     return
                         BeamType == MemberSectionType.Haunched
-                        && HaunchFlangeWeldType == WeldTypeDraw.Typical;
+                        && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
 
                 case 45:
                     return
                         BeamType == MemberSectionType.Haunched
-                        && HaunchFlangeWeldType == WeldTypeDraw.Typical;
+                        && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
 
                 case 48:
                     return BeamType == MemberSectionType.Haunched;
@@ -818,10 +818,10 @@ namespace NZSConnectionDesign.Connections
                     return HasBeamStiffeners;
 
                 case 53:
-                    return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.Typical;
+                    return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.Fillet;
 
                 case 54:
-                    return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.Typical;
+                    return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.Fillet;
 
                 case 55:
                     return HasBeamStiffeners;
@@ -1145,7 +1145,7 @@ namespace NZSConnectionDesign.Connections
 
             // The plate is always analysed with the generic model, and the mini haunch is always
             // off for this connection, whatever the joint defaulted to.
-            ConnectionType.PlateBehaviour = MEPConnectionDesignType.AnalyzeGenericModel;
+            ConnectionType.PlateBehaviour = MEPConnectionDesignType.NZS;
             ConnectionType.IncludeMiniHaunch = false;
 
             // UpdateData runs last so the joint recalculates with every value above already set.

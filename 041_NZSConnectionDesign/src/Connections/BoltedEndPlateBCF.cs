@@ -13,6 +13,7 @@ namespace NZSConnectionDesign.Connections
 	using SteelConnectionElements;
 	using General.DataRepository;
 	using MathExtensions;
+	using static NZSConnectionDesign.Connections.MitredKneeErrors;
 
 	/// <summary>
 	/// The registration key and GUID identify this connection type in saved data and the registry.
@@ -62,12 +63,12 @@ namespace NZSConnectionDesign.Connections
 			this.CenteredBeamMembers = false;
 
 			// Beams members
-			this.BeamType = MemberSectionType.I;
+			this.BeamType = MemberSectionType.Prismatic;
 			this.BeamSection = mDatabase.Sections.DefaultI.Name;
 			this.BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.SkewAngle = 0;
 			this.SlopeAngle = 0;
-			this.BeamFlangePosition = BuiltUpIFlangePosition.CenterAtSpacing;
+			this.BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
 
 			// Beams haunch
 			this.HaunchSection = mDatabase.Sections.DefaultI.Name;
@@ -77,7 +78,7 @@ namespace NZSConnectionDesign.Connections
 			this.HaunchLength = Quantity.ParsePersistenceString("300 mm");
 
 			// Beams left members
-			this.LeftBeamType = MemberSectionType.I;
+			this.LeftBeamType = MemberSectionType.Prismatic;
 			this.LeftBeamSection = mDatabase.Sections.DefaultI.Name;
 			this.LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.LeftBeamSkewAngle = 0;
@@ -95,7 +96,7 @@ namespace NZSConnectionDesign.Connections
 			this.SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.ColumnEnd = true;
 			this.ColumnEndDistance = Quantity.ParsePersistenceString("200 mm");
-			this.SupportFlangePosition = BuiltUpIFlangePosition.CenterAtSpacing;
+			this.SupportFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
 
 			// End plate
 			this.EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -120,7 +121,7 @@ namespace NZSConnectionDesign.Connections
 			this.InnerTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			this.InnerTopBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 
-			this.BeamTopFlangeWeldType = WeldTypeDraw.Flange;
+			this.BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
 			this.BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
 			this.BeamTopFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
 
@@ -131,12 +132,12 @@ namespace NZSConnectionDesign.Connections
 			this.InnerBottomBoltBeamFlangeDistance = Quantity.ParsePersistenceString("65 mm");
 			this.InnerBottomBoltSpaV = Quantity.ParsePersistenceString("70 mm");
 
-			this.BeamBottomFlangeWeldType = WeldTypeDraw.Flange;
+			this.BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
 			this.BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
 			this.BeamBottomFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
 
 			// End plate beam haunch
-			this.HaunchFlangeWeldType = WeldTypeDraw.Flange;
+			this.HaunchFlangeWeldType = WeldTypeDraw.Fillet;
 			this.HaunchFlangeWeld = mDatabase.Welds.Default.Name;
 			this.HaunchFlangeWeldSize = Quantity.ParsePersistenceString("10 mm");
 
@@ -151,7 +152,7 @@ namespace NZSConnectionDesign.Connections
 			// End plate beam stiffeners
 			this.HasBeamStiffeners = false;
 			this.ThicknessOfStiffener = Quantity.ParsePersistenceString("10 mm");
-			this.BeamStiffenerWeldType = WeldTypeDraw.Flange;
+			this.BeamStiffenerWeldType = WeldTypeDraw.Fillet;
 			this.BeamStiffenerWeld = mDatabase.Welds.Default.Name;
 			this.BeamStiffenerWeldSize = Quantity.ParsePersistenceString("5 mm");
 			this.BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -173,7 +174,7 @@ namespace NZSConnectionDesign.Connections
 			this.Ts = Quantity.ParsePersistenceString("10 mm");
 			this.StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.StiffenersPlateType = PlateComponentType.Plate;
-			this.StiffenerWeldType = WeldTypeDraw.Flange;
+			this.StiffenerWeldType = WeldTypeDraw.Fillet;
 			this.StiffenersWeld = mDatabase.Welds.Default.Name;
 			this.StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
 			this.WebPanelZoneStiffenersType = WebStiffenerType.None;
@@ -186,10 +187,10 @@ namespace NZSConnectionDesign.Connections
 			this.DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
 			this.WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.WebStiffenerPlateType = PlateComponentType.Plate;
-			this.WebStiffenerWeldType = WeldTypeDraw.Flange;
+			this.WebStiffenerWeldType = WeldTypeDraw.Fillet;
 			this.WebStiffenerWeld = mDatabase.Welds.Default.Name;
 			this.WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");
-			this.WebStiffenerWebWeldType = WeldTypeDraw.Flange;
+			this.WebStiffenerWebWeldType = WeldTypeDraw.Fillet;
 			this.WebStiffenerWebWeld = mDatabase.Welds.Default.Name;
 			this.WebStiffenerWebWeldSize = Quantity.ParsePersistenceString("3 mm");
 			this.WebShearStiffenerWeldedFullLength = true;
@@ -476,7 +477,7 @@ namespace NZSConnectionDesign.Connections
 					break;
 
 				case 14:
-					if (BeamType != MemberSectionType.I)
+					if (BeamType != MemberSectionType.Prismatic)
 						return 64;
 					// A beam may be skewed or sloped but not both. When both angles are non-zero
 					// the result is 20, before the skew limit is even tested.
@@ -504,7 +505,7 @@ namespace NZSConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[HaunchSection] == null)
 						return 1;
-					if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.Triangle))
+					if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.C))
 						return 21;
 					break;
 
@@ -545,7 +546,7 @@ namespace NZSConnectionDesign.Connections
 					break;
 
 				case 24:
-					if (LeftBeamType != MemberSectionType.I)
+					if (LeftBeamType != MemberSectionType.Prismatic)
 						return 64;
 					if (!HasOnlyOneOrNoneAngle(LeftBeamSkewAngle, LeftBeamSlopeAngle))
 						return 20;
@@ -563,7 +564,7 @@ namespace NZSConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[LeftHaunchSection] == null)
 						return 1;
-					if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.Triangle))
+					if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.C))
 						return 21;
 					break;
 
@@ -1068,19 +1069,19 @@ namespace NZSConnectionDesign.Connections
 				case 10:
 					return HasOppositeConnection;
 				case 14:
-					return BeamType == MemberSectionType.I;
+					return BeamType == MemberSectionType.Prismatic;
 				case 16:
 					// Always hidden. BeamFlangePosition is still saved, copied and sent to the
 					// joint, but it is never compared or read back.
 					return false;
 				case 17:
-					return BeamType == MemberSectionType.Haunch;
+					return BeamType == MemberSectionType.Haunched;
 				case 18:
-					return BeamType == MemberSectionType.Haunch;
+					return BeamType == MemberSectionType.Haunched;
 				case 19:
-					return BeamType == MemberSectionType.Haunch;
+					return BeamType == MemberSectionType.Haunched;
 				case 20:
-					return BeamType == MemberSectionType.Haunch;
+					return BeamType == MemberSectionType.Haunched;
 				case 21:
 					return HasOppositeConnection;
 				case 22:
@@ -1088,29 +1089,29 @@ namespace NZSConnectionDesign.Connections
 				case 23:
 					return HasOppositeConnection;
 				case 24:
-					return LeftBeamType == MemberSectionType.I && HasOppositeConnection;
+					return LeftBeamType == MemberSectionType.Prismatic && HasOppositeConnection;
 				case 25:
 					return HasOppositeConnection;
 				case 26:
 					return HasOppositeConnection;
 				case 27:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunch;
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
 				case 28:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunch;
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
 				case 29:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunch;
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
 				case 30:
-					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunch;
+					return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
 				case 34:
 					return ColumnEnd == true;
 				case 35:
 					return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
 				case 40:
-					return BeamType == MemberSectionType.Haunch;
+					return BeamType == MemberSectionType.Haunched;
 				case 47:
 					// The slot direction is only relevant when the end-plate holes are slotted,
 					// meaning oversized slotted or short slotted.
-					return EndPlateBoltsBoltHT == HoleTypes.OversizedBoltsSlotted || EndPlateBoltsBoltHT == HoleTypes.ShortSlottedBolts;
+					return EndPlateBoltsBoltHT == HoleTypes.Oversize || EndPlateBoltsBoltHT == HoleTypes.ShortSlot;
 				case 49:
 					return OuterTopBoltsNro > 0;
 				case 51:
@@ -1121,9 +1122,9 @@ namespace NZSConnectionDesign.Connections
 					// 52 still checks it.
 					return InnerTopBoltsNro > 1;
 				case 54:
-					return BeamTopFlangeWeldType == WeldTypeDraw.Flange;
+					return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
 				case 55:
-					return BeamTopFlangeWeldType == WeldTypeDraw.Flange;
+					return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
 				case 57:
 					return OuterBottomBoltsNro > 0;
 				case 59:
@@ -1131,17 +1132,17 @@ namespace NZSConnectionDesign.Connections
 				case 60:
 					return InnerBottomBoltsNro > 1;
 				case 62:
-					return BeamBottomFlangeWeldType == WeldTypeDraw.Flange;
+					return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
 				case 63:
-					return BeamBottomFlangeWeldType == WeldTypeDraw.Flange;
+					return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
 				case 64:
-					return BeamType == MemberSectionType.Haunch;
+					return BeamType == MemberSectionType.Haunched;
 				case 65:
-					return BeamType == MemberSectionType.Haunch && HaunchFlangeWeldType == WeldTypeDraw.Flange;
+					return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
 				case 66:
-					return BeamType == MemberSectionType.Haunch && HaunchFlangeWeldType == WeldTypeDraw.Flange;
+					return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
 				case 70:
-					return ColumnPlateBoltsBoltHT == HoleTypes.OversizedBoltsSlotted || ColumnPlateBoltsBoltHT == HoleTypes.ShortSlottedBolts;
+					return ColumnPlateBoltsBoltHT == HoleTypes.Oversize || ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot;
 				case 71:
 					// Beam stiffeners sit on the extended part of the plate. The stiffener switch
 					// is therefore offered only when an outer bolt row exists, either top or
@@ -1152,9 +1153,9 @@ namespace NZSConnectionDesign.Connections
 				case 73:
 					return HasBeamStiffeners && (OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0);
 				case 74:
-					return HasBeamStiffeners && BeamStiffenerWeldType == WeldTypeDraw.Flange && (OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0);
+					return HasBeamStiffeners && BeamStiffenerWeldType == WeldTypeDraw.Fillet && (OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0);
 				case 75:
-					return HasBeamStiffeners && BeamStiffenerWeldType == WeldTypeDraw.Flange && (OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0);
+					return HasBeamStiffeners && BeamStiffenerWeldType == WeldTypeDraw.Fillet && (OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0);
 				case 76:
 					return HasBeamStiffeners && (OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0);
 				case 77:
@@ -1195,21 +1196,21 @@ namespace NZSConnectionDesign.Connections
 				case 93:
 					return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 				case 94:
-					return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Flange;
+					return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
 				case 95:
-					return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Flange;
+					return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
 				case 96:
 					return MatchesShape(SupportSection, SectionShapes.I);
 				case 97:
 					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 				case 98:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
 				case 99:
 					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				case 100:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
 				case 101:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
 				case 102:
 					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 				case 103:
@@ -1221,21 +1222,21 @@ namespace NZSConnectionDesign.Connections
 				case 106:
 					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
 				case 107:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Flange;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
 				case 108:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Flange;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
 				case 109:
 					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
 				case 110:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Flange;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;
 				case 111:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Flange;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;
 				case 112:
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals && WebStiffenerWeldType == WeldTypeDraw.Flange;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.Fillet;
 				case 113:
 					// A separate weld length is asked for only when diagonal stiffeners are not
 					// welded full length.
-					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals && WebStiffenerWeldType == WeldTypeDraw.Flange && WebShearStiffenerWeldedFullLength == false;
+					return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.Fillet && WebShearStiffenerWeldedFullLength == false;
 				
 				default:
 					return base.IsActive(ID);
@@ -1505,8 +1506,8 @@ namespace NZSConnectionDesign.Connections
 			// These fixed settings identify this connection to the shared joint: a column-flange
 			// support acting as an end plate with no mini haunch. They are written on every call,
 			// so nothing a user enters can override them.
-			j.SupportPositionType = JointType.Beam_Column_Support_Flange;
-			j.PlateBehaviour = MEPConnectionDesignType.EndPlate;
+			j.SupportPositionType = JointType.BeamToColumnFlange;
+			j.PlateBehaviour = MEPConnectionDesignType.NZS;
 			j.IncludeMiniHaunch = false;
 			j.UseDoublerPlateExtendedLength = true;
 			j.ConsiderDoublerTopBottomWelds = true;
@@ -2142,7 +2143,7 @@ namespace NZSConnectionDesign.Connections
 
 		public bool NZSBEPHaunched_Visible()
 		{ 
-			return BeamType == MemberSectionType.Haunch && BoltColumns == 2;
+			return BeamType == MemberSectionType.Haunched && BoltColumns == 2;
 		}
 		
 		public bool NZSBEPWithoutExternalBolts4Col_Visible()
@@ -2167,7 +2168,7 @@ namespace NZSConnectionDesign.Connections
 
 		public bool NZSBEPHaunched4Col_Visible()
 		{ 
-			return BeamType == MemberSectionType.Haunch && BoltColumns == 4;
+			return BeamType == MemberSectionType.Haunched && BoltColumns == 4;
 		}
 
 		public bool ASTransverseStiffeners_Visible()
@@ -2187,7 +2188,7 @@ namespace NZSConnectionDesign.Connections
 
 		public bool ASDiagonalStiffener_Visible()
 		{ 
-			return WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals;
+			return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
 		}
 
 		public bool ASDoubler_Visible()
@@ -2202,7 +2203,7 @@ namespace NZSConnectionDesign.Connections
 
 		public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
 		{ 
-			return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonals;
+			return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
 		}
 
 		public bool PanelZoneStiffenerWidth_Visible()
@@ -2210,12 +2211,12 @@ namespace NZSConnectionDesign.Connections
 			// Tests BothDiagonalsWithPL, which is a different value from the BothDiagonals that
 			// enables the diagonal inputs. With BothDiagonals alone these two sketches stay
 			// hidden.
-			return WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonalsWithPL;
+			return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 		}
 
 		public bool PanelZoneStiffenerLength_Visible()
 		{ 
-			return WebPanelZoneStiffenersType == WebStiffenerType.BothDiagonalsWithPL;
+			return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
 		}
 		
 		/// <summary>
@@ -2230,11 +2231,11 @@ namespace NZSConnectionDesign.Connections
 			// Haunched or tube columns and tube beams are rejected with codes 22, 17 and 36. A
 			// joint can collect several codes at once, for example a tube column with a tube beam
 			// gives 17 and 36.
-			if (j.Column.MemberType == MemberSectionType.Haunch)
+			if (j.Column.MemberType == MemberSectionType.Haunched)
 				l.Add(22);
-			if (j.Column.MemberType == MemberSectionType.Tube)
+			if (j.Column.MemberType == MemberSectionType.Combined)
 				l.Add(17);
-			if (j.Beam.MemberType == MemberSectionType.Tube)
+			if (j.Beam.MemberType == MemberSectionType.Combined)
 				l.Add(36);
 			Errors = l.ToArray();
 			return l.Count == 0;

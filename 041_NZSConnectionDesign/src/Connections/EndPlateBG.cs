@@ -455,8 +455,8 @@ namespace NZSConnectionDesign.Connections
 
                 // DistTopGirder
                 case 15:
-                    // The distance to the top of the girder applies only to the Special alignment.
-                    return (centered == GirderBeamAlignment.Special);
+                    // The distance to the top of the girder applies only to the Custom alignment.
+                    return (centered == GirderBeamAlignment.Custom);
 
                 // BeamFlanglePosition
                 case 16:

@@ -10,10 +10,6 @@ namespace NZSConnectionDesign.Connections
     /// <summary>
     /// Class to represent Gusset Plate-Truss-Beam connection in NZS
     /// </summary>
-    [Connection("Bentley.NZS.GussetPlateTGB", "TGB", "GPlateTGB_NZS.html", "{60C8A74A-11FC-42FB-A2B2-5DF3E5115403}")]
-    [NZSConnection("Gusset", "ChordBranches", "Gusset")]
-    [Model(typeof(IModelJointChordBranches), typeof(IModelJointDesignNZS))]
-    [Design(typeof(TrussGussetBranchesJoint), typeof(DesignParametersNZS))]
     public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB, IConnection
     {
         /// <summary>

@@ -89,33 +89,33 @@ namespace NZSConnectionDesign.Connections
         }
         private bool IsDirectlyBoltedBranch(string sectionName, ConnectionTypes connectionType, BraceRotationAngle rotationAngle)
         {
-            return BracingConnectionsTools.IsDirectlyBoltedBrace(mDatabase, sectionName, connectionType, rotationAngle);
+            return BracingConnectionsTools.IsDirectlyBoltedBrace(mDatabase, sectionName, connectionType, rotationAngle, BraceConnectorType.ClawAnglesAndWebPlates);
         }
         private TrussBranchPosition GetBranchPosition(int branchCodeLocation)
         {
             if (branchCodeLocation == BRANCH_UR_CODE)
             {
-                return TrussBranchPosition.URBranch;
+                return TrussBranchPosition.UpperRight;
             }
             else if (branchCodeLocation == BRANCH_U_CODE)
             {
-                return TrussBranchPosition.UBranch;
+                return TrussBranchPosition.Upper;
             }
             else if (branchCodeLocation == BRANCH_UL_CODE)
             {
-                return TrussBranchPosition.ULBranch;
+                return TrussBranchPosition.UpperLeft;
             }
             else if (branchCodeLocation == BRANCH_LL_CODE)
             {
-                return TrussBranchPosition.LLBranch;
+                return TrussBranchPosition.LowerLeft;
             }
             else if (branchCodeLocation == BRANCH_L_CODE)
             {
-                return TrussBranchPosition.LBranch;
+                return TrussBranchPosition.Lower;
             }
             else if (branchCodeLocation == BRANCH_LR_CODE)
             {
-                return TrussBranchPosition.LRBranch;
+                return TrussBranchPosition.LowerRight;
             }
             // Only the six branch codes are accepted. Any other value, including a gusset code,
             // throws ArgumentException, so visibility rules must pass branch codes here.
@@ -163,8 +163,8 @@ namespace NZSConnectionDesign.Connections
             TrussBranchPosition branchPosition = GetBranchPosition(branchCodeLocation);
             // The U and L branches have no slope angle field. Every other branch position shows
             // one.
-            if (branchPosition == TrussBranchPosition.UBranch ||
-                branchPosition == TrussBranchPosition.LBranch)
+            if (branchPosition == TrussBranchPosition.Upper ||
+                branchPosition == TrussBranchPosition.Lower)
             {
                 return false;
             }
@@ -182,8 +182,8 @@ namespace NZSConnectionDesign.Connections
             TrussBranchPosition branchPosition = GetBranchPosition(branchCodeLocation);
             // L1 and L2 are offered only for inclined branches in manual mode, matching the slope
             // angle rule above.
-            if (branchPosition == TrussBranchPosition.UBranch ||
-                branchPosition == TrussBranchPosition.LBranch)
+            if (branchPosition == TrussBranchPosition.Upper ||
+                branchPosition == TrussBranchPosition.Lower)
             {
                 return false;
             }

@@ -13,6 +13,7 @@ using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using static NZSConnectionDesign.Connections.MitredKneeErrors;
 
 namespace NZSConnectionDesign.Connections
 {
@@ -72,17 +73,17 @@ namespace NZSConnectionDesign.Connections
             BoltColumns = 2;
             IncludeStitchBolts = true;
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateComponentType = PlateComponentType.BeamEndPlate;
+            PlateComponentType = PlateComponentType.Plate;
             EndPlateThickness = Quantity.ParsePersistenceString( "28 mm" );
             EndPlateLeV = Quantity.ParsePersistenceString( "40 mm" );
             EndPlateLeH = Quantity.ParsePersistenceString( "35 mm" );
             EndPlateSpaH = Quantity.ParsePersistenceString( "140 mm" );
             EndPlateHoleType = HoleTypes.Standard;
             EndPlateVertSlot = SlotDirection.Horizontal;
-            FlangeWeldType = WeldTypeDraw.Mitre;
+            FlangeWeldType = WeldTypeDraw.FullPenetration;
             FlangeWeld = mDatabase.Welds.Default.Name;
             FlangeWeldSize = Quantity.ParsePersistenceString( "10 mm" );
-            WebWeldType = WeldTypeDraw.LinearFillet;
+            WebWeldType = WeldTypeDraw.Fillet;
             WebWeld = mDatabase.Welds.Default.Name;
             WebWeldSize = Quantity.ParsePersistenceString( "10 mm" );
             // The defaults give one bolt in each of the four groups, which meets the rule that
@@ -101,11 +102,11 @@ namespace NZSConnectionDesign.Connections
             ColumnBoltsVertSlot = SlotDirection.Horizontal;
             HasBeamStiffeners = false;
             ThicknessOfStiffener = Quantity.ParsePersistenceString( "5 mm" );
-            StiffenerWeldType = WeldTypeDraw.LinearFillet;
+            StiffenerWeldType = WeldTypeDraw.Fillet;
             StiffenerWeld = mDatabase.Welds.Default.Name;
             StiffenerWeldSize = Quantity.ParsePersistenceString( "5 mm" );
             BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamStiffenerPlateType = PlateComponentType.BeamEndPlate;
+            BeamStiffenerPlateType = PlateComponentType.Plate;
         }
 		#endregion
 
@@ -230,7 +231,7 @@ namespace NZSConnectionDesign.Connections
 				case 16:
 					if ( String.IsNullOrWhiteSpace( HaunchSection ) ) return ERROR_EMTPY;
 					else if ( mDatabase.Sections[HaunchSection] == null ) return ERROR_INVALID;
-					else if ( !MatchesShape( HaunchSection, SectionShapes.I ) && !MatchesShape( HaunchSection, SectionShapes.BuiltUpH ) ) return ERROR_SECTION_SHAPE_NON_BUILT_UP;
+					else if ( !MatchesShape( HaunchSection, SectionShapes.I ) && !MatchesShape( HaunchSection, SectionShapes.T2L ) ) return ERROR_SECTION_SHAPE_NON_BUILT_UP;
 					break;
 				case 17:
 					if ( HaunchInitialDepth.ToDouble() <= 0.0 ) return ERROR_MUSTBEPOSITIVE;
@@ -453,11 +454,11 @@ namespace NZSConnectionDesign.Connections
 				case 7:
 					return SeismicProvisions;
 				case 11:
-					return BeamType == MemberSectionType.Taper;
+					return BeamType == MemberSectionType.Tapered;
 				case 12:
-					return BeamType == MemberSectionType.Taper;
+					return BeamType == MemberSectionType.Tapered;
 				case 13:
-					return BeamType == MemberSectionType.Taper;
+					return BeamType == MemberSectionType.Tapered;
 				case 15:
 					return false;
 				case 16:
@@ -469,11 +470,11 @@ namespace NZSConnectionDesign.Connections
 				case 19:
 					return BeamType == MemberSectionType.Haunched;
 				case 23:
-					return ColumnType == MemberSectionType.Taper;
+					return ColumnType == MemberSectionType.Tapered;
 				case 24:
-					return ColumnType == MemberSectionType.Taper;
+					return ColumnType == MemberSectionType.Tapered;
 				case 25:
-					return ColumnType == MemberSectionType.Taper;
+					return ColumnType == MemberSectionType.Tapered;
 				// The column flange position only matters for a built-up column that is not
 				// symmetric.
 				case 26:
@@ -483,17 +484,17 @@ namespace NZSConnectionDesign.Connections
 				case 29:
 					return BeamType == MemberSectionType.Haunched;
 				case 37:
-					return EndPlateHoleType == HoleTypes.Short || EndPlateHoleType == HoleTypes.Long;
+					return EndPlateHoleType == HoleTypes.ShortSlot || EndPlateHoleType == HoleTypes.LongSlot;
 				// The flange weld and its size apply only to linear fillet welds. The default
 				// mitre flange weld hides both.
 				case 39:
-					return FlangeWeldType == WeldTypeDraw.LinearFillet;
+					return FlangeWeldType == WeldTypeDraw.Fillet;
 				case 40:
-					return FlangeWeldType == WeldTypeDraw.LinearFillet;
+					return FlangeWeldType == WeldTypeDraw.Fillet;
 				case 42:
-					return WebWeldType == WeldTypeDraw.LinearFillet;
+					return WebWeldType == WeldTypeDraw.Fillet;
 				case 43:
-					return WebWeldType == WeldTypeDraw.LinearFillet;
+					return WebWeldType == WeldTypeDraw.Fillet;
 				case 45:
 					return OuterTopBoltsNro > 0;
 				case 47:
@@ -509,7 +510,7 @@ namespace NZSConnectionDesign.Connections
 				case 53:
 					return InnerBottomBoltsNro > 1;
 				case 55:
-					return ColumnHoleType == HoleTypes.Short || ColumnHoleType == HoleTypes.Long;
+					return ColumnHoleType == HoleTypes.ShortSlot || ColumnHoleType == HoleTypes.LongSlot;
 				// Stiffener inputs appear only when there are outer bolts at the top or bottom.
 				// Their weld and size also need a linear fillet stiffener weld.
 				case 56:
@@ -519,9 +520,9 @@ namespace NZSConnectionDesign.Connections
 				case 58:
 					return HasBeamStiffeners && ( OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0 );
 				case 59:
-					return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.LinearFillet && ( OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0 );
+					return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.Fillet && ( OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0 );
 				case 60:
-					return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.LinearFillet && ( OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0 );
+					return HasBeamStiffeners && StiffenerWeldType == WeldTypeDraw.Fillet && ( OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0 );
 				case 61:
 					return HasBeamStiffeners && ( OuterTopBoltsNro > 0 || OuterBottomBoltsNro > 0 );
 				case 62:
@@ -743,7 +744,7 @@ namespace NZSConnectionDesign.Connections
 			// BoltColumns is sent to the engine as 2 whatever the user value is, because this line
 			// runs after the copy above and replaces it.
 			joint.BoltColumns = 2;
-			joint.PlateBehaviour = MEPConnectionDesignType.Combined;
+			joint.PlateBehaviour = MEPConnectionDesignType.NZS;
 			// UpdateData runs last, so the engine sees the full set of assigned values, including
 			// the fixed ones above.
 			joint.UpdateData();

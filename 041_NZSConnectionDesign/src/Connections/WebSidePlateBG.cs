@@ -446,7 +446,7 @@ namespace NZSConnectionDesign.Connections
         case 13: return MatchesShape(this.BeamSection, SectionShapes.I);
         case 16: return MatchesShape(this.SupportSection, SectionShapes.I);
         case 17: return !IsBeamEndInsideSupport && MatchesShape(this.SupportSection, SectionShapes.I);
-        case 19: return this.centered == GirderBeamAlignment.eccentric;
+        case 19: return this.centered == GirderBeamAlignment.Custom;
         // Beam flange position (20) and support flange position (28) are never active. Because of
         // that, they are never compared in EqualData and never read back in AcquireData, although
         // they are still saved and sent to the joint.

@@ -70,7 +70,7 @@ namespace NZSConnectionDesign.Connections
             this.BeamWebWeldType = WeldTypeDraw.Weld;
             this.WebShearWeld = this.mDatabase.Welds.Default.Name;
             this.BeamWebWeldSize = Quantity.ParsePersistenceString("6 mm");
-            this.TransverseStiffenersLocation = TransverseStiffenerLocation.TSNONE;
+            this.TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             this.IsFullDepth = false;
             this.IsSloped = false;
             this.IsCapPlate = false;
@@ -84,7 +84,7 @@ namespace NZSConnectionDesign.Connections
             this.StiffenerWeldType = WeldTypeDraw.FilletWeld;
             this.StiffenersWeld = this.mDatabase.Welds.Default.Name;
             this.StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
-            this.WebPanelZoneStiffenersType = WebStiffenerType.WSNONE;
+            this.WebPanelZoneStiffenersType = WebStiffenerType.None;
             this.DoublerLocation = (WebDoublerLocation)0;
             this.WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
             this.WebStiffenerTp = Quantity.ParsePersistenceString("10 mm");
@@ -204,7 +204,7 @@ namespace NZSConnectionDesign.Connections
                 case 8:
                     if (string.IsNullOrWhiteSpace(this.BeamSection)) return 0;
                     if (this.mDatabase.Sections[this.BeamSection] == null) return 1;
-                    if (!MatchesShape(this.BeamSection, SectionShapes.ShapeB)) return 12;
+                    if (!MatchesShape(this.BeamSection, SectionShapes.I)) return 12;
                     break;
                 case 9:
                     if (string.IsNullOrWhiteSpace(this.BeamPlateMaterial)) return 0;
@@ -215,18 +215,18 @@ namespace NZSConnectionDesign.Connections
                     // The slope field (ID 10) is checked against the support section, not the
                     // beam, and a wrong support shape is reported before the slope limit is
                     // checked.
-                    if (!MatchesShape(this.SupportSection, SectionShapes.ShapeB, (SectionShapes)1)) return 6;
+                    if (!MatchesShape(this.SupportSection, SectionShapes.I, (SectionShapes)1)) return 6;
                     // The slope angle must be below 45 degrees. The comparison is done by
                     // IsAngleLessThan, so it follows that helper's units and tolerance.
                     if (!IsAngleLessThan(this.SlopeAngle, 45.0)) return 2;
                     break;
                 case 12:
-                    if (!MatchesShape(this.BeamSection, SectionShapes.ShapeB)) return 2;
+                    if (!MatchesShape(this.BeamSection, SectionShapes.I)) return 2;
                     break;
                 case 13:
                     if (string.IsNullOrWhiteSpace(this.LeftBeamSection)) return 0;
                     if (this.mDatabase.Sections[this.LeftBeamSection] == null) return 1;
-                    if (!MatchesShape(this.LeftBeamSection, SectionShapes.ShapeB)) return 12;
+                    if (!MatchesShape(this.LeftBeamSection, SectionShapes.I)) return 12;
                     break;
                 case 14:
                     if (string.IsNullOrWhiteSpace(this.LeftBeamMaterial)) return 0;
@@ -244,7 +244,7 @@ namespace NZSConnectionDesign.Connections
                 case 18:
                     if (string.IsNullOrWhiteSpace(this.SupportSection)) return 0;
                     if (this.mDatabase.Sections[this.SupportSection] == null) return 1;
-                    if (!MatchesShape(this.SupportSection, SectionShapes.ShapeB)) return 12;
+                    if (!MatchesShape(this.SupportSection, SectionShapes.I)) return 12;
                     break;
                 case 19:
                     if (string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) return 0;
@@ -257,7 +257,7 @@ namespace NZSConnectionDesign.Connections
                     if (!(this.ColumnEndDistance.ToDouble() > 0.0)) return 5;
                     break;
                 case 22:
-                    if (!MatchesShape(this.BeamSection, SectionShapes.ShapeB)) return 2;
+                    if (!MatchesShape(this.BeamSection, SectionShapes.I)) return 2;
                     break;
                 case 24:
                     if (string.IsNullOrWhiteSpace(this.FlangeWeld)) return 0;
@@ -646,31 +646,31 @@ namespace NZSConnectionDesign.Connections
                 case 7:
                     return HasOppositeConnection;
                 case 11:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 // PelriMex 12 and 17 are never active. Beam flange position and left connector type are
                 // therefore never compared or acquired, but they are still sent to the joint and
                 // saved.
                 case 12:
                     return false;
                 case 13:
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 14:
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 15:
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 16:
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 17:
                     return false;
                 case 20:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 21:
                     return ColumnEnd;
                 case 22:
                     // The column flange position (ID 22) applies only to a ShapeB beam whose
                     // section is not symmetric. It is tested against BeamSection even though the
                     // value is then sent to the joint as SupportFlangePosition.
-                    return MatchesShape(BeamSection, SectionShapes.ShapeB) && !IsBuiltUpSectionSymmetric(BeamSection);
+                    return MatchesShape(BeamSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(BeamSection);
                 case 24:
                     // Weld material and size apply only when the weld type is not the plain Weld
                     // value, so with the default Weld type they are hidden.
@@ -682,75 +682,75 @@ namespace NZSConnectionDesign.Connections
                 case 28:
                     return BeamWebWeldType != WeldTypeDraw.Weld;
                 case 29:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 30:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 31:
                     // Sloped stiffeners (ID 31) require an opposite beam and full depth, while the
                     // cap plate (ID 32) requires full depth and a column end. Ls (ID 33) applies
                     // only to stiffeners that are not full depth.
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE && HasOppositeConnection && IsFullDepth;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
                 case 32:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE && IsFullDepth && ColumnEnd;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && IsFullDepth && ColumnEnd;
                 case 33:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE && !IsFullDepth;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
                 case 34:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 35:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 36:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 37:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 38:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 39:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 40:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 41:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
                 case 42:
-                    return TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+                    return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
                 case 43:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 44:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 45:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 46:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType != WebStiffenerType.WSNONE;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 47:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 48:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 49:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 50:
                     // The extension length is used only for a doubler that is not flush.
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER && !DoublersFlush;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler && !DoublersFlush;
                 case 51:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType != WebStiffenerType.WSNONE;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 52:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType != WebStiffenerType.WSNONE;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 53:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType != WebStiffenerType.WSNONE;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 54:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType != WebStiffenerType.WSNONE && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
                 case 55:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType != WebStiffenerType.WSNONE && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
                 case 56:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 57:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER && WebStiffenerWebWeldType == WeldTypeDraw.FilletWeld;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.FilletWeld;
                 case 58:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER && WebStiffenerWebWeldType == WeldTypeDraw.FilletWeld;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.FilletWeld;
                 case 59:
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
                 case 60:
                     // The weld length (ID 60) is used only for diagonal stiffeners with fillet
                     // welds that are not welded along the full length.
-                    return MatchesShape(SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF && WebStiffenerWeldType == WeldTypeDraw.FilletWeld && !WebShearStiffenerWeldedFullLength;
+                    return MatchesShape(SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.FilletWeld && !WebShearStiffenerWeldedFullLength;
                 default:
                     return base.IsActive(ID);
             }
@@ -1394,37 +1394,37 @@ namespace NZSConnectionDesign.Connections
 
         public bool ASTransverseStiffeners_Visible()
         {
-            return this.TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+            return this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.ShapeB) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+            return MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerLength_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.ShapeB) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.TSNONE;
+            return MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool ASDiagonalStiffener_Visible()
         {
-            return this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF;
+            return this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
 
         public bool ASDoubler_Visible()
         {
-            return this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER;
+            return this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
 
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDOUBLER;
+            return MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
 
         public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.ShapeB) && this.WebPanelZoneStiffenersType == WebStiffenerType.WSDIASTFF;
+            return MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
 
         /// <summary>
@@ -1433,12 +1433,12 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool PanelZoneStiffenerWidth_Visible()
         {
-            return this.WebPanelZoneStiffenersType == WebStiffenerType.WSSTIFFNER;
+            return this.WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
 
         public bool PanelZoneStiffenerLength_Visible()
         {
-            return this.WebPanelZoneStiffenersType == WebStiffenerType.WSSTIFFNER;
+            return this.WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
         }
         #endregion
 

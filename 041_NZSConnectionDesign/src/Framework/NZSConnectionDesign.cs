@@ -87,19 +87,19 @@ namespace NZSConnectionDesign.Framework
             Registry.RegisterConnection<TubularMitredKneeBCW, LoadsHSSMitredKnee, HSSMitredKneeJoint, DesignParametersNZS>(builder.DesignHSSMitredKnee);
             Registry.RegisterConnection<AngleCleatBCF, LoadsV2Ax, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBCF);
             Registry.RegisterConnection<AngleCleatBCW, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBCW);
+            Registry.RegisterConnection<AngleCleatBG, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBG);
+            Registry.RegisterConnection<BEPBeamSplice, LoadsMitredKnee, BEPlateBeamSpliceJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBS);
+            Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersNZS>(builder.DesignMitredKneeBCF);
+            Registry.RegisterConnection<BoltedEndPlateBCF, LoadsStiffenerE, BoltedEndPlateJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBCF);
+            Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersNZS>(builder.DesignWeldedBeamToColumn);
 
             // Connections whose designs, designer builders or connection classes are not built yet (NZS_DESIGNS_PENDING in NZS3404_97_Builder).
 #if NZS_DESIGNS_PENDING
-            Registry.RegisterConnection<AngleCleatBG, LoadsV2AxOpV2, ClipAngleJoint, DesignParametersNZS>(builder.DesignCleatAngleBG);
             Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCF);
             Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCW);
-            Registry.RegisterConnection<BoltedEndPlateBCF, LoadsStiffenerE, BoltedEndPlateJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBCF);
-            Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersNZS>(builder.DesignMitredKneeBCF);
-            Registry.RegisterConnection<BEPBeamSplice, LoadsMitredKnee, BEPlateBeamSpliceJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBS);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersNZS>(builder.DesignBasePlate);
             Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateColumnSplice);
             Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBeamSplice);
-            Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersNZS>(builder.DesignWeldedBeamToColumn);
             Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersNZS>(builder.DesignBracingConnectionCBB);
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersNZS>(builder.DesignTrussGussetChordBranches, LanguageStrings.CapacityConnectorTypePelriMex.Truss_Gusset_Branches);
             Registry.RegisterConnection<TubularChordBranches, LoadsChordBranches, TubularChordBranchesJoint, DesignParametersNZS>(builder.DesignTubularChordBranches);

@@ -1646,6 +1646,120 @@ namespace NZSConnectionDesign.LanguageStrings {
             }
         }
 
+        public static string LABEL_MAR_0000001C {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_0000001C", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAR_0000001D {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_0000001D", resourceCulture);
+            }
+        }
+
+        public static string LABEL_MAR_0000001E {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_0000001E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000C4 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000C4", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000C5 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000C5", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000C6 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000C6", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000C7 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000C7", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000C8 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000C8", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000C9 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000C9", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000CA {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000CA", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000CB {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000CB", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000EC {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000EC", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000ED {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000ED", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000EE {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000EE", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000EF {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000EF", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_000000F0 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_000000F0", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000134 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000134", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000135 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000135", resourceCulture);
+            }
+        }
+
+        public static string LABEL_CAR_00000136 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000136", resourceCulture);
+            }
+        }
+
         public static string LABEL_MAR_00000030 {
             get {
                 return ResourceManager.GetString("LABEL_MAR_00000030", resourceCulture);
@@ -1949,6 +2063,132 @@ namespace NZSConnectionDesign.LanguageStrings {
         public static string LABEL_JOA_00000012 {
             get {
                 return ResourceManager.GetString("LABEL_JOA_00000012", resourceCulture);
+            }
+        }
+
+        public static string LABEL_JOA_00000005 {
+            get {
+                return ResourceManager.GetString("LABEL_JOA_00000005", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000007E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000007E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000007F {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000007F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000080 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000080", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000081 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000081", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000082 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000082", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000083 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000083", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000084 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000084", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000086 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000086", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000087 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000087", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000088 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000088", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000089 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000089", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000008A {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000008A", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000008B {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000008B", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000008C {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000008C", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000008D {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000008D", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000008E {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000008E", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000008F {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000008F", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000090 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000090", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_00000091 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000091", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SER_0000009A {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000009A", resourceCulture);
             }
         }
     }

@@ -43,9 +43,7 @@ namespace NZSConnectionDesignVM
             // model or report (see the project file).
             registry.RegisterConnectionViewModel<AngleCleatBCF, AngleCleatBCF_VM, AngleCleatBCF_Report>();
             registry.RegisterConnectionViewModel<AngleCleatBCW, AngleCleatBCW_VM, AngleCleatBCW_Report>();
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<AngleCleatBG, AngleCleatBG_VM, AngleCleatBG_Report>();
-#endif
             registry.RegisterConnectionViewModel<WebSidePlateBCF, WebSidePlateBCF_VM, WebSidePlateBCF_Report>();
             registry.RegisterConnectionViewModel<WebSidePlateBCW, WebSidePlateBCW_VM, WebSidePlateBCW_Report>();
             registry.RegisterConnectionViewModel<WebSidePlateBG, WebSidePlateBG_VM, WebSidePlateBG_Report>();
@@ -58,10 +56,8 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<EndPlateBG, EndPlateBG_VM, EndPlateBG_Report>();
             registry.RegisterConnectionViewModel<EndPlateCS, EndPlateCS_VM, EndPlateCS_Report>();
             registry.RegisterConnectionViewModel<EndPlateBS, EndPlateBS_VM, EndPlateBS_Report>();
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<SeatedBCF, SeatedBCF_VM, SeatedBCF_Report>();
             registry.RegisterConnectionViewModel<SeatedBCW, SeatedBCW_VM, SeatedBCW_Report>();
-#endif
             registry.RegisterConnectionViewModel<BearingPadBCF, BearingPadBCF_VM, BearingPadBCF_Report>();
             registry.RegisterConnectionViewModel<BearingPadBCW, BearingPadBCW_VM, BearingPadBCW_Report>();
 #if NZS_VIEWMODELS_PENDING
@@ -84,9 +80,7 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<BoltGroup, BoltGroup_VM, BoltGroup_Report>();
             registry.RegisterConnectionViewModel<TubularMitredKneeBCF, TubularMitredKneeBCF_VM, TubularMitredKneeBCF_Report>();
             registry.RegisterConnectionViewModel<TubularMitredKneeBCW, TubularMitredKneeBCW_VM, TubularMitredKneeBCW_Report>();
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<GussetPlateTGB, GussetPlateTGB_VM, GussetPlateTGB_Report>();
-#endif
             registry.RegisterConnectionViewModel<CapPlateCC, CapPlateCC_VM, CapPlateCC_Report>();
 #if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<TubularChordBranches, TubularChordBranches_VM, TubularChordBranches_Report>();

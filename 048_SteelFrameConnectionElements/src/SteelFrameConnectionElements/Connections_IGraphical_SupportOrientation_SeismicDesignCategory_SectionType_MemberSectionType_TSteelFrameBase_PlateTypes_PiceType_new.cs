@@ -12,7 +12,8 @@ namespace SteelFrameConnectionElements
  Left,
  WebInX,
  WebPerpendicular,
- WebParallel
+ WebParallel,
+ Flanges
  };
 
 

@@ -129,7 +129,8 @@ namespace SteelFrameConnectionElements
         LongVertical,
         UpEnd,
         Up,
-        Down
+        Down,
+        Standard
     }
 
     public enum SpliceGirderAlignment

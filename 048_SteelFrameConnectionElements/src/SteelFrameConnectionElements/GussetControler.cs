@@ -60,12 +60,12 @@ namespace SteelFrameConnectionElements
         }
 
         /// <summary>
-        /// Brace positions are processed in enum declaration order. Each brace's two interfaces are
+        /// The joint's four brace positions are processed in order. Each brace's two interfaces are
         /// executed right after the brace itself.
         /// </summary>
         public void Execute()
         {
-            foreach (BracePosition Index in Enum.GetValues(typeof(BracePosition)))
+            foreach (BracePosition Index in new[] { BracePosition.UpperRight, BracePosition.UpperLeft, BracePosition.LowerLeft, BracePosition.LowerRight })
             {
                 ExecuteBrace(Index);
                 ExecuteConnector(GetBeamInterfaceIndex(Index));

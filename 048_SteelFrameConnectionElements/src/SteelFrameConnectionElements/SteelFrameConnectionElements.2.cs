@@ -679,7 +679,13 @@ namespace SteelFrameConnectionElements
         Individually,
         Angle,
         Extended,
-        CantileverGusset
+        CantileverGusset,
+        FweldCleatAndBolts,
+        AngleConn_FW_SP,
+        AngleConn_FW_BP,
+        AngleConn_BW,
+        TypeCorner,
+        Clipped
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -878,7 +884,9 @@ namespace SteelFrameConnectionElements
         OVR,
         OversizedRoundSlot,
         ByHoleCenter,
-        RoundSlot
+        RoundSlot,
+        DoubleRoundSlot,
+        OversizedDoubleRoundSlot
     }
 
     /// <summary>
@@ -1201,7 +1209,12 @@ namespace SteelFrameConnectionElements
         HSSMember,
         ClawAngle,
         DIRECTLY_BOLTED,
-        BraceI2C
+        BraceI2C,
+        Angled,
+        Plates,
+        Angles,
+        DoubleClaw,
+        DoubleSplicePlates
     }
     public enum BearingStressCalcMethod
     {
@@ -1483,7 +1496,39 @@ namespace SteelFrameConnectionElements
         EndRHSCloseGap,
         EndRHSWideGap,
         EndRHSSquashCloseGap,
-        EndRHSSquashWideGap
+        EndRHSSquashWideGap,
+        FlattenedPlate,
+        EndSlot,
+        EndSplit,
+        LongitudinalStiffener,
+        TSectionDirectWeldedAccessHole,
+        TSectionReducedSet,
+        DirectlyBoltedPlate,
+        DirectlyWelded,
+        Infill,
+        EndTeeShear,
+        EndTeeMoment,
+        EndTeeShearMoment,
+        EndAngle,
+        Unknown,
+        HollowSectionT_TwoSided_NoClosure,
+        HollowSectionT_ThreeSided,
+        HollowSectionT_WithClosure,
+        HollowSectionT_FourSided,
+        Other2,
+        NotDesigned,
+        StiffenedEnd,
+        EndPlates,
+        Criuched,
+        Stiffener,
+        CoverPlates,
+        EndTee,
+        EndWeldRolled,
+        EndWeldFormed,
+        Stub,
+        EndPlateRolled,
+        EndPlateFormed,
+        EndTeeFormed
     }
     public enum FilletArrangeType
     {
@@ -1727,7 +1772,15 @@ namespace SteelFrameConnectionElements
         Weld,
         WeldAndBoltsToStemPlate,
         TeeShaped,
-        Gusset
+        Gusset,
+        WeldedToAPlate,
+        WeldedToATee,
+        WithOutClosurePlate,
+        WithClosurePlate,
+        EndWelded,
+        YieldLineBolted,
+        None,
+        WeldedEndPlate
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1805,7 +1858,9 @@ namespace SteelFrameConnectionElements
         InSecond = 45,
         Upper = 46,
         After = 47,
-        WestFlangeInNorth = 48
+        WestFlangeInNorth = 48,
+        EastOrNorth = 49,
+        WestOrSouth = 50
     }
     public enum MEPBoltConfiguration
     {
@@ -1952,7 +2007,13 @@ namespace SteelFrameConnectionElements
         MirrorUpMirrorLeft,
         MirrorDownMirrorLeft,
         Angle_30_degree,
-        Angle_60_degree
+        Angle_60_degree,
+        BraceRotationZero2,
+        North,
+        NorthEast,
+        East,
+        SouthEast,
+        South
     }
     public enum ChordConnectedFaceLocation
     {
@@ -2000,7 +2061,11 @@ namespace SteelFrameConnectionElements
         EPS,
         FlushCompressionRow,
         BackToBack,
-        ShearOnly
+        ShearOnly,
+        FUL,
+        UTP,
+        BTP,
+        ONE
     }
 
     public enum GirderBeamAlignment

@@ -74,7 +74,16 @@ namespace SteelFrameConnectionElements
         Slot = 69,
         Intermittent = 70,
         Flat = 71,
-        FilletWithWeldBackingBar = 72
+        FilletWithWeldBackingBar = 72,
+        SquareGroove = 73,
+        Slotted = 74,
+        Flange = 75,
+        ButtWeld_SingleBevelGroove = 76,
+        ButtWeld_DoubleBevelGroove = 77,
+        Weld_Max = 78,
+        FilletPartial = 79,
+        FillType = 80,
+        GrooveType = 81
 }
 
 }

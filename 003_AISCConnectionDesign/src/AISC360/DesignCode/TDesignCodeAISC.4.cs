@@ -421,7 +421,7 @@ public partial class TDesignCodeAISC : DesignCodeBase
     private bool IsSectionI(SectionShapes SectionShape)
     {
         ArrayList Shapes = new ArrayList();
-        Shapes.Add(SectionShapes.W_shape);
+        Shapes.Add(SectionShapes.I);
 
         return Shapes.Contains(SectionShape);
     }

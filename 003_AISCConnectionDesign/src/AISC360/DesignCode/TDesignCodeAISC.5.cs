@@ -1591,11 +1591,11 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         public double BeamFlexuralCapacity(m_ConnPlates.TGenericPlate Plate)
         {
             // Only welded plates keep their own slot direction; every other connection type is
-            // checked as if the slot ran Long, whatever VertSlot the plate holds.
+            // checked as if the slot ran parallel to the force, whatever VertSlot the plate holds.
             if (Plate.PlateType == m_SCFELements.ConnectionTypes.WeldedPlate)
                 return BeamFlexuralCapacity(Plate, Plate.VertSlot);
             else
-                return BeamFlexuralCapacity(Plate, m_SCFELements.SlotDirection.Long);
+                return BeamFlexuralCapacity(Plate, m_SCFELements.SlotDirection.ParallelToForce);
         }
 
 

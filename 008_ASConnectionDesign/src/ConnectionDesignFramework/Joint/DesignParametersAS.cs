@@ -36,5 +36,12 @@ namespace ConnectionDesignFramework.Joint
         public double BoltPryingReductionFactor { get; internal set; }
         public bool AllAnchorsEffectiveInShear { get; internal set; }
         public bool ShearResistedForAlignedElementsOnly { get; set; }
+        public bool CrackedConcrete { get; set; } = false;
+        public bool AnchorBrittleSteel { get; set; } = false;
+        public bool AnchorsWelded { get; set; } = false;
+        public bool ShearReinforcementSurface { get; set; } = false;
+        public bool LeverArm { get; set; } = false;
+        public double FreeCover { get; set; } = 0;
+        public bool SplittingFailure { get; set; }
     }
 }

@@ -831,6 +831,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             {
                 case AnchorHeadTypes.Square:                    
                 case AnchorHeadTypes.Hexagonal:
+                case AnchorHeadTypes.HeavyHexagonal:
                     return EqFastenerSquareBearingArea.Calc(F, Ag);                    
 
                 case AnchorHeadTypes.SquareUSM:

@@ -168,11 +168,11 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     x = 0;
                     y = EqWGWeldLineGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.ChannelsVertical:
+                case FilletWeldGroupType.DoubleLine:
                     x = EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = EqWGWeldLineGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.FlangesToToeYBolts:
+                case FilletWeldGroupType.ChannelsVertical:
                     x = EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = EqWGWeldCToeToToeVerticalGCY.Calc(d);
                     break;
@@ -184,7 +184,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     x = EqWGWeldCUnequalFlangesGCX.Calc(a, b, d);
                     y = EqWGWeldCUnequalFlangesGCY.Calc(a, d, b);
                     break;
-                case FilletWeldGroupType.FlangesWithDoubleToe:
+                case FilletWeldGroupType.ChannelWithLips:
                     x = EqWGWeldCWithLipsGCX.Calc(a, b, d);
                     y = EqWGWeldCWithLipsGCY.Calc(d);
                     break;

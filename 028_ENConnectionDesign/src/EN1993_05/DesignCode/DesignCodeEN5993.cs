@@ -598,7 +598,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         public double WeldGroupDesignForceZ(double Fz, double Lz, double Mx, double My, double x, double y, double Iwx, double Iwy)
         {
-            // A group with no Iwy, such as the None type, which returns 0, uses the form without
+            // A group with no Iwy, such as the Line type, which returns 0, uses the form without
             // the My term. This avoids dividing by a zero inertia.
             if (MathEx.IsZero(Iwy))
             {
@@ -617,17 +617,16 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double xc = 0, yc = 0;
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.None:
+                case FilletWeldGroupType.Line:
                     // A single weld line has no inertia about y. WeldGroupDesignForceZ relies on
                     // this zero to choose its shorter form.
                     return 0;
 
-                case FilletWeldGroupType.ChannelsVertical:
-                    // The plain vertical C uses zero for a, while the second vertical variant
-                    // passes a through.
+                case FilletWeldGroupType.DoubleLine:
+                    // Two vertical lines are the vertical C with no flanges: zero for a.
                     return Equations.EqWGWeldCToeToToeVerticalIwy.Calc(b, d, 0);
 
-                case FilletWeldGroupType.CToeToToeVertical2:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwy.Calc(b, d, a);
 
                 case FilletWeldGroupType.ChannelsHorizontal:
@@ -660,15 +659,15 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         {
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.None:
-                    // None is treated as a single weld line of length d.
+                case FilletWeldGroupType.Line:
+                    // Line is a single weld line of length d.
                     return Equations.EqWGWeldLineIwx.Calc(d);
 
-                case FilletWeldGroupType.ChannelsVertical:
-                    // As in WeldGroupIwy, the plain vertical C passes zero for a.
+                case FilletWeldGroupType.DoubleLine:
+                    // As in WeldGroupIwy, the two lines pass zero for a.
                     return Equations.EqWGWeldCToeToToeVerticalIwx.Calc(0, d);
 
-                case FilletWeldGroupType.CToeToToeVertical2:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwx.Calc(a, d);
 
                 case FilletWeldGroupType.ChannelsHorizontal:
@@ -702,13 +701,13 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double xc = 0, yc = 0, iwx = 0, iwy=0;
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.None:
+                case FilletWeldGroupType.Line:
                     return Equations.EqWGWeldLineIwp.Calc(d);
 
-                case FilletWeldGroupType.ChannelsVertical:
+                case FilletWeldGroupType.DoubleLine:
                     return Equations.EqWGWeldCToeToToeVerticalIwp.Calc(0, d, b);
 
-                case FilletWeldGroupType.CToeToToeVertical2:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwp.Calc(a, d, b);
 
                 case FilletWeldGroupType.ChannelsHorizontal:

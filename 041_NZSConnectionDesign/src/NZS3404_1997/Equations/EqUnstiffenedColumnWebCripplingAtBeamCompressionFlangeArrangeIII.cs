@@ -13,9 +13,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     {
         public static double Calc(double phi, double t_wc, double b_sc, double d_c, double t_fc, double f_ycw)
         {
-            double Result = phi * 0.4 * Math.Pow(t_wc, 2) * (1 + (4 * b_sc / d_c - 0.2) * Math.Pow(t_wc / t_fc, 1.5)) * Math.Sqrt(200 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wc);
+            double Result = phi * 0.4 * Math.Pow(t_wc, 2) * (1 + (4 * b_sc / d_c - 0.2) * Math.Pow(t_wc / t_fc, 1.5)) * Math.Sqrt(200 * GlobalUnitSystem.Force.kN / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wc);
             if (IsLogginActive())
-                AddEquationToLog("phi*R_wc = phi * 0.4 * Pow(t_wc, 2) * (1 + (4 * b_sc / d_c - 0.2) * Pow(t_wc / t_fc, 1.5)) * Sqrt(200 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wc) = {0} * 0.4 * Pow({1}, 2) * (1 + (4 * {2} / {3} - 0.2) * Pow({1} / {4}, 1.5)) * Sqrt(200 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * {5} * {4} / {1}) = {6}", new[] { DoubleExtension.ToSmartString(phi), DoubleExtension.ToSmartString(t_wc), DoubleExtension.ToSmartString(b_sc), DoubleExtension.ToSmartString(d_c), DoubleExtension.ToSmartString(t_fc), DoubleExtension.ToSmartString(f_ycw), DoubleExtension.ToSmartString(Result) }, "SCNZ X.D.6");
+                AddEquationToLog("phi*R_wc = phi * 0.4 * Pow(t_wc, 2) * (1 + (4 * b_sc / d_c - 0.2) * Pow(t_wc / t_fc, 1.5)) * Sqrt(200 * GlobalUnitSystem.Force.kN / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wc) = {0} * 0.4 * Pow({1}, 2) * (1 + (4 * {2} / {3} - 0.2) * Pow({1} / {4}, 1.5)) * Sqrt(200 * GlobalUnitSystem.Force.kN / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * {5} * {4} / {1}) = {6}", new[] { DoubleExtension.ToSmartString(phi), DoubleExtension.ToSmartString(t_wc), DoubleExtension.ToSmartString(b_sc), DoubleExtension.ToSmartString(d_c), DoubleExtension.ToSmartString(t_fc), DoubleExtension.ToSmartString(f_ycw), DoubleExtension.ToSmartString(Result) }, "SCNZ X.D.6");
             return Result;
         }
     }

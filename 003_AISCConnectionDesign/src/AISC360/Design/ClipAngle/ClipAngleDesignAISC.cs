@@ -439,7 +439,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
             switch (m_jointType)
             {
-                case JointType.BeamToFloorBeamWeb:
+                case JointType.BeamToGirder:
                 case JointType.BeamToColumnWeb:
                     return m_supportInfo.tw;
 
@@ -459,7 +459,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
         {
             // A truss-web support has no thickness from GetSupportConnectedThickness, so only the
             // angle thickness is used.
-            if (m_jointType == JointType.BeamToTrussWeb)
+            if (m_jointType == JointType.BeamSplice)
                 return GetAngleThickness();
 
             return Math.Min(GetSupportConnectedThickness(), GetAngleThickness());
@@ -595,7 +595,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private double GetSupportSideWidth()
         {
-            if (m_jointType == JointType.BeamToTrussWeb || m_jointType == JointType.BeamToGussetPlate) return 0.0;
+            if (m_jointType == JointType.BeamSplice || m_jointType == JointType.BeamToGussetPlate) return 0.0;
             if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.BeamToTrussFlange) return m_supportInfo.Width;
 
             return m_supportInfo.Depth;
@@ -789,7 +789,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
                 generalCapacities.AddCapacity(this.ReportBeamShearYielding);
 
                 // Truss-web joints skip the axial and shear rupture checks on this leg.
-                if (m_jointType != JointType.BeamToTrussWeb)
+                if (m_jointType != JointType.BeamSplice)
                 {
                     generalCapacities.AddCapacity(this.ReportBeamShearRupture);
                     generalCapacities.AddCapacity(this.ReportBeamAxialBlockShear);
@@ -806,7 +806,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
                 if (this.HasTopCope() || this.HasBottomCope())
                     generalCapacities.AddCapacity(this.ReportBeamBlockShear);
 
-                if (m_jointType != JointType.BeamToTrussWeb)
+                if (m_jointType != JointType.BeamSplice)
                 {
                     generalCapacities.AddCapacity(this.ReportAngleBeamTearOut);
                     generalCapacities.AddCapacity(this.ReportAngleBeamAxialBearingCapacity);
@@ -841,7 +841,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
             // The support edge distance depends on the section's leg width, so it is part of the
             // section search when bolted.
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted && m_jointType != JointType.BeamToTrussWeb)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted && m_jointType != JointType.BeamSplice)
                 generalCapacities.AddCheck(this.CheckAngleSupportLeH);
 
             if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
@@ -930,7 +930,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
             generalCapacities.AddCapacity(this.ReportAngleSupportBoltCapacity);
 
-            if (m_jointType != JointType.BeamToTrussWeb)
+            if (m_jointType != JointType.BeamSplice)
                 generalCapacities.AddCapacity(this.ReportAngleSupportTensionCapacityPryingAction);
 
             if (!m_useAngleUserLength)
@@ -1188,7 +1188,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private int? CheckSupportConnectionType()
         {
-            if (m_jointType == JointType.BeamToTrussWeb) return null;
+            if (m_jointType == JointType.BeamSplice) return null;
 
             // A bolted support leg is warned for any support shape other than I; truss webs are
             // excluded.
@@ -1259,7 +1259,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             ReportAngleBeamShearRupture();
             ReportAngleBeamBlockShearRupture();
 
-            if (m_jointType != JointType.BeamToTrussWeb)
+            if (m_jointType != JointType.BeamSplice)
             {
                 ReportAngleBeamAxialBearingCapacity();
                 ReportAngleBeamTearOut();
@@ -1283,7 +1283,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             ReportAngleSupportShearRupture();
             this.ReportAngleSupportBlockShearRupture();
 
-            if (m_jointType != JointType.BeamToTrussWeb)
+            if (m_jointType != JointType.BeamSplice)
                 this.ReportAngleSupportTensionCapacityPryingAction();
 
             if (!m_angleInfo.IsDoubleConnector)
@@ -1310,7 +1310,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private void ReportWeldedSupportSideCapacities()
         {
-            if (m_jointType != JointType.BeamToTrussWeb)
+            if (m_jointType != JointType.BeamSplice)
                 this.ReportSupportRuptureStrengthAtWelds();
         }
 
@@ -1320,7 +1320,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             ReportBeamShearYielding();
             ReportBeamShearRupture();
 
-            if (m_jointType != JointType.BeamToTrussWeb)
+            if (m_jointType != JointType.BeamSplice)
             {
                 ReportBeamAxialBearingCapacity();
                 ReportBeamAxialBlockShear();
@@ -1340,7 +1340,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             ReportBeamRuptureStrengthAtWelds();
             ReportBeamShearYielding();
 
-            if (m_jointType != JointType.BeamToTrussWeb)
+            if (m_jointType != JointType.BeamSplice)
             {
                 ReportBeamShearRupture();
                 ReportBeamAxialBlockShear();
@@ -1484,7 +1484,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
         private void ReportSupportSideCapacities()
         {
             // Truss-web supports report no support side capacities at all.
-            if (m_jointType == JointType.BeamToTrussWeb) return;
+            if (m_jointType == JointType.BeamSplice) return;
 
             m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.SupportSide(m_location));
 
@@ -1660,7 +1660,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
             bool hasOneOppositeAngle = false;
 
-            if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.BeamToFloorBeamWeb)
+            if (m_jointType == JointType.BeamToColumnWeb || m_jointType == JointType.BeamToGirder)
             {
                 // The opposite-connection flag counts only for web supports, where both
                 // connections weld to the same plate; flanges are loaded from one side only.

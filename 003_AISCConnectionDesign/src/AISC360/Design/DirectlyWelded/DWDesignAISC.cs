@@ -63,7 +63,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportFullPenetrationWeldStrength()
 		{
-			if (m_flangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_flangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetFullPenetrationWeldStrength, m_loads.MaxPuf,
 										 ReportsInfo.DWFullPenetrationWeldStrengthId, m_location);
 		}
@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportExtentionPlateCompression()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetExtentionPlateCompression, m_loads.MaxPufCompression,
 										 ReportsInfo.ExtentionPlateCompressionId, m_location);
 		}
@@ -79,7 +79,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportExtentionPlateFlexuralResistance()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return
 				m_designer.ReportCapacity(GetExtentionPlateFlexuralResistance, m_loads.MaxPufTension,
 										 ReportsInfo.ExtentionPlateFlexuralResistanceId, m_location);
@@ -88,7 +88,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportExtentionPlateShear()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetExtentionPlateShear, m_loads.MaxPuf, ReportsInfo.ExtentionPlateShearId,
 										 m_location);
 		}
@@ -96,7 +96,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportExtentionPlateShearRupture()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetExtentionPlateShearRupture, m_loads.MaxPuf,
 											 ReportsInfo.ExtentionPlateShearRuptureId, m_location);
 		}
@@ -104,7 +104,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportExtentionPlateTensionRupture()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetExtentionPlateTensionRupture, m_loads.MaxPufTension,
 											 ReportsInfo.ExtentionPlateTensionRuptureId, m_location);
 		}
@@ -112,7 +112,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportExtentionPlateTensionYielding()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetExtentionPlateTensionYielding, m_loads.MaxPufTension,
 											 ReportsInfo.ExtentionPlateTensionYieldingId, m_location);
 		}
@@ -120,7 +120,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportTopExtentionPlateWeldCapacity()
 		{
-			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.TopFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetTopExtentionPlateWeldCapacity, GetPufTopBottomFlanges,
 										 ReportsInfo.TopExtentionPlateWeldCapacityId, m_location);
 		}
@@ -128,7 +128,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportBottomExtentionPlateWeldCapacity()
 		{
-			if (m_extentionPlateDesignInfo.BottomFlangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_extentionPlateDesignInfo.BottomFlangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetBottomExtentionPlateWeldCapacity, GetPufTopBottomFlanges,
 										 ReportsInfo.BotomExtentionPlateWeldCapacityId, m_location);
 		}
@@ -136,7 +136,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportHSSRectLocalYieldingDueToLoadDistribution()
 		{
-			if (m_flangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_flangeConnectionType != ConnectionTypes.Welded) return null;
 			return
 				m_designer.ReportCapacity(GetHSSRectLocalYieldingDueToLoadDistribution, m_loads.MaxPuf,
 										 ReportsInfo.HSSRectLocalYieldingDueToLoadDistributionId, m_location);
@@ -145,7 +145,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportHSSRectShearYielding()
 		{
-			if (m_flangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_flangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetHSSRectShearYielding, m_loads.MaxPuf,
 										 ReportsInfo.HSSRectShearYieldingId, m_location);
 		}
@@ -153,7 +153,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportHSSRectSideWallLocalYielding()
 		{
-			if (m_flangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_flangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetHSSRectSideWallLocalYielding, m_loads.MaxPuf,
 										 ReportsInfo.HSSRectSideWallLocalYieldingId, m_location);
 		}
@@ -161,7 +161,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected RCapacity ReportHSSRectSideWallLocalBuckling()
 		{
-			if (m_flangeConnectionType != ConnectionTypes.FullyWelded) return null;
+			if (m_flangeConnectionType != ConnectionTypes.Welded) return null;
 			return m_designer.ReportCapacity(GetHSSRectSideWallLocalBuckling, m_loads.MaxPuf,
 										 ReportsInfo.HSSRectSideWallLocalBucklingId, m_location);
 		}
@@ -205,9 +205,9 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 				case SectionShapes.I:
 					switch (m_jointType)
 					{
-						case JointType.KTJoint:
-						case JointType.T_Joint: return m_supportDesignInfo.tw;
-						case JointType.XJoint: return m_supportDesignInfo.tfTop;
+						case JointType.BeamToGirder:
+						case JointType.BeamToColumnWeb: return m_supportDesignInfo.tw;
+						case JointType.BeamToColumnFlange: return m_supportDesignInfo.tfTop;
 					}
 					throw new System.ArgumentException("Wrong joint type for this connection");
 
@@ -227,10 +227,10 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			switch (m_supportDesignInfo.Shape)
 			{
 				case SectionShapes.I:
-					if (m_jointType != JointType.XJoint) return m_supportDesignInfo.D;
+					if (m_jointType != JointType.BeamToColumnFlange) return m_supportDesignInfo.D;
 					else return m_supportDesignInfo.bfTop;
 				case SectionShapes.HSSSquare:
-					if (m_jointType != JointType.XJoint) return m_supportDesignInfo.HSSRectA;
+					if (m_jointType != JointType.BeamToColumnFlange) return m_supportDesignInfo.HSSRectA;
 					else return m_supportDesignInfo.HSSRectB;
 			}
 			throw new ArgumentException("Invalid support width for the current support section shape");
@@ -429,9 +429,9 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		void ReportGeometryConnectorSupportSide()
 		{
 			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
-			if (m_jointType == JointType.XJoint && m_fullyWeldedFlangesWebDesigner != null)
+			if (m_jointType == JointType.BeamToColumnFlange && m_fullyWeldedFlangesWebDesigner != null)
 				m_fullyWeldedFlangesWebDesigner.ReportGeometry();
-			if (m_jointType == JointType.T_Joint)
+			if (m_jointType == JointType.BeamToColumnWeb)
 			{
 				m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ExtentionPlate);
 				try
@@ -493,11 +493,11 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		void ReportConnectorBeamSideCapacities()
 		{
-			if (m_jointType == JointType.T_Joint)
+			if (m_jointType == JointType.BeamToColumnWeb)
 			{
 				ReportConnectorBeamSideCapacitiesReportBeamToColumnWebCapacities();
 			}
-			if (m_jointType == JointType.XJoint && m_fullyWeldedFlangesWebDesigner != null)
+			if (m_jointType == JointType.BeamToColumnFlange && m_fullyWeldedFlangesWebDesigner != null)
 			{
 				m_fullyWeldedFlangesWebDesigner.ReportCapacities();
 			}
@@ -551,7 +551,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected virtual void ReportGeometryStiffeners()
 		{
-			if(m_supportDesignInfo.Shape == SectionShapes.I && m_jointType == JointType.XJoint)
+			if(m_supportDesignInfo.Shape == SectionShapes.I && m_jointType == JointType.BeamToColumnFlange)
 			{
 				m_columnPanelZoneDesigner.ReportGeometryColumnPanelZone();
 			}
@@ -562,7 +562,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			// Panel zone checks apply only to X joints on WF supports, and need
 			// ColumnPanelZoneDesigner assigned beforehand.
-			if(m_supportDesignInfo.Shape == SectionShapes.I && m_jointType == JointType.XJoint)
+			if(m_supportDesignInfo.Shape == SectionShapes.I && m_jointType == JointType.BeamToColumnFlange)
 			{
 				// Bearing lengths are set from the beam flange thickness before the panel zone
 				// capacities are computed.
@@ -634,7 +634,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		protected double? GetExtentionPlateTensionRupture()
 		{
 			return m_designCode.TensileRupture(m_extentionPlateDesignInfo.TopFlangeConnectionType, HoleTypes.Standard,
-											   SlotDirection.Transverse, m_extentionPlateDesignInfo.fu, ExtentionPlateThickness,
+											   SlotDirection.TransverseToForce, m_extentionPlateDesignInfo.fu, ExtentionPlateThickness,
 											   0, GetDesignLength(),
 											   0, 1.0);
 		}
@@ -665,7 +665,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			// X joints and square supports weld the beam flange itself, so the thinner and
 			// narrower flange is used; otherwise the extension plate is welded.
-			if (m_jointType == JointType.XJoint || m_supportDesignInfo.Shape == SectionShapes.HSSSquare)
+			if (m_jointType == JointType.BeamToColumnFlange || m_supportDesignInfo.Shape == SectionShapes.HSSSquare)
 				return m_designCode.FullPenetrationWeldStrength(MathEx.Min(m_beamDesignInfo.bfTop, m_beamDesignInfo.bfBot),
 															MathEx.Min(m_beamDesignInfo.tfTop, m_beamDesignInfo.tfBot), m_beamDesignInfo.Fy,
 															m_supportDesignInfo.Fy);
@@ -843,11 +843,11 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			// Optimization applies only to WF supports.
 			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
-			if (m_jointType == JointType.XJoint && m_fullyWeldedFlangesWebDesigner != null)
+			if (m_jointType == JointType.BeamToColumnFlange && m_fullyWeldedFlangesWebDesigner != null)
 				m_fullyWeldedFlangesWebDesigner.Optimize();
 			// All three searches are registered first and run together, then the web welds are
 			// derived from the result.
-			if (m_jointType == JointType.T_Joint)
+			if (m_jointType == JointType.BeamToColumnWeb)
 			{
 				OptimizePlate();
 				OptimizeTopSupportWeldSize();
@@ -903,7 +903,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			var beamWarnings = new SupportBeamWarnings2(
 				this,
 				m_designer, m_loads, m_compatibilityMethod, m_fitInBeamMethod, m_limits,
-				 m_jointType, GetSupportWidth(), null, ConnectionTypes.FullyWelded);
+				 m_jointType, GetSupportWidth(), null, ConnectionTypes.Welded);
 			beamWarnings.AddCompatibilityWarnings();
 			m_designer.AddWarning(this, CheckBeamFlangeInSupport(), WarningTypes.ImpliedParameters);
 		}

@@ -184,7 +184,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             // Face-perpendicular joints use HSSRectB as the wall width; every other joint type
             // uses HSSRectA. This mirrors the choice in SupportDistanceH with the dimensions
             // swapped.
-            return m_jointType == JointType.PerpendicularToFaceOfRectHSSSupport ? m_supportInfo.HSSRectB : m_supportInfo.HSSRectA;
+            return m_jointType == JointType.BeamToColumnFlange ? m_supportInfo.HSSRectB : m_supportInfo.HSSRectA;
         }
         private double SupportDistanceH()
         {
@@ -194,9 +194,9 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 switch (m_jointType)
                 {
-                    case JointType.PerpendicularToWebOfRectHSSSupport:
+                    case JointType.BeamToColumnWeb:
                         return m_supportInfo.HSSRectB;
-                    case JointType.PerpendicularToFaceOfRectHSSSupport:
+                    case JointType.BeamToColumnFlange:
                         return m_supportInfo.HSSRectA;
                     default:
                         throw new ArgumentException("Joint type not supported on this connection");

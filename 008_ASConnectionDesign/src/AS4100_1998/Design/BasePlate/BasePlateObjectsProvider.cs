@@ -1,3 +1,5 @@
+using BaseDesignInfo = CSAConnectionDesign.CSAS16_2014.Design.BasePlate.BaseDesignInfo;
+
 namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 {
     using ASConnectionDesign.Loads;
@@ -70,7 +72,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
             void AssignLoadProperties()
             {
                 int iD = this.m_designer.LoadsCursor.Current;
-                ((TLocationLoads)filler).AssignProperties(iD, this.m_loads.ID, this.m_loads.Description, DesignLoadType.UndefinedOrTotal);
+                ((TLocationLoads)filler).AssignProperties(iD, this.m_loads.ID, this.m_loads.Description, DesignLoadType.Undefined);
                 filler.AssignLoad(iD, this.m_loads.ColV2, this.m_loads.ColV3, this.m_loads.ColM22, this.m_loads.ColM33, this.m_loads.ColAxial);
             }
             // The filler is returned even if the wrapped call never assigns properties or loads,
@@ -89,7 +91,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         {
             double boltSpacing = this.GetBoltSpacing();
             double boltPitch = this.GetBoltPitch();
-            return new BasePlateDesignInfo(this.m_joint.BasePlateJointData.BasePlateMaterial, this.m_BPLongitudinalDim, this.m_BPTransversalDim, this.m_joint.OverrideConcreteAreaPlateAreaRatio, this.m_joint.ConcreteAreaPlateAreaRatio, this.m_BPThickness, boltPitch, boltSpacing, this.m_joint.BasePlateJointData.AnchorsNrPerRow, this.m_LeV, this.m_LeH, this.m_joint.AnchorGeometry);
+            return new BasePlateDesignInfo(this.m_joint.BasePlateJointData.BasePlateMaterial, this.m_joint.BasePlateComponentType, this.m_BPLongitudinalDim, this.m_BPTransversalDim, this.m_joint.OverrideConcreteAreaPlateAreaRatio, this.m_joint.ConcreteAreaPlateAreaRatio, this.m_BPThickness, boltPitch, boltSpacing, this.m_joint.BasePlateJointData.AnchorsNrPerRow, this.m_LeV, this.m_LeH, this.m_joint.AnchorGeometry);
         }
 
         private double GetBoltPitch()
@@ -99,7 +101,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
             {
                 return boltPitch;
             }
-            if (this.m_joint.GetSupportInfo().Section.Shape == ConnectionDesignFramework.Database.SectionShapes.tsRolledI && this.m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular)
+            if (this.m_joint.GetSupportInfo().Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I && this.m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rect)
             {
                 // The clear length between edge distances is divided by the row count, not by rows
                 // minus one. Example: 400 wide, LeH 50, 2 rows gives (400 - 100) / 2 = 150.
@@ -119,7 +121,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         /// </summary>
         private double GetBoltSpacing()
         {
-            if (this.m_joint.GetSupportInfo().Section.Shape == ConnectionDesignFramework.Database.SectionShapes.tsRolledI && this.m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rectangular)
+            if (this.m_joint.GetSupportInfo().Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I && this.m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rect)
             {
                 // Example: 500 long, LeV 50, 3 per row gives (500 - 100) / 2 = 200.
                 return (this.m_BPLongitudinalDim - (2 * this.m_LeV)) / (this.m_joint.BasePlateJointData.DesignInfoAnchorWithRowsAndColumns.NPerRow - 1);
@@ -196,9 +198,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
         protected WeldDesignInfo GetShearLugWeldDesignInfo() => new WeldDesignInfo(this.m_joint.ShearLugWeldType, this.m_joint.ShearLugWeldSize, this.m_joint.ShearLugWeld.Fexx);
 
-        private WeldDesignInfo GetShearStubWeldDesignInfo() => new WeldDesignInfo(WeldTypeDraw.SquareButt, this.m_joint.ShearStubWeldSize, this.m_joint.ShearStubWeld.Fexx);
+        private WeldDesignInfo GetShearStubWeldDesignInfo() => new WeldDesignInfo(WeldTypeDraw.SquareGroove, this.m_joint.ShearStubWeldSize, this.m_joint.ShearStubWeld.Fexx);
 
-        protected WeldDesignInfo GetColumnWeldDesignInfo() => new WeldDesignInfo(WeldTypeDraw.SquareButt, this.m_columnWeldSize, this.m_joint.BasePlateWeld.Fexx);
+        protected WeldDesignInfo GetColumnWeldDesignInfo() => new WeldDesignInfo(WeldTypeDraw.SquareGroove, this.m_columnWeldSize, this.m_joint.BasePlateWeld.Fexx);
 
         /// <summary>
         /// The loads, analysis info and both geometries are built from the current field values
@@ -248,7 +250,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         /// </summary>
         private xyz[] GetFastenerCoordinates()
         {
-            if (this.m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Manual)
+            if (this.m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Custom)
             {
                 return this.m_joint.AnchorCoordinates;
             }

@@ -97,7 +97,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
       switch (m_configuration)
       {
-          case CSAGussetConfiguration.NoRestraint:
+          case CSAGussetConfiguration.Corner:
           switch (m_brace.Shape)
           {
             case (SectionShapes.I):
@@ -117,8 +117,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
               throw new ArgumentException();
           }
           break;
-          case CSAGussetConfiguration.ExtendedEnd:
-          case CSAGussetConfiguration.AxiallyRestrained:
+          case CSAGussetConfiguration.Y:
+          case CSAGussetConfiguration.K:
           k = 1.2;
           break;
         default:
@@ -499,7 +499,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
     private void ReportBraceCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Text, LanguageReport.BraceSide);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceSide);
       // ReportEnd runs in finally so the begin and end paragraph calls stay paired even if a
       // capacity throws.
       try
@@ -514,7 +514,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     }
     private void ReportGussetCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Text, LanguageReport.GussetSide);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.GussetSide);
       try
       {
         ReportGussetTensileYielding();

@@ -47,30 +47,30 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         #region Utility methods
         /// <summary>
         /// Maps a connector position to the brace whose data it uses. A brace connector and its
-        /// support-side counterpart share one brace. TopBeam reads the Top brace and BottomBeam
-        /// reads the BottomConn brace. Any other position, such as Column, throws, so callers must
+        /// support-side counterpart share one brace. UpperBeam reads the UpperRight brace and LowerBeam
+        /// reads the LowerRight brace. Any other position, such as RightColumn, throws, so callers must
         /// not pass column positions here.
         /// </summary>
         private BracePosition GetBraceIndex(ConnectorPosition connectorIndex)
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.Top1:
-                case ConnectorPosition.Top1Support:
-                    return BracePosition.Top;
-                case ConnectorPosition.Top2:
-                case ConnectorPosition.Top2Support:
-                    return BracePosition.TopConn;
-                case ConnectorPosition.Bottom1:
-                case ConnectorPosition.Bottom1Support:
-                    return BracePosition.Bottom;
-                case ConnectorPosition.Bottom2:
-                case ConnectorPosition.Bottom2Support:
-                    return BracePosition.BottomConn;
-                case ConnectorPosition.TopBeam:
-                    return BracePosition.Top;
-                case ConnectorPosition.BottomBeam:
-                    return BracePosition.BottomConn;
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                    return BracePosition.UpperRight;
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                    return BracePosition.UpperLeft;
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                    return BracePosition.LowerLeft;
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
+                    return BracePosition.LowerRight;
+                case ConnectorPosition.UpperBeam:
+                    return BracePosition.UpperRight;
+                case ConnectorPosition.LowerBeam:
+                    return BracePosition.LowerRight;
                 default:
                     throw new ArgumentException("Unknown connector position");
             }
@@ -84,12 +84,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.Top1:
-                case ConnectorPosition.Top2:
-                case ConnectorPosition.Bottom1:
-                case ConnectorPosition.Bottom2:
-                case ConnectorPosition.TopBeam:
-                case ConnectorPosition.BottomBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return true;
                 default:
                     return false;
@@ -125,7 +125,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         /// </summary>
         private CSAGussetConfiguration GetGussetConfiguration(ConnectorPosition index)
         {
-            // Throws through GetBraceIndex for Column and ColumnSupport, so this method is only
+            // Throws through GetBraceIndex for RightColumn and LeftColumn, so this method is only
             // usable for brace and beam positions.
             var brace = m_braces[GetBraceIndex(index)];
 
@@ -225,16 +225,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (Index)
             {
-                case ConnectorPosition.Top1:
-                case ConnectorPosition.Top1Support:
-                case ConnectorPosition.Top2:
-                case ConnectorPosition.Top2Support:
-                case ConnectorPosition.Bottom1:
-                case ConnectorPosition.Bottom1Support:
-                case ConnectorPosition.Bottom2:
-                case ConnectorPosition.Bottom2Support:
-                case ConnectorPosition.TopBeam:
-                case ConnectorPosition.BottomBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return new BeamIDesignInfo(true, Connector.BeamPlate.L, Connector.BeamPlate.tp, Connector.BeamPlate.Material);
                 default:
                     {
@@ -256,16 +256,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
             switch (index)
             {
-                case ConnectorPosition.Top1:
-                case ConnectorPosition.Top1Support:
-                case ConnectorPosition.Top2:
-                case ConnectorPosition.Top2Support:
-                case ConnectorPosition.Bottom1:
-                case ConnectorPosition.Bottom1Support:
-                case ConnectorPosition.Bottom2:
-                case ConnectorPosition.Bottom2Support:
-                case ConnectorPosition.TopBeam:
-                case ConnectorPosition.BottomBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     break;
                 default:
                     var sectionInfo = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Upper);
@@ -306,16 +306,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.Top1:
-                case ConnectorPosition.Top1Support:
-                case ConnectorPosition.Top2:
-                case ConnectorPosition.Top2Support:
-                case ConnectorPosition.Bottom1:
-                case ConnectorPosition.Bottom1Support:
-                case ConnectorPosition.Bottom2:
-                case ConnectorPosition.Bottom2Support:
-                case ConnectorPosition.TopBeam:
-                case ConnectorPosition.BottomBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return new BeamIDesignInfo(true, connector.BeamPlate.L, connector.BeamPlate.tp, connector.BeamPlate.Material);
                 default:
                     {
@@ -332,16 +332,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
             switch (index)
             {
-                case ConnectorPosition.Top1:
-                case ConnectorPosition.Top1Support:
-                case ConnectorPosition.Top2:
-                case ConnectorPosition.Top2Support:
-                case ConnectorPosition.Bottom1:
-                case ConnectorPosition.Bottom1Support:
-                case ConnectorPosition.Bottom2:
-                case ConnectorPosition.Bottom2Support:
-                case ConnectorPosition.TopBeam:
-                case ConnectorPosition.BottomBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     break;
                 default:
                     var sectionInfo = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Upper);
@@ -388,18 +388,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
 
         /// <summary>
-        /// Every position except Column and ColumnSupport counts as connected to a gusset plate.
+        /// Every position except RightColumn and LeftColumn counts as connected to a gusset plate.
         /// </summary>
         private bool IsClipAngleConnectedToGussetPlate(ConnectorPosition Index)
         {
-            if ((Index != ConnectorPosition.Column) && (Index != ConnectorPosition.ColumnSupport))
+            if ((Index != ConnectorPosition.RightColumn) && (Index != ConnectorPosition.LeftColumn))
                 return true;
             return false;
         }
 
         private bool IsSinglePlateConnectedToGussetPlate(ConnectorPosition index)
         {
-            if ((index != ConnectorPosition.Column) && (index != ConnectorPosition.ColumnSupport))
+            if ((index != ConnectorPosition.RightColumn) && (index != ConnectorPosition.LeftColumn))
                 return true;
             return false;
         }
@@ -425,12 +425,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         private DesignWeldInfo CreateBeamWeldInfo(TClipAngleConnector connector)
         {
-            return new DesignWeldInfo(connector.WeldBeam, FilletArrangeType.LTopBotSide, connector.AngleBeam.SideFillet, connector.AngleBeam.TopFillet, connector.AngleBeam.BottomFillet);
+            return new DesignWeldInfo(connector.WeldBeam, FilletArrangeType.TopLateralBottom, connector.AngleBeam.SideFillet, connector.AngleBeam.TopFillet, connector.AngleBeam.BottomFillet);
         }
 
         private DesignWeldInfo CreateSupportWeldInfo(TClipAngleConnector connector)
         {
-            return new DesignWeldInfo(connector.WeldSupport, FilletArrangeType.LTopBotSide, connector.AngleSupport.SideFillet, connector.AngleSupport.TopFillet, connector.AngleSupport.BottomFillet);
+            return new DesignWeldInfo(connector.WeldSupport, FilletArrangeType.TopLateralBottom, connector.AngleSupport.SideFillet, connector.AngleSupport.TopFillet, connector.AngleSupport.BottomFillet);
         }
 
         private CopeInfo CreateCopedDesignInfo(TClipAngleConnector connector)
@@ -628,16 +628,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
 
         /// <summary>
-        /// Zone codes for the top gusset end plate: Column gives 12 and ColumnSupport gives 14.
+        /// Zone codes for the top gusset end plate: RightColumn gives 12 and LeftColumn gives 14.
         /// Both fall inside the set that GetBoltedEndPlateLocation accepts.
         /// </summary>
         private int GetTopEndPlateZoneLocation(ConnectorPosition columnSide)
         {
             switch (columnSide)
             {
-                case ConnectorPosition.Column:
+                case ConnectorPosition.RightColumn:
                     return 12;
-                case ConnectorPosition.ColumnSupport:
+                case ConnectorPosition.LeftColumn:
                     return 14;
                 default:
                     throw new ArgumentException();
@@ -645,16 +645,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
 
         /// <summary>
-        /// Zone codes for the bottom gusset end plate: Column gives 18 and ColumnSupport gives 16.
+        /// Zone codes for the bottom gusset end plate: RightColumn gives 18 and LeftColumn gives 16.
         /// Any other position throws with no message.
         /// </summary>
         private int GetBottomEndPlateZoneLocation(ConnectorPosition columnSide)
         {
             switch (columnSide)
             {
-                case ConnectorPosition.Column:
+                case ConnectorPosition.RightColumn:
                     return 18;
-                case ConnectorPosition.ColumnSupport:
+                case ConnectorPosition.LeftColumn:
                     return 16;
                 default:
                     throw new ArgumentException();
@@ -741,12 +741,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
 
         /// <summary>
-        /// Only Column and ColumnSupport positions get an end plate report. Every other position
+        /// Only RightColumn and LeftColumn positions get an end plate report. Every other position
         /// returns null.
         /// </summary>
         protected override object CreateBoltedEndPlateReport(ConnectorPosition index, BoltedEndPlateConnector Connector)
         {
-            ArrayList arrayIndexes = new ArrayList { ConnectorPosition.Column, ConnectorPosition.ColumnSupport };
+            ArrayList arrayIndexes = new ArrayList { ConnectorPosition.RightColumn, ConnectorPosition.LeftColumn };
             if (!arrayIndexes.Contains(index))
                 return null;
 

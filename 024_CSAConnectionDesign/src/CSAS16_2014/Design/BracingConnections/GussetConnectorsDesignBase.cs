@@ -64,9 +64,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                     return GussetSideConnector.Column;
                 case ConnectorPosition.LowerLeftColumn:
                     return GussetSideConnector.Column;
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     return GussetSideConnector.Column;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     return GussetSideConnector.Column;
                 default:
                     throw new ArgumentException();
@@ -109,7 +109,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 case GussetConnectorType.BoltedEndPlate:
                     m_connectorsLoadsEndPlate[index] = new GussetSupportConnectionDesignLoadsCSA(m_designer.LoadsCursor);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     m_connectorsLoads[index] = CreateDirectlyWeldedPlateLoads(index);
                     break;
                 case GussetConnectorType.None:
@@ -192,12 +192,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     if (GetBrace(BracePosition.UpperLeft) != null)
                         return m_loads.Shear(ConnectorPosition.UpperLeftColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     if (GetBrace(BracePosition.UpperRight) != null)
                         return m_loads.Shear(ConnectorPosition.UpperRightColumn, load);
                     else
@@ -211,12 +211,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     if (GetBrace(BracePosition.UpperLeft) != null)
                         return m_loads.Axial(ConnectorPosition.UpperLeftColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     if (GetBrace(BracePosition.UpperRight) != null)
                         return m_loads.Axial(ConnectorPosition.UpperRightColumn, load);
                     else
@@ -230,12 +230,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     if (GetBrace(BracePosition.UpperLeft) != null)
                         return m_loads.Moment(ConnectorPosition.UpperLeftColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     if (GetBrace(BracePosition.UpperRight) != null)
                         return m_loads.Moment(ConnectorPosition.UpperRightColumn, load);
                     else
@@ -253,12 +253,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     if (GetBrace(BracePosition.LowerLeft) != null)
                         return m_loads.Shear(ConnectorPosition.LowerLeftColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     if (GetBrace(BracePosition.LowerRight) != null)
                         return m_loads.Shear(ConnectorPosition.LowerRightColumn, load);
                     else
@@ -272,12 +272,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     if (GetBrace(BracePosition.LowerLeft) != null)
                         return m_loads.Axial(ConnectorPosition.LowerLeftColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     if (GetBrace(BracePosition.LowerRight) != null)
                         return m_loads.Axial(ConnectorPosition.LowerRightColumn, load);
                     else
@@ -291,12 +291,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     if (GetBrace(BracePosition.LowerLeft) != null)
                         return m_loads.Moment(ConnectorPosition.LowerLeftColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     if (GetBrace(BracePosition.LowerRight) != null)
                         return m_loads.Moment(ConnectorPosition.LowerRightColumn, load);
                     else
@@ -314,14 +314,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
-                    if (GetConnector(ConnectorPosition.TopEndPlateColumn) != null)
-                        return m_loads.Shear(ConnectorPosition.TopEndPlateColumn, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.RightColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetConnector(ConnectorPosition.BottomEndPlateColumn) != null)
-                        return m_loads.Shear(ConnectorPosition.BottomEndPlateColumn, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.LeftColumn, load);
                     else
                         return 0;
                 default:
@@ -333,14 +333,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
-                    if (GetConnector(ConnectorPosition.TopEndPlateColumn) != null)
-                        return m_loads.Axial(ConnectorPosition.TopEndPlateColumn, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.RightColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetConnector(ConnectorPosition.BottomEndPlateColumn) != null)
-                        return m_loads.Axial(ConnectorPosition.BottomEndPlateColumn, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.LeftColumn, load);
                     else
                         return 0;
                 default:
@@ -352,14 +352,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlateColumn:
-                    if (GetConnector(ConnectorPosition.TopEndPlateColumn) != null)
-                        return m_loads.Moment(ConnectorPosition.TopEndPlateColumn, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.RightColumn, load);
                     else
                         return 0;
-                case ConnectorPosition.BottomEndPlateColumn:
-                    if (GetConnector(ConnectorPosition.BottomEndPlateColumn) != null)
-                        return m_loads.Moment(ConnectorPosition.BottomEndPlateColumn, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.LeftColumn, load);
                     else
                         return 0;
                 default:
@@ -418,7 +418,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 case GussetConnectorType.BoltedEndPlate:
                     FillDesignLoadsForBoltedEndPlate(index, description);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     FillDesignLoadsForDWPlate(index, description);
                     break;
                 case GussetConnectorType.None:
@@ -456,9 +456,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         {
             switch (columnSide)
             {
-                case ConnectorPosition.TopEndPlateColumn:
+                case ConnectorPosition.RightColumn:
                     return 19;
-                case ConnectorPosition.BottomEndPlateColumn:
+                case ConnectorPosition.LeftColumn:
                     return 20;
                 default:
                     throw new ArgumentException();

@@ -209,7 +209,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             }
 
             // Two longitudinal fillets run along the plate length, loaded at angle phi.
-            return m_designCode.WeldGroupShear(SteelFrameConnectionElements.FilletArrangeType.LongitudinalArc, m_weldSize, m_gusset.Weld, m_gusset.Length, 0, 0, phi, Ru, 2);
+            return m_designCode.WeldGroupShear(SteelFrameConnectionElements.FilletArrangeType.Lateral, m_weldSize, m_gusset.Weld, m_gusset.Length, 0, 0, phi, Ru, 2);
         }
 
         private double? GetSupportChordPlastification()

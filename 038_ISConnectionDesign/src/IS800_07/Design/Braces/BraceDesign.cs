@@ -303,11 +303,11 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
         double GetEffectiveLengthFactor()
         {
-            // Factor depends on gusset configuration; Gusset1 also varies by brace shape, and any
+            // Factor depends on gusset configuration; Corner also varies by brace shape, and any
             // unlisted configuration or shape throws.
             switch (m_configuration)
             {
-                case ISGussetConfiguration.Gusset1:
+                case ISGussetConfiguration.Corner:
                     switch (m_geometry.BraceShape)
                     {
                         case SectionShapes.I:
@@ -325,8 +325,8 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                             throw new ArgumentException();
                     }
 
-                case ISGussetConfiguration.Gusset2:
-                case ISGussetConfiguration.Gusset2V35:
+                case ISGussetConfiguration.Y:
+                case ISGussetConfiguration.K:
                     return 1.2;
 
                 default:

@@ -56,24 +56,24 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
         /// <summary>
         /// Maps a connector position to the brace it belongs to. The top and bottom connectors on
-        /// each side share one brace. The two bottom-beam positions map across: BottomBeamLeft goes
-        /// to TopLeft and BottomBeamRight goes to LeftTop. Any position not listed, including
-        /// TopGusset and RightGusset, throws.
+        /// each side share one brace. The two beam positions map across: UpperBeam goes to
+        /// UpperRight and LowerBeam goes to LowerRight. Any position not listed, including
+        /// RightColumn and LeftColumn, throws.
         /// </summary>
         private BracePosition GetBraceIndex(ConnectorPosition ConnectorIndex)
         {
             switch (ConnectorIndex)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.BottomLeft: return BracePosition.UpperLeft;
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight: return BracePosition.UpperRight;
-                case ConnectorPosition.Right_Top:
-                case ConnectorPosition.Right_Bottom: return BracePosition.RightTop;
-                case ConnectorPosition.Left_Top:
-                case ConnectorPosition.Left_Bottom: return BracePosition.LeftTop;
-                case ConnectorPosition.BottomBeamLeft: return BracePosition.UpperLeft;
-                case ConnectorPosition.BottomBeamRight: return BracePosition.LeftTop;
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn: return BracePosition.UpperRight;
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn: return BracePosition.UpperLeft;
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn: return BracePosition.LowerLeft;
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn: return BracePosition.LowerRight;
+                case ConnectorPosition.UpperBeam: return BracePosition.UpperRight;
+                case ConnectorPosition.LowerBeam: return BracePosition.LowerRight;
                 default:
                     throw new ArgumentException( "Unknown connector position" );
             }
@@ -87,12 +87,12 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.Right_Top:
-                case ConnectorPosition.Left_Top:
-                case ConnectorPosition.BottomBeamLeft:
-                case ConnectorPosition.BottomBeamRight:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return true;
                 default:
                     return false;
@@ -244,16 +244,16 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// Only TopGusset (12) and RightGusset (14) are accepted, and anything else throws. These
+        /// Only RightColumn (12) and LeftColumn (14) are accepted, and anything else throws. These
         /// values fall within the set accepted by GetBoltedEndPlateLocation.
         /// </summary>
         private int GetTopEndPlateZoneLocation(ConnectorPosition columnSide)
         {
             switch (columnSide)
             {
-                case ConnectorPosition.TopGusset:
+                case ConnectorPosition.RightColumn:
                     return 12;
-                case ConnectorPosition.RightGusset:
+                case ConnectorPosition.LeftColumn:
                     return 14;
                 default:
                     throw new ArgumentException();
@@ -261,16 +261,16 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// The bottom counterparts are TopGusset (18) and RightGusset (16). Any other position
+        /// The bottom counterparts are RightColumn (18) and LeftColumn (16). Any other position
         /// throws.
         /// </summary>
         private int GetBottomEndPlateZoneLocation(ConnectorPosition columnSide)
         {
             switch (columnSide)
             {
-                case ConnectorPosition.TopGusset:
+                case ConnectorPosition.RightColumn:
                     return 18;
-                case ConnectorPosition.RightGusset:
+                case ConnectorPosition.LeftColumn:
                     return 16;
                 default:
                     throw new ArgumentException();
@@ -348,13 +348,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// Only the TopGusset and RightGusset positions connect to the support rather than to a
+        /// Only the RightColumn and LeftColumn positions connect to the support rather than to a
         /// gusset plate. Every other position, including ones this class never designs, returns
         /// true.
         /// </summary>
         private bool IsSinglePlateConnectedToGussetPlate(ConnectorPosition index)
         {
-            return index != ConnectorPosition.TopGusset && index != ConnectorPosition.RightGusset;
+            return index != ConnectorPosition.RightColumn && index != ConnectorPosition.LeftColumn;
         }
 
         private WebSidePlate.BoltGroupDesignInfo CreateWebSidePlateBoltsInfo(TSinglePlateConnector connector)
@@ -380,16 +380,16 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             SectionDimensionsInfo sectionDimensions = new SectionDimensionsInfo();
             SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo();
 
-            if (index != ConnectorPosition.TopLeft &&
-                index != ConnectorPosition.TopRight &&
-                index != ConnectorPosition.Right_Bottom &&
-                index != ConnectorPosition.Right_Top &&
-                index != ConnectorPosition.Left_Bottom &&
-                index != ConnectorPosition.Left_Top &&
-                index != ConnectorPosition.BottomLeft &&
-                index != ConnectorPosition.BottomRight &&
-                index != ConnectorPosition.BottomBeamRight &&
-                index != ConnectorPosition.BottomBeamLeft)
+            if (index != ConnectorPosition.UpperRightBeam &&
+                index != ConnectorPosition.UpperLeftBeam &&
+                index != ConnectorPosition.LowerLeftColumn &&
+                index != ConnectorPosition.LowerLeftBeam &&
+                index != ConnectorPosition.LowerRightColumn &&
+                index != ConnectorPosition.LowerRightBeam &&
+                index != ConnectorPosition.UpperRightColumn &&
+                index != ConnectorPosition.UpperLeftColumn &&
+                index != ConnectorPosition.LowerBeam &&
+                index != ConnectorPosition.UpperBeam)
             {
                 Section beamSection = connector.BeamPlate.Section;
                 // The section is viewed with the bottom flange as the built-up flange position.
@@ -484,16 +484,16 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         /// </summary>
         private BeamIDesignInfo CreateBeamIDesignInfoClipAngle(ConnectorPosition Index, TClipAngleConnector Connector)
         {
-            if (Index != ConnectorPosition.TopLeft &&
-                Index != ConnectorPosition.TopRight &&
-                Index != ConnectorPosition.Right_Bottom &&
-                Index != ConnectorPosition.Right_Top &&
-                Index != ConnectorPosition.Left_Bottom &&
-                Index != ConnectorPosition.Left_Top &&
-                Index != ConnectorPosition.BottomLeft &&
-                Index != ConnectorPosition.BottomRight &&
-                Index != ConnectorPosition.BottomBeamRight &&
-                Index != ConnectorPosition.BottomBeamLeft)
+            if (Index != ConnectorPosition.UpperRightBeam &&
+                Index != ConnectorPosition.UpperLeftBeam &&
+                Index != ConnectorPosition.LowerLeftColumn &&
+                Index != ConnectorPosition.LowerLeftBeam &&
+                Index != ConnectorPosition.LowerRightColumn &&
+                Index != ConnectorPosition.LowerRightBeam &&
+                Index != ConnectorPosition.UpperRightColumn &&
+                Index != ConnectorPosition.UpperLeftColumn &&
+                Index != ConnectorPosition.LowerBeam &&
+                Index != ConnectorPosition.UpperBeam)
                 return new BeamIDesignInfo(
                     Connector.BeamPlate.Section,
                     Connector.BeamPlate.Material,
@@ -523,16 +523,16 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             SectionDimensionsInfo sectionDimensions = new SectionDimensionsInfo();
             SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo();
 
-            if (index != ConnectorPosition.TopLeft &&
-                index != ConnectorPosition.TopRight &&
-                index != ConnectorPosition.Right_Bottom &&
-                index != ConnectorPosition.Right_Top &&
-                index != ConnectorPosition.Left_Bottom &&
-                index != ConnectorPosition.Left_Top &&
-                index != ConnectorPosition.BottomLeft &&
-                index != ConnectorPosition.BottomRight &&
-                index != ConnectorPosition.BottomBeamRight &&
-                index != ConnectorPosition.BottomBeamLeft)
+            if (index != ConnectorPosition.UpperRightBeam &&
+                index != ConnectorPosition.UpperLeftBeam &&
+                index != ConnectorPosition.LowerLeftColumn &&
+                index != ConnectorPosition.LowerLeftBeam &&
+                index != ConnectorPosition.LowerRightColumn &&
+                index != ConnectorPosition.LowerRightBeam &&
+                index != ConnectorPosition.UpperRightColumn &&
+                index != ConnectorPosition.UpperLeftColumn &&
+                index != ConnectorPosition.LowerBeam &&
+                index != ConnectorPosition.UpperBeam)
             {
                 Section beamSection = connector.BeamPlate.Section;
                 SectionIInfo iSection = new SectionIInfo(beamSection, BuiltUpIFlangePosition.BottomFlange);
@@ -603,12 +603,12 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// Same rule as for single plates: only TopGusset and RightGusset are treated as not
+        /// Same rule as for single plates: only RightColumn and LeftColumn are treated as not
         /// connected to a gusset plate.
         /// </summary>
         private bool IsClipAngleConnectedToGussetPlate(ConnectorPosition Index)
         {
-            return Index != ConnectorPosition.TopGusset && Index != ConnectorPosition.RightGusset;
+            return Index != ConnectorPosition.RightColumn && Index != ConnectorPosition.LeftColumn;
         }
 
         private DoubleAngleCleats.CleatsDesignInfo CreateClipAngleDesignInfo(ConnectorPosition index, TClipAngleConnector connector)

@@ -39,24 +39,24 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// Positions named Top or Bottom first sit on the beam. Positions named Left or Right
-        /// first, and the two Side positions, sit on the column. Any other position throws.
+        /// The four beam positions sit on the beam. The four column positions, and the right and
+        /// left column positions, sit on the column. Any other position throws.
         /// </summary>
         private GussetSideConnector GetSideConnector(ConnectorPosition index)
         {
             switch (index)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight:
-                case ConnectorPosition.BottomLeft:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerLeftBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.Left_Top:
-                case ConnectorPosition.Right_Top:
-                case ConnectorPosition.Right_Bottom:
-                case ConnectorPosition.Left_Bottom:
-                case ConnectorPosition.RightSide:
-                case ConnectorPosition.LeftSide:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.RightColumn:
+                case ConnectorPosition.LeftColumn:
                     return GussetSideConnector.Column;
                 default:
                     throw new ArgumentException();
@@ -90,8 +90,8 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.ShearConnection:
-                case GussetConnectorType.ShearAxialConnection:
+                case GussetConnectorType.ClipAngles:
+                case GussetConnectorType.SinglePlate:
                     m_connectorsLoads[index] = new Loads.SupportBeamDesignLoadsShearConnectionsIS(m_designer.LoadsCursor);
                     break;
                 case GussetConnectorType.BoltedEndPlate:
@@ -169,21 +169,21 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// A right side end plate takes its top load from the LeftTop brace, and a left side plate
-        /// from RightTop. If that brace is absent the component is 0. Only the two Side positions
-        /// are valid here.
+        /// A right column end plate takes its top load from the UpperLeft brace, and a left column
+        /// plate from UpperRight. If that brace is absent the component is 0. Only the right and
+        /// left column positions are valid here.
         /// </summary>
         private double GetTopShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetBrace(BracePosition.LeftTop) != null)
-                        return m_loads.Shear(ConnectorPosition.Left_Top, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperLeftColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetBrace(BracePosition.RightTop) != null)
-                        return m_loads.Shear(ConnectorPosition.Right_Top, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -195,13 +195,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetBrace(BracePosition.LeftTop) != null)
-                        return m_loads.Axial(ConnectorPosition.Left_Top, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperLeftColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetBrace(BracePosition.RightTop) != null)
-                        return m_loads.Axial(ConnectorPosition.Right_Top, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -213,13 +213,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetBrace(BracePosition.LeftTop) != null)
-                        return m_loads.Moment(ConnectorPosition.Left_Top, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperLeftColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetBrace(BracePosition.RightTop) != null)
-                        return m_loads.Moment(ConnectorPosition.Right_Top, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -228,19 +228,19 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         }
 
         /// <summary>
-        /// Mirrors the top lookup, using the LeftBottom and RightBottom braces.
+        /// Mirrors the top lookup, using the LowerLeft and LowerRight braces.
         /// </summary>
         private double GetBottomShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetBrace(BracePosition.LeftBottom) != null)
-                        return m_loads.Shear(ConnectorPosition.Left_Bottom, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerLeftColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetBrace(BracePosition.RightBottom) != null)
-                        return m_loads.Shear(ConnectorPosition.Right_Bottom, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -252,13 +252,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetBrace(BracePosition.LeftBottom) != null)
-                        return m_loads.Axial(ConnectorPosition.Left_Bottom, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerLeftColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetBrace(BracePosition.RightBottom) != null)
-                        return m_loads.Axial(ConnectorPosition.Right_Bottom, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -270,13 +270,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetBrace(BracePosition.LeftBottom) != null)
-                        return m_loads.Moment(ConnectorPosition.Left_Bottom, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerLeftColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetBrace(BracePosition.RightBottom) != null)
-                        return m_loads.Moment(ConnectorPosition.Right_Bottom, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -292,13 +292,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetConnector(ConnectorPosition.RightSide) != null)
-                        return m_loads.Shear(ConnectorPosition.RightSide, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.RightColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetConnector(ConnectorPosition.LeftSide) != null)
-                        return m_loads.Shear(ConnectorPosition.LeftSide, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.LeftColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -311,13 +311,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetConnector(ConnectorPosition.RightSide) != null)
-                        return m_loads.Axial(ConnectorPosition.RightSide, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.RightColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetConnector(ConnectorPosition.LeftSide) != null)
-                        return m_loads.Axial(ConnectorPosition.LeftSide, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.LeftColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -329,13 +329,13 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.RightSide:
-                    if (GetConnector(ConnectorPosition.RightSide) != null)
-                        return m_loads.Moment(ConnectorPosition.RightSide, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.RightColumn, load);
                     break;
-                case ConnectorPosition.LeftSide:
-                    if (GetConnector(ConnectorPosition.LeftSide) != null)
-                        return m_loads.Moment(ConnectorPosition.LeftSide, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.LeftColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -381,8 +381,8 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.ShearConnection:
-                case GussetConnectorType.ShearAxialConnection:
+                case GussetConnectorType.ClipAngles:
+                case GussetConnectorType.SinglePlate:
                     FillDesignLoadsForShearAxialConnectors(index, description, loadTypes);
                     break;
                 case GussetConnectorType.BoltedEndPlate:
@@ -467,9 +467,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (columnSide)
             {
-                case ConnectorPosition.RightSide:
+                case ConnectorPosition.RightColumn:
                     return 19;
-                case ConnectorPosition.LeftSide:
+                case ConnectorPosition.LeftColumn:
                     return 20;
                 default:
                     throw new ArgumentException();

@@ -203,7 +203,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
                     , this.m_beamInfo.Fyn, beamIsInCompression, true, this.m_beamInfo.Area);
                 Vs = beamSectionCalculator.Vs(Math.Abs(m_loads.Shear()));
             }
-            if (m_jointType == JointType.StubGirderFlange && m_designCode.SeismicProvisions)
+            if (m_jointType == JointType.BeamToColumnFlange && m_designCode.SeismicProvisions)
                 return Math.Max(GetSeismicDriftInducedAndGravityTotalShear(), Vs);
             else
                 return Math.Max(Math.Abs(m_loads.Shear()), Vs);
@@ -764,7 +764,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         /// </summary>
         private double SupportEt()
         {
-            if (m_jointType != JointType.FillerBeam)
+            if (m_jointType != JointType.BeamToGirder)
                 return 5 * m_supportBolts.Diameter;
             double bottomDistance = m_angleInfo.DistTopEdge + m_angleInfo.SupportSideLeV;
             return Math.Min(5 * m_supportBolts.Diameter, bottomDistance);
@@ -775,7 +775,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
             // The bottom distance is half the double-angle gauge, capped at five diameters. For
             // filler beams it is also limited by the remaining support depth below the angle.
             double distc = Math.Min(GageForDoubleAngles() / 2, 5 * m_supportBolts.Diameter);
-            if (m_jointType != JointType.FillerBeam)
+            if (m_jointType != JointType.BeamToGirder)
                 return distc;
 
             double topDistance = m_supportInfo.D - m_angleInfo.DistTopEdge - GetAngleLength() + m_angleInfo.SupportSideLeV;
@@ -793,7 +793,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         {
             // When a connection sits on both sides of a web, the support local checks use the
             // combined shear from both sides. Stub girder flanges never combine.
-            if (m_jointType != JointType.StubGirderFlange && m_designCode.HasOppositeConnectionOnWeb)
+            if (m_jointType != JointType.BeamToColumnFlange && m_designCode.HasOppositeConnectionOnWeb)
             {
                 int nr = m_supportBoltsRows;
 
@@ -905,7 +905,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
             {
                 case JointType.BeamToColumnWeb:
                     return m_supportInfo.Depth;
-                case JointType.StubGirderFlange:
+                case JointType.BeamToColumnFlange:
                     return m_supportInfo.Width;
                 default:
                     throw new ArgumentException("Invalid section");
@@ -1298,12 +1298,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
             switch (m_jointType)
             {
-                case JointType.FillerBeam:
+                case JointType.BeamToGirder:
                 case JointType.BeamToColumnWeb:
                     return m_supportInfo.tw;
                 
-                case JointType.StubGirderFlange:
-                case JointType.StubGirderCoverPlateGirderFlange:
+                case JointType.BeamToColumnFlange:
+                case JointType.MemberWeak:
                     return m_supportInfo.tfTop;
                 
                 default:
@@ -1399,9 +1399,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private double GetSupportSideWidth()
         {
-            if (m_jointType == JointType.BeamWeb || m_jointType == JointType.GusetPlateToWeb)
+            if (m_jointType == JointType.Beam || m_jointType == JointType.BeamWeak)
                 return 0;
-            if (m_jointType == JointType.StubGirderFlange || m_jointType == JointType.StubGirderCoverPlateGirderFlange)
+            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.MemberWeak)
                 return m_supportInfo.Width;
             else
                 return m_supportInfo.Depth;
@@ -1627,7 +1627,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         public void CollectWarnings()
         {
             double supportDepth;
-            if (m_jointType == JointType.StubGirderFlange || m_jointType == JointType.StubGirderCoverPlateGirderFlange)
+            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.MemberWeak)
                 supportDepth = m_supportInfo.Width;
             else if (m_jointType == JointType.BeamToColumnWeb)
                 supportDepth = m_supportInfo.T;
@@ -1707,7 +1707,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
                 connectorCapacityVerification.AddCapacity(ReportSupportAngleGrossFlexureYieldPhiVgfsupi);
                 connectorCapacityVerification.AddCapacity(ReportSupportAngleNetFlexureUltimatePhiVnfsupi);
             }
-            if (m_supportBolted && m_jointType != JointType.BeamWeb)
+            if (m_supportBolted && m_jointType != JointType.Beam)
             {
                 if (m_angleInfo.IsDoubleConnector)
                 {
@@ -1946,7 +1946,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         private SmallDimensionCheckConstrains CheckBeamEndGapRatio()
         {
             return new SmallDimensionCheckConstrains(m_designCode.CleatAngleEndGapRatio(BeamAc(), AngleBeamSg2(), AngleBeamAe4()), null
-                , m_designCode.CleatAngleMaxEndGapRatio(m_jointType == JointType.StubGirderFlange));
+                , m_designCode.CleatAngleMaxEndGapRatio(m_jointType == JointType.BeamToColumnFlange));
         }
 
         private double GetCalculatedBeamRotation()
@@ -1980,7 +1980,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         {
             if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
-                if (m_jointType == JointType.StubGirderFlange || m_jointType == JointType.StubGirderCoverPlateGirderFlange)
+                if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.MemberWeak)
                 {
                     m_designer.ReportCheck(LanguageReport.CA_SupportHorizontalEdgeDistanceAe4, CheckSupportHorizontalEdgeDistance, DataType.Length);
                 }

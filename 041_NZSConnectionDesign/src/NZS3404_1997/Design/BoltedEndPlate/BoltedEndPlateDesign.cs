@@ -238,14 +238,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
             {
                 case ColumnFlangeDoublerLocation.None:
                     return;
-                case ColumnFlangeDoublerLocation.TopCompression:
+                case ColumnFlangeDoublerLocation.BeamTopFlange:
                     hasFlangeStiffener = IsTopInTension();
                     break;
-                case ColumnFlangeDoublerLocation.BottomCompression:
+                case ColumnFlangeDoublerLocation.BeamBottomFlange:
                     hasFlangeStiffener = !IsTopInTension();
                     break;
-                case ColumnFlangeDoublerLocation.TopAndBottomCompression:
-                case ColumnFlangeDoublerLocation.TopTension:
+                case ColumnFlangeDoublerLocation.BothBeamFlanges:
+                case ColumnFlangeDoublerLocation.FullHeight:
                     hasFlangeStiffener = true;
                     break;
                 default:
@@ -388,7 +388,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
             return SmallDimensionCheckConstrains.Create(
                 value,
-                m_designCode.MinBoltEdgeEndDist(dia));
+                m_designCode.MinBoltEdgeEndDist(dia),
+                null);
         }
 
         private SmallDimensionCheckConstrains CheckInternalBoltPitchFlanges()
@@ -402,7 +403,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
             return SmallDimensionCheckConstrains.Create(
                 sp.Value,
-                m_designCode.MinBoltPitch(d));
+                m_designCode.MinBoltPitch(d),
+                null);
         }
 
         private int? CheckBeamInsideExtendedPlate()
@@ -530,7 +532,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
             double fexx_w = m_geometry.WebWeld.Fexx;
             // A full-penetration web weld is passed as size 0; the same convention is used for the
             // stiffener and web welds at line 546.
-            double tw_w = m_geometry.WebWeldType == WeldTypeDraw.Full
+            double tw_w = m_geometry.WebWeldType == WeldTypeDraw.FullPenetration
                ? 0.0
                : m_geometry.WebWeldSize;
 
@@ -590,10 +592,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
                 m_geometry.EdgeDistance_aev,
                 m_geometry.HasBeamStiffeners ? m_geometry.StiffenerThickness : default(double?),
                 m_geometry.HasBeamStiffeners
-                    ? m_geometry.StiffenerWeldType == WeldTypeDraw.Full ? 0.0 : m_geometry.StiffenerWeldSize
+                    ? m_geometry.StiffenerWeldType == WeldTypeDraw.FullPenetration ? 0.0 : m_geometry.StiffenerWeldSize
                     : default(double?),
                 m_geometry.BeamSection.tw,
-                m_geometry.WebWeldType == WeldTypeDraw.Full ? 0.0 : m_geometry.WebWeldSize,
+                m_geometry.WebWeldType == WeldTypeDraw.FullPenetration ? 0.0 : m_geometry.WebWeldSize,
                 tensionFlange.GetBeam_tf(GetBeamTensionFlange_tf()));
 
             GetTransverseStiffenerInfo(out double? t_i, out double? t_wi);
@@ -612,7 +614,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
                     t_i,
                     t_wi,
                     m_geometry.ColumnSection.tw,
-                    m_geometry.ColumnSection.r);
+                    m_geometry.ColumnSection.r,
+                    null);
 
             var rowsCalcEndPlate = effectiveLengthCalculator.CalculateRows();
 
@@ -720,7 +723,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             FlangeInfo tensionFlange = GetTensionFlange();
             // A full-penetration flange weld gets no fillet weld capacity, so null is returned.
-            if (tensionFlange.WeldType == WeldTypeDraw.Full)
+            if (tensionFlange.WeldType == WeldTypeDraw.FullPenetration)
                 return null;
 
             double fexx_f = tensionFlange.Weld.Fexx;
@@ -731,7 +734,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
         private double? GetWebWeldTensionCapacity()
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.Full)
+            if (m_geometry.WebWeldType == WeldTypeDraw.FullPenetration)
                 return null;
 
             double fexx_w = m_geometry.WebWeld.Fexx;
@@ -781,7 +784,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
         private void OptimizeWebWelds()
         {
-            if (m_geometry.WebWeldType == WeldTypeDraw.Full)
+            if (m_geometry.WebWeldType == WeldTypeDraw.FullPenetration)
                 return;
 
             // Candidate fillet weld sizes in mm, tried in ascending order.
@@ -799,8 +802,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
         private void OptimizeFlangeWelds(UpdateDataDelegate update)
         {
-            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.Full
-                && m_geometry.BottomFlange.WeldType == WeldTypeDraw.Full)
+            if (m_geometry.TopFlange.WeldType == WeldTypeDraw.FullPenetration
+                && m_geometry.BottomFlange.WeldType == WeldTypeDraw.FullPenetration)
                 return;
 
             double[] weldsSize = new[] { 3.0, 4.0, 5.0, 6.0, 8.0, 10.0, 12.0, 15.0, 20.0 };
@@ -974,7 +977,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
             // optimisation pass does not carry into the warning below.
             m_rigidity = default(bool?);
 
-            m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.WBC_DC1_ConnectionDesignStrengthLimits);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.WBC_DC1_ConnectionDesignStrengthLimits);
             try
             {
                 ReportConnectionDesignMomentCapacity();
@@ -991,7 +994,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
             // is still null counts as true and raises nothing.
             m_designer.AddWarning(this,
                 m_rigidity.GetValueOrDefault(true) ? new int?() : 40, 
-                WarningTypes.DifferentDesignCode);
+                WarningTypes.Design);
         }
 
         private void ReportColumPanelZone()
@@ -1077,7 +1080,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
         void IDesignReport.ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Detailing, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 // a) BoltEdgeEndDistance Checks

@@ -76,11 +76,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.CheeseHaunch:
-                case MemberSectionType.Beam:
+                case MemberSectionType.Prismatic:
+                case MemberSectionType.Tapered:
                     return (BeamSection.tfTop / MathEx.CosDeg(TopFlange.Angle) +
                                 BeamSection.tfBot / MathEx.CosDeg(BottomFlange.Angle)) / 2;
-                case MemberSectionType.EaveHaunch:
+                case MemberSectionType.Haunched:
                     return (BeamSection.tfTop / MathEx.CosDeg(TopFlange.Angle) +
                                 HaunchSection.GetTfBot() / MathEx.CosDeg(BottomFlange.Angle)) / 2;
             }
@@ -92,10 +92,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.CheeseHaunch:
-                case MemberSectionType.Beam:
+                case MemberSectionType.Prismatic:
+                case MemberSectionType.Tapered:
                     return BeamSection.tfBot;
-                case MemberSectionType.EaveHaunch:
+                case MemberSectionType.Haunched:
                     return HaunchSection.GetTfBot();
             }
             throw new ArgumentException();
@@ -105,10 +105,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.CheeseHaunch:
-                case MemberSectionType.Beam:
+                case MemberSectionType.Prismatic:
+                case MemberSectionType.Tapered:
                     return BeamSection.bfBot;
-                case MemberSectionType.EaveHaunch:
+                case MemberSectionType.Haunched:
                     return HaunchSection.GetBfBot();
             }
             throw new ArgumentException();
@@ -118,12 +118,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.CheeseHaunch:
+                case MemberSectionType.Prismatic:
                     // A sloped beam's depth on the plate grows with 1/cos of the top flange angle.
                     return BeamSection.d / MathEx.CosDeg(TopFlange.Angle);
-                case MemberSectionType.Beam:
+                case MemberSectionType.Tapered:
                     return BeamInitialDepth;
-                case MemberSectionType.EaveHaunch:
+                case MemberSectionType.Haunched:
                     return BeamSection.d / MathEx.CosDeg(TopFlange.Angle) + GetHaunchInitialDepth();
             }
             throw new ArgumentException();
@@ -133,11 +133,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.CheeseHaunch:
+                case MemberSectionType.Prismatic:
                     return BeamSection.d / MathEx.CosDeg(TopFlange.Angle);
-                case MemberSectionType.Beam:
+                case MemberSectionType.Tapered:
                     return BeamInitialDepth;
-                case MemberSectionType.EaveHaunch:
+                case MemberSectionType.Haunched:
                     return BeamSection.d / MathEx.CosDeg(TopFlange.Angle) + GetHaunchInitialDepth();
             }
             throw new ArgumentException();
@@ -287,11 +287,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         {
             switch (BeamType)
             {
-                case MemberSectionType.CheeseHaunch:
+                case MemberSectionType.Prismatic:
                     return BeamSection.T / MathEx.CosDeg(TopFlange.Angle) / 2;
-                case MemberSectionType.Beam:
+                case MemberSectionType.Tapered:
                     return BeamInitialDepth / 2;
-                case MemberSectionType.EaveHaunch:
+                case MemberSectionType.Haunched:
                     return (BeamSection.T / MathEx.CosDeg(TopFlange.Angle) +
                                 GetHaunchInitialDepth()
                                 - HaunchSection.GetKBot() / MathEx.CosDeg(BottomFlange.Angle))

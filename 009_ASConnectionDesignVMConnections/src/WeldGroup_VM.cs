@@ -1,0 +1,87 @@
+using System;
+using ConnectionDesignFrameworkVM;
+using General.DesktopControls.PropertyEditor;
+using General.DesktopControls.RegionZonesControl;
+using ASConnectionDesign.Connections;
+using ASConnectionDesign.LanguageStrings;
+
+namespace ASConnectionDesignVM.Connections
+{
+    /// <summary>
+    /// View model of the WeldGroup connection: its name and optimize flag are the connection's, and it
+    /// shows the connection's load table, the one zone this part holds for it.
+    /// </summary>
+    public class WeldGroup_VM : IConnectionViewModel
+    {
+        private readonly WeldGroup mConnection;
+        private readonly LoadsZone mLoadsZone;
+
+        public event EventHandler DataValueChanged;
+
+        public WeldGroup_VM(WeldGroup Connection)
+        {
+            mConnection = Connection;
+            mLoadsZone = new LoadsZone(new WeldGroupLoad_VM(Connection.Loads));
+            // An edit in a zone is an edit of the connection.
+            mLoadsZone.DataValueChanged += (Sender, e) => NotifyAllDataValueChanged();
+        }
+
+        public string Name
+        {
+            get { return mConnection.Name; }
+            set { mConnection.Name = value; }
+        }
+
+        public bool Optimize
+        {
+            get { return mConnection.Optimize; }
+            set { mConnection.Optimize = value; }
+        }
+
+        public void NotifyAllDataValueChanged()
+        {
+            DataValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public IRegion[] Assemble()
+        {
+            return new IRegion[]
+            {
+                new Region(ASStrings.LABEL_SER_0000001E, (List, Owner, Parent) => List.AddData(ASStrings.LABEL_SER_0000001E, Owner, Parent, mLoadsZone))
+            };
+        }
+
+        /// <summary>
+        /// The load table as a zone: its rows are edited in the property editor's worksheet. The
+        /// field is the connection's variable 1 (the loads, LABEL_SER_0000001E in its VariableName).
+        /// </summary>
+        private class LoadsZone : RegionZoneViewModel
+        {
+            private const string Title = "LABEL_SER_0000001E";
+
+            private readonly WeldGroupLoad_VM mLoads;
+
+            public LoadsZone(WeldGroupLoad_VM Loads)
+            {
+                mLoads = Loads;
+            }
+
+            [Property(1, Title, typeof(ASStrings))]
+            [PropertyWorksheet(Title, typeof(ASStrings))]
+            public WeldGroupLoadRecord_VM[] Loads
+            {
+                get { return mLoads.Records; }
+                set
+                {
+                    mLoads.Records = value;
+                    NotifyPropertiesChanged();
+                }
+            }
+
+            public override bool IsAnyDataActive()
+            {
+                return true;
+            }
+        }
+    }
+}
