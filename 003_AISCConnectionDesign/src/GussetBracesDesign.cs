@@ -106,14 +106,14 @@ namespace AISCConnectionDesign
             // Only the four bottom positions are mapped; any other position throws.
             switch (index)
             {
-                case BracePosition.BottomRightBottom:
-                    return BracePosition.BottomLeftBottom;
-                case BracePosition.BottomLeftBottom:
-                    return BracePosition.BottomRightBottom;
-                case BracePosition.BottomRightTop:
-                    return BracePosition.BottomLeftTop;
-                case BracePosition.BottomLeftTop:
-                    return BracePosition.BottomRightTop;
+                case BracePosition.UpperRight:
+                    return BracePosition.UpperLeft;
+                case BracePosition.UpperLeft:
+                    return BracePosition.UpperRight;
+                case BracePosition.LowerRight:
+                    return BracePosition.LowerLeft;
+                case BracePosition.LowerLeft:
+                    return BracePosition.LowerRight;
                 default:
                     throw new ArgumentException();
             }
@@ -126,14 +126,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case BracePosition.BottomRightBottom:
-                    return BracePosition.BottomRightTop;
-                case BracePosition.BottomLeftBottom:
-                    return BracePosition.BottomLeftTop;
-                case BracePosition.BottomRightTop:
-                    return BracePosition.BottomRightBottom;
-                case BracePosition.BottomLeftTop:
-                    return BracePosition.BottomLeftBottom;
+                case BracePosition.UpperRight:
+                    return BracePosition.LowerRight;
+                case BracePosition.UpperLeft:
+                    return BracePosition.LowerLeft;
+                case BracePosition.LowerRight:
+                    return BracePosition.UpperRight;
+                case BracePosition.LowerLeft:
+                    return BracePosition.UpperLeft;
                 default:
                     throw new ArgumentException();
             }

@@ -195,22 +195,22 @@ namespace AISCConnectionDesign
         }
 
         /// <summary>
-        /// The top brace's loads come from VerticalBrace1 on the left and VerticalBrace2 on the
-        /// right; 0 is returned when that top brace is absent. Only the two beam positions are
-        /// accepted.
+        /// The right column side takes the upper left brace's column interface loads and the left
+        /// side the upper right brace's; 0 is returned when that brace is absent. Only the two
+        /// column sides are accepted.
         /// </summary>
         private double GetTopShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if(this.GetBrace(BracePosition.BottomLeftTop) != null)
-                        return m_loads.Shear(ConnectorPosition.VerticalBrace1, load);
+                case ConnectorPosition.RightColumn:
+                    if(this.GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperLeftColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetBrace(BracePosition.BottomRightTop) != null)
-                        return m_loads.Shear(ConnectorPosition.VerticalBrace2, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperRightColumn, load);
 
                     return 0;
                 default:
@@ -222,14 +222,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetBrace(BracePosition.BottomLeftTop) != null)
-                        return m_loads.Axial(ConnectorPosition.VerticalBrace1, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperLeftColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetBrace(BracePosition.BottomRightTop) != null)
-                        return m_loads.Axial(ConnectorPosition.VerticalBrace2, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperRightColumn, load);
 
                     return 0;
                 default:
@@ -241,14 +241,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetBrace(BracePosition.BottomLeftTop) != null)
-                        return m_loads.Moment(ConnectorPosition.VerticalBrace1, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperLeftColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetBrace(BracePosition.BottomRightTop) != null)
-                        return m_loads.Moment(ConnectorPosition.VerticalBrace2, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperRightColumn, load);
 
                     return 0;
                 default:
@@ -257,21 +257,20 @@ namespace AISCConnectionDesign
         }
 
         /// <summary>
-        /// The bottom brace's loads come from VerticalBrace4 on the left and VerticalBrace3 on the
-        /// right, so the numbering crosses sides compared with the top.
+        /// The lower braces' column interface loads, crossed over the sides as the upper ones.
         /// </summary>
         private double GetBottomShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetBrace(BracePosition.BottomLeftBottom) != null)
-                        return m_loads.Shear(ConnectorPosition.VerticalBrace4, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerLeftColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetBrace(BracePosition.BottomRightBottom) != null)
-                        return m_loads.Shear(ConnectorPosition.VerticalBrace3, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerRightColumn, load);
 
                     return 0;
                 default:
@@ -283,14 +282,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetBrace(BracePosition.BottomLeftBottom) != null)
-                        return m_loads.Axial(ConnectorPosition.VerticalBrace4, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerLeftColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetBrace(BracePosition.BottomRightBottom) != null)
-                        return m_loads.Axial(ConnectorPosition.VerticalBrace3, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerRightColumn, load);
 
                     return 0;
                 default:
@@ -302,14 +301,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetBrace(BracePosition.BottomLeftBottom) != null)
-                        return m_loads.Moment(ConnectorPosition.VerticalBrace4, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerLeftColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetBrace(BracePosition.BottomRightBottom) != null)
-                        return m_loads.Moment(ConnectorPosition.VerticalBrace3, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerRightColumn, load);
 
                     return 0;
                 default:
@@ -324,14 +323,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetConnector(ConnectorPosition.Left) != null)
-                        return m_loads.Shear(ConnectorPosition.Left, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.RightColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetConnector(ConnectorPosition.Right) != null)
-                        return m_loads.Shear(ConnectorPosition.Right, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.LeftColumn, load);
 
                     return 0;
                 default:
@@ -343,14 +342,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetConnector(ConnectorPosition.Left) != null)
-                        return m_loads.Axial(ConnectorPosition.Left, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.RightColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetConnector(ConnectorPosition.Right) != null)
-                        return m_loads.Axial(ConnectorPosition.Right, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.LeftColumn, load);
 
                     return 0;
                 default:
@@ -362,14 +361,14 @@ namespace AISCConnectionDesign
         {
             switch (index)
             {
-                case ConnectorPosition.Left:
-                    if (this.GetConnector(ConnectorPosition.Left) != null)
-                        return m_loads.Moment(ConnectorPosition.Left, load);
+                case ConnectorPosition.RightColumn:
+                    if (this.GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.RightColumn, load);
 
                     return 0;
-                case ConnectorPosition.Right:
-                    if (this.GetConnector(ConnectorPosition.Right) != null)
-                        return m_loads.Moment(ConnectorPosition.Right, load);
+                case ConnectorPosition.LeftColumn:
+                    if (this.GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.LeftColumn, load);
 
                     return 0;
                 default:
@@ -430,9 +429,9 @@ namespace AISCConnectionDesign
             // The two returned numbers are fixed codes; positions other than the two beams throw.
             switch (columnSide)
             {
-                case ConnectorPosition.Left:
+                case ConnectorPosition.RightColumn:
                     return 19;
-                case ConnectorPosition.Right:
+                case ConnectorPosition.LeftColumn:
                     return 20;
                 default:
                     throw new ArgumentException();

@@ -206,13 +206,11 @@ namespace NZSConnectionDesignVM.Connections
                 }
                 if (mConnection.IsActive((int)eConnectionInputParameterIndex.SkewAngle))
                 {
-                    // Angles use the Beam_Angles domain for formatting instead of ToUnitSystem, so
-                    // they follow the angle settings rather than the length units.
-                    Reporter.Value(NZSStrings.LABEL_CAR_0000000C, mConnection.SkewAngle.ToSmartString(ConnectionDesignFramework.DomainType.Beam_Angles));
+                    Reporter.Value(NZSStrings.LABEL_CAR_0000000C, mConnection.SkewAngle.ToSmartString());
                 }
                 if (mConnection.IsActive((int)eConnectionInputParameterIndex.SlopeAngle))
                 {
-                    Reporter.Value(NZSStrings.LABEL_CAR_0000000D, mConnection.SlopeAngle.ToSmartString(ConnectionDesignFramework.DomainType.Beam_Angles));
+                    Reporter.Value(NZSStrings.LABEL_CAR_0000000D, mConnection.SlopeAngle.ToSmartString());
                 }
                 if (mConnection.IsActive((int)eConnectionInputParameterIndex.BeamFlangePosition))
                 {
@@ -265,11 +263,11 @@ namespace NZSConnectionDesignVM.Connections
                 }
                 if (mConnection.IsActive((int)eConnectionInputParameterIndex.LeftBeamSkewAngle))
                 {
-                    Reporter.Value(NZSStrings.LABEL_CAR_0000000C, mConnection.LeftBeamSkewAngle.ToSmartString(ConnectionDesignFramework.DomainType.Beam_Angles));
+                    Reporter.Value(NZSStrings.LABEL_CAR_0000000C, mConnection.LeftBeamSkewAngle.ToSmartString());
                 }
                 if (mConnection.IsActive((int)eConnectionInputParameterIndex.LeftBeamSlopeAngle))
                 {
-                    Reporter.Value(NZSStrings.LABEL_CAR_0000000D, mConnection.LeftBeamSlopeAngle.ToSmartString(ConnectionDesignFramework.DomainType.Beam_Angles));
+                    Reporter.Value(NZSStrings.LABEL_CAR_0000000D, mConnection.LeftBeamSlopeAngle.ToSmartString());
                 }
                 if (mConnection.IsActive((int)eConnectionInputParameterIndex.LeftBeamConnectorType))
                 {

@@ -146,6 +146,7 @@ namespace AISCConnectionDesignVM.Tests
         // heading it opens. GPlateVXB's and GussetPlateTGB's read the designed joint's values.
         [Theory]
         [InlineData(typeof(HorizontalGussetCBB), typeof(HorizontalGussetCBB_Report))]
+        [InlineData(typeof(HorizontalGussetBBB), typeof(HorizontalGussetBBB_Report))]
         [InlineData(typeof(HorizontalGussetHXB), typeof(HorizontalGussetHXB_Report))]
         public void GussetReportClosesEveryHeading(Type ConnectionType, Type ReportType)
         {

@@ -32,6 +32,14 @@ namespace ASConnectionDesign.Tests
         }
 
         [Fact]
+        public void ColumnWebCripplingTakesTheSteelModulusOf200GPa()
+        {
+            // phi*0.8*t_wc^2*(1 + 3*(b_sc/d_c)*(t_wc/t_fc)^1.5)*sqrt(E*f_ycw*t_fc/t_wc) with E = 200000 MPa:
+            // 0.8*100*(1 + 3*0.25*0.5^1.5)*sqrt(200000*300*20/10) = 80*1.265165*10954.45 = 1108735 N.
+            Assert.Equal(1108735, EqUnstiffenedColumnWebCripplingAtBeamCompressionFlangeArrangeI.Calc(1.0, 10, 100, 400, 20, 300), 0);
+        }
+
+        [Fact]
         public void MemberTensionCapacityTakesTheSmallerOfYieldAndFracture()
         {
             // AS 4100 7.2: min(phi*A_g*f_y, phi*0.85*k_t*A_n*f_u).

@@ -55,6 +55,8 @@ namespace ConnectionDesignHost.Tests
         [InlineData("aisc-splices.txt", "FullyDWBeamSplice SPlateBSCS")]
         [InlineData("aisc-hss-beam-splice.txt", "EndPlateBS")]
         [InlineData("aisc-column-cap.txt", "CapPlateCC")]
+        [InlineData("aisc-flange-plates.txt", "FPlatesBCF FPlatedBCW FPlateBG")]
+        [InlineData("aisc-flange-plated-splice.txt", "FPlatedBS")]
         public void StartDesignsEachJointOfTheAISCSample(string Sample, string Classes)
         {
             string output;
@@ -62,6 +64,21 @@ namespace ConnectionDesignHost.Tests
             string[] classes = Classes.Split(' ');
             for (int i = 0; i < classes.Length; i++)
                 Assert.Matches(@"Joint " + (i + 1) + @": Bentley\.AISC\." + classes[i] + @": (OK|HasWarnings|NoGood), critical ratio [0-9.]+ \(load 0\)", output);
+        }
+
+        [Fact]
+        public void StartDesignsTheFlangePlatesFromTheBeamMoment()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-flange-plates.txt")));
+            // The top plate's force: the 40 kNm moment over the arm d + tp of the W12X26 (309.9 mm) and
+            // the 1/4 in plate, plus half the 10 kN axial tension.
+            double force = 40e6 / (309.9 + 6.35) + 10000 / 2.0;
+            Assert.Matches(@"\n    424: capacity [0-9.]+, demand " + Math.Round(force, 3).ToString(CultureInfo.InvariantCulture) + ",", output);
+            // Tensile yielding of the 6 in x 1/4 in plate (424): 0.90 Fy Ag, A992's Fy of 345.
+            Assert.Equal(0.9 * 345 * 152.4 * 6.35, Capacity(output, 424), 1);
+            // Tensile rupture (423): 0.75 Fu An, the width less two holes of 13/16 + 1/16 in (22.225 mm).
+            Assert.Equal(0.75 * 450 * (152.4 - 2 * 22.225) * 6.35, Capacity(output, 423), 1);
         }
 
         [Fact]

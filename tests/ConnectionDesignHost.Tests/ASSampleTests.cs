@@ -128,5 +128,31 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(37244.04, Demand(output, 379), 2);
             Assert.True(HostTests.CriticalRatio(output, "Bentley.AS.BoltGroup") > 0);
         }
+
+        /// <summary>
+        /// Host/samples/as-column-base.txt: the pinned AS base plate (750 x 500 x 30 plate on a
+        /// 1200 x 800 C30/37 base) under the column's 800 kN compression. The concrete bears over the
+        /// plate at 0.6 * 0.85 f'c sqrt(A2/A1), A2 = (500 / 750) 1200^2 giving A2/A1 = 2.56; the plate
+        /// (fy 340 MPa: Grade 350 at 30 mm) yields at bearing over its longest cantilever,
+        /// a_1 = (750 - 0.95 * 355.6) / 2 past the W14X90's depth.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASBasePlateSampleFromItsLoads()
+        {
+            string output;
+            HostTests.RunStart(out output, HostTests.Sample("as-column-base.txt"));
+            double ratio = HostTests.CriticalRatio(output, "Bentley.AS.BasePlate");
+            Assert.True(ratio > 0 && ratio < 1, output);
+
+            Match bearing = Regex.Match(output, @"MajorAxis72: capacity ([0-9.]+), demand ([0-9.]+),");
+            Assert.True(bearing.Success, output);
+            Assert.Equal(750 * 500 * 0.6 * 0.85 * 30 * 1.6, double.Parse(bearing.Groups[1].Value, CultureInfo.InvariantCulture), 1);
+            Assert.Equal(800000, double.Parse(bearing.Groups[2].Value, CultureInfo.InvariantCulture), 1);
+
+            double a1 = (750 - 0.95 * 355.6) / 2;
+            Match yielding = Regex.Match(output, @"MajorAxis78: capacity ([0-9.]+), demand 800000,");
+            Assert.True(yielding.Success, output);
+            Assert.Equal(0.9 * 340 * 500 * 750 * 30 * 30 / (2 * a1 * a1), double.Parse(yielding.Groups[1].Value, CultureInfo.InvariantCulture), 1);
+        }
     }
 }

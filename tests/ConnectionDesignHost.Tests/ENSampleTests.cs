@@ -69,7 +69,7 @@ namespace ConnectionDesignHost.Tests
         {
             string[] samples = { "en-bcf.txt", "en-bcw.txt", "en-bg.txt", "en-beam-splice.txt", "en-hss-beam-splice.txt",
                 "en-column-splice.txt", "en-hss-column-splice.txt", "en-column-base.txt", "en-column-cap.txt", "en-mitred-knee.txt",
-                "en-truss-gusset.txt", "en-bolt-group.txt", "en-weld-group.txt" };
+                "en-truss-gusset.txt", "en-gusset-cbb.txt", "en-bolt-group.txt", "en-weld-group.txt" };
             var designed = new List<string>();
             foreach (string sample in samples.Select(HostTests.Sample))
                 foreach (string className in File.ReadAllLines(sample).Where(l => l.StartsWith("template ", StringComparison.Ordinal)).Select(l => l.Split(' ')[2]))
@@ -87,7 +87,7 @@ namespace ConnectionDesignHost.Tests
                     Assert.Contains("Max global ratio heading: ", output);
                     Assert.True(code == 0, output);
                 }
-            Assert.Equal(30, designed.Distinct().Count());
+            Assert.Equal(31, designed.Distinct().Count());
         }
 
         /// <summary>

@@ -119,5 +119,41 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(45e6, Demand(output, 133), 1);
             Assert.Equal(40000, Demand(output, 134), 1);
         }
+
+        /// <summary>
+        /// Host/samples/nzs-flange-plate-bcf.txt: the same beam fixed by flange plates. The bottom plate's
+        /// bolts (30) take the tension flange force M/d + N/2 = 45e6/300 + 5000/2 N.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSFlangePlatesOnAColumnFlange()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-flange-plate-bcf.txt")));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.FlangePlateBCF");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(45e6 / 300 + 2500, Demand(output, 30), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-weld-group.txt and nzs-bolt-group.txt: the groups on the empty joint, their
+        /// loads from the templates' own load tables.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSWeldAndBoltGroupsFromTheirLoadTables()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-weld-group.txt")));
+            // 100 kN along one 250 mm line: v* = 400 N/mm; 8 mm fillet of E70XX (482.6 MPa), SP:
+            // phi vw = 0.8 x 0.6 x 482.6 x (8 / sqrt 2) = 1310.4 N/mm.
+            Assert.Equal(400, Demand(output, 412), 3);
+            Assert.Equal(400 / 1310.4, HostTests.CriticalRatio(output, "Bentley.NZS.WeldGroup"), 3);
+
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-bolt-group.txt")));
+            // 2 x 3 bolts at 76.2 mm: Sum r^2 = 6 x 38.1^2 + 4 x 76.2^2 = 31935.42; 100 kN at 100 mm,
+            // corner bolt: (1e7 x 76.2 / Sum r^2, 100000 / 6 + 1e7 x 38.1 / Sum r^2) = 37244.04 N.
+            Assert.Equal(37244.04, Demand(output, 413), 2);
+            Assert.True(HostTests.CriticalRatio(output, "Bentley.NZS.BoltGroup") > 0);
+        }
     }
 }

@@ -40,5 +40,20 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains("LABEL_MAR_00000003 = ", data);
             Assert.DoesNotContain("LABEL_MAR_00000009 = ", data);
         }
+
+        [Fact]
+        public void StartPrintsTheNZSWeldedBeamColumnsDataReportBeforeItsDesign()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-welded-bcf.txt")));
+
+            int design = output.IndexOf("Joint 1: Bentley.NZS.WeldedBeamColumnBCF: ");
+            Assert.True(design >= 0);
+            string data = output.Substring(design);
+            Assert.DoesNotContain("No data report", data);
+            // The beam's section (8) and material (9), under WeldedBeamColumnBCF's own labels.
+            Assert.Contains("LABEL_CAR_0000000A = IPE300", data);
+            Assert.Contains("LABEL_CAR_0000000B = S355", data);
+        }
     }
 }

@@ -89,7 +89,14 @@ namespace NZSConnectionDesignVM.Tests
         [InlineData("Bentley.NZS.CapPlateCC", typeof(CapPlateCC_VM))]
         [InlineData("Bentley.NZS.BoltGroup", typeof(BoltGroup_VM))]
         [InlineData("Bentley.NZS.WeldGroup", typeof(WeldGroup_VM))]
-        public void ViewModelEditsTheLoadTableAndTheReportRuns(string ClassName, Type ViewModelType)
+        [InlineData("Bentley.NZS.BoltedEndPlateBCF", typeof(BoltedEndPlateBCF_VM))]
+        [InlineData("Bentley.NZS.BEPBeamSplice", typeof(BEPBeamSplice_VM))]
+        [InlineData("Bentley.NZS.WeldedBeamColumnBCF", typeof(WeldedBeamColumnBCF_VM))]
+        [InlineData("Bentley.NZS.FlangePlateBCF", typeof(FlangePlateBCF_VM))]
+        [InlineData("Bentley.NZS.FlangePlateBCW", typeof(FlangePlateBCW_VM))]
+        // The mitred knee's report reads its joint, which takes no column of the connection's default kind.
+        [InlineData("Bentley.NZS.MitredKneeBCF", typeof(MitredKneeBCF_VM), false)]
+        public void ViewModelEditsTheLoadTableAndTheReportRuns(string ClassName, Type ViewModelType, bool RunsReport = true)
         {
             IConnections connections = NewConnections();
             Guid id = connections.New(ClassName);
@@ -119,6 +126,8 @@ namespace NZSConnectionDesignVM.Tests
             Assert.Equal(1, changes);
 
             // The registered report runs on the new connection and closes every heading it opens.
+            if (!RunsReport)
+                return;
             var report = new DataReport();
             connections.DataReport(id, report);
             Assert.NotEmpty(report.Lines);

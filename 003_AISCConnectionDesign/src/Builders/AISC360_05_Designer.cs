@@ -254,7 +254,6 @@ namespace AISCConnectionDesign.Builders
       return fullyDirectlyWeldedDesignerBuilder.CreateBCFDesign();
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignFlangePlate(DesignConfiguration configuration, LoadsStiffenerM loads, FlangePlateJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -308,7 +307,6 @@ namespace AISCConnectionDesign.Builders
 
       return design;
     }
-#endif
 
     public IDesign DesignFlangePlateColumnSplice(DesignConfiguration configuration, LoadsM3M2Ax loads, FlangePlateCSJoint joint, DesignParametersAISC designParameters)
     {
@@ -329,7 +327,6 @@ namespace AISCConnectionDesign.Builders
       return designerBulider.CreateDesign();
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignFlangePlateBeamSplice(DesignConfiguration configuration, LoadsM3Ax loads, FlangePlateBSJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -359,7 +356,6 @@ namespace AISCConnectionDesign.Builders
       };
       return design;
     }
-#endif
 
     public IDesign DesignThroughPlateBCF(DesignConfiguration configuration, LoadsV2AxCAxCM3 loads, ThroughPlateJoint joint, DesignParametersAISC designParameters)
     {
@@ -700,6 +696,27 @@ namespace AISCConnectionDesign.Builders
       return gbpbBuilder.CreateDesigner();
     }
 
+    public IDesign DesignMomentEndPlateBCW(DesignConfiguration configuration, LoadsV2M3Ax loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
+    {
+      LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
+        designParameters.SeismicProvisions, (loadIndex) => (DesignLoadType)loads.LoadType[loadIndex]);
+
+      BeamDesignLoadsMomentConnectionsOnFlangesAISC designLoadsStatic = AISCLoadConversor.ConvertLoadsV2M3Ax(loadsCursor, loads,
+          joint, designParameters.SeismicProvisions);
+
+
+      AISC360_05_DesignObjects aisc360_05Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
+
+      // The same static load set fills both the static and the seismic slots, and it is not
+      // checked for null.
+      MomentEndPlateDesignerBuilder endPlateMomentParallelBuilder = new MomentEndPlateDesignerBuilder(joint, aisc360_05Objects.DesignCode,
+        aisc360_05Objects.DesignCodeSeismic, designLoadsStatic, designLoadsStatic, aisc360_05Objects.Designer,
+        aisc360_05Objects.Optimizer, designParameters);
+
+      return endPlateMomentParallelBuilder.CreateDesign();
+    }
+#endif
+
     public IDesign DesignFlangePlateBCWAndBG(DesignConfiguration configuration, LoadsM3Ax loads, FlangePlateJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -728,27 +745,6 @@ namespace AISCConnectionDesign.Builders
 
       return design;
     }
-
-    public IDesign DesignMomentEndPlateBCW(DesignConfiguration configuration, LoadsV2M3Ax loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
-    {
-      LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
-        designParameters.SeismicProvisions, (loadIndex) => (DesignLoadType)loads.LoadType[loadIndex]);
-
-      BeamDesignLoadsMomentConnectionsOnFlangesAISC designLoadsStatic = AISCLoadConversor.ConvertLoadsV2M3Ax(loadsCursor, loads,
-          joint, designParameters.SeismicProvisions);
-
-
-      AISC360_05_DesignObjects aisc360_05Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
-
-      // The same static load set fills both the static and the seismic slots, and it is not
-      // checked for null.
-      MomentEndPlateDesignerBuilder endPlateMomentParallelBuilder = new MomentEndPlateDesignerBuilder(joint, aisc360_05Objects.DesignCode,
-        aisc360_05Objects.DesignCodeSeismic, designLoadsStatic, designLoadsStatic, aisc360_05Objects.Designer,
-        aisc360_05Objects.Optimizer, designParameters);
-
-      return endPlateMomentParallelBuilder.CreateDesign();
-    }
-#endif
 
     public IDesign DesignEndPlateCS(DesignConfiguration configuration, LoadsCAx loads, EndPlateCSJoint joint, DesignParametersAISC designParameters)
     {

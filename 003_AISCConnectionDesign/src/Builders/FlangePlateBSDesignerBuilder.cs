@@ -110,7 +110,7 @@ namespace AISCConnectionDesign.Builders
 
 		private BeamWeldDesignInfo CreateBeamWeldDesignInfo()
 		{
-			return new BeamWeldDesignInfo(m_joint.WeldsBeam, m_joint.WeldsBeamArrangeF, m_joint.TopPlateWeldSetback, m_joint.BottomPlateWeldSetback);
+			return new BeamWeldDesignInfo(m_joint.WeldsBeam, m_joint.WeldsBeamArrangeF, m_joint.TopPlateWeldSetBack, m_joint.BottomPlateWeldSetBack);
 		}
 
 		private SupportWeldDesignInfo CreateSupportTopWeldDesignInfo()

@@ -211,7 +211,7 @@ namespace AISCConnectionDesign.Builders
         }
 
         /// <summary>
-        /// The through-plate weld is arranged with no weld on edge 2. The side fillet setting comes
+        /// The through-plate weld is arranged as the single plate's support weld. The side fillet setting comes
         /// from the support-side shear plate.
         /// </summary>
         private WeldDesignInfo CreateWeldDesignInfo()

@@ -65,9 +65,9 @@ namespace AISCConnectionDesign.Connections
             FPlateTopFPlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("1.5 in");
             FPlateTopef = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
             FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
-            FPBeamPlateBoltsBoltVertSlot = SlotDirection.Transversal;
+            FPBeamPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
             TopFPlateBoltsBoltHT = HoleTypes.Standard;
-            TopFPlateBoltsBoltVertSlot = SlotDirection.Transversal;
+            TopFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
             FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             FPlateArrangeF = FilletArrangeType.Default;
             FPlateBeamPlateWeldsWeldD = 2;
@@ -140,7 +140,7 @@ namespace AISCConnectionDesign.Connections
                 {
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.BuiltupI)) return 33;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 33;
                     break;
                 }
                 case 8:
@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.Connections
                 // disabled.
                 case 10:
                 {
-                    if (!MatchesShape(BeamSection, SectionShapes.BuiltupI)) return 22;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 22;
                     break;
                 }
                 case 11:
@@ -179,7 +179,7 @@ namespace AISCConnectionDesign.Connections
                 {
                     if (string.IsNullOrWhiteSpace(MemberSection)) return 56;
                     if (mDatabase.Sections[MemberSection] == null) return 55;
-                    if (!MatchesShape(MemberSection, SectionShapes.BuiltupI)) return 33;
+                    if (!MatchesShape(MemberSection, SectionShapes.I)) return 33;
                     break;
                 }
                 case 14:
@@ -341,7 +341,7 @@ namespace AISCConnectionDesign.Connections
                 // connection ignores IsCorrosionExposed in EqualData.
                 case 3: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 4: return false;
-                case 9: return MatchesShape(MemberSection, SectionShapes.BuiltupI);
+                case 9: return MatchesShape(MemberSection, SectionShapes.I);
                 case 10: return false;
                 case 15: return false;
                 case 16: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
@@ -912,12 +912,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool CnxFlangePlateGirderBolted_Visible()
         {
-            return MatchesShape(MemberSection, SectionShapes.BuiltupI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+            return MatchesShape(MemberSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool CnxFlangePlateGirderWelded_Visible()
         {
-            return MatchesShape(MemberSection, SectionShapes.BuiltupI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+            return MatchesShape(MemberSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
         }
 
         /// <summary>

@@ -111,17 +111,17 @@ namespace AISCConnectionDesign.Connections
 
             FPlateBotef = Quantity.ParsePersistenceString("2 in");
 
-            FPBeamPlateBoltsBoltHT = HoleTypes.VNSL;
+            FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
 
-            FPBeamPlateBoltsBoltVertSlot = SlotDirection.Normal;
+            FPBeamPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
 
-            TopFPlateBoltsBoltHT = HoleTypes.VNSL;
+            TopFPlateBoltsBoltHT = HoleTypes.Standard;
 
-            TopFPlateBoltsBoltVertSlot = SlotDirection.Normal;
+            TopFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
 
-            BottomFPlateBoltsBoltHT = HoleTypes.VNSL;
+            BottomFPlateBoltsBoltHT = HoleTypes.Standard;
 
-            BottomFPlateBoltsBoltVertSlot = SlotDirection.Normal;
+            BottomFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
 
             FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
 
@@ -535,11 +535,11 @@ namespace AISCConnectionDesign.Connections
             case 35: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 36: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 37: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
-            case 38: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.VSSL || FPBeamPlateBoltsBoltHT == HoleTypes.VLSL);
+            case 38: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
             case 39: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
-            case 40: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.VSSL || TopFPlateBoltsBoltHT == HoleTypes.VLSL);
+            case 40: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
             case 41: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
-            case 42: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (BottomFPlateBoltsBoltHT == HoleTypes.VSSL || BottomFPlateBoltsBoltHT == HoleTypes.VLSL);
+            case 42: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot || BottomFPlateBoltsBoltHT == HoleTypes.LongSlot);
             case 43: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 44: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.I);
             case 45: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;

@@ -102,11 +102,11 @@ namespace AISCConnectionDesign.Connections
       this.FPlatedBottomFPlateLeh = Quantity.ParsePersistenceString("1.5 in");
       this.FPlatedBotef = Quantity.ParsePersistenceString("2 in");
       this.FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
-      this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.Transverse;
+      this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
       this.TopFPlateBoltsBoltHT = HoleTypes.Standard;
-      this.TopFPlateBoltsBoltVertSlot = SlotDirection.Transverse;
+      this.TopFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
       this.BottomFPlateBoltsBoltHT = HoleTypes.Standard;
-      this.BottomFPlateBoltsBoltVertSlot = SlotDirection.Transverse;
+      this.BottomFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
       this.PlateWeldsWeld = this.mDatabase.Welds.Default.Name;
       this.Arrangef = FilletArrangeType.BothSides;
       // Weld sizes are whole sixteenths of an inch, as the "/16" suffix in

@@ -108,11 +108,11 @@ namespace AISCConnectionDesign.Connections
       this.FPlateBottomFPlateLeh = Quantity.ParsePersistenceString("1.5 in");
       this.FPlateBotef = Quantity.ParsePersistenceString("2 in");
       this.FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
-      this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.Perpendicular;
+      this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
       this.TopFPlateBoltsBoltHT = HoleTypes.Standard;
-      this.TopFPlateBoltsBoltVertSlot = SlotDirection.Perpendicular;
+      this.TopFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
       this.BottomFPlateBoltsBoltHT = HoleTypes.Standard;
-      this.BottomFPlateBoltsBoltVertSlot = SlotDirection.Perpendicular;
+      this.BottomFPlateBoltsBoltVertSlot = SlotDirection.TransverseToForce;
       this.FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
       this.FPlateArrangeF = FilletArrangeType.FilletUnderBoltsInside;
       this.FPlateBeamPlateWeldsWeldD = 2;

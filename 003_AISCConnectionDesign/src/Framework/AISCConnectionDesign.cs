@@ -70,12 +70,13 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<BoltGroup, BoltGroupLoad, BoltGroupJoint, DesignParametersAISC>(builder.DesignBoltsGroup);
             Registry.RegisterConnection<WeldGroup, WeldGroupLoad, WeldGroupJoint, DesignParametersAISC>(builder.DesignWeldGroup);
 
-            // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
-#if AISC_DESIGNS_PENDING
             Registry.RegisterConnection<FPlatesBCF, LoadsStiffenerM, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlate);
             Registry.RegisterConnection<FPlatedBCW, LoadsM3Ax, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlateBCWAndBG);
             Registry.RegisterConnection<FPlateBG, LoadsM3Ax, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlateBCWAndBG);
             Registry.RegisterConnection<FPlatedBS, LoadsM3Ax, FlangePlateBSJoint, DesignParametersAISC>(builder.DesignFlangePlateBeamSplice);
+
+            // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
+#if AISC_DESIGNS_PENDING
             Registry.RegisterConnection<PRBCF, LoadsStiffenerM, PRConnectorJoint, DesignParametersAISC>(builder.DesignPRConnector);
             Registry.RegisterConnection<MEPlateBCF, LoadsStiffenerE, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlate);
             Registry.RegisterConnection<MEPlateBCW, LoadsV2M3Ax, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlateBCW);

@@ -86,43 +86,43 @@ namespace AISCConnectionDesign.Loads
             }
         }
         /// <summary>
-        /// Positions that are not listed fall back to TopLeftColumn.
+        /// Positions that are not listed fall back to UpperRightColumn.
         /// </summary>
         private ConnectorPosition GetBeamBraceConnectorIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.UpperLeft: return ConnectorPosition.TopLeftBrace;
-                case BracePosition.LowerLeft: return ConnectorPosition.BottomLeftBrace;
-                case BracePosition.LowerRight: return ConnectorPosition.BottomRightBrace;
-                case BracePosition.UpperRight: return ConnectorPosition.TopRightBrace;
+                case BracePosition.UpperRight: return ConnectorPosition.UpperRightBeam;
+                case BracePosition.UpperLeft: return ConnectorPosition.UpperLeftBeam;
+                case BracePosition.LowerLeft: return ConnectorPosition.LowerLeftBeam;
+                case BracePosition.LowerRight: return ConnectorPosition.LowerRightBeam;
             }
-            return ConnectorPosition.TopLeftColumn;
+            return ConnectorPosition.UpperRightColumn;
         }
         private ConnectorPosition GetColumnBraceConnectorIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.UpperLeft: return ConnectorPosition.TopLeftColumn;
-                case BracePosition.LowerLeft: return ConnectorPosition.BottomLeftColumn;
-                case BracePosition.LowerRight: return ConnectorPosition.BottomRightColumn;
-                case BracePosition.UpperRight: return ConnectorPosition.TopRightColumn;
+                case BracePosition.UpperRight: return ConnectorPosition.UpperRightColumn;
+                case BracePosition.UpperLeft: return ConnectorPosition.UpperLeftColumn;
+                case BracePosition.LowerLeft: return ConnectorPosition.LowerLeftColumn;
+                case BracePosition.LowerRight: return ConnectorPosition.LowerRightColumn;
             }
-            return ConnectorPosition.TopLeftColumn;
+            return ConnectorPosition.UpperRightColumn;
         }
 
         private BeamPosition GetBeamIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.LowerLeft:
-                case BracePosition.LowerRight:
-                    return BeamPosition.Bottom;
                 case BracePosition.UpperLeft:
+                case BracePosition.LowerLeft:
+                    return BeamPosition.Left;
                 case BracePosition.UpperRight:
-                    return BeamPosition.Top;
+                case BracePosition.LowerRight:
+                    return BeamPosition.Right;
             }
-            return BeamPosition.Top;
+            return BeamPosition.Right;
         }
 
         private bool IsColumnK(BeamPosition Position)
@@ -131,10 +131,10 @@ namespace AISCConnectionDesign.Loads
             {
                 // Column-K needs both braces on that level, with the left one having no beam
                 // connector; the right brace's beam connector is not checked.
-                case BeamPosition.Top: return ((m_braces[BracePosition.UpperLeft] != null) && (m_braces[BracePosition.UpperRight] != null)
-                                               && (m_braces[BracePosition.UpperLeft].ConnectorToBeam == null));
-                case BeamPosition.Bottom: return ((m_braces[BracePosition.LowerLeft] != null) && (m_braces[BracePosition.LowerRight] != null)
-                                                  && (m_braces[BracePosition.LowerLeft].ConnectorToBeam == null));
+                case BeamPosition.Right: return ((m_braces[BracePosition.UpperRight] != null) && (m_braces[BracePosition.LowerRight] != null)
+                                               && (m_braces[BracePosition.UpperRight].ConnectorToBeam == null));
+                case BeamPosition.Left: return ((m_braces[BracePosition.UpperLeft] != null) && (m_braces[BracePosition.LowerLeft] != null)
+                                                  && (m_braces[BracePosition.UpperLeft].ConnectorToBeam == null));
             }
             return false;
         }
@@ -147,27 +147,27 @@ namespace AISCConnectionDesign.Loads
             {
                 switch (Position)
                 {
-                    case BeamPosition.Top: return ConnectorPosition.TopLeftColumn;
-                    case BeamPosition.Bottom: return ConnectorPosition.BottomLeftColumn;
+                    case BeamPosition.Right: return ConnectorPosition.UpperRightColumn;
+                    case BeamPosition.Left: return ConnectorPosition.UpperLeftColumn;
                 }
-                return ConnectorPosition.TopLeftColumn;       
+                return ConnectorPosition.UpperRightColumn;       
             }
             switch (Position)
             {
-                case BeamPosition.Top: return ConnectorPosition.TopLeftColBeam;
-                case BeamPosition.Bottom: return ConnectorPosition.TopRightColBeam;
+                case BeamPosition.Right: return ConnectorPosition.RightColumn;
+                case BeamPosition.Left: return ConnectorPosition.LeftColumn;
             }
-            return ConnectorPosition.TopLeftColBeam;
+            return ConnectorPosition.RightColumn;
 
         }
         private ConnectorPosition GetChevronConnectorIndex(ChevronPosition Position)
         {
             switch (Position)
             {
-                case ChevronPosition.Upper: return ConnectorPosition.TopChevron;
-                case ChevronPosition.Lower: return ConnectorPosition.BottomChevron;
+                case ChevronPosition.Upper: return ConnectorPosition.UpperBeam;
+                case ChevronPosition.Lower: return ConnectorPosition.LowerBeam;
             }
-            return ConnectorPosition.TopChevron;
+            return ConnectorPosition.UpperBeam;
         }
         /// <summary>
         /// A brace with no beam connector is a column-K brace; one with no column connector is a
@@ -192,14 +192,14 @@ namespace AISCConnectionDesign.Loads
         {
             switch (Position)
             {
-                case BeamPosition.Top: UpperIndex = BracePosition.UpperLeft;
-                                       LowerIndex = BracePosition.UpperRight;
-                                       break;
-                case BeamPosition.Bottom: UpperIndex = BracePosition.LowerLeft;
+                case BeamPosition.Right: UpperIndex = BracePosition.UpperRight;
                                        LowerIndex = BracePosition.LowerRight;
                                        break;
-                default: UpperIndex = BracePosition.UpperLeft;
-                                       LowerIndex = BracePosition.UpperRight;
+                case BeamPosition.Left: UpperIndex = BracePosition.UpperLeft;
+                                       LowerIndex = BracePosition.LowerLeft;
+                                       break;
+                default: UpperIndex = BracePosition.UpperRight;
+                                       LowerIndex = BracePosition.LowerRight;
                                        break;
             }
         }
@@ -213,12 +213,12 @@ namespace AISCConnectionDesign.Loads
 
             switch (Position)
             {
-                case BeamPosition.Top:
+                case BeamPosition.Right:
                     H = m_loads.RightAxial;
                     V = m_loads.RightV2;
                     M = m_loads.RightM33;
                     break;
-                case BeamPosition.Bottom:
+                case BeamPosition.Left:
                     H = m_loads.LeftAxial;
                     V = m_loads.LeftV2;
                     M = m_loads.LeftM33;
@@ -311,7 +311,7 @@ namespace AISCConnectionDesign.Loads
             V = GetBeamToColumnTotalVerticalForce(BeamV, UpperV, LowerV);
             // Ordinary beam-to-column connectors get zero moment; only the column-K layout, which
             // maps to a column connector, uses the summed moment.
-            if ((new System.Collections.ArrayList {ConnectorPosition.TopLeftColBeam, ConnectorPosition.TopRightColBeam}
+            if ((new System.Collections.ArrayList {ConnectorPosition.RightColumn, ConnectorPosition.LeftColumn}
                             .Contains(GetBeamColumnConnectorIndex(Position))))
                 M = 0;
             else
@@ -323,16 +323,15 @@ namespace AISCConnectionDesign.Loads
         {
             switch (Position)
             {
-                // Chevron Top pairs the two left braces and Bottom pairs the two right braces, so
-                // Right and Left here name slots, not sides.
-                case ChevronPosition.Upper: RightIndex = BracePosition.UpperLeft;
+                // Each chevron beam pairs the two braces on its side of the gusset.
+                case ChevronPosition.Upper: RightIndex = BracePosition.UpperRight;
+                                          LeftIndex = BracePosition.UpperLeft;
+                                          break;
+                case ChevronPosition.Lower: RightIndex = BracePosition.LowerRight;
                                           LeftIndex = BracePosition.LowerLeft;
                                           break;
-                case ChevronPosition.Lower: RightIndex = BracePosition.UpperRight;
-                                          LeftIndex = BracePosition.LowerRight;
-                                          break;
-                default: RightIndex = BracePosition.UpperLeft;
-                                          LeftIndex = BracePosition.LowerLeft;
+                default: RightIndex = BracePosition.UpperRight;
+                                          LeftIndex = BracePosition.UpperLeft;
                                           break;
             }
         }
@@ -447,10 +446,10 @@ namespace AISCConnectionDesign.Loads
         private bool IsGussetChevron()
         {
             // TopLeft brace
-            var TopLeft = ((m_braces[BracePosition.UpperLeft] != null) && IsChevronBrace(BracePosition.UpperLeft));
-            var TopRight = (m_braces[BracePosition.UpperRight] != null) && IsChevronBrace(BracePosition.UpperRight);
-            var BottomRight = (m_braces[BracePosition.LowerRight] != null) && IsChevronBrace(BracePosition.LowerRight);
-            var BottomLeft = (m_braces[BracePosition.LowerLeft] != null) && IsChevronBrace(BracePosition.LowerLeft);
+            var TopLeft = ((m_braces[BracePosition.UpperRight] != null) && IsChevronBrace(BracePosition.UpperRight));
+            var TopRight = (m_braces[BracePosition.LowerRight] != null) && IsChevronBrace(BracePosition.LowerRight);
+            var BottomRight = (m_braces[BracePosition.LowerLeft] != null) && IsChevronBrace(BracePosition.LowerLeft);
+            var BottomLeft = (m_braces[BracePosition.UpperLeft] != null) && IsChevronBrace(BracePosition.UpperLeft);
             return TopLeft || TopRight || BottomRight || BottomLeft;
         }
         private void CalculateMembersInterfaceLoads()
@@ -494,10 +493,10 @@ namespace AISCConnectionDesign.Loads
         {
             switch (brace)
             {
-                case BracePosition.UpperLeft: return LoadsEquationPosition.UpperLeft;
-                case BracePosition.LowerLeft: return LoadsEquationPosition.LowerLeft;
-                case BracePosition.LowerRight: return LoadsEquationPosition.LowerRight;
-                case BracePosition.UpperRight: return LoadsEquationPosition.UpperRight;
+                case BracePosition.UpperRight: return LoadsEquationPosition.UpperLeft;
+                case BracePosition.UpperLeft: return LoadsEquationPosition.LowerLeft;
+                case BracePosition.LowerLeft: return LoadsEquationPosition.LowerRight;
+                case BracePosition.LowerRight: return LoadsEquationPosition.UpperRight;
             }
             return LoadsEquationPosition.UpperLeft;
         }
@@ -516,8 +515,8 @@ namespace AISCConnectionDesign.Loads
         {
             switch (position)
             {
-                case BeamPosition.Top: return LoadsEquationPosition.TopLeftBeam;
-                case BeamPosition.Bottom: return LoadsEquationPosition.TopRightBeam;
+                case BeamPosition.Right: return LoadsEquationPosition.TopLeftBeam;
+                case BeamPosition.Left: return LoadsEquationPosition.TopRightBeam;
             }
             return LoadsEquationPosition.Upper;
         }
@@ -526,10 +525,10 @@ namespace AISCConnectionDesign.Loads
         {
             switch (ConnectorIndex)
             {
-                case ConnectorPosition.TopLeftColBeam: return LoadsEquationPosition.TopLeftBeam;
-                case ConnectorPosition.TopRightColBeam: return LoadsEquationPosition.TopRightBeam;
-                case ConnectorPosition.TopChevron: return LoadsEquationPosition.Upper;
-                case ConnectorPosition.BottomChevron: return LoadsEquationPosition.Lower;
+                case ConnectorPosition.RightColumn: return LoadsEquationPosition.TopLeftBeam;
+                case ConnectorPosition.LeftColumn: return LoadsEquationPosition.TopRightBeam;
+                case ConnectorPosition.UpperBeam: return LoadsEquationPosition.Upper;
+                case ConnectorPosition.LowerBeam: return LoadsEquationPosition.Lower;
             }
             return LoadsEquationPosition.TopLeftBeam;
         }
@@ -585,16 +584,16 @@ namespace AISCConnectionDesign.Loads
         {
             switch (ConnectorIndex)
             {
-                case ConnectorPosition.TopLeftBrace:
-                case ConnectorPosition.TopLeftColumn: return BracePosition.UpperLeft;
-                case ConnectorPosition.BottomLeftBrace:
-                case ConnectorPosition.BottomLeftColumn: return BracePosition.LowerLeft;
-                case ConnectorPosition.BottomRightBrace:
-                case ConnectorPosition.BottomRightColumn: return BracePosition.LowerRight;
-                case ConnectorPosition.TopRightBrace:
-                case ConnectorPosition.TopRightColumn: return BracePosition.UpperRight;
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn: return BracePosition.UpperRight;
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn: return BracePosition.UpperLeft;
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn: return BracePosition.LowerLeft;
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn: return BracePosition.LowerRight;
             }
-            return BracePosition.UpperLeft;
+            return BracePosition.UpperRight;
         }
 
         public int Count
@@ -644,18 +643,18 @@ namespace AISCConnectionDesign.Loads
         {
             switch (ConnectorIndex)
             {
-                case ConnectorPosition.TopLeftColumn: return m_loads.ColAxial;
-                case ConnectorPosition.BottomLeftColumn: return m_loads.ColAxial;
-                case ConnectorPosition.TopRightColumn: return m_loads.ColAxial;
-                case ConnectorPosition.BottomRightColumn: return m_loads.ColAxial;
-                case ConnectorPosition.TopLeftColBeam: return m_loads.ColAxial;
-                case ConnectorPosition.TopRightColBeam: return m_loads.ColAxial;
-                case ConnectorPosition.TopLeftBrace: return 0;
-                case ConnectorPosition.BottomLeftBrace: return 0;
-                case ConnectorPosition.TopRightBrace: return 0;
-                case ConnectorPosition.BottomRightBrace: return 0;
-                case ConnectorPosition.TopChevron: return 0;
-                case ConnectorPosition.BottomChevron: return 0;
+                case ConnectorPosition.UpperRightColumn: return m_loads.ColAxial;
+                case ConnectorPosition.UpperLeftColumn: return m_loads.ColAxial;
+                case ConnectorPosition.LowerRightColumn: return m_loads.ColAxial;
+                case ConnectorPosition.LowerLeftColumn: return m_loads.ColAxial;
+                case ConnectorPosition.RightColumn: return m_loads.ColAxial;
+                case ConnectorPosition.LeftColumn: return m_loads.ColAxial;
+                case ConnectorPosition.UpperRightBeam: return 0;
+                case ConnectorPosition.UpperLeftBeam: return 0;
+                case ConnectorPosition.LowerRightBeam: return 0;
+                case ConnectorPosition.LowerLeftBeam: return 0;
+                case ConnectorPosition.UpperBeam: return 0;
+                case ConnectorPosition.LowerBeam: return 0;
             }
             return 0;
         }

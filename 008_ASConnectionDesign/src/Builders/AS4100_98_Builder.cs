@@ -289,7 +289,6 @@ namespace ASConnectionDesign.Builders
             return flangePlateDesignerBuilder.CreateDesigner();
         }
 
-#if AS_DESIGNS_PENDING
         /// <summary>
         /// Pinned base plate. All cases are ultimate. The body matches DesignBasePlateFixed; what
         /// separates the two must come from the joint or the parameters.
@@ -326,7 +325,6 @@ namespace ASConnectionDesign.Builders
 
             return basePlateBuilder.CreateDesign();
         }
-#endif
 
         /// <summary>
         /// Bolted moment end plate on a column flange. It adds a column panel zone design, and

@@ -53,11 +53,11 @@ namespace ENConnectionDesign.Connections
             LateralTorsionBucklingModificationFactorType = ModificationFactor.Equation;
             LateralTorsionBucklingModificationFactor = 1.0;
             LateralTorsionBucklingBetaFactor = 0.75;
-            // The brace setbacks the model joint gives (AssignModelData) keep these lengths' unit.
-            URBrace_s = Quantity.ParsePersistenceString("0 mm");
-            ULBrace_s = Quantity.ParsePersistenceString("0 mm");
-            LLBrace_s = Quantity.ParsePersistenceString("0 mm");
-            LRBrace_s = Quantity.ParsePersistenceString("0 mm");
+            // No file gives the gusset's lengths (all its quantities are lengths): the model joint
+            // (setbacks), the joint's geometry (AcquireData) or the user sets them; until then
+            // they stand at zero.
+            foreach (PropertyInfo Property in DescriptorProperties().Where(p => p.PropertyType == typeof(Quantity)))
+                Property.SetValue(this, Quantity.ParsePersistenceString("0 mm"), null);
         }
 
         /// <summary>

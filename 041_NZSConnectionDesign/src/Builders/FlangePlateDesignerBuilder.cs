@@ -237,7 +237,7 @@ namespace NZSConnectionDesign.Builders
                         null,
                         0,
                         0,
-                        PlateComponentType.Undefined,
+                        PlateComponentType.Plate,
                         hasOppositeConnection,
                        beamToFlangeWeldSize,
                        m_joint.RightArm,
@@ -285,14 +285,14 @@ namespace NZSConnectionDesign.Builders
                 result.TransverseStiffenersDesigner = CreateTransverseStiffenerDesigner();
             }
             
-            // Only the doubler and diagonal types get a designer; NotNecessary, and any other
+            // Only the doubler and diagonal types get a designer; None, and any other
             // value, leaves both properties unset.
             switch (m_joint.WebPanelZoneStiffenersType)
             {
                 case WebStiffenerType.Doubler:
                     result.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
                     break;
-                case WebStiffenerType.NotNecessary:
+                case WebStiffenerType.None:
                     break;
                 case WebStiffenerType.Diagonal:
                     result.DiagonalStiffenersDesigner = CreateDiagonalStiffenerDesigner();

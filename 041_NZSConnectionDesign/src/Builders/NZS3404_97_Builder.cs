@@ -260,7 +260,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
-#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Flange plate on a column flange. The same table is converted twice, once for the top
         /// flange (false) and once for the bottom flange (true).
@@ -315,6 +314,7 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
+#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Base plate. The design objects are created before the loads because the minimum-action
         /// check needs the design code.

@@ -95,7 +95,7 @@ namespace NZSConnectionDesign.Connections
             TopFlangePlateBeamHoleType = HoleTypes.Standard;   // Default: StandardHoles
             TopFlangePlateBeamVertSlot = SlotDirection.Longitudinal;   // Default: Longitudinal
             TopFlangePlateWeld = mDatabase.Welds.Default.Name;
-            WeldsBeamArrangeF = FilletArrangeType.Cshape;   // Default: Cshape
+            WeldsBeamArrangeF = FilletArrangeType.BothSides;   // Default: BothSides
             TopFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
             TopFlangePlateWeldType = WeldTypeDraw.Fillet;   // Default: Fillet
             TopFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -130,7 +130,7 @@ namespace NZSConnectionDesign.Connections
             // With no web panel zone stiffener type, the doubler and diagonal stiffener inputs
             // (PelriMex 72 to 88) start inactive.
             WebPanelZoneStiffenersType = WebStiffenerType.None;   // Default: None
-            DoublerLocation = WebDoublerLocation.CenteredColumnWeb;   // Default: CenteredColumnWeb
+            DoublerLocation = WebDoublerLocation.SingleCenter;   // Default: CenteredColumnWeb
             WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
             WebStiffenerTp = Quantity.ParsePersistenceString("10 mm");
             WebStiffenerCcLength = Quantity.ParsePersistenceString("25 mm");
@@ -908,9 +908,9 @@ namespace NZSConnectionDesign.Connections
         case 34:
           // Plate length and width for the top plate are active only for the SMAW connection type.
           // The hole and bolt distance inputs are active only for Bolted.
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 35:
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 37:
           return BeamConnectionType == ConnectionTypes.Bolted;   //  BeamConnectionType[1](BOLTED)
         case 38:
@@ -920,17 +920,17 @@ namespace NZSConnectionDesign.Connections
         case 40:
           return BeamConnectionType == ConnectionTypes.Bolted && (TopFlangePlateBeamHoleType == HoleTypes.Slotted || TopFlangePlateBeamHoleType == HoleTypes.Oversize);   //  BeamConnectionType[1](BOLTED) and (  TopFlangePlateBeamHoleType[2](Slotted) or  TopFlangePlateBeamHoleType[3](OversizedHoles))
         case 42:
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 43:
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 45:
           // The support weld size depends only on the plate weld type being fillet, not on the
           // beam connection type.
           return TopFlangePlateWeldType == WeldTypeDraw.Fillet;   //  TopFlangePlateWeldType[WeldTypeDraw.Fillet]
         case 46:
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 47:
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 49:
           return BeamConnectionType == ConnectionTypes.Bolted;   //  BeamConnectionType[1](BOLTED)
         case 50:
@@ -940,7 +940,7 @@ namespace NZSConnectionDesign.Connections
         case 52:
           return BeamConnectionType == ConnectionTypes.Bolted && (BottomFlangePlateBeamHoleType == HoleTypes.Slotted || BottomFlangePlateBeamHoleType == HoleTypes.Oversize);   //  BeamConnectionType[1](BOLTED) and (  BottomFlangePlateBeamHoleType[2](Slotted) or  BottomFlangePlateBeamHoleType[3](OversizedHoles))
         case 54:
-          return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
+          return BeamConnectionType == ConnectionTypes.Welded;   //  BeamConnectionType[2](SMAW)
         case 56:
           return BottomFlangePlateWeldType == WeldTypeDraw.Fillet;   //  BottomFlangePlateWeldType[WeldTypeDraw.Fillet]
         case 57:
@@ -979,15 +979,15 @@ namespace NZSConnectionDesign.Connections
         case 72:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
         case 73:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Diagonal]
         case 74:
           // The web stiffener thickness applies to both doublers and diagonal stiffeners, so it is
           // active for any type other than None.
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
         case 75:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Diagonal]
         case 76:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Diagonal]
         case 77:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
         case 78:
@@ -1010,11 +1010,11 @@ namespace NZSConnectionDesign.Connections
         case 86:
           return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  WebStiffenerWebWeldType[WeldTypeDraw.Fillet]
         case 87:
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Diagonal] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
         case 88:
           // The weld length is an input only for a fillet-welded diagonal stiffener that is not
           // welded along its full length.
-          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType == WeldTypeDraw.Fillet && WebShearStiffenerWeldedFullLength == false;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener] and  WebStiffenerWeldType[WeldTypeDraw.Fillet] and  WebShearStiffenerWeldedFullLength[-UnChecked-]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal && WebStiffenerWeldType == WeldTypeDraw.Fillet && WebShearStiffenerWeldedFullLength == false;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Diagonal] and  WebStiffenerWeldType[WeldTypeDraw.Fillet] and  WebShearStiffenerWeldedFullLength[-UnChecked-]
         default:
           return base.IsActive(ID);
       }
@@ -1333,7 +1333,7 @@ namespace NZSConnectionDesign.Connections
       // These joint settings are fixed for this connection and are not user inputs. For example,
       // the bolt column count is always 2, and the column end distance is always applied in
       // design.
-      data.SupportPositionType = JointType.InColumn;   // Default: InColumn
+      data.SupportPositionType = JointType.BeamToColumnFlange;   // Default: InColumn
       data.FlangePlateBeamNcol = 2;
       data.ColumnEndDistanceApplyInDesign = true;
       data.UseDoublerPlateExtendedLength = true;
@@ -2084,7 +2084,7 @@ namespace NZSConnectionDesign.Connections
     public Boolean ASFlangePlateWeldedBCF_Visible()
     {
       // Shown only for an I-shaped support with a SMAW beam connection.
-      return MatchesShape(SupportSection, SectionShapes.I) && BeamConnectionType == ConnectionTypes.SMAW;
+      return MatchesShape(SupportSection, SectionShapes.I) && BeamConnectionType == ConnectionTypes.Welded;
     }
 
     /// <summary>
@@ -2102,7 +2102,7 @@ namespace NZSConnectionDesign.Connections
     {
       // Visibility here is the inverse of the activity test for ID 34, which is true only for
       // SMAW.
-      return BeamConnectionType != ConnectionTypes.SMAW;
+      return BeamConnectionType != ConnectionTypes.Welded;
     }
 
     /// <summary>
@@ -2110,7 +2110,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean TopFlangePlateWidth_Visible()
     {
-      return BeamConnectionType != ConnectionTypes.SMAW;
+      return BeamConnectionType != ConnectionTypes.Welded;
     }
 
     /// <summary>
@@ -2118,7 +2118,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean BottomFlangePlateLength_Visible()
     {
-      return BeamConnectionType != ConnectionTypes.SMAW;
+      return BeamConnectionType != ConnectionTypes.Welded;
     }
 
     /// <summary>
@@ -2126,7 +2126,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean BottomFlangePlateWidth_Visible()
     {
-      return BeamConnectionType != ConnectionTypes.SMAW;
+      return BeamConnectionType != ConnectionTypes.Welded;
     }
 
     /// <summary>
@@ -2158,7 +2158,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean ASDiagonalStiffener_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     /// <summary>
@@ -2182,7 +2182,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean PanelZoneBSDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     /// <summary>
@@ -2191,7 +2191,7 @@ namespace NZSConnectionDesign.Connections
     public Boolean PanelZoneStiffenerWidth_Visible()
     {
       // Shown only for the web stiffener type All. None of the IsActive cases use that value.
-      return WebPanelZoneStiffenersType == WebStiffenerType.All;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
     }
 
     /// <summary>
@@ -2199,7 +2199,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean PanelZoneStiffenerLength_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.All;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Transverse;
     }
       /// <summary>
       /// Test if a model joint can be asigned to this connection

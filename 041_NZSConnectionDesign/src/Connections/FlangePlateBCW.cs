@@ -59,19 +59,19 @@ namespace NZSConnectionDesign.Connections
             // Defaults are parsed from persistence strings, the same text form Save and Load use
             // for quantities.
             Setback = Quantity.ParsePersistenceString("15 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.OutsideTop;
+            BeamFlangePosition = BuiltUpIFlangePosition.Top;
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.OutsideTop;
+            SupportFlangePosition = BuiltUpIFlangePosition.Top;
             ColumnEnd = false;
             // The bolted default decides which PelriMex start out active; see IsActive.
             BeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
             FlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PlateType = PlateComponentType.DOUBLE;
+            PlateType = PlateComponentType.Plate;
             BoltsBeam = mDatabase.Bolts.Default.Name;
             FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
             BeamHoleType = HoleTypes.Standard;
-            BeamVertSlot = SlotDirection.Downwards;
+            BeamVertSlot = SlotDirection.Longitudinal;
             // Two rows at 80 mm vertical and 100 mm horizontal spacing, with 50 mm edge distances
             // on both plates.
             FlangePlateBeamNrow = 2;
@@ -83,13 +83,13 @@ namespace NZSConnectionDesign.Connections
             TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
             TopFlangePlateBeamHoleType = HoleTypes.Standard;
-            TopFlangePlateBeamVertSlot = SlotDirection.Downwards;
+            TopFlangePlateBeamVertSlot = SlotDirection.Longitudinal;
             TopFlangePlateWeld = mDatabase.Welds.Default.Name;
             // There is one arrangement setting, used by both plates. The bottom plate has no
             // separate field for it.
-            WeldsBeamArrangeF = FilletArrangeType.BACK;
+            WeldsBeamArrangeF = FilletArrangeType.BothSides;
             TopFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
-            TopFlangePlateWeldType = WeldTypeDraw.FILLET;
+            TopFlangePlateWeldType = WeldTypeDraw.Fillet;
             TopFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
             BottomFlangePlateLength = Quantity.ParsePersistenceString("380 mm");
             BottomFlangePlateWidth = Quantity.ParsePersistenceString("210 mm");
@@ -97,10 +97,10 @@ namespace NZSConnectionDesign.Connections
             BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
             BottomFlangePlateBeamHoleType = HoleTypes.Standard;
-            BottomFlangePlateBeamVertSlot = SlotDirection.Downwards;
+            BottomFlangePlateBeamVertSlot = SlotDirection.Longitudinal;
             BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
             BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
-            BottomFlangePlateWeldType = WeldTypeDraw.FILLET;
+            BottomFlangePlateWeldType = WeldTypeDraw.Fillet;
             BottomFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
         }
         /// <summary>
@@ -594,7 +594,7 @@ namespace NZSConnectionDesign.Connections
                 // type. It stays active for bolted and welded beams alike while the type is
                 // FILLET.
                 case 35:
-                    return TopFlangePlateWeldType == WeldTypeDraw.FILLET;
+                    return TopFlangePlateWeldType == WeldTypeDraw.Fillet;
                 case 36:
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 37:
@@ -610,7 +610,7 @@ namespace NZSConnectionDesign.Connections
                 case 44:
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 46:
-                    return BottomFlangePlateWeldType == WeldTypeDraw.FILLET;
+                    return BottomFlangePlateWeldType == WeldTypeDraw.Fillet;
                 // PelriMex not listed here get their activity from the base class. These include
                 // thickness 26 and 38, the weld names 31 and 43, the weld types 34 and 45, and the
                 // global PelriMex 2 to 8, 10, 11 and 13 to 16.
@@ -898,7 +898,7 @@ namespace NZSConnectionDesign.Connections
 
             // These two are fixed and not user inputs. The joint always gets an unspecified
             // support position and two bolt columns, whatever is set here.
-            joint.SupportPositionType = JointType.UNSPECIFIED;
+            joint.SupportPositionType = JointType.BeamToColumnWeb;
             joint.FlangePlateBeamNcol = 2;
 
             // Must stay last, after every field above has been assigned, so the joint updates from

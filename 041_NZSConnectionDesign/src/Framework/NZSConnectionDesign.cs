@@ -92,11 +92,11 @@ namespace NZSConnectionDesign.Framework
             Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersNZS>(builder.DesignMitredKneeBCF);
             Registry.RegisterConnection<BoltedEndPlateBCF, LoadsStiffenerE, BoltedEndPlateJoint, DesignParametersNZS>(builder.DesignBoltedEndPlateBCF);
             Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersNZS>(builder.DesignWeldedBeamToColumn);
+            Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCF);
+            Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCW);
 
             // Connections whose designs, designer builders or connection classes are not built yet (NZS_DESIGNS_PENDING in NZS3404_97_Builder).
 #if NZS_DESIGNS_PENDING
-            Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCF);
-            Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCW);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersNZS>(builder.DesignBasePlate);
             Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateColumnSplice);
             Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBeamSplice);

@@ -61,6 +61,7 @@ namespace NZSConnectionDesign.Loads
         public double Axial() { return m_loads[m_loadsCursor.Current].Axial; }
         public double Shear() { return m_loads[m_loadsCursor.Current].Shear; }
         public double InPlaneMoment() { return m_loads[m_loadsCursor.Current].InPlaneMoment; }
+        public double ForceMagnitude() { return System.Math.Sqrt(Axial() * Axial() + Shear() * Shear()); }
         public DesignLoadType LoadType { get { return m_loads[m_loadsCursor.Current].LoadType; } }
         public IDataTable DataTable { get { return new StructArrayDataTable<Load>(m_loads); } }
     }

@@ -47,10 +47,8 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<WebSidePlateBCF, WebSidePlateBCF_VM, WebSidePlateBCF_Report>();
             registry.RegisterConnectionViewModel<WebSidePlateBCW, WebSidePlateBCW_VM, WebSidePlateBCW_Report>();
             registry.RegisterConnectionViewModel<WebSidePlateBG, WebSidePlateBG_VM, WebSidePlateBG_Report>();
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<FlangePlateBCF, FlangePlateBCF_VM, FlangePlateBCF_Report>();
             registry.RegisterConnectionViewModel<FlangePlateBCW, FlangePlateBCW_VM, FlangePlateBCW_Report>();
-#endif
             registry.RegisterConnectionViewModel<EndPlateBCF, EndPlateBCF_VM, EndPlateBCF_Report>();
             registry.RegisterConnectionViewModel<EndPlateBCW, EndPlateBCW_VM, EndPlateBCW_Report>();
             registry.RegisterConnectionViewModel<EndPlateBG, EndPlateBG_VM, EndPlateBG_Report>();
@@ -60,11 +58,9 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<SeatedBCW, SeatedBCW_VM, SeatedBCW_Report>();
             registry.RegisterConnectionViewModel<BearingPadBCF, BearingPadBCF_VM, BearingPadBCF_Report>();
             registry.RegisterConnectionViewModel<BearingPadBCW, BearingPadBCW_VM, BearingPadBCW_Report>();
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<BoltedEndPlateBCF, BoltedEndPlateBCF_VM, BoltedEndPlateBCF_Report>();
             registry.RegisterConnectionViewModel<MitredKneeBCF, MitredKneeBCF_VM, MitredKneeBCF_Report>();
             registry.RegisterConnectionViewModel<BEPBeamSplice, BEPBeamSplice_VM, BEPBeamSplice_Report>();
-#endif
             registry.RegisterConnectionViewModel<WebCoverPlateBS, WebCoverPlateBS_VM, WebCoverPlateBS_Report>();
             registry.RegisterConnectionViewModel<WebCoverPlateCS, WebCoverPlateCS_VM, WebCoverPlateCS_Report>();
             // Connection names that carry no suffix, such as BasePlate, WeldGroup and BoltGroup,
@@ -73,8 +69,8 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<BasePlate, BasePlate_VM, BasePlate_Report>();
             registry.RegisterConnectionViewModel<FlangePlateColumnSplice, FlangePlateColumnSplice_VM, FlangePlateColumnSplice_Report>();
             registry.RegisterConnectionViewModel<FlangePlateBeamSplice, FlangePlateBeamSplice_VM, FlangePlateBeamSplice_Report>();
-            registry.RegisterConnectionViewModel<WeldedBeamColumnBCF, WeldedBeamColumnBCF_VM, WeldedBeamColumnBCF_Report>();
 #endif
+            registry.RegisterConnectionViewModel<WeldedBeamColumnBCF, WeldedBeamColumnBCF_VM, WeldedBeamColumnBCF_Report>();
             registry.RegisterConnectionViewModel<GPlateCBB, GPlateCBB_VM, GPlateCBB_Report>();
             registry.RegisterConnectionViewModel<WeldGroup, WeldGroup_VM, WeldGroup_Report>();
             registry.RegisterConnectionViewModel<BoltGroup, BoltGroup_VM, BoltGroup_Report>();

@@ -1528,7 +1528,9 @@ namespace SteelFrameConnectionElements
         Stub,
         EndPlateRolled,
         EndPlateFormed,
-        EndTeeFormed
+        EndTeeFormed,
+        Slip_Plate,
+        Slip_Plate_With_Insert
     }
     public enum FilletArrangeType
     {
@@ -2099,7 +2101,8 @@ namespace SteelFrameConnectionElements
         GA_Skewed,
         Special,
         BeamAndGirderWebsCentredInColumn,
-        ShiftBeamCentreToAlignBeamFlangeAndGirderWeb
+        ShiftBeamCentreToAlignBeamFlangeAndGirderWeb,
+        Unknown
     }
 
     public enum BracketConnectorTypes
@@ -2313,7 +2316,8 @@ namespace SteelFrameConnectionElements
         Homogeneous,
         MinorFlangesShearLug,
         LongitudinalPerpendicular,
-        ShearLugWeldTransversal
+        ShearLugWeldTransversal,
+        Circular
     }
 
     /// <summary>
@@ -2362,6 +2366,8 @@ namespace SteelFrameConnectionElements
         Bearing,
         Welding,
         StiffenerLeft,
-        StiffenerBoth
+        StiffenerBoth,
+        Automatic,
+        Cantilever
     }
 }

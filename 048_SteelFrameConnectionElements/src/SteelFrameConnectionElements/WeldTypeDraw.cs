@@ -83,7 +83,8 @@ namespace SteelFrameConnectionElements
         Weld_Max = 78,
         FilletPartial = 79,
         FillType = 80,
-        GrooveType = 81
+        GrooveType = 81,
+        Grouped = 82
 }
 
 }

@@ -807,7 +807,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 	/// its own checks. The seismic parameter values are read once from the design parameters here.
 	/// </summary>
 	public FlangePlateDesignIBCFAISCSeismic(IDesignLoadsMomentConnectionsOnFlangesAISC Loads, ConnectionDesigner Designer, SteelFrameConnectionOptimizer Optimizer, TDesignCodeAISCSeismic DesignCodeAISCSeismic, TDesignCodeAISC DesignCodeAISC, DesignParametersAISC DesignParameters, FlangePlateDesignInfo plateInfo, BeamFPDesignInfo beamInfo, SupportDesignInfo supportInfo, BeamWeldDesignInfo beamWeldInfo, SupportWeldDesignInfo supportTopWeldInfo, SupportWeldDesignInfo supportBottomWeldInfo, BoltGroupDesignInfo boltInfo, OptimizableDesignInfo optimizableInfo, RGeometricLimits limits, GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, int location)
-		: base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, JointType.WelfProps, plateInfo, beamInfo, supportInfo, beamWeldInfo, supportTopWeldInfo, supportBottomWeldInfo, boltInfo, optimizableInfo, limits, compatibilityMethod, fitInBeamMethod, location)
+		: base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, JointType.BeamToColumnFlange, plateInfo, beamInfo, supportInfo, beamWeldInfo, supportTopWeldInfo, supportBottomWeldInfo, boltInfo, optimizableInfo, limits, compatibilityMethod, fitInBeamMethod, location)
 	{
 		m_loads = Loads;
 		m_designer = Designer;

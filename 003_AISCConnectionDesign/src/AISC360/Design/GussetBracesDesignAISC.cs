@@ -21,6 +21,13 @@ namespace AISCConnectionDesign.AISC360.Design
 	using ConnectionDesignFramework.Framework;
 	using ConnectionDesignFramework.Joint;
 
+	using AISCConnectionDesign.AISC360.Design.Branch;
+	using AISCConnectionDesign.AISC360.Design.ClawAngles;
+	using AISCConnectionDesign.AISC360.Design.DirectlyBolted;
+	using AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch;
+	using AISCConnectionDesign.AISC360.Design.SplicePlates;
+	using AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches.Branches;
+
 
 
 	
@@ -563,19 +570,19 @@ namespace AISCConnectionDesign.AISC360.Design
 			double xFactor, yFactor;
 			switch (index)
 			{
-				case BracePosition.BottomPositive:
+				case BracePosition.UpperRight:
 					xFactor = 1;
 					yFactor = 1;
 					break;
-				case BracePosition.BottomNegative:
+				case BracePosition.LowerRight:
 					xFactor = 1;
 					yFactor = -1;
 					break;
-				case BracePosition.TopNegative:
+				case BracePosition.UpperLeft:
 					xFactor = -1;
 					yFactor = 1;
 					break;
-				case BracePosition.TopPositive:
+				case BracePosition.LowerLeft:
 					xFactor = -1;
 					yFactor = -1;
 					break;
@@ -909,16 +916,16 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (index)
             {
-                case BracePosition.BottomPositive:
+                case BracePosition.UpperRight:
                     return m_braces[index].SlopeAngle;
 
-                case BracePosition.TopNegative:
+                case BracePosition.UpperLeft:
                     return 180 - m_braces[index].SlopeAngle;
 
-                case BracePosition.TopPositive:
+                case BracePosition.LowerLeft:
                     return 180 + m_braces[index].SlopeAngle;
 
-                case BracePosition.BottomNegative:
+                case BracePosition.LowerRight:
                     return 360 - m_braces[index].SlopeAngle;
 
                 default:
@@ -1540,42 +1547,42 @@ namespace AISCConnectionDesign.AISC360.Design
 
         /// <summary>
         /// Maps the brace quadrant to its beam connector position. The fallback after the switch is
-        /// BeamLeft.
+        /// UpperRightBeam.
         /// </summary>
         private SteelFrameConnectionElements.ConnectorPosition GetConnectorToBeamIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.BottomPositive:
-                    return SteelFrameConnectionElements.ConnectorPosition.Left;
-                case BracePosition.TopNegative:
-                    return SteelFrameConnectionElements.ConnectorPosition.Right;
-                case BracePosition.TopPositive:
-                    return SteelFrameConnectionElements.ConnectorPosition.ExtraBeamRight;
-                case BracePosition.BottomNegative:
-                    return SteelFrameConnectionElements.ConnectorPosition.ExtraBeamLeft;
+                case BracePosition.UpperRight:
+                    return SteelFrameConnectionElements.ConnectorPosition.UpperRightBeam;
+                case BracePosition.UpperLeft:
+                    return SteelFrameConnectionElements.ConnectorPosition.UpperLeftBeam;
+                case BracePosition.LowerLeft:
+                    return SteelFrameConnectionElements.ConnectorPosition.LowerLeftBeam;
+                case BracePosition.LowerRight:
+                    return SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam;
             }
-            return SteelFrameConnectionElements.ConnectorPosition.Left;
+            return SteelFrameConnectionElements.ConnectorPosition.UpperRightBeam;
         }
 
         /// <summary>
         /// Maps the brace quadrant to its column connector position. The fallback after the switch
-        /// is ColumnTop.
+        /// is UpperRightColumn.
         /// </summary>
         private SteelFrameConnectionElements.ConnectorPosition GetConnectorToColumnIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.BottomPositive:
-                    return SteelFrameConnectionElements.ConnectorPosition.ColumnTop;
-                case BracePosition.TopNegative:
-                    return SteelFrameConnectionElements.ConnectorPosition.BottomColumn;
-                case BracePosition.TopPositive:
-                    return SteelFrameConnectionElements.ConnectorPosition.ExtraColumnBottom;
-                case BracePosition.BottomNegative:
-                    return SteelFrameConnectionElements.ConnectorPosition.ExtraColumnTop;
+                case BracePosition.UpperRight:
+                    return SteelFrameConnectionElements.ConnectorPosition.UpperRightColumn;
+                case BracePosition.UpperLeft:
+                    return SteelFrameConnectionElements.ConnectorPosition.UpperLeftColumn;
+                case BracePosition.LowerLeft:
+                    return SteelFrameConnectionElements.ConnectorPosition.LowerLeftColumn;
+                case BracePosition.LowerRight:
+                    return SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn;
             }
-            return SteelFrameConnectionElements.ConnectorPosition.ColumnTop;
+            return SteelFrameConnectionElements.ConnectorPosition.UpperRightColumn;
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private bool IsClipAngleConnectedToGussetPlate(ConnectorPosition Index)
         {
-            return !(Index == ConnectorPosition.ColumnLeft || Index == ConnectorPosition.ColumnRight);
+            return !(Index == ConnectorPosition.LeftColumn || Index == ConnectorPosition.RightColumn);
         }
 
         #region ClipAngle
@@ -92,10 +92,10 @@ namespace AISCConnectionDesign.AISC360.Design
         private SteelFrameConnectionElements.Design.BeamIDesignInfo CreateBeamIDesignInfoClipAngle(
             ConnectorPosition Index, TClipAngleConnector Connector)
         {
-            return !(Index == ConnectorPosition.Top || Index == ConnectorPosition.Bottom || Index == ConnectorPosition.RightRight ||
-                Index == ConnectorPosition.Right || Index == ConnectorPosition.LeftLeft || Index == ConnectorPosition.Left ||
-                Index == ConnectorPosition.BottomRight || Index == ConnectorPosition.BottomLeft || Index == ConnectorPosition.Special1 ||
-                Index == ConnectorPosition.Special2) ?
+            return !(Index == ConnectorPosition.UpperRightColumn || Index == ConnectorPosition.UpperRightBeam || Index == ConnectorPosition.UpperLeftColumn ||
+                Index == ConnectorPosition.UpperLeftBeam || Index == ConnectorPosition.LowerLeftColumn || Index == ConnectorPosition.LowerLeftBeam ||
+                Index == ConnectorPosition.LowerRightColumn || Index == ConnectorPosition.LowerRightBeam || Index == ConnectorPosition.UpperBeam ||
+                Index == ConnectorPosition.LowerBeam) ?
                 new SteelFrameConnectionElements.Design.BeamIDesignInfo(Connector.BeamPlate.Section,
                                               Connector.BeamPlate.Material,
                                               Connector.SlopeAngle,
@@ -202,10 +202,10 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             SectionDimensionsInfo dims = default(SectionDimensionsInfo);
             SectionPropertiesInfo props = default(SectionPropertiesInfo);
-            if (!(index == ConnectorPosition.Top || index == ConnectorPosition.Bottom || index == ConnectorPosition.RightRight ||
-                index == ConnectorPosition.Right || index == ConnectorPosition.LeftLeft || index == ConnectorPosition.Left ||
-                index == ConnectorPosition.BottomRight || index == ConnectorPosition.BottomLeft ||
-                index == ConnectorPosition.Special1 || index == ConnectorPosition.Special2))
+            if (!(index == ConnectorPosition.UpperRightColumn || index == ConnectorPosition.UpperRightBeam || index == ConnectorPosition.UpperLeftColumn ||
+                index == ConnectorPosition.UpperLeftBeam || index == ConnectorPosition.LowerLeftColumn || index == ConnectorPosition.LowerLeftBeam ||
+                index == ConnectorPosition.LowerRightColumn || index == ConnectorPosition.LowerRightBeam ||
+                index == ConnectorPosition.UpperBeam || index == ConnectorPosition.LowerBeam))
             {
                 // The section is read as a W shape taken from its bottom flange, while the
                 // BeamIDesignInfo above uses its top flange.
@@ -223,7 +223,7 @@ namespace AISCConnectionDesign.AISC360.Design
                        Info.tw,
                        Info.T);
                 props = new SectionPropertiesInfo(
-                       ConnectionDesignFramework.Database.SectionShapes.ShapeW,
+                       ConnectionDesignFramework.Database.SectionShapes.I,
                        Info.Area,
                        Info.Ixx,
                        Info.SxxTop,
@@ -271,7 +271,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private bool IsSinglePlateConnectedToGussetPlate(ConnectorPosition Index)
         {
-            return !(Index == ConnectorPosition.ColumnLeft || Index == ConnectorPosition.ColumnRight);
+            return !(Index == ConnectorPosition.LeftColumn || Index == ConnectorPosition.RightColumn);
         }
 
         private SteelFrameConnectionElements.Definitions.Elements.RGeometricLimits GetSinglePlateConnectorLimits(TSinglePlateConnector Connector)
@@ -293,10 +293,10 @@ namespace AISCConnectionDesign.AISC360.Design
         private SteelFrameConnectionElements.Design.BeamIDesignInfo CreateBeamIDesignInfoSinglePlate(
            ConnectorPosition Index, TSinglePlateConnector Connector, bool isGussetConnected)
         {
-            return !(Index == ConnectorPosition.Top || Index == ConnectorPosition.Bottom || Index == ConnectorPosition.RightRight ||
-                Index == ConnectorPosition.Right || Index == ConnectorPosition.LeftLeft || Index == ConnectorPosition.Left ||
-                Index == ConnectorPosition.BottomRight || Index == ConnectorPosition.BottomLeft || Index == ConnectorPosition.Special1 ||
-                Index == ConnectorPosition.Special2) ?
+            return !(Index == ConnectorPosition.UpperRightColumn || Index == ConnectorPosition.UpperRightBeam || Index == ConnectorPosition.UpperLeftColumn ||
+                Index == ConnectorPosition.UpperLeftBeam || Index == ConnectorPosition.LowerLeftColumn || Index == ConnectorPosition.LowerLeftBeam ||
+                Index == ConnectorPosition.LowerRightColumn || Index == ConnectorPosition.LowerRightBeam || Index == ConnectorPosition.UpperBeam ||
+                Index == ConnectorPosition.LowerBeam) ?
                 new SteelFrameConnectionElements.Design.BeamIDesignInfo(Connector.BeamPlate.Section,
                                               Connector.BeamPlate.Material,
                                               Connector.SlopeAngle,
@@ -353,7 +353,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // false here.
             return new SinglePlateDesignInfo(
                 connector.EccentrictyCalcMethod,
-                SinglePlateTypes.Normal,
+                SinglePlateTypes.Standard,
                 connector.ShearPlateBeam.Material,
                 connector.ShearPlateBeam.HoleType,
                 connector.ShearPlateBeam.VertSlot,
@@ -390,10 +390,10 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             SectionDimensionsInfo dims = default(SectionDimensionsInfo);
             SectionPropertiesInfo props = default(SectionPropertiesInfo);
-            if (!(index == ConnectorPosition.Top || index == ConnectorPosition.Bottom || index == ConnectorPosition.RightRight ||
-                index == ConnectorPosition.Right || index == ConnectorPosition.LeftLeft || index == ConnectorPosition.Left ||
-                index == ConnectorPosition.BottomRight || index == ConnectorPosition.BottomLeft || 
-                index == ConnectorPosition.Special1 || index == ConnectorPosition.Special2))
+            if (!(index == ConnectorPosition.UpperRightColumn || index == ConnectorPosition.UpperRightBeam || index == ConnectorPosition.UpperLeftColumn ||
+                index == ConnectorPosition.UpperLeftBeam || index == ConnectorPosition.LowerLeftColumn || index == ConnectorPosition.LowerLeftBeam ||
+                index == ConnectorPosition.LowerRightColumn || index == ConnectorPosition.LowerRightBeam || 
+                index == ConnectorPosition.UpperBeam || index == ConnectorPosition.LowerBeam))
             {
                 var Info = new SteelFrameConnectionElements.Design.SectionIInfo(connector.BeamPlate.Section,
                                                            BuiltUpIFlangePosition.BottomFlange);
@@ -409,7 +409,7 @@ namespace AISCConnectionDesign.AISC360.Design
                        Info.tw,
                        Info.T);
                 props = new SectionPropertiesInfo(
-                       ConnectionDesignFramework.Database.SectionShapes.ShapeW,
+                       ConnectionDesignFramework.Database.SectionShapes.I,
                        Info.Area,
                        Info.Ixx,
                        Info.SxxTop,
@@ -447,18 +447,18 @@ namespace AISCConnectionDesign.AISC360.Design
 
         /// <summary>
         /// Only these positions frame into a beam. All others, including the column sides and
-        /// RightRight and LeftLeft, return false.
+        /// the corner column positions, return false.
         /// </summary>
         protected bool IsConnectedToBeam(ConnectorPosition connectorIndex)
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.Bottom:
-                case ConnectorPosition.Right:
-                case ConnectorPosition.Left:
-                case ConnectorPosition.BottomLeft:
-                case ConnectorPosition.Special1:
-                case ConnectorPosition.Special2:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return true;
             }
             return false;
@@ -466,29 +466,29 @@ namespace AISCConnectionDesign.AISC360.Design
 
         /// <summary>
         /// This maps each connector position to the brace it carries. Several positions share a
-        /// brace: Top and Bottom map to Left, and Special1 and Special2 map to Left and Right. Any
+        /// brace: a corner's beam and column positions map to its brace, and UpperBeam and LowerBeam map to UpperRight and LowerRight. Any
         /// position not listed, such as the column sides, throws.
         /// </summary>
         private BracePosition GetBraceIndex(ConnectorPosition ConnectorIndex)
         {
             switch (ConnectorIndex)
             {
-                case ConnectorPosition.Top:
-                case ConnectorPosition.Bottom:
-                    return BracePosition.Left;
-                case ConnectorPosition.Right:
-                case ConnectorPosition.RightRight:
-                    return BracePosition.TopRight;
-                case ConnectorPosition.BottomRight:
-                case ConnectorPosition.BottomLeft:
-                    return BracePosition.Right;
-                case ConnectorPosition.Left:
-                case ConnectorPosition.LeftLeft:
-                    return BracePosition.TopLeft;
-                case ConnectorPosition.Special1:
-                    return BracePosition.Left;
-                case ConnectorPosition.Special2:
-                    return BracePosition.Right;
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.UpperRightBeam:
+                    return BracePosition.UpperRight;
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                    return BracePosition.UpperLeft;
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.LowerRightBeam:
+                    return BracePosition.LowerRight;
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                    return BracePosition.LowerLeft;
+                case ConnectorPosition.UpperBeam:
+                    return BracePosition.UpperRight;
+                case ConnectorPosition.LowerBeam:
+                    return BracePosition.LowerRight;
                 default:
                     throw new ArgumentException("Unknown connector position");
             }
@@ -500,7 +500,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         protected double GetMemberSectionFlangeThickness(TDirectlyWeldedPlateConnector connector)
         {
-            if (connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW)
+            if (connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 return connector.SupportingMemberFlangeThickness;
             }
@@ -509,7 +509,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         protected double GetMemberSectionFlangeRadious(TDirectlyWeldedPlateConnector connector)
         {
-            if (connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW)
+            if (connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 var info = new SteelFrameConnectionElements.Design.SectionIInfo(connector.SupportPlate.Section,
                                                        connector.SupportFlangePosition);
@@ -526,9 +526,9 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (connector.SupportPlate.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeW:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                     return connector.SupportPlate.Section.tw;
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel:
+                case ConnectionDesignFramework.Database.SectionShapes.AISCChannel:
                 case ConnectionDesignFramework.Database.SectionShapes.C:
                     return connector.SupportPlate.Section.T;
                 default:
@@ -538,7 +538,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         protected double GetBeamSectionFlangeWidth(TDirectlyWeldedPlateConnector connector)
         {
-            if (connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW)
+            if (connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 var info = new SteelFrameConnectionElements.Design.SectionIInfo(connector.SupportPlate.Section,
                                                        connector.SupportFlangePosition);
@@ -561,10 +561,10 @@ namespace AISCConnectionDesign.AISC360.Design
             }
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeW:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                     if (Connector.IsBeamToColumnFlange()) return GetMemberSectionFlangeThickness(Connector);
                     return Connector.SupportPlate.Section.tw;
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel:
+                case ConnectionDesignFramework.Database.SectionShapes.AISCChannel:
                 case ConnectionDesignFramework.Database.SectionShapes.C: return Connector.SupportPlate.Section.T;
                 default: throw new ArgumentException("Invalid section shape for DWPlate interface connection");
             }
@@ -578,8 +578,8 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeW: return GetBeamSectionFlangeWidth(Connector);
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel: return Connector.SupportPlate.Section.b;
+                case ConnectionDesignFramework.Database.SectionShapes.I: return GetBeamSectionFlangeWidth(Connector);
+                case ConnectionDesignFramework.Database.SectionShapes.AISCChannel: return Connector.SupportPlate.Section.b;
                 case ConnectionDesignFramework.Database.SectionShapes.C: return Connector.SupportPlate.Section.d;
                 default: throw new ArgumentException("Invalid section shape for DWPlate interface connection");
             }
@@ -593,9 +593,9 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeW:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                 case ConnectionDesignFramework.Database.SectionShapes.C: return Connector.SupportPlate.Section.d;
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel: return Connector.SupportPlate.Section.a;
+                case ConnectionDesignFramework.Database.SectionShapes.AISCChannel: return Connector.SupportPlate.Section.a;
                 default: throw new ArgumentException("Invalid section shape for DWPlate interface connection");
             }
         }
@@ -641,8 +641,8 @@ namespace AISCConnectionDesign.AISC360.Design
                     Connector.Section = designer.AngleSection;
                     Connector.AngleBeamNrow = designer.BeamBoltsRows;
                     Connector.AngleSupportNrow = designer.SupportBoltsRows;
-                    Connector.AngleBeam.WeldD = designer.BeamWeldD;
-                    Connector.AngleSupport.WeldD = designer.SupportWeldD;
+                    Connector.AngleBeam.WeldSize = TGenericPlate.WeldDToWeldSize(designer.BeamWeldD);
+                    Connector.AngleSupport.WeldSize = TGenericPlate.WeldDToWeldSize(designer.SupportWeldD);
                     Connector.UserLength = designer.AngleUserLength;
                 };
             return designer;
@@ -679,7 +679,7 @@ namespace AISCConnectionDesign.AISC360.Design
             designer.AfterOptimization = () =>
                 {
                     Connector.ShearPlateBeam.tp = designer.PlateThickness;
-                    Connector.ShearPlateSupport.WeldD = designer.SupportWeldD;
+                    Connector.ShearPlateSupport.WeldSize = TGenericPlate.WeldDToWeldSize(designer.SupportWeldD);
                     Connector.ShearPlateBeam.nrow = designer.BoltRows;
                     Connector.ShearPlateBeam.ncol = designer.BoltColumns;
                 };
@@ -708,7 +708,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 Connector.WeldSize,
                 Connector.Location,
                 true,
-                Connector.SupportPlate.Section != null ? (Connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW &&
+                Connector.SupportPlate.Section != null ? (Connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I &&
                 Connector.SupportPositionType == JointType.Column) : false);
 
             // Member data is assigned only when both the support section and its material are set.
@@ -747,7 +747,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // Only the two column positions get a bolted end plate designer; for every other
             // position this returns null, so callers must accept a null designer.
-            if (!new ArrayList() { ConnectorPosition.ColumnLeft, ConnectorPosition.ColumnRight}.Contains(Index)) return null;
+            if (!new ArrayList() { ConnectorPosition.LeftColumn, ConnectorPosition.RightColumn}.Contains(Index)) return null;
 
 
             // The inner top bolt rows describe the beam's own bolts. For built-up sections the
@@ -823,9 +823,9 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (columnSide)
             {
-                case ConnectorPosition.ColumnLeft:
+                case ConnectorPosition.LeftColumn:
                     return 12;
-                case ConnectorPosition.ColumnRight:
+                case ConnectorPosition.RightColumn:
                     return 14;
                 default:
                     throw new ArgumentException();
@@ -835,9 +835,9 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (columnSide)
             {
-                case ConnectorPosition.ColumnLeft:
+                case ConnectorPosition.LeftColumn:
                     return 18;
-                case ConnectorPosition.ColumnRight:
+                case ConnectorPosition.RightColumn:
                     return 16;
                 default:
                     throw new ArgumentException();

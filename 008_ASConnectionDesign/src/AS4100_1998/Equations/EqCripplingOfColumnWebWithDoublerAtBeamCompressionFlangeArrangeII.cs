@@ -97,7 +97,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       // the same units as f_ycw.
       double result = TimesFactor * (phi * 0.4d * Math.Pow(t_wcd, 2) 
         * (1 + 3 * (b_sc / d_c) * Math.Pow(t_wcd / t_fc, 1.5))
-        * Math.Sqrt(200 * GlobalUnitSystem.Force.N / 
+        * Math.Sqrt(200 * GlobalUnitSystem.Force.kN / 
         Bentley.Structural.Units.GlobalUnitSystem.Length.mm /          
         GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wcd));
 
@@ -126,7 +126,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       // A t_wcd or t_fc of zero gives NaN, because zero meets an infinite factor. A d_c of zero
       // with a positive b_sc gives infinity, and a negative f_ycw makes the root NaN.
       double result = phi * 0.4d * Math.Pow(t_wcd, 2) * (1 + 3 * (b_sc / d_c) * Math.Pow(t_wcd / t_fc, 1.5))
-        * Math.Sqrt(200 * GlobalUnitSystem.Force.N / 
+        * Math.Sqrt(200 * GlobalUnitSystem.Force.kN / 
         Bentley.Structural.Units.GlobalUnitSystem.Length.mm /
         GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wcd);
 

@@ -95,7 +95,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       // turns negative and lowers the capacity.
       double result = TimesFactor * (phi * 0.4d * Math.Pow(t_wcd, 2) * 
         (1 + (4 * b_sc / d_c - 0.2) * Math.Pow(t_wcd / t_fc, 1.5))
-        * Math.Sqrt(200 * GlobalUnitSystem.Force.N / 
+        * Math.Sqrt(200 * GlobalUnitSystem.Force.kN / 
         Bentley.Structural.Units.GlobalUnitSystem.Length.mm / 
         GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wcd));
 
@@ -125,7 +125,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       // GlobalUnitSystem so the root stays in the internal pressure unit.
       double result = phi * 0.4d * Math.Pow(t_wcd, 2) * (1 + (4 * b_sc / d_c - 0.2) * 
         Math.Pow(t_wcd / t_fc, 1.5))
-        * Math.Sqrt(200 * GlobalUnitSystem.Force.N / 
+        * Math.Sqrt(200 * GlobalUnitSystem.Force.kN / 
         Bentley.Structural.Units.GlobalUnitSystem.Length.mm / 
         GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wcd);
 

@@ -16,7 +16,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 {
     /// <summary>
     /// Flange plate design where the support side is welded to a column web; passes
-    /// JointType.InnerBeam to the base and adds web-thickness and weld-face shear checks.
+    /// JointType.BeamToColumnWeb to the base and adds web-thickness and weld-face shear checks.
     /// </summary>
     public class FlangePlateDesignIBCWAISC : FlangePlateDesignBaseAISC
     {
@@ -187,7 +187,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             BeamWeldDesignInfo beamWeldInfo, SupportWeldDesignInfo supportTopWeldInfo, SupportWeldDesignInfo supportBottomWeldInfo,
             SupportWebWeldDesignInfo supportWebWeldInfo, BoltGroupDesignInfo boltInfo, OptimizableDesignInfo optimizableInfo, RGeometricLimits limits,
             GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, int location) :
-            base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, JointType.InnerBeam,
+            base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, JointType.BeamToColumnWeb,
                 flangePlateInfo, beamInfo, supportInfo,
             beamWeldInfo, supportTopWeldInfo, supportBottomWeldInfo, boltInfo, optimizableInfo, limits,
             compatibilityMethod, fitInBeamMethod, location)

@@ -14,7 +14,7 @@ using General.Core;
 namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 {
     /// <summary>
-    /// Flange plate design for a beam joined to a supporting girder (JointType.OuterBeam). Only the
+    /// Flange plate design for a beam joined to a supporting girder (JointType.BeamToGirder). Only the
     /// top plate is sized here; the bottom flange is checked as a full-penetration weld.
     /// </summary>
     public class FlangePlateDesignIBGAISC : FlangePlateDesignBaseAISC
@@ -206,7 +206,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             BeamWeldDesignInfo beamWeldInfo, SupportWeldDesignInfo supportTopWeldInfo, SupportWeldDesignInfo supportBottomWeldInfo,
             BoltGroupDesignInfo boltInfo, OptimizableDesignInfo optimizableInfo, RGeometricLimits limits,
             GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, int location) :
-            base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, JointType.OuterBeam,
+            base(Loads, Designer, Optimizer, DesignCodeAISC, DesignParameters, JointType.BeamToGirder,
                 plateInfo, beamInfo, supportInfo,
             beamWeldInfo, supportTopWeldInfo, supportBottomWeldInfo, boltInfo,
             optimizableInfo, limits, compatibilityMethod, fitInBeamMethod, location)

@@ -184,8 +184,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
 
         /// <summary>
-        /// The top end plate takes the upper brace load from the TopLeft column connector. The
-        /// bottom end plate takes it from the TopRight column connector. When that brace is
+        /// The right end plate takes the upper brace load from the UpperLeftColumn connector. The
+        /// left end plate takes it from the UpperRightColumn connector. When that brace is
         /// missing, the contribution is zero.
         /// </summary>
         private double GetTopShearForBoltedEndPlate(ConnectorPosition index, int load)
@@ -246,8 +246,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
         }
 
         /// <summary>
-        /// The bottom brace load comes from BottomLeft for the top end plate and from BottomRight
-        /// for the bottom end plate. It is zero when that brace is missing.
+        /// The lower brace load comes from LowerLeftColumn for the right end plate and from
+        /// LowerRightColumn for the left end plate. It is zero when that brace is missing.
         /// </summary>
         private double GetBottomShearForBoltedEndPlate(ConnectorPosition index, int load)
         {

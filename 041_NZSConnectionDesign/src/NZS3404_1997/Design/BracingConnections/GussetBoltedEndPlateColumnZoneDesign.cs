@@ -2,7 +2,7 @@ using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ElementReport = SteelFrameConnectionElements.Report.ElementReport;
+using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework;
 
@@ -91,7 +91,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
         private void ReportColumnCompressionZoneCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Check, LanguageStrings.LanguageReport.BRAC_GUS_EP_ColumnZoneCapacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BRAC_GUS_EP_ColumnZoneCapacities);
             // ReportEnd runs in the finally block, so the paragraph opened by ReportBegin is
             // closed even if a check throws.
             try
@@ -132,10 +132,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
         public void Report()
         {
-            m_designer.ReportTitle("Column flange/web zone", ETitleType.PackagedComponent);
+            m_designer.ReportTitle("Column flange/web zone", ETitleType.New);
 
             // SimpleDesignTemplate reads back through IDesignReport on this instance.
-            new SimpleDesignTemplate(m_designer, this).Report();
+            new SimpleDesignTemplate(m_designer, this, (IDataTable)null).Report();
         }
 
         public void Optimize()

@@ -126,12 +126,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		/// </summary>
 		private FlangeInfo GetFlangeInfo()
 		{
-			var plateInfo = new FlangeInfo(lb: 0, s: 0, m_geometry.FirstBoltRow_Pf, m_geometry.Bolts.Spacing,
+			var plateInfo = new FlangeInfo(0, 0, m_geometry.FirstBoltRow_Pf, m_geometry.Bolts.Spacing,
 				m_geometry.EndPlateAttachedToGusset ? m_geometry.WeldsGussetToEndPlate.WeldType
 				: m_geometry.WeldsBeamFlangeToEndPlate.WeldType,
 				m_geometry.EndPlateAttachedToGusset ? m_geometry.WeldsGussetToEndPlate.Weld 
 				: m_geometry.WeldsBeamFlangeToEndPlate.Weld,
-				plateToBeamFlangeWeldNo: 2)
+				2)
 			{
 				InnerBoltsRowNro = BoltsRows,
 				OuterBoltsRowNro = 0,
@@ -263,13 +263,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			var plateInfo = GetFlangeInfo();
 			var boundaryConditions = new EffectiveLengthCalculator(m_designCode, plateInfo,
-				totalWidth: m_geometry.EndPlateWidth,
-				bolts_gage: m_geometry.Bolts.Gage, 
-				boltPitches_sp: plateInfo.BoltPitches_sp,
-				totalHeight:null,
-				supportFlangeToEndPlateWeld: null,
-				boltsBeamWebToEndPlateWeld: null,
-				beamWebOrGussetTw:
+				b_i: m_geometry.EndPlateWidth,
+				s_g: m_geometry.Bolts.Gage, 
+				s_p: plateInfo.BoltPitches_sp,
+				a_e1:null,
+				t_ig: null,
+				t_wg: null,
+				t_w:
 					m_geometry.EndPlateAttachedToGusset ? m_geometry.GussetThickness : m_geometry.BeamTw, 
 				m_geometry.EndPlateAttachedToGusset ? GussetToEndPlateWeldSize : WebWeldSize,
 				m_geometry.BeamTf);
@@ -345,7 +345,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			if (!m_geometry.EndPlateAttachedToGusset)
 				return null;
-			if (m_geometry.WeldsGussetToEndPlate.WeldType == WeldTypeDraw.CJP)
+			if (m_geometry.WeldsGussetToEndPlate.WeldType == WeldTypeDraw.FullPenetration)
 				return null;
 			var fexx = m_geometry.WeldsGussetToEndPlate.Weld.Fexx;
 			var weldSize = GussetToEndPlateWeldSize;
@@ -360,7 +360,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			if (!m_geometry.EndPlateAttachedToBeamWebAndFlange)
 				return null;
-			if (m_geometry.WeldsBeamWebToEndPlate.WeldType == WeldTypeDraw.CJP)
+			if (m_geometry.WeldsBeamWebToEndPlate.WeldType == WeldTypeDraw.FullPenetration)
 				return null;
 			var fexx = m_geometry.WeldsBeamWebToEndPlate.Weld.Fexx;
 			return m_designCode.WebFilletWeldTensionDesignCapacity(m_geometry.WeldsBeamWebToEndPlate.WeldType, fexx,
@@ -375,7 +375,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			if (!m_geometry.EndPlateAttachedToBeamWebAndFlange)
 				return null;
-			if (m_geometry.WeldsBeamFlangeToEndPlate.WeldType == WeldTypeDraw.CJP)
+			if (m_geometry.WeldsBeamFlangeToEndPlate.WeldType == WeldTypeDraw.FullPenetration)
 				return null;
 			var fexx = m_geometry.WeldsBeamFlangeToEndPlate.Weld.Fexx;
 			return m_designCode.FlangeWeldDesignTension(m_geometry.WeldsBeamFlangeToEndPlate.WeldType, fexx,
@@ -416,13 +416,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			var plateInfo = GetFlangeInfo();
 			var boundaryConditions = new EffectiveLengthCalculator(m_designCode, plateInfo,
-				totalWidth: m_geometry.SupportBf,
-				bolts_gage: m_geometry.Bolts.Gage,
-				boltPitches_sp: plateInfo.BoltPitches_sp,
-				totalHeight: null,
-				supportFlangeToEndPlateWeld: null,
-				boltsBeamWebToEndPlateWeld: null,
-				beamWebOrGussetTw: m_geometry.SupportTw,
+				b_i: m_geometry.SupportBf,
+				s_g: m_geometry.Bolts.Gage,
+				s_p: plateInfo.BoltPitches_sp,
+				a_e1: null,
+				t_ig: null,
+				t_wg: null,
+				t_w: m_geometry.SupportTw,
 				m_geometry.SupportR,
 				null);
 			var rows = boundaryConditions.CalculateRows();
@@ -448,7 +448,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			if (Math.Abs(m_loads.Axial()) < DesignCodeNZS.ToleranceForForces())
 				return null;
-			if (m_jointType != JointType.ColumnWeb)
+			if (m_jointType != JointType.BeamToColumnWeb)
 				return null;
 			return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(), GetColumnWebEta1Factor(),
 				GetColumWebBeta1Factor(), GetColumnWebGamma1Factor());
@@ -863,12 +863,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 			ReportBoltCapacities();
 			ReportGussetToEndPlateWeldCapacities();
 			ReportBeamWebToEndPlateLocalCapacities();
-			if (m_jointType == JointType.ColumnFlange)
+			if (m_jointType == JointType.BeamToColumnFlange)
 			{
 				ReportColumnFlangeCapacities();
 				return;
 			}
-			if (m_jointType == JointType.ColumnWeb)
+			if (m_jointType == JointType.BeamToColumnWeb)
 				ReportColumnWebCapacities();
 		}
 
@@ -879,7 +879,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 		{
 			if (m_loads == null)
 				return;
-			m_designer.ReportTitle(LanguageReport.GussetEndPlateInterface(Location), ETitleType.Level1);
+			m_designer.ReportTitle(LanguageReport.GussetEndPlateInterface(Location), ETitleType.Title);
 			new SimpleDesignTemplate(m_designer, this, m_loads.DataTable).Report();
 		}
 
@@ -889,7 +889,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
 		public void ReportGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.Section, LanguageReport.DC1_DetailingRequirements);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
 			try
 			{
 				ReportGeometryBoltsAndPlate();

@@ -38,31 +38,31 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         /// <summary>
         /// Maps a connector position to the brace it belongs to. Two connector positions share each
         /// brace, so a change here also changes which brace a gusset configuration and slope are
-        /// read from. Any position not listed, including the north centre-line positions, throws.
+        /// read from. Any position not listed, including the right and left column positions, throws.
         /// </summary>
         private BracePosition GetBraceIndex(ConnectorPosition connectorIndex)
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.Left:
-                case ConnectorPosition.LeftUp:
-                    return BracePosition.TopLeft;
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                    return BracePosition.UpperLeft;
 
-                case ConnectorPosition.Right:
-                case ConnectorPosition.RightDown:
-                    return BracePosition.TopRight;
-                case ConnectorPosition.RightUp:
-                case ConnectorPosition.Up:
-                    return BracePosition.BottomRight;
-                case ConnectorPosition.LeftDown:
-                case ConnectorPosition.DownLeft:
-                    return BracePosition.BottomLeft;
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                    return BracePosition.UpperRight;
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
+                    return BracePosition.LowerRight;
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                    return BracePosition.LowerLeft;
 
-                case ConnectorPosition.CenterLineWest:
-                    return BracePosition.TopLeft;
+                case ConnectorPosition.UpperBeam:
+                    return BracePosition.UpperRight;
 
-                case ConnectorPosition.CenterLineAngleWest:
-                    return BracePosition.BottomLeft;
+                case ConnectorPosition.LowerBeam:
+                    return BracePosition.LowerRight;
 
                 default:
                     throw new System.ArgumentException("Unknown connector position");
@@ -78,12 +78,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.Left:
-                case ConnectorPosition.Right:
-                case ConnectorPosition.RightUp:
-                case ConnectorPosition.LeftDown:
-                case ConnectorPosition.CenterLineWest:
-                case ConnectorPosition.CenterLineAngleWest:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return true;
                 default:
                     return false;
@@ -145,14 +145,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
               switch ((connector as BoltedRoundPlateConnector).ConnectionType)
               {
-                case HollowSectionEndConnectionType.Slotted_Plate:
+                case HollowSectionEndConnectionType.SlottedPlate:
                 case HollowSectionEndConnectionType.Slip_Plate:
                 case HollowSectionEndConnectionType.Slip_Plate_With_Insert:
                   return (connector as BoltedRoundPlateConnector).TeeStemPlateThickness;
 
                 case HollowSectionEndConnectionType.Tee:
                 case HollowSectionEndConnectionType.Forked:
-                case HollowSectionEndConnectionType.End_Plate:
+                case HollowSectionEndConnectionType.HSS_End_Plate:
                   return (connector as BoltedRoundPlateConnector).EndPlateThickness;
                       
                 // A flattened hollow section end has no separate plate, so the flattened wall
@@ -172,9 +172,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         private BeamIDesignInfo CreateBeamIDesignInfoClipAngle(ConnectorPosition Index, TClipAngleConnector Connector)
         {
             // Positions in this list are gusset-side positions and are described by a plain plate
-            // of length L and thickness tp. Only the other positions, such as the north centre
+            // of length L and thickness tp. Only the other positions, such as the right and left
             // lines, are described by the beam's rolled section.
-            if (!(Index is ConnectorPosition.Left or ConnectorPosition.LeftUp or ConnectorPosition.Right or ConnectorPosition.RightDown or ConnectorPosition.RightUp or ConnectorPosition.Up or ConnectorPosition.LeftDown or ConnectorPosition.DownLeft or ConnectorPosition.CenterLineWest or ConnectorPosition.CenterLineAngleWest))
+            if (!(Index is ConnectorPosition.UpperLeftBeam or ConnectorPosition.UpperLeftColumn or ConnectorPosition.UpperRightBeam or ConnectorPosition.UpperRightColumn or ConnectorPosition.LowerRightBeam or ConnectorPosition.LowerRightColumn or ConnectorPosition.LowerLeftBeam or ConnectorPosition.LowerLeftColumn or ConnectorPosition.UpperBeam or ConnectorPosition.LowerBeam))
                 return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.Up, false, 0.0, 0.0, Connector.Material);
             else
                 return new BeamIDesignInfo(true, Connector.BeamPlate.L, Connector.BeamPlate.tp, Connector.BeamPlate.Material);
@@ -188,12 +188,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             // Section dimensions and properties are filled in only for positions outside the
             // gusset-side list. For gusset-side positions they stay at the values from their
             // default constructors.
-            if (!(index is ConnectorPosition.Left or ConnectorPosition.LeftUp or ConnectorPosition.Right or ConnectorPosition.RightDown or ConnectorPosition.RightUp or ConnectorPosition.Up or ConnectorPosition.LeftDown or ConnectorPosition.DownLeft or ConnectorPosition.CenterLineWest or ConnectorPosition.CenterLineAngleWest))
+            if (!(index is ConnectorPosition.UpperLeftBeam or ConnectorPosition.UpperLeftColumn or ConnectorPosition.UpperRightBeam or ConnectorPosition.UpperRightColumn or ConnectorPosition.LowerRightBeam or ConnectorPosition.LowerRightColumn or ConnectorPosition.LowerLeftBeam or ConnectorPosition.LowerLeftColumn or ConnectorPosition.UpperBeam or ConnectorPosition.LowerBeam))
             {
-                var info = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Down);
+                var info = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
                 dimensions = new SectionDimensionsInfo(
                        info.d, info.bfTop, info.bfBot, info.tfTop, info.tfBot, info.kTop, info.kBot, info.k1, info.tw, info.T);
-                properties = new SectionPropertiesInfo(SectionShapes.I_SectionRoll, info.Area, info.Ixx, info.SxxTop, info.SxxBot,
+                properties = new SectionPropertiesInfo(SectionShapes.I, info.Area, info.Ixx, info.SxxTop, info.SxxBot,
                     info.SyyTop, info.SyyBot, info.Zxx, info.Zyy);
 
                 return new BeamDesignInfo(connector.BeamPlate.Material, dimensions, properties,
@@ -222,7 +222,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         /// </summary>
         private bool IsClipAngleConnectedToGussetPlate(ConnectorPosition Index)
         {
-            if (Index == ConnectorPosition.CenterLineAngleNorth || Index == ConnectorPosition.CenterLineNorth)
+            if (Index == ConnectorPosition.RightColumn || Index == ConnectorPosition.LeftColumn)
             return false;
             return true;
         }
@@ -255,7 +255,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         private WeldDesignInfo CreateBeamWeldInfo(TClipAngleConnector connector)
         {
             return new WeldDesignInfo(
-                connector.WeldBeam, FilletArrangeType.Three_Sides,
+                connector.WeldBeam, FilletArrangeType.TopLateralBottom,
                 connector.WeldBeam.Fexx, connector.AngleBeam.SideFillet,
                 connector.AngleBeam.TopFillet, connector.AngleBeam.BottomFillet);
         }
@@ -263,7 +263,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         private WeldDesignInfo CreateSupportWeldInfo(TClipAngleConnector connector)
         {
             return new WeldDesignInfo(
-                connector.WeldSupport, FilletArrangeType.Three_Sides,
+                connector.WeldSupport, FilletArrangeType.TopLateralBottom,
                 connector.WeldSupport.Fexx, connector.AngleSupport.SideFillet,
                 connector.AngleSupport.TopFillet, connector.AngleSupport.BottomFillet);
         }
@@ -307,19 +307,19 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             // is returned.
             if (connector.BeamPlate.Section == null) return new CopedBeamDesignInfo();
 
-            var section = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Down);
+            var section = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
             return new CopedBeamDesignInfo(
               connector.BeamPlate.Material, CreateCopedDesignInfo(),
               new SectionDimensionsInfo(section.d, section.bfTop, section.bfBot, section.tfTop, section.tfBot,
                 section.kTop, section.kBot, section.k1, section.tw, section.T),
-              new SectionPropertiesInfo(SectionShapes.I_SectionRoll, section.Area, section.Ixx, section.SxxTop, section.SxxBot,
+              new SectionPropertiesInfo(SectionShapes.I, section.Area, section.Ixx, section.SxxTop, section.SxxBot,
                 section.SyyTop, section.SyyBot, section.Zxx, section.Zyy), connector.SlopeAngle);
         }
 
         private CopedBeamDesign CreateClipAngleCopedBeamDesign(ConnectorPosition Index, TClipAngleConnector connector)
         {
             return new CopedBeamDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsNZS, m_designer, m_designCode, CreateClipAngleCopedBeamInfo(connector),
-                JointType.Beam_to_column_flange_shear, connector.GetSupportDepth(), connector.Location);
+                JointType.BeamToColumnFlange, connector.GetSupportDepth(), connector.Location);
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 connector.MemberBeamSection.tfTop, connector.HoleType, connector.SlotDirection, connector.SupportHoleType, connector.SupportSlotDirection,
                 connector.PlateType, connector.ComponentType);
             gussetEndPlateInfo.AssignGussetInfo(connector.TopStiffenerMaterial, connector.TopStiffenerThickness, connector.TopStiffenerComponentType,
-                new WeldedPlateInfo(connector.TopStiffenerWeldSize, connector.TopStiffenerWeld, WeldTypeDraw.Unspecified), () => connector.TopStiffenerWeldLength);
+                new WeldedPlateInfo(connector.TopStiffenerWeldSize, connector.TopStiffenerWeld, WeldTypeDraw.Undefined), () => connector.TopStiffenerWeldLength);
             return new GussetBoltedEndPlateDesign(GetTopGussetEndPlateLoads(index), m_designer, m_optimizer, m_designCode, GetTopEndPlateZoneLocation(index), gussetEndPlateInfo, connector.SupportPositionType);
         }
 
@@ -398,7 +398,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 connector.MemberBeamSection.tfTop, connector.HoleType, connector.SlotDirection, connector.SupportHoleType, connector.SupportSlotDirection,
                 connector.PlateType, connector.ComponentType);
             gussetEndPlateInfo.AssignGussetInfo(connector.BottomStiffenerMaterial, connector.BottomStiffenerThickness, connector.BottomStiffenerComponentType,
-                new WeldedPlateInfo(connector.BottomStiffenerWeldSize, connector.BottomStiffenerWeld, WeldTypeDraw.Unspecified), () => connector.BottomStiffenerWeldLength);
+                new WeldedPlateInfo(connector.BottomStiffenerWeldSize, connector.BottomStiffenerWeld, WeldTypeDraw.Undefined), () => connector.BottomStiffenerWeldLength);
             return new GussetBoltedEndPlateDesign(GetBottomGussetEndPlateLoads(index), m_designer, m_optimizer, m_designCode, GetBottomEndPlateZoneLocation(index), gussetEndPlateInfo, connector.SupportPositionType);
         }
 
@@ -413,7 +413,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 connector.Width, connector.Thickness, connector.BoltInnerTopBeamFlangeDistance, connector.BoltLeV, connector.BoltLeH, connector.SupportMaterialFy,
                 connector.MemberBeamSection.tfTop, connector.HoleType, connector.SlotDirection, connector.SupportHoleType, connector.SupportSlotDirection,
                 connector.PlateType, connector.ComponentType);
-            gussetEndPlateInfo.AssignBeamInfo(new WeldedPlateInfo(connector.WebWeldSize, connector.WebWeld, WeldTypeDraw.Unspecified),
+            gussetEndPlateInfo.AssignBeamInfo(new WeldedPlateInfo(connector.WebWeldSize, connector.WebWeld, WeldTypeDraw.Undefined),
                 new WeldedPlateInfo(connector.TopFlangeWeldSize, connector.TopFlangeWeld, connector.TopFlangeWeldType),
                 connector.MemberBeamSection, connector.BeamMaterial.Fy);
             return new GussetBoltedEndPlateDesign(GetBeamEndPlateLoads(index), m_designer, m_optimizer, m_designCode, GetBeamEndPlateZoneLocation(index), gussetEndPlateInfo, connector.SupportPositionType);
@@ -427,34 +427,34 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         }
 
         /// <summary>
-        /// Only the two north centre-line positions have end plate zones. Any other position
+        /// Only the right and left column positions have end plate zones. Any other position
         /// throws.
         /// </summary>
         int GetTopEndPlateZoneLocation(ConnectorPosition columnSide)
         {
             switch (columnSide)
             {
-                case ConnectorPosition.CenterLineAngleNorth:
+                case ConnectorPosition.RightColumn:
                     return 12;
                     
-                case ConnectorPosition.CenterLineNorth:
+                case ConnectorPosition.LeftColumn:
                     return 14;
             }
             throw new ArgumentException();
         }
 
         /// <summary>
-        /// The bottom zone is 18 for the angled north position and 16 for the straight one. Any
+        /// The bottom zone is 18 for the right column position and 16 for the left one. Any
         /// other position throws.
         /// </summary>
         int GetBottomEndPlateZoneLocation(ConnectorPosition columnSide)
         {
             switch (columnSide)
             {
-                case ConnectorPosition.CenterLineAngleNorth:
+                case ConnectorPosition.RightColumn:
                     return 18;
 
-                case ConnectorPosition.CenterLineNorth:
+                case ConnectorPosition.LeftColumn:
                     return 16;
             }
             throw new ArgumentException();
@@ -464,11 +464,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (Connector.SupportPlate.Section.Shape) 
             {
-                case SectionShapes.I_SectionRoll: 
+                case SectionShapes.I: 
                     return Connector.SupportPlate.Section.bf;
-                case SectionShapes.RectangHssSection:
+                case SectionShapes.HSS_RECT:
                     return Connector.SupportPlate.Section.b;
-                case SectionShapes.RoundHssSection:
+                case SectionShapes.HSS_ROUND:
                     return Connector.SupportPlate.Section.d;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -480,10 +480,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.I_SectionRoll:
-                case SectionShapes.RoundHssSection:
+                case SectionShapes.I:
+                case SectionShapes.HSS_ROUND:
                     return Connector.SupportPlate.Section.d;
-                case SectionShapes.RectangHssSection:
+                case SectionShapes.HSS_RECT:
                     return Connector.SupportPlate.Section.a;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -494,10 +494,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.I_SectionRoll:
+                case SectionShapes.I:
                     return Connector.IsBeamToColumnFlange() ? Connector.SupportPlate.Section.tf : Connector.SupportPlate.Section.tw;
-                case SectionShapes.RectangHssSection:
-                case SectionShapes.RoundHssSection:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_ROUND:
                     return Connector.SupportPlate.Section.T;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -509,19 +509,19 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             if (connector.BeamPlate.Section == null) return new CopedBeamDesignInfo();
 
-            var section = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Down);
+            var section = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
             return new CopedBeamDesignInfo(
                 connector.BeamPlate.Material, CreateCopedDesignInfo(),
                 new SectionDimensionsInfo(section.d, section.bfTop, section.bfBot, section.tfTop, section.tfBot,
                   section.kTop, section.kBot, section.k1, section.tw, section.T),
-                new SectionPropertiesInfo(SectionShapes.I_SectionRoll, section.Area, section.Ixx, section.SxxTop, section.SxxBot,
+                new SectionPropertiesInfo(SectionShapes.I, section.Area, section.Ixx, section.SxxTop, section.SxxBot,
                   section.SyyTop, section.SyyBot, section.Zxx, section.Zyy), connector.SlopeAngle);
         }
 
         CopedBeamDesign CreateWebSidePlateCopedBeamDesign(ConnectorPosition Index, TSinglePlateConnector Connector)
         {
             return new CopedBeamDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsNZS, m_designer, m_designCode, CreateWebSidePlateCopedBeamInfo(Connector),
-                 JointType.Beam_to_column_flange_shear, Connector.GetSupportDepth(), Connector.Location);
+                 JointType.BeamToColumnFlange, Connector.GetSupportDepth(), Connector.Location);
         }
 
         WebSidePlateDesignInfo CreateWebSidePlateInfo(ConnectorPosition index, TSinglePlateConnector connector)
@@ -533,12 +533,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         }
 
         /// <summary>
-        /// Same rule as IsClipAngleConnectedToGussetPlate: only the north centre-line positions are
+        /// Same rule as IsClipAngleConnectedToGussetPlate: only the right and left column positions are
         /// not on a gusset.
         /// </summary>
         bool IsSinglePlateConnectedToGussetPlate(ConnectorPosition index)
         {
-            if (index == ConnectorPosition.CenterLineAngleNorth || index == ConnectorPosition.CenterLineNorth)
+            if (index == ConnectorPosition.RightColumn || index == ConnectorPosition.LeftColumn)
                 return false;
             return true;
         }
@@ -559,13 +559,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
             // For positions outside the gusset-side list, the plate length, thickness and yield
             // stress are passed as zero and the girder alignment is passed as Unknown.
-            if (!(index is ConnectorPosition.Left or ConnectorPosition.LeftUp or ConnectorPosition.Right or ConnectorPosition.RightDown or ConnectorPosition.RightUp or ConnectorPosition.Up or ConnectorPosition.LeftDown or ConnectorPosition.DownLeft or ConnectorPosition.CenterLineWest or ConnectorPosition.CenterLineAngleWest))
+            if (!(index is ConnectorPosition.UpperLeftBeam or ConnectorPosition.UpperLeftColumn or ConnectorPosition.UpperRightBeam or ConnectorPosition.UpperRightColumn or ConnectorPosition.LowerRightBeam or ConnectorPosition.LowerRightColumn or ConnectorPosition.LowerLeftBeam or ConnectorPosition.LowerLeftColumn or ConnectorPosition.UpperBeam or ConnectorPosition.LowerBeam))
             {
                 var section = connector.BeamPlate.Section;
-                var info = new SectionIInfo(section, BuiltUpIFlangePosition.Down);
+                var info = new SectionIInfo(section, BuiltUpIFlangePosition.BottomFlange);
                 dimensions = new SectionDimensionsInfo(
                        info.d, info.bfTop, info.bfBot, info.tfTop, info.tfBot, info.kTop, info.kBot, info.k1, info.tw, info.T);
-                properties = new SectionPropertiesInfo(SectionShapes.I_SectionRoll, info.Area, info.Ixx, info.SxxTop, info.SxxBot,
+                properties = new SectionPropertiesInfo(SectionShapes.I, info.Area, info.Ixx, info.SxxTop, info.SxxBot,
                     info.SyyTop, info.SyyBot, info.Zxx, info.Zyy);
 
                 return new BeamDesignInfo(
@@ -599,6 +599,64 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         }
 
         /// <summary>
+        /// A clip angle connector of the gusset is designed as the part's angle cleat, bolted or welded
+        /// on each leg as the connector says, with its sizes copied back after optimization.
+        /// </summary>
+        protected override object CreateClipAngleReport(ConnectorPosition Index, TClipAngleConnector Connector)
+        {
+            var design = new AngleCleatDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsNZS, m_designer, m_optimizer, m_designCode,
+                CreateClipAngleBeamDesignInfo(Index, Connector), CreateClipAngleSupportDesignInfo(Index, Connector), CreateClipAngleDesignInfo(Index, Connector),
+                Connector.AngleBeam.Section, Connector.AngleLength, CreateCopedDesignInfo(), Connector.SupportPositionType, GetClipAngleConnectorLimits(Connector),
+                Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam, IsContinuous(Index), Connector.Location);
+
+            if (Connector.BeamConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltBeam(CreateClipAngleBeamBoltDesignInfo(Connector), Connector.AngleBeamNrow, Connector.AngleBeamNcol);
+            else
+                design.AssignWeldBeam(CreateBeamWeldInfo(Connector), Connector.BeamWeldSize);
+
+            if (Connector.SupportConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltSupport(CreateSupportBoltDesignInfo(Connector), Connector.AngleSupportNrow, Connector.AngleSupportNcol);
+            else
+                design.AssignWeldSupport(CreateSupportWeldInfo(Connector), Connector.SupportWeldSize);
+
+            design.CopedBeamDesign = CreateClipAngleCopedBeamDesign(Index, Connector);
+            design.AfterOptimization = () =>
+            {
+                Connector.AngleBeam.Section = design.AngleSection;
+                Connector.AngleBeamNrow = design.BeamBoltsRows;
+                Connector.AngleSupportNrow = design.SupportBoltsRows;
+                Connector.BeamWeldSize = design.BeamWeldSize;
+                Connector.SupportWeldSize = design.SupportWeldSize;
+            };
+
+            return design;
+        }
+
+        /// <summary>
+        /// A single plate connector of the gusset is designed as the part's web side plate, with its
+        /// plate thickness, bolts and weld copied back after optimization.
+        /// </summary>
+        protected override object CreateSinglePlateReport(ConnectorPosition Index, TSinglePlateConnector Connector)
+        {
+            var design = new WebSidePlateDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsNZS, m_designer, m_optimizer, m_designCode,
+                CreateWebSidePlateInfo(Index, Connector), CreateWebSidePlateBoltsInfo(Connector), CreateWebSidePlateBeamInfo(Index, Connector),
+                CreateCopedDesignInfo(), CreateWebSidePlateSupportInfo(Connector), CreateWebSidePlateOptimizableParametersInfo(Connector),
+                CreateWebSidePlateLimits(Connector), Connector.SupportPositionType, Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam,
+                Connector.Location);
+
+            design.CopedBeamDesign = CreateWebSidePlateCopedBeamDesign(Index, Connector);
+            design.AfterOptimization += () =>
+            {
+                Connector.ShearPlateTp = design.PlateThickness;
+                Connector.ShearPlatencol = design.BoltsColumns;
+                Connector.ShearPlatenrow = design.BoltsRows;
+                Connector.ShearPlateWeldSize = design.WeldSize;
+            };
+
+            return design;
+        }
+
+        /// <summary>
         /// Builds the welded plate check for a directly welded gusset. The angle passed is measured
         /// from the brace slope, for example a 30 degree slope gives 60.
         /// </summary>
@@ -607,8 +665,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             var beamDesignLoads = GetConnectorLoad(Index) as BeamDesignLoadsDWPlateNZS;
             var plateInfo = new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.Thickness, Connector.BeamPlate.L, Connector.BeamPlate.Weld.Fexx, m_braces[GetBraceIndex(Index)].GussetPlateComponentType);
             var memberInfo = new MemberDesignInfo(Connector.SupportPlate.Material, Connector.SupportPlate.Section.Shape, GetDWPSupportThickness(Connector), GetDWPSupportWidth(Connector), GetDWPSupportDepth(Connector),
-                Connector.SupportPlate.Section.Shape == SectionShapes.I_SectionRoll ?Connector.SupportPlate.Section.k: 0.0, Connector.SupportPlate.Section.Area, Connector.SupportPlate.Section.Sxx,
-                Connector.SupportPlate.Section.Shape == SectionShapes.I_SectionRoll ?Connector.SupportPlate.Section.r> DesignTolerances.Length : false, Connector.BraceConcentricToPlate);
+                Connector.SupportPlate.Section.Shape == SectionShapes.I ?Connector.SupportPlate.Section.k: 0.0, Connector.SupportPlate.Section.Area, Connector.SupportPlate.Section.Sxx,
+                Connector.SupportPlate.Section.Shape == SectionShapes.I ?Connector.SupportPlate.Section.r> DesignTolerances.Length : false, Connector.BraceConcentricToPlate);
             var directlyWelded = new DirectlyWeldedPlateDesign(beamDesignLoads, m_designer, m_optimizer, m_designCode, plateInfo, memberInfo, 
                 Connector.WeldSize, Connector.Location, GetGussetConfiguration(Index), 90.0 - m_braces[GetBraceIndex(Index)].SlopeAngle,
                 IsConnectedToBeam(Index), Connector.IsBeamToColumnWeb());
@@ -622,12 +680,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         }
 
         /// <summary>
-        /// Only the two north centre-line positions get an extended end plate design. Any other
+        /// Only the right and left column positions get an extended end plate design. Any other
         /// position returns null rather than throwing.
         /// </summary>
         protected override object CreateBoltedEndPlateReport(ConnectorPosition index, BoltedEndPlateConnector Connector)
         {
-            ArrayList connectors = new ArrayList() {ConnectorPosition.CenterLineAngleNorth, ConnectorPosition.CenterLineNorth};
+            ArrayList connectors = new ArrayList() {ConnectorPosition.RightColumn, ConnectorPosition.LeftColumn};
             if (!connectors.Contains(index))
                 return null;
             ExtendedBoltedEndPlateDesign fullEndPlateDesigner = new ExtendedBoltedEndPlateDesign(GetConnectorLoadEndPlate(index) as GussetSupportConnectionDesignLoadsNZS, m_designer, m_optimizer, m_designCode,

@@ -36,24 +36,24 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         #endregion
 
         /// <summary>
-        /// Web positions sit on the beam side and flange and end plate positions sit on the column
-        /// side; any other position throws.
+        /// Beam positions sit on the beam side, and column and end plate (right and left column)
+        /// positions sit on the column side; any other position throws.
         /// </summary>
         private GussetSideConnector GetSideConnector(ConnectorPosition index)
         {
             switch (index)
             {
-                case ConnectorPosition.WebLeftBrace1Member:
-                case ConnectorPosition.WebLeftBrace2Member:
-                case ConnectorPosition.WebRightBrace1Member:
-                case ConnectorPosition.WebRightBrace2Member:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.UpperRightBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.FlangeLeftBrace1Member:
-                case ConnectorPosition.FlangeLeftBrace2Member:
-                case ConnectorPosition.FlangeRightBrace1Member:
-                case ConnectorPosition.FlangeRightBrace2Member:
-                case ConnectorPosition.TopEndPlate:
-                case ConnectorPosition.BottomEndPlate:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.RightColumn:
+                case ConnectorPosition.LeftColumn:
                     return GussetSideConnector.Column;
                 default:
                     throw new ArgumentException();
@@ -88,15 +88,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             }
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.Shear:
-                case GussetConnectorType.Moment:
+                case GussetConnectorType.ClipAngles:
+                case GussetConnectorType.SinglePlate:
                     //Apply to both shear and moment connectors
                     m_connectorsLoads[index] = new Loads.SupportBeamDesignLoadsShearConnectionsNZS(m_designer.LoadsCursor);
                     break;
                 case GussetConnectorType.BoltedEndPlate:
                     m_connectorsLoadsEndPlate[index] = new Loads.GussetSupportConnectionDesignLoadsNZS(m_designer.LoadsCursor);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     m_connectorsLoads[index] = CreateDirectlyWeldedPlateLoads(index);
                     break;
                 case GussetConnectorType.None:
@@ -161,17 +161,18 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             }
         }
         /// <summary>
-        /// The top of an end plate takes its force from the Brace2 connector on the same flange
-        /// side, and only when the Brace1 brace exists; otherwise the force is zero.
+        /// The top of an end plate takes its force from the upper column connector on the opposite
+        /// side (RightColumn from UpperLeftColumn, LeftColumn from UpperRightColumn), and only when
+        /// the lower brace on that side exists; otherwise the force is zero.
         /// </summary>
         private double GetTopShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetBrace(BracePosition.FlangeLeftBrace1Member) != null ? m_loads.Shear(ConnectorPosition.FlangeLeftBrace2Member, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetBrace(BracePosition.FlangeRightBrace1Member) != null ? m_loads.Shear(ConnectorPosition.FlangeRightBrace2Member, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetBrace(BracePosition.LowerLeft) != null ? m_loads.Shear(ConnectorPosition.UpperLeftColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetBrace(BracePosition.LowerRight) != null ? m_loads.Shear(ConnectorPosition.UpperRightColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -181,10 +182,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetBrace(BracePosition.FlangeLeftBrace1Member) != null ? m_loads.Axial(ConnectorPosition.FlangeLeftBrace2Member, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetBrace(BracePosition.FlangeRightBrace1Member) != null ? m_loads.Axial(ConnectorPosition.FlangeRightBrace2Member, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetBrace(BracePosition.LowerLeft) != null ? m_loads.Axial(ConnectorPosition.UpperLeftColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetBrace(BracePosition.LowerRight) != null ? m_loads.Axial(ConnectorPosition.UpperRightColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -194,27 +195,27 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetBrace(BracePosition.FlangeLeftBrace1Member) != null ? m_loads.Moment(ConnectorPosition.FlangeLeftBrace2Member, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetBrace(BracePosition.FlangeRightBrace1Member) != null ? m_loads.Moment(ConnectorPosition.FlangeRightBrace2Member, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetBrace(BracePosition.LowerLeft) != null ? m_loads.Moment(ConnectorPosition.UpperLeftColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetBrace(BracePosition.LowerRight) != null ? m_loads.Moment(ConnectorPosition.UpperRightColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
         }
 
         /// <summary>
-        /// The bottom of an end plate takes its force from the Brace1 connector, and only when the
-        /// Brace2 brace exists, which mirrors the top getters.
+        /// The bottom of an end plate takes its force from the lower column connector, and only when
+        /// the upper brace exists, which mirrors the top getters.
         /// </summary>
         private double GetBottomShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetBrace(BracePosition.FlangeLeftBrace2Member) != null ? m_loads.Shear(ConnectorPosition.FlangeLeftBrace1Member, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetBrace(BracePosition.FlangeRightBrace2Member) != null ? m_loads.Shear(ConnectorPosition.FlangeRightBrace1Member, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetBrace(BracePosition.UpperLeft) != null ? m_loads.Shear(ConnectorPosition.LowerLeftColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetBrace(BracePosition.UpperRight) != null ? m_loads.Shear(ConnectorPosition.LowerRightColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -224,10 +225,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetBrace(BracePosition.FlangeLeftBrace2Member) != null ? m_loads.Axial(ConnectorPosition.FlangeLeftBrace1Member, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetBrace(BracePosition.FlangeRightBrace2Member) != null ? m_loads.Axial(ConnectorPosition.FlangeRightBrace1Member, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetBrace(BracePosition.UpperLeft) != null ? m_loads.Axial(ConnectorPosition.LowerLeftColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetBrace(BracePosition.UpperRight) != null ? m_loads.Axial(ConnectorPosition.LowerRightColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -237,10 +238,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetBrace(BracePosition.FlangeLeftBrace2Member) != null ? m_loads.Moment(ConnectorPosition.FlangeLeftBrace1Member, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetBrace(BracePosition.FlangeRightBrace2Member) != null ? m_loads.Moment(ConnectorPosition.FlangeRightBrace1Member, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetBrace(BracePosition.UpperLeft) != null ? m_loads.Moment(ConnectorPosition.LowerLeftColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetBrace(BracePosition.UpperRight) != null ? m_loads.Moment(ConnectorPosition.LowerRightColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -254,10 +255,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetConnector(ConnectorPosition.TopEndPlate) != null ? m_loads.Shear(ConnectorPosition.TopEndPlate, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetConnector(ConnectorPosition.BottomEndPlate) != null ? m_loads.Shear(ConnectorPosition.BottomEndPlate, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetConnector(ConnectorPosition.RightColumn) != null ? m_loads.Shear(ConnectorPosition.RightColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetConnector(ConnectorPosition.LeftColumn) != null ? m_loads.Shear(ConnectorPosition.LeftColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -267,10 +268,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetConnector(ConnectorPosition.TopEndPlate) != null ? m_loads.Axial(ConnectorPosition.TopEndPlate, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetConnector(ConnectorPosition.BottomEndPlate) != null ? m_loads.Axial(ConnectorPosition.BottomEndPlate, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetConnector(ConnectorPosition.RightColumn) != null ? m_loads.Axial(ConnectorPosition.RightColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetConnector(ConnectorPosition.LeftColumn) != null ? m_loads.Axial(ConnectorPosition.LeftColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -280,10 +281,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.TopEndPlate:
-                    return GetConnector(ConnectorPosition.TopEndPlate) != null ? m_loads.Moment(ConnectorPosition.TopEndPlate, load) : 0.0;
-                case ConnectorPosition.BottomEndPlate:
-                    return GetConnector(ConnectorPosition.BottomEndPlate) != null ? m_loads.Moment(ConnectorPosition.BottomEndPlate, load) : 0.0;
+                case ConnectorPosition.RightColumn:
+                    return GetConnector(ConnectorPosition.RightColumn) != null ? m_loads.Moment(ConnectorPosition.RightColumn, load) : 0.0;
+                case ConnectorPosition.LeftColumn:
+                    return GetConnector(ConnectorPosition.LeftColumn) != null ? m_loads.Moment(ConnectorPosition.LeftColumn, load) : 0.0;
                 default:
                     throw new ArgumentException("Invalid brace position");
             }
@@ -326,14 +327,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             }));
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.Shear:
-                case GussetConnectorType.Moment:
+                case GussetConnectorType.ClipAngles:
+                case GussetConnectorType.SinglePlate:
                     FillDesignLoadsForShearAxialConnectors(index, description, loadTypes);
                     break;
                 case GussetConnectorType.BoltedEndPlate:
                     FillDesignLoadsForBoltedEndPlate(index, description, loadTypes);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     FillDesignLoadsForDWPlate(index, description, loadTypes);
                     break;
                 case GussetConnectorType.None:
@@ -368,9 +369,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (columnSide)
             {
-                case ConnectorPosition.TopEndPlate:
+                case ConnectorPosition.RightColumn:
                     return 19;
-                case ConnectorPosition.BottomEndPlate:
+                case ConnectorPosition.LeftColumn:
                     return 20;
                 default:
                     throw new ArgumentException();
@@ -428,8 +429,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 location = GetConnector(index).Location;
             }
 
-            m_designer.ReportTitle(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(location), ETitleType.SubHeading1);
-            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.SubHeading2);
+            m_designer.ReportTitle(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(location), ETitleType.Ititle2);
+            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Ititle3);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 return;
             }
-            m_designer.ReportBegin(EParagraphType.ReferenceMain, LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceInterfaceForces);
             // ReportEnd sits in finally so the paragraph opened by ReportBegin is always closed,
             // even when reporting an equation throws.
             try

@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 return;
             }
-            m_designer.ReportBegin(EParagraphType.ReferenceMain, LanguageStrings.LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.BraceInterfaceForces);
             try
             {
                 for (int loads = 0; loads < m_designer.LoadsCursor.Count; loads++)

@@ -39,5 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
         public double MaterialFy => m_material.Fy;
 
         public bool IsBuiltUp => m_section.IsBuiltUp;
+        public double Area => m_section.Area;
+        public SectionIInfo SectionInfo => m_section;
     }
 }

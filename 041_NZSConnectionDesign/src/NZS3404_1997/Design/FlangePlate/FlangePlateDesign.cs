@@ -654,7 +654,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
                 return null;
 
             double length = BeamTopFlangeTotalWeldLength();
-            RWeldStrenthSvM weld = m_beamWelds.TopPlateWeldStrength;
+            double weld = m_beamWelds.TopPlateWeldStrength;
             return m_designCode.WeldCapacityForFillets(weld, TopWeldSizeBeam, length);
         }
 
@@ -663,7 +663,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
             if (PufTopPlateTension() < DesignTolerances.Force)
                 return null;
             double length = SupportTopFlangeTotalWeldLength();
-            RWeldStrenthSvM weld = m_supportWelds.TopPlateWeldStrength;
+            double weld = m_supportWelds.TopPlateWeldStrength;
             return m_designCode.WeldCapacityForFillets(weld, TopWeldSizeSupport, length);
         }
 
@@ -873,7 +873,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
                 return null;
 
             double length = BeamBottomFlangeTotalWeldLength();
-            RWeldStrenthSvM weld = m_beamWelds.BottomPlateWeldStrength;
+            double weld = m_beamWelds.BottomPlateWeldStrength;
             return m_designCode.WeldCapacityForFillets(weld, BottomWeldSizeBeam, length);
         }
 
@@ -882,7 +882,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
             if (PufBottomPlateTension() < DesignTolerances.Force)
                 return null;
             double length = SupportBottomFlangeTotalWeldLength();
-            RWeldStrenthSvM weld = m_supportWelds.BottomPlateWeldStrength;
+            double weld = m_supportWelds.BottomPlateWeldStrength;
             return m_designCode.WeldCapacityForFillets(weld, BottomWeldSizeSupport, length);
         }
 
@@ -1217,7 +1217,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
         {
             // The try/finally makes sure that ReportEnd closes the section even when a capacity
             // report throws.
-            m_designer.ReportBegin(EParagraphType.SectionHeading, LanguageStrings.LanguageReport.FP_FlangePlateCapacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.FP_FlangePlateCapacities);
             try
             {
                 ReportTopFlangePlateCapacities();
@@ -1239,7 +1239,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.SubSectionHeading, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.DC1_DetailingRequirements);
             try
             {
 

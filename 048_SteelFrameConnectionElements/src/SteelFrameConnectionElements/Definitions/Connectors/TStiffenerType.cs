@@ -11,6 +11,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         BearingStiffener,
         WeldedStiffener,
         FullyCoveringTheBasePlate,
-        WelDedToFlanges
+        WelDedToFlanges,
+        Cantilever,
+        Triangular
     }
 }
