@@ -1,12 +1,9 @@
 using System;
-using System.Linq;
-using System.Reflection;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
-using General.Core;
 using General.DataRepository;
 
 namespace ISConnectionDesign.Connections
@@ -34,49 +31,20 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The descriptor properties, saved under their own names in the kinds the framework's
-        /// descriptors give them (enums as int, quantities as text), so that a saved connection or
-        /// a template reads back the geometry the user set; a quantity with no value is not written.
+        /// The descriptor properties (048's DescriptorValues) and the load table.
         /// </summary>
         public override void Save(IData Data)
         {
             base.Save(Data);
             Loads.SaveToRepository("Loads", Data);
-            foreach (PropertyInfo Property in DescriptorProperties())
-            {
-                object Value = Property.GetValue(this, null);
-                if (Value is Quantity)
-                    QuantityRepositoryTools.Write(Data, Property.Name, (Quantity)Value);
-                else if (Value is string)
-                    Data.Write(Property.Name, (string)Value);
-                else if (Value is bool)
-                    Data.Write(Property.Name, (bool)Value);
-                else if (Value is double)
-                    Data.Write(Property.Name, (double)Value);
-                else if (Value is int || Value is Enum)
-                    Data.Write(Property.Name, Convert.ToInt32(Value));
-            }
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
         }
 
         public override void Load(IData Data)
         {
             base.Load(Data);
             Loads.ReadFromRepository(Data, "Loads");
-            foreach (PropertyInfo Property in DescriptorProperties().Where(p => Data.Exists(p.Name)))
-            {
-                Type Type = Property.PropertyType;
-                Quantity Value;
-                if (Type == typeof(Quantity) && QuantityRepositoryTools.TryParseInvarialtCulture_F_AT(Data.Read(Property.Name, ""), out Value))
-                    Property.SetValue(this, Value, null);
-                else if (Type == typeof(string))
-                    Property.SetValue(this, Data.Read(Property.Name, ""), null);
-                else if (Type == typeof(bool))
-                    Property.SetValue(this, Data.Read(Property.Name, false), null);
-                else if (Type == typeof(double))
-                    Property.SetValue(this, Data.Read(Property.Name, 0.0), null);
-                else if (Type == typeof(int) || Type.IsEnum)
-                    Property.SetValue(this, Type.IsEnum ? Enum.ToObject(Type, Data.Read(Property.Name, 0)) : Data.Read(Property.Name, 0), null);
-            }
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
         }
 
         /// <summary>
@@ -85,17 +53,8 @@ namespace ISConnectionDesign.Connections
         public override void CopyDataTo(IConnection Target)
         {
             base.CopyDataTo(Target);
-            foreach (PropertyInfo Property in DescriptorProperties())
-                Property.SetValue(Target, Property.GetValue(this, null), null);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
             CopySpreadsheetsTo((IGPlateCBB)Target);
-        }
-
-        /// <summary>The descriptor properties of a single value (the load table is saved on its own).</summary>
-        private System.Collections.Generic.IEnumerable<PropertyInfo> DescriptorProperties()
-        {
-            return GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.CanWrite && Attribute.IsDefined(p, typeof(DescriptorAttribute), false) &&
-                            (p.PropertyType == typeof(Quantity) || !p.PropertyType.IsClass || p.PropertyType == typeof(string)));
         }
 
         /// <summary>

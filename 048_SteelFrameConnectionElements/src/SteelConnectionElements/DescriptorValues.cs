@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Registry;
+using General.Core;
+using General.DataRepository;
+
+namespace SteelConnectionElements
+{
+    /// <summary>
+    /// A connection's descriptor properties of a single value, saved under their own names in the
+    /// kinds the framework's descriptors give them (enums as int, quantities as text), read back and
+    /// copied, for connections whose Save/Load list no input by hand (the gusset plates): a saved
+    /// connection or a template then reads back the geometry the user set. A quantity with no value
+    /// is not written; load tables are saved on their own.
+    /// </summary>
+    public static class DescriptorValues
+    {
+        public static IEnumerable<PropertyInfo> Properties(object Connection)
+        {
+            return Connection.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanWrite && Attribute.IsDefined(p, typeof(DescriptorAttribute), false) &&
+                            (p.PropertyType == typeof(Quantity) || !p.PropertyType.IsClass || p.PropertyType == typeof(string)));
+        }
+
+        public static void Save(object Connection, IData Data)
+        {
+            foreach (PropertyInfo Property in Properties(Connection))
+            {
+                object Value = Property.GetValue(Connection, null);
+                if (Value is Quantity)
+                    QuantityRepositoryTools.Write(Data, Property.Name, (Quantity)Value);
+                else if (Value is string)
+                    Data.Write(Property.Name, (string)Value);
+                else if (Value is bool)
+                    Data.Write(Property.Name, (bool)Value);
+                else if (Value is double)
+                    Data.Write(Property.Name, (double)Value);
+                else if (Value is int || Value is Enum)
+                    Data.Write(Property.Name, Convert.ToInt32(Value));
+            }
+        }
+
+        public static void Load(object Connection, IData Data)
+        {
+            foreach (PropertyInfo Property in Properties(Connection).Where(p => Data.Exists(p.Name)))
+            {
+                Type Type = Property.PropertyType;
+                Quantity Value;
+                if (Type == typeof(Quantity) && QuantityRepositoryTools.TryParseInvarialtCulture_F_AT(Data.Read(Property.Name, ""), out Value))
+                    Property.SetValue(Connection, Value, null);
+                else if (Type == typeof(string))
+                    Property.SetValue(Connection, Data.Read(Property.Name, ""), null);
+                else if (Type == typeof(bool))
+                    Property.SetValue(Connection, Data.Read(Property.Name, false), null);
+                else if (Type == typeof(double))
+                    Property.SetValue(Connection, Data.Read(Property.Name, 0.0), null);
+                else if (Type == typeof(int) || Type.IsEnum)
+                    Property.SetValue(Connection, Type.IsEnum ? Enum.ToObject(Type, Data.Read(Property.Name, 0)) : Data.Read(Property.Name, 0), null);
+            }
+        }
+
+        public static void Copy(object Source, object Target)
+        {
+            foreach (PropertyInfo Property in Properties(Source))
+                Property.SetValue(Target, Property.GetValue(Source, null), null);
+        }
+    }
+}
