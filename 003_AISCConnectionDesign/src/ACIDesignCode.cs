@@ -13,6 +13,10 @@ namespace AISCConnectionDesign
         D_3_3_4_3_b,
         D_3_3_4_3_c,
         D_3_3_4_3_d,
+        DuctileSteel,
+        BrittleSteel,
+        DuctileSteelElementsNonDuctileConcretefer221,
+        DuctileSteelElementsNonDuctileConcretefer223
     }
 
     /// <summary>
@@ -25,6 +29,9 @@ namespace AISCConnectionDesign
         D_3_3_5_3_a,
         D_3_3_5_3_b,
         D_3_3_5_3_c,
+        DuctileSteel,
+        BrittleSteel,
+        DuctileSteelElementsNonDuctileConcrete
     }
 
     /// <summary>

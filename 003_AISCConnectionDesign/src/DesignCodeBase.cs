@@ -413,8 +413,14 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToBeam:
+					return AISCSpecifications.UFMMomentAppliedToInterface.ToBeam;
+				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToColumn:
+					return AISCSpecifications.UFMMomentAppliedToInterface.ToColumn;
 				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToBoth:
 					return AISCSpecifications.UFMMomentAppliedToInterface.ToBoth;
+				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToBasePlate:
+					return AISCSpecifications.UFMMomentAppliedToInterface.ToBasePlate;
 				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.None:
 					return AISCSpecifications.UFMMomentAppliedToInterface.None;
 				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ShearPlate:

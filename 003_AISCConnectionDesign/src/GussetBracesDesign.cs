@@ -159,6 +159,7 @@ namespace AISCConnectionDesign
                     break;
                 case JointType.TwoSidesGussetTwoBracesAlternating:
                 case JointType.TwoSidesGussetTwoBracesOpposite:
+                case JointType.IJoint:
                     return false;
                 default:
                     throw new System.InvalidOperationException();

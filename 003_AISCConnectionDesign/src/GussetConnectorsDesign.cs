@@ -92,7 +92,7 @@ namespace AISCConnectionDesign
                     m_connectorsLoads[Index] = new SupportBeamDesignLoadsSinglePlateAISC(m_designer.LoadsCursor, m_designParameters.SeismicProvisionsActiveForBraces);
                     break;
                     
-                case GussetConnectorType.DoubleWebPlate:
+                case GussetConnectorType.DirectlyWelded:
                     m_connectorsLoads[Index] = new SupportBeamDesignLoadsDWPlateAISC(m_designer.LoadsCursor, m_designParameters.SeismicProvisionsActiveForBraces);
                     break;
 
@@ -143,7 +143,7 @@ namespace AISCConnectionDesign
                 case GussetConnectorType.SinglePlate:
                     FillDesignLoadsForSinglePlate(Index, description, colAxials, loadTypes);
                     break;
-                case GussetConnectorType.DoubleWebPlate:
+                case GussetConnectorType.DirectlyWelded:
                     FillDesignLoadsForDWPlate(Index, description, colAxials, loadTypes);
                     break;
                 case GussetConnectorType.BoltedEndPlate:

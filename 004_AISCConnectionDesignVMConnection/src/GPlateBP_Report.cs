@@ -19,7 +19,7 @@ namespace AISCConnectionDesignVM.Connections
 	/// carry XML documentation.
 	/// </summary>
 	[SuppressMessage("StyleCop.CSharp.DocumentationRules", "SA1600:ElementsMustBeDocumented", Scope = "type", Target = "~T:AISCConnectionDesignVM.Connections.GPlateBP_Report")]
-	public class GPlateBP_Report : IConnectionDataReport
+	public partial class GPlateBP_Report : IConnectionDataReport
 	{
 		#region Fields
 

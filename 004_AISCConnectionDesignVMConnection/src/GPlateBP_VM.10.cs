@@ -1,4 +1,3 @@
-using AISCConnectionDesignVM.UnitsConversion;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
@@ -209,7 +208,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 // The filter indexes mDatabase.Materials by name for each candidate, so only steel
                 // materials appear in the single-plate material list.
-                mArticleFactorySP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactorySP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // Bolt and weld factories get no filter, so every bolt or weld in the database is
                 // offered.
                 mArticleFactorySP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
@@ -220,7 +219,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryCA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || (mDatabase.Sections[Item].Shape == SectionShapes.AngledRectangular));
                 // Clip-angle material uses the same steel-only filter as the single-plate
                 // material, but a separate factory so each list is built independently.
-                mArticleFactoryCA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryCA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryCA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryCA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryCA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

@@ -128,10 +128,10 @@ namespace AISCConnectionDesignVM.Connections
                     // A new array is built on each read, so callers must not rely on getting the
                     // same instance back; the keys are the enum numbers the setter casts back to
                     // HoleTypes.
-                    return new[] { new DisplayedKeyValuePair<int>((int)HoleTypes.STANDARD_ROUND, AISCStrings.DROPDOWN_JOA_0000009C),
-                                   new DisplayedKeyValuePair<int>((int)HoleTypes.SHORT_SLOT, AISCStrings.DROPDOWN_JOA_0000009D),
-                                   new DisplayedKeyValuePair<int>((int)HoleTypes.OVERSIZED, AISCStrings.DROPDOWN_JOA_0000009E),
-                                   new DisplayedKeyValuePair<int>((int)HoleTypes.LONG_SLOT, AISCStrings.DROPDOWN_JOA_0000009F) };
+                    return new[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                                   new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009D),
+                                   new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009E),
+                                   new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F) };
                 }
             }
 
@@ -165,8 +165,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Only two choices exist here: a vertical slot, or one entry covering both
                     // round holes and horizontal slots.
-                    return new[] { new DisplayedKeyValuePair<int>((int)SlotDirection.VERTICAL_SLOT, AISCStrings.DROPDOWN_JOA_00000083),
-                                   new DisplayedKeyValuePair<int>((int)SlotDirection.ROUND_OR_HORIZONTAL_SLOT, AISCStrings.DROPDOWN_JOA_00000082) };
+                    return new[] { new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000083),
+                                   new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000082) };
                 }
             }
 
@@ -374,8 +374,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Keys are the ConnectionTypes numbers, matching what the getter returns
                     // through Convert.ToInt32.
-                    return new[] { new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, AISCStrings.DROPDOWN_JOA_0000000E),
-                                   new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, AISCStrings.DROPDOWN_JOA_0000000F) };
+                    return new[] { new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+                                   new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F) };
                 }
             }
 
@@ -564,10 +564,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Same four hole types as the list for id 235; both lists must stay in step
                     // with the HoleTypes values the setters accept.
-                    return new[] { new DisplayedKeyValuePair<int>((int)HoleTypes.STANDARD_ROUND, AISCStrings.DROPDOWN_JOA_0000009C),
-                                   new DisplayedKeyValuePair<int>((int)HoleTypes.SHORT_SLOT, AISCStrings.DROPDOWN_JOA_0000009D),
-                                   new DisplayedKeyValuePair<int>((int)HoleTypes.OVERSIZED, AISCStrings.DROPDOWN_JOA_0000009E),
-                                   new DisplayedKeyValuePair<int>((int)HoleTypes.LONG_SLOT, AISCStrings.DROPDOWN_JOA_0000009F) };
+                    return new[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                                   new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009D),
+                                   new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009E),
+                                   new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F) };
                 }
             }
 
@@ -598,8 +598,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     // Same two slot directions as the list for id 236.
-                    return new[] { new DisplayedKeyValuePair<int>((int)SlotDirection.VERTICAL_SLOT, AISCStrings.DROPDOWN_JOA_00000083),
-                                   new DisplayedKeyValuePair<int>((int)SlotDirection.ROUND_OR_HORIZONTAL_SLOT, AISCStrings.DROPDOWN_JOA_00000082) };
+                    return new[] { new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000083),
+                                   new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000082) };
                 }
             }
 

@@ -30,9 +30,9 @@ namespace AISCConnectionDesignVM.Connections
                     // Hole and Weld.
                     var list = new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)FieldsURBeamCnx_CA_WeldedToBeam.Hole,
+                        new DisplayedKeyValuePair<int>((int)SfceElem.ConnectionTypes.Hole,
                         AISCVM.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int)FieldsURBeamCnx_CA_WeldedToBeam.Weld,
+                        new DisplayedKeyValuePair<int>((int)SfceElem.ConnectionTypes.Weld,
                         AISCVM.DROPDOWN_JOA_0000000F)
                     };
                     return list;
@@ -228,16 +228,16 @@ namespace AISCConnectionDesignVM.Connections
                     var list = new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(
-                        (int)SfceElem.HoleTypes.StandardHole,
+                        (int)SfceElem.HoleTypes.Standard,
                         AISCVM.DROPDOWN_JOA_0000009C),
                         new DisplayedKeyValuePair<int>(
-                        (int)SfceElem.HoleTypes.OversizedHole,
+                        (int)SfceElem.HoleTypes.Oversize,
                         AISCVM.DROPDOWN_JOA_0000009D),
                         new DisplayedKeyValuePair<int>(
-                        (int)SfceElem.HoleTypes.LongSlottedHole,
+                        (int)SfceElem.HoleTypes.LongSlot,
                         AISCVM.DROPDOWN_JOA_0000009E),
                         new DisplayedKeyValuePair<int>(
-                        (int)SfceElem.HoleTypes.ShortSlottedHole,
+                        (int)SfceElem.HoleTypes.ShortSlot,
                         AISCVM.DROPDOWN_JOA_0000009F)
                     };
                     return list;
@@ -312,7 +312,7 @@ namespace AISCConnectionDesignVM.Connections
             /// shared id 268. There is no IsAnyDataActive override shown for this zone.
             /// </summary>
             [Property(268,
-                label:"LABEL_SCR_0000016E", labelTypeResource: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_0000016E", labelTypeResource: typeof(AISCVM),
                 Html = "HoleSlotAllCodes", OrderIndex = 45, IsLeading = false)]
             public int URColCnx_CA_BP_bolts_bolt_VertSlot
             {

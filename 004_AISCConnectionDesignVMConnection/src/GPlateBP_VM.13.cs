@@ -45,7 +45,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                {
                    // The end tee pick list offers only sections whose shape is TeeW_Shape.
-                   return mDatabase.Sections[Item].Shape == SectionShapes.TeeW_Shape;
+                   return mDatabase.Sections[Item].Shape == SectionShapes.WT;
                });
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                {
@@ -286,7 +286,7 @@ namespace AISCConnectionDesignVM.Connections
                     // offered even if the enum has more members.
                     return new DisplayedKeyValuePair<int>[]
                     {
-            new DisplayedKeyValuePair<int>((int)BraceConnectorType.Clawed, AISCStrings.DROPDOWN_MAR_00000005),
+            new DisplayedKeyValuePair<int>((int)BraceConnectorType.ClawAngle, AISCStrings.DROPDOWN_MAR_00000005),
             new DisplayedKeyValuePair<int>((int)BraceConnectorType.PlateSplice, AISCStrings.DROPDOWN_MAR_00000006)
                     };
                 }

@@ -1,19 +1,9 @@
-using AISC.CommonDesignCode.UI;
-using AISCConnectionDesignVM.Framework;
-using ConnectionDesignFramework.FailureCheckResult;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Forces;
-using ConnectionDesignFramework.Framework.Forces.Standard.Codes;
-using ConnectionDesignFramework.InterfaceToVM.Connections;
-using ConnectionDesignFramework.OutputData;
-using ConnectionDesignFramework.RegionViewModel;
-using ConnectionDesignFramework.Results;
 using ConnectionDesignFrameworkVM;
 using General.ControlsBuilder;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
-using AISCConnectionDesign.InterfaceToVM.Connections;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
@@ -213,8 +203,8 @@ namespace AISCConnectionDesignVM.Connections
                 get {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.SingleFillet , AISCStrings.DROPDOWN_JOA_00000033),
-                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.DoubleFillet , AISCStrings.DROPDOWN_JOA_00000034),
+                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet , AISCStrings.DROPDOWN_JOA_00000033),
+                         new DisplayedKeyValuePair<int>((int)WeldTypeDraw.FilletDouble , AISCStrings.DROPDOWN_JOA_00000034),
                     };
                 }
             }
@@ -423,10 +413,10 @@ namespace AISCConnectionDesignVM.Connections
                 get {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                         new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole , AISCStrings.DROPDOWN_JOA_0000009C),
-                         new DisplayedKeyValuePair<int>((int)HoleTypes.OverSizedHole , AISCStrings.DROPDOWN_JOA_0000009D),
-                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole , AISCStrings.DROPDOWN_JOA_0000009E),
-                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole , AISCStrings.DROPDOWN_JOA_0000009F),
+                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard , AISCStrings.DROPDOWN_JOA_0000009C),
+                         new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize , AISCStrings.DROPDOWN_JOA_0000009D),
+                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot , AISCStrings.DROPDOWN_JOA_0000009E),
+                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot , AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }

@@ -371,7 +371,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
                     SectionShapes shape = mDatabase.Sections[Item].Shape;
-                    return shape == SectionShapes.AISC_Angle || shape == SectionShapes.AISC_MC;
+                    return shape == SectionShapes.AISCAngle || shape == SectionShapes.MC;
                 });
                 // This uses the same steel-only rule as the material list above, but a separate
                 // factory instance is kept for this property.

@@ -535,8 +535,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // A new array is built on each read.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.StandardRound, AISCStrings.DROPDOWN_JOA_0000009C ),
-						new DisplayedKeyValuePair<int>((Int32)HoleTypes.OversizedRound, AISCStrings.DROPDOWN_JOA_0000009D ),
+                        new DisplayedKeyValuePair<int>((Int32)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C ),
+						new DisplayedKeyValuePair<int>((Int32)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D ),
 						new DisplayedKeyValuePair<int>((Int32)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E ),
 						new DisplayedKeyValuePair<int>((Int32)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F ),
 						};
@@ -916,8 +916,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((Int32)ConnectionTypes.BoltedConnection, AISCStrings.DROPDOWN_JOA_0000000E ),
-						new DisplayedKeyValuePair<int>((Int32)ConnectionTypes.WeldedConnection, AISCStrings.DROPDOWN_JOA_0000000F ),
+                        new DisplayedKeyValuePair<int>((Int32)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E ),
+						new DisplayedKeyValuePair<int>((Int32)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F ),
 						};
                 }
             }

@@ -205,10 +205,10 @@ namespace AISCConnectionDesignVM.Connections
                     // value cast to int, and that key is what the int setter receives.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.OVR, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -409,10 +409,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.OVR, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }

@@ -4,9 +4,7 @@ using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework;
-using AISCConnectionDesign.SchemaClasses;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Model;
 using AISCConnectionDesign.Connections;
 
 namespace AISCConnectionDesignVM.Connections

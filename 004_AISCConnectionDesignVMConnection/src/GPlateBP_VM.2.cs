@@ -83,7 +83,7 @@ namespace AISCConnectionDesignVM.Connections
 					// getter's Convert.ToInt32.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Bottom, AISCStrings.DROPDOWN_JOA_00000076),
+						new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.BottomFlange, AISCStrings.DROPDOWN_JOA_00000076),
 						new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Top, AISCStrings.DROPDOWN_JOA_00000077)
 					};
 				}
@@ -338,12 +338,12 @@ namespace AISCConnectionDesignVM.Connections
 						// Only sections of these shapes are offered for the brace; any shape not
 						// listed never appears in the picker, even when present in the database.
 						return (mDatabase.Sections[Item].Shape == SectionShapes.I) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_Rectangular) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.Double_C) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.Double_2L) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.DoubleCShape) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.Double_Pipe) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.T);
 					});
@@ -515,10 +515,10 @@ namespace AISCConnectionDesignVM.Connections
 					// the dropdown.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Zero, AISCStrings.DROPDOWN_JOA_0000006E),
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Plus90, AISCStrings.DROPDOWN_JOA_0000006F),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, AISCStrings.DROPDOWN_JOA_0000006E),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, AISCStrings.DROPDOWN_JOA_0000006F),
 						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Minus90, AISCStrings.DROPDOWN_JOA_00000070),
-						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Plus180, AISCStrings.DROPDOWN_JOA_00000071),
+						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, AISCStrings.DROPDOWN_JOA_00000071),
 						new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Minus180, AISCStrings.DROPDOWN_JOA_00000072)
 					};
 				}

@@ -3,7 +3,6 @@ using General.Core;
 using Bentley.Structural.Units;
 using General.DesktopControls.PropertyEditor;
 
-using UndoRedo;
 
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
@@ -44,14 +43,14 @@ namespace AISCConnectionDesignVM.Connections
             // per comparison, so every candidate item name must exist in mDatabase.Sections.
             return
               mDatabase.Sections[Item].Shape == SectionShapes.I ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_W ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_S ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_M ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_C ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_MC ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_L ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_T ||
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_PIPE;
+              mDatabase.Sections[Item].Shape == SectionShapes.W_shape ||
+              mDatabase.Sections[Item].Shape == SectionShapes.S ||
+              mDatabase.Sections[Item].Shape == SectionShapes.M ||
+              mDatabase.Sections[Item].Shape == SectionShapes.C ||
+              mDatabase.Sections[Item].Shape == SectionShapes.MC ||
+              mDatabase.Sections[Item].Shape == SectionShapes.L ||
+              mDatabase.Sections[Item].Shape == SectionShapes.T ||
+              mDatabase.Sections[Item].Shape == SectionShapes.PipeShape;
           });
 
 

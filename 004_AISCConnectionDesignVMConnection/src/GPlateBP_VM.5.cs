@@ -122,7 +122,7 @@ namespace AISCConnectionDesignVM.Connections
                     {
                         new DisplayedKeyValuePair<int>((int)BasePlateAnchorsGeometry.UnknownOption, AISCStrings.DROPDOWN_JOA_00000001),
                         new DisplayedKeyValuePair<int>((int)BasePlateAnchorsGeometry.Quadratic, AISCStrings.DROPDOWN_JOA_00000036),
-                        new DisplayedKeyValuePair<int>((int)BasePlateAnchorsGeometry.Rectangular, AISCStrings.DROPDOWN_JOA_00000037),
+                        new DisplayedKeyValuePair<int>((int)BasePlateAnchorsGeometry.Rect, AISCStrings.DROPDOWN_JOA_00000037),
                         new DisplayedKeyValuePair<int>((int)BasePlateAnchorsGeometry.Circular, AISCStrings.DROPDOWN_CAR_00000011),
                         new DisplayedKeyValuePair<int>((int)BasePlateAnchorsGeometry.Annular, AISCStrings.DROPDOWN_JOA_00000038)
                     };
@@ -319,7 +319,7 @@ namespace AISCConnectionDesignVM.Connections
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>((int)AnchorHeadTypes.Plate, AISCStrings.DROPDOWN_JOA_0000003C),
-                        new DisplayedKeyValuePair<int>((int)AnchorHeadTypes.Hex, AISCStrings.DROPDOWN_JOA_0000003D),
+                        new DisplayedKeyValuePair<int>((int)AnchorHeadTypes.Hexagonal, AISCStrings.DROPDOWN_JOA_0000003D),
                         new DisplayedKeyValuePair<int>((int)AnchorHeadTypes.Angle, AISCStrings.DROPDOWN_JOA_0000003E),
                         new DisplayedKeyValuePair<int>((int)AnchorHeadTypes.Standard, AISCStrings.DROPDOWN_JOA_0000003F)
                     };
@@ -491,7 +491,7 @@ namespace AISCConnectionDesignVM.Connections
                     // four keys follow in order.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorTensionSeismicRequirements.Unknown, AISCStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorTensionSeismicRequirements.None, AISCStrings.DROPDOWN_JOA_00000001),
                         new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorTensionSeismicRequirements.DuctileSteel, AISCStrings.DROPDOWN_SCR_00000012),
                         new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorTensionSeismicRequirements.BrittleSteel, AISCStrings.DROPDOWN_SCR_00000013),
                         new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorTensionSeismicRequirements.DuctileSteelElementsNonDuctileConcretefer221, AISCStrings.DROPDOWN_SCR_00000014),
@@ -526,7 +526,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorShearSeismicRequirements.Unknown, AISCStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorShearSeismicRequirements.None, AISCStrings.DROPDOWN_JOA_00000001),
                         new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorShearSeismicRequirements.DuctileSteel, AISCStrings.DROPDOWN_SCR_00000016),
                         new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorShearSeismicRequirements.BrittleSteel, AISCStrings.DROPDOWN_SCR_00000017),
                         new DisplayedKeyValuePair<int>((int)ACI318_11_AnchorShearSeismicRequirements.DuctileSteelElementsNonDuctileConcrete, AISCStrings.DROPDOWN_SCR_00000018)
@@ -612,16 +612,16 @@ namespace AISCConnectionDesignVM.Connections
                     // size.
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size4, AISCStrings.DROPDOWN_SCR_00000005),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size5, AISCStrings.DROPDOWN_SCR_00000006),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size6, AISCStrings.DROPDOWN_SCR_00000007),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size7, AISCStrings.DROPDOWN_SCR_00000008),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size8, AISCStrings.DROPDOWN_SCR_00000009),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size9, AISCStrings.DROPDOWN_SCR_0000000A),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size10, AISCStrings.DROPDOWN_SCR_0000000B),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size11, AISCStrings.DROPDOWN_SCR_0000000C),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size14, AISCStrings.DROPDOWN_SCR_0000000D),
-                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size18, AISCStrings.DROPDOWN_SCR_0000000E),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_4, AISCStrings.DROPDOWN_SCR_00000005),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_5, AISCStrings.DROPDOWN_SCR_00000006),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_6, AISCStrings.DROPDOWN_SCR_00000007),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_7, AISCStrings.DROPDOWN_SCR_00000008),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_8, AISCStrings.DROPDOWN_SCR_00000009),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_9, AISCStrings.DROPDOWN_SCR_0000000A),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_10, AISCStrings.DROPDOWN_SCR_0000000B),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_11, AISCStrings.DROPDOWN_SCR_0000000C),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_14, AISCStrings.DROPDOWN_SCR_0000000D),
+                        new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.No_18, AISCStrings.DROPDOWN_SCR_0000000E),
                         new DisplayedKeyValuePair<int>((int)ReinforcementBarSize.Size20, AISCStrings.DROPDOWN_SCR_0000000F)
                     };
                 }

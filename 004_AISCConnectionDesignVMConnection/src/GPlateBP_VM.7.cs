@@ -1,9 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DesignAction;
-using ConnectionDesignFramework.Doc;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.TableRow;
 using ConnectionDesignFrameworkVM;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
@@ -236,7 +233,7 @@ namespace AISCConnectionDesignVM.Connections
                     // The list offers only Claw and Splice. A new array is built on every read, so
                     // callers get their own copy each time.
                     return (new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)BraceConnectorType.Claw,AISCStrings.DROPDOWN_MAR_00000005),
+                        new DisplayedKeyValuePair<int>((int)BraceConnectorType.ClawAngle,AISCStrings.DROPDOWN_MAR_00000005),
                         new DisplayedKeyValuePair<int>((int)BraceConnectorType.Splice,AISCStrings.DROPDOWN_MAR_00000006)
                     });
                 }
@@ -450,9 +447,9 @@ namespace AISCConnectionDesignVM.Connections
                     // oversized, short slotted, then long slotted.
                     return (new DisplayedKeyValuePair<int>[] { 
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, AISCStrings.DROPDOWN_JOA_0000009F)});
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)});
                 }
             }
             [PropertyVisible(152)]
@@ -489,8 +486,8 @@ namespace AISCConnectionDesignVM.Connections
                     // Only the two directions relative to the load are offered, parallel and
                     // normal.
                     return (new DisplayedKeyValuePair<int>[] { 
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToLoad, AISCStrings.DROPDOWN_JOA_00000083),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.NormalToLoad, AISCStrings.DROPDOWN_JOA_00000082)});
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToForce, AISCStrings.DROPDOWN_JOA_00000083),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.TransverseToForce, AISCStrings.DROPDOWN_JOA_00000082)});
                 }
             }
             [PropertyVisible(153)]
@@ -528,9 +525,9 @@ namespace AISCConnectionDesignVM.Connections
                     // keep both lists the same if both sides should offer the same choices.
                     return (new DisplayedKeyValuePair<int>[] { 
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotted, AISCStrings.DROPDOWN_JOA_0000009F)});
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)});
                 }
             }
             [PropertyVisible(154)]
@@ -561,8 +558,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return (new DisplayedKeyValuePair<int>[] { 
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToLoad, AISCStrings.DROPDOWN_JOA_00000083),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.NormalToLoad, AISCStrings.DROPDOWN_JOA_00000082)});
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToForce, AISCStrings.DROPDOWN_JOA_00000083),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.TransverseToForce, AISCStrings.DROPDOWN_JOA_00000082)});
                 }
             }
             [PropertyVisible(155)]

@@ -4,7 +4,6 @@ using General.ControlsBuilder;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
-using ProfileType = General.Core.ProfileType;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.LanguageStrings;

@@ -12,6 +12,7 @@ using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
+using PropertyEditor = General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections
@@ -530,7 +531,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Only W, AISC_W and HSS_Round shapes are offered as column sections. The
                 // predicate indexes the database by the item key each time it is called, so a key
                 // that is missing from Sections fails inside the filter.
-                mArticleFactoryColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.AISC_W || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round);
+                mArticleFactoryColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.W_shape || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND);
                 // Only materials whose type is Steel are offered for the column.
                 mArticleFactoryColumnMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // A null predicate is passed, so the weld list is not narrowed by any filter here.

@@ -13,7 +13,7 @@ namespace AISCConnectionDesignVM.Connections
     /// <summary>
     /// Creates the report/data file results for the GPlateCVR type.
     /// </summary>
-    public class GPlateCVR_Report : IConnectionDataReport
+    public partial class GPlateCVR_Report : IConnectionDataReport
     {
         /// <summary>
         /// Creates a new GPlateCVR_Report.
@@ -508,7 +508,7 @@ namespace AISCConnectionDesignVM.Connections
                 // quantity is parsed from its persistence string on each call and passed to
                 // FromSample, so the literal has to remain a string that ParsePersistenceString
                 // accepts.
-                Reporter.Value(AISCStrings.LABEL_SCR_0000024E, mJoint.UpperLeftBraceGussetPlateVerLength.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_0000024E, Quantity.FromSample(mJoint.UpperLeftBraceGussetPlateVerLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.UpperLeftBraceGussetPlateHorLength_Visible())
@@ -516,7 +516,7 @@ namespace AISCConnectionDesignVM.Connections
                 // This takes the same zero-inch argument as the vertical length. Here the vertical
                 // length is written before the horizontal one, whereas the brace workpoint folders
                 // write horizontal before vertical.
-                Reporter.Value(AISCStrings.LABEL_SCR_000001AB, mJoint.UpperLeftBraceGussetPlateHorLength.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_000001AB, Quantity.FromSample(mJoint.UpperLeftBraceGussetPlateHorLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             Reporter.TitleEnd();//AISCStrings.LABEL_SCR_00000096
@@ -647,7 +647,7 @@ namespace AISCConnectionDesignVM.Connections
             // gusset lengths. It is gated by a Visible method rather than IsActive.
             if (mConnection.UpperConnectorBeamAngleLength_Visible())
             {
-                Reporter.Value(AISCStrings.LABEL_SCR_000000EC, mJoint.UpperConnectorBeamAngleLength.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_000000EC, Quantity.FromSample(mJoint.UpperConnectorBeamAngleLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
             Reporter.TitleEnd();//AISCStrings.LABEL_SCR_00000191
             // This folder holds the welded-to-support choice and the CA_SP entries: bolts, gage,
@@ -708,7 +708,7 @@ namespace AISCConnectionDesignVM.Connections
                 // ChevronGussetJoint, the cast throws InvalidCastException here and the rest of
                 // the report is never written. The other joint members in this method are read
                 // without a cast.
-                Reporter.Value(AISCStrings.LABEL_SCR_00000182, ((ChevronGussetJoint)mJoint).UpperConnectorBeamClipAnglesSupportLeH.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(((ChevronGussetJoint)mJoint).UpperConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.IsActive((int)UIVisibility.URBeamCnx_CA_SP_welds_Weld))
@@ -1502,12 +1502,12 @@ namespace AISCConnectionDesignVM.Connections
             // Visible-method gating and zero-inch argument as the upper gusset.
             if (mConnection.LowerLeftBraceGussetPlateVerLength_Visible())
             {
-                Reporter.Value(AISCStrings.LABEL_SCR_0000024E, mJoint.LowerLeftBraceGussetPlateVerLength.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_0000024E, Quantity.FromSample(mJoint.LowerLeftBraceGussetPlateVerLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.LowerLeftBraceGussetPlateHorLength_Visible())
             {
-                Reporter.Value(AISCStrings.LABEL_SCR_000001AB, mJoint.LowerLeftBraceGussetPlateHorLength.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_000001AB, Quantity.FromSample(mJoint.LowerLeftBraceGussetPlateHorLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             Reporter.TitleEnd();//AISCStrings.LABEL_SCR_00000096
@@ -1623,7 +1623,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // The lower angle length comes from the joint with the zero-inch argument, like
                 // the upper one.
-                Reporter.Value(AISCStrings.LABEL_SCR_000000EC, mJoint.LowerConnectorBeamAngleLength.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_000000EC, Quantity.FromSample(mJoint.LowerConnectorBeamAngleLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
             Reporter.TitleEnd();//AISCStrings.LABEL_SCR_00000191
             Reporter.TitleBegin(AISCStrings.LABEL_SCR_00000098);//Welded To
@@ -1677,7 +1677,7 @@ namespace AISCConnectionDesignVM.Connections
                 // This uses the same explicit cast as the upper clip-angle block. It throws
                 // InvalidCastException when the stored joint is not a ChevronGussetJoint, and Run
                 // then stops partway with several titles still open.
-                Reporter.Value(AISCStrings.LABEL_SCR_00000182, ((ChevronGussetJoint)mJoint).LowerConnectorBeamClipAnglesSupportLeH.FromSample(Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(((ChevronGussetJoint)mJoint).LowerConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.IsActive((int)UIVisibility.LRBeamCnx_CA_SP_welds_Weld))

@@ -1,7 +1,6 @@
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using AISCConnectionDesign.Base;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
@@ -496,9 +495,9 @@ namespace AISCConnectionDesignVM.Connections
                 // Each picklist gets its own factory, even when the filters match, so each
                 // property keeps its own collection. Material picklists are limited to steel.
                 mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // Bolt and weld factories have no filter and list the whole database table.
                 mArticleFactoryLRBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryLRBeamCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
@@ -506,9 +505,9 @@ namespace AISCConnectionDesignVM.Connections
                 // The clip angle picklist takes both L angles and W shapes. Dropping either shape
                 // removes those sections from the choices.
                 mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    Item => mDatabase.Sections[Item].Shape == SectionShapes.L_ANGLE || mDatabase.Sections[Item].Shape == SectionShapes.I);
+                    Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I);
                 mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
-                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                    Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryLRBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryLRBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

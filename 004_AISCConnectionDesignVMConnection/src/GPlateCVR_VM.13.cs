@@ -162,8 +162,8 @@ namespace AISCConnectionDesignVM.Connections
             public int LLBrace_DC_Welded { get { return Convert.ToInt32(this.mConnection.LLBrace_DC_Welded); } set { if ((int)this.mConnection.LLBrace_DC_Welded != value) { this.mConnection.LLBrace_DC_Welded = (SteelFrameConnectionElements.ConnectionTypes)value; NotifyPropertiesChanged(); } } }
             [PropertyValues(353)]
             public DisplayedKeyValuePair<int>[] LLBrace_DC_WeldedList { get { return new DisplayedKeyValuePair<int>[]{
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolts, AISCStrings.DROPDOWN_JOA_0000000E), // Bolts
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welds, AISCStrings.DROPDOWN_JOA_0000000F)}; } } // Welds
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E), // Bolts
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F)}; } } // Welds
             [PropertyVisible(353)]
             public bool IsVisibleLLBrace_DC_Welded { get { return ((IConnection)this.mConnection).IsActive(353); } }
             /// <summary>
@@ -184,9 +184,9 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(355)]
             public DisplayedKeyValuePair<int>[] LLBrace_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[]{
                     new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C), // Standard
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OversizeHoles, AISCStrings.DROPDOWN_JOA_0000009D), // Oversize
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlottedHoles, AISCStrings.DROPDOWN_JOA_0000009E), // Short slots parallel to force
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Long, AISCStrings.DROPDOWN_JOA_0000009F)}; } } // Long slots transverse to force
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D), // Oversize
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Slotted, AISCStrings.DROPDOWN_JOA_0000009E), // Short slots parallel to force
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)}; } } // Long slots transverse to force
             [PropertyVisible(355)]
             public bool IsVisibleLLBrace_DC_Bolts_bolt_HT { get { return ((IConnection)this.mConnection).IsActive(355); } }
             /// <summary>
@@ -211,9 +211,9 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(357)]
             public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[]{
                     new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C), // Standard
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OversizeHoles, AISCStrings.DROPDOWN_JOA_0000009D), // Oversize
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SlottedHoles, AISCStrings.DROPDOWN_JOA_0000009E), // Short slots parallel to force
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Long, AISCStrings.DROPDOWN_JOA_0000009F)}; } } // Long slots transverse to force
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D), // Oversize
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Slotted, AISCStrings.DROPDOWN_JOA_0000009E), // Short slots parallel to force
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)}; } } // Long slots transverse to force
             [PropertyVisible(357)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_HT { get { return ((IConnection)this.mConnection).IsActive(357); } }
             [PropertyAttribute(358, "LABEL_MAR_0000003D", typeof(AISCStrings), OrderIndex = 16, Html = "HoleSlotAllCodes")] // Gusset i-face bolt holes are slashed:

@@ -4,7 +4,6 @@ using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Helpers;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.DesktopControls.PropertyEditor;

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Framework;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using AISCConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Codes;
 namespace AISCConnectionDesignVM.Connections
 {
     public partial class GPlateCVR_VM : IConnectionViewModel
@@ -237,7 +236,7 @@ namespace AISCConnectionDesignVM.Connections
                              {
                                  new DisplayedKeyValuePair<int>((int) HoleTypes.Standard,
                                                                 AISCStrings.DROPDOWN_JOA_0000009C),
-                                 new DisplayedKeyValuePair<int>((int) HoleTypes.OverSize,
+                                 new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize,
                                                                 AISCStrings.DROPDOWN_JOA_0000009D),
                                  new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot,
                                                                 AISCStrings.DROPDOWN_JOA_0000009E),
@@ -287,9 +286,9 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                              {
-                                 new DisplayedKeyValuePair<int>((int) SlotDirection.ShortDir,
+                                 new DisplayedKeyValuePair<int>((int) SlotDirection.Short,
                                                                 AISCStrings.DROPDOWN_JOA_00000083),
-                                 new DisplayedKeyValuePair<int>((int) SlotDirection.LongDir,
+                                 new DisplayedKeyValuePair<int>((int) SlotDirection.Long,
                                                                 AISCStrings.DROPDOWN_JOA_00000082),
                              };
                 }
@@ -336,7 +335,7 @@ namespace AISCConnectionDesignVM.Connections
                              {
                                  new DisplayedKeyValuePair<int>((int) HoleTypes.Standard,
                                                                 AISCStrings.DROPDOWN_JOA_0000009C),
-                                 new DisplayedKeyValuePair<int>((int) HoleTypes.OverSize,
+                                 new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize,
                                                                 AISCStrings.DROPDOWN_JOA_0000009D),
                                  new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot,
                                                                 AISCStrings.DROPDOWN_JOA_0000009E),
@@ -385,9 +384,9 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                              {
-                                 new DisplayedKeyValuePair<int>((int) SlotDirection.ShortDir,
+                                 new DisplayedKeyValuePair<int>((int) SlotDirection.Short,
                                                                 AISCStrings.DROPDOWN_JOA_00000083),
-                                 new DisplayedKeyValuePair<int>((int) SlotDirection.LongDir,
+                                 new DisplayedKeyValuePair<int>((int) SlotDirection.Long,
                                                                 AISCStrings.DROPDOWN_JOA_00000082),
                              };
                 }

@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Data;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
@@ -33,13 +32,13 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues((int)PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndConnectionTypeList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_None, AISCStrings.DROPDOWN_JOA_00000080),
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_Single_Plate, AISCStrings.DROPDOWN_SER_00000003),
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_Double_Plate, AISCStrings.DROPDOWN_SER_00000004),
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_Tee, AISCStrings.DROPDOWN_JOA_000000B5),
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_Bolted_End_Plate, AISCStrings.DROPDOWN_SER_00000005),
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_Welded_End_Plate, AISCStrings.DROPDOWN_SER_00000006),
-                new DisplayedKeyValuePair<int>((int)SFCE.EndConnectionTypes.DC_Claw_Angles, AISCStrings.DROPDOWN_SER_00000007),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_None, AISCStrings.DROPDOWN_JOA_00000080),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_Single_Plate, AISCStrings.DROPDOWN_SER_00000003),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_Double_Plate, AISCStrings.DROPDOWN_SER_00000004),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_Tee, AISCStrings.DROPDOWN_JOA_000000B5),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_Bolted_End_Plate, AISCStrings.DROPDOWN_SER_00000005),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_Welded_End_Plate, AISCStrings.DROPDOWN_SER_00000006),
+                new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_Claw_Angles, AISCStrings.DROPDOWN_SER_00000007),
             };
             #endregion LRBrace_DC_EndConnectionTypeList
 
@@ -439,7 +438,7 @@ namespace AISCConnectionDesignVM.Connections
                     // changes what the user sees but not the stored int values.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SFCE.WeldTypeDraw.Traditional_Fillet, AISCStrings.DROPDOWN_JOA_00000033),
+                        new DisplayedKeyValuePair<int>((int)SFCE.WeldTypeDraw.Fillet, AISCStrings.DROPDOWN_JOA_00000033),
                         new DisplayedKeyValuePair<int>((int)SFCE.WeldTypeDraw.TypeII_Fillet, AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
@@ -637,10 +636,10 @@ namespace AISCConnectionDesignVM.Connections
                     // setter accepts it through the cast without any other change.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SFCE.HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)SFCE.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
                         new DisplayedKeyValuePair<int>((int)SFCE.HoleTypes.OVA, AISCStrings.DROPDOWN_JOA_0000009D),
                         new DisplayedKeyValuePair<int>((int)SFCE.HoleTypes.OVR, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)SFCE.HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)SFCE.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -680,8 +679,8 @@ namespace AISCConnectionDesignVM.Connections
                     // Hor is listed before Ver, so it is the first choice shown in the dropdown.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SFCE.SlotDirection.Hor, AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)SFCE.SlotDirection.Ver, AISCStrings.DROPDOWN_JOA_00000082)
+                        new DisplayedKeyValuePair<int>((int)SFCE.SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)SFCE.SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }

@@ -2,8 +2,6 @@ using AISCConnectionDesign;
 using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Attributes;
-using ConnectionDesignFramework.Extensions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;

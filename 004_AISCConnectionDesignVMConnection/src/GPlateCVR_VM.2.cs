@@ -27,7 +27,7 @@ namespace AISCConnectionDesignVM.Connections {
 				// brace. The predicate indexes mDatabase.Sections by name on each test, so the
 				// filter assumes every name it is given exists in that catalogue.
 				mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (String Item) => (((mDatabase.Sections[Item].Shape == SectionShapes.I) || (mDatabase.Sections[Item].Shape == SectionShapes.T)
-				   || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.Hollow)
+				   || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.HollowSection)
 				   || (mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.S) || (mDatabase.Sections[Item].Shape == SectionShapes.WB) || (mDatabase.Sections[Item].Shape == SectionShapes.Z))));
 				// Brace materials are restricted to steel entries of the material catalogue.
 				mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (String Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
@@ -346,7 +346,7 @@ namespace AISCConnectionDesignVM.Connections {
 				// The lower-left brace uses the same nine-shape filter as the upper-left brace, so
 				// a change to the allowed shapes has to be made in both places.
 				mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (String Item) => (((mDatabase.Sections[Item].Shape == SectionShapes.I) || (mDatabase.Sections[Item].Shape == SectionShapes.T)
-				   || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.Hollow)
+				   || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.C) || (mDatabase.Sections[Item].Shape == SectionShapes.HollowSection)
 				   || (mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.S) || (mDatabase.Sections[Item].Shape == SectionShapes.WB) || (mDatabase.Sections[Item].Shape == SectionShapes.Z))));
 				mArticleFactoryLLBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (String Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
 			}

@@ -1,17 +1,14 @@
 using System.Collections.Generic;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesignVM.Database;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Collection;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Database.Filter;
 using System;
 
 namespace AISCConnectionDesignVM.Connections

@@ -186,10 +186,10 @@ namespace AISCConnectionDesignVM.Connections
                     // Convert.ToInt32 and this list always agree on the numbers. A new array is
                     // built on every read.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),// standard
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),// Oversized
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),// short slot
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)// long slot
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),// standard
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),// Oversized
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),// short slot
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)// long slot
                     };
                 }
             }
@@ -259,10 +259,10 @@ namespace AISCConnectionDesignVM.Connections
                     // This duplicates the brace hole type list. Both lists must change together if
                     // HoleTypes gains or loses a member that should be selectable.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),// standard
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),// Oversized
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),// short slot
-                        new DisplayedKeyValuePair<int>((int) HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)// long slot
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),// standard
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),// Oversized
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),// short slot
+                        new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)// long slot
                     };
                 }
             }

@@ -14,7 +14,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// Edits the value held on the connection; the view model keeps no copy, so the getter
 			/// always reflects the connection's current state.
 			/// </summary>
-			[Property(338, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_000000D9, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=47, Html="BoltsGroup", IsLeading=false)]
+			[Property(338, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_000000D9), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=47, Html="BoltsGroup", IsLeading=false)]
 			[General.Core.QuantitySpecifications("1.25 in")]
 			public Quantity LRBeamCnx_CA_BP_Lev {
 				get {
@@ -47,7 +47,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// Weld selection is stored as a string name, so the comparison below is ordinal string
 			/// equality, and null and empty count as different values.
 			/// </summary>
-			[Property(339, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000185, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=48, Html="FilletWeld", IsLeading=false)]
+			[Property(339, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000185), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=48, Html="FilletWeld", IsLeading=false)]
 			public string LRBeamCnx_CA_BP_welds_Weld {
 				get {
 					return mConnection.LRBeamCnx_CA_BP_welds_Weld;
@@ -67,7 +67,7 @@ namespace AISCConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(340, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000172, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=49, Html="FilletWeld", IsLeading=false)]
+			[Property(340, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000172), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=49, Html="FilletWeld", IsLeading=false)]
 			public int LRBeamCnx_CA_BP_welds_Weld_D {
 				get {
 					return mConnection.LRBeamCnx_CA_BP_welds_Weld_D;
@@ -91,7 +91,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// Same pattern as the bolt edge value: the id 341 pairs with the visibility property
 			/// below, and unchanged values raise no notification.
 			/// </summary>
-			[Property(341, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000186, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=50, Html="LengthCnx", IsLeading=false)]
+			[Property(341, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000186), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex=50, Html="LengthCnx", IsLeading=false)]
 			[General.Core.QuantitySpecifications("10.0 in")]
 			public Quantity LRBeamCnx_CA_SP_L {
 				get {

@@ -8,11 +8,11 @@ namespace AISCConnectionDesignVM.Connections
 {
 	public partial class GPlateCVR_VM
 	{
-		[PropertyGroup(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000096, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 0, 0)]
-		[PropertyGroup(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000018C, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 1, 5)]
-		[PropertyGroup(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_000001B0, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 6, 52)]
-		[PropertyGroup(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000018D, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 53, 64)]
-		[PropertyGroup(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000018E, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 65, 77)]
+		[PropertyGroup(nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000096), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 0, 0)]
+		[PropertyGroup(nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000018C), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 1, 5)]
+		[PropertyGroup(nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_000001B0), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 6, 52)]
+		[PropertyGroup(nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000018D), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 53, 64)]
+		[PropertyGroup(nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000018E), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 65, 77)]
         private partial class GPlateCVR_VM_Zone11 : RegionZoneViewModel
 		{
 			/// <summary>
@@ -61,7 +61,7 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryLLBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
 				// The claw accepts both equal and unequal angles; dropping either comparison
 				// removes that shape family from the list.
-				mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angles || mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngles; });
+				mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal; });
 				mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				mArticleFactoryLLBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
 				mArticleFactoryLLBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -85,7 +85,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// The id in the attribute links this list to the property it fills (346); it must
 			/// match that property's id, or the editor offers the list for the wrong input.
 			/// </summary>
-			[PropertyArticleItemsValues(346, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(346, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_ReinforcementWeldArticleContent(string[] Criteria) {
 				// A null criteria array asks for the unfiltered collection.
 				if (Criteria == null)
@@ -98,7 +98,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_ReinforcementWeld.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(354, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(354, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_Bolts_boltArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_Bolts_bolt.CreateCollection();
@@ -111,7 +111,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// Steel-only material list for the tie rod plate; the filter comes from the factory,
 			/// not from the criteria.
 			/// </summary>
-			[PropertyArticleItemsValues(365, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(365, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_TieRod_PlateMaterialArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_TieRod_PlateMaterial.CreateCollection();
@@ -120,7 +120,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(368, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(368, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_TieRod_WeldArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_TieRod_Weld.CreateCollection();
@@ -129,7 +129,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_DC_TieRod_Weld.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(374, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(374, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_WeldArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_Weld.CreateCollection();
@@ -138,7 +138,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_DC_Weld.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(379, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(379, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial.CreateCollection();
@@ -151,7 +151,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// Tee-only section list for the end tee, filtered by the factory built in the
 			/// constructor.
 			/// </summary>
-			[PropertyArticleItemsValues(380, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000275, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(380, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000275), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_EndTeeSectionArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_EndTeeSection.CreateCollection();
@@ -160,7 +160,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(384, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(384, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_EndPlateMaterialArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_EndPlateMaterial.CreateCollection();
@@ -169,7 +169,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(386, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(386, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_CoverPlatesMaterial.CreateCollection();
@@ -178,7 +178,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(389, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(389, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_DC_EndWeldArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_DC_EndWeld.CreateCollection();
@@ -191,7 +191,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// Angle list for the claw, restricted to equal and unequal angles by the factory's
 			/// filter.
 			/// </summary>
-			[PropertyArticleItemsValues(395, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000275, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(395, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000275), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_Claw_AngleArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_Claw_Angle.CreateCollection();
@@ -200,7 +200,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(396, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(396, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_Claw_MaterialArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_Claw_Material.CreateCollection();
@@ -209,7 +209,7 @@ namespace AISCConnectionDesignVM.Connections
 				return mArticleFactoryLLBrace_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(401, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(401, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public NameImagePair[] LLBrace_Claw_Bolts_boltArticleContent(string[] Criteria) {
 				if (Criteria == null)
 					return mArticleFactoryLLBrace_Claw_Bolts_bolt.CreateCollection();

@@ -1,21 +1,12 @@
-using General.Controls;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.Language;
-using General.Structural.Language.Units;
 using System;
-using Bentley.Str.Units;
 using Bentley.Structural.Units;
 using General;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Beta;
-using Bentley.Structural.Model;
-using General.Analysis.Load;
-using General.Steel;
 using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
-using Bentley.Globals.Messaging;
-using General.Controls.Messaging;
+using ConnectionDesignFrameworkVM;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -40,13 +31,13 @@ namespace AISCConnectionDesignVM.Connections
                     // already had.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.EndPlateBolted, AISCStrings.DROPDOWN_JOA_00000080),
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.EndTee, AISCStrings.DROPDOWN_SER_00000003),
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.CoverPlatesWelded, AISCStrings.DROPDOWN_SER_00000004),
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.EndPlateHybrid, AISCStrings.DROPDOWN_JOA_000000B5),
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.CoverPlatesHybrid, AISCStrings.DROPDOWN_SER_00000005),
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.CoverPlatesBolted, AISCStrings.DROPDOWN_SER_00000006),
-                new DisplayedKeyValuePair<int>((int)EndConnectionType.Claw, AISCStrings.DROPDOWN_SER_00000007)
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndPlateBolted, AISCStrings.DROPDOWN_JOA_00000080),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndTee, AISCStrings.DROPDOWN_SER_00000003),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CoverPlatesWelded, AISCStrings.DROPDOWN_SER_00000004),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndPlateHybrid, AISCStrings.DROPDOWN_JOA_000000B5),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CoverPlatesHybrid, AISCStrings.DROPDOWN_SER_00000005),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CoverPlatesBolted, AISCStrings.DROPDOWN_SER_00000006),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Claw, AISCStrings.DROPDOWN_SER_00000007)
                     };
                 }
             }
@@ -613,10 +604,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSLT, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSLT, AISCStrings.DROPDOWN_JOA_0000009F)
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }

@@ -43,7 +43,7 @@ namespace AISCConnectionDesignVM.Connections
                 // refer to beam sections; the factory asks the filter for each database key, so
                 // the lookup runs once per listed item.
                 mArticleFactoryBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    new IsActiveArticleItemDelegate(Item => mDatabase.Sections[Item].Shape == SectionShapes.Angles));
+                    new IsActiveArticleItemDelegate(Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle));
                 // The material list is limited to steel; the same filter is used for the brace
                 // materials in Zone3.
                 mArticleFactoryBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
@@ -201,10 +201,10 @@ namespace AISCConnectionDesignVM.Connections
                 // or W shape; adding a shape here makes it selectable without further checks in
                 // this class.
                 mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    new IsActiveArticleItemDelegate(Item => mDatabase.Sections[Item].Shape == SectionShapes.Angles ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.Channels || mDatabase.Sections[Item].Shape == SectionShapes.CChannels || mDatabase.Sections[Item].Shape == SectionShapes.Tubes ||
+                    new IsActiveArticleItemDelegate(Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+                        mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.CChannel || mDatabase.Sections[Item].Shape == SectionShapes.Tube ||
                         mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSSR || mDatabase.Sections[Item].Shape == SectionShapes.PSections ||
-                        mDatabase.Sections[Item].Shape == SectionShapes.Tees || mDatabase.Sections[Item].Shape == SectionShapes.WShapes));
+                        mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.W_shape));
                 mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     new IsActiveArticleItemDelegate(Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
             }

@@ -101,7 +101,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The keys are taken from the enum itself, so they follow any renumbering of it.
             /// </summary>
             [PropertyValues((int)PropertyPelrimex.LABEL_SCB_00000030)]
-            public DisplayedKeyValuePair<int>[] URBrace_DC_WeldedList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)ConnectionTypes.BOLTED, AISCStrings.DROPDOWN_JOA_0000000E), new DisplayedKeyValuePair<int>((int)ConnectionTypes.WELDED, AISCStrings.DROPDOWN_JOA_0000000F) }; } }
+            public DisplayedKeyValuePair<int>[] URBrace_DC_WeldedList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E), new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F) }; } }
             [PropertyVisibleAttribute((int)PropertyPelrimex.LABEL_SCB_00000030)]
             public bool IsVisibleURBrace_DC_Welded { get { return ((IConnection)mConnection).IsActive((int)PropertyPelrimex.LABEL_SCB_00000030); } }
 

@@ -12,24 +12,8 @@ namespace AISCConnectionDesignVM.Connections
 	public partial class GPlateCVR_VM: IConnectionViewModel
 	{
 
-		/// <summary>
-		/// The ranges in these attributes are OrderIndex spans; OrderIndex values 26 to 54 on this
-		/// zone fall in the third and fourth groups, so moving a property's OrderIndex across 52/53
-		/// moves it between those groups.
-		/// </summary>
-		[PropertyGroup(nameof(LABEL_SCR_00000096), typeof(AISCStrings), 0, 0)]
-		[PropertyGroup(nameof(LABEL_SCR_0000018C), typeof(AISCStrings), 1, 5)]
-		[PropertyGroup(nameof(LABEL_SCR_000001B0), typeof(AISCStrings), 6, 52)]
-		[PropertyGroup(nameof(LABEL_SCR_0000018D), typeof(AISCStrings), 53, 64)]
-		[PropertyGroup(nameof(LABEL_SCR_0000018E), typeof(AISCStrings), 65, 77)]
-		private class GPlateCVR_VM_Zone11 : ConnectionDesignFrameworkVM.RegionZoneViewModel
+		private partial class GPlateCVR_VM_Zone11 : ConnectionDesignFrameworkVM.RegionZoneViewModel
 		{
-
-			/// <summary>
-			/// Every property in this zone reads and writes straight through to this connection
-			/// object; the view model holds no copy of its own.
-			/// </summary>
-			private readonly AISCConnectionDesign.Connections.IGPlateCVR mConnection;
 
 			/// <summary>
 			/// Each field is a pair: a Property with a numeric id and a PropertyVisible with the

@@ -65,7 +65,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>
                     ((TArticleList<Section, SectionFilter>)mDatabase.Sections,
                     (string Item) => ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L
-                        || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.UnequalAngle);
+                        || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.LUnequal);
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                     ((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
                     (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);

@@ -8,6 +8,7 @@ using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFrameworkVM;
@@ -125,6 +126,36 @@ namespace AISCConnectionDesignVM.Tests
             Assert.Equal(0, report.Depth);
         }
 
+        // MEPlateBCF's data report as the reporter builds it (the joint filled from the connection;
+        // 003 does not register the class yet): a four-bolt extended end plate designed as a beam
+        // connection lists its bolt rows' distances from the compression flange's centre (h0 and h1,
+        // Design Guide 4). W12X26 (d 309.9, tf 9.65), outer rows 40 and inner rows 50 from the
+        // flange: h0 = 309.9 - 9.65/2 + 40 = 345.075 mm, h1 = 309.9 - 9.65/2 - 9.65 - 50 = 245.425 mm
+        // (the report shows them in metres); the eight-bolt rows h2-h4 are not listed.
+        [Fact]
+        public void MEPlateBCFDataReportListsTheBoltRowDistances()
+        {
+            NewConnections(out IConnectionDatabase database);
+            var connection = new MEPlateBCF(Guid.NewGuid(), database);
+            connection.BeamSection = "W12X26";
+            connection.PlateBehaviour = MEPConnectionDesignType.BeamConnection;
+            connection.FourBoltsEndPlate = MEPBoltConfiguration.Four;
+            connection.BEPlateType = ExtendedPlateConfiguration.ExtendedBoth;
+            connection.InnerTopBoltRow = 1;
+            connection.OuterTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("40 mm");
+            connection.InnerTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("50 mm");
+
+            var joint = new MomentEndPlateJointObsolete();
+            connection.AssingData(joint, null);
+            var report = new DataReport();
+            new MEPlateBCF_Report(connection, joint).Run(report);
+
+            Assert.Contains(report.Lines, line => line == AISCStrings.LABEL_SCR_000001F4 + " = 0.345 m");
+            Assert.Contains(report.Lines, line => line == AISCStrings.LABEL_SCR_000001F5 + " = 0.245 m");
+            Assert.DoesNotContain(report.Lines, line => line.StartsWith(AISCStrings.LABEL_SCR_000001F6 + " = "));
+            Assert.Equal(0, report.Depth);
+        }
+
         // GPlateCBB's data report (its Run written from the view model's zones) lists the inputs
         // zone by zone: the left beam's section under its label, every heading closed.
         [Fact]
@@ -139,6 +170,36 @@ namespace AISCConnectionDesignVM.Tests
 
             Assert.Contains(AISCStrings.LABEL_SCR_00000028 + " = W12X26", report.Lines);
             Assert.Equal(0, report.Depth);
+        }
+
+        // GPlateCVR's and GPlateBP's data reports as the reporter builds them (the joint filled from
+        // the connection; 003 does not register the classes yet): each lists the supporting member's
+        // section under the section label and closes every heading it opens. GPlateBP's report always
+        // reads the joint's anchor rod and material, so the connection names them.
+        [Fact]
+        public void ChevronAndBasePlateGussetReportsListTheSupportSection()
+        {
+            NewConnections(out IConnectionDatabase database);
+            var chevron = new GPlateCVR(Guid.NewGuid(), database);
+            chevron.Beam_Section = "W12X26";
+            var chevronJoint = new ChevronGussetJointDXF();
+            chevron.AssingData(chevronJoint, null);
+            var basePlate = new GPlateBP(Guid.NewGuid(), database);
+            basePlate.ColumnSection = "W14X90";
+            basePlate.Anchor = "F1554-3/4";
+            basePlate.AnchorMaterial = "A992";
+            var basePlateJoint = new GussetBasePlateBracesJoint();
+            basePlate.AssingData(basePlateJoint, null);
+
+            var chevronReport = new DataReport();
+            new GPlateCVR_Report(chevron, chevronJoint).Run(chevronReport);
+            var basePlateReport = new DataReport();
+            new GPlateBP_Report(basePlate, basePlateJoint).Run(basePlateReport);
+
+            Assert.Contains(AISCStrings.LABEL_SCR_00000028 + " = W12X26", chevronReport.Lines);
+            Assert.Equal(0, chevronReport.Depth);
+            Assert.Contains(AISCStrings.LABEL_SCR_00000028 + " = W14X90", basePlateReport.Lines);
+            Assert.Equal(0, basePlateReport.Depth);
         }
 
         // The horizontal gusset reports (IDs and drawing checks written for them) on a new

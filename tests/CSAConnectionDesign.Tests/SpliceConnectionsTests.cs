@@ -4,6 +4,7 @@ using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using CSAConnectionDesign.Connections;
+using General.DataRepository;
 using SteelFrameConnectionElements;
 using Xunit;
 
@@ -61,6 +62,28 @@ namespace CSAConnectionDesign.Tests
             splice.AssingData(joint, parameters);
             Assert.Equal(2, joint.RightPlateBeamNrow);
             Assert.True(splice.IsActive(43));
+        }
+
+        [Fact]
+        public void SavedOrCopiedSpliceCarriesItsInputsButACopyKeepsItsOwnName()
+        {
+            var database = NewDatabase();
+            var source = new WebCoverPlateBS(Guid.NewGuid(), database) { Name = "template" };
+            source.LMemberPlateBoltsNrow = 5;
+            source.PlateTp = Quantity.ParsePersistenceString("16 mm");
+            var copy = new WebCoverPlateBS(Guid.NewGuid(), database) { Name = "joint 7" };
+
+            source.CopyDataTo(copy);
+            Assert.Equal("joint 7", copy.Name);
+            Assert.Equal(5, copy.LMemberPlateBoltsNrow);
+
+            IData data = new DataRepository().New();
+            source.Save(data);
+            var loaded = new WebCoverPlateBS(Guid.NewGuid(), database);
+            loaded.Load(data);
+            Assert.Equal("template", loaded.Name);
+            Assert.Equal(16.0, loaded.PlateTp.ToDouble(), 6);
+            Assert.True(loaded.EqualData(source));
         }
     }
 }

@@ -57,6 +57,8 @@ namespace ConnectionDesignHost.Tests
         [InlineData("aisc-column-cap.txt", "CapPlateCC")]
         [InlineData("aisc-flange-plates.txt", "FPlatesBCF FPlatedBCW FPlateBG")]
         [InlineData("aisc-flange-plated-splice.txt", "FPlatedBS")]
+        [InlineData("aisc-gusset-vxb.txt", "GPlateVXB")]
+        [InlineData("aisc-gusset-cvr.txt", "GPlateCVR")]
         public void StartDesignsEachJointOfTheAISCSample(string Sample, string Classes)
         {
             string output;
@@ -64,6 +66,48 @@ namespace ConnectionDesignHost.Tests
             string[] classes = Classes.Split(' ');
             for (int i = 0; i < classes.Length; i++)
                 Assert.Matches(@"Joint " + (i + 1) + @": Bentley\.AISC\." + classes[i] + @": (OK|HasWarnings|NoGood), critical ratio [0-9.]+ \(load 0\)", output);
+        }
+
+        /// <summary>
+        /// Host/samples/aisc-gusset-cbb.txt: the C8X11.5 brace's web bolted directly to the gusset plate
+        /// by one line of three 3/4 in A325 bolts (catalogue area 285 mm2, threads included), in tension
+        /// under 150 kN, the gusset bolted to the column and beam through clip angles.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheAISCGussetPlateWithItsDirectlyBoltedBrace()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-gusset-cbb.txt")));
+            Assert.Matches(@"Joint 1: Bentley\.AISC\.GPlateCBB: (OK|HasWarnings), critical ratio [0-9.]+ \(load 0\)", output);
+            // Bolt shear (89): 0.75 Fnv Ab n, Fnv 54 ksi.
+            Assert.Equal(0.75 * 54 * 6.894757293168 * 285 * 3, BraceCapacity(output, 89), 1);
+            // Block shear at the brace (92), torn to the web's edge (one bolt line): Ant from the line at
+            // half the 203.2 mm depth less half a 22.225 mm hole, Agv along 38.1 + 2 x 76.2 mm, Anv less
+            // 2.5 holes; tw 5.59 mm, Fu 450, Fy 345, Ubs 1: 0.75 min(0.6 Fu Anv, 0.6 Fy Agv) + Fu Ant.
+            double t = 5.59, Ant = t * (203.2 / 2 - 22.225 / 2), Agv = t * (38.1 + 2 * 76.2), Anv = Agv - 2.5 * 22.225 * t;
+            Assert.Equal(0.75 * (Math.Min(0.6 * 450 * Anv, 0.6 * 345 * Agv) + 450 * Ant), BraceCapacity(output, 92), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/aisc-gusset-cvr.txt: the chevron gusset on the beam takes the two braces' vertical
+        /// components together (150 kN and 100 kN at 45 degrees): its connector to the beam carries
+        /// (150 + 100) sin 45 kN (the demand of its check 108).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheAISCChevronGussetUnderTheBracesVerticalForce()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-gusset-cvr.txt")));
+            Match match = Regex.Match(output, @"\n    UpperBeam108: capacity [0-9.]+, demand ([0-9.]+),");
+            Assert.True(match.Success, output);
+            Assert.Equal(250000 * Math.Sin(Math.PI / 4), double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture), 2);
+        }
+
+        static double BraceCapacity(string Output, int Number)
+        {
+            Match match = Regex.Match(Output, @"\n    UpperRight" + Number + @": capacity ([0-9.]+),");
+            Assert.True(match.Success, Output);
+            return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
         [Fact]

@@ -85,6 +85,7 @@ namespace ConnectionDesignHost.Tests
         [InlineData("as-bearingpad-bcf.txt", "Bentley.AS.BearingPadBCF")]
         [InlineData("as-bearingpad-bcw.txt", "Bentley.AS.BearingPadBCW")]
         [InlineData("as-seated-bcf.txt", "Bentley.AS.SeatedBCF")]
+        [InlineData("as-gusset-cbb-clip-angle.txt", "Bentley.AS.GPlateCBB")]
         public void StartDesignsTheASSample(string Sample, string ClassName)
         {
             string output;
@@ -127,6 +128,48 @@ namespace ConnectionDesignHost.Tests
             // corner bolt: (1e7 x 76.2 / Sum r^2, 100000 / 6 + 1e7 x 38.1 / Sum r^2) = 37244.04 N.
             Assert.Equal(37244.04, Demand(output, 379), 2);
             Assert.True(HostTests.CriticalRatio(output, "Bentley.AS.BoltGroup") > 0);
+        }
+
+        /// <summary>
+        /// Host/samples/as-gusset-cbb.txt: the AS gusset plate with the HSS brace's 150 kN tension
+        /// fillet welded to it. The brace's two weld lines (6 mm, heel and toe 200 mm each, on both
+        /// faces of the gusset) govern: SP phi vw = 0.8 x 0.6 x 482.6 x 0.7071 x 6 per mm (AS 4100
+        /// 9.7.3.10, throat 0.7071 s), over 2 x (200 + 200) mm.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASGussetPlateOnItsWeldedBrace()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-gusset-cbb.txt")));
+            Assert.Contains("Bentley.AS.GPlateCBB: OK", output);
+
+            double welds = 0.8 * 0.6 * 482.6 * 0.7071 * 6 * 2 * (200 + 200);
+            Match braceWelds = Regex.Match(output, @"UpperRight230: capacity ([0-9.]+), demand ([0-9.]+),");
+            Assert.True(braceWelds.Success, output);
+            Assert.Equal(welds, double.Parse(braceWelds.Groups[1].Value, CultureInfo.InvariantCulture), 1);
+            Assert.Equal(150000, double.Parse(braceWelds.Groups[2].Value, CultureInfo.InvariantCulture), 1);
+            Assert.Equal(150000 / welds, HostTests.CriticalRatio(output, "Bentley.AS.GPlateCBB"), 3);
+            // The gusset edges welded to the beam and to the column take the brace force too.
+            Assert.Matches(@"UpperRightBeam183: capacity [0-9.]+, demand [1-9]", output);
+            Assert.Matches(@"UpperRightColumn183: capacity [0-9.]+, demand [1-9]", output);
+        }
+
+        /// <summary>
+        /// Host/samples/as-gusset-cbb-single-plate.txt: the gusset's column edge bolted to a single
+        /// plate. Its bolts bear on the 12 mm gusset (S355, read as grade 350: fu 450 MPa), AS 4100
+        /// 9.3.2.4: phi Vb = 0.9 x 3.2 x 20 x 12 x 450 = 311040 N a bolt.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASGussetSinglePlateAgainstTheGussetItBoltsTo()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-gusset-cbb-single-plate.txt")));
+            Assert.Contains("Bentley.AS.GPlateCBB: OK", output);
+
+            Match bearing = Regex.Match(output, @"UpperRightColumn70: capacity ([0-9.]+), demand ([0-9.]+),");
+            Assert.True(bearing.Success, output);
+            Assert.Equal(0.9 * 3.2 * 20 * 12 * 450, double.Parse(bearing.Groups[1].Value, CultureInfo.InvariantCulture), 1);
+            Assert.True(double.Parse(bearing.Groups[2].Value, CultureInfo.InvariantCulture) > 0, output);
         }
 
         /// <summary>

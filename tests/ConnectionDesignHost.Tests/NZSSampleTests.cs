@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -10,9 +12,9 @@ namespace ConnectionDesignHost.Tests
     /// </summary>
     public class NZSSampleTests
     {
-        static double Demand(string Output, int Capacity)
+        static double Demand(string Output, int Capacity, string Location = "")
         {
-            Match match = Regex.Match(Output, @"\b" + Capacity + @": capacity [0-9.]+, demand ([0-9.]+),");
+            Match match = Regex.Match(Output, @"\b" + Location + Capacity + @": capacity [0-9.]+, demand ([0-9.]+),");
             Assert.True(match.Success, Output);
             return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
         }
@@ -154,6 +156,49 @@ namespace ConnectionDesignHost.Tests
             // corner bolt: (1e7 x 76.2 / Sum r^2, 100000 / 6 + 1e7 x 38.1 / Sum r^2) = 37244.04 N.
             Assert.Equal(37244.04, Demand(output, 413), 2);
             Assert.True(HostTests.CriticalRatio(output, "Bentley.NZS.BoltGroup") > 0);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-gusset-cbb.txt: the gusset plate of a column-beam-braces joint, an
+        /// HSS6X6X3/8 brace pulling 150 kN fillet welded to it. The brace weld (230) governs: 6 mm
+        /// fillets of E70XX along both walls at heel and toe, 2 x (150 + 150) = 600 mm, at
+        /// phi vw = 0.8 x 0.6 x 482.6 x 6 / sqrt 2 = 982.79 N/mm.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSGussetPlateFromTheBraceForce()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-gusset-cbb.txt")));
+
+            Assert.Contains("Joint 1: Bentley.NZS.GPlateCBB: OK", output);
+            Assert.Matches(@"UpperRight230: capacity [0-9.]+, demand 150000,", output);
+            Assert.Equal(150000 / (0.8 * 0.6 * 482.6 * 6 / Math.Sqrt(2) * 600), HostTests.CriticalRatio(output, "Bentley.NZS.GPlateCBB"), 3);
+
+            // The brace pushing 150 kN: the gusset's compression check (228) takes it, with the
+            // effective length factor of a corner gusset.
+            string pushed = Path.GetTempFileName();
+            File.WriteAllText(pushed, File.ReadAllText(HostTests.Sample("nzs-gusset-cbb.txt")).Replace("Ps=150000", "Ps=-150000"));
+            Assert.Equal(0, HostTests.RunStart(out output, pushed));
+            Assert.Contains("Joint 1: Bentley.NZS.GPlateCBB: OK", output);
+            Assert.Equal(150000, Demand(output, 228, "UpperRight"), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/nzs-gusset-cbb-claw-splice.txt: a W14X90 brace pulling 150 kN, its flanges
+        /// bolted to the gusset by claw angles and its web by splice plates. Each takes the brace
+        /// force in proportion to its area: a flange (claw angle bolts, 299) 368.3 x 18.03 mm2 and
+        /// the web (splice plate bolts, 969) the rest of the 17096.7 mm2.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSGussetPlateOfABraceWithClawAnglesAndSplicePlates()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-gusset-cbb-claw-splice.txt")));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.GPlateCBB");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Equal(150000 * 368.3 * 18.03 / 17096.7, Demand(output, 299, "UpperRight"), 1);
+            Assert.Equal(150000 * (17096.7 - 2 * 368.3 * 18.03) / 17096.7, Demand(output, 969, "UpperRight"), 1);
         }
     }
 }

@@ -630,7 +630,18 @@ namespace AISCConnectionDesign.Builders
     }
 
     #region Gusset Connection
-#if AISC_DESIGNS_PENDING
+    public IDesign DesignChevronGusset(DesignConfiguration configuration, LoadsCVR loads, ChevronGussetJoint joint, DesignParametersAISC designParameters)
+    {
+      LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
+        designParameters.SeismicProvisionsActiveForBraces, (loadIndex) => (DesignLoadType)loads.LoadType[loadIndex]);
+
+      AISC360_05_DesignObjects aisc360Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
+      ChevronGussetDesignerBuilder chevronGussetBuilder = new ChevronGussetDesignerBuilder(joint, aisc360Objects.DesignCode, aisc360Objects.DesignCodeSeismic,
+          loads, aisc360Objects.Designer, aisc360Objects.Optimizer, designParameters, loadsCursor);
+
+      return chevronGussetBuilder.CreateDesigner();
+    }
+
     public IDesign DesignGussetBeamBraces(DesignConfiguration configuration, LoadsCBB loads, GussetBeamBracesJoint joint, DesignParametersAISC designParameters)
     {
       // Brace gussets use the seismic switch for braces instead of the general seismic provisions
@@ -643,18 +654,6 @@ namespace AISCConnectionDesign.Builders
           loads, aisc360Objects.Designer, aisc360Objects.Optimizer, designParameters, loadsCursor);
 
       return gbbBuilder.CreateDesigner();
-    }
-
-    public IDesign DesignChevronGusset(DesignConfiguration configuration, LoadsCVR loads, ChevronGussetJoint joint, DesignParametersAISC designParameters)
-    {
-      LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
-        designParameters.SeismicProvisionsActiveForBraces, (loadIndex) => (DesignLoadType)loads.LoadType[loadIndex]);
-
-      AISC360_05_DesignObjects aisc360Objects = new AISC360_05_DesignObjects(configuration, designParameters.DesignCode, loadsCursor);
-      ChevronGussetDesignerBuilder chevronGussetBuilder = new ChevronGussetDesignerBuilder(joint, aisc360Objects.DesignCode, aisc360Objects.DesignCodeSeismic,
-          loads, aisc360Objects.Designer, aisc360Objects.Optimizer, designParameters, loadsCursor);
-
-      return chevronGussetBuilder.CreateDesigner();
     }
 
     public IDesign DesignVXBGusset(DesignConfiguration configuration, LoadsVXB loads, VXBGussetJoint joint, DesignParametersAISC designParameters)
@@ -676,6 +675,7 @@ namespace AISCConnectionDesign.Builders
            joint.GetBraces(), kInPlaneDesigner, designParameters);
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignGussetBasePlate(DesignConfiguration configuration, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2 loads, GussetBasePlateBracesJoint joint, DesignParametersAISC designParameters)
     {
       // When optimizing, the loads are enveloped using the joint before any conversion takes

@@ -1,6 +1,12 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using General.Data;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Definitions.Connectors;
+using AISCConnectionDesign.AISC360.Loads;
 using SteelFrameConnectionElements.Optimization;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;
@@ -42,6 +48,31 @@ namespace AISCConnectionDesign.Builders
             this.m_loadsCursor = LoadsCursor;
         }
 
+        /// <summary>
+        /// The braces, connectors and gusset callbacks come from the joint; the sheet loads become
+        /// the gusset's design loads, distributed to its interfaces by the uniform force method
+        /// (TGussetUFMLoadsAISC). The braces on one side of the column pair vertically (upper and
+        /// lower brace of the same side), which is how the brace designs find their opposite brace.
+        /// </summary>
+        public IDesign CreateDesigner()
+        {
+            EnumDictionary<BracePosition, TBraceDXF> braces = m_joint.GetBraces();
+            EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = m_joint.GetConnectors();
+            RGussetInfo gussetInfo = new RGussetInfo(m_joint.MomentProvidedBy, m_joint.IsKJoint(), m_joint.GetConnectorInsertionPoint,
+                m_joint.IsKConnector, m_joint.AdjustGeometry, m_joint.UpdateData, m_joint.IsContinuous);
+
+            GussetCBBDesignLoadsAISC loads = new GussetCBBDesignLoadsAISC(m_loadsCursor);
+            AISCLoadConversor.FillLoadsCBB(m_loadsCursor, m_loads, loads);
+            TGussetUFMLoadsAISC ufmLoads = new TGussetUFMLoadsAISC(loads, m_designer, m_designCodeAISC, braces, gussetInfo);
+
+            GussetBracesDesignAISC reporterBraces = new GussetBracesDesignAISC(loads, m_designer, m_optimizer, m_designCodeAISC, braces,
+                m_joint.IsKConnector, m_designParameters, JointType.OneSideGussetTwoBracesVertical);
+            ColumnBeamBracesConnectorsDesignAISC reporterConnectors = new ColumnBeamBracesConnectorsDesignAISC(ufmLoads, m_designer, m_optimizer,
+                m_designCodeAISC, braces, connectors, gussetInfo, m_designParameters);
+
+            return new GussetBeamBracesDesignAISC(loads, ufmLoads, m_designer, m_optimizer, m_designCodeAISC, braces,
+                reporterBraces, reporterConnectors, m_designParameters);
+        }
     }
 
 }

@@ -640,7 +640,7 @@ namespace AISCConnectionDesign.Connections
         {
             // Both gusset lengths show only when the designer chooses UserDefined dimensions. For
             // any other method the lengths are not edited by hand.
-            bool visible = HasURBrace && (Manual == GussetDimensionCalculationMethod.UserDefined) ;
+            bool visible = HasURBrace && (Manual == GussetDimensionCalculationMethod.Manual) ;
             return visible;
         }
 
@@ -651,7 +651,7 @@ namespace AISCConnectionDesign.Connections
         {
             // This matches the horizontal length rule, so both gusset dimensions always show or
             // hide together.
-            bool visible = HasURBrace && (Manual == GussetDimensionCalculationMethod.UserDefined);
+            bool visible = HasURBrace && (Manual == GussetDimensionCalculationMethod.Manual);
             return visible;
         }
 
@@ -675,7 +675,7 @@ namespace AISCConnectionDesign.Connections
         {
             // Only a welded gusset-to-column connection shows this plate description. A clip angle
             // connection uses the angle fields below instead.
-            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.WeldedConnection;
+            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.DirectlyWelded;
             return visible;
         }
 
@@ -687,7 +687,7 @@ namespace AISCConnectionDesign.Connections
         {
             // The angle length shows for clip angles when at least one leg is welded, to the
             // support or to the beam. When both legs are bolted it stays hidden.
-            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ClipAngleConnection &&
+            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ClipAngles &&
                 (this.URColCnx_CA_WeldedToSupport == ConnectionTypes.Welded ||
                 this.URColCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
             return visible;
@@ -700,8 +700,8 @@ namespace AISCConnectionDesign.Connections
         {
             // The support-leg edge distance shows for clip angles unless the support leg uses high
             // strength bolts. Any other connection type on that leg makes it visible.
-            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ClipAngleConnection
-                && this.URColCnx_CA_WeldedToSupport != ConnectionTypes.HighStrengthBolts;
+            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.ClipAngles
+                && this.URColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted;
             return visible;
         }
 
@@ -711,7 +711,7 @@ namespace AISCConnectionDesign.Connections
         public bool UpperLeftGussetPlateHorizontalLength_Visible()
         {
             // This applies the upper right rule to the upper left gusset, keyed on HasULBrace.
-            bool visible = HasULBrace && (Manual == GussetDimensionCalculationMethod.UserDefined);
+            bool visible = HasULBrace && (Manual == GussetDimensionCalculationMethod.Manual);
             return visible;
         }
 
@@ -721,7 +721,7 @@ namespace AISCConnectionDesign.Connections
         public bool UpperLeftGussetPlateVerticalLength_Visible()
         {
             // This keeps the vertical length in step with the upper left horizontal length.
-            bool visible = HasULBrace && (Manual == GussetDimensionCalculationMethod.UserDefined);
+            bool visible = HasULBrace && (Manual == GussetDimensionCalculationMethod.Manual);
             return visible;
         }
 
@@ -743,7 +743,7 @@ namespace AISCConnectionDesign.Connections
         public bool GussetToColumnUpperLeftBracePlateDescription_Visible()
         {
             // This mirrors the upper right welded connection rule, using ULColCnx_ClipType.
-            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.WeldedConnection;
+            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.DirectlyWelded;
             return visible;
         }
 
@@ -755,7 +755,7 @@ namespace AISCConnectionDesign.Connections
         {
             // Visible for upper left clip angles when at least one leg is welded. The name keeps
             // the "Right" wording of its upper right counterpart.
-            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ClipAngleConnection &&
+            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ClipAngles &&
                 (this.ULColCnx_CA_WeldedToSupport == ConnectionTypes.Welded ||
                 this.ULColCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
             return visible;
@@ -768,8 +768,8 @@ namespace AISCConnectionDesign.Connections
         {
             // Hidden when the upper left support leg uses high strength bolts. Otherwise it is
             // visible whenever clip angles are used.
-            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ClipAngleConnection
-                && this.ULColCnx_CA_WeldedToSupport != ConnectionTypes.HighStrengthBolts;
+            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.ClipAngles
+                && this.ULColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted;
 
             return visible;
         }

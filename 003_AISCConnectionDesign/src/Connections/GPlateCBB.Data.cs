@@ -1,8 +1,11 @@
 using System;
+using System.Reflection;
+using System.Linq;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
+using General.DataRepository;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 
@@ -533,6 +536,11 @@ namespace AISCConnectionDesign.Connections
             ULBrace_Length = Quantity.ParsePersistenceString("0 in");
             LLBrace_Length = Quantity.ParsePersistenceString("0 in");
             LRBrace_Length = Quantity.ParsePersistenceString("0 in");
+            // No file gives the gusset's lengths (all its quantities are lengths): the model joint
+            // (setbacks), the joint's geometry (AcquireData) or the user sets them; until then
+            // they stand at zero.
+            foreach (PropertyInfo Property in SteelConnectionElements.DescriptorValues.Properties(this).Where(p => p.PropertyType == typeof(Quantity)))
+                Property.SetValue(this, Quantity.ParsePersistenceString("0 in"), null);
         }
 
         /// <summary>
@@ -541,6 +549,30 @@ namespace AISCConnectionDesign.Connections
         protected override string VariableName(int ID)
         {
             return Enum.GetName(typeof(enumGPlateCBB), ID) ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The descriptor properties (048's DescriptorValues) and the load table.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGPlateCBB)Target);
         }
 
         /// <summary>
@@ -1499,6 +1531,727 @@ namespace AISCConnectionDesign.Connections
                 MyJoint.LowerRightBraceGussetPlateL1 = LRBrace_GussetPlate_LeS.ToDouble();
             if (LRBrace_GussetPlate_LeI != null)
                 MyJoint.LowerRightBraceGussetPlateL2 = LRBrace_GussetPlate_LeI.ToDouble();
+            if (URBrace_GussetPlate_t != null)
+                MyJoint.UpperRightBraceGussetPlatet = URBrace_GussetPlate_t.ToDouble();
+            if (URBrace_GussetPlate_Material != null)
+                MyJoint.UpperRightBraceGussetPlateMaterial = mDatabase.Materials[URBrace_GussetPlate_Material];
+            if (ULBrace_GussetPlate_t != null)
+                MyJoint.UpperLeftBraceGussetPlatet = ULBrace_GussetPlate_t.ToDouble();
+            if (ULBrace_GussetPlate_Material != null)
+                MyJoint.UpperLeftBraceGussetPlateMaterial = mDatabase.Materials[ULBrace_GussetPlate_Material];
+            if (LLBrace_GussetPlate_t != null)
+                MyJoint.LowerLeftBraceGussetPlatet = LLBrace_GussetPlate_t.ToDouble();
+            if (LLBrace_GussetPlate_Material != null)
+                MyJoint.LowerLeftBraceGussetPlateMaterial = mDatabase.Materials[LLBrace_GussetPlate_Material];
+            if (LRBrace_GussetPlate_t != null)
+                MyJoint.LowerRightBraceGussetPlatet = LRBrace_GussetPlate_t.ToDouble();
+            if (LRBrace_GussetPlate_Material != null)
+                MyJoint.LowerRightBraceGussetPlateMaterial = mDatabase.Materials[LRBrace_GussetPlate_Material];
+            // The connector types create the gusset's connectors, so they follow the braces and
+            // their gusset plates (a connector takes its gusset plate's thickness and material).
+            MyJoint.UpperRightConnectorColumnType = URColCnx_ClipType;
+            MyJoint.UpperRightConnectorBeamType = URBeamCnx_ClipType;
+            MyJoint.UpperLeftConnectorColumnType = ULColCnx_ClipType;
+            MyJoint.UpperLeftConnectorBeamType = ULBeamCnx_ClipType;
+            MyJoint.LowerLeftConnectorColumnType = LLColCnx_ClipType;
+            MyJoint.LowerLeftConnectorBeamType = LLBeamCnx_ClipType;
+            MyJoint.LowerRightConnectorColumnType = LRColCnx_ClipType;
+            MyJoint.LowerRightConnectorBeamType = LRBeamCnx_ClipType;
+            MyJoint.RightConnectorType = RColCnx_ClipType;
+            MyJoint.LeftConnectorType = LColCnx_ClipType;
+            // The connectors' own inputs, once the connector types have created them.
+            if (ULColCnx_CA_Angle != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSection = mDatabase.Sections[ULColCnx_CA_Angle];
+            if (ULColCnx_CA_Material != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesMaterial = mDatabase.Materials[ULColCnx_CA_Material];
+            MyJoint.UpperLeftConnectorColumnClipAnglesLongSideOnSupport = ULColCnx_CA_LongSideOnSupport;
+            if (ULColCnx_CA_Eccentricity != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesEccentricity = ULColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperLeftConnectorColumnConnectorWeldedToSupport = ULColCnx_CA_WeldedToSupport;
+            if (ULColCnx_CA_Gage != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesGage = ULColCnx_CA_Gage.ToDouble();
+            if (ULColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[ULColCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportHoleType = ULColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportVertSlot = ULColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportNrow = ULColCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportNcol = ULColCnx_CA_SP_bolts_ncol;
+            if (ULColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaH = ULColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (ULColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaV = ULColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (ULColCnx_CA_SP_Leh != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeH = ULColCnx_CA_SP_Leh.ToDouble();
+            if (ULColCnx_CA_SP_Lev != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeV = ULColCnx_CA_SP_Lev.ToDouble();
+            if (ULColCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[ULColCnx_CA_SP_welds_Weld];
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeldD = ULColCnx_CA_SP_welds_Weld_D;
+            MyJoint.UpperLeftConnectorColumnClipAnglesWeldedToBeam = ULColCnx_CA_WeldedToBeam;
+            if (ULColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[ULColCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamHoleType = ULColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamVertSlot = ULColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamNrow = ULColCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamNcol = ULColCnx_CA_BP_bolts_ncol;
+            if (ULColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaH = ULColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (ULColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaV = ULColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (ULColCnx_CA_BP_Leh != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeH = ULColCnx_CA_BP_Leh.ToDouble();
+            if (ULColCnx_CA_BP_Lev != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeV = ULColCnx_CA_BP_Lev.ToDouble();
+            if (ULColCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[ULColCnx_CA_BP_welds_Weld];
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeldD = ULColCnx_CA_BP_welds_Weld_D;
+            if (ULColCnx_CA_SP_L != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesLength = ULColCnx_CA_SP_L.ToDouble();
+            if (ULBeamCnx_SP_tp != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlatetp = ULBeamCnx_SP_tp.ToDouble();
+            if (ULBeamCnx_SP_Material != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateMaterial = mDatabase.Materials[ULBeamCnx_SP_Material];
+            if (ULBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[ULBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamHoleType = ULBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamVertSlot = ULBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamNrow = ULBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamNcol = ULBeamCnx_SP_BP_bolts_ncol;
+            if (ULBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaH = ULBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (ULBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaV = ULBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (ULBeamCnx_SP_BP_Lev != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeV = ULBeamCnx_SP_BP_Lev.ToDouble();
+            if (ULBeamCnx_SP_BP_Leh != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeH = ULBeamCnx_SP_BP_Leh.ToDouble();
+            if (ULBeamCnx_SP_a != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlatea = ULBeamCnx_SP_a.ToDouble();
+            if (ULBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[ULBeamCnx_SP_SP_welds_Weld];
+            MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeldD = ULBeamCnx_SP_SP_welds_Weld_D;
+            if (ULBeamCnx_SP_Eccentricity != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateEccentricity = ULBeamCnx_SP_Eccentricity.ToDouble();
+            if (ULBeamCnx_CA_Angle != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSection = mDatabase.Sections[ULBeamCnx_CA_Angle];
+            if (ULBeamCnx_CA_Material != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesMaterial = mDatabase.Materials[ULBeamCnx_CA_Material];
+            MyJoint.UpperLeftConnectorBeamClipAnglesLongSideOnSupport = ULBeamCnx_CA_LongSideOnSupport;
+            if (ULBeamCnx_CA_Eccentricity != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesEccentricity = ULBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperLeftConnectorBeamConnectorWeldedToSupport = ULBeamCnx_CA_WeldedToSupport;
+            if (ULBeamCnx_CA_Gage != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesGage = ULBeamCnx_CA_Gage.ToDouble();
+            if (ULBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[ULBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportHoleType = ULBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportVertSlot = ULBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportNrow = ULBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportNcol = ULBeamCnx_CA_SP_bolts_ncol;
+            if (ULBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaH = ULBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (ULBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaV = ULBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (ULBeamCnx_CA_SP_Leh != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeH = ULBeamCnx_CA_SP_Leh.ToDouble();
+            if (ULBeamCnx_CA_SP_Lev != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeV = ULBeamCnx_CA_SP_Lev.ToDouble();
+            if (ULBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[ULBeamCnx_CA_SP_welds_Weld];
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeldD = ULBeamCnx_CA_SP_welds_Weld_D;
+            MyJoint.UpperLeftConnectorBeamClipAnglesWeldedToBeam = ULBeamCnx_CA_WeldedToBeam;
+            if (ULBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[ULBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamHoleType = ULBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamVertSlot = ULBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamNrow = ULBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamNcol = ULBeamCnx_CA_BP_bolts_ncol;
+            if (ULBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaH = ULBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (ULBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaV = ULBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (ULBeamCnx_CA_BP_Leh != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeH = ULBeamCnx_CA_BP_Leh.ToDouble();
+            if (ULBeamCnx_CA_BP_Lev != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeV = ULBeamCnx_CA_BP_Lev.ToDouble();
+            if (ULBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[ULBeamCnx_CA_BP_welds_Weld];
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeldD = ULBeamCnx_CA_BP_welds_Weld_D;
+            if (ULBeamCnx_CA_SP_L != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesLength = ULBeamCnx_CA_SP_L.ToDouble();
+            MyJoint.LowerLeftBraceConnectorType = LLBrace_ConnectorType;
+            if (LLBraceDirectlyBoltedEndPlateBraceSetback != null)
+                MyJoint.LowerLeftBraceDirectlyBoltedEndPlateBraceSetback = LLBraceDirectlyBoltedEndPlateBraceSetback.ToDouble();
+            if (LLBrace_DC_TieRod_WeldClearance != null)
+                MyJoint.LowerLeftBraceDirectlyBoltedTieRodWeldClearance = LLBrace_DC_TieRod_WeldClearance.ToDouble();
+            if (LLBrace_DC_EndPlateBraceWeldClearance != null)
+                MyJoint.LowerLeftBraceDirectlyBoltedEndPlateBraceWeldClearance = LLBrace_DC_EndPlateBraceWeldClearance.ToDouble();
+            MyJoint.LowerLeftBraceWithReinforcementArea = LLBrace_WithReinforcementArea;
+            if (LLBrace_ReinforcementThickness != null)
+                MyJoint.LowerLeftBraceReinforcementThickness = LLBrace_ReinforcementThickness.ToDouble();
+            if (LLBrace_ReinforcementHeight != null)
+                MyJoint.LowerLeftBraceReinforcementHeight = LLBrace_ReinforcementHeight.ToDouble();
+            if (LLBrace_ReinforcementLength != null)
+                MyJoint.LowerLeftBraceReinforcementLength = LLBrace_ReinforcementLength.ToDouble();
+            if (LLBrace_ReinforcementWeld != null)
+                MyJoint.LowerLeftBraceReinforcementWeld = mDatabase.Welds[LLBrace_ReinforcementWeld];
+            MyJoint.LowerLeftBraceReinforcementWeldD = LLBrace_ReinforcementWeldD;
+            if (LLColCnx_SP_tp != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlatetp = LLColCnx_SP_tp.ToDouble();
+            if (LLColCnx_SP_Material != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateMaterial = mDatabase.Materials[LLColCnx_SP_Material];
+            if (LLColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[LLColCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamHoleType = LLColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamVertSlot = LLColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamNrow = LLColCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamNcol = LLColCnx_SP_BP_bolts_ncol;
+            if (LLColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaH = LLColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LLColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaV = LLColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LLColCnx_SP_BP_Lev != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeV = LLColCnx_SP_BP_Lev.ToDouble();
+            if (LLColCnx_SP_BP_Leh != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeH = LLColCnx_SP_BP_Leh.ToDouble();
+            if (LLColCnx_SP_a != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlatea = LLColCnx_SP_a.ToDouble();
+            if (LLColCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[LLColCnx_SP_SP_welds_Weld];
+            MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeldD = LLColCnx_SP_SP_welds_Weld_D;
+            if (LLColCnx_SP_Eccentricity != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateEccentricity = LLColCnx_SP_Eccentricity.ToDouble();
+            if (LLColCnx_CA_Angle != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSection = mDatabase.Sections[LLColCnx_CA_Angle];
+            if (LLColCnx_CA_Material != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesMaterial = mDatabase.Materials[LLColCnx_CA_Material];
+            MyJoint.LowerLeftConnectorColumnClipAnglesLongSideOnSupport = LLColCnx_CA_LongSideOnSupport;
+            if (LLColCnx_CA_Eccentricity != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesEccentricity = LLColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerLeftConnectorColumnConnectorWeldedToSupport = LLColCnx_CA_WeldedToSupport;
+            if (LLColCnx_CA_Gage != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesGage = LLColCnx_CA_Gage.ToDouble();
+            if (LLColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[LLColCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportHoleType = LLColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportVertSlot = LLColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportNrow = LLColCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportNcol = LLColCnx_CA_SP_bolts_ncol;
+            if (LLColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaH = LLColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LLColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaV = LLColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LLColCnx_CA_SP_Leh != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeH = LLColCnx_CA_SP_Leh.ToDouble();
+            if (LLColCnx_CA_SP_Lev != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeV = LLColCnx_CA_SP_Lev.ToDouble();
+            if (LLColCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[LLColCnx_CA_SP_welds_Weld];
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeldD = LLColCnx_CA_SP_welds_Weld_D;
+            MyJoint.LowerLeftConnectorColumnClipAnglesWeldedToBeam = LLColCnx_CA_WeldedToBeam;
+            if (LLColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[LLColCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamHoleType = LLColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamVertSlot = LLColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamNrow = LLColCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamNcol = LLColCnx_CA_BP_bolts_ncol;
+            if (LLColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaH = LLColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LLColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaV = LLColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LLColCnx_CA_BP_Leh != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeH = LLColCnx_CA_BP_Leh.ToDouble();
+            if (LLColCnx_CA_BP_Lev != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeV = LLColCnx_CA_BP_Lev.ToDouble();
+            if (LLColCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[LLColCnx_CA_BP_welds_Weld];
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeldD = LLColCnx_CA_BP_welds_Weld_D;
+            if (LLColCnx_CA_SP_L != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesLength = LLColCnx_CA_SP_L.ToDouble();
+            if (LLBeamCnx_SP_tp != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlatetp = LLBeamCnx_SP_tp.ToDouble();
+            if (LLBeamCnx_SP_Material != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateMaterial = mDatabase.Materials[LLBeamCnx_SP_Material];
+            if (LLBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[LLBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamHoleType = LLBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamVertSlot = LLBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamNrow = LLBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamNcol = LLBeamCnx_SP_BP_bolts_ncol;
+            if (LLBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaH = LLBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LLBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaV = LLBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LLBeamCnx_SP_BP_Lev != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeV = LLBeamCnx_SP_BP_Lev.ToDouble();
+            if (LLBeamCnx_SP_BP_Leh != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeH = LLBeamCnx_SP_BP_Leh.ToDouble();
+            if (LLBeamCnx_SP_a != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlatea = LLBeamCnx_SP_a.ToDouble();
+            if (LLBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[LLBeamCnx_SP_SP_welds_Weld];
+            MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeldD = LLBeamCnx_SP_SP_welds_Weld_D;
+            if (LLBeamCnx_SP_Eccentricity != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateEccentricity = LLBeamCnx_SP_Eccentricity.ToDouble();
+            if (LLBeamCnx_CA_Angle != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSection = mDatabase.Sections[LLBeamCnx_CA_Angle];
+            if (LLBeamCnx_CA_Material != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesMaterial = mDatabase.Materials[LLBeamCnx_CA_Material];
+            MyJoint.LowerLeftConnectorBeamClipAnglesLongSideOnSupport = LLBeamCnx_CA_LongSideOnSupport;
+            if (LLBeamCnx_CA_Eccentricity != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesEccentricity = LLBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerLeftConnectorBeamConnectorWeldedToSupport = LLBeamCnx_CA_WeldedToSupport;
+            if (LLBeamCnx_CA_Gage != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesGage = LLBeamCnx_CA_Gage.ToDouble();
+            if (LLBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[LLBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportHoleType = LLBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportVertSlot = LLBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportNrow = LLBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportNcol = LLBeamCnx_CA_SP_bolts_ncol;
+            if (LLBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaH = LLBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LLBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaV = LLBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LLBeamCnx_CA_SP_Leh != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeH = LLBeamCnx_CA_SP_Leh.ToDouble();
+            if (LLBeamCnx_CA_SP_Lev != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeV = LLBeamCnx_CA_SP_Lev.ToDouble();
+            if (LLBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[LLBeamCnx_CA_SP_welds_Weld];
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeldD = LLBeamCnx_CA_SP_welds_Weld_D;
+            MyJoint.LowerLeftConnectorBeamClipAnglesWeldedToBeam = LLBeamCnx_CA_WeldedToBeam;
+            if (LLBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[LLBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamHoleType = LLBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamVertSlot = LLBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamNrow = LLBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamNcol = LLBeamCnx_CA_BP_bolts_ncol;
+            if (LLBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaH = LLBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LLBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaV = LLBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LLBeamCnx_CA_BP_Leh != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeH = LLBeamCnx_CA_BP_Leh.ToDouble();
+            if (LLBeamCnx_CA_BP_Lev != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeV = LLBeamCnx_CA_BP_Lev.ToDouble();
+            if (LLBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[LLBeamCnx_CA_BP_welds_Weld];
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeldD = LLBeamCnx_CA_BP_welds_Weld_D;
+            if (LLBeamCnx_CA_SP_L != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesLength = LLBeamCnx_CA_SP_L.ToDouble();
+            MyJoint.LowerRightBraceConnectorType = LRBrace_ConnectorType;
+            if (LRBraceDirectlyBoltedEndPlateBraceSetback != null)
+                MyJoint.LowerRightBraceDirectlyBoltedEndPlateBraceSetback = LRBraceDirectlyBoltedEndPlateBraceSetback.ToDouble();
+            if (LRBrace_DC_TieRod_WeldClearance != null)
+                MyJoint.LowerRightBraceDirectlyBoltedTieRodWeldClearance = LRBrace_DC_TieRod_WeldClearance.ToDouble();
+            if (LRBrace_DC_EndPlateBraceWeldClearance != null)
+                MyJoint.LowerRightBraceDirectlyBoltedEndPlateBraceWeldClearance = LRBrace_DC_EndPlateBraceWeldClearance.ToDouble();
+            MyJoint.LowerRightBraceWithReinforcementArea = LRBrace_WithReinforcementArea;
+            if (LRBrace_ReinforcementThickness != null)
+                MyJoint.LowerRightBraceReinforcementThickness = LRBrace_ReinforcementThickness.ToDouble();
+            if (LRBrace_ReinforcementHeight != null)
+                MyJoint.LowerRightBraceReinforcementHeight = LRBrace_ReinforcementHeight.ToDouble();
+            if (LRBrace_ReinforcementLength != null)
+                MyJoint.LowerRightBraceReinforcementLength = LRBrace_ReinforcementLength.ToDouble();
+            if (LRBrace_ReinforcementWeld != null)
+                MyJoint.LowerRightBraceReinforcementWeld = mDatabase.Welds[LRBrace_ReinforcementWeld];
+            MyJoint.LowerRightBraceReinforcementWeldD = LRBrace_ReinforcementWeldD;
+            if (LRColCnx_SP_tp != null)
+                MyJoint.LowerRightConnectorColumnSinglePlatetp = LRColCnx_SP_tp.ToDouble();
+            if (LRColCnx_SP_Material != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateMaterial = mDatabase.Materials[LRColCnx_SP_Material];
+            if (LRColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[LRColCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamHoleType = LRColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamVertSlot = LRColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamNrow = LRColCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamNcol = LRColCnx_SP_BP_bolts_ncol;
+            if (LRColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaH = LRColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LRColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaV = LRColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LRColCnx_SP_BP_Lev != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamLeV = LRColCnx_SP_BP_Lev.ToDouble();
+            if (LRColCnx_SP_BP_Leh != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamLeH = LRColCnx_SP_BP_Leh.ToDouble();
+            if (LRColCnx_SP_a != null)
+                MyJoint.LowerRightConnectorColumnSinglePlatea = LRColCnx_SP_a.ToDouble();
+            if (LRColCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[LRColCnx_SP_SP_welds_Weld];
+            MyJoint.LowerRightConnectorColumnSinglePlateSupportWeldD = LRColCnx_SP_SP_welds_Weld_D;
+            if (LRColCnx_SP_Eccentricity != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateEccentricity = LRColCnx_SP_Eccentricity.ToDouble();
+            if (LRColCnx_CA_Angle != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSection = mDatabase.Sections[LRColCnx_CA_Angle];
+            if (LRColCnx_CA_Material != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesMaterial = mDatabase.Materials[LRColCnx_CA_Material];
+            MyJoint.LowerRightConnectorColumnClipAnglesLongSideOnSupport = LRColCnx_CA_LongSideOnSupport;
+            if (LRColCnx_CA_Eccentricity != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesEccentricity = LRColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerRightConnectorColumnConnectorWeldedToSupport = LRColCnx_CA_WeldedToSupport;
+            if (LRColCnx_CA_Gage != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesGage = LRColCnx_CA_Gage.ToDouble();
+            if (LRColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[LRColCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportHoleType = LRColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportVertSlot = LRColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportNrow = LRColCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportNcol = LRColCnx_CA_SP_bolts_ncol;
+            if (LRColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaH = LRColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LRColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaV = LRColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LRColCnx_CA_SP_Leh != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportLeH = LRColCnx_CA_SP_Leh.ToDouble();
+            if (LRColCnx_CA_SP_Lev != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportLeV = LRColCnx_CA_SP_Lev.ToDouble();
+            if (LRColCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[LRColCnx_CA_SP_welds_Weld];
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportWeldD = LRColCnx_CA_SP_welds_Weld_D;
+            MyJoint.LowerRightConnectorColumnClipAnglesWeldedToBeam = LRColCnx_CA_WeldedToBeam;
+            if (LRColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[LRColCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamHoleType = LRColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamVertSlot = LRColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamNrow = LRColCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamNcol = LRColCnx_CA_BP_bolts_ncol;
+            if (LRColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaH = LRColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LRColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaV = LRColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LRColCnx_CA_BP_Leh != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamLeH = LRColCnx_CA_BP_Leh.ToDouble();
+            if (LRColCnx_CA_BP_Lev != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamLeV = LRColCnx_CA_BP_Lev.ToDouble();
+            if (LRColCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[LRColCnx_CA_BP_welds_Weld];
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamWeldD = LRColCnx_CA_BP_welds_Weld_D;
+            if (LRColCnx_CA_SP_L != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesLength = LRColCnx_CA_SP_L.ToDouble();
+            if (LRBeamCnx_SP_tp != null)
+                MyJoint.LowerRightConnectorBeamSinglePlatetp = LRBeamCnx_SP_tp.ToDouble();
+            if (LRBeamCnx_SP_Material != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateMaterial = mDatabase.Materials[LRBeamCnx_SP_Material];
+            if (LRBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[LRBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamHoleType = LRBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamVertSlot = LRBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamNrow = LRBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamNcol = LRBeamCnx_SP_BP_bolts_ncol;
+            if (LRBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaH = LRBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LRBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaV = LRBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LRBeamCnx_SP_BP_Lev != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamLeV = LRBeamCnx_SP_BP_Lev.ToDouble();
+            if (LRBeamCnx_SP_BP_Leh != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamLeH = LRBeamCnx_SP_BP_Leh.ToDouble();
+            if (LRBeamCnx_SP_a != null)
+                MyJoint.LowerRightConnectorBeamSinglePlatea = LRBeamCnx_SP_a.ToDouble();
+            if (LRBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[LRBeamCnx_SP_SP_welds_Weld];
+            MyJoint.LowerRightConnectorBeamSinglePlateSupportWeldD = LRBeamCnx_SP_SP_welds_Weld_D;
+            if (LRBeamCnx_SP_Eccentricity != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateEccentricity = LRBeamCnx_SP_Eccentricity.ToDouble();
+            if (LRBeamCnx_CA_Angle != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSection = mDatabase.Sections[LRBeamCnx_CA_Angle];
+            if (LRBeamCnx_CA_Material != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesMaterial = mDatabase.Materials[LRBeamCnx_CA_Material];
+            MyJoint.LowerRightConnectorBeamClipAnglesLongSideOnSupport = LRBeamCnx_CA_LongSideOnSupport;
+            if (LRBeamCnx_CA_Eccentricity != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesEccentricity = LRBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerRightConnectorBeamConnectorWeldedToSupport = LRBeamCnx_CA_WeldedToSupport;
+            if (LRBeamCnx_CA_Gage != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesGage = LRBeamCnx_CA_Gage.ToDouble();
+            if (LRBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[LRBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportHoleType = LRBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportVertSlot = LRBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportNrow = LRBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportNcol = LRBeamCnx_CA_SP_bolts_ncol;
+            if (LRBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaH = LRBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LRBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaV = LRBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LRBeamCnx_CA_SP_Leh != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportLeH = LRBeamCnx_CA_SP_Leh.ToDouble();
+            if (LRBeamCnx_CA_SP_Lev != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportLeV = LRBeamCnx_CA_SP_Lev.ToDouble();
+            if (LRBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[LRBeamCnx_CA_SP_welds_Weld];
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportWeldD = LRBeamCnx_CA_SP_welds_Weld_D;
+            MyJoint.LowerRightConnectorBeamClipAnglesWeldedToBeam = LRBeamCnx_CA_WeldedToBeam;
+            if (LRBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[LRBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamHoleType = LRBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamVertSlot = LRBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamNrow = LRBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamNcol = LRBeamCnx_CA_BP_bolts_ncol;
+            if (LRBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaH = LRBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LRBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaV = LRBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LRBeamCnx_CA_BP_Leh != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamLeH = LRBeamCnx_CA_BP_Leh.ToDouble();
+            if (LRBeamCnx_CA_BP_Lev != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamLeV = LRBeamCnx_CA_BP_Lev.ToDouble();
+            if (LRBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[LRBeamCnx_CA_BP_welds_Weld];
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamWeldD = LRBeamCnx_CA_BP_welds_Weld_D;
+            if (LRBeamCnx_CA_SP_L != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesLength = LRBeamCnx_CA_SP_L.ToDouble();
+            MyJoint.HasRestraint = HasRestraint;
+            MyJoint.Continuous = Continuous;
+            MyJoint.HasFullEndPlateAtRightSide = HasFullEndPlateAtRightSide;
+            MyJoint.HasFullEndPlateAtLeftSide = HasFullEndPlateAtLeftSide;
+            MyJoint.UpperRightBraceDouble = URBrace_DoubleSection;
+            if (URBrace_Length != null)
+                MyJoint.UpperRightBraceLength = URBrace_Length.ToDouble();
+            MyJoint.UpperLeftBraceDouble = ULBrace_DoubleSection;
+            if (ULBrace_Length != null)
+                MyJoint.UpperLeftBraceLength = ULBrace_Length.ToDouble();
+            MyJoint.LowerLeftBraceDouble = LLBrace_DoubleSection;
+            if (LLBrace_Length != null)
+                MyJoint.LowerLeftBraceLength = LLBrace_Length.ToDouble();
+            MyJoint.LowerRightBraceDouble = LRBrace_DoubleSection;
+            if (LRBrace_Length != null)
+                MyJoint.LowerRightBraceLength = LRBrace_Length.ToDouble();
+            if (RColCnx_SP_tp != null)
+                MyJoint.RightConnectorSinglePlatetp = RColCnx_SP_tp.ToDouble();
+            if (RColCnx_SP_Material != null)
+                MyJoint.RightConnectorSinglePlateMaterial = mDatabase.Materials[RColCnx_SP_Material];
+            if (RColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.RightConnectorSinglePlateBeamBolt = mDatabase.Bolts[RColCnx_SP_BP_bolts_bolt];
+            MyJoint.RightConnectorSinglePlateBeamHoleType = RColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.RightConnectorSinglePlateBeamVertSlot = RColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.RightConnectorSinglePlateBeamNrow = RColCnx_SP_BP_bolts_nrow;
+            MyJoint.RightConnectorSinglePlateBeamNcol = RColCnx_SP_BP_bolts_ncol;
+            if (RColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.RightConnectorSinglePlateBeamSpaH = RColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (RColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.RightConnectorSinglePlateBeamSpaV = RColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (RColCnx_SP_BP_Lev != null)
+                MyJoint.RightConnectorSinglePlateBeamLeV = RColCnx_SP_BP_Lev.ToDouble();
+            if (RColCnx_SP_BP_Leh != null)
+                MyJoint.RightConnectorSinglePlateBeamLeH = RColCnx_SP_BP_Leh.ToDouble();
+            if (RColCnx_SP_a != null)
+                MyJoint.RightConnectorSinglePlatea = RColCnx_SP_a.ToDouble();
+            if (RColCnx_SP_SP_welds_Weld != null)
+                MyJoint.RightConnectorSinglePlateSupportWeld = mDatabase.Welds[RColCnx_SP_SP_welds_Weld];
+            MyJoint.RightConnectorSinglePlateSupportWeldD = RColCnx_SP_SP_welds_Weld_D;
+            if (RColCnx_SP_Eccentricity != null)
+                MyJoint.RightConnectorSinglePlateEccentricity = RColCnx_SP_Eccentricity.ToDouble();
+            if (RColCnx_CA_Angle != null)
+                MyJoint.RightConnectorClipAnglesSection = mDatabase.Sections[RColCnx_CA_Angle];
+            if (RColCnx_CA_Material != null)
+                MyJoint.RightConnectorClipAnglesMaterial = mDatabase.Materials[RColCnx_CA_Material];
+            MyJoint.RightConnectorClipAnglesLongSideOnSupport = RColCnx_CA_LongSideOnSupport;
+            if (RColCnx_CA_Eccentricity != null)
+                MyJoint.RightConnectorClipAnglesEccentricity = RColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.RightConnectorWeldedToSupport = RColCnx_CA_WeldedToSupport;
+            if (RColCnx_CA_Gage != null)
+                MyJoint.RightConnectorClipAnglesGage = RColCnx_CA_Gage.ToDouble();
+            if (RColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.RightConnectorClipAnglesSupportBolt = mDatabase.Bolts[RColCnx_CA_SP_bolts_bolt];
+            MyJoint.RightConnectorClipAnglesSupportHoleType = RColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.RightConnectorClipAnglesSupportVertSlot = RColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.RightConnectorClipAnglesSupportNrow = RColCnx_CA_SP_bolts_nrow;
+            MyJoint.RightConnectorClipAnglesSupportNcol = RColCnx_CA_SP_bolts_ncol;
+            if (RColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.RightConnectorClipAnglesSupportSpaH = RColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (RColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.RightConnectorClipAnglesSupportSpaV = RColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (RColCnx_CA_SP_Leh != null)
+                MyJoint.RightConnectorClipAnglesSupportLeH = RColCnx_CA_SP_Leh.ToDouble();
+            if (RColCnx_CA_SP_Lev != null)
+                MyJoint.RightConnectorClipAnglesSupportLeV = RColCnx_CA_SP_Lev.ToDouble();
+            if (RColCnx_CA_SP_welds_Weld != null)
+                MyJoint.RightConnectorClipAnglesSupportWeld = mDatabase.Welds[RColCnx_CA_SP_welds_Weld];
+            MyJoint.RightConnectorClipAnglesSupportWeldD = RColCnx_CA_SP_welds_Weld_D;
+            MyJoint.RightConnectorWeldedToBeam = RColCnx_CA_WeldedToBeam;
+            if (RColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.RightConnectorClipAnglesBeamBolt = mDatabase.Bolts[RColCnx_CA_BP_bolts_bolt];
+            MyJoint.RightConnectorClipAnglesBeamHoleType = RColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.RightConnectorClipAnglesBeamVertSlot = RColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.RightConnectorClipAnglesBeamNrow = RColCnx_CA_BP_bolts_nrow;
+            MyJoint.RightConnectorClipAnglesBeamNcol = RColCnx_CA_BP_bolts_ncol;
+            if (RColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.RightConnectorClipAnglesBeamSpaH = RColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (RColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.RightConnectorClipAnglesBeamSpaV = RColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (RColCnx_CA_BP_Leh != null)
+                MyJoint.RightConnectorClipAnglesBeamLeH = RColCnx_CA_BP_Leh.ToDouble();
+            if (RColCnx_CA_BP_Lev != null)
+                MyJoint.RightConnectorClipAnglesBeamLeV = RColCnx_CA_BP_Lev.ToDouble();
+            if (RColCnx_CA_BP_welds_Weld != null)
+                MyJoint.RightConnectorClipAnglesBeamWeld = mDatabase.Welds[RColCnx_CA_BP_welds_Weld];
+            MyJoint.RightConnectorClipAnglesBeamWeldD = RColCnx_CA_BP_welds_Weld_D;
+            if (RColCnx_CA_SP_L != null)
+                MyJoint.RightConnectorClipAnglesLength = RColCnx_CA_SP_L.ToDouble();
+            if (RightColumnBottomFlushExtensionDistance != null)
+                MyJoint.RightColumnBottomFlushExtensionDistance = RightColumnBottomFlushExtensionDistance.ToDouble();
+            if (URColCnx_CA_Angle != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSection = mDatabase.Sections[URColCnx_CA_Angle];
+            if (URColCnx_CA_Material != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesMaterial = mDatabase.Materials[URColCnx_CA_Material];
+            MyJoint.UpperRightConnectorColumnClipAnglesLongSideOnSupport = URColCnx_CA_LongSideOnSupport;
+            if (URColCnx_CA_Eccentricity != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesEccentricity = URColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperRightConnectorColumnConnectorWeldedToSupport = URColCnx_CA_WeldedToSupport;
+            if (URColCnx_CA_Gage != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesGage = URColCnx_CA_Gage.ToDouble();
+            if (URColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[URColCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportHoleType = URColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportVertSlot = URColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportNrow = URColCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportNcol = URColCnx_CA_SP_bolts_ncol;
+            if (URColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaH = URColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (URColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaV = URColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (URColCnx_CA_SP_Leh != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportLeH = URColCnx_CA_SP_Leh.ToDouble();
+            if (URColCnx_CA_SP_Lev != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportLeV = URColCnx_CA_SP_Lev.ToDouble();
+            if (URColCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[URColCnx_CA_SP_welds_Weld];
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportWeldD = URColCnx_CA_SP_welds_Weld_D;
+            MyJoint.UpperRightConnectorColumnClipAnglesWeldedToBeam = URColCnx_CA_WeldedToBeam;
+            if (URColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[URColCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamHoleType = URColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamVertSlot = URColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamNrow = URColCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamNcol = URColCnx_CA_BP_bolts_ncol;
+            if (URColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaH = URColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (URColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaV = URColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (URColCnx_CA_BP_Lev != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamLeV = URColCnx_CA_BP_Lev.ToDouble();
+            if (URColCnx_CA_BP_Leh != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamLeH = URColCnx_CA_BP_Leh.ToDouble();
+            if (URColCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[URColCnx_CA_BP_welds_Weld];
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamWeldD = URColCnx_CA_BP_welds_Weld_D;
+            if (URColCnx_CA_SP_L != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesLength = URColCnx_CA_SP_L.ToDouble();
+            if (URBeamCnx_SP_tp != null)
+                MyJoint.UpperRightConnectorBeamSinglePlatetp = URBeamCnx_SP_tp.ToDouble();
+            if (URBeamCnx_SP_Material != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateMaterial = mDatabase.Materials[URBeamCnx_SP_Material];
+            if (URBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[URBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamHoleType = URBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamVertSlot = URBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamNrow = URBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamNcol = URBeamCnx_SP_BP_bolts_ncol;
+            if (URBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaH = URBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (URBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaV = URBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (URBeamCnx_SP_BP_Lev != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamLeV = URBeamCnx_SP_BP_Lev.ToDouble();
+            if (URBeamCnx_SP_BP_Leh != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamLeH = URBeamCnx_SP_BP_Leh.ToDouble();
+            if (URBeamCnx_SP_a != null)
+                MyJoint.UpperRightConnectorBeamSinglePlatea = URBeamCnx_SP_a.ToDouble();
+            if (URBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[URBeamCnx_SP_SP_welds_Weld];
+            MyJoint.UpperRightConnectorBeamSinglePlateSupportWeldD = URBeamCnx_SP_SP_welds_Weld_D;
+            if (URBeamCnx_SP_Eccentricity != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateEccentricity = URBeamCnx_SP_Eccentricity.ToDouble();
+            if (URBeamCnx_CA_Angle != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSection = mDatabase.Sections[URBeamCnx_CA_Angle];
+            if (URBeamCnx_CA_Material != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesMaterial = mDatabase.Materials[URBeamCnx_CA_Material];
+            MyJoint.UpperRightConnectorBeamClipAnglesLongSideOnSupport = URBeamCnx_CA_LongSideOnSupport;
+            if (URBeamCnx_CA_Eccentricity != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesEccentricity = URBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperRightConnectorBeamConnectorWeldedToSupport = URBeamCnx_CA_WeldedToSupport;
+            if (URBeamCnx_CA_Gage != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesGage = URBeamCnx_CA_Gage.ToDouble();
+            if (URBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[URBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportHoleType = URBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportVertSlot = URBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportNrow = URBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportNcol = URBeamCnx_CA_SP_bolts_ncol;
+            if (URBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaH = URBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (URBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaV = URBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (URBeamCnx_CA_SP_Leh != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportLeH = URBeamCnx_CA_SP_Leh.ToDouble();
+            if (URBeamCnx_CA_SP_Lev != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportLeV = URBeamCnx_CA_SP_Lev.ToDouble();
+            if (URBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[URBeamCnx_CA_SP_welds_Weld];
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportWeldD = URBeamCnx_CA_SP_welds_Weld_D;
+            MyJoint.UpperRightConnectorBeamClipAnglesWeldedToBeam = URBeamCnx_CA_WeldedToBeam;
+            if (URBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[URBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamHoleType = URBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamVertSlot = URBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamNrow = URBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamNcol = URBeamCnx_CA_BP_bolts_ncol;
+            if (URBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaH = URBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (URBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaV = URBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (URBeamCnx_CA_BP_Lev != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamLeV = URBeamCnx_CA_BP_Lev.ToDouble();
+            if (URBeamCnx_CA_BP_Leh != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamLeH = URBeamCnx_CA_BP_Leh.ToDouble();
+            if (URBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[URBeamCnx_CA_BP_welds_Weld];
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamWeldD = URBeamCnx_CA_BP_welds_Weld_D;
+            if (URBeamCnx_CA_SP_L != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesLength = URBeamCnx_CA_SP_L.ToDouble();
+            MyJoint.UpperLeftBraceConnectorType = ULBrace_ConnectorType;
+            if (ULBraceDirectlyBoltedEndPlateBraceSetback != null)
+                MyJoint.UpperLeftBraceDirectlyBoltedEndPlateBraceSetback = ULBraceDirectlyBoltedEndPlateBraceSetback.ToDouble();
+            if (ULBrace_DC_TieRod_WeldClearance != null)
+                MyJoint.UpperLeftBraceDirectlyBoltedTieRodWeldClearance = ULBrace_DC_TieRod_WeldClearance.ToDouble();
+            if (ULBrace_DC_EndPlateBraceWeldClearance != null)
+                MyJoint.UpperLeftBraceDirectlyBoltedEndPlateBraceWeldClearance = ULBrace_DC_EndPlateBraceWeldClearance.ToDouble();
+            MyJoint.UpperLeftBraceWithReinforcementArea = ULBrace_WithReinforcementArea;
+            if (ULBrace_ReinforcementThickness != null)
+                MyJoint.UpperLeftBraceReinforcementThickness = ULBrace_ReinforcementThickness.ToDouble();
+            if (ULBrace_ReinforcementHeight != null)
+                MyJoint.UpperLeftBraceReinforcementHeight = ULBrace_ReinforcementHeight.ToDouble();
+            if (ULBrace_ReinforcementLength != null)
+                MyJoint.UpperLeftBraceReinforcementLength = ULBrace_ReinforcementLength.ToDouble();
+            if (ULBrace_ReinforcementWeld != null)
+                MyJoint.UpperLeftBraceReinforcementWeld = mDatabase.Welds[ULBrace_ReinforcementWeld];
+            MyJoint.UpperLeftBraceReinforcementWeldD = ULBrace_ReinforcementWeldD;
+            if (ULColCnx_SP_tp != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlatetp = ULColCnx_SP_tp.ToDouble();
+            if (ULColCnx_SP_Material != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateMaterial = mDatabase.Materials[ULColCnx_SP_Material];
+            if (ULColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[ULColCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamHoleType = ULColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamVertSlot = ULColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamNrow = ULColCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamNcol = ULColCnx_SP_BP_bolts_ncol;
+            if (ULColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaH = ULColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (ULColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaV = ULColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (ULColCnx_SP_BP_Lev != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeV = ULColCnx_SP_BP_Lev.ToDouble();
+            if (ULColCnx_SP_BP_Leh != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeH = ULColCnx_SP_BP_Leh.ToDouble();
+            if (ULColCnx_SP_a != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlatea = ULColCnx_SP_a.ToDouble();
+            if (ULColCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[ULColCnx_SP_SP_welds_Weld];
+            MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeldD = ULColCnx_SP_SP_welds_Weld_D;
+            if (ULColCnx_SP_Eccentricity != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateEccentricity = ULColCnx_SP_Eccentricity.ToDouble();
             MyJoint.RightColumnBEPlateType = RightColumnBEPlateType;
             if (RightColumnEndplateMaterial != null)
                 MyJoint.RightColumnEndPlateMaterial = mDatabase.Materials[RightColumnEndplateMaterial];
@@ -1599,10 +2352,6 @@ namespace AISCConnectionDesign.Connections
                 MyJoint.LeftColumnOuterBottomBoltSpaV = LeftColumnOuterBottomBoltSpaV.ToDouble();
             if (LeftColumnOuterBottomBeamFlangeDistance != null)
                 MyJoint.LeftColumnOuterBottomBeamFlangeDistance = LeftColumnOuterBottomBeamFlangeDistance.ToDouble();
-            if (URBrace_GussetPlate_t != null)
-                MyJoint.UpperRightBraceGussetPlatet = URBrace_GussetPlate_t.ToDouble();
-            if (URBrace_GussetPlate_Material != null)
-                MyJoint.UpperRightBraceGussetPlateMaterial = mDatabase.Materials[URBrace_GussetPlate_Material];
             if (URBrace_GussetPlate_VerLength != null)
                 MyJoint.UpperRightBraceGussetPlateVerLength = URBrace_GussetPlate_VerLength.ToDouble();
             if (URBrace_GussetPlate_HorLength != null)
@@ -1724,10 +2473,6 @@ namespace AISCConnectionDesign.Connections
             MyJoint.UpperRightBraceSplicePlatesDouble = URBrace_Splice_Double;
             if (URBrace_Splice_Ecc != null)
                 MyJoint.UpperRightBraceSplicePlatesEccentricity = URBrace_Splice_Ecc.ToDouble();
-            if (ULBrace_GussetPlate_t != null)
-                MyJoint.UpperLeftBraceGussetPlatet = ULBrace_GussetPlate_t.ToDouble();
-            if (ULBrace_GussetPlate_Material != null)
-                MyJoint.UpperLeftBraceGussetPlateMaterial = mDatabase.Materials[ULBrace_GussetPlate_Material];
             if (ULBrace_GussetPlate_VerLength != null)
                 MyJoint.UpperLeftBraceGussetPlateVerLength = ULBrace_GussetPlate_VerLength.ToDouble();
             if (ULBrace_GussetPlate_HorLength != null)
@@ -1849,10 +2594,6 @@ namespace AISCConnectionDesign.Connections
             MyJoint.UpperLeftBraceSplicePlatesDouble = ULBrace_Splice_Double;
             if (ULBrace_Splice_Ecc != null)
                 MyJoint.UpperLeftBraceSplicePlatesEccentricity = ULBrace_Splice_Ecc.ToDouble();
-            if (LLBrace_GussetPlate_t != null)
-                MyJoint.LowerLeftBraceGussetPlatet = LLBrace_GussetPlate_t.ToDouble();
-            if (LLBrace_GussetPlate_Material != null)
-                MyJoint.LowerLeftBraceGussetPlateMaterial = mDatabase.Materials[LLBrace_GussetPlate_Material];
             if (LLBrace_GussetPlate_VerLength != null)
                 MyJoint.LowerLeftBraceGussetPlateVerLength = LLBrace_GussetPlate_VerLength.ToDouble();
             if (LLBrace_GussetPlate_HorLength != null)
@@ -1974,10 +2715,6 @@ namespace AISCConnectionDesign.Connections
             MyJoint.LowerLeftBraceSplicePlatesDouble = LLBrace_Splice_Double;
             if (LLBrace_Splice_Ecc != null)
                 MyJoint.LowerLeftBraceSplicePlatesEccentricity = LLBrace_Splice_Ecc.ToDouble();
-            if (LRBrace_GussetPlate_t != null)
-                MyJoint.LowerRightBraceGussetPlatet = LRBrace_GussetPlate_t.ToDouble();
-            if (LRBrace_GussetPlate_Material != null)
-                MyJoint.LowerRightBraceGussetPlateMaterial = mDatabase.Materials[LRBrace_GussetPlate_Material];
             if (LRBrace_GussetPlate_VerLength != null)
                 MyJoint.LowerRightBraceGussetPlateVerLength = LRBrace_GussetPlate_VerLength.ToDouble();
             if (LRBrace_GussetPlate_HorLength != null)
@@ -2241,6 +2978,16 @@ namespace AISCConnectionDesign.Connections
                 LRBrace_GussetPlate_LeS = Quantity.FromSample(MyJoint.LowerRightBraceGussetPlateL1, LRBrace_GussetPlate_LeS);
             if (MyJoint.HasLowerRightBrace && LRBrace_GussetPlate_LeI != null)
                 LRBrace_GussetPlate_LeI = Quantity.FromSample(MyJoint.LowerRightBraceGussetPlateL2, LRBrace_GussetPlate_LeI);
+            URColCnx_ClipType = MyJoint.UpperRightConnectorColumnType;
+            URBeamCnx_ClipType = MyJoint.UpperRightConnectorBeamType;
+            ULColCnx_ClipType = MyJoint.UpperLeftConnectorColumnType;
+            ULBeamCnx_ClipType = MyJoint.UpperLeftConnectorBeamType;
+            LLColCnx_ClipType = MyJoint.LowerLeftConnectorColumnType;
+            LLBeamCnx_ClipType = MyJoint.LowerLeftConnectorBeamType;
+            LRColCnx_ClipType = MyJoint.LowerRightConnectorColumnType;
+            LRBeamCnx_ClipType = MyJoint.LowerRightConnectorBeamType;
+            RColCnx_ClipType = MyJoint.RightConnectorType;
+            LColCnx_ClipType = MyJoint.LeftConnectorType;
             RightColumnBEPlateType = MyJoint.RightColumnBEPlateType;
             if (IsActive((int)enumGPlateCBB.BEAM_FLANGE_ANGLE_MATERIAL_RIGHT) && MyJoint.RightColumnEndPlateMaterial != null)
                 RightColumnEndplateMaterial = MyJoint.RightColumnEndPlateMaterial.Name;
@@ -2955,6 +3702,850 @@ namespace AISCConnectionDesign.Connections
                 LRBrace_Splice_Double = MyJoint.LowerRightBraceSplicePlatesDouble;
             if (MyJoint.HasLowerRightBrace && LRBrace_Splice_Ecc != null)
                 LRBrace_Splice_Ecc = Quantity.FromSample(MyJoint.LowerRightBraceSplicePlatesEccentricity, LRBrace_Splice_Ecc);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesSection != null)
+                ULColCnx_CA_Angle = MyJoint.UpperLeftConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesMaterial != null)
+                ULColCnx_CA_Material = MyJoint.UpperLeftConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_LongSideOnSupport = MyJoint.UpperLeftConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_Eccentricity != null)
+                ULColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesEccentricity, ULColCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_WeldedToSupport = MyJoint.UpperLeftConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_Gage != null)
+                ULColCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesGage, ULColCnx_CA_Gage);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesSupportBolt != null)
+                ULColCnx_CA_SP_bolts_bolt = MyJoint.UpperLeftConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperLeftConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_nrow = MyJoint.UpperLeftConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_ncol = MyJoint.UpperLeftConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_bolts_spaH != null)
+                ULColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaH, ULColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_bolts_spaV != null)
+                ULColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaV, ULColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_Leh != null)
+                ULColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeH, ULColCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_Lev != null)
+                ULColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeV, ULColCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeld != null)
+                ULColCnx_CA_SP_welds_Weld = MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_welds_Weld_D = MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeldD;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_WeldedToBeam = MyJoint.UpperLeftConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesBeamBolt != null)
+                ULColCnx_CA_BP_bolts_bolt = MyJoint.UpperLeftConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_nrow = MyJoint.UpperLeftConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_ncol = MyJoint.UpperLeftConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_bolts_spaH != null)
+                ULColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaH, ULColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_bolts_spaV != null)
+                ULColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaV, ULColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_Leh != null)
+                ULColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeH, ULColCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_Lev != null)
+                ULColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeV, ULColCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeld != null)
+                ULColCnx_CA_BP_welds_Weld = MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_welds_Weld_D = MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeldD;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_L != null)
+                ULColCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesLength, ULColCnx_CA_SP_L);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_tp != null)
+                ULBeamCnx_SP_tp = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlatetp, ULBeamCnx_SP_tp);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamSinglePlateMaterial != null)
+                ULBeamCnx_SP_Material = MyJoint.UpperLeftConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamSinglePlateBeamBolt != null)
+                ULBeamCnx_SP_BP_bolts_bolt = MyJoint.UpperLeftConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_nrow = MyJoint.UpperLeftConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_ncol = MyJoint.UpperLeftConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_bolts_spaH != null)
+                ULBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaH, ULBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_bolts_spaV != null)
+                ULBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaV, ULBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_Lev != null)
+                ULBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeV, ULBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_Leh != null)
+                ULBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeH, ULBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_a != null)
+                ULBeamCnx_SP_a = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlatea, ULBeamCnx_SP_a);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeld != null)
+                ULBeamCnx_SP_SP_welds_Weld = MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_SP_welds_Weld_D = MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeldD;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_Eccentricity != null)
+                ULBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateEccentricity, ULBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesSection != null)
+                ULBeamCnx_CA_Angle = MyJoint.UpperLeftConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesMaterial != null)
+                ULBeamCnx_CA_Material = MyJoint.UpperLeftConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_LongSideOnSupport = MyJoint.UpperLeftConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_Eccentricity != null)
+                ULBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesEccentricity, ULBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_WeldedToSupport = MyJoint.UpperLeftConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_Gage != null)
+                ULBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesGage, ULBeamCnx_CA_Gage);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesSupportBolt != null)
+                ULBeamCnx_CA_SP_bolts_bolt = MyJoint.UpperLeftConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperLeftConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_nrow = MyJoint.UpperLeftConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_ncol = MyJoint.UpperLeftConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_bolts_spaH != null)
+                ULBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaH, ULBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_bolts_spaV != null)
+                ULBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaV, ULBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_Leh != null)
+                ULBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeH, ULBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_Lev != null)
+                ULBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeV, ULBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeld != null)
+                ULBeamCnx_CA_SP_welds_Weld = MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_welds_Weld_D = MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeldD;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_WeldedToBeam = MyJoint.UpperLeftConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesBeamBolt != null)
+                ULBeamCnx_CA_BP_bolts_bolt = MyJoint.UpperLeftConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_nrow = MyJoint.UpperLeftConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_ncol = MyJoint.UpperLeftConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_bolts_spaH != null)
+                ULBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaH, ULBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_bolts_spaV != null)
+                ULBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaV, ULBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_Leh != null)
+                ULBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeH, ULBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_Lev != null)
+                ULBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeV, ULBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeld != null)
+                ULBeamCnx_CA_BP_welds_Weld = MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_welds_Weld_D = MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeldD;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_L != null)
+                ULBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesLength, ULBeamCnx_CA_SP_L);
+            if (MyJoint.HasLowerLeftBrace)
+                LLBrace_ConnectorType = MyJoint.LowerLeftBraceConnectorType;
+            if (MyJoint.HasLowerLeftBrace && LLBraceDirectlyBoltedEndPlateBraceSetback != null)
+                LLBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedEndPlateBraceSetback, LLBraceDirectlyBoltedEndPlateBraceSetback);
+            if (MyJoint.HasLowerLeftBrace && LLBrace_DC_TieRod_WeldClearance != null)
+                LLBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedTieRodWeldClearance, LLBrace_DC_TieRod_WeldClearance);
+            if (MyJoint.HasLowerLeftBrace && LLBrace_DC_EndPlateBraceWeldClearance != null)
+                LLBrace_DC_EndPlateBraceWeldClearance = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedEndPlateBraceWeldClearance, LLBrace_DC_EndPlateBraceWeldClearance);
+            if (MyJoint.HasLowerLeftBrace)
+                LLBrace_WithReinforcementArea = MyJoint.LowerLeftBraceWithReinforcementArea;
+            if (MyJoint.HasLowerLeftBrace && LLBrace_ReinforcementThickness != null)
+                LLBrace_ReinforcementThickness = Quantity.FromSample(MyJoint.LowerLeftBraceReinforcementThickness, LLBrace_ReinforcementThickness);
+            if (MyJoint.HasLowerLeftBrace && LLBrace_ReinforcementHeight != null)
+                LLBrace_ReinforcementHeight = Quantity.FromSample(MyJoint.LowerLeftBraceReinforcementHeight, LLBrace_ReinforcementHeight);
+            if (MyJoint.HasLowerLeftBrace && LLBrace_ReinforcementLength != null)
+                LLBrace_ReinforcementLength = Quantity.FromSample(MyJoint.LowerLeftBraceReinforcementLength, LLBrace_ReinforcementLength);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftBraceReinforcementWeld != null)
+                LLBrace_ReinforcementWeld = MyJoint.LowerLeftBraceReinforcementWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBrace_ReinforcementWeldD = MyJoint.LowerLeftBraceReinforcementWeldD;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_tp != null)
+                LLColCnx_SP_tp = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlatetp, LLColCnx_SP_tp);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnSinglePlateMaterial != null)
+                LLColCnx_SP_Material = MyJoint.LowerLeftConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnSinglePlateBeamBolt != null)
+                LLColCnx_SP_BP_bolts_bolt = MyJoint.LowerLeftConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_nrow = MyJoint.LowerLeftConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_ncol = MyJoint.LowerLeftConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_bolts_spaH != null)
+                LLColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaH, LLColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_bolts_spaV != null)
+                LLColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaV, LLColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_Lev != null)
+                LLColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeV, LLColCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_Leh != null)
+                LLColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeH, LLColCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_a != null)
+                LLColCnx_SP_a = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlatea, LLColCnx_SP_a);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeld != null)
+                LLColCnx_SP_SP_welds_Weld = MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_SP_welds_Weld_D = MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeldD;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_Eccentricity != null)
+                LLColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateEccentricity, LLColCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesSection != null)
+                LLColCnx_CA_Angle = MyJoint.LowerLeftConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesMaterial != null)
+                LLColCnx_CA_Material = MyJoint.LowerLeftConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_LongSideOnSupport = MyJoint.LowerLeftConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_Eccentricity != null)
+                LLColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesEccentricity, LLColCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_WeldedToSupport = MyJoint.LowerLeftConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_Gage != null)
+                LLColCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesGage, LLColCnx_CA_Gage);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesSupportBolt != null)
+                LLColCnx_CA_SP_bolts_bolt = MyJoint.LowerLeftConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerLeftConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_nrow = MyJoint.LowerLeftConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_ncol = MyJoint.LowerLeftConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_bolts_spaH != null)
+                LLColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaH, LLColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_bolts_spaV != null)
+                LLColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaV, LLColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_Leh != null)
+                LLColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeH, LLColCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_Lev != null)
+                LLColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeV, LLColCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeld != null)
+                LLColCnx_CA_SP_welds_Weld = MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_welds_Weld_D = MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeldD;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_WeldedToBeam = MyJoint.LowerLeftConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesBeamBolt != null)
+                LLColCnx_CA_BP_bolts_bolt = MyJoint.LowerLeftConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_nrow = MyJoint.LowerLeftConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_ncol = MyJoint.LowerLeftConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_bolts_spaH != null)
+                LLColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaH, LLColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_bolts_spaV != null)
+                LLColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaV, LLColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_Leh != null)
+                LLColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeH, LLColCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_Lev != null)
+                LLColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeV, LLColCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeld != null)
+                LLColCnx_CA_BP_welds_Weld = MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_welds_Weld_D = MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeldD;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_L != null)
+                LLColCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesLength, LLColCnx_CA_SP_L);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_tp != null)
+                LLBeamCnx_SP_tp = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlatetp, LLBeamCnx_SP_tp);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamSinglePlateMaterial != null)
+                LLBeamCnx_SP_Material = MyJoint.LowerLeftConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamSinglePlateBeamBolt != null)
+                LLBeamCnx_SP_BP_bolts_bolt = MyJoint.LowerLeftConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_nrow = MyJoint.LowerLeftConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_ncol = MyJoint.LowerLeftConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_bolts_spaH != null)
+                LLBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaH, LLBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_bolts_spaV != null)
+                LLBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaV, LLBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_Lev != null)
+                LLBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeV, LLBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_Leh != null)
+                LLBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeH, LLBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_a != null)
+                LLBeamCnx_SP_a = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlatea, LLBeamCnx_SP_a);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeld != null)
+                LLBeamCnx_SP_SP_welds_Weld = MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_SP_welds_Weld_D = MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeldD;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_Eccentricity != null)
+                LLBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateEccentricity, LLBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesSection != null)
+                LLBeamCnx_CA_Angle = MyJoint.LowerLeftConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesMaterial != null)
+                LLBeamCnx_CA_Material = MyJoint.LowerLeftConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_LongSideOnSupport = MyJoint.LowerLeftConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_Eccentricity != null)
+                LLBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesEccentricity, LLBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_WeldedToSupport = MyJoint.LowerLeftConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_Gage != null)
+                LLBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesGage, LLBeamCnx_CA_Gage);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesSupportBolt != null)
+                LLBeamCnx_CA_SP_bolts_bolt = MyJoint.LowerLeftConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerLeftConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_nrow = MyJoint.LowerLeftConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_ncol = MyJoint.LowerLeftConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_bolts_spaH != null)
+                LLBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaH, LLBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_bolts_spaV != null)
+                LLBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaV, LLBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_Leh != null)
+                LLBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeH, LLBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_Lev != null)
+                LLBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeV, LLBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeld != null)
+                LLBeamCnx_CA_SP_welds_Weld = MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_welds_Weld_D = MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeldD;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_WeldedToBeam = MyJoint.LowerLeftConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesBeamBolt != null)
+                LLBeamCnx_CA_BP_bolts_bolt = MyJoint.LowerLeftConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_nrow = MyJoint.LowerLeftConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_ncol = MyJoint.LowerLeftConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_bolts_spaH != null)
+                LLBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaH, LLBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_bolts_spaV != null)
+                LLBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaV, LLBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_Leh != null)
+                LLBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeH, LLBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_Lev != null)
+                LLBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeV, LLBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeld != null)
+                LLBeamCnx_CA_BP_welds_Weld = MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_welds_Weld_D = MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeldD;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_L != null)
+                LLBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesLength, LLBeamCnx_CA_SP_L);
+            if (MyJoint.HasLowerRightBrace)
+                LRBrace_ConnectorType = MyJoint.LowerRightBraceConnectorType;
+            if (MyJoint.HasLowerRightBrace && LRBraceDirectlyBoltedEndPlateBraceSetback != null)
+                LRBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedEndPlateBraceSetback, LRBraceDirectlyBoltedEndPlateBraceSetback);
+            if (MyJoint.HasLowerRightBrace && LRBrace_DC_TieRod_WeldClearance != null)
+                LRBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedTieRodWeldClearance, LRBrace_DC_TieRod_WeldClearance);
+            if (MyJoint.HasLowerRightBrace && LRBrace_DC_EndPlateBraceWeldClearance != null)
+                LRBrace_DC_EndPlateBraceWeldClearance = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedEndPlateBraceWeldClearance, LRBrace_DC_EndPlateBraceWeldClearance);
+            if (MyJoint.HasLowerRightBrace)
+                LRBrace_WithReinforcementArea = MyJoint.LowerRightBraceWithReinforcementArea;
+            if (MyJoint.HasLowerRightBrace && LRBrace_ReinforcementThickness != null)
+                LRBrace_ReinforcementThickness = Quantity.FromSample(MyJoint.LowerRightBraceReinforcementThickness, LRBrace_ReinforcementThickness);
+            if (MyJoint.HasLowerRightBrace && LRBrace_ReinforcementHeight != null)
+                LRBrace_ReinforcementHeight = Quantity.FromSample(MyJoint.LowerRightBraceReinforcementHeight, LRBrace_ReinforcementHeight);
+            if (MyJoint.HasLowerRightBrace && LRBrace_ReinforcementLength != null)
+                LRBrace_ReinforcementLength = Quantity.FromSample(MyJoint.LowerRightBraceReinforcementLength, LRBrace_ReinforcementLength);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightBraceReinforcementWeld != null)
+                LRBrace_ReinforcementWeld = MyJoint.LowerRightBraceReinforcementWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBrace_ReinforcementWeldD = MyJoint.LowerRightBraceReinforcementWeldD;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_tp != null)
+                LRColCnx_SP_tp = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlatetp, LRColCnx_SP_tp);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnSinglePlateMaterial != null)
+                LRColCnx_SP_Material = MyJoint.LowerRightConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnSinglePlateBeamBolt != null)
+                LRColCnx_SP_BP_bolts_bolt = MyJoint.LowerRightConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_nrow = MyJoint.LowerRightConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_ncol = MyJoint.LowerRightConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_bolts_spaH != null)
+                LRColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaH, LRColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_bolts_spaV != null)
+                LRColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaV, LRColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_Lev != null)
+                LRColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamLeV, LRColCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_Leh != null)
+                LRColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamLeH, LRColCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_a != null)
+                LRColCnx_SP_a = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlatea, LRColCnx_SP_a);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnSinglePlateSupportWeld != null)
+                LRColCnx_SP_SP_welds_Weld = MyJoint.LowerRightConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_SP_welds_Weld_D = MyJoint.LowerRightConnectorColumnSinglePlateSupportWeldD;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_Eccentricity != null)
+                LRColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateEccentricity, LRColCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesSection != null)
+                LRColCnx_CA_Angle = MyJoint.LowerRightConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesMaterial != null)
+                LRColCnx_CA_Material = MyJoint.LowerRightConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_LongSideOnSupport = MyJoint.LowerRightConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_Eccentricity != null)
+                LRColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesEccentricity, LRColCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_WeldedToSupport = MyJoint.LowerRightConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_Gage != null)
+                LRColCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesGage, LRColCnx_CA_Gage);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesSupportBolt != null)
+                LRColCnx_CA_SP_bolts_bolt = MyJoint.LowerRightConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerRightConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_nrow = MyJoint.LowerRightConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_ncol = MyJoint.LowerRightConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_bolts_spaH != null)
+                LRColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaH, LRColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_bolts_spaV != null)
+                LRColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaV, LRColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_Leh != null)
+                LRColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportLeH, LRColCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_Lev != null)
+                LRColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportLeV, LRColCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesSupportWeld != null)
+                LRColCnx_CA_SP_welds_Weld = MyJoint.LowerRightConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_welds_Weld_D = MyJoint.LowerRightConnectorColumnClipAnglesSupportWeldD;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_WeldedToBeam = MyJoint.LowerRightConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesBeamBolt != null)
+                LRColCnx_CA_BP_bolts_bolt = MyJoint.LowerRightConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_nrow = MyJoint.LowerRightConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_ncol = MyJoint.LowerRightConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_bolts_spaH != null)
+                LRColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaH, LRColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_bolts_spaV != null)
+                LRColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaV, LRColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_Leh != null)
+                LRColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamLeH, LRColCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_Lev != null)
+                LRColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamLeV, LRColCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesBeamWeld != null)
+                LRColCnx_CA_BP_welds_Weld = MyJoint.LowerRightConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_welds_Weld_D = MyJoint.LowerRightConnectorColumnClipAnglesBeamWeldD;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_L != null)
+                LRColCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesLength, LRColCnx_CA_SP_L);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_tp != null)
+                LRBeamCnx_SP_tp = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlatetp, LRBeamCnx_SP_tp);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamSinglePlateMaterial != null)
+                LRBeamCnx_SP_Material = MyJoint.LowerRightConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamSinglePlateBeamBolt != null)
+                LRBeamCnx_SP_BP_bolts_bolt = MyJoint.LowerRightConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_nrow = MyJoint.LowerRightConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_ncol = MyJoint.LowerRightConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_bolts_spaH != null)
+                LRBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaH, LRBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_bolts_spaV != null)
+                LRBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaV, LRBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_Lev != null)
+                LRBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamLeV, LRBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_Leh != null)
+                LRBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamLeH, LRBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_a != null)
+                LRBeamCnx_SP_a = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlatea, LRBeamCnx_SP_a);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamSinglePlateSupportWeld != null)
+                LRBeamCnx_SP_SP_welds_Weld = MyJoint.LowerRightConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_SP_welds_Weld_D = MyJoint.LowerRightConnectorBeamSinglePlateSupportWeldD;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_Eccentricity != null)
+                LRBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateEccentricity, LRBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesSection != null)
+                LRBeamCnx_CA_Angle = MyJoint.LowerRightConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesMaterial != null)
+                LRBeamCnx_CA_Material = MyJoint.LowerRightConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_LongSideOnSupport = MyJoint.LowerRightConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_Eccentricity != null)
+                LRBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesEccentricity, LRBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_WeldedToSupport = MyJoint.LowerRightConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_Gage != null)
+                LRBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesGage, LRBeamCnx_CA_Gage);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesSupportBolt != null)
+                LRBeamCnx_CA_SP_bolts_bolt = MyJoint.LowerRightConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerRightConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_nrow = MyJoint.LowerRightConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_ncol = MyJoint.LowerRightConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_bolts_spaH != null)
+                LRBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaH, LRBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_bolts_spaV != null)
+                LRBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaV, LRBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_Leh != null)
+                LRBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportLeH, LRBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_Lev != null)
+                LRBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportLeV, LRBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesSupportWeld != null)
+                LRBeamCnx_CA_SP_welds_Weld = MyJoint.LowerRightConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_welds_Weld_D = MyJoint.LowerRightConnectorBeamClipAnglesSupportWeldD;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_WeldedToBeam = MyJoint.LowerRightConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesBeamBolt != null)
+                LRBeamCnx_CA_BP_bolts_bolt = MyJoint.LowerRightConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_nrow = MyJoint.LowerRightConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_ncol = MyJoint.LowerRightConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_bolts_spaH != null)
+                LRBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaH, LRBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_bolts_spaV != null)
+                LRBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaV, LRBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_Leh != null)
+                LRBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamLeH, LRBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_Lev != null)
+                LRBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamLeV, LRBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesBeamWeld != null)
+                LRBeamCnx_CA_BP_welds_Weld = MyJoint.LowerRightConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_welds_Weld_D = MyJoint.LowerRightConnectorBeamClipAnglesBeamWeldD;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_L != null)
+                LRBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesLength, LRBeamCnx_CA_SP_L);
+            HasRestraint = MyJoint.HasRestraint;
+            Continuous = MyJoint.Continuous;
+            HasFullEndPlateAtRightSide = MyJoint.HasFullEndPlateAtRightSide;
+            HasFullEndPlateAtLeftSide = MyJoint.HasFullEndPlateAtLeftSide;
+            if (MyJoint.HasUpperRightBrace)
+                URBrace_DoubleSection = MyJoint.UpperRightBraceDouble;
+            if (MyJoint.HasUpperRightBrace && URBrace_Length != null)
+                URBrace_Length = Quantity.FromSample(MyJoint.UpperRightBraceLength, URBrace_Length);
+            if (MyJoint.HasUpperLeftBrace)
+                ULBrace_DoubleSection = MyJoint.UpperLeftBraceDouble;
+            if (MyJoint.HasUpperLeftBrace && ULBrace_Length != null)
+                ULBrace_Length = Quantity.FromSample(MyJoint.UpperLeftBraceLength, ULBrace_Length);
+            if (MyJoint.HasLowerLeftBrace)
+                LLBrace_DoubleSection = MyJoint.LowerLeftBraceDouble;
+            if (MyJoint.HasLowerLeftBrace && LLBrace_Length != null)
+                LLBrace_Length = Quantity.FromSample(MyJoint.LowerLeftBraceLength, LLBrace_Length);
+            if (MyJoint.HasLowerRightBrace)
+                LRBrace_DoubleSection = MyJoint.LowerRightBraceDouble;
+            if (MyJoint.HasLowerRightBrace && LRBrace_Length != null)
+                LRBrace_Length = Quantity.FromSample(MyJoint.LowerRightBraceLength, LRBrace_Length);
+            if (RColCnx_SP_tp != null)
+                RColCnx_SP_tp = Quantity.FromSample(MyJoint.RightConnectorSinglePlatetp, RColCnx_SP_tp);
+            if (MyJoint.RightConnectorSinglePlateMaterial != null)
+                RColCnx_SP_Material = MyJoint.RightConnectorSinglePlateMaterial.Name;
+            if (MyJoint.RightConnectorSinglePlateBeamBolt != null)
+                RColCnx_SP_BP_bolts_bolt = MyJoint.RightConnectorSinglePlateBeamBolt.Name;
+            RColCnx_SP_BP_bolts_bolt_HT = MyJoint.RightConnectorSinglePlateBeamHoleType;
+            RColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.RightConnectorSinglePlateBeamVertSlot;
+            RColCnx_SP_BP_bolts_nrow = MyJoint.RightConnectorSinglePlateBeamNrow;
+            RColCnx_SP_BP_bolts_ncol = MyJoint.RightConnectorSinglePlateBeamNcol;
+            if (RColCnx_SP_BP_bolts_spaH != null)
+                RColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamSpaH, RColCnx_SP_BP_bolts_spaH);
+            if (RColCnx_SP_BP_bolts_spaV != null)
+                RColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamSpaV, RColCnx_SP_BP_bolts_spaV);
+            if (RColCnx_SP_BP_Lev != null)
+                RColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamLeV, RColCnx_SP_BP_Lev);
+            if (RColCnx_SP_BP_Leh != null)
+                RColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamLeH, RColCnx_SP_BP_Leh);
+            if (RColCnx_SP_a != null)
+                RColCnx_SP_a = Quantity.FromSample(MyJoint.RightConnectorSinglePlatea, RColCnx_SP_a);
+            if (MyJoint.RightConnectorSinglePlateSupportWeld != null)
+                RColCnx_SP_SP_welds_Weld = MyJoint.RightConnectorSinglePlateSupportWeld.Name;
+            RColCnx_SP_SP_welds_Weld_D = MyJoint.RightConnectorSinglePlateSupportWeldD;
+            if (RColCnx_SP_Eccentricity != null)
+                RColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.RightConnectorSinglePlateEccentricity, RColCnx_SP_Eccentricity);
+            if (MyJoint.RightConnectorClipAnglesSection != null)
+                RColCnx_CA_Angle = MyJoint.RightConnectorClipAnglesSection.Name;
+            if (MyJoint.RightConnectorClipAnglesMaterial != null)
+                RColCnx_CA_Material = MyJoint.RightConnectorClipAnglesMaterial.Name;
+            RColCnx_CA_LongSideOnSupport = MyJoint.RightConnectorClipAnglesLongSideOnSupport;
+            if (RColCnx_CA_Eccentricity != null)
+                RColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.RightConnectorClipAnglesEccentricity, RColCnx_CA_Eccentricity);
+            RColCnx_CA_WeldedToSupport = MyJoint.RightConnectorWeldedToSupport;
+            if (RColCnx_CA_Gage != null)
+                RColCnx_CA_Gage = Quantity.FromSample(MyJoint.RightConnectorClipAnglesGage, RColCnx_CA_Gage);
+            if (MyJoint.RightConnectorClipAnglesSupportBolt != null)
+                RColCnx_CA_SP_bolts_bolt = MyJoint.RightConnectorClipAnglesSupportBolt.Name;
+            RColCnx_CA_SP_bolts_bolt_HT = MyJoint.RightConnectorClipAnglesSupportHoleType;
+            RColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.RightConnectorClipAnglesSupportVertSlot;
+            RColCnx_CA_SP_bolts_nrow = MyJoint.RightConnectorClipAnglesSupportNrow;
+            RColCnx_CA_SP_bolts_ncol = MyJoint.RightConnectorClipAnglesSupportNcol;
+            if (RColCnx_CA_SP_bolts_spaH != null)
+                RColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportSpaH, RColCnx_CA_SP_bolts_spaH);
+            if (RColCnx_CA_SP_bolts_spaV != null)
+                RColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportSpaV, RColCnx_CA_SP_bolts_spaV);
+            if (RColCnx_CA_SP_Leh != null)
+                RColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportLeH, RColCnx_CA_SP_Leh);
+            if (RColCnx_CA_SP_Lev != null)
+                RColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportLeV, RColCnx_CA_SP_Lev);
+            if (MyJoint.RightConnectorClipAnglesSupportWeld != null)
+                RColCnx_CA_SP_welds_Weld = MyJoint.RightConnectorClipAnglesSupportWeld.Name;
+            RColCnx_CA_SP_welds_Weld_D = MyJoint.RightConnectorClipAnglesSupportWeldD;
+            RColCnx_CA_WeldedToBeam = MyJoint.RightConnectorWeldedToBeam;
+            if (MyJoint.RightConnectorClipAnglesBeamBolt != null)
+                RColCnx_CA_BP_bolts_bolt = MyJoint.RightConnectorClipAnglesBeamBolt.Name;
+            RColCnx_CA_BP_bolts_bolt_HT = MyJoint.RightConnectorClipAnglesBeamHoleType;
+            RColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.RightConnectorClipAnglesBeamVertSlot;
+            RColCnx_CA_BP_bolts_nrow = MyJoint.RightConnectorClipAnglesBeamNrow;
+            RColCnx_CA_BP_bolts_ncol = MyJoint.RightConnectorClipAnglesBeamNcol;
+            if (RColCnx_CA_BP_bolts_spaH != null)
+                RColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamSpaH, RColCnx_CA_BP_bolts_spaH);
+            if (RColCnx_CA_BP_bolts_spaV != null)
+                RColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamSpaV, RColCnx_CA_BP_bolts_spaV);
+            if (RColCnx_CA_BP_Leh != null)
+                RColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamLeH, RColCnx_CA_BP_Leh);
+            if (RColCnx_CA_BP_Lev != null)
+                RColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamLeV, RColCnx_CA_BP_Lev);
+            if (MyJoint.RightConnectorClipAnglesBeamWeld != null)
+                RColCnx_CA_BP_welds_Weld = MyJoint.RightConnectorClipAnglesBeamWeld.Name;
+            RColCnx_CA_BP_welds_Weld_D = MyJoint.RightConnectorClipAnglesBeamWeldD;
+            if (RColCnx_CA_SP_L != null)
+                RColCnx_CA_SP_L = Quantity.FromSample(MyJoint.RightConnectorClipAnglesLength, RColCnx_CA_SP_L);
+            if (RightColumnBottomFlushExtensionDistance != null)
+                RightColumnBottomFlushExtensionDistance = Quantity.FromSample(MyJoint.RightColumnBottomFlushExtensionDistance, RightColumnBottomFlushExtensionDistance);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesSection != null)
+                URColCnx_CA_Angle = MyJoint.UpperRightConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesMaterial != null)
+                URColCnx_CA_Material = MyJoint.UpperRightConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_LongSideOnSupport = MyJoint.UpperRightConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_Eccentricity != null)
+                URColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesEccentricity, URColCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_WeldedToSupport = MyJoint.UpperRightConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_Gage != null)
+                URColCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesGage, URColCnx_CA_Gage);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesSupportBolt != null)
+                URColCnx_CA_SP_bolts_bolt = MyJoint.UpperRightConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperRightConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_nrow = MyJoint.UpperRightConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_ncol = MyJoint.UpperRightConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_bolts_spaH != null)
+                URColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaH, URColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_bolts_spaV != null)
+                URColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaV, URColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_Leh != null)
+                URColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportLeH, URColCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_Lev != null)
+                URColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportLeV, URColCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesSupportWeld != null)
+                URColCnx_CA_SP_welds_Weld = MyJoint.UpperRightConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_welds_Weld_D = MyJoint.UpperRightConnectorColumnClipAnglesSupportWeldD;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_WeldedToBeam = MyJoint.UpperRightConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesBeamBolt != null)
+                URColCnx_CA_BP_bolts_bolt = MyJoint.UpperRightConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_nrow = MyJoint.UpperRightConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_ncol = MyJoint.UpperRightConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_bolts_spaH != null)
+                URColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaH, URColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_bolts_spaV != null)
+                URColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaV, URColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_Lev != null)
+                URColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamLeV, URColCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_Leh != null)
+                URColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamLeH, URColCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesBeamWeld != null)
+                URColCnx_CA_BP_welds_Weld = MyJoint.UpperRightConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_welds_Weld_D = MyJoint.UpperRightConnectorColumnClipAnglesBeamWeldD;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_L != null)
+                URColCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesLength, URColCnx_CA_SP_L);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_tp != null)
+                URBeamCnx_SP_tp = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlatetp, URBeamCnx_SP_tp);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamSinglePlateMaterial != null)
+                URBeamCnx_SP_Material = MyJoint.UpperRightConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamSinglePlateBeamBolt != null)
+                URBeamCnx_SP_BP_bolts_bolt = MyJoint.UpperRightConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_nrow = MyJoint.UpperRightConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_ncol = MyJoint.UpperRightConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_bolts_spaH != null)
+                URBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaH, URBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_bolts_spaV != null)
+                URBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaV, URBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_Lev != null)
+                URBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamLeV, URBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_Leh != null)
+                URBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamLeH, URBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_a != null)
+                URBeamCnx_SP_a = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlatea, URBeamCnx_SP_a);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamSinglePlateSupportWeld != null)
+                URBeamCnx_SP_SP_welds_Weld = MyJoint.UpperRightConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_SP_welds_Weld_D = MyJoint.UpperRightConnectorBeamSinglePlateSupportWeldD;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_Eccentricity != null)
+                URBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateEccentricity, URBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesSection != null)
+                URBeamCnx_CA_Angle = MyJoint.UpperRightConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesMaterial != null)
+                URBeamCnx_CA_Material = MyJoint.UpperRightConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_LongSideOnSupport = MyJoint.UpperRightConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_Eccentricity != null)
+                URBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesEccentricity, URBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_WeldedToSupport = MyJoint.UpperRightConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_Gage != null)
+                URBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesGage, URBeamCnx_CA_Gage);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesSupportBolt != null)
+                URBeamCnx_CA_SP_bolts_bolt = MyJoint.UpperRightConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperRightConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_nrow = MyJoint.UpperRightConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_ncol = MyJoint.UpperRightConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_bolts_spaH != null)
+                URBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaH, URBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_bolts_spaV != null)
+                URBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaV, URBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_Leh != null)
+                URBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportLeH, URBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_Lev != null)
+                URBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportLeV, URBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesSupportWeld != null)
+                URBeamCnx_CA_SP_welds_Weld = MyJoint.UpperRightConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_welds_Weld_D = MyJoint.UpperRightConnectorBeamClipAnglesSupportWeldD;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_WeldedToBeam = MyJoint.UpperRightConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesBeamBolt != null)
+                URBeamCnx_CA_BP_bolts_bolt = MyJoint.UpperRightConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_nrow = MyJoint.UpperRightConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_ncol = MyJoint.UpperRightConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_bolts_spaH != null)
+                URBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaH, URBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_bolts_spaV != null)
+                URBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaV, URBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_Lev != null)
+                URBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamLeV, URBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_Leh != null)
+                URBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamLeH, URBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesBeamWeld != null)
+                URBeamCnx_CA_BP_welds_Weld = MyJoint.UpperRightConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_welds_Weld_D = MyJoint.UpperRightConnectorBeamClipAnglesBeamWeldD;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_L != null)
+                URBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesLength, URBeamCnx_CA_SP_L);
+            if (MyJoint.HasUpperLeftBrace)
+                ULBrace_ConnectorType = MyJoint.UpperLeftBraceConnectorType;
+            if (MyJoint.HasUpperLeftBrace && ULBraceDirectlyBoltedEndPlateBraceSetback != null)
+                ULBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedEndPlateBraceSetback, ULBraceDirectlyBoltedEndPlateBraceSetback);
+            if (MyJoint.HasUpperLeftBrace && ULBrace_DC_TieRod_WeldClearance != null)
+                ULBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedTieRodWeldClearance, ULBrace_DC_TieRod_WeldClearance);
+            if (MyJoint.HasUpperLeftBrace && ULBrace_DC_EndPlateBraceWeldClearance != null)
+                ULBrace_DC_EndPlateBraceWeldClearance = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedEndPlateBraceWeldClearance, ULBrace_DC_EndPlateBraceWeldClearance);
+            if (MyJoint.HasUpperLeftBrace)
+                ULBrace_WithReinforcementArea = MyJoint.UpperLeftBraceWithReinforcementArea;
+            if (MyJoint.HasUpperLeftBrace && ULBrace_ReinforcementThickness != null)
+                ULBrace_ReinforcementThickness = Quantity.FromSample(MyJoint.UpperLeftBraceReinforcementThickness, ULBrace_ReinforcementThickness);
+            if (MyJoint.HasUpperLeftBrace && ULBrace_ReinforcementHeight != null)
+                ULBrace_ReinforcementHeight = Quantity.FromSample(MyJoint.UpperLeftBraceReinforcementHeight, ULBrace_ReinforcementHeight);
+            if (MyJoint.HasUpperLeftBrace && ULBrace_ReinforcementLength != null)
+                ULBrace_ReinforcementLength = Quantity.FromSample(MyJoint.UpperLeftBraceReinforcementLength, ULBrace_ReinforcementLength);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftBraceReinforcementWeld != null)
+                ULBrace_ReinforcementWeld = MyJoint.UpperLeftBraceReinforcementWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBrace_ReinforcementWeldD = MyJoint.UpperLeftBraceReinforcementWeldD;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_tp != null)
+                ULColCnx_SP_tp = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlatetp, ULColCnx_SP_tp);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnSinglePlateMaterial != null)
+                ULColCnx_SP_Material = MyJoint.UpperLeftConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnSinglePlateBeamBolt != null)
+                ULColCnx_SP_BP_bolts_bolt = MyJoint.UpperLeftConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_nrow = MyJoint.UpperLeftConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_ncol = MyJoint.UpperLeftConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_bolts_spaH != null)
+                ULColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaH, ULColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_bolts_spaV != null)
+                ULColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaV, ULColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_Lev != null)
+                ULColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeV, ULColCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_Leh != null)
+                ULColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeH, ULColCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_a != null)
+                ULColCnx_SP_a = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlatea, ULColCnx_SP_a);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeld != null)
+                ULColCnx_SP_SP_welds_Weld = MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_SP_welds_Weld_D = MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeldD;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_Eccentricity != null)
+                ULColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateEccentricity, ULColCnx_SP_Eccentricity);
         }
     }
 }

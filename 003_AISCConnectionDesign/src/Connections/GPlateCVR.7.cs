@@ -141,34 +141,34 @@ namespace AISCConnectionDesign.Connections
             // The double chevron layout is shown only when the upper side has braces and both of
             // its braces exist. A one-sided joint falls to the left or right availability rules
             // below.
-            return HasUpperBraces && (UpperBracesMembersAvailable == CVRBracesAvailable.BothCVRBracesAvailable);
+            return HasUpperBraces && (UpperBracesMembersAvailable == CVRBracesAvailable.Both);
         }
 
         public bool cnxGPlateCVRLowerBothAvailability_Visible()
         {
-            return HasLowerBraces && (LowerBracesMembersAvailable == CVRBracesAvailable.BothCVRBracesAvailable);
+            return HasLowerBraces && (LowerBracesMembersAvailable == CVRBracesAvailable.Both);
         }   
 
         public bool cnxGPlateCVRUpperRightAvailability_Visible()
         {
             // NoLeftBraceAvailable means only the right brace exists, which is why this rule is
             // the right-availability one. The left rules below use NoRightBraceAvailable.
-            return HasUpperBraces && (UpperBracesMembersAvailable == CVRBracesAvailable.NoLeftBraceAvailable);
+            return HasUpperBraces && (UpperBracesMembersAvailable == CVRBracesAvailable.Right);
         }
 
         public bool cnxGPlateCVRLowerRightAvailability_Visible()
         {
-            return HasLowerBraces && (LowerBracesMembersAvailable == CVRBracesAvailable.NoLeftBraceAvailable);
+            return HasLowerBraces && (LowerBracesMembersAvailable == CVRBracesAvailable.Right);
         }
 
         public bool cnxGPlateCVRUpperLeftAvailability_Visible()
         {
-            return HasUpperBraces && (UpperBracesMembersAvailable == CVRBracesAvailable.NoRightBraceAvailable);
+            return HasUpperBraces && (UpperBracesMembersAvailable == CVRBracesAvailable.Left);
         }
 
         public bool cnxGPlateCVRLowerLeftAvailability_Visible()
         {
-            return HasLowerBraces && (LowerBracesMembersAvailable == CVRBracesAvailable.NoRightBraceAvailable);
+            return HasLowerBraces && (LowerBracesMembersAvailable == CVRBracesAvailable.Left);
         }
 
         /// <summary>
@@ -178,8 +178,8 @@ namespace AISCConnectionDesign.Connections
         public bool cnxGPlateCVRAllAvailibility_Visible()
         {
             return HasUpperBraces && HasLowerBraces &&
-                (UpperBracesMembersAvailable == CVRBracesAvailable.BothCVRBracesAvailable &&
-                 LowerBracesMembersAvailable == CVRBracesAvailable.BothCVRBracesAvailable);
+                (UpperBracesMembersAvailable == CVRBracesAvailable.Both &&
+                 LowerBracesMembersAvailable == CVRBracesAvailable.Both);
         }
 
         //---------------------------------------------------------------------------------------------------------------
@@ -239,14 +239,14 @@ namespace AISCConnectionDesign.Connections
             // angles or web plates, plates are chosen, and this brace exists.
             // NoRightBraceAvailable excludes the right brace.
             return HasUpperBraces && BraceCanHandleClawAnglesOrWebPlates(URBrace_Section, URBrace_Rotation, URBrace_ConnectorType) &&
-                URBrace_WithPlates && UpperBracesMembersAvailable != CVRBracesAvailable.NoRightBraceAvailable;
+                URBrace_WithPlates && UpperBracesMembersAvailable != CVRBracesAvailable.Left;
         }
 
         public bool UpperLeftBraceSplicePlatesDescription_Visible()
         {
             // NoLeftBraceAvailable excludes the left brace here, mirroring the upper-right rule.
             return HasUpperBraces && BraceCanHandleClawAnglesOrWebPlates(ULBrace_Section, ULBrace_Rotation, ULBrace_ConnectorType) &&
-                ULBrace_WithPlates && UpperBracesMembersAvailable != CVRBracesAvailable.NoLeftBraceAvailable;
+                ULBrace_WithPlates && UpperBracesMembersAvailable != CVRBracesAvailable.Right;
         }
 
 
@@ -299,14 +299,14 @@ namespace AISCConnectionDesign.Connections
             // This mirrors the upper rules for the lower-left brace. The side is dropped when
             // LowerBracesMembersAvailable reports NoLeftBraceAvailable.
             return HasLowerBraces && BraceCanHandleClawAnglesOrWebPlates(LLBrace_Section, LLBrace_Rotation, LLBrace_ConnectorType) &&
-                LLBrace_WithPlates && LowerBracesMembersAvailable != CVRBracesAvailable.NoLeftBraceAvailable;
+                LLBrace_WithPlates && LowerBracesMembersAvailable != CVRBracesAvailable.Right;
         }
 
         public bool LowerRightBraceSplicePlatesDescription_Visible()
         {
             // For the lower-right brace, NoRightBraceAvailable hides its splice plates.
             return HasLowerBraces && BraceCanHandleClawAnglesOrWebPlates(LRBrace_Section, LRBrace_Rotation, LRBrace_ConnectorType) &&
-                LRBrace_WithPlates && LowerBracesMembersAvailable != CVRBracesAvailable.NoRightBraceAvailable;
+                LRBrace_WithPlates && LowerBracesMembersAvailable != CVRBracesAvailable.Left;
         }
 
         /// <summary>

@@ -1,8 +1,11 @@
 using System;
+using System.Reflection;
+using System.Linq;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
+using General.DataRepository;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 
@@ -24,6 +27,35 @@ namespace AISCConnectionDesign.Connections
         {
             ShearedEdges = true;
             IsCorrosionExposed = false;
+            // No file gives the gusset's lengths (all its quantities are lengths): the model joint
+            // (setbacks), the joint's geometry (AcquireData) or the user sets them; until then
+            // they stand at zero.
+            foreach (PropertyInfo Property in SteelConnectionElements.DescriptorValues.Properties(this).Where(p => p.PropertyType == typeof(Quantity)))
+                Property.SetValue(this, Quantity.ParsePersistenceString("0 in"), null);
+        }
+
+        /// <summary>
+        /// The descriptor properties (048's DescriptorValues) and the load table.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGPlateVXB)Target);
         }
 
         /// <summary>
@@ -885,21 +917,30 @@ namespace AISCConnectionDesign.Connections
             VXBGussetJointDXF MyJoint = Joint as VXBGussetJointDXF;
             URBrace_ConnectorType = MyJoint.UpperRightBraceConnectorType;
             URBrace_DoubleSection = MyJoint.UpperRightBraceDouble;
-            URBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.UpperRightBraceDirectlyBoltedTieRodWeldClearance, URBrace_DC_TieRod_WeldClearance);
-            URBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.UpperRightBraceDirectlyBoltedEndPlateBraceSetback, URBraceDirectlyBoltedEndPlateBraceSetback);
+            if (URBrace_DC_TieRod_WeldClearance != null)
+                URBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.UpperRightBraceDirectlyBoltedTieRodWeldClearance, URBrace_DC_TieRod_WeldClearance);
+            if (URBraceDirectlyBoltedEndPlateBraceSetback != null)
+                URBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.UpperRightBraceDirectlyBoltedEndPlateBraceSetback, URBraceDirectlyBoltedEndPlateBraceSetback);
             ULBrace_ConnectorType = MyJoint.UpperLeftBraceConnectorType;
             ULBrace_DoubleSection = MyJoint.UpperLeftBraceDouble;
-            ULBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedTieRodWeldClearance, ULBrace_DC_TieRod_WeldClearance);
-            ULBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedEndPlateBraceSetback, ULBraceDirectlyBoltedEndPlateBraceSetback);
+            if (ULBrace_DC_TieRod_WeldClearance != null)
+                ULBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedTieRodWeldClearance, ULBrace_DC_TieRod_WeldClearance);
+            if (ULBraceDirectlyBoltedEndPlateBraceSetback != null)
+                ULBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.UpperLeftBraceDirectlyBoltedEndPlateBraceSetback, ULBraceDirectlyBoltedEndPlateBraceSetback);
             LLBrace_ConnectorType = MyJoint.LowerLeftBraceConnectorType;
             LLBrace_DoubleSection = MyJoint.LowerLeftBraceDouble;
-            LLBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedTieRodWeldClearance, LLBrace_DC_TieRod_WeldClearance);
-            LLBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedEndPlateBraceSetback, LLBraceDirectlyBoltedEndPlateBraceSetback);
+            if (LLBrace_DC_TieRod_WeldClearance != null)
+                LLBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedTieRodWeldClearance, LLBrace_DC_TieRod_WeldClearance);
+            if (LLBraceDirectlyBoltedEndPlateBraceSetback != null)
+                LLBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.LowerLeftBraceDirectlyBoltedEndPlateBraceSetback, LLBraceDirectlyBoltedEndPlateBraceSetback);
             LRBrace_ConnectorType = MyJoint.LowerRightBraceConnectorType;
             LRBrace_DoubleSection = MyJoint.LowerRightBraceDouble;
-            LRBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedTieRodWeldClearance, LRBrace_DC_TieRod_WeldClearance);
-            LRBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedEndPlateBraceSetback, LRBraceDirectlyBoltedEndPlateBraceSetback);
-            URBrace_GussetPlate_t = Quantity.FromSample(MyJoint.GussetPlatet, URBrace_GussetPlate_t);
+            if (LRBrace_DC_TieRod_WeldClearance != null)
+                LRBrace_DC_TieRod_WeldClearance = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedTieRodWeldClearance, LRBrace_DC_TieRod_WeldClearance);
+            if (LRBraceDirectlyBoltedEndPlateBraceSetback != null)
+                LRBraceDirectlyBoltedEndPlateBraceSetback = Quantity.FromSample(MyJoint.LowerRightBraceDirectlyBoltedEndPlateBraceSetback, LRBraceDirectlyBoltedEndPlateBraceSetback);
+            if (URBrace_GussetPlate_t != null)
+                URBrace_GussetPlate_t = Quantity.FromSample(MyJoint.GussetPlatet, URBrace_GussetPlate_t);
             if (MyJoint.GussetPlateMaterial != null)
                 URBrace_GussetPlate_Material = MyJoint.GussetPlateMaterial.Name;
         }

@@ -107,7 +107,7 @@ namespace AISCConnectionDesign.Connections
         {
             // This runs first so the base defaults are in place and the assignments below then
             // override them. Calling it after them would throw away every value set here.
-            ResetToDefaults();
+            base.ResetToDefaults();
 
             DesignCode = AISCDesignCode.AISC_16_LRFD;
             PlateBehaviour = MEPConnectionDesignType.OneWayBendingButBoltTension;

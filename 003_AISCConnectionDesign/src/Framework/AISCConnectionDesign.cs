@@ -75,6 +75,10 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<FPlateBG, LoadsM3Ax, FlangePlateJoint, DesignParametersAISC>(builder.DesignFlangePlateBCWAndBG);
             Registry.RegisterConnection<FPlatedBS, LoadsM3Ax, FlangePlateBSJoint, DesignParametersAISC>(builder.DesignFlangePlateBeamSplice);
 
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAISC>(builder.DesignGussetBeamBraces);
+            Registry.RegisterConnection<GPlateCVR, LoadsCVR, ChevronGussetJointDXF, DesignParametersAISC>(builder.DesignChevronGusset);
+            Registry.RegisterConnection<GPlateVXB, LoadsVXB, VXBGussetJointDXF, DesignParametersAISC>(builder.DesignVXBGusset);
+
             // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
 #if AISC_DESIGNS_PENDING
             Registry.RegisterConnection<PRBCF, LoadsStiffenerM, PRConnectorJoint, DesignParametersAISC>(builder.DesignPRConnector);
@@ -84,9 +88,6 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<MEPlateBeamSplice, LoadsV2M3Ax, BEPlateBeamSpliceJoint, DesignParametersAISC>(builder.DesignBEPlateBeamSplice);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAISC>(builder.DesignBasePlate);
             Registry.RegisterConnection<GPlateBP, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2, GussetBasePlateBracesJoint, DesignParametersAISC>(builder.DesignGussetBasePlate);
-            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAISC>(builder.DesignGussetBeamBraces);
-            Registry.RegisterConnection<GPlateCVR, LoadsCVR, ChevronGussetJointDXF, DesignParametersAISC>(builder.DesignChevronGusset);
-            Registry.RegisterConnection<GPlateVXB, LoadsVXB, VXBGussetJointDXF, DesignParametersAISC>(builder.DesignVXBGusset);
             Registry.RegisterConnection<HorizontalGussetCBB, LoadsHCBB, HCBBGussetJoint, DesignParametersAISC>(builder.DesignHorizontalGussetColumnBeamBraces);
             Registry.RegisterConnection<HorizontalGussetBBB, LoadsHCBB, HBBBGussetJoint, DesignParametersAISC>(builder.DesignHorizontalGussetBeamBraces);
             Registry.RegisterConnection<HorizontalGussetHXB, LoadsHXB, HXBJoint, DesignParametersAISC>(builder.DesignHorizontalGussetXBraces);

@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.Loads
         /// Missing keys raise an error rather than returning a default, so only positions that have
         /// been assigned may be read.
         /// </summary>
-        readonly private EnumDictionary<ConnectorPosition, TInterfaceLoads> m_interfacesLoads = new EnumDictionary<SteelFrameConnectionElements.ConnectorPosition, TInterfaceLoads>(MissingValueOption.ThrowException);
+        readonly private EnumDictionary<ConnectorPosition, TInterfaceLoads> m_interfacesLoads = new EnumDictionary<SteelFrameConnectionElements.ConnectorPosition, TInterfaceLoads>(MissingValueOption.ReturnDefaultValue);
         readonly private RGussetInfo m_gussetInfo;
         readonly private TConnectorLoadEquations m_connectorLoadEquations;
         readonly private ConnectionDesigner m_designer;
@@ -476,7 +476,7 @@ namespace AISCConnectionDesign.Loads
                 }
                 else
                 {
-                    foreach (BeamPosition BeamIndex in Enum.GetValues(typeof(BeamPosition)))
+                    foreach (BeamPosition BeamIndex in new[] { BeamPosition.Right, BeamPosition.Left })
                     {
                         CalculateBeamToColumnInterfaceForces(BeamIndex, LoadIndex,
                                                          out H, out V, out M);

@@ -91,12 +91,12 @@ namespace AISCConnectionDesignVM
                 Connections.DWflangesBCW_Report
                 >();
 
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.MEPlateBCF,
                 Connections.MEPlateBCF_VM,
                 Connections.MEPlateBCF_Report
                 >();
+#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.MEPlateBCW,
                 Connections.MEPlateBCW_VM,
@@ -291,7 +291,6 @@ namespace AISCConnectionDesignVM
                 Connections.GPlateVXB_VM,
                 Connections.GPlateVXB_Report
                 >();
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.GPlateCVR,
                 Connections.GPlateCVR_VM,
@@ -302,7 +301,6 @@ namespace AISCConnectionDesignVM
                 Connections.GPlateBP_VM,
                 Connections.GPlateBP_Report
                 >();
-#endif
 
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.EndPlateCS,

@@ -645,7 +645,6 @@ namespace ASConnectionDesign.Builders
             return weldedBeamToColumnBuilder.CreateDesigner();
         }
 
-#if AS_DESIGNS_PENDING
         /// <summary>
         /// Gusset bracing connection. The raw loads and the cursor are handed to the builder, so no
         /// conversion and no null check happen here.
@@ -659,7 +658,6 @@ namespace ASConnectionDesign.Builders
             GussetBeamBracesDesignerBuilder gussetBeamBracesDesignerBuilder = new GussetBeamBracesDesignerBuilder(joint, designObjects.DesignCode, loads, designObjects.Designer, designObjects.Optimizer, designParameters, cursor);
             return gussetBeamBracesDesignerBuilder.CreateDesigner();
         }
-#endif
 
         /// <summary>
         /// Bearing pad on a column flange. All cases are ultimate.

@@ -1,15 +1,21 @@
+using ASConnectionDesign.AS4100_1998.Design.BracingConnections;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Connections;
+using ASConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using General.Data;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;
 
 namespace ASConnectionDesign.Builders
 {
     /// <summary>
     /// Holds the joint, code, loads, loads cursor, optimiser and design parameters for a gusset
-    /// beam brace connection. As shown, it only stores these and builds no designer.
+    /// beam brace connection, and builds its designer from them.
     /// </summary>
     internal class GussetBeamBracesDesignerBuilder
     {
@@ -36,6 +42,29 @@ namespace ASConnectionDesign.Builders
             m_optimizer = optimizer;
             m_designParameters = designParameters;
             m_loadsCursor = loadsCursor;
+        }
+
+        /// <summary>
+        /// The joint's braces and connectors are designed by the braces and connectors reporters over
+        /// the sheet's loads and the loads they give each gusset interface.
+        /// </summary>
+        public IDesign CreateDesigner()
+        {
+            EnumDictionary<BracePosition, TBraceDXF> braces = m_joint.GetBraces();
+            EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = m_joint.GetConnectors();
+            RGussetInfo gussetInfo = new RGussetInfo(m_joint.MomentProvidedBy, m_joint.IsKJoint(), m_joint.GetConnectorInsertionPoint,
+                m_joint.IsKConnector, m_joint.AdjustGeometry, m_joint.UpdateData, m_joint.IsContinuous);
+
+            GussetCBBDesignLoadsAS loads = new GussetCBBDesignLoadsAS(m_loadsCursor);
+            ASLoadConversor.FillLoadsCBB(m_loadsCursor, m_loads, loads);
+            GussetLoadsAS distributedLoads = new GussetLoadsAS(loads, m_designer, m_designCode, braces, gussetInfo);
+
+            GussetBracesDesign reporterBraces = new GussetBracesDesign(loads, m_designer, m_optimizer, m_designCode, braces, m_joint.IsKConnector);
+            ColumnBeamBracesConnectorsDesign reporterConnectors = new ColumnBeamBracesConnectorsDesign(distributedLoads, m_designer, m_optimizer, m_designCode,
+                braces, connectors, gussetInfo, m_designParameters);
+
+            return new GussetBeamBracesDesign(loads, distributedLoads, m_designer, m_optimizer, m_designCode, braces, connectors,
+                reporterBraces, reporterConnectors, m_designParameters, m_joint.HasRestraint);
         }
     }
 }

@@ -4,13 +4,15 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
+using General.DataRepository;
 
 namespace ASConnectionDesign.Connections
 {
     /// <summary>
     /// The data exchange of the gusset plate with its GussetBeamBracesJointDXF: the joint members
-    /// each descriptor property stands for are those the sibling EN gusset plate reads; every
-    /// input is compared and exchanged, since this gusset plate declares no edition IDs.
+    /// each descriptor property stands for are those the sibling EN gusset plate reads, and for the
+    /// connectors' details those the IS one exchanges; every input is compared and exchanged, since
+    /// this gusset plate declares no edition IDs.
     /// </summary>
     public partial class GPlateCBB
     {
@@ -31,6 +33,33 @@ namespace ASConnectionDesign.Connections
             foreach (System.Reflection.PropertyInfo property in typeof(GPlateCBB).GetProperties())
                 if (property.IsDefined(typeof(DescriptorAttribute), true) && property.GetSetMethod() != null)
                     property.SetValue(this, property.GetValue(fresh));
+        }
+
+        /// <summary>
+        /// The descriptor properties (048's DescriptorValues) and the load table.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        /// <summary>
+        /// The descriptor properties and the load table, as the part's other connections copy theirs.
+        /// </summary>
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGPlateCBB)Target);
         }
 
         /// <summary>
@@ -880,6 +909,11 @@ namespace ASConnectionDesign.Connections
             MyJoint.HasUpperLeftBrace = HasULBrace;
             MyJoint.HasLowerLeftBrace = HasLLBrace;
             MyJoint.HasLowerRightBrace = HasLRBrace;
+            // The brace connector types choose the kind of brace the joint builds, so they precede the sections.
+            MyJoint.UpperRightBraceConnectorType = URBrace_ConnectorType;
+            MyJoint.UpperLeftBraceConnectorType = ULBrace_ConnectorType;
+            MyJoint.LowerLeftBraceConnectorType = LLBrace_ConnectorType;
+            MyJoint.LowerRightBraceConnectorType = LRBrace_ConnectorType;
             MyJoint.AlignBeams = AlignBeams;
             if (Column_Section != null)
                 MyJoint.ColumnSection = mDatabase.Sections[Column_Section];
@@ -981,6 +1015,17 @@ namespace ASConnectionDesign.Connections
                 MyJoint.LowerRightBraceGussetPlateL1 = LRBrace_GussetPlate_LeS.ToDouble();
             if (LRBrace_GussetPlate_LeI != null)
                 MyJoint.LowerRightBraceGussetPlateL2 = LRBrace_GussetPlate_LeI.ToDouble();
+            // The connector types create the gusset's connectors, so they follow the braces.
+            MyJoint.UpperRightConnectorColumnType = URColCnx_ClipType;
+            MyJoint.UpperRightConnectorBeamType = URBeamCnx_ClipType;
+            MyJoint.UpperLeftConnectorColumnType = ULColCnx_ClipType;
+            MyJoint.UpperLeftConnectorBeamType = ULBeamCnx_ClipType;
+            MyJoint.LowerLeftConnectorColumnType = LLColCnx_ClipType;
+            MyJoint.LowerLeftConnectorBeamType = LLBeamCnx_ClipType;
+            MyJoint.LowerRightConnectorColumnType = LRColCnx_ClipType;
+            MyJoint.LowerRightConnectorBeamType = LRBeamCnx_ClipType;
+            MyJoint.RightConnectorType = RColCnx_ClipType;
+            MyJoint.LeftConnectorType = LColCnx_ClipType;
             MyJoint.RightColumnBEPlateType = RightColumnBEPlateType;
             if (RightColumnEndplateMaterial != null)
                 MyJoint.RightColumnEndPlateMaterial = mDatabase.Materials[RightColumnEndplateMaterial];
@@ -1623,6 +1668,757 @@ namespace ASConnectionDesign.Connections
             MyJoint.LowerRightBraceSplicePlatesDouble = LRBrace_Splice_Double;
             if (LRBrace_Splice_Ecc != null)
                 MyJoint.LowerRightBraceSplicePlatesEccentricity = LRBrace_Splice_Ecc.ToDouble();
+            // The connectors' details follow the braces' gusset plates, whose materials and thicknesses they take.
+            if (RColCnx_CA_Angle != null)
+                MyJoint.RightConnectorClipAnglesSection = mDatabase.Sections[RColCnx_CA_Angle];
+            if (RColCnx_CA_Material != null)
+                MyJoint.RightConnectorClipAnglesMaterial = mDatabase.Materials[RColCnx_CA_Material];
+            MyJoint.RightConnectorClipAnglesLongSideOnSupport = RColCnx_CA_LongSideOnSupport;
+            if (RColCnx_CA_Eccentricity != null)
+                MyJoint.RightConnectorClipAnglesEccentricity = RColCnx_CA_Eccentricity.ToDouble();
+            if (RColCnx_CA_Gage != null)
+                MyJoint.RightConnectorClipAnglesGage = RColCnx_CA_Gage.ToDouble();
+            if (RColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.RightConnectorClipAnglesSupportBolt = mDatabase.Bolts[RColCnx_CA_SP_bolts_bolt];
+            MyJoint.RightConnectorClipAnglesSupportHoleType = RColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.RightConnectorClipAnglesSupportVertSlot = RColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.RightConnectorClipAnglesSupportNrow = RColCnx_CA_SP_bolts_nrow;
+            MyJoint.RightConnectorClipAnglesSupportNcol = RColCnx_CA_SP_bolts_ncol;
+            if (RColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.RightConnectorClipAnglesSupportSpaH = RColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (RColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.RightConnectorClipAnglesSupportSpaV = RColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (RColCnx_CA_SP_Leh != null)
+                MyJoint.RightConnectorClipAnglesSupportLeH = RColCnx_CA_SP_Leh.ToDouble();
+            if (RColCnx_CA_SP_Lev != null)
+                MyJoint.RightConnectorClipAnglesSupportLeV = RColCnx_CA_SP_Lev.ToDouble();
+            if (RColCnx_CA_SP_welds_Weld != null)
+                MyJoint.RightConnectorClipAnglesSupportWeld = mDatabase.Welds[RColCnx_CA_SP_welds_Weld];
+            if (RColCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.RightConnectorClipAnglesSupportWeldSize = RColCnx_CA_SP_welds_Weld_Size.ToDouble();
+            if (RColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.RightConnectorClipAnglesBeamBolt = mDatabase.Bolts[RColCnx_CA_BP_bolts_bolt];
+            MyJoint.RightConnectorClipAnglesBeamHoleType = RColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.RightConnectorClipAnglesBeamVertSlot = RColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.RightConnectorClipAnglesBeamNrow = RColCnx_CA_BP_bolts_nrow;
+            MyJoint.RightConnectorClipAnglesBeamNcol = RColCnx_CA_BP_bolts_ncol;
+            if (RColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.RightConnectorClipAnglesBeamSpaH = RColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (RColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.RightConnectorClipAnglesBeamSpaV = RColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (RColCnx_CA_BP_Leh != null)
+                MyJoint.RightConnectorClipAnglesBeamLeH = RColCnx_CA_BP_Leh.ToDouble();
+            if (RColCnx_CA_BP_Lev != null)
+                MyJoint.RightConnectorClipAnglesBeamLeV = RColCnx_CA_BP_Lev.ToDouble();
+            if (RColCnx_CA_BP_welds_Weld != null)
+                MyJoint.RightConnectorClipAnglesBeamWeld = mDatabase.Welds[RColCnx_CA_BP_welds_Weld];
+            if (RColCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.RightConnectorClipAnglesBeamWeldSize = RColCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (RColCnx_CA_SP_L != null)
+                MyJoint.RightConnectorClipAnglesLength = RColCnx_CA_SP_L.ToDouble();
+            if (RColCnx_SP_tp != null)
+                MyJoint.RightConnectorSinglePlatetp = RColCnx_SP_tp.ToDouble();
+            if (RColCnx_SP_Material != null)
+                MyJoint.RightConnectorSinglePlateMaterial = mDatabase.Materials[RColCnx_SP_Material];
+            if (RColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.RightConnectorSinglePlateBeamBolt = mDatabase.Bolts[RColCnx_SP_BP_bolts_bolt];
+            MyJoint.RightConnectorSinglePlateBeamHoleType = RColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.RightConnectorSinglePlateBeamVertSlot = RColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.RightConnectorSinglePlateBeamNrow = RColCnx_SP_BP_bolts_nrow;
+            MyJoint.RightConnectorSinglePlateBeamNcol = RColCnx_SP_BP_bolts_ncol;
+            if (RColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.RightConnectorSinglePlateBeamSpaH = RColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (RColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.RightConnectorSinglePlateBeamSpaV = RColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (RColCnx_SP_BP_Lev != null)
+                MyJoint.RightConnectorSinglePlateBeamLeV = RColCnx_SP_BP_Lev.ToDouble();
+            if (RColCnx_SP_BP_Leh != null)
+                MyJoint.RightConnectorSinglePlateBeamLeH = RColCnx_SP_BP_Leh.ToDouble();
+            if (RColCnx_SP_a != null)
+                MyJoint.RightConnectorSinglePlatea = RColCnx_SP_a.ToDouble();
+            if (RColCnx_SP_SP_welds_Weld != null)
+                MyJoint.RightConnectorSinglePlateSupportWeld = mDatabase.Welds[RColCnx_SP_SP_welds_Weld];
+            if (RColCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.RightConnectorSinglePlateSupportWeldSize = RColCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (RColCnx_SP_Eccentricity != null)
+                MyJoint.RightConnectorSinglePlateEccentricity = RColCnx_SP_Eccentricity.ToDouble();
+            MyJoint.RightConnectorWeldedToSupport = RColCnx_CA_WeldedToSupport;
+            MyJoint.RightConnectorWeldedToBeam = RColCnx_CA_WeldedToBeam;
+            if (LColCnx_CA_Angle != null)
+                MyJoint.LeftConnectorClipAnglesSection = mDatabase.Sections[LColCnx_CA_Angle];
+            if (LColCnx_CA_Material != null)
+                MyJoint.LeftConnectorClipAnglesMaterial = mDatabase.Materials[LColCnx_CA_Material];
+            MyJoint.LeftConnectorClipAnglesLongSideOnSupport = LColCnx_CA_LongSideOnSupport;
+            if (LColCnx_CA_Eccentricity != null)
+                MyJoint.LeftConnectorClipAnglesEccentricity = LColCnx_CA_Eccentricity.ToDouble();
+            if (LColCnx_CA_Gage != null)
+                MyJoint.LeftConnectorClipAnglesGage = LColCnx_CA_Gage.ToDouble();
+            if (LColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LeftConnectorClipAnglesSupportBolt = mDatabase.Bolts[LColCnx_CA_SP_bolts_bolt];
+            MyJoint.LeftConnectorClipAnglesSupportHoleType = LColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LeftConnectorClipAnglesSupportVertSlot = LColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LeftConnectorClipAnglesSupportNrow = LColCnx_CA_SP_bolts_nrow;
+            MyJoint.LeftConnectorClipAnglesSupportNcol = LColCnx_CA_SP_bolts_ncol;
+            if (LColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LeftConnectorClipAnglesSupportSpaH = LColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LeftConnectorClipAnglesSupportSpaV = LColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LColCnx_CA_SP_Leh != null)
+                MyJoint.LeftConnectorClipAnglesSupportLeH = LColCnx_CA_SP_Leh.ToDouble();
+            if (LColCnx_CA_SP_Lev != null)
+                MyJoint.LeftConnectorClipAnglesSupportLeV = LColCnx_CA_SP_Lev.ToDouble();
+            if (LColCnx_CA_SP_welds_Weld != null)
+                MyJoint.LeftConnectorClipAnglesSupportWeld = mDatabase.Welds[LColCnx_CA_SP_welds_Weld];
+            if (LColCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.LeftConnectorClipAnglesSupportWeldSize = LColCnx_CA_SP_welds_Weld_Size.ToDouble();
+            if (LColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LeftConnectorClipAnglesBeamBolt = mDatabase.Bolts[LColCnx_CA_BP_bolts_bolt];
+            MyJoint.LeftConnectorClipAnglesBeamHoleType = LColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LeftConnectorClipAnglesBeamVertSlot = LColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LeftConnectorClipAnglesBeamNrow = LColCnx_CA_BP_bolts_nrow;
+            MyJoint.LeftConnectorClipAnglesBeamNcol = LColCnx_CA_BP_bolts_ncol;
+            if (LColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LeftConnectorClipAnglesBeamSpaH = LColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LeftConnectorClipAnglesBeamSpaV = LColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LColCnx_CA_BP_Leh != null)
+                MyJoint.LeftConnectorClipAnglesBeamLeH = LColCnx_CA_BP_Leh.ToDouble();
+            if (LColCnx_CA_BP_Lev != null)
+                MyJoint.LeftConnectorClipAnglesBeamLeV = LColCnx_CA_BP_Lev.ToDouble();
+            if (LColCnx_CA_BP_welds_Weld != null)
+                MyJoint.LeftConnectorClipAnglesBeamWeld = mDatabase.Welds[LColCnx_CA_BP_welds_Weld];
+            if (LColCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.LeftConnectorClipAnglesBeamWeldSize = LColCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (LColCnx_CA_SP_L != null)
+                MyJoint.LeftConnectorClipAnglesLength = LColCnx_CA_SP_L.ToDouble();
+            if (LColCnx_SP_tp != null)
+                MyJoint.LeftConnectorSinglePlatetp = LColCnx_SP_tp.ToDouble();
+            if (LColCnx_SP_Material != null)
+                MyJoint.LeftConnectorSinglePlateMaterial = mDatabase.Materials[LColCnx_SP_Material];
+            if (LColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LeftConnectorSinglePlateBeamBolt = mDatabase.Bolts[LColCnx_SP_BP_bolts_bolt];
+            MyJoint.LeftConnectorSinglePlateBeamHoleType = LColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LeftConnectorSinglePlateBeamVertSlot = LColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LeftConnectorSinglePlateBeamNrow = LColCnx_SP_BP_bolts_nrow;
+            MyJoint.LeftConnectorSinglePlateBeamNcol = LColCnx_SP_BP_bolts_ncol;
+            if (LColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LeftConnectorSinglePlateBeamSpaH = LColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LeftConnectorSinglePlateBeamSpaV = LColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LColCnx_SP_BP_Lev != null)
+                MyJoint.LeftConnectorSinglePlateBeamLeV = LColCnx_SP_BP_Lev.ToDouble();
+            if (LColCnx_SP_BP_Leh != null)
+                MyJoint.LeftConnectorSinglePlateBeamLeH = LColCnx_SP_BP_Leh.ToDouble();
+            if (LColCnx_SP_a != null)
+                MyJoint.LeftConnectorSinglePlatea = LColCnx_SP_a.ToDouble();
+            if (LColCnx_SP_SP_welds_Weld != null)
+                MyJoint.LeftConnectorSinglePlateSupportWeld = mDatabase.Welds[LColCnx_SP_SP_welds_Weld];
+            if (LColCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.LeftConnectorSinglePlateSupportWeldSize = LColCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (LColCnx_SP_Eccentricity != null)
+                MyJoint.LeftConnectorSinglePlateEccentricity = LColCnx_SP_Eccentricity.ToDouble();
+            MyJoint.LeftConnectorWeldedToSupport = LColCnx_CA_WeldedToSupport;
+            MyJoint.LeftConnectorWeldedToBeam = LColCnx_CA_WeldedToBeam;
+            if (URColCnx_SP_tp != null)
+                MyJoint.UpperRightConnectorColumnSinglePlatetp = URColCnx_SP_tp.ToDouble();
+            if (URColCnx_SP_Material != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateMaterial = mDatabase.Materials[URColCnx_SP_Material];
+            if (URColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[URColCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorColumnSinglePlateBeamHoleType = URColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorColumnSinglePlateBeamVertSlot = URColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorColumnSinglePlateBeamNrow = URColCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorColumnSinglePlateBeamNcol = URColCnx_SP_BP_bolts_ncol;
+            if (URColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateBeamSpaH = URColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (URColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateBeamSpaV = URColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (URColCnx_SP_BP_Lev != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateBeamLeV = URColCnx_SP_BP_Lev.ToDouble();
+            if (URColCnx_SP_BP_Leh != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateBeamLeH = URColCnx_SP_BP_Leh.ToDouble();
+            if (URColCnx_SP_a != null)
+                MyJoint.UpperRightConnectorColumnSinglePlatea = URColCnx_SP_a.ToDouble();
+            if (URColCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[URColCnx_SP_SP_welds_Weld];
+            if (URColCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateSupportWeldSize = URColCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (URColCnx_SP_Eccentricity != null)
+                MyJoint.UpperRightConnectorColumnSinglePlateEccentricity = URColCnx_SP_Eccentricity.ToDouble();
+            if (URColCnx_CA_Angle != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSection = mDatabase.Sections[URColCnx_CA_Angle];
+            if (URColCnx_CA_Material != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesMaterial = mDatabase.Materials[URColCnx_CA_Material];
+            MyJoint.UpperRightConnectorColumnClipAnglesLongSideOnSupport = URColCnx_CA_LongSideOnSupport;
+            if (URColCnx_CA_Eccentricity != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesEccentricity = URColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperRightConnectorColumnConnectorWeldedToSupport = URColCnx_CA_WeldedToSupport;
+            if (URColCnx_CA_Gage != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesGage = URColCnx_CA_Gage.ToDouble();
+            if (URColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[URColCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportHoleType = URColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportVertSlot = URColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportNrow = URColCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperRightConnectorColumnClipAnglesSupportNcol = URColCnx_CA_SP_bolts_ncol;
+            if (URColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaH = URColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (URColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaV = URColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (URColCnx_CA_SP_Leh != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportLeH = URColCnx_CA_SP_Leh.ToDouble();
+            if (URColCnx_CA_SP_Lev != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportLeV = URColCnx_CA_SP_Lev.ToDouble();
+            if (URColCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[URColCnx_CA_SP_welds_Weld];
+            if (URColCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesSupportWeldSize = URColCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.UpperRightConnectorColumnClipAnglesWeldedToBeam = URColCnx_CA_WeldedToBeam;
+            if (URColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[URColCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamHoleType = URColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamVertSlot = URColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamNrow = URColCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorColumnClipAnglesBeamNcol = URColCnx_CA_BP_bolts_ncol;
+            if (URColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaH = URColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (URColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaV = URColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (URColCnx_CA_BP_Leh != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamLeH = URColCnx_CA_BP_Leh.ToDouble();
+            if (URColCnx_CA_BP_Lev != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamLeV = URColCnx_CA_BP_Lev.ToDouble();
+            if (URColCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[URColCnx_CA_BP_welds_Weld];
+            if (URColCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesBeamWeldSize = URColCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (URColCnx_CA_SP_L != null)
+                MyJoint.UpperRightConnectorColumnClipAnglesLength = URColCnx_CA_SP_L.ToDouble();
+            if (URBeamCnx_SP_tp != null)
+                MyJoint.UpperRightConnectorBeamSinglePlatetp = URBeamCnx_SP_tp.ToDouble();
+            if (URBeamCnx_SP_Material != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateMaterial = mDatabase.Materials[URBeamCnx_SP_Material];
+            if (URBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[URBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamHoleType = URBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamVertSlot = URBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamNrow = URBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorBeamSinglePlateBeamNcol = URBeamCnx_SP_BP_bolts_ncol;
+            if (URBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaH = URBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (URBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaV = URBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (URBeamCnx_SP_BP_Lev != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamLeV = URBeamCnx_SP_BP_Lev.ToDouble();
+            if (URBeamCnx_SP_BP_Leh != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateBeamLeH = URBeamCnx_SP_BP_Leh.ToDouble();
+            if (URBeamCnx_SP_a != null)
+                MyJoint.UpperRightConnectorBeamSinglePlatea = URBeamCnx_SP_a.ToDouble();
+            if (URBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[URBeamCnx_SP_SP_welds_Weld];
+            if (URBeamCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateSupportWeldSize = URBeamCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (URBeamCnx_SP_Eccentricity != null)
+                MyJoint.UpperRightConnectorBeamSinglePlateEccentricity = URBeamCnx_SP_Eccentricity.ToDouble();
+            if (URBeamCnx_CA_Angle != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSection = mDatabase.Sections[URBeamCnx_CA_Angle];
+            if (URBeamCnx_CA_Material != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesMaterial = mDatabase.Materials[URBeamCnx_CA_Material];
+            MyJoint.UpperRightConnectorBeamClipAnglesLongSideOnSupport = URBeamCnx_CA_LongSideOnSupport;
+            if (URBeamCnx_CA_Eccentricity != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesEccentricity = URBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperRightConnectorBeamConnectorWeldedToSupport = URBeamCnx_CA_WeldedToSupport;
+            if (URBeamCnx_CA_Gage != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesGage = URBeamCnx_CA_Gage.ToDouble();
+            if (URBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[URBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportHoleType = URBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportVertSlot = URBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportNrow = URBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperRightConnectorBeamClipAnglesSupportNcol = URBeamCnx_CA_SP_bolts_ncol;
+            if (URBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaH = URBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (URBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaV = URBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (URBeamCnx_CA_SP_Leh != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportLeH = URBeamCnx_CA_SP_Leh.ToDouble();
+            if (URBeamCnx_CA_SP_Lev != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportLeV = URBeamCnx_CA_SP_Lev.ToDouble();
+            if (URBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[URBeamCnx_CA_SP_welds_Weld];
+            if (URBeamCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesSupportWeldSize = URBeamCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.UpperRightConnectorBeamClipAnglesWeldedToBeam = URBeamCnx_CA_WeldedToBeam;
+            if (URBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[URBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamHoleType = URBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamVertSlot = URBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamNrow = URBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperRightConnectorBeamClipAnglesBeamNcol = URBeamCnx_CA_BP_bolts_ncol;
+            if (URBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaH = URBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (URBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaV = URBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (URBeamCnx_CA_BP_Leh != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamLeH = URBeamCnx_CA_BP_Leh.ToDouble();
+            if (URBeamCnx_CA_BP_Lev != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamLeV = URBeamCnx_CA_BP_Lev.ToDouble();
+            if (URBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[URBeamCnx_CA_BP_welds_Weld];
+            if (URBeamCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesBeamWeldSize = URBeamCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (URBeamCnx_CA_SP_L != null)
+                MyJoint.UpperRightConnectorBeamClipAnglesLength = URBeamCnx_CA_SP_L.ToDouble();
+            if (ULColCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeldSize = ULColCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (ULColCnx_SP_Eccentricity != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateEccentricity = ULColCnx_SP_Eccentricity.ToDouble();
+            if (ULColCnx_CA_Angle != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSection = mDatabase.Sections[ULColCnx_CA_Angle];
+            if (ULColCnx_CA_Material != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesMaterial = mDatabase.Materials[ULColCnx_CA_Material];
+            MyJoint.UpperLeftConnectorColumnClipAnglesLongSideOnSupport = ULColCnx_CA_LongSideOnSupport;
+            if (ULColCnx_CA_Eccentricity != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesEccentricity = ULColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperLeftConnectorColumnConnectorWeldedToSupport = ULColCnx_CA_WeldedToSupport;
+            if (ULColCnx_CA_Gage != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesGage = ULColCnx_CA_Gage.ToDouble();
+            if (ULColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[ULColCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportHoleType = ULColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportVertSlot = ULColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportNrow = ULColCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperLeftConnectorColumnClipAnglesSupportNcol = ULColCnx_CA_SP_bolts_ncol;
+            if (ULColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaH = ULColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (ULColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaV = ULColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (ULColCnx_CA_SP_Leh != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeH = ULColCnx_CA_SP_Leh.ToDouble();
+            if (ULColCnx_CA_SP_Lev != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeV = ULColCnx_CA_SP_Lev.ToDouble();
+            if (ULColCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[ULColCnx_CA_SP_welds_Weld];
+            if (ULColCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeldSize = ULColCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.UpperLeftConnectorColumnClipAnglesWeldedToBeam = ULColCnx_CA_WeldedToBeam;
+            if (ULColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[ULColCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamHoleType = ULColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamVertSlot = ULColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamNrow = ULColCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorColumnClipAnglesBeamNcol = ULColCnx_CA_BP_bolts_ncol;
+            if (ULColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaH = ULColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (ULColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaV = ULColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (ULColCnx_CA_BP_Leh != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeH = ULColCnx_CA_BP_Leh.ToDouble();
+            if (ULColCnx_CA_BP_Lev != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeV = ULColCnx_CA_BP_Lev.ToDouble();
+            if (ULColCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[ULColCnx_CA_BP_welds_Weld];
+            if (ULColCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeldSize = ULColCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (ULColCnx_CA_SP_L != null)
+                MyJoint.UpperLeftConnectorColumnClipAnglesLength = ULColCnx_CA_SP_L.ToDouble();
+            if (ULBeamCnx_SP_tp != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlatetp = ULBeamCnx_SP_tp.ToDouble();
+            if (ULBeamCnx_SP_Material != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateMaterial = mDatabase.Materials[ULBeamCnx_SP_Material];
+            if (ULBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[ULBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamHoleType = ULBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamVertSlot = ULBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamNrow = ULBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorBeamSinglePlateBeamNcol = ULBeamCnx_SP_BP_bolts_ncol;
+            if (ULBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaH = ULBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (ULBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaV = ULBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (ULBeamCnx_SP_BP_Lev != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeV = ULBeamCnx_SP_BP_Lev.ToDouble();
+            if (ULBeamCnx_SP_BP_Leh != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeH = ULBeamCnx_SP_BP_Leh.ToDouble();
+            if (ULBeamCnx_SP_a != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlatea = ULBeamCnx_SP_a.ToDouble();
+            if (ULBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[ULBeamCnx_SP_SP_welds_Weld];
+            if (ULBeamCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeldSize = ULBeamCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (ULBeamCnx_SP_Eccentricity != null)
+                MyJoint.UpperLeftConnectorBeamSinglePlateEccentricity = ULBeamCnx_SP_Eccentricity.ToDouble();
+            if (ULBeamCnx_CA_Angle != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSection = mDatabase.Sections[ULBeamCnx_CA_Angle];
+            if (ULBeamCnx_CA_Material != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesMaterial = mDatabase.Materials[ULBeamCnx_CA_Material];
+            MyJoint.UpperLeftConnectorBeamClipAnglesLongSideOnSupport = ULBeamCnx_CA_LongSideOnSupport;
+            if (ULBeamCnx_CA_Eccentricity != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesEccentricity = ULBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.UpperLeftConnectorBeamConnectorWeldedToSupport = ULBeamCnx_CA_WeldedToSupport;
+            if (ULBeamCnx_CA_Gage != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesGage = ULBeamCnx_CA_Gage.ToDouble();
+            if (ULBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[ULBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportHoleType = ULBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportVertSlot = ULBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportNrow = ULBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.UpperLeftConnectorBeamClipAnglesSupportNcol = ULBeamCnx_CA_SP_bolts_ncol;
+            if (ULBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaH = ULBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (ULBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaV = ULBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (ULBeamCnx_CA_SP_Leh != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeH = ULBeamCnx_CA_SP_Leh.ToDouble();
+            if (ULBeamCnx_CA_SP_Lev != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeV = ULBeamCnx_CA_SP_Lev.ToDouble();
+            if (ULBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[ULBeamCnx_CA_SP_welds_Weld];
+            if (ULBeamCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeldSize = ULBeamCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.UpperLeftConnectorBeamClipAnglesWeldedToBeam = ULBeamCnx_CA_WeldedToBeam;
+            if (ULBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[ULBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamHoleType = ULBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamVertSlot = ULBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamNrow = ULBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorBeamClipAnglesBeamNcol = ULBeamCnx_CA_BP_bolts_ncol;
+            if (ULBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaH = ULBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (ULBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaV = ULBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (ULBeamCnx_CA_BP_Leh != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeH = ULBeamCnx_CA_BP_Leh.ToDouble();
+            if (ULBeamCnx_CA_BP_Lev != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeV = ULBeamCnx_CA_BP_Lev.ToDouble();
+            if (ULBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[ULBeamCnx_CA_BP_welds_Weld];
+            if (ULBeamCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeldSize = ULBeamCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (ULBeamCnx_CA_SP_L != null)
+                MyJoint.UpperLeftConnectorBeamClipAnglesLength = ULBeamCnx_CA_SP_L.ToDouble();
+            if (ULColCnx_SP_tp != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlatetp = ULColCnx_SP_tp.ToDouble();
+            if (ULColCnx_SP_Material != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateMaterial = mDatabase.Materials[ULColCnx_SP_Material];
+            if (ULColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[ULColCnx_SP_BP_bolts_bolt];
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamHoleType = ULColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamVertSlot = ULColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamNrow = ULColCnx_SP_BP_bolts_nrow;
+            MyJoint.UpperLeftConnectorColumnSinglePlateBeamNcol = ULColCnx_SP_BP_bolts_ncol;
+            if (ULColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaH = ULColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (ULColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaV = ULColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (ULColCnx_SP_BP_Lev != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeV = ULColCnx_SP_BP_Lev.ToDouble();
+            if (ULColCnx_SP_BP_Leh != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeH = ULColCnx_SP_BP_Leh.ToDouble();
+            if (ULColCnx_SP_a != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlatea = ULColCnx_SP_a.ToDouble();
+            if (ULColCnx_SP_SP_welds_Weld != null)
+                MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[ULColCnx_SP_SP_welds_Weld];
+            if (LLColCnx_SP_BP_Leh != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeH = LLColCnx_SP_BP_Leh.ToDouble();
+            if (LLColCnx_SP_a != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlatea = LLColCnx_SP_a.ToDouble();
+            if (LLColCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[LLColCnx_SP_SP_welds_Weld];
+            if (LLColCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeldSize = LLColCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (LLColCnx_SP_Eccentricity != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateEccentricity = LLColCnx_SP_Eccentricity.ToDouble();
+            if (LLColCnx_CA_Angle != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSection = mDatabase.Sections[LLColCnx_CA_Angle];
+            if (LLColCnx_CA_Material != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesMaterial = mDatabase.Materials[LLColCnx_CA_Material];
+            MyJoint.LowerLeftConnectorColumnClipAnglesLongSideOnSupport = LLColCnx_CA_LongSideOnSupport;
+            if (LLColCnx_CA_Eccentricity != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesEccentricity = LLColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerLeftConnectorColumnConnectorWeldedToSupport = LLColCnx_CA_WeldedToSupport;
+            if (LLColCnx_CA_Gage != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesGage = LLColCnx_CA_Gage.ToDouble();
+            if (LLColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[LLColCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportHoleType = LLColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportVertSlot = LLColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportNrow = LLColCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerLeftConnectorColumnClipAnglesSupportNcol = LLColCnx_CA_SP_bolts_ncol;
+            if (LLColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaH = LLColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LLColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaV = LLColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LLColCnx_CA_SP_Leh != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeH = LLColCnx_CA_SP_Leh.ToDouble();
+            if (LLColCnx_CA_SP_Lev != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeV = LLColCnx_CA_SP_Lev.ToDouble();
+            if (LLColCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[LLColCnx_CA_SP_welds_Weld];
+            if (LLColCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeldSize = LLColCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.LowerLeftConnectorColumnClipAnglesWeldedToBeam = LLColCnx_CA_WeldedToBeam;
+            if (LLColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[LLColCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamHoleType = LLColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamVertSlot = LLColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamNrow = LLColCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorColumnClipAnglesBeamNcol = LLColCnx_CA_BP_bolts_ncol;
+            if (LLColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaH = LLColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LLColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaV = LLColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LLColCnx_CA_BP_Leh != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeH = LLColCnx_CA_BP_Leh.ToDouble();
+            if (LLColCnx_CA_BP_Lev != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeV = LLColCnx_CA_BP_Lev.ToDouble();
+            if (LLColCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[LLColCnx_CA_BP_welds_Weld];
+            if (LLColCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeldSize = LLColCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (LLColCnx_CA_SP_L != null)
+                MyJoint.LowerLeftConnectorColumnClipAnglesLength = LLColCnx_CA_SP_L.ToDouble();
+            if (LLBeamCnx_SP_tp != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlatetp = LLBeamCnx_SP_tp.ToDouble();
+            if (LLBeamCnx_SP_Material != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateMaterial = mDatabase.Materials[LLBeamCnx_SP_Material];
+            if (LLBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[LLBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamHoleType = LLBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamVertSlot = LLBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamNrow = LLBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorBeamSinglePlateBeamNcol = LLBeamCnx_SP_BP_bolts_ncol;
+            if (LLBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaH = LLBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LLBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaV = LLBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LLBeamCnx_SP_BP_Lev != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeV = LLBeamCnx_SP_BP_Lev.ToDouble();
+            if (LLBeamCnx_SP_BP_Leh != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeH = LLBeamCnx_SP_BP_Leh.ToDouble();
+            if (LLBeamCnx_SP_a != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlatea = LLBeamCnx_SP_a.ToDouble();
+            if (LLBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[LLBeamCnx_SP_SP_welds_Weld];
+            if (LLBeamCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeldSize = LLBeamCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (LLBeamCnx_SP_Eccentricity != null)
+                MyJoint.LowerLeftConnectorBeamSinglePlateEccentricity = LLBeamCnx_SP_Eccentricity.ToDouble();
+            if (LLBeamCnx_CA_Angle != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSection = mDatabase.Sections[LLBeamCnx_CA_Angle];
+            if (LLBeamCnx_CA_Material != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesMaterial = mDatabase.Materials[LLBeamCnx_CA_Material];
+            MyJoint.LowerLeftConnectorBeamClipAnglesLongSideOnSupport = LLBeamCnx_CA_LongSideOnSupport;
+            if (LLBeamCnx_CA_Eccentricity != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesEccentricity = LLBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerLeftConnectorBeamConnectorWeldedToSupport = LLBeamCnx_CA_WeldedToSupport;
+            if (LLBeamCnx_CA_Gage != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesGage = LLBeamCnx_CA_Gage.ToDouble();
+            if (LLBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[LLBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportHoleType = LLBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportVertSlot = LLBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportNrow = LLBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerLeftConnectorBeamClipAnglesSupportNcol = LLBeamCnx_CA_SP_bolts_ncol;
+            if (LLBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaH = LLBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LLBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaV = LLBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LLBeamCnx_CA_SP_Leh != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeH = LLBeamCnx_CA_SP_Leh.ToDouble();
+            if (LLBeamCnx_CA_SP_Lev != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeV = LLBeamCnx_CA_SP_Lev.ToDouble();
+            if (LLBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[LLBeamCnx_CA_SP_welds_Weld];
+            if (LLBeamCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeldSize = LLBeamCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.LowerLeftConnectorBeamClipAnglesWeldedToBeam = LLBeamCnx_CA_WeldedToBeam;
+            if (LLBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[LLBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamHoleType = LLBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamVertSlot = LLBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamNrow = LLBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorBeamClipAnglesBeamNcol = LLBeamCnx_CA_BP_bolts_ncol;
+            if (LLBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaH = LLBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LLBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaV = LLBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LLBeamCnx_CA_BP_Leh != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeH = LLBeamCnx_CA_BP_Leh.ToDouble();
+            if (LLBeamCnx_CA_BP_Lev != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeV = LLBeamCnx_CA_BP_Lev.ToDouble();
+            if (LLBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[LLBeamCnx_CA_BP_welds_Weld];
+            if (LLBeamCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeldSize = LLBeamCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (LLBeamCnx_CA_SP_L != null)
+                MyJoint.LowerLeftConnectorBeamClipAnglesLength = LLBeamCnx_CA_SP_L.ToDouble();
+            if (LLColCnx_SP_tp != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlatetp = LLColCnx_SP_tp.ToDouble();
+            if (LLColCnx_SP_Material != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateMaterial = mDatabase.Materials[LLColCnx_SP_Material];
+            if (LLColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[LLColCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamHoleType = LLColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamVertSlot = LLColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamNrow = LLColCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerLeftConnectorColumnSinglePlateBeamNcol = LLColCnx_SP_BP_bolts_ncol;
+            if (LLColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaH = LLColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LLColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaV = LLColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LLColCnx_SP_BP_Lev != null)
+                MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeV = LLColCnx_SP_BP_Lev.ToDouble();
+            if (LRColCnx_SP_tp != null)
+                MyJoint.LowerRightConnectorColumnSinglePlatetp = LRColCnx_SP_tp.ToDouble();
+            if (LRColCnx_SP_Material != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateMaterial = mDatabase.Materials[LRColCnx_SP_Material];
+            if (LRColCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamBolt = mDatabase.Bolts[LRColCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamHoleType = LRColCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamVertSlot = LRColCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamNrow = LRColCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorColumnSinglePlateBeamNcol = LRColCnx_SP_BP_bolts_ncol;
+            if (LRColCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaH = LRColCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LRColCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaV = LRColCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LRColCnx_SP_BP_Lev != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamLeV = LRColCnx_SP_BP_Lev.ToDouble();
+            if (LRColCnx_SP_BP_Leh != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateBeamLeH = LRColCnx_SP_BP_Leh.ToDouble();
+            if (LRColCnx_SP_a != null)
+                MyJoint.LowerRightConnectorColumnSinglePlatea = LRColCnx_SP_a.ToDouble();
+            if (LRColCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateSupportWeld = mDatabase.Welds[LRColCnx_SP_SP_welds_Weld];
+            if (LRColCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateSupportWeldSize = LRColCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (LRColCnx_SP_Eccentricity != null)
+                MyJoint.LowerRightConnectorColumnSinglePlateEccentricity = LRColCnx_SP_Eccentricity.ToDouble();
+            if (LRColCnx_CA_Angle != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSection = mDatabase.Sections[LRColCnx_CA_Angle];
+            if (LRColCnx_CA_Material != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesMaterial = mDatabase.Materials[LRColCnx_CA_Material];
+            MyJoint.LowerRightConnectorColumnClipAnglesLongSideOnSupport = LRColCnx_CA_LongSideOnSupport;
+            if (LRColCnx_CA_Eccentricity != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesEccentricity = LRColCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerRightConnectorColumnConnectorWeldedToSupport = LRColCnx_CA_WeldedToSupport;
+            if (LRColCnx_CA_Gage != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesGage = LRColCnx_CA_Gage.ToDouble();
+            if (LRColCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportBolt = mDatabase.Bolts[LRColCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportHoleType = LRColCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportVertSlot = LRColCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportNrow = LRColCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerRightConnectorColumnClipAnglesSupportNcol = LRColCnx_CA_SP_bolts_ncol;
+            if (LRColCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaH = LRColCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LRColCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaV = LRColCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LRColCnx_CA_SP_Leh != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportLeH = LRColCnx_CA_SP_Leh.ToDouble();
+            if (LRColCnx_CA_SP_Lev != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportLeV = LRColCnx_CA_SP_Lev.ToDouble();
+            if (LRColCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportWeld = mDatabase.Welds[LRColCnx_CA_SP_welds_Weld];
+            if (LRColCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesSupportWeldSize = LRColCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.LowerRightConnectorColumnClipAnglesWeldedToBeam = LRColCnx_CA_WeldedToBeam;
+            if (LRColCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamBolt = mDatabase.Bolts[LRColCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamHoleType = LRColCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamVertSlot = LRColCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamNrow = LRColCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorColumnClipAnglesBeamNcol = LRColCnx_CA_BP_bolts_ncol;
+            if (LRColCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaH = LRColCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LRColCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaV = LRColCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LRColCnx_CA_BP_Leh != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamLeH = LRColCnx_CA_BP_Leh.ToDouble();
+            if (LRColCnx_CA_BP_Lev != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamLeV = LRColCnx_CA_BP_Lev.ToDouble();
+            if (LRColCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamWeld = mDatabase.Welds[LRColCnx_CA_BP_welds_Weld];
+            if (LRColCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesBeamWeldSize = LRColCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (LRColCnx_CA_SP_L != null)
+                MyJoint.LowerRightConnectorColumnClipAnglesLength = LRColCnx_CA_SP_L.ToDouble();
+            if (LRBeamCnx_SP_tp != null)
+                MyJoint.LowerRightConnectorBeamSinglePlatetp = LRBeamCnx_SP_tp.ToDouble();
+            if (LRBeamCnx_SP_Material != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateMaterial = mDatabase.Materials[LRBeamCnx_SP_Material];
+            if (LRBeamCnx_SP_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamBolt = mDatabase.Bolts[LRBeamCnx_SP_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamHoleType = LRBeamCnx_SP_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamVertSlot = LRBeamCnx_SP_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamNrow = LRBeamCnx_SP_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorBeamSinglePlateBeamNcol = LRBeamCnx_SP_BP_bolts_ncol;
+            if (LRBeamCnx_SP_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaH = LRBeamCnx_SP_BP_bolts_spaH.ToDouble();
+            if (LRBeamCnx_SP_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaV = LRBeamCnx_SP_BP_bolts_spaV.ToDouble();
+            if (LRBeamCnx_SP_BP_Lev != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamLeV = LRBeamCnx_SP_BP_Lev.ToDouble();
+            if (LRBeamCnx_SP_BP_Leh != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateBeamLeH = LRBeamCnx_SP_BP_Leh.ToDouble();
+            if (LRBeamCnx_SP_a != null)
+                MyJoint.LowerRightConnectorBeamSinglePlatea = LRBeamCnx_SP_a.ToDouble();
+            if (LRBeamCnx_SP_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateSupportWeld = mDatabase.Welds[LRBeamCnx_SP_SP_welds_Weld];
+            if (LRBeamCnx_SP_SP_welds_Weld_Size != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateSupportWeldSize = LRBeamCnx_SP_SP_welds_Weld_Size.ToDouble();
+            if (LRBeamCnx_SP_Eccentricity != null)
+                MyJoint.LowerRightConnectorBeamSinglePlateEccentricity = LRBeamCnx_SP_Eccentricity.ToDouble();
+            if (LRBeamCnx_CA_Angle != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSection = mDatabase.Sections[LRBeamCnx_CA_Angle];
+            if (LRBeamCnx_CA_Material != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesMaterial = mDatabase.Materials[LRBeamCnx_CA_Material];
+            MyJoint.LowerRightConnectorBeamClipAnglesLongSideOnSupport = LRBeamCnx_CA_LongSideOnSupport;
+            if (LRBeamCnx_CA_Eccentricity != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesEccentricity = LRBeamCnx_CA_Eccentricity.ToDouble();
+            MyJoint.LowerRightConnectorBeamConnectorWeldedToSupport = LRBeamCnx_CA_WeldedToSupport;
+            if (LRBeamCnx_CA_Gage != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesGage = LRBeamCnx_CA_Gage.ToDouble();
+            if (LRBeamCnx_CA_SP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportBolt = mDatabase.Bolts[LRBeamCnx_CA_SP_bolts_bolt];
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportHoleType = LRBeamCnx_CA_SP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportVertSlot = LRBeamCnx_CA_SP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportNrow = LRBeamCnx_CA_SP_bolts_nrow;
+            MyJoint.LowerRightConnectorBeamClipAnglesSupportNcol = LRBeamCnx_CA_SP_bolts_ncol;
+            if (LRBeamCnx_CA_SP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaH = LRBeamCnx_CA_SP_bolts_spaH.ToDouble();
+            if (LRBeamCnx_CA_SP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaV = LRBeamCnx_CA_SP_bolts_spaV.ToDouble();
+            if (LRBeamCnx_CA_SP_Leh != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportLeH = LRBeamCnx_CA_SP_Leh.ToDouble();
+            if (LRBeamCnx_CA_SP_Lev != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportLeV = LRBeamCnx_CA_SP_Lev.ToDouble();
+            if (LRBeamCnx_CA_SP_welds_Weld != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportWeld = mDatabase.Welds[LRBeamCnx_CA_SP_welds_Weld];
+            if (LRBeamCnx_CA_SP_welds_Weld_Size != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesSupportWeldSize = LRBeamCnx_CA_SP_welds_Weld_Size.ToDouble();
+            MyJoint.LowerRightConnectorBeamClipAnglesWeldedToBeam = LRBeamCnx_CA_WeldedToBeam;
+            if (LRBeamCnx_CA_BP_bolts_bolt != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamBolt = mDatabase.Bolts[LRBeamCnx_CA_BP_bolts_bolt];
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamHoleType = LRBeamCnx_CA_BP_bolts_bolt_HT;
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamVertSlot = LRBeamCnx_CA_BP_bolts_bolt_VertSlot;
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamNrow = LRBeamCnx_CA_BP_bolts_nrow;
+            MyJoint.LowerRightConnectorBeamClipAnglesBeamNcol = LRBeamCnx_CA_BP_bolts_ncol;
+            if (LRBeamCnx_CA_BP_bolts_spaH != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaH = LRBeamCnx_CA_BP_bolts_spaH.ToDouble();
+            if (LRBeamCnx_CA_BP_bolts_spaV != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaV = LRBeamCnx_CA_BP_bolts_spaV.ToDouble();
+            if (LRBeamCnx_CA_BP_Leh != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamLeH = LRBeamCnx_CA_BP_Leh.ToDouble();
+            if (LRBeamCnx_CA_BP_Lev != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamLeV = LRBeamCnx_CA_BP_Lev.ToDouble();
+            if (LRBeamCnx_CA_BP_welds_Weld != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamWeld = mDatabase.Welds[LRBeamCnx_CA_BP_welds_Weld];
+            if (LRBeamCnx_CA_BP_welds_Weld_Size != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesBeamWeldSize = LRBeamCnx_CA_BP_welds_Weld_Size.ToDouble();
+            if (LRBeamCnx_CA_SP_L != null)
+                MyJoint.LowerRightConnectorBeamClipAnglesLength = LRBeamCnx_CA_SP_L.ToDouble();
             MyJoint.UpdateData();
         }
 
@@ -1642,6 +2438,10 @@ namespace ASConnectionDesign.Connections
             HasULBrace = MyJoint.HasUpperLeftBrace;
             HasLLBrace = MyJoint.HasLowerLeftBrace;
             HasLRBrace = MyJoint.HasLowerRightBrace;
+            URBrace_ConnectorType = MyJoint.UpperRightBraceConnectorType;
+            ULBrace_ConnectorType = MyJoint.UpperLeftBraceConnectorType;
+            LLBrace_ConnectorType = MyJoint.LowerLeftBraceConnectorType;
+            LRBrace_ConnectorType = MyJoint.LowerRightBraceConnectorType;
             AlignBeams = MyJoint.AlignBeams;
             if (MyJoint.ColumnSection != null)
                 Column_Section = MyJoint.ColumnSection.Name;
@@ -1765,6 +2565,16 @@ namespace ASConnectionDesign.Connections
                 LRBrace_GussetPlate_LeS = Quantity.FromSample(MyJoint.LowerRightBraceGussetPlateL1, LRBrace_GussetPlate_LeS);
             if (MyJoint.HasLowerRightBrace && LRBrace_GussetPlate_LeI != null)
                 LRBrace_GussetPlate_LeI = Quantity.FromSample(MyJoint.LowerRightBraceGussetPlateL2, LRBrace_GussetPlate_LeI);
+            URColCnx_ClipType = MyJoint.UpperRightConnectorColumnType;
+            URBeamCnx_ClipType = MyJoint.UpperRightConnectorBeamType;
+            ULColCnx_ClipType = MyJoint.UpperLeftConnectorColumnType;
+            ULBeamCnx_ClipType = MyJoint.UpperLeftConnectorBeamType;
+            LLColCnx_ClipType = MyJoint.LowerLeftConnectorColumnType;
+            LLBeamCnx_ClipType = MyJoint.LowerLeftConnectorBeamType;
+            LRColCnx_ClipType = MyJoint.LowerRightConnectorColumnType;
+            LRBeamCnx_ClipType = MyJoint.LowerRightConnectorBeamType;
+            RColCnx_ClipType = MyJoint.RightConnectorType;
+            LColCnx_ClipType = MyJoint.LeftConnectorType;
             RightColumnBEPlateType = MyJoint.RightColumnBEPlateType;
             if (MyJoint.RightColumnEndPlateMaterial != null)
                 RightColumnEndplateMaterial = MyJoint.RightColumnEndPlateMaterial.Name;
@@ -2491,6 +3301,906 @@ namespace ASConnectionDesign.Connections
                 LRBrace_Splice_Double = MyJoint.LowerRightBraceSplicePlatesDouble;
             if (MyJoint.HasLowerRightBrace && LRBrace_Splice_Ecc != null)
                 LRBrace_Splice_Ecc = Quantity.FromSample(MyJoint.LowerRightBraceSplicePlatesEccentricity, LRBrace_Splice_Ecc);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorClipAnglesSection != null)
+                RColCnx_CA_Angle = MyJoint.RightConnectorClipAnglesSection.Name;
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorClipAnglesMaterial != null)
+                RColCnx_CA_Material = MyJoint.RightConnectorClipAnglesMaterial.Name;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_LongSideOnSupport = MyJoint.RightConnectorClipAnglesLongSideOnSupport;
+            if (MyJoint.HasRightBeam && RColCnx_CA_Eccentricity != null)
+                RColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.RightConnectorClipAnglesEccentricity, RColCnx_CA_Eccentricity);
+            if (MyJoint.HasRightBeam && RColCnx_CA_Gage != null)
+                RColCnx_CA_Gage = Quantity.FromSample(MyJoint.RightConnectorClipAnglesGage, RColCnx_CA_Gage);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorClipAnglesSupportBolt != null)
+                RColCnx_CA_SP_bolts_bolt = MyJoint.RightConnectorClipAnglesSupportBolt.Name;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_SP_bolts_bolt_HT = MyJoint.RightConnectorClipAnglesSupportHoleType;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.RightConnectorClipAnglesSupportVertSlot;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_SP_bolts_nrow = MyJoint.RightConnectorClipAnglesSupportNrow;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_SP_bolts_ncol = MyJoint.RightConnectorClipAnglesSupportNcol;
+            if (MyJoint.HasRightBeam && RColCnx_CA_SP_bolts_spaH != null)
+                RColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportSpaH, RColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasRightBeam && RColCnx_CA_SP_bolts_spaV != null)
+                RColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportSpaV, RColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasRightBeam && RColCnx_CA_SP_Leh != null)
+                RColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportLeH, RColCnx_CA_SP_Leh);
+            if (MyJoint.HasRightBeam && RColCnx_CA_SP_Lev != null)
+                RColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportLeV, RColCnx_CA_SP_Lev);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorClipAnglesSupportWeld != null)
+                RColCnx_CA_SP_welds_Weld = MyJoint.RightConnectorClipAnglesSupportWeld.Name;
+            if (MyJoint.HasRightBeam && RColCnx_CA_SP_welds_Weld_Size != null)
+                RColCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.RightConnectorClipAnglesSupportWeldSize, RColCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorClipAnglesBeamBolt != null)
+                RColCnx_CA_BP_bolts_bolt = MyJoint.RightConnectorClipAnglesBeamBolt.Name;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_BP_bolts_bolt_HT = MyJoint.RightConnectorClipAnglesBeamHoleType;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.RightConnectorClipAnglesBeamVertSlot;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_BP_bolts_nrow = MyJoint.RightConnectorClipAnglesBeamNrow;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_BP_bolts_ncol = MyJoint.RightConnectorClipAnglesBeamNcol;
+            if (MyJoint.HasRightBeam && RColCnx_CA_BP_bolts_spaH != null)
+                RColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamSpaH, RColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasRightBeam && RColCnx_CA_BP_bolts_spaV != null)
+                RColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamSpaV, RColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasRightBeam && RColCnx_CA_BP_Leh != null)
+                RColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamLeH, RColCnx_CA_BP_Leh);
+            if (MyJoint.HasRightBeam && RColCnx_CA_BP_Lev != null)
+                RColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamLeV, RColCnx_CA_BP_Lev);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorClipAnglesBeamWeld != null)
+                RColCnx_CA_BP_welds_Weld = MyJoint.RightConnectorClipAnglesBeamWeld.Name;
+            if (MyJoint.HasRightBeam && RColCnx_CA_BP_welds_Weld_Size != null)
+                RColCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.RightConnectorClipAnglesBeamWeldSize, RColCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasRightBeam && RColCnx_CA_SP_L != null)
+                RColCnx_CA_SP_L = Quantity.FromSample(MyJoint.RightConnectorClipAnglesLength, RColCnx_CA_SP_L);
+            if (MyJoint.HasRightBeam && RColCnx_SP_tp != null)
+                RColCnx_SP_tp = Quantity.FromSample(MyJoint.RightConnectorSinglePlatetp, RColCnx_SP_tp);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorSinglePlateMaterial != null)
+                RColCnx_SP_Material = MyJoint.RightConnectorSinglePlateMaterial.Name;
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorSinglePlateBeamBolt != null)
+                RColCnx_SP_BP_bolts_bolt = MyJoint.RightConnectorSinglePlateBeamBolt.Name;
+            if (MyJoint.HasRightBeam)
+                RColCnx_SP_BP_bolts_bolt_HT = MyJoint.RightConnectorSinglePlateBeamHoleType;
+            if (MyJoint.HasRightBeam)
+                RColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.RightConnectorSinglePlateBeamVertSlot;
+            if (MyJoint.HasRightBeam)
+                RColCnx_SP_BP_bolts_nrow = MyJoint.RightConnectorSinglePlateBeamNrow;
+            if (MyJoint.HasRightBeam)
+                RColCnx_SP_BP_bolts_ncol = MyJoint.RightConnectorSinglePlateBeamNcol;
+            if (MyJoint.HasRightBeam && RColCnx_SP_BP_bolts_spaH != null)
+                RColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamSpaH, RColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasRightBeam && RColCnx_SP_BP_bolts_spaV != null)
+                RColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamSpaV, RColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasRightBeam && RColCnx_SP_BP_Lev != null)
+                RColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamLeV, RColCnx_SP_BP_Lev);
+            if (MyJoint.HasRightBeam && RColCnx_SP_BP_Leh != null)
+                RColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.RightConnectorSinglePlateBeamLeH, RColCnx_SP_BP_Leh);
+            if (MyJoint.HasRightBeam && RColCnx_SP_a != null)
+                RColCnx_SP_a = Quantity.FromSample(MyJoint.RightConnectorSinglePlatea, RColCnx_SP_a);
+            if (MyJoint.HasRightBeam && MyJoint.RightConnectorSinglePlateSupportWeld != null)
+                RColCnx_SP_SP_welds_Weld = MyJoint.RightConnectorSinglePlateSupportWeld.Name;
+            if (MyJoint.HasRightBeam && RColCnx_SP_SP_welds_Weld_Size != null)
+                RColCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.RightConnectorSinglePlateSupportWeldSize, RColCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasRightBeam && RColCnx_SP_Eccentricity != null)
+                RColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.RightConnectorSinglePlateEccentricity, RColCnx_SP_Eccentricity);
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_WeldedToSupport = MyJoint.RightConnectorWeldedToSupport;
+            if (MyJoint.HasRightBeam)
+                RColCnx_CA_WeldedToBeam = MyJoint.RightConnectorWeldedToBeam;
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorClipAnglesSection != null)
+                LColCnx_CA_Angle = MyJoint.LeftConnectorClipAnglesSection.Name;
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorClipAnglesMaterial != null)
+                LColCnx_CA_Material = MyJoint.LeftConnectorClipAnglesMaterial.Name;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_LongSideOnSupport = MyJoint.LeftConnectorClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLeftBeam && LColCnx_CA_Eccentricity != null)
+                LColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesEccentricity, LColCnx_CA_Eccentricity);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_Gage != null)
+                LColCnx_CA_Gage = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesGage, LColCnx_CA_Gage);
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorClipAnglesSupportBolt != null)
+                LColCnx_CA_SP_bolts_bolt = MyJoint.LeftConnectorClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_SP_bolts_bolt_HT = MyJoint.LeftConnectorClipAnglesSupportHoleType;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LeftConnectorClipAnglesSupportVertSlot;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_SP_bolts_nrow = MyJoint.LeftConnectorClipAnglesSupportNrow;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_SP_bolts_ncol = MyJoint.LeftConnectorClipAnglesSupportNcol;
+            if (MyJoint.HasLeftBeam && LColCnx_CA_SP_bolts_spaH != null)
+                LColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesSupportSpaH, LColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_SP_bolts_spaV != null)
+                LColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesSupportSpaV, LColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_SP_Leh != null)
+                LColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesSupportLeH, LColCnx_CA_SP_Leh);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_SP_Lev != null)
+                LColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesSupportLeV, LColCnx_CA_SP_Lev);
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorClipAnglesSupportWeld != null)
+                LColCnx_CA_SP_welds_Weld = MyJoint.LeftConnectorClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLeftBeam && LColCnx_CA_SP_welds_Weld_Size != null)
+                LColCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesSupportWeldSize, LColCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorClipAnglesBeamBolt != null)
+                LColCnx_CA_BP_bolts_bolt = MyJoint.LeftConnectorClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_BP_bolts_bolt_HT = MyJoint.LeftConnectorClipAnglesBeamHoleType;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LeftConnectorClipAnglesBeamVertSlot;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_BP_bolts_nrow = MyJoint.LeftConnectorClipAnglesBeamNrow;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_BP_bolts_ncol = MyJoint.LeftConnectorClipAnglesBeamNcol;
+            if (MyJoint.HasLeftBeam && LColCnx_CA_BP_bolts_spaH != null)
+                LColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesBeamSpaH, LColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_BP_bolts_spaV != null)
+                LColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesBeamSpaV, LColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_BP_Leh != null)
+                LColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesBeamLeH, LColCnx_CA_BP_Leh);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_BP_Lev != null)
+                LColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesBeamLeV, LColCnx_CA_BP_Lev);
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorClipAnglesBeamWeld != null)
+                LColCnx_CA_BP_welds_Weld = MyJoint.LeftConnectorClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLeftBeam && LColCnx_CA_BP_welds_Weld_Size != null)
+                LColCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesBeamWeldSize, LColCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasLeftBeam && LColCnx_CA_SP_L != null)
+                LColCnx_CA_SP_L = Quantity.FromSample(MyJoint.LeftConnectorClipAnglesLength, LColCnx_CA_SP_L);
+            if (MyJoint.HasLeftBeam && LColCnx_SP_tp != null)
+                LColCnx_SP_tp = Quantity.FromSample(MyJoint.LeftConnectorSinglePlatetp, LColCnx_SP_tp);
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorSinglePlateMaterial != null)
+                LColCnx_SP_Material = MyJoint.LeftConnectorSinglePlateMaterial.Name;
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorSinglePlateBeamBolt != null)
+                LColCnx_SP_BP_bolts_bolt = MyJoint.LeftConnectorSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_SP_BP_bolts_bolt_HT = MyJoint.LeftConnectorSinglePlateBeamHoleType;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LeftConnectorSinglePlateBeamVertSlot;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_SP_BP_bolts_nrow = MyJoint.LeftConnectorSinglePlateBeamNrow;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_SP_BP_bolts_ncol = MyJoint.LeftConnectorSinglePlateBeamNcol;
+            if (MyJoint.HasLeftBeam && LColCnx_SP_BP_bolts_spaH != null)
+                LColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LeftConnectorSinglePlateBeamSpaH, LColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLeftBeam && LColCnx_SP_BP_bolts_spaV != null)
+                LColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LeftConnectorSinglePlateBeamSpaV, LColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLeftBeam && LColCnx_SP_BP_Lev != null)
+                LColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LeftConnectorSinglePlateBeamLeV, LColCnx_SP_BP_Lev);
+            if (MyJoint.HasLeftBeam && LColCnx_SP_BP_Leh != null)
+                LColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LeftConnectorSinglePlateBeamLeH, LColCnx_SP_BP_Leh);
+            if (MyJoint.HasLeftBeam && LColCnx_SP_a != null)
+                LColCnx_SP_a = Quantity.FromSample(MyJoint.LeftConnectorSinglePlatea, LColCnx_SP_a);
+            if (MyJoint.HasLeftBeam && MyJoint.LeftConnectorSinglePlateSupportWeld != null)
+                LColCnx_SP_SP_welds_Weld = MyJoint.LeftConnectorSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLeftBeam && LColCnx_SP_SP_welds_Weld_Size != null)
+                LColCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LeftConnectorSinglePlateSupportWeldSize, LColCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasLeftBeam && LColCnx_SP_Eccentricity != null)
+                LColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LeftConnectorSinglePlateEccentricity, LColCnx_SP_Eccentricity);
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_WeldedToSupport = MyJoint.LeftConnectorWeldedToSupport;
+            if (MyJoint.HasLeftBeam)
+                LColCnx_CA_WeldedToBeam = MyJoint.LeftConnectorWeldedToBeam;
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_tp != null)
+                URColCnx_SP_tp = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlatetp, URColCnx_SP_tp);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnSinglePlateMaterial != null)
+                URColCnx_SP_Material = MyJoint.UpperRightConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnSinglePlateBeamBolt != null)
+                URColCnx_SP_BP_bolts_bolt = MyJoint.UpperRightConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_SP_BP_bolts_nrow = MyJoint.UpperRightConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_SP_BP_bolts_ncol = MyJoint.UpperRightConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_BP_bolts_spaH != null)
+                URColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlateBeamSpaH, URColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_BP_bolts_spaV != null)
+                URColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlateBeamSpaV, URColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_BP_Lev != null)
+                URColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlateBeamLeV, URColCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_BP_Leh != null)
+                URColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlateBeamLeH, URColCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_a != null)
+                URColCnx_SP_a = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlatea, URColCnx_SP_a);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnSinglePlateSupportWeld != null)
+                URColCnx_SP_SP_welds_Weld = MyJoint.UpperRightConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_SP_welds_Weld_Size != null)
+                URColCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlateSupportWeldSize, URColCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperRightBrace && URColCnx_SP_Eccentricity != null)
+                URColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorColumnSinglePlateEccentricity, URColCnx_SP_Eccentricity);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesSection != null)
+                URColCnx_CA_Angle = MyJoint.UpperRightConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesMaterial != null)
+                URColCnx_CA_Material = MyJoint.UpperRightConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_LongSideOnSupport = MyJoint.UpperRightConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_Eccentricity != null)
+                URColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesEccentricity, URColCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_WeldedToSupport = MyJoint.UpperRightConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_Gage != null)
+                URColCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesGage, URColCnx_CA_Gage);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesSupportBolt != null)
+                URColCnx_CA_SP_bolts_bolt = MyJoint.UpperRightConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperRightConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_nrow = MyJoint.UpperRightConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_SP_bolts_ncol = MyJoint.UpperRightConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_bolts_spaH != null)
+                URColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaH, URColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_bolts_spaV != null)
+                URColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportSpaV, URColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_Leh != null)
+                URColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportLeH, URColCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_Lev != null)
+                URColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportLeV, URColCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesSupportWeld != null)
+                URColCnx_CA_SP_welds_Weld = MyJoint.UpperRightConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_welds_Weld_Size != null)
+                URColCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesSupportWeldSize, URColCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_WeldedToBeam = MyJoint.UpperRightConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesBeamBolt != null)
+                URColCnx_CA_BP_bolts_bolt = MyJoint.UpperRightConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_nrow = MyJoint.UpperRightConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URColCnx_CA_BP_bolts_ncol = MyJoint.UpperRightConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_bolts_spaH != null)
+                URColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaH, URColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_bolts_spaV != null)
+                URColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamSpaV, URColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_Leh != null)
+                URColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamLeH, URColCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_Lev != null)
+                URColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamLeV, URColCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorColumnClipAnglesBeamWeld != null)
+                URColCnx_CA_BP_welds_Weld = MyJoint.UpperRightConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_BP_welds_Weld_Size != null)
+                URColCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesBeamWeldSize, URColCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasUpperRightBrace && URColCnx_CA_SP_L != null)
+                URColCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperRightConnectorColumnClipAnglesLength, URColCnx_CA_SP_L);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_tp != null)
+                URBeamCnx_SP_tp = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlatetp, URBeamCnx_SP_tp);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamSinglePlateMaterial != null)
+                URBeamCnx_SP_Material = MyJoint.UpperRightConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamSinglePlateBeamBolt != null)
+                URBeamCnx_SP_BP_bolts_bolt = MyJoint.UpperRightConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_nrow = MyJoint.UpperRightConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_SP_BP_bolts_ncol = MyJoint.UpperRightConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_bolts_spaH != null)
+                URBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaH, URBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_bolts_spaV != null)
+                URBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamSpaV, URBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_Lev != null)
+                URBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamLeV, URBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_BP_Leh != null)
+                URBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateBeamLeH, URBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_a != null)
+                URBeamCnx_SP_a = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlatea, URBeamCnx_SP_a);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamSinglePlateSupportWeld != null)
+                URBeamCnx_SP_SP_welds_Weld = MyJoint.UpperRightConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_SP_welds_Weld_Size != null)
+                URBeamCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateSupportWeldSize, URBeamCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_SP_Eccentricity != null)
+                URBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorBeamSinglePlateEccentricity, URBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesSection != null)
+                URBeamCnx_CA_Angle = MyJoint.UpperRightConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesMaterial != null)
+                URBeamCnx_CA_Material = MyJoint.UpperRightConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_LongSideOnSupport = MyJoint.UpperRightConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_Eccentricity != null)
+                URBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesEccentricity, URBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_WeldedToSupport = MyJoint.UpperRightConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_Gage != null)
+                URBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesGage, URBeamCnx_CA_Gage);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesSupportBolt != null)
+                URBeamCnx_CA_SP_bolts_bolt = MyJoint.UpperRightConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperRightConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_nrow = MyJoint.UpperRightConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_SP_bolts_ncol = MyJoint.UpperRightConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_bolts_spaH != null)
+                URBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaH, URBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_bolts_spaV != null)
+                URBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportSpaV, URBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_Leh != null)
+                URBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportLeH, URBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_Lev != null)
+                URBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportLeV, URBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesSupportWeld != null)
+                URBeamCnx_CA_SP_welds_Weld = MyJoint.UpperRightConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_welds_Weld_Size != null)
+                URBeamCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesSupportWeldSize, URBeamCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_WeldedToBeam = MyJoint.UpperRightConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesBeamBolt != null)
+                URBeamCnx_CA_BP_bolts_bolt = MyJoint.UpperRightConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperRightConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperRightConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_nrow = MyJoint.UpperRightConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasUpperRightBrace)
+                URBeamCnx_CA_BP_bolts_ncol = MyJoint.UpperRightConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_bolts_spaH != null)
+                URBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaH, URBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_bolts_spaV != null)
+                URBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamSpaV, URBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_Leh != null)
+                URBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamLeH, URBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_Lev != null)
+                URBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamLeV, URBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperRightBrace && MyJoint.UpperRightConnectorBeamClipAnglesBeamWeld != null)
+                URBeamCnx_CA_BP_welds_Weld = MyJoint.UpperRightConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_BP_welds_Weld_Size != null)
+                URBeamCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesBeamWeldSize, URBeamCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasUpperRightBrace && URBeamCnx_CA_SP_L != null)
+                URBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperRightConnectorBeamClipAnglesLength, URBeamCnx_CA_SP_L);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_SP_welds_Weld_Size != null)
+                ULColCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeldSize, ULColCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_Eccentricity != null)
+                ULColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateEccentricity, ULColCnx_SP_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesSection != null)
+                ULColCnx_CA_Angle = MyJoint.UpperLeftConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesMaterial != null)
+                ULColCnx_CA_Material = MyJoint.UpperLeftConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_LongSideOnSupport = MyJoint.UpperLeftConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_Eccentricity != null)
+                ULColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesEccentricity, ULColCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_WeldedToSupport = MyJoint.UpperLeftConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_Gage != null)
+                ULColCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesGage, ULColCnx_CA_Gage);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesSupportBolt != null)
+                ULColCnx_CA_SP_bolts_bolt = MyJoint.UpperLeftConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperLeftConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_nrow = MyJoint.UpperLeftConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_SP_bolts_ncol = MyJoint.UpperLeftConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_bolts_spaH != null)
+                ULColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaH, ULColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_bolts_spaV != null)
+                ULColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportSpaV, ULColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_Leh != null)
+                ULColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeH, ULColCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_Lev != null)
+                ULColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportLeV, ULColCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeld != null)
+                ULColCnx_CA_SP_welds_Weld = MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_welds_Weld_Size != null)
+                ULColCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesSupportWeldSize, ULColCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_WeldedToBeam = MyJoint.UpperLeftConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesBeamBolt != null)
+                ULColCnx_CA_BP_bolts_bolt = MyJoint.UpperLeftConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_nrow = MyJoint.UpperLeftConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_CA_BP_bolts_ncol = MyJoint.UpperLeftConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_bolts_spaH != null)
+                ULColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaH, ULColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_bolts_spaV != null)
+                ULColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamSpaV, ULColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_Leh != null)
+                ULColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeH, ULColCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_Lev != null)
+                ULColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamLeV, ULColCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeld != null)
+                ULColCnx_CA_BP_welds_Weld = MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_BP_welds_Weld_Size != null)
+                ULColCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeldSize, ULColCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_CA_SP_L != null)
+                ULColCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnClipAnglesLength, ULColCnx_CA_SP_L);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_tp != null)
+                ULBeamCnx_SP_tp = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlatetp, ULBeamCnx_SP_tp);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamSinglePlateMaterial != null)
+                ULBeamCnx_SP_Material = MyJoint.UpperLeftConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamSinglePlateBeamBolt != null)
+                ULBeamCnx_SP_BP_bolts_bolt = MyJoint.UpperLeftConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_nrow = MyJoint.UpperLeftConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_SP_BP_bolts_ncol = MyJoint.UpperLeftConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_bolts_spaH != null)
+                ULBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaH, ULBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_bolts_spaV != null)
+                ULBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamSpaV, ULBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_Lev != null)
+                ULBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeV, ULBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_BP_Leh != null)
+                ULBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateBeamLeH, ULBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_a != null)
+                ULBeamCnx_SP_a = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlatea, ULBeamCnx_SP_a);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeld != null)
+                ULBeamCnx_SP_SP_welds_Weld = MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_SP_welds_Weld_Size != null)
+                ULBeamCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateSupportWeldSize, ULBeamCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_SP_Eccentricity != null)
+                ULBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamSinglePlateEccentricity, ULBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesSection != null)
+                ULBeamCnx_CA_Angle = MyJoint.UpperLeftConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesMaterial != null)
+                ULBeamCnx_CA_Material = MyJoint.UpperLeftConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_LongSideOnSupport = MyJoint.UpperLeftConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_Eccentricity != null)
+                ULBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesEccentricity, ULBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_WeldedToSupport = MyJoint.UpperLeftConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_Gage != null)
+                ULBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesGage, ULBeamCnx_CA_Gage);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesSupportBolt != null)
+                ULBeamCnx_CA_SP_bolts_bolt = MyJoint.UpperLeftConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.UpperLeftConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_nrow = MyJoint.UpperLeftConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_SP_bolts_ncol = MyJoint.UpperLeftConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_bolts_spaH != null)
+                ULBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaH, ULBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_bolts_spaV != null)
+                ULBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportSpaV, ULBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_Leh != null)
+                ULBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeH, ULBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_Lev != null)
+                ULBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportLeV, ULBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeld != null)
+                ULBeamCnx_CA_SP_welds_Weld = MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_welds_Weld_Size != null)
+                ULBeamCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesSupportWeldSize, ULBeamCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_WeldedToBeam = MyJoint.UpperLeftConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesBeamBolt != null)
+                ULBeamCnx_CA_BP_bolts_bolt = MyJoint.UpperLeftConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_nrow = MyJoint.UpperLeftConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULBeamCnx_CA_BP_bolts_ncol = MyJoint.UpperLeftConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_bolts_spaH != null)
+                ULBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaH, ULBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_bolts_spaV != null)
+                ULBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamSpaV, ULBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_Leh != null)
+                ULBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeH, ULBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_Lev != null)
+                ULBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamLeV, ULBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeld != null)
+                ULBeamCnx_CA_BP_welds_Weld = MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_BP_welds_Weld_Size != null)
+                ULBeamCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesBeamWeldSize, ULBeamCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasUpperLeftBrace && ULBeamCnx_CA_SP_L != null)
+                ULBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.UpperLeftConnectorBeamClipAnglesLength, ULBeamCnx_CA_SP_L);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_tp != null)
+                ULColCnx_SP_tp = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlatetp, ULColCnx_SP_tp);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnSinglePlateMaterial != null)
+                ULColCnx_SP_Material = MyJoint.UpperLeftConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnSinglePlateBeamBolt != null)
+                ULColCnx_SP_BP_bolts_bolt = MyJoint.UpperLeftConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_bolt_HT = MyJoint.UpperLeftConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.UpperLeftConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_nrow = MyJoint.UpperLeftConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasUpperLeftBrace)
+                ULColCnx_SP_BP_bolts_ncol = MyJoint.UpperLeftConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_bolts_spaH != null)
+                ULColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaH, ULColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_bolts_spaV != null)
+                ULColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamSpaV, ULColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_Lev != null)
+                ULColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeV, ULColCnx_SP_BP_Lev);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_BP_Leh != null)
+                ULColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlateBeamLeH, ULColCnx_SP_BP_Leh);
+            if (MyJoint.HasUpperLeftBrace && ULColCnx_SP_a != null)
+                ULColCnx_SP_a = Quantity.FromSample(MyJoint.UpperLeftConnectorColumnSinglePlatea, ULColCnx_SP_a);
+            if (MyJoint.HasUpperLeftBrace && MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeld != null)
+                ULColCnx_SP_SP_welds_Weld = MyJoint.UpperLeftConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_Leh != null)
+                LLColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeH, LLColCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_a != null)
+                LLColCnx_SP_a = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlatea, LLColCnx_SP_a);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeld != null)
+                LLColCnx_SP_SP_welds_Weld = MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_SP_welds_Weld_Size != null)
+                LLColCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateSupportWeldSize, LLColCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_Eccentricity != null)
+                LLColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateEccentricity, LLColCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesSection != null)
+                LLColCnx_CA_Angle = MyJoint.LowerLeftConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesMaterial != null)
+                LLColCnx_CA_Material = MyJoint.LowerLeftConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_LongSideOnSupport = MyJoint.LowerLeftConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_Eccentricity != null)
+                LLColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesEccentricity, LLColCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_WeldedToSupport = MyJoint.LowerLeftConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_Gage != null)
+                LLColCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesGage, LLColCnx_CA_Gage);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesSupportBolt != null)
+                LLColCnx_CA_SP_bolts_bolt = MyJoint.LowerLeftConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerLeftConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_nrow = MyJoint.LowerLeftConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_SP_bolts_ncol = MyJoint.LowerLeftConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_bolts_spaH != null)
+                LLColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaH, LLColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_bolts_spaV != null)
+                LLColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportSpaV, LLColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_Leh != null)
+                LLColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeH, LLColCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_Lev != null)
+                LLColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportLeV, LLColCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeld != null)
+                LLColCnx_CA_SP_welds_Weld = MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_welds_Weld_Size != null)
+                LLColCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesSupportWeldSize, LLColCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_WeldedToBeam = MyJoint.LowerLeftConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesBeamBolt != null)
+                LLColCnx_CA_BP_bolts_bolt = MyJoint.LowerLeftConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_nrow = MyJoint.LowerLeftConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_CA_BP_bolts_ncol = MyJoint.LowerLeftConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_bolts_spaH != null)
+                LLColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaH, LLColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_bolts_spaV != null)
+                LLColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamSpaV, LLColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_Leh != null)
+                LLColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeH, LLColCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_Lev != null)
+                LLColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamLeV, LLColCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeld != null)
+                LLColCnx_CA_BP_welds_Weld = MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_BP_welds_Weld_Size != null)
+                LLColCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesBeamWeldSize, LLColCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_CA_SP_L != null)
+                LLColCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnClipAnglesLength, LLColCnx_CA_SP_L);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_tp != null)
+                LLBeamCnx_SP_tp = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlatetp, LLBeamCnx_SP_tp);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamSinglePlateMaterial != null)
+                LLBeamCnx_SP_Material = MyJoint.LowerLeftConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamSinglePlateBeamBolt != null)
+                LLBeamCnx_SP_BP_bolts_bolt = MyJoint.LowerLeftConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_nrow = MyJoint.LowerLeftConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_SP_BP_bolts_ncol = MyJoint.LowerLeftConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_bolts_spaH != null)
+                LLBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaH, LLBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_bolts_spaV != null)
+                LLBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamSpaV, LLBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_Lev != null)
+                LLBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeV, LLBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_BP_Leh != null)
+                LLBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateBeamLeH, LLBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_a != null)
+                LLBeamCnx_SP_a = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlatea, LLBeamCnx_SP_a);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeld != null)
+                LLBeamCnx_SP_SP_welds_Weld = MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_SP_welds_Weld_Size != null)
+                LLBeamCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateSupportWeldSize, LLBeamCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_SP_Eccentricity != null)
+                LLBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamSinglePlateEccentricity, LLBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesSection != null)
+                LLBeamCnx_CA_Angle = MyJoint.LowerLeftConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesMaterial != null)
+                LLBeamCnx_CA_Material = MyJoint.LowerLeftConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_LongSideOnSupport = MyJoint.LowerLeftConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_Eccentricity != null)
+                LLBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesEccentricity, LLBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_WeldedToSupport = MyJoint.LowerLeftConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_Gage != null)
+                LLBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesGage, LLBeamCnx_CA_Gage);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesSupportBolt != null)
+                LLBeamCnx_CA_SP_bolts_bolt = MyJoint.LowerLeftConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerLeftConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_nrow = MyJoint.LowerLeftConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_SP_bolts_ncol = MyJoint.LowerLeftConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_bolts_spaH != null)
+                LLBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaH, LLBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_bolts_spaV != null)
+                LLBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportSpaV, LLBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_Leh != null)
+                LLBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeH, LLBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_Lev != null)
+                LLBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportLeV, LLBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeld != null)
+                LLBeamCnx_CA_SP_welds_Weld = MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_welds_Weld_Size != null)
+                LLBeamCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesSupportWeldSize, LLBeamCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_WeldedToBeam = MyJoint.LowerLeftConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesBeamBolt != null)
+                LLBeamCnx_CA_BP_bolts_bolt = MyJoint.LowerLeftConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_nrow = MyJoint.LowerLeftConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLBeamCnx_CA_BP_bolts_ncol = MyJoint.LowerLeftConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_bolts_spaH != null)
+                LLBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaH, LLBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_bolts_spaV != null)
+                LLBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamSpaV, LLBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_Leh != null)
+                LLBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeH, LLBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_Lev != null)
+                LLBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamLeV, LLBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeld != null)
+                LLBeamCnx_CA_BP_welds_Weld = MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_BP_welds_Weld_Size != null)
+                LLBeamCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesBeamWeldSize, LLBeamCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasLowerLeftBrace && LLBeamCnx_CA_SP_L != null)
+                LLBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerLeftConnectorBeamClipAnglesLength, LLBeamCnx_CA_SP_L);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_tp != null)
+                LLColCnx_SP_tp = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlatetp, LLColCnx_SP_tp);
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnSinglePlateMaterial != null)
+                LLColCnx_SP_Material = MyJoint.LowerLeftConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerLeftBrace && MyJoint.LowerLeftConnectorColumnSinglePlateBeamBolt != null)
+                LLColCnx_SP_BP_bolts_bolt = MyJoint.LowerLeftConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerLeftConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerLeftConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_nrow = MyJoint.LowerLeftConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasLowerLeftBrace)
+                LLColCnx_SP_BP_bolts_ncol = MyJoint.LowerLeftConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_bolts_spaH != null)
+                LLColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaH, LLColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_bolts_spaV != null)
+                LLColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamSpaV, LLColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerLeftBrace && LLColCnx_SP_BP_Lev != null)
+                LLColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerLeftConnectorColumnSinglePlateBeamLeV, LLColCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_tp != null)
+                LRColCnx_SP_tp = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlatetp, LRColCnx_SP_tp);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnSinglePlateMaterial != null)
+                LRColCnx_SP_Material = MyJoint.LowerRightConnectorColumnSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnSinglePlateBeamBolt != null)
+                LRColCnx_SP_BP_bolts_bolt = MyJoint.LowerRightConnectorColumnSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorColumnSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorColumnSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_nrow = MyJoint.LowerRightConnectorColumnSinglePlateBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_SP_BP_bolts_ncol = MyJoint.LowerRightConnectorColumnSinglePlateBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_bolts_spaH != null)
+                LRColCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaH, LRColCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_bolts_spaV != null)
+                LRColCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamSpaV, LRColCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_Lev != null)
+                LRColCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamLeV, LRColCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_BP_Leh != null)
+                LRColCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateBeamLeH, LRColCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_a != null)
+                LRColCnx_SP_a = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlatea, LRColCnx_SP_a);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnSinglePlateSupportWeld != null)
+                LRColCnx_SP_SP_welds_Weld = MyJoint.LowerRightConnectorColumnSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_SP_welds_Weld_Size != null)
+                LRColCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateSupportWeldSize, LRColCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_SP_Eccentricity != null)
+                LRColCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorColumnSinglePlateEccentricity, LRColCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesSection != null)
+                LRColCnx_CA_Angle = MyJoint.LowerRightConnectorColumnClipAnglesSection.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesMaterial != null)
+                LRColCnx_CA_Material = MyJoint.LowerRightConnectorColumnClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_LongSideOnSupport = MyJoint.LowerRightConnectorColumnClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_Eccentricity != null)
+                LRColCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesEccentricity, LRColCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_WeldedToSupport = MyJoint.LowerRightConnectorColumnConnectorWeldedToSupport;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_Gage != null)
+                LRColCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesGage, LRColCnx_CA_Gage);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesSupportBolt != null)
+                LRColCnx_CA_SP_bolts_bolt = MyJoint.LowerRightConnectorColumnClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerRightConnectorColumnClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorColumnClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_nrow = MyJoint.LowerRightConnectorColumnClipAnglesSupportNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_SP_bolts_ncol = MyJoint.LowerRightConnectorColumnClipAnglesSupportNcol;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_bolts_spaH != null)
+                LRColCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaH, LRColCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_bolts_spaV != null)
+                LRColCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportSpaV, LRColCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_Leh != null)
+                LRColCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportLeH, LRColCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_Lev != null)
+                LRColCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportLeV, LRColCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesSupportWeld != null)
+                LRColCnx_CA_SP_welds_Weld = MyJoint.LowerRightConnectorColumnClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_welds_Weld_Size != null)
+                LRColCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesSupportWeldSize, LRColCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_WeldedToBeam = MyJoint.LowerRightConnectorColumnClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesBeamBolt != null)
+                LRColCnx_CA_BP_bolts_bolt = MyJoint.LowerRightConnectorColumnClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorColumnClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorColumnClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_nrow = MyJoint.LowerRightConnectorColumnClipAnglesBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRColCnx_CA_BP_bolts_ncol = MyJoint.LowerRightConnectorColumnClipAnglesBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_bolts_spaH != null)
+                LRColCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaH, LRColCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_bolts_spaV != null)
+                LRColCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamSpaV, LRColCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_Leh != null)
+                LRColCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamLeH, LRColCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_Lev != null)
+                LRColCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamLeV, LRColCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorColumnClipAnglesBeamWeld != null)
+                LRColCnx_CA_BP_welds_Weld = MyJoint.LowerRightConnectorColumnClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_BP_welds_Weld_Size != null)
+                LRColCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesBeamWeldSize, LRColCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasLowerRightBrace && LRColCnx_CA_SP_L != null)
+                LRColCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerRightConnectorColumnClipAnglesLength, LRColCnx_CA_SP_L);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_tp != null)
+                LRBeamCnx_SP_tp = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlatetp, LRBeamCnx_SP_tp);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamSinglePlateMaterial != null)
+                LRBeamCnx_SP_Material = MyJoint.LowerRightConnectorBeamSinglePlateMaterial.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamSinglePlateBeamBolt != null)
+                LRBeamCnx_SP_BP_bolts_bolt = MyJoint.LowerRightConnectorBeamSinglePlateBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorBeamSinglePlateBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorBeamSinglePlateBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_nrow = MyJoint.LowerRightConnectorBeamSinglePlateBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_SP_BP_bolts_ncol = MyJoint.LowerRightConnectorBeamSinglePlateBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_bolts_spaH != null)
+                LRBeamCnx_SP_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaH, LRBeamCnx_SP_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_bolts_spaV != null)
+                LRBeamCnx_SP_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamSpaV, LRBeamCnx_SP_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_Lev != null)
+                LRBeamCnx_SP_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamLeV, LRBeamCnx_SP_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_BP_Leh != null)
+                LRBeamCnx_SP_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateBeamLeH, LRBeamCnx_SP_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_a != null)
+                LRBeamCnx_SP_a = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlatea, LRBeamCnx_SP_a);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamSinglePlateSupportWeld != null)
+                LRBeamCnx_SP_SP_welds_Weld = MyJoint.LowerRightConnectorBeamSinglePlateSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_SP_welds_Weld_Size != null)
+                LRBeamCnx_SP_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateSupportWeldSize, LRBeamCnx_SP_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_SP_Eccentricity != null)
+                LRBeamCnx_SP_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorBeamSinglePlateEccentricity, LRBeamCnx_SP_Eccentricity);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesSection != null)
+                LRBeamCnx_CA_Angle = MyJoint.LowerRightConnectorBeamClipAnglesSection.Name;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesMaterial != null)
+                LRBeamCnx_CA_Material = MyJoint.LowerRightConnectorBeamClipAnglesMaterial.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_LongSideOnSupport = MyJoint.LowerRightConnectorBeamClipAnglesLongSideOnSupport;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_Eccentricity != null)
+                LRBeamCnx_CA_Eccentricity = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesEccentricity, LRBeamCnx_CA_Eccentricity);
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_WeldedToSupport = MyJoint.LowerRightConnectorBeamConnectorWeldedToSupport;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_Gage != null)
+                LRBeamCnx_CA_Gage = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesGage, LRBeamCnx_CA_Gage);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesSupportBolt != null)
+                LRBeamCnx_CA_SP_bolts_bolt = MyJoint.LowerRightConnectorBeamClipAnglesSupportBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_bolt_HT = MyJoint.LowerRightConnectorBeamClipAnglesSupportHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorBeamClipAnglesSupportVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_nrow = MyJoint.LowerRightConnectorBeamClipAnglesSupportNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_SP_bolts_ncol = MyJoint.LowerRightConnectorBeamClipAnglesSupportNcol;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_bolts_spaH != null)
+                LRBeamCnx_CA_SP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaH, LRBeamCnx_CA_SP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_bolts_spaV != null)
+                LRBeamCnx_CA_SP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportSpaV, LRBeamCnx_CA_SP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_Leh != null)
+                LRBeamCnx_CA_SP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportLeH, LRBeamCnx_CA_SP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_Lev != null)
+                LRBeamCnx_CA_SP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportLeV, LRBeamCnx_CA_SP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesSupportWeld != null)
+                LRBeamCnx_CA_SP_welds_Weld = MyJoint.LowerRightConnectorBeamClipAnglesSupportWeld.Name;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_welds_Weld_Size != null)
+                LRBeamCnx_CA_SP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesSupportWeldSize, LRBeamCnx_CA_SP_welds_Weld_Size);
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_WeldedToBeam = MyJoint.LowerRightConnectorBeamClipAnglesWeldedToBeam;
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesBeamBolt != null)
+                LRBeamCnx_CA_BP_bolts_bolt = MyJoint.LowerRightConnectorBeamClipAnglesBeamBolt.Name;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_bolt_HT = MyJoint.LowerRightConnectorBeamClipAnglesBeamHoleType;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_bolt_VertSlot = MyJoint.LowerRightConnectorBeamClipAnglesBeamVertSlot;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_nrow = MyJoint.LowerRightConnectorBeamClipAnglesBeamNrow;
+            if (MyJoint.HasLowerRightBrace)
+                LRBeamCnx_CA_BP_bolts_ncol = MyJoint.LowerRightConnectorBeamClipAnglesBeamNcol;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_bolts_spaH != null)
+                LRBeamCnx_CA_BP_bolts_spaH = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaH, LRBeamCnx_CA_BP_bolts_spaH);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_bolts_spaV != null)
+                LRBeamCnx_CA_BP_bolts_spaV = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamSpaV, LRBeamCnx_CA_BP_bolts_spaV);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_Leh != null)
+                LRBeamCnx_CA_BP_Leh = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamLeH, LRBeamCnx_CA_BP_Leh);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_Lev != null)
+                LRBeamCnx_CA_BP_Lev = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamLeV, LRBeamCnx_CA_BP_Lev);
+            if (MyJoint.HasLowerRightBrace && MyJoint.LowerRightConnectorBeamClipAnglesBeamWeld != null)
+                LRBeamCnx_CA_BP_welds_Weld = MyJoint.LowerRightConnectorBeamClipAnglesBeamWeld.Name;
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_BP_welds_Weld_Size != null)
+                LRBeamCnx_CA_BP_welds_Weld_Size = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesBeamWeldSize, LRBeamCnx_CA_BP_welds_Weld_Size);
+            if (MyJoint.HasLowerRightBrace && LRBeamCnx_CA_SP_L != null)
+                LRBeamCnx_CA_SP_L = Quantity.FromSample(MyJoint.LowerRightConnectorBeamClipAnglesLength, LRBeamCnx_CA_SP_L);
         }
     }
 }

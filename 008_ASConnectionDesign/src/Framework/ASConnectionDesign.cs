@@ -102,8 +102,8 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<EndPlateBCW, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<EndPlateBG, LoadsV2AxOpV2, SimpleEndPlateJoint, DesignParametersAS>(builder.DesignEndPlateBCW_BG);
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAS>(builder.DesignBasePlate);
-#if AS_DESIGNS_PENDING
             Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAS>(builder.DesignBracingConnectionCBB);
+#if AS_DESIGNS_PENDING
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAS>(builder.DesignTrussGussetChordBranches);
 #endif
 

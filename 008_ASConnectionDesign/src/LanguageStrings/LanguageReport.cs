@@ -1591,6 +1591,24 @@ namespace ASConnectionDesign.LanguageStrings
         }
 
         /// <summary>
+        /// The capacity names of the gusset bolted end plate's checks, passed to ReportCapacity as
+        /// numbers; they follow the directly bolted brace's (EStringsDirectlyBoltedDesign, up to 428).
+        /// </summary>
+        public const int BracingGussetEndPlateMinLocalCapLco = 429;
+        public const int BracingGussetEndPlateMinLocalCapTen = 430;
+        public const int BracingGussetEndPlateMinLocalCapCom = 431;
+        public const int BracingGussetEndPlateMinBLoc = 432;
+        public const int BracingGussetEndPlateBoltShearStr = 433;
+        public const int BracingGussetEndPlateBoltTensionPrying = 434;
+        public const int BracingGussetEndPlateGussetEpTransLoad = 435;
+        public const int BracingGussetEndPlateBeamWebToEpYieldCap = 436;
+        public const int BracingGussetEndPlateBeamFlangeToEpYieldCap = 437;
+        public const int BracingGussetEndPlateLocalCapCle = 438;
+        public const int BracingGussetEndPlateLocalCapTen = 439;
+        public const int BracingGussetEndPlateLocalCapCom = 440;
+        public const int BracingGussetEndPlateColWebAxCap = 441;
+
+        /// <summary>
         /// Gets text GussetEndPlateInterface
         /// </summary>
         public static string GussetEndPlateInterface(int p)

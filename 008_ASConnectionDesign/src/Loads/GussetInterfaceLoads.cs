@@ -23,7 +23,7 @@ namespace ASConnectionDesign.Loads
 		private readonly IGussetDesignLoadsAS m_loads;
 		private readonly EnumDictionary<BracePosition, TBraceDXF> m_braces;
 		private readonly RGussetInfo m_gussetInfo;
-		private readonly EnumDictionary<ConnectorPosition, InterfaceLoads> m_interfacesLoads = new EnumDictionary<ConnectorPosition, InterfaceLoads>(MissingValueOption.ThrowException);
+		private readonly EnumDictionary<ConnectorPosition, InterfaceLoads> m_interfacesLoads = new EnumDictionary<ConnectorPosition, InterfaceLoads>(MissingValueOption.ReturnDefaultValue);
 
 		private readonly TConnectorLoadEquations m_connectorLoadEquations;
 		private readonly MemberLoads m_memberLoads;
@@ -71,13 +71,13 @@ namespace ASConnectionDesign.Loads
 		{
 			switch(position)
 			{
-			    case BeamPosition.Top:
+			    case BeamPosition.Right:
                     {
-                        return m_braces[BracePosition.Up] != null && m_braces[BracePosition.UpperLower] != null && m_braces[BracePosition.Up].ConnectorToBeam == null;
+                        return m_braces[BracePosition.UpperRight] != null && m_braces[BracePosition.LowerRight] != null && m_braces[BracePosition.UpperRight].ConnectorToBeam == null;
                     }
-			    case BeamPosition.Bottom:
+			    case BeamPosition.Left:
 			 		{
-			        return m_braces[BracePosition.Down] != null && m_braces[BracePosition.LowerUpper] != null && m_braces[BracePosition.Down].ConnectorToBeam == null;
+			        return m_braces[BracePosition.UpperLeft] != null && m_braces[BracePosition.LowerLeft] != null && m_braces[BracePosition.UpperLeft].ConnectorToBeam == null;
 			        }
 			    default :
 			        throw new System.ArgumentException("Invalid beam position");
@@ -93,12 +93,12 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (BraceIndex)
 			{
-				case BracePosition.Down:
-				case BracePosition.LowerUpper:
-					return BeamPosition.Bottom;
-				case BracePosition.Up:
-				case BracePosition.UpperLower:
-					return BeamPosition.Top;
+				case BracePosition.UpperLeft:
+				case BracePosition.LowerLeft:
+					return BeamPosition.Left;
+				case BracePosition.UpperRight:
+				case BracePosition.LowerRight:
+					return BeamPosition.Right;
 				default:
 					throw new System.ArgumentException("Invalid brace position");
 			}
@@ -108,14 +108,14 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (braceIndex)
 			{
-				case BracePosition.Up:
-					return ConnectorPosition.UpperBeam;
-				case BracePosition.Down:
-					return ConnectorPosition.LowerBeam;
-				case BracePosition.UpperLower:
-					return ConnectorPosition.UpperLowerBeam;
-				case BracePosition.LowerUpper:
-					return ConnectorPosition.LowerUpperBeam;
+				case BracePosition.UpperRight:
+					return ConnectorPosition.UpperRightBeam;
+				case BracePosition.UpperLeft:
+					return ConnectorPosition.UpperLeftBeam;
+				case BracePosition.LowerRight:
+					return ConnectorPosition.LowerRightBeam;
+				case BracePosition.LowerLeft:
+					return ConnectorPosition.LowerLeftBeam;
 				default:
 					throw new System.ArgumentException("Invalid brace position");
 			}
@@ -125,14 +125,14 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (braceIndex)
 			{
-				case BracePosition.Up:
-					return ConnectorPosition.UpperColumn;
-				case BracePosition.Down:
-					return ConnectorPosition.BottomColumn;
-				case BracePosition.UpperLower:
-					return ConnectorPosition.UpperLowerColumn;
-				case BracePosition.LowerUpper:
-					return ConnectorPosition.LowerUpperColumn;
+				case BracePosition.UpperRight:
+					return ConnectorPosition.UpperRightColumn;
+				case BracePosition.UpperLeft:
+					return ConnectorPosition.UpperLeftColumn;
+				case BracePosition.LowerRight:
+					return ConnectorPosition.LowerRightColumn;
+				case BracePosition.LowerLeft:
+					return ConnectorPosition.LowerLeftColumn;
 				default:
 					throw new System.ArgumentException("Invalid brace position");
 			}
@@ -148,24 +148,24 @@ namespace ASConnectionDesign.Loads
 			{
 				switch (position)
 				{
-					case BeamPosition.Top:
-						return ConnectorPosition.UpperColumn;
-					case BeamPosition.Bottom:
-						return ConnectorPosition.BottomColumn;
+					case BeamPosition.Right:
+						return ConnectorPosition.UpperRightColumn;
+					case BeamPosition.Left:
+						return ConnectorPosition.UpperLeftColumn;
 					default:
-						return ConnectorPosition.UpperColumn;
+						return ConnectorPosition.UpperRightColumn;
 				}
 			}
 			else
 			{
 				switch (position)
 				{
-					case BeamPosition.Top:
-						return ConnectorPosition.RightBeam;
-					case BeamPosition.Bottom:
-						return ConnectorPosition.LeftBeam;
+					case BeamPosition.Right:
+						return ConnectorPosition.RightColumn;
+					case BeamPosition.Left:
+						return ConnectorPosition.LeftColumn;
 					default:
-						return ConnectorPosition.RightBeam;
+						return ConnectorPosition.RightColumn;
 				}
 			}
 		}
@@ -174,13 +174,13 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (brace)
 			{
-				case SteelFrameConnectionElements.BracePosition.Up:
+				case SteelFrameConnectionElements.BracePosition.UpperRight:
 					return SteelFrameConnectionElements.LoadsEquationPosition.UpperBrace;
-				case SteelFrameConnectionElements.BracePosition.Down:
+				case SteelFrameConnectionElements.BracePosition.UpperLeft:
 					return SteelFrameConnectionElements.LoadsEquationPosition.LowerBrace;
-				case SteelFrameConnectionElements.BracePosition.UpperLower:
+				case SteelFrameConnectionElements.BracePosition.LowerRight:
 					return SteelFrameConnectionElements.LoadsEquationPosition.UpperLowerBrace;
-				case SteelFrameConnectionElements.BracePosition.LowerUpper:
+				case SteelFrameConnectionElements.BracePosition.LowerLeft:
 					return SteelFrameConnectionElements.LoadsEquationPosition.LowerUpperBrace;
 				default:
 					throw new System.ArgumentException("Invalid brace position");
@@ -191,13 +191,13 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (connectorIndex)
 			{
-				case SteelFrameConnectionElements.ConnectorPosition.RightBeam:
+				case SteelFrameConnectionElements.ConnectorPosition.RightColumn:
 					return SteelFrameConnectionElements.LoadsEquationPosition.ColumnRightBeam;
-				case SteelFrameConnectionElements.ConnectorPosition.LeftBeam:
+				case SteelFrameConnectionElements.ConnectorPosition.LeftColumn:
 					return SteelFrameConnectionElements.LoadsEquationPosition.ColumnLeftBeam;
-				case SteelFrameConnectionElements.ConnectorPosition.UpperBeamColumn:
+				case SteelFrameConnectionElements.ConnectorPosition.UpperBeam:
 					return SteelFrameConnectionElements.LoadsEquationPosition.ColumnUpperBeam;
-				case SteelFrameConnectionElements.ConnectorPosition.LowerBeamColumn:
+				case SteelFrameConnectionElements.ConnectorPosition.LowerBeam:
 					return SteelFrameConnectionElements.LoadsEquationPosition.ColumnLowerBeam;
 				default:
 					throw new System.ArgumentException("Invalid connector position");
@@ -208,9 +208,9 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (position)
 			{
-				case BeamPosition.Top:
+				case BeamPosition.Right:
 					return LoadsEquationPosition.ColumnRightBeam;
-				case BeamPosition.Bottom:
+				case BeamPosition.Left:
 					return LoadsEquationPosition.ColumnLeftBeam;
 				default:
 					throw new System.ArgumentException("Invalid beam position");
@@ -230,12 +230,12 @@ namespace ASConnectionDesign.Loads
 				return;
 			switch (position)
 			{
-				case BeamPosition.Top:
+				case BeamPosition.Right:
 					H = m_loads.RightAxial;
 					V = m_loads.RightV2;
 					M = m_loads.RightM33;
 					break;
-				case BeamPosition.Bottom:
+				case BeamPosition.Left:
 					H = m_loads.LeftAxial;
 					V = m_loads.LeftV2;
 					M = m_loads.LeftM33;
@@ -296,13 +296,13 @@ namespace ASConnectionDesign.Loads
 		{
 			switch (position)
 			{
-				case BeamPosition.Top:
-					upperIndex = BracePosition.Up;
-					lowerIndex = BracePosition.UpperLower;
+				case BeamPosition.Right:
+					upperIndex = BracePosition.UpperRight;
+					lowerIndex = BracePosition.LowerRight;
 					break;
-				case BeamPosition.Bottom:
-					upperIndex = BracePosition.Down;
-					lowerIndex = BracePosition.LowerUpper;
+				case BeamPosition.Left:
+					upperIndex = BracePosition.UpperLeft;
+					lowerIndex = BracePosition.LowerLeft;
 					break;
 				default:
 					throw new System.ArgumentException("Invalid beam position");
@@ -337,7 +337,7 @@ namespace ASConnectionDesign.Loads
             ConnectorPosition connectorPosition = GetBeamColumnConnectorIndex(Position);
             // Beam-to-column connectors on the right or left beam are given no moment, so only a
             // column K connection carries the combined beam and gusset moment.
-            if (new ArrayList { ConnectorPosition.RightBeam, ConnectorPosition.LeftBeam }.Contains(connectorPosition))
+            if (new ArrayList { ConnectorPosition.RightColumn, ConnectorPosition.LeftColumn }.Contains(connectorPosition))
             {
 				M = 0.0;
             }
@@ -391,7 +391,7 @@ namespace ASConnectionDesign.Loads
 			for (int loadIndex = 0; loadIndex < m_designer.LoadsCursor.Count; loadIndex++)
 			{
 				double h, v, M;
-				foreach(BeamPosition beamPosition in System.Enum.GetValues(typeof(BeamPosition)))
+				foreach(BeamPosition beamPosition in new[] { BeamPosition.Right, BeamPosition.Left })
 				{
 					CalculateBeamToColumnInterfaceForces(beamPosition, loadIndex, out h, out v, out M);
 					AssignInterfaceLoad(GetBeamColumnConnectorIndex(beamPosition), loadIndex, h, v, M);
@@ -461,18 +461,18 @@ namespace ASConnectionDesign.Loads
 		{
 			switch(connectorIndex)
 			{
-				case ConnectorPosition.UpperColumn:
-				case ConnectorPosition.UpperBeam:
-					return BracePosition.Up;
-				case ConnectorPosition.BottomColumn:
-				case ConnectorPosition.LowerBeam:
-					return BracePosition.Down;
-				case ConnectorPosition.UpperLowerColumn:
-				case ConnectorPosition.UpperLowerBeam:
-					return BracePosition.UpperLower;
-				case ConnectorPosition.LowerUpperColumn:
-				case ConnectorPosition.LowerUpperBeam:
-					return BracePosition.LowerUpper;
+				case ConnectorPosition.UpperRightColumn:
+				case ConnectorPosition.UpperRightBeam:
+					return BracePosition.UpperRight;
+				case ConnectorPosition.UpperLeftColumn:
+				case ConnectorPosition.UpperLeftBeam:
+					return BracePosition.UpperLeft;
+				case ConnectorPosition.LowerRightColumn:
+				case ConnectorPosition.LowerRightBeam:
+					return BracePosition.LowerRight;
+				case ConnectorPosition.LowerLeftColumn:
+				case ConnectorPosition.LowerLeftBeam:
+					return BracePosition.LowerLeft;
 				default:
 					throw new System.ArgumentException("Invalid connector index");
 			}
@@ -517,6 +517,14 @@ namespace ASConnectionDesign.Loads
 			get
 			{
                 return m_loads.Description;
+			}
+		}
+
+		public SteelFrameConnectionElements.Loads.DesignLoadType LoadType
+		{
+			get
+			{
+                return m_loads.LoadType;
 			}
 		}
 

@@ -64,7 +64,12 @@ namespace ConnectionDesignFramework.Design
         PotentialContractualIssue,
         UpdateRequired,
         Detailing,
-        Future
+        Future,
+        Reset,
+        Blocking,
+        ClashingType,
+        CheckBoltsAreCorrectlyPositioned,
+        WarningIgnorableFlagsAsWarnings
     }
 
     /// <summary>

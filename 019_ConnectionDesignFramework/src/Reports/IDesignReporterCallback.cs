@@ -109,7 +109,9 @@ namespace ConnectionDesignFramework.Reports
         AISC360Chapter,
         AISC360Section,
         General,
-        New
+        New,
+        ItemHeading,
+        ItemSubHeading
     }
 
     /// <summary>

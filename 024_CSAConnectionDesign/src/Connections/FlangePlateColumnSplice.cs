@@ -313,41 +313,7 @@ namespace CSAConnectionDesign.Connections
         {
             base.CopyDataTo(Target);
             var target = Target as IFlangePlateColumnSplice;
-            target.ShearedEdges = ShearedEdges;
-            target.ThreadsIncludedInShearPlane = ThreadsIncludedInShearPlane;
-            target.ConsiderSlipResistance = ConsiderSlipResistance;
-            target.ContactSurfaceClass = ContactSurfaceClass;
-            target.Setback = Setback;
-            target.TopColumnSection = TopColumnSection;
-            target.TopColumnPlateMaterial = TopColumnPlateMaterial;
-            target.TopColumnFlangePosition = TopColumnFlangePosition;
-            target.BotColumnSection = BotColumnSection;
-            target.BotColumnPlateMaterial = BotColumnPlateMaterial;
-            target.BottomColumnFlangePosition = BottomColumnFlangePosition;
-            target.WeldedAtOneSide = WeldedAtOneSide;
-            target.IncludeInnerPlate = IncludeInnerPlate;
-            target.FlangePlateMaterial = FlangePlateMaterial;
-            target.Bolts = Bolts;
-            target.FlangePlateNcol = FlangePlateNcol;
-            target.FlangePlateNrow = FlangePlateNrow;
-            target.FlangePlateSpaTransversal = FlangePlateSpaTransversal;
-            target.FlangePlateSpaTransversalBetweenGroups = FlangePlateSpaTransversalBetweenGroups;
-            target.FlangePlateSpaLongitudinal = FlangePlateSpaLongitudinal;
-            target.FlangePlateBoltGroupDistanceToCenter = FlangePlateBoltGroupDistanceToCenter;
-            target.FlangePlateSpaLongitudinalBetweenGroups = FlangePlateSpaLongitudinalBetweenGroups;
-            target.FlangePlateLeLongitudinal = FlangePlateLeLongitudinal;
-            target.FlangePlateLeTransversal = FlangePlateLeTransversal;
-            target.FlangePlateHoleType = FlangePlateHoleType;
-            target.FlangePlateVertSlot = FlangePlateVertSlot;
-            target.MemberHoleType = MemberHoleType;
-            target.MemberVertSlot = MemberVertSlot;
-            target.FlangePlateWeld = FlangePlateWeld;
-            target.WeldsArrangeF = WeldsArrangeF;
-            target.FlangePlateWeldSize = FlangePlateWeldSize;
-            target.FlangePlateLengthOnWeldedSide = FlangePlateLengthOnWeldedSide;
-            target.FlangePlateThickness = FlangePlateThickness;
-            target.InnerPlateWidth = InnerPlateWidth;
-            target.InnerPlateThickness = InnerPlateThickness;
+            DescriptorValues.Copy(this, Target);
             Loads.CopyDataTo(target.Loads);
         }
 
@@ -476,82 +442,14 @@ namespace CSAConnectionDesign.Connections
         {
             base.Save(Data);
             Loads.SaveToRepository("Loads", Data);
-            Data.Write("ShearedEdges", ShearedEdges);
-            Data.Write("ThreadsIncludedInShearPlane", ThreadsIncludedInShearPlane);
-            Data.Write("ConsiderSlipResistance", ConsiderSlipResistance);
-            Data.Write("ContactSurfaceClass", (int)ContactSurfaceClass);
-            QuantityRepositoryTools.Write(Data, "Setback", Setback);
-            Data.Write("TopColumnSection", TopColumnSection);
-            Data.Write("TopColumnPlateMaterial", TopColumnPlateMaterial);
-            Data.Write("TopColumnFlangePosition", (int)TopColumnFlangePosition);
-            Data.Write("BotColumnSection", BotColumnSection);
-            Data.Write("BotColumnPlateMaterial", BotColumnPlateMaterial);
-            Data.Write("BottomColumnFlangePosition", (int)BottomColumnFlangePosition);
-            Data.Write("WeldedAtOneSide", WeldedAtOneSide);
-            Data.Write("IncludeInnerPlate", IncludeInnerPlate);
-            Data.Write("FlangePlateMaterial", FlangePlateMaterial);
-            Data.Write("Bolts", Bolts);
-            Data.Write("FlangePlateNcol", FlangePlateNcol);
-            Data.Write("FlangePlateNrow", FlangePlateNrow);
-            QuantityRepositoryTools.Write(Data, "FlangePlateSpaTransversal", FlangePlateSpaTransversal);
-            QuantityRepositoryTools.Write(Data, "FlangePlateSpaTransversalBetweenGroups", FlangePlateSpaTransversalBetweenGroups);
-            QuantityRepositoryTools.Write(Data, "FlangePlateSpaLongitudinal", FlangePlateSpaLongitudinal);
-            QuantityRepositoryTools.Write(Data, "FlangePlateBoltGroupDistanceToCenter", FlangePlateBoltGroupDistanceToCenter);
-            QuantityRepositoryTools.Write(Data, "FlangePlateSpaLongitudinalBetweenGroups", FlangePlateSpaLongitudinalBetweenGroups);
-            QuantityRepositoryTools.Write(Data, "FlangePlateLeLongitudinal", FlangePlateLeLongitudinal);
-            QuantityRepositoryTools.Write(Data, "FlangePlateLeTransversal", FlangePlateLeTransversal);
-            Data.Write("FlangePlateHoleType", (int)FlangePlateHoleType);
-            Data.Write("FlangePlateVertSlot", (int)FlangePlateVertSlot);
-            Data.Write("MemberHoleType", (int)MemberHoleType);
-            Data.Write("MemberVertSlot", (int)MemberVertSlot);
-            Data.Write("FlangePlateWeld", FlangePlateWeld);
-            Data.Write("WeldsArrangeF", (int)WeldsArrangeF);
-            QuantityRepositoryTools.Write(Data, "FlangePlateWeldSize", FlangePlateWeldSize);
-            QuantityRepositoryTools.Write(Data, "FlangePlateLengthOnWeldedSide", FlangePlateLengthOnWeldedSide);
-            QuantityRepositoryTools.Write(Data, "FlangePlateThickness", FlangePlateThickness);
-            QuantityRepositoryTools.Write(Data, "InnerPlateWidth", InnerPlateWidth);
-            QuantityRepositoryTools.Write(Data, "InnerPlateThickness", InnerPlateThickness);
+            DescriptorValues.Save(this, Data);
         }
 
         public override void Load(IData Data)
         {
             base.Load(Data);
             Loads.ReadFromRepository(Data, "Loads");
-            ShearedEdges = Data.Read("ShearedEdges", ShearedEdges);
-            ThreadsIncludedInShearPlane = Data.Read("ThreadsIncludedInShearPlane", ThreadsIncludedInShearPlane);
-            ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", ConsiderSlipResistance);
-            ContactSurfaceClass = (SurfaceClass)Data.Read("ContactSurfaceClass", (int)ContactSurfaceClass);
-            Setback = QuantityRepositoryTools.Read(Data, "Setback", Setback);
-            TopColumnSection = Data.Read("TopColumnSection", TopColumnSection);
-            TopColumnPlateMaterial = Data.Read("TopColumnPlateMaterial", TopColumnPlateMaterial);
-            TopColumnFlangePosition = (BuiltUpIFlangePosition)Data.Read("TopColumnFlangePosition", (int)TopColumnFlangePosition);
-            BotColumnSection = Data.Read("BotColumnSection", BotColumnSection);
-            BotColumnPlateMaterial = Data.Read("BotColumnPlateMaterial", BotColumnPlateMaterial);
-            BottomColumnFlangePosition = (BuiltUpIFlangePosition)Data.Read("BottomColumnFlangePosition", (int)BottomColumnFlangePosition);
-            WeldedAtOneSide = Data.Read("WeldedAtOneSide", WeldedAtOneSide);
-            IncludeInnerPlate = Data.Read("IncludeInnerPlate", IncludeInnerPlate);
-            FlangePlateMaterial = Data.Read("FlangePlateMaterial", FlangePlateMaterial);
-            Bolts = Data.Read("Bolts", Bolts);
-            FlangePlateNcol = Data.Read("FlangePlateNcol", FlangePlateNcol);
-            FlangePlateNrow = Data.Read("FlangePlateNrow", FlangePlateNrow);
-            FlangePlateSpaTransversal = QuantityRepositoryTools.Read(Data, "FlangePlateSpaTransversal", FlangePlateSpaTransversal);
-            FlangePlateSpaTransversalBetweenGroups = QuantityRepositoryTools.Read(Data, "FlangePlateSpaTransversalBetweenGroups", FlangePlateSpaTransversalBetweenGroups);
-            FlangePlateSpaLongitudinal = QuantityRepositoryTools.Read(Data, "FlangePlateSpaLongitudinal", FlangePlateSpaLongitudinal);
-            FlangePlateBoltGroupDistanceToCenter = QuantityRepositoryTools.Read(Data, "FlangePlateBoltGroupDistanceToCenter", FlangePlateBoltGroupDistanceToCenter);
-            FlangePlateSpaLongitudinalBetweenGroups = QuantityRepositoryTools.Read(Data, "FlangePlateSpaLongitudinalBetweenGroups", FlangePlateSpaLongitudinalBetweenGroups);
-            FlangePlateLeLongitudinal = QuantityRepositoryTools.Read(Data, "FlangePlateLeLongitudinal", FlangePlateLeLongitudinal);
-            FlangePlateLeTransversal = QuantityRepositoryTools.Read(Data, "FlangePlateLeTransversal", FlangePlateLeTransversal);
-            FlangePlateHoleType = (HoleTypes)Data.Read("FlangePlateHoleType", (int)FlangePlateHoleType);
-            FlangePlateVertSlot = (SlotDirection)Data.Read("FlangePlateVertSlot", (int)FlangePlateVertSlot);
-            MemberHoleType = (HoleTypes)Data.Read("MemberHoleType", (int)MemberHoleType);
-            MemberVertSlot = (SlotDirection)Data.Read("MemberVertSlot", (int)MemberVertSlot);
-            FlangePlateWeld = Data.Read("FlangePlateWeld", FlangePlateWeld);
-            WeldsArrangeF = (FilletArrangeType)Data.Read("WeldsArrangeF", (int)WeldsArrangeF);
-            FlangePlateWeldSize = QuantityRepositoryTools.Read(Data, "FlangePlateWeldSize", FlangePlateWeldSize);
-            FlangePlateLengthOnWeldedSide = QuantityRepositoryTools.Read(Data, "FlangePlateLengthOnWeldedSide", FlangePlateLengthOnWeldedSide);
-            FlangePlateThickness = QuantityRepositoryTools.Read(Data, "FlangePlateThickness", FlangePlateThickness);
-            InnerPlateWidth = QuantityRepositoryTools.Read(Data, "InnerPlateWidth", InnerPlateWidth);
-            InnerPlateThickness = QuantityRepositoryTools.Read(Data, "InnerPlateThickness", InnerPlateThickness);
+            DescriptorValues.Load(this, Data);
         }
 
         public override void AssignModelData(object ModelJoint, object ModelDesignParameters, IModelTableConversors Conversors)

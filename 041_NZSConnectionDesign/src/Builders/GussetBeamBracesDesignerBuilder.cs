@@ -1,16 +1,21 @@
 using NZSConnectionDesign.Connections;
+using NZSConnectionDesign.Loads;
+using NZSConnectionDesign.NZS3404_1997.Design.BracingConnections;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using General.Data;
 
 namespace NZSConnectionDesign.Builders
 {
     /// <summary>
-    /// Stores the joint, loads, cursor and design services for gusset beam-brace design; no
-    /// designer is built from them here.
+    /// Stores the joint, loads, cursor and design services for gusset beam-brace design and builds
+    /// the gusset design from them.
     /// </summary>
     internal class GussetBeamBracesDesignerBuilder
     { 
@@ -35,6 +40,30 @@ namespace NZSConnectionDesign.Builders
             m_optimizer = optimizer;
             m_designParameters = designParameters;
             m_loadsCursor = loadsCursor;
+        }
+
+        /// <summary>
+        /// The braces, connectors and gusset callbacks come from the joint; the sheet loads become
+        /// the gusset's design loads, distributed to its interfaces. The brace and connector
+        /// designs report under the gusset design.
+        /// </summary>
+        public IDesign CreateDesigner()
+        {
+            EnumDictionary<BracePosition, TBraceDXF> braces = m_joint.GetBraces();
+            EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = m_joint.GetConnectors();
+            RGussetInfo gussetInfo = new RGussetInfo(m_joint.MomentProvidedBy, m_joint.IsKJoint(), m_joint.GetConnectorInsertionPoint,
+                m_joint.IsKConnector, m_joint.AdjustGeometry, m_joint.UpdateData, m_joint.IsContinuous);
+
+            GussetCBBDesignLoadsNZS loads = new GussetCBBDesignLoadsNZS(m_loadsCursor);
+            NZSLoadConversor.FillLoadsCBB(m_loadsCursor, m_loads, loads);
+            GussetLoadsNZS distributedLoads = new GussetLoadsNZS(loads, m_designer, m_designCode, braces, gussetInfo);
+
+            GussetBracesDesign reporterBraces = new GussetBracesDesign(loads, m_designer, m_optimizer, m_designCode, braces, m_joint.IsKConnector);
+            ColumnBeamBracesConnectorsDesign reporterConnectors = new ColumnBeamBracesConnectorsDesign(distributedLoads, m_designer, m_optimizer, m_designCode,
+                braces, connectors, gussetInfo, m_designParameters);
+
+            return new GussetBeamBracesDesign(loads, distributedLoads, m_designer, m_optimizer, m_designCode, braces, connectors,
+                reporterBraces, reporterConnectors, m_designParameters);
         }
     }
 }

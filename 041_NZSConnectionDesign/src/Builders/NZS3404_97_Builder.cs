@@ -596,7 +596,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
-#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Gusset Beam Braces
         /// </summary>
@@ -615,7 +614,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
-#endif
         /// <summary>
         /// Bolted End Plate
         /// </summary>
@@ -985,7 +983,6 @@ namespace NZSConnectionDesign.Builders
             return design;
         }
 
-#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Truss gusset node. The loads are filled into an object made from the cursor. There is no
         /// null result, so no null check is done.
@@ -1005,7 +1002,6 @@ namespace NZSConnectionDesign.Builders
                         .CreateDesigner();
         }
 
-#endif
         /// <summary>
         /// Cap plate. The converted loads are used without a null check.
         /// </summary>

@@ -16,8 +16,8 @@ namespace NZSConnectionDesign.Builders
             {
                 // At 90 or 270 counterclockwise the full tabulated area is kept, the same as every
                 // other shape.
-                if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.CounterClockwise90 ||
-                    m_joint.LowerLeftBranchRotation == BraceRotationAngle.CounterClockwise270)
+                if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle90 ||
+                    m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle270)
                 {
                     return m_joint.LowerLeftBranchSection.Area;
                 }
@@ -581,8 +581,8 @@ namespace NZSConnectionDesign.Builders
             // counterclockwise use (2·b − T)·T.
             if (m_joint.LowerBranchSection.Shape == SectionShapes.AngleUnequalLongLegsBackToBack)
             {
-                if (m_joint.LowerBranchRotation == BraceRotationAngle.CounterClockwise90 ||
-                    m_joint.LowerBranchRotation == BraceRotationAngle.CounterClockwise270)
+                if (m_joint.LowerBranchRotation == BraceRotationAngle.Angle90 ||
+                    m_joint.LowerBranchRotation == BraceRotationAngle.Angle270)
                 {
                     return m_joint.LowerBranchSection.Area;
                 }

@@ -9,15 +9,6 @@ namespace NZSConnectionDesign.Builders
     using NZS3404_1997.Design.Braces;
     using NZS3404_1997.Design.DirectlyBolted;
     using NZS3404_1997.Design.DirectlyWeldedBrace;
-    using DatabaseTW = General.DataRepository.DatabaseTableW;
-    using DatabaseL = General.DataRepository.DatabaseTableL;
-    using DatabasePFC = General.DataRepository.DatabaseTablePFC;
-	using DatabaseChannel = General.DataRepository.DatabaseTableChannel;
-    using DatabasePlate = General.DataRepository.DatabaseTablePlate;
-    using DatabaseSHS = General.DataRepository.DatabaseTableSHS;
-    using DatabaseE = General.DataRepository.DatabaseTableE;
-    using DatabaseFlat = General.DataRepository.DatabaseTableFlat;
-    using DatabaseDPlate = General.DataRepository.DatabaseTableDPlate;
 
     internal partial class TrussGussetChordBranchesBuilder
     {

@@ -214,7 +214,7 @@ namespace NZSConnectionDesign.Builders
                     // Equations are logged after the loads are stored, under the upper interface
                     // position.
                     AddEquationsToLog(
-                        LoadsEquationPosition.UpperGussetChordInterfaceLoads,
+                        LoadsEquationPosition.UpperChordGussetInterface,
                         loadIndex
                     );
                 }
@@ -314,7 +314,7 @@ namespace NZSConnectionDesign.Builders
                     // position.
                     AddEquationsToLog
                     (
-                        LoadsEquationPosition.LowerGussetChordInterfaceLoads,
+                        LoadsEquationPosition.LowerChordGussetInterface,
                         lastLoadIndex
                     );
                 }
@@ -843,7 +843,7 @@ namespace NZSConnectionDesign.Builders
             m_designer.ReportEquations
             (
                 LanguageReport.LoadCondition + description,
-                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.UpperGussetChordInterfaceLoads, loadIndex)
+                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.UpperChordGussetInterface, loadIndex)
             );
         }
 
@@ -854,7 +854,7 @@ namespace NZSConnectionDesign.Builders
         {
             // ReportBegin and ReportEnd are paired through finally, so a failure in one load case
             // still closes the report section.
-            m_designer.ReportBegin(EParagraphType.BreakPage, LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BraceInterfaceForces);
             try
             {
                 // Each load case index gets its own block. With zero load cases, only the heading
@@ -916,7 +916,7 @@ namespace NZSConnectionDesign.Builders
             m_designer.ReportEquations
             (
                 LanguageReport.LoadCondition + description,
-                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.LowerGussetChordInterfaceLoads, loadIndex)
+                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.LowerChordGussetInterface, loadIndex)
             );
         }
 
@@ -927,7 +927,7 @@ namespace NZSConnectionDesign.Builders
         {
             // ReportBegin and ReportEnd are paired through finally, so a failure in one load case
             // still closes the report section.
-            m_designer.ReportBegin(EParagraphType.BreakPage, LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.BraceInterfaceForces);
             try
             {
                 // Each load case index gets its own block. With zero load cases, only the heading
@@ -996,7 +996,7 @@ namespace NZSConnectionDesign.Builders
                     // spacing 30 gives (150 - 10 - 30 - 20) / 30 = 3, which truncates to 2 and
                     // then 3 rows. Without the tolerance, 3.0000001 would give 4. Max keeps at
                     // least one row even when the width is too small and the ratio is negative.
-                    return Math.Max(1, (numRows - DesignTolerances.Length).Trunc() + 1);
+                    return Math.Max(1, MathEx.Trunc(numRows - DesignTolerances.Length) + 1);
 
                 case SectionShapes.SlottedHollowRect:
                 case SectionShapes.I2C:
@@ -1005,13 +1005,13 @@ namespace NZSConnectionDesign.Builders
                     // width 200, thickness 10, bolt 20, spacing 40 gives (200 - 20 - 40) / 40 =
                     // 3.5, which gives 4 rows.
                     var numRows3 = (width - 2 * outstandingLegThickness - 2 * boltDiameter) / spacing;
-                    return Math.Max(1, (numRows3 - DesignTolerances.Length).Trunc() + 1);
+                    return Math.Max(1, MathEx.Trunc(numRows3 - DesignTolerances.Length) + 1);
 
                 case SectionShapes.C:
 
                     // Only one leg thickness is taken off here, but two bolt diameters still are.
                     var numRows2 = (width - outstandingLegThickness - 2 * boltDiameter) / spacing;
-                    return Math.Max(1, (numRows2 - DesignTolerances.Length).Trunc() + 1);
+                    return Math.Max(1, MathEx.Trunc(numRows2 - DesignTolerances.Length) + 1);
 
                 case SectionShapes.HollowCircle:
                 case SectionShapes.HollowRect:
@@ -1021,7 +1021,7 @@ namespace NZSConnectionDesign.Builders
                     // bolt allowance. Example: width 200, lev 35, spacing 40 gives 130 / 40 =
                     // 3.25, which gives 4 rows.
                     var numRows4 = (width - 2 * lev) / spacing;
-                    return Math.Max(1, (numRows4 - DesignTolerances.Length).Trunc() + 1);
+                    return Math.Max(1, MathEx.Trunc(numRows4 - DesignTolerances.Length) + 1);
             }
 
             // Any shape not listed above, TopChord included, ends here with an ArgumentException

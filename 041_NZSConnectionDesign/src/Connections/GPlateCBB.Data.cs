@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
+using General.DataRepository;
 
 namespace NZSConnectionDesign.Connections
 {
@@ -31,6 +32,33 @@ namespace NZSConnectionDesign.Connections
             foreach (System.Reflection.PropertyInfo property in typeof(GPlateCBB).GetProperties())
                 if (property.IsDefined(typeof(DescriptorAttribute), true) && property.GetSetMethod() != null)
                     property.SetValue(this, property.GetValue(fresh));
+        }
+
+        /// <summary>
+        /// The descriptor properties (048's DescriptorValues) and the load table.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        /// <summary>
+        /// The descriptor properties and the load table, as the part's other connections copy theirs.
+        /// </summary>
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGPlateCBB)Target);
         }
 
         /// <summary>
@@ -981,6 +1009,17 @@ namespace NZSConnectionDesign.Connections
                 MyJoint.LowerRightBraceGussetPlateL1 = LRBrace_GussetPlate_LeS.ToDouble();
             if (LRBrace_GussetPlate_LeI != null)
                 MyJoint.LowerRightBraceGussetPlateL2 = LRBrace_GussetPlate_LeI.ToDouble();
+            // The connector types create the gusset's connectors, so they follow the braces.
+            MyJoint.UpperRightConnectorColumnType = URColCnx_ClipType;
+            MyJoint.UpperRightConnectorBeamType = URBeamCnx_ClipType;
+            MyJoint.UpperLeftConnectorColumnType = ULColCnx_ClipType;
+            MyJoint.UpperLeftConnectorBeamType = ULBeamCnx_ClipType;
+            MyJoint.LowerLeftConnectorColumnType = LLColCnx_ClipType;
+            MyJoint.LowerLeftConnectorBeamType = LLBeamCnx_ClipType;
+            MyJoint.LowerRightConnectorColumnType = LRColCnx_ClipType;
+            MyJoint.LowerRightConnectorBeamType = LRBeamCnx_ClipType;
+            MyJoint.RightConnectorType = RColCnx_ClipType;
+            MyJoint.LeftConnectorType = LColCnx_ClipType;
             MyJoint.RightColumnBEPlateType = RightColumnBEPlateType;
             if (RightColumnEndplateMaterial != null)
                 MyJoint.RightColumnEndPlateMaterial = mDatabase.Materials[RightColumnEndplateMaterial];
@@ -1765,6 +1804,16 @@ namespace NZSConnectionDesign.Connections
                 LRBrace_GussetPlate_LeS = Quantity.FromSample(MyJoint.LowerRightBraceGussetPlateL1, LRBrace_GussetPlate_LeS);
             if (MyJoint.HasLowerRightBrace && LRBrace_GussetPlate_LeI != null)
                 LRBrace_GussetPlate_LeI = Quantity.FromSample(MyJoint.LowerRightBraceGussetPlateL2, LRBrace_GussetPlate_LeI);
+            URColCnx_ClipType = MyJoint.UpperRightConnectorColumnType;
+            URBeamCnx_ClipType = MyJoint.UpperRightConnectorBeamType;
+            ULColCnx_ClipType = MyJoint.UpperLeftConnectorColumnType;
+            ULBeamCnx_ClipType = MyJoint.UpperLeftConnectorBeamType;
+            LLColCnx_ClipType = MyJoint.LowerLeftConnectorColumnType;
+            LLBeamCnx_ClipType = MyJoint.LowerLeftConnectorBeamType;
+            LRColCnx_ClipType = MyJoint.LowerRightConnectorColumnType;
+            LRBeamCnx_ClipType = MyJoint.LowerRightConnectorBeamType;
+            RColCnx_ClipType = MyJoint.RightConnectorType;
+            LColCnx_ClipType = MyJoint.LeftConnectorType;
             RightColumnBEPlateType = MyJoint.RightColumnBEPlateType;
             if (IsActive(130) && MyJoint.RightColumnEndPlateMaterial != null)
                 RightColumnEndplateMaterial = MyJoint.RightColumnEndPlateMaterial.Name;

@@ -94,14 +94,14 @@ namespace NZSConnectionDesign.Framework
             Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersNZS>(builder.DesignWeldedBeamToColumn);
             Registry.RegisterConnection<FlangePlateBCF, LoadsStiffenerE, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCF);
             Registry.RegisterConnection<FlangePlateBCW, LoadsM3Ax, FlangePlateSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBCW);
+            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersNZS>(builder.DesignBracingConnectionCBB);
+            Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersNZS>(builder.DesignTrussGussetChordBranches, LanguageStrings.CapacityConnectorTypePelriMex.Truss_Gusset_Branches);
 
             // Connections whose designs, designer builders or connection classes are not built yet (NZS_DESIGNS_PENDING in NZS3404_97_Builder).
 #if NZS_DESIGNS_PENDING
             Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersNZS>(builder.DesignBasePlate);
             Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateColumnSplice);
             Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersNZS>(builder.DesignFlangePlateBeamSplice);
-            Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJoint, DesignParametersNZS>(builder.DesignBracingConnectionCBB);
-            Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersNZS>(builder.DesignTrussGussetChordBranches, LanguageStrings.CapacityConnectorTypePelriMex.Truss_Gusset_Branches);
             Registry.RegisterConnection<TubularChordBranches, LoadsChordBranches, TubularChordBranchesJoint, DesignParametersNZS>(builder.DesignTubularChordBranches);
 #endif
 

@@ -62,9 +62,12 @@ namespace SteelConnectionElements
             }
         }
 
+        /// <summary>
+        /// Copies the values to a connection of the same class; its name stays its own, as the framework's CopyDataTo says.
+        /// </summary>
         public static void Copy(object Source, object Target)
         {
-            foreach (PropertyInfo Property in Properties(Source))
+            foreach (PropertyInfo Property in Properties(Source).Where(p => p.Name != "Name"))
                 Property.SetValue(Target, Property.GetValue(Source, null), null);
         }
     }

@@ -11,7 +11,9 @@ namespace SteelFrameConnectionElements
         FlatPlateWithWeldedBoltedTogetherToAnotherElement,
         ExtendedOneWayFourBolt,
         Generic,
-        Shims };
+        Shims,
+        None,
+        PrimaryStructuralMember };
 
     public enum PlateDirection
     {

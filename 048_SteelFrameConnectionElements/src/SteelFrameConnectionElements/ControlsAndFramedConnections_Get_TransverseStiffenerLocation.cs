@@ -78,7 +78,8 @@ namespace SteelFrameConnectionElements
         SIZE32,
         FivedEights,
         H13,
-        Diameter12
+        Diameter12,
+        Size20
     }
     /// <summary>
     /// Only quarter turns are represented.

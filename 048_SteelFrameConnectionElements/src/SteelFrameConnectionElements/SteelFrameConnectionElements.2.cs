@@ -533,7 +533,10 @@ namespace SteelFrameConnectionElements
         Top,
         Bottom,
         TopConn,
-        BottomConn
+        BottomConn,
+        None,
+        Lower,
+        Chord
     }
 
     /// <summary>
@@ -685,7 +688,11 @@ namespace SteelFrameConnectionElements
         AngleConn_FW_BP,
         AngleConn_BW,
         TypeCorner,
-        Clipped
+        Clipped,
+        Beamside,
+        Columnside,
+        Both,
+        Stiffened
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -737,7 +744,9 @@ namespace SteelFrameConnectionElements
         NutBolt,
         Nut,
         None,
-        StandardHeavyHexagonHead
+        StandardHeavyHexagonHead,
+        Plate,
+        Angle
     }
     public enum AdjacentBranchConfiguration
     {
@@ -760,7 +769,9 @@ namespace SteelFrameConnectionElements
         SuppliedAnchorReinf,
         ACIBehavior,
         PostInstalled,
-        Rebar
+        Rebar,
+        Stirrups,
+        Ties
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -783,7 +794,9 @@ namespace SteelFrameConnectionElements
         HeadedStud,
         Headed3in1Hole,
         Rebar,
-        PostInstalled
+        PostInstalled,
+        PostInstalledMechanical,
+        PostInstalledAdhesive
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -886,7 +899,8 @@ namespace SteelFrameConnectionElements
         ByHoleCenter,
         RoundSlot,
         DoubleRoundSlot,
-        OversizedDoubleRoundSlot
+        OversizedDoubleRoundSlot,
+        OVA
     }
 
     /// <summary>
@@ -1094,7 +1108,10 @@ namespace SteelFrameConnectionElements
         DiscreteAnchors,
         BearingOverFullBasePlate,
         ReinforcementBars,
-        MixedAnchorsWithDiscreteInRows
+        MixedAnchorsWithDiscreteInRows,
+        UnknownOption,
+        Quadratic,
+        Annular
     }
     public enum ExtendedEndPlateForms
     {
@@ -1198,7 +1215,9 @@ namespace SteelFrameConnectionElements
         SemiRigid = 59,
         Weldable = 60,
         PryingActionConnection = 61,
-        DirectlyBolted = 62
+        DirectlyBolted = 62,
+        ExternalPlates = 63,
+        Weld = 64
     }
     public enum BraceConnectorType
     {
@@ -1214,7 +1233,15 @@ namespace SteelFrameConnectionElements
         Plates,
         Angles,
         DoubleClaw,
-        DoubleSplicePlates
+        DoubleSplicePlates,
+        Unspecified,
+        PlateSplice,
+        Splice,
+        SingleAngle,
+        CClip,
+        ConnectorOnBrace,
+        ConnectorOnBeam,
+        Tee
     }
     public enum BearingStressCalcMethod
     {
@@ -1530,7 +1557,93 @@ namespace SteelFrameConnectionElements
         EndPlateFormed,
         EndTeeFormed,
         Slip_Plate,
-        Slip_Plate_With_Insert
+        Slip_Plate_With_Insert,
+        ExtrudedTee,
+        ExtrudedPlate,
+        WeldedDirectly,
+        WeldedToPlate,
+        WeldedThroughFillerPlate,
+        BoltedToPlate,
+        BoltedThroughFillerPlate,
+        BoltedThroughFittedTongue,
+        BoltedAndWeldedThroughFittedTongue,
+        FullAreaWeldedTee,
+        FullAreaWeldedTriple,
+        FullAreaWeldedPlate,
+        FullAreaWeldedMultiPlate,
+        ExternalFlangePlate,
+        Cast,
+        Long_FlattendEnd_Slotted,
+        Long_RolledFlattend_CapTube_Normal,
+        Tee_t6_t20_2Normal_tab6_Cap_ST,
+        Tee_t6_t20_2Normal_tab6_Cap_Plate,
+        Tee_tube6_20_2Normal_tab6_Plate,
+        Tee_tube6_20_2Normal_tab6_Cap_ST_Slotted,
+        Tee_tube6_20_2Normal_tab6_t25_25_Cov,
+        DC_None,
+        DC_Single_Plate,
+        DC_Double_Plate,
+        DC_Tee,
+        DC_Bolted_End_Plate,
+        DC_Welded_End_Plate,
+        DC_Claw_Angles,
+        CoverPlatesWelded,
+        EndPlateHybrid,
+        CoverPlatesHybrid,
+        CoverPlatesBolted,
+        TieRod,
+        Gusset,
+        DirectlyBoltedEndPlate,
+        FlangedEndPlate,
+        HSTeeConnectorSlotted,
+        HSTeeConnectorUnslotted,
+        HSTeeConnectorPinnedSlotted,
+        HSGussetPlatedSlotted,
+        HSGussetPlatedFilletWelded,
+        HSGussetPlatedFatFilletWelded,
+        HSEndPlatedFilletWelded,
+        GussetPlateBoltedCurvedSection,
+        GussetPlateWeldedCurvedSection,
+        GussetPlateBoltedCurvedSectionTeeCap,
+        CapPlateWeldedCurvedSection,
+        CapPlateWeldedCurvedSectionTeeCap,
+        GussetPlateWeldedFlatSection,
+        TeeCapWeldedCurvedSection,
+        ANGLE_Cleat,
+        CollarPlates,
+        Coupled,
+        DiaphragmPacked,
+        EndPlateWithCoverPlates,
+        EndPlate_ReductionXAxis,
+        EndPlate_Slotted,
+        Fin,
+        FlangeCruciform,
+        FlatPlate,
+        FlatPlateAndInternalDiagonalPlate,
+        FlatPlateWedge,
+        NotPacked,
+        PlateWithTeeRestraintSlotted,
+        SlottedDiaphragmPacked,
+        SlottedNotPacked,
+        SlottedSimple,
+        SpherifiedHollowEnd,
+        TABDirectlyToCenterOfTheEnd,
+        TABDirectlyToTheCornersOfTheEnd,
+        TABSlotWeldedToTheLongSidesOfTheEnd,
+        TabPlateDirectlyToCenterOfTheEnd,
+        TabPlateDirectlyToTheCornersOfTheEnd,
+        TabPlateSlotWeldedToTheLongSidesOfTheEnd,
+        Tee2Plates,
+        TeeAndInternalDiagonalPlate,
+        TeeConnectorWithCoverPlates,
+        TeeSteelSlotted,
+        TeeSteelWebSlotted,
+        Tee_HollowStemCap,
+        Tee_ISectionStemCap,
+        Tee_SquareHollowStemCap,
+        VerticalFlatPlatesTab2Mid,
+        VerticalFlatPlatesTab4Y,
+        X_Chord_Tab
     }
     public enum FilletArrangeType
     {
@@ -1782,7 +1895,14 @@ namespace SteelFrameConnectionElements
         EndWelded,
         YieldLineBolted,
         None,
-        WeldedEndPlate
+        WeldedEndPlate,
+        Flattened,
+        HSS,
+        TeeSection,
+        PlateTee,
+        RolledBeam,
+        SectionTee,
+        WeldedPlate
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -1803,7 +1923,9 @@ namespace SteelFrameConnectionElements
         AnchorCenterLocation,
         YesMinimal,
         EffectiveLength,
-        ConserveEffectiveLength
+        ConserveEffectiveLength,
+        DiameterAndLength,
+        LengthAndDiameter
     }
 
     [ComVisible(true)]
@@ -2015,7 +2137,13 @@ namespace SteelFrameConnectionElements
         NorthEast,
         East,
         SouthEast,
-        South
+        South,
+        Minus90,
+        Minus180,
+        FlangeOutwards,
+        WebOutwards,
+        IO,
+        OO
     }
     public enum ChordConnectedFaceLocation
     {

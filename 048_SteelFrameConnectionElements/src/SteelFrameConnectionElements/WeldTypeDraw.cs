@@ -84,7 +84,11 @@ namespace SteelFrameConnectionElements
         FilletPartial = 79,
         FillType = 80,
         GrooveType = 81,
-        Grouped = 82
+        Grouped = 82,
+        Fillet_HSS = 83,
+        TypeII_Fillet = 84,
+        Inside = 85,
+        Outside = 86
 }
 
 }

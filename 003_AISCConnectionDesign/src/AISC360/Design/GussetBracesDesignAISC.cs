@@ -153,9 +153,9 @@ namespace AISCConnectionDesign.AISC360.Design
 					// T.
 					case SectionShapes.DoubleSymmetricShape:
 						return connector.BeamSectionT;
-					// For a single angle the attached leg thickness is read from tf.
+					// For a single angle the attached leg thickness is its thickness T.
 					case SectionShapes.L:
-						return connector.BeamPlate.Section.tf;
+						return connector.BeamPlate.Section.T;
 					case SectionShapes.I:
 					case SectionShapes.C:
 					case SectionShapes.DoubleCShape:
@@ -184,10 +184,9 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return connector.BeamSectionT;
-				// The outstanding leg of a single angle is read from the web thickness, the
-				// reverse of the attached leg above.
+				// The outstanding leg of a single angle has the same thickness T.
 				case SectionShapes.L:
-					return connector.BeamSectionTw;
+					return connector.BeamSectionT;
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
 				default:
@@ -226,8 +225,9 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (section.Shape)
 			{
-				case SectionShapes.I:
 				case SectionShapes.L:
+					return section.T;
+				case SectionShapes.I:
 				case SectionShapes.C:
 				case SectionShapes.I2C:
 					return section.tf;
@@ -241,8 +241,9 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (section.Shape)
 			{
-				case SectionShapes.I:
 				case SectionShapes.L:
+					return section.T;
+				case SectionShapes.I:
 				case SectionShapes.C:
 				case SectionShapes.I2C:
 					return section.tw;
@@ -519,7 +520,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleCShape:
 					return connector.BeamSectionD;
 				case SectionShapes.L:
-					return connector.BeamPlate.Section.bf;
+					return connector.BeamPlate.Section.b;
 				case SectionShapes.Solid:
                     // A solid brace on a connector that is not a round-bar connector uses its
                     // diameter.
@@ -755,7 +756,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleCShape:
 					return connector.BeamSectionD;
 				case SectionShapes.L:
-					return connector.BeamPlate.Section.bf;
+					return connector.BeamPlate.Section.b;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
 			}
@@ -786,7 +787,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					// bf = 3 and tp = 0.5 give 6.5.
 					return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
 				case SectionShapes.L:
-					return connector.BeamSectionD;
+					return connector.BeamPlate.Section.a;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
 			}
@@ -842,8 +843,7 @@ namespace AISCConnectionDesign.AISC360.Design
 		}
 
 		/// <summary>
-		/// For a single angle the thickness of the leg over the gusset is used: tf on the long side
-		/// and tw otherwise.
+		/// For a single angle the thickness T of the leg over the gusset is used.
 		/// </summary>
 		protected double GetBraceSectionThickness(
 			TDirectlyBoltedConnector connector,
@@ -863,8 +863,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
 				case SectionShapes.L:
-					return IsLongSideOfBraceOverGusset(braceRotation) ?
-						connector.BeamPlate.Section.tf : connector.BeamPlate.Section.tw;
+					return connector.BeamPlate.Section.T;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
 			}
@@ -901,7 +900,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					// example, d = 10 and tf = 0.5 give 9.25.
 					return connector.BeamSectionD - 1.5 * connector.BeamPlate.Section.tf;
 				case SectionShapes.L:
-					return connector.BeamPlate.Section.bf;
+					return connector.BeamPlate.Section.b;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
             }
@@ -1264,7 +1263,7 @@ namespace AISCConnectionDesign.AISC360.Design
                                 if (designer.TeeCapPlateThickness != null)
                                     (Connector as BoltedRoundPlateConnector).TeeFlangePlateThickness = (double)designer.TeeCapPlateThickness;
                                 if (designer.TeeStemToCapPlateWeldD != null)
-                                    (Connector as BoltedRoundPlateConnector).TeeStemFlangeWeldSize = WeldTools.WeldDToWeldSize((double)designer.TeeStemToCapPlateWeldD);
+                                    (Connector as BoltedRoundPlateConnector).TeeStemFlangeWeldSize = WeldTools.WeldDToWeldSize((int)designer.TeeStemToCapPlateWeldD);
                                 break;
                             case HollowSectionEndConnectionType.DirectPlateWeld:
                             case HollowSectionEndConnectionType.TeeNutPlateWeld:
@@ -1281,7 +1280,7 @@ namespace AISCConnectionDesign.AISC360.Design
                         // Weld size and slotted weld length are copied only when the designer
                         // produced them, so null leaves the current values in place.
                         if (designer.ConnectorToBraceWeldD != null)
-                            (Connector as BoltedRoundPlateConnector).WeldSize = WeldTools.WeldDToWeldSize((double)designer.ConnectorToBraceWeldD);
+                            (Connector as BoltedRoundPlateConnector).WeldSize = WeldTools.WeldDToWeldSize((int)designer.ConnectorToBraceWeldD);
                         if (designer.SlottedBraceFilletWeldLength != null)
                             (Connector as BoltedRoundPlateConnector).SlottedPlateWeldLength = (double)designer.SlottedBraceFilletWeldLength;
                     }
@@ -1289,7 +1288,7 @@ namespace AISCConnectionDesign.AISC360.Design
                     {
                         (Connector as BoltedPlateRoundBarConnector).PlateThickness = designer.TabPlateThickness;
                         if (designer.ConnectorToBraceWeldD != null)
-                            (Connector as BoltedPlateRoundBarConnector).WeldSize = WeldTools.WeldDToWeldSize((double)designer.ConnectorToBraceWeldD);
+                            (Connector as BoltedPlateRoundBarConnector).WeldSize = WeldTools.WeldDToWeldSize((int)designer.ConnectorToBraceWeldD);
                         if (designer.SlottedBraceFilletWeldLength != null)
                             (Connector as BoltedPlateRoundBarConnector).WeldLength = (double)designer.SlottedBraceFilletWeldLength;
                     }
@@ -1365,10 +1364,10 @@ namespace AISCConnectionDesign.AISC360.Design
 					{
 						case BraceRotationAngle.HorizontalRightUp:
 						case BraceRotationAngle.HorizontalLeftUp:
-							return brace.Section.d;
+							return brace.Section.a;
 						case BraceRotationAngle.VerticalDown:
 						case BraceRotationAngle.VerticalUp:
-							return brace.Section.bf;
+							return brace.Section.b;
 						default:
 							throw new ArgumentException();
 					}
@@ -1404,10 +1403,10 @@ namespace AISCConnectionDesign.AISC360.Design
 					{
 						case BraceRotationAngle.HorizontalRightUp:
 						case BraceRotationAngle.HorizontalLeftUp:
-							return brace.Section.bf;
+							return brace.Section.b;
 						case BraceRotationAngle.VerticalUp:
 						case BraceRotationAngle.VerticalDown:
-							return brace.Section.d;
+							return brace.Section.a;
 						default:
 							throw new ArgumentException();
 					}

@@ -531,15 +531,21 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.RHS_Axis:
                 case SectionShapes.RHS_BothEnds:
                 case SectionShapes.RHS_Both:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.Round:
+                case SectionShapes.HSS_RECT:
                     return 1.0;
 
                 case SectionShapes.Angle_Both:
+                case SectionShapes.L:
                     return 0.85;
 
                 case SectionShapes.Channel_Both:
+                case SectionShapes.C:
                     return 0.9;
 
                 case SectionShapes.Tee_Both:
+                case SectionShapes.T:
                     return 0.85;
 
                 default:

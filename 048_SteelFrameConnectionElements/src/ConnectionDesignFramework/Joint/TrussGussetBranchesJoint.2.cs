@@ -748,7 +748,7 @@ namespace ConnectionDesignFramework.Joint
             // count as cover plate connections.
             switch (endConnectionType)
             {
-                case Tee:
+                case HollowSectionEndConnectionType.Tee:
                 case TeeWithForkPlates:
                 case TeeWithCoverPlates:
                     return true;

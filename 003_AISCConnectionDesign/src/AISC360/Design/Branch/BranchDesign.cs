@@ -1233,9 +1233,9 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         public virtual void CollectWarnings()
         {
-            m_designer.AddWarning(this, (int?)CheckGussetGeometryCoordinates(), WarningTypes.General);
-            m_designer.AddWarning(this, (int?)CheckBranchCollidesWithChord(), WarningTypes.General);
-            m_designer.AddWarning(this, (int?)CheckBoltedConnectionLengthToHollowBrace(), WarningTypes.Capacity);
+            m_designer.AddWarning(this, (int?)CheckGussetGeometryCoordinates(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, (int?)CheckBranchCollidesWithChord(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, (int?)CheckBoltedConnectionLengthToHollowBrace(), WarningTypes.Design);
         }
 
         public void CollectNotes()
@@ -1269,7 +1269,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 if (m_branch.Shape != SectionShapes.ROUND_BAR)
                     ReportGeometryReinforcementPlate();
 
-                m_designer.ReportWarnings(this, WarningTypes.General);
+                m_designer.ReportWarnings(this, WarningTypes.Geometry);
             }
             finally
             {
@@ -1285,7 +1285,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 ReportBranchCapacities();
                 ReportGussetCapacities();
-                m_designer.ReportWarnings(this, WarningTypes.Capacity);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
             }
             finally

@@ -445,6 +445,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
                 case JointType.BeamToColumnFlange:
                 case JointType.BeamToTrussFlange:
+                case JointType.ChevronBraces:
                     return m_supportInfo.tfBot;
 
                 default:

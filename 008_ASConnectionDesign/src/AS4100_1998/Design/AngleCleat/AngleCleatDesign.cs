@@ -826,14 +826,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
             if (m_angleInfo.IsConnectedToGussetPlate == false) {
                 return m_designCode.MinimumYieldStressMembers(m_beamInfo.tw, m_beamInfo.Fyn, m_beamInfo.IsBuiltUp);
             } else {
-                return m_designCode.MinimumYieldStressConnectors(GussetThickness, GussetMaterial.Fy, PlateComponentType.Web);
+                return m_designCode.MinimumYieldStressConnectors(GussetThickness, GussetMaterial.Fy, PlateComponentType.Plate);
             }
         }
         private Double GetBeamFu() {
             if (m_angleInfo.IsConnectedToGussetPlate == false) {
                 return m_designCode.TensileStrengthMembers(m_beamInfo.tw, m_beamInfo.Fyn, m_beamInfo.IsBuiltUp);
             } else {
-                return m_designCode.TensileStrengthConnectors(GussetThickness, GussetMaterial.Fy, PlateComponentType.Web);
+                return m_designCode.TensileStrengthConnectors(GussetThickness, GussetMaterial.Fy, PlateComponentType.Plate);
             }
         }
         private Double GetSupportFy() {

@@ -70,7 +70,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.HEADING_LEVEL_4, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryBrace();
@@ -90,8 +90,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
         public void CollectWarnings()
         {
             // AddWarning receives a null code when a check passes or its callback is unset.
-            m_designer.AddWarning(this, CheckGussetGeometryCoordinates(), WarningTypes.ENGINEERING_WARNING);
-            m_designer.AddWarning(this, CheckBranchCollidesWithChord(), WarningTypes.ENGINEERING_WARNING);
+            m_designer.AddWarning(this, CheckGussetGeometryCoordinates(), WarningTypes.Warning);
+            m_designer.AddWarning(this, CheckBranchCollidesWithChord(), WarningTypes.Warning);
         }
 
         public void CollectNotes()
@@ -126,7 +126,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
 
         private void DesignCheck_CapacityOfGussetInAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.HEADING_LEVEL_3, LanguageReport.BRAC_G_DesignAxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_G_DesignAxialTension);
             try
             {
                 ReportGussetTensileYieldingCapacity();
@@ -139,7 +139,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
 
         private void DesignCheck_CapacityOfGussetInAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.HEADING_LEVEL_3, LanguageReport.BRAC_Z_DesignGussetAxialCompression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_Z_DesignGussetAxialCompression);
             try
             {
                 ReportGussetCompressionCapacity();
@@ -263,8 +263,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                 case SectionShapes.HSB_TWO_ANGLES:
                 case SectionShapes.HSB_TWO_ANGLES_PACKED:
                     return true;
-                case SectionShapes.UNIVERSAL:
-                case SectionShapes.UNIVERSAL_COLUMN:
+                case SectionShapes.I:
+                case SectionShapes.UC:
                 case SectionShapes.PARALLEL_FLANGE_CHANNEL:
                     return false;
                 default:
@@ -278,10 +278,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
             // ConsiderGussetPlateEccentricity accepts it.
             switch (m_brace.Shape)
             {
-                case SectionShapes.UNIVERSAL:
+                case SectionShapes.I:
                 case SectionShapes.BOLTED_FLAT_STEEL:
                 case SectionShapes.BOLTED_FLAT_ANGLE:
-                case SectionShapes.UNIVERSAL_COLUMN:
+                case SectionShapes.UC:
                 case SectionShapes.PARALLEL_FLANGE_CHANNEL:
                     return false;
                 case SectionShapes.HSB_RIGHT_ANGLE:
@@ -309,12 +309,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                 case ASGussetConfiguration.BETWEEN_FLANGES:
                     switch (m_brace.Shape)
                     {
-                        case SectionShapes.UNIVERSAL:
+                        case SectionShapes.I:
                         case SectionShapes.BOLTED_FLAT_STEEL:
                         case SectionShapes.BOLTED_FLAT_ANGLE:
                         case SectionShapes.HSB_TWO_ANGLES:
                         case SectionShapes.HSB_RIGHT_CHANNEL:
-                        case SectionShapes.UNIVERSAL_COLUMN:
+                        case SectionShapes.UC:
                             return 0.6;
                         case SectionShapes.HSB_RIGHT_ANGLE:
                         case SectionShapes.PARALLEL_FLANGE_CHANNEL:

@@ -417,7 +417,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 			// or when the joint is not column-to-beam. Either way, the check is skipped.
 			if(Math.Abs(m_loads.Axial()) < DesignCodeAS.ToleranceForForces())
 				return null;
-			if (m_jointType != JointType.ColumnToBeam)
+			if (m_jointType != JointType.BeamToColumnWeb)
 				return null;
 			return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(), GetColumnWebEta1Factor(), GetColumWebBeta1Factor(), GetColumnWebGamma1Factor());
 		}
@@ -495,7 +495,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
 		void ReportGussetToEndPlateLocalCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ReportMethod, LanguageReport.BRAC_GUS_EP_GussetToEndPlateLocalCapacities);
+			m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_GUS_EP_GussetToEndPlateLocalCapacities);
 			try
 			{
 				ReportGussetToEndPlateLocalShearCapacity();
@@ -510,7 +510,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
 		void ReportEndPlateCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ReportMethod, LanguageReport.BRAC_GUS_EP_EndPlateCapacities);
+			m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_GUS_EP_EndPlateCapacities);
 			try
 			{
 				ReportBoltsTensionCapacityPryingAction();
@@ -523,7 +523,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 		}
 		void ReportBoltCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ReportMethod, LanguageReport.BRAC_GUS_EP_BoltCapacities);
+			m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_GUS_EP_BoltCapacities);
 			try
 			{
 				ReportBoltShearStrength();
@@ -536,7 +536,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 		
 		void ReportGussetToEndPlateWeldCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ReportMethod, LanguageReport.BRAC_GUS_EP_WeldCapacities);
+			m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_GUS_EP_WeldCapacities);
 			try
 			{
 				ReportGussetToEndPlateWeldCapacity();
@@ -550,7 +550,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 		}
 		void ReportBeamWebToEndPlateLocalCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ReportMethod, LanguageReport.BRAC_GUS_EP_BeamWebToEndPlateLocalCapacities);
+			m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_GUS_EP_BeamWebToEndPlateLocalCapacities);
 			try
 			{
 				ReportBeamWebToEndPlateLocalShearCapacity();
@@ -566,7 +566,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
 		void ReportColumnWebCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.ReportMethod, LanguageReport.BRAC_AA_DesignColumnWebCapacity);
+			m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BRAC_AA_DesignColumnWebCapacity);
 			try
 			{
 				ReportColumnWebAxialCapacity();
@@ -693,10 +693,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
 		public void CollectWarnings()
 		{
-			m_designer.AddWarning(this, WarningCheckPlateWidthForBeamWidth(), WarningTypes.Required);
-			m_designer.AddWarning(this, WarningCheckSupportFlangeForPlateWidth(), WarningTypes.Required);
-			m_designer.AddWarning(this, CheckPlatePortionAdequateToGussetDimensions(), WarningTypes.Required);
-			m_designer.AddWarning(this, CheckBeamToColumnBoltsInValidPositions(), WarningTypes.Required);
+			m_designer.AddWarning(this, WarningCheckPlateWidthForBeamWidth(), WarningTypes.Warning);
+			m_designer.AddWarning(this, WarningCheckSupportFlangeForPlateWidth(), WarningTypes.Warning);
+			m_designer.AddWarning(this, CheckPlatePortionAdequateToGussetDimensions(), WarningTypes.Warning);
+			m_designer.AddWarning(this, CheckBeamToColumnBoltsInValidPositions(), WarningTypes.Warning);
 		}
 
 		/// <summary>
@@ -781,7 +781,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 			ReportBeamWebToEndPlateLocalCapacities();
 			// Column web capacities are reported only for column-to-beam joints. This matches the
 			// null that GetColumnWebTyingCapacity returns for other joint types.
-			if (m_jointType == JointType.ColumnToBeam)
+			if (m_jointType == JointType.BeamToColumnWeb)
 				ReportColumnWebCapacities();
 		}
 
@@ -797,7 +797,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 			if (m_loads == null)
 				return;
 
-			m_designer.ReportTitle(LanguageReport.GussetEndPlateInterface(Location), ETitleType.ConnectionType);
+			m_designer.ReportTitle(LanguageReport.GussetEndPlateInterface(Location), ETitleType.Title);
 
 			var template = new SimpleDesignTemplate(m_designer, this, m_loads.DataTable);
 			template.Report();
@@ -815,7 +815,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
 		public void ReportGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.DetailCheck, LanguageReport.DC1_DetailingRequirements);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
 			try
 			{
 				ReportGeometryBoltsAndPlate();

@@ -10,6 +10,7 @@ using SteelFrameConnectionElements.Optimization;
 using System;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyBolted;
 using ASConnectionDesign.AS4100_1998.Design.SplicePlates;
+using ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches;
 using ASConnectionDesign.LanguageStrings;
 using ASConnectionDesign.Loads;
 
@@ -88,7 +89,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections {
                 return GussetToBraceConnectors.DirectlyBolted;
             }
             if (GetWebConnectorReport(Index) is DirectlyWeldedBraceDesign) {
-                return GussetToBraceConnectors.DirectlyWeldedBrace;
+                return GussetToBraceConnectors.DirectlyFilletWelded;
             }
             return GussetToBraceConnectors.DirectlyBolted;
         }
@@ -144,17 +145,17 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections {
         }
 
         public void ReportBraceHeading(BracePosition Index) {
-            m_designer.ReportTitle(LanguageReport.GeneralChecks, ETitleType.Subheading);
+            m_designer.ReportTitle(LanguageReport.GeneralChecks, ETitleType.Section);
         }
 
         public void ReportWebConnectorHeading(BracePosition index) {
-            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Subheading);
+            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Section);
         }
 
         public void ReportFlangeConnectorHeading(BracePosition index) {
             // The flange connector heading is always the claw angle connection, whatever the web
             // connector type.
-            m_designer.ReportTitle(LanguageReport.ClawAngleConnection, ETitleType.Subheading);
+            m_designer.ReportTitle(LanguageReport.ClawAngleConnection, ETitleType.Section);
         }
     }
 }

@@ -14,6 +14,7 @@ using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Optimization;
 using MathExtensions.XYZ;
+using DirectlyWeldedBrace = ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 {
@@ -42,16 +43,16 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (BraceIndex)
             {
-                case BracePosition.upper_right:
-                    return ConnectorPosition.uppper_right_to_beam;
-                case BracePosition.upper_left:
-                    return ConnectorPosition.upper_left_to_beam;
-                case BracePosition.lower_left:
-                    return ConnectorPosition.lower_left_to_beam;
-                case BracePosition.lower_right:
-                    return ConnectorPosition.lower_right_to_beam;
+                case BracePosition.UpperRight:
+                    return ConnectorPosition.UpperRightBeam;
+                case BracePosition.UpperLeft:
+                    return ConnectorPosition.UpperLeftBeam;
+                case BracePosition.LowerLeft:
+                    return ConnectorPosition.LowerLeftBeam;
+                case BracePosition.LowerRight:
+                    return ConnectorPosition.LowerRightBeam;
                 default:
-                    return ConnectorPosition.uppper_right_to_beam;
+                    return ConnectorPosition.UpperRightBeam;
             }
         }
 
@@ -59,16 +60,16 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (BraceIndex)
             {
-                case BracePosition.upper_right:
-                    return ConnectorPosition.upper_right_to_column;
-                case BracePosition.upper_left:
-                    return ConnectorPosition.upper_left_to_column;
-                case BracePosition.lower_left:
-                    return ConnectorPosition.lower_left_to_column;
-                case BracePosition.lower_right:
-                    return ConnectorPosition.lower_right_to_column;
+                case BracePosition.UpperRight:
+                    return ConnectorPosition.UpperRightColumn;
+                case BracePosition.UpperLeft:
+                    return ConnectorPosition.UpperLeftColumn;
+                case BracePosition.LowerLeft:
+                    return ConnectorPosition.LowerLeftColumn;
+                case BracePosition.LowerRight:
+                    return ConnectorPosition.LowerRightColumn;
                 default:
-                    return ConnectorPosition.upper_right_to_column;
+                    return ConnectorPosition.UpperRightColumn;
             }
         }
 
@@ -81,13 +82,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case BracePosition.upper_right:
+                case BracePosition.UpperRight:
                     return m_braces[index].SlopeAngle;
-                case BracePosition.upper_left:
+                case BracePosition.UpperLeft:
                     return 180.0 - m_braces[index].SlopeAngle;
-                case BracePosition.lower_left:
+                case BracePosition.LowerLeft:
                     return m_braces[index].SlopeAngle + 180.0;
-                case BracePosition.lower_right:
+                case BracePosition.LowerRight:
                     return 360.0 - m_braces[index].SlopeAngle;
                 default:
                     throw new ArgumentException();
@@ -120,19 +121,19 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
             switch (index)
             {
-                case BracePosition.upper_right:
+                case BracePosition.UpperRight:
                     a = 1.0;
                     b = 1.0;
                     break;
-                case BracePosition.lower_right:
+                case BracePosition.LowerRight:
                     a = 1.0;
                     b = -1.0;
                     break;
-                case BracePosition.upper_left:
+                case BracePosition.UpperLeft:
                     a = -1.0;
                     b = 1.0;
                     break;
-                case BracePosition.lower_left:
+                case BracePosition.LowerLeft:
                     a = -1.0;
                     b = -1.0;
                     break;
@@ -168,9 +169,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     case HollowSectionEndConnectionType.HSTeeConnectorSlotted:
                         switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                         {
-                            case EndTeeConnectorType.EndTeeConnectorTypeT:
+                            case EndTeeConnectorType.Rolled:
                                 return (connector as BoltedRoundPlateConnector).TeeSection.tw;
-                            case EndTeeConnectorType.EndTeeConnectorTypeU:
+                            case EndTeeConnectorType.Builtup:
                                 return (connector as BoltedRoundPlateConnector).TeeStemPlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -200,14 +201,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RHSShaped:
-                case SectionShapes.SHSShaped:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                 case SectionShapes.MTShaped:
                 case SectionShapes.CompoundedCShaped:
                     return connector.BeamSectionT;
                 case SectionShapes.TUBShaped:
                     return connector.BeamPlate.Section.tf;
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
                 case SectionShapes.CompoundedCShapedInFilled:
                 case SectionShapes.CompoundedCShapedBackToBack:
                     return connector.BeamSectionTw;
@@ -221,9 +222,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             if (connector is BoltedRoundPlateConnector)
                 switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                 {
-                    case EndTeeConnectorType.EndTeeConnectorTypeT:
+                    case EndTeeConnectorType.Rolled:
                         return (connector as BoltedRoundPlateConnector).TeeSection.tf;
-                    case EndTeeConnectorType.EndTeeConnectorTypeU:
+                    case EndTeeConnectorType.Builtup:
                         return (connector as BoltedRoundPlateConnector).TeeFlangePlateThickness;
                     default:
                         throw new ArgumentException("Unknown tee connector type");
@@ -273,7 +274,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     else
                         return connector.BeamPlate.Section.b;
                 
-                case SectionShapes.RHSShaped:
+                case SectionShapes.HSS_RECT:
                     
                     // Hollow braces with a round-plate connector use the width of the bolted
                     // plate, not the tube dimensions.
@@ -285,13 +286,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     else
                         return connector.BeamPlate.Section.b;
 
-                case SectionShapes.SHSShaped:
+                case SectionShapes.SHS:
 					if (connector as BoltedRoundPlateConnector != null)
 						return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
 
 					return connector.BeamPlate.Section.d;
 
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
                 case SectionShapes.CompoundedCShapedBackToBack:
                 case SectionShapes.CompoundedCShapedInFilled:
                     return connector.BeamSectionD;
@@ -331,8 +332,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RHSShaped:
-                case SectionShapes.SHSShaped:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                     
                     if (connector as BoltedRoundPlateConnector != null)
                         return (connector as BoltedRoundPlateConnector).TabPlateBucklingLength;
@@ -364,9 +365,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             if (connector is BoltedRoundPlateConnector)
                 switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                 {
-                    case EndTeeConnectorType.EndTeeConnectorTypeT:
+                    case EndTeeConnectorType.Rolled:
                         return 0.0;
-                    case EndTeeConnectorType.EndTeeConnectorTypeU:
+                    case EndTeeConnectorType.Builtup:
                         return (connector as BoltedRoundPlateConnector).TeeStemFlangeWeldSize;
                     default:
                         throw new ArgumentException("Unknown tee connector type");
@@ -450,7 +451,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             if (connector is BoltedRoundPlateConnector)
                 if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.HSTeeConnectorSlotted &&
-                    (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.EndTeeConnectorTypeT)
+                    (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     return (connector as BoltedRoundPlateConnector).TeeSection.d;
                 }
@@ -462,7 +463,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             if (connector is BoltedRoundPlateConnector)
                 if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.HSTeeConnectorSlotted &&
-                    (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.EndTeeConnectorTypeT)
+                    (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     return (connector as BoltedRoundPlateConnector).TeeSection.bf;
                 }
@@ -474,7 +475,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             if (connector is BoltedRoundPlateConnector)
                 if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.HSTeeConnectorSlotted &&
-                    (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.EndTeeConnectorTypeT)
+                    (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     return (connector as BoltedRoundPlateConnector).TeeSection.k;
                 }
@@ -506,7 +507,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RHSShaped:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.MTShaped:
                 case SectionShapes.CompoundedCShaped:
                     
@@ -515,12 +516,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     else
                         return connector.BeamPlate.Section.b;
 
-                case SectionShapes.SHSShaped:
+                case SectionShapes.SHS:
                 case SectionShapes.HBeamShaped:
                     
                     return connector.BeamPlate.Section.d;
 
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
                 case SectionShapes.CompoundedCShapedBackToBack:
                 case SectionShapes.CompoundedCShapedInFilled:
                     return connector.BeamSectionD;
@@ -538,7 +539,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RHSShaped:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.MTShaped:
                 case SectionShapes.CompoundedCShaped:
                     
@@ -547,12 +548,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     else
                         return connector.BeamPlate.Section.a;
 
-                case SectionShapes.SHSShaped:
+                case SectionShapes.SHS:
                 case SectionShapes.HBeamShaped:
                     
                     return connector.BeamPlate.Section.d;
                 
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
                 case SectionShapes.CompoundedCShapedInFilled:
 
                     return connector.BeamPlate.Section.bf;
@@ -574,7 +575,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
         double GetBraceDirectlyISectionArea(Section braceSection)
         {
-            if (braceSection.Shape != SectionShapes.IShaped)
+            if (braceSection.Shape != SectionShapes.I)
                 throw new ArgumentException();
 
             // The flange outstands either side of the web, (bf - tw)/2 each, are removed so only
@@ -598,17 +599,17 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     else
                         return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
 
-                case SectionShapes.SHSShaped:
+                case SectionShapes.SHS:
                 case SectionShapes.TUBShaped:
                 case SectionShapes.CompoundedCShapedBackToBack:
                 case SectionShapes.CompoundedCShapedInFilled:
-                case SectionShapes.RHSShaped:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.CompoundedCShaped:
                 case SectionShapes.HBeamShaped:
 
                     return connector.BeamSectionArea;
 
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
 
                     return GetBraceDirectlyISectionArea(connector.BeamPlate.Section);
 
@@ -624,11 +625,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
             switch (connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
                     return connector.SupportPlate.Section.r < DesignTolerances.Length;
 
-                case SectionShapes.RHSShaped:
-                case SectionShapes.SHSShaped:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                 case SectionShapes.MTShaped:
                 case SectionShapes.TUBShaped:
                 case SectionShapes.CompoundedCShapedInFilled:
@@ -644,7 +645,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
         double? GetSplicePlateBraceBottomFlangeThickness(TSplicePlateConnector connector)
         {
-            if (connector.BeamPlate.Section.Shape == SectionShapes.IShaped)
+            if (connector.BeamPlate.Section.Shape == SectionShapes.I)
                 return connector.BeamPlate.Section.tfBot;
             else
                 return null;
@@ -652,7 +653,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
         double? GetSplicePlateBraceBottomK(TSplicePlateConnector connector)
         {
-            if (connector.BeamPlate.Section.Shape == SectionShapes.IShaped)
+            if (connector.BeamPlate.Section.Shape == SectionShapes.I)
                 return connector.BeamPlate.Section.kBot;
             else
                 return null;
@@ -674,15 +675,15 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     else
                         return connector.BeamPlate.Section.b - connector.BeamSectionT;
 
-                case SectionShapes.RHSShaped:
-                case SectionShapes.SHSShaped:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                     
                     if (connector as BoltedRoundPlateConnector != null) 
                         return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
                     else 
                         return null;
 
-                case SectionShapes.IShaped:
+                case SectionShapes.I:
                 case SectionShapes.CompoundedCShapedBackToBack:
                 case SectionShapes.CompoundedCShapedInFilled:
                     
@@ -833,9 +834,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                             Connector.BeamPlate.Section.Shape,
                             Connector.BeamPlate.Section.d,
                             Connector.BeamPlate.Section.tw,
-                            Connector.BeamPlate.Section.Shape == SectionShapes.IShaped ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf,
+                            Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf,
                             GetSplicePlateBraceBottomFlangeThickness(Connector),
-                            Connector.BeamPlate.Section.Shape == SectionShapes.IShaped ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
+                            Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
                             GetSplicePlateBraceBottomK(Connector),
                             Connector.BeamPlate.Section.Area,
                             Connector.BeamPlate.LeH,
@@ -898,7 +899,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                             Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).EndPlateComponentType : PlateComponentType.PrimaryStructuralMember,
                             IsWeldedMember(Connector),
                             Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).WeldReturn : false,
-                            Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).TeeStemFlangeWeldType : WeldTypeDraw.StraightfillFillWeld,
+                            Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).TeeStemFlangeWeldType : WeldTypeDraw.Fillet,
                             GetBoltedPlateTeeConnectorMaterialFy(Connector)),
                         new DirectlyBolted.GussetPlateDesignInfo(
                             Connector.SupportPlate.Material,
@@ -930,7 +931,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
             // Cover-plate data applies only to hollow braces with a round-plate connection type.
             // Other cases leave it unset.
-            if ((Connector.BeamPlate.Section.Shape == SectionShapes.SHSShaped || Connector.BeamPlate.Section.Shape == SectionShapes.RHSShaped) && GetBoltedPlateConnectionType(Connector).HasValue)
+            if ((Connector.BeamPlate.Section.Shape == SectionShapes.SHS || Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT) && GetBoltedPlateConnectionType(Connector).HasValue)
                 directlyBoltedDesign.AssignCoverPlateInfo(
                     Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).CoverPlatesThickness : 0.0,
                     Connector is BoltedRoundPlateConnector ? (Connector as BoltedRoundPlateConnector).CoverPlateMaterial.Fy : 0.0,

@@ -55,30 +55,30 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         /// <returns></returns>
         private BracePosition GetBraceIndex(ConnectorPosition ConnectorIndex)
         {
-            // Maps each connector position to the brace whose data it uses. Each Left/Right pair
-            // shares one brace, and VertLeft and VertRight map to UpperLeft and LowerRight.
+            // Maps each connector position to the brace whose data it uses. Each Beam/Column pair
+            // shares one brace, and UpperBeam and LowerBeam map to UpperRight and LowerRight.
             switch (ConnectorIndex)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.BottomLeft:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
                     return BracePosition.UpperLeft;
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
                     return BracePosition.UpperRight;
-                case ConnectorPosition.BottomCenterLeft:
-                case ConnectorPosition.BottomCenterRight:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerLeftColumn:
                     return BracePosition.LowerLeft;
-                case ConnectorPosition.TopCenterLeft:
-                case ConnectorPosition.TopCenterRight:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerRightColumn:
                     return BracePosition.LowerRight;
 
-                case ConnectorPosition.VertLeft:
-                    return BracePosition.UpperLeft;
-                case ConnectorPosition.VertRight:
+                case ConnectorPosition.UpperBeam:
+                    return BracePosition.UpperRight;
+                case ConnectorPosition.LowerBeam:
                     return BracePosition.LowerRight;
 
                 default:
-                    // Any position not listed here, including TopBeamFlange and TopFlangeGusset,
+                    // Any position not listed here, including RightColumn and LeftColumn,
                     // throws, so callers must only pass brace-side connector positions.
                     throw new ArgumentException("Unknown connector position");
             }
@@ -93,12 +93,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connectorIndex)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomCenterLeft:
-                case ConnectorPosition.TopCenterLeft:
-                case ConnectorPosition.VertLeft:
-                case ConnectorPosition.VertRight:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return true;
                 default:
                     return false;
@@ -182,17 +182,17 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     {
                         // Tee variants pass the stem thickness, because the stem is the part that
                         // lies against the gusset.
-                        case HollowSectionEndConnectionType.SlottedTee:
-                        case HollowSectionEndConnectionType.DirectWeldingTee:
+                        case HollowSectionEndConnectionType.TeeSlotted:
+                        case HollowSectionEndConnectionType.TeeWelded:
                         case HollowSectionEndConnectionType.ExtrudedTee:
                             return (directlyBoltedConnector as BoltedRoundPlateConnector).TeeStemPlateThickness;
                         case HollowSectionEndConnectionType.SlottedPlate:
-                        case HollowSectionEndConnectionType.DirectWeldingPlate:
+                        case HollowSectionEndConnectionType.WeldedEndPlate:
                         case HollowSectionEndConnectionType.ExtrudedPlate:
                             return (directlyBoltedConnector as BoltedRoundPlateConnector).EndPlateThickness;
                         // A guttered plate is the flattened end of the hollow section itself, so
                         // its flattened wall thickness is used.
-                        case HollowSectionEndConnectionType.GutteredPlate:
+                        case HollowSectionEndConnectionType.HSSFlattened:
                             return (directlyBoltedConnector as BoltedRoundPlateConnector).HSSFlattenedEndThickness;
                     }
                     // Any connection type not listed above throws, even though the message names
@@ -217,16 +217,16 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             // build I-section info.
             switch (Index)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.BottomLeft:
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight:
-                case ConnectorPosition.BottomCenterLeft:
-                case ConnectorPosition.TopCenterLeft:
-                case ConnectorPosition.BottomCenterRight:
-                case ConnectorPosition.TopCenterRight:
-                case ConnectorPosition.VertLeft:
-                case ConnectorPosition.VertRight:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return new BeamIDesignInfo(true, Connector.BeamPlate.L, Connector.BeamPlate.tp, Connector.BeamPlate.Material);
                 default:
                     return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.None, false, 0, 0, Connector.Material);
@@ -243,16 +243,16 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             // I-section is attached.
             switch (index)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.BottomLeft:
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight:
-                case ConnectorPosition.BottomCenterLeft:
-                case ConnectorPosition.TopCenterLeft:
-                case ConnectorPosition.BottomCenterRight:
-                case ConnectorPosition.TopCenterRight:
-                case ConnectorPosition.VertLeft:
-                case ConnectorPosition.VertRight:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return new BeamDesignInfo(connector.BeamPlate.Material,beamDimensionsInfo, beamPropertiesInfo, connector.SkewAngle, connector.SlopeAngle, connector.BeamPlate.LeH, connector.BeamPlate.LeV, connector.BeamPlate.L, connector.BeamPlate.tp, connector.BeamPlate.Material.Fy, connector.DistTopGirder, connector.BeamPlate.Setback, connector.BeamPlate.HoleType, connector.BeamPlate.VertSlot, connector.GirderBeamAlignment);
                 default:
                     // Both flange values come from the Top flange position. For a built-up
@@ -304,7 +304,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             // Only the two beam-flange positions attach the cleat to a column. Every other
             // position attaches it to the gusset plate.
-            return Index != ConnectorPosition.TopBeamFlange && Index != ConnectorPosition.TopFlangeGusset;
+            return Index != ConnectorPosition.RightColumn && Index != ConnectorPosition.LeftColumn;
         }
 
         /// <summary>
@@ -345,12 +345,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             // Both welds use the SLL fillet arrangement. The side, top and bottom fillet flags
             // come from the angle on that side.
-            return new WeldDesignInfo(connector.WeldBeam, FilletArrangeType.SLL, connector.WeldBeam.Fexx,connector.AngleBeam.SideFillet, connector.AngleBeam.TopFillet, connector.AngleBeam.BottomFillet);
+            return new WeldDesignInfo(connector.WeldBeam, FilletArrangeType.TopSideBottom, connector.WeldBeam.Fexx,connector.AngleBeam.SideFillet, connector.AngleBeam.TopFillet, connector.AngleBeam.BottomFillet);
         }
 
         private WeldDesignInfo CreateSupportWeldInfo(TClipAngleConnector connector)
         {
-            return new WeldDesignInfo(connector.WeldSupport, FilletArrangeType.SLL, connector.WeldSupport.Fexx, connector.AngleSupport.SideFillet, connector.AngleSupport.TopFillet, connector.AngleSupport.BottomFillet);
+            return new WeldDesignInfo(connector.WeldSupport, FilletArrangeType.TopSideBottom, connector.WeldSupport.Fexx, connector.AngleSupport.SideFillet, connector.AngleSupport.TopFillet, connector.AngleSupport.BottomFillet);
         }
 
         #endregion
@@ -463,7 +463,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             return new CopedBeamDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsAS, m_designer,
                                             m_designCode,
                                             CreateCopedBeamInfo(connector),
-                                            JointType.GussetBrace_IBeam,
+                                            JointType.BeamToGussetPlate,
                                             connector.GetSupportDepth(),
                                             connector.Location);
         }
@@ -536,7 +536,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             // The weld length is passed as a delegate so the design reads the connector's current
             // length at check time, not a value copied now.
             endPlateInfo.AssignGussetInfo(connector.TopStiffenerMaterial, connector.TopStiffenerThickness,
-                connector.TopStiffenerComponentType, new WeldedPlateInfo(connector.TopStiffenerWeldSize, connector.TopStiffenerWeld, WeldTypeDraw.EndPlate),
+                connector.TopStiffenerComponentType, new WeldedPlateInfo(connector.TopStiffenerWeldSize, connector.TopStiffenerWeld, WeldTypeDraw.Fillet),
                 new GetDoubleDelegate(() => connector.TopStiffenerWeldLength));
 
             return new GussetBoltedEndPlateDesign(GetTopGussetEndPlateLoads(index), m_designer,
@@ -562,7 +562,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                                connector.SupportHoleType, connector.SupportSlotDirection, connector.PlateType,
                                connector.ComponentType);
             endPlateInfo.AssignGussetInfo(connector.BottomStiffenerMaterial, connector.BottomStiffenerThickness,
-                connector.BottomStiffenerComponentType, new WeldedPlateInfo(connector.BottomStiffenerWeldSize, connector.BottomStiffenerWeld, WeldTypeDraw.EndPlate),
+                connector.BottomStiffenerComponentType, new WeldedPlateInfo(connector.BottomStiffenerWeldSize, connector.BottomStiffenerWeld, WeldTypeDraw.Fillet),
                 new GetDoubleDelegate(() => connector.BottomStiffenerWeldLength));
 
             return new GussetBoltedEndPlateDesign(GetBottomGussetEndPlateLoads(index), m_designer,
@@ -587,7 +587,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                                connector.MemberBeamSection.tfTop, connector.HoleType, connector.SlotDirection,
                                connector.SupportHoleType, connector.SupportSlotDirection, connector.PlateType,
                                connector.ComponentType);
-            endPlateInfo.AssignBeamInfo(new WeldedPlateInfo(connector.WebWeldSize, connector.WebWeld, WeldTypeDraw.EndPlate),
+            endPlateInfo.AssignBeamInfo(new WeldedPlateInfo(connector.WebWeldSize, connector.WebWeld, WeldTypeDraw.Fillet),
                                         new WeldedPlateInfo(connector.TopFlangeWeldSize, connector.TopFlangeWeld, connector.TopFlangeWeldType),
                                         connector.MemberBeamSection, connector.BeamMaterial.Fy);
 
@@ -618,13 +618,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         /// <returns></returns>
         private int GetTopEndPlateZoneLocation(ConnectorPosition columnSide)
         {
-            // Zone locations: TopBeamFlange maps to 12 and TopFlangeGusset to 14. Any other
+            // Zone locations: RightColumn maps to 12 and LeftColumn to 14. Any other
             // position throws.
             switch (columnSide)
             {
-                case ConnectorPosition.TopBeamFlange:
+                case ConnectorPosition.RightColumn:
                     return 12;
-                case ConnectorPosition.TopFlangeGusset:
+                case ConnectorPosition.LeftColumn:
                     return 14;
                 default:
                     throw new ArgumentException();
@@ -639,13 +639,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         /// <returns></returns>
         private int GetBottomEndPlateZoneLocation(ConnectorPosition columnSide)
         {
-            // Zone locations for the bottom stiffener: TopBeamFlange maps to 18 and
-            // TopFlangeGusset to 16. Any other position throws.
+            // Zone locations for the bottom stiffener: RightColumn maps to 18 and
+            // LeftColumn to 16. Any other position throws.
             switch (columnSide)
             {
-                case ConnectorPosition.TopBeamFlange:
+                case ConnectorPosition.RightColumn:
                     return 18;
-                case ConnectorPosition.TopFlangeGusset:
+                case ConnectorPosition.LeftColumn:
                     return 16;
                 default:
                     throw new ArgumentException();
@@ -764,7 +764,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             return new CopedBeamDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsAS, m_designer,
                                             m_designCode,
                                             CreateWebSidePlateCopedBeamInfo(Connector),
-                                            JointType.GussetBrace_IBeam,
+                                            JointType.BeamToGussetPlate,
                                             Connector.GetSupportDepth(),
                                             Connector.Location);
         }
@@ -793,7 +793,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         /// <returns></returns>
         private bool IsSinglePlateConnectedToGussetPlate(ConnectorPosition index)
         {
-            return index != ConnectorPosition.TopBeamFlange && index != ConnectorPosition.TopFlangeGusset;
+            return index != ConnectorPosition.RightColumn && index != ConnectorPosition.LeftColumn;
         }
 
         /// <summary>
@@ -820,18 +820,18 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
             switch (index)
             {
-                case ConnectorPosition.TopLeft:
-                case ConnectorPosition.BottomLeft:
-                case ConnectorPosition.TopRight:
-                case ConnectorPosition.BottomRight:
-                case ConnectorPosition.BottomCenterLeft:
-                case ConnectorPosition.TopCenterLeft:
-                case ConnectorPosition.BottomCenterRight:
-                case ConnectorPosition.TopCenterRight:
-                case ConnectorPosition.VertLeft:
-                case ConnectorPosition.VertRight:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.LowerLeftBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.UpperBeam:
+                case ConnectorPosition.LowerBeam:
                     return new BeamDesignInfo(connector.BeamPlate.Material, beamDimensionsInfo, beamPropertiesInfo, connector.SkewAngle, connector.SlopeAngle,
-                        connector.BeamPlateLeH, connector.BeamPlateLeV, 0, 0, 0, connector.DistTopGirder, connector.BeamPlate.Setback, connector.BeamHoleType, connector.BeamVertSlot, GirderBeamAlignment.Top);
+                        connector.BeamPlateLeH, connector.BeamPlateLeV, connector.BeamPlate.L, connector.BeamPlate.tp, connector.BeamPlate.Material.Fy, connector.DistTopGirder, connector.BeamPlate.Setback, connector.BeamHoleType, connector.BeamVertSlot, GirderBeamAlignment.Top);
                 default:
                     var section = connector.BeamPlate.Section;
                     var sectionProperties = new SectionIInfo(section, BuiltUpIFlangePosition.Top);
@@ -908,6 +908,73 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         #endregion
 
         #region CreateReports:
+        #region Angle cleat and single plate
+
+        /// <summary>
+        /// A clip angle connector of the gusset is designed as the part's angle cleat, bolted or welded
+        /// on each leg as the connector says, with its sizes copied back after optimization.
+        /// </summary>
+        protected override object CreateClipAngleReport(ConnectorPosition Index, TClipAngleConnector Connector)
+        {
+            var design = new AngleCleatDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsAS, m_designer, m_optimizer, m_designCode,
+                CreateClipAngleBeamDesignInfo(Index, Connector), CreateClipAngleSupportDesignInfo(Index, Connector), CreateClipAngleDesignInfo(Index, Connector),
+                Connector.AngleBeam.Section, Connector.AngleLength, CreateCopedDesignInfo(), Connector.SupportPositionType, GetClipAngleConnectorLimits(Connector),
+                Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam, IsContinuous(Index), Connector.Location);
+
+            if (Connector.BeamConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltBeam(CreateBeamBoltDesignInfo(Connector), Connector.AngleBeamNrow, Connector.AngleBeamNcol);
+            else
+                design.AssignWeldBeam(CreateBeamWeldInfo(Connector), Connector.BeamWeldSize);
+
+            if (Connector.SupportConnectionType == ConnectionTypes.Bolted)
+                design.AssignBoltSupport(CreateSupportBoltDesignInfo(Connector), Connector.AngleSupportNrow, Connector.AngleSupportNcol);
+            else
+                design.AssignWeldSupport(CreateSupportWeldInfo(Connector), Connector.SupportWeldSize);
+
+            // On the gusset side the cleat's beam plate is the gusset plate.
+            if (IsClipAngleConnectedToGussetPlate(Index))
+            {
+                design.GussetThickness = Connector.BeamPlate.tp;
+                design.GussetMaterial = Connector.BeamPlate.Material;
+            }
+            design.CopedBeamDesign = CreateCopedBeamDesign(Index, Connector);
+            design.AfterOptimization = () =>
+            {
+                Connector.AngleBeam.Section = design.AngleSection;
+                Connector.AngleBeamNrow = design.BeamBoltsRows;
+                Connector.AngleSupportNrow = design.SupportBoltsRows;
+                Connector.BeamWeldSize = design.BeamWeldSize;
+                Connector.SupportWeldSize = design.SupportWeldSize;
+            };
+
+            return design;
+        }
+
+        /// <summary>
+        /// A single plate connector of the gusset is designed as the part's web side plate, with its
+        /// plate thickness, bolts and weld copied back after optimization.
+        /// </summary>
+        protected override object CreateSinglePlateReport(ConnectorPosition Index, TSinglePlateConnector Connector)
+        {
+            var design = new WebSidePlateDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsAS, m_designer, m_optimizer, m_designCode,
+                CreateWebSidePlateInfo(Index, Connector), CreateWebSidePlateBoltsInfo(Connector), CreateWebSidePlateBeamInfo(Index, Connector),
+                CreateCopedDesignInfo(), CreateWebSidePlateSupportInfo(Connector), CreateWebSidePlateOptimizableParametersInfo(Connector),
+                CreateWebSidePlateLimits(Connector), Connector.SupportPositionType, Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam,
+                Connector.Location);
+
+            design.CopedBeamDesign = CreateWebSidePlateCopedBeamDesign(Index, Connector);
+            design.AfterOptimization += () =>
+            {
+                Connector.ShearPlateTp = design.PlateThickness;
+                Connector.ShearPlatencol = design.BoltsColumns;
+                Connector.ShearPlatenrow = design.BoltsRows;
+                Connector.ShearPlateWeldSize = design.WeldSize;
+            };
+
+            return design;
+        }
+
+        #endregion
         #region Direct Welded Plate Connection
 
         /// <summary>
@@ -948,7 +1015,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             // Only the two beam-flange positions get an extended end plate design. Every other
             // position returns null, meaning no report.
-            var gussetList = new System.Collections.ArrayList { ConnectorPosition.TopBeamFlange, ConnectorPosition.TopFlangeGusset };
+            var gussetList = new System.Collections.ArrayList { ConnectorPosition.RightColumn, ConnectorPosition.LeftColumn };
 
             if(!gussetList.Contains(index))
             {

@@ -25,13 +25,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         /// returns null rather than throwing.
         /// </summary>
         private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads =
-            new EnumDictionary<ConnectorPosition, object>(MissingValueOption.GetDefaultValue);
+            new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Bolted end plates keep their loads here, apart from the other connector types, because
         /// they take a different load class.
         /// </summary>
         private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = 
-            new EnumDictionary<ConnectorPosition, object>(MissingValueOption.GetDefaultValue);
+            new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
         private readonly ConnectionDesigner m_designer;
         private readonly SteelFrameConnectionOptimizer m_optimizer;
 
@@ -53,17 +53,17 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtTopCornerBeam:
-                case ConnectorPosition.AtTopCenterBeam:
-                case ConnectorPosition.AtBottomCenterBeam:
-                case ConnectorPosition.AtBottomCornerBeam:
+                case ConnectorPosition.UpperLeftBeam:
+                case ConnectorPosition.UpperRightBeam:
+                case ConnectorPosition.LowerRightBeam:
+                case ConnectorPosition.LowerLeftBeam:
                     return GussetSideConnector.Beam;
-                case ConnectorPosition.AtTopCorner:
-                case ConnectorPosition.AtTopCenter:
-                case ConnectorPosition.AtBottomCenter:
-                case ConnectorPosition.AtBottomCorner:
-                case ConnectorPosition.AtBeamEndPlate:
-                case ConnectorPosition.AtColumnEndPlate:
+                case ConnectorPosition.UpperLeftColumn:
+                case ConnectorPosition.UpperRightColumn:
+                case ConnectorPosition.LowerRightColumn:
+                case ConnectorPosition.LowerLeftColumn:
+                case ConnectorPosition.RightColumn:
+                case ConnectorPosition.LeftColumn:
                     return GussetSideConnector.Column;
                 default:
                     throw new ArgumentException();
@@ -96,21 +96,21 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             if (GetConnector(index) == null) return;
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.BoltedClipAngle:
-                case GussetConnectorType.WeldedClipAngle:
+                case GussetConnectorType.ClipAngles:
+                case GussetConnectorType.SinglePlate:
                     m_connectorsLoads[index] = new SupportBeamDesignLoadsShearConnectionsAS(m_designer.LoadsCursor);
                     break;
                 case GussetConnectorType.BoltedEndPlate:
                     m_connectorsLoadsEndPlate[index] = new GussetSupportConnectionDesignLoadsAS(m_designer.LoadsCursor);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     m_connectorsLoads[index] = CreateDirectlyWeldedPlateLoads(index);
                     break;
                 default:
                     throw new ArgumentException("Index gives an unknown connector type");
                 // Unassigned is listed after default but still matches its own case: it creates
                 // nothing and does not throw.
-                case GussetConnectorType.Unassigned:
+                case GussetConnectorType.None:
                     break;
             }
         }
@@ -190,21 +190,21 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         }
 
         /// <summary>
-        /// The beam end plate takes the top-left brace through AtTopCorner; the column end plate
-        /// takes the top-right brace through AtTopCenter. With no brace in that place it returns
+        /// The right end plate takes the upper-left brace through UpperLeftColumn; the left end plate
+        /// takes the upper-right brace through UpperRightColumn. With no brace in that place it returns
         /// zero. Only the two end plate positions are accepted.
         /// </summary>
         private double GetTopShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetBrace(BracePosition.AtTopLeft) != null)
-                        return m_loads.Shear(ConnectorPosition.AtTopCorner, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperLeftColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetBrace(BracePosition.AtTopRight) != null)
-                        return m_loads.Shear(ConnectorPosition.AtTopCenter, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Shear(ConnectorPosition.UpperRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -217,13 +217,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetBrace(BracePosition.AtTopLeft) != null)
-                        return m_loads.Axial(ConnectorPosition.AtTopCorner, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperLeftColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetBrace(BracePosition.AtTopRight) != null)
-                        return m_loads.Axial(ConnectorPosition.AtTopCenter, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Axial(ConnectorPosition.UpperRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -240,13 +240,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetBrace(BracePosition.AtTopLeft) != null)
-                        return m_loads.Moment(ConnectorPosition.AtTopCorner, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.UpperLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperLeftColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetBrace(BracePosition.AtTopRight) != null)
-                        return m_loads.Moment(ConnectorPosition.AtTopCenter, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.UpperRight) != null)
+                        return m_loads.Moment(ConnectorPosition.UpperRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -255,20 +255,20 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         }
 
         /// <summary>
-        /// Bottom loads pair AtBottomLeft with AtBottomCorner and AtBottomRight with
-        /// AtBottomCenter. An absent brace contributes zero.
+        /// Bottom loads pair LowerLeft with LowerLeftColumn and LowerRight with
+        /// LowerRightColumn. An absent brace contributes zero.
         /// </summary>
         private double GetBottomShearForBoltedEndPlate(ConnectorPosition index, int load)
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetBrace(BracePosition.AtBottomLeft) != null)
-                        return m_loads.Shear(ConnectorPosition.AtBottomCorner, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerLeftColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetBrace(BracePosition.AtBottomRight) != null)
-                        return m_loads.Shear(ConnectorPosition.AtBottomCenter, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Shear(ConnectorPosition.LowerRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -280,13 +280,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetBrace(BracePosition.AtBottomLeft) != null)
-                        return m_loads.Axial(ConnectorPosition.AtBottomCorner, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerLeftColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetBrace(BracePosition.AtBottomRight) != null)
-                        return m_loads.Axial(ConnectorPosition.AtBottomCenter, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Axial(ConnectorPosition.LowerRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -298,13 +298,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetBrace(BracePosition.AtBottomLeft) != null)
-                        return m_loads.Moment(ConnectorPosition.AtBottomCorner, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetBrace(BracePosition.LowerLeft) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerLeftColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetBrace(BracePosition.AtBottomRight) != null)
-                        return m_loads.Moment(ConnectorPosition.AtBottomCenter, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetBrace(BracePosition.LowerRight) != null)
+                        return m_loads.Moment(ConnectorPosition.LowerRightColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -320,13 +320,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetConnector(ConnectorPosition.AtBeamEndPlate) != null)
-                        return m_loads.Shear(ConnectorPosition.AtBeamEndPlate, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.RightColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetConnector(ConnectorPosition.AtColumnEndPlate) != null)
-                        return m_loads.Shear(ConnectorPosition.AtColumnEndPlate, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Shear(ConnectorPosition.LeftColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -338,13 +338,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetConnector(ConnectorPosition.AtBeamEndPlate) != null)
-                        return m_loads.Axial(ConnectorPosition.AtBeamEndPlate, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.RightColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetConnector(ConnectorPosition.AtColumnEndPlate) != null)
-                        return m_loads.Axial(ConnectorPosition.AtColumnEndPlate, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Axial(ConnectorPosition.LeftColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -356,13 +356,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (index)
             {
-                case ConnectorPosition.AtBeamEndPlate:
-                    if (GetConnector(ConnectorPosition.AtBeamEndPlate) != null)
-                        return m_loads.Moment(ConnectorPosition.AtBeamEndPlate, load);
+                case ConnectorPosition.RightColumn:
+                    if (GetConnector(ConnectorPosition.RightColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.RightColumn, load);
                     break;
-                case ConnectorPosition.AtColumnEndPlate:
-                    if (GetConnector(ConnectorPosition.AtColumnEndPlate) != null)
-                        return m_loads.Moment(ConnectorPosition.AtColumnEndPlate, load);
+                case ConnectorPosition.LeftColumn:
+                    if (GetConnector(ConnectorPosition.LeftColumn) != null)
+                        return m_loads.Moment(ConnectorPosition.LeftColumn, load);
                     break;
                 default:
                     throw new ArgumentException("Invalid brace position");
@@ -404,19 +404,19 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             });
             switch (GetConnectorType(index))
             {
-                case GussetConnectorType.BoltedClipAngle:
-                case GussetConnectorType.WeldedClipAngle:
+                case GussetConnectorType.ClipAngles:
+                case GussetConnectorType.SinglePlate:
                     FillDesignLoadsForShearAxialConnectors(index, description, loadTypes);
                     break;
                 case GussetConnectorType.BoltedEndPlate:
                     FillDesignLoadsForBoltedEndPlate(index, description, loadTypes);
                     break;
-                case GussetConnectorType.DirectlyWeldedPlate:
+                case GussetConnectorType.DirectlyWelded:
                     FillDesignLoadsForDWPlate(index, description, loadTypes);
                     break;
                 default:
                     throw new ArgumentException("Index gives an unknown connector type");
-                case GussetConnectorType.Unassigned:
+                case GussetConnectorType.None:
                     break;
             }
         }
@@ -450,9 +450,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (columnSide)
             {
-                case ConnectorPosition.AtBeamEndPlate:
+                case ConnectorPosition.RightColumn:
                     return 19;
-                case ConnectorPosition.AtColumnEndPlate:
+                case ConnectorPosition.LeftColumn:
                     return 20;
                 default:
                     throw new ArgumentException();
@@ -500,8 +500,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                 location = this.GetBeamEndPlateZoneLocation(index);
             else
                 location = this.GetConnector(index).Location;
-            m_designer.ReportTitle(LocationDescriptors.Description(location), ETitleType.h3);
-            m_designer.ReportTitle(ASConnectionDesign.LanguageStrings.LanguageReport.Description(this.GetConnectorType(index)), ETitleType.h1);
+            m_designer.ReportTitle(LocationDescriptors.Description(location), ETitleType.Ititle2);
+            m_designer.ReportTitle(ASConnectionDesign.LanguageStrings.LanguageReport.Description(this.GetConnectorType(index)), ETitleType.Ititle3);
         }
         #endregion
     }

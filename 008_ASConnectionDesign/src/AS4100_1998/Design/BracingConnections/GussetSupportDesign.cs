@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         private void POnReportLoadEquations(ConnectorPosition Index)
         {
             if (m_distributedLoads == null) return;
-            m_designer.ReportBegin(EParagraphType.FurtheInformation, LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BraceInterfaceForces);
             try
             {
                 for (int i = 0; i < m_designer.LoadsCursor.Count; i++)

@@ -1,3 +1,4 @@
+using BaseDesignInfo = CSAConnectionDesign.CSAS16_2014.Design.BasePlate.BaseDesignInfo;
 using System;
 using XYZ = MathExtensions.XYZ;
 using System.Linq;

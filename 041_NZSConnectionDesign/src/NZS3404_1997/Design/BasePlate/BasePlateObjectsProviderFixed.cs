@@ -1,3 +1,4 @@
+using BaseDesignInfo = CSAConnectionDesign.CSAS16_2014.Design.BasePlate.BaseDesignInfo;
 namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 {
     using SteelFrameConnectionElements.Design;

@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
                 228, m_location);
 
         private bool IsBoltedPlateForHollowSection() =>
-            new ArrayList(new[] {SectionShapes.HollowCircular, SectionShapes.HollowSquare})
+            new ArrayList(new[] {SectionShapes.HSS_ROUND, SectionShapes.HSS_RECT})
                 .Contains(m_brace.Shape);
         private double GetGussetPlateFy() => m_designCode
             .MinimumYieldStressConnectors(m_brace.GussetThickness, m_brace.GussetMaterialFyn, m_brace.GussetPlateComponentType);
@@ -105,8 +105,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
             // count.
             switch (m_brace.Shape)
             {
-                case SectionShapes.HollowCircular:
-                case SectionShapes.HollowSquare:
+                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_RECT:
                     return m_braceIsBoltedToGusset;
 
                 case SectionShapes.L:
@@ -117,7 +117,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
 
                 case SectionShapes.TwinChannel:
                 case SectionShapes.TwinAngleBackToBack:
-                case SectionShapes.TwinAngleStar:
+                case SectionShapes.DoubleAnglesStar:
                     return false;
 
                 // PairedPlate is accepted here but not in ConsiderBraceEccentricity, which throws
@@ -130,11 +130,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.HollowCircular:
-                case SectionShapes.HollowSquare:
+                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.TwinChannel:
                 case SectionShapes.TwinAngleBackToBack:
-                case SectionShapes.TwinAngleStar:
+                case SectionShapes.DoubleAnglesStar:
                     return false;
 
                 case SectionShapes.L:
@@ -154,13 +154,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
             // 100.
             switch (m_configuration)
             {
-                case NZSGussetConfiguration.GussetAndBrace:
+                case NZSGussetConfiguration.Corner:
                     switch (m_brace.Shape)
                     {
-                        case SectionShapes.HollowCircular:
-                        case SectionShapes.HollowSquare:
+                        case SectionShapes.HSS_ROUND:
+                        case SectionShapes.HSS_RECT:
                         case SectionShapes.TwinChannel:
-                        case SectionShapes.TwinAngleStar:
+                        case SectionShapes.DoubleAnglesStar:
                         case SectionShapes.C:
                         case SectionShapes.I:
                             return 0.6;
@@ -173,9 +173,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
                             throw new ArgumentException();
                     }
 
-                // Chord and rafter configurations use 1.2 whatever the brace shape.
-                case NZSGussetConfiguration.GussetAndParallelChord:
-                case NZSGussetConfiguration.GussetAndRafter:
+                // Y and K configurations use 1.2 whatever the brace shape.
+                case NZSGussetConfiguration.Y:
+                case NZSGussetConfiguration.K:
                     return 1.2;
 
                 default:
@@ -272,7 +272,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
         {
             // ReportEnd runs in finally so the paragraph opened here is always closed, even if a
             // capacity calculation throws.
-            m_designer.ReportBegin(EParagraphType.Annexure, LanguageReport.BRAC_G_DesignAxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_G_DesignAxialTension);
             try
             {
                 ReportGussetTensileYieldingCapacity(); 
@@ -284,7 +284,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
         }
         private void DesignCheck_CapacityOfGussetInAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.Annexure, LanguageReport.BRAC_Z_DesignGussetAxialCompression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_Z_DesignGussetAxialCompression);
             try
             {
                 ReportGussetCompressionCapacity();
@@ -349,7 +349,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.ExternalDesign, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryBrace();

@@ -9,6 +9,7 @@ using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Optimization;
 using System;
 using NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted;
+using NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace;
 using NZSConnectionDesign.NZS3404_1997.Design.SplicePlates;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;
@@ -88,7 +89,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections {
                 return GussetToBraceConnectors.DirectlyBolted;
             }
             if (GetWebConnectorReport(Index) is DirectlyWeldedBraceDesign) {
-                return GussetToBraceConnectors.DirectlyWeldedBrace;
+                return GussetToBraceConnectors.DirectlyFilletWelded;
             }
             return GussetToBraceConnectors.DirectlyBolted;
         }
@@ -144,17 +145,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections {
         }
 
         public void ReportBraceHeading(BracePosition Index) {
-            m_designer.ReportTitle(LanguageReport.GeneralChecks, ETitleType.Subheading);
+            m_designer.ReportTitle(LanguageReport.GeneralChecks, ETitleType.Section);
         }
 
         public void ReportWebConnectorHeading(BracePosition index) {
-            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Subheading);
+            m_designer.ReportTitle(LanguageReport.Description(GetConnectorType(index)), ETitleType.Section);
         }
 
         public void ReportFlangeConnectorHeading(BracePosition index) {
             // The flange connector heading is always the claw angle connection, whatever the web
             // connector type.
-            m_designer.ReportTitle(LanguageReport.ClawAngleConnection, ETitleType.Subheading);
+            m_designer.ReportTitle(LanguageReport.ClawAngleConnection, ETitleType.Section);
         }
     }
 }

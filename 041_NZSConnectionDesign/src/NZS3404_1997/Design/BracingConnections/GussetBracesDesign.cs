@@ -41,60 +41,60 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
         /// <summary>
         /// Maps each brace quadrant to the connector position that joins its gusset to the beam. An
-        /// unlisted value falls back to Left instead of throwing.
+        /// unlisted value falls back to the upper right one instead of throwing.
         /// </summary>
         private ConnectorPosition GetConnectorToBeamIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.TopLeft:
-                    return ConnectorPosition.Left;
-                case BracePosition.TopRight:
-                    return ConnectorPosition.Top;
-                case BracePosition.BottomRight:
-                    return ConnectorPosition.Right;
-                case BracePosition.BottomLeft:
-                    return ConnectorPosition.Bottom;
+                case BracePosition.UpperRight:
+                    return ConnectorPosition.UpperRightBeam;
+                case BracePosition.UpperLeft:
+                    return ConnectorPosition.UpperLeftBeam;
+                case BracePosition.LowerLeft:
+                    return ConnectorPosition.LowerLeftBeam;
+                case BracePosition.LowerRight:
+                    return ConnectorPosition.LowerRightBeam;
             }
-            return ConnectorPosition.Left;
+            return ConnectorPosition.UpperRightBeam;
         }
 
         /// <summary>
         /// Maps each brace quadrant to the connector position that joins its gusset to the column.
-        /// An unlisted value falls back to LeftBottom instead of throwing.
+        /// An unlisted value falls back to the upper right one instead of throwing.
         /// </summary>
         private ConnectorPosition GetConnectorToColumnIndex(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.TopLeft:
-                    return ConnectorPosition.LeftBottom;
-                case BracePosition.TopRight:
-                    return ConnectorPosition.TopLeft;
-                case BracePosition.BottomRight:
-                    return ConnectorPosition.RightTop;
-                case BracePosition.BottomLeft:
-                    return ConnectorPosition.BottomRight;
+                case BracePosition.UpperRight:
+                    return ConnectorPosition.UpperRightColumn;
+                case BracePosition.UpperLeft:
+                    return ConnectorPosition.UpperLeftColumn;
+                case BracePosition.LowerLeft:
+                    return ConnectorPosition.LowerLeftColumn;
+                case BracePosition.LowerRight:
+                    return ConnectorPosition.LowerRightColumn;
             }
-            return ConnectorPosition.LeftBottom;
+            return ConnectorPosition.UpperRightColumn;
         }
 
         /// <summary>
         /// Converts the quadrant-relative slope into a full-circle angle. For example, a slope of
-        /// 30 gives 30 for TopLeft, 150 for TopRight, 210 for BottomRight and 330 for BottomLeft.
+        /// 30 gives 30 for UpperRight, 150 for UpperLeft, 210 for LowerLeft and 330 for LowerRight.
         /// Any other position throws.
         /// </summary>
         private double GetTotalBraceSlopeAngle(BracePosition index)
         {
             switch (index)
             {
-                case BracePosition.TopLeft:
+                case BracePosition.UpperRight:
                     return m_braces[index].SlopeAngle;
-                case BracePosition.TopRight:
+                case BracePosition.UpperLeft:
                     return 180 - m_braces[index].SlopeAngle;
-                case BracePosition.BottomRight:
+                case BracePosition.LowerLeft:
                     return m_braces[index].SlopeAngle + 180;
-                case BracePosition.BottomLeft:
+                case BracePosition.LowerRight:
                     return 360 - m_braces[index].SlopeAngle;
                 default:
                     throw new ArgumentException();
@@ -118,7 +118,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         
         /// <summary>
         /// Mirrors the gusset outline by quadrant so every brace position is handed to the design
-        /// in one common axis convention. TopLeft is kept as is, Right positions flip x, Bottom
+        /// in one common axis convention. UpperRight is kept as is, Left positions flip x, Lower
         /// positions flip y, and z is never changed. A new array is built, so the gusset plate's
         /// own vertices are left untouched.
         /// </summary>
@@ -127,19 +127,19 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             double axisSignX, axisSignY;
             switch (index)
             {
-                case BracePosition.TopLeft:
+                case BracePosition.UpperRight:
                     axisSignX = 1.0;
                     axisSignY = 1.0;
                     break;
-                case BracePosition.BottomLeft:
+                case BracePosition.LowerRight:
                     axisSignX = 1.0;
                     axisSignY = -1.0;
                     break;
-                case BracePosition.TopRight:
+                case BracePosition.UpperLeft:
                     axisSignX = -1.0;
                     axisSignY = 1.0;
                     break;
-                case BracePosition.BottomRight:
+                case BracePosition.LowerLeft:
                     axisSignX = -1.0;
                     axisSignY = -1.0;
                     break;
@@ -213,8 +213,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             }
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Rhs:
-                case SectionShapes.Shs:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                 case SectionShapes.ShsTriple:
                 case SectionShapes.LipChannelBrace:
                     return connector.BeamSectionT;
@@ -319,14 +319,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                         return connector.BeamPlate.Section.a;
                     }
                     return connector.BeamPlate.Section.b;
-                case SectionShapes.Shs:
+                case SectionShapes.SHS:
                     var boltedConnector = connector as BoltedRoundPlateConnector;
                     if (boltedConnector != null)
                     {
                         return boltedConnector.BoltedPlateWidth;
                     }
                     return connector.BeamPlate.Section.d;
-                case SectionShapes.Rhs:
+                case SectionShapes.HSS_RECT:
                     var plateConnector = connector as BoltedRoundPlateConnector;
                     if (plateConnector != null)
                     {
@@ -381,8 +381,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Rhs:
-                case SectionShapes.Shs:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                     var c = connector as BoltedRoundPlateConnector;
 
                     if (c != null)
@@ -547,7 +547,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Rhs:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.LipChannelBrace:
                 case SectionShapes.ShsTriple:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -555,7 +555,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                         return connector.BeamPlate.Section.a;
                     }
                     return connector.BeamPlate.Section.b;
-                case SectionShapes.Shs:
+                case SectionShapes.SHS:
                 case SectionShapes.FlatBar:
                     return connector.BeamPlate.Section.d;
                 case SectionShapes.Flat:
@@ -577,7 +577,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Rhs:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.LipChannelBrace:
                 case SectionShapes.ShsTriple:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -585,7 +585,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                         return connector.BeamPlate.Section.b;
                     }
                     return connector.BeamPlate.Section.a;
-                case SectionShapes.Shs:
+                case SectionShapes.SHS:
                 case SectionShapes.FlatBar:
                     return connector.BeamPlate.Section.d;
                 case SectionShapes.Flat:
@@ -618,8 +618,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                     // the full section area is used.
                     return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
                 case SectionShapes.Dcs:
-                case SectionShapes.Rhs:
-                case SectionShapes.Shs:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                 case SectionShapes.I:
                 case SectionShapes.Flat:
                 case SectionShapes.UaBrace:
@@ -650,8 +650,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 case SectionShapes.Dcs:
                     return connector.SupportPlate.Section.r < DesignTolerances.Length;
-                case SectionShapes.Rhs:
-                case SectionShapes.Shs:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                 case SectionShapes.ShsTriple:
                 case SectionShapes.I:
                 case SectionShapes.Flat:
@@ -665,12 +665,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         }
 
         /// <summary>
-        /// Bottom flange thickness and k apply only to Dcs sections. Every other shape gives null,
-        /// and the top values come from tfTop and kTop at the call site.
+        /// Bottom flange thickness and k apply only to I sections, the splice design's two-flange
+        /// brace. Every other shape gives null, and the top values come from tfTop and kTop at the
+        /// call site.
         /// </summary>
         private double? GetSplicePlateBraceBottomFlangeThickness(TSplicePlateConnector connector)
         {
-            if (connector.BeamPlate.Section.Shape == SectionShapes.Dcs)
+            if (connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return connector.BeamPlate.Section.tfBot;
             }
@@ -678,7 +679,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         }
         private double? GetSplicePlateBraceBottomK(TSplicePlateConnector connector)
         {
-            if (connector.BeamPlate.Section.Shape == SectionShapes.Dcs)
+            if (connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return connector.BeamPlate.Section.kBot;
             }
@@ -702,8 +703,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                         return connector.BeamPlate.Section.a - connector.BeamSectionT;
                     }
                     return connector.BeamPlate.Section.b - connector.BeamSectionT;
-                case SectionShapes.Rhs:
-                case SectionShapes.Shs:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.SHS:
                     var rectangularConnector = connector as BoltedRoundPlateConnector;
                     if (rectangularConnector != null)
                     {
@@ -808,9 +809,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                     new BraceSplicePlateDesignInfo(Connector.BeamPlate.Material,
                       Connector.BeamPlate.HoleType, Connector.BeamPlate.VertSlot, Connector.BeamPlate.Section.Shape,
                        Connector.BeamPlate.Section.d, Connector.BeamPlate.Section.tw,
-                        Connector.BeamPlate.Section.Shape == SectionShapes.Dcs ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf,
+                        Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf,
                           GetSplicePlateBraceBottomFlangeThickness(Connector),
-                          Connector.BeamPlate.Section.Shape == SectionShapes.Dcs ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
+                          Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
                           GetSplicePlateBraceBottomK(Connector),
                           Connector.BeamPlate.Section.Area, Connector.BeamPlate.LeH,
                           Connector.BeamPlate.Setback, IsWeldedMember(Connector)),
@@ -858,8 +859,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
               Connector.Location, m_braces[Index].SlopeAngle, GetGussetConfiguration(Index));
             // Cover plate data is given only for Rhs or Shs braces that have a round-plate
             // connection type. Every other brace is designed without cover plates.
-            if (Connector.BeamPlate.Section.Shape == SectionShapes.Rhs ||
-                      Connector.BeamPlate.Section.Shape == SectionShapes.Shs)
+            if (Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT ||
+                      Connector.BeamPlate.Section.Shape == SectionShapes.SHS)
             {
                 if (GetBoltedPlateConnectionType(Connector).HasValue)
                 {

@@ -462,8 +462,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
         {
             double calculatedEdgeDistance = m_designCode.CalculatedEdgeDistance(holeType, hasVerticalStress, slotDirection, diameter, centerEdgeDistance);
             return new SmallDimensionCheckConstrains(calculatedEdgeDistance,
-                minimum: m_designCode.GetMinimumEdgeDistance(m_bolts.Diameter, m_designCode.EdgeType),
-                maximum: null);
+                MinValue: m_designCode.GetMinimumEdgeDistance(m_bolts.Diameter, m_designCode.EdgeType),
+                MaxValue: null);
         }
 
         SmallDimensionCheckConstrains CheckBoltSpacing(double spacing, double thickness1, double thickness2)
@@ -538,7 +538,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
 
         void DesignCheckBoltsShearAndBearingAndTearOut()
         {
-            m_designer.ReportBegin(EParagraphType.ParagraphWithCapacity, LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
             try
             {
                 ReportBoltShearCapacity();
@@ -565,7 +565,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
 
         void DesignCheckAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.ParagraphWithCapacity, LanguageReport.BRAC_CLAW_Axial_Tension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Axial_Tension);
             try
             {
                 ReportClawAngleTensionYielding();
@@ -580,7 +580,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
 
         void DesignCheckBlockShear()
         {
-            m_designer.ReportBegin(EParagraphType.ParagraphWithCapacity, LanguageReport.BRAC_CLAW_Block_Shear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Block_Shear);
             try
             {
                 ReportBlockShearRuptureAtClawAngle();
@@ -597,7 +597,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
 
         void DesignCheckAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.ParagraphWithCapacity, LanguageReport.BRAC_CLAW_Axial_Compression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Axial_Compression);
             try
             {
                 ReportClawAngleBuckling();
@@ -651,13 +651,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
         SmallDimensionCheckConstrains CheckAngleComplementaryTransversalEdgeDistanceBraceSide()
         {
             return new SmallDimensionCheckConstrains(GetAngleComplementaryTransversalEdgeDistanceBraceSide(),
-                GetMinimumComplementaryTransversalAngleEdgeDistance(), maximum: null);
+                GetMinimumComplementaryTransversalAngleEdgeDistance(), MaxValue: null);
         }
 
         SmallDimensionCheckConstrains CheckAngleComplementaryTransversalEdgeDistanceGussetSide()
         {
             return new SmallDimensionCheckConstrains(GetAngleComplementaryTransversalEdgeDistanceGussetSide(), 
-                GetMinimumComplementaryTransversalAngleEdgeDistance(), maximum: null);
+                GetMinimumComplementaryTransversalAngleEdgeDistance(), MaxValue: null);
         }
 
         void OptimizeAngleSection()
@@ -680,7 +680,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
 
             // The angle section is chosen first against checks that depend only on the angle; bolt
             // rows are then sized against the bolt group and block shear capacities.
-            m_optimizer.OptimizePlateSection(updateConnectionData: null, () => m_angleSection, value => m_angleSection = value, capacities);
+            m_optimizer.OptimizePlateSection(OnUpdateData: null, () => m_angleSection, value => m_angleSection = value, capacities);
         }
         void OptimizeBoltRowsLongitudinally()
         {
@@ -783,7 +783,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
         }
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Paragraph, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryClawAngles();

@@ -405,7 +405,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                 case SectionShapes.T:
                 case SectionShapes.L:
@@ -424,7 +424,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                 case SectionShapes.T:
                 case SectionShapes.T2L:
@@ -443,7 +443,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                 case SectionShapes.TieRod:
                     return m_boltsRowsTransversely == 2;
@@ -510,7 +510,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                     // The tie rod plate width comes from the bolt group. With 2 rows at 60 spacing
                     // and 35 edge distance it is 70+60 = 130.
                     return 2d * m_brace.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing;
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     if (m_brace.ConnectionType == HollowSectionEndConnectionType.Long_FlattendEnd_Slotted)
                     {
@@ -852,7 +852,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private bool IsBoltedPlateForHollowSection()
         {
-            return new ArrayList { SectionShapes.Round, SectionShapes.RectHSSBolted }.Contains(m_brace.Shape);
+            return new ArrayList { SectionShapes.Round, SectionShapes.HSS_RECT }.Contains(m_brace.Shape);
         }
 
         private bool IsTieRodConnector()
@@ -1126,7 +1126,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             switch (m_brace.ConnectionType)
             {
                 case HollowSectionEndConnectionType.Long_RolledFlattend_CapTube_Normal:
-                    return m_brace.TeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Built_Up;
+                    return m_brace.TeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Builtup;
                 case HollowSectionEndConnectionType.Tee_t6_t20_2Normal_tab6_Cap_ST:
                 case HollowSectionEndConnectionType.Tee_tube6_20_2Normal_tab6_Cap_ST_Slotted:
                     return true;
@@ -1187,7 +1187,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                           GetAvailableConnectingTransverseSpaceInChannelsAndTees()))
                         return 12;
                     return null;
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                 case SectionShapes.TieRod:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing >
@@ -1434,7 +1434,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.L:
                 case SectionShapes.TieRod:
                     return 1;
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     // The two forked plate types have two connectors; the other hollow types have
                     // one.
@@ -1459,7 +1459,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     if (m_brace.ConnectionType == HollowSectionEndConnectionType.Long_FlattendEnd_Slotted)
                     {
@@ -1493,7 +1493,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     if (m_brace.ConnectionType == HollowSectionEndConnectionType.Long_FlattendEnd_Slotted)
                     {
@@ -1581,7 +1581,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     switch (m_brace.ConnectionType)
                     {
@@ -1624,7 +1624,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case SectionShapes.C:
-                case SectionShapes.RectHSSBolted:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                 case SectionShapes.SHSBolted:
                 case SectionShapes.L:
@@ -2053,7 +2053,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             {
                 halfPerimeter = m_designCode.HSSMemberHalfPerimeterRound(m_brace.SectionDepth, reductionWidth, numberOfHalfs);
             }
-            if (m_brace.Shape == SectionShapes.RectHSSBolted)
+            if (m_brace.Shape == SectionShapes.HSS_RECT)
             {
                 // This reads the tube thickness directly, so rectangular sections must provide it.
                 halfPerimeter = m_designCode.HSSMemberHalfPerimeterRect(m_brace.SectionWidth, m_brace.SectionDepth, m_brace.BoltedHollowBraceSectionThickness.Value, reductionWidth, numberOfHalfs);
@@ -2348,7 +2348,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                     case HollowSectionEndConnectionType.Tee_tube6_20_2Normal_tab6_Cap_ST_Slotted:
                     case HollowSectionEndConnectionType.Tee_t6_t20_2Normal_tab6_Cap_ST:
                     case HollowSectionEndConnectionType.Long_RolledFlattend_CapTube_Normal:
-                        if (m_brace.TeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Built_Up)
+                        if (m_brace.TeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Builtup)
                             m_designer.ReportCheck(LanguageReport.TabPlateToCapPlateWeldSize, CheckTeeTabPlateToCapPlateMinimumWeldSize, DataType.MethodUsedEverywhere);
                         break;
                 }
@@ -2357,7 +2357,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_BoltsInShearAndPlyBearing()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_A_DesignBoltsShearAndBearing);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_A_DesignBoltsShearAndBearing);
             try
             {
                 ReportBoltCapacity();
@@ -2376,7 +2376,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         /// </summary>
         private void DesignCheck_CapacityOfWeldsToHSSMember()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_B_DesignWeldsToHSSMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_B_DesignWeldsToHSSMember);
             try
             {
                 if (IsBoltedPlateForHollowSection() && IsSlottedConnector())
@@ -2392,7 +2392,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfWeldToTieRodMember()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_DesignWeldsTieRodMember);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_DesignWeldsTieRodMember);
             try
             {
                 if (IsTieRodConnector())
@@ -2408,7 +2408,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfWeldsOfCleatPlateToCapPlate()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_C_DesignWeldsCleatToCapPlate);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_C_DesignWeldsCleatToCapPlate);
             try
             {
                 ReportTeeConnectorTabToCapPlateFilletWeldDesignStrength();
@@ -2421,7 +2421,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityDueToTearOut()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_E_DesignTearOut);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_E_DesignTearOut);
             try
             {
                 ReportBoltTearingAtBrace();
@@ -2436,7 +2436,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityInBlockShear()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_F_DesignBlockShear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_F_DesignBlockShear);
             try
             {
                 ReportBlockShearRuptureAtBrace();
@@ -2451,7 +2451,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityInAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_G_DesignAxialTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_G_DesignAxialTension);
             try
             {
                 ReportCrossSectionalTensileYieldingCapacity();
@@ -2469,7 +2469,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfCleatDueToShearLag()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_H_DesignShearLag);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_H_DesignShearLag);
             try
             {
                 ReportTabPlateAxialWithShearLagCapacity();
@@ -2482,7 +2482,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfHSSMemberLocally()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_I_DesignHSSMemberLocally);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_I_DesignHSSMemberLocally);
             try
             {
                 ReportHollowSectionCapacityLocally();
@@ -2495,7 +2495,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfCapPlateDueToPunchingShear()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_J_DesignCapPlatePunching);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_J_DesignCapPlatePunching);
             try
             {
                 ReportTeeCapPlatePunchingShearCapacity();
@@ -2507,7 +2507,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         }
         private void DesignCheck_CapacityOfCapPlateDueToPlasticHingeFormation_CapAndTubeWalls()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_K_DesignCapPlatePlasticHinge1);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_K_DesignCapPlatePlasticHinge1);
             try
             {
                 ReportTeeCapPlateAndTubeWallsPlasticHingeFormationCapacity();
@@ -2519,7 +2519,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         }
         private void DesignCheck_CapacityOfCapPlateDueToPlasticHingeFormation_CapOnly()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_L_DesignCapPlatePlasticHinge2);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_L_DesignCapPlatePlasticHinge2);
             try
             {
                 ReportTeeCapPlatePlasticHingeFormationCapacity();
@@ -2532,7 +2532,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfWeldsOfCapPlateToHSSBrace()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_M_DesignCapPlateWelds);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_M_DesignCapPlateWelds);
             try
             {
                 ReportTeeConnectorCapPlateToBraceWeldDesignStrength();
@@ -2545,7 +2545,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfHSSWallLocalYielding()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_N_DesignHSSLocalYielding);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_N_DesignHSSLocalYielding);
             try
             {
                 ReportTeeConnectorHSSBraceWallLocalYielding();
@@ -2558,7 +2558,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityOfHSSWallLocalCrippling()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_O_DesignHSSLocalcrippling);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_O_DesignHSSLocalcrippling);
             try
             {
                 ReportTeeConnectorHSSBraceWallLocalCrippling();
@@ -2571,7 +2571,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         private void DesignCheck_CapacityUnderEccentricCompression()
         {
-            m_designer.ReportBegin(EParagraphType.DesignOfComponents, LanguageReport.BRAC_P_DesignEccentricCompression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_P_DesignEccentricCompression);
             try
             {
                 ReportBraceTabAndGussetPlateCompressionCapacity();
@@ -2891,7 +2891,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.DetailingRequirements, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryConnector();

@@ -218,7 +218,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
                 case SectionShapes.T:
                     return true;
 
-                case SectionShapes.UniversalBeam:
+                case SectionShapes.I:
                     return false;
             }
             throw new ArgumentException("Brace section shape not allowed");
@@ -652,7 +652,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
 
         void DesignCheckBoltsShearAndBearingAndTearOut()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Bolts_Shear_Bearing);
 
             // try/finally keeps every ReportBegin paired with a ReportEnd even when a capacity
             // method throws, for example on an unsupported brace shape.
@@ -676,7 +676,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
         }
         void DesignCheckAxialTension()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.BRAC_CLAW_Axial_Tension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Axial_Tension);
             try
             {
                 ReportSplicePlateTensionYielding();
@@ -689,7 +689,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
         }
         void DesignCheckBlockShear()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.BRAC_CLAW_Block_Shear);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Block_Shear);
             try
             {
                 ReportBlockShearRuptureAtSplicePlate();
@@ -703,7 +703,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
         }
         void DesignCheckAxialCompression()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.BRAC_CLAW_Axial_Compression);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BRAC_CLAW_Axial_Compression);
             try
             {
                 ReportSplicePlateBuckling();
@@ -995,7 +995,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.AlertTitle, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometrySplicePlate();

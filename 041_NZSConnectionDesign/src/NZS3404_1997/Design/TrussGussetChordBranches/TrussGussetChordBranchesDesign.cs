@@ -109,21 +109,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches
             if (m_upperRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_upperRightBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperRightBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_upperRightBranchClawAngleDesigner.Report();
             }
 
             if (m_upperRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_upperRightBranchSplicePlateDesigner.Report();
             }
 
@@ -148,21 +148,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches
             if (m_upperBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_upperBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_upperBranchClawAngleDesigner.Report();
             }
 
             if (m_upperBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_upperBranchSplicePlateDesigner.Report();
             }
 
@@ -185,21 +185,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches
             if (m_upperLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_upperLeftBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperLeftBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_upperLeftBranchClawAngleDesigner.Report();
             }
 
             if (m_upperLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_upperLeftBranchSplicePlateDesigner.Report();
             }
 
@@ -236,21 +236,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches
             if (m_lowerLeftBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerLeftBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerLeftBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchSplicePlateDesigner.Report();
             }
 
@@ -273,21 +273,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches
             if (m_lowerBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_lowerBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_lowerBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_lowerBranchSplicePlateDesigner.Report();
             }
 
@@ -310,21 +310,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches
             if (m_lowerRightBranchDirectlyWeldedDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyWelded), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_lowerRightBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerRightBranchClawAngleDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngles), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_lowerRightBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerRightBranchSplicePlateDesigner != null)
             {
                 m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlates), ETitleType.ItemSubHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_lowerRightBranchSplicePlateDesigner.Report();
             }
 
