@@ -20,12 +20,6 @@ namespace ASConnectionDesign
         /// </summary>
         K = 2,
 
-        UnTyped = 3,
-
-        BETWEEN_FLANGES = 4,
-
-        OUTSIDE_FLANGES = 5,
-
-        SINGLE_FLANGE = 6
+        UnTyped = 3
     }
 }

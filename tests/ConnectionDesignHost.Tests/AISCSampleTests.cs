@@ -57,7 +57,6 @@ namespace ConnectionDesignHost.Tests
         [InlineData("aisc-column-cap.txt", "CapPlateCC")]
         [InlineData("aisc-flange-plates.txt", "FPlatesBCF FPlatedBCW FPlateBG")]
         [InlineData("aisc-flange-plated-splice.txt", "FPlatedBS")]
-        [InlineData("aisc-gusset-vxb.txt", "GPlateVXB")]
         [InlineData("aisc-gusset-cvr.txt", "GPlateCVR")]
         public void StartDesignsEachJointOfTheAISCSample(string Sample, string Classes)
         {
@@ -103,11 +102,63 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(250000 * Math.Sin(Math.PI / 4), double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture), 2);
         }
 
-        static double BraceCapacity(string Output, int Number)
+        /// <summary>
+        /// Host/samples/aisc-gusset-vxb.txt: four L4X4X3/8 braces, each bolted through one leg (101.6 x
+        /// 9.525 mm) by a line of three 3/4 in bolts, 3 in apart, 1 1/2 in from the end; the upper left one
+        /// in tension under 150 kN.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheAISCGussetPlateOfAngleBracesOnTheirLegs()
         {
-            Match match = Regex.Match(Output, @"\n    UpperRight" + Number + @": capacity ([0-9.]+),");
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-gusset-vxb.txt")));
+            Assert.Matches(@"Joint 1: Bentley\.AISC\.GPlateVXB: (OK|HasWarnings), critical ratio [0-9.]+ \(load 0\)", output);
+            // Bearing at the brace (86): 0.75 x the sum of 1.5 lc t Fu <= 3.0 d t Fu, lc the clear distance
+            // past a 13/16 in (20.6375 mm) hole: 38.1 less half a hole at the end bolt, 76.2 less a hole inside.
+            double t = 9.525, end = 1.5 * (38.1 - 20.6375 / 2) * t * 450, inner = 1.5 * (76.2 - 20.6375) * t * 450;
+            double bearing = 0.75 * (Math.Min(end, 3 * 19.05 * t * 450) + 2 * Math.Min(inner, 3 * 19.05 * t * 450));
+            Assert.Equal(bearing, Capacity(output, "UpperLeft", 86), 1);
+            // Block shear at the brace (92) stops at the gross yielding of the bolted leg, 0.9 Fy b t.
+            Assert.Equal(0.9 * 345 * 101.6 * t, Capacity(output, "UpperLeft", 92), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/aisc-gusset-cbb-welded.txt: the gusset plate welded directly to the column and to
+        /// the beam. The welds along each edge take the interface's normal force (60) and shear (47) as
+        /// uniform stresses, with no moment here, so their design force (59) is 1.25 x the resultant
+        /// (AISC Manual Part 13: the larger of the peak and 1.25 x the average stress, times the length).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheAISCGussetPlateWeldedDirectlyToColumnAndBeam()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-gusset-cbb-welded.txt")));
+            Assert.Matches(@"Joint 1: Bentley\.AISC\.GPlateCBB: (OK|HasWarnings), critical ratio [0-9.]+ \(load 0\)", output);
+            foreach (string location in new[] { "UpperRightColumn", "UpperRightBeam" })
+            {
+                double resultant = Math.Sqrt(Math.Pow(Demand(output, location, 60), 2) + Math.Pow(Demand(output, location, 47), 2));
+                Assert.Equal(1.25 * resultant, Demand(output, location, 59), 1);
+                Assert.True(Capacity(output, location, 59) > Demand(output, location, 59), output);
+            }
+        }
+
+        static double Demand(string Output, string Location, int Number)
+        {
+            Match match = Regex.Match(Output, @"\n    " + Location + Number + @": capacity [0-9.]+, demand ([0-9.]+),");
             Assert.True(match.Success, Output);
             return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
+        static double Capacity(string Output, string Location, int Number)
+        {
+            Match match = Regex.Match(Output, @"\n    " + Location + Number + @": capacity ([0-9.]+),");
+            Assert.True(match.Success, Output);
+            return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
+        static double BraceCapacity(string Output, int Number)
+        {
+            return Capacity(Output, "UpperRight", Number);
         }
 
         [Fact]

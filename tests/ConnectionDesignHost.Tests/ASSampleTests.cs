@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -86,6 +87,7 @@ namespace ConnectionDesignHost.Tests
         [InlineData("as-bearingpad-bcw.txt", "Bentley.AS.BearingPadBCW")]
         [InlineData("as-seated-bcf.txt", "Bentley.AS.SeatedBCF")]
         [InlineData("as-gusset-cbb-clip-angle.txt", "Bentley.AS.GPlateCBB")]
+        [InlineData("as-gusset-cbb-angle-bolted.txt", "Bentley.AS.GPlateCBB")]
         public void StartDesignsTheASSample(string Sample, string ClassName)
         {
             string output;
@@ -152,6 +154,27 @@ namespace ConnectionDesignHost.Tests
             // The gusset edges welded to the beam and to the column take the brace force too.
             Assert.Matches(@"UpperRightBeam183: capacity [0-9.]+, demand [1-9]", output);
             Assert.Matches(@"UpperRightColumn183: capacity [0-9.]+, demand [1-9]", output);
+        }
+
+        /// <summary>
+        /// Host/samples/as-gusset-cbb-angle-compression.txt: the angle brace welded to the corner gusset
+        /// pushes 150 kN; the gusset is checked in compression (capacity 151) against it, not in
+        /// tension (capacity 155). The same push on the bolted angle of as-gusset-cbb-angle-bolted.txt
+        /// is taken by the brace tab and gusset in compression (capacity 413).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASGussetPlateUnderACompressedBrace()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-gusset-cbb-angle-compression.txt")));
+            Assert.Contains("Bentley.AS.GPlateCBB: OK", output);
+            Assert.Matches(@"UpperRight151: capacity [0-9.]+, demand 150000,", output);
+            Assert.DoesNotMatch(@"UpperRight155: capacity", output);
+
+            string bolted = Path.GetTempFileName();
+            File.WriteAllText(bolted, File.ReadAllText(HostTests.Sample("as-gusset-cbb-angle-bolted.txt")).Replace("Ps=150000", "Ps=-150000"));
+            Assert.Equal(0, HostTests.RunStart(out output, bolted));
+            Assert.Matches(@"UpperRight413: capacity [0-9.]+, demand 150000,", output);
         }
 
         /// <summary>

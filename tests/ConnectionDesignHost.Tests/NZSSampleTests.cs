@@ -200,5 +200,25 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(150000 * 368.3 * 18.03 / 17096.7, Demand(output, 299, "UpperRight"), 1);
             Assert.Equal(150000 * (17096.7 - 2 * 368.3 * 18.03) / 17096.7, Demand(output, 969, "UpperRight"), 1);
         }
+
+        /// <summary>
+        /// Host/samples/nzs-truss-gusset.txt: the truss gusset plates of a W14X90 chord with an
+        /// L4X4X3/8 diagonal above (150 kN in tension) and one below (60 kN in compression), each
+        /// bolted to its gusset. The bolts (6) take the pull, the lower gusset's compression check
+        /// (63) the push; the upper gusset's 6 mm E70XX fillets to the chord (251) resist
+        /// 0.8 x 0.6 x 482.6 x 6 / sqrt 2 = 982.79 N/mm.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSTrussGussetPlatesFromTheBranchForces()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-truss-gusset.txt")));
+
+            Assert.Contains("Joint 1: Bentley.NZS.GussetPlateTGB: OK", output);
+            Assert.True(HostTests.CriticalRatio(output, "Bentley.NZS.GussetPlateTGB") > 0, output);
+            Assert.Equal(150000, Demand(output, 6, "UpperLeft"), 1);
+            Assert.Equal(60000, Demand(output, 63, "LowerLeft"), 1);
+            Assert.Contains("UpperBeam251: capacity 982.79,", output);
+        }
     }
 }

@@ -185,8 +185,7 @@ namespace NZSConnectionDesignVM.Tests
         [Fact]
         public void GussetPlateTGBDataReportListsTheInputsAsItsViewModelShowsThem()
         {
-            // 041 does not register GussetPlateTGB yet (its design is out), so the connection is made
-            // on the loaded catalogue.
+            // The connection is made on the loaded catalogue.
             var connection = new GussetPlateTGB(Guid.NewGuid(), (IConnectionDatabase)NewCdf().Database);
             connection.Chord_Section = "HSS8X8X1/2";
             connection.LLBranch_DC_Leh = 32.0.FromDataType(DataType.Length);

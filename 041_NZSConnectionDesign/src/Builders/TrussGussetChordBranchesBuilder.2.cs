@@ -18,7 +18,7 @@ namespace NZSConnectionDesign.Builders
         {
             switch (m_joint.UpperRightBranchSection.Shape)
             {
-                case SectionShapes.UBSections:
+                case SectionShapes.I:
                 case SectionShapes.RHSRoundVertical:
                 case SectionShapes.RHSRectVertical:
                 case SectionShapes.RHSRectHorizontal:
@@ -173,7 +173,7 @@ namespace NZSConnectionDesign.Builders
                     // bolted through the hollow-bolted end.
                     return m_joint.UpperRightBranchIsHollowBolted ? (double?)m_joint.UpperRightBranchHollowAttachedConnectionWidth : null;
 
-                case SectionShapes.UBSections:
+                case SectionShapes.I:
                 case SectionShapes.RHSRectHorizontal:
                 case SectionShapes.RHSSquareBox:
                     // These shapes lose one and a half times the outstanding leg thickness, while
@@ -289,7 +289,7 @@ namespace NZSConnectionDesign.Builders
             // This is reached only when the branch is neither hollow bolted nor tie-rod bolted.
             switch (m_joint.UpperRightBranchSection.Shape)
             {
-                case SectionShapes.UBSections:
+                case SectionShapes.I:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.SWShsBoxSection:
                 case SectionShapes.RHSRoundVertical:
@@ -405,16 +405,16 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperRightBranchBottomFlangeThickness()
         {
-            // Bottom flange thickness and k exist only for UB sections; every other shape gives
+            // Bottom flange thickness and k exist only for I sections; every other shape gives
             // null.
-            return m_joint.UpperRightBranchSection.Shape == SectionShapes.UBSections ? (double?)m_joint.UpperRightBranchSection.tfBot : null;
+            return m_joint.UpperRightBranchSection.Shape == SectionShapes.I ? (double?)m_joint.UpperRightBranchSection.tfBot : null;
         }
         /// <summary>
         ///     Gets the k bottom value for the upper right branch.
         /// </summary>
         private double? GetUpperRightBranchBottomK()
         {
-            return m_joint.UpperRightBranchSection.Shape == SectionShapes.UBSections ? (double?)m_joint.UpperRightBranchSection.kBot : null;
+            return m_joint.UpperRightBranchSection.Shape == SectionShapes.I ? (double?)m_joint.UpperRightBranchSection.kBot : null;
         }
         /// <summary>
         ///     Creates the upper right branch gusset dispersion lengths.
@@ -495,7 +495,7 @@ namespace NZSConnectionDesign.Builders
         {
             switch (m_joint.UpperBranchSection.Shape)
             {
-                case SectionShapes.UBSections:
+                case SectionShapes.I:
                 case SectionShapes.RHSRoundVertical:
                 case SectionShapes.RHSRectVertical:
                 case SectionShapes.RHSRectHorizontal:
@@ -633,7 +633,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.SWShsBoxSection:
                     return m_joint.UpperBranchIsHollowBolted ? (double?)m_joint.UpperBranchHollowAttachedConnectionWidth : null;
 
-                case SectionShapes.UBSections:
+                case SectionShapes.I:
                 case SectionShapes.RHSRectHorizontal:
                 case SectionShapes.RHSSquareBox:
                     // As for the upper right branch, these shapes subtract 1.5 times the leg
@@ -731,7 +731,7 @@ namespace NZSConnectionDesign.Builders
 
             switch (m_joint.UpperBranchSection.Shape)
             {
-                case SectionShapes.UBSections:
+                case SectionShapes.I:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.SWShsBoxSection:
                 case SectionShapes.RHSRoundVertical:

@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.Builders
                     // Null marks an unbolted hollow section as having no transverse bolting
                     // length.
                     return null;
-                case SectionShapes.IUniversalSection:
+                case SectionShapes.I:
                 case SectionShapes.IUniversalColumn:
                 case SectionShapes.C:
 
@@ -189,7 +189,7 @@ namespace NZSConnectionDesign.Builders
 
             switch (m_joint.LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.IUniversalSection:
+                case SectionShapes.I:
                 case SectionShapes.IUniversalColumn:
                 case SectionShapes.L:
                 case SectionShapes.HollowUniversalSection:
@@ -314,9 +314,9 @@ namespace NZSConnectionDesign.Builders
 
         private double? GetLowerLeftBranchBottomFlangeThickness()
         {
-            // Only IUniversalSection reports a bottom flange thickness. IUniversalColumn and all
+            // Only an I section reports a bottom flange thickness. IUniversalColumn and all
             // other shapes give null.
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.IUniversalSection)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
             {
                 return m_joint.LowerLeftBranchSection.tfBot;
             }
@@ -327,7 +327,7 @@ namespace NZSConnectionDesign.Builders
         private double? GetLowerLeftBranchBottomK()
         {
             // Same shape rule as the bottom flange thickness.
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.IUniversalSection)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
             {
                 return m_joint.LowerLeftBranchSection.kBot;
             }
@@ -416,7 +416,7 @@ namespace NZSConnectionDesign.Builders
             {
                 case SectionShapes.AngleUnequalLongLegsBackToBack:
                 case SectionShapes.AngleUnequalShortLegsBackToBack:
-                case SectionShapes.IUniversalSection:
+                case SectionShapes.I:
                 case SectionShapes.IUniversalColumn:
                 case SectionShapes.L:
                 case SectionShapes.C:
@@ -611,7 +611,7 @@ namespace NZSConnectionDesign.Builders
                     }
 
                     return null;
-                case SectionShapes.IUniversalSection:
+                case SectionShapes.I:
                 case SectionShapes.IUniversalColumn:
                 case SectionShapes.C:
                     // Same 1.5 times outstanding-thickness deduction as the lower-left branch for
@@ -733,7 +733,7 @@ namespace NZSConnectionDesign.Builders
 
             switch (m_joint.LowerBranchSection.Shape)
             {
-                case SectionShapes.IUniversalSection:
+                case SectionShapes.I:
                 case SectionShapes.IUniversalColumn:
                 case SectionShapes.L:
                 case SectionShapes.HollowUniversalSection:
@@ -846,7 +846,7 @@ namespace NZSConnectionDesign.Builders
 
         private double? GetLowerBranchBottomFlangeThickness()
         {
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.IUniversalSection)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.I)
             {
                 return m_joint.LowerBranchSection.tfBot;
             }
@@ -856,7 +856,7 @@ namespace NZSConnectionDesign.Builders
 
         private double? GetLowerBranchBottomK()
         {
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.IUniversalSection)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.I)
             {
                 return m_joint.LowerBranchSection.kBot;
             }

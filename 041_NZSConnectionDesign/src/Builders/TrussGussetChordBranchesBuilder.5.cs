@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.Builders
             switch (m_joint.LowerRightBranchSection.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                 case SectionShapes.BeamI:
                 case SectionShapes.BeamWPSpecialI:
                 case SectionShapes.TimberTrapezoidal:
@@ -137,7 +137,7 @@ namespace NZSConnectionDesign.Builders
 
         private double GetLowerRightBranchSectionArea()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.PFC)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.C)
             {
                 if (m_joint.LowerRightBranchRotation == BraceRotationAngle.OO || m_joint.LowerRightBranchRotation == BraceRotationAngle.IO)
                 {
@@ -159,7 +159,7 @@ namespace NZSConnectionDesign.Builders
         { 
             switch (m_joint.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                 case SectionShapes.I:
                     // The bolting length is the depth less one outstanding leg thickness.
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
@@ -269,7 +269,7 @@ namespace NZSConnectionDesign.Builders
             SectionShapes s = m_joint.LowerRightBranchSection.Shape;
             switch (s)
             {
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TimberCircular:
                 case SectionShapes.HSS_RECT:

@@ -2,6 +2,7 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using General.DataRepository;
 using SteelFrameConnectionElements;
 
 namespace NZSConnectionDesign.Connections
@@ -14,6 +15,30 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public partial class GussetPlateTGB
     {
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        /// <summary>
+        /// The descriptor properties and the load table, so an assigned copy keeps its template's data.
+        /// </summary>
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGussetPlateTGB)Target);
+        }
+
         /// <summary>
         /// Names ignore case; loads are not compared.
         /// </summary>

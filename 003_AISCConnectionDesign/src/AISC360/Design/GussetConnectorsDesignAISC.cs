@@ -707,7 +707,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 Connector.SupportPositionType,
                 Connector.WeldSize,
                 Connector.Location,
-                true,
+                IsConnectedToBeam(Index),
                 Connector.SupportPlate.Section != null ? (Connector.SupportPlate.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.I &&
                 Connector.SupportPositionType == JointType.Column) : false);
 

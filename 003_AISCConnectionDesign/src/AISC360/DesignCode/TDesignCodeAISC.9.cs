@@ -635,8 +635,9 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                     Arrange.CWeld(1, Ltop / Lw, Lbot / Lw);
                     break;
                 case FilletArrangeType.SinglePlateW:
-                    // A single plate weld has no top or bottom return lengths, so both ratios are
-                    // zero.
+                case FilletArrangeType.Linear:
+                    // A single plate weld, like a straight line of welds, has no top or bottom
+                    // return lengths, so both ratios are zero.
                     Arrange.CWeld(1, 0, 0);
                     break;
                 case FilletArrangeType.PlateW_BH:

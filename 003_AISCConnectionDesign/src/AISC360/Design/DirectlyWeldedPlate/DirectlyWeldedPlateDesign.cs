@@ -573,8 +573,9 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
         /// <summary>
         /// Weld demand depends on the joint type. CGK1Copes uses the resultant force times the
         /// ductility factor: for example, 100 becomes 125. The special joint types spread the
-        /// shear, axial force and moment along the gusset length. The other joint types are
-        /// rejected, and a zero-length gusset gives no force.
+        /// shear, axial force and moment along the gusset length, as do the column and beam
+        /// supports of gusset plates (on the beam or the column interface). CSpecialCopes and
+        /// KGapPlateOrF are rejected, and a zero-length gusset gives no force.
         /// </summary>
         private double GetAmplifiedWeldForceMagnitude()
         {
@@ -598,7 +599,8 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
                 case JointType.KGapPlateOrF:
                     throw new ArgumentException();
                 default:
-                    throw new ArgumentException();
+                    return m_designCode.DirectlyWeldedPlateDesignForceOnWeldsAlongGusset(m_loads.AmplifiedRup(), m_loads.AmplifiedAxial(),
+                                                                                         m_loads.AmplifiedInPlaneMoment(), m_gusset.Length, m_interfaceConnectionToBeam);
             }
         }
         private double GetDuctilityFactor()
@@ -629,14 +631,15 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
                 case JointType.KGapPlateOrF:
                     throw new ArgumentException();
                 default:
-                    throw new ArgumentException();
+                    return m_designCode.DirectlyWeldedPlateWeldsAlongGussetForceAngle(m_loads.AmplifiedRup(), m_loads.AmplifiedAxial(),
+                                                                                       m_loads.AmplifiedInPlaneMoment(), m_gusset.Length, m_interfaceConnectionToBeam);
             }
         }
         /// <summary>
         /// Eccentricity applies only to CGK1Copes. It is zero when the unamplified moment is within
         /// the moment tolerance, which also avoids the division when there is no moment. Otherwise
         /// it is M / F times the sine of the force angle: for example, M = 50 and F = 100 at 90
-        /// degrees gives 0.5. The special joint types always give 0.
+        /// degrees gives 0.5. The special joint types and the gusset supports always give 0.
         /// </summary>
         private double GetWeldForceEccentricity()
         {
@@ -659,7 +662,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
                 case JointType.KGapPlateOrF:
                     throw new ArgumentException();
                 default:
-                    throw new ArgumentException();
+                    return 0.0;
             }
 
         }

@@ -258,14 +258,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                     // Bolted flat shapes count as eccentric only when they are bolted to the
                     // gusset.
                     return m_braceIsBoltedToGusset;
-                case SectionShapes.HSB_RIGHT_ANGLE:
+                case SectionShapes.L:
                 case SectionShapes.HSB_RIGHT_CHANNEL:
                 case SectionShapes.HSB_TWO_ANGLES:
                 case SectionShapes.HSB_TWO_ANGLES_PACKED:
                     return true;
                 case SectionShapes.I:
                 case SectionShapes.UC:
-                case SectionShapes.PARALLEL_FLANGE_CHANNEL:
+                case SectionShapes.C:
                     return false;
                 default:
                     throw new ArgumentException();
@@ -282,9 +282,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                 case SectionShapes.BOLTED_FLAT_STEEL:
                 case SectionShapes.BOLTED_FLAT_ANGLE:
                 case SectionShapes.UC:
-                case SectionShapes.PARALLEL_FLANGE_CHANNEL:
+                case SectionShapes.C:
                     return false;
-                case SectionShapes.HSB_RIGHT_ANGLE:
+                case SectionShapes.L:
                 case SectionShapes.HSB_RIGHT_CHANNEL:
                 case SectionShapes.HSB_TWO_ANGLES:
                     return true;
@@ -302,11 +302,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
 
         private double GetEffectiveLengthFactor()
         {
-            // Gussets between flanges use 0.6, or 0.5 for a single angle or a parallel flange
-            // channel. Gussets outside the flanges or on a single flange use 1.2.
+            // Corner gussets use 0.6, or 0.5 for a single angle or a parallel flange channel. Y and
+            // K gussets use 1.2.
             switch (m_configuration)
             {
-                case ASGussetConfiguration.BETWEEN_FLANGES:
+                case ASGussetConfiguration.Corner:
                     switch (m_brace.Shape)
                     {
                         case SectionShapes.I:
@@ -316,14 +316,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                         case SectionShapes.HSB_RIGHT_CHANNEL:
                         case SectionShapes.UC:
                             return 0.6;
-                        case SectionShapes.HSB_RIGHT_ANGLE:
-                        case SectionShapes.PARALLEL_FLANGE_CHANNEL:
+                        case SectionShapes.L:
+                        case SectionShapes.C:
                             return 0.5;
                         default:
                             throw new ArgumentException();
                     }
-                case ASGussetConfiguration.OUTSIDE_FLANGES:
-                case ASGussetConfiguration.SINGLE_FLANGE:
+                case ASGussetConfiguration.Y:
+                case ASGussetConfiguration.K:
                     return 1.2;
             }
             throw new ArgumentException();

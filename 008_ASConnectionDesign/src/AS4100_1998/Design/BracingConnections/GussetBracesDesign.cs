@@ -203,7 +203,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.SHS:
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                 case SectionShapes.CompoundedCShaped:
                     return connector.BeamSectionT;
                 case SectionShapes.TUBShaped:
@@ -266,7 +266,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                 case SectionShapes.CompoundedCShaped:
                     
                     if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -508,7 +508,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                 case SectionShapes.CompoundedCShaped:
                     
                     if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -540,7 +540,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                 case SectionShapes.CompoundedCShaped:
                     
                     if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -589,7 +589,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                     
                     // When the long side is not over the gusset, only two legs of length b are
                     // counted, with the corner overlap of thickness T removed once. Example: b 100
@@ -630,7 +630,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.SHS:
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                 case SectionShapes.TUBShaped:
                 case SectionShapes.CompoundedCShapedInFilled:
                 case SectionShapes.CompoundedCShapedBackToBack:
@@ -667,7 +667,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.MTShaped:
+                case SectionShapes.L:
                 case SectionShapes.CompoundedCShaped:
                     
                     if (IsLongSideOfBraceOverGusset(braceRotation))

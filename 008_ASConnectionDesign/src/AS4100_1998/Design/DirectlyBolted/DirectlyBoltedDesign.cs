@@ -404,10 +404,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		{
 			switch (m_brace.Shape)
 			{
-				case SectionShapes.UC:
+				case SectionShapes.I:
 				case SectionShapes.Rectangular:
 				case SectionShapes.HSS:
-				case SectionShapes.EA:
+				case SectionShapes.L:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
@@ -430,12 +430,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 			{
 				case SectionShapes.Rectangular:
 				case SectionShapes.HSS:
-				case SectionShapes.EA:
+				case SectionShapes.L:
 				case SectionShapes.UA:
 				case SectionShapes.Rounded:
 					return true;
 
-				case SectionShapes.UC:
+				case SectionShapes.I:
 				case SectionShapes.Bent:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
@@ -455,8 +455,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case SectionShapes.Rounded:
 					return m_boltsRowsTransversely == 2;
 
-				case SectionShapes.UC:
-				case SectionShapes.EA:
+				case SectionShapes.I:
+				case SectionShapes.L:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
@@ -497,8 +497,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		{
 			switch (m_brace.Shape)
 			{
-				case SectionShapes.UC:
-				case SectionShapes.EA:
+				case SectionShapes.I:
+				case SectionShapes.L:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
@@ -763,7 +763,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 		private xyz GetCenterLastPoint()
 		{
-			if (m_brace.Shape == SectionShapes.EA || m_brace.Shape == SectionShapes.UA)
+			if (m_brace.Shape == SectionShapes.L || m_brace.Shape == SectionShapes.UA)
 			{
 				// Angle sections have bolts offset from the section mid-depth. The reference point
 				// is moved perpendicular to the brace by the centroid distance plus the
@@ -1222,7 +1222,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		{
 			switch (m_brace.Shape)
 			{
-				case SectionShapes.EA:
+				case SectionShapes.L:
 				case SectionShapes.UA:
 					{
 						if (m_brace.TransversalEdgeDistance + (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing >
@@ -1234,7 +1234,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 						return null;
 					}
 
-				case SectionShapes.UC:
+				case SectionShapes.I:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
 					{
@@ -1531,8 +1531,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		{
 			switch (m_brace.Shape)
 			{
-				case SectionShapes.UC:
-				case SectionShapes.EA:
+				case SectionShapes.I:
+				case SectionShapes.L:
 				case SectionShapes.Bent:
 				case SectionShapes.T:
 				case SectionShapes.Rounded:
@@ -1575,8 +1575,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case SectionShapes.Rounded:
 					return GetTabPlateWidth()*GetSimpleTabPlateThickness();
 
-				case SectionShapes.UC:
-				case SectionShapes.EA:
+				case SectionShapes.I:
+				case SectionShapes.L:
 				case SectionShapes.Bent:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
@@ -1624,8 +1624,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 							GetBoltBraceTransversalHoleSize(), GetSimpleTabPlateThickness(), GetConnectorNumber());
 					}
 
-				case SectionShapes.UC:
-				case SectionShapes.EA:
+				case SectionShapes.I:
+				case SectionShapes.L:
 				case SectionShapes.Bent:
 				case SectionShapes.T:
 				case SectionShapes.EQA:
@@ -1729,13 +1729,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 					return false;
 
-				case SectionShapes.EA:
+				case SectionShapes.L:
 				case SectionShapes.Bent:
 				case SectionShapes.T:
 				case SectionShapes.Rounded:
 					return true;
 
-				case SectionShapes.UC:
+				case SectionShapes.I:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
 					return false;
@@ -1753,7 +1753,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case ASGussetConfiguration.UnTyped:
 					switch (m_brace.Shape)
 					{
-						case SectionShapes.UC:
+						case SectionShapes.I:
 						case SectionShapes.Rectangular:
 						case SectionShapes.HSS:
 						case SectionShapes.Bent:
@@ -1762,20 +1762,19 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 						case SectionShapes.Rounded:
 							return 0.6;
 
-						case SectionShapes.EA:
+						case SectionShapes.L:
 						case SectionShapes.UA:
 							return 0.5;
 					}
 
 					break;
 
+				case ASGussetConfiguration.Corner:
 				case ASGussetConfiguration.Y:
 				case ASGussetConfiguration.K:
 					return 1.2;
 			}
 
-			// Only UnTyped, Y and K configurations have factors. Any other configuration,
-			// including Corner, throws.
 			throw new ArgumentException();
 		}
 
