@@ -296,6 +296,7 @@ namespace AISCConnectionDesign
 				case SteelFrameConnectionElements.MomentConnectorTypes.FlangePlate:
 					return AISCSpecifications.MomentConnectorTypes.FlangePlate;
 				case SteelFrameConnectionElements.MomentConnectorTypes.MomentEndPlate:
+				case SteelFrameConnectionElements.MomentConnectorTypes.BasicPlate:
 					return AISCSpecifications.MomentConnectorTypes.MomentEndPlate;
 				case SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded:
 					return AISCSpecifications.MomentConnectorTypes.DirectlyWelded;

@@ -57,6 +57,8 @@ namespace ASConnectionDesignVM.Tests
             Registry.RegisterConnection<BEPBeamSplice, LoadsMitredKnee, BEPlateBeamSpliceJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<DirectlyWeldedBeamSplice, LoadsM3Ax, DirectlyWeldedBeamSpliceJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<DirectlyWeldedColumnSplice, LoadsCM3Ax, DirectlyWeldedColumnSpliceJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersAS>(null);
+            Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<EndPlateCS, LoadsCM3Ax, EndPlateCSJoint, DesignParametersAS>(null);
             Registry.RegisterConnection<EndPlateBS, LoadsV2M3Ax, EndPlateBSJoint, DesignParametersAS>(null);
@@ -78,6 +80,7 @@ namespace ASConnectionDesignVM.Tests
     {
         internal class DataReport : IDataReporterCallback
         {
+            public readonly List<string> Names = new List<string>();
             public readonly List<string> Values = new List<string>();
             public readonly List<string> Tables = new List<string>();
             public int Depth;
@@ -86,7 +89,7 @@ namespace ASConnectionDesignVM.Tests
             public void DataTable(string Name, IDataTable Data) { Tables.Add(Name); }
             public void TitleBegin(string Title) { Depth++; }
             public void TitleEnd() { Depth--; }
-            public void Value(string Name, string Value) { Values.Add(Value); }
+            public void Value(string Name, string Value) { Names.Add(Name); Values.Add(Value); }
         }
 
         static IConnections NewConnections()
@@ -132,6 +135,7 @@ namespace ASConnectionDesignVM.Tests
                 new[] { typeof(CapPlateCC), typeof(CapPlateCC_VM) }, new[] { typeof(BasePlate), typeof(BasePlate_VM) },
                 new[] { typeof(SeatedBCF), typeof(SeatedBCF_VM) }, new[] { typeof(BearingPadBCF), typeof(BearingPadBCF_VM) },
                 new[] { typeof(BearingPadBCW), typeof(BearingPadBCW_VM) }, new[] { typeof(WeldGroup), typeof(WeldGroup_VM) },
+                new[] { typeof(FlangePlateBeamSplice), typeof(FlangePlateBeamSplice_VM) }, new[] { typeof(FlangePlateColumnSplice), typeof(FlangePlateColumnSplice_VM) },
             })
                 yield return types;
         }
@@ -201,6 +205,27 @@ namespace ASConnectionDesignVM.Tests
             report = new DataReport();
             connections.DataReport(id, report);
             Assert.DoesNotContain("7", report.Values);
+        }
+
+        [Fact]
+        public void FlangePlateColumnSpliceReportListsTheWeldRowsOnlyWhenWeldedAtOneSide()
+        {
+            IConnections connections = NewConnections();
+            Guid id = New(connections, typeof(FlangePlateColumnSplice));
+            var connection = (FlangePlateColumnSplice)connections[id];
+
+            // Bolted to both columns (the default): the spacing between the two bolt groups (its
+            // input 22) is listed, the weld (29 to 32) is not.
+            var report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.Contains(nameof(FlangePlateColumnSplice.FlangePlateSpaLongitudinalBetweenGroups), report.Names);
+            Assert.DoesNotContain(nameof(FlangePlateColumnSplice.FlangePlateWeldSize), report.Names);
+
+            connection.WeldedAtOneSide = true;
+            report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.DoesNotContain(nameof(FlangePlateColumnSplice.FlangePlateSpaLongitudinalBetweenGroups), report.Names);
+            Assert.Contains(nameof(FlangePlateColumnSplice.FlangePlateWeldSize), report.Names);
         }
     }
 }

@@ -208,5 +208,43 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(capacity, Capacity(output, 390), 1);
             Assert.Contains(string.Format(CultureInfo.InvariantCulture, "critical ratio {0:0.000}", demand / capacity), output);
         }
+
+        /// <summary>
+        /// Host/samples/aisc-pr-connector.txt: the W12X26 beam's flanges bolted to the W14X90 column's
+        /// flange by two L4X4X3/8 angles (PRBCF's defaults), under a 15 kNm moment.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheAISCFlangeAnglesFromTheBeamMoment()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-pr-connector.txt")));
+            Assert.Matches(@"Joint 1: Bentley\.AISC\.PRBCF: (OK|HasWarnings), critical ratio [0-9.]+ \(load 0\)", output);
+            // The angle's force: the moment over the arm d + t of the beam (309.9 mm) and the angle (9.525 mm).
+            double force = 15e6 / (309.9 + 9.525);
+            Assert.Matches(@"\n    121: capacity [0-9.]+, demand " + Math.Round(force, 2).ToString(CultureInfo.InvariantCulture) + "[0-9]?,", output);
+            // Tensile yielding of the angle (121): 0.90 Fy Ag, the angle as long as its support side's
+            // bolt pattern, 5 1/2 in gauge and two 1 1/2 in edges (215.9 mm), times t.
+            Assert.Equal(0.9 * 345 * 215.9 * 9.525, Capacity(output, 121), 1);
+        }
+
+        /// <summary>
+        /// Host/samples/aisc-moment-end-plate.txt: the W12X26 beam's 40 kNm moment (its bottom flange in
+        /// tension) against the bolts' tension rupture without prying (440, Design Guide 4): 0.75 x 2 Pt
+        /// (h0 + h1), Pt = Fnt Ab (90 ksi, 285 mm2), h0 = d - tf/2 + 38.1 and h1 = d - tf/2 - tf - 63.5 (a row
+        /// 1 1/2 in outside and one 2 1/2 in inside the flange). The 150 kN shear on the four bolts at the
+        /// compression flange (348: 0.75 Fnv Ab each, Fnv 54 ksi) governs.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheAISCMomentEndPlateFromTheBeamMoment()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("aisc-moment-end-plate.txt")));
+            double ksi = 6.894757293168, d = 309.9, tf = 9.65;
+            double h0 = d - tf / 2 + 38.1, h1 = d - tf / 2 - tf - 63.5;
+            Assert.Equal(0.75 * 2 * 90 * ksi * 285 * (h0 + h1), Capacity(output, 440), 1);
+            double shear = 4 * 0.75 * 54 * ksi * 285;
+            Assert.Equal(shear, Capacity(output, 348), 1);
+            Assert.Equal(150000 / shear, HostTests.CriticalRatio(output, "Bentley.AISC.MEPlateBCF"), 3);
+        }
     }
 }

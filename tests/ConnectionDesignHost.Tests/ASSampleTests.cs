@@ -220,5 +220,46 @@ namespace ConnectionDesignHost.Tests
             Assert.True(yielding.Success, output);
             Assert.Equal(0.9 * 340 * 500 * 750 * 30 * 30 / (2 * a1 * a1), double.Parse(yielding.Groups[1].Value, CultureInfo.InvariantCulture), 1);
         }
+
+        /// <summary>
+        /// Host/samples/as-flange-plate-splice.txt: the IPE300's 15 kNm and 5 kN axial reach the
+        /// flange plates as the flange force M / (d - tf) + N / 2, the bottom flange in tension. That
+        /// flange (150 x 10.7, fy 355 MPa read as grade 350) yields on its gross area (capacity 217):
+        /// 0.9 x 150 x 10.7 x 350 = 505575 N.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASFlangePlateBeamSpliceFromTheFlangeForce()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-flange-plate-splice.txt")));
+            Assert.Contains("Bentley.AS.FlangePlateBeamSplice: OK", output);
+
+            double flangeForce = 15e6 / (300 - 10.7) + 5000 / 2.0;
+            Assert.Equal(505575, Capacity(output, 217), 1);
+            Assert.Equal(flangeForce, Demand(output, 217), 1);
+            double ratio = HostTests.CriticalRatio(output, "Bentley.AS.FlangePlateBeamSplice");
+            Assert.True(ratio > 0 && ratio < 1, output);
+        }
+
+        /// <summary>
+        /// Host/samples/as-flange-plate-column-splice.txt: the W14X90's 5 kNm and 250 kN axial reach
+        /// the top column's flange plate as the flange force N / 2 + M / (d - tf). The template's plate
+        /// (two bolt columns 80 mm apart, 40 mm edges: 160 wide, 12 thick, A992 345 MPa read as grade
+        /// WR350, 340 MPa) yields on its gross area (capacity 238): 0.9 x 160 x 12 x 340 = 587520 N.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheASFlangePlateColumnSpliceFromTheFlangeForce()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("as-flange-plate-column-splice.txt")));
+            Assert.Contains("Bentley.AS.FlangePlateColumnSplice: OK", output);
+
+            Match yielding = Regex.Match(output, @"Top238: capacity ([0-9.]+), demand ([0-9.]+),");
+            Assert.True(yielding.Success, output);
+            Assert.Equal(587520, double.Parse(yielding.Groups[1].Value, CultureInfo.InvariantCulture), 1);
+            Assert.Equal(250000 / 2.0 + 5e6 / (355.6 - 18.03), double.Parse(yielding.Groups[2].Value, CultureInfo.InvariantCulture), 1);
+            double ratio = HostTests.CriticalRatio(output, "Bentley.AS.FlangePlateColumnSplice");
+            Assert.True(ratio > 0 && ratio < 1, output);
+        }
     }
 }

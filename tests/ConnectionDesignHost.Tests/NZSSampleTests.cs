@@ -220,5 +220,25 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(60000, Demand(output, 63, "LowerLeft"), 1);
             Assert.Contains("UpperBeam251: capacity 982.79,", output);
         }
+
+        /// <summary>
+        /// Host/samples/nzs-flange-plate-splice.txt: flange plate splices of an IPE300 beam and a
+        /// W14X90 column. With a web connection the flanges take the axial force in the share of
+        /// their area, 2 b tf / A, half each, and the couple M / (d - tf): the beam's bolts (146)
+        /// 90 kNm / 289.3 mm + 20 kN x 3210 / 5381 / 2 in tension, the column's top plate (61)
+        /// 90 kNm / 337.57 mm + 300 kN x 13280.9 / 17096.7 / 2 in compression.
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheNZSFlangePlateSplicesFromTheFlangeForces()
+        {
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, HostTests.Sample("nzs-flange-plate-splice.txt")));
+
+            double ratio = HostTests.CriticalRatio(output, "Bentley.NZS.FlangePlateBeamSplice");
+            Assert.True(ratio > 0 && ratio < 1, output);
+            Assert.Contains("Joint 2: Bentley.NZS.FlangePlateColumnSplice: OK, critical ratio", output);
+            Assert.Equal(90e6 / (300 - 10.7) + 20000 * (2 * 150 * 10.7 / 5381) / 2, Demand(output, 146), 1);
+            Assert.Equal(90e6 / (355.6 - 18.03) + 300000 * (2 * 368.3 * 18.03 / 17096.7) / 2, Demand(output, 61, "Top"), 1);
+        }
     }
 }

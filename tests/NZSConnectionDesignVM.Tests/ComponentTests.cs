@@ -94,6 +94,8 @@ namespace NZSConnectionDesignVM.Tests
         [InlineData("Bentley.NZS.WeldedBeamColumnBCF", typeof(WeldedBeamColumnBCF_VM))]
         [InlineData("Bentley.NZS.FlangePlateBCF", typeof(FlangePlateBCF_VM))]
         [InlineData("Bentley.NZS.FlangePlateBCW", typeof(FlangePlateBCW_VM))]
+        [InlineData("Bentley.NZS.FlangePlateBeamSplice", typeof(FlangePlateBeamSplice_VM))]
+        [InlineData("Bentley.NZS.FlangePlateColumnSplice", typeof(FlangePlateColumnSplice_VM))]
         // The mitred knee's report reads its joint, which takes no column of the connection's default kind.
         [InlineData("Bentley.NZS.MitredKneeBCF", typeof(MitredKneeBCF_VM), false)]
         public void ViewModelEditsTheLoadTableAndTheReportRuns(string ClassName, Type ViewModelType, bool RunsReport = true)
@@ -156,6 +158,27 @@ namespace NZSConnectionDesignVM.Tests
             report = new DataReport();
             connections.DataReport(id, report);
             Assert.Contains(NZSStrings.LABEL_CAR_00000006 + " = " + 0.35.ToSmartString(), report.Lines);
+        }
+
+        [Fact]
+        public void FlangePlateColumnSpliceDataReportShowsTheInnerPlateOnlyWhenIncluded()
+        {
+            IConnections connections = NewConnections();
+            Guid id = connections.New("Bentley.NZS.FlangePlateColumnSplice");
+            var connection = (FlangePlateColumnSplice)connections[id];
+            connection.InnerPlateWidth = 90.0.FromDataType(DataType.Length);
+
+            // The inner plate's width (45) is an input only with the inner plate (23).
+            var report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.Contains("IncludeInnerPlate = " + false.ToYesNoString(), report.Lines);
+            Assert.DoesNotContain(report.Lines, Line => Line.StartsWith("InnerPlateWidth = "));
+            Assert.Equal(0, report.Depth);
+
+            connection.IncludeInnerPlate = true;
+            report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.Contains("InnerPlateWidth = " + connection.InnerPlateWidth.ToUnitSystem().ToSmartString(), report.Lines);
         }
 
         [Fact]

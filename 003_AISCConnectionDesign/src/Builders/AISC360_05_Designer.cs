@@ -374,7 +374,6 @@ namespace AISCConnectionDesign.Builders
       return new SectionIInfo(section, BuiltUpIFlangePosition.None);
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignMomentEndPlate(DesignConfiguration configuration, LoadsStiffenerE loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -404,6 +403,7 @@ namespace AISCConnectionDesign.Builders
       return endPlateMomentParallelBuilder.CreateDesign();
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignMomentEndPlateKnee(DesignConfiguration configuration, LoadsStiffenerEKnee loads, MEPlateKneeJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -488,7 +488,6 @@ namespace AISCConnectionDesign.Builders
       return new StandardTeeDesignAISC(designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, joint.Connector, designParameters);
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignPRConnector(DesignConfiguration configuration, LoadsStiffenerM loads, PRConnectorJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -572,7 +571,6 @@ namespace AISCConnectionDesign.Builders
       prDesign.ColumnPanelZoneDesigner = columnPanelZoneDesigner;
       return prDesign;
     }
-#endif
 
     public IDesign DesignCapPlate(DesignConfiguration configuration, LoadsCM3CV2CAx loads, CapPlateJoint joint, DesignParametersAISC designParameters)
     {

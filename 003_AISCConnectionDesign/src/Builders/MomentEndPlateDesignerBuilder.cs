@@ -243,6 +243,7 @@ namespace AISCConnectionDesign.Builders
                 switch (mJoint.PlateBehaviour)
                 {
                     case MEPConnectionDesignType.AISC_DG4:
+                    case MEPConnectionDesignType.Unstiffened_MEP:
                         {
                             // Type4 is always built as a flush plate with no stiffener, regardless
                             // of the joint's BEPlateType.
@@ -250,8 +251,9 @@ namespace AISCConnectionDesign.Builders
                             break;
                         }
                     case MEPConnectionDesignType.AISC_DG16:
+                    case MEPConnectionDesignType.Stiffened_MEP:
                         {
-                            designGuide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreatePlateGeometryInfo(), extendedBE_Configuration: mJoint.BEPlateType, mJoint.CreateBoltsInfoAlert(), mJoint.SupportSection.Shape == SectionShapes.H);
+                            designGuide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.CreateSupportBoltedDesignInfo(), mJoint.CreateBeamInfo(), mJoint.CreatePlateGeometryInfo(), EndPlateType: mJoint.BEPlateType, mJoint.CreateBoltsInfoAlert(), mJoint.SupportSection.Shape == SectionShapes.H);
                             break;
                         }
                     default:
@@ -282,10 +284,10 @@ namespace AISCConnectionDesign.Builders
             if ((new ArrayList() { BeamFlangeStiffenerLocation.Bottom, BeamFlangeStiffenerLocation.Both }).Contains(mJoint.BeamFlangeStiffenersLocation))
                 designGuide.AssignBeamBottomStiffener(mJoint.CreateBeamBottomStiffenerInfo());
 
-            if (mJoint.IncludeTopWebGussetPlate)
+            if (mJoint.IncludeTopWebGussetPlate())
                 designGuide.AssignBeamWebTopGussetPlate(mJoint.TopWebGussetPlate);
 
-            if (mJoint.IncludeBottomWebGussetPlate)
+            if (mJoint.IncludeBottomWebGussetPlate())
                 designGuide.AssignBeamWebBottomGussetPlate(mJoint.BottomWebGussetPlate);
 
             if (mJoint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)

@@ -40,7 +40,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         MomentEndPlateAISCDesignGuide CreateMomentEndPlateDesignGuideAISC()
         {
-            MomentEndPlateAISCDesignGuide designGuide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.SupportBoltedDesignInfo, mJoint.BeamDesignInfo, mJoint.PlateGeometryInfo, extendedBE_Configuration: mJoint.BEPlateType, mJoint.BoltsInfoAlert, true);
+            MomentEndPlateAISCDesignGuide designGuide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.SupportBoltedDesignInfo, mJoint.BeamDesignInfo, mJoint.PlateGeometryInfo, EndPlateType: mJoint.BEPlateType, mJoint.BoltsInfoAlert, true);
 
             if ((new ArrayList() { BeamFlangeStiffenerLocation.Top, BeamFlangeStiffenerLocation.Both }).Contains(mJoint.FlangeStiffenersLocation))
                 designGuide.AssignBeamTopStiffener(mJoint.TopStiffenerInfo);

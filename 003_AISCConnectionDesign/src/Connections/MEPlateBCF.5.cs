@@ -37,8 +37,8 @@ namespace AISCConnectionDesign.Connections
             if (aParam != null) aParam.IsColumnEnd = ColumnEnd;
             _MomentEndPlateJoint.IsColumnEnd = ColumnEnd;
             _MomentEndPlateJoint.BEPlateType = BEPlateType;
-            // The support position is always MEP for this connection, whatever the inputs say.
-            _MomentEndPlateJoint.SupportPositionType = JointType.MEP;
+            // The support position is always the column flange for this connection, whatever the inputs say.
+            _MomentEndPlateJoint.SupportPositionType = JointType.BeamToColumnFlange;
             // Mini haunches are always off here and no input can turn them on.
             _MomentEndPlateJoint.IncludeMiniHaunch = false;
             // Seismic provisions and the framing system reach only the design parameters, not the

@@ -6,6 +6,7 @@ using ConnectionDesignFramework.Registry;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Plates;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -110,7 +111,7 @@ namespace AISCConnectionDesign.Connections
             TopLShortSideOnBeam = true;
             // With the fully bolted type, IsActive turns on the beam-side bolt inputs (PelriMex 38 to
             // 49) and turns off the welded inputs (PelriMex 50 to 53).
-            TopLBoltsbeamBolted = ConnectionTypes.BoltedBoltedBoltedBolted;
+            TopLBoltsbeamBolted = ConnectionTypes.Bolted;
             Cbeam = Quantity.ParsePersistenceString("8 in");
             TopLBoltsbeamBolt = mDatabase.Bolts.Default.Name;
             // One row is inside the row limit for both angles (1 to 2) and tees (1 to 4). One row
@@ -918,7 +919,7 @@ namespace AISCConnectionDesign.Connections
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 4:
                     // Corrosion exposure depends on the beam-side connection being fully bolted.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 6:
                     return SeismicProvisions;
                 case 10:
@@ -927,44 +928,44 @@ namespace AISCConnectionDesign.Connections
                     // All opposite-beam inputs (PelriMex 14 to 27) need both an opposite connection and
                     // an I-shaped column. Turning either off drops them from comparison and
                     // read-back.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 15:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 16:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 17:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 18:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 19:
                     // The connector thickness applies to every opposite-beam connector type except
                     // SMF.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && !(LeftBeamConnectorType == MomentConnectorTypes.SMF);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && !(LeftBeamConnectorType == MomentConnectorTypes.SMF);
                 case 20:
                     // The weld size applies only to IMF, not to every type other than SMF.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && LeftBeamConnectorType == MomentConnectorTypes.IMF;
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamConnectorType == MomentConnectorTypes.IMF;
                 case 21:
                     // RBS applies only to an SMF opposite connector under seismic provisions in a
                     // frame that is not OMF. PelriMex 22 to 24 also need LeftIsRBS.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 22:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 23:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 24:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 25:
                     // The hinge location is the complement of the RBS case under seismic
                     // provisions. It applies when the connector is not SMF, or when it is SMF but
                     // either has no RBS or sits in an OMF frame. So under seismic provisions,
                     // exactly one of "RBS dimensions" and "hinge location" is active.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && (LeftBeamConnectorType != MomentConnectorTypes.SMF || LeftBeamConnectorType == MomentConnectorTypes.SMF && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && (LeftBeamConnectorType != MomentConnectorTypes.SMF || LeftBeamConnectorType == MomentConnectorTypes.SMF && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
                 case 26:
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions;
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions;
                 case 27:
                     // The gravity hinge shear is excluded for OMF frames, while the length between
                     // supports (ID 26) is not.
-                    return HasOppositeConnection && MatchesShape(component: SupportSection, section: SectionShapes.I) && SeismicProvisions && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 33:
                     // PelriMex 33 and 35 (angle section and short-side orientation) apply to angles
                     // only. ID 34 (tee section) applies to tees only.
@@ -976,46 +977,46 @@ namespace AISCConnectionDesign.Connections
                 case 37:
                     // The tee length on the beam is used only for tees with the welded beam-side
                     // type.
-                    return PRAngle == PRConnectorType.Tee && TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
+                    return PRAngle == PRConnectorType.Tee && TopLBoltsbeamBolted == ConnectionTypes.Welded;
                 case 38:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 39:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 40:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 41:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 42:
                     // The second horizontal spacing exists only with 4 bolt columns on the beam
                     // side.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && TopLBoltsbeamNcol == 4;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted && TopLBoltsbeamNcol == 4;
                 case 43:
                     // The vertical spacing needs at least two rows.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && TopLBoltsbeamNrow > 1;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted && TopLBoltsbeamNrow > 1;
                 case 44:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 45:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 46:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 47:
                     // The slot direction matters only for short or long slotted holes. The same
                     // rule is used for PelriMex 49, 61 and 63.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && (TopLBoltsbeamBoltHT == HoleTypes.ShortSlot || TopLBoltsbeamBoltHT == HoleTypes.LongSlot);
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted && (TopLBoltsbeamBoltHT == HoleTypes.ShortSlot || TopLBoltsbeamBoltHT == HoleTypes.LongSlot);
                 case 48:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 49:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedBoltedBolted && (PRBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || PRBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
+                    return TopLBoltsbeamBolted == ConnectionTypes.Bolted && (PRBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || PRBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 50:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Welded;
                 case 51:
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded;
+                    return TopLBoltsbeamBolted == ConnectionTypes.Welded;
                 case 52:
                     // The fillet arrangement applies only to welded angles, not tees.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded && !(PRAngle == PRConnectorType.Tee);
+                    return TopLBoltsbeamBolted == ConnectionTypes.Welded && !(PRAngle == PRConnectorType.Tee);
                 case 53:
                     // The weld setback also requires the square-corner flange arrangement.
-                    return TopLBoltsbeamBolted == ConnectionTypes.BoltedBoltedWeldedWelded && Arrange == FilletArrangeType.FlangesFlangesSquareCorners && !(PRAngle == PRConnectorType.Tee);
+                    return TopLBoltsbeamBolted == ConnectionTypes.Welded && Arrange == FilletArrangeType.FlangesFlangesSquareCorners && !(PRAngle == PRConnectorType.Tee);
                 case 57:
                     // This follows the 4-column rule for the second support-side spacing.
                     return TopLPlateBoltsNcol == 4;
@@ -1372,11 +1373,12 @@ namespace AISCConnectionDesign.Connections
         public override void AssingData(ConnectionDesignFramework.Framework.Joint Joint, object DesignParameters)
         {
             var LObj = (PRConnectorJoint)Joint;
+            var LPanelZone = LObj.GetStiffenerConnector();
             var DesignParams = DesignParameters as DesignParametersAISC;
 
             LObj.BeamConnectionType = TopLBoltsbeamBolted;
             // The support side is always sent as fully bolted, whatever the beam-side type.
-            LObj.SupportConnectionType = ConnectionTypes.BoltedBoltedBoltedBolted;
+            LObj.SupportConnectionType = ConnectionTypes.Bolted;
             LObj.ShortSideonBeam = TopLShortSideOnBeam;
             // Name lookups pass whatever the database returns. Names that HasError reports with 55
             // go through unchecked.
@@ -1394,7 +1396,7 @@ namespace AISCConnectionDesign.Connections
                 DesignParams.HasOppositeConnection = HasOppositeConnection;
 
             LObj.HasOppositeBeam = HasOppositeConnection;
-            LObj.CenteredBeamMembers = CenteredBeamMembers;
+            LPanelZone.CenteredMembers = CenteredBeamMembers;
             LObj.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             if (DesignParams != null)
                 DesignParams.IsColumnEnd = ColumnEnd;
@@ -1443,18 +1445,18 @@ namespace AISCConnectionDesign.Connections
                 DesignParams.SeismicProvisions = SeismicProvisions;
             if (DesignParams != null)
                 DesignParams.FramingSystem = SeismicLoadResistingSystem;
-            LObj.LeftBeamSection = mDatabase.Sections[LeftBeamSection];
-            LObj.LeftBeamMaterial = mDatabase.Materials[LeftBeamMaterial];
+            LPanelZone.LeftBeamSection = mDatabase.Sections[LeftBeamSection];
+            LPanelZone.LeftBeamMaterial = mDatabase.Materials[LeftBeamMaterial];
 
-            LObj.LeftBeamSkewAngle = LeftBeamSkewAngle;
-            LObj.LeftBeamSlopeAngle = LeftBeamSlopeAngle;
-            LObj.LeftBeamConnectorType = LeftBeamConnectorType;
-            LObj.LeftConnectorThickness = LeftConnectorThickness.ToDouble();
-            LObj.LeftConnectorWeldD = LeftConnectorWeldD;
-            LObj.LeftIsRBS = LeftIsRBS;
-            LObj.LeftRBSa = LeftRBSa.ToDouble();
-            LObj.LeftRBSb = LeftRBSb.ToDouble();
-            LObj.LeftRBSc = LeftRBSc.ToDouble();
+            LPanelZone.LeftBeamSkewAngle = LeftBeamSkewAngle;
+            LPanelZone.LeftBeamSlopeAngle = LeftBeamSlopeAngle;
+            LPanelZone.LeftBeamConnectorType = LeftBeamConnectorType;
+            LPanelZone.LeftBeamConnectorThickness = LeftConnectorThickness.ToDouble();
+            LPanelZone.LeftBeamConnectorWeldSize = WeldTools.WeldDToWeldSize(LeftConnectorWeldD);
+            LPanelZone.LeftDogBone.Enabled = LeftIsRBS;
+            LPanelZone.LeftDogBone.RBSa = LeftRBSa.ToDouble();
+            LPanelZone.LeftDogBone.RBSb = LeftRBSb.ToDouble();
+            LPanelZone.LeftDogBone.RBSc = LeftRBSc.ToDouble();
             // The opposite hinge distance, length and gravity shear go only to the design
             // parameters, not the joint. They are lost when the parameters are null.
             if (DesignParams != null)
@@ -1466,20 +1468,20 @@ namespace AISCConnectionDesign.Connections
             if (DesignParams != null)
                 DesignParams.DesignCode = DesignCode;
             LObj.TransverseStiffenersLocation = TransverseStiffenersLocation;
-            LObj.IsStiffenersFullDepth = IsFullDepth;
-            LObj.IsStiffenersSloped = IsSloped;
-            LObj.StiffenersLength = Ls.ToDouble();
-            LObj.StiffenersWidth = Bs.ToDouble();
-            LObj.StiffenersCornerClipLength = CcLength.ToDouble();
-            LObj.StiffenersCornerClipWidth = CcWidth.ToDouble();
-            LObj.StiffenersTp = Ts.ToDouble();
-            LObj.StiffenersMaterial = mDatabase.Materials[StiffenersMaterial];
-            LObj.StiffenerWeldType = StiffenerWeldType;
-            LObj.StiffenersWeld = mDatabase.Welds[StiffenersWeld];
-            LObj.StiffenersWeldD = StiffenersWeldD;
+            LPanelZone.IsTransverseStiffenersFullDepth = IsFullDepth;
+            LPanelZone.IsTransverseStiffenersSloped = IsSloped;
+            LPanelZone.TransverseStiffenersLength = Ls.ToDouble();
+            LPanelZone.TransverseStiffenersWidth = Bs.ToDouble();
+            LPanelZone.TransverseStiffenersCornerClipLength = CcLength.ToDouble();
+            LPanelZone.TransverseStiffenersCornerClipWidth = CcWidth.ToDouble();
+            LPanelZone.TransverseStiffenersTp = Ts.ToDouble();
+            LPanelZone.TransverseStiffenersMaterial = mDatabase.Materials[StiffenersMaterial];
+            LPanelZone.StiffenerWeldType = StiffenerWeldType;
+            LPanelZone.TransverseStiffenersWeld = mDatabase.Welds[StiffenersWeld];
+            LPanelZone.TransverseStiffenersWeldSize = WeldTools.WeldDToWeldSize(StiffenersWeldD);
             LObj.WebPanelZoneStiffenersType = WebPanelZoneStiffenersType;
-            LObj.DoublerLocation = DoublerLocation;
-            LObj.DoublersFlush = DoublersFlush;
+            LPanelZone.DoublerLocation = DoublerLocation;
+            LPanelZone.DoublersFlush = DoublersFlush;
 
             LObj.WebStiffenerWidth = WebStiffenerWidth.ToDouble();
             LObj.WebStiffenerTp = WebStiffenerTp.ToDouble();
@@ -1489,7 +1491,7 @@ namespace AISCConnectionDesign.Connections
             LObj.WebStiffenerMaterial = mDatabase.Materials[WebStiffenerMaterial];
             LObj.WebStiffenerWeldType = WebStiffenerWeldType;
             LObj.WebStiffenerWeld = mDatabase.Welds[WebStiffenerWeld];
-            LObj.WebStiffenerWeldD = WebStiffenerWeldD;
+            LObj.WebStiffenerWeldSize = WeldTools.WeldDToWeldSize(WebStiffenerWeldD);
 
             // Called after every assignment so the joint works from the complete set of values.
             LObj.UpdateData();
@@ -1505,8 +1507,9 @@ namespace AISCConnectionDesign.Connections
         public override void AcquireData(ConnectionDesignFramework.Framework.Joint Joint, object DesignParameters)
         {
             var LObj = (PRConnectorJoint)Joint;
+            var LPanelZone = LObj.GetStiffenerConnector();
             if (IsActive(10))
-                CenteredBeamMembers = LObj.CenteredBeamMembers;
+                CenteredBeamMembers = LPanelZone.CenteredMembers;
             // A null section, material, bolt or weld on the joint keeps the current name rather
             // than clearing it.
             if (IsActive(11) && LObj.BeamSection != null)
@@ -1517,28 +1520,28 @@ namespace AISCConnectionDesign.Connections
             // current value in inches stays in inches.
             if (IsActive(13))
                 Setback = Bentley.Structural.Units.Quantity.FromSample(LObj.Setback, Setback);
-            if (IsActive(14) && LObj.LeftBeamSection != null)
-                LeftBeamSection = LObj.LeftBeamSection.Name;
-            if (IsActive(15) && LObj.LeftBeamMaterial != null)
-                LeftBeamMaterial = LObj.LeftBeamMaterial.Name;
+            if (IsActive(14) && LPanelZone.LeftBeamSection != null)
+                LeftBeamSection = LPanelZone.LeftBeamSection.Name;
+            if (IsActive(15) && LPanelZone.LeftBeamMaterial != null)
+                LeftBeamMaterial = LPanelZone.LeftBeamMaterial.Name;
             if (IsActive(16))
-                LeftBeamSkewAngle = LObj.LeftBeamSkewAngle;
+                LeftBeamSkewAngle = LPanelZone.LeftBeamSkewAngle;
             if (IsActive(17))
                 LeftBeamSlopeAngle = LObj.LeftBeamSlopeAngle;
             if (IsActive(18))
-                LeftBeamConnectorType = LObj.LeftBeamConnectorType;
+                LeftBeamConnectorType = LPanelZone.LeftBeamConnectorType;
             if (IsActive(19))
-                LeftConnectorThickness = Bentley.Structural.Units.Quantity.FromSample(LObj.LeftConnectorThickness, LeftConnectorThickness);
+                LeftConnectorThickness = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.LeftBeamConnectorThickness, LeftConnectorThickness);
             if (IsActive(20))
-                LeftConnectorWeldD = LObj.LeftConnectorWeldD;
+                LeftConnectorWeldD = WeldTools.WeldSizeToWeldD(LPanelZone.LeftBeamConnectorWeldSize);
             if (IsActive(21))
-                LeftIsRBS = LObj.LeftIsRBS;
+                LeftIsRBS = LPanelZone.LeftDogBone.Enabled;
             if (IsActive(22))
-                LeftRBSa = Bentley.Structural.Units.Quantity.FromSample(LObj.LeftRBSa, LeftRBSa);
+                LeftRBSa = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.LeftDogBone.RBSa, LeftRBSa);
             if (IsActive(23))
-                LeftRBSb = Bentley.Structural.Units.Quantity.FromSample(LObj.LeftRBSb, LeftRBSb);
+                LeftRBSb = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.LeftDogBone.RBSb, LeftRBSb);
             if (IsActive(24))
-                LeftRBSc = Bentley.Structural.Units.Quantity.FromSample(LObj.LeftRBSc, LeftRBSc);
+                LeftRBSc = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.LeftDogBone.RBSc, LeftRBSc);
             if (IsActive(28) && LObj.SupportSection != null)
                 SupportSection = LObj.SupportSection.Name;
             if (IsActive(29) && LObj.SupportMaterial != null)
@@ -1620,33 +1623,33 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(64))
                 TransverseStiffenersLocation = LObj.TransverseStiffenersLocation;
             if (IsActive(65))
-                IsFullDepth = LObj.IsStiffenersFullDepth;
+                IsFullDepth = LPanelZone.IsTransverseStiffenersFullDepth;
             if (IsActive(66))
-                IsSloped = LObj.IsStiffenersSloped;
+                IsSloped = LPanelZone.IsTransverseStiffenersSloped;
             if (IsActive(67))
-                Ls = Bentley.Structural.Units.Quantity.FromSample(LObj.StiffenersLength, Ls);
+                Ls = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.TransverseStiffenersLength, Ls);
             if (IsActive(68))
-                Bs = Bentley.Structural.Units.Quantity.FromSample(LObj.StiffenersWidth, Bs);
+                Bs = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.TransverseStiffenersWidth, Bs);
             if (IsActive(69))
-                CcLength = Bentley.Structural.Units.Quantity.FromSample(LObj.StiffenersCornerClipLength, CcLength);
+                CcLength = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.TransverseStiffenersCornerClipLength, CcLength);
             if (IsActive(70))
-                CcWidth = Bentley.Structural.Units.Quantity.FromSample(LObj.StiffenersCornerClipWidth, CcWidth);
+                CcWidth = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.TransverseStiffenersCornerClipWidth, CcWidth);
             if (IsActive(71))
-                Ts = Bentley.Structural.Units.Quantity.FromSample(LObj.StiffenersTp, Ts);
-            if (IsActive(72) && LObj.StiffenersMaterial != null)
-                StiffenersMaterial = LObj.StiffenersMaterial.Name;
+                Ts = Bentley.Structural.Units.Quantity.FromSample(LPanelZone.TransverseStiffenersTp, Ts);
+            if (IsActive(72) && LPanelZone.TransverseStiffenersMaterial != null)
+                StiffenersMaterial = LPanelZone.TransverseStiffenersMaterial.Name;
             if (IsActive(73))
-                StiffenerWeldType = LObj.StiffenerWeldType;
-            if (IsActive(74) && LObj.StiffenersWeld != null)
-                StiffenersWeld = LObj.StiffenersWeld.Name;
+                StiffenerWeldType = LPanelZone.StiffenerWeldType;
+            if (IsActive(74) && LPanelZone.TransverseStiffenersWeld != null)
+                StiffenersWeld = LPanelZone.TransverseStiffenersWeld.Name;
             if (IsActive(75))
-                StiffenersWeldD = LObj.StiffenersWeldD;
+                StiffenersWeldD = LPanelZone.TransverseStiffenersWeldD;
             if (IsActive(76))
                 WebPanelZoneStiffenersType = LObj.WebPanelZoneStiffenersType;
             if (IsActive(77))
-                DoublerLocation = LObj.DoublerLocation;
+                DoublerLocation = LPanelZone.DoublerLocation;
             if (IsActive(78))
-                DoublersFlush = LObj.DoublersFlush;
+                DoublersFlush = LPanelZone.DoublersFlush;
             if (IsActive(79))
                 WebStiffenerWidth = Bentley.Structural.Units.Quantity.FromSample(LObj.WebStiffenerWidth, WebStiffenerWidth);
             if (IsActive(80))
@@ -1662,7 +1665,7 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(85) && LObj.WebStiffenerWeld != null)
                 WebStiffenerWeld = LObj.WebStiffenerWeld.Name;
             if (IsActive(86))
-                WebStiffenerWeldD = LObj.WebStiffenerWeldD;
+                WebStiffenerWeldD = WeldTools.WeldSizeToWeldD(LObj.WebStiffenerWeldSize);
         }
 
         /// <summary>
@@ -1905,7 +1908,7 @@ namespace AISCConnectionDesign.Connections
                             // Lengths are converted to the current unit system and formatted as
                             // text for display.
                             if (IsActive(13))
-                                return new EditionVariableData(13, CoreExtensions.ToSmartString(Setback.ToUnitSystem()));
+                                return new EditionVariableData(13, General.Core.QuantityExtensions.ToSmartString(Setback.ToUnitSystem()));
 
                             break;
                         }
@@ -1953,7 +1956,7 @@ namespace AISCConnectionDesign.Connections
                     case 51:
                         {
                             if (IsActive(37))
-                                return new EditionVariableData(37, CoreExtensions.ToSmartString(Cbeam.ToUnitSystem()));
+                                return new EditionVariableData(37, General.Core.QuantityExtensions.ToSmartString(Cbeam.ToUnitSystem()));
 
                             break;
                         }
@@ -1969,14 +1972,14 @@ namespace AISCConnectionDesign.Connections
                     case 2:
                         {
                             if (IsActive(41))
-                                return new EditionVariableData(41, CoreExtensions.ToSmartString(TopLBoltsbeamSpah.ToUnitSystem()));
+                                return new EditionVariableData(41, General.Core.QuantityExtensions.ToSmartString(TopLBoltsbeamSpah.ToUnitSystem()));
                             break;
                         }
 
                     case 3:
                         {
                             if (IsActive(42))
-                                return new EditionVariableData(42, CoreExtensions.ToSmartString(TopBspah2.ToUnitSystem()));
+                                return new EditionVariableData(42, General.Core.QuantityExtensions.ToSmartString(TopBspah2.ToUnitSystem()));
 
                             break;
                         }
@@ -1984,7 +1987,7 @@ namespace AISCConnectionDesign.Connections
                     case 1:
                         {
                             if (IsActive(43))
-                                return new EditionVariableData(43, CoreExtensions.ToSmartString(TopLBoltsbeamSpav.ToUnitSystem()));
+                                return new EditionVariableData(43, General.Core.QuantityExtensions.ToSmartString(TopLBoltsbeamSpav.ToUnitSystem()));
 
                             break;
                         }
@@ -1992,7 +1995,7 @@ namespace AISCConnectionDesign.Connections
                     case 4:
                         {
                             if (IsActive(44))
-                                return new EditionVariableData(44, CoreExtensions.ToSmartString(BeamPlateLev.ToUnitSystem()));
+                                return new EditionVariableData(44, General.Core.QuantityExtensions.ToSmartString(BeamPlateLev.ToUnitSystem()));
 
                             break;
                         }
@@ -2000,7 +2003,7 @@ namespace AISCConnectionDesign.Connections
                     case 5:
                         {
                             if (IsActive(45))
-                                return new EditionVariableData(45, CoreExtensions.ToSmartString(BeamPlateLeh.ToUnitSystem()));
+                                return new EditionVariableData(45, General.Core.QuantityExtensions.ToSmartString(BeamPlateLeh.ToUnitSystem()));
 
                             break;
                         }
@@ -2050,7 +2053,7 @@ namespace AISCConnectionDesign.Connections
                     case 55:
                         {
                             if (IsActive(53))
-                                return new EditionVariableData(53, CoreExtensions.ToSmartString(WeldSetBack.ToUnitSystem()));
+                                return new EditionVariableData(53, General.Core.QuantityExtensions.ToSmartString(WeldSetBack.ToUnitSystem()));
 
                             break;
                         }
@@ -2066,7 +2069,7 @@ namespace AISCConnectionDesign.Connections
                     case 26:
                         {
                             if (IsActive(56))
-                                return new EditionVariableData(56, CoreExtensions.ToSmartString(TopLPlateBoltsSpah.ToUnitSystem()));
+                                return new EditionVariableData(56, General.Core.QuantityExtensions.ToSmartString(TopLPlateBoltsSpah.ToUnitSystem()));
 
                             break;
                         }
@@ -2074,7 +2077,7 @@ namespace AISCConnectionDesign.Connections
                     case 27:
                         {
                             if (IsActive(57))
-                                return new EditionVariableData(57, CoreExtensions.ToSmartString(TopSspahVe2.ToUnitSystem()));
+                                return new EditionVariableData(57, General.Core.QuantityExtensions.ToSmartString(TopSspahVe2.ToUnitSystem()));
 
                             break;
                         }
@@ -2082,7 +2085,7 @@ namespace AISCConnectionDesign.Connections
                     case 28:
                         {
                             if (IsActive(58))
-                                return new EditionVariableData(58, CoreExtensions.ToSmartString(TopLPlateLev.ToUnitSystem()));
+                                return new EditionVariableData(58, General.Core.QuantityExtensions.ToSmartString(TopLPlateLev.ToUnitSystem()));
 
                             break;
                         }
@@ -2090,7 +2093,7 @@ namespace AISCConnectionDesign.Connections
                     case 29:
                         {
                             if (IsActive(59))
-                                return new EditionVariableData(59, CoreExtensions.ToSmartString(TopLPlateLeh.ToUnitSystem()));
+                                return new EditionVariableData(59, General.Core.QuantityExtensions.ToSmartString(TopLPlateLeh.ToUnitSystem()));
 
                             break;
                         }
@@ -2130,7 +2133,7 @@ namespace AISCConnectionDesign.Connections
                     case 67:
                         {
                             if (IsActive(67))
-                                return new EditionVariableData(67, CoreExtensions.ToSmartString(Ls.ToUnitSystem()));
+                                return new EditionVariableData(67, General.Core.QuantityExtensions.ToSmartString(Ls.ToUnitSystem()));
 
                             break;
                         }
@@ -2138,7 +2141,7 @@ namespace AISCConnectionDesign.Connections
                     case 68:
                         {
                             if (IsActive(68))
-                                return new EditionVariableData(68, CoreExtensions.ToSmartString(Bs.ToUnitSystem()));
+                                return new EditionVariableData(68, General.Core.QuantityExtensions.ToSmartString(Bs.ToUnitSystem()));
 
                             break;
                         }
@@ -2146,7 +2149,7 @@ namespace AISCConnectionDesign.Connections
                     case 69:
                         {
                             if (IsActive(69))
-                                return new EditionVariableData(69, CoreExtensions.ToSmartString(CcLength.ToUnitSystem()));
+                                return new EditionVariableData(69, General.Core.QuantityExtensions.ToSmartString(CcLength.ToUnitSystem()));
 
                             break;
                         }
@@ -2154,7 +2157,7 @@ namespace AISCConnectionDesign.Connections
                     case 66:
                         {
                             if (IsActive(71))
-                                return new EditionVariableData(71, CoreExtensions.ToSmartString(Ts.ToUnitSystem()));
+                                return new EditionVariableData(71, General.Core.QuantityExtensions.ToSmartString(Ts.ToUnitSystem()));
 
                             break;
                         }
@@ -2170,7 +2173,7 @@ namespace AISCConnectionDesign.Connections
                     case 71:
                         {
                             if (IsActive(80))
-                                return new EditionVariableData(80, CoreExtensions.ToSmartString(WebStiffenerTp.ToUnitSystem()));
+                                return new EditionVariableData(80, General.Core.QuantityExtensions.ToSmartString(WebStiffenerTp.ToUnitSystem()));
 
                             break;
                         }

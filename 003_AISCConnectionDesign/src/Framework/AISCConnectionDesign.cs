@@ -78,11 +78,11 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<GPlateCBB, LoadsCBB, GussetBeamBracesJointDXF, DesignParametersAISC>(builder.DesignGussetBeamBraces);
             Registry.RegisterConnection<GPlateCVR, LoadsCVR, ChevronGussetJointDXF, DesignParametersAISC>(builder.DesignChevronGusset);
             Registry.RegisterConnection<GPlateVXB, LoadsVXB, VXBGussetJointDXF, DesignParametersAISC>(builder.DesignVXBGusset);
+            Registry.RegisterConnection<MEPlateBCF, LoadsStiffenerE, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlate);
+            Registry.RegisterConnection<PRBCF, LoadsStiffenerM, PRConnectorJoint, DesignParametersAISC>(builder.DesignPRConnector);
 
             // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
 #if AISC_DESIGNS_PENDING
-            Registry.RegisterConnection<PRBCF, LoadsStiffenerM, PRConnectorJoint, DesignParametersAISC>(builder.DesignPRConnector);
-            Registry.RegisterConnection<MEPlateBCF, LoadsStiffenerE, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlate);
             Registry.RegisterConnection<MEPlateBCW, LoadsV2M3Ax, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlateBCW);
             Registry.RegisterConnection<MEPlateKneeBCF, LoadsStiffenerEKnee, MEPlateKneeJoint, DesignParametersAISC>(builder.DesignMomentEndPlateKnee);
             Registry.RegisterConnection<MEPlateBeamSplice, LoadsV2M3Ax, BEPlateBeamSpliceJoint, DesignParametersAISC>(builder.DesignBEPlateBeamSplice);

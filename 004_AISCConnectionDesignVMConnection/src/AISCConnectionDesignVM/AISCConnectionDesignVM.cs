@@ -114,13 +114,11 @@ namespace AISCConnectionDesignVM
                 Connections.MEPlateBeamSplice_Report
                 >();
 
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.PRBCF,
                 Connections.PRBCF_VM,
                 Connections.PRBCF_Report
                 >();
-#endif
 
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.TeeBCF,

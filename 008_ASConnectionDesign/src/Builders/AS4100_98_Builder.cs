@@ -565,7 +565,6 @@ namespace ASConnectionDesign.Builders
             return webCoverPlateDesignerBuilder.CreateDesigner();
         }
 
-#if AS_DESIGNS_PENDING
         /// <summary>
         /// Flange plate beam splice. The conversion takes into account whether a shear connection
         /// exists, and the design objects are built only after conversion succeeds.
@@ -582,7 +581,6 @@ namespace ASConnectionDesign.Builders
 
             return flangePlateBSDesignerBuilder.CreateDesigner();
         }
-#endif
 
         /// <summary>
         /// Flange plate column splice. It follows the same pattern as the flange plate beam splice.

@@ -579,7 +579,6 @@ namespace ASConnectionDesign.Builders
 
 
 
-#if AS_DESIGNS_PENDING
     class FlangePlateBSDesignerBuilder
     {
         int m_location;
@@ -663,14 +662,14 @@ namespace ASConnectionDesign.Builders
         {
             bool isReinfocementAdded = false;
             BeamSplice.BeamInfo info = new BeamSplice.BeamInfo();
-            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.SectionI)
+            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 SteelFrameConnectionElements.Design.SectionIInfo sectionInfo = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 AS4100_1998.Design.BeamDimensionsInfo dim = new BeamDimensionsInfo(
                     sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot,
                     sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
                 AS4100_1998.Design.BeamPropertiesInfo prop = new BeamPropertiesInfo(
-                    ConnectionDesignFramework.Database.SectionShapes.SectionI, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.Zxx);
+                    ConnectionDesignFramework.Database.SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.Zxx);
 
                 info = new BeamSplice.BeamInfo(m_joint.BeamMaterial, dim, prop, isReinfocementAdded, m_joint.Setback);
 
@@ -772,5 +771,4 @@ namespace ASConnectionDesign.Builders
             return designer;
         }
     }
-#endif
 }

@@ -91,7 +91,9 @@ namespace ASConnectionDesign.Framework
             Registry.RegisterConnection<MitredKneeBCF, LoadsMitredKnee, MitredKneeJoint, DesignParametersAS>(builder.DesignMitredKneeBCF);
             Registry.RegisterConnection<BEPBeamSplice, LoadsMitredKnee, BEPlateBeamSpliceJoint, DesignParametersAS>(builder.DesignBoltedEndPlateBS);
             Registry.RegisterConnection<DirectlyWeldedBeamSplice, LoadsM3Ax, DirectlyWeldedBeamSpliceJoint, DesignParametersAS>(builder.DesignDirectlyWeldedBeamSplice);
+            Registry.RegisterConnection<FlangePlateBeamSplice, LoadsM3Ax, FlangePlateBeamSpliceSimpleJoint, DesignParametersAS>(builder.DesignFlangePlateBeamSplice);
             Registry.RegisterConnection<DirectlyWeldedColumnSplice, LoadsCM3Ax, DirectlyWeldedColumnSpliceJoint, DesignParametersAS>(builder.DesignDirectlyWeldedColumnSplice);
+            Registry.RegisterConnection<FlangePlateColumnSplice, LoadsCM3Ax, FlangePlateColumnSpliceSimpleJoint, DesignParametersAS>(builder.DesignFlangePlateColumnSplice);
             Registry.RegisterConnection<WeldedBeamColumnBCF, LoadsStiffenerE, DWJoint, DesignParametersAS>(builder.DesignWeldedBeamToColumn);
             Registry.RegisterConnection<EndPlateCS, LoadsCM3Ax, EndPlateCSJoint, DesignParametersAS>(builder.DesignEndPlateCS);
             Registry.RegisterConnection<EndPlateBS, LoadsV2M3Ax, EndPlateBSJoint, DesignParametersAS>(builder.DesignEndPlateBS);

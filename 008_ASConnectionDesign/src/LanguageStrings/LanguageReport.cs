@@ -3307,6 +3307,10 @@ namespace ASConnectionDesign.LanguageStrings
         /// </summary>
         public static string FP_PlateWeldSize => ASStrings.REPORT_MAR_000000D4;//"Plate weld size"
 
+        public static string FP_BS_WeldedSidePlateWidth => "FP_BS_WeldedSidePlateWidth";
+
+        public static string FP_BS_PlateCompactnessRatio => "FP_BS_PlateCompactnessRatio";
+
         #endregion Flange Plate
         #region Shear Plate Connection
         /// <summary>

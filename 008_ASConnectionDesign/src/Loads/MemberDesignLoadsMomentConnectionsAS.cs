@@ -57,6 +57,19 @@ namespace ASConnectionDesign.Loads
 			return GetCompression(m_loads[m_loadsCursor.Current].PufBottom);
 		}
 
+		public double MaxPufTension()
+		{
+			return Math.Max(PufTopTension(), PufBottomTension());
+		}
+
+		/// <summary>
+		/// The more compressive flange force, negative; zero when neither flange is in compression.
+		/// </summary>
+		public double MaxPufCompression()
+		{
+			return Math.Min(PufTopCompression(), PufBottomCompression());
+		}
+
 		public IDataTable DataTable => new StructArrayDataTable<Load>(m_loads);
 
 		private readonly struct Load

@@ -42,6 +42,8 @@ namespace ASConnectionDesignVM
             Registry.RegisterConnectionViewModel<BEPBeamSplice, BEPBeamSplice_VM, BEPBeamSplice_Report>();
             Registry.RegisterConnectionViewModel<DirectlyWeldedBeamSplice, DirectlyWeldedBeamSplice_VM, DirectlyWeldedBeamSplice_Report>();
             Registry.RegisterConnectionViewModel<DirectlyWeldedColumnSplice, DirectlyWeldedColumnSplice_VM, DirectlyWeldedColumnSplice_Report>();
+            Registry.RegisterConnectionViewModel<FlangePlateBeamSplice, FlangePlateBeamSplice_VM, FlangePlateBeamSplice_Report>();
+            Registry.RegisterConnectionViewModel<FlangePlateColumnSplice, FlangePlateColumnSplice_VM, FlangePlateColumnSplice_Report>();
             Registry.RegisterConnectionViewModel<WeldedBeamColumnBCF, WeldedBeamColumnBCF_VM, WeldedBeamColumnBCF_Report>();
             Registry.RegisterConnectionViewModel<EndPlateCS, EndPlateCS_VM, EndPlateCS_Report>();
             Registry.RegisterConnectionViewModel<EndPlateBS, EndPlateBS_VM, EndPlateBS_Report>();

@@ -724,7 +724,8 @@ namespace ConnectionDesignFramework.Database
         TimberCircular,
         TimberTrapezoidal,
         TopChord,
-        Welded_H
+        Welded_H,
+        CL
     }
 
     [ComVisible(true)]

@@ -69,7 +69,8 @@ namespace ConnectionDesignFramework.Design
         Blocking,
         ClashingType,
         CheckBoltsAreCorrectlyPositioned,
-        WarningIgnorableFlagsAsWarnings
+        WarningIgnorableFlagsAsWarnings,
+        RecommendedLimit
     }
 
     /// <summary>

@@ -522,7 +522,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
-#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Flange plate beam splice. Whether a shear connection exists affects how the flange
         /// forces are taken from the moment and axial load.
@@ -574,7 +573,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
-#endif
         /// <summary>
         /// Welded beam to column moment connection, using ultimate loads only.
         /// </summary>

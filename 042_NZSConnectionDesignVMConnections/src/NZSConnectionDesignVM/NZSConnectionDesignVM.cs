@@ -67,9 +67,9 @@ namespace NZSConnectionDesignVM
             // are still registered one per line in the same three-type pattern.
 #if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<BasePlate, BasePlate_VM, BasePlate_Report>();
+#endif
             registry.RegisterConnectionViewModel<FlangePlateColumnSplice, FlangePlateColumnSplice_VM, FlangePlateColumnSplice_Report>();
             registry.RegisterConnectionViewModel<FlangePlateBeamSplice, FlangePlateBeamSplice_VM, FlangePlateBeamSplice_Report>();
-#endif
             registry.RegisterConnectionViewModel<WeldedBeamColumnBCF, WeldedBeamColumnBCF_VM, WeldedBeamColumnBCF_Report>();
             registry.RegisterConnectionViewModel<GPlateCBB, GPlateCBB_VM, GPlateCBB_Report>();
             registry.RegisterConnectionViewModel<WeldGroup, WeldGroup_VM, WeldGroup_Report>();

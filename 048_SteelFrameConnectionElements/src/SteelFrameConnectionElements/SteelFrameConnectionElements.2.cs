@@ -2195,7 +2195,10 @@ namespace SteelFrameConnectionElements
         FUL,
         UTP,
         BTP,
-        ONE
+        ONE,
+        SINGLESIDEDEXTENDEDWITHSTIFFENER,
+        SINGLESIDEDBOTTOMEXTENDEDWITHSTIFFENER,
+        HALFSIDEDEXTENDEDWITHSTIFFENERS
     }
 
     public enum GirderBeamAlignment

@@ -223,7 +223,7 @@ namespace AISCConnectionDesign.AISC360.Design
                       (0.5 * m_connector.PRConnectorBeamNcol - 1) * m_connector.PRConnectorBeamSpaH2;
             Ant = m_designCode.PRNetTensionAreaBlockShear(m_connector.PRConnectorBeam, Spa);
 
-            return m_designCode.BlockShearRuptureInSide(m_connector.PRConnectorBeam, Ant, Agv, Anv);
+            return m_designCode.BlockShearRuptureInSide(m_connector.PRConnectorBeam, Ant, Agv, Anv, 1);
         }
 
         private double GetTopConnectorOutsideBlockShear(double Agv, double Anv) {
@@ -234,7 +234,7 @@ namespace AISCConnectionDesign.AISC360.Design
             var Spa = m_connector.CalculedWidthBeamSideConnector - m_connector.PRConnectorBeamSpaH;
             Ant = m_designCode.PRNetTensionAreaBlockShear(m_connector.PRConnectorBeam, Spa);
 
-            return m_designCode.BlockShearRuptureOutSide(m_connector.PRConnectorBeam, Ant, Agv, Anv);
+            return m_designCode.BlockShearRuptureOutSide(m_connector.PRConnectorBeam, Ant, Agv, Anv, 1);
         }
 
         #region Check warnings
@@ -327,7 +327,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         private IntegerCheckConstrains CheckTopConnectorBeamWeldSize() {
-            return new IntegerCheckConstrains(m_connector.PRConnectorBeamWeldSize.WeldSizeToWeldD(),
+            return new IntegerCheckConstrains(WeldTools.WeldSizeToWeldD(m_connector.PRConnectorBeamWeldSize),
                                                 m_designCode.MinimumSizeOfFilletWelds(m_connector.PRConnectorBeam),
                                                 m_designCode.MaximumSizeOfFilletWelds(m_connector.PRConnectorBeam));
         }
@@ -450,6 +450,68 @@ namespace AISCConnectionDesign.AISC360.Design
                    m_connector.BeamPlate.Section.bf
                 ? 4
                 : 2;
+        }
+
+        // The angle or tee section against the connector's own capacities on both legs.
+        private void OptimizeConnectorSection() {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportTopConnectorBeamTensionYielding);
+            capacities.AddCapacity(ReportTopConnectorBeamTensionRupture);
+            capacities.AddCapacity(ReportTopConnectorBuckling);
+            capacities.AddCapacity(ReportTopConnectorSupportShearYielding);
+            capacities.AddCapacity(ReportTopConnectorSupportShearRupture);
+            capacities.AddCapacity(ReportTopConnectorTensionCapacityPryingAction);
+            if (m_connector.PRConnectorBeam.PlateType == ConnectionTypes.Bolted) {
+                capacities.AddCapacity(ReportTopConnectorBoltBearing);
+                capacities.AddCapacity(ReportTopConnectorBlockShear);
+            }
+            else {
+                capacities.AddCapacity(ReportWeldCapacity);
+            }
+            m_optimizer.OptimizePlateSection(m_connector.UpdateData, GetConnectorSection, SetConnectorSection, capacities);
+        }
+
+        // The support leg keeps one bolt row; its columns are 2 or 4, against the bolt tension
+        // with prying and the shear rupture of the leg.
+        private void OptimizeConnectorSupportBoltsNumber() {
+            var capacities = new CapacityInfo();
+            var boltInfo = new BoltOptimizationData();
+            boltInfo.Reset();
+            boltInfo.AddValidRows(1);
+            boltInfo.AddValidCols(2, 4, 2);
+            capacities.Reset();
+            capacities.AddCapacity(ReportTopConnectorTensionCapacityPryingAction);
+            capacities.AddCapacity(ReportTopConnectorSupportShearRupture);
+            m_optimizer.OptimizeBoltedPlate(m_connector.UpdateData, m_connector.PRConnectorSupport, capacities, boltInfo);
+        }
+
+        // The beam leg's rows and columns up to what fits on the leg and the beam flange, against
+        // the bolt shear, bearing and block shear on connector and beam flange.
+        private void OptimizeConnectorBeamBoltsNumber() {
+            var capacities = new CapacityInfo();
+            var boltInfo = new BoltOptimizationData();
+            boltInfo.Reset();
+            boltInfo.AddValidRows(1, Math.Max(1, OptimizeConnectorBeamBoltsNumberGetMaxBoltRowsOnPRBeam()), 1);
+            boltInfo.AddValidCols(2, OptimizeConnectorBeamBoltsNumberGetMaxBoltColsOnPRBeam(), 2);
+            capacities.Reset();
+            capacities.AddCapacity(ReportTopConnectorBeamBoltCapacity);
+            capacities.AddCapacity(ReportTopConnectorBoltBearing);
+            capacities.AddCapacity(ReportTopConnectorBlockShear);
+            capacities.AddCapacity(ReportTopConnectorBeamTensionRupture);
+            capacities.AddCapacity(ReportBeamBoltBearing);
+            capacities.AddCapacity(ReportBeamBlockShear);
+            capacities.AddCapacity(ReportBeamFlexuralStrength);
+            m_optimizer.OptimizeBoltedPlate(m_connector.UpdateData, m_connector.PRConnectorBeam, capacities, boltInfo);
+        }
+
+        // The connector-to-beam fillet size against the weld capacity, within the fillet size limits.
+        private void OptimizeConnectorBeamWeldSize() {
+            var capacities = new CapacityInfo();
+            capacities.Reset();
+            capacities.AddCapacity(ReportWeldCapacity);
+            capacities.AddCheckInteger(CheckTopConnectorBeamWeldSize);
+            m_optimizer.OptimizeWeldedPlate(m_connector.UpdateData, m_connector.PRConnectorBeam, CheckTopConnectorBeamWeldSize, capacities);
         }
 
         #endregion
@@ -680,7 +742,7 @@ namespace AISCConnectionDesign.AISC360.Design
             Ant = m_designCode.PRNetTensionAreaBlockShear(m_connector.BeamPlate, Spa);
             Agv = m_designCode.PRGrossShearAreaBlockShear(m_connector.BeamPlate);
             Anv = m_designCode.PRNetShearAreaBlockShear(m_connector.BeamPlate);
-            return m_designCode.BlockShearRupture(m_connector.PRConnectorBeam, Ant, Agv, Anv);
+            return m_designCode.BlockShearRupture(m_connector.PRConnectorBeam, Ant, Agv, Anv, 1);
         }
 
         protected double? GetBeamBoltBearing() {
@@ -692,7 +754,7 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         protected double? GetTopConnectorBeamBoltCapacity() {
-            return m_designCode.BoltGroupShear(m_connector.PRConnectorBeam, m_connector.BeamPlate.HoleType, m_loads.ForceAngle());
+            return m_designCode.BoltGroupShear(m_connector.PRConnectorBeam, m_connector.BeamPlate.HoleType, m_loads.ForceAngle(), 0);
         }
 
         protected double? GetTopConnectorBlockShear() {

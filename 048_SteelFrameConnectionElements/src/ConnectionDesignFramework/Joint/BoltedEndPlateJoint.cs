@@ -1519,9 +1519,9 @@ namespace ConnectionDesignFramework.Joint
             return drawingInfo;
         }
 
-        private RCroppedTriangleGeometryInfo CreateBeamTopStiffenerInfo() => new RCroppedTriangleGeometryInfo(this.GetBeamStiffenerLength(), this.GetBeamStiffenerHeight(), this.StiffenerThickness, this.SlopeAngle, this.GetBeamFlangeStiffenerCornerCut());
+        public RCroppedTriangleGeometryInfo CreateBeamTopStiffenerInfo() => new RCroppedTriangleGeometryInfo(this.GetBeamStiffenerLength(), this.GetBeamStiffenerHeight(), this.StiffenerThickness, this.SlopeAngle, this.GetBeamFlangeStiffenerCornerCut());
 
-        private RCroppedTriangleGeometryInfo CreateBeamBottomStiffenerInfo()
+        public RCroppedTriangleGeometryInfo CreateBeamBottomStiffenerInfo()
         {
             var stiffenerHeight = this.PlateLeV + this.OuterBottomBeamFlangeDistance + (this.OuterBottomBoltNRow - 1) * this.GetOuterBottomBoltSpaV();
             var width = stiffenerHeight / MathEx.TanDeg(30.0);
@@ -2640,6 +2640,20 @@ namespace ConnectionDesignFramework.Joint
         /// two inner rows.
         /// </summary>
         public bool IncludeBottomWebGussetPlate() => this.IsBottomPlateFlushed() && this.IncludeInnerBottomWebGussetPlate && !this.m_beamData.IsHaunched() && this.InnerBottomBoltNRow > 1;
+
+        public SteelFrameConnectionElements.Plates.RWebGussetPlateData TopWebGussetPlate => new SteelFrameConnectionElements.Plates.RWebGussetPlateData
+        {
+            Thickness = this.InnerTopWebGussetPlateThickness,
+            Position = this.InnerTopWebGussetPlatePosition,
+            Distance = this.InnerTopWebGussetPlateDistance
+        };
+
+        public SteelFrameConnectionElements.Plates.RWebGussetPlateData BottomWebGussetPlate => new SteelFrameConnectionElements.Plates.RWebGussetPlateData
+        {
+            Thickness = this.InnerBottomWebGussetPlateThickness,
+            Position = this.InnerBottomWebGussetPlatePosition,
+            Distance = this.InnerBottomWebGussetPlateDistance
+        };
 
         /// <summary>
         /// Mutable struct held in fields. Calls through m_beamData act on the field itself, but a

@@ -38,7 +38,9 @@ namespace SteelFrameConnectionElements.Loads
 		DL = 25,
 		Asymmetric = 26,
 		ServiceabilityConsiderSlipResistance = 27,
-		Undefined = 28
+		Undefined = 28,
+		Axial = 29,
+		Force = 30
 	}
 
 	/// <summary>

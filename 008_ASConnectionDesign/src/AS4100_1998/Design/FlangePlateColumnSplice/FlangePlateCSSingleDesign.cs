@@ -210,7 +210,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
 
     public void ReportFlangePlateCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Chapter, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC2_BoltCapacity);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC2_BoltCapacity);
       try
       {
         ReportPlateBoltShearCapacity();
@@ -248,7 +248,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
       {
         m_designer.ReportEnd();
       }
-      m_designer.ReportBegin(EParagraphType.Chapter, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC3_FlangeCoverPlateCapacity);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC3_FlangeCoverPlateCapacity);
       try
       {
         ReportPlateTensionYieldingCapacity();
@@ -265,7 +265,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
       {
         m_designer.ReportEnd();
       }
-      m_designer.ReportBegin(EParagraphType.Chapter, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC4_WeldCapacity);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC4_WeldCapacity);
       try
       {
         if (m_oneSideWelded)
@@ -279,7 +279,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
 
     public void ReportColumnCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Chapter, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC5_BeamCapacities);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, ASConnectionDesign.LanguageStrings.LanguageReport.FPS_DC5_BeamCapacities);
       try
       {
         // A welded side means only the bolted flange is holed at the splice, so the section with

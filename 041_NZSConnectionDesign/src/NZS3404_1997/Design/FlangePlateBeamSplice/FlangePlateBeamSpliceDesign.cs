@@ -108,7 +108,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
         {
             // A purely axial load has no moment to turn into flange force, so the slip demand is
             // zero.
-            if (m_loads.LoadType == MemberLoads.Axial)
+            if (m_loads.LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Axial)
                 return 0;
 
             // The flange in tension is passed in, and the net area has the bolt holes deducted.
@@ -175,8 +175,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
         {
             // Both the beam holes and the plate holes face the same slip plane, so the smaller Kh
             // of the two governs.
-            double Kh1 = m_designCode.ShearSlipFrictionKh(m_beamHoles.HoleType, m_beamHoles.SlotDirection == SlotDirection.LongSlot);
-            double Kh2 = m_designCode.ShearSlipFrictionKh(m_plateHoles.HoleType, m_plateHoles.SlotDirection == SlotDirection.LongSlot);
+            double Kh1 = m_designCode.ShearSlipFrictionKh(m_beamHoles.HoleType, m_beamHoles.SlotDirection == SlotDirection.Long);
+            double Kh2 = m_designCode.ShearSlipFrictionKh(m_plateHoles.HoleType, m_plateHoles.SlotDirection == SlotDirection.Long);
 
             return m_designCode.BoltGroupFrictionShearCapacity(
                 1.0, m_bolts.MinimumPretension,
@@ -444,7 +444,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 
         void ReportBoltDesignStrengthLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Normal, LanguageReport.FPS_DC2_BoltCapacity);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.FPS_DC2_BoltCapacity);
             try
             {
                 ReportPlateBoltShearCapacity();
@@ -464,7 +464,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 
         void ReportFlangePlateDesignStrengthLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Normal,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageReport.FPS_DC3_FlangeCoverPlateCapacity);
             try
             {
@@ -496,7 +496,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 
         void ReportSectionDesignStrenghLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Normal,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageReport.FPS_DC4_BeamCapacities);
             try
             {
@@ -524,7 +524,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 
         void ReportWeldDesignStrenghtLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Normal,
+            m_designer.ReportBegin(EParagraphType.DesignCapacity,
                 LanguageReport.FPS_DC5_WeldCapacity);
             try
             {
@@ -715,7 +715,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Subtitle, LanguageReport.DC1_DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
             try
             {
                 ReportGeometryMemberSide();

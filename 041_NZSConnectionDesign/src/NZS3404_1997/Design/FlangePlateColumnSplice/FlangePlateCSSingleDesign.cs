@@ -7,6 +7,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Data;
+using General.Core;
 using General.DataRepository;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
@@ -225,7 +226,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		
 		private double PufSlipTension()
 		{
-			if (m_loads.LoadType == LoadTypes.Force)
+			if (m_loads.LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Force)
 			{
 				return 0.00;
 			}
@@ -652,7 +653,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		private void ReportBoltGroupDesignStrenghtLimits()
 		{
 			m_designer.ReportBegin(
-					EParagraphType.ResultsOfInternalForces,
+					EParagraphType.DesignCapacity,
 					LanguageReport.FPS_DC2_BoltCapacity);
 			try
 			{
@@ -677,7 +678,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		private void ReportFlangePlateDesignStrenghtLimits()
 		{
 			m_designer.ReportBegin(
-				EParagraphType.ResultsOfInternalForces,
+				EParagraphType.DesignCapacity,
 				LanguageReport.FPS_DC3_FlangeCoverPlateCapacity);
 			try
 			{
@@ -703,7 +704,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		private void ReportSectionDesignStrengthLimits()
 		{
 			m_designer.ReportBegin(
-							EParagraphType.ResultsOfInternalForces,
+							EParagraphType.DesignCapacity,
 							LanguageReport.FPS_DC4_BeamCapacities);
 			try
 			{
@@ -725,7 +726,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		private void ReportWeldsStrenthLimits()
 		{
 			m_designer.ReportBegin(
-						EParagraphType.ResultsOfInternalForces,
+						EParagraphType.DesignCapacity,
 						LanguageReport.FPS_DC5_WeldCapacity);
 			try
 			{
@@ -937,7 +938,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		public void ReportGeometry()
 		{
 			m_designer.ReportBegin(
-				EParagraphType.DesignBasis, LanguageReport.DC1_DetailingRequirements);
+				EParagraphType.GeometryCheck, LanguageReport.DC1_DetailingRequirements);
 			try
 			{
 				ReportGeometryMemberSide();
@@ -1265,38 +1266,38 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 				m_designer.ReportCheck(
 					LanguageReport.FP_MemberLongitudinalBoltSpacingSp1,
 					CheckMemberLongitudinalSpa,
-					LanguageUnits.GlobalUnits.editMilimeter);
+					DataType.Length);
 			}
 
 			m_designer.ReportCheck(
 				LanguageReport.FP_PlateLongitudinalEdgeDistanceAe1,
 				CheckPlateLongitudinalEdgeDistance,
-				LanguageUnits.GlobalUnits.editMilimeter);
+				DataType.Length);
 
 			m_designer.ReportCheck(
 				LanguageReport.FP_PlateTransversalEdgeDistanceAe,
 				CheckPlateTransversalEdgeDistance,
-				LanguageUnits.GlobalUnits.editMilimeter);
+				DataType.Length);
 
 			m_designer.ReportCheck(
 				LanguageReport.FP_TransversalBoltSpacingSg4,
 				CheckPlateTransvesalSpa,
-				LanguageUnits.GlobalUnits.editMilimeter);
+				DataType.Length);
 
 			m_designer.ReportCheck(
 				LanguageReport.FP_LongitudinalBoltSpacingSp1,
 				CheckPlateLongitudinalSpa,
-				LanguageUnits.GlobalUnits.editMilimeter);
+				DataType.Length);
 
 			m_designer.ReportCheck(
 				LanguageReport.FP_BS_PlateCompactnessRatio,
 				CheckPlateCompactness,
-				LanguageUnits.ReportUnits.editDouble);
+				DataType.Ratio);
 
 			m_designer.ReportCheck(
 				  LanguageReport.WSP_PlateThickness,
 				  CheckPlateThickness,
-				  LanguageUnits.GlobalUnits.editMilimeter);
+				  DataType.Length);
 		}
 
 		private void ReportGeometryMemberSideReportWeldedSide()
@@ -1304,12 +1305,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 			m_designer.ReportCheck(
 				LanguageReport.FP_PlateWeldSize,
 				CheckWeldSize,
-				LanguageUnits.GlobalUnits.editMilimeter);
+				DataType.Length);
 
 			m_designer.ReportCheck(
 				LanguageReport.FP_BS_WeldedSidePlateWidth,
 				CheckWeldedPlateWidth,
-				LanguageUnits.GlobalUnits.editMilimeter);
+				DataType.Length);
 		}
 
 		private void ReportGeometryMemberSide()
