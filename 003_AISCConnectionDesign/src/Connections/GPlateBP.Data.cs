@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
@@ -37,8 +35,7 @@ namespace AISCConnectionDesign.Connections
             // No file gives the gusset's lengths (all its quantities are lengths): the model joint
             // (setbacks), the joint's geometry (AcquireData) or the user sets them; until then
             // they stand at zero.
-            foreach (PropertyInfo Property in SteelConnectionElements.DescriptorValues.Properties(this).Where(p => p.PropertyType == typeof(Quantity)))
-                Property.SetValue(this, Quantity.ParsePersistenceString("0 in"), null);
+            SteelConnectionElements.DescriptorValues.SetQuantities(this, "0 in");
         }
 
         /// <summary>
@@ -73,11 +70,11 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The descriptor properties are compared (names ignore case); loads are not compared.
+        /// The descriptor properties but the framework's name and optimize flag are compared (048's DescriptorValues.Equal).
         /// </summary>
         public override bool EqualData(CDFConnection OtherConnection)
         {
-            return OtherConnection is GPlateBP && GussetPlateDescriptors.Equal(this, OtherConnection);
+            return OtherConnection is GPlateBP && SteelConnectionElements.DescriptorValues.Equal(this, OtherConnection);
         }
 
         /// <summary>

@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Linq;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
@@ -539,8 +537,7 @@ namespace AISCConnectionDesign.Connections
             // No file gives the gusset's lengths (all its quantities are lengths): the model joint
             // (setbacks), the joint's geometry (AcquireData) or the user sets them; until then
             // they stand at zero.
-            foreach (PropertyInfo Property in SteelConnectionElements.DescriptorValues.Properties(this).Where(p => p.PropertyType == typeof(Quantity)))
-                Property.SetValue(this, Quantity.ParsePersistenceString("0 in"), null);
+            SteelConnectionElements.DescriptorValues.SetQuantities(this, "0 in");
         }
 
         /// <summary>

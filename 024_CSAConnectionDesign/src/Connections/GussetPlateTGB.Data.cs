@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-using System.Reflection;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
@@ -22,15 +19,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public override bool EqualData(CDFConnection OtherConnection)
         {
-            GussetPlateTGB Other = OtherConnection as GussetPlateTGB;
-            if (Other == null) return false;
-            foreach (PropertyInfo Property in SteelConnectionElements.DescriptorValues.Properties(this).Where(p => p.DeclaringType != typeof(CDFConnection)))
-            {
-                object Value = Property.GetValue(this, null), OtherValue = Property.GetValue(Other, null);
-                if (Property.PropertyType == typeof(string) ? !string.Equals((string)OtherValue, (string)Value, StringComparison.OrdinalIgnoreCase) : !Equals(OtherValue, Value))
-                    return false;
-            }
-            return true;
+            return OtherConnection is GussetPlateTGB && SteelConnectionElements.DescriptorValues.Equal(this, OtherConnection);
         }
 
         public override void AssingData(Joint Joint, object DesignParameters)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Bentley.Structural.Units;
+using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
@@ -60,6 +61,31 @@ namespace SteelConnectionElements
                 else if (Type == typeof(int) || Type.IsEnum)
                     Property.SetValue(Connection, Type.IsEnum ? Enum.ToObject(Type, Data.Read(Property.Name, 0)) : Data.Read(Property.Name, 0), null);
             }
+        }
+
+        /// <summary>
+        /// Whether two connections of one class hold the same values, all but the framework's own
+        /// name and optimize flag; strings ignore case; load tables are not compared.
+        /// </summary>
+        public static bool Equal(object Connection, object Other)
+        {
+            foreach (PropertyInfo Property in Properties(Connection).Where(p => p.DeclaringType != typeof(CDFConnection)))
+            {
+                object Value = Property.GetValue(Connection, null), OtherValue = Property.GetValue(Other, null);
+                if (Value is string ? !string.Equals((string)Value, (string)OtherValue, StringComparison.OrdinalIgnoreCase) : !Equals(Value, OtherValue))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Sets every quantity among the values to the one given (as a persistence string), for
+        /// connections whose quantities are all lengths that start at zero.
+        /// </summary>
+        public static void SetQuantities(object Connection, string PersistenceString)
+        {
+            foreach (PropertyInfo Property in Properties(Connection).Where(p => p.PropertyType == typeof(Quantity)))
+                Property.SetValue(Connection, Quantity.ParsePersistenceString(PersistenceString), null);
         }
 
         /// <summary>
