@@ -775,7 +775,6 @@ namespace ASConnectionDesign.Builders
             return design;
         }
 
-#if AS_DESIGNS_PENDING
         /// <summary>
         /// Truss gusset with chord and branches. The loads are filled into an object built from the
         /// cursor, and there is no null check.
@@ -792,7 +791,6 @@ namespace ASConnectionDesign.Builders
                 trussLoads, joint, designObjects.DesignCode, 0);
             return builder.CreateDesigner();
         }
-#endif
 
         /// <summary>
         /// Tubular chord and branches. The optimisation setting is passed to the builder along with

@@ -21,8 +21,8 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.UpperBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                    return (m_joint.UpperBranchConnectorType == BraceConnectorType.DIRECT_TO_GUSSET);
+                case SectionShapes.I:
+                    return (m_joint.UpperBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED);
                 default:
                     // Any other shape counts as directly bolted if any one of the three bolting
                     // flags is set.
@@ -33,8 +33,8 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.UpperLeftBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                    return (m_joint.UpperLeftBranchConnectorType == BraceConnectorType.DIRECT_TO_GUSSET);
+                case SectionShapes.I:
+                    return (m_joint.UpperLeftBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED);
                 default:
                     return (m_joint.UpperLeftBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C || m_joint.UpperLeftBranchIsHollowBolted || m_joint.UpperLeftBranchIsTieRodBolted);
             }
@@ -48,8 +48,8 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                    return (m_joint.LowerLeftBranchConnectorType == BraceConnectorType.DIRECT_TO_GUSSET);
+                case SectionShapes.I:
+                    return (m_joint.LowerLeftBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED);
                 default:
                     return (m_joint.LowerLeftBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C || m_joint.LowerLeftBranchIsHollowBolted || m_joint.LowerLeftBranchIsTieRodBolted);
             }
@@ -63,8 +63,8 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.LowerBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                    return (m_joint.LowerBranchConnectorType == BraceConnectorType.DIRECT_TO_GUSSET);
+                case SectionShapes.I:
+                    return (m_joint.LowerBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED);
                 default:
                     return (m_joint.LowerBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C || m_joint.LowerBranchIsHollowBolted || m_joint.LowerBranchIsTieRodBolted);
             }
@@ -78,8 +78,8 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                    return (m_joint.LowerRightBranchConnectorType == BraceConnectorType.DIRECT_TO_GUSSET);
+                case SectionShapes.I:
+                    return (m_joint.LowerRightBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED);
                 default:
                     return (m_joint.LowerRightBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C || m_joint.LowerRightBranchIsHollowBolted || m_joint.LowerRightBranchIsTieRodBolted);
             }
@@ -94,18 +94,18 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.UpperRightBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                case SectionShapes.NA_LSHAPE:
+                case SectionShapes.I:
+                case SectionShapes.L:
                 case SectionShapes.NA_TSHAPE:
-                case SectionShapes.NA_2U_SECTION:
-                case SectionShapes.NA_CSHAPE_SECTION:
+                case SectionShapes.I2C:
+                case SectionShapes.C:
                 case SectionShapes.NA_USHAPE:
                     // Open sections always take the in-plane depth. Hollow and tie-rod shapes take
                     // the attached connection width only when bolted that way, and otherwise take
                     // the in-plane depth.
                     return UpperRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.NA_SHS_SECTION:
-                case SectionShapes.NA_CHS_SECTION:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_joint.UpperRightBranchIsHollowBolted)
                     {
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
@@ -114,7 +114,7 @@ namespace ASConnectionDesign.Builders
                     {
                         return UpperRightBranchVerticalData().InPlaneDepth;
                     }
-                case SectionShapes.NA_TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if (m_joint.UpperRightBranchIsTieRodBolted)
                     {
                         return m_joint.UpperRightBranchTieRodAttachedConnectionWidth;
@@ -172,7 +172,7 @@ namespace ASConnectionDesign.Builders
                 // hollow end types give null.
                 switch (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.TEE:
+                    case HollowSectionEndConnectionType.Tee:
                     case HollowSectionEndConnectionType.EXTENSION_COMBINED:
                     case HollowSectionEndConnectionType.EXTENSION_TEE:
                         return m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType;
@@ -195,7 +195,7 @@ namespace ASConnectionDesign.Builders
                 // Tee section dimensions are given only for a plain TEE end built from a tee
                 // section. The extension tee types return null here, even though they do report a
                 // tee connector type.
-                if (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.TEE && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.USING_TEE_SECTION)
+                if (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.d;
                 }
@@ -216,7 +216,7 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.UpperRightBranchIsHollowBolted)
             {
-                if (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.TEE && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.USING_TEE_SECTION)
+                if (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.bf;
                 }
@@ -237,7 +237,7 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.UpperRightBranchIsHollowBolted)
             {
-                if (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.TEE && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.USING_TEE_SECTION)
+                if (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.k;
                 }
@@ -290,7 +290,7 @@ namespace ASConnectionDesign.Builders
             {
                 case SectionShapes.NA_TSHAPE:
                     // At 90° and 270° the catalogue Area of the T section is used unchanged.
-                    if (m_joint.UpperRightBranchRotation == BraceRotationAngle._90_DEGREES || m_joint.UpperRightBranchRotation == BraceRotationAngle._270_DEGREES)
+                    if (m_joint.UpperRightBranchRotation == BraceRotationAngle.Angle90 || m_joint.UpperRightBranchRotation == BraceRotationAngle.Angle270)
                     {
                         return m_joint.UpperRightBranchSection.Area;
                     }
@@ -301,7 +301,7 @@ namespace ASConnectionDesign.Builders
                         // Example: b = 100 and T = 10 give 190 × 10 = 1900.
                         return (2 * m_joint.UpperRightBranchSection.b - m_joint.UpperRightBranchSection.T) * m_joint.UpperRightBranchSection.T;
                     }
-                case SectionShapes.NA_I_SECTION:
+                case SectionShapes.I:
                     return GetBraceDirectlyISectionArea(m_joint.UpperRightBranchSection);
                 default:
                     return m_joint.UpperRightBranchSection.Area;
@@ -317,8 +317,8 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.NA_TSHAPE:
                 case SectionShapes.NA_USHAPE:
                     return UpperRightBranchVerticalData().InPlaneDepth - UpperRightBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.NA_SHS_SECTION:
-                case SectionShapes.NA_CHS_SECTION:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     // Hollow and tie-rod shapes that are not bolted give null here, whereas the
                     // plate depth falls back to the in-plane depth.
                     if (m_joint.UpperRightBranchIsHollowBolted)
@@ -329,16 +329,16 @@ namespace ASConnectionDesign.Builders
                     {
                         return null;
                     }
-                case SectionShapes.NA_I_SECTION:
-                case SectionShapes.NA_LSHAPE:
-                case SectionShapes.NA_2U_SECTION:
+                case SectionShapes.I:
+                case SectionShapes.L:
+                case SectionShapes.I2C:
                     // Takes 1.5 times the outstanding leg thickness off the in-plane depth.
                     // Example: depth 150 and leg 10 give 135. T and U shapes take the thickness
                     // off once (140), and C shapes take nothing off (150).
                     return UpperRightBranchVerticalData().InPlaneDepth - 1.5 * UpperRightBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.NA_CSHAPE_SECTION:
+                case SectionShapes.C:
                     return UpperRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.NA_TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if (m_joint.UpperRightBranchIsTieRodBolted)
                     {
                         return m_joint.UpperRightBranchTieRodAttachedConnectionWidth;
@@ -436,11 +436,11 @@ namespace ASConnectionDesign.Builders
                 // case here.
                 switch (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.TEE:
+                    case HollowSectionEndConnectionType.Tee:
                         switch (m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.USING_TEE_SECTION: return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.tw;
-                            case EndTeeConnectorType.USING_TEE_PLATE: return m_joint.UpperRightBranchDirectlyBoltedEndTeePlateThickness;
+                            case EndTeeConnectorType.Section: return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.tw;
+                            case EndTeeConnectorType.Plate: return m_joint.UpperRightBranchDirectlyBoltedEndTeePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
                         }
@@ -471,14 +471,14 @@ namespace ASConnectionDesign.Builders
             {
                 switch (m_joint.UpperRightBranchSection.Shape)
                 {
-                    case SectionShapes.NA_I_SECTION:
-                    case SectionShapes.NA_SHS_SECTION:
-                    case SectionShapes.NA_CHS_SECTION:
+                    case SectionShapes.I:
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
                     case SectionShapes.NA_TSHAPE:
-                    case SectionShapes.NA_CSHAPE_SECTION:
-                    case SectionShapes.NA_LSHAPE:
+                    case SectionShapes.C:
+                    case SectionShapes.L:
                         return UpperRightBranchVerticalData().ConnectedThickness;
-                    case SectionShapes.NA_2U_SECTION:
+                    case SectionShapes.I2C:
                     case SectionShapes.NA_USHAPE:
                         // 2U and U shapes take half of ConnectedThickness, while the other listed
                         // shapes take it whole. A tie-rod section that is not tie-rod bolted is
@@ -498,15 +498,15 @@ namespace ASConnectionDesign.Builders
             {
                 switch (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.TEE:
+                    case HollowSectionEndConnectionType.Tee:
                     case HollowSectionEndConnectionType.EXTENSION_COMBINED:
                     case HollowSectionEndConnectionType.EXTENSION_TEE:
                         switch (m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
                             // The cap thickness is the tee section flange, or the separate flange
                             // plate when the tee is built from plates.
-                            case EndTeeConnectorType.USING_TEE_SECTION: return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.tf;
-                            case EndTeeConnectorType.USING_TEE_PLATE: return m_joint.UpperRightBranchDirectlyBoltedEndTeeFlangePlateThickness;
+                            case EndTeeConnectorType.Section: return m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.tf;
+                            case EndTeeConnectorType.Plate: return m_joint.UpperRightBranchDirectlyBoltedEndTeeFlangePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
                         }
@@ -548,15 +548,15 @@ namespace ASConnectionDesign.Builders
             {
                 switch (m_joint.UpperRightBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.TEE:
+                    case HollowSectionEndConnectionType.Tee:
                     case HollowSectionEndConnectionType.EXTENSION_COMBINED:
                     case HollowSectionEndConnectionType.EXTENSION_TEE:
                         switch (m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
                             // Returning 0.0 rather than null keeps tee connections apart from
                             // non-tee ones, which return null.
-                            case EndTeeConnectorType.USING_TEE_SECTION: return 0.0;
-                            case EndTeeConnectorType.USING_TEE_PLATE: return m_joint.UpperRightBranchDirectlyBoltedTeeStemFlangeWeldSize;
+                            case EndTeeConnectorType.Section: return 0.0;
+                            case EndTeeConnectorType.Plate: return m_joint.UpperRightBranchDirectlyBoltedTeeStemFlangeWeldSize;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
                         }
@@ -592,7 +592,7 @@ namespace ASConnectionDesign.Builders
         #region "" Bottom Flange thickness "" 
         private double? GetUpperRightBranchBottomFlangeThickness()
         {
-            if (m_joint.UpperRightBranchSection.Shape == SectionShapes.NA_I_SECTION)
+            if (m_joint.UpperRightBranchSection.Shape == SectionShapes.I)
             {
                 return m_joint.UpperRightBranchSection.tfBot;
             }
@@ -603,7 +603,7 @@ namespace ASConnectionDesign.Builders
         #region "" Bottom K ""
         private double? GetUpperRightBranchBottomK()
         {
-            if (m_joint.UpperRightBranchSection.Shape == SectionShapes.NA_I_SECTION)
+            if (m_joint.UpperRightBranchSection.Shape == SectionShapes.I)
             {
                 return m_joint.UpperRightBranchSection.kBot;
             }
@@ -629,7 +629,7 @@ namespace ASConnectionDesign.Builders
                                                                                          m_joint.UpperRightBranchConnectionWhitmoreChordSidePoint,
                                                                                          m_joint.UpperRightBranchConnectionWhitmoreOutsidePoint,
                                                                                          m_joint.UpperRightBranchConnectionWhitmoreNextPoint,
-                                                                                         BracePosition.LOWER,
+                                                                                         BracePosition.Lower,
                                                                                          true, // always chnage columnSide include a gusett edge into Whitmore
                                                                                          false); // always no columnSide only Whitmore
 
@@ -711,15 +711,15 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.UpperBranchSection.Shape)
             {
-                case SectionShapes.NA_I_SECTION:
-                case SectionShapes.NA_LSHAPE:
+                case SectionShapes.I:
+                case SectionShapes.L:
                 case SectionShapes.NA_TSHAPE:
-                case SectionShapes.NA_2U_SECTION:
-                case SectionShapes.NA_CSHAPE_SECTION:
+                case SectionShapes.I2C:
+                case SectionShapes.C:
                 case SectionShapes.NA_USHAPE:
                     return UpperBranchVerticalData().InPlaneDepth;
-                case SectionShapes.NA_SHS_SECTION:
-                case SectionShapes.NA_CHS_SECTION:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_joint.UpperBranchIsHollowBolted)
                     {
                         return m_joint.UpperBranchHollowAttachedConnectionWidth;
@@ -728,7 +728,7 @@ namespace ASConnectionDesign.Builders
                     {
                         return UpperBranchVerticalData().InPlaneDepth;
                     }
-                case SectionShapes.NA_TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if (m_joint.UpperBranchIsTieRodBolted)
                     {
                         return m_joint.UpperBranchTieRodAttachedConnectionWidth;
@@ -784,7 +784,7 @@ namespace ASConnectionDesign.Builders
             {
                 switch (m_joint.UpperBranchDirectlyBoltedEndConnectionType)
                 {
-                    case HollowSectionEndConnectionType.TEE:
+                    case HollowSectionEndConnectionType.Tee:
                     case HollowSectionEndConnectionType.EXTENSION_COMBINED:
                     case HollowSectionEndConnectionType.EXTENSION_TEE:
                         // Reported for TEE and both extension tee types only; all other cases give
@@ -808,7 +808,7 @@ namespace ASConnectionDesign.Builders
             {
                 // Only a plain TEE end built from a tee section gives dimensions; the extension
                 // tee types give null.
-                if (m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.TEE && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.USING_TEE_SECTION)
+                if (m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperBranchDirectlyBoltedEndTeeSection.d;
                 }
@@ -829,7 +829,7 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.UpperBranchIsHollowBolted)
             {
-                if (m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.TEE && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.USING_TEE_SECTION)
+                if (m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperBranchDirectlyBoltedEndTeeSection.bf;
                 }
@@ -850,7 +850,7 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.UpperBranchIsHollowBolted)
             {
-                if (m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.TEE && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.USING_TEE_SECTION)
+                if (m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperBranchDirectlyBoltedEndTeeSection.k;
                 }
@@ -900,7 +900,7 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.UpperBranchSection.Shape)
             {
                 case SectionShapes.NA_TSHAPE:
-                    if (m_joint.UpperBranchRotation == BraceRotationAngle._90_DEGREES || m_joint.UpperBranchRotation == BraceRotationAngle._270_DEGREES)
+                    if (m_joint.UpperBranchRotation == BraceRotationAngle.Angle90 || m_joint.UpperBranchRotation == BraceRotationAngle.Angle270)
                     {
                         return m_joint.UpperBranchSection.Area;
                     }
@@ -911,7 +911,7 @@ namespace ASConnectionDesign.Builders
                         // Area instead.
                         return (2 * m_joint.UpperBranchSection.b - m_joint.UpperBranchSection.T) * m_joint.UpperBranchSection.T;
                     }
-                case SectionShapes.NA_I_SECTION:
+                case SectionShapes.I:
                     return GetBraceDirectlyISectionArea(m_joint.UpperBranchSection);
                 default:
                     return m_joint.UpperBranchSection.Area;
@@ -927,8 +927,8 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.NA_TSHAPE:
                 case SectionShapes.NA_USHAPE:
                     return UpperBranchVerticalData().InPlaneDepth - UpperBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.NA_SHS_SECTION:
-                case SectionShapes.NA_CHS_SECTION:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     // Hollow and tie-rod shapes that are not bolted give null, unlike the plate
                     // depth, which falls back to the in-plane depth.
                     if (m_joint.UpperBranchIsHollowBolted)
@@ -939,15 +939,15 @@ namespace ASConnectionDesign.Builders
                     {
                         return null;
                     }
-                case SectionShapes.NA_I_SECTION:
-                case SectionShapes.NA_LSHAPE:
-                case SectionShapes.NA_2U_SECTION:
+                case SectionShapes.I:
+                case SectionShapes.L:
+                case SectionShapes.I2C:
                     // Example: depth 150 and leg 10 give 150 − 15 = 135. T and U shapes give 140,
                     // and C shapes give the full 150.
                     return UpperBranchVerticalData().InPlaneDepth - 1.5 * UpperBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.NA_CSHAPE_SECTION:
+                case SectionShapes.C:
                     return UpperBranchVerticalData().InPlaneDepth;
-                case SectionShapes.NA_TIE_ROD:
+                case SectionShapes.ROUND_BAR:
                     if (m_joint.UpperBranchIsTieRodBolted)
                     {
                         return m_joint.UpperBranchTieRodAttachedConnectionWidth;

@@ -29,9 +29,9 @@ namespace ASConnectionDesign.Builders
                         // thickness tw, and a built-up tee contributes its plate thickness.
                         switch (m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.standardSection:
+                            case EndTeeConnectorType.Section:
                                 return m_joint.UpperBranchDirectlyBoltedEndTeeSection.tw;
-                            case EndTeeConnectorType.plate:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.UpperBranchDirectlyBoltedEndTeePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -93,9 +93,9 @@ namespace ASConnectionDesign.Builders
                         // thickness.
                         switch (m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.standardSection:
+                            case EndTeeConnectorType.Section:
                                 return m_joint.UpperBranchDirectlyBoltedEndTeeSection.tf;
-                            case EndTeeConnectorType.plate:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.UpperBranchDirectlyBoltedEndTeeFlangePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -134,12 +134,12 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.standardCleatPlate:
                          switch (m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.standardSection:
+                            case EndTeeConnectorType.Section:
                                 // A standard-section tee has no stem-to-flange weld, so it returns
                                 // 0.0. Null is kept for end types that have no tee at all, and
                                 // callers can tell the two apart.
                                 return 0.0;
-                            case EndTeeConnectorType.plate:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.UpperBranchDirectlyBoltedTeeStemFlangeWeldSize;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -203,7 +203,7 @@ namespace ASConnectionDesign.Builders
             var calculator = new WhitmoreSectionLengths(OutsideFasteneLength, ChordSideFasteneLength, m_joint.UpperGussetVertexes,
                                                 m_joint.UpperBranchConnectionOutsidePoint, m_joint.UpperBranchConnectionChordSidePoint,
                                                 m_joint.UpperBranchConnectionWhitmoreChordSidePoint, m_joint.UpperBranchConnectionWhitmoreOutsidePoint,
-                                                m_joint.UpperBranchConnectionWhitmoreNextPoint, BracePosition.upper, true, false);
+                                                m_joint.UpperBranchConnectionWhitmoreNextPoint, BracePosition.Up, true, false);
 
             // Argument order is column side, chord side, gusset column side, then gusset chord
             // side. Swapping pairs changes which gusset edges bound the dispersion widths.
@@ -353,7 +353,7 @@ namespace ASConnectionDesign.Builders
             {
                 // Depth, bf and k are given only for teeWithGussetPlate with a standard section.
                 // The other tee end types yield null here, even where a cap thickness is returned.
-                if (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.teeWithGussetPlate && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.standardSection)
+                if (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.teeWithGussetPlate && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.d;
                 }
@@ -372,7 +372,7 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.UpperLeftBranchIsHollowBolted)
             {
-                if (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.teeWithGussetPlate && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.standardSection)
+                if (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.teeWithGussetPlate && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.bf;
                 }
@@ -391,7 +391,7 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.UpperLeftBranchIsHollowBolted)
             {
-                if (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.teeWithGussetPlate && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.standardSection)
+                if (m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.teeWithGussetPlate && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
                 {
                     return m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.k;
                 }
@@ -570,9 +570,9 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.teeWithGussetPlate:
                         switch (m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.standardSection:
+                            case EndTeeConnectorType.Section:
                                 return m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.tw; 
-                            case EndTeeConnectorType.plate:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.UpperLeftBranchDirectlyBoltedEndTeePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -621,9 +621,9 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.standardCleatPlate:
                         switch (m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.standardSection:
+                            case EndTeeConnectorType.Section:
                                 return m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.tf;
-                            case EndTeeConnectorType.plate:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.UpperLeftBranchDirectlyBoltedEndTeeFlangePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -659,11 +659,11 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.standardCleatPlate:
                         switch (m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.standardSection:
+                            case EndTeeConnectorType.Section:
                                 // 0.0 means the tee is a rolled section with no stem-to-flange
                                 // weld. Null means the end type has no tee.
                                 return 0.0;
-                            case EndTeeConnectorType.plate:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.UpperLeftBranchDirectlyBoltedTeeStemFlangeWeldSize;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -723,7 +723,7 @@ namespace ASConnectionDesign.Builders
             var calculator = new WhitmoreSectionLengths(OutsideFasteneLength, ChordSideFasteneLength, m_joint.UpperGussetVertexes,
                                                 m_joint.UpperLeftBranchConnectionOutsidePoint, m_joint.UpperLeftBranchConnectionChordSidePoint,
                                                 m_joint.UpperLeftBranchConnectionWhitmoreChordSidePoint, m_joint.UpperLeftBranchConnectionWhitmoreOutsidePoint,
-                                                m_joint.UpperLeftBranchConnectionWhitmoreNextPoint, BracePosition.upper, true, false);
+                                                m_joint.UpperLeftBranchConnectionWhitmoreNextPoint, BracePosition.Up, true, false);
 
             calculator.Calculate(GetUpperLeftBranchColumnSideIndexes(), GetUpperLeftBranchChordSideIndexes(),
                                         GetUpperLeftBranchGussetColumnSideIndexes(), GetUpperLeftBranchGussetChordSideIndexes(),

@@ -77,8 +77,8 @@ namespace ASConnectionDesign.Builders
             // T)·T. With b = 100 and T = 10 that is (200 - 10)·10 = 1900.
             if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I_Section)
             {
-                if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.NinetyDegrees
-                    || m_joint.LowerLeftBranchRotation == BraceRotationAngle.TwoHundredSeventyDegrees)
+                if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle90
+                    || m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle270)
                     return m_joint.LowerLeftBranchSection.Area;
                 else
                     return (2 * m_joint.LowerLeftBranchSection.b - m_joint.LowerLeftBranchSection.T) * m_joint.LowerLeftBranchSection.T;
@@ -544,8 +544,8 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.LowerBranchSection.Shape == SectionShapes.I_Section)
             {
-                if (m_joint.LowerBranchRotation == BraceRotationAngle.NinetyDegrees
-                    || m_joint.LowerBranchRotation == BraceRotationAngle.TwoHundredSeventyDegrees)
+                if (m_joint.LowerBranchRotation == BraceRotationAngle.Angle90
+                    || m_joint.LowerBranchRotation == BraceRotationAngle.Angle270)
                     return m_joint.LowerBranchSection.Area;
                 else
                     return (2 * m_joint.LowerBranchSection.b - m_joint.LowerBranchSection.T) * m_joint.LowerBranchSection.T;

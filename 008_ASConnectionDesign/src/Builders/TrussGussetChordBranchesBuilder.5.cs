@@ -30,7 +30,7 @@ namespace ASConnectionDesign.Builders
         {
             // Only I_Beams give a bottom flange thickness. All other shapes give null.
             var shape = m_joint.LowerBranchSection.Shape;
-            if (shape == SectionShapes.I_Beams)
+            if (shape == SectionShapes.I)
                 return m_joint.LowerBranchSection.tfBot;
             return null;
         }
@@ -39,7 +39,7 @@ namespace ASConnectionDesign.Builders
         {
             // Only I_Beams give a bottom k. All other shapes give null.
             var shape = m_joint.LowerBranchSection.Shape;
-            if (shape == SectionShapes.I_Beams)
+            if (shape == SectionShapes.I)
                 return m_joint.LowerBranchSection.kBot;
             return null;
         }
@@ -132,8 +132,8 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.M_Alpha_Sections:
                 case SectionShapes.M_Beta_Sections:
                 case SectionShapes.I_Sections:
-                case SectionShapes.Angles:
-                case SectionShapes.I_Beams:
+                case SectionShapes.L:
+                case SectionShapes.I:
                 case SectionShapes.WFromActusChannels:
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 case SectionShapes.C_Sections:
@@ -193,7 +193,7 @@ namespace ASConnectionDesign.Builders
             // Depth, bf and k are returned only for an extended through-bolted tee made from a
             // rolled section. Other tee types give null even when they use a rolled section.
             if (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.ExtendedThroughBoltedTee &&
-                m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.RolledSection)
+                m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.d;
             }
@@ -206,7 +206,7 @@ namespace ASConnectionDesign.Builders
                 return null;
 
             if (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.ExtendedThroughBoltedTee &&
-                m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.RolledSection)
+                m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.bf;
             }
@@ -219,7 +219,7 @@ namespace ASConnectionDesign.Builders
                 return null;
 
             if (m_joint.LowerRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.ExtendedThroughBoltedTee &&
-                m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.RolledSection)
+                m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section)
             {
                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.k;
             }
@@ -249,7 +249,7 @@ namespace ASConnectionDesign.Builders
 
         private double GetLowerRightBranchSectionArea()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.Angles)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.L)
             {
                 // Unless the angle lies parallel to X or Y, the area comes from the leg width and
                 // thickness, not from the catalogue Area: (2 * b - T) * T. For example, b = 100
@@ -266,7 +266,7 @@ namespace ASConnectionDesign.Builders
             }
             // For I_Beams the area comes from GetBraceDirectlyISectionArea, not from the section's
             // Area.
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.I_Beams)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.I)
                 return GetBraceDirectlyISectionArea(m_joint.LowerRightBranchSection);
             return m_joint.LowerRightBranchSection.Area;
         }
@@ -280,7 +280,7 @@ namespace ASConnectionDesign.Builders
                 // the outstanding leg. For angles and these channels it is depth - thickness (200
                 // - 10 = 190). For I_Beams, I_Sections and M_Alpha it is depth - 1.5 * thickness
                 // (200 - 1.5 * 10 = 185). M_Beta keeps the full depth.
-                case SectionShapes.Angles:
+                case SectionShapes.L:
                 case SectionShapes.WFromActusChannels:
                     return LowerRightBranchVerticalData().InPlaneDepth -
                            LowerRightBranchVerticalData().OutstandingLegThickness;
@@ -292,7 +292,7 @@ namespace ASConnectionDesign.Builders
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     return null;
-                case SectionShapes.I_Beams:
+                case SectionShapes.I:
                 case SectionShapes.I_Sections:
                 case SectionShapes.M_Alpha_Sections:
                     return LowerRightBranchVerticalData().InPlaneDepth -
@@ -378,9 +378,9 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.ExtendedThroughBoltedTee:
                         switch(m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.RolledSection:
+                            case EndTeeConnectorType.Section:
                                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.tw;
-                            case EndTeeConnectorType.TeeFromTwoPlates:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.LowerRightBranchDirectlyBoltedEndTeePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -407,8 +407,8 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.M_Beta_Sections:
                 case SectionShapes.C_Sections:
                 case SectionShapes.CF_Sections:
-                case SectionShapes.Angles:
-                case SectionShapes.I_Beams:
+                case SectionShapes.L:
+                case SectionShapes.I:
                     return LowerRightBranchVerticalData().ConnectedThickness;
                 // The connected thickness is halved for these two shapes. A connected thickness of
                 // 16 is passed on as an attached plate thickness of 8.
@@ -436,9 +436,9 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.ConnectedBoltedTee:
                         switch(m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.RolledSection:
+                            case EndTeeConnectorType.Section:
                                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeSection.tf;
-                            case EndTeeConnectorType.TeeFromTwoPlates:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.LowerRightBranchDirectlyBoltedEndTeeFlangePlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -472,12 +472,12 @@ namespace ASConnectionDesign.Builders
                     case HollowSectionEndConnectionType.ConnectedBoltedTee:
                         switch(m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorType)
                         {
-                            case EndTeeConnectorType.RolledSection:
+                            case EndTeeConnectorType.Section:
                                 // A rolled tee has no stem-to-flange weld, so it reports 0. A tee
                                 // from two plates reports its own weld size. Null means the end is
                                 // not a tee, or the branch is not hollow-bolted.
                                 return 0;
-                            case EndTeeConnectorType.TeeFromTwoPlates:
+                            case EndTeeConnectorType.Plate:
                                 return m_joint.LowerRightBranchDirectlyBoltedTeeStemFlangeWeldSize;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -504,7 +504,7 @@ namespace ASConnectionDesign.Builders
         private double? GetLowerRightBranchBottomFlangeThickness()
         {
             var shape = m_joint.LowerRightBranchSection.Shape;
-            if (shape == SectionShapes.I_Beams)
+            if (shape == SectionShapes.I)
                 return m_joint.LowerRightBranchSection.tfBot;
             return null;
         }
@@ -512,7 +512,7 @@ namespace ASConnectionDesign.Builders
         private double? GetLowerRightBranchBottomK()
         {
             var shape = m_joint.LowerRightBranchSection.Shape;
-            if (shape == SectionShapes.I_Beams)
+            if (shape == SectionShapes.I)
                 return m_joint.LowerRightBranchSection.kBot;
             return null;
         }

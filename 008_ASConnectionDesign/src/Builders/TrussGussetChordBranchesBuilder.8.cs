@@ -21,27 +21,27 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerBranchDirectlyWeldedDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerBranchDirectlyWeldedDesigner(
-                axial: GetLowerBranchAxial(),
-                gussetDesignInfo: new GussetDWBraceDesignInfo(
-                    material: m_joint.LowerGussetMaterial,                    
-                    thickness: m_joint.LowerGussetThickness,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                branchDesignInfo: new WeldedBraceDesignInfo(
-                    material: m_joint.LowerBranchMaterial,
-                    attachedPlateThickness: GetLowerBranchAttachedPlateThickness(),
-                    attachedPlateD: GetLowerBranchAttachedPlateDepth(),
-                    heelL: m_joint.LowerBranchDirectlyWeldedHeelL,
-                    toeL: m_joint.LowerBranchDirectlyWeldedToeL,
-                    setBack: m_joint.LowerDirectlyWeldedSetBack,
-                    shape: m_joint.LowerBranchSection.Shape,
-                    slopeAngle: 0,
-                    weldSize: m_joint.LowerBranchDirectlyWeldedWeldSize,
-                    weldFexx: m_joint.LowerBranchDirectlyWeldedWeld.Fexx,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerBranchSection)),
-                optimizableInfo: new WeldedBraceOptimizableDesignInfo(
-                    heelL: m_joint.LowerBranchDirectlyWeldedHeelL,
-                    toeL: m_joint.LowerBranchDirectlyWeldedToeL),
-                onCheckLoadMustBeHalvedDue2BuildUpLeg: m_joint.CheckLowerDirectlyWeldedBranchIsProperlyWeldedToGusset);
+                GetLowerBranchAxial(),
+                new GussetDWBraceDesignInfo(
+                    m_joint.LowerGussetMaterial,                    
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerGussetPlateComponentType),
+                new WeldedBraceDesignInfo(
+                    m_joint.LowerBranchMaterial,
+                    GetLowerBranchAttachedPlateThickness(),
+                    GetLowerBranchAttachedPlateDepth(),
+                    m_joint.LowerBranchDirectlyWeldedHeelL,
+                    m_joint.LowerBranchDirectlyWeldedToeL,
+                    m_joint.LowerDirectlyWeldedSetBack,
+                    m_joint.LowerBranchSection.Shape,
+                    0,
+                    m_joint.LowerBranchDirectlyWeldedWeldSize,
+                    m_joint.LowerBranchDirectlyWeldedWeld.Fexx,
+                    IsWeldedMember(m_joint.LowerBranchSection)),
+                new WeldedBraceOptimizableDesignInfo(
+                    m_joint.LowerBranchDirectlyWeldedHeelL,
+                    m_joint.LowerBranchDirectlyWeldedToeL),
+                m_joint.CheckLowerDirectlyWeldedBranchIsProperlyWeldedToGusset);
         }
 
         /// <summary>
@@ -52,47 +52,47 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerBranchClawAngleDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerBranchClawAngleDesigner(
-                axial: GetLowerBranchClawAngleAxial(),
-                angleBoltsDesignInfo: new BoltsClawAngleDesignInfo(
-                    diameter: m_joint.LowerBranchClawAnglesBolt.Diameter,
-                    boltArea: m_joint.LowerBranchClawAnglesBolt.Area,
-                    pitchOfThread: m_joint.LowerBranchClawAnglesBolt.PitchOfThread,
-                    minimumPretension: m_joint.LowerBranchClawAnglesBolt.MinimumPretension,
-                    fy: m_joint.LowerBranchClawAnglesBolt.Grade,
-                    spaH: m_joint.LowerBranchClawAnglesSpaH,
-                    spaV: m_joint.LowerBranchClawAnglesSpaH,
-                    gage: m_joint.LowerBranchClawAnglesGage),
-                angleDesignInfo: new ClawAngleDesignInfo(
-                    material: m_joint.LowerBranchClawAnglesMaterial,
-                    ht: m_joint.LowerBranchClawAnglesHT,
-                    vertSlot: m_joint.LowerBranchClawAnglesVertSlot,
-                    leH: m_joint.LowerBranchClawAnglesLeH,
-                    leV: m_joint.LowerBranchClawAnglesLeV,
-                    shape: m_joint.LowerBranchClawAnglesSection.Shape,
-                    longSideOverGusset: m_joint.LowerBranchClawAnglesLongSideOverGusset),
-                gussetDesignInfo: new GussetClawAngleDesignInfo(
-                    material: m_joint.LowerGussetMaterial,
-                    ht: m_joint.LowerBranchClawAnglesHT,
-                    vertSlot: m_joint.LowerBranchClawAnglesVertSlot,
-                    thickness: m_joint.LowerGussetThickness,
-                    leH: m_joint.LowerBranchClawAnglesLeH,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                braceDesignInfo: new BraceClawAngleDesignInfo(
-                    material: m_joint.LowerBranchMaterial,
-                    ht: m_joint.LowerBranchClawAnglesHT,
-                    vertSlot: m_joint.LowerBranchClawAnglesVertSlot,
-                    shape: m_joint.LowerBranchSection.Shape,
-                    d: m_joint.LowerBranchSection.Depth,
-                    tf: m_joint.LowerBranchSection.tf,
-                    bf: m_joint.LowerBranchSection.bf,
-                    area: m_joint.LowerBranchSection.Area,
-                    leH: m_joint.LowerBranchClawAnglesLeH,
-                    setback: m_joint.LowerBranchSetBack,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerBranchSection)),
-                optimizableInfo: new ClawAngleOptimizableDesignInfo(
-                    clawAnglesSection: m_joint.LowerBranchClawAnglesSection,
-                    nrow: m_joint.LowerBranchClawAnglesNrow),
-                onCheckLoadMustBeHalvedDue2BuildUpLeg: m_joint.CheckLowerBranchClawAngleBoltsInsideGusset);
+                GetLowerBranchClawAngleAxial(),
+                new BoltsClawAngleDesignInfo(
+                    m_joint.LowerBranchClawAnglesBolt.Diameter,
+                    m_joint.LowerBranchClawAnglesBolt.Area,
+                    m_joint.LowerBranchClawAnglesBolt.PitchOfThread,
+                    m_joint.LowerBranchClawAnglesBolt.MinimumPretension,
+                    m_joint.LowerBranchClawAnglesBolt.Grade,
+                    m_joint.LowerBranchClawAnglesSpaH,
+                    m_joint.LowerBranchClawAnglesSpaH,
+                    m_joint.LowerBranchClawAnglesGage),
+                new ClawAngleDesignInfo(
+                    m_joint.LowerBranchClawAnglesMaterial,
+                    m_joint.LowerBranchClawAnglesHT,
+                    m_joint.LowerBranchClawAnglesVertSlot,
+                    m_joint.LowerBranchClawAnglesLeH,
+                    m_joint.LowerBranchClawAnglesLeV,
+                    m_joint.LowerBranchClawAnglesSection.Shape,
+                    m_joint.LowerBranchClawAnglesLongSideOverGusset),
+                new GussetClawAngleDesignInfo(
+                    m_joint.LowerGussetMaterial,
+                    m_joint.LowerBranchClawAnglesHT,
+                    m_joint.LowerBranchClawAnglesVertSlot,
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerBranchClawAnglesLeH,
+                    m_joint.LowerGussetPlateComponentType),
+                new BraceClawAngleDesignInfo(
+                    m_joint.LowerBranchMaterial,
+                    m_joint.LowerBranchClawAnglesHT,
+                    m_joint.LowerBranchClawAnglesVertSlot,
+                    m_joint.LowerBranchSection.Shape,
+                    m_joint.LowerBranchSection.Depth,
+                    m_joint.LowerBranchSection.tf,
+                    m_joint.LowerBranchSection.bf,
+                    m_joint.LowerBranchSection.Area,
+                    m_joint.LowerBranchClawAnglesLeH,
+                    m_joint.LowerBranchSetBack,
+                    IsWeldedMember(m_joint.LowerBranchSection)),
+                new ClawAngleOptimizableDesignInfo(
+                    m_joint.LowerBranchClawAnglesSection,
+                    m_joint.LowerBranchClawAnglesNrow),
+                m_joint.CheckLowerBranchClawAngleBoltsInsideGusset);
         }
 
         /// <summary>
@@ -102,67 +102,67 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerBranchSplicePlateDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerBranchSplicePlateDesigner(
-                axial: GetLowerBranchSplicePlateAxial(),
-                splicePlateBoltsDesignInfo: new BoltsSplicePlateDesignInfo(
-                    diameter: m_joint.LowerBranchSplicePlatesBolt.Diameter,
-                    boltArea: m_joint.LowerBranchSplicePlatesBolt.Area,
-                    pitchOfThread: m_joint.LowerBranchSplicePlatesBolt.PitchOfThread,
-                    minimumPretension: m_joint.LowerBranchSplicePlatesBolt.MinimumPretension,
-                    fy: m_joint.LowerBranchSplicePlatesBolt.Grade,
-                    spaH: m_joint.LowerBranchSplicePlatesSpaH,
-                    spaV: m_joint.LowerBranchSplicePlatesSpaV),
-                splicePlateDesignInfo: new SplicePlateDesignInfo(
-                    material: m_joint.LowerBranchSplicePlatesMaterial,                                        
-                    ht: m_joint.LowerBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerBranchSplicePlatesVertSlot,
-                    leH: m_joint.LowerBranchSplicePlatesLeH,
-                    leV: m_joint.LowerBranchSplicePlatesLeV,
-                    eccentricity: m_joint.LowerBranchSplicePlatesEccentricity,
-                    doublePlate: m_joint.LowerBranchSplicePlatesDouble,
-                    splicePlateComponentType: m_joint.LowerBranchSplicePlatesComponentType),
-                gussetDesignInfo: new GussetSplicePlateDesignInfo(
-                    material: m_joint.LowerGussetMaterial,                    
-                    ht: m_joint.LowerBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerBranchSplicePlatesVertSlot,
-                    thickness: m_joint.LowerGussetThickness,
-                    leH: m_joint.LowerBranchSplicePlatesLeH,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                braceDesignInfo: m_joint.LowerBranchSection.Shape != Database.SectionShapes.IPEIPEAA ?
+                GetLowerBranchSplicePlateAxial(),
+                new BoltsSplicePlateDesignInfo(
+                    m_joint.LowerBranchSplicePlatesBolt.Diameter,
+                    m_joint.LowerBranchSplicePlatesBolt.Area,
+                    m_joint.LowerBranchSplicePlatesBolt.PitchOfThread,
+                    m_joint.LowerBranchSplicePlatesBolt.MinimumPretension,
+                    m_joint.LowerBranchSplicePlatesBolt.Grade,
+                    m_joint.LowerBranchSplicePlatesSpaH,
+                    m_joint.LowerBranchSplicePlatesSpaV),
+                new SplicePlateDesignInfo(
+                    m_joint.LowerBranchSplicePlatesMaterial,                                        
+                    m_joint.LowerBranchSplicePlatesHT,
+                    m_joint.LowerBranchSplicePlatesVertSlot,
+                    m_joint.LowerBranchSplicePlatesLeH,
+                    m_joint.LowerBranchSplicePlatesLeV,
+                    m_joint.LowerBranchSplicePlatesEccentricity,
+                    m_joint.LowerBranchSplicePlatesDouble,
+                    m_joint.LowerBranchSplicePlatesComponentType),
+                new GussetSplicePlateDesignInfo(
+                    m_joint.LowerGussetMaterial,                    
+                    m_joint.LowerBranchSplicePlatesHT,
+                    m_joint.LowerBranchSplicePlatesVertSlot,
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerBranchSplicePlatesLeH,
+                    m_joint.LowerGussetPlateComponentType),
+                m_joint.LowerBranchSection.Shape != ConnectionDesignFramework.Database.SectionShapes.I ?
                 new BraceSplicePlateDesignInfo(
-                    material: m_joint.LowerBranchMaterial,                    
-                    ht: m_joint.LowerBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerBranchSplicePlatesVertSlot,
-                    shape: m_joint.LowerBranchSection.Shape,
-                    d: m_joint.LowerBranchSection.Depth,
-                    tw: m_joint.LowerBranchSection.tw,
-                    tf: m_joint.LowerBranchSection.tf,
-                    tfb: GetLowerBranchBottomFlangeThickness(),
-                    kFillet: m_joint.LowerBranchSection.k,
-                    kFilletBottom: GetLowerBranchBottomK(),
-                    area: m_joint.LowerBranchSection.Area,
-                    leH: m_joint.LowerBranchSplicePlatesLeH,
-                    setback: m_joint.LowerBranchSetBack,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerBranchSection))
+                    m_joint.LowerBranchMaterial,                    
+                    m_joint.LowerBranchSplicePlatesHT,
+                    m_joint.LowerBranchSplicePlatesVertSlot,
+                    m_joint.LowerBranchSection.Shape,
+                    m_joint.LowerBranchSection.Depth,
+                    m_joint.LowerBranchSection.tw,
+                    m_joint.LowerBranchSection.tf,
+                    GetLowerBranchBottomFlangeThickness(),
+                    m_joint.LowerBranchSection.k,
+                    GetLowerBranchBottomK(),
+                    m_joint.LowerBranchSection.Area,
+                    m_joint.LowerBranchSplicePlatesLeH,
+                    m_joint.LowerBranchSetBack,
+                    IsWeldedMember(m_joint.LowerBranchSection))
                 : new BraceSplicePlateDesignInfo(
-                    material: m_joint.LowerBranchMaterial,                    
-                    ht: m_joint.LowerBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerBranchSplicePlatesVertSlot,
-                    shape: m_joint.LowerBranchSection.Shape,
-                    d: m_joint.LowerBranchSection.Depth,
-                    tw: m_joint.LowerBranchSection.tw,
-                    tf: m_joint.LowerBranchSection.tf,
-                    tfb: GetLowerBranchBottomFlangeThickness(),
-                    kFillet: m_joint.LowerBranchSection.kTop,
-                    kFilletBottom: GetLowerBranchBottomK(),
-                    area: m_joint.LowerBranchSection.Area,
-                    leH: m_joint.LowerBranchSplicePlatesLeH,
-                    setback: m_joint.LowerBranchSetBack,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerBranchSection)),
-                optimizableInfo: new SplicePlateOptimizableDesignInfo(
-                    nrow: m_joint.LowerBranchSplicePlatesNrow,
-                    ncol: m_joint.LowerBranchSplicePlatesNcol,
-                    t: m_joint.LowerBranchSplicePlatesT),
-                onCheckLoadMustBeHalvedDue2BuildUpLeg: m_joint.CheckLowerBranchSplicePlateBoltsInsideGusset);
+                    m_joint.LowerBranchMaterial,                    
+                    m_joint.LowerBranchSplicePlatesHT,
+                    m_joint.LowerBranchSplicePlatesVertSlot,
+                    m_joint.LowerBranchSection.Shape,
+                    m_joint.LowerBranchSection.Depth,
+                    m_joint.LowerBranchSection.tw,
+                    m_joint.LowerBranchSection.tf,
+                    GetLowerBranchBottomFlangeThickness(),
+                    m_joint.LowerBranchSection.kTop,
+                    GetLowerBranchBottomK(),
+                    m_joint.LowerBranchSection.Area,
+                    m_joint.LowerBranchSplicePlatesLeH,
+                    m_joint.LowerBranchSetBack,
+                    IsWeldedMember(m_joint.LowerBranchSection)),
+                new SplicePlateOptimizableDesignInfo(
+                    m_joint.LowerBranchSplicePlatesNrow,
+                    m_joint.LowerBranchSplicePlatesNcol,
+                    m_joint.LowerBranchSplicePlatesT),
+                m_joint.CheckLowerBranchSplicePlateBoltsInsideGusset);
         }
 
         /// <summary>
@@ -173,32 +173,32 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerRightBraceDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerRightBranchDesigner(
-                axial: GetLowerRightBranchAxial(),
-                gussetSpecialGeometryInfo: new BraceSpecialGeometryInfo(
-                    material: m_joint.LowerGussetMaterial,                    
-                    thickness: m_joint.LowerGussetThickness,
-                    freeEdgeLength: m_joint.LowerGussetFreeEdgeLength,
-                    attachedPlateThickness: GetLowerRightBranchAttachedPlateThickness(),
-                    dispersionLengths: CreateLowerRightBranchGussetDispersionLengths(),
-                    shape: m_joint.LowerRightBranchSection.Shape,
-                    endPlateComponentType: m_joint.LowerRightBranchDirectlyBoltedEndPlateComponentType,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                adjacentMembersDesignInfo: new AdjacentMembersDesignInfo(
-                    column: null,
-                    chord: m_joint.ChordMaterial,
-                    columnThickness: 0,
-                    chordThickness: Chord().ThicknessConnectedToGusset,
-                    thereIsASplice: false,
-                    isWeldedMember: IsWeldedMember(m_joint.ChordSection)),
-                hollowEndConnectionType: GetLowerRightBranchHollowEndConnectionType(),
-                slopeAngle: m_joint.LowerRightBranchSimpleSlopeAngle,
-                gussetUnbracedLength: GetLowerRightBranchGussetUnbracedLength(),
-                setback: m_joint.LowerRightBranchSetBack,
-                weldHeelL: m_joint.LowerRightBranchIsDirectlyWeldedToGusset ? Math.Max(m_joint.LowerRightBranchDirectlyWeldedHeelL, m_joint.LowerRightBranchDirectlyWeldedToeL) : 0,
-                hasDirectlyBoltedEndPlate: IsLowerRightBranchDirectlyBoltedToGusset(),
-                lowerGussetConfiguration: GetLowerGussetConfiguration(),
-                onCheckGussetCoordinatesGeometry: m_joint.CheckLowerGussetCoordinatesGeometry,
-                onCheckLoadMustBeHalved4GussetCollisionWithAdjacentMember: m_joint.CheckLowerRightBranchCollisionWithChord);
+                GetLowerRightBranchAxial(),
+                new BraceSpecialGeometryInfo(
+                    m_joint.LowerGussetMaterial,                    
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerGussetFreeEdgeLength,
+                    GetLowerRightBranchAttachedPlateThickness(),
+                    CreateLowerRightBranchGussetDispersionLengths(),
+                    m_joint.LowerRightBranchSection.Shape,
+                    m_joint.LowerRightBranchDirectlyBoltedEndPlateComponentType,
+                    m_joint.LowerGussetPlateComponentType),
+                new AdjacentMembersDesignInfo(
+                    null,
+                    m_joint.ChordMaterial,
+                    0,
+                    Chord().ThicknessConnectedToGusset,
+                    false,
+                    IsWeldedMember(m_joint.ChordSection)),
+                GetLowerRightBranchHollowEndConnectionType(),
+                m_joint.LowerRightBranchSimpleSlopeAngle,
+                GetLowerRightBranchGussetUnbracedLength(),
+                m_joint.LowerRightBranchSetBack,
+                m_joint.LowerRightBranchIsDirectlyWeldedToGusset ? Math.Max(m_joint.LowerRightBranchDirectlyWeldedHeelL, m_joint.LowerRightBranchDirectlyWeldedToeL) : 0,
+                IsLowerRightBranchDirectlyBoltedToGusset(),
+                GetLowerGussetConfiguration(),
+                m_joint.CheckLowerGussetCoordinatesGeometry,
+                m_joint.CheckLowerRightBranchCollisionWithChord);
         }
 
         /// <summary>
@@ -208,63 +208,63 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerRightBranchDirectlyBoltedDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerRightBranchDirectlyBoltedDesigner(
-                axial: GetLowerRightBranchAxial(),
-                braceDesignInfo: new BoltedBraceDesignInfo(
-                    attachedPlateD: GetLowerRightBranchAttachedPlateDepth(),
-                    tabPlateMaterial: GetLowerRightBranchTabPlateMaterial(),
-                    ht: m_joint.LowerRightBranchDirectlyBoltedHT,
-                    vertSlot: m_joint.LowerRightBranchDirectlyBoltedVertSlot,
-                    leH: m_joint.LowerRightBranchDirectlyBoltedLeH,
-                    leV: m_joint.LowerRightBranchDirectlyBoltedLeV,
-                    hollowEndConnectionType: GetLowerRightBranchHollowEndConnectionType(),
-                    bpTeeConnectorType: GetLowerRightBranchBoltedPlateTeeConnectorType(),
-                    endTeeConnectorSectionD: GetLowerRightBanchEndTeeConnectorSectionDepth(),
-                    endTeeConnectorBf: GetLowerRightBanchEndTeeConnectorSectionBf(),
-                    endTeeConnectorSectionK: GetLowerRightBanchEndTeeConnectorSectionK(),
-                    hollowSectionThickness: GetLowerRightBranchHollowSectionThickness(),
-                    hollowSectionMaterialFy: GetLowerRightBranchHollowSectionMaterialFy(),
-                    braceWebDepth: LowerRightBranchVerticalData().InPlaneDepth,
-                    braceFlangeWidth: LowerRightBranchVerticalData().OutOfPlaneWidth,
-                    braceArea: GetLowerRightBranchSectionArea(),
-                    attachedPlateBoltingLength: GetLowerRightBranchAttachedPlateAvailableTransaversalBoltingLength(),
-                    endPlateGussetWeldLength: 0,
-                    endPlateBraceWeldStrength: GetLowerRightBranchTabPlateToBraceWeldStrength(),
-                    endPlateBraceWeldClearence: m_joint.LowerRightBranchIsHollowBolted ? m_joint.LowerRightBranchDirectlyBoltedEndPlateBraceWeldClearance : 0,
-                    setBack: GetLowerRightBranchSetback(),
-                    maxRows: GetLowerRightBranchMaxRows(),
-                    totalSlopAngle: m_joint.LowerRightBranchSimpleSlopeAngle,
-                    shape: m_joint.LowerRightBranchSection.Shape,
-                    endPlateComponentType: m_joint.LowerRightBranchDirectlyBoltedEndPlateComponentType,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerRightBranchSection),
-                    weldReturn: m_joint.LowerRightBranchDirectlyBoltedWeldReturn,
-                    webFlangeWeldType: m_joint.LowerRightBranchDirectlyBoltedTeeStemFlangeWeldType,
-                    endPlateFlangeProtection: m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorMaterial.Fy),
-                gussetDesignInfo: new GussetPlateDesignInfo(
-                    material: m_joint.LowerGussetMaterial,
-                    holeType: m_joint.LowerGussetDirectlyBoltedHoleType,
-                    slotDirection: m_joint.LowerGussetDirectlyBoltedSlotDirection,
-                    thickness: m_joint.LowerGussetThickness,
-                    leH: m_joint.LowerRightBranchDirectlyBoltedLeH,
-                    gussetVertexes: m_joint.LowerGussetVertexes,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                boltingDesignInfo: new BoltGroupDesignInfo(
-                    diameter: m_joint.LowerRightBranchDirectlyBoltedBolt.Diameter,
-                    boltArea: m_joint.LowerRightBranchDirectlyBoltedBolt.Area,
-                    spaH: m_joint.LowerRightBranchDirectlyBoltedSpaH,
-                    spaV: m_joint.LowerRightBranchDirectlyBoltedSpaV,
-                    pitchOfThread: m_joint.LowerRightBranchDirectlyBoltedBolt.PitchOfThread,
-                    fy: m_joint.LowerRightBranchDirectlyBoltedBolt.Grade),
-                optimizableInfo: new DirectlyBoltedOptimizableDesignInfo(
-                    ncol: m_joint.LowerRightBranchDirectlyBoltedNcol,
-                    nrow: m_joint.LowerRightBranchDirectlyBoltedNrow,
-                    braceEndPlateThick: GetLowerRightBranchAttachedPlateThickness(),
-                    endPlateBPPlateThick: GetLowerRightBranchTeeCapPlateThickness()),
-                optimizableWeldParams: new HollowBraceOptimizableWeldParameters(
-                    tabPlateToBWeldSize: GetLowerRightBranchBoltedEndPlateWeldSize(),
-                    capPlateToBpPlateWeld: GetLowerRightBranchBoltedEndTeePlateToCapWeldSize(),
-                    tabPlateToBPlateWeldLength: GetLowerRightBranchBoltedEndPlateWeldLength()),
-                totalSlopeAngle: m_joint.LowerRightBranchTotalSlopeAngle,
-                lowerGussetConfiguration: GetLowerGussetConfiguration());
+                GetLowerRightBranchAxial(),
+                new BoltedBraceDesignInfo(
+                    GetLowerRightBranchAttachedPlateDepth(),
+                    GetLowerRightBranchTabPlateMaterial(),
+                    m_joint.LowerRightBranchDirectlyBoltedHT,
+                    m_joint.LowerRightBranchDirectlyBoltedVertSlot,
+                    m_joint.LowerRightBranchDirectlyBoltedLeH,
+                    m_joint.LowerRightBranchDirectlyBoltedLeV,
+                    GetLowerRightBranchHollowEndConnectionType(),
+                    GetLowerRightBranchBoltedPlateTeeConnectorType(),
+                    GetLowerRightBanchEndTeeConnectorSectionDepth(),
+                    GetLowerRightBanchEndTeeConnectorSectionBf(),
+                    GetLowerRightBanchEndTeeConnectorSectionK(),
+                    GetLowerRightBranchHollowSectionThickness(),
+                    GetLowerRightBranchHollowSectionMaterialFy(),
+                    LowerRightBranchVerticalData().InPlaneDepth,
+                    LowerRightBranchVerticalData().OutOfPlaneWidth,
+                    GetLowerRightBranchSectionArea(),
+                    GetLowerRightBranchAttachedPlateAvailableTransaversalBoltingLength(),
+                    0,
+                    GetLowerRightBranchTabPlateToBraceWeldStrength(),
+                    m_joint.LowerRightBranchIsHollowBolted ? m_joint.LowerRightBranchDirectlyBoltedEndPlateBraceWeldClearance : 0,
+                    GetLowerRightBranchSetback(),
+                    GetLowerRightBranchMaxRows(),
+                    m_joint.LowerRightBranchSimpleSlopeAngle,
+                    m_joint.LowerRightBranchSection.Shape,
+                    m_joint.LowerRightBranchDirectlyBoltedEndPlateComponentType,
+                    IsWeldedMember(m_joint.LowerRightBranchSection),
+                    m_joint.LowerRightBranchDirectlyBoltedWeldReturn,
+                    m_joint.LowerRightBranchDirectlyBoltedTeeStemFlangeWeldType,
+                    m_joint.LowerRightBranchDirectlyBoltedEndTeeConnectorMaterial.Fy),
+                new GussetPlateDesignInfo(
+                    m_joint.LowerGussetMaterial,
+                    m_joint.LowerGussetDirectlyBoltedHoleType,
+                    m_joint.LowerGussetDirectlyBoltedSlotDirection,
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerRightBranchDirectlyBoltedLeH,
+                    m_joint.LowerGussetVertexes,
+                    m_joint.LowerGussetPlateComponentType),
+                new BoltGroupDesignInfo(
+                    m_joint.LowerRightBranchDirectlyBoltedBolt.Diameter,
+                    m_joint.LowerRightBranchDirectlyBoltedBolt.Area,
+                    m_joint.LowerRightBranchDirectlyBoltedSpaH,
+                    m_joint.LowerRightBranchDirectlyBoltedSpaV,
+                    m_joint.LowerRightBranchDirectlyBoltedBolt.PitchOfThread,
+                    m_joint.LowerRightBranchDirectlyBoltedBolt.Grade),
+                new DirectlyBoltedOptimizableDesignInfo(
+                    m_joint.LowerRightBranchDirectlyBoltedNcol,
+                    m_joint.LowerRightBranchDirectlyBoltedNrow,
+                    GetLowerRightBranchAttachedPlateThickness(),
+                    GetLowerRightBranchTeeCapPlateThickness()),
+                new HollowBraceOptimizableWeldParameters(
+                    GetLowerRightBranchBoltedEndPlateWeldSize(),
+                    GetLowerRightBranchBoltedEndTeePlateToCapWeldSize(),
+                    GetLowerRightBranchBoltedEndPlateWeldLength()),
+                m_joint.LowerRightBranchTotalSlopeAngle,
+                GetLowerGussetConfiguration());
 
             // Cover-plate data applies only to a hollow bolted branch whose end is a cap plate
             // with one filler bar and a tab plate, or a cap plate with double filler bars. For
@@ -279,36 +279,36 @@ namespace ASConnectionDesign.Builders
                 // This must run after CreateLowerRightBranchDirectlyBoltedDesigner, because it
                 // adds data to the bolted designer that call creates.
                 designer.AssignAdditionalCoverPlateInfoForLowerRightBranchDirectlyBolted(
-                    P3_t: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesThickness,
-                    P3_Fy: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesMaterial.Fy,
-                    s: m_joint.LowerRightBranchDirectlyBoltedCoverPlatesSpliceGap,
-                    splicePlateComponentType: m_joint.LowerRightBranchDirectlyBoltedCoverPlateComponentType);
+                    m_joint.LowerRightBranchDirectlyBoltedCoverPlatesThickness,
+                    m_joint.LowerRightBranchDirectlyBoltedCoverPlatesMaterial.Fy,
+                    m_joint.LowerRightBranchDirectlyBoltedCoverPlatesSpliceGap,
+                    m_joint.LowerRightBranchDirectlyBoltedCoverPlateComponentType);
             }
 
             // The chord-side geometry, centroid offset and last point are assigned after creation.
             // They feed the same directly bolted designer, so this call has to follow its
             // creation.
             designer.AssignAdditionalGeometryInfoForLowerRightBranchDirectlyBolted(
-                adjacentMembersDesignInfo: new AdjacentMembersDesignInfo(
-                    column: null,
-                    chord: m_joint.ChordMaterial,
-                    columnThickness: 0,
-                    chordThickness: Chord().ThicknessConnectedToGusset,
-                    thereIsASplice: false,
-                    isWeldedMember: IsWeldedMember(m_joint.ChordSection)),
-                gussetUnbracedLength: GetLowerRightBranchGussetUnbracedLength(),
-                lastPoint: m_joint.LowerRightCenterLastPoint,
-                d80CgDistance: m_joint.LowerRightBranchSectionMidPointToCentroidDistance,
-                cgRatio: m_joint.LowerRightBranchSectionCentroidPositionFactor);
+                new AdjacentMembersDesignInfo(
+                    null,
+                    m_joint.ChordMaterial,
+                    0,
+                    Chord().ThicknessConnectedToGusset,
+                    false,
+                    IsWeldedMember(m_joint.ChordSection)),
+                GetLowerRightBranchGussetUnbracedLength(),
+                m_joint.LowerRightCenterLastPoint,
+                m_joint.LowerRightBranchSectionMidPointToCentroidDistance,
+                m_joint.LowerRightBranchSectionCentroidPositionFactor);
 
             // The Whitmore section index sets are assigned last. The column-side and chord-side
             // groups are each split into column and chord indexes, and all four must come from the
             // same gusset geometry used above.
             designer.AssignSpecialGeometryWhitmoreGussetIndexesForLowerRightBranchDirectlyBolted(
-                columnSideColumnIndex: GetLowerRightBranchColumnSideIndexes(),
-                columnSideChordIndex: GetLowerRightBranchChordSideIndexes(),
-                chordSideColumnIndex: GetLowerRightBranchGussetColumnSideIndexes(),
-                chordSideChordIndex: GetLowerRightBranchGussetChordSideIndexes());
+                GetLowerRightBranchColumnSideIndexes(),
+                GetLowerRightBranchChordSideIndexes(),
+                GetLowerRightBranchGussetColumnSideIndexes(),
+                GetLowerRightBranchGussetChordSideIndexes());
         }
 
         /// <summary>
@@ -318,27 +318,27 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerRightBranchDirectlyWeldedDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerRightBranchDirectlyWeldedDesigner(
-                axial: GetLowerRightBranchAxial(),
-                gussetDesignInfo: new GussetDWBraceDesignInfo(
-                    material: m_joint.LowerGussetMaterial,                    
-                    thickness: m_joint.LowerGussetThickness,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                branchDesignInfo: new WeldedBraceDesignInfo(
-                    material: m_joint.LowerRightBranchMaterial,
-                    attachedPlateThickness: GetLowerRightBranchAttachedPlateThickness(),
-                    attachedPlateD: GetLowerRightBranchAttachedPlateDepth(),
-                    heelL: m_joint.LowerRightBranchDirectlyWeldedHeelL,
-                    toeL: m_joint.LowerRightBranchDirectlyWeldedToeL,
-                    setBack: m_joint.LowerRightDirectlyWeldedSetBack,
-                    shape: m_joint.LowerRightBranchSection.Shape,
-                    slopeAngle: 0,
-                    weldSize: m_joint.LowerRightBranchDirectlyWeldedWeldSize,
-                    weldFexx: m_joint.LowerRightBranchDirectlyWeldedWeld.Fexx,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerRightBranchSection)),
-                optimizableInfo: new WeldedBraceOptimizableDesignInfo(
-                    heelL: m_joint.LowerRightBranchDirectlyWeldedHeelL,
-                    toeL: m_joint.LowerRightBranchDirectlyWeldedToeL),
-                onCheckLoadMustBeHalvedDue2BuildUpLeg: m_joint.CheckLowerRightDirectlyWeldedBranchIsProperlyWeldedToGusset);
+                GetLowerRightBranchAxial(),
+                new GussetDWBraceDesignInfo(
+                    m_joint.LowerGussetMaterial,                    
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerGussetPlateComponentType),
+                new WeldedBraceDesignInfo(
+                    m_joint.LowerRightBranchMaterial,
+                    GetLowerRightBranchAttachedPlateThickness(),
+                    GetLowerRightBranchAttachedPlateDepth(),
+                    m_joint.LowerRightBranchDirectlyWeldedHeelL,
+                    m_joint.LowerRightBranchDirectlyWeldedToeL,
+                    m_joint.LowerRightDirectlyWeldedSetBack,
+                    m_joint.LowerRightBranchSection.Shape,
+                    0,
+                    m_joint.LowerRightBranchDirectlyWeldedWeldSize,
+                    m_joint.LowerRightBranchDirectlyWeldedWeld.Fexx,
+                    IsWeldedMember(m_joint.LowerRightBranchSection)),
+                new WeldedBraceOptimizableDesignInfo(
+                    m_joint.LowerRightBranchDirectlyWeldedHeelL,
+                    m_joint.LowerRightBranchDirectlyWeldedToeL),
+                m_joint.CheckLowerRightDirectlyWeldedBranchIsProperlyWeldedToGusset);
         }
 
         /// <summary>
@@ -348,47 +348,47 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerRightBranchClawAngleDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerRightBranchClawAngleDesigner(
-                axial: GetLowerRightBranchClawAngleAxial(),
-                angleBoltsDesignInfo: new BoltsClawAngleDesignInfo(
-                    diameter: m_joint.LowerRightBranchClawAnglesBolt.Diameter,
-                    boltArea: m_joint.LowerRightBranchClawAnglesBolt.Area,
-                    pitchOfThread: m_joint.LowerRightBranchClawAnglesBolt.PitchOfThread,
-                    minimumPretension: m_joint.LowerRightBranchClawAnglesBolt.MinimumPretension,
-                    fy: m_joint.LowerRightBranchClawAnglesBolt.Grade,
-                    spaH: m_joint.LowerRightBranchClawAnglesSpaH,
-                    spaV: m_joint.LowerRightBranchClawAnglesSpaH,
-                    gage: m_joint.LowerRightBranchClawAnglesGage),
-                angleDesignInfo: new ClawAngleDesignInfo(
-                    material: m_joint.LowerRightBranchClawAnglesMaterial,
-                    ht: m_joint.LowerRightBranchClawAnglesHT,
-                    vertSlot: m_joint.LowerRightBranchClawAnglesVertSlot,
-                    leH: m_joint.LowerRightBranchClawAnglesLeH,
-                    leV: m_joint.LowerRightBranchClawAnglesLeV,
-                    shape: m_joint.LowerRightBranchClawAnglesSection.Shape,
-                    longSideOverGusset: m_joint.LowerRightBranchClawAnglesLongSideOverGusset),
-                gussetDesignInfo: new GussetClawAngleDesignInfo(
-                    material: m_joint.LowerGussetMaterial,
-                    ht: m_joint.LowerRightBranchClawAnglesHT,
-                    vertSlot: m_joint.LowerRightBranchClawAnglesVertSlot,
-                    thickness: m_joint.LowerGussetThickness,
-                    leH: m_joint.LowerRightBranchClawAnglesLeH,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                braceDesignInfo: new BraceClawAngleDesignInfo(
-                    material: m_joint.LowerRightBranchMaterial,
-                    ht: m_joint.LowerRightBranchClawAnglesHT,
-                    vertSlot: m_joint.LowerRightBranchClawAnglesVertSlot,
-                    shape: m_joint.LowerRightBranchSection.Shape,
-                    d: m_joint.LowerRightBranchSection.Depth,
-                    tf: m_joint.LowerRightBranchSection.tf,
-                    bf: m_joint.LowerRightBranchSection.bf,
-                    area: m_joint.LowerRightBranchSection.Area,
-                    leH: m_joint.LowerRightBranchClawAnglesLeH,
-                    setback: m_joint.LowerRightBranchSetBack,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerRightBranchSection)),
-                optimizableInfo: new ClawAngleOptimizableDesignInfo(
-                    clawAnglesSection: m_joint.LowerRightBranchClawAnglesSection,
-                    nrow: m_joint.LowerRightBranchClawAnglesNrow),
-                onCheckLoadMustBeHalvedDue2BuildUpLeg: m_joint.CheckLowerRightBranchClawAngleBoltsInsideGusset);
+                GetLowerRightBranchClawAngleAxial(),
+                new BoltsClawAngleDesignInfo(
+                    m_joint.LowerRightBranchClawAnglesBolt.Diameter,
+                    m_joint.LowerRightBranchClawAnglesBolt.Area,
+                    m_joint.LowerRightBranchClawAnglesBolt.PitchOfThread,
+                    m_joint.LowerRightBranchClawAnglesBolt.MinimumPretension,
+                    m_joint.LowerRightBranchClawAnglesBolt.Grade,
+                    m_joint.LowerRightBranchClawAnglesSpaH,
+                    m_joint.LowerRightBranchClawAnglesSpaH,
+                    m_joint.LowerRightBranchClawAnglesGage),
+                new ClawAngleDesignInfo(
+                    m_joint.LowerRightBranchClawAnglesMaterial,
+                    m_joint.LowerRightBranchClawAnglesHT,
+                    m_joint.LowerRightBranchClawAnglesVertSlot,
+                    m_joint.LowerRightBranchClawAnglesLeH,
+                    m_joint.LowerRightBranchClawAnglesLeV,
+                    m_joint.LowerRightBranchClawAnglesSection.Shape,
+                    m_joint.LowerRightBranchClawAnglesLongSideOverGusset),
+                new GussetClawAngleDesignInfo(
+                    m_joint.LowerGussetMaterial,
+                    m_joint.LowerRightBranchClawAnglesHT,
+                    m_joint.LowerRightBranchClawAnglesVertSlot,
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerRightBranchClawAnglesLeH,
+                    m_joint.LowerGussetPlateComponentType),
+                new BraceClawAngleDesignInfo(
+                    m_joint.LowerRightBranchMaterial,
+                    m_joint.LowerRightBranchClawAnglesHT,
+                    m_joint.LowerRightBranchClawAnglesVertSlot,
+                    m_joint.LowerRightBranchSection.Shape,
+                    m_joint.LowerRightBranchSection.Depth,
+                    m_joint.LowerRightBranchSection.tf,
+                    m_joint.LowerRightBranchSection.bf,
+                    m_joint.LowerRightBranchSection.Area,
+                    m_joint.LowerRightBranchClawAnglesLeH,
+                    m_joint.LowerRightBranchSetBack,
+                    IsWeldedMember(m_joint.LowerRightBranchSection)),
+                new ClawAngleOptimizableDesignInfo(
+                    m_joint.LowerRightBranchClawAnglesSection,
+                    m_joint.LowerRightBranchClawAnglesNrow),
+                m_joint.CheckLowerRightBranchClawAngleBoltsInsideGusset);
         }
 
         /// <summary>
@@ -398,68 +398,68 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerRightBranchSplicePlateDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerRightBranchSplicePlateDesigner(
-                axial: GetLowerRightBranchSplicePlateAxial(),
-                splicePlateBoltsDesignInfo: new BoltsSplicePlateDesignInfo(
-                    diameter: m_joint.LowerRightBranchSplicePlatesBolt.Diameter,
-                    boltArea: m_joint.LowerRightBranchSplicePlatesBolt.Area,
-                    pitchOfThread: m_joint.LowerRightBranchSplicePlatesBolt.PitchOfThread,
-                    minimumPretension: m_joint.LowerRightBranchSplicePlatesBolt.MinimumPretension,
-                    fy: m_joint.LowerRightBranchSplicePlatesBolt.Grade,
-                    spaH: m_joint.LowerRightBranchSplicePlatesSpaH,
-                    spaV: m_joint.LowerRightBranchSplicePlatesSpaV),
-                splicePlateDesignInfo: new SplicePlateDesignInfo(
-                    material: m_joint.LowerRightBranchSplicePlatesMaterial,                    
-                    ht: m_joint.LowerRightBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerRightBranchSplicePlatesVertSlot,
-                    leH: m_joint.LowerRightBranchSplicePlatesLeH,
-                    leV: m_joint.LowerRightBranchSplicePlatesLeV,
-                    eccentricity: m_joint.LowerRightBranchSplicePlatesEccentricity,
-                    doublePlate: m_joint.LowerRightBranchSplicePlatesDouble,
-                    splicePlateComponentType: m_joint.LowerRightBranchSplicePlatesComponentType),
-                gussetDesignInfo: new GussetSplicePlateDesignInfo(
-                    material: m_joint.LowerGussetMaterial,                    
-                    ht: m_joint.LowerRightBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerRightBranchSplicePlatesVertSlot,
-                    thickness: m_joint.LowerGussetThickness,
-                    leH: m_joint.LowerRightBranchSplicePlatesLeH,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                braceDesignInfo: m_joint.LowerRightBranchSection.Shape != Database.SectionShapes.IPEIPEAA ?
+                GetLowerRightBranchSplicePlateAxial(),
+                new BoltsSplicePlateDesignInfo(
+                    m_joint.LowerRightBranchSplicePlatesBolt.Diameter,
+                    m_joint.LowerRightBranchSplicePlatesBolt.Area,
+                    m_joint.LowerRightBranchSplicePlatesBolt.PitchOfThread,
+                    m_joint.LowerRightBranchSplicePlatesBolt.MinimumPretension,
+                    m_joint.LowerRightBranchSplicePlatesBolt.Grade,
+                    m_joint.LowerRightBranchSplicePlatesSpaH,
+                    m_joint.LowerRightBranchSplicePlatesSpaV),
+                new SplicePlateDesignInfo(
+                    m_joint.LowerRightBranchSplicePlatesMaterial,                    
+                    m_joint.LowerRightBranchSplicePlatesHT,
+                    m_joint.LowerRightBranchSplicePlatesVertSlot,
+                    m_joint.LowerRightBranchSplicePlatesLeH,
+                    m_joint.LowerRightBranchSplicePlatesLeV,
+                    m_joint.LowerRightBranchSplicePlatesEccentricity,
+                    m_joint.LowerRightBranchSplicePlatesDouble,
+                    m_joint.LowerRightBranchSplicePlatesComponentType),
+                new GussetSplicePlateDesignInfo(
+                    m_joint.LowerGussetMaterial,                    
+                    m_joint.LowerRightBranchSplicePlatesHT,
+                    m_joint.LowerRightBranchSplicePlatesVertSlot,
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerRightBranchSplicePlatesLeH,
+                    m_joint.LowerGussetPlateComponentType),
+                m_joint.LowerRightBranchSection.Shape != ConnectionDesignFramework.Database.SectionShapes.I ?
                 new BraceSplicePlateDesignInfo(
-                    material: m_joint.LowerRightBranchMaterial,
-                    ht: m_joint.LowerRightBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerRightBranchSplicePlatesVertSlot,
-                    shape: m_joint.LowerRightBranchSection.Shape,
-                    d: m_joint.LowerRightBranchSection.Depth,
-                    tw: m_joint.LowerRightBranchSection.tw,
-                    tf: m_joint.LowerRightBranchSection.tf,
-                    tfb: GetLowerRightBranchBottomFlangeThickness(),
-                    kFillet: m_joint.LowerRightBranchSection.k,
-                    kFilletBottom: GetLowerRightBranchBottomK(),
-                    area: m_joint.LowerRightBranchSection.Area,
-                    leH: m_joint.LowerRightBranchSplicePlatesLeH,
-                    setback: m_joint.LowerRightBranchSetBack,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerRightBranchSection))
+                    m_joint.LowerRightBranchMaterial,
+                    m_joint.LowerRightBranchSplicePlatesHT,
+                    m_joint.LowerRightBranchSplicePlatesVertSlot,
+                    m_joint.LowerRightBranchSection.Shape,
+                    m_joint.LowerRightBranchSection.Depth,
+                    m_joint.LowerRightBranchSection.tw,
+                    m_joint.LowerRightBranchSection.tf,
+                    GetLowerRightBranchBottomFlangeThickness(),
+                    m_joint.LowerRightBranchSection.k,
+                    GetLowerRightBranchBottomK(),
+                    m_joint.LowerRightBranchSection.Area,
+                    m_joint.LowerRightBranchSplicePlatesLeH,
+                    m_joint.LowerRightBranchSetBack,
+                    IsWeldedMember(m_joint.LowerRightBranchSection))
                 :
                 new BraceSplicePlateDesignInfo(
-                    material: m_joint.LowerRightBranchMaterial,
-                    ht: m_joint.LowerRightBranchSplicePlatesHT,
-                    vertSlot: m_joint.LowerRightBranchSplicePlatesVertSlot,
-                    shape: m_joint.LowerRightBranchSection.Shape,
-                    d: m_joint.LowerRightBranchSection.Depth,
-                    tw: m_joint.LowerRightBranchSection.tw,
-                    tf: m_joint.LowerRightBranchSection.tf,
-                    tfb: GetLowerRightBranchBottomFlangeThickness(),
-                    kFillet: m_joint.LowerRightBranchSection.kTop,
-                    kFilletBottom: GetLowerRightBranchBottomK(),
-                    area: m_joint.LowerRightBranchSection.Area,
-                    leH: m_joint.LowerRightBranchSplicePlatesLeH,
-                    setback: m_joint.LowerRightBranchSetBack,
-                    isWeldedMember: IsWeldedMember(m_joint.LowerRightBranchSection)),
-                optimizableInfo: new SplicePlateOptimizableDesignInfo(
-                    nrow: m_joint.LowerRightBranchSplicePlatesNrow,
-                    ncol: m_joint.LowerRightBranchSplicePlatesNcol,
-                    t: m_joint.LowerRightBranchSplicePlatesT),
-                onCheckLoadMustBeHalvedDue2BuildUpLeg: m_joint.CheckLowerRightBranchSplicePlateBoltsInsideGusset);
+                    m_joint.LowerRightBranchMaterial,
+                    m_joint.LowerRightBranchSplicePlatesHT,
+                    m_joint.LowerRightBranchSplicePlatesVertSlot,
+                    m_joint.LowerRightBranchSection.Shape,
+                    m_joint.LowerRightBranchSection.Depth,
+                    m_joint.LowerRightBranchSection.tw,
+                    m_joint.LowerRightBranchSection.tf,
+                    GetLowerRightBranchBottomFlangeThickness(),
+                    m_joint.LowerRightBranchSection.kTop,
+                    GetLowerRightBranchBottomK(),
+                    m_joint.LowerRightBranchSection.Area,
+                    m_joint.LowerRightBranchSplicePlatesLeH,
+                    m_joint.LowerRightBranchSetBack,
+                    IsWeldedMember(m_joint.LowerRightBranchSection)),
+                new SplicePlateOptimizableDesignInfo(
+                    m_joint.LowerRightBranchSplicePlatesNrow,
+                    m_joint.LowerRightBranchSplicePlatesNcol,
+                    m_joint.LowerRightBranchSplicePlatesT),
+                m_joint.CheckLowerRightBranchSplicePlateBoltsInsideGusset);
         }
 
         /// <summary>
@@ -469,27 +469,27 @@ namespace ASConnectionDesign.Builders
         private void CreateUpperGussetDirectlyWeldedPlateDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateUpperGussetDirectlyWeldedPlateDesigner(
-                loads: GetUpperGussetChordInterfaceLoads(),
-                dwPlateDesignInfo: new GussetDWPlateDesignInfo(
-                    material: m_joint.UpperGussetMaterial,                    
-                    thickness: m_joint.UpperGussetThickness,
-                    length: m_joint.UpperGussetWeldLength,
-                    weldFexx: m_joint.UpperConnectorBeamDirectlyWeldedBeamWeld.Fexx,
-                    gussetPlateComponentType: m_joint.UpperGussetPlateComponentType),
-                chordDesignInfo: new MemberDesignInfo(
-                    material: m_joint.ChordMaterial,
-                    shape: m_joint.ChordSection.Shape,
-                    thickness: Chord().ThicknessConnectedToGusset,
-                    bf: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-                    d: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-                    k: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA ? m_joint.ChordSection.k : 0,
-                    area: m_joint.ChordSection.Area,
-                    inertia: m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
-                    isWeldedMember: IsWeldedMember(m_joint.ChordSection)),
-                weldSize: m_joint.UpperConnectorBeamDirectlyWeldedBeamWeldSize,
-                upperGussetConfiguration: GetUpperGussetConfiguration(),
-                slopeAngle: m_joint.UpperRightBranchSimpleSlopeAngle,
-                rotatedbyNinetyDegree: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA && m_joint.ChordSectionRotated);
+                GetUpperGussetChordInterfaceLoads(),
+                new GussetDWPlateDesignInfo(
+                    m_joint.UpperGussetMaterial,                    
+                    m_joint.UpperGussetThickness,
+                    m_joint.UpperGussetWeldLength,
+                    m_joint.UpperConnectorBeamDirectlyWeldedBeamWeld.Fexx,
+                    m_joint.UpperGussetPlateComponentType),
+                new MemberDesignInfo(
+                    m_joint.ChordMaterial,
+                    m_joint.ChordSection.Shape,
+                    Chord().ThicknessConnectedToGusset,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I ? m_joint.ChordSection.k : 0,
+                    m_joint.ChordSection.Area,
+                    m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
+                    IsWeldedMember(m_joint.ChordSection)),
+                m_joint.UpperConnectorBeamDirectlyWeldedBeamWeldSize,
+                GetUpperGussetConfiguration(),
+                m_joint.UpperRightBranchSimpleSlopeAngle,
+                m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I && m_joint.ChordSectionRotated);
 
             // The equation-report handler is attached after the designer is created, so it is
             // bound to the upper gusset interface designer just built.
@@ -503,27 +503,27 @@ namespace ASConnectionDesign.Builders
         private void CreateLowerGussetDirectlyWeldedPlateDesigner(TrussGussetChordBranchesDesign designer)
         {
             designer.CreateLowerGussetDirectlyWeldedPlateDesigner(
-                loads: GetLowerGussetChordInterfaceLoads(),
-                dwPlateDesignInfo: new GussetDWPlateDesignInfo(
-                    material: m_joint.LowerGussetMaterial,                    
-                    thickness: m_joint.LowerGussetThickness,
-                    length: m_joint.LowerGussetWeldLength,
-                    weldFexx: m_joint.LowerConnectorBeamDirectlyWeldedBeamWeld.Fexx,
-                    gussetPlateComponentType: m_joint.LowerGussetPlateComponentType),
-                chordDesignInfo: new MemberDesignInfo(
-                    material: m_joint.ChordMaterial,
-                    shape: m_joint.ChordSection.Shape,
-                    thickness: Chord().ThicknessConnectedToGusset,
-                    bf: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-                    d: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-                    k: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA ? m_joint.ChordSection.k : 0,
-                    area: m_joint.ChordSection.Area,
-                    inertia: m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
-                    isWeldedMember: IsWeldedMember(m_joint.ChordSection)),
-                weldSize: m_joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize,
-                upperGussetConfiguration: GetLowerGussetConfiguration(),
-                slopeAngle: m_joint.LowerRightBranchSimpleSlopeAngle,
-                rotatedbyNinetyDegree: m_joint.ChordSection.Shape == Database.SectionShapes.IPEIPEAA && m_joint.ChordSectionRotated);
+                GetLowerGussetChordInterfaceLoads(),
+                new GussetDWPlateDesignInfo(
+                    m_joint.LowerGussetMaterial,                    
+                    m_joint.LowerGussetThickness,
+                    m_joint.LowerGussetWeldLength,
+                    m_joint.LowerConnectorBeamDirectlyWeldedBeamWeld.Fexx,
+                    m_joint.LowerGussetPlateComponentType),
+                new MemberDesignInfo(
+                    m_joint.ChordMaterial,
+                    m_joint.ChordSection.Shape,
+                    Chord().ThicknessConnectedToGusset,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I ? m_joint.ChordSection.k : 0,
+                    m_joint.ChordSection.Area,
+                    m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
+                    IsWeldedMember(m_joint.ChordSection)),
+                m_joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize,
+                GetLowerGussetConfiguration(),
+                m_joint.LowerRightBranchSimpleSlopeAngle,
+                m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I && m_joint.ChordSectionRotated);
 
             // The lower gusset report handler is hooked only after the lower gusset designer
             // exists.

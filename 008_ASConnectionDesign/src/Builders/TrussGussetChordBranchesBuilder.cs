@@ -171,7 +171,7 @@ namespace ASConnectionDesign.Builders
 
                 // Logging has to come after the design code calls, because those calls are what
                 // fill ReferencesStorage. When logging is off, this returns at once.
-                AddEquationsToLog(LoadsEquationPosition.UpperGussetChordInterface, index);
+                AddEquationsToLog(LoadsEquationPosition.UpperChordGussetInterface, index);
             });
         }
 
@@ -215,7 +215,7 @@ namespace ASConnectionDesign.Builders
 
                 m_lowerGussetInterfaceLoads.AssignLoad(index, axial, shear, moment);
 
-                AddEquationsToLog(LoadsEquationPosition.LowerGussetChordInterface, index);
+                AddEquationsToLog(LoadsEquationPosition.LowerChordGussetInterface, index);
             });
         }
 
@@ -692,7 +692,7 @@ namespace ASConnectionDesign.Builders
             // Every call recalculates all load conditions, so the full log is rebuilt for each
             // index that is reported.
             m_designer.ReportEquations(LanguageStrings.LanguageReport.LoadCondition + description,
-                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.UpperGussetChordInterface, loadIndex));
+                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.UpperChordGussetInterface, loadIndex));
         }
 
         /// <summary>
@@ -700,7 +700,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private void POnReportUpperGussetChordInterfaceLoadEquations()
         {
-            m_designer.ReportBegin(EParagraphType.SubChapter, LanguageStrings.LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.SubSection, LanguageStrings.LanguageReport.BraceInterfaceForces);
 
             // The try/finally makes sure ReportBegin is always matched by ReportEnd.
             try
@@ -760,7 +760,7 @@ namespace ASConnectionDesign.Builders
             // only for the cursor position that is current.
             m_designer.ExecuteMethodAt(() => { description = m_loads.Description; }, loadIndex);
             m_designer.ReportEquations(LanguageStrings.LanguageReport.LoadCondition + description,
-                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.LowerGussetChordInterface, loadIndex));
+                m_connectorLoadEquations.DesignLog(LoadsEquationPosition.LowerChordGussetInterface, loadIndex));
         }
 
         /// <summary>
@@ -768,7 +768,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private void POnReportLowerGussetChordInterfaceLoadEquations()
         {
-            m_designer.ReportBegin(EParagraphType.SubChapter, LanguageStrings.LanguageReport.BraceInterfaceForces);
+            m_designer.ReportBegin(EParagraphType.SubSection, LanguageStrings.LanguageReport.BraceInterfaceForces);
 
             // The try/finally makes sure ReportBegin is always matched by ReportEnd.
             try

@@ -2,6 +2,7 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using General.DataRepository;
 using SteelFrameConnectionElements;
 
 namespace ASConnectionDesign.Connections
@@ -14,6 +15,33 @@ namespace ASConnectionDesign.Connections
     /// </summary>
     public partial class GussetPlateTGB
     {
+        /// <summary>
+        /// The descriptor properties (048's DescriptorValues) and the load table.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        /// <summary>
+        /// The descriptor properties and the load table, so an assigned copy keeps its template's data.
+        /// </summary>
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGussetPlateTGB)Target);
+        }
+
         /// <summary>
         /// Names ignore case; loads are not compared.
         /// </summary>
@@ -962,6 +990,84 @@ namespace ASConnectionDesign.Connections
             joint.LowerRightBranchSplicePlatesVertSlot = LRBranch_Splice_Bolts_bolt_VertSlot;
             joint.LowerRightBranchSplicePlatesDouble = LRBranch_Splice_Double;
             joint.LowerRightBranchSplicePlatesEccentricity = LRBranch_Splice_Ecc.ToDouble();
+            joint.SupportingMemberFlangePosition = SupportingMemberFlangePosition;
+            joint.UpperGussetPlateComponentType = UGussetPlateType;
+            joint.LowerGussetPlateComponentType = LGussetPlateType;
+            joint.UpperRightBranchDirectlyBoltedEndPlateComponentType = URPlateType;
+            joint.UpperRightBranchDirectlyBoltedCoverPlateComponentType = URBranch_DC_CoverPlatesComponentType;
+            joint.UpperRightBranchDirectlyBoltedTieRodPlateComponentType = URBranch_DC_TieRod_PlateComponentType;
+            joint.UpperRightBranchSplicePlatesComponentType = URBranch_Splice_PlatesComponentType;
+            joint.UpperBranchDirectlyBoltedEndPlateComponentType = UPlateType;
+            joint.UpperBranchDirectlyBoltedCoverPlateComponentType = UBranch_DC_CoverPlatesComponentType;
+            joint.UpperBranchDirectlyBoltedTieRodPlateComponentType = UBranch_DC_TieRod_PlateComponentType;
+            joint.UpperBranchSplicePlatesComponentType = UBranch_Splice_PlatesComponentType;
+            joint.UpperLeftBranchDirectlyBoltedEndPlateComponentType = ULPlateType;
+            joint.UpperLeftBranchDirectlyBoltedCoverPlateComponentType = ULBranch_DC_CoverPlatesComponentType;
+            joint.UpperLeftBranchDirectlyBoltedTieRodPlateComponentType = ULBranch_DC_TieRod_PlateComponentType;
+            joint.UpperLeftBranchSplicePlatesComponentType = ULBranch_Splice_PlatesComponentType;
+            joint.LowerLeftBranchDirectlyBoltedEndPlateComponentType = LLPlateType;
+            joint.LowerLeftBranchDirectlyBoltedCoverPlateComponentType = LLBranch_DC_CoverPlatesComponentType;
+            joint.LowerLeftBranchDirectlyBoltedTieRodPlateComponentType = LLBranch_DC_TieRod_PlateComponentType;
+            joint.LowerLeftBranchSplicePlatesComponentType = LLBranch_Splice_PlatesComponentType;
+            joint.LowerBranchDirectlyBoltedEndPlateComponentType = LPlateType;
+            joint.LowerBranchDirectlyBoltedCoverPlateComponentType = LBranch_DC_CoverPlatesComponentType;
+            joint.LowerBranchDirectlyBoltedTieRodPlateComponentType = LBranch_DC_TieRod_PlateComponentType;
+            joint.LowerBranchSplicePlatesComponentType = LBranch_Splice_PlatesComponentType;
+            joint.LowerRightBranchDirectlyBoltedEndPlateComponentType = LRPlateType;
+            joint.LowerRightBranchDirectlyBoltedCoverPlateComponentType = LRBranch_DC_CoverPlatesComponentType;
+            joint.LowerRightBranchDirectlyBoltedTieRodPlateComponentType = LRBranch_DC_TieRod_PlateComponentType;
+            joint.LowerRightBranchSplicePlatesComponentType = LRBranch_Splice_PlatesComponentType;
+            joint.LowerGussetThickness = LBranch_GussetPlate_t.ToDouble();
+            joint.LowerGussetMaterial = mDatabase.Materials[LBranch_GussetPlate_Material];
+            joint.LowerGussetPlateVerticalLength = LBranch_GussetPlate_VerLength.ToDouble();
+            joint.LowerGussetPlateHorizontalLength = LBranch_GussetPlate_HorLength.ToDouble();
+            joint.LowerGussetWorkingPointY = LBranch_GussetPlate_WPY.ToDouble();
+            joint.LowerConnectorBeamDirectlyWeldedBeamWeld = mDatabase.Welds[LChordCnx_DW_BP_welds_Weld];
+            joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize = LChordCnx_DW_BP_welds_Weld_Size.ToDouble();
+            joint.UpperRightBranchDirectlyBoltedEndTeeConnectorMaterial = mDatabase.Materials[URBranch_DC_EndTeeConnectorMaterial];
+            joint.UpperRightBranchDirectlyBoltedEndTeeSection = mDatabase.Sections[URBranch_DC_EndTeeSection];
+            joint.UpperRightBranchDirectlyBoltedEndPlateMaterial = mDatabase.Materials[URBranch_DC_EndPlateMaterial];
+            joint.UpperRightBranchDirectlyBoltedCoverPlatesMaterial = mDatabase.Materials[URBranch_DC_CoverPlatesMaterial];
+            joint.UpperRightBranchDirectlyBoltedEndWeld = mDatabase.Welds[URBranch_DC_EndWeld];
+            joint.UpperRightBranchDirectlyBoltedBolt = mDatabase.Bolts[URBranch_DC_Bolts_bolt];
+            joint.UpperRightGussetDirectlyBoltedHoleType = URGusset_DC_Bolts_bolt_HT;
+            joint.UpperRightGussetDirectlyBoltedSlotDirection = URGusset_DC_Bolts_bolt_VertSlot;
+            joint.UpperRightBranchDirectlyBoltedTieRodPlateMaterial = mDatabase.Materials[URBranch_DC_TieRod_PlateMaterial];
+            joint.UpperRightBranchDirectlyBoltedTieRodWeld = mDatabase.Welds[URBranch_DC_TieRod_Weld];
+            joint.UpperRightBranchDirectlyWeldedWeld = mDatabase.Welds[URBranch_DC_Weld];
+            joint.UpperRightDirectlyWeldedSetBack = URBranch_DC_s.ToDouble();
+            joint.UpperRightBranchClawAnglesSection = mDatabase.Sections[URBranch_Claw_Angle];
+            joint.UpperRightBranchClawAnglesMaterial = mDatabase.Materials[URBranch_Claw_Material];
+            joint.UpperRightBranchClawAnglesBolt = mDatabase.Bolts[URBranch_Claw_Bolts_bolt];
+            joint.UpperRightBranchSplicePlatesMaterial = mDatabase.Materials[URBranch_Splice_Material];
+            joint.UpperRightBranchSplicePlatesBolt = mDatabase.Bolts[URBranch_Splice_Bolts_bolt];
+            joint.UpperBranchDirectlyBoltedEndTeeConnectorMaterial = mDatabase.Materials[UBranch_DC_EndTeeConnectorMaterial];
+            joint.UpperBranchDirectlyBoltedEndTeeSection = mDatabase.Sections[UBranch_DC_EndTeeSection];
+            joint.UpperBranchDirectlyBoltedEndPlateMaterial = mDatabase.Materials[UBranch_DC_EndPlateMaterial];
+            joint.UpperBranchDirectlyBoltedCoverPlatesMaterial = mDatabase.Materials[UBranch_DC_CoverPlatesMaterial];
+            joint.UpperBranchDirectlyBoltedEndWeld = mDatabase.Welds[UBranch_DC_EndWeld];
+            joint.UpperBranchDirectlyBoltedBolt = mDatabase.Bolts[UBranch_DC_Bolts_bolt];
+            joint.UpperGussetDirectlyBoltedHoleType = UGusset_DC_Bolts_bolt_HT;
+            joint.UpperGussetDirectlyBoltedSlotDirection = UGusset_DC_Bolts_bolt_VertSlot;
+            joint.UpperBranchDirectlyBoltedTieRodPlateMaterial = mDatabase.Materials[UBranch_DC_TieRod_PlateMaterial];
+            joint.UpperBranchDirectlyBoltedTieRodWeld = mDatabase.Welds[UBranch_DC_TieRod_Weld];
+            joint.UpperBranchDirectlyWeldedWeld = mDatabase.Welds[UBranch_DC_Weld];
+            joint.UpperDirectlyWeldedSetBack = UBranch_DC_s.ToDouble();
+            joint.UpperBranchClawAnglesSection = mDatabase.Sections[UBranch_Claw_Angle];
+            joint.UpperBranchClawAnglesMaterial = mDatabase.Materials[UBranch_Claw_Material];
+            joint.UpperBranchClawAnglesBolt = mDatabase.Bolts[UBranch_Claw_Bolts_bolt];
+            joint.UpperBranchSplicePlatesMaterial = mDatabase.Materials[UBranch_Splice_Material];
+            joint.UpperBranchSplicePlatesBolt = mDatabase.Bolts[UBranch_Splice_Bolts_bolt];
+            joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorMaterial = mDatabase.Materials[ULBranch_DC_EndTeeConnectorMaterial];
+            joint.UpperLeftBranchDirectlyBoltedEndTeeSection = mDatabase.Sections[ULBranch_DC_EndTeeSection];
+            joint.UpperLeftBranchDirectlyBoltedEndPlateMaterial = mDatabase.Materials[ULBranch_DC_EndPlateMaterial];
+            joint.UpperLeftBranchDirectlyBoltedCoverPlatesMaterial = mDatabase.Materials[ULBranch_DC_CoverPlatesMaterial];
+            joint.UpperLeftBranchDirectlyBoltedEndWeld = mDatabase.Welds[ULBranch_DC_EndWeld];
+            joint.UpperLeftBranchDirectlyBoltedBolt = mDatabase.Bolts[ULBranch_DC_Bolts_bolt];
+            joint.UpperLeftGussetDirectlyBoltedHoleType = ULGusset_DC_Bolts_bolt_HT;
+            joint.UpperLeftGussetDirectlyBoltedSlotDirection = ULGusset_DC_Bolts_bolt_VertSlot;
+            joint.UpperLeftBranchDirectlyBoltedNcol = ULBranch_DC_Bolts_ncol;
+            joint.UpperLeftBranchDirectlyBoltedNrow = ULBranch_DC_Bolts_nrow;
             joint.UpdateData();
         }
 
@@ -1434,6 +1540,77 @@ namespace ASConnectionDesign.Connections
             LRBranch_Splice_Bolts_bolt_VertSlot = joint.LowerRightBranchSplicePlatesVertSlot;
             LRBranch_Splice_Double = joint.LowerRightBranchSplicePlatesDouble;
             LRBranch_Splice_Ecc = Quantity.FromSample(joint.LowerRightBranchSplicePlatesEccentricity, LRBranch_Splice_Ecc);
+            SupportingMemberFlangePosition = joint.SupportingMemberFlangePosition;
+            UGussetPlateType = joint.UpperGussetPlateComponentType;
+            LGussetPlateType = joint.LowerGussetPlateComponentType;
+            URPlateType = joint.UpperRightBranchDirectlyBoltedEndPlateComponentType;
+            URBranch_DC_CoverPlatesComponentType = joint.UpperRightBranchDirectlyBoltedCoverPlateComponentType;
+            URBranch_DC_TieRod_PlateComponentType = joint.UpperRightBranchDirectlyBoltedTieRodPlateComponentType;
+            URBranch_Splice_PlatesComponentType = joint.UpperRightBranchSplicePlatesComponentType;
+            UPlateType = joint.UpperBranchDirectlyBoltedEndPlateComponentType;
+            UBranch_DC_CoverPlatesComponentType = joint.UpperBranchDirectlyBoltedCoverPlateComponentType;
+            UBranch_DC_TieRod_PlateComponentType = joint.UpperBranchDirectlyBoltedTieRodPlateComponentType;
+            UBranch_Splice_PlatesComponentType = joint.UpperBranchSplicePlatesComponentType;
+            ULPlateType = joint.UpperLeftBranchDirectlyBoltedEndPlateComponentType;
+            ULBranch_DC_CoverPlatesComponentType = joint.UpperLeftBranchDirectlyBoltedCoverPlateComponentType;
+            ULBranch_DC_TieRod_PlateComponentType = joint.UpperLeftBranchDirectlyBoltedTieRodPlateComponentType;
+            ULBranch_Splice_PlatesComponentType = joint.UpperLeftBranchSplicePlatesComponentType;
+            LLPlateType = joint.LowerLeftBranchDirectlyBoltedEndPlateComponentType;
+            LLBranch_DC_CoverPlatesComponentType = joint.LowerLeftBranchDirectlyBoltedCoverPlateComponentType;
+            LLBranch_DC_TieRod_PlateComponentType = joint.LowerLeftBranchDirectlyBoltedTieRodPlateComponentType;
+            LLBranch_Splice_PlatesComponentType = joint.LowerLeftBranchSplicePlatesComponentType;
+            LPlateType = joint.LowerBranchDirectlyBoltedEndPlateComponentType;
+            LBranch_DC_CoverPlatesComponentType = joint.LowerBranchDirectlyBoltedCoverPlateComponentType;
+            LBranch_DC_TieRod_PlateComponentType = joint.LowerBranchDirectlyBoltedTieRodPlateComponentType;
+            LBranch_Splice_PlatesComponentType = joint.LowerBranchSplicePlatesComponentType;
+            LRPlateType = joint.LowerRightBranchDirectlyBoltedEndPlateComponentType;
+            LRBranch_DC_CoverPlatesComponentType = joint.LowerRightBranchDirectlyBoltedCoverPlateComponentType;
+            LRBranch_DC_TieRod_PlateComponentType = joint.LowerRightBranchDirectlyBoltedTieRodPlateComponentType;
+            LRBranch_Splice_PlatesComponentType = joint.LowerRightBranchSplicePlatesComponentType;
+            if (joint.LowerGussetMaterial != null) LBranch_GussetPlate_Material = joint.LowerGussetMaterial.Name;
+            if (joint.LowerConnectorBeamDirectlyWeldedBeamWeld != null) LChordCnx_DW_BP_welds_Weld = joint.LowerConnectorBeamDirectlyWeldedBeamWeld.Name;
+            if (joint.UpperRightBranchDirectlyBoltedEndTeeConnectorMaterial != null) URBranch_DC_EndTeeConnectorMaterial = joint.UpperRightBranchDirectlyBoltedEndTeeConnectorMaterial.Name;
+            if (joint.UpperRightBranchDirectlyBoltedEndTeeSection != null) URBranch_DC_EndTeeSection = joint.UpperRightBranchDirectlyBoltedEndTeeSection.Name;
+            if (joint.UpperRightBranchDirectlyBoltedEndPlateMaterial != null) URBranch_DC_EndPlateMaterial = joint.UpperRightBranchDirectlyBoltedEndPlateMaterial.Name;
+            if (joint.UpperRightBranchDirectlyBoltedCoverPlatesMaterial != null) URBranch_DC_CoverPlatesMaterial = joint.UpperRightBranchDirectlyBoltedCoverPlatesMaterial.Name;
+            if (joint.UpperRightBranchDirectlyBoltedEndWeld != null) URBranch_DC_EndWeld = joint.UpperRightBranchDirectlyBoltedEndWeld.Name;
+            if (joint.UpperRightBranchDirectlyBoltedBolt != null) URBranch_DC_Bolts_bolt = joint.UpperRightBranchDirectlyBoltedBolt.Name;
+            URGusset_DC_Bolts_bolt_HT = joint.UpperRightGussetDirectlyBoltedHoleType;
+            URGusset_DC_Bolts_bolt_VertSlot = joint.UpperRightGussetDirectlyBoltedSlotDirection;
+            if (joint.UpperRightBranchDirectlyBoltedTieRodPlateMaterial != null) URBranch_DC_TieRod_PlateMaterial = joint.UpperRightBranchDirectlyBoltedTieRodPlateMaterial.Name;
+            if (joint.UpperRightBranchDirectlyBoltedTieRodWeld != null) URBranch_DC_TieRod_Weld = joint.UpperRightBranchDirectlyBoltedTieRodWeld.Name;
+            if (joint.UpperRightBranchDirectlyWeldedWeld != null) URBranch_DC_Weld = joint.UpperRightBranchDirectlyWeldedWeld.Name;
+            if (joint.UpperRightBranchClawAnglesSection != null) URBranch_Claw_Angle = joint.UpperRightBranchClawAnglesSection.Name;
+            if (joint.UpperRightBranchClawAnglesMaterial != null) URBranch_Claw_Material = joint.UpperRightBranchClawAnglesMaterial.Name;
+            if (joint.UpperRightBranchClawAnglesBolt != null) URBranch_Claw_Bolts_bolt = joint.UpperRightBranchClawAnglesBolt.Name;
+            if (joint.UpperRightBranchSplicePlatesMaterial != null) URBranch_Splice_Material = joint.UpperRightBranchSplicePlatesMaterial.Name;
+            if (joint.UpperRightBranchSplicePlatesBolt != null) URBranch_Splice_Bolts_bolt = joint.UpperRightBranchSplicePlatesBolt.Name;
+            if (joint.UpperBranchDirectlyBoltedEndTeeConnectorMaterial != null) UBranch_DC_EndTeeConnectorMaterial = joint.UpperBranchDirectlyBoltedEndTeeConnectorMaterial.Name;
+            if (joint.UpperBranchDirectlyBoltedEndTeeSection != null) UBranch_DC_EndTeeSection = joint.UpperBranchDirectlyBoltedEndTeeSection.Name;
+            if (joint.UpperBranchDirectlyBoltedEndPlateMaterial != null) UBranch_DC_EndPlateMaterial = joint.UpperBranchDirectlyBoltedEndPlateMaterial.Name;
+            if (joint.UpperBranchDirectlyBoltedCoverPlatesMaterial != null) UBranch_DC_CoverPlatesMaterial = joint.UpperBranchDirectlyBoltedCoverPlatesMaterial.Name;
+            if (joint.UpperBranchDirectlyBoltedEndWeld != null) UBranch_DC_EndWeld = joint.UpperBranchDirectlyBoltedEndWeld.Name;
+            if (joint.UpperBranchDirectlyBoltedBolt != null) UBranch_DC_Bolts_bolt = joint.UpperBranchDirectlyBoltedBolt.Name;
+            UGusset_DC_Bolts_bolt_HT = joint.UpperGussetDirectlyBoltedHoleType;
+            UGusset_DC_Bolts_bolt_VertSlot = joint.UpperGussetDirectlyBoltedSlotDirection;
+            if (joint.UpperBranchDirectlyBoltedTieRodPlateMaterial != null) UBranch_DC_TieRod_PlateMaterial = joint.UpperBranchDirectlyBoltedTieRodPlateMaterial.Name;
+            if (joint.UpperBranchDirectlyBoltedTieRodWeld != null) UBranch_DC_TieRod_Weld = joint.UpperBranchDirectlyBoltedTieRodWeld.Name;
+            if (joint.UpperBranchDirectlyWeldedWeld != null) UBranch_DC_Weld = joint.UpperBranchDirectlyWeldedWeld.Name;
+            if (joint.UpperBranchClawAnglesSection != null) UBranch_Claw_Angle = joint.UpperBranchClawAnglesSection.Name;
+            if (joint.UpperBranchClawAnglesMaterial != null) UBranch_Claw_Material = joint.UpperBranchClawAnglesMaterial.Name;
+            if (joint.UpperBranchClawAnglesBolt != null) UBranch_Claw_Bolts_bolt = joint.UpperBranchClawAnglesBolt.Name;
+            if (joint.UpperBranchSplicePlatesMaterial != null) UBranch_Splice_Material = joint.UpperBranchSplicePlatesMaterial.Name;
+            if (joint.UpperBranchSplicePlatesBolt != null) UBranch_Splice_Bolts_bolt = joint.UpperBranchSplicePlatesBolt.Name;
+            if (joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorMaterial != null) ULBranch_DC_EndTeeConnectorMaterial = joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorMaterial.Name;
+            if (joint.UpperLeftBranchDirectlyBoltedEndTeeSection != null) ULBranch_DC_EndTeeSection = joint.UpperLeftBranchDirectlyBoltedEndTeeSection.Name;
+            if (joint.UpperLeftBranchDirectlyBoltedEndPlateMaterial != null) ULBranch_DC_EndPlateMaterial = joint.UpperLeftBranchDirectlyBoltedEndPlateMaterial.Name;
+            if (joint.UpperLeftBranchDirectlyBoltedCoverPlatesMaterial != null) ULBranch_DC_CoverPlatesMaterial = joint.UpperLeftBranchDirectlyBoltedCoverPlatesMaterial.Name;
+            if (joint.UpperLeftBranchDirectlyBoltedEndWeld != null) ULBranch_DC_EndWeld = joint.UpperLeftBranchDirectlyBoltedEndWeld.Name;
+            if (joint.UpperLeftBranchDirectlyBoltedBolt != null) ULBranch_DC_Bolts_bolt = joint.UpperLeftBranchDirectlyBoltedBolt.Name;
+            ULGusset_DC_Bolts_bolt_HT = joint.UpperLeftGussetDirectlyBoltedHoleType;
+            ULGusset_DC_Bolts_bolt_VertSlot = joint.UpperLeftGussetDirectlyBoltedSlotDirection;
+            ULBranch_DC_Bolts_ncol = joint.UpperLeftBranchDirectlyBoltedNcol;
+            ULBranch_DC_Bolts_nrow = joint.UpperLeftBranchDirectlyBoltedNrow;
         }
     }
 }

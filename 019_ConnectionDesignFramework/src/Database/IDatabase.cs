@@ -725,7 +725,23 @@ namespace ConnectionDesignFramework.Database
         TimberTrapezoidal,
         TopChord,
         Welded_H,
-        CL
+        CL,
+        NA_TSHAPE,
+        NA_USHAPE,
+        SingleChannel,
+        WFromActusChannels,
+        M_Beta_Sections,
+        M_Alpha_Sections,
+        I_Sections,
+        C_Sections,
+        CF_Sections,
+        T_Sections,
+        LippedChannel,
+        CrossAngle,
+        WeakAxisChannel,
+        MiscChannel,
+        RolledI,
+        Curvado_I
     }
 
     [ComVisible(true)]

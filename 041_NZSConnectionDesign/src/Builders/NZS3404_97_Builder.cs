@@ -314,7 +314,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesigner();
         }
 
-#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Base plate. The design objects are created before the loads because the minimum-action
         /// check needs the design code.
@@ -351,7 +350,6 @@ namespace NZSConnectionDesign.Builders
             return builder.CreateDesign();
         }
 
-#endif
         /// <summary>
         /// End plate beam splice. The mitred knee load format is reused, with the splice slope
         /// angle used to turn the loads.

@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.Connections
       // Runs before the local assignments so that any shared value the base also sets ends up with
       // the value given here.
       base.ResetToDefaults();
-      BasePlateDesignAxis = BasePlateDesignAxisOption.Pane1;
+      BasePlateDesignAxis = BasePlateDesignAxisOption.Major;
       PressureDistribution = BasePlatePressureDistributionTypes.Calculated;
       ConsiderStrainCompatibility = false;
       IsFixed = false;
@@ -78,7 +78,7 @@ namespace NZSConnectionDesign.Connections
       // through FromSample, so values read back from the joint stay in this unit.
       ColumnLongitudinalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 cm");
       ColumnTransversalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 cm");
-      BasePlateConnectionType = BasePlateType.BasePlateColumn;
+      BasePlateConnectionType = BasePlateType.Plain;
       StiffenerChannelSection = mDatabase.Sections.DefaultC.Name;
       BasePlateLocation = BasePlateLocationOnSupport.BasePlateColumn_None;
       BasePlateLongitudinalOffset = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
@@ -95,7 +95,7 @@ namespace NZSConnectionDesign.Connections
       // OverrideConcreteAreaPlateAreaRatio is true, and the IsActive rule for ID 42 follows that
       // flag.
       ConcreteAreaPlateAreaRatio = 1.0;
-      ShearKeyType = ShearKeyType.NoShearLug;
+      ShearKeyType = ShearKeyType.None;
       ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
       ShearLugComponentType = PlateComponentType.Plate;
       ShearLugOrientation = BasePlateShearLugOrientation.Transversal;
@@ -127,7 +127,7 @@ namespace NZSConnectionDesign.Connections
       AnchorsLeV = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
       AnchorsLeH = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
       AnchorsSpa = Bentley.Structural.Units.Quantity.ParsePersistenceString("75 mm");
-      AnchorType = AnchorTypes.InsitAnchoring;
+      AnchorType = AnchorTypes.CAST_IN_PLACE;
       AnchorHeadType = AnchorHeadTypes.Nut;
       AnchorLockNutProvided = true;
       Anchor = mDatabase.Anchors.Default.Name;
@@ -136,11 +136,11 @@ namespace NZSConnectionDesign.Connections
       CrackedConcrete = false;
       AnchorsWelded = false;
       AnchorTensionReinforcement = false;
-      AnchorTensionReinforcementDiameter = ReinforcementBarSize.No16;
+      AnchorTensionReinforcementDiameter = ReinforcementBarSize.M16;
       AnchorTensionReinforcementGrade = Bentley.Structural.Units.Quantity.ParsePersistenceString("500 nw mm-2");
       AnchorTensionReinforcementBarsNumber = 4;
       AnchorShearReinforcement = false;
-      AnchorShearReinforcementDiameter = ReinforcementBarSize.No16;
+      AnchorShearReinforcementDiameter = ReinforcementBarSize.M16;
       AnchorShearReinforcementGrade = Bentley.Structural.Units.Quantity.ParsePersistenceString("500 nw mm-2");
       AnchorShearReinforcementBarsNumberMajorAxis = 4;
       AnchorShearReinforcementBarsNumberMinorAxis = 4;
@@ -529,16 +529,16 @@ namespace NZSConnectionDesign.Connections
           // Only meaningful when the plate size can change and the anchor layout is generated.
           // With explicit coordinates the anchors are fixed, so there is nothing to keep or
           // change.
-          return (OptimizeLongDim || OptimizeTransvDim) && AnchorGeometry != SteelFrameConnectionElements.BasePlateAnchorsGeometry.Coordinates;
+          return (OptimizeLongDim || OptimizeTransvDim) && AnchorGeometry != SteelFrameConnectionElements.BasePlateAnchorsGeometry.Custom;
 
         case 27: // ColumnLongitudinalOffset
           // Pane1 uses the longitudinal offset, Pane2 uses the transversal offset, and Pane3 uses
           // both. AssingData repeats this rule for ConsiderColumnLongitudinalOffset and
           // ConsiderColumnTransversalOffset, so the two places must agree.
-          return BasePlateDesignAxis == BasePlateDesignAxisOption.Pane1 || BasePlateDesignAxis == BasePlateDesignAxisOption.Pane3;
+          return BasePlateDesignAxis == BasePlateDesignAxisOption.Major || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
 
         case 28: // ColumnTransversalOffset
-          return BasePlateDesignAxis == BasePlateDesignAxisOption.Pane2 || BasePlateDesignAxis == BasePlateDesignAxisOption.Pane3;
+          return BasePlateDesignAxis == BasePlateDesignAxisOption.Minor || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
 
         case 29: // BasePlateConnectionType
           // A circular hollow column has no base plate type choice, so the stored type is ignored
@@ -548,7 +548,7 @@ namespace NZSConnectionDesign.Connections
         case 30: // StiffenerChannelSection
           // The channel section is only needed for the on-stiffener type, and never for a circular
           // hollow column.
-          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.BasePlateOnStiffener;
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
 
         case 32: // BasePlateLongitudinalOffset
           // The longitudinal offset is hidden for None, MinimumCover and FilledInStiffenerFlange,
@@ -567,45 +567,45 @@ namespace NZSConnectionDesign.Connections
         case 44: // ShearLugMaterial
           // All shear lug data only applies to a welded plate lug. With other shear key types it
           // is hidden and also left out of equality checks and acquisition.
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 45: // ShearLugComponentType
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 46: // ShearLugOrientation
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 47: // ConsiderShearLugWidthAsBasePlate
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 48: // ShearLugDepth
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 49: // ShearLugWidth
           // When the lug takes its width from the base plate, the stored width is not used and is
           // hidden.
-          return ShearKeyType == ShearKeyType.WeldedPlate && !ConsiderShearLugWidthAsBasePlate;
+          return ShearKeyType == ShearKeyType.Steel && !ConsiderShearLugWidthAsBasePlate;
 
         case 50: // ShearLugThickness
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 51: // ShearLugLongitudinalWidth
           // Extra lug data for the longitudinal orientation. The width is hidden under the same
           // rule as ShearLugWidth.
-          return ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal && ShearKeyType == ShearKeyType.WeldedPlate && !ConsiderShearLugWidthAsBasePlate;
+          return ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal && ShearKeyType == ShearKeyType.Steel && !ConsiderShearLugWidthAsBasePlate;
 
         case 52: // ShearLugLongitudinalThickness
-          return ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal && ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearLugOrientation == BasePlateShearLugOrientation.Longitudinal && ShearKeyType == ShearKeyType.Steel;
 
         case 53: // ShearLugWeldType
-          return ShearKeyType == ShearKeyType.WeldedPlate;
+          return ShearKeyType == ShearKeyType.Steel;
 
         case 54: // ShearLugWeld
           // Weld name and size only apply to a continuous weld.
-          return ShearKeyType == ShearKeyType.WeldedPlate && ShearLugWeldType == WeldTypeDraw.Continuous;
+          return ShearKeyType == ShearKeyType.Steel && ShearLugWeldType == WeldTypeDraw.Continuous;
 
         case 55: // ShearLugWeldSize
-          return ShearKeyType == ShearKeyType.WeldedPlate && ShearLugWeldType == WeldTypeDraw.Continuous;
+          return ShearKeyType == ShearKeyType.Steel && ShearLugWeldType == WeldTypeDraw.Continuous;
 
         case 57: // SupportPedestalLongitudinalDim
           // Pedestal and plain support dimensions are mutually exclusive, so exactly one pair is
@@ -625,7 +625,7 @@ namespace NZSConnectionDesign.Connections
           return SupportConsiderGrout;
 
         case 66: // AnchorCoordinates
-          return AnchorGeometry == SteelFrameConnectionElements.BasePlateAnchorsGeometry.Coordinates;
+          return AnchorGeometry == SteelFrameConnectionElements.BasePlateAnchorsGeometry.Custom;
 
         case 67: // AnchorsNrRows
           return AnchorGeometry == SteelFrameConnectionElements.BasePlateAnchorsGeometry.OneByFaces || AnchorGeometry == SteelFrameConnectionElements.BasePlateAnchorsGeometry.TwoByCoordinates;
@@ -642,11 +642,11 @@ namespace NZSConnectionDesign.Connections
         case 71: // AnchorsSpa
           // Spacing needs a generated layout, more than one row and a fixed base. All three
           // conditions must hold.
-          return AnchorGeometry != SteelFrameConnectionElements.BasePlateAnchorsGeometry.Coordinates && AnchorsNrRows > 1 && IsFixed;
+          return AnchorGeometry != SteelFrameConnectionElements.BasePlateAnchorsGeometry.Custom && AnchorsNrRows > 1 && IsFixed;
 
         case 73: // AnchorHeadType
           // The head type only applies to in-situ anchoring.
-          return AnchorType == AnchorTypes.InsitAnchoring;
+          return AnchorType == AnchorTypes.CAST_IN_PLACE;
 
         case 81: // AnchorTensionReinforcementDiameter
           return AnchorTensionReinforcement;
@@ -1105,8 +1105,8 @@ namespace NZSConnectionDesign.Connections
       lJoint.AnchorShearReinforcementBarsNumberMinorAxis = AnchorShearReinforcementBarsNumberMinorAxis;
       // Same rule as IsActive for PelriMex 27 and 28. It tells the joint which column offsets are in
       // effect for the chosen design axis.
-      lJoint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Pane1 || BasePlateDesignAxis == BasePlateDesignAxisOption.Pane3;
-      lJoint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Pane2 || BasePlateDesignAxis == BasePlateDesignAxisOption.Pane3;
+      lJoint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Major || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
+      lJoint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Minor || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
 
       // Must run last, after every field is set, so the joint works from a complete and consistent
       // set of inputs.
@@ -1802,7 +1802,7 @@ namespace NZSConnectionDesign.Connections
 
       // Hollow columns give error code 22, and braces on either side give code 24. Both are
       // collected, so one call can report several reasons.
-      if (lModelJoint.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.HollowSection)
+      if (lModelJoint.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.HSS)
         lErrors.Add(22);
 
       if (lModelJoint.HasBrace1 || lModelJoint.HasBrace2)

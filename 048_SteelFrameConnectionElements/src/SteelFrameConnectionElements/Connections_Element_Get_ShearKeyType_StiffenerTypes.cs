@@ -13,7 +13,8 @@ namespace SteelFrameConnectionElements
         BasePlateShearLug,
         Welded,
         NoKey,
-        ShearStud
+        ShearStud,
+        sktWeldedWithGrouting
     };
 
     public enum StiffenerTypes { Angle, Tee, Plate, None, Continuous, Partial,

@@ -536,7 +536,8 @@ namespace SteelFrameConnectionElements
         BottomConn,
         None,
         Lower,
-        Chord
+        Chord,
+        Tension
     }
 
     /// <summary>
@@ -771,7 +772,8 @@ namespace SteelFrameConnectionElements
         PostInstalled,
         Rebar,
         Stirrups,
-        Ties
+        Ties,
+        artPassant
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -1061,7 +1063,9 @@ namespace SteelFrameConnectionElements
         FoundationAxialMethod = 26,
         DesignAxisX = 27,
         DesignAxisY = 28,
-        BothDesignAxis = 29
+        BothDesignAxis = 29,
+        ConsiderMajorAxisMomentCritical = 30,
+        CannotDesignTransversal = 31
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -1111,7 +1115,12 @@ namespace SteelFrameConnectionElements
         MixedAnchorsWithDiscreteInRows,
         UnknownOption,
         Quadratic,
-        Annular
+        Annular,
+        EdgeXAxis,
+        EdgeYAxis,
+        InternalGroup,
+        TwoByCoordinates,
+        OneByFaces
     }
     public enum ExtendedEndPlateForms
     {
@@ -1241,7 +1250,8 @@ namespace SteelFrameConnectionElements
         CClip,
         ConnectorOnBrace,
         ConnectorOnBeam,
-        Tee
+        Tee,
+        ChannelBeamSystem
     }
     public enum BearingStressCalcMethod
     {
@@ -1254,7 +1264,8 @@ namespace SteelFrameConnectionElements
         Simple,
         Conservative,
         Simplified,
-        ApplyBothShearAndPressureForce
+        ApplyBothShearAndPressureForce,
+        DIFFBASEPLATEARE
     }
     public enum HollowSectionEndConnectionType
     {
@@ -1643,7 +1654,45 @@ namespace SteelFrameConnectionElements
         Tee_SquareHollowStemCap,
         VerticalFlatPlatesTab2Mid,
         VerticalFlatPlatesTab4Y,
-        X_Chord_Tab
+        X_Chord_Tab,
+        Angles,
+        Angles_Stiffener,
+        AssembledSlottedSpliced,
+        CapPlateWithDoubleFillerBar,
+        CapPlateWithOnlyOneFillerBarAndTabPlate,
+        ConnectedBoltedTee,
+        ConnectedByTeeNotch,
+        ConnectedByTeeNotchWith2Stiffeners,
+        CoverPlatesOnHorizontalAxis,
+        CoverPlatesOnVerticalAxis,
+        DoubleSidedClamp,
+        EXTENSION,
+        EXTENSION_COMBINED,
+        EXTENSION_TEE,
+        EXTENSION_UPPER,
+        ExtendedThroughBoltedTee,
+        Fin_Plate,
+        Fin_Plate_Stiffener,
+        NotApplicable,
+        OverlappingBoltedTee,
+        SHS,
+        SHS_PIN,
+        Single_Plate,
+        SlottedBracketTypeI,
+        SlottedBracketTypeII,
+        SlottedExtended,
+        SlottedSpliced,
+        SlottedTypeI,
+        SlottedTypeII,
+        TeeBracketTypeI,
+        TeeTypeI,
+        slottedWithCleatPlates,
+        slottedWithDoubleCleatPlates,
+        slottedWithDoubleGussetPlate,
+        slottedWithGussetPlate,
+        standardCleatPlate,
+        teeWithCleatPlates,
+        teeWithGussetPlate
     }
     public enum FilletArrangeType
     {
@@ -1925,7 +1974,9 @@ namespace SteelFrameConnectionElements
         EffectiveLength,
         ConserveEffectiveLength,
         DiameterAndLength,
-        LengthAndDiameter
+        LengthAndDiameter,
+        AnchorGroupPreserved,
+        DiameterOnly
     }
 
     [ComVisible(true)]
@@ -2143,7 +2194,11 @@ namespace SteelFrameConnectionElements
         FlangeOutwards,
         WebOutwards,
         IO,
-        OO
+        OO,
+        qz,
+        minus_qz,
+        parallel_to_X,
+        parallel_to_Y
     }
     public enum ChordConnectedFaceLocation
     {
@@ -2373,7 +2428,12 @@ namespace SteelFrameConnectionElements
         LeftOfCenteredPedestal,
         Free,
         RightOfCenteredPedestal,
-        BottomOfCenteredPedestal
+        BottomOfCenteredPedestal,
+        BasePlateColumn_None,
+        BasePlateColumn_MinimumCover,
+        BasePlateColumn_FilledInStiffenerFlange,
+        BasePlateColumn_MinimumEdgeDistance,
+        BasePlateColumn_FilledInColumnFlange
     }
 
     /// <summary>
@@ -2395,7 +2455,8 @@ namespace SteelFrameConnectionElements
         Exact,
         BilinearWithZeroCrossing,
         Auto,
-        AccordingToEN1993_1_8
+        AccordingToEN1993_1_8,
+        Calculated
     }
 
     /// <summary>
@@ -2448,7 +2509,11 @@ namespace SteelFrameConnectionElements
         MinorFlangesShearLug,
         LongitudinalPerpendicular,
         ShearLugWeldTransversal,
-        Circular
+        Circular,
+        bsloWLargeDimension,
+        bsloWSmallDimension,
+        Welded,
+        NotApplicable
     }
 
     /// <summary>
@@ -2499,6 +2564,7 @@ namespace SteelFrameConnectionElements
         StiffenerLeft,
         StiffenerBoth,
         Automatic,
-        Cantilever
+        Cantilever,
+        AWB
     }
 }

@@ -228,7 +228,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 
         public double GetAnchorMinimumSpacing(double AnchorDiameter)
         {
-            return EqAnchorMinimumSpacing.Calc(AnchorDiameter);
+            // The minimum spacing is the equation's fixed 65 mm; its Calc(TimesFactor) form scales
+            // that length by a count, so the diameter is not passed to it.
+            return EqAnchorMinimumSpacing.Calc();
         }
 
         public double GetConcreteMinimumCover(bool IsConcreteCastAgainstEarth)

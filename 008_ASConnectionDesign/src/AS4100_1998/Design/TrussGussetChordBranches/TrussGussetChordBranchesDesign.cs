@@ -296,29 +296,29 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
             {
                 // The heading-4 interface title is repeated for every connector kind. Each block
                 // then stands on its own when more than one connector kind exists.
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyBolted), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyBolted), ETitleType.ItemSubHeading);
                 m_upperRightBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_upperRightBranchDirectlyWeldedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_upperRightBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperRightBranchClawAngleDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eClawAngle), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_upperRightBranchClawAngleDesigner.Report();
             }
 
             if (m_upperRightBranchSplicePlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eSplicePlate), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(5), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_upperRightBranchSplicePlateDesigner.Report();
             }
 
@@ -326,7 +326,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
             // after the last connector block of the branch.
             if (m_upperRightBranchDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.ItemSubHeading);
                 m_upperRightBranchDesigner.Report();
             }
         }
@@ -338,35 +338,35 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_upperBranchDirectlyBoltedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyBolted), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyBolted), ETitleType.ItemSubHeading);
                 m_upperBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_upperBranchDirectlyWeldedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_upperBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperBranchClawAngleDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eClawAngle), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_upperBranchClawAngleDesigner.Report();
             }
 
             if (m_upperBranchSplicePlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eSplicePlate), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(6), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_upperBranchSplicePlateDesigner.Report();
             }
 
             if (m_upperBranchDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.ItemSubHeading);
                 m_upperBranchDesigner.Report();
             }
         }
@@ -378,35 +378,35 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_upperLeftBranchDirectlyBoltedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyBolted), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyBolted), ETitleType.ItemSubHeading);
                 m_upperLeftBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_upperLeftBranchDirectlyWeldedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_upperLeftBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_upperLeftBranchClawAngleDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eClawAngle), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_upperLeftBranchClawAngleDesigner.Report();
             }
 
             if (m_upperLeftBranchSplicePlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eSplicePlate), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(7), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_upperLeftBranchSplicePlateDesigner.Report();
             }
 
             if (m_upperLeftBranchDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.ItemSubHeading);
                 m_upperLeftBranchDesigner.Report();
             }
         }
@@ -419,8 +419,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_upperGussetDirectlyWeldedPlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(21), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetConnectorType.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(21), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetConnectorType.DirectlyWelded), ETitleType.ItemSubHeading);
                 m_upperGussetDirectlyWeldedPlateDesigner.Report();
             }
         }
@@ -433,35 +433,35 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_lowerLeftBranchDirectlyBoltedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyBolted), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyBolted), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_lowerLeftBranchDirectlyWeldedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerLeftBranchClawAngleDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eClawAngle), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerLeftBranchSplicePlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eSplicePlate), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(9), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_lowerLeftBranchSplicePlateDesigner.Report();
             }
 
             if (m_lowerLeftBranchDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.ItemSubHeading);
                 m_lowerLeftBranchDesigner.Report();
             }
         }
@@ -473,35 +473,35 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_lowerBranchDirectlyBoltedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyBolted), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyBolted), ETitleType.ItemSubHeading);
                 m_lowerBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_lowerBranchDirectlyWeldedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_lowerBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerBranchClawAngleDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eClawAngle), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_lowerBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerBranchSplicePlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eSplicePlate), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(8), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_lowerBranchSplicePlateDesigner.Report();
             }
 
             if (m_lowerBranchDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.ItemSubHeading);
                 m_lowerBranchDesigner.Report();
             }
         }
@@ -513,35 +513,35 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_lowerRightBranchDirectlyBoltedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyBolted), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyBolted), ETitleType.ItemSubHeading);
                 m_lowerRightBranchDirectlyBoltedDesigner.Report();
             }
 
             if (m_lowerRightBranchDirectlyWeldedDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.DirectlyFilletWelded), ETitleType.ItemSubHeading);
                 m_lowerRightBranchDirectlyWeldedDesigner.Report();
             }
 
             if (m_lowerRightBranchClawAngleDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eClawAngle), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.ClawAngle), ETitleType.ItemSubHeading);
                 m_lowerRightBranchClawAngleDesigner.Report();
             }
 
             if (m_lowerRightBranchSplicePlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.eSplicePlate), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(10), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetToBraceConnectors.SplicePlate), ETitleType.ItemSubHeading);
                 m_lowerRightBranchSplicePlateDesigner.Report();
             }
 
             if (m_lowerRightBranchDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.GeneralChecksForBranchesAndGusset, ETitleType.ItemSubHeading);
                 m_lowerRightBranchDesigner.Report();
             }
         }
@@ -553,8 +553,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         {
             if (m_lowerGussetDirectlyWeldedPlateDesigner != null)
             {
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(22), ETitleType.eHeading4);
-                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetConnectorType.eDirectlyWelded), ETitleType.eHeading1);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.InterfaceOFBranchesBetween(22), ETitleType.ItemHeading);
+                m_designer.ReportTitle(LanguageStrings.LanguageReport.Description(GussetConnectorType.DirectlyWelded), ETitleType.ItemSubHeading);
                 m_lowerGussetDirectlyWeldedPlateDesigner.Report();
             }
         }

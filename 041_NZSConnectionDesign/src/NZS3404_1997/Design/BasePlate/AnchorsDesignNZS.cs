@@ -112,7 +112,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             m_designer.ReportTitle(LanguageReport.Anchors);
 
             // Report geometry
-            m_designer.ReportBegin(EParagraphType.ptParagraph, LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             try
             {
                 ReportGeometry();
@@ -122,7 +122,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(EParagraphType.ptSubParagraph, LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
             // Pushing a critical capacity scope collects the ratios reported inside it; the
             // matching pop is in finally, so the scope stays balanced if reporting throws.
             m_designer.PushCriticalCapacity();
@@ -132,7 +132,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 // the capacity dictionaries filled here.
                 ReportCapacities();
                 CollectDesignWarnings();
-                m_designer.ReportWarnings(this, WarningTypes.wtError);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
             }
             finally
@@ -711,7 +711,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 AnchorCoordinates[i] = m_anchorGeometry.Coordinates[GetAnchorGroupsForSideFaceBlowout().Anchor(GroupIndex, i)];
             }
-            AnchorCoordinates.LimitsXY(out LeftCoord, out RightCoord, out Aux, out Aux);
+            MathXYZ.LimitsXY(AnchorCoordinates, out LeftCoord, out RightCoord, out Aux, out Aux);
             return Math.Abs(RightCoord - LeftCoord);
         }
 
@@ -728,7 +728,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 AnchorCoordinates[i] = GetAnchorGroupsForShearBreakout().Point(GroupIndex, i);
             }
-            AnchorCoordinates.LimitsXY(out FirstLimit, out SecondLimit, out Aux, out Aux);
+            MathXYZ.LimitsXY(AnchorCoordinates, out FirstLimit, out SecondLimit, out Aux, out Aux);
             return m_designCode.AnchorSingleShearConcreteFailureArea(Math.Abs(SecondLimit - FirstLimit), GetAnchorGroupsForShearBreakout().LimitingDistance(GroupIndex), GetConcreteThickness());
         }
 
@@ -1756,7 +1756,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         private bool GetIsHeadedBolt()
         {
-            return m_anchorGeometry.Type == AnchorTypes.airBolt;
+            return m_anchorGeometry.Type == AnchorTypes.Headed;
         }
 
         /// <summary>
@@ -1767,9 +1767,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             switch (m_designCode.ShearKeyType)
             {
-                case ShearKeyType.sktNone:
+                case ShearKeyType.None:
                     return false;
-                case ShearKeyType.sktWeldedWithoutGrouting:
+                case ShearKeyType.Steel:
                     return m_shearLugOrientation == BasePlateShearLugOrientation.bsloWLargeDimension || m_shearLugOrientation == BasePlateShearLugOrientation.bsloWSmallDimension;
                 case ShearKeyType.sktWeldedWithGrouting:
                 default:
@@ -1870,7 +1870,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 // A single design axis uses only the principal shear. The combined-axis options
                 // use the resultant with the transversal shear.
-                if (m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.bpxMinorMajorAxisObliquely && m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.bpxMinorAndMajorAxis)
+                if (m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.Biaxial && m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.Both)
                 {
                     Result = GetAnchorShear(0);
                 }
@@ -2082,15 +2082,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             // support; otherwise only the invalid-geometry warning is raised.
             if (GetAreAnchorsInsideConcreteSupport())
             {
-                m_designer.AddWarning(this, CheckMaximumCompressiveStrength(), WarningTypes.wtError);
+                m_designer.AddWarning(this, CheckMaximumCompressiveStrength(), WarningTypes.Design);
                 if (GetIsDesignedForDuctility())
                 {
-                    m_designer.AddWarning(this, CheckDuctileAnchorSteelStrengthControlsSeismicDesign(), WarningTypes.wtError);
+                    m_designer.AddWarning(this, CheckDuctileAnchorSteelStrengthControlsSeismicDesign(), WarningTypes.Design);
                 }
             }
             else
             {
-                m_designer.AddWarning(this, CheckAnchorDesignValid(), WarningTypes.wtError);
+                m_designer.AddWarning(this, CheckAnchorDesignValid(), WarningTypes.Design);
             }
         }
 
@@ -2106,7 +2106,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         // Report Anchor Geometry.
         private void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.ptParagraph, LanguageReport.Anchors);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Anchors);
             try
             {
                 m_designer.ReportCheck(LanguageReport.AnchorSpacing, CheckAnchorMinimumSpacing, DataType.Length);
@@ -2135,7 +2135,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         /// </summary>
         private void ReportAnchorBoltsInteraction()
         {
-            m_designer.ReportBegin(EParagraphType.ptSubParagraph, LanguageReport.BP_DC11_DesignCapacityForHorzontalShearAndTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC11_DesignCapacityForHorzontalShearAndTension);
             try
             {
                 ReportAnchorsTensionShearInteractionLimit();
@@ -2149,7 +2149,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         // Report anchor bolts capacity in shear
         private void ReportAnchorBoltsInShear()
         {
-            m_designer.ReportBegin(EParagraphType.ptSubParagraph, LanguageReport.BP_DC7_DesignCapacityForHorizontalShearThoughAnchorBolts);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC7_DesignCapacityForHorizontalShearThoughAnchorBolts);
             try
             {
                 // Dictionary.Add throws on a repeated key, so these methods fill the dictionaries
@@ -2173,7 +2173,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         // Report anchor bolts capacity in tension
         private void ReportAnchorBoltsInTension()
         {
-            m_designer.ReportBegin(EParagraphType.ptSubParagraph, LanguageReport.BP_DC10_DesignCapacityAnchorBoltsInTension);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC10_DesignCapacityAnchorBoltsInTension);
             try
             {
                 m_tensileCapacities.Add(200, ReportAnchorsSteelTensileStrength());

@@ -33,9 +33,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         #region Reports
 
+        /// <summary>
+        /// Capacity number of the concrete bearing under the analysis' bearing stress, the next free
+        /// number after the part's highest (421).
+        /// </summary>
+        internal const int SupportConcreteBearingCapacity = 422;
+
         public RCapacity ReportSupportConcreteBearing()
         {
-            return m_designer.ReportCapacity(GetSupportConcreteBearing, GetConcreteBearing, LanguageReport.BP_DC1_DesignCapacityForBearing, m_location, m_loads.EffectiveDimensionsDesignLog);
+            return m_designer.ReportCapacity(GetSupportConcreteBearing, GetConcreteBearing, SupportConcreteBearingCapacity, m_location, m_loads.EffectiveDimensionsDesignLog);
         }
 
         public RCapacity ReportSupportConcreteBearingCompressionOnly()
@@ -90,12 +96,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         private double GetColumnFlangeFy()
         {
-            return m_designCode.MinimumYieldStressConnectors(GetColumntf(), m_column.ColumnInfo.MaterialFy, PlateComponentType.Flange);
+            return m_designCode.MinimumYieldStressConnectors(GetColumntf(), m_column.ColumnInfo.MaterialFy, PlateComponentType.Section);
         }
 
         private double GetColumnWebFy()
         {
-            return m_designCode.MinimumYieldStressConnectors(GetColumntw(), m_column.ColumnInfo.MaterialFy, PlateComponentType.Flange);
+            return m_designCode.MinimumYieldStressConnectors(GetColumntw(), m_column.ColumnInfo.MaterialFy, PlateComponentType.Section);
         }
 
         private bool IsAxialTension()
@@ -626,7 +632,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 double Depth = GetColumnDepthAtDesignAxis() * GetColumnDepthReduction();
 
-                if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.WEB)
+                if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.stPlates)
                 {
                     Depth = GetColumnDepthAtDesignAxis();
                 }
@@ -640,7 +646,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 double Width = GetColumnWidthAtDesignAxis() * GetColumnWidthReduction();
 
-                if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.WEB)
+                if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.stPlates)
                 {
                     Width = GetColumnWidthAtDesignAxis();
                 }
@@ -898,10 +904,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
             switch (m_stiffener.StiffenerType)
             {
-                case TStiffenerType.WEB:
+                case TStiffenerType.stPlates:
                     PlateBending = CalculateStiffenedBendingAtBearing();
                     break;
-                case TStiffenerType.Plate:
+                case TStiffenerType.stChannel:
                     PlateBending = CalculatePlainBendingAtBearing();
                     break;
                 default:
@@ -1184,7 +1190,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             // With a plate-type stiffener, tension bending of the plate is not checked and is
             // reported as zero.
-            if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.Plate)
+            if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.stChannel)
             {
                 return 0;
             }
@@ -1461,7 +1467,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             string Result = string.Empty;
 
-            if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.Plate)
+            if (HasStiffener() && m_stiffener.StiffenerType == TStiffenerType.stChannel)
             {
                 return Result;
             }
@@ -1502,23 +1508,23 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         private void CollectWarningsCollectStiffenerWarnings()
         {
-            if (m_stiffener.StiffenerType == TStiffenerType.WEB)
+            if (m_stiffener.StiffenerType == TStiffenerType.stPlates)
             {
                 XYZ.xyz[] GeometryUpperR;
                 XYZ.xyz[] GeometryLowerL;
 
                 GetPlateStiffenerGeometry(out GeometryLowerL, out GeometryUpperR);
 
-                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsNotOverlapPlateStiffener(GeometryLowerL, GeometryUpperR), WarningTypes.DetailingWarning);
+                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsNotOverlapPlateStiffener(GeometryLowerL, GeometryUpperR), WarningTypes.Geometry);
             }
 
-            if (m_stiffener.StiffenerType == TStiffenerType.Plate)
+            if (m_stiffener.StiffenerType == TStiffenerType.stChannel)
             {
                 // The channel stiffener centre sits half of the column depth plus the stiffener
                 // width above the column centre.
                 xyz CenterPoint = new xyz(0, GetColumnCenterCoordinates().y + (m_column.Depth + m_stiffener.WidthOnSupport) / 2);
 
-                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsInChannelStiffener(CenterPoint, GetDesignAxis(), m_stiffener.WidthOnSupport), WarningTypes.DetailingWarning);
+                m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsInChannelStiffener(CenterPoint, GetDesignAxis(), m_stiffener.WidthOnSupport), WarningTypes.Geometry);
             }
         }
 
@@ -1527,16 +1533,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             int Index;
             double TransversalEccentricity = m_designer.MaximumValue(GetTransversalEccentricity, out Index);
 
-            m_designer.AddWarning(this, m_geometricChecks.CheckTransversalMomentValid(TransversalEccentricity), WarningTypes.ResultWarning);
-            m_designer.AddWarning(this, m_geometricChecks.CheckPlateFitOnConcreteSupport(), WarningTypes.DetailingWarning);
-            m_designer.AddWarning(this, m_geometricChecks.CheckColumnFitOnPlate(GetColumnCenterCoordinates()), WarningTypes.DetailingWarning);
+            m_designer.AddWarning(this, m_geometricChecks.CheckTransversalMomentValid(TransversalEccentricity), WarningTypes.Design);
+            m_designer.AddWarning(this, m_geometricChecks.CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, m_geometricChecks.CheckColumnFitOnPlate(GetColumnCenterCoordinates()), WarningTypes.Geometry);
 
             if (m_designCode.ShearKeyType != ShearKeyType.None)
             {
-                m_designer.AddWarning(this, m_geometricChecks.CheckShearKeyOutOfPlate(), WarningTypes.DetailingWarning);
+                m_designer.AddWarning(this, m_geometricChecks.CheckShearKeyOutOfPlate(), WarningTypes.Geometry);
             }
 
-            m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsValidLocation(), WarningTypes.DetailingWarning);
+            m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsValidLocation(), WarningTypes.Geometry);
 
             if (HasStiffener())
             {
@@ -1563,7 +1569,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         private void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.DetailingRequirements);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DetailingRequirements);
 
             try
             {
@@ -1578,7 +1584,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         private void ReportDesignCheck1()
         {
-            m_designer.ReportBegin(EParagraphType.SubSubSection, LanguageReport.BP_DC1_DesignCapacityForBearing);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC1_DesignCapacityForBearing);
 
             try
             {
@@ -1605,11 +1611,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             if (IsAxialTension())
             {
-                m_designer.ReportBegin(EParagraphType.SubSubSection, string.Format(LanguageReport.BP_DC2_DC8_DesignCapacityOfSteelPlate, "8"));
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.BP_DC2_DC8_DesignCapacityOfSteelPlate, "8"));
             }
             else
             {
-                m_designer.ReportBegin(EParagraphType.SubSubSection, string.Format(LanguageReport.BP_DC2_DC8_DesignCapacityOfSteelPlate, "2"));
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.BP_DC2_DC8_DesignCapacityOfSteelPlate, "2"));
             }
 
             try
@@ -1651,11 +1657,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             if (IsAxialTension())
             {
-                m_designer.ReportBegin(EParagraphType.SubSubSection, string.Format(LanguageReport.BP_DC3_DC9_DesignCapacityOfWeldAtColumnBase, "9"));
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.BP_DC3_DC9_DesignCapacityOfWeldAtColumnBase, "9"));
             }
             else
             {
-                m_designer.ReportBegin(EParagraphType.SubSubSection, string.Format(LanguageReport.BP_DC3_DC9_DesignCapacityOfWeldAtColumnBase, "3"));
+                m_designer.ReportBegin(EParagraphType.DesignCapacity, string.Format(LanguageReport.BP_DC3_DC9_DesignCapacityOfWeldAtColumnBase, "3"));
             }
 
             try
@@ -1670,7 +1676,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
         private void ReportDesignCheck4()
         {
-            m_designer.ReportBegin(EParagraphType.SubSubSection, LanguageReport.BP_DC4_DesignCapacityForHorizontalShearFriction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC4_DesignCapacityForHorizontalShearFriction);
 
             try
             {
@@ -1731,21 +1737,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             // warnings are printed inside the dimensions section.
             CollectWarnings();
 
-            m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})", ETitleType.SubSection);
+            m_designer.ReportTitle($"{LanguageReport.BasePlate} ({m_designCode.Description})", ETitleType.SubTitle);
 
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
 
             try
             {
                 ReportGeometry();
-                m_designer.ReportWarnings(this, WarningTypes.DetailingWarning);
+                m_designer.ReportWarnings(this, WarningTypes.Geometry);
             }
             finally
             {
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(EParagraphType.SubSubSection, LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
 
             // The critical capacity is pushed before the capacity checks and popped in finally, so
             // the strength ratio reflects only these checks.
@@ -1754,7 +1760,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             try
             {
                 ReportCapacities();
-                m_designer.ReportWarnings(this, WarningTypes.ResultWarning);
+                m_designer.ReportWarnings(this, WarningTypes.Design);
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
             }
             finally

@@ -72,7 +72,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				GetColumnDepthAtDesignAxis(), GetColumnWidthAtDesignAxis(), GetColumnThinnestPart(), m_columnWeld.Size);
 
 			if (m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CALVALIN)
-				m_HSSCalculator = new HSSYieldingAtTensionCalculator(m_designCode, m_column, m_basePlate, m_fasteners, m_basePlate.AnchorGeometry == BasePlateAnchorsGeometry.CIRCUMSCRIBED_AROUND_FOURCORNERS);
+				m_HSSCalculator = new HSSYieldingAtTensionCalculator(m_designCode, m_column, m_basePlate, m_fasteners, m_basePlate.AnchorGeometry == BasePlateAnchorsGeometry.Corner);
 		}
 
 		public RCapacity ReportSupportConcreteBearing()
@@ -104,8 +104,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
 				case SectionShapes.HSS_RECT:
@@ -141,12 +141,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
 		double GetColumnFlangeFy()
 		{
-			return m_designCode.MinimumYieldStressConnectors(GetColumntf(), m_column.ColumnInfo.MaterialFy, PlateComponentType.TYPE_OTHER);
+			return m_designCode.MinimumYieldStressConnectors(GetColumntf(), m_column.ColumnInfo.MaterialFy, PlateComponentType.Section);
 		}
 
 		double GetColumnWebFy()
 		{
-			return m_designCode.MinimumYieldStressConnectors(GetColumntw(), m_column.ColumnInfo.MaterialFy, PlateComponentType.TYPE_OTHER);
+			return m_designCode.MinimumYieldStressConnectors(GetColumntw(), m_column.ColumnInfo.MaterialFy, PlateComponentType.Section);
 		}
 
 		/// <summary>
@@ -228,8 +228,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 				{
 					double alpha = GetTensionAlpha();
@@ -370,8 +370,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_designCode.WeldLengthInZDirection(Lx, Ly);
 				case SectionShapes.HSS_RECT:
@@ -396,8 +396,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_designCode.WeldLengthInYDirectionForIShape(m_column.TopFlangeThickness, m_column.Depth, GetSectionRadius());
 
@@ -416,8 +416,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					// I-section X weld length changes under tension, so the same column can report
 					// different lengths for compression and uplift cases.
@@ -440,9 +440,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
+				case SectionShapes.I:
 					return m_column.SectionFilletRadius;
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_column.SectionIKTop - m_column.TopFlangeThickness;
 				default:
@@ -482,8 +482,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return GetEffectiveRigidAreaI(bearingStress);
 				case SectionShapes.HSS_RECT:
@@ -553,8 +553,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateEquivalentWebRigidPlateArea(dew, GetColumntf(), m_columnWeld.Size, c, GetColumntw());
 				case SectionShapes.HSS_RECT:
@@ -568,8 +568,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateFlangeRigidPlateArea(GetColumnbf(), bef, GetColumntf(), m_columnWeld.Size, c);
 				case SectionShapes.HSS_RECT:
@@ -587,8 +587,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateEffectiveWebDepth(GetColumnDepth(), GetColumntf(), webLambdaey, lambdaew);
 				case SectionShapes.HSS_RECT:
@@ -602,8 +602,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateEffectiveFlangeWidth(GetColumnbf(), GetColumntw(), flangeLambdaey, lambdaef);
 				case SectionShapes.HSS_RECT:
@@ -617,8 +617,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return (GetColumnbf() - GetColumntw()) / 2;
 				case SectionShapes.HSS_RECT:
@@ -633,8 +633,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_column.ColumnInfo.SectionR < DesignTolerances.Length;
 				case SectionShapes.HSS_RECT:
@@ -654,8 +654,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_column.WebThickness;
 				case SectionShapes.HSS_RECT:
@@ -670,8 +670,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_column.TopFlangeThickness;
 				case SectionShapes.HSS_RECT:
@@ -686,8 +686,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (m_column.Shape)
 			{
-				case SectionShapes.I_DOUBLY_SYM:
-				case SectionShapes.I_MONO_SYM:
+				case SectionShapes.I:
+				case SectionShapes.I_Unsymmetrical:
 				case SectionShapes.TEE:
 					return m_column.TopFlangeLength;
 				case SectionShapes.HSS_RECT:
@@ -749,13 +749,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			int n;
 			double transvEccen = m_designer.MaximumValue(GetTransversalEccentricity, out n);
-			m_designer.AddWarning(this, m_geometricChecks.CheckTransversalMomentValid(transvEccen), WarningTypes.Informative);
-			m_designer.AddWarning(this, m_geometricChecks.CheckPlateFitOnConcreteSupport(), WarningTypes.Critical);
-			m_designer.AddWarning(this, m_geometricChecks.CheckColumnFitOnPlate(GetColumnCenterCoordinates()), WarningTypes.Critical);
+			m_designer.AddWarning(this, m_geometricChecks.CheckTransversalMomentValid(transvEccen), WarningTypes.Design);
+			m_designer.AddWarning(this, m_geometricChecks.CheckPlateFitOnConcreteSupport(), WarningTypes.Geometry);
+			m_designer.AddWarning(this, m_geometricChecks.CheckColumnFitOnPlate(GetColumnCenterCoordinates()), WarningTypes.Geometry);
 			AddAnchorWarnings();
 
-			if (m_designCode.ShearKeyType != ShearKeyType.NO_SHEAR_KEY)
-				m_designer.AddWarning(this, m_geometricChecks.CheckShearKeyOutOfPlate(), WarningTypes.Critical);
+			if (m_designCode.ShearKeyType != ShearKeyType.None)
+				m_designer.AddWarning(this, m_geometricChecks.CheckShearKeyOutOfPlate(), WarningTypes.Geometry);
 		}
 
 		void AddAnchorWarnings()
@@ -763,19 +763,19 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			if (m_fasteners.Count <= 0)
 				return;
 
-			if (m_column.Shape == SectionShapes.I_DOUBLY_SYM)
+			if (m_column.Shape == SectionShapes.I)
 			{
-				m_designer.AddWarning(this, CheckAnchorsInsideFlanges(), WarningTypes.Critical); 
-				m_designer.AddWarning(this, CheckAnchorsNumberForIShape(), WarningTypes.Critical); 
+				m_designer.AddWarning(this, CheckAnchorsInsideFlanges(), WarningTypes.Geometry); 
+				m_designer.AddWarning(this, CheckAnchorsNumberForIShape(), WarningTypes.Geometry); 
 			}
 
 			if (m_column.Shape == SectionShapes.HSS_RECT)
 			{
 				if (m_fasteners.Count != 4)
-					m_designer.AddWarning(this, m_HSSCalculator.CheckAnchorsTwoSidesOnly(), WarningTypes.Critical); 
+					m_designer.AddWarning(this, m_HSSCalculator.CheckAnchorsTwoSidesOnly(), WarningTypes.Geometry); 
 			}
 
-			m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsValidLocation(), WarningTypes.Critical);
+			m_designer.AddWarning(this, m_geometricChecks.CheckAnchorsValidLocation(), WarningTypes.Geometry);
 		}
 
 		int? CheckAnchorsInsideFlanges()
@@ -834,7 +834,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
 		void ReportGeometry()
 		{
-			m_designer.ReportBegin(EParagraphType.milestone, LanguageReport.DetailingRequirements);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DetailingRequirements);
 			try
 			{
 				ReportGeometryBasePlate();
@@ -857,7 +857,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
 		void ReportDesignCheck1()
 		{
-			m_designer.ReportBegin(EParagraphType.section, LanguageReport.BP_DC1_DesignCapacityForBearing);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC1_DesignCapacityForBearing);
 			try
 			{
 				ReportSupportConcreteBearing();
@@ -877,7 +877,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			if (IsAxialTension())
 			{
 				string paragraphTitle = string.Format(LanguageReport.BP_DC2_DC8_DesignCapacityOfSteelPlate, CHECK_NUMBER_BASE_PLATE_FLEXURE_TENSION);
-				m_designer.ReportBegin(EParagraphType.section, paragraphTitle);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, paragraphTitle);
 				try
 				{
 					ReportBasePlateFlexuralYieldingAtTension();
@@ -899,7 +899,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			if (IsAxialTension())
 			{
 				string paragraphTitle = string.Format(LanguageReport.BP_DC3_DC9_DesignCapacityOfWeldAtColumnBase, CHECK_NUMBER_COLUMN_WELD_TENSION);
-				m_designer.ReportBegin(EParagraphType.section, paragraphTitle);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, paragraphTitle);
 				try
 				{
 					ReportBasePlateWeldCapacityForTension();
@@ -912,7 +912,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			else
 			{
 				string paragraphTitle = string.Format(LanguageReport.BP_DC3_DC9_DesignCapacityOfWeldAtColumnBase, CHECK_NUMBER_COLUMN_WELD_SHEAR);
-				m_designer.ReportBegin(EParagraphType.section, paragraphTitle);
+				m_designer.ReportBegin(EParagraphType.DesignCapacity, paragraphTitle);
 				try
 				{
 					ReportBasePlateWeldCapacity();
@@ -926,7 +926,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
 		void ReportDesignCheck4()
 		{
-			m_designer.ReportBegin(EParagraphType.section, LanguageReport.BP_DC4_DesignCapacityForHorizontalShearFriction);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BP_DC4_DesignCapacityForHorizontalShearFriction);
 			try
 			{
 				ReportBasePlateFrictionShearCapacity();
@@ -943,7 +943,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		/// </summary>
 		void ReportDesignCheck6()
 		{
-			if (m_designCode.ShearKeyType != ShearKeyType.NO_SHEAR_KEY)
+			if (m_designCode.ShearKeyType != ShearKeyType.None)
 				if (m_shearLug.Orientation != BasePlateShearLugOrientation.NotApplicable)
 					if (!m_designCode.FrictionAtBasePlateAndConcrete)
 						ReportShearKeyCapacities();
@@ -1026,26 +1026,26 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		public void Report()
 		{
 			CollectWarnings();
-			m_designer.ReportTitle(string.Format("{0} ({1})", LanguageReport.BasePlate, m_designCode.Description), ETitleType.TASK);
-			m_designer.ReportBegin(EParagraphType.milestone, LanguageReport.Dimensions);
+			m_designer.ReportTitle(string.Format("{0} ({1})", LanguageReport.BasePlate, m_designCode.Description), ETitleType.Title);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
 
 			try
 			{
 				ReportGeometry();
-				m_designer.ReportWarnings(this, WarningTypes.Critical);
+				m_designer.ReportWarnings(this, WarningTypes.Geometry);
 			}
 			finally
 			{
 				m_designer.ReportEnd();
 			}
 
-			m_designer.ReportBegin(EParagraphType.section, LanguageReport.Capacities);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
 			m_designer.PushCriticalCapacity();
 
 			try
 			{
 				ReportCapacities();
-				m_designer.ReportWarnings(this, WarningTypes.Informative);
+				m_designer.ReportWarnings(this, WarningTypes.Design);
 				m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);
 			}
 			finally

@@ -148,7 +148,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             bool valid = false;
 
-            if (m_designCode.ShearKeyType == ShearKeyType.Standard)
+            if (m_designCode.ShearKeyType == ShearKeyType.Steel)
             {
                 valid = MathXYZ.IsPointInPolygon(m_fasteners.Coordinates[Index], GetShearLugGeometry(), DesignCodeNZS.ToleranceForLengths());
             }
@@ -211,7 +211,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             // The axes listed here do not need the transversal moment check.
             var designAxisCanResistTransMoment = new ArrayList
-            {BasePlateDesignAxisOption.Longitudinal, BasePlateDesignAxisOption.CannotDesignTransversal};
+            {BasePlateDesignAxisOption.LongitudinalAxis, BasePlateDesignAxisOption.CannotDesignTransversal};
 
             if (designAxisCanResistTransMoment.Contains(m_designCode.BasePlateDesignAxis))
                 return null;
@@ -289,12 +289,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         public int? CheckAnchorsInChannelStiffener(xyz centerCoordinates, BasePlateAxis designAxis, double stiffenerWidthOnSupport)
         {
             // The stiffener strip runs the full plate length along the design axis and is rotated
-            // by -90 degrees for the Y axis.
-            double length = designAxis == BasePlateAxis.X ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim;
+            // by -90 degrees for the minor axis.
+            double length = designAxis == BasePlateAxis.Major ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim;
 
             var rod = m_designCode.CreateRectangularGeometry(centerCoordinates, length, stiffenerWidthOnSupport);
 
-            if (designAxis == BasePlateAxis.Y)
+            if (designAxis == BasePlateAxis.Minor)
             {
                 rod = MathXYZ.RotateAboutZ(-90, rod);
             }

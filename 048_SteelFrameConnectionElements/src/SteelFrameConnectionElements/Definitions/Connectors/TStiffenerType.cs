@@ -13,6 +13,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         FullyCoveringTheBasePlate,
         WelDedToFlanges,
         Cantilever,
-        Triangular
+        Triangular,
+        STIFFENERINCONTACTWITHBASEPLATE,
+        COVERPLATEATZFOFPEDESTAL
     }
 }
