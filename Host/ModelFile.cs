@@ -83,13 +83,16 @@ namespace ConnectionDesignHost
         /// <summary>The object a dotted path of properties leads to (RightBeam, DesignParameters.Beam).</summary>
         static object Follow(object Target, string Names) { return Names.Split('.').Aggregate(Target, Get); }
 
-        /// <summary>Sets the properties given as Name=Value words.</summary>
+        /// <summary>Sets the properties given as Name=Value words (a dotted name sets the property of the
+        /// object its path leads to: TaperedMemberParameters.InitialDepth).</summary>
         static void Set(object Target, IEnumerable<string> Assignments)
         {
             foreach (string[] pair in Assignments.Select(a => a.Split('=')))
             {
-                PropertyInfo property = Property(Target, pair[0]);
-                property.SetValue(Target, Parse(pair[1], property.PropertyType), null);
+                int dot = pair[0].LastIndexOf('.');
+                object target = dot < 0 ? Target : Follow(Target, pair[0].Substring(0, dot));
+                PropertyInfo property = Property(target, pair[0].Substring(dot + 1));
+                property.SetValue(target, Parse(pair[1], property.PropertyType), null);
             }
         }
 

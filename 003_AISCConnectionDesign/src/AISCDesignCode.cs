@@ -24,6 +24,8 @@ namespace AISCConnectionDesign
         AISC_16_LRFD,
         AISC_03_ASD,
         AISC_89_ASD,
+        AISC360_22,
+        AISC303_22,
     }
     //<AISC Code End>
 

@@ -80,6 +80,10 @@ namespace AISCConnectionDesign
 		{
 			switch (axis)
 			{
+				case SteelFrameConnectionElements.BasePlateAxis.Major:
+					return AISCSpecifications.BasePlateAxis.Major;
+				case SteelFrameConnectionElements.BasePlateAxis.Minor:
+					return AISCSpecifications.BasePlateAxis.Minor;
 				case SteelFrameConnectionElements.BasePlateAxis.X:
 					return AISCSpecifications.BasePlateAxis.X;
 				case SteelFrameConnectionElements.BasePlateAxis.Z:
@@ -92,6 +96,14 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
+				case SteelFrameConnectionElements.AnchorHeadTypes.Square:
+					return AISCSpecifications.AnchorHeadTypes.Square;
+				case SteelFrameConnectionElements.AnchorHeadTypes.HeavySquare:
+					return AISCSpecifications.AnchorHeadTypes.HeavySquare;
+				case SteelFrameConnectionElements.AnchorHeadTypes.Hexagonal:
+					return AISCSpecifications.AnchorHeadTypes.Hexagonal;
+				case SteelFrameConnectionElements.AnchorHeadTypes.HeavyHexagonal:
+					return AISCSpecifications.AnchorHeadTypes.HeavyHexagonal;
 				case SteelFrameConnectionElements.AnchorHeadTypes.GroutedTie:
 					return AISCSpecifications.AnchorHeadTypes.GroutedTie;
 				case SteelFrameConnectionElements.AnchorHeadTypes.HeadTypeB:

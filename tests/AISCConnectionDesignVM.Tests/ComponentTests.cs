@@ -173,7 +173,7 @@ namespace AISCConnectionDesignVM.Tests
         }
 
         // GPlateCVR's and GPlateBP's data reports as the reporter builds them (the joint filled from
-        // the connection; 003 does not register the classes yet): each lists the supporting member's
+        // the connection): each lists the supporting member's
         // section under the section label and closes every heading it opens. GPlateBP's report always
         // reads the joint's anchor rod and material, so the connection names them.
         [Fact]

@@ -96,6 +96,7 @@ namespace NZSConnectionDesignVM.Tests
         [InlineData("Bentley.NZS.FlangePlateBCW", typeof(FlangePlateBCW_VM))]
         [InlineData("Bentley.NZS.FlangePlateBeamSplice", typeof(FlangePlateBeamSplice_VM))]
         [InlineData("Bentley.NZS.FlangePlateColumnSplice", typeof(FlangePlateColumnSplice_VM))]
+        [InlineData("Bentley.NZS.BasePlate", typeof(BasePlate_VM))]
         // The mitred knee's report reads its joint, which takes no column of the connection's default kind.
         [InlineData("Bentley.NZS.MitredKneeBCF", typeof(MitredKneeBCF_VM), false)]
         public void ViewModelEditsTheLoadTableAndTheReportRuns(string ClassName, Type ViewModelType, bool RunsReport = true)

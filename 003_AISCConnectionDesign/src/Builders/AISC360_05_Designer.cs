@@ -107,7 +107,6 @@ namespace AISCConnectionDesign.Builders
       return new BentPlateDesignAISC(designLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, joint.Connector, beamMemberInfo, beamMaterial, supportMemberInfo, designParameters);
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignBasePlate(DesignConfiguration configuration, LoadsAxV2V3M2M3 loads, BasePlateJoint joint, DesignParametersAISC designParameters)
     {
       // When optimizing, the load cases are replaced by their envelope before the cursor is built,
@@ -141,7 +140,6 @@ namespace AISCConnectionDesign.Builders
           joint, aisc360_05_designObjects.DesignCode, aci318DesignObjects.ConcreteDesignCode, designLoads, designParameters);
       return basePlateColumnAISCDesignerBuilder.CreateDesign();
     }
-#endif
 
     public IDesign DesignDirecltyWeldedBCF(DesignConfiguration configuration, LoadsStiffenerM loads, DWJoint joint, DesignParametersAISC designParameters)
     {
@@ -403,7 +401,6 @@ namespace AISCConnectionDesign.Builders
       return endPlateMomentParallelBuilder.CreateDesign();
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignMomentEndPlateKnee(DesignConfiguration configuration, LoadsStiffenerEKnee loads, MEPlateKneeJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -442,7 +439,6 @@ namespace AISCConnectionDesign.Builders
 
       return designerBulider.CreateDesigner();
     }
-#endif
 
     public IDesign DesignSinglePlateBeamSplice(DesignConfiguration configuration, LoadsV2 loads, BSShearPlateJoint joint, DesignParametersAISC designParameters)
     {
@@ -673,7 +669,6 @@ namespace AISCConnectionDesign.Builders
            joint.GetBraces(), kInPlaneDesigner, designParameters);
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignGussetBasePlate(DesignConfiguration configuration, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2 loads, GussetBasePlateBracesJoint joint, DesignParametersAISC designParameters)
     {
       // When optimizing, the loads are enveloped using the joint before any conversion takes
@@ -694,6 +689,7 @@ namespace AISCConnectionDesign.Builders
       return gbpbBuilder.CreateDesigner();
     }
 
+#if AISC_DESIGNS_PENDING
     public IDesign DesignMomentEndPlateBCW(DesignConfiguration configuration, LoadsV2M3Ax loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -785,7 +781,6 @@ namespace AISCConnectionDesign.Builders
       return endPlateBSBuilder.CreateDesigner();
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignHorizontalGussetColumnBeamBraces(DesignConfiguration configuration, LoadsHCBB loads, HCBBGussetJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -828,7 +823,6 @@ namespace AISCConnectionDesign.Builders
 
       return gbbBuilder.CreateDesigner();
     }
-#endif
 
     #endregion
 
@@ -944,7 +938,6 @@ namespace AISCConnectionDesign.Builders
       return design;
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignTrussGussetChordBranches(DesignConfiguration configuration, LoadsTGB loads, TrussGussetBranchesJoint joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -962,6 +955,5 @@ namespace AISCConnectionDesign.Builders
 
       return trussGussetBranchesBuilder.CreateDesigner();
     }
-#endif
   }
 }

@@ -1189,6 +1189,11 @@ namespace AISCConnectionDesign.Builders
 
             switch (joint.PlateAlignment)
             {
+                // A vertical plate (on the column's flange) takes the beam's forces at the slope given;
+                // a plate aligned with the beam, at the beam's own slope; a horizontal plate (on the
+                // column's top) designs the column as the connected member (MEPlateKneeJoint), so it
+                // takes the column's forces.
+                case SteelFrameConnectionElements.PlateDirection.Vertical:
                 case SteelFrameConnectionElements.PlateDirection.Up:
                 case SteelFrameConnectionElements.PlateDirection.Down:
                     axialMethod = (int loadIndex) => sheetLoads.Axial[loadIndex].ToDouble();
@@ -1198,6 +1203,7 @@ namespace AISCConnectionDesign.Builders
                     colAxialMethod = (int loadIndex) => sheetLoads.ColAxial[loadIndex].ToDouble();
                     colV2Method = (int loadIndex) => sheetLoads.ColV2[loadIndex].ToDouble();
                     break;
+                case SteelFrameConnectionElements.PlateDirection.BeamAligned:
                 case SteelFrameConnectionElements.PlateDirection.Right:
                     beamSlopeAngle = joint.SlopeAngle;
                     axialMethod = (int loadIndex) => sheetLoads.Axial[loadIndex].ToDouble();
@@ -1207,6 +1213,7 @@ namespace AISCConnectionDesign.Builders
                     colAxialMethod = (int loadIndex) => sheetLoads.ColAxial[loadIndex].ToDouble();
                     colV2Method = (int loadIndex) => sheetLoads.ColV2[loadIndex].ToDouble();
                     break;
+                case SteelFrameConnectionElements.PlateDirection.Horizontal:
                 case SteelFrameConnectionElements.PlateDirection.Left:
                     leftBeamSlopeAngle = joint.OppositeBeamMemberInfo.SlopeAngle;
                     axialMethod = (int loadIndex) => sheetLoads.ColAxial[loadIndex].ToDouble();

@@ -35,11 +35,11 @@ namespace AISCConnectionDesign.Builders
         private bool GetIsEffectiveAreaCircular()
         {
             if (m_joint.BearingStressCalculationMethod == BearingStressCalcMethod.DIFFBASEPLATEARE)
-                return m_joint.BasePlateShape == BasePlateShape.CIRCULAR;
+                return m_joint.BasePlateShape == BasePlateShape.Circular;
             else
             {
-                if (m_joint.BasePlateShape == BasePlateShape.CIRCULAR)
-                    return m_joint.GetColumnDesignInfo().Shape == SectionShapes.cHTshape;
+                if (m_joint.BasePlateShape == BasePlateShape.Circular)
+                    return m_joint.GetColumnDesignInfo().Shape == SectionShapes.HSS_CALVALIN;
                 else
                     return false;
             }
@@ -50,9 +50,9 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private TLocationLoads CreateLocationLoads()
         {
-            // The transversal direction flag is true only for UNIAXIALXX and BIAXIAL. UNIAXIAL and
-            // UNIAXIALZZ leave it false.
-            ArrayList axisOption = new ArrayList { BasePlateDesignAxisOption.UNIAXIALXX, BasePlateDesignAxisOption.BIAXIAL };
+            // The transversal direction flag is true only for Major and Biaxial. Both, Minor and
+            // ConsiderMajorAxisMomentCritical leave it false.
+            ArrayList axisOption = new ArrayList { BasePlateDesignAxisOption.Major, BasePlateDesignAxisOption.Biaxial };
             TLocationLoadsColumnFiller locationLoads = new TLocationLoadsColumnFiller(m_loads.Count, axisOption.Contains(m_designParameters.BasePlateDesignAxis));
             locationLoads.AssignLocation(m_joint.ColumnTransversalOffset, m_joint.ColumnLongitudinalOffset);
             m_designer.ExecuteMethod(delegate ()
@@ -78,7 +78,7 @@ namespace AISCConnectionDesign.Builders
             if (m_joint.IncludeOpening)
             {
                 RDesignColumnInfo data = m_joint.GetColumnDesignInfo();
-                if (data.Shape != SectionShapes.cHTshape)
+                if (data.Shape != SectionShapes.HSS_CALVALIN)
                     basePlateTranspose = m_joint.BasePlateJointData.BasePlateTrasposeAnalysisInfo();
                 else
                 {
@@ -90,11 +90,12 @@ namespace AISCConnectionDesign.Builders
                 basePlateTranspose = m_joint.BasePlateJointData.BasePlateTrasposeAnalysisInfo();
             switch (m_designParameters.BasePlateDesignAxis)
             {
-                case BasePlateDesignAxisOption.UNIAXIAL:
-                case BasePlateDesignAxisOption.UNIAXIALXX:
-                case BasePlateDesignAxisOption.UNIAXIALZZ:
+                case BasePlateDesignAxisOption.Both:
+                case BasePlateDesignAxisOption.ConsiderMajorAxisMomentCritical:
+                case BasePlateDesignAxisOption.Major:
+                case BasePlateDesignAxisOption.Minor:
                     return CreateBasePlateLoadsForUniaxialAnalysis(analysisInfo, basePlate, basePlateTranspose);
-                case BasePlateDesignAxisOption.BIAXIAL:
+                case BasePlateDesignAxisOption.Biaxial:
                     return CreateBasePlateLoadsForBiaxialAnalysis(analysisInfo, basePlate, basePlateTranspose);
             }
             return null;
@@ -107,7 +108,7 @@ namespace AISCConnectionDesign.Builders
         {
             // A circular plate uses the generic uniaxial loads, and every other plate shape uses
             // the rectangular form.
-            if (m_joint.BasePlateJointData.BasePlateShape == BasePlateShape.CIRCULAR)
+            if (m_joint.BasePlateJointData.BasePlateShape == BasePlateShape.Circular)
                 return new BasePlateUniaxialGenericLoads(CreateLocationLoads(), m_designParameters.SeismicProvisions, basePlate, basePlateTranspose, analysisInfo);
             else
                 return new BasePlateUniaxialLoads(CreateLocationLoads(), m_designParameters.SeismicProvisions, basePlate, basePlateTranspose, analysisInfo);
@@ -121,7 +122,7 @@ namespace AISCConnectionDesign.Builders
         }
         private BasePlateEffectiveInfo GetBasePlateEffectiveInfo()
         {
-            RDesignSupportInfo supportInfo = m_joint.GetSupportInfo();
+            RSupportInfo supportInfo = m_joint.GetSupportInfo();
             return m_joint.BasePlateJointData.GetBasePlateEffectiveInfo(supportInfo.SectionShape, supportInfo.ConnectedDepth, supportInfo.ConnectedWidth, GetOpeningPoints());
         }
         /// <summary>
@@ -130,7 +131,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private MathExtensions.XYZ.xyz[] GetOpeningPoints()
         {
-            if (m_joint.BasePlateShape == BasePlateShape.CIRCULAR && m_joint.ColumnShape == SectionShapes.cHTshape && m_joint.IncludeOpening)
+            if (m_joint.BasePlateShape == BasePlateShape.Circular && m_joint.ColumnShape == SectionShapes.HSS_CALVALIN && m_joint.IncludeOpening)
                 return m_joint.GetSupportInfo().GetBorder()[0];
             else
                 return null;
@@ -142,7 +143,7 @@ namespace AISCConnectionDesign.Builders
         {
             switch (m_joint.BasePlateJointData.BasePlateConnectionType)
             {
-                case BasePlateType.APPLIEDBASEPLATESTIFFENER:
+                case BasePlateType.PlateStiffened:
                     {
                         Design.AssignStiffenerData(TStiffenerType.STIFFENERINCONTACTWITHBASEPLATE, m_joint.BasePlateJointData.StiffenerContactLength);
                         break;
@@ -180,7 +181,7 @@ namespace AISCConnectionDesign.Builders
                           m_joint.BasePlateJointData.DesignInfoShearLug, DefinitionsWeldsBuilder.CreateWeldInfoAlert(m_joint.BasePlateJointData.ShearLugWeldData),
                           m_joint.BasePlateJointData.DesignInfoAnchor, m_joint.BasePlateJointData.AnchorGeometryType, m_joint.OptimizationParameters,
                           m_joint.BasePlateJointData.DesignInfoAnchorReinforcement, m_joint.OverrideConcreteAreaPlateAreaRatio, m_joint.ConcreteAreaPlateAreaRatio,
-                          basePlateLoad.MaxAbsMoment(BasePlateAxis.LOCALXX) > basePlateLoad.MaxAbsMoment(BasePlateAxis.LOCALZZ));
+                          basePlateLoad.MaxAbsMoment(BasePlateAxis.Major) > basePlateLoad.MaxAbsMoment(BasePlateAxis.Minor));
             // The grout thickness is copied only when grout is assigned, otherwise the design
             // keeps its own default.
             if (m_joint.BasePlateJointData.GroutAssigned)
@@ -211,7 +212,7 @@ namespace AISCConnectionDesign.Builders
         private RDesignBasePlateInfo GetDesignInfoBasePlate()
         {
             RDesignBasePlateInfo data = m_joint.BasePlateJointData.DesignInfoBasePlate;
-            if (m_joint.GetColumnDesignInfo().Shape == SectionShapes.cHTshape && m_joint.IncludeOpening)
+            if (m_joint.GetColumnDesignInfo().Shape == SectionShapes.HSS_CALVALIN && m_joint.IncludeOpening)
                 data.OpeningDiameter = m_joint.GetColumnDesignInfo().Width;
             return data;
         }

@@ -10,7 +10,9 @@ using SteelFrameConnectionElements.Optimization;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;
 using AISCConnectionDesign.AISC360.Loads;
+using AISCConnectionDesign.AISC341.Design;
 using AISCConnectionDesign.AISC341.DesignCode;
+using AISCConnectionDesign.AISC341.Loads;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Loads;
 
@@ -52,14 +54,25 @@ namespace AISCConnectionDesign.Builders
             EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = m_joint.GetConnectors();
             RGussetInfo gussetInfo = new RGussetInfo(m_joint.GetConnectorInsertionPoint, m_joint.AdjustGeometry, m_joint.UpdateData);
 
-            GussetCVRDesignLoadsAISC loads = new GussetCVRDesignLoadsAISC(m_loadsCursor);
+            // With the seismic provisions on for braces (a braced frame system chosen), the AISC 341
+            // designs take the braces' expected strengths in seismic loads (GussetCVRSeismicDesignLoadsAISC).
+            bool seismic = m_designParameters.SeismicProvisionsActiveForBraces;
+            GussetCVRDesignLoadsAISC loads = seismic
+                ? new GussetCVRSeismicDesignLoadsAISC(m_loadsCursor, m_designCodeAISC, m_designCodeAISCSeismic, braces, m_designParameters, m_joint.SeismicDesignData)
+                : new GussetCVRDesignLoadsAISC(m_loadsCursor);
             AISCLoadConversor.FillLoadsCVR(m_loadsCursor, m_loads, loads);
             TGussetUFMLoadsAISC ufmLoads = new TGussetUFMLoadsAISC(loads, m_designer, m_designCodeAISC, braces, gussetInfo);
 
-            GussetBracesDesignAISC reporterBraces = new GussetBracesDesignAISC(loads, m_designer, m_optimizer, m_designCodeAISC, braces,
-                m_joint.IsKConnector, m_designParameters, JointType.OneSideGussetTwoBracesHorizontal);
-            ChevronConnectorsDesignAISC reporterConnectors = new ChevronConnectorsDesignAISC(ufmLoads, m_designer, m_optimizer,
-                m_designCodeAISC, braces, connectors, gussetInfo, m_designParameters);
+            GussetBracesDesignAISC reporterBraces = seismic
+                ? new GussetBracesDesignAISCSeismic(loads, m_designer, m_optimizer, m_designCodeAISC, m_designCodeAISCSeismic, braces,
+                    m_joint.IsKConnector, m_joint.SeismicDesignData, m_designParameters, JointType.OneSideGussetTwoBracesHorizontal)
+                : new GussetBracesDesignAISC(loads, m_designer, m_optimizer, m_designCodeAISC, braces,
+                    m_joint.IsKConnector, m_designParameters, JointType.OneSideGussetTwoBracesHorizontal);
+            ChevronConnectorsDesignAISC reporterConnectors = seismic
+                ? new ChevronConnectorsDesignAISCSeismic(ufmLoads, m_designer, m_optimizer, m_designCodeAISC, m_designCodeAISCSeismic,
+                    braces, connectors, gussetInfo, m_joint.SeismicDesignData, m_designParameters)
+                : new ChevronConnectorsDesignAISC(ufmLoads, m_designer, m_optimizer,
+                    m_designCodeAISC, braces, connectors, gussetInfo, m_designParameters);
 
             return new GussetBeamBracesDesignAISC(loads, ufmLoads, m_designer, m_optimizer, m_designCodeAISC, braces,
                 reporterBraces, reporterConnectors, m_designParameters);

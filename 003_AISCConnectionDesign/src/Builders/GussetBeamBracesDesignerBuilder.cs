@@ -10,7 +10,9 @@ using AISCConnectionDesign.AISC360.Loads;
 using SteelFrameConnectionElements.Optimization;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;
+using AISCConnectionDesign.AISC341.Design;
 using AISCConnectionDesign.AISC341.DesignCode;
+using AISCConnectionDesign.AISC341.Loads;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Loads;
 
@@ -61,14 +63,24 @@ namespace AISCConnectionDesign.Builders
             RGussetInfo gussetInfo = new RGussetInfo(m_joint.MomentProvidedBy, m_joint.IsKJoint(), m_joint.GetConnectorInsertionPoint,
                 m_joint.IsKConnector, m_joint.AdjustGeometry, m_joint.UpdateData, m_joint.IsContinuous);
 
-            GussetCBBDesignLoadsAISC loads = new GussetCBBDesignLoadsAISC(m_loadsCursor);
+            // With the seismic provisions on for braces, the AISC 341 designs (as the chevron builder).
+            bool seismic = m_designParameters.SeismicProvisionsActiveForBraces;
+            GussetCBBDesignLoadsAISC loads = seismic
+                ? new GussetCBBSeismicDesignLoadsAISC(m_loadsCursor, m_designCodeAISC, m_designCodeAISCSeismic, braces, m_designParameters, m_joint.SeismicDesignData)
+                : new GussetCBBDesignLoadsAISC(m_loadsCursor);
             AISCLoadConversor.FillLoadsCBB(m_loadsCursor, m_loads, loads);
             TGussetUFMLoadsAISC ufmLoads = new TGussetUFMLoadsAISC(loads, m_designer, m_designCodeAISC, braces, gussetInfo);
 
-            GussetBracesDesignAISC reporterBraces = new GussetBracesDesignAISC(loads, m_designer, m_optimizer, m_designCodeAISC, braces,
-                m_joint.IsKConnector, m_designParameters, JointType.OneSideGussetTwoBracesVertical);
-            ColumnBeamBracesConnectorsDesignAISC reporterConnectors = new ColumnBeamBracesConnectorsDesignAISC(ufmLoads, m_designer, m_optimizer,
-                m_designCodeAISC, braces, connectors, gussetInfo, m_designParameters);
+            GussetBracesDesignAISC reporterBraces = seismic
+                ? new GussetBracesDesignAISCSeismic(loads, m_designer, m_optimizer, m_designCodeAISC, m_designCodeAISCSeismic, braces,
+                    m_joint.IsKConnector, m_joint.SeismicDesignData, m_designParameters, JointType.OneSideGussetTwoBracesVertical)
+                : new GussetBracesDesignAISC(loads, m_designer, m_optimizer, m_designCodeAISC, braces,
+                    m_joint.IsKConnector, m_designParameters, JointType.OneSideGussetTwoBracesVertical);
+            ColumnBeamBracesConnectorsDesignAISC reporterConnectors = seismic
+                ? new ColumnBeamBracesConnectorsDesignAISCSeismic(ufmLoads, m_designer, m_optimizer, m_designCodeAISC, m_designCodeAISCSeismic,
+                    braces, connectors, gussetInfo, m_joint.SeismicDesignData, m_designParameters)
+                : new ColumnBeamBracesConnectorsDesignAISC(ufmLoads, m_designer, m_optimizer,
+                    m_designCodeAISC, braces, connectors, gussetInfo, m_designParameters);
 
             return new GussetBeamBracesDesignAISC(loads, ufmLoads, m_designer, m_optimizer, m_designCodeAISC, braces,
                 reporterBraces, reporterConnectors, m_designParameters);

@@ -620,7 +620,7 @@ namespace AISCConnectionDesign.Builders
                 case GussetConnectorType.WideFlangeWithLeftAngle:
                 case GussetConnectorType.WideFlangeWithRightAngle:
                     return 0.0;
-                case GussetConnectorType.RightFrontClipAngleWithBeamWeb:
+                case GussetConnectorType.ClipAngles:
                     return m_joint.FrontBeamSection.tw / 2.0 + m_joint.RightBeamToGussetAngleClearance;
                 case GussetConnectorType.WideFlange:
                     return m_joint.FrontBeamSection.tw / 2.0;
@@ -644,7 +644,7 @@ namespace AISCConnectionDesign.Builders
                 case GussetConnectorType.WideFlangeWithLeftAngle:
                 case GussetConnectorType.WideFlangeWithRightAngle:
                     return 0.0;
-                case GussetConnectorType.RightFrontClipAngleWithBeamWeb:
+                case GussetConnectorType.ClipAngles:
                     return m_joint.RightBeamSection.tw / 2.0 + m_joint.FrontBeamToGussetAngleClearance;
                 case GussetConnectorType.WideFlange:
                     return m_joint.RightBeamSection.tw / 2.0;
@@ -720,7 +720,7 @@ namespace AISCConnectionDesign.Builders
             }
             else
             {
-                if (m_joint.RightBeamToGussetConnectorType == GussetConnectorType.RightFrontClipAngleWithBeamWeb)
+                if (m_joint.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles)
                 {
                     design.AssignRightBeamClipAngle(CreateRightBeamCADesign(), m_joint.RightBeamToGussetAngleBeamSideBoltsSpaH, m_joint.GussetGirderSideDistanceToConnector);
                     design.RightBeamAngleSection = m_joint.RightBeamToGussetAngleSection;
@@ -732,7 +732,7 @@ namespace AISCConnectionDesign.Builders
                     design.AssignRightBeamDirectlyWelded(RightBeamDWDesign());
                 }
 
-                if (m_joint.FrontBeamToGussetConnectorType == GussetConnectorType.RightFrontClipAngleWithBeamWeb)
+                if (m_joint.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles)
                 {
                     design.AssignFrontBeamClipAngle(CreateFrontBeamCADesign(), m_joint.FrontBeamToGussetAngleBeamSideBoltsSpaH, m_joint.GussetBeamSideDistanceToConnector);
                     design.FrontBeamAngleSection = m_joint.FrontBeamToGussetAngleSection;
@@ -776,7 +776,7 @@ namespace AISCConnectionDesign.Builders
         {
             switch (m_joint.FrontBeamToGussetConnectorType)
             {
-                case GussetConnectorType.RightFrontClipAngleWithBeamWeb:
+                case GussetConnectorType.ClipAngles:
 
                     m_joint.FrontBeamToGussetAngleBeamSideBoltNrows = Design.FrontBeamAngleBeamSideBoltsRows;
 
@@ -808,7 +808,7 @@ namespace AISCConnectionDesign.Builders
         {
             switch (this.m_joint.RightBeamToGussetConnectorType)
             {
-                case GussetConnectorType.RightFrontClipAngleWithBeamWeb:
+                case GussetConnectorType.ClipAngles:
 
                     m_joint.RightBeamToGussetAngleBeamSideBoltNrows = Design.RightBeamAngleBeamSideBoltsRows;
 

@@ -115,7 +115,7 @@ namespace AISCConnectionDesign.Builders
                 case GussetConnectorType.DirectlyWeldedToFlangeSide:
                 case GussetConnectorType.DirectlyWeldedToWebSide:
                     return 0.0;
-                case GussetConnectorType.ShearConnectionWebOutside:
+                case GussetConnectorType.ClipAngles:
                     return m_joint.FrontBeamSection.tw / 2.0 + m_joint.FrontRightGussetBeamClearance;
                 case GussetConnectorType.ShearConnectionBeamInside:
                     return m_joint.FrontBeamSection.tw / 2.0;
@@ -135,7 +135,7 @@ namespace AISCConnectionDesign.Builders
                 case GussetConnectorType.DirectlyWeldedToFlangeSide:
                 case GussetConnectorType.DirectlyWeldedToWebSide:
                     return 0.0;
-                case GussetConnectorType.ShearConnectionWebOutside:
+                case GussetConnectorType.ClipAngles:
                     return m_joint.RightBeamSection.tw / 2.0 + m_joint.FrontRightGussetBeamClearance;
                 case GussetConnectorType.ShearConnectionBeamInside:
                     return m_joint.RightBeamSection.tw / 2.0;
@@ -771,7 +771,7 @@ namespace AISCConnectionDesign.Builders
             }
             else
             {
-                if (m_joint.RightBeamToGussetConnectorType == GussetConnectorType.ShearConnectionWebOutside)
+                if (m_joint.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles)
                 {
                     design.AssignRightBeamClipAngle(CreateRightBeamCADesign(),
                         m_joint.RightBeamToGussetAngleBeamSideBoltsSpaV,
@@ -786,7 +786,7 @@ namespace AISCConnectionDesign.Builders
                 {
                     design.AssignRightBeamDirectlyWelded(RightBeamDWDesign());
                 }
-                if (m_joint.FrontBeamToGussetConnectorType == GussetConnectorType.ShearConnectionWebOutside)
+                if (m_joint.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles)
                 {
                     design.AssignFrontBeamClipAngle(CreateFrontBeamCADesign(),
                         m_joint.FrontBeamToGussetAngleBeamSideBoltsSpaV,
@@ -850,7 +850,7 @@ namespace AISCConnectionDesign.Builders
         {
             switch (m_joint.FrontBeamToGussetConnectorType)
             {
-                case GussetConnectorType.ShearConnectionWebOutside:
+                case GussetConnectorType.ClipAngles:
                     {
                         m_joint.FrontBeamToGussetAngleBeamSideBoltNrows = Design.FrontBeamAngleBeamSideBoltsRows;
 
@@ -877,7 +877,7 @@ namespace AISCConnectionDesign.Builders
 
             switch (m_joint.RightBeamToGussetConnectorType)
             {
-                case GussetConnectorType.ShearConnectionWebOutside:
+                case GussetConnectorType.ClipAngles:
                     {
                         m_joint.RightBeamToGussetAngleBeamSideBoltNrows = Design.RightBeamAngleBeamSideBoltsRows;
 

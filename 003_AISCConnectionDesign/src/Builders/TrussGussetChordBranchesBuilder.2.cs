@@ -89,7 +89,7 @@ namespace AISCConnectionDesign.Builders
             switch( m_joint.UpperRightBranchSection.Shape ) {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                 case SectionShapes.L:
                 case SectionShapes.M:
                 case SectionShapes.S:
@@ -225,7 +225,7 @@ namespace AISCConnectionDesign.Builders
         private double? GetUpperRightBranchAttachedPlateAvailableTransaversalBoltingLength() {
             switch( m_joint.UpperRightBranchSection.Shape ) {
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                     return UpperRightBranchVerticalData().InPlaneDepth - UpperRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.HSS:
                 case SectionShapes.HSS_CALVALIN:
@@ -342,7 +342,7 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.L:
                     return UpperRightBranchVerticalData().ConnectedThickness;
                 case SectionShapes.M:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                     // M and MC report half the connected thickness, while the other rolled shapes
                     // report the full value.
                     return 0.5 * UpperRightBranchVerticalData().ConnectedThickness;
@@ -498,7 +498,7 @@ namespace AISCConnectionDesign.Builders
             switch( m_joint.UpperBranchSection.Shape ) {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.C:
+                case SectionShapes.MC:
                 case SectionShapes.L:
                 case SectionShapes.M:
                 case SectionShapes.S:

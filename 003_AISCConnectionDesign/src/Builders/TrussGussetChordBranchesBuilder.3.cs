@@ -608,7 +608,7 @@ namespace AISCConnectionDesign.Builders
             // return value
             double area;
 
-            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.I )
+            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.L )
             {
                 // Only the 0° and 180° rotations keep the tabulated section area; every other
                 // rotation value takes the formula below.
@@ -619,15 +619,15 @@ namespace AISCConnectionDesign.Builders
                 }
                 else
                 {
-                    // For W braces rotated away from 0° and 180°, the tabulated Area is replaced
+                    // For angle braces rotated away from 0° and 180°, the tabulated Area is replaced
                     // by (2·b − T)·T, so only the b and T section values feed the result. Example:
                     // b = 8, T = 0.5 gives (16 − 0.5) · 0.5 = 7.75.
                     area = ( 2 * m_joint.UpperLeftBranchSection.b - m_joint.UpperLeftBranchSection.T ) * m_joint.UpperLeftBranchSection.T;
                 }
             }
-            else if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.L )
+            else if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.I )
             {
-                // Single angles take their area from the shared helper rather than the tabulated
+                // W braces take their area from the shared helper rather than the tabulated
                 // Area.
                 area = GetBraceDirectlyISectionArea( m_joint.UpperLeftBranchSection );
             }

@@ -192,7 +192,7 @@ namespace AISCConnectionDesign.Builders
 				case SectionShapes.C:
 				case SectionShapes.M:
 				case SectionShapes.S:
-				case SectionShapes.C:
+				case SectionShapes.MC:
 				case SectionShapes.L:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSS_RECT:
@@ -337,7 +337,7 @@ namespace AISCConnectionDesign.Builders
 			switch (m_joint.LowerLeftBranchSection.Shape)
 			{
 				case SectionShapes.L:
-				case SectionShapes.C:
+				case SectionShapes.MC:
 					// The outstanding leg thickness is deducted from the in-plane depth to give
 					// the bolting width available on the connected leg.
 					return LowerLeftBranchVerticalData().InPlaneDepth - LowerLeftBranchVerticalData().OutstandingLegThickness;
@@ -461,7 +461,7 @@ namespace AISCConnectionDesign.Builders
 					case SectionShapes.C:
 						return LowerLeftBranchVerticalData().ConnectedThickness;
 					case SectionShapes.M:
-					case SectionShapes.C:
+					case SectionShapes.MC:
 						// For M and MC sections only half of the connected thickness is taken as
 						// the attached plate thickness.
 						return 0.5 * LowerLeftBranchVerticalData().ConnectedThickness;
@@ -560,7 +560,7 @@ namespace AISCConnectionDesign.Builders
 				case SectionShapes.C:
 				case SectionShapes.M:
 				case SectionShapes.S:
-				case SectionShapes.C:
+				case SectionShapes.MC:
 				case SectionShapes.L:
 					return LowerBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSS_RECT:

@@ -326,7 +326,7 @@ namespace AISCConnectionDesign.Builders
             if (m_joint.UpperLeftBranchWithAngles && m_joint.IsUpperLeftBranchWithClawOrSplicePlate())
             {
                 designer.AssignClawedMemberFlangeAdditionalInfoForUpperLeftBranch(
-                    new ClawedMemberAdditionalFlangeInfo((int)m_joint.UpperLeftBranchClawAnglesLoadedLeg,
+                    new ClawedMemberAdditionalFlangeInfo(2,
                                                          m_joint.UpperLeftBranchClawAnglesNrow,
                                                          m_joint.UpperLeftBranchSection.tf,
                                                          m_joint.UpperLeftBranchSection.bf,

@@ -140,14 +140,14 @@ namespace AISCConnectionDesign.Builders
                                                     GetLowerLeftBranchGussetUnbracedLength(), m_joint.LowerLeftBranchSetBack,
                                                     m_joint.LowerLeftBranchIsDirectlyWeldedToGusset ? Math.Max(m_joint.LowerLeftBranchDirectlyWeldedHeelL, m_joint.LowerLeftBranchDirectlyWeldedToeL) : 0.0,
                                                     IsLowerLeftBranchDirectlyBoltedToGusset(),
-                                                    GetUpperGussetConfiguration(),
+                                                    GetLowerGussetConfiguration(),
                                                     m_joint.CheckLowerGussetCoordinatesGeometry,
                                                     m_joint.CheckLowerLeftBranchCollisionWithChord);
             // The flange data is added only when the branch uses angles and also has a claw or
-            // splice plate. The flange is always passed as the upper flange.
+            // splice plate.
             if (m_joint.LowerLeftBranchWithAngles && m_joint.IsLowerLeftBranchWithClawOrSplicePlate())
                 designer.AssignClawedMemberFlangeAdditionalInfoForLowerLeftBranch(
-                    new ClawedMemberAdditionalFlangeInfo((int)ClawedMemberFlangeEnum.UpperFlange, m_joint.LowerLeftBranchClawAnglesNrow,
+                    new ClawedMemberAdditionalFlangeInfo(2, m_joint.LowerLeftBranchClawAnglesNrow,
                                                           m_joint.LowerLeftBranchSection.tf, m_joint.LowerLeftBranchSection.bf, m_joint.LowerLeftBranchClawAnglesBolt.Diameter,
                                                           m_joint.LowerLeftBranchClawAnglesSpaH, m_joint.LowerLeftBranchClawAnglesHT,
                                                           m_joint.LowerLeftBranchClawAnglesVertSlot, m_joint.LowerLeftBranchClawAnglesSection.Shape,

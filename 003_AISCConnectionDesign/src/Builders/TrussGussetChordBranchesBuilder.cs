@@ -534,15 +534,15 @@ namespace AISCConnectionDesign.Builders
 			switch (shape)
 			{
 			case SectionShapes.DoubleAngleLLBB:
-			case SectionShapes.LAngle:
+			case SectionShapes.L:
 				// Angles keep one edge distance lev and one bolt diameter on top of the leg
 				// thickness. The tolerance is taken off before truncating so that an exact fit
 				// does not round up to one extra row. At least one row is always returned.
 				return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - lev - boltDiameter) / spacing - DesignTolerances.Length) + 1);
 			case SectionShapes.I:
-			case SectionShapes.HSS_CALVALIN:
+			case SectionShapes.C:
 			case SectionShapes.SplicePlate:
-				// W, Pipe and splice-plate widths are reduced by two thicknesses and two bolt
+				// W, channel and splice-plate widths are reduced by two thicknesses and two bolt
 				// diameters, one at each side. Example: width 8, thickness 0.5, diameter 0.75,
 				// spacing 3 gives Trunc(5.5 / 3 - tol) + 1 = 2 rows.
 				return Math.Max(1, MathEx.Trunc((width - 2.0 * outstandingLegThickness - 2.0 * boltDiameter) / spacing - DesignTolerances.Length) + 1);

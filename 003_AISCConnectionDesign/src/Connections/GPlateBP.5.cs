@@ -673,9 +673,9 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool GussetToColumnUpperRightBracePlateDescription_Visible()
         {
-            // Only a welded gusset-to-column connection shows this plate description. A clip angle
-            // connection uses the angle fields below instead.
-            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.DirectlyWelded;
+            // Only a single plate gusset-to-column connection has this plate (the joint's single plate at
+            // the column). A clip angle connection uses the angle fields below instead.
+            bool visible = HasURBrace && this.URColCnx_ClipType == GussetConnectorType.SinglePlate;
             return visible;
         }
 
@@ -743,7 +743,7 @@ namespace AISCConnectionDesign.Connections
         public bool GussetToColumnUpperLeftBracePlateDescription_Visible()
         {
             // This mirrors the upper right welded connection rule, using ULColCnx_ClipType.
-            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.DirectlyWelded;
+            bool visible = HasULBrace && this.ULColCnx_ClipType == GussetConnectorType.SinglePlate;
             return visible;
         }
 

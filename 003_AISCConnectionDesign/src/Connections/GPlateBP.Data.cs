@@ -501,6 +501,8 @@ namespace AISCConnectionDesign.Connections
             MyJoint.UpperRightConnectorColumnClipAnglesBeamWeldD = URColCnx_CA_BP_welds_Weld_D;
             if (URColCnx_CA_SP_L != null)
                 MyJoint.UpperRightConnectorColumnClipAnglesLength = URColCnx_CA_SP_L.ToDouble();
+            // The gusset is welded directly to the base plate (its only beam-side connector).
+            MyJoint.UpperRightConnectorBeamType = GussetConnectorType.DirectlyWelded;
             if (URBeamCnx_DW_BP_welds_Weld != null)
                 MyJoint.UpperRightConnectorBeamDirectlyWeldedBeamWeld = mDatabase.Welds[URBeamCnx_DW_BP_welds_Weld];
             MyJoint.UpperRightConnectorBeamDirectlyWeldedBeamWeldD = URBeamCnx_DW_BP_welds_Weld_D;
@@ -716,6 +718,8 @@ namespace AISCConnectionDesign.Connections
             MyJoint.UpperLeftConnectorColumnClipAnglesBeamWeldD = ULColCnx_CA_BP_welds_Weld_D;
             if (ULColCnx_CA_SP_L != null)
                 MyJoint.UpperLeftConnectorColumnClipAnglesLength = ULColCnx_CA_SP_L.ToDouble();
+            // The gusset is welded directly to the base plate (its only beam-side connector).
+            MyJoint.UpperLeftConnectorBeamType = GussetConnectorType.DirectlyWelded;
             if (ULBeamCnx_DW_BP_welds_Weld != null)
                 MyJoint.UpperLeftConnectorBeamDirectlyWeldedBeamWeld = mDatabase.Welds[ULBeamCnx_DW_BP_welds_Weld];
             MyJoint.UpperLeftConnectorBeamDirectlyWeldedBeamWeldD = ULBeamCnx_DW_BP_welds_Weld_D;

@@ -1415,6 +1415,8 @@ namespace AISCConnectionDesign.Connections
             if (designParameters != null)
             {
                 designParameters.DesignCode = DesignCode;
+                designParameters.SeismicProvisions = SeismicProvisions;
+                designParameters.BracingSystem = BracedFrameSystem;
                 designParameters.HoleDeformation = HoleDeformation;
                 designParameters.ShearedEdges = ShearedEdges;
                 designParameters.IsCorrosionExposed = IsCorrosionExposed;

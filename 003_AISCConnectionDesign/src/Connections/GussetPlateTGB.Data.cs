@@ -2,6 +2,7 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
+using General.DataRepository;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesign.Connections
@@ -15,6 +16,31 @@ namespace AISCConnectionDesign.Connections
     /// </summary>
     public partial class GussetPlateTGB
     {
+        /// <summary>
+        /// The descriptor properties (048's DescriptorValues) and the load table, so a template's
+        /// data reach the connection it is assigned to.
+        /// </summary>
+        public override void Save(IData Data)
+        {
+            base.Save(Data);
+            Loads.SaveToRepository("Loads", Data);
+            SteelConnectionElements.DescriptorValues.Save(this, Data);
+        }
+
+        public override void Load(IData Data)
+        {
+            base.Load(Data);
+            Loads.ReadFromRepository(Data, "Loads");
+            SteelConnectionElements.DescriptorValues.Load(this, Data);
+        }
+
+        public override void CopyDataTo(IConnection Target)
+        {
+            base.CopyDataTo(Target);
+            SteelConnectionElements.DescriptorValues.Copy(this, Target);
+            CopySpreadsheetsTo((IGussetPlateTGB)Target);
+        }
+
         /// <summary>
         /// Names ignore case; loads are not compared.
         /// </summary>
@@ -116,6 +142,11 @@ namespace AISCConnectionDesign.Connections
             if (!Equals(Other.UBranch_GussetPlate_VerLength, UBranch_GussetPlate_VerLength)) return false;
             if (!Equals(Other.UBranch_GussetPlate_HorLength, UBranch_GussetPlate_HorLength)) return false;
             if (!Equals(Other.UBranch_GussetPlate_WPY, UBranch_GussetPlate_WPY)) return false;
+            if (!Equals(Other.LBranch_GussetPlate_t, LBranch_GussetPlate_t)) return false;
+            if (!string.Equals(Other.LBranch_GussetPlate_Material, LBranch_GussetPlate_Material, StringComparison.OrdinalIgnoreCase)) return false;
+            if (!Equals(Other.LBranch_GussetPlate_VerLength, LBranch_GussetPlate_VerLength)) return false;
+            if (!Equals(Other.LBranch_GussetPlate_HorLength, LBranch_GussetPlate_HorLength)) return false;
+            if (!Equals(Other.LBranch_GussetPlate_WPY, LBranch_GussetPlate_WPY)) return false;
             if (!string.Equals(Other.UChordCnx_DW_BP_welds_Weld, UChordCnx_DW_BP_welds_Weld, StringComparison.OrdinalIgnoreCase)) return false;
             if (!Equals(Other.UChordCnx_DW_BP_welds_Weld_D, UChordCnx_DW_BP_welds_Weld_D)) return false;
             if (!string.Equals(Other.LChordCnx_DW_BP_welds_Weld, LChordCnx_DW_BP_welds_Weld, StringComparison.OrdinalIgnoreCase)) return false;
@@ -511,6 +542,27 @@ namespace AISCConnectionDesign.Connections
             if (!Equals(Other.LLBranchDirectlyBoltedEndPlateSlottedWeldLength, LLBranchDirectlyBoltedEndPlateSlottedWeldLength)) return false;
             if (!Equals(Other.LLGusset_DC_Bolts_bolt_HT, LLGusset_DC_Bolts_bolt_HT)) return false;
             if (!Equals(Other.LLGusset_DC_Bolts_bolt_VertSlot, LLGusset_DC_Bolts_bolt_VertSlot)) return false;
+            if (!Equals(Other.URBranch_s, URBranch_s)) return false;
+            if (!Equals(Other.URBranch_WithAngles, URBranch_WithAngles)) return false;
+            if (!Equals(Other.URBranch_WithPlates, URBranch_WithPlates)) return false;
+            if (!Equals(Other.URBranchDirectlyWeldReturn, URBranchDirectlyWeldReturn)) return false;
+            if (!Equals(Other.URBranchDirectlyBoltedEndPlateSlottedWeldLength, URBranchDirectlyBoltedEndPlateSlottedWeldLength)) return false;
+            if (!Equals(Other.URGusset_DC_Bolts_bolt_HT, URGusset_DC_Bolts_bolt_HT)) return false;
+            if (!Equals(Other.URGusset_DC_Bolts_bolt_VertSlot, URGusset_DC_Bolts_bolt_VertSlot)) return false;
+            if (!Equals(Other.UBranch_s, UBranch_s)) return false;
+            if (!Equals(Other.UBranch_WithAngles, UBranch_WithAngles)) return false;
+            if (!Equals(Other.UBranch_WithPlates, UBranch_WithPlates)) return false;
+            if (!Equals(Other.UBranchDirectlyWeldReturn, UBranchDirectlyWeldReturn)) return false;
+            if (!Equals(Other.UBranchDirectlyBoltedEndPlateSlottedWeldLength, UBranchDirectlyBoltedEndPlateSlottedWeldLength)) return false;
+            if (!Equals(Other.UGusset_DC_Bolts_bolt_HT, UGusset_DC_Bolts_bolt_HT)) return false;
+            if (!Equals(Other.UGusset_DC_Bolts_bolt_VertSlot, UGusset_DC_Bolts_bolt_VertSlot)) return false;
+            if (!Equals(Other.ULBranch_s, ULBranch_s)) return false;
+            if (!Equals(Other.ULBranch_WithAngles, ULBranch_WithAngles)) return false;
+            if (!Equals(Other.ULBranch_WithPlates, ULBranch_WithPlates)) return false;
+            if (!Equals(Other.ULBranchDirectlyWeldReturn, ULBranchDirectlyWeldReturn)) return false;
+            if (!Equals(Other.ULBranchDirectlyBoltedEndPlateSlottedWeldLength, ULBranchDirectlyBoltedEndPlateSlottedWeldLength)) return false;
+            if (!Equals(Other.ULGusset_DC_Bolts_bolt_HT, ULGusset_DC_Bolts_bolt_HT)) return false;
+            if (!Equals(Other.ULGusset_DC_Bolts_bolt_VertSlot, ULGusset_DC_Bolts_bolt_VertSlot)) return false;
             if (!Equals(Other.LBranch_s, LBranch_s)) return false;
             if (!Equals(Other.LBranch_WithAngles, LBranch_WithAngles)) return false;
             if (!Equals(Other.LBranch_WithPlates, LBranch_WithPlates)) return false;
@@ -626,6 +678,11 @@ namespace AISCConnectionDesign.Connections
             joint.UpperGussetPlateVerticalLength = UBranch_GussetPlate_VerLength.ToDouble();
             joint.UpperGussetPlateHorizontalLength = UBranch_GussetPlate_HorLength.ToDouble();
             joint.UpperGussetWorkingPointY = UBranch_GussetPlate_WPY.ToDouble();
+            joint.LowerGussetThickness = LBranch_GussetPlate_t.ToDouble();
+            joint.LowerGussetMaterial = mDatabase.Materials[LBranch_GussetPlate_Material];
+            joint.LowerGussetPlateVerticalLength = LBranch_GussetPlate_VerLength.ToDouble();
+            joint.LowerGussetPlateHorizontalLength = LBranch_GussetPlate_HorLength.ToDouble();
+            joint.LowerGussetWorkingPointY = LBranch_GussetPlate_WPY.ToDouble();
             joint.UpperConnectorBeamDirectlyWeldedBeamWeld = mDatabase.Welds[UChordCnx_DW_BP_welds_Weld];
             joint.UpperConnectorBeamDirectlyWeldedBeamWeldD = UChordCnx_DW_BP_welds_Weld_D;
             joint.LowerConnectorBeamDirectlyWeldedBeamWeld = mDatabase.Welds[LChordCnx_DW_BP_welds_Weld];
@@ -1021,6 +1078,27 @@ namespace AISCConnectionDesign.Connections
             joint.LowerLeftBranchDirectlyBoltedEndPlateSlottedWeldLength = LLBranchDirectlyBoltedEndPlateSlottedWeldLength.ToDouble();
             joint.LowerLeftGussetDirectlyBoltedHoleType = LLGusset_DC_Bolts_bolt_HT;
             joint.LowerLeftGussetDirectlyBoltedSlotDirection = LLGusset_DC_Bolts_bolt_VertSlot;
+            joint.UpperRightBranchSetBack = URBranch_s.ToDouble();
+            joint.UpperRightBranchWithAngles = URBranch_WithAngles;
+            joint.UpperRightBranchWithPlates = URBranch_WithPlates;
+            joint.UpperRightBranchDirectlyBoltedWeldReturn = URBranchDirectlyWeldReturn;
+            joint.UpperRightBranchDirectlyBoltedEndPlateSlottedWeldLength = URBranchDirectlyBoltedEndPlateSlottedWeldLength.ToDouble();
+            joint.UpperRightGussetDirectlyBoltedHoleType = URGusset_DC_Bolts_bolt_HT;
+            joint.UpperRightGussetDirectlyBoltedSlotDirection = URGusset_DC_Bolts_bolt_VertSlot;
+            joint.UpperBranchSetBack = UBranch_s.ToDouble();
+            joint.UpperBranchWithAngles = UBranch_WithAngles;
+            joint.UpperBranchWithPlates = UBranch_WithPlates;
+            joint.UpperBranchDirectlyBoltedWeldReturn = UBranchDirectlyWeldReturn;
+            joint.UpperBranchDirectlyBoltedEndPlateSlottedWeldLength = UBranchDirectlyBoltedEndPlateSlottedWeldLength.ToDouble();
+            joint.UpperGussetDirectlyBoltedHoleType = UGusset_DC_Bolts_bolt_HT;
+            joint.UpperGussetDirectlyBoltedSlotDirection = UGusset_DC_Bolts_bolt_VertSlot;
+            joint.UpperLeftBranchSetBack = ULBranch_s.ToDouble();
+            joint.UpperLeftBranchWithAngles = ULBranch_WithAngles;
+            joint.UpperLeftBranchWithPlates = ULBranch_WithPlates;
+            joint.UpperLeftBranchDirectlyBoltedWeldReturn = ULBranchDirectlyWeldReturn;
+            joint.UpperLeftBranchDirectlyBoltedEndPlateSlottedWeldLength = ULBranchDirectlyBoltedEndPlateSlottedWeldLength.ToDouble();
+            joint.UpperLeftGussetDirectlyBoltedHoleType = ULGusset_DC_Bolts_bolt_HT;
+            joint.UpperLeftGussetDirectlyBoltedSlotDirection = ULGusset_DC_Bolts_bolt_VertSlot;
             joint.LowerBranchSetBack = LBranch_s.ToDouble();
             joint.LowerBranchWithAngles = LBranch_WithAngles;
             joint.LowerBranchWithPlates = LBranch_WithPlates;
@@ -1130,6 +1208,11 @@ namespace AISCConnectionDesign.Connections
             UBranch_GussetPlate_VerLength = Quantity.FromSample(joint.UpperGussetPlateVerticalLength, UBranch_GussetPlate_VerLength);
             UBranch_GussetPlate_HorLength = Quantity.FromSample(joint.UpperGussetPlateHorizontalLength, UBranch_GussetPlate_HorLength);
             UBranch_GussetPlate_WPY = Quantity.FromSample(joint.UpperGussetWorkingPointY, UBranch_GussetPlate_WPY);
+            LBranch_GussetPlate_t = Quantity.FromSample(joint.LowerGussetThickness, LBranch_GussetPlate_t);
+            if (joint.LowerGussetMaterial != null) LBranch_GussetPlate_Material = joint.LowerGussetMaterial.Name;
+            LBranch_GussetPlate_VerLength = Quantity.FromSample(joint.LowerGussetPlateVerticalLength, LBranch_GussetPlate_VerLength);
+            LBranch_GussetPlate_HorLength = Quantity.FromSample(joint.LowerGussetPlateHorizontalLength, LBranch_GussetPlate_HorLength);
+            LBranch_GussetPlate_WPY = Quantity.FromSample(joint.LowerGussetWorkingPointY, LBranch_GussetPlate_WPY);
             if (joint.UpperConnectorBeamDirectlyWeldedBeamWeld != null) UChordCnx_DW_BP_welds_Weld = joint.UpperConnectorBeamDirectlyWeldedBeamWeld.Name;
             UChordCnx_DW_BP_welds_Weld_D = joint.UpperConnectorBeamDirectlyWeldedBeamWeldD;
             if (joint.LowerConnectorBeamDirectlyWeldedBeamWeld != null) LChordCnx_DW_BP_welds_Weld = joint.LowerConnectorBeamDirectlyWeldedBeamWeld.Name;
@@ -1525,6 +1608,27 @@ namespace AISCConnectionDesign.Connections
             LLBranchDirectlyBoltedEndPlateSlottedWeldLength = Quantity.FromSample(joint.LowerLeftBranchDirectlyBoltedEndPlateSlottedWeldLength, LLBranchDirectlyBoltedEndPlateSlottedWeldLength);
             LLGusset_DC_Bolts_bolt_HT = joint.LowerLeftGussetDirectlyBoltedHoleType;
             LLGusset_DC_Bolts_bolt_VertSlot = joint.LowerLeftGussetDirectlyBoltedSlotDirection;
+            URBranch_s = Quantity.FromSample(joint.UpperRightBranchSetBack, URBranch_s);
+            URBranch_WithAngles = joint.UpperRightBranchWithAngles;
+            URBranch_WithPlates = joint.UpperRightBranchWithPlates;
+            URBranchDirectlyWeldReturn = joint.UpperRightBranchDirectlyBoltedWeldReturn;
+            URBranchDirectlyBoltedEndPlateSlottedWeldLength = Quantity.FromSample(joint.UpperRightBranchDirectlyBoltedEndPlateSlottedWeldLength, URBranchDirectlyBoltedEndPlateSlottedWeldLength);
+            URGusset_DC_Bolts_bolt_HT = joint.UpperRightGussetDirectlyBoltedHoleType;
+            URGusset_DC_Bolts_bolt_VertSlot = joint.UpperRightGussetDirectlyBoltedSlotDirection;
+            UBranch_s = Quantity.FromSample(joint.UpperBranchSetBack, UBranch_s);
+            UBranch_WithAngles = joint.UpperBranchWithAngles;
+            UBranch_WithPlates = joint.UpperBranchWithPlates;
+            UBranchDirectlyWeldReturn = joint.UpperBranchDirectlyBoltedWeldReturn;
+            UBranchDirectlyBoltedEndPlateSlottedWeldLength = Quantity.FromSample(joint.UpperBranchDirectlyBoltedEndPlateSlottedWeldLength, UBranchDirectlyBoltedEndPlateSlottedWeldLength);
+            UGusset_DC_Bolts_bolt_HT = joint.UpperGussetDirectlyBoltedHoleType;
+            UGusset_DC_Bolts_bolt_VertSlot = joint.UpperGussetDirectlyBoltedSlotDirection;
+            ULBranch_s = Quantity.FromSample(joint.UpperLeftBranchSetBack, ULBranch_s);
+            ULBranch_WithAngles = joint.UpperLeftBranchWithAngles;
+            ULBranch_WithPlates = joint.UpperLeftBranchWithPlates;
+            ULBranchDirectlyWeldReturn = joint.UpperLeftBranchDirectlyBoltedWeldReturn;
+            ULBranchDirectlyBoltedEndPlateSlottedWeldLength = Quantity.FromSample(joint.UpperLeftBranchDirectlyBoltedEndPlateSlottedWeldLength, ULBranchDirectlyBoltedEndPlateSlottedWeldLength);
+            ULGusset_DC_Bolts_bolt_HT = joint.UpperLeftGussetDirectlyBoltedHoleType;
+            ULGusset_DC_Bolts_bolt_VertSlot = joint.UpperLeftGussetDirectlyBoltedSlotDirection;
             LBranch_s = Quantity.FromSample(joint.LowerBranchSetBack, LBranch_s);
             LBranch_WithAngles = joint.LowerBranchWithAngles;
             LBranch_WithPlates = joint.LowerBranchWithPlates;

@@ -18,7 +18,7 @@ namespace AISCConnectionDesign.Connections
     [AISCConnection("Combined", "BeamToColumnWeb", "Moment end plate")]
     [Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamMomentAISC))]
     [Design(typeof(MomentEndPlateJointObsolete), typeof(DesignParametersAISC))]
-    public class MEPlateBCW : SteelConnection, IMEPlateBCW, IConnection
+    public partial class MEPlateBCW : SteelConnection, IMEPlateBCW, IConnection
     {
         private readonly IConnectionDatabase mDatabase;
 

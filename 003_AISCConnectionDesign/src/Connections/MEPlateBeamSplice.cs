@@ -1403,9 +1403,10 @@ namespace AISCConnectionDesign.Connections
             myModelJoint.InnerBottomWebGussetPlateThickness = InnerBottomWebGussetPlateThickness.ToDouble();
             myModelJoint.InnerBottomWebGussetPlatePosition = InnerBottomWebGussetPlatePosition;
             myModelJoint.InnerBottomWebGussetPlateDistance = InnerBottomWebGussetPlateDistance.ToDouble();
-            // The plate behaviour is always BottomOnly. The bottom flush distance is always the
-            // same value as FlushExtensionDistance, so the user has no separate input for either.
-            myModelJoint.PlateBehaviour = MEPConnectionDesignType.BottomOnly;
+            // The plate behaviour is always the Design Guide 16 one the AISC splice design takes. The
+            // bottom flush distance is always the same value as FlushExtensionDistance, so the user
+            // has no separate input for either.
+            myModelJoint.PlateBehaviour = MEPConnectionDesignType.AISC_DG16;
             myModelJoint.BottomFlushExtensionDistance = FlushExtensionDistance.ToDouble();
             // UpdateData runs last so that the joint recomputes from the complete set of assigned
             // values.

@@ -1389,7 +1389,7 @@ namespace AISCConnectionDesign.Connections
             LObj.IsAngle = PRAngle;
             // The position type and a single support bolt row are fixed for this connection, not
             // user inputs.
-            LObj.SupportPositionType = JointType.WEB;
+            LObj.SupportPositionType = JointType.BeamToColumnFlange;
             LObj.PRConnectorSupportNrow = 1;
             LObj.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             if (DesignParams != null)
@@ -1402,6 +1402,7 @@ namespace AISCConnectionDesign.Connections
                 DesignParams.IsColumnEnd = ColumnEnd;
 
             LObj.IsColumnEnd = ColumnEnd;
+            LPanelZone.AddAdditionalJointInfo(HasOppositeConnection, ColumnEnd);
 
             LObj.Setback = Setback.ToDouble();
             if (DesignParams != null)

@@ -80,18 +80,18 @@ namespace AISCConnectionDesign.Framework
             Registry.RegisterConnection<GPlateVXB, LoadsVXB, VXBGussetJointDXF, DesignParametersAISC>(builder.DesignVXBGusset);
             Registry.RegisterConnection<MEPlateBCF, LoadsStiffenerE, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlate);
             Registry.RegisterConnection<PRBCF, LoadsStiffenerM, PRConnectorJoint, DesignParametersAISC>(builder.DesignPRConnector);
-
-            // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
-#if AISC_DESIGNS_PENDING
-            Registry.RegisterConnection<MEPlateBCW, LoadsV2M3Ax, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlateBCW);
-            Registry.RegisterConnection<MEPlateKneeBCF, LoadsStiffenerEKnee, MEPlateKneeJoint, DesignParametersAISC>(builder.DesignMomentEndPlateKnee);
-            Registry.RegisterConnection<MEPlateBeamSplice, LoadsV2M3Ax, BEPlateBeamSpliceJoint, DesignParametersAISC>(builder.DesignBEPlateBeamSplice);
-            Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAISC>(builder.DesignBasePlate);
-            Registry.RegisterConnection<GPlateBP, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2, GussetBasePlateBracesJoint, DesignParametersAISC>(builder.DesignGussetBasePlate);
             Registry.RegisterConnection<HorizontalGussetCBB, LoadsHCBB, HCBBGussetJoint, DesignParametersAISC>(builder.DesignHorizontalGussetColumnBeamBraces);
             Registry.RegisterConnection<HorizontalGussetBBB, LoadsHCBB, HBBBGussetJoint, DesignParametersAISC>(builder.DesignHorizontalGussetBeamBraces);
             Registry.RegisterConnection<HorizontalGussetHXB, LoadsHXB, HXBJoint, DesignParametersAISC>(builder.DesignHorizontalGussetXBraces);
             Registry.RegisterConnection<GussetPlateTGB, LoadsTGB, TrussGussetBranchesJoint, DesignParametersAISC>(builder.DesignTrussGussetChordBranches);
+            Registry.RegisterConnection<BasePlate, LoadsAxV2V3M2M3, BasePlateJoint, DesignParametersAISC>(builder.DesignBasePlate);
+            Registry.RegisterConnection<MEPlateKneeBCF, LoadsStiffenerEKnee, MEPlateKneeJoint, DesignParametersAISC>(builder.DesignMomentEndPlateKnee);
+            Registry.RegisterConnection<MEPlateBeamSplice, LoadsV2M3Ax, BEPlateBeamSpliceJoint, DesignParametersAISC>(builder.DesignBEPlateBeamSplice);
+            Registry.RegisterConnection<GPlateBP, LoadsCAxCV2CV3CM2CM3BrAx1BrAx2, GussetBasePlateBracesJoint, DesignParametersAISC>(builder.DesignGussetBasePlate);
+
+            // Connections whose designs, designer builders or connection classes are not built yet (AISC_DESIGNS_PENDING in AISC360_05_Designer).
+#if AISC_DESIGNS_PENDING
+            Registry.RegisterConnection<MEPlateBCW, LoadsV2M3Ax, MomentEndPlateJointObsolete, DesignParametersAISC>(builder.DesignMomentEndPlateBCW);
 #endif
             RegisterLoadConversors(Registry);
         }

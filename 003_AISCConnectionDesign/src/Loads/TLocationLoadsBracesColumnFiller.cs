@@ -77,40 +77,40 @@ namespace AISCConnectionDesign.Loads
             // The right brace sits AlphaBar + ColumnLimit from the column offset. For example,
             // with an offset of 10, AlphaBar 4 and ColumnLimit 2, the web case gives -10 - 4 - 2 =
             // -16.
-            if (ConnectorToBasePlateExists(BracePosition.Right))
+            if (ConnectorToBasePlateExists(BracePosition.UpperRight))
             {
                 if (m_columnWebPosition)
                 {
                     AssignLocation(LOCATION_RIGHT, -m_columnTransversalOffset
-                                                   - ((TBrace)m_braces[BracePosition.Right]).AlphaBar
-                                                   - ((TBrace)m_braces[BracePosition.Right]).ColumnLimit,
+                                                   - ((TBrace)m_braces[BracePosition.UpperRight]).AlphaBar
+                                                   - ((TBrace)m_braces[BracePosition.UpperRight]).ColumnLimit,
                         m_columnLongitudinalOffset);
                 }
                 else
                 {
                     AssignLocation(LOCATION_RIGHT, m_columnTransversalOffset,
                         m_columnLongitudinalOffset
-                        + ((TBrace)m_braces[BracePosition.Right]).AlphaBar
-                        + ((TBrace)m_braces[BracePosition.Right]).ColumnLimit);
+                        + ((TBrace)m_braces[BracePosition.UpperRight]).AlphaBar
+                        + ((TBrace)m_braces[BracePosition.UpperRight]).ColumnLimit);
                 }
             }
 
             // The left brace mirrors the right one: the same distance is applied with the opposite
             // sign.
-            if (ConnectorToBasePlateExists(BracePosition.Left))
+            if (ConnectorToBasePlateExists(BracePosition.UpperLeft))
             {
                 if (m_columnWebPosition)
                 {
                     AssignLocation(LOCATION_LEFT, -m_columnTransversalOffset
-                                                  + ((TBrace)m_braces[BracePosition.Left]).AlphaBar
-                                                  + ((TBrace)m_braces[BracePosition.Left]).ColumnLimit,
+                                                  + ((TBrace)m_braces[BracePosition.UpperLeft]).AlphaBar
+                                                  + ((TBrace)m_braces[BracePosition.UpperLeft]).ColumnLimit,
                         m_columnLongitudinalOffset);
                 }
                 else
                 {
                     AssignLocation(LOCATION_LEFT, m_columnTransversalOffset,
-                        m_columnLongitudinalOffset - ((TBrace)m_braces[BracePosition.Left]).AlphaBar
-                        - ((TBrace)m_braces[BracePosition.Left]).ColumnLimit);
+                        m_columnLongitudinalOffset - ((TBrace)m_braces[BracePosition.UpperLeft]).AlphaBar
+                        - ((TBrace)m_braces[BracePosition.UpperLeft]).ColumnLimit);
                 }
             }
         }
@@ -122,14 +122,14 @@ namespace AISCConnectionDesign.Loads
         private double GetColumnAxial(int LoadIndex)
         {
             double AxialColumnForce = 0;
-            if (ConnectorToColumnExists(BracePosition.Right))
+            if (ConnectorToColumnExists(BracePosition.UpperRight))
             {
-                AxialColumnForce += m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex);
+                AxialColumnForce += m_interfacesLoads.Shear(ConnectorPosition.UpperRightColumn, LoadIndex);
             }
 
-            if (ConnectorToColumnExists(BracePosition.Left))
+            if (ConnectorToColumnExists(BracePosition.UpperLeft))
             {
-                AxialColumnForce += m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex);
+                AxialColumnForce += m_interfacesLoads.Shear(ConnectorPosition.UpperLeftColumn, LoadIndex);
             }
 
             return AxialColumnForce;
@@ -142,14 +142,14 @@ namespace AISCConnectionDesign.Loads
         private double GetColumnInterfacesShear(int LoadIndex)
         {
             double ShearColumnForce = 0;
-            if (ConnectorToColumnExists(BracePosition.Right))
+            if (ConnectorToColumnExists(BracePosition.UpperRight))
             {
-                ShearColumnForce = m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex);
+                ShearColumnForce = m_interfacesLoads.Axial(ConnectorPosition.UpperRightColumn, LoadIndex);
             }
 
-            if (ConnectorToColumnExists(BracePosition.Left))
+            if (ConnectorToColumnExists(BracePosition.UpperLeft))
             {
-                ShearColumnForce -= m_interfacesLoads.Axial(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex);
+                ShearColumnForce -= m_interfacesLoads.Axial(ConnectorPosition.UpperLeftColumn, LoadIndex);
             }
 
             return ShearColumnForce;
@@ -163,22 +163,22 @@ namespace AISCConnectionDesign.Loads
         private double GetColumnInterfacesMoment(int LoadIndex)
         {
             double MomentColumnForce = 0;
-            if (ConnectorToColumnExists(BracePosition.Right))
+            if (ConnectorToColumnExists(BracePosition.UpperRight))
             {
-                MomentColumnForce = -m_interfacesLoads.Moment(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex)
-                                    - m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex)
-                                    * ((TBrace)m_braces[BracePosition.Right]).ColumnLimit +
-                                    m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_UPPER, LoadIndex)
-                                    * ((TBrace)m_braces[BracePosition.Right]).BetaBar;
+                MomentColumnForce = -m_interfacesLoads.Moment(ConnectorPosition.UpperRightColumn, LoadIndex)
+                                    - m_interfacesLoads.Shear(ConnectorPosition.UpperRightColumn, LoadIndex)
+                                    * ((TBrace)m_braces[BracePosition.UpperRight]).ColumnLimit +
+                                    m_interfacesLoads.Axial(ConnectorPosition.UpperRightColumn, LoadIndex)
+                                    * ((TBrace)m_braces[BracePosition.UpperRight]).BetaBar;
             }
 
-            if (ConnectorToColumnExists(BracePosition.Left))
+            if (ConnectorToColumnExists(BracePosition.UpperLeft))
             {
-                MomentColumnForce += m_interfacesLoads.Moment(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex)
-                                     + m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex)
-                                     * ((TBrace)m_braces[BracePosition.Left]).ColumnLimit -
-                                     m_interfacesLoads.Axial(ConnectorPosition.LEFT_BRACE_UPPER, LoadIndex)
-                                     * ((TBrace)m_braces[BracePosition.Left]).BetaBar;
+                MomentColumnForce += m_interfacesLoads.Moment(ConnectorPosition.UpperLeftColumn, LoadIndex)
+                                     + m_interfacesLoads.Shear(ConnectorPosition.UpperLeftColumn, LoadIndex)
+                                     * ((TBrace)m_braces[BracePosition.UpperLeft]).ColumnLimit -
+                                     m_interfacesLoads.Axial(ConnectorPosition.UpperLeftColumn, LoadIndex)
+                                     * ((TBrace)m_braces[BracePosition.UpperLeft]).BetaBar;
             }
 
             return MomentColumnForce;
@@ -216,19 +216,19 @@ namespace AISCConnectionDesign.Loads
                     // Lower interfaces load only the brace locations. Shear and moment are negated
                     // on the right and kept positive on the left, so mirrored braces produce
                     // consistent signs.
-                    if (ConnectorToBasePlateExists(BracePosition.Right))
+                    if (ConnectorToBasePlateExists(BracePosition.UpperRight))
                     {
                         AssignLoad(LOCATION_RIGHT, i, 0,
-                            -m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_LOWER, i),
-                            -m_interfacesLoads.Moment(ConnectorPosition.RIGHT_BRACE_LOWER, i),
-                            0, m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_LOWER, i));
+                            -m_interfacesLoads.Shear(ConnectorPosition.UpperRightBeam, i),
+                            -m_interfacesLoads.Moment(ConnectorPosition.UpperRightBeam, i),
+                            0, m_interfacesLoads.Axial(ConnectorPosition.UpperRightBeam, i));
                     }
 
-                    if (ConnectorToBasePlateExists(BracePosition.Left))
+                    if (ConnectorToBasePlateExists(BracePosition.UpperLeft))
                     {
-                        AssignLoad(LOCATION_LEFT, i, 0, m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_LOWER, i),
-                            m_interfacesLoads.Moment(ConnectorPosition.LEFT_BRACE_LOWER, i),
-                            0, m_interfacesLoads.Axial(ConnectorPosition.LEFT_BRACE_LOWER, i));
+                        AssignLoad(LOCATION_LEFT, i, 0, m_interfacesLoads.Shear(ConnectorPosition.UpperLeftBeam, i),
+                            m_interfacesLoads.Moment(ConnectorPosition.UpperLeftBeam, i),
+                            0, m_interfacesLoads.Axial(ConnectorPosition.UpperLeftBeam, i));
                     }
                 }
                 else
@@ -239,20 +239,20 @@ namespace AISCConnectionDesign.Loads
                     );
                     // In this orientation the brace shear and moment move to the other local axes.
                     // The sign pattern also flips relative to the web case.
-                    if (ConnectorToBasePlateExists(BracePosition.Right))
+                    if (ConnectorToBasePlateExists(BracePosition.UpperRight))
                     {
-                        AssignLoad(LOCATION_RIGHT, i, -m_interfacesLoads.Shear(ConnectorPosition.RIGHT_BRACE_LOWER, i),
+                        AssignLoad(LOCATION_RIGHT, i, -m_interfacesLoads.Shear(ConnectorPosition.UpperRightBeam, i),
                             0, 0,
-                            m_interfacesLoads.Moment(ConnectorPosition.RIGHT_BRACE_LOWER, i),
-                            m_interfacesLoads.Axial(ConnectorPosition.RIGHT_BRACE_LOWER, i));
+                            m_interfacesLoads.Moment(ConnectorPosition.UpperRightBeam, i),
+                            m_interfacesLoads.Axial(ConnectorPosition.UpperRightBeam, i));
                     }
 
-                    if (ConnectorToBasePlateExists(BracePosition.Left))
+                    if (ConnectorToBasePlateExists(BracePosition.UpperLeft))
                     {
-                        AssignLoad(LOCATION_LEFT, i, m_interfacesLoads.Shear(ConnectorPosition.LEFT_BRACE_LOWER, i), 0,
+                        AssignLoad(LOCATION_LEFT, i, m_interfacesLoads.Shear(ConnectorPosition.UpperLeftBeam, i), 0,
                             0,
-                            -m_interfacesLoads.Moment(ConnectorPosition.LEFT_BRACE_LOWER, i),
-                            m_interfacesLoads.Axial(ConnectorPosition.LEFT_BRACE_LOWER, i));
+                            -m_interfacesLoads.Moment(ConnectorPosition.UpperLeftBeam, i),
+                            m_interfacesLoads.Axial(ConnectorPosition.UpperLeftBeam, i));
                     }
                 }
             }

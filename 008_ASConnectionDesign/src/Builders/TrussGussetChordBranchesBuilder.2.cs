@@ -288,8 +288,8 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.UpperRightBranchSection.Shape)
             {
-                case SectionShapes.NA_TSHAPE:
-                    // At 90° and 270° the catalogue Area of the T section is used unchanged.
+                case SectionShapes.L:
+                    // At 90° and 270° the catalogue Area of the angle is used unchanged.
                     if (m_joint.UpperRightBranchRotation == BraceRotationAngle.Angle90 || m_joint.UpperRightBranchRotation == BraceRotationAngle.Angle270)
                     {
                         return m_joint.UpperRightBranchSection.Area;
@@ -899,7 +899,7 @@ namespace ASConnectionDesign.Builders
         {
             switch (m_joint.UpperBranchSection.Shape)
             {
-                case SectionShapes.NA_TSHAPE:
+                case SectionShapes.L:
                     if (m_joint.UpperBranchRotation == BraceRotationAngle.Angle90 || m_joint.UpperBranchRotation == BraceRotationAngle.Angle270)
                     {
                         return m_joint.UpperBranchSection.Area;

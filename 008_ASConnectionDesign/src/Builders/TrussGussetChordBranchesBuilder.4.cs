@@ -73,9 +73,9 @@ namespace ASConnectionDesign.Builders
 
         private double GetLowerLeftBranchSectionArea()
         {
-            // Only an I-section turned 90° or 270° uses its full area. Other rotations use (2b -
+            // Only an angle turned 90° or 270° uses its full area. Other rotations use (2b -
             // T)·T. With b = 100 and T = 10 that is (200 - 10)·10 = 1900.
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I_Section)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.L)
             {
                 if (m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle90
                     || m_joint.LowerLeftBranchRotation == BraceRotationAngle.Angle270)
@@ -83,7 +83,7 @@ namespace ASConnectionDesign.Builders
                 else
                     return (2 * m_joint.LowerLeftBranchSection.b - m_joint.LowerLeftBranchSection.T) * m_joint.LowerLeftBranchSection.T;
             }
-            else if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.C)
+            else if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
             {
                 return GetBraceDirectlyISectionArea(m_joint.LowerLeftBranchSection);
             }
@@ -315,22 +315,22 @@ namespace ASConnectionDesign.Builders
             return null;
         }
         /// <summary>
-        /// Only channels carry a separate bottom flange value, and every other shape gives null.
+        /// Only I-sections carry a separate bottom flange value, and every other shape gives null.
         /// </summary>
         private double? GetLowerLeftBranchBottomFlangeThickness()
         {
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.C)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerLeftBranchSection.tfBot;
 
             return null;
         }
 
         /// <summary>
-        /// As for the bottom flange thickness, kBot exists only for channels.
+        /// As for the bottom flange thickness, kBot exists only for I-sections.
         /// </summary>
         private double? GetLowerLeftBranchBottomK()
         {
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.C)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerLeftBranchSection.kBot;
             return null;
         }
@@ -542,7 +542,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private double GetLowerBranchSectionArea()
         {
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.I_Section)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.L)
             {
                 if (m_joint.LowerBranchRotation == BraceRotationAngle.Angle90
                     || m_joint.LowerBranchRotation == BraceRotationAngle.Angle270)
@@ -550,7 +550,7 @@ namespace ASConnectionDesign.Builders
                 else
                     return (2 * m_joint.LowerBranchSection.b - m_joint.LowerBranchSection.T) * m_joint.LowerBranchSection.T;
             }
-            else if (m_joint.LowerBranchSection.Shape == SectionShapes.C)
+            else if (m_joint.LowerBranchSection.Shape == SectionShapes.I)
             {
                 return GetBraceDirectlyISectionArea(m_joint.LowerBranchSection);
             }

@@ -250,7 +250,6 @@ namespace ConnectionDesignFramework.Database
         GRADE4_8 = 48,
         GRADE_F3125_g60 = 49,
         GRADE_F3125_g70 = 50,
-        GRADE10_9 = 51,
         Bolt_4_6 = 52,
         Bolt_8_8 = 53,
         Bolt_A325 = 54,

@@ -1022,7 +1022,6 @@ namespace NZSConnectionDesign.Builders
             return new CapPlateDesign(_load, designer, designObjects.Optimizer, designObjects.DesignCode, joint.Connector, designParameters, supportMemberInfo, plateDesignInfo, boltDesignInfo);
         }
 
-#if NZS_DESIGNS_PENDING
         /// <summary>
         /// Tubular chord and branches. The optimization settings from the configuration are passed
         /// through to the builder.
@@ -1043,6 +1042,5 @@ namespace NZSConnectionDesign.Builders
             return new TubularChordBranchesDesignBuilder(designObjects.Designer, designObjects.Optimizer, designLoads, joint, designObjects.DesignCode,
                 designParameters, 0, configuration.Optimization).CreateDesigner();
         }
-#endif
     }
 }

@@ -190,7 +190,7 @@ namespace NZSConnectionDesign.Connections
             // result is read by position. TopGapOrOverlapVisibility and
             // BottomGapOrOverlapVisibility build the same array and depend on the same order.
             return TubularChordBranchesJoint.ValidConfiguration(new[] {HasUR, HasU, HasUL, HasLL, HasL, HasLR}) !=
-                   TrussBranchValidConfiguration.Invalid;
+                   TrussBranchValidConfiguration.None;
         }
         
         /// <summary>
@@ -265,9 +265,9 @@ namespace NZSConnectionDesign.Connections
         {
             switch (TubularChordBranchesJoint.ValidConfiguration(new[] { HasUR, HasU, HasUL, HasLL, HasL, HasLR }))
             {
-                case TrussBranchValidConfiguration.UR_U:
-                case TrussBranchValidConfiguration.UR_UL:
-                case TrussBranchValidConfiguration.U_UL:
+                case TrussBranchValidConfiguration.KN_1_2:
+                case TrussBranchValidConfiguration.K_1_3:
+                case TrussBranchValidConfiguration.KN_2_3:
                     return validConfiguration;
             }
 
@@ -282,9 +282,9 @@ namespace NZSConnectionDesign.Connections
         {
             switch (TubularChordBranchesJoint.ValidConfiguration(new[] { HasUR, HasU, HasUL, HasLL, HasL, HasLR }))
             {
-                case TrussBranchValidConfiguration.LL_L:
-                case TrussBranchValidConfiguration.LL_LR:
-                case TrussBranchValidConfiguration.L_LR:
+                case TrussBranchValidConfiguration.KN_4_5:
+                case TrussBranchValidConfiguration.K_4_6:
+                case TrussBranchValidConfiguration.KN_5_6:
                     return validConfiguration;
             }
 
@@ -317,12 +317,12 @@ namespace NZSConnectionDesign.Connections
             TopGap = Quantity.ParsePersistenceString("25 mm");
             TopOverlap = Quantity.ParsePersistenceString("25 mm");
             TopUserEcc = Quantity.ParsePersistenceString("25 mm");
-            TopBranchPlacementOrder = TrussBranchPlacementOrder.UpperBranchOverlapsTheLower;
+            TopBranchPlacementOrder = TrussBranchPlacementOrder.In_numerical_order;
             BottomConfig = AdjacentBranchConfiguration.Gapped;
             BottomGap = Quantity.ParsePersistenceString("25 mm");
             BottomOverlap = Quantity.ParsePersistenceString("25 mm");
             BottomUserEcc = Quantity.ParsePersistenceString("25 mm");
-            BottomBranchPlacementOrder = TrussBranchPlacementOrder.UpperBranchOverlapsTheLower;
+            BottomBranchPlacementOrder = TrussBranchPlacementOrder.In_numerical_order;
             ChordSection = mDatabase.Sections.DefaultHssRect.Name;
             ChordMaterial = mDatabase.Materials.DefaultSteel.Name;
             ChordRotated = false;
@@ -517,7 +517,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[ChordSection] == null)
                         return 1;
-                    else if (!MatchesShape(ChordSection, SectionShapes.RHSSection, SectionShapes.CHSSection))
+                    else if (!MatchesShape(ChordSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 65;
                     break;
                 case 20:
@@ -536,7 +536,7 @@ namespace NZSConnectionDesign.Connections
                     // account. Any failure returns the same code.
                     if (mDatabase.Sections[URBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(URBranch_Section, SectionShapes.RHSSection, SectionShapes.CHSSection)
+                    else if (!MatchesShape(URBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
                         || !ChordBranchConfigurationApply(URBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, URBranch_Section, ChordRotated, URBranch_Rotated))
                         return 66;
@@ -561,7 +561,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[UBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(UBranch_Section, SectionShapes.RHSSection, SectionShapes.CHSSection)
+                    else if (!MatchesShape(UBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
                         || !ChordBranchConfigurationApply(UBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, UBranch_Section, ChordRotated, UBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -580,7 +580,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[ULBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(ULBranch_Section, SectionShapes.RHSSection, SectionShapes.CHSSection)
+                    else if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
                         || !ChordBranchConfigurationApply(ULBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, ULBranch_Section, ChordRotated, ULBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -603,7 +603,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[LLBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(LLBranch_Section, SectionShapes.RHSSection, SectionShapes.CHSSection)
+                    else if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
                         || !ChordBranchConfigurationApply(LLBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, LLBranch_Section, ChordRotated, LLBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -626,7 +626,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[LBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(LBranch_Section, SectionShapes.RHSSection, SectionShapes.CHSSection)
+                    else if (!MatchesShape(LBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
                         || !ChordBranchConfigurationApply(LBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, LBranch_Section, ChordRotated, LBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -645,7 +645,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[LRBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(LRBranch_Section, SectionShapes.RHSSection, SectionShapes.CHSSection)
+                    else if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
                         || !ChordBranchConfigurationApply(LRBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, LRBranch_Section, ChordRotated, LRBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -825,7 +825,7 @@ namespace NZSConnectionDesign.Connections
                 case 21:
                     // Rotation only matters for a rectangular chord. The branch rotation flags
                     // below follow the same rule.
-                    return MatchesShape(ChordSection, SectionShapes.RHSSection);
+                    return MatchesShape(ChordSection, SectionShapes.HSS_RECT);
                 case 22:
                     return HasUR;
                 case 23:
@@ -833,13 +833,13 @@ namespace NZSConnectionDesign.Connections
                 case 24:
                     return HasUR;
                 case 25:
-                    return HasUR && MatchesShape(URBranch_Section, SectionShapes.RHSSection);
+                    return HasUR && MatchesShape(URBranch_Section, SectionShapes.HSS_RECT);
                 case 26:
                     return HasU;
                 case 27:
                     return HasU;
                 case 28:
-                    return HasU && MatchesShape(UBranch_Section, SectionShapes.RHSSection);
+                    return HasU && MatchesShape(UBranch_Section, SectionShapes.HSS_RECT);
                 case 29:
                     return HasUL;
                 case 30:
@@ -847,7 +847,7 @@ namespace NZSConnectionDesign.Connections
                 case 31:
                     return HasUL;
                 case 32:
-                    return HasUL && MatchesShape(ULBranch_Section, SectionShapes.RHSSection);
+                    return HasUL && MatchesShape(ULBranch_Section, SectionShapes.HSS_RECT);
                 case 33:
                     return HasLL;
                 case 34:
@@ -855,13 +855,13 @@ namespace NZSConnectionDesign.Connections
                 case 35:
                     return HasLL;
                 case 36:
-                    return HasLL && MatchesShape(LLBranch_Section, SectionShapes.RHSSection);
+                    return HasLL && MatchesShape(LLBranch_Section, SectionShapes.HSS_RECT);
                 case 37:
                     return HasL;
                 case 38:
                     return HasL;
                 case 39:
-                    return HasL && MatchesShape(LBranch_Section, SectionShapes.RHSSection);
+                    return HasL && MatchesShape(LBranch_Section, SectionShapes.HSS_RECT);
                 case 40:
                     return HasLR;
                 case 41:
@@ -869,31 +869,31 @@ namespace NZSConnectionDesign.Connections
                 case 42:
                     return HasLR;
                 case 43:
-                    return HasLR && MatchesShape(LRBranch_Section, SectionShapes.RHSSection);
+                    return HasLR && MatchesShape(LRBranch_Section, SectionShapes.HSS_RECT);
                 case 47:
                     // Reinforcing plates are offered only on a rectangular chord, and only when
                     // neither side uses overlapped branches. The plate detail fields further
                     // require a plate type other than None.
-                    return MatchesShape(ChordSection, SectionShapes.RHSSection)
+                    return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
                         && TopConfig != AdjacentBranchConfiguration.Overlapped
                         && BottomConfig != AdjacentBranchConfiguration.Overlapped;
                 case 48:
-                    return MatchesShape(ChordSection, SectionShapes.RHSSection)
+                    return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
                         && ReinforcingPlateType != TrussReinforcingPlateType.None
                         && TopConfig != AdjacentBranchConfiguration.Overlapped
                         && BottomConfig != AdjacentBranchConfiguration.Overlapped;
                 case 49:
-                    return MatchesShape(ChordSection, SectionShapes.RHSSection)
+                    return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
                         && ReinforcingPlateType != TrussReinforcingPlateType.None
                         && TopConfig != AdjacentBranchConfiguration.Overlapped
                         && BottomConfig != AdjacentBranchConfiguration.Overlapped;
                 case 50:
-                    return MatchesShape(ChordSection, SectionShapes.RHSSection)
+                    return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
                         && ReinforcingPlateType != TrussReinforcingPlateType.None
                         && TopConfig != AdjacentBranchConfiguration.Overlapped
                         && BottomConfig != AdjacentBranchConfiguration.Overlapped;
                 case 51:
-                    return MatchesShape(ChordSection, SectionShapes.RHSSection)
+                    return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
                         && ReinforcingPlateType != TrussReinforcingPlateType.None
                         && TopConfig != AdjacentBranchConfiguration.Overlapped
                         && BottomConfig != AdjacentBranchConfiguration.Overlapped;
@@ -1442,14 +1442,14 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool AISCTrussFlangeReinforced_Visible()
         {
-            return MatchesShape(ChordSection, SectionShapes.RHSSection)
-                && ReinforcingPlateType == TrussReinforcingPlateType.AtChord;
+            return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
+                && ReinforcingPlateType == TrussReinforcingPlateType.Flange;
         }
 
         public bool AISCTrussSideReinforced_Visible()
         {
-            return MatchesShape(ChordSection, SectionShapes.RHSSection)
-                && ReinforcingPlateType == TrussReinforcingPlateType.AtSide;
+            return MatchesShape(ChordSection, SectionShapes.HSS_RECT)
+                && ReinforcingPlateType == TrussReinforcingPlateType.Side;
         }
 
         /// <summary>

@@ -39,8 +39,6 @@ namespace NZSConnectionDesignVM
             // The suffixes BCF, BCW, BG, CS and BS distinguish variants of the same connection
             // family, and each variant is registered separately with its own view model and
             // report.
-            // Lines in NZS_VIEWMODELS_PENDING blocks (never defined) wait on their connection class, view
-            // model or report (see the project file).
             registry.RegisterConnectionViewModel<AngleCleatBCF, AngleCleatBCF_VM, AngleCleatBCF_Report>();
             registry.RegisterConnectionViewModel<AngleCleatBCW, AngleCleatBCW_VM, AngleCleatBCW_Report>();
             registry.RegisterConnectionViewModel<AngleCleatBG, AngleCleatBG_VM, AngleCleatBG_Report>();
@@ -65,9 +63,7 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<WebCoverPlateCS, WebCoverPlateCS_VM, WebCoverPlateCS_Report>();
             // Connection names that carry no suffix, such as BasePlate, WeldGroup and BoltGroup,
             // are still registered one per line in the same three-type pattern.
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<BasePlate, BasePlate_VM, BasePlate_Report>();
-#endif
             registry.RegisterConnectionViewModel<FlangePlateColumnSplice, FlangePlateColumnSplice_VM, FlangePlateColumnSplice_Report>();
             registry.RegisterConnectionViewModel<FlangePlateBeamSplice, FlangePlateBeamSplice_VM, FlangePlateBeamSplice_Report>();
             registry.RegisterConnectionViewModel<WeldedBeamColumnBCF, WeldedBeamColumnBCF_VM, WeldedBeamColumnBCF_Report>();
@@ -78,9 +74,7 @@ namespace NZSConnectionDesignVM
             registry.RegisterConnectionViewModel<TubularMitredKneeBCW, TubularMitredKneeBCW_VM, TubularMitredKneeBCW_Report>();
             registry.RegisterConnectionViewModel<GussetPlateTGB, GussetPlateTGB_VM, GussetPlateTGB_Report>();
             registry.RegisterConnectionViewModel<CapPlateCC, CapPlateCC_VM, CapPlateCC_Report>();
-#if NZS_VIEWMODELS_PENDING
             registry.RegisterConnectionViewModel<TubularChordBranches, TubularChordBranches_VM, TubularChordBranches_Report>();
-#endif
         }
 
         #endregion

@@ -10,6 +10,7 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
+using AISCConnectionDesign.Reports;
 using General.Core;
 using System;
 using System.Collections;
@@ -170,6 +171,24 @@ namespace AISCConnectionDesign.AISC341.Design
         }
 
         /// <summary>
+        /// The reinforcement plates' fillet welds: each plate is welded to the member along both its
+        /// long edges (048's brace drawings draw the pair of fillets of each plate).
+        /// </summary>
+        private int GetTotalFilletsNumber()
+        {
+            return 2 * GetNumberOfReinforcementPlates();
+        }
+
+        /// <summary>
+        /// The brace's required axial strength Pu of the width-to-thickness limits (341 Table D1.1,
+        /// Ca = Pu / (phi Py)): its amplified axial compression.
+        /// </summary>
+        private double GetRequiredAxialStrength()
+        {
+            return Math.Abs(m_loads.AmplifiedAxialCompression());
+        }
+
+        /// <summary>
         /// Gets the required compressive strength of the member without calling an analys result for seismic loading combinations
         /// </summary>
         /// <returns></returns>
@@ -182,7 +201,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     m_additionalGeometry.BranchMaterialE,
                     m_additionalGeometry.BranchMaterialRy, 
                     m_branch.SectionArea,
-                    k: 1,
+                    K: 1,
                     m_additionalGeometry.BranchLength,
                     m_additionalGeometry.MinRadiusOfGyration);
             }
@@ -192,7 +211,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_additionalGeometry.BranchMaterialE,
                 m_additionalGeometry.BranchMaterialRy, 
                 m_branch.SectionArea,
-                k: 1d, 
+                K: 1d, 
                 m_additionalGeometry.BranchLength,
                 m_additionalGeometry.MinRadiusOfGyration);
         }
@@ -358,7 +377,7 @@ namespace AISCConnectionDesign.AISC341.Design
             return new SmallDimensionCheckConstrains(
                 m_designCodeSeismic.MemberFlangeSlendernessRatio(m_branch.Shape, depth, m_branch.FlangeThickness.Value, width, m_branch.WebThickness.Value, 0, 0), 0.0,
                 m_designCodeSeismic.GetSeismicLimitingWidthThicknessUnstiffenedRatio(m_designParameters.BracingSystem,
-                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy));
+                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy, m_branch.SectionArea, GetRequiredAxialStrength()));
         }
 
         private SmallDimensionCheckConstrains CheckLocalBucklingStiffenedElementsWeb()
@@ -384,7 +403,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 width, m_branch.WebThickness.Value, m_branch.SectionK.Value, 0, 0,
                 0), 0.0,
                 m_designCodeSeismic.GetSeismicLimitingWidthThicknessStiffenedRatio(m_designParameters.BracingSystem,
-                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy, m_branch.SectionArea));
+                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy, m_branch.SectionArea, GetRequiredAxialStrength()));
         }
 
         private SmallDimensionCheckConstrains CheckLocalBucklingStiffenedElementsWall()
@@ -394,7 +413,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_branch.InPlaneDepth, m_branch.Thickness, 0, m_branch.InPlaneDepth, m_branch.OutOfPlaneWidth,
                 m_branch.Thickness), 0.0,
                 m_designCodeSeismic.GetSeismicLimitingWidthThicknessStiffenedRatio(m_designParameters.BracingSystem,
-                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy, m_branch.SectionArea));
+                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy, m_branch.SectionArea, GetRequiredAxialStrength()));
         }
 
         private SmallDimensionCheckConstrains CheckLocalBucklingUnstiffenedElementsLegs()
@@ -403,7 +422,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_designCodeSeismic.MemberFlangeSlendernessRatio(m_branch.Shape, 0, 0,
                 m_branch.InPlaneDepth, 0, m_branch.OutOfPlaneWidth, m_branch.Thickness), 0.0,
                 m_designCodeSeismic.GetSeismicLimitingWidthThicknessUnstiffenedRatio(m_designParameters.BracingSystem,
-                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy));
+                    m_branch.Shape, m_branch.MaterialFy, m_additionalGeometry.BranchMaterialE, m_additionalGeometry.BranchMaterialRy, m_branch.SectionArea, GetRequiredAxialStrength()));
         }
 
         private SmallDimensionCheckConstrains CheckFoldLine()
@@ -555,9 +574,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     m_designer.ReportCheck(LanguageReport.LocalBuckling, CheckLocalBucklingStiffenedElementsWall, DataType.NoUnits);
                     break;
-                // Tee gets no local buckling check. Any shape not listed (angles, for example)
-                // uses the leg check.
-                case ConnectionDesignFramework.Database.SectionShapes.T: break;
+                // Any shape not listed (angles, for example) uses the leg check.
                 default:
                     m_designer.ReportCheck(LanguageReport.LocalBuckling, CheckLocalBucklingUnstiffenedElementsLegs, DataType.NoUnits);
                     break;

@@ -87,18 +87,18 @@ namespace AISCConnectionDesign.AISC341.Design
         private BeamIDesignInfo CreateBeamIDesignInfoClipAngle(ConnectorPosition Index, TClipAngleConnector Connector)
         {
             // For these positions the "beam" is a plate, described by plate length and thickness.
-            // Every other position is described as an I-section with its flange taken as UpFlange.
+            // Every other position is described as an I-section with its flange taken as TopFlange.
             if (new ConnectorPosition[]{
-                ConnectorPosition.CompTopLeft,
-                ConnectorPosition.CompTopRight,
-                ConnectorPosition.CompBottomLeft,
-                ConnectorPosition.CompBottomRight,
-                ConnectorPosition.InferiorBeam,
-                ConnectorPosition.InferiorBeamComp,
-                ConnectorPosition.SuperiorBeam,
-                ConnectorPosition.SuperiorBeamComp,
-                ConnectorPosition.TopLeft,
-                ConnectorPosition.TopRight}.Contains(Index))
+                ConnectorPosition.UpperRightColumn,
+                ConnectorPosition.UpperRightBeam,
+                ConnectorPosition.UpperLeftColumn,
+                ConnectorPosition.UpperLeftBeam,
+                ConnectorPosition.LowerLeftColumn,
+                ConnectorPosition.LowerLeftBeam,
+                ConnectorPosition.LowerRightColumn,
+                ConnectorPosition.LowerRightBeam,
+                ConnectorPosition.UpperBeam,
+                ConnectorPosition.LowerBeam}.Contains(Index))
             {
                 // The leading true marks the beam as plate-type. Length and thickness come from
                 // BeamPlate, and the material comes from the connector rather than the plate.
@@ -107,9 +107,9 @@ namespace AISCConnectionDesign.AISC341.Design
             else
             {
                 // The trailing false and two zeros go with the I-section form. The flange position
-                // is UpFlange here, while the section dimensions built in
-                // CreateClipAngleBeamDesignInfo use DownFlange.
-                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.UpFlange, false, 0.0, 0.0, Connector.Material);
+                // is TopFlange here, while the section dimensions built in
+                // CreateClipAngleBeamDesignInfo use BottomFlange.
+                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.TopFlange, false, 0.0, 0.0, Connector.Material);
             }
         }
 
@@ -253,21 +253,21 @@ namespace AISCConnectionDesign.AISC341.Design
             // their default-constructed values. Only the remaining positions fill them from the
             // I-section.
             if (!new ConnectorPosition[]{
-                ConnectorPosition.CompTopLeft,
-                ConnectorPosition.CompTopRight,
-                ConnectorPosition.CompBottomLeft,
-                ConnectorPosition.CompBottomRight,
-                ConnectorPosition.InferiorBeam,
-                ConnectorPosition.InferiorBeamComp,
-                ConnectorPosition.SuperiorBeam,
-                ConnectorPosition.SuperiorBeamComp,
-                ConnectorPosition.TopLeft,
-                ConnectorPosition.TopRight
+                ConnectorPosition.UpperRightColumn,
+                ConnectorPosition.UpperRightBeam,
+                ConnectorPosition.UpperLeftColumn,
+                ConnectorPosition.UpperLeftBeam,
+                ConnectorPosition.LowerLeftColumn,
+                ConnectorPosition.LowerLeftBeam,
+                ConnectorPosition.LowerRightColumn,
+                ConnectorPosition.LowerRightBeam,
+                ConnectorPosition.UpperBeam,
+                ConnectorPosition.LowerBeam
             }.Contains(index))
             {
                 //Construimos Información para la viga
-                SectionIInfo sectionInfo = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.DownFlange);
-                // Dimensions are read with the flange position set to DownFlange, so the top and
+                SectionIInfo sectionInfo = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
+                // Dimensions are read with the flange position set to BottomFlange, so the top and
                 // bottom values follow that orientation.
                 SectionDimensions = new SectionDimensionsInfo(
                     sectionInfo.d,
@@ -363,18 +363,18 @@ namespace AISCConnectionDesign.AISC341.Design
         private BeamIDesignInfo CreateBeamIDesignInfoSinglePlate(ConnectorPosition Index, TSinglePlateConnector Connector, bool isGussetConnected)
         {
             // This uses the same position set as the clip-angle version. Listed positions are
-            // plate-type beams; the others are I-sections with UpFlange.
+            // plate-type beams; the others are I-sections with TopFlange.
             if (new ConnectorPosition[]{
-                ConnectorPosition.CompTopLeft,
-                ConnectorPosition.CompTopRight,
-                ConnectorPosition.CompBottomLeft,
-                ConnectorPosition.CompBottomRight,
-                ConnectorPosition.InferiorBeam,
-                ConnectorPosition.InferiorBeamComp,
-                ConnectorPosition.SuperiorBeam,
-                ConnectorPosition.SuperiorBeamComp,
-                ConnectorPosition.TopLeft,
-                ConnectorPosition.TopRight}.Contains(Index))
+                ConnectorPosition.UpperRightColumn,
+                ConnectorPosition.UpperRightBeam,
+                ConnectorPosition.UpperLeftColumn,
+                ConnectorPosition.UpperLeftBeam,
+                ConnectorPosition.LowerLeftColumn,
+                ConnectorPosition.LowerLeftBeam,
+                ConnectorPosition.LowerRightColumn,
+                ConnectorPosition.LowerRightBeam,
+                ConnectorPosition.UpperBeam,
+                ConnectorPosition.LowerBeam}.Contains(Index))
             {
                 // When the connector is welded to the gusset, the beam plate's length and
                 // thickness are used. Otherwise the shear plate on the beam supplies them.
@@ -386,7 +386,7 @@ namespace AISCConnectionDesign.AISC341.Design
             }
             else
             {
-                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.UpFlange, false, 0.0, 0.0, Connector.Material);
+                return new BeamIDesignInfo(Connector.BeamPlate.Section, Connector.BeamPlate.Material, Connector.SlopeAngle, Connector.SkewAngle, BuiltUpIFlangePosition.TopFlange, false, 0.0, 0.0, Connector.Material);
             }
         }
 
@@ -454,11 +454,11 @@ namespace AISCConnectionDesign.AISC341.Design
         /// <returns></returns>
         private SinglePlate.SinglePlateDesignInfo CreateSinglePlateDesignInfo(ConnectorPosition index, TSinglePlateConnector connector)
         {
-            // The plate type is fixed to OnlyBeam. The second-to-last boolean is always false, and
+            // The plate type is fixed to Standard. The second-to-last boolean is always false, and
             // gusset connection is decided by position.
             return new SinglePlate.SinglePlateDesignInfo(
                         connector.EccentrictyCalcMethod,
-                        SinglePlateTypes.OnlyBeam,
+                        SinglePlateTypes.Standard,
                         connector.ShearPlateBeam.Material,
                         connector.ShearPlateBeam.HoleType,
                         connector.ShearPlateBeam.VertSlot,
@@ -504,20 +504,20 @@ namespace AISCConnectionDesign.AISC341.Design
             SectionDimensionsInfo SectionDimensions = new SectionDimensionsInfo();
             SectionPropertiesInfo SectionProperties = new SectionPropertiesInfo();
             if (!new ConnectorPosition[]{
-                ConnectorPosition.CompTopLeft,
-                ConnectorPosition.CompTopRight,
-                ConnectorPosition.CompBottomLeft,
-                ConnectorPosition.CompBottomRight,
-                ConnectorPosition.InferiorBeam,
-                ConnectorPosition.InferiorBeamComp,
-                ConnectorPosition.SuperiorBeam,
-                ConnectorPosition.SuperiorBeamComp,
-                ConnectorPosition.TopLeft,
-                ConnectorPosition.TopRight
+                ConnectorPosition.UpperRightColumn,
+                ConnectorPosition.UpperRightBeam,
+                ConnectorPosition.UpperLeftColumn,
+                ConnectorPosition.UpperLeftBeam,
+                ConnectorPosition.LowerLeftColumn,
+                ConnectorPosition.LowerLeftBeam,
+                ConnectorPosition.LowerRightColumn,
+                ConnectorPosition.LowerRightBeam,
+                ConnectorPosition.UpperBeam,
+                ConnectorPosition.LowerBeam
             }.Contains(index))
             {
                 //Construimos Información para la viga
-                SectionIInfo sectionInfo = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.DownFlange);
+                SectionIInfo sectionInfo = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
                 SectionDimensions = new SectionDimensionsInfo(
                     sectionInfo.d,
                     sectionInfo.bfTop,
@@ -626,7 +626,7 @@ namespace AISCConnectionDesign.AISC341.Design
             // The weld shear from brace buckling of the plate is switched on only for SCBF
             // bracing. Every other bracing system leaves it false.
             designer.WeldShearDuePlateBraceBucklingApplies =
-                        m_designParameters.BracingSystem == ConnectionDesignFramework.Joint.BracedFrameType.SCBF;
+                        m_designParameters.BracingSystem == BracedFrameType.SCBF;
 
             // do the opt. weld size update
             designer.AfterOptimization += () =>

@@ -66,9 +66,9 @@ namespace AISCConnectionDesign.AISC341.Design
 
         private bool IsClipAngleConnectedToGussetPlate(ConnectorPosition Index)
         {
-            // The two MID_Brace positions are the only ones not joined to a gusset plate; every
-            // other position, girder positions included, returns true.
-            return (Index == ConnectorPosition.I_M_I_MID_Brace || Index == ConnectorPosition.O_M_O_MID_Brace) ? false : true;
+            // The two column positions are the only ones not joined to a gusset plate; every
+            // other position, the beam positions included, returns true.
+            return (Index == ConnectorPosition.LeftColumn || Index == ConnectorPosition.RightColumn) ? false : true;
         }
 
         /// <summary>
@@ -93,20 +93,20 @@ namespace AISCConnectionDesign.AISC341.Design
         /// <returns>Información de diseño de viga I</returns>
         private BeamIDesignInfo CreateBeamIDesignInfoClipAngle(ConnectorPosition Index, TClipAngleConnector Connector)
         {
-            // These ten girder positions get plate-style beam info built from the beam plate
+            // These ten positions (the gusset's interfaces) get plate-style beam info built from the beam plate
             // length and thickness. All other positions get I-section info with the top flange
             // position. This list must stay equal to the negated list in
             // CreateClipAngleBeamDesignInfo.
-            if (Index == ConnectorPosition.I_M_TOP_Girder
-                || Index == ConnectorPosition.I_M_BOT_Girder
-                || Index == ConnectorPosition.I_M_E_Girder
-                || Index == ConnectorPosition.I_M_I_Girder
-                || Index == ConnectorPosition.O_M_TOP_Girder
-                || Index == ConnectorPosition.O_M_BOT_Girder
-                || Index == ConnectorPosition.O_M_O_Girder
-                || Index == ConnectorPosition.O_M_E_Girder
-                || Index == ConnectorPosition.I_M_I_MID_Girder
-                || Index == ConnectorPosition.O_M_O_MID_Girder)
+            if (Index == ConnectorPosition.UpperRightColumn
+                || Index == ConnectorPosition.UpperRightBeam
+                || Index == ConnectorPosition.UpperLeftColumn
+                || Index == ConnectorPosition.UpperLeftBeam
+                || Index == ConnectorPosition.LowerLeftColumn
+                || Index == ConnectorPosition.LowerLeftBeam
+                || Index == ConnectorPosition.LowerRightColumn
+                || Index == ConnectorPosition.LowerRightBeam
+                || Index == ConnectorPosition.UpperBeam
+                || Index == ConnectorPosition.LowerBeam)
             {
                 // The leading true selects the plate form of BeamIDesignInfo. Section, slope and
                 // skew are not passed in this branch.
@@ -265,23 +265,23 @@ namespace AISCConnectionDesign.AISC341.Design
             SectionDimensionsInfo beamDims = new SectionDimensionsInfo();
             SectionPropertiesInfo beamProps = new SectionPropertiesInfo();
 
-            // Section dimensions and properties are filled only for non-girder positions. For
-            // girder positions both stay default-constructed, matching the plate form chosen in
-            // CreateBeamIDesignInfoClipAngle.
-            if (index != ConnectorPosition.I_M_TOP_Girder
-                && index != ConnectorPosition.I_M_BOT_Girder
-                && index != ConnectorPosition.I_M_E_Girder
-                && index != ConnectorPosition.I_M_I_Girder
-                && index != ConnectorPosition.O_M_TOP_Girder
-                && index != ConnectorPosition.O_M_BOT_Girder
-                && index != ConnectorPosition.O_M_O_Girder
-                && index != ConnectorPosition.O_M_E_Girder
-                && index != ConnectorPosition.I_M_I_MID_Girder
-                && index != ConnectorPosition.O_M_O_MID_Girder)
+            // Section dimensions and properties are filled only for positions other than the ten
+            // gusset interfaces; for those both stay default-constructed, matching the plate form
+            // chosen in CreateBeamIDesignInfoClipAngle.
+            if (index != ConnectorPosition.UpperRightColumn
+                && index != ConnectorPosition.UpperRightBeam
+                && index != ConnectorPosition.UpperLeftColumn
+                && index != ConnectorPosition.UpperLeftBeam
+                && index != ConnectorPosition.LowerLeftColumn
+                && index != ConnectorPosition.LowerLeftBeam
+                && index != ConnectorPosition.LowerRightColumn
+                && index != ConnectorPosition.LowerRightBeam
+                && index != ConnectorPosition.UpperBeam
+                && index != ConnectorPosition.LowerBeam)
             {
                 // The section is read with the bottom flange position before top and bottom values
                 // are split below.
-                var s = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Bot);
+                var s = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
                 beamDims = new SectionDimensionsInfo(s.d, s.bfTop, s.bfBot, s.tfTop, s.tfBot, s.kTop, s.kBot, s.k1, s.tw, s.T);
                 // Shape is fixed to W whatever the real section shape is.
                 beamProps = new SectionPropertiesInfo(SectionShapes.I, s.Area, s.Ixx, s.SxxTop, s.SxxBot, s.SyyTop, s.SyyBot, s.Zxx, s.Zyy);
@@ -329,9 +329,9 @@ namespace AISCConnectionDesign.AISC341.Design
         /// <returns>Verifica si es placa K</returns>
         private bool IsSinglePlateConnectedToGussetPlate(ConnectorPosition index)
         {
-            // Same rule as for clip angles: only the two MID_Brace positions are treated as not
+            // Same rule as for clip angles: only the two column positions are treated as not
             // joined to a gusset plate.
-            return (index == ConnectorPosition.I_M_I_MID_Brace || index == ConnectorPosition.O_M_O_MID_Brace) ? false : true;
+            return (index == ConnectorPosition.LeftColumn || index == ConnectorPosition.RightColumn) ? false : true;
         }
 
         /// <summary>
@@ -355,19 +355,19 @@ namespace AISCConnectionDesign.AISC341.Design
         /// <returns>Información de diseño</returns>
         private BeamIDesignInfo CreateBeamIDesignInfoSinglePlate(ConnectorPosition Index, TSinglePlateConnector Connector, bool isGussetConnected)
         {
-            // Same ten girder positions as the clip-angle version. Here the plate dimensions also
+            // Same ten positions as the clip-angle version. Here the plate dimensions also
             // depend on the gusset link: the beam plate is used when gusset-connected, otherwise
             // the shear plate.
-            if (Index == ConnectorPosition.I_M_TOP_Girder
-                || Index == ConnectorPosition.I_M_BOT_Girder
-                || Index == ConnectorPosition.I_M_E_Girder
-                || Index == ConnectorPosition.I_M_I_Girder
-                || Index == ConnectorPosition.O_M_TOP_Girder
-                || Index == ConnectorPosition.O_M_BOT_Girder
-                || Index == ConnectorPosition.O_M_O_Girder
-                || Index == ConnectorPosition.O_M_E_Girder
-                || Index == ConnectorPosition.I_M_I_MID_Girder
-                || Index == ConnectorPosition.O_M_O_MID_Girder)
+            if (Index == ConnectorPosition.UpperRightColumn
+                || Index == ConnectorPosition.UpperRightBeam
+                || Index == ConnectorPosition.UpperLeftColumn
+                || Index == ConnectorPosition.UpperLeftBeam
+                || Index == ConnectorPosition.LowerLeftColumn
+                || Index == ConnectorPosition.LowerLeftBeam
+                || Index == ConnectorPosition.LowerRightColumn
+                || Index == ConnectorPosition.LowerRightBeam
+                || Index == ConnectorPosition.UpperBeam
+                || Index == ConnectorPosition.LowerBeam)
             {
                 return new BeamIDesignInfo(true,
                     isGussetConnected ? Connector.BeamPlate.L : Connector.ShearPlateBeam.L,
@@ -447,11 +447,11 @@ namespace AISCConnectionDesign.AISC341.Design
         /// <returns>Información de diseño</returns>
         private SinglePlateDesignInfo CreateSinglePlateDesignInfo(ConnectorPosition index, TSinglePlateConnector connector)
         {
-            // The plate type is always IStandard, and the flag after the gusset test is always
+            // The plate type is always Standard, and the flag after the gusset test is always
             // false for this seismic design.
             return new SinglePlateDesignInfo(
                 connector.EccentrictyCalcMethod,
-                SinglePlateTypes.IStandard,
+                SinglePlateTypes.Standard,
                 connector.ShearPlateBeam.Material,
                 connector.ShearPlateBeam.HoleType,
                 connector.ShearPlateBeam.VertSlot,
@@ -498,18 +498,18 @@ namespace AISCConnectionDesign.AISC341.Design
 
             // Same girder list as CreateClipAngleBeamDesignInfo. Girder positions keep default
             // section data.
-            if (index != ConnectorPosition.I_M_TOP_Girder
-                && index != ConnectorPosition.I_M_BOT_Girder
-                && index != ConnectorPosition.I_M_E_Girder
-                && index != ConnectorPosition.I_M_I_Girder
-                && index != ConnectorPosition.O_M_TOP_Girder
-                && index != ConnectorPosition.O_M_BOT_Girder
-                && index != ConnectorPosition.O_M_O_Girder
-                && index != ConnectorPosition.O_M_E_Girder
-                && index != ConnectorPosition.I_M_I_MID_Girder
-                && index != ConnectorPosition.O_M_O_MID_Girder)
+            if (index != ConnectorPosition.UpperRightColumn
+                && index != ConnectorPosition.UpperRightBeam
+                && index != ConnectorPosition.UpperLeftColumn
+                && index != ConnectorPosition.UpperLeftBeam
+                && index != ConnectorPosition.LowerLeftColumn
+                && index != ConnectorPosition.LowerLeftBeam
+                && index != ConnectorPosition.LowerRightColumn
+                && index != ConnectorPosition.LowerRightBeam
+                && index != ConnectorPosition.UpperBeam
+                && index != ConnectorPosition.LowerBeam)
             {
-                var s = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Bot);
+                var s = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.BottomFlange);
                 beamDims = new SectionDimensionsInfo(s.d, s.bfTop, s.bfBot, s.tfTop, s.tfBot, s.kTop, s.kBot, s.k1, s.tw, s.T);
                 beamProps = new SectionPropertiesInfo(SectionShapes.I, s.Area, s.Ixx, s.SxxTop, s.SxxBot, s.SyyTop, s.SyyBot, s.Zxx, s.Zyy);
             }
@@ -560,8 +560,8 @@ namespace AISCConnectionDesign.AISC341.Design
             var designer = new DirectlyWeldedPlateDesign(GetConnectorLoad(Index) as SupportBeamDesignLoadsDWPlateAISC,
                 m_designer, m_optimizer, m_designCode,
                 new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.BeamPlate.Weld, Connector.Thickness, Connector.BeamPlate.L), Connector.SupportPositionType, Connector.WeldSize, Connector.Location,
-                isShearDesignRequired: true,
-                isStiffnerToSupportConnection: Connector.SupportPlate.Section != null && Connector.SupportPlate.Section.Shape == SectionShapes.I && Connector.SupportPositionType == JointType.Across);
+                IsConnectedToBeam(Index),
+                Connector.SupportPlate.Section != null && Connector.SupportPlate.Section.Shape == SectionShapes.I && Connector.SupportPositionType == JointType.Column);
 
             // Member data is assigned only when both section and material exist. With either one
             // null the designer runs without support member info, and the support checks that
@@ -653,10 +653,12 @@ namespace AISCConnectionDesign.AISC341.Design
             // null.
             switch (m_designParameters.DesignCode)
             {
-                case AISCDesignCode.AISC360_10:
-                case AISCDesignCode.AISC360_16:
+                case AISCDesignCode.AISC_10_ASD:
+                case AISCDesignCode.AISC_10_LRFD:
+                case AISCDesignCode.AISC_16_ASD:
+                case AISCDesignCode.AISC_16_LRFD:
                     {
-                        // Under AISC360_10 and AISC360_16 the K joint is flagged only for SCBF
+                        // Under the 2010 and 2016 editions the K joint is flagged only for SCBF
                         // frames, so other seismic bracing systems pass without a warning.
                         if (m_designParameters.SeismicProvisions && m_isGussetKJoint &&
                             m_designParameters.BracingSystem == BracedFrameType.SCBF)
@@ -669,9 +671,9 @@ namespace AISCConnectionDesign.AISC341.Design
                 case AISCDesignCode.AISC303_22:
                     {
                         // Under AISC360_22 and AISC303_22 the rule is wider: any bracing system
-                        // other than NonSeismic is flagged, SCBF included.
+                        // other than None is flagged, SCBF included.
                         if (m_designParameters.SeismicProvisions && m_isGussetKJoint &&
-                            m_designParameters.BracingSystem != BracedFrameType.NonSeismic)
+                            m_designParameters.BracingSystem != BracedFrameType.None)
                         {
                             return (int)BracingWarnings.KSeismicBrace;
                         }

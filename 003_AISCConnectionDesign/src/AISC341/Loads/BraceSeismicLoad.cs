@@ -28,20 +28,21 @@ namespace AISCConnectionDesign.AISC341.Loads
         private readonly TGussetJointSeismicDesignData mGussetSeismicData;
 
         /// <summary>
-        /// Positions without a matching load property give 0, which BraceAxial then passes through
-        /// unchanged.
+        /// Braces one to four are the model's Brace1 to Brace4: upper right, upper left, lower left and
+        /// lower right, as the designs ask for them. Other positions give 0, which BraceAxial then
+        /// passes through unchanged.
         /// </summary>
         private double GetBraceAxial(BracePosition BraceIndex)
         {
             switch (BraceIndex)
             {
-                case BracePosition.BraceOne:
+                case BracePosition.UpperRight:
                     return mLoads.Brace1Axial;
-                case BracePosition.BraceTwo:
+                case BracePosition.UpperLeft:
                     return mLoads.Brace2Axial;
-                case BracePosition.BraceThree:
+                case BracePosition.LowerLeft:
                     return mLoads.Brace3Axial;
-                case BracePosition.BraceFour:
+                case BracePosition.LowerRight:
                     return mLoads.Brace4Axial;
                 default:
                     return 0.0;

@@ -383,7 +383,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 case BasePlateAnchorsGeometry.InternalGroup:
                     switch (FOptimizationParameters.ConserveDuringOptimization)
                     {
-                        case BasePlateAnchorsOptimization.DoesNotApply:
+                        case BasePlateAnchorsOptimization.None:
                             break;
                         case BasePlateAnchorsOptimization.AnchorGroupPreserved:
                             Points[3] = FAnchorDesignInfo.Coordinates;
@@ -451,7 +451,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private bool IsValidMajorAxis()
         {
-            ArrayList AxisAnalysisOptions = new ArrayList(new BasePlateDesignAxisOption[] { BasePlateDesignAxisOption.ConsiderMajorAxisMomentsOnly, BasePlateDesignAxisOption.ConsiderBothAxis, BasePlateDesignAxisOption.ConsiderMajorAxisMomentCritical });
+            ArrayList AxisAnalysisOptions = new ArrayList(new BasePlateDesignAxisOption[] { BasePlateDesignAxisOption.Major, BasePlateDesignAxisOption.Both, BasePlateDesignAxisOption.ConsiderMajorAxisMomentCritical });
 
             return AxisAnalysisOptions.Contains(mDesignParameters.BasePlateDesignAxis);
         }
@@ -461,9 +461,14 @@ namespace AISCConnectionDesign.AISC360.Design
             return IsValidMajorAxis();
         }
 
+        private bool IsValidMinorAxis()
+        {
+            return IsMinorAxisAnalysisValid();
+        }
+
         private bool IsMinorAxisAnalysisValid()
         {
-            ArrayList AxisAnalysisOptions = new ArrayList(new BasePlateDesignAxisOption[] { BasePlateDesignAxisOption.ConsiderMinorAxisMomentsOnly, BasePlateDesignAxisOption.ConsiderBothAxis });
+            ArrayList AxisAnalysisOptions = new ArrayList(new BasePlateDesignAxisOption[] { BasePlateDesignAxisOption.Minor, BasePlateDesignAxisOption.Both });
 
             return AxisAnalysisOptions.Contains(mDesignParameters.BasePlateDesignAxis);
         }
@@ -472,14 +477,14 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportMajorAxis()
         {
-            mDesigner.ReportTitle(LanguageStrings.LanguageReport.BasePlateDesignAxisMajor, ETitleType.Heading);
+            mDesigner.ReportTitle(LanguageStrings.LanguageReport.BasePlateDesignAxisMajor, ETitleType.SubTitle);
 
             FPlateDesignMajorAxis.Report();
         }
 
         private void ReportMinorAxis()
         {
-            mDesigner.ReportTitle(LanguageStrings.LanguageReport.BasePlateDesignAxisMinor, ETitleType.Heading);
+            mDesigner.ReportTitle(LanguageStrings.LanguageReport.BasePlateDesignAxisMinor, ETitleType.SubTitle);
 
             FPlateDesignMinorAxis.Report();
         }
@@ -523,12 +528,12 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             if (FAnchorsDesignMajorAxis != null)
             {
-                FAnchorsDesignMajorAxis.ReportAditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.ConsiderMajorAxisMomentsOnly));
+                FAnchorsDesignMajorAxis.ReportAditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.Major));
             }
 
             if (FAnchorsDesignMinorAxis != null)
             {
-                FAnchorsDesignMinorAxis.ReportAditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.ConsiderMinorAxisMomentsOnly));
+                FAnchorsDesignMinorAxis.ReportAditionalInformation(LanguageReport.Description(BasePlateDesignAxisOption.Minor));
             }
         }
 
@@ -836,12 +841,12 @@ namespace AISCConnectionDesign.AISC360.Design
             Capacities.Reset();
 
             // Only the axis matching the shear lug orientation adds lug weld capacities.
-            if ((FPlateDesignMajorAxis != null) && (FShearLugInfo.Orientation == BasePlateShearLugOrientation.MajorAxis))
+            if ((FPlateDesignMajorAxis != null) && (FShearLugInfo.Orientation == BasePlateShearLugOrientation.Longitudinal))
             {
                 FPlateDesignMajorAxis.AddCapacitiesForOptimizeShearLugWeld(Capacities);
             }
 
-            if ((FPlateDesignMinorAxis != null) && (FShearLugInfo.Orientation == BasePlateShearLugOrientation.MinorAxis))
+            if ((FPlateDesignMinorAxis != null) && (FShearLugInfo.Orientation == BasePlateShearLugOrientation.Transversal))
             {
                 FPlateDesignMinorAxis.AddCapacitiesForOptimizeShearLugWeld(Capacities);
             }
@@ -960,13 +965,13 @@ namespace AISCConnectionDesign.AISC360.Design
 				default:
 					return;
 
-                case BasePlateDesignAxisOption.ConsiderMajorAxisMomentsOnly:
+                case BasePlateDesignAxisOption.Major:
                     OptimizeOptimizeTransLong();
                     break;
-                case BasePlateDesignAxisOption.ConsiderMinorAxisMomentsOnly:
+                case BasePlateDesignAxisOption.Minor:
                     OptimizeOptimizeLongTrans();
                     break;
-                case BasePlateDesignAxisOption.ConsiderBothAxis:
+                case BasePlateDesignAxisOption.Both:
                 case BasePlateDesignAxisOption.ConsiderMajorAxisMomentCritical:
                     if (m_isMajorMomentCritical)
                     {
@@ -1209,7 +1214,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             bool reported = false;
             
-            mDesigner.ReportBegin(EParagraphType.Heading, LanguageReport.AnalisysErrors);
+            mDesigner.ReportBegin(EParagraphType.SubSection, LanguageReport.AnalisysErrors);
             try
             {
                 if (IsMajorAxisAnalysisValid())
@@ -1222,10 +1227,10 @@ namespace AISCConnectionDesign.AISC360.Design
                     }
                     else
                     {
-                        description = LanguageReport.Description(BasePlateDesignAxisOption.ConsiderMajorAxisMomentsOnly);
+                        description = LanguageReport.Description(BasePlateDesignAxisOption.Major);
                     }
 
-                    mDesigner.ReportBegin(EParagraphType.Heading, description);
+                    mDesigner.ReportBegin(EParagraphType.SubSection, description);
                     try
                     {
                         // The major axis result is assigned first and the minor result is OR-ed
@@ -1240,7 +1245,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
                 if (IsMinorAxisAnalysisValid())
                 {
-                    mDesigner.ReportBegin(EParagraphType.Heading, LanguageReport.Description(BasePlateDesignAxisOption.ConsiderMinorAxisMomentsOnly));
+                    mDesigner.ReportBegin(EParagraphType.SubSection, LanguageReport.Description(BasePlateDesignAxisOption.Minor));
                     try
                     {
                         reported |= ReportFailedLoadCase(FMinorLoads);
@@ -1260,7 +1265,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
             if (reported)
             {
-                mDesigner.ReportBegin(EParagraphType.Heading, SteelFrameConnectionElements.LanguageStrings.LanguageReport.Notes);
+                mDesigner.ReportBegin(EParagraphType.SubSection, SteelFrameConnectionElements.LanguageStrings.LanguageReport.Notes);
                 try
                 {
                     mDesigner.ReportText(LanguageReport.Description(ConnectionNotes.SuggestionToChangePlateDimensionsOrEnableStrainCompatibility));
@@ -1290,14 +1295,14 @@ namespace AISCConnectionDesign.AISC360.Design
             // Report Anchors for both axis
             if ((FAnchorsDesignMajorAxis != null) && IsValidMajorAxis())
             {
-                mDesigner.ReportTitle(LanguageReport.Description(BasePlateDesignAxisOption.ConsiderMajorAxisMomentsOnly), ETitleType.Heading);
+                mDesigner.ReportTitle(LanguageReport.Description(BasePlateDesignAxisOption.Major), ETitleType.SubTitle);
 
                 FAnchorsDesignMajorAxis.Report();
             }
 
             if ((FAnchorsDesignMinorAxis != null) && IsValidMinorAxis())
             {
-                mDesigner.ReportTitle(LanguageReport.Description(BasePlateDesignAxisOption.ConsiderMinorAxisMomentsOnly), ETitleType.Heading);
+                mDesigner.ReportTitle(LanguageReport.Description(BasePlateDesignAxisOption.Minor), ETitleType.SubTitle);
 
                 FAnchorsDesignMinorAxis.Report();
             }

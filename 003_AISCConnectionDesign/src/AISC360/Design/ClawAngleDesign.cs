@@ -19,7 +19,7 @@ using System;
 
 namespace AISCConnectionDesign.AISC360.Design
 {
-    public class ClawAngleDesign : IDesign, IDesignReport
+    public partial class ClawAngleDesign : IDesign, IDesignReport
     {
         private readonly AxialDesignLoadsAISC m_loads;
         private readonly ConnectionDesigner m_designer;

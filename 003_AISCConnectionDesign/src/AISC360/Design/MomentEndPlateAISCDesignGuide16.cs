@@ -120,18 +120,18 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         /// <summary>
-        /// FSEP and FSEP_SRSEP2 make the top flange flush. FSEP_SRSEP1 and FSEP_SRSEP3 make it
+        /// Flush and ExtendedBottom make the top flange flush. ExtendedTop and ExtendedBoth make it
         /// extended.
         /// </summary>
         private DesignGuide16Configurations GetTopFlangeConfiguration()
         {
             switch (GetEndPlateType())
             {
-                case ExtendedPlateConfiguration.FSEP:
-                case ExtendedPlateConfiguration.FSEP_SRSEP2:
+                case ExtendedPlateConfiguration.Flush:
+                case ExtendedPlateConfiguration.ExtendedBottom:
                     return GetTopFlangeFlushConfiguration();
-                case ExtendedPlateConfiguration.FSEP_SRSEP1:
-                case ExtendedPlateConfiguration.FSEP_SRSEP3:
+                case ExtendedPlateConfiguration.ExtendedTop:
+                case ExtendedPlateConfiguration.ExtendedBoth:
                     return GetTopFlangeExtendedConfiguration();
                 default:
                     return DesignGuide16Configurations.Unknown;
@@ -139,17 +139,17 @@ namespace AISCConnectionDesign.AISC360.Design
         }
 
         /// <summary>
-        /// FSEP and FSEP_SRSEP1 make the bottom flange flush. FSEP_SRSEP2 and FSEP_SRSEP3 make it
+        /// Flush and ExtendedTop make the bottom flange flush. ExtendedBottom and ExtendedBoth make it
         /// extended.
         /// </summary>
         private DesignGuide16Configurations GetBottomFlangeConfiguration()
         {
             ExtendedPlateConfiguration endPlateType = GetEndPlateType();
 
-            if (endPlateType == ExtendedPlateConfiguration.FSEP || endPlateType == ExtendedPlateConfiguration.FSEP_SRSEP1)
+            if (endPlateType == ExtendedPlateConfiguration.Flush || endPlateType == ExtendedPlateConfiguration.ExtendedTop)
                 return GetBottomFlangeFlushConfiguration();
 
-            if (endPlateType == ExtendedPlateConfiguration.FSEP_SRSEP2 || endPlateType == ExtendedPlateConfiguration.FSEP_SRSEP3)
+            if (endPlateType == ExtendedPlateConfiguration.ExtendedBottom || endPlateType == ExtendedPlateConfiguration.ExtendedBoth)
                 return GetBottomFlangeExtendedConfiguration();
 
             return DesignGuide16Configurations.Unknown;
@@ -237,11 +237,13 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (m_beamDesignInfo.BeamType)
             {
+                case MemberSectionType.Prismatic:
                 case MemberSectionType.I_Section:
                     // A plain I-section is measured square to the beam, so its depth is stretched
                     // by the slope. A child element's depth is taken as already measured at the
                     // plate.
                     return m_beamDesignInfo.d / m_cosSlopeBeamAngle;
+                case MemberSectionType.Tapered:
                 case MemberSectionType.ISectionChildElement:
                     return m_beamDesignInfo.d;
                 case MemberSectionType.Haunched:
@@ -264,8 +266,10 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             switch (m_beamDesignInfo.BeamType)
             {
+                case MemberSectionType.Prismatic:
                 case MemberSectionType.I_Section:
                     return m_beamDesignInfo.tfbot / m_cosSlopeBeamAngle;
+                case MemberSectionType.Tapered:
                 case MemberSectionType.ISectionChildElement:
                     // The bottom flange of a child element or a haunch has its own angle, so it is
                     // not scaled by the beam slope.

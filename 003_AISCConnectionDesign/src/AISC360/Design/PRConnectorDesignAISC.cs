@@ -596,7 +596,7 @@ namespace AISCConnectionDesign.AISC360.Design
         private void ReportGeometryStiffeners() {
             // Report calculated column panel zone geometry if necessary
             if (m_connector.SupportPlate.Section.Shape == SectionShapes.I &&
-                                m_connector.SupportPositionType == JointType.Column) {
+                                m_connector.SupportPositionType == JointType.BeamToColumnFlange) {
                 mColumnPanelZoneDesigner.ReportGeometryColumnPanelZone();
             }
         }
@@ -651,7 +651,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportColumnPanelZoneCapacities() {
             // The panel-zone capacities are reported only when the support is a column.
-            if (m_connector.SupportPositionType == JointType.Column) {
+            if (m_connector.SupportPositionType == JointType.BeamToColumnFlange) {
                 // Top and bottom use the same bearing length, because both connectors have the
                 // same support leg.
                 mColumnPanelZoneDesigner.BearingLengthTop = GetBearingLength();

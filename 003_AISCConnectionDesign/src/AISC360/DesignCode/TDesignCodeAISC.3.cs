@@ -26,11 +26,11 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             if (Ar > MathEx.ZERO)
                 Xbar = (((Xbar + Xr * 2) * NetArea) + (Xr * Ar)) / (NetArea + Ar);
 
-            // Only the stiffener-welded T connection uses the general case II factor. Every other
-            // connection type, including no web plate at all, goes through the longitudinal-weld
-            // formula, which also needs the depth and the heel and toe weld lengths. The
-            // webPlateConnectionExists argument is not consulted here.
-            if (webPlateConnectionType == ConnectionTypes.STIFFENER_WELDED_T_CONNECTION)
+            // A bolted web (the callers pass Bolted) and the stiffener-welded T connection use the
+            // general case II factor. Every other connection type, including no web plate at all,
+            // goes through the longitudinal-weld formula, which also needs the depth and the heel
+            // and toe weld lengths. The webPlateConnectionExists argument is not consulted here.
+            if (webPlateConnectionType == ConnectionTypes.STIFFENER_WELDED_T_CONNECTION || webPlateConnectionType == ConnectionTypes.Bolted)
                 return m_specifications.ShearLagFactorCaseII(Xbar, fastenedLength);
             else
                 return m_specifications.ShearLagFactorForLongitudinalWelds(Xbar, fastenedLength,

@@ -893,7 +893,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case BoltGrade.GRADE4_8:
                     return 830 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
-                case BoltGrade.GRADE10_9:
+                case BoltGrade.G10_9:
                     return 1000 * GlobalUnitSystem.Stress.MPa;
                 default:
                     return 830 * GlobalUnitSystem.Stress.MPa;
@@ -923,7 +923,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case BoltGrade.GRADE4_8:
                     return 660 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
-                case BoltGrade.GRADE10_9:
+                case BoltGrade.G10_9:
                     return 660 * GlobalUnitSystem.Stress.MPa;
                 default:
                     return 830 * GlobalUnitSystem.Stress.MPa;

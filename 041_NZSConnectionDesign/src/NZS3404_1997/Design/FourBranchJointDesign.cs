@@ -136,11 +136,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
     /// <returns></returns>
     private bool BranchesCreateProjectedGap_1_3()
     {
-      // The projected gap applies only when branch 1 is TopLeft and branch 3 is ChordLeft, and the
+      // The projected gap applies only when branches 1 and 3 are the coaxial pair across the chord
+      // (the joint lists a four-branch X as TopRight, TopLeft, BottomLeft, BottomRight), and the
       // projected distance exceeds the length tolerance.
       return (
-        m_branch1Orientation == BranchOrientation.TopLeft &&
-        m_branch3Orientation == BranchOrientation.ChordLeft &&
+        m_branch1Orientation == BranchOrientation.TopRight &&
+        m_branch3Orientation == BranchOrientation.BottomLeft &&
         (GetProjectedDistanceBetweenBranchesTips_1_3()).IsGreaterThan(DesignCodeNZS.ToleranceForLengths())
       );
     }
@@ -152,11 +153,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
     /// <returns></returns>
     private bool BranchesCreateProjectedGap_2_4()
     {
-      // The projected gap applies only when branch 2 is TopRight and branch 4 is ChordRight, and
-      // the projected distance exceeds the length tolerance.
+      // The projected gap applies only when branches 2 and 4 are the other coaxial pair (TopLeft,
+      // BottomRight), and the projected distance exceeds the length tolerance.
       return (
-        m_branch2Orientation == BranchOrientation.TopRight &&
-        m_branch4Orientation == BranchOrientation.ChordRight &&
+        m_branch2Orientation == BranchOrientation.TopLeft &&
+        m_branch4Orientation == BranchOrientation.BottomRight &&
         (GetProjectedDistanceBetweenBranchesTips_2_4()).IsGreaterThan(DesignCodeNZS.ToleranceForLengths())
       );
     }
@@ -336,7 +337,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 var b4 = GetBranchResults(connection, BranchNumber.Branch4);
                 switch (connection.ConnectionType)
                 {
-                  case ConnectionType.KOVLP:
+                  case ConnectionType.K:
                     {
                       // Gap versus overlap depends only on section geometry, so every load case
                       // takes the same branch for a given pair.
@@ -448,7 +449,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                       }
                     }
                     break;
-                  case ConnectionType.XJoint:
+                  case ConnectionType.X:
                     {
                       if (b1 != null)
                       {
@@ -508,7 +509,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                       }
                     }
                     break;
-                  case ConnectionType.YJoint:
+                  case ConnectionType.Y:
                     {
                       if (b1 != null)
                       {
@@ -772,7 +773,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
     private void ReportLoadsEquilibriumWarning(List<string> notes)
     {
-      m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.Item3);
+      m_designer.ReportTitle(LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
       m_designer.ReportText(LanguageReport.JointNotInEquilibrium);
       foreach (string note in notes)
       {
@@ -783,7 +784,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
     private void ReportMomentsPresentInJointWarning()
     {
-      m_designer.ReportTitle(LanguageReport.Warning, ETitleType.Item3);
+      m_designer.ReportTitle(LanguageReport.Warning, ETitleType.SubTitle);
       m_designer.ReportText(LanguageReport.MomentsPresentInJointAreNotSupported);
       m_designer.ReportText(string.Empty);
     }
@@ -799,7 +800,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
       SimpleFunctionDelegate branch4WeldRatio
       )
     {
-      m_designer.ReportBegin(EParagraphType.Item4, LanguageReport.Interaction);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
       // The finally block ensures ReportEnd always pairs with ReportBegin, even if a ratio
       // calculation throws.
       try
@@ -1562,7 +1563,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
       // The moment scan runs again over the load cases each time the report is produced.
       if (MomentsPresentInJoint())
       {
-        m_designer.AddWarning(this, CheckMomentsPresentInFourBranchJoint(), WarningTypes.Local);
+        m_designer.AddWarning(this, CheckMomentsPresentInFourBranchJoint(), WarningTypes.Design);
         this.ReportMomentsPresentInJointWarning();
       }
 

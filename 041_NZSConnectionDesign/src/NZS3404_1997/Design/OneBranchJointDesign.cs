@@ -179,17 +179,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             switch(m_branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return m_loads.Branch1Axial;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return m_loads.Branch2Axial;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return m_loads.Branch3Axial;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return m_loads.Branch4Axial;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return m_loads.Branch5Axial;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return m_loads.Branch6Axial;
                 default:
                     throw new System.ArgumentException();
@@ -199,17 +199,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             switch (m_branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return m_loads.Branch1InPlaneMoment;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return m_loads.Branch2InPlaneMoment;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return m_loads.Branch3InPlaneMoment;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return m_loads.Branch4InPlaneMoment;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return m_loads.Branch5InPlaneMoment;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return m_loads.Branch6InPlaneMoment;
                 default:
                     throw new System.ArgumentException();
@@ -219,17 +219,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             switch (m_branchOrientation)
             {
-                case BranchOrientation.Branch1:
+                case BranchOrientation.TopRight:
                     return m_loads.Branch1OutOfPlaneMoment;
-                case BranchOrientation.Branch2:
+                case BranchOrientation.Top:
                     return m_loads.Branch2OutOfPlaneMoment;
-                case BranchOrientation.Branch3:
+                case BranchOrientation.TopLeft:
                     return m_loads.Branch3OutOfPlaneMoment;
-                case BranchOrientation.Branch4:
+                case BranchOrientation.BottomLeft:
                     return m_loads.Branch4OutOfPlaneMoment;
-                case BranchOrientation.Branch5:
+                case BranchOrientation.Bottom:
                     return m_loads.Branch5OutOfPlaneMoment;
-                case BranchOrientation.Branch6:
+                case BranchOrientation.BottomRight:
                     return m_loads.Branch6OutOfPlaneMoment;
                 default:
                     throw new System.ArgumentException();
@@ -259,9 +259,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private int LocationDescriptorForReport()
         {
             if (IsXJoint())
-                return LanguageStrings.LanguageReport.MemberBranchesConnection.GetIndex();
+                return (int)LanguageDescriptor.BranchX;
             else
-                return LanguageStrings.LanguageReport.MemberRodConnection.GetIndex();
+                return (int)LanguageDescriptor.BranchY;
         }
 
         #endregion
@@ -327,16 +327,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private RCapacity ReportBranchTrussAxialAndMomentInteraction(SimpleFunctionDelegate totalRatio)
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, totalRatio, LanguageStrings.LanguageReport.AsOvApOr.GetIndex(), LanguageStrings.LanguageReport.GlobalMemberInteractionRatioIndentation);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, totalRatio, (int)LanguageDescriptor.MemberInteraction, (int)LanguageDescriptor.GlobalMemberInteractionLocation);
         }
         private RCapacity ReportBranchInteractionForTrussModeOnly(SimpleFunctionDelegate ratio)
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, LanguageStrings.LanguageReport.AsOvApOr.GetIndex(), LanguageStrings.LanguageReport.GlobalMemberInteractionRatioIndentation);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, (int)LanguageDescriptor.MemberInteraction, (int)LanguageDescriptor.GlobalMemberInteractionLocation);
         }
 
         private RCapacity ReportBranch1TotalWeldInteraction()
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio, LanguageStrings.LanguageReport.Branch2FilletWeldInteraction.GetIndex(), LanguageStrings.LanguageReport.GlobalWeldInteractionRatioIndentation);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio, (int)LanguageDescriptor.Branch1WeldInteraction, (int)LanguageDescriptor.GlobalWeldInteractionLocation);
         }
 
         #endregion
@@ -355,7 +355,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             List<string> notes = new List<string>();
             m_designer.ExecuteMethod(() =>
             {
-                branchLoad = new TrussConnectionLoadsClassification.Load(m_branch.SlopeAngle, GetBranchAxial(), GetBranchInPlaneMoment());
+                branchLoad = new TrussConnectionLoadsClassification.Load(m_branch.SlopeAngle, GetBranchAxial(), GetBranchInPlaneMoment(), BranchNumber.Branch1, false, false);
                 branchLoads.Add(branchLoad);
                 // Branch axial enters the maximum signed, while the chord axials enter as absolute
                 // values; the result scales the force tolerance for the equilibrium check.
@@ -390,7 +390,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
         private void ReportLoadsEquilibriumWarning(List<string> notes)
         {
-            m_designer.ReportTitle(LanguageStrings.LanguageReport.EquilibriumNotes, ETitleType.Warning);
+            m_designer.ReportTitle(LanguageStrings.LanguageReport.EquilibriumNotes, ETitleType.SubTitle);
             m_designer.ReportText(LanguageStrings.LanguageReport.JointNotInEquilibrium);
             foreach (string note in notes)
             {
@@ -400,11 +400,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
         private void ReportChordReinforcementChecks()
         {
-            m_designer.ReportBegin(EParagraphType.SubSection, LanguageStrings.LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Reinforcement);
             try
             {
                 #region flange plate reinforcement
-                if (m_reinforcement.Type == TrussReinforcingPlateType.FlangePlate)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)
                 {
                     // The flange plate length is checked only when the plate is at least as wide
                     // as the branch.
@@ -412,7 +412,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                         m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, CheckReinforcingFlangePlateLength, DataType.Distance);
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, CheckReinforcingFlangePlateWidth, DataType.Distance);
                 }
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SidePlates)
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, CheckReinforcingSidePlateLength, DataType.Distance);
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, CheckReinforcingSidePlateWidth, DataType.Distance);
@@ -544,7 +544,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             List<string> notes = new List<string>();
             if (!(JointInEquilibrium(out notes)))
             {
-                m_designer.AddWarningAsNote(LanguageStrings.LanguageReport.Warning58Memo);
+                m_designer.AddWarningAsNote((int)LanguageDescriptor.LoadsNotInEquilibrium);
                 ReportLoadsEquilibriumWarning(notes);
             }
             if (m_reinforcedChord)
@@ -590,7 +590,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         /// </summary>
         private void ReportInteraction(SimpleFunctionDelegate trussRatio, SimpleFunctionDelegate totalRatio, SimpleFunctionDelegate branchWeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Interaction);
             try
             {
                 if (ConsiderMomentConnection())

@@ -183,13 +183,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 		#region Private Methods
 
 		/// <summary>
-		/// Maps the positional branches to the physical members by orientation. A Combined branch 3
+		/// Maps the positional branches to the physical members by orientation. A Right branch 3
 		/// takes the branch 1 role, and a Left branch 1 fills the branch 2 role. Branch 3 is always
 		/// the member passed as branch2.
 		/// </summary>
 		private TubularMemberDesignInfo GetBranch1()
 		{
-			if (m_branch3Orientation == BranchOrientation.Combined)
+			if (m_branch3Orientation == BranchOrientation.Right)
 			{
 				return m_branch3;
 			}
@@ -779,7 +779,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			// The try/finally ensures ReportEnd always closes the numbered paragraph, even if a
 			// ratio delegate throws.
-			m_designer.ReportBegin(EParagraphType.Numbered, LanguageReport.Interaction);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
 			try
 			{
 				ReportBranch1Interaction(branch1TrussRatio);
@@ -1073,12 +1073,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 			{
 				// For InnerFirst placement the member order is swapped, but the branch numbers
 				// passed to the designer keep their fixed order.
-				m_designerKov2Branches_1_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads13, m_chord, m_order == TrussBranchPlacementOrder.InnerFirst ? GetBranch3() : GetBranch1(), m_order == TrussBranchPlacementOrder.InnerFirst ? GetBranch1() : GetBranch3(), m_weld, GetCalculatedOverlap13(), 67, m_branch1Number, m_branch3Number);
+				m_designerKov2Branches_1_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads13, m_chord, m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch3() : GetBranch1(), m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch1() : GetBranch3(), m_weld, GetCalculatedOverlap13(), 67, m_branch1Number, m_branch3Number);
 			}
 
 			if (m_kOverlappedLoadValid23)
 			{
-				m_designerKov3Branches_2_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads23, m_chord, m_order == TrussBranchPlacementOrder.InnerFirst ? GetBranch3() : GetBranch2(), m_order == TrussBranchPlacementOrder.InnerFirst ? GetBranch2() : GetBranch3(), m_weld, GetCalculatedOverlap23(), 68, m_branch2Number, m_branch3Number);
+				m_designerKov3Branches_2_3 = new TubularKOverlappedJointDesign(m_designer, m_designCode, m_kOverlappedLoads23, m_chord, m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch3() : GetBranch2(), m_order == TrussBranchPlacementOrder.OverlappedOrder ? GetBranch2() : GetBranch3(), m_weld, GetCalculatedOverlap23(), 68, m_branch2Number, m_branch3Number);
 			}
 
 			if (m_branch3XloadValid)
@@ -1227,7 +1227,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			if (MomentsPresentInJoint())
             {
-				m_designer.AddWarning(this, CheckMomentsPresentInThreeBranchJoint(), WarningTypes.APIOptionalMajor);
+				m_designer.AddWarning(this, CheckMomentsPresentInThreeBranchJoint(), WarningTypes.Design);
 				ReportMomentsPresentInJointWarning();
 			}
 

@@ -504,7 +504,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 if (IsBranchCurrentInTension())
                 {
                     // use global defined - correction due to tension reduction on branch
-                    var beta = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.SectionMemberCHS);
+                    var beta = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
 
                     // Section area is passed for both the gross and the net area arguments.
                     tensionCapacity = m_designCode.KGapSectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), beta, m_branch.SectionArea, GetBranchFu());
@@ -529,7 +529,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (IsBranchCurrentInTension())
             {
                 // use global defined - correction due to tension reduction on branch
-                var beta = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.SectionMemberRHS);
+                var beta = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_RECT);
 
                 tensionCapacity = m_designCode.KGapSectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), beta, m_branch.SectionArea, GetBranchFu());
                 return m_designCode.KGapRHSBranchLocalYieldingTension(f1, GetBranchFy(), m_branch.Thickness, lbeff, tensionCapacity);

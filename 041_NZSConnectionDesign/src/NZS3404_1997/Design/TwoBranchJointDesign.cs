@@ -210,7 +210,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                         (AreBranchesOpposite()) ? GetBranchInPlaneMoment(m_branch2Orientation) : LoadCalcs.InvertedBranchLoadComponent(m_branch2Orientation, GetBranchInPlaneMoment(m_branch2Orientation), GetBranchInPlaneMoment(m_branch1Orientation)),
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2Orientation : m_branch1Orientation),
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
-                        m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZ, out warningChecked, out notes, out twoBranchCrossCondition);
+                        m_branch2Orientation == BranchOrientation.Bottom, out warningChecked, out notes, out twoBranchCrossCondition);
 
                     // Every load case is recorded with its classification, including cases where
                     // no branch received loads. The report lists them all.
@@ -384,9 +384,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         {
             // Three fixed orientation pairs count as crossing branches on opposite chord faces.
             // These pairs are order-sensitive: swapping branch1 and branch2 does not match.
-            bool crossConnection1 = m_branch1Orientation == BranchOrientation.NegativeYPlaneNegativeZ && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZ;
-            bool crossConnection2 = m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.NegativeZPlane;
-            bool crossConnection3 = m_branch1Orientation == BranchOrientation.PositiveZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZY;
+            bool crossConnection1 = m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.Bottom;
+            bool crossConnection2 = m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.BottomLeft;
+            bool crossConnection3 = m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.BottomRight;
             // A K arrangement with one unloaded branch is also treated as opposite when a vertical
             // joint load above the force tolerance is present, because the load then passes
             // straight through the chord.
@@ -478,8 +478,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // The projected gap applies only to the two listed orientation pairs, and only when
             // the tip distance is longer than the length tolerance. Zero or negative distances
             // count as no gap.
-            return (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.NegativeZPlane
-                || m_branch1Orientation == BranchOrientation.PositiveZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZY) &&
+            return (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.BottomLeft
+                || m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.BottomRight) &&
                 GetProjectedDistanceBetweenBranchTips().IsGreaterThan(DesignCodeNZS.ToleranceForLengths());
         }
 
@@ -510,12 +510,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // Which branch is overlapped depends only on the orientation pair. This table has to
             // agree with GetOverlappingBranch and with the axial selectors below, otherwise
             // capacities and loads end up on different members.
-            if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.NegativeYPlaneNegativeZ) { return m_branch2; }
-            else if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.PositiveZPlane) { return m_branch2; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlaneNegativeZ && m_branch2Orientation == BranchOrientation.PositiveZPlane) { return m_branch1; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZ) { return m_branch2; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZY) { return m_branch1; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlanePositiveZ) { return m_branch1; }
+            if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top) { return m_branch2; }
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.TopLeft) { return m_branch2; }
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopLeft) { return m_branch1; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom) { return m_branch2; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.BottomRight) { return m_branch1; }
+            else if (m_branch1Orientation == BranchOrientation.Bottom) { return m_branch1; }
             else return m_branch1;
         }
 
@@ -524,12 +524,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         //-------------------------------------------------------------------------------------------------------------------
         private TubularMemberDesignInfo GetOverlappingBranch()
         {
-            if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.NegativeYPlaneNegativeZ) { return m_branch1; }
-            else if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.PositiveZPlane) { return m_branch1; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlaneNegativeZ && m_branch2Orientation == BranchOrientation.PositiveZPlane) { return m_branch2; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZ) { return m_branch1; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZY) { return m_branch2; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlanePositiveZ) { return m_branch2; }
+            if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top) { return m_branch1; }
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.TopLeft) { return m_branch1; }
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopLeft) { return m_branch2; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom) { return m_branch1; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.BottomRight) { return m_branch2; }
+            else if (m_branch1Orientation == BranchOrientation.Bottom) { return m_branch2; }
             else return m_branch2;
         }
 
@@ -541,12 +541,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             double overlappingAxial;
             // The local name is swapped relative to the method name, but the returned branch
             // matches GetOverlappedBranch row for row.
-            if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.NegativeYPlaneNegativeZ) { overlappingAxial = branch2Axial; }
-            else if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.PositiveZPlane) { overlappingAxial = branch2Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlaneNegativeZ && m_branch2Orientation == BranchOrientation.PositiveZPlane) { overlappingAxial = branch1Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZ) { overlappingAxial = branch2Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZY) { overlappingAxial = branch1Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlanePositiveZ) { overlappingAxial = branch1Axial; }
+            if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top) { overlappingAxial = branch2Axial; }
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.TopLeft) { overlappingAxial = branch2Axial; }
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopLeft) { overlappingAxial = branch1Axial; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom) { overlappingAxial = branch2Axial; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.BottomRight) { overlappingAxial = branch1Axial; }
+            else if (m_branch1Orientation == BranchOrientation.Bottom) { overlappingAxial = branch1Axial; }
             else overlappingAxial = branch1Axial;
             return overlappingAxial;
         }
@@ -559,12 +559,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             double overlappedAxial;
             // Mirrors GetOverlappingBranch row for row; the local's name does not match what it
             // returns.
-            if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.NegativeYPlaneNegativeZ) { overlappedAxial = branch1Axial; }
-            else if (m_branch1Orientation == BranchOrientation.PositiveYPlane && m_branch2Orientation == BranchOrientation.PositiveZPlane) { overlappedAxial = branch1Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlaneNegativeZ && m_branch2Orientation == BranchOrientation.PositiveZPlane) { overlappedAxial = branch2Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZ) { overlappedAxial = branch1Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeZPlane && m_branch2Orientation == BranchOrientation.NegativeYPlanePositiveZY) { overlappedAxial = branch2Axial; }
-            else if (m_branch1Orientation == BranchOrientation.NegativeYPlanePositiveZ) { overlappedAxial = branch2Axial; }
+            if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top) { overlappedAxial = branch1Axial; }
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.TopLeft) { overlappedAxial = branch1Axial; }
+            else if (m_branch1Orientation == BranchOrientation.Top && m_branch2Orientation == BranchOrientation.TopLeft) { overlappedAxial = branch2Axial; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom) { overlappedAxial = branch1Axial; }
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.BottomRight) { overlappedAxial = branch2Axial; }
+            else if (m_branch1Orientation == BranchOrientation.Bottom) { overlappedAxial = branch2Axial; }
             else overlappedAxial = branch2Axial;
             return overlappedAxial;
         }
@@ -615,7 +615,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         //----------------------------------------------------------------------
         private void ReportCommonKGappedJointApplicabilityLimits()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageStrings.LanguageReport.ApplicabilityLimitsKGapped);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.ApplicabilityLimitsKGapped);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.JointEccentricity, delegate { return CheckKGappedJointEccentricity(); }, DataType.None);
@@ -753,7 +753,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         //----------------------------------------------------------------------
         private void ReportCommonKOverlappedJointApplicabilityLimits()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageStrings.LanguageReport.CommonOverlappedKApplicability);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.CommonOverlappedKApplicability);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.JointEccentricity, delegate { return CheckKOverlappedJointEccentricity(); }, DataType.None);
@@ -770,13 +770,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         //----------------------------------------------------------------------
         private void ReportChordReinforcementChecks()
         {
-            m_designer.ReportBegin(EParagraphType.SubTitle, LanguageStrings.LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Reinforcement);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, delegate { return CheckReinforcingPlateLength(); }, DataType.MemberLength);
                 // The width limit depends on the plate type. Other plate types get no width check.
-                if (m_reinforcement.Type == TrussReinforcingPlateType.FlangePlate) m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, delegate { return CheckReinforcingFlangePlateWidth(); }, DataType.MemberLength);
-                if (m_reinforcement.Type == TrussReinforcingPlateType.SidePlate) m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, delegate { return CheckReinforcingSidePlateWidth(); }, DataType.MemberLength);
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Flange) m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, delegate { return CheckReinforcingFlangePlateWidth(); }, DataType.MemberLength);
+                if (m_reinforcement.Type == TrussReinforcingPlateType.Side) m_designer.ReportCheck(LanguageStrings.LanguageReport.Width, delegate { return CheckReinforcingSidePlateWidth(); }, DataType.MemberLength);
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, delegate { return CheckReinforcingPlateThickness(); }, DataType.MemberLength);
             }
             finally
@@ -814,7 +814,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch1TotalRatio, SimpleFunctionDelegate branch2TrussRatio, 
             SimpleFunctionDelegate branch2TotalRatio,   SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio )
         {
-            m_designer.ReportBegin(EParagraphType.SubSubTitle, LanguageStrings.LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Interaction);
             try
             {
                 // The moment choice is made separately per branch: a branch with any nonzero
@@ -1349,7 +1349,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
              m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.MaxGlobalRatioHeading);
 
-            EquationNomenclature nomenclature = new EquationNomenclature();
+            global::NZSConnectionDesign.Design.EquationNomenclature nomenclature = new global::NZSConnectionDesign.Design.EquationNomenclature();
             m_designer.ReportEquationNomenclature(nomenclature);
             m_designer.ReportOtherReferences(LanguageStrings.LanguageReport.OtherReferences, nomenclature);                                               
             return;

@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case BoltGrade.GRADE_F3125_g60:                    
                     return 830 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
-                case BoltGrade.GRADE10_9:                    
+                case BoltGrade.G10_9:                    
                     return 1000 * GlobalUnitSystem.Stress.MPa;
                 default:
                     return 830 * GlobalUnitSystem.Stress.MPa;
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case BoltGrade.GRADE4_8:                
                         return 660 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
-                case BoltGrade.GRADE10_9:
+                case BoltGrade.G10_9:
                     return 660 * GlobalUnitSystem.Stress.MPa;
                 default:
                     return 830 * GlobalUnitSystem.Stress.MPa;

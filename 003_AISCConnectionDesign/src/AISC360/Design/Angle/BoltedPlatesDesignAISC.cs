@@ -512,7 +512,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
         private double? GetAngleSupportShearRupture()
         {
-            return m_designCode.ShearRupture(ConnectionTypes.Shear, m_bolts.Bolt, m_plate.HoleType, m_plate.SlotDirection, m_plate.Length, PlateWidth, PlateThickness, m_plate.MaterialFu,
+            return m_designCode.ShearRupture(ConnectionTypes.Bolted, m_bolts.Bolt, m_plate.HoleType, m_plate.SlotDirection, m_plate.Length, PlateWidth, PlateThickness, m_plate.MaterialFu,
                 m_bolts.TransversalRows, LongitudinalRows, GetConnectorNumber());
         }
 
@@ -535,7 +535,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
                  m_bolts.TransverseSpacing, m_bolts.LongitudinalSpacing, m_plate.HoleType, m_plate.SlotDirection,
                  m_loads.AmplifiedForceAngle(), GetSupportBoltEccentricity());
 
-            return m_designCode.EccentricBearingVerticalForce(m_bolts.Bolt, m_plate.HoleType, m_plate.SlotDirection, ConnectionTypes.Shear,
+            return m_designCode.EccentricBearingVerticalForce(m_bolts.Bolt, m_plate.HoleType, m_plate.SlotDirection, ConnectionTypes.Bolted,
                 m_designParameters.HoleDeformation, LongitudinalRows, m_bolts.TransversalRows,
                  m_plate.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, PlateThickness, m_plate.MaterialFu, GetConnectorNumber(), cFactor);
         }
@@ -548,7 +548,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
             // Removing half the gap leaves only the geometric part of the support eccentricity.
             // This check runs only for single connectors, where the gap term is otherwise part of
             // that eccentricity.
-            return m_designCode.ShearFlexuralRuptureAtPlate(ConnectionTypes.Shear, m_plate.MaterialFu, m_bolts.Diameter, m_plate.HoleType,
+            return m_designCode.ShearFlexuralRuptureAtPlate(ConnectionTypes.Bolted, m_plate.MaterialFu, m_bolts.Diameter, m_plate.HoleType,
                 m_plate.SlotDirection, PlateThickness, m_plate.Length, m_bolts.LongitudinalSpacing, LongitudinalRows,
                 GetSupportBoltEccentricity() - m_separationBetweenDoubleConnectors / 2, 1.0);
         }
@@ -637,7 +637,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
             // Otherwise the full eccentric bearing with the force angle applies.
             if (Math.Abs(m_loads.AmplifiedAxial()) < MathEx.ZERO)
                 return m_designCode.EccentricBearingVerticalForce(m_bolts.Bolt, m_plate.HoleType,
-                    m_plate.SlotDirection, ConnectionTypes.Shear, m_designParameters.HoleDeformation, LongitudinalRows,
+                    m_plate.SlotDirection, ConnectionTypes.Bolted, m_designParameters.HoleDeformation, LongitudinalRows,
                     m_bolts.TransversalRows, m_plate.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, PlateThickness, 
                     m_plate.MaterialFu, GetConnectorNumber(), cFactor);
 
@@ -679,7 +679,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 
         private double? GetAngleBeamShearRupture()
         {
-            return m_designCode.ShearRupture(ConnectionTypes.Shear, m_bolts.Bolt, m_plate.HoleType, m_plate.SlotDirection, m_plate.Length, PlateWidth, PlateThickness, m_plate.MaterialFu,
+            return m_designCode.ShearRupture(ConnectionTypes.Bolted, m_bolts.Bolt, m_plate.HoleType, m_plate.SlotDirection, m_plate.Length, PlateWidth, PlateThickness, m_plate.MaterialFu,
                 m_bolts.TransversalRows, LongitudinalRows, GetConnectorNumber());
         }
 
@@ -709,7 +709,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
             if (MathEx.IsZero(m_loads.AmplifiedAxialTension()))
                 return null;
 
-            return m_designCode.TensileRupture(ConnectionTypes.Shear, m_plate.HoleType, m_plate.SlotDirection, 
+            return m_designCode.TensileRupture(ConnectionTypes.Bolted, m_plate.HoleType, m_plate.SlotDirection, 
                 m_plate.MaterialFu, PlateThickness, m_bolts.Diameter, m_plate.Length, LongitudinalRows, GetConnectorNumber());
         }
 

@@ -24,7 +24,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
     /// and each one raises a flag. Most calculations branch on those flags, so call the Assign
     /// methods before Report.
     /// </summary>
-    internal class BranchDesign : IDesign
+    internal partial class BranchDesign : IDesign
     {
         private readonly BraceDesignLoadsAISC m_loads;
         private readonly ConnectionDesigner m_designer;
@@ -295,7 +295,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         /// Number of reinforcement plates for each shape. A round bar takes none, and an unknown
         /// shape throws.
         /// </summary>
-        private int GetNumberOfReinforcementPlates()
+        protected int GetNumberOfReinforcementPlates()
         {
             switch (m_branch.Shape)
             {
@@ -632,7 +632,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             return m_designCode.GetShearLagFactorForLandT2L(m_directlyBoltedAdditionalInfoAssigned || m_directlyWeldedAdditionalInfoAssigned,
                                                             m_branchIsBoltedToGusset ? GetFastenedLength(m_directlyBoltedInfo.Ncol, m_directlyBoltedInfo.LongitudinalSpacing) : Math.Max(m_directlyWeldedInfo.HeelLength, m_directlyWeldedInfo.ToeLength),
                                                             m_branch.Shape,
-                                                            m_branchIsBoltedToGusset ? ConnectionTypes.Bolted : ConnectionTypes.Welded,
+                                                            m_branchIsBoltedToGusset ? ConnectionTypes.regular : ConnectionTypes.Welded,
                                                             m_directlyBoltedInfo.Ncol,
                                                             m_branch.InPlaneDepth,
                                                             GetIndividualShapeWidth(), GetIndividualShapeThickness(), GetReinforcementNetArea(), GetReinforcementAreaXbar(), netArea,

@@ -24,7 +24,7 @@ namespace AISCConnectionDesign.AISC360.Design
     /// end (m_location); the Assign* methods add the optional data of tees, welds, cover plates and
     /// the adjacent members after construction. Optimizes the bolt rows and the tab plate thickness.
     /// </summary>
-    public class DirectlyBoltedDesignAISC : IDesign, IDesignReport, IOptimizationNotification
+    public partial class DirectlyBoltedDesignAISC : IDesign, IDesignReport, IOptimizationNotification
     {
         private readonly AxialDesignLoadsAISC m_loads;
         private readonly ConnectionDesigner m_designer;

@@ -12,7 +12,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyBolted
         /// The parameter Fexx has the same name as the property, so "this." is needed to assign the
         /// property instead of the parameter.
         /// </summary>
-        public DirectlyBoltedWeldsInfo(double Fexx, double endPlateBraceWeldClearance, WeldTypeDraw teeStemToFlangeWeldType)
+        public DirectlyBoltedWeldsInfo(double Fexx, double endPlateBraceWeldClearance, WeldTypeDraw teeStemToFlangeWeldType = WeldTypeDraw.None)
         {
             this.Fexx = Fexx;
             this.EndPlateBraceWeldClearance = endPlateBraceWeldClearance;

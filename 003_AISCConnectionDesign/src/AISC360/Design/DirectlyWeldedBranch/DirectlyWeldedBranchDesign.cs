@@ -18,7 +18,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch
     /// Checks one brace welded directly to a gusset: weld size limits, weld strength, shear rupture
     /// of brace and gusset, and gusset block shear, all against the amplified axial load.
     /// </summary>
-    internal class DirectlyWeldedBranchDesign : IDesign,
+    internal partial class DirectlyWeldedBranchDesign : IDesign,
                                                 IDesignReport,
                                                 IOptimizationNotification
     {

@@ -210,7 +210,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 ReferencesStorage.Enabled = currentState;
             }
 
-            return m_designCode.WeldGroupShear(FilletArrangeType.Plate,
+            return m_designCode.WeldGroupShear(FilletArrangeType.Linear,
                 WeldTools.WeldSizeToWeldD(m_weldSize), m_gusset.Weld,
                 m_gusset.Length, 0, 0, weldForceAngle, eccentricity, 2);
         }
@@ -374,6 +374,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 case JointType.Through: // Uses the weld line with less effective length
                 case JointType.Offset: // Uses the weld line with bigger effective length
                 case JointType.FaceToFace:
+                case JointType.BeamToGusset: // the horizontal gussets' weld along a beam flange
+                case JointType.T_Joint:
                     return m_designCode.DirectlyWeldedPlateDesignForceOnWeldsAlongGusset(m_loads.AmplifiedRup(), m_loads.AmplifiedAxial(), m_loads.AmplifiedInPlaneMoment(),
                                                                            m_gusset.Length, m_member.SupportElementType == ConnectedElementType.Beam);
                 default:
@@ -396,6 +398,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 case JointType.Through: // Uses the weld line with less effective length
                 case JointType.Offset: // Uses the weld line with bigger effective length
                 case JointType.FaceToFace:
+                case JointType.BeamToGusset:
+                case JointType.T_Joint:
                     return m_designCode.DirectlyWeldedPlateWeldsAlongGussetForceAngle(m_loads.AmplifiedRup(), m_loads.AmplifiedAxial(), m_loads.AmplifiedInPlaneMoment(),
                                                                               m_gusset.Length, m_member.SupportElementType == ConnectedElementType.Beam);
                 default:
@@ -419,6 +423,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 // In these joint types the moment is already included in the weld force, so no
                 // eccentricity is added.
                 case JointType.FaceToFace: // No eccentricity in this cases
+                case JointType.BeamToGusset:
+                case JointType.T_Joint:
                     return 0;
                 default:
                     throw new ArgumentException();

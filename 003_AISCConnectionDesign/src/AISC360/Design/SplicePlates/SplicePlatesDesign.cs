@@ -10,7 +10,7 @@ using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesign.AISC360.Design.SplicePlates
 {
-    public class SplicePlatesDesign : ConnectionDesignFramework.Framework.IDesign, IDesignReport
+    public partial class SplicePlatesDesign : ConnectionDesignFramework.Framework.IDesign, IDesignReport
     {
         private readonly AxialDesignLoadsAISC m_loads;
         private readonly ConnectionDesignFramework.Design.ConnectionDesigner m_designer;

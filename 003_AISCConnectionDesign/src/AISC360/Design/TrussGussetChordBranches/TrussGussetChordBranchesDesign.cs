@@ -29,6 +29,7 @@ using MathExtensions.XYZ;
 namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
 {
     using LanguageReport3 = LanguageStrings.LanguageReport;
+    using Reports = ConnectionDesignFramework.Reports;
 
     /// <summary>
     /// Coordinates every connection designer of a truss gusset joint at a chord: up to six branches
@@ -2351,7 +2352,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
                                                                                gusset,
                                                                                jointType,                                                                       
                                                                                optimizableWeldSize,
-                                                                               DirectlyWeldedPlateDesign.Location.UpperChordGusset,    
+                                                                               21,    
                                                                                false,
                                                                                interfaceConnectedToMemberWeb);
 
@@ -2388,7 +2389,7 @@ namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
                                                                                gusset,
                                                                                jointType,
                                                                                optimizableWeldSize,
-                                                                               DirectlyWeldedPlateDesign.Location.LowerChordGusset,
+                                                                               22,
                                                                                false,
                                                                                interfaceConnectedToMemberWeb);
 

@@ -72,25 +72,25 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
             m_longEdgeDistance = basePlateDesign.m_transEdgeDistance;
             m_transEdgeDistance = basePlateDesign.m_longEdgeDistance;
 
-            // The anchor pattern is remapped for the rotated plate; G3by4_1Row and G2by4_2Rows
-            // swap with each other, the other two patterns stay the same, and any other value
-            // throws.
+            // The anchor pattern is remapped for the rotated plate; the two mixed layouts
+            // SquareEndRect and RectEndSquare swap with each other, Square and Rect stay the same,
+            // and any other value throws.
             switch (basePlateDesign.m_anchorGeometry)
             {
-                case BasePlateAnchorsGeometry.G3by4_2Rows:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G3by4_2Rows;
+                case BasePlateAnchorsGeometry.Square:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.Square;
                     break;
 
-                case BasePlateAnchorsGeometry.G3by4_1Row:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G2by4_2Rows;
+                case BasePlateAnchorsGeometry.SquareEndRect:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.RectEndSquare;
                     break;
 
-                case BasePlateAnchorsGeometry.G2by4_2Rows:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G3by4_1Row;
+                case BasePlateAnchorsGeometry.RectEndSquare:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.SquareEndRect;
                     break;
 
-                case BasePlateAnchorsGeometry.G2by4_1Row:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G2by4_1Row;
+                case BasePlateAnchorsGeometry.Rect:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.Rect;
                     break;
 
                 default:

@@ -157,11 +157,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         {
             switch (this.m_joint.ShearLugOrientation)
             {
-                case BasePlateShearLugOrientation.Perpendicular:
-                    return BasePlateShearLugOrientation.Parallel;
+                case BasePlateShearLugOrientation.Longitudinal:
+                    return BasePlateShearLugOrientation.Transversal;
 
-                case BasePlateShearLugOrientation.Parallel:
-                    return BasePlateShearLugOrientation.Perpendicular;
+                case BasePlateShearLugOrientation.Transversal:
+                    return BasePlateShearLugOrientation.Longitudinal;
 
                 case BasePlateShearLugOrientation.Circular:
                     return BasePlateShearLugOrientation.Circular;

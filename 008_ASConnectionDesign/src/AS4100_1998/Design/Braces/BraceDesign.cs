@@ -255,8 +255,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
             {
                 case SectionShapes.BOLTED_FLAT_STEEL:
                 case SectionShapes.BOLTED_FLAT_ANGLE:
-                    // Bolted flat shapes count as eccentric only when they are bolted to the
-                    // gusset.
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                    // Bolted flat shapes and hollow sections count as eccentric only when they are
+                    // bolted to the gusset.
                     return m_braceIsBoltedToGusset;
                 case SectionShapes.L:
                 case SectionShapes.HSB_RIGHT_CHANNEL:
@@ -281,6 +283,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                 case SectionShapes.I:
                 case SectionShapes.BOLTED_FLAT_STEEL:
                 case SectionShapes.BOLTED_FLAT_ANGLE:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.UC:
                 case SectionShapes.C:
                     return false;
@@ -312,6 +316,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                         case SectionShapes.I:
                         case SectionShapes.BOLTED_FLAT_STEEL:
                         case SectionShapes.BOLTED_FLAT_ANGLE:
+                        case SectionShapes.HSS_RECT:
+                        case SectionShapes.HSS_CALVALIN:
                         case SectionShapes.HSB_TWO_ANGLES:
                         case SectionShapes.HSB_RIGHT_CHANNEL:
                         case SectionShapes.UC:

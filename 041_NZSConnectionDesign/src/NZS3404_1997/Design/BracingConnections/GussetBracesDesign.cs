@@ -181,9 +181,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                     case HollowSectionEndConnectionType.Tee:
                         switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                         {
-                            case EndTeeConnectorType.Section:
+                            case EndTeeConnectorType.Rolled:
                                 return (connector as BoltedRoundPlateConnector).TeeSection.tw;
-                            case EndTeeConnectorType.Plate:
+                            case EndTeeConnectorType.Builtup:
                                 return (connector as BoltedRoundPlateConnector).TeeStemPlateThickness;
                             default:
                                 throw new ArgumentException("Unknown tee connector type");
@@ -215,7 +215,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.SHS:
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                 case SectionShapes.LipChannelBrace:
                     return connector.BeamSectionT;
                 case SectionShapes.I:
@@ -238,9 +238,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                 {
-                    case EndTeeConnectorType.Section:
+                    case EndTeeConnectorType.Rolled:
                         return (connector as BoltedRoundPlateConnector).TeeSection.tf;
-                    case EndTeeConnectorType.Plate:
+                    case EndTeeConnectorType.Builtup:
                         return (connector as BoltedRoundPlateConnector).TeeFlangePlateThickness;
                     default:
                         throw new ArgumentException("Unknown tee connector type");
@@ -312,7 +312,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                 case SectionShapes.LipChannelBrace:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                     {
@@ -416,9 +416,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 switch ((connector as BoltedRoundPlateConnector).TeeConnectorType)
                 {
-                    case EndTeeConnectorType.Section:
+                    case EndTeeConnectorType.Rolled:
                         return 0;
-                    case EndTeeConnectorType.Plate:
+                    case EndTeeConnectorType.Builtup:
                         return (connector as BoltedRoundPlateConnector).TeeStemFlangeWeldSize;
                     default:
                         throw new ArgumentException("Unknown tee connector type");
@@ -489,7 +489,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             if (connector is BoltedRoundPlateConnector)
             {
-                if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.Tee && (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Section)
+                if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.Tee && (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     return (connector as BoltedRoundPlateConnector).TeeSection.d;
                 }
@@ -502,7 +502,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             if (connector is BoltedRoundPlateConnector)
             {
-                if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.Tee && (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Section)
+                if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.Tee && (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     return (connector as BoltedRoundPlateConnector).TeeSection.bf;
                 }
@@ -514,7 +514,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             if (connector is BoltedRoundPlateConnector)
             {
-                if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.Tee && (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Section)
+                if ((connector as BoltedRoundPlateConnector).ConnectionType == HollowSectionEndConnectionType.Tee && (connector as BoltedRoundPlateConnector).TeeConnectorType == EndTeeConnectorType.Rolled)
                 {
                     return (connector as BoltedRoundPlateConnector).TeeSection.k;
                 }
@@ -549,7 +549,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.LipChannelBrace:
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                     {
                         return connector.BeamPlate.Section.a;
@@ -579,7 +579,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.LipChannelBrace:
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                     {
                         return connector.BeamPlate.Section.b;
@@ -607,12 +607,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                     {
                         return connector.BeamSectionArea;
                     }
-                    // For ShsTriple with the short side over the gusset, only two walls of length
+                    // For an L with the short side over the gusset, only two legs of length
                     // b are counted, and their shared corner is counted once. For example, b = 100
                     // and t = 6 gives (2*100 - 6) * 6 = 1164. With the long side over the gusset,
                     // the full section area is used.
@@ -652,7 +652,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                     return connector.SupportPlate.Section.r < DesignTolerances.Length;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.SHS:
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                 case SectionShapes.I:
                 case SectionShapes.Flat:
                 case SectionShapes.UaBrace:
@@ -695,7 +695,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.LipChannelBrace:
-                case SectionShapes.ShsTriple:
+                case SectionShapes.L:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                     {
                         // The wall thickness is taken off the side over the gusset. For example, a
