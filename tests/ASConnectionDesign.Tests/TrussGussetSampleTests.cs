@@ -11,7 +11,8 @@ namespace ASConnectionDesign.Tests
     /// The truss gusset plate GussetPlateTGB through the start: Host/samples/as-truss-gusset.txt
     /// (L4X4X3/8 diagonals upper left and lower left of a W14X90 chord) and
     /// as-truss-gusset-right.txt (upper right, upper, lower and lower right branches), each angle
-    /// bolted to its gusset by three M20 bolts in one line.
+    /// bolted to its gusset by three M20 bolts in one line; as-truss-gusset-hss.txt, its lower
+    /// right branch an HSS welded to the gusset.
     /// </summary>
     public class TrussGussetSampleTests
     {
@@ -77,6 +78,21 @@ namespace ASConnectionDesign.Tests
             double[] lowerRight = Check(right, "LowerRight", 413), lowerLeft = Check(left, "LowerLeft", 413);
             Assert.Equal(lowerLeft[0], lowerRight[0], 3);
             Assert.Equal(80000, lowerRight[1], 3);
+        }
+
+        [Fact]
+        public void HollowLowerRightBranchWeldedToItsGussetDesigns()
+        {
+            // Before, the lower right branch's hollow cases stood under names (C_Sections,
+            // CF_Sections) no catalogue section takes and the builder stopped (shape not allowed).
+            string output = RunStart("as-truss-gusset-hss.txt");
+
+            Assert.Contains("Joint 1: Bentley.AS.GussetPlateTGB:", output);
+            // The HSS's fillets to the gusset (capacity 230), one each side: 2 x (150 + 150) mm x
+            // 0.8 x 0.6 x 482.6 x 0.7071 x 6 (982.79 N/mm, kr 1 below 1.7 m) = 589673.88 N.
+            double[] weld = Check(output, "LowerRight", 230);
+            Assert.Equal(2 * 300 * 0.8 * 0.6 * 482.6 * 0.7071 * 6, weld[0], 2);
+            Assert.Equal(80000, weld[1], 3);
         }
     }
 }

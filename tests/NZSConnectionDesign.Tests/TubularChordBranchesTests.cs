@@ -47,7 +47,12 @@ namespace NZSConnectionDesign.Tests
             // The data report (042's view model): the T joint has its upper branch (HasU) only.
             Assert.Contains("LABEL_SER_0000009E = Bool yes", output);
             Assert.Contains("Joint 1: Bentley.NZS.TubularChordBranches: HasWarnings, critical ratio 0.684 (load 0)", output);
-            Assert.Contains("Joint 2: Bentley.NZS.TubularChordBranches: HasWarnings, critical ratio 0.392 (load 0)", output);
+            Assert.Contains("Joint 2: Bentley.NZS.TubularChordBranches: HasWarnings, critical ratio 0.349 (load 0)", output);
+            // The class's default weld, full penetration, takes the weld capacity's phi of a
+            // complete penetration weld (SP category, 0.9; before, it stopped the design): per mm
+            // 0.9 x 0.6 x 482.6 x 5 / sqrt 2 = 921.37 N/mm over the diagonal's 466.9 mm, 9/8 of the
+            // fillet weld's (WeldType=3, phi 0.8) 382387.685 N = 430186.145 N.
+            Assert.Contains("KGapConnectionBranch1375: capacity 430186.145, demand 150000, ratio 0.349", output);
             Assert.Contains("K connection classification", output);
             // The K joint's gap (64 mm): eccentricity e = (h1/(2 sin 45) + h2/(2 sin 45) + g) sin^2 45 / sin 90 - h0/2
             // = (71.842 + 71.842 + 64) 0.5 - 101.6 = 2.242 mm, e/h0 = 0.011; g/b0 = 64/203.2 = 0.315 within

@@ -436,13 +436,13 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.UpperLeftBranchSection.Shape)
             {
                 case SectionShapes.L:
-                    if (m_joint.UpperLeftBranchRotation == BraceRotationAngle.qz || m_joint.UpperLeftBranchRotation == BraceRotationAngle.minus_qz)
+                    if (m_joint.UpperLeftBranchRotation == BraceRotationAngle.Angle90 || m_joint.UpperLeftBranchRotation == BraceRotationAngle.Angle270)
                     {
                         return m_joint.UpperLeftBranchSection.Area;
                     }
                     else
                     {
-                        // For an angle rotated other than qz or minus_qz, the area is (2b − T)·T
+                        // For an angle rotated other than 90° or 270°, the area is (2b − T)·T
                         // instead of the tabulated Area. For example, b = 75 and T = 10 give (150
                         // − 10) × 10 = 1400.
                         return (2.0 * m_joint.UpperLeftBranchSection.b - m_joint.UpperLeftBranchSection.T) * m_joint.UpperLeftBranchSection.T;

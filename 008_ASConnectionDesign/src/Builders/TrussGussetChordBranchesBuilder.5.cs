@@ -124,8 +124,8 @@ namespace ASConnectionDesign.Builders
         #region Lower right branch
         private double GetLowerRightBranchAttachedPlateDepth()
         {
-            // Channels use the hollow attached width only when hollow-bolted. T sections use the
-            // tie-rod width only when tie-rod bolted. All other cases use the in-plane depth, and
+            // Hollow sections use the hollow attached width only when hollow-bolted. Round bars use
+            // the tie-rod width only when tie-rod bolted. All other cases use the in-plane depth, and
             // unlisted shapes throw.
             switch(m_joint.LowerRightBranchSection.Shape)
             {
@@ -136,12 +136,12 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.I:
                 case SectionShapes.WFromActusChannels:
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.C_Sections:
-                case SectionShapes.CF_Sections:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.T_Sections:
+                case SectionShapes.ROUND_BAR:
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                         return m_joint.LowerRightBranchTieRodAttachedConnectionWidth;
                     return LowerRightBranchVerticalData().InPlaneDepth;
@@ -251,12 +251,12 @@ namespace ASConnectionDesign.Builders
         {
             if (m_joint.LowerRightBranchSection.Shape == SectionShapes.L)
             {
-                // Unless the angle lies parallel to X or Y, the area comes from the leg width and
+                // Unless the angle is turned 90° or 270°, the area comes from the leg width and
                 // thickness, not from the catalogue Area: (2 * b - T) * T. For example, b = 100
                 // and T = 10 give (200 - 10) * 10 = 1900. I_Beams use a separate directly-bolted
                 // area, and every other shape uses Area as stored.
-                if (m_joint.LowerRightBranchRotation == BraceRotationAngle.parallel_to_X ||
-                    m_joint.LowerRightBranchRotation == BraceRotationAngle.parallel_to_Y)
+                if (m_joint.LowerRightBranchRotation == BraceRotationAngle.Angle90 ||
+                    m_joint.LowerRightBranchRotation == BraceRotationAngle.Angle270)
                 {
                     return m_joint.LowerRightBranchSection.Area;
                 }
@@ -284,11 +284,11 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.WFromActusChannels:
                     return LowerRightBranchVerticalData().InPlaneDepth -
                            LowerRightBranchVerticalData().OutstandingLegThickness;
-                // Channels and T sections give a length only when hollow-bolted or tie-rod bolted.
+                // Hollow sections and round bars give a length only when hollow or tie-rod bolted.
                 // Otherwise they return null, unlike the attached plate depth, which falls back to
                 // the in-plane depth.
-                case SectionShapes.CF_Sections:
-                case SectionShapes.C_Sections:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     return null;
@@ -299,7 +299,7 @@ namespace ASConnectionDesign.Builders
                            1.5 * LowerRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.M_Beta_Sections:
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.T_Sections:
+                case SectionShapes.ROUND_BAR:
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                         return m_joint.LowerRightBranchTieRodAttachedConnectionWidth;
                     return null;
@@ -405,8 +405,8 @@ namespace ASConnectionDesign.Builders
             {
                 case SectionShapes.M_Alpha_Sections:
                 case SectionShapes.M_Beta_Sections:
-                case SectionShapes.C_Sections:
-                case SectionShapes.CF_Sections:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
                 case SectionShapes.I:
                     return LowerRightBranchVerticalData().ConnectedThickness;

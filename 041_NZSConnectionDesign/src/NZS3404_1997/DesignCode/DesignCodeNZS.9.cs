@@ -516,10 +516,13 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (weldType)
             {
+                case TrussWeldType.Fillet:
                 case TrussWeldType.Equal: return WeldTypeDraw.Fillet;
+                case TrussWeldType.FullPenetration: return WeldTypeDraw.FullPenetration;
                 case TrussWeldType.LargerShop: return WeldTypeDraw.LARGER_SHOP;
                 case TrussWeldType.LargerSite: return WeldTypeDraw.LARGER_SITE;
-                // Only the three truss weld types map to drawing weld types; anything else throws.
+                // The connection's fillet and full penetration welds (its default) map as AS's do;
+                // any other truss weld type throws.
                 default: throw new ArgumentException();
             }
         }
