@@ -6,7 +6,8 @@ namespace AISCConnectionDesign.Tests
 {
     /// <summary>
     /// The moment end plate knee and beam splice through the start (Host/samples/aisc-moment-end-plate-knee.txt
-    /// and aisc-moment-end-plate-splice.txt), both on the Design Guide 16 strengths.
+    /// and aisc-moment-end-plate-splice.txt), both on the Design Guide 16 strengths, and the end plate on
+    /// an HSS column's side (aisc-moment-end-plate-bcw.txt) on the Design Guide 4 strengths.
     /// </summary>
     public class MomentEndPlateSampleTests
     {
@@ -30,6 +31,21 @@ namespace AISCConnectionDesign.Tests
             Assert.Equal(0.75 * 2 * pt * (343.175 + 257.325), Capacity(output, "440"), 50.0);
             Assert.Equal(40e6, SeismicGussetTests.Demand(output, "440"), 1);
             Assert.Equal(0, SeismicGussetTests.Demand(output, "439"), 1);
+        }
+
+        [Fact]
+        public void The_end_plate_on_an_HSS_column_side_takes_the_moment_on_its_four_bolt_extended_plate()
+        {
+            string output = SeismicGussetTests.RunSample("aisc-moment-end-plate-bcw.txt");
+            Assert.Contains("Joint 1: Bentley.AISC.MEPlateBCW: OK,", output);
+            // DG4 no-prying bolt rupture of the 4E plate (bottom flange in tension): phi Mnp =
+            // 0.75 x 2 Pt (d0 + d1), Pt = 176850.5 N; bolts 1 5/8 in (41.275) outside and inside the
+            // flange: d0 = 309.9 - 4.825 + 41.275 = 346.35, d1 = 309.9 - 4.825 - 9.65 - 41.275 = 254.15.
+            double pt = 90 * 6.894757293 * 285.0;
+            Assert.Equal(0.75 * 2 * pt * (346.35 + 254.15), Capacity(output, "440"), 50.0);
+            Assert.Equal(40e6, SeismicGussetTests.Demand(output, "440"), 1);
+            Assert.True(Capacity(output, "442") > 0);
+            Assert.True(Capacity(output, "348") > 0);
         }
 
         [Fact]

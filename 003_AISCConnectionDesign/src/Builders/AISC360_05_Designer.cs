@@ -689,7 +689,6 @@ namespace AISCConnectionDesign.Builders
       return gbpbBuilder.CreateDesigner();
     }
 
-#if AISC_DESIGNS_PENDING
     public IDesign DesignMomentEndPlateBCW(DesignConfiguration configuration, LoadsV2M3Ax loads, MomentEndPlateJointObsolete joint, DesignParametersAISC designParameters)
     {
       LoadsCursor loadsCursor = AISCLoadConversor.CreateLoadCursor(loads.Count, (loadIndex) => loads.Description[loadIndex],
@@ -709,7 +708,6 @@ namespace AISCConnectionDesign.Builders
 
       return endPlateMomentParallelBuilder.CreateDesign();
     }
-#endif
 
     public IDesign DesignFlangePlateBCWAndBG(DesignConfiguration configuration, LoadsM3Ax loads, FlangePlateJoint joint, DesignParametersAISC designParameters)
     {

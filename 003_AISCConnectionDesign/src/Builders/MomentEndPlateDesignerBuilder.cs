@@ -244,6 +244,7 @@ namespace AISCConnectionDesign.Builders
                 {
                     case MEPConnectionDesignType.AISC_DG4:
                     case MEPConnectionDesignType.Unstiffened_MEP:
+                    case MEPConnectionDesignType.FML:
                         {
                             // Type4 is always built as a flush plate with no stiffener, regardless
                             // of the joint's BEPlateType.

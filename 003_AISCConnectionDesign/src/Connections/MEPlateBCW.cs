@@ -655,6 +655,12 @@ namespace AISCConnectionDesign.Connections
             AsMomentEndPlateJointObsolete.PlateLeH = Leh.ToDouble();
             AsMomentEndPlateJointObsolete.BoltsBeamFlangeDistanceInside = BoltsBeamFlangeDistanceInside.ToDouble();
             AsMomentEndPlateJointObsolete.BoltsBeamFlangeDistanceOutside = BoltsBeamFlangeDistanceOutside.ToDouble();
+            // The design reads the plate's bolts by row group: one row of two bolts outside and one
+            // inside each flange (the four-bolt extended plate), at the two distances above.
+            AsMomentEndPlateJointObsolete.BEPlateType = ExtendedPlateConfiguration.ExtendedBoth;
+            AsMomentEndPlateJointObsolete.InnerTopBoltRow = AsMomentEndPlateJointObsolete.InnerBottomBoltRow = 1;
+            AsMomentEndPlateJointObsolete.InnerTopBoltBeamFlangeDistance = AsMomentEndPlateJointObsolete.InnerBottomBoltBeamFlangeDistance = BoltsBeamFlangeDistanceInside.ToDouble();
+            AsMomentEndPlateJointObsolete.OuterTopBoltBeamFlangeDistance = AsMomentEndPlateJointObsolete.OuterBottomBoltBeamFlangeDistance = BoltsBeamFlangeDistanceOutside.ToDouble();
 
             //AISC
 
@@ -1017,6 +1023,8 @@ namespace AISCConnectionDesign.Connections
                 SlopeAngle = AsModelJointBeamColumnWeb.Beam.SlopeAngle;
             if (AsModelJointBeamColumnWeb.Beam != null)
                 BeamFlangePosition = AsModelJointBeamColumnWeb.Beam.FlangePosition;
+            if (AsModelJointBeamColumnWeb.Beam != null)
+                BeamType = AsModelJointBeamColumnWeb.Beam.MemberType;
             
             if (AsModelJointBeamColumnWeb.Column != null)
                 SupportSection = AsModelJointBeamColumnWeb.Column.Section;
