@@ -106,6 +106,7 @@ namespace AISCConnectionDesignVM.Tests
             Assert.Contains("CAngleBCF", registered);
             Assert.Contains("EndPlateCS", registered);
             Assert.Contains("TeeBCF", registered);
+            Assert.Contains("MEPlateBCW", registered);
         }
     
         // The reporter reaches the component's report through DataReport: EndPlateCS (a splice of

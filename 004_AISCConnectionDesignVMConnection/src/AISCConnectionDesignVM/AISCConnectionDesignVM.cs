@@ -96,13 +96,11 @@ namespace AISCConnectionDesignVM
                 Connections.MEPlateBCF_VM,
                 Connections.MEPlateBCF_Report
                 >();
-#if AISC_VIEWMODELS_PENDING
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.MEPlateBCW,
                 Connections.MEPlateBCW_VM,
                 Connections.MEPlateBCW_Report
                 >();
-#endif
             Registry.RegisterConnectionViewModel<
                 AISCConnectionDesign.Connections.MEPlateKneeBCF,
                 Connections.MEPlateKneeBCF_VM,
