@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -26,20 +25,9 @@ namespace AISCConnectionDesign.Tests
         /// </summary>
         static string RunStart(string Sample)
         {
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "ConnectionDesignHost.exe") + "\" \"" + Path.Combine(folder, "samples", Sample) + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                WorkingDirectory = folder,
-            };
-            using (Process process = Process.Start(start))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                Assert.True(process.ExitCode == 0, output);
-                return output;
-            }
+            string output;
+            Assert.True(BasePlateSampleTests.RunStart(out output, Sample) == 0, output);
+            return output;
         }
 
         static double Capacity(string Output, string Check)

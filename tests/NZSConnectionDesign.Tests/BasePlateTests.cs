@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.Tests
         /// The start claims the global unit system as its own (N, mm), so the other tests' claim is
         /// released before it runs and the start's after.
         /// </summary>
-        static int RunStart(out string Output, string Sample)
+        internal static int RunStart(out string Output, string Sample)
         {
             TextWriter console = Console.Out;
             var output = new StringWriter();

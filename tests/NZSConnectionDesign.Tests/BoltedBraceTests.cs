@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignHost;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using ConnectionDesignFramework.Joint;
 using Xunit;
@@ -32,26 +31,11 @@ namespace NZSConnectionDesign.Tests
             return double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
-        static int RunStart(out string Output, string Sample)
-        {
-            TextWriter console = Console.Out;
-            var output = new StringWriter();
-            Console.SetOut(output);
-            GlobalUnitSystem.Set((UnitSystem)null, GlobalUnitSystem.Owner ?? "NZSConnectionDesign.Tests");
-            try { return (int)typeof(Catalogue).Assembly.EntryPoint.Invoke(null, new object[] { new[] { Sample } }); }
-            finally
-            {
-                Console.SetOut(console);
-                Output = output.ToString();
-                GlobalUnitSystem.Set((UnitSystem)null, GlobalUnitSystem.Owner ?? "NZSConnectionDesign.Tests");
-            }
-        }
-
         [Fact]
         public void StartDesignsTheBoltedAngleBrace()
         {
             string output;
-            RunStart(out output, Sample("nzs-gusset-cbb-angle-bolted.txt"));
+            BasePlateTests.RunStart(out output, Sample("nzs-gusset-cbb-angle-bolted.txt"));
 
             // The angle (catalogue shape L) is bolted through one leg; before, its shape was not
             // allowed and the design stopped.
@@ -66,7 +50,7 @@ namespace NZSConnectionDesign.Tests
         public void StartDesignsTheHssBraceBoltedThroughItsRolledEndTee()
         {
             string output;
-            RunStart(out output, Sample("nzs-gusset-cbb-hss-bolted.txt"));
+            BasePlateTests.RunStart(out output, Sample("nzs-gusset-cbb-hss-bolted.txt"));
 
             // Before, the rolled tee was not a known tee connector type and the design stopped.
             Assert.Matches(@"Joint 1: Bentley\.NZS\.GPlateCBB: \w+, critical ratio 0\.\d+", output);
