@@ -18,13 +18,13 @@ namespace ConnectionDesignHost
         {
             { "Steel", DataBaseElementType.Material }, { "Concrete", DataBaseElementType.Material }, { "SectionI", DataBaseElementType.Section },
             { "SectionL", DataBaseElementType.Section }, { "SectionHSSRect", DataBaseElementType.Section },
-            { "SectionT", DataBaseElementType.Section }, { "SectionC", DataBaseElementType.Section },
+            { "SectionT", DataBaseElementType.Section }, { "SectionC", DataBaseElementType.Section }, { "SectionHSSRound", DataBaseElementType.Section },
             { "Bolt", DataBaseElementType.Bolt }, { "Weld", DataBaseElementType.Weld }, { "Anchor", DataBaseElementType.Anchor },
         };
         static readonly Dictionary<string, SectionShapes> Shapes = new Dictionary<string, SectionShapes>
         {
             { "SectionI", SectionShapes.I }, { "SectionL", SectionShapes.L }, { "SectionHSSRect", SectionShapes.HSS_RECT },
-            { "SectionT", SectionShapes.T }, { "SectionC", SectionShapes.C },
+            { "SectionT", SectionShapes.T }, { "SectionC", SectionShapes.C }, { "SectionHSSRound", SectionShapes.HSS_CALVALIN },
         };
 
         readonly Dictionary<string, List<string[]>> mTables = new Dictionary<string, List<string[]>>();
@@ -169,17 +169,22 @@ namespace ConnectionDesignHost
             d = V(r, 10); tw = V(r, 11); bf = V(r, 12); tf = V(r, 13); k = V(r, 14);
         }
 
-        public void GetAnchor(int ID, string Name, out double Diameter, out double Area, out double ThreadsNumber, out double SquareBearingArea, out double HexBearingArea,
-            out double HeavySquareBearingArea, out double HeavyHexBearingArea, out double PitchofThread)
+        public void GetAnchor(int ID, string Name, out double Diameter, out double Area, out double ThreadsNumber, out double SquareHeadSize, out double HexHeadSize,
+            out double HeavySquareHeadSize, out double HeavyHexHeadSize, out double PitchofThread)
         {
             string[] r = Record("Anchor", Name);
-            Diameter = V(r, 2); Area = V(r, 3); ThreadsNumber = V(r, 4); SquareBearingArea = V(r, 5); HexBearingArea = V(r, 6);
-            HeavySquareBearingArea = V(r, 7); HeavyHexBearingArea = V(r, 8); PitchofThread = V(r, 9);
+            Diameter = V(r, 2); Area = V(r, 3); ThreadsNumber = V(r, 4); SquareHeadSize = V(r, 5); HexHeadSize = V(r, 6);
+            HeavySquareHeadSize = V(r, 7); HeavyHexHeadSize = V(r, 8); PitchofThread = V(r, 9);
         }
 
-        // The catalogue holds no round tube or round-bar records: the framework asks for them only
-        // for connections whose members use such a section.
-        public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t) { throw NotInCatalogue(Name); }
+        public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t)
+        {
+            string[] r = Record("SectionHSSRound", Name);
+            d = V(r, 10); t = V(r, 11);
+        }
+
+        // The catalogue holds no round-bar records: the framework asks for them only for connections
+        // whose members use such a section.
         public void GetSectionRoundBar(int ID, string Name, out double D) { throw NotInCatalogue(Name); }
 
         static Exception NotInCatalogue(string Name) { return new KeyNotFoundException(Name + " is not in the catalogue"); }

@@ -27,7 +27,7 @@ namespace ConnectionDesignHost.Tests
             int code = RunStart(out output, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "unregistered.ctx"));
 
             Assert.Equal(1, code);
-            Assert.Contains("Catalogue: 16 records", output);
+            Assert.Contains("Catalogue: 17 records", output);
             Assert.Contains("Loaded SteelFrameConnectionElements.Framework.SteelFrameConnectionElements", output);
             Assert.Contains("Frame joint types: BeamSplice, ColumnBase, BeamColumnFlange,", output);
             Assert.Contains("Loaded AASHTOConnectionDesign.Framework.AASHTOConnectionDesign", output);
