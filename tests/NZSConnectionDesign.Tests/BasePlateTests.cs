@@ -10,8 +10,9 @@ namespace NZSConnectionDesign.Tests
 {
     /// <summary>
     /// The NZS base plate through the start: Host/samples/nzs-base-plate.txt (pinned) and
-    /// nzs-base-plate-fixed.txt, a W14X90 column on a 750 x 500 x 30 plate over a 1200 x 800 C30/37
-    /// support, two rows of two anchors 75 mm apart. The report stops at the analysis graph, which
+    /// nzs-base-plate-fixed.txt (-minor.txt and -both-axes.txt about the other axes), a W14X90
+    /// column on a 750 x 500 x 30 plate over a 1200 x 800 C30/37 support, two rows of two anchors
+    /// 75 mm apart. The report stops at the analysis graph, which
     /// needs WPF, so the start ends with 1.
     /// </summary>
     public class BasePlateTests
@@ -70,6 +71,34 @@ namespace NZSConnectionDesign.Tests
             // 0.65 x 0.85 x 30 x sqrt(1200 x 800 / (750 x 500)) = 16.575 x 1.6 = 26.52 MPa.
             Assert.Equal(800000.0 / 300000, Value(output, @"MajorAxis422: capacity [0-9.]+, demand ([0-9.]+),"), 3);
             Assert.Equal(26.52, Value(output, @"MajorAxis422: capacity ([0-9.]+),"), 2);
+        }
+
+        [Fact]
+        public void StartDesignsTheFixedBasePlateAboutItsMinorAxis()
+        {
+            string output;
+            Assert.Equal(1, RunStart(out output, Sample("nzs-base-plate-minor.txt")));
+
+            Assert.Matches(@"Joint 1: Bentley\.NZS\.BasePlate: \w+, critical ratio 0\.\d+ \(load 0\)", output);
+            Assert.DoesNotContain("MajorAxis422:", output);
+            // The plate turned a quarter turn: e = Mt / P = 5e6 / 800000 = 6.25 mm, the block is
+            // (500 - 2 x 6.25) x 750 = 365625 mm2; the anchors take the minor-axis shear Vr.
+            Assert.Equal(800000.0 / 365625, Value(output, @"MinorAxis422: capacity [0-9.]+, demand ([0-9.]+),"), 3);
+            Assert.Equal(10000, Value(output, @"MinorAxis188: capacity [0-9.]+, demand ([0-9.]+),"), 6);
+        }
+
+        [Fact]
+        public void StartDesignsTheFixedBasePlateAboutBothAxes()
+        {
+            string output;
+            Assert.Equal(1, RunStart(out output, Sample("nzs-base-plate-both-axes.txt")));
+
+            // Each axis under its own bearing block; the critical ratio is the larger axis's
+            // plate bending (the major axis, as nzs-base-plate-fixed.txt alone).
+            Assert.Equal(800000.0 / 300000, Value(output, @"MajorAxis422: capacity [0-9.]+, demand ([0-9.]+),"), 3);
+            Assert.Equal(800000.0 / 365625, Value(output, @"MinorAxis422: capacity [0-9.]+, demand ([0-9.]+),"), 3);
+            Assert.Equal(Value(output, @"MajorAxis78: capacity [0-9.]+, demand [0-9.]+, ratio ([0-9.]+)"),
+                Value(output, @"Joint 1: Bentley\.NZS\.BasePlate: \w+, critical ratio ([0-9.]+)"), 3);
         }
 
         [Fact]

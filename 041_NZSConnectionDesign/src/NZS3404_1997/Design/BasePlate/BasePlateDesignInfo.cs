@@ -72,25 +72,25 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             m_longEdgeDistance = basePlateDesign.m_transEdgeDistance;
             m_transEdgeDistance = basePlateDesign.m_longEdgeDistance;
 
-            // The anchor pattern is remapped for the rotated plate; G3by4_1Row and G2by4_2Rows
-            // swap with each other, the other two patterns stay the same, and any other value
-            // throws.
+            // The anchor pattern is remapped for the rotated plate; the rows laid along the plate
+            // (Longitudinal) and across it (Transversal) swap with each other, TwoByCoordinates
+            // and OneByFaces stay the same, and any other value throws.
             switch (basePlateDesign.m_anchorGeometry)
             {
-                case BasePlateAnchorsGeometry.G3by4_2Rows:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G3by4_2Rows;
+                case BasePlateAnchorsGeometry.TwoByCoordinates:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.TwoByCoordinates;
                     break;
 
-                case BasePlateAnchorsGeometry.G3by4_1Row:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G2by4_2Rows;
+                case BasePlateAnchorsGeometry.Longitudinal:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.Transversal;
                     break;
 
-                case BasePlateAnchorsGeometry.G2by4_2Rows:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G3by4_1Row;
+                case BasePlateAnchorsGeometry.Transversal:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.Longitudinal;
                     break;
 
-                case BasePlateAnchorsGeometry.G2by4_1Row:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.G2by4_1Row;
+                case BasePlateAnchorsGeometry.OneByFaces:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.OneByFaces;
                     break;
 
                 default:
