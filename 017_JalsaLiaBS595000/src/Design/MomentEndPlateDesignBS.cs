@@ -947,19 +947,16 @@ namespace JalsaLia.BS5950_00.Design
 				case MemberSectionType.Split:
 				case MemberSectionType.TTop:
 				case MemberSectionType.Prismatic:
-				case MemberSectionType.RolledSection:
 					// For these section types, the clear web height between the flanges holds both
-					// the top and bottom groups (the joint gives a beam without haunch as prismatic,
-					// the BS end plate connection as rolled).
+					// the top and bottom groups (the joint gives a beam without haunch as prismatic).
 					ConnectedHeight = m_beamInfo.d - m_beamInfo.tftop - m_beamInfo.tfbot;
 					TotalBoltsPatternLength += m_boltsDesignInfo.InnerBottomBoltGroupInfo.DistanceToBeamFlange + (m_boltsDesignInfo.InnerBottomBoltGroupInfo.RowCount - 1) * m_boltsDesignInfo.InnerBottomBoltGroupInfo.VerticalSpacing;
 					break;
 				
 				case MemberSectionType.TBottom:
 				case MemberSectionType.Haunched:
-				case MemberSectionType.BUILT_UP:
-					// A bottom-haunch section (the joint's haunched beam, the connection's built-up
-					// one) adds the haunch depth, less the haunch flange, to the available height.
+					// A bottom-haunch section (the joint's haunched beam) adds the haunch depth, less
+					// the haunch flange, to the available height.
 					// The haunch group replaces the bottom group in the pattern.
 					ConnectedHeight = m_beamInfo.d - m_beamInfo.tfbot + m_haunchInfo.InitialDepth - m_haunchInfo.SectionTf;
 					TotalBoltsPatternLength += m_boltsDesignInfo.OuterHaunchBoltGroupInfo.DistanceToBeamFlange + (m_boltsDesignInfo.InnerHaunchBoltGroupInfo.RowCount - 1) * m_boltsDesignInfo.InnerHaunchBoltGroupInfo.VerticalSpacing;

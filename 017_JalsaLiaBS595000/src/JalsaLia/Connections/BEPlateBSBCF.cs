@@ -60,7 +60,7 @@ namespace JalsaLia.Connections
       ShearedEdges = false;
       HasOppositeConnection = false;
       CenteredBeamMembers = false;
-      BeamType = MemberSectionType.RolledSection;
+      BeamType = MemberSectionType.Prismatic;
       BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       BeamSection = mDatabase.Sections.DefaultI.Name;
       SkewAngle = 0.0;
@@ -77,7 +77,7 @@ namespace JalsaLia.Connections
       // 18). IsActive also keeps ID 18 off permanently.
       HaunchFinalDepth = Quantity.ParsePersistenceString("0 mm");
       HaunchLength = Quantity.ParsePersistenceString("300 mm");
-      LeftBeamType = MemberSectionType.RolledSection;
+      LeftBeamType = MemberSectionType.Prismatic;
       LeftBeamSection = mDatabase.Sections.DefaultI.Name;
       LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
       LeftBeamSkewAngle = 0.0;
@@ -467,10 +467,10 @@ namespace JalsaLia.Connections
     {
       switch (ID)
       {
-        // Wind provisions are rejected (code 15) for any built-up beam and for a rolled beam that
+        // Wind provisions are rejected (code 15) for any haunched beam and for a rolled beam that
         // has a mini haunch.
         case 3:
-          if (BeamType != MemberSectionType.RolledSection || IncludeMiniHaunch == true)
+          if (BeamType != MemberSectionType.Prismatic || IncludeMiniHaunch == true)
           {
             if (IncludeWindProvisions == true)
             {
@@ -509,7 +509,7 @@ namespace JalsaLia.Connections
         // Checks run in priority order. A non-rolled beam returns 31 before any angle test runs.
         // Skew and slope together return 32. Only after those does the 60° skew limit apply.
         case 10:
-          if (BeamType != MemberSectionType.RolledSection)
+          if (BeamType != MemberSectionType.Prismatic)
           {
             return 31;
           }
@@ -897,10 +897,10 @@ namespace JalsaLia.Connections
           }
           break;
         case 73:
-          // Returns 16 unless the beam is built-up, or rolled with a mini haunch, or rolled with
+          // Returns 16 unless the beam is haunched, or rolled with a mini haunch, or rolled with
           // at least one inner bottom row. For example, a rolled beam with no mini haunch and
           // InnerBottomBoltRow = 0 fails this check.
-          if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.RolledSection) && BeamType != MemberSectionType.BUILT_UP && (BeamType != MemberSectionType.RolledSection || !IncludeMiniHaunch))
+          if ((InnerBottomBoltRow <= 0 || BeamType != MemberSectionType.Prismatic) && BeamType != MemberSectionType.Haunched && (BeamType != MemberSectionType.Prismatic || !IncludeMiniHaunch))
           {
             return 16;
           }
@@ -1268,26 +1268,26 @@ namespace JalsaLia.Connections
         case 7:
           return !IncludeWindProvisions;
         case 10:
-          return BeamType == MemberSectionType.RolledSection;
+          return BeamType == MemberSectionType.Prismatic;
         case 12:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.RolledSection;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Prismatic;
         case 13:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
         case 14:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
         case 15:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch;
         case 16:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.BUILT_UP;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Haunched;
         case 17:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.BUILT_UP;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Haunched;
         // The haunch final depth and the left-side equivalents (PelriMex 26 and 32) are never active.
         // As a result they are never compared, imported or edited through this class, although
         // they are still saved and sent to the joint.
         case 18:
           return false;
         case 19:
-          return !IncludeWindProvisions && BeamType == MemberSectionType.BUILT_UP;
+          return !IncludeWindProvisions && BeamType == MemberSectionType.Haunched;
         case 20:
           return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
         case 21:
@@ -1295,27 +1295,27 @@ namespace JalsaLia.Connections
         case 22:
           return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
         case 23:
-          return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.RolledSection;
+          return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Prismatic;
         case 24:
           return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
         case 25:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.RolledSection;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic;
         case 26:
           return false;
         case 27:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.RolledSection && IncludeLeftMiniHaunch;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
         case 28:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.RolledSection && IncludeLeftMiniHaunch;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
         case 29:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.RolledSection && IncludeLeftMiniHaunch;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Prismatic && IncludeLeftMiniHaunch;
         case 30:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
         case 31:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
         case 32:
           return false;
         case 33:
-          return HasOppositeConnection && LeftBeamType == MemberSectionType.BUILT_UP;
+          return HasOppositeConnection && LeftBeamType == MemberSectionType.Haunched;
         case 37:
           return !IncludeWindProvisions;
         case 38:
@@ -1334,15 +1334,15 @@ namespace JalsaLia.Connections
         case 47:
           return BeamBottomFlangeWeldType != WeldTypeDraw.None;
         case 50:
-          return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch == true);
+          return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch == true);
         case 51:
-          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
         case 52:
-          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return HaunchFlangeWeldType == WeldTypeDraw.Fillet && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
         case 53:
-          return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch);
+          return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
         case 54:
-          return BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch);
+          return BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch);
         case 57:
           return BoltColumns == 4;
         case 59:
@@ -1377,17 +1377,17 @@ namespace JalsaLia.Connections
           return !IncludeWindProvisions && InnerBottomBoltRow > 1;
         case 76:
           // Active only with no wind provisions, a BothWay plate, and a beam that is neither
-          // built-up nor rolled with a mini haunch. In other words, the haunch-free case with an
+          // haunched nor rolled with a mini haunch. In other words, the haunch-free case with an
           // extended plate on both sides.
-          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType != MemberSectionType.BUILT_UP && (BeamType != MemberSectionType.RolledSection || IncludeMiniHaunch == false)) && BeamType != MemberSectionType.BUILT_UP;
+          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType != MemberSectionType.Haunched && (BeamType != MemberSectionType.Prismatic || IncludeMiniHaunch == false)) && BeamType != MemberSectionType.Haunched;
         case 77:
-          return !IncludeWindProvisions && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return !IncludeWindProvisions && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
         case 78:
-          return !IncludeWindProvisions && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return !IncludeWindProvisions && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
         case 79:
-          return !IncludeWindProvisions && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
+          return !IncludeWindProvisions && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch)) && InnerHaunchBoltRow > 1;
         case 80:
-          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType == MemberSectionType.BUILT_UP || (BeamType == MemberSectionType.RolledSection && IncludeMiniHaunch));
+          return !IncludeWindProvisions && BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && (BeamType == MemberSectionType.Haunched || (BeamType == MemberSectionType.Prismatic && IncludeMiniHaunch));
         case 81:
           return MatchesShape(SupportSection, SectionShapes.I);
         case 82:
@@ -3550,69 +3550,69 @@ namespace JalsaLia.Connections
 
     /// <summary>
     /// The spreadsheet visibility methods select one layout from the plate type, beam type and bolt
-    /// column count. With BoltColumns outside 2 and 4, none of the rolled or built-up layouts that
+    /// column count. With BoltColumns outside 2 and 4, none of the rolled or haunched layouts that
     /// test the count will show.
     /// </summary>
     public bool cnxExtEPlateBSFlush_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
+      return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && this.BoltColumns == 2;
     }
 
     public bool cnxExtEPlateBSOneWayTop_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && this.BoltColumns == 2;
     }
 
     public bool cnxExtEPlateBSBothWay_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 2;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && this.BoltColumns == 2;
     }
 
     public bool cnxMEPHaunchedBSFlush_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 2));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Haunched && this.BoltColumns == 2));
     }
 
     public bool cnxMEPHaunchedBSOneWayTop_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 2));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Haunched && this.BoltColumns == 2));
     }
 
     public bool cnxMEPHaunchedBSBothWay_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 2));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Haunched && this.BoltColumns == 2));
     }
 
     public bool cnxExtEPlateBSFlush4Col_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
+      return this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && this.BoltColumns == 4;
     }
 
     public bool cnxExtEPlateBSOneWayTop4Col_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && this.BoltColumns == 4;
     }
 
     public bool cnxExtEPlateBSBothWay4Col_Visible()
     {
-      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.BoltColumns == 4;
+      return this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && this.BoltColumns == 4;
     }
 
     public bool cnxMEPHaunchedBSFlush4Col_Visible()
     {
       // A rolled beam with a mini haunch matches both the 2-column and the 4-column haunched
       // layouts, because that branch does not test BoltColumns.
-      return ((this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 4));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.Flush && this.BeamType == MemberSectionType.Haunched && this.BoltColumns == 4));
     }
 
     public bool cnxMEPHaunchedBSOneWayTop4Col_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 4));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedTop && this.BeamType == MemberSectionType.Haunched && this.BoltColumns == 4));
     }
 
     public bool cnxMEPHaunchedBSBothWay4Col_Visible()
     {
-      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.RolledSection && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.BUILT_UP && this.BoltColumns == 4));
+      return ((this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch == true) || (this.BEPlateType == ExtendedPlateConfiguration.ExtendedBoth && this.BeamType == MemberSectionType.Haunched && this.BoltColumns == 4));
     }
 
     public bool cnxTransverseStiffeners_Visible()
