@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -8,7 +9,7 @@ namespace ConnectionDesignHost.Tests
 {
     /// <summary>
     /// Host/samples/bs-bg.txt through the start: an IPE300 beam on a W14X90 girder designed to BS 5950
-    /// with the BS flexible end plate, under two loads.
+    /// with the BS flexible end plate, under two loads; and bs-bcf.txt's extended end plate on a column flange.
     /// </summary>
     public class BSSampleTests
     {
@@ -41,6 +42,27 @@ namespace ConnectionDesignHost.Tests
             // The same model with every shear doubled: the same check governs at twice the ratio.
             Assert.Equal(0, HostTests.RunStart(out output, HostTests.Doubled(sample, "Vt")));
             Assert.Equal(2 * ratio, Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: \w+, critical ratio ([0-9.]+) \(load 0\)"), 2);
+        }
+
+        [Fact]
+        public void StartDesignsTheBSExtendedEndPlateAloneFromTheBeamMoment()
+        {
+            // bs-bcf.txt with the extended end plate as its only template.
+            string[] lines = File.ReadAllLines(HostTests.Sample("bs-bcf.txt"));
+            int first = Array.FindIndex(lines, l => l.StartsWith("template ", StringComparison.Ordinal));
+            int eep = Array.IndexOf(lines, "template EEP Bentley.BS.BEPlateBSBCF");
+            int next = Array.FindIndex(lines, eep + 1, l => l.StartsWith("template ", StringComparison.Ordinal));
+            string sample = Path.GetTempFileName(), output;
+            File.WriteAllLines(sample, lines.Take(first).Concat(lines.Skip(eep).Take(next - eep)));
+            Assert.Equal(0, HostTests.RunStart(out output, sample));
+
+            // The beam's 60 kN*m over the prismatic IPE300's flange lever arm D - T = 300 - 10.7, plus
+            // half its 10 kN tension, is the tension flange force its web weld takes.
+            Assert.Equal(60e6 / (300 - 10.7) + 10000 / 2.0, Number(output, @"BeamWebWeldTension: capacity [0-9.]+, demand ([0-9.]+),"), 3);
+            // The positive Mr puts the bottom, flush end of the plate in tension: its moment governs.
+            double ratio = Number(output, @"Joint 1: Bentley.BS.BEPlateBSBCF: \w+, critical ratio ([0-9.]+) \(load 0\)");
+            Assert.Equal(Number(output, @"ConnectorNegativeMoment: capacity [0-9.]+, demand ([0-9.]+),") / Number(output, @"ConnectorNegativeMoment: capacity ([0-9.]+),"), ratio, 3);
+            Assert.Contains("Max global ratio heading: ", output);
         }
     }
 }
