@@ -10,15 +10,17 @@ namespace AISCSpecifications.Tests
     public class SeismicSpecificationTests
     {
         [Fact]
-        public void UnstiffenedLimitFollowsTheFrameDuctilityAndRejectsIShapes()
+        public void UnstiffenedLimitFollowsTheFrameDuctilityAndTakesChannelAndIShapeFlanges()
         {
             var changes = new SeismicSpecificationChanges_10();
             // Table D1.1, angles: SCBF highly ductile 0.30*(29000/50)^1/2 = 7.2250; OCBF moderately
             // ductile 0.38*(29000/50)^1/2 = 9.1516.
             Assert.Equal(7.2250, changes.SeismicallyCompactLimitRatio(BracedFrameType.SCBF, SectionShapes.L, 0, 0, 29000.0, 50.0, 1.1), 3);
             Assert.Equal(9.1516, changes.SeismicallyCompactLimitRatio(BracedFrameType.OCBF, SectionShapes.L, 0, 0, 29000.0, 50.0, 1.1), 3);
-            // I-shapes are stiffened-element cases and a frame type without braces is not allowed.
-            Assert.Throws<ArgumentException>(() => changes.SeismicallyCompactLimitRatio(BracedFrameType.SCBF, SectionShapes.I, 0, 0, 29000.0, 50.0, 1.1));
+            // The flanges of channels and I-shapes are unstiffened elements of the same row; a frame
+            // type without braces is not allowed.
+            Assert.Equal(7.2250, changes.SeismicallyCompactLimitRatio(BracedFrameType.SCBF, SectionShapes.C, 0, 0, 29000.0, 50.0, 1.1), 3);
+            Assert.Equal(9.1516, changes.SeismicallyCompactLimitRatio(BracedFrameType.OCBF, SectionShapes.I, 0, 0, 29000.0, 50.0, 1.1), 3);
             Assert.Throws<ArgumentException>(() => changes.SeismicallyCompactLimitRatio(BracedFrameType.None, SectionShapes.L, 0, 0, 29000.0, 50.0, 1.1));
         }
     }

@@ -53,7 +53,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     // side plus an extra inch. For example, an 8 in flange with a 5/16 in weld
                     // gives 8 + 0.625 + 1 = 9.625 in.
                     return m_branch.OutOfPlaneWidth + 2.0 * GetReinforcementInfo().WeldSize + 1.0 * GlobalUnitSystem.Length.In;
-                case ConnectionDesignFramework.Database.SectionShapes.HSS:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     // For HSS, the plate must fit inside the wall, so three wall thicknesses and
                     // two welds come off the in-plane depth. For example, 6 in depth, 0.375 in
                     // wall and a 0.25 in weld give 6 - 1.125 - 0.5 = 4.375 in.
@@ -82,7 +82,7 @@ namespace AISCConnectionDesign.AISC341.Design
         {
             var shape = m_branch.Shape;
             if (shape == ConnectionDesignFramework.Database.SectionShapes.I ||
-                shape == ConnectionDesignFramework.Database.SectionShapes.HSS ||
+                shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT ||
                 shape == ConnectionDesignFramework.Database.SectionShapes.T)
             {
                 // Only W, WT and HSS are checked. The tolerance lets a plate equal to the maximum
@@ -229,7 +229,7 @@ namespace AISCConnectionDesign.AISC341.Design
             {
                 var specialBracingApplicableSectionTypes = new ArrayList
                 {
-                    ConnectionDesignFramework.Database.SectionShapes.HSS,
+                    ConnectionDesignFramework.Database.SectionShapes.HSS_RECT,
                     ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN
                 };
                 if (specialBracingApplicableSectionTypes.Contains(m_branch.Shape))
@@ -447,7 +447,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 case ConnectionDesignFramework.Database.SectionShapes.Z:
                     partForWeld = m_branch.WebThickness.HasValue ? m_branch.WebThickness.Value : 0.0;
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.HSS:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                 case ConnectionDesignFramework.Database.SectionShapes.L:
                 case ConnectionDesignFramework.Database.SectionShapes.LDouble:
@@ -570,7 +570,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     m_designer.ReportCheck(LanguageReport.FlangeLocalBuckling, CheckLocalBucklingUnstiffenedElementsFlange, DataType.NoUnits);
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.HSS:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     m_designer.ReportCheck(LanguageReport.LocalBuckling, CheckLocalBucklingStiffenedElementsWall, DataType.NoUnits);
                     break;

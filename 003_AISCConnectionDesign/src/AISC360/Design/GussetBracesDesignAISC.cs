@@ -146,8 +146,8 @@ namespace AISCConnectionDesign.AISC360.Design
 			{
 				switch (connector.BeamPlate.Section.Shape)
 				{
-					case SectionShapes.RectangularTubeShape:
-					case SectionShapes.PipeShape:
+					case SectionShapes.HSS_RECT:
+					case SectionShapes.HSS_CALVALIN:
 					case SectionShapes.SquarePipeShape:
 					// Hollow and double-symmetric shapes are attached through their wall thickness
 					// T.
@@ -179,8 +179,8 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return connector.BeamPlate.Section.tf;
-				case SectionShapes.RectangularTubeShape:
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return connector.BeamSectionT;
@@ -469,8 +469,8 @@ namespace AISCConnectionDesign.AISC360.Design
 
 			switch (connector.SupportPlate.Section.Shape)
 			{
-				case SectionShapes.RectangularTubeShape:
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.L:
 				case SectionShapes.C:
@@ -499,7 +499,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a : connector.BeamPlate.Section.b;
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_CALVALIN:
 					if (connector is BoltedRoundPlateConnector)
 					{
 						return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
@@ -508,7 +508,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					{
 						return connector.BeamPlate.Section.d;
 					}
-				case SectionShapes.RectangularTubeShape:
+				case SectionShapes.HSS_RECT:
 					if (connector is BoltedRoundPlateConnector)
 						return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
 
@@ -743,12 +743,12 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (connector.BeamPlate.Section.Shape)
 			{
-				case SectionShapes.RectangularTubeShape:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a : connector.BeamPlate.Section.b;
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
 				case SectionShapes.I:
@@ -771,12 +771,12 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (connector.BeamPlate.Section.Shape)
 			{
-				case SectionShapes.RectangularTubeShape:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.b : connector.BeamPlate.Section.a;
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
 				case SectionShapes.I:
@@ -816,8 +816,8 @@ namespace AISCConnectionDesign.AISC360.Design
 						// and T = 0.5 give (12 - 0.5) * 0.5 = 5.75.
 						return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
 					}
-				case SectionShapes.RectangularTubeShape:
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.L:
 				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
@@ -855,8 +855,8 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return connector.BeamPlate.Section.tw;
-				case SectionShapes.RectangularTubeShape:
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return connector.BeamPlate.Section.T;
@@ -885,8 +885,8 @@ namespace AISCConnectionDesign.AISC360.Design
 					// 8 and T = 0.5 give 7.5.
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a - connector.BeamSectionT : connector.BeamPlate.Section.b - connector.BeamSectionT;
-				case SectionShapes.RectangularTubeShape:
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					if (connector is BoltedRoundPlateConnector)
 						return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
 					return null;
@@ -1355,7 +1355,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return brace.Section.d;
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.Solid:
 					return brace.Section.d;
 				case SectionShapes.L:
@@ -1371,7 +1371,7 @@ namespace AISCConnectionDesign.AISC360.Design
 						default:
 							throw new ArgumentException();
 					}
-				case SectionShapes.RectangularTubeShape:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(brace.Rotation) ? brace.SectionDepth : brace.SectionWidth;
@@ -1394,7 +1394,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					return brace.Section.bf;
 				case SectionShapes.DoubleCShape:
 					return 2 * brace.Section.bf;
-				case SectionShapes.PipeShape:
+				case SectionShapes.HSS_CALVALIN:
 				case SectionShapes.Solid:
 					return brace.Section.d;
 				case SectionShapes.L:
@@ -1410,7 +1410,7 @@ namespace AISCConnectionDesign.AISC360.Design
 						default:
 							throw new ArgumentException();
 					}
-				case SectionShapes.RectangularTubeShape:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return GetDoubleSectionCorrectionFactorForWidth(brace.SectionShape) *

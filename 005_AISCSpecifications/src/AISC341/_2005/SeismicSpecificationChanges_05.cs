@@ -42,6 +42,10 @@ namespace AISCSpecifications.AISC341._2005
         private double UnstiffenedCompressionElementSeismicallyCompactLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
             if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+                sectionShapes == SectionShapes.I ||
+                sectionShapes == SectionShapes.C ||
+                sectionShapes == SectionShapes.I2C ||
+                sectionShapes == SectionShapes.T ||
                 sectionShapes == SectionShapes.L ||
                 sectionShapes == SectionShapes.T2L ||
                 sectionShapes == SectionShapes.Angle2Reversed ||

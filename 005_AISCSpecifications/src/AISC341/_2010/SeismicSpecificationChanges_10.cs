@@ -37,13 +37,16 @@ namespace AISCSpecifications.AISC341._2010
         }
 
         /// <summary>
-        /// Accepts exactly the six shapes listed and throws for all others. HSS, I, C and I2C
-        /// therefore fail here while passing the stiffened methods, so the element type must match
-        /// the shape.
+        /// Table D1.1: flanges of I-shapes, channels and tees and legs of angles are the
+        /// unstiffened elements; the shapes listed take the one limit and all others throw.
         /// </summary>
         private double UnstiffenedCompressionElementHighlyDuctileLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
             if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+                sectionShapes == SectionShapes.I ||
+                sectionShapes == SectionShapes.C ||
+                sectionShapes == SectionShapes.I2C ||
+                sectionShapes == SectionShapes.T ||
                 sectionShapes == SectionShapes.L ||
                 sectionShapes == SectionShapes.T2L ||
                 sectionShapes == SectionShapes.Angle2Reversed ||
@@ -82,6 +85,10 @@ namespace AISCSpecifications.AISC341._2010
         private double UnstiffenedCompressionElementModeratelyDuctileLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
             if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+                sectionShapes == SectionShapes.I ||
+                sectionShapes == SectionShapes.C ||
+                sectionShapes == SectionShapes.I2C ||
+                sectionShapes == SectionShapes.T ||
                 sectionShapes == SectionShapes.L ||
                 sectionShapes == SectionShapes.T2L ||
                 sectionShapes == SectionShapes.Angle2Reversed ||

@@ -96,6 +96,7 @@ namespace AISCSpecifications.AISC341._2016
                 case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
+                case SectionShapes.T:
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
@@ -134,6 +135,7 @@ namespace AISCSpecifications.AISC341._2016
                 case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
+                case SectionShapes.T:
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
