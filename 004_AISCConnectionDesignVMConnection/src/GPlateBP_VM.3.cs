@@ -50,7 +50,7 @@ namespace AISCConnectionDesignVM.Connections
               mDatabase.Sections[Item].Shape == SectionShapes.MC ||
               mDatabase.Sections[Item].Shape == SectionShapes.L ||
               mDatabase.Sections[Item].Shape == SectionShapes.T ||
-              mDatabase.Sections[Item].Shape == SectionShapes.PipeShape;
+              mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
           });
 
 

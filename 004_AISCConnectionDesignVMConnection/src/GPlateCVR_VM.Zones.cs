@@ -302,7 +302,7 @@ namespace AISCConnectionDesignVM.Connections
         mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections,
           (Item) => ( mDatabase.Sections[ Item ].Shape == SectionShapes.I ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.T ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.RectangularTubeShape ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_RECT ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CALVALIN ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CALVALIN ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.ROUND_BAR ||
