@@ -1606,7 +1606,7 @@ namespace ASConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
-					if (!MatchesShape(BeamSection, SectionShapes.T))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 12;
 					break;
 				

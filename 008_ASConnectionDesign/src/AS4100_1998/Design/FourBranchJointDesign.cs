@@ -657,7 +657,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch2TrussRatio, SimpleFunctionDelegate branch3TrussRatio, SimpleFunctionDelegate branch4TrussRatio,
             SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio, SimpleFunctionDelegate branch3WeldRatio, SimpleFunctionDelegate branch4WeldRatio)
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Main, LanguageReport.Interaction);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 ReportBranch1Interaction(branch1TrussRatio);

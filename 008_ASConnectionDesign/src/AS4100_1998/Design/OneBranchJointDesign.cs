@@ -621,7 +621,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             SimpleFunctionDelegate totalRatio,
             SimpleFunctionDelegate branchWeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 // With moments present, the combined axial and moment ratio replaces the
@@ -644,7 +644,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
         private void ReportChordReinforcementChecks()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Reinforcement);
             try
             {
                 if (m_reinforcement.Type == TrussReinforcingPlateType.Flange)

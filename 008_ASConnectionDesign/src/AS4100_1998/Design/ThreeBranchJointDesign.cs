@@ -777,7 +777,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         private void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch2TrussRatio, SimpleFunctionDelegate branch3TrussRatio, 
             SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio, SimpleFunctionDelegate branch3WeldRatio)
 		{
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
 			try
 			{
                 ReportBranch1Interaction(branch1TrussRatio);

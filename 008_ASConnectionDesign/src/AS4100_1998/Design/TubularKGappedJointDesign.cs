@@ -373,7 +373,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             if (IsBranchCurrentInTension())
             {
                 var tensionFactor =
-                    m_designCode.TensionDistributionCorrectionFactor(SectionShapes.Rectangular);
+                    m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_RECT);
                 var capacityInAxTension =
                     m_designCode.KGapSectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), tensionFactor, m_branch.SectionArea, GetBranchFu());
                 return m_designCode.KGapRHSBranchLocalYieldingTension(F1, GetBranchFy(), m_branch.Thickness, le, capacityInAxTension);

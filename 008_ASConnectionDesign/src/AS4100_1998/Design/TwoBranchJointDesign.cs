@@ -837,7 +837,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         {
             // Begin and End are paired in try/finally so that the report nesting stays balanced if
             // a check throws.
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.ApplicabilityLimitsKGapped);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.ApplicabilityLimitsKGapped);
             try
             {
                 m_designer.ReportCheck(LanguageReport.JointEccentricity, CheckKGappedJointEccentricity, DataType.Percentage);
@@ -855,7 +855,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportCommonKOverlappedJointApplicabilityLimits()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.CommonOverlappedKApplicability);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.CommonOverlappedKApplicability);
             try
             {
                 m_designer.ReportCheck(LanguageReport.JointEccentricity, CheckKOverlappedJointEccentricity, DataType.Percentage);
@@ -872,7 +872,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private void ReportChordReinforcementChecks()
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Reinforcement);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Reinforcement);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Length, CheckReinforcingPlateLength, DataType.Decimal);
@@ -964,7 +964,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                         SimpleFunctionDelegate branch1WeldRatio,
                                         SimpleFunctionDelegate branch2WeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Main, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Interaction);
             try
             {
                 // Axial with moment interaction replaces axial-only interaction for a branch
