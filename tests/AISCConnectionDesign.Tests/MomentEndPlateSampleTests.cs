@@ -11,7 +11,7 @@ namespace AISCConnectionDesign.Tests
     /// </summary>
     public class MomentEndPlateSampleTests
     {
-        static double Capacity(string Output, string Check)
+        internal static double Capacity(string Output, string Check)
         {
             Match match = Regex.Match(Output, @"\n    " + Check + @": capacity ([0-9.]+), demand");
             Assert.True(match.Success, Output);

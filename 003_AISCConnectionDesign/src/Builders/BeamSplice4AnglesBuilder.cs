@@ -144,6 +144,11 @@ namespace AISCConnectionDesign.Builders
 			return new ClipAngle.BoltGroupDesignInfo(m_joint.SupportBolts, m_joint.AngleSupportSpaV, m_joint.AngleSupportSpaH, 0.0);
 		}
 
+		CopedDesignInfo CreateCopedDesignInfo()
+		{
+			return new CopedDesignInfo(m_joint.CopeData.TopCopeDepth, m_joint.CopeData.BottomCopeDepth, m_joint.CopeData.TopCopeLength, m_joint.CopeData.BottomCopeLength);
+		}
+
 		ClipAngle.WeldDesignInfo CreateLeftBeamWeldDesignInfo()
 		{
 			return new ClipAngle.WeldDesignInfo(m_joint.LeftBeamWeld, FilletArrangeType.None, m_joint.LeftBeamWeld.Fexx,
@@ -202,7 +207,7 @@ namespace AISCConnectionDesign.Builders
 				CreateDesignLoads(loadsCursor), designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode,
 				CreateLeftBeamDesignInfo(), CreateLeftClipAngleDesignInfo(), CreateLeftBeamWeldDesignInfo(), CreateLeftBeamBoltDesignInfo(), CreateLeftOptimizableDesignInfo(),
 				CreateRightBeamDesignInfo(), CreateRightClipAngleDesignInfo(), CreateRightBeamWeldDesignInfo(), CreateRightBeamBoltDesignInfo(), CreateRightOptimizableDesignInfo(),
-				CreateSupportBoltDesignInfo(), m_designParameters, m_joint.LeftLocation, m_joint.RightLocation);
+				CreateSupportBoltDesignInfo(), CreateCopedDesignInfo(), m_designParameters, m_joint.LeftLocation, m_joint.RightLocation);
 			// Choose optimization results
 			designer.AfterOptimization = () => 
 			{

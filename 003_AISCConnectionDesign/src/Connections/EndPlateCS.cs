@@ -43,7 +43,7 @@ namespace AISCConnectionDesign.Connections
             IsCorrosionExposed = false;
             HoleDef = false;
             ShearedEdges = false;
-            ColumnSection = mDatabase.Sections.DefaultI.Name;
+            ColumnSection = mDatabase.Sections.DefaultHssRect.Name;
             ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
             tp = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.25 in");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -142,7 +142,7 @@ namespace AISCConnectionDesign.Connections
                 case 6:
                     if (string.IsNullOrWhiteSpace(ColumnSection)) return 56;
                     if (mDatabase.Sections[ColumnSection] == null) return 55;
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.T)) return 68;
+                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 68;
                     break;
                 case 7:
                     if (string.IsNullOrWhiteSpace(ColumnMaterial)) return 56;
@@ -181,7 +181,7 @@ namespace AISCConnectionDesign.Connections
                     break;
 
                 case 17:
-                    // Only checked as an error while the section is a T shape, because
+                    // Only checked as an error while the section is a round HSS, because
                     // IsActive(17) is false otherwise and inactive items are not validated by the
                     // base class flow that calls this.
                     if (Nbolts < 4) return 69;
@@ -261,17 +261,17 @@ namespace AISCConnectionDesign.Connections
                 case 10:
                     return BoltsOnFourSides;
                 case 13:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 case 15:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 case 16:
-                    return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
                 case 17:
-                    return MatchesShape(ColumnSection, SectionShapes.T);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
                 case 18:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 case 19:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 
                 case 23:
                     // The slot direction is only meaningful for slotted holes.
@@ -636,21 +636,22 @@ namespace AISCConnectionDesign.Connections
         public SlotDirection EndPlateBoltVertSlot { get; set; }
 
         /// <summary>
-        /// Exactly one of the three splice pictures applies: two-sided I, four-sided I, or T.
+        /// Exactly one of the three splice pictures applies: two-sided rectangular HSS, four-sided
+        /// rectangular HSS, or round HSS.
         /// </summary>
         public bool AISCEndPlateColumnSplice_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.I) && !BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && !BoltsOnFourSides;
         }
 
         public bool AISCEndPlateColumnSpliceFourSides_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
 
         public bool AISCEndPlateColumnSpliceCalvalin_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.T);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool EndPlateLength_Visible()

@@ -37,16 +37,16 @@ namespace AISCConnectionDesign.AISC360.Design
             ClipAngleDesignInfo leftAngleInfo, WeldDesignInfo leftBeamWeldInfo, BoltGroupDesignInfo leftBeamBoltInfo,
             ClipAngleOptimizableDesignInfo leftOptimizableDesignInfo, BeamDesignInfo rightBeamInfo,
             ClipAngleDesignInfo rightAngleInfo, WeldDesignInfo rightBeamWeldInfo, BoltGroupDesignInfo rightBeamBoltInfo,
-            ClipAngleOptimizableDesignInfo rightOptimizableDesignInfo, BoltGroupDesignInfo supportBoltInfo,
+            ClipAngleOptimizableDesignInfo rightOptimizableDesignInfo, BoltGroupDesignInfo supportBoltInfo, CopedDesignInfo copedInfo,
             DesignParametersAISC designParameters, int leftLocation, int rightLocation)
         {
             m_designer = designer;
-            // Both sides are built as beam-splice joints with the same false flag; only the beam,
-            // angle, weld, bolt, optimizable info and location differ between them.
+            // Both sides are built as beam-splice joints with the same false flag and the joint's
+            // cope info; only the beam, angle, weld, bolt, optimizable info and location differ.
             m_leftClipAngle = new ClipAngleDesignAISC(loads, designer, optimizer, designCodeAISC, leftBeamInfo, leftAngleInfo, leftBeamWeldInfo, leftBeamBoltInfo,
-                supportBoltInfo, leftOptimizableDesignInfo, JointType.BeamSplice, designParameters, false, leftLocation);
+                supportBoltInfo, copedInfo, leftOptimizableDesignInfo, JointType.BeamSplice, designParameters, false, leftLocation);
             m_rightClipAngle = new ClipAngleDesignAISC(loads, designer, optimizer, designCodeAISC, rightBeamInfo, rightAngleInfo, rightBeamWeldInfo, rightBeamBoltInfo,
-                supportBoltInfo, rightOptimizableDesignInfo, JointType.BeamSplice, designParameters, false, rightLocation);
+                supportBoltInfo, copedInfo, rightOptimizableDesignInfo, JointType.BeamSplice, designParameters, false, rightLocation);
             m_loads = loads;
             m_designCode = designCodeAISC;
         }

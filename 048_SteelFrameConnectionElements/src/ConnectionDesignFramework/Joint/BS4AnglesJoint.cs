@@ -1174,6 +1174,8 @@ namespace ConnectionDesignFramework.Joint
         /// Returns the smaller T of the two beam sections.
         /// </summary>
         public double GetMaxAngleLength() { return Math.Min(this.RightBeamSection.T, this.LeftBeamSection.T); }
+
+        public SteelFrameConnectionElements.RCopedData CopeData { get { return m_copeData; } }
         #endregion Bolt right
 
         #region Weld right

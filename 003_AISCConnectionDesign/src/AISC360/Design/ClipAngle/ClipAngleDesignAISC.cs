@@ -2216,11 +2216,11 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
         public ClipAngleDesignAISC(SupportBeamDesignLoadsShearConnectionsAISC loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer,
                                    TDesignCodeAISC designCodeAISC, BeamDesignInfo beamInfo, ClipAngleDesignInfo angleInfo,
                                    WeldDesignInfo beamWeldInfo, BoltGroupDesignInfo beamBoltInfo, BoltGroupDesignInfo supportBoltInfo,
-                                   ClipAngleOptimizableDesignInfo optimizableDesignInfo, JointType jointType, DesignParametersAISC designParameters,
+                                   CopedDesignInfo copedInfo, ClipAngleOptimizableDesignInfo optimizableDesignInfo, JointType jointType, DesignParametersAISC designParameters,
                                    bool isContinuous, int location)
         {
-            // This constructor leaves support, weld, cope, limits and delegates unset, so anything
-            // that reads them, such as CollectWarnings or the support-side checks, needs the full
+            // This constructor leaves support, weld, limits and delegates unset, so anything that
+            // reads them, such as CollectWarnings or the support-side checks, needs the full
             // constructor.
             m_loads = loads;
             m_designer = designer;
@@ -2237,6 +2237,8 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
             m_beamBolts = beamBoltInfo;
 
             m_supportBolts = supportBoltInfo;
+
+            m_copedInfo = copedInfo;
 
             m_isContinuous = isContinuous;
             m_location = location;

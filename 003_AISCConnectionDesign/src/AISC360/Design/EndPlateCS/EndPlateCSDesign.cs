@@ -118,7 +118,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
 
         private bool IsRectangularSection()
         {
-            return m_column.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular;
+            return m_column.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT;
         }
         #endregion Conditions
 
@@ -595,7 +595,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
             try
             {
                 // The thickness range check is reported only for circular plates.
-                if (m_column.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.Circular)
+                if (m_column.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, CheckPlateThickness, DataType.Length);
                 }
