@@ -2208,6 +2208,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
         /// <param name="beamWeldInfo">Weld beam side information</param>
         /// <param name="beamBoltInfo">Bolt beam side information</param>
         /// <param name="supportBoltInfo">Bolt support side information</param>
+        /// <param name="copedInfo">Beam cope information</param>
         /// <param name="optimizableDesignInfo">Clip angle optimizible data</param>
         /// <param name="jointType">Joint type between support and beam</param>
         /// <param name="designParameters">Extra design parameters of design in AISC checking code format</param>
