@@ -107,5 +107,20 @@ namespace ASConnectionDesign.Tests
             cleat.SupportPlateBoltsBolted = ConnectionTypes.Welded;
             Assert.True(cleat.IsActive(28));
         }
+
+        [Fact]
+        public void EndPlateSplices_TakeRectangularAndRoundHollowSectionsAlone()
+        {
+            // Their defaults (the catalogue's first rectangular HSS) are valid, as a round HSS; an
+            // I section, which their designs and joints do not take, is an error of the member.
+            var column = new EndPlateCS(Guid.NewGuid(), Database);
+            var beam = new EndPlateBS(Guid.NewGuid(), Database);
+            Assert.True(column.IsDataValid() && beam.IsDataValid());
+            column.ColumnSection = beam.BeamSection = "HSS6.625X0.280";
+            Assert.True(column.IsDataValid() && beam.IsDataValid());
+            column.ColumnSection = beam.BeamSection = "W14X90";
+            Assert.False(column.IsDataValid());
+            Assert.False(beam.IsDataValid());
+        }
     }
 }

@@ -47,18 +47,18 @@ namespace ASConnectionDesign.Connections
         #region PUBLIC METHODS
 
         /// <summary>
-        /// The rectangular layout without bolts on all four sides. It is shown only for HSS_Round
-        /// sections, like the other rectangular inputs.
+        /// The rectangular layout without bolts on all four sides. It is shown only for rectangular
+        /// hollow sections, like the other rectangular inputs.
         /// </summary>
         public bool ASNZSEPBeamSplice_Visible()
         {
-            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) &&
+            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT) &&
                 !this.BoltsOnFourSides;
         }
 
         public bool ASNZSEPBeamSpliceFourSides_Visible()
         {
-            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) &&
+            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT) &&
                 this.BoltsOnFourSides;
         }
 
@@ -122,19 +122,19 @@ namespace ASConnectionDesign.Connections
             {
                 case 16:
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
                 case 17:
                     return this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
                 case 19:
                     // Unlike 16 and 20, this needs BoltsOnFourSides as well, so Ncol is used only
                     // when bolts are on all four sides. Otherwise only Nrow applies.
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) &&
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT) &&
                         this.BoltsOnFourSides;
                 case 20:
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
                 case 21:
                     // The bolt count is entered directly only for circular sections. Rectangular
                     // ones use the Ncol and Nrow grid instead.
@@ -143,11 +143,11 @@ namespace ASConnectionDesign.Connections
                 case 22:
                     // Cases 22 to 24 do not test ConsiderAsMomentEndPlate, so spacing and vertical
                     // edge distance stay active for rectangular sections in both plate modes.
-                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
                 case 23:
-                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
                 case 24:
-                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                    return this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
                 case 28:
                     // The slot direction only has meaning for the two short slot hole types. For
                     // any other hole type it is ignored in comparison and acquisition.
@@ -649,11 +649,11 @@ namespace ASConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.BeamSection] == null)
                         return 1;
                     // A plain end plate accepts either hollow shape. A moment end plate accepts
-                    // only HSS_Round, which matches IsActive 17, the only layout input for moment
-                    // plates.
-                    if (!this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_CALVALIN))
+                    // only a rectangular one, which matches IsActive 17, the only layout input for
+                    // moment plates.
+                    if (!this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 56;
-                    if (this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN))
+                    if (this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT))
                         return 56;
                     break;
                 case 9:

@@ -186,9 +186,9 @@ namespace ASConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[ColumnSection] == null)
                         return 1;
-                    // Only I-shaped and circular hollow sections are accepted. Any other shape
+                    // Only rectangular and circular hollow sections are accepted. Any other shape
                     // reports 54.
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 54;
                     break;
 
@@ -362,25 +362,25 @@ namespace ASConnectionDesign.Connections
             switch (ID)
             {
                 case 14:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 
                 case 16:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 
                 case 17:
-                    return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
 
                 case 18:
                     return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
 
                 case 19:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 
                 case 20:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 
                 case 21:
-                    return MatchesShape(ColumnSection, SectionShapes.I);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
 
                 case 25:
                     // The slot orientation only matters for slotted or oversized holes. For
@@ -730,7 +730,7 @@ namespace ASConnectionDesign.Connections
         /// <returns>Is visible?</returns>
         public bool ASNZSEPColumnSplice_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.I) && !BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && !BoltsOnFourSides;
         }
 
         /// <summary>
@@ -739,7 +739,7 @@ namespace ASConnectionDesign.Connections
         /// <returns>Is visible?</returns>
         public bool ASNZSEPColumnSpliceFourSides_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
 
         /// <summary>
@@ -748,7 +748,8 @@ namespace ASConnectionDesign.Connections
         /// <returns>Is visible?</returns>
         public bool ASNZSEPColumnSpliceCalvalin_Visible()
         {
-            // A section that is neither I-shaped nor circular makes all three checks false.
+            // A section that is neither a rectangular nor a circular hollow section makes all
+            // three checks false.
             return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         }
 
