@@ -67,22 +67,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             m_boltsNPerRow = basePlateDesign.m_boltsNPerRow;
             m_longEdgeDistance = basePlateDesign.m_transEdgeDistance;
             m_transEdgeDistance = basePlateDesign.m_longEdgeDistance;
-            // The anchor layout is mirrored with the axes: the two mixed layouts trade places,
-            // while Square and Rect are symmetric and stay as they are. Any other enum value
-            // throws ArgumentException.
+            // The anchor layout is turned with the axes: the rows laid along the plate
+            // (Longitudinal) and across it (Transversal) swap with each other, while the
+            // connection's own layouts (Side2Side, Frame, Custom, None) name no direction and stay
+            // as they are. Any other enum value throws ArgumentException.
             switch (basePlateDesign.m_anchorGeometry)
             {
-                case BasePlateAnchorsGeometry.Square:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.Square;
+                case BasePlateAnchorsGeometry.Longitudinal:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.Transversal;
                     break;
-                case BasePlateAnchorsGeometry.SquareEndRect:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.RectEndSquare;
+                case BasePlateAnchorsGeometry.Transversal:
+                    m_anchorGeometry = BasePlateAnchorsGeometry.Longitudinal;
                     break;
-                case BasePlateAnchorsGeometry.RectEndSquare:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.SquareEndRect;
-                    break;
-                case BasePlateAnchorsGeometry.Rect:
-                    m_anchorGeometry = BasePlateAnchorsGeometry.Rect;
+                case BasePlateAnchorsGeometry.Side2Side:
+                case BasePlateAnchorsGeometry.Frame:
+                case BasePlateAnchorsGeometry.Custom:
+                case BasePlateAnchorsGeometry.None:
+                    m_anchorGeometry = basePlateDesign.m_anchorGeometry;
                     break;
                 default:
                     throw new ArgumentException();
