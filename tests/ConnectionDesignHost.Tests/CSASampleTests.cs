@@ -124,6 +124,32 @@ namespace ConnectionDesignHost.Tests
         }
 
         [Fact]
+        public void StartDesignsTheCSABasePlateAboutTheMinorAxis()
+        {
+            string output;
+            Assert.Equal(1, HostTests.RunStart(out output, HostTests.Sample("csa-column-base-minor.txt")));
+
+            Assert.True(HostTests.CriticalRatio(output, "Bentley.CSA.BasePlate") > 0, output);
+            // The column's minor axis shear, 10000 N, and each of the four anchor rods' share, 2500 N.
+            Assert.Equal(10000, Demand(output, "MinorAxis", 88), 2);
+            Assert.Equal(2500, Demand(output, "MinorAxis", 97), 2);
+            Assert.Contains("PresentationCore", output);
+        }
+
+        [Fact]
+        public void StartDesignsTheCSABasePlateAboutBothAxes()
+        {
+            string output;
+            Assert.Equal(1, HostTests.RunStart(out output, HostTests.Sample("csa-column-base-both-axes.txt")));
+
+            Assert.True(HostTests.CriticalRatio(output, "Bentley.CSA.BasePlate") > 0, output);
+            // Each axis takes its own shear: 30000 N about the major axis, 10000 N about the minor.
+            Assert.Equal(30000, Demand(output, "MajorAxis", 88), 2);
+            Assert.Equal(10000, Demand(output, "MinorAxis", 88), 2);
+            Assert.Contains("PresentationCore", output);
+        }
+
+        [Fact]
         public void StartDesignsTheCSAGussetPlateOnABeamAndColumnFromTheBraceForce()
         {
             string output;
