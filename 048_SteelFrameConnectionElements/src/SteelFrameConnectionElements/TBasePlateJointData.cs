@@ -1019,7 +1019,7 @@ namespace SteelFrameConnectionElements
     /// </summary>
     private void CalculateAnchorCoordinates()
     {
-      switch (AnchorGeometryType)
+      switch (AnchorCoordinatesCalculator.GetLaidOutGeometry(AnchorGeometryType))
       {
         case BasePlateAnchorsGeometry.Custom:
           UpdateAnchorCoordinates_CalculateFromCustomCoordinates();

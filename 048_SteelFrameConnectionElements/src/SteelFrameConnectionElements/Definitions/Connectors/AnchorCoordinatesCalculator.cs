@@ -227,7 +227,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
             m_LeV = LeV;
             m_LeH = LeH;
 
-            m_geometryType = GeometryType;
+            m_geometryType = GetLaidOutGeometry(GeometryType);
             m_Nrows = Nrows;
             m_NPerRow = NPerRow;
             m_CircularN = CircularN;
@@ -241,6 +241,28 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                 return;
             }
             m_coordinates = new XYZ.xyz[2 * Nrows * NPerRow];
+        }
+
+        /// <summary>
+        /// The connections' own names for the two-group layout of rows and rods per row (AISC and
+        /// AS Rect, CSA Side2Side, EN FourAnchors, SixAnchors and DiscreteAnchors, IS ParallelSides,
+        /// NZS TwoByCoordinates) are laid out as Longitudinal; every other layout keeps its own.
+        /// </summary>
+        public static BasePlateAnchorsGeometry GetLaidOutGeometry(BasePlateAnchorsGeometry GeometryType)
+        {
+            switch (GeometryType)
+            {
+                case BasePlateAnchorsGeometry.Rect:
+                case BasePlateAnchorsGeometry.Side2Side:
+                case BasePlateAnchorsGeometry.FourAnchors:
+                case BasePlateAnchorsGeometry.SixAnchors:
+                case BasePlateAnchorsGeometry.DiscreteAnchors:
+                case BasePlateAnchorsGeometry.ParallelSides:
+                case BasePlateAnchorsGeometry.TwoByCoordinates:
+                    return BasePlateAnchorsGeometry.Longitudinal;
+                default:
+                    return GeometryType;
+            }
         }
 
         /// <summary>
