@@ -307,11 +307,16 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             get
             {
-                // m_LastServiceID is shared by all four service-force properties. A positive
-                // recalculation therefore marks the negative results as current too, even though
-                // they were built for an earlier ID.
+                // m_LastServiceID is shared by all four service-force properties. On an ID change,
+                // the cached results of the other flexure sign are therefore cleared, so they are
+                // rebuilt for the new ID.
                 if (m_TopServiceForcesPosFlexure == null || m_loads.ID != m_LastServiceID)
                 {
+                    if (m_loads.ID != m_LastServiceID)
+                    {
+                        m_TopServiceForcesNegFlexure = null;
+                        m_BottomServiceForcesNegFlexure = null;
+                    }
                     CalculateServiceLoad(true);
                     m_LastServiceID = m_loads.ID;
                     if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
@@ -333,6 +338,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 if (m_BottomServiceForcesPosFlexure == null || m_loads.ID != m_LastServiceID)
                 {
+                    if (m_loads.ID != m_LastServiceID)
+                    {
+                        m_TopServiceForcesNegFlexure = null;
+                        m_BottomServiceForcesNegFlexure = null;
+                    }
                     CalculateServiceLoad(true);
                     m_LastServiceID = m_loads.ID;
                     if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
@@ -560,6 +570,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 if (m_TopServiceForcesNegFlexure == null || m_loads.ID != m_LastServiceID)
                 {
+                    if (m_loads.ID != m_LastServiceID)
+                    {
+                        m_TopServiceForcesPosFlexure = null;
+                        m_BottomServiceForcesPosFlexure = null;
+                    }
                     CalculateServiceLoad(false);
                     m_LastServiceID = m_loads.ID;
                     if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
@@ -581,6 +596,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 if (m_BottomServiceForcesNegFlexure == null || m_loads.ID != m_LastServiceID)
                 {
+                    if (m_loads.ID != m_LastServiceID)
+                    {
+                        m_TopServiceForcesPosFlexure = null;
+                        m_BottomServiceForcesPosFlexure = null;
+                    }
                     CalculateServiceLoad(false);
                     m_LastServiceID = m_loads.ID;
                     if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
