@@ -128,8 +128,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             var factoredResRktInner = m_designCode.NominalBoltBearingResistanceAtBoltHoles(TopBolts.Diameter,
                                                                                            clearDistance,
-                                                                                           TopInnerPlateThickness,
-                                                                                           TopPlate.funInnerPlate);
+                                                                                           TopOuterPlateThickness,
+                                                                                           TopPlate.funOuterPlate);
 
             var factoredResRktInnerPltInt = m_designCode.FactoredBoltBearingResistanceAtBoltHoles(factoredResRktInner);
 
@@ -159,8 +159,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             var factoredResRktInner = m_designCode.NominalBoltBearingResistanceAtBoltHoles(BottomBolts.Diameter,
                                                                                   clearDistance,
-                                                                                  BottomInnerPlateThickness,
-                                                                                  BottomPlate.funInnerPlate);
+                                                                                  BottomOuterPlateThickness,
+                                                                                  BottomPlate.funOuterPlate);
 
             var factoredResRktInnerPltInt = m_designCode.FactoredBoltBearingResistanceAtBoltHoles(factoredResRktInner);
 
