@@ -111,8 +111,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             }
             else
             {
-                // The flag value is passed in, but the shown body registers both top and bottom
-                // flange checks whatever its value.
+                // The flag selects the top flange checks only.
                 AllChecksForLRFD8Optimizatio(checks, true);
             }
 
@@ -144,48 +143,52 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         }
 
         /// <summary>
-        /// Builds the check list for the 2020 and later codes. It adds top and bottom flange checks
-        /// into the same list, so one optimization pass is limited by both flanges.
+        /// Builds the check list for the 2020 and later codes. It adds the top flange checks when
+        /// bTopFlange is true and the bottom flange checks otherwise.
         /// </summary>
         public void AllChecksForLRFD8Optimizatio(CapacityInfo procedures, bool bTopFlange = true)
         {
-            // flange plate failure
-            procedures.AddCapacity(this.ReportTopFlangePlateBlockShearRuptureCapacityFailureMode1LRFD8);
-            procedures.AddCapacity(this.ReportTopFlangePlateBlockShearRuptureCapacityFailureMode2LRFD8);
-
-            // Bearing on rows.
-            procedures.AddCapacity(this.ReportTotalBearResistanceOnTopFlangeLRFD8);
-            procedures.AddCapacity(this.ReportTotalBearResistanceOnTopInnerPlatesLRFD8);
-            procedures.AddCapacity(this.ReportTotalBearResistanceOnTopOuterPlatesLRFD8);
-
-            // At location 2, splice plate yielding, net section fracture, compression, block shear
-            // and bolt shear are added. At other locations only flange block shear and bearing are
-            // checked.
-            if (this.Location == 2)
+            if (bTopFlange)
             {
-                // Yielding on gross
-                procedures.AddCapacity(this.ReportYieldingFlexureOnGrossSectionInnerTopPlateLRFD8);
-                procedures.AddCapacity(this.ReportYieldingFlexureOnGrossSectionOuterTopPlateLRFD8);
+                // flange plate failure
+                procedures.AddCapacity(this.ReportTopFlangePlateBlockShearRuptureCapacityFailureMode1LRFD8);
+                procedures.AddCapacity(this.ReportTopFlangePlateBlockShearRuptureCapacityFailureMode2LRFD8);
 
-                // Fracture on net
-                procedures.AddCapacity(this.ReportYieldingFlexureOnNetSectionInnerTopPlateLRFD8);
-                procedures.AddCapacity(this.ReportYieldingFlexureOnNetSectionOuterTopPlateLRFD8);
+                // Bearing on rows.
+                procedures.AddCapacity(this.ReportTotalBearResistanceOnTopFlangeLRFD8);
+                procedures.AddCapacity(this.ReportTotalBearResistanceOnTopInnerPlatesLRFD8);
+                procedures.AddCapacity(this.ReportTotalBearResistanceOnTopOuterPlatesLRFD8);
 
-                // The 2017 ninth edition code skips the compression yielding checks on the splice
-                // plates. All later codes reaching this method include them.
-                if (m_designCode.DesignCode() != AASHTODesignCode.AASHTO_10_LRFD_2017_9)
+                // At location 2, splice plate yielding, net section fracture, compression, block shear
+                // and bolt shear are added. At other locations only flange block shear and bearing are
+                // checked.
+                if (this.Location == 2)
                 {
-                    // Compression
-                    procedures.AddCapacity(this.ReportCompressionYieldingFlexureOnGrossSectionInnerTopPlateLRFD8);
-                    procedures.AddCapacity(this.ReportCompressionYieldingFlexureOnGrossSectionOuterTopPlateLRFD8);
+                    // Yielding on gross
+                    procedures.AddCapacity(this.ReportYieldingFlexureOnGrossSectionInnerTopPlateLRFD8);
+                    procedures.AddCapacity(this.ReportYieldingFlexureOnGrossSectionOuterTopPlateLRFD8);
+
+                    // Fracture on net
+                    procedures.AddCapacity(this.ReportYieldingFlexureOnNetSectionInnerTopPlateLRFD8);
+                    procedures.AddCapacity(this.ReportYieldingFlexureOnNetSectionOuterTopPlateLRFD8);
+
+                    // The 2017 ninth edition code skips the compression yielding checks on the splice
+                    // plates. All later codes reaching this method include them.
+                    if (m_designCode.DesignCode() != AASHTODesignCode.AASHTO_10_LRFD_2017_9)
+                    {
+                        // Compression
+                        procedures.AddCapacity(this.ReportCompressionYieldingFlexureOnGrossSectionInnerTopPlateLRFD8);
+                        procedures.AddCapacity(this.ReportCompressionYieldingFlexureOnGrossSectionOuterTopPlateLRFD8);
+                    }
+
+                    // Block shear splice plates.
+                    procedures.AddCapacity(this.ReportTopInnerSplicePlateBlockShearRuptureCapacityLRFD8);
+                    procedures.AddCapacity(this.ReportTopOuterSplicePlateBlockShearRuptureCapacityLRFD8);
+
+                    // Bolt shear.
+                    procedures.AddCapacity(this.ReportBoltShearTopLRFD8);
                 }
-
-                // Block shear splice plates.
-                procedures.AddCapacity(this.ReportTopInnerSplicePlateBlockShearRuptureCapacityLRFD8);
-                procedures.AddCapacity(this.ReportTopOuterSplicePlateBlockShearRuptureCapacityLRFD8);
-
-                // Bolt shear.
-                procedures.AddCapacity(this.ReportBoltShearTopLRFD8);
+                return;
             }
 
             // Flange plate failure
@@ -294,7 +297,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             }
             else
             {
-                // Passing false still yields the same combined top and bottom list built in
+                // Passing false yields the bottom flange list built in
                 // AllChecksForLRFD8Optimizatio.
                 AllChecksForLRFD8Optimizatio(checks, false);
             }
