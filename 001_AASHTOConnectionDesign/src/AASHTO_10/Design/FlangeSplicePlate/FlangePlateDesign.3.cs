@@ -14,6 +14,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
     // design
     internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.IDesignReport
     {
+        private int m_LastBottomFatigueID = -1;
+        private int m_LastStrengthDesignID = -1;
+        private int m_LastServiceDesignID = -1;
         public void CalculateFatigueLoad(bool isTopFlangeLocation)
         {
             var details = new FatigueLoadDetails();
@@ -375,8 +378,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             get
             {
                 // The cached value is reused only while the load ID matches the last fatigue
-                // calculation. The top and bottom getters share m_LastFatigueID, so computing one
-                // side updates the ID that the other side compares against.
+                // calculation. The bottom getter tracks its own load ID, so computing one side
+                // does not hide a load change from the other side.
                 if (!m_TopFatigueForces.HasValue || m_loads.ID != m_LastFatigueID)
                 {
                     CalculateFatigueLoad(true);
@@ -399,10 +402,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             get
             {
-                if (!m_BottomFatigueForces.HasValue || m_loads.ID != m_LastFatigueID)
+                if (!m_BottomFatigueForces.HasValue || m_loads.ID != m_LastBottomFatigueID)
                 {
                     CalculateFatigueLoad(false);
-                    m_LastFatigueID = m_loads.ID;
+                    m_LastBottomFatigueID = m_loads.ID;
 
                     // Bottom-flange fatigue logging is tracked in the negative list. This matches
                     // the check at the start of CalculateFatigueLoad for the bottom flange.
@@ -420,8 +423,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             get
             {
-                // The design-force getters share m_LastDesignID, so a load change seen by any one
-                // of them updates the ID that all of them compare against.
+                // The flexure design-force getters share m_LastDesignID, so a load change seen by
+                // any one of them updates the ID that all of them compare against.
                 if (!m_TopDesignForcesPosFlexure.HasValue || m_loads.ID != m_LastDesignID)
                 {
                     CalculateDesignLoad(true);
@@ -462,7 +465,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // default DesignForcesLRFD8 on every read.
                 if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
-                    if (!m_StrengthDesignForcesLRFD8.HasValue || m_loads.ID != m_LastDesignID)
+                    if (!m_StrengthDesignForcesLRFD8.HasValue || m_loads.ID != m_LastStrengthDesignID)
                     {
                         // Turn off capturing of detailed report.
                         var defEquationCaptured = ReferencesStorage.Enabled;
@@ -482,7 +485,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                         // Restoring the original capturing value.
                         ReferencesStorage.Enabled = defEquationCaptured;
 
-                        m_LastDesignID = m_loads.ID;
+                        m_LastStrengthDesignID = m_loads.ID;
                         if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
                         {
                             LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
@@ -504,7 +507,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 if (m_designCode.DesignCode() >= AASHTODesignCode.AASHTO_10_LRFD_2017_8)
                 {
-                    if (!m_ServiceDesignForcesLRFD8.HasValue || m_loads.ID != m_LastDesignID)
+                    if (!m_ServiceDesignForcesLRFD8.HasValue || m_loads.ID != m_LastServiceDesignID)
                     {
                         // Turn off capturing of detailed report.
                         var defEquationCaptured = ReferencesStorage.Enabled;
@@ -522,7 +525,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                         // Restoring the original capturing value.
                         ReferencesStorage.Enabled = defEquationCaptured;
 
-                        m_LastDesignID = m_loads.ID;
+                        m_LastServiceDesignID = m_loads.ID;
                         if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
                         {
                             LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
