@@ -184,12 +184,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             // The live-load stress is always added with Eta and the LL factor and is never
             // sign-tested. It sets the reference sign for the other terms.
-            stressInCombo += this.m_loads.Eta() * m_loads.MinFactorLL() * b6Mid;
+            stressInCombo += this.m_loads.Eta() * m_loads.MaxFactorLL() * b6Mid;
             if (ReferencesStorage.Enabled)
             {
                 Quantity fstress = Quantity.FromF_PER_L2(b6Mid);
                 subEquationStr = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"),
-                        m_loads.MinFactorLL().ToString("F2"), fstress.ToSmartString());
+                        m_loads.MaxFactorLL().ToString("F2"), fstress.ToSmartString());
                 equationStr += subEquationStr;
             }
 
