@@ -241,7 +241,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     CompositeIyy = Iyy;
 
                     // force compression sign for top flange (negative CG)
-                    CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (Parameters.HaunchThickness - tf - tf + Parameters.DeckConcreteThickness));
+                    CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
                     // If CompositeCG moves above the top flange (negative), Math.Abs still yields
                     // a compression-signed modulus for the flange top.
                     CompositeSxxTopFlangeTop = -Math.Abs(CompositeIxx / CompositeCG);
