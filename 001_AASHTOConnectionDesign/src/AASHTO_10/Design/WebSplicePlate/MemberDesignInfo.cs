@@ -101,7 +101,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 					CompositeIxx = Ixx + Area * (CGy - CompositeCG) * (CGy - CompositeCG) + steelArea * (CompositeCG + (Parameters.DeckRebarPosition - tf)) * (CompositeCG + (Parameters.DeckRebarPosition - tf));
 					// Extreme fiber of the slab, measured from the neutral axis through the haunch
 					// and full deck thickness.
-					CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
+					CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (CompositeCG + Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
 					CompositeSxxTopFlangeTop = -Math.Abs(CompositeIxx / CompositeCG);
 					CompositeSxxMidFlangeThicknessTop = -Math.Abs(CompositeIxx / (CompositeCG - tf / 2));
 					CompositeSxxTopWeb = -Math.Abs(CompositeIxx / (CompositeCG - tf));
@@ -123,7 +123,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 					// using the same transformed width as the area.
 					CompositeIxx = Ixx + Area * (CGy - CompositeCG) * (CGy - CompositeCG) + Parameters.DeckConcreteWidth / (factor * n) * Parameters.DeckConcreteThickness * Parameters.DeckConcreteThickness * Parameters.DeckConcreteThickness / 12 + 
 						Parameters.DeckConcreteWidth / (factor * n) * Parameters.DeckConcreteThickness * (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness / 2 + CompositeCG) * (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness / 2 + CompositeCG);
-					CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
+					CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (CompositeCG + Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
 					CompositeSxxTopFlangeTop = -Math.Abs(CompositeIxx / CompositeCG);
 					CompositeSxxMidFlangeThicknessTop = -Math.Abs(CompositeIxx / (CompositeCG - tf / 2));
 					CompositeSxxTopWeb = -Math.Abs(CompositeIxx / (CompositeCG - tf));
