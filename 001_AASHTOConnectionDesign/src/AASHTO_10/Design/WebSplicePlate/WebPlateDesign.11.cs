@@ -103,7 +103,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
          // tables throws.
          try
          {
-            if (Location == 1)
+            if (Location == 1 && m_loads != null)
             {
                // The index must advance exactly once per table, so it stays in step with the
                // combination being reported.
