@@ -51,6 +51,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 					        // The ID is recorded only after the calculation has run. An exception
 					        // thrown by the calculation leaves the old ID in place, and the next
 					        // read retries.
+					        if (m_loads.ID != m_LastDesignID)
+					        {
+						        m_R_SER_II_LRFD_8 = null;
+					        }
 					        m_LastDesignID = m_loads.ID;
 				        }
 				        return m_R_STR_I_LRFD_8.Value;
@@ -98,6 +102,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                             {
                                 LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
                             }
+					        if (m_loads.ID != m_LastDesignID)
+					        {
+						        m_R_STR_I_LRFD_8 = null;
+					        }
 					        m_LastDesignID = m_loads.ID;
 				        }
 				        return m_R_SER_II_LRFD_8.Value;
