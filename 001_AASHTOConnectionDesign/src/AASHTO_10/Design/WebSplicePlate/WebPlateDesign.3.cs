@@ -366,9 +366,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             var hw0 = 0.0;
             if (System.Math.Abs(dAw0) > MathEx.ZERO)
             {
-                // The negative-flexure web force is doubled here. The tub method halves its web
-                // forces instead.
-                hw0 = 2*(dMw0/dAw0);
+                // The tub method halves its web forces, unlike this path.
+                hw0 = (dMw0/dAw0);
             }
 
             var hw1 = System.Math.Max(hw, hw0);
