@@ -236,10 +236,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate {
 
             double Hw_neg = 0.0;
             if (Math.Abs(dim_Aw_neg) > MathEx.ZERO) {
-                // For negative flexure the web force is 2 * Mw / Aw_neg. Aw_neg is half the
-                // governing web depth dimension, so this equals 4 * Mw / that depth. Example: Mw
-                // 100 with a depth of 50 gives 2 * 100 / 25 = 8.
-                Hw_neg = 2.0 * Mw_neg / dim_Aw_neg;
+                // For negative flexure the web force is Mw / Aw_neg. Aw_neg is half the
+                // governing web depth dimension, so this equals 2 * Mw / that depth. Example: Mw
+                // 100 with a depth of 50 gives 100 / 25 = 4.
+                Hw_neg = Mw_neg / dim_Aw_neg;
             }
 
             var Hw_max = 0.0;
@@ -482,7 +482,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate {
 			{
 				Hw_pos = Mw_pos / dim_Aw_pos;
 				// For a tub, the web horizontal force is halved, splitting it between the two
-				// webs. The I-girder negative case instead doubles Mw_neg over Aw_neg.
+				// webs. The I-girder path does not halve it.
 				Hw_pos /= 2.0;
 			}
 
