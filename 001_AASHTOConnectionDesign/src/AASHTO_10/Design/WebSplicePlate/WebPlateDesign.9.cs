@@ -239,6 +239,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             DLD.LoadID = m_loads.ID;
             DLD.Description = m_loads.Description;
             DLD.TypeOfFlexure = PositiveFlexure;
+
+            // Values of the other flexure sign belong to the previous load once the load changes,
+            // so they are cleared and worked out again by their own getters.
+            if (m_loads.ID != m_LastServiceID)
+            {
+                if (PositiveFlexure) { m_ServiceMomentNegFlexure = null; m_ServiceHorizontalForceNegFlexure = null; m_ServiceShearForceNegFlexure = null; }
+                else { m_ServiceMomentPosFlexure = null; m_ServiceHorizontalForcePosFlexure = null; m_ServiceShearForcePosFlexure = null; }
+            }
             
             // assume controlling flange and non controlling flange
             DLD.ControllingFlangeSide = Location == PlateAssemblyLocationEnum.Right ? true : false;
