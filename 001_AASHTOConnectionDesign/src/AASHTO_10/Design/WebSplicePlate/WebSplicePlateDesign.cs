@@ -88,28 +88,30 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
       m_rightSpaV=m_leftDesign.Bolts.LongitudinalSpacing;
       // The length is recomputed after the spacing is copied, because GetPlateLength reads
       // m_leftSpaV and m_rightSpaV.
+      m_rightDesign.BoltsColumns = LeftBoltsColumns;
+      m_rightDesign.BoltsRows=LeftBoltsRows;
       m_leftDesign.PlateLength=GetPlateLength();
       m_rightDesign.PlateLength=GetPlateLength();
       m_leftDesign.PlateWidth=GetPlateWidth();
       m_rightDesign.PlateWidth=GetPlateWidth();      
       m_rightDesign.PlateThickness=m_leftDesign.PlateThickness;
-      m_rightDesign.BoltsColumns = LeftBoltsColumns;
-      m_rightDesign.BoltsRows=LeftBoltsRows;
     }
 
     /// <summary>
-    /// Mirror of UpdateDataLeft for the right side, except that plate width is not recomputed here.
+    /// Mirror of UpdateDataLeft for the right side.
     /// </summary>
     private void UpdateDataRight()
     {
       m_leftDesign.m_bolts.LongitudinalSpacing = m_rightDesign.Bolts.LongitudinalSpacing;
       m_leftSpaV=m_leftDesign.Bolts.LongitudinalSpacing;
       m_rightSpaV=m_leftDesign.Bolts.LongitudinalSpacing;
-      m_leftDesign.PlateLength=GetPlateLength();
-      m_rightDesign.PlateLength=GetPlateLength();      
-      m_leftDesign.PlateThickness=m_rightDesign.PlateThickness;
       m_leftDesign.BoltsColumns = RightBoltsColumns;
       m_leftDesign.BoltsRows=RightBoltsRows;   
+      m_leftDesign.PlateLength=GetPlateLength();
+      m_rightDesign.PlateLength=GetPlateLength();      
+      m_leftDesign.PlateWidth=GetPlateWidth();
+      m_rightDesign.PlateWidth=GetPlateWidth();
+      m_leftDesign.PlateThickness=m_rightDesign.PlateThickness;
     }
 
 
@@ -190,7 +192,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
       // The start thickness is at least 0.3125 in, then rounded up to a 1/16 in step. For example,
       // 0.33 in becomes 0.375 in. The search runs up to 1.8125 in in 0.0625 in steps.
       double plateThicknessActual =Math.Max(m_leftDesign.PlateThickness,0.3125*GlobalUnitSystem.Length.In);
-      plateThicknessActual=MathEx.Round(ERoundingType.RoundUp, plateThicknessActual, 0.0625);
+      plateThicknessActual=MathEx.Round(ERoundingType.RoundUp, plateThicknessActual, 0.0625 * GlobalUnitSystem.Length.In);
 
       DimensionInfo plateThickness = new DimensionInfo("WebSplicePlateThickness", 1.8125 * GlobalUnitSystem.Length.In,
                                                         plateThicknessActual, 0.0625 * GlobalUnitSystem.Length.In);
