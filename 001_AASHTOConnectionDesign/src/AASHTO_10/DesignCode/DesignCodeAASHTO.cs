@@ -865,7 +865,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
                 if (Math.Abs(diameter - 6.0 / 8.0 * GlobalUnitSystem.Length.In) <= MathExtensions.MathEx.ZERO)
                     return 15.0 / 16.0 * GlobalUnitSystem.Length.In;
                 if (Math.Abs(diameter - 7.0 / 8.0 * GlobalUnitSystem.Length.In) <= MathExtensions.MathEx.ZERO)
-                    return 1.0 * GlobalUnitSystem.Length.In;
+                    return 17.0 / 16.0 * GlobalUnitSystem.Length.In;
                 if (Math.Abs(diameter - 1.0 * GlobalUnitSystem.Length.In) <= MathExtensions.MathEx.ZERO)
                     return 1.25 * GlobalUnitSystem.Length.In;
                 if (diameter >= 9.0 / 8.0 * GlobalUnitSystem.Length.In)
