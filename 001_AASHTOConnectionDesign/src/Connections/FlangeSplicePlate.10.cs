@@ -932,13 +932,13 @@ namespace AASHTOConnectionDesign.Connections
           if (!model.AreMembersPrismatic)
             errorsLst.Add(12);
 
-          // Both beams are read without a null check, so a splice with a missing beam throws here.
-          if (model.LeftBeam.HasAngles)
+          // A missing beam cannot take the splice and is reported with the same code as angles.
+          if (null == model.LeftBeam || model.LeftBeam.HasAngles)
             errorsLst.Add(15);
 
           // The left and right beams share error code 15. If both have angles, 15 appears twice in
           // Errors.
-          if (model.RightBeam.HasAngles)
+          if (null == model.RightBeam || model.RightBeam.HasAngles)
             errorsLst.Add(15);
 
           // Error 14 is added when the joint is not fixed.
