@@ -152,7 +152,7 @@ namespace AASHTOConnectionDesign.Connections
                 case 136: { if (LeftBeamTubTopDistanceBetweenWebs.ToDouble() >= 0.0) break; else return 6; }
                 case 137: { if (RightBeamTubTopDistanceBetweenWebs.ToDouble() >= 0.0) break; else return 6; }
                 // Top-flange widths and thicknesses of the tub sections must be strictly positive.
-                case 138: { if (RightBeamTubAreaTopLateralBracing.ToDouble() >= 0.0) break; else return 6; }
+                case 138: { if (LeftBeamTubAreaTopLateralBracing.ToDouble() >= 0.0) break; else return 6; }
                 case 139: { if (RightBeamTubAreaTopLateralBracing.ToDouble() >= 0.0) break; else return 6; }
                 case 140: { if (LeftBeamTetaVertAngleWebTub > 0.0) break; else return 4; }
                 case 141: { if (RightBeamTetaVertAngleWebTub > 0.0) break; else return 4; }
@@ -168,8 +168,8 @@ namespace AASHTOConnectionDesign.Connections
         /// </summary>
         public FlangeSplicePlate(Guid ID, IConnectionDatabase Database) : base(ID, Database)
         {
-            // Both of these PelriMex read RightBeamTubAreaTopLateralBracing, so no ID here checks a
-            // left-beam bracing area.
+            // Of these PelriMex, one reads LeftBeamTubAreaTopLateralBracing and one reads
+            // RightBeamTubAreaTopLateralBracing.
             mDatabase = Database;
             // Defaults are assigned before Loads is created, so the loads set up on the next line
             // are not overwritten by default assignment.
