@@ -149,9 +149,10 @@ namespace AASHTOConnectionDesign.Tests
             IDesignResults results = connections.Design(id);
             var report = new Report();
             connections.DesignReport(id, report);
-            // Only positive flexure takes the live load's moment, so its bolts carry more; the
+            // Only positive flexure takes the live load's moment, so its controlling (bottom) flange's
+            // bolts carry more (the top flange, with the deck rebar, takes the minimum stress both ways); the
             // critical ratio is the largest the report shows, above 1: no good.
-            Assert.True(report.Capacities["RightTopSpliceBoltShearResistancePos"].Solicitation > report.Capacities["RightTopSpliceBoltShearResistanceNeg"].Solicitation);
+            Assert.True(report.Capacities["RightBottomSpliceBoltShearResistancePos"].Solicitation > report.Capacities["RightBottomSpliceBoltShearResistanceNeg"].Solicitation);
             Assert.Equal(report.Capacities.Values.Max(c => c.Ratio), results.CriticalRatio, 9);
             Assert.True(results.CriticalRatio > 1);
             Assert.Equal(StatusType.NoGood, results.Status);

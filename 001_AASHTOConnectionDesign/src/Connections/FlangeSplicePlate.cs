@@ -87,7 +87,7 @@ namespace AASHTOConnectionDesign.Connections
             HaunchThickness = Quantity.ParsePersistenceString("0 in");
             DeckConcreteMaterial = mDatabase.Materials.DefaultConcrete.Name;
             DeckRebarPosition = Quantity.ParsePersistenceString("3 in");
-            DeckRebarArea = Quantity.ParsePersistenceString("24 in-2");
+            DeckRebarArea = Quantity.ParsePersistenceString("24 in2");
             DeckRebarMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Both flanges start with uniform bolts. The staggered fields below still get their
             // own defaults, so switching the configuration never finds them empty.
@@ -218,8 +218,8 @@ namespace AASHTOConnectionDesign.Connections
             RightBeamTubTopLateralBracingSpacing = Quantity.ParsePersistenceString("2 in");
             LeftBeamTubTopDistanceBetweenWebs = Quantity.ParsePersistenceString("12 in");
             RightBeamTubTopDistanceBetweenWebs = Quantity.ParsePersistenceString("12 in");
-            LeftBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in-2");
-            RightBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in-2");
+            LeftBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in2");
+            RightBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in2");
             // This is a plain double with no unit string, unlike the quantities above, so whatever
             // reads it supplies the unit.
             LeftBeamTetaVertAngleWebTub = 0.785;
