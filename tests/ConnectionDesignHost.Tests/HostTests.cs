@@ -60,9 +60,9 @@ namespace ConnectionDesignHost.Tests
             Assert.Equal(0, RunStart(out output, Sample("aashto.txt")));
             double ratio = CriticalRatio(output);
             // The critical ratio is the report's largest capacity ratio (bolt shear under Strength I),
-            // below 1, so the connection is OK.
+            // above 1 once the deck's rebar joins the composite section, so the connection is NoGood.
             Assert.Contains(string.Format(CultureInfo.InvariantCulture, "ratio {0:0.000}", ratio), output);
-            Assert.Contains("Joint 1: Bentley.AASHTO.WebSplicePlate: OK,", output);
+            Assert.Contains("Joint 1: Bentley.AASHTO.WebSplicePlate: NoGood,", output);
             Assert.Contains("Combination Factor [Service] - Service II, Eta = 1", output);
 
             // The same model with every force doubled (factors and limit states kept) is more loaded.

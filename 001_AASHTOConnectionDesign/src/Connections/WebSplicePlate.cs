@@ -98,7 +98,7 @@ namespace AASHTOConnectionDesign.Connections
             HaunchThickness = Quantity.ParsePersistenceString("0 in");
             DeckConcreteMaterial = mDatabase.Materials.DefaultConcrete.Name;
             DeckRebarPosition = Quantity.ParsePersistenceString("3 in");
-            DeckRebarArea = Quantity.ParsePersistenceString("24 in-2");
+            DeckRebarArea = Quantity.ParsePersistenceString("24 in2");
             DeckRebarMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopFlangeUniformBolts = mDatabase.Bolts.Default.Name;
             // Default row counts are 2, which satisfies the even-number check on PelriMex 41 and 45.
@@ -191,8 +191,8 @@ namespace AASHTOConnectionDesign.Connections
             RightBeamTubTopLateralBracingSpacing = Quantity.ParsePersistenceString("2 in");
             LeftBeamTubTopDistanceBetweenWebs = Quantity.ParsePersistenceString("12 in");
             RightBeamTubTopDistanceBetweenWebs = Quantity.ParsePersistenceString("12 in");
-            LeftBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in-2");
-            RightBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in-2");
+            LeftBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in2");
+            RightBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in2");
             // Plain double and not a Quantity, so it carries no unit. PelriMex 124 and 125 require it
             // to be greater than zero.
             LeftBeamTetaVertAngleWebTub = 0.785;
@@ -398,7 +398,7 @@ namespace AASHTOConnectionDesign.Connections
             36 when string.IsNullOrWhiteSpace(DeckConcreteMaterial) => 0,
             36 when mDatabase.Materials[DeckConcreteMaterial] == null => 1,
             36 when !ValidMaterial(DeckConcreteMaterial) => 3,
-            38 when !ValidMaterial(DeckRebarMaterial) => 3,
+            38 when !(DeckRebarArea.ToDouble() > 0) => 4,
             39 when string.IsNullOrWhiteSpace(DeckRebarMaterial) => 0,
             39 when mDatabase.Materials[DeckRebarMaterial] == null => 1,
             39 when !ValidMaterial(DeckRebarMaterial) => 3,
@@ -406,12 +406,12 @@ namespace AASHTOConnectionDesign.Connections
             40 when mDatabase.Bolts[TopFlangeUniformBolts] == null => 1,
             40 when !ValidBolt(TopFlangeUniformBolts) => 9,
             41 when !EvenNumberOfBolts(TopFlangeUniformBoltNrows) => 17,
-            42 when LMemberPlateBoltsNrow <= 1 => 10,
+            42 when TopFlangeUniformBoltNcolumns <= 0 => 4,
             44 when string.IsNullOrWhiteSpace(BottomFlangeUniformBolts) => 0,
             44 when mDatabase.Bolts[BottomFlangeUniformBolts] == null => 1,
             44 when !ValidBolt(BottomFlangeUniformBolts) => 9,
             45 when !EvenNumberOfBolts(BottomFlangeUniformBoltNrows) => 17,
-            46 when LMemberPlateBoltsNrow <= 1 => 10,
+            46 when BottomFlangeUniformBoltNcolumns <= 0 => 4,
             48 when string.IsNullOrWhiteSpace(LMemberPlateBoltsBolt) => 0,
             48 when mDatabase.Bolts[LMemberPlateBoltsBolt] == null => 1,
             48 when !ValidBolt(LMemberPlateBoltsBolt) => 9,
@@ -682,7 +682,7 @@ namespace AASHTOConnectionDesign.Connections
             57 => LMemberPlateBoltsBoltHT == HoleTypes.Oversize || LMemberPlateBoltsBoltHT == HoleTypes.Slotted,
             58 => false,
             59 => LPlateBoltsBoltHT == HoleTypes.Oversize || LPlateBoltsBoltHT == HoleTypes.Slotted,
-            61 => !SymmetricalConnection,
+            61 => base.IsActive(ID),
             65 => !SymmetricalConnection,
             66 => !SymmetricalConnection,
             67 => !SymmetricalConnection,
@@ -2206,7 +2206,7 @@ namespace AASHTOConnectionDesign.Connections
         public int LMemberPlateBoltsNcol { get; set; }
 
         /// <summary>
-        /// Must be greater than 1, and the same value is checked under PelriMex 42, 46 and 50.
+        /// Must be greater than 1; it is checked under ID 50.
         /// </summary>
         [Descriptor()]
         public int LMemberPlateBoltsNrow { get; set; }
