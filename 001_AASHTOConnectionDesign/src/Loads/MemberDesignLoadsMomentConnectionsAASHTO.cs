@@ -92,7 +92,7 @@ namespace AASHTOConnectionDesign.Loads
             [DataTableColumn(1, nameof(AASHTOStrings.Pu), DataType.Force)]
             public double Axial { get { return m_axial; } }
 
-            [DataTableColumn(2, nameof(AASHTOStrings.Mu33), DataType.Force)]
+            [DataTableColumn(2, nameof(AASHTOStrings.Mu33), DataType.AxMom)]
             public double InPlaneMoment { get { return m_inPlaneMoment; } }
 
             [DataTableColumn(3, nameof(AASHTOStrings.Mu22), DataType.AxMom)]
