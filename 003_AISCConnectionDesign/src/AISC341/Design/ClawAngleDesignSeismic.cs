@@ -53,6 +53,7 @@ namespace AISCConnectionDesign.AISC341.Design
         {
             m_designCode = designCode;
             m_designParameters = designParameters;
+            Angle = angle;
         }
     }
 }
