@@ -941,10 +941,10 @@ namespace AISCConnectionDesign.AISC341.DesignCode
             SteelFrameConnectionElements.Plates.TGenericPlate SupportPlate, SectionIInfo BeamSection,
             RSeismicParametersValues SeismicDesignValues, bool hasDogBone, double rBSc)
         {
-            // Cy takes the caller's dog bone values, but the Mf call here uses the plate's DogBone
-            // and connector type None, so the two can differ when they are given different values.
+            // Cy and Mf both take the caller's dog bone values; Mf uses connector type None and
+            // frame type None.
             return SeismicMyf(SeismicCy(BeamPlate, BeamSection, hasDogBone, rBSc),
-                SeismicMf(BeamPlate, SupportPlate, BeamSection, SeismicDesignValues));
+                SeismicMf(BeamPlate, SupportPlate, BeamSection, SeismicDesignValues, hasDogBone, rBSc, MomentFrameType.None));
         }
 
         public double SeismicMyf(double Cy, double Mf)
