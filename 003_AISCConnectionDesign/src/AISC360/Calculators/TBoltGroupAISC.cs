@@ -222,6 +222,7 @@ namespace AISCConnectionDesign.AISC360.Calculators
       double J;
       double sumR;
       double maxR;
+      UpdateEngineData();
       FBoltGroupEngine.GetBoltGroupProperties(out boltNumber, out maxR, out sumR, out J);
       switch (FMethod)
       {
@@ -231,7 +232,8 @@ namespace AISCConnectionDesign.AISC360.Calculators
           Result = P * FDistOutOfPlane * maxR / J / m_bolt.Area;
           break;
         case CalculusMethod.Plastic:
-          // Plastic method: the moment is shared using the sum of bolt distances.
+          // Plastic method: the moment is shared by the tension bolts (boltNumber) at the lever
+          // arm between their mean distances (sumR).
           Result = P * FDistOutOfPlane / boltNumber / sumR / m_bolt.Area;
           break;
         default:
