@@ -117,7 +117,7 @@ namespace AISCConnectionDesign.AISC360.Calculators
             Ix = 0.0;
             double d;
             // Every bolt in the group is taken to have the diameter and area of FBolt.
-            double Ibolt = Math.PI * Math.Pow(FBolt.Diameter, 4.0) / 4.0;
+            double Ibolt = Math.PI * Math.Pow(FBolt.Diameter, 4.0) / 64.0;
             for (int i = 0; i < FBolts.Count; i++)
             {
                 d = FBolts[i].y - FNeutralAxisDepth;
@@ -269,8 +269,10 @@ namespace AISCConnectionDesign.AISC360.Calculators
         {
             double Getrt;
             // The centred-axis formula is also the fallback when an earlier Newton solve failed to
-            // converge. Before the first solve FNeutralAxisValid is false, so the first call
-            // always tries the solve.
+            // converge. The solve runs before the check, so even the first call uses the
+            // fallback when it does not converge.
+            if (!FNeutralAxisAtCenter)
+                CalculateNeutralAxisDepth();
             if (FNeutralAxisAtCenter || (FNeutralAxisValid && !FSuccess))
             {
                 double c;
