@@ -198,7 +198,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 						m_mainBoltDesign.ReportGeometryTransversalEdgeDistance();
 				}
 				else
-					m_attachedWeldDesign.ReportGeometryShearOnly();
+					m_mainWeldDesign.ReportGeometryShearOnly();
 			}
 			finally
 			{
@@ -527,7 +527,7 @@ namespace AISCConnectionDesign.AISC360.Design.Angle
 				{
 					// Both bolted legs must report the same plate thickness. The main weld
 					// design's thickness is not compared.
-					if(m_angleAttachedBoltDesign.PlateThickness != m_angleMainBoltDesign.PlateThickness)
+					if(IsMainSideBolted() && m_angleAttachedBoltDesign.PlateThickness != m_angleMainBoltDesign.PlateThickness)
 						throw new Exception();
 					return m_angleAttachedBoltDesign.PlateThickness;
 				}
