@@ -105,12 +105,12 @@ namespace AISCConnectionDesign.AISC360.Design
 
             if (FAnchorsDesignMajorAxis != null)
             {
-                result = result || FAnchorsDesignMajorAxis.AnchorDiameterValid;
+                result = result && FAnchorsDesignMajorAxis.AnchorDiameterValid;
             }
 
             if (FAnchorsDesignMinorAxis != null)
             {
-                result = result || FAnchorsDesignMinorAxis.AnchorDiameterValid;
+                result = result && FAnchorsDesignMinorAxis.AnchorDiameterValid;
             }
 
             return result;
