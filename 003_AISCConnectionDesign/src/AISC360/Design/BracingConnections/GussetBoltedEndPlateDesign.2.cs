@@ -422,14 +422,14 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
         }
 
         /// <summary>
-        /// The flange thickness is the default. Only a non-stiffener joint with an opposite
-        /// connection on the web switches to the web thickness and halves the hole factor, because
-        /// the bolts share that web.
+        /// A joint to the column web uses the web thickness and any other joint the flange
+        /// thickness. Only a non-stiffener joint with an opposite connection on the web halves the
+        /// hole factor, because the bolts share that web.
         /// </summary>
         double? GetSupportBoltsBearingCapacity()
         {
             double holePercentFactor = 1.0;
-            double connectedThickness = m_geometry.SupportTf;
+            double connectedThickness = m_jointType == JointType.BeamToColumnWeb ? m_geometry.SupportTw : m_geometry.SupportTf;
 
             if (m_jointType != JointType.Stiffener)
                 if (m_designParameters.HasOppositeConnectionOnWeb)
@@ -928,12 +928,13 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
         public double FlangeWeldSize { get; set; }
 
         /// <summary>
-        /// Only the checks that depend on the plate thickness are listed here: block shear and end
-        /// plate prying.
+        /// Only the checks that depend on the plate thickness are listed here: block shear, end
+        /// plate bolt bearing and end plate prying.
         /// </summary>
         public void FillCapacitiesForThickness(CapacityInfo capacities)
         {
             capacities.AddCapacity(ReportEndPlateBlockShearRupture);
+            capacities.AddCapacity(ReportEndPlateBoltsBearingCapacity);
             capacities.AddCapacity(ReportEndPlateTensionCapacityPryingAction);
         }
 
