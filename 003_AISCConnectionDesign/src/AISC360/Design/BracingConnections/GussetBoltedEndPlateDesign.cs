@@ -706,6 +706,8 @@ namespace AISCConnectionDesign.AISC360.Design.BracingConnections
       m_designer.ReportBegin(EParagraphType.DesignCapacity, AISCConnectionDesign.LanguageStrings.LanguageReport.Column);
       try
       {
+        ReportColumnWebYieldingAtCompressionFlange();
+        ReportColumnWebCripplingCapacity();
         ReportColumnWebShearCapacity();
       }
       finally
