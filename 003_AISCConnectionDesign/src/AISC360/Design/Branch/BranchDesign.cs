@@ -490,8 +490,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     GetCalculatedClawAngleTransversalEdgeDistanceAtBraceFlange(m_clawedMemberFlangeInfo.ClawAngleLegOverBrace, m_clawedMemberFlangeInfo.TransversalGroupSpacing, m_clawedMemberFlangeInfo.TransversalEdgeDistance),
                     netAreaClawedMemberFlange,
                     netAreaClawedMemberWeb,
-                    GetFastenedLength(m_clawedMemberFlangeInfo.Ncol, m_clawedMemberFlangeInfo.LongitudinalSpacing),
-                    GetFastenedLength(m_clawedMemberWebInfo.Ncol, m_clawedMemberWebInfo.LongitudinalSpacing),
+                    GetFlangeConnectionLength(),
+                    GetWebConnectionLength(),
                     m_gusset.Thickness,
                     m_clawedMemberFlangeInfo.Ncol,
                     m_clawedMemberWebInfo.Ncol,
@@ -724,7 +724,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             if (m_branch.Rotation == BraceRotationAngle.Angle0 || m_branch.Rotation == BraceRotationAngle.Angle270)
                 return GetReinforcementNetAreaII();
             else
-                return m_designCode.DirectlyBoltedMemberNetArea(GetReinforcementArea(), m_directlyBoltedInfo.BoltDiameter, 0, m_reinforcementInfo.Thickness, m_branch.Shape, m_directlyBoltedInfo.HoleType, m_directlyBoltedInfo.SlotDirection);
+                return m_designCode.DirectlyBoltedMemberNetArea(GetReinforcementArea(), m_directlyBoltedInfo.BoltDiameter, m_directlyBoltedAdditionalInfoAssigned ? m_directlyBoltedInfo.Nrow : 0, m_reinforcementInfo.Thickness, m_branch.Shape, m_directlyBoltedInfo.HoleType, m_directlyBoltedInfo.SlotDirection);
         }
 
         private double GetReinforcementNetAreaHSSRectCalvalin()
