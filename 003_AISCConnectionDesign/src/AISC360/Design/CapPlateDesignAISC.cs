@@ -159,6 +159,7 @@ namespace AISCConnectionDesign.AISC360.Design
             ReportGeometryConnector();
             ReportGeometryBeamSide();
             ReportGeometrySupportSide();
+            ReportGeometryStiffeners();
         }
 
         private double GetDispersedLoadWidth()
