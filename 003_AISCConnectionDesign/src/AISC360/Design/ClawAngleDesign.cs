@@ -670,6 +670,8 @@ namespace AISCConnectionDesign.AISC360.Design
             cInfo.AddCapacity(ReportClawAngleBuckling);
             cInfo.AddCheck(CheckAngleEdgeDistanceAtBraceFlange);
             cInfo.AddCheck(CheckAngleTransverseEdgeDistanceAtGusset);
+            cInfo.AddCheck(CheckAngleComplementaryTransversalEdgeDistanceBraceSide);
+            cInfo.AddCheck(CheckAngleComplementaryTransversalEdgeDistanceGussetSide);
 
             m_optimizer.OptimizePlateSection(null, () => m_angleSection, value => m_angleSection = value, cInfo);
         }
