@@ -117,10 +117,10 @@ namespace AISCConnectionDesign.AISC360.Design
           private double GetAe()
           {
                double value = 0;
-               // When the bolt pattern leaves no length beyond the two vertical edge distances,
+               // When the bolt pattern leaves no length beyond the two horizontal edge distances,
                // the effective area is taken as zero instead of passing a zero or negative length
                // to the shear lag factor.
-               if (((GetLength() - 2 * m_connector.LeV) < MathEx.ZERO))
+               if (((GetLength() - 2 * m_connector.LeH) < MathEx.ZERO))
                {
                     return value;
                }
