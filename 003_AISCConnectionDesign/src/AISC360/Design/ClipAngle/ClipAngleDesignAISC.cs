@@ -309,7 +309,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
             if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
-                return TDistanceForTransversalLoad() / 2.0 - angleDistance - m_angleInfo.SupportSideLeH;
+                return TDistanceForTransversalLoad() / 2.0 - angleDistance + m_angleInfo.SupportSideLeH;
             }
 
             return TDistanceForTransversalLoad() / 2.0 - angleDistance;
@@ -409,7 +409,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private double GetSupportSideThinnerThickness()
         {
-            return Math.Min(m_angleSection.T, GetSupportConnectedThickness());
+            return GetSupportSideThinnerConnectedThickness();
         }
 
         private double GetAngleThickness()
