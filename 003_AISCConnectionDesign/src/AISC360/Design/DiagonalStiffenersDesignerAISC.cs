@@ -114,7 +114,7 @@ namespace AISCConnectionDesign.AISC360.Design
             }
             else
             {
-                if (mLoads.PufBottom() < MathEx.ZERO
+                if (mLoads.PufBottom() < -MathEx.ZERO
                  || mLoads.PufTop() > MathEx.ZERO)
                 {
                     return true;
