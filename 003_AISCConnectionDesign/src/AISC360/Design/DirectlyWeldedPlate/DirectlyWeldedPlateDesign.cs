@@ -137,12 +137,12 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
         #region Support Info-Based
 
         /// <summary>
-        /// Clear web depth is the width less the k distance at both flanges: for example, 12 - 2 x
+        /// Clear web depth is the depth less the k distance at both flanges: for example, 12 - 2 x
         /// 1 = 10.
         /// </summary>
         private double GetSupportClearDepth()
         {
-            return m_member.Width - 2.0 * m_member.SectionK;
+            return m_member.Depth - 2.0 * m_member.SectionK;
         }
 
         private double GetHollowSupportClearWidth()
