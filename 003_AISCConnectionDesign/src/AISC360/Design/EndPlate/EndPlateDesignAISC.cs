@@ -737,7 +737,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
         private double GetSupportConnectedWitdh()
         {
             return m_endPlateInfo.SupportPlateType == ConnectionTypes.Bolted
-                       ? 2 * m_supportInfo.LeH + m_supportBolts.TransverseSpacing
+                       ? (m_jointType == JointType.BeamToColumnFlange ? m_supportInfo.bfTop : m_supportInfo.D)
                        : GetEndPlateWidth();
         }
 
