@@ -370,7 +370,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
         }
         #region Design Actions
         /// <summary> Actuante moment.</summary>
-        private double ActingMoment() { return Math.Max(0, m_loads.InPlaneMoment()); }
+        private double ActingMoment() { return Math.Abs(m_loads.InPlaneMoment()); }
         /// <summary> Actuante axial.</summary>
         private double ActingAxial() { return Math.Max(0, Math.Abs(m_loads.Axial())); }
         /// <summary> Design moment modificated.</summary>
@@ -536,7 +536,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
         private double BoltsLinePerimeter() { return Math.PI * (m_member.SectionDiameter + m_endPlate.E1); }
         /// <summary> Gets the entered bolts spacing.</summary>
         /// <returns> The entered bolts spacing.</returns>
-        private double GetBoltsSpacing() { return m_member.IsRectangular ? m_endPlate.SpaV : TotalNumberOfBolts() > 1 ? BoltsLinePerimeter() / (TotalNumberOfBolts() - 1) : BoltsLinePerimeter(); }
+        private double GetBoltsSpacing() { return m_member.IsRectangular ? m_endPlate.SpaV : TotalNumberOfBolts() > 1 ? BoltsLinePerimeter() / TotalNumberOfBolts() : BoltsLinePerimeter(); }
         /// <summary> Gets the effective bolt holes diameter.</summary>
         /// <returns> The effective bolt holes diameter.</returns>
         private double GetEffectiveBoltHolesDiameter() { return m_designCode.GetNominalHoleDimension(m_bolts.Diameter, m_endPlate.HoleType, false, m_endPlate.SlotDirection); }
@@ -563,6 +563,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
             CapacityInfo info = new CapacityInfo();
             info.Reset();
             info.AddCapacity(ReportBoltsGroupCapacity);
+            info.AddCapacity(ReportBoltStrengthCapacity);
             info.AddCheckBoolean(() => CheckMinBoltNumber());
             info.AddCheckBoolean(() => CheckPlateLength());
             // Only m_boltRows is varied here even though the method name mentions columns; the
