@@ -209,11 +209,11 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
                 return m_endPlate.Pitch;
             }
 
-            // Perimeter is divided by n-1 gaps; for example 1099.6 over 8 bolts gives about 157.1.
-            // One bolt falls back to the full perimeter so there is no division by zero.
+            // Perimeter is divided by n gaps; for example 1099.6 over 8 bolts gives about 137.4.
+            // One bolt or none falls back to the full perimeter so there is no division by zero.
             if (TotalNumberOfBolts() > 1)
             {
-                return BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+                return BoltsLinePerimeter() / TotalNumberOfBolts();
             }
             
             return BoltsLinePerimeter();
