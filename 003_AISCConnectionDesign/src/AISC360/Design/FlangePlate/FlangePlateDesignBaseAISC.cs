@@ -52,7 +52,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 
         #region double declaration
 
-        private int m_beamTopWeldD;
+        protected int m_beamTopWeldD;
         private int m_beamBottomWeldD;
         private int m_supportTopWeldD;
         private int m_supportBottomWeldD;

@@ -33,8 +33,6 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         private readonly SupportWeldDesignInfo m_supportBottomWeldInfo;
         private readonly BoltGroupDesignInfo m_boltInfo;
 
-        private int m_beamTopWeldD;
-
         #region Report capacity methods
 
         /// <summary>
@@ -147,8 +145,8 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         protected override void OptimizeTopFlangePlateSupportWeldSize() { }
 
         /// <summary>
-        /// Weld size is optimized only for welded beam sides. The getter reads BeamTopWeldD while
-        /// the setter writes m_beamTopWeldD.
+        /// Weld size is optimized only for welded beam sides. The getter and the setter both use
+        /// the base class's m_beamTopWeldD.
         /// </summary>
         protected override void OptimizeTopFlangePlateBeamWeldSize()
         {
