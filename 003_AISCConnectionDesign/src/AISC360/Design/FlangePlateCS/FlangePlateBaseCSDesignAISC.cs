@@ -309,6 +309,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		void ReportConnectorSupportSideCapacitiesReportWeldedSide()
 		{
 			ReportFlangePlateWeldCapacity();
+			ReportFlangePlateCompression();
 		}
 
 		void ReportSupportSideCapacitiesReportBoltedSide()
