@@ -125,6 +125,16 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
             return new IntegerCheckConstrains(GetHaunchWebWeldD(), m_designCode.MinimumDofFilletWelds(m_haunch.SectionTw), null);
         }
 
+        private IntegerCheckConstrains CheckBottomFlangeWeldSizeForHaunch()
+        {
+            return new IntegerCheckConstrains(GetBeamBottomFlangeWeldD(), m_designCode.MinimumDofFilletWelds(m_haunch.SectionTf), null);
+        }
+
+        private IntegerCheckConstrains CheckWebWeldSizeForHaunch()
+        {
+            return new IntegerCheckConstrains(GetBeamWebWeldD(), m_designCode.MinimumDofFilletWelds(m_haunch.SectionTw), null);
+        }
+
         private bool IsHaunchedBeam()
         {
             return m_haunchedInfoAssigned;
@@ -198,7 +208,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
         {
             // This is the web weld length between the k-distances, divided by the slope cosine to
             // follow the sloped cut.
-            return ((m_beam.D / 2.0 - (m_beam.KTop + m_beam.KBot) / 2.0)) / m_cosSlopeAngle;
+            return (m_beam.D - m_beam.KTop - m_beam.KBot) / m_cosSlopeAngle;
         }
 
         double GetTotalBeamTopFlangeWeld()
@@ -610,7 +620,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
                 // flange minimum size.
                 if (IsHaunchedBeam())
                 {
-                    capacityInfo.AddCheckInteger(CheckHaunchFlangeWeldSize);
+                    capacityInfo.AddCheckInteger(CheckBottomFlangeWeldSizeForHaunch);
                 }
                 capacityInfo.AddCapacity(ReportBeamFlangeWeldCapacityBottomFlange);
                 m_optimizer.OptimizeWeldSize(null,
@@ -631,7 +641,7 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
             // For a haunched beam, the web weld size must also meet the haunch web minimum size.
             if (IsHaunchedBeam())
             {
-                capacityInfo.AddCheckInteger(CheckHaunchWebWeldSize);
+                capacityInfo.AddCheckInteger(CheckWebWeldSizeForHaunch);
             }
             capacityInfo.AddCapacity(ReportBeamWebWeldShearCapacity);
             capacityInfo.AddCapacity(ReportBeamWebWeldTensionYieldStressCapacity);
@@ -741,7 +751,10 @@ namespace AISCConnectionDesign.AISC360.Design.FullyWeldedFlangesAndWeb
         public void Optimize()
         {
             OptimizeBeamWelds();
-            OptimizeHaunchWelds();
+            if (IsHaunchedBeam())
+            {
+                OptimizeHaunchWelds();
+            }
         }
 
         public void ReportGeometry()
