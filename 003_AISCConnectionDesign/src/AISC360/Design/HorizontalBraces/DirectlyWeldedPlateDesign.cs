@@ -140,9 +140,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         }
         private double GetSupportClearDepth()
         {
-            // Clear depth uses Width, which is the section bf, not Depth. Compare
-            // GetMemberWeldBlockShear, which uses Depth minus 2k.
-            return m_member.Width - 2 * m_member.SectionK;
+            // Clear depth uses Depth minus 2k, as GetMemberWeldBlockShear does.
+            return m_member.Depth - 2 * m_member.SectionK;
         }        
 
         // Checking methods in order needed
@@ -324,8 +323,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 {
                     shearGrossArea = m_designCode.DirectlyWeldedPlateBCFShearGrossArea(m_gusset.Length,
                                                                                        m_member.WebThickness);
-                    // This uses Depth, not Width as GetSupportClearDepth does, so the two clear
-                    // depths can differ.
+                    // This uses Depth, as GetSupportClearDepth does.
                     double supportClearDepth = m_member.Depth - 2 * m_member.SectionK;
                     tensionGrossArea = m_designCode.DirectlyWeldedPlateBCFTensionGrossArea(m_member.GrossArea,
                                                                                            m_member.WebThickness,
