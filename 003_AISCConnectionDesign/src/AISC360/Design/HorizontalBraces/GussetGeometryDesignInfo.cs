@@ -30,12 +30,12 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             get 
             {
-                // Pads the list to five points by repeating the last one, and this permanently
-                // changes the stored list. It throws an exception if there are no vertices, and it
-                // adds only one point per call.
-                if (m_vertexes.Count<5)
-                    m_vertexes.Add(m_vertexes[m_vertexes.Count-1]);
-                return m_vertexes.ToArray(); 
+                // Pads a copy of the list to five points by repeating the last one; the stored
+                // list is not changed. It throws an exception if there are no vertices.
+                List<XYZ.xyz> whitmore = new List<XYZ.xyz>(m_vertexes);
+                while (whitmore.Count<5)
+                    whitmore.Add(whitmore[whitmore.Count-1]);
+                return whitmore.ToArray(); 
             }
         }
         public void AddVertex(XYZ.xyz Vertex)
