@@ -425,8 +425,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             OptimizeBraceBolts();
             // The joint bolted optimization is used only when both sides are directly bolted. The
             // right side is always optimized there, and the front side only when a front beam
-            // exists. A side that is directly bolted while the other is not has no optimization in
-            // the else branch.
+            // exists. A side that is directly bolted while the other is not is optimized on its own
+            // in the else branch.
             if (m_rightBeamConnectorType == GussetConnectorType.HorizontalBeam_DirectlyBolted &&
                 m_frontBeamConnectorType == GussetConnectorType.HorizontalBeam_DirectlyBolted)
             {
@@ -444,6 +444,15 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                         case GussetConnectorType.HorizontalBeam_DirectlyWelded:
                             m_frontBeamDirectlyWeldedDesign.Optimize();
                             break;
+                        case GussetConnectorType.HorizontalBeam_DirectlyBolted:
+                        {
+                            CapacityInfo procedures = new CapacityInfo();
+                            procedures.Reset();
+                            OptimizeDirectlyBoltedFrontBeamAndGussetRows(procedures);
+                            OptimizeDirectlyBoltedFrontBeamAndGussetColumns(procedures);
+                            m_optimizer.Run();
+                            break;
+                        }
                         default:
                             break;
                     }
@@ -458,6 +467,15 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                         case GussetConnectorType.HorizontalBeam_DirectlyWelded:
                             m_rightBeamDirectlyWeldedDesign.Optimize();
                             break;
+                        case GussetConnectorType.HorizontalBeam_DirectlyBolted:
+                        {
+                            CapacityInfo procedures = new CapacityInfo();
+                            procedures.Reset();
+                            OptimizeDirectlyBoltedRightBeamAndGussetRows(procedures);
+                            OptimizeDirectlyBoltedRightBeamAndGussetColumns(procedures);
+                            m_optimizer.Run();
+                            break;
+                        }
                         default:
                             break;
                     }
