@@ -388,9 +388,9 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             // line crossing the front left brace.
             if (m_continuousBraces[0] || m_continuousBraces[2]) // Horizontal member is continuous
             {
-                // This gives the same value as GetFrontLeftBraceQuadAngle. It is measured down
-                // from 270, unlike the other braces, which measure up from their quadrant base.
-                double skewBrace = 270 - m_frontLeftBraceInfo.SkewAngle;
+                // This is measured up from 180, the base of the front left quadrant, like the
+                // other braces, which measure up from their quadrant base.
+                double skewBrace = m_frontLeftBraceInfo.SkewAngle - 180;
                 double skewHorizontalBrace = GetContinuousRearLeftFrontRightQuadAngle();
                 double skewsDiff = Math.Abs(skewBrace - skewHorizontalBrace);
 
