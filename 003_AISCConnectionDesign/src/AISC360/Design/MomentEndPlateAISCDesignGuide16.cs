@@ -204,7 +204,8 @@ namespace AISCConnectionDesign.AISC360.Design
                 DesignGuide16Configurations.Extended_4B_Stiffened,
                 DesignGuide16Configurations.Extended_Mult_1_2_Unstiffened,
                 DesignGuide16Configurations.Extended_Mult_1_3_Unstiffened,
-                DesignGuide16Configurations.Extended_Mult_1_3_Stiffened
+                DesignGuide16Configurations.Extended_Mult_1_3_Stiffened,
+                DesignGuide16Configurations.Extended_Mult_1_4_Unstiffened
             };
 
             DesignGuide16Configurations configuration = GetTopFlangeConfiguration();
@@ -220,7 +221,8 @@ namespace AISCConnectionDesign.AISC360.Design
                 DesignGuide16Configurations.Extended_4B_Stiffened,
                 DesignGuide16Configurations.Extended_Mult_1_2_Unstiffened,
                 DesignGuide16Configurations.Extended_Mult_1_3_Unstiffened,
-                DesignGuide16Configurations.Extended_Mult_1_3_Stiffened
+                DesignGuide16Configurations.Extended_Mult_1_3_Stiffened,
+                DesignGuide16Configurations.Extended_Mult_1_4_Unstiffened
             };
 
             DesignGuide16Configurations configuration = GetBottomFlangeConfiguration();
