@@ -162,10 +162,9 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         protected override double GetColumnFlangeMinimumRequiredThickness(double RequiredMoment)
         {
-            // The required thickness is checked once per beam flange and the larger governs; both
-            // passes use the top-flange bolt groups and the top-flange no-prying bolt strength,
-            // and only the flange thickness order and the flange thickness passed to the code
-            // differ.
+            // The required thickness is checked once per beam flange and the larger governs; each
+            // pass uses that flange's bolt groups, flange thickness order and flange thickness,
+            // and both use the top-flange no-prying bolt strength.
             REEPBoltsLeverArmsInfo bInfo = new REEPBoltsLeverArmsInfo(FBoltsDesignInfo.OuterTopBoltGroupInfo,
                                                           FBoltsDesignInfo.InnerTopBoltGroupInfo,
                                                           FBeamDesignInfo.d,
@@ -186,10 +185,10 @@ namespace AISCConnectionDesign.AISC360.Design
                                                                       ExtendedPlateBoltConfiguration(),
                                                                       GetTransverseStiffenerThickness());
             // The flange thicknesses are swapped here (tfbot first, tftop second) so the lever
-            // arms are measured from the bottom flange; the bolt groups stay the top ones, so the
-            // bottom result mirrors the top layout.
-            bInfo = new REEPBoltsLeverArmsInfo(FBoltsDesignInfo.OuterTopBoltGroupInfo,
-                                                          FBoltsDesignInfo.InnerTopBoltGroupInfo,
+            // arms are measured from the bottom flange; the bottom bolt groups are used, so the
+            // bottom result follows the bottom layout.
+            bInfo = new REEPBoltsLeverArmsInfo(FBoltsDesignInfo.OuterBottomBoltGroupInfo,
+                                                          FBoltsDesignInfo.InnerBottomBoltGroupInfo,
                                                           FBeamDesignInfo.d,
                                                           FBeamDesignInfo.tfbot, FBeamDesignInfo.tftop, 
                                                           FBeamDesignInfo.SlopeAngle);
@@ -197,9 +196,9 @@ namespace AISCConnectionDesign.AISC360.Design
                                                                       FSupportDesignInfo.BasicInfo.ConnectedWidth,
                                                                       FBeamDesignInfo.tfbot,
                                                                       FBoltsDesignInfo.HorizontalSpacing,
-                                                                      FBoltsDesignInfo.OuterTopBoltGroupInfo.VerticalSpacing,
-                                                                      FBoltsDesignInfo.OuterTopBoltGroupInfo.DistanceToBeamFlange,
-                                                                      FBoltsDesignInfo.InnerTopBoltGroupInfo.DistanceToBeamFlange,
+                                                                      FBoltsDesignInfo.OuterBottomBoltGroupInfo.VerticalSpacing,
+                                                                      FBoltsDesignInfo.OuterBottomBoltGroupInfo.DistanceToBeamFlange,
+                                                                      FBoltsDesignInfo.InnerBottomBoltGroupInfo.DistanceToBeamFlange,
                                                                       bInfo.BoltArm0, bInfo.BoltArm1,
                                                                       bInfo.BoltArm2, bInfo.BoltArm3, bInfo.BoltArm4,
                                                                       GetNoPryngBoltTensionRuptureStrengthTopFlange(),
