@@ -542,10 +542,13 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             //wAve(l)  average bolt width for the vertical leg of the shear plate
             double wAvl = m_designCode.GetAreaReduction(m_boltInfo.Diameter, m_beamInfo.HoleType, true,
                                                         m_beamInfo.SlotDirection);
-            // The connection length passed is the number of columns times the longitudinal
-            // spacing.
-            double U = m_designCode.GetCase2ShearLagFactor(GetCopedBeamCentroidOnX(),
-                                                           m_boltsColumns * m_boltInfo.LongitudinalSpacing);
+            // The connection length passed is the number of column spaces times the transverse
+            // spacing. A single bolt column has no connection length, so the connected web's share
+            // of the gross area is used instead, as for an uncoped beam.
+            double U = m_boltsColumns > 1
+                ? m_designCode.GetCase2ShearLagFactor(GetCopedBeamCentroidOnX(),
+                                                      (m_boltsColumns - 1) * m_boltInfo.TransverseSpacing)
+                : GetCopedBeamWebHalfGrossArea() / (GetCopedBeamFlangeHalfGrossArea() + GetCopedBeamWebHalfGrossArea());
             double Ae = m_designCode.GetSectionNetArea(GetCopedBeamGrossArea(), m_beamInfo.tw, wAvl, m_boltsRows);
 
             return m_designCode.MemberITensileRuptureCopedBolted(Ae, U, m_beamInfo.Fu);
@@ -661,9 +664,9 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                         return m_designCode.GetShearPlateMaximumLengthDueMember(m_beamInfo.Depth, m_beamInfo.Ktop, m_beamInfo.Kbottom, m_copeInfo.dc1, m_copeInfo.dc2);
                     case ConnectionPosition.TopLocated:
                         // Top position: the depth minus the top edge distance, minus the larger of
-                        // the k distance and the top cope depth, so the plate clears both the
+                        // the bottom k distance and the bottom cope depth, so the plate clears both the
                         // fillet and the cope.
-                        return m_beamInfo.Depth - m_plateInfo.DistTopEdge - Math.Max(m_beamInfo.Ktop, m_copeInfo.dc1);
+                        return m_beamInfo.Depth - m_plateInfo.DistTopEdge - Math.Max(m_beamInfo.Kbottom, m_copeInfo.dc2);
                     case ConnectionPosition.BottomLocated:
                         return m_designCode.GetShearPlateMaximumLengthDueMember(m_beamInfo.Depth, m_beamInfo.Ktop, m_beamInfo.Kbottom, m_copeInfo.dc1, m_copeInfo.dc2);
                     default:
@@ -2113,9 +2116,8 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// </summary>
         protected SmallDimensionCheckConstrains CheckBeamMaxThickness()
         {
-            // The skew angle is passed straight to Math.Sin here, while other code converts
-            // SkewAngle with DegToRad first.
-            var maxThickness = m_designCode.GetMaxThicknessForSkewedShearPlate(Math.Sin(m_beamInfo.SkewAngle));
+            // The skew angle is converted with DegToRad before Math.Sin, as in other code.
+            var maxThickness = m_designCode.GetMaxThicknessForSkewedShearPlate(Math.Sin(m_beamInfo.SkewAngle.DegToRad()));
             if (CheckEitherThickness())
             {
                 // The skewed-plate limit is tightened to the general shear-plate maximum when
