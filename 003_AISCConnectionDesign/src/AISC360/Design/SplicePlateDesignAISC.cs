@@ -178,7 +178,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// Clear web depth of the brace: the section depth minus, at each flange, the larger of the
         /// flange thickness and k. For example, d = 12, tf = 0.5 and k = 1 at both flanges give 12
         /// - 1 - 1 = 10. W sections take the top and bottom values separately; any other shape
-        /// subtracts a single max(tf, k) once.
+        /// subtracts the same max(tf, k) at both flanges.
         /// </summary>
         private double GetAvailableBraceWebDepth()
         {
@@ -188,7 +188,7 @@ namespace AISCConnectionDesign.AISC360.Design
                        Math.Max(m_connector.BeamPlate.Section.tfBot, m_connector.BeamPlate.Section.kBot);
             else
                 return m_connector.BeamPlate.Section.d -
-                       Math.Max(m_connector.BeamPlate.Section.tf, m_connector.BeamPlate.Section.k);
+                       2 * Math.Max(m_connector.BeamPlate.Section.tf, m_connector.BeamPlate.Section.k);
         }
 
         /// <summary>
