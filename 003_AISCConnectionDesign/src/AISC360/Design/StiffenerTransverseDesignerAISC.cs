@@ -139,7 +139,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private double GetStiffenerEffectiveWidth()
         {
-            return GetStiffenerBasicInfo().Width - GetStiffenerBasicInfo().CornerClipLength;
+            return GetStiffenerBasicInfo().Width - GetStiffenerBasicInfo().CornerClipWidth;
         }
 
         /// <summary>
