@@ -161,9 +161,9 @@ namespace AISCConnectionDesign.AISC360.Design
         ///</summary>
         public void AddCompatibilityWarningsWithoutSupport()
         {
-            // This reads mConnector directly, unlike the check methods, so it needs a non-null
-            // connector; the beam fit check runs only when the beam plate has a section.
-            if (mConnector.BeamPlate.Section != null)
+            // This reads mConnector directly, unlike the check methods; the beam fit check runs
+            // when no connector exists or when the beam plate has a section.
+            if (mConnector == null || mConnector.BeamPlate.Section != null)
                 mDesigner.AddWarning(mOwner, CheckConnectorFitInBeam(), WarningTypes.eGeneralVariable);
             mDesigner.AddWarning(mOwner, CheckMembersCompatibility(), WarningTypes.eGeneralVariable);
         }
