@@ -218,7 +218,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             // Returns warning 10 when the seat angle is at least as long as the beam flange width;
             // a strictly shorter angle passes.
-            if (mConnector.BeamPlate.Section.bf < mConnector.SeatAngleLength)
+            if (mConnector.SeatAngleLength < mConnector.BeamPlate.Section.bf)
                 return null;
 
             return 10;
