@@ -885,7 +885,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				else
 				{
 					lbarra = ((braceDepth - 2 * braceTfTop) * braceTw * braceTw / 4
-						+ braceTfTop * braceBfTop * braceBfTop / 4) / Area;
+						+ (braceSectionShape == SectionShapes.T ? 1 : 2) * braceTfTop * braceBfTop * braceBfTop / 4) / Area;
 				}
 
 				if (Areinf > MathEx.ZERO)
