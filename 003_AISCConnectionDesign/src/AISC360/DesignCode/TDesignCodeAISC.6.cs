@@ -374,7 +374,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         }
         public bool HSSRectFDTAditionalLimitsApplicability(SectionShapes supportShape, double beamSectionBf, double supportSectionWidth, double supportSectionThickness)
         {
-            return m_specifications.HSSRectFDTAditionalLimitsApplicability(GetConvertedSectionShapes(SectionShapes.Rectangular), beamSectionBf, supportSectionWidth, supportSectionThickness);
+            return m_specifications.HSSRectFDTAditionalLimitsApplicability(GetConvertedSectionShapes(supportShape), beamSectionBf, supportSectionWidth, supportSectionThickness);
         }
         /// <summary>
         /// The support gives the wall properties (Fy, B, t). The beam gives the "plate" loading the
