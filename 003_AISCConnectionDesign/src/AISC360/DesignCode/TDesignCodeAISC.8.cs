@@ -612,7 +612,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                     // Flush_6B goes through the local Config6 helper, which derives Hf, Fs and Fc
                     // before calling the specification. The arguments are placed by position, so
                     // check them against the helper's parameter order before changing either.
-                    return MEPFlushConfig6UnStiffenedColumnYieldLineMechanismParameter(Width, h1, Pso, SpaV, Psi, SpaH);
+                    return MEPFlushConfig6UnStiffenedColumnYieldLineMechanismParameter(Width, h1, Pso, SpaH, SpaV, StiffenerThickness);
                 default:
                     return 0;
             }
