@@ -504,7 +504,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         protected double EccentricBearingBaseVerticalForce(SteelFrameConnectionElements.Plates.TGenericPlate Plate, SlotDirection VertSlot,
         bool HoleDef, double OverriddenTp, double OverriddenFu, double ConnectorNumber, double BoltGroupCoefficient)
         {
-            return EccentricBearingBaseVerticalForce(Plate.Bolt, Plate.HoleType, Plate.VertSlot, Plate.PlateType,
+            return EccentricBearingBaseVerticalForce(Plate.Bolt, Plate.HoleType, VertSlot, Plate.PlateType,
                 HoleDef, Plate.nrow, Plate.ncol, Plate.LeV, Plate.SpaV, OverriddenTp, OverriddenFu, ConnectorNumber, BoltGroupCoefficient);
         }
         protected double EccentricBearingBaseVerticalForce(SteelFrameConnectionElements.Plates.TGenericPlate Plate, SlotDirection VertSlot,
