@@ -138,9 +138,9 @@ namespace AISCConnectionDesign.AISC360.Loads
                     m_loads.BraceAxial(BraceIndex),
                     m_braces[BraceIndex].SinAngle);
 
-                // For ec = 150 and TanAngle = 2, zc = 300; the moment arm passed on is zc -
-                // BetaBar.
-                double zc = (m_braces[BraceIndex].ec * m_braces[BraceIndex].TanAngle);
+                // For ec = 150, TanAngle = 2 and eb = 200, zc = 150 * 2 - 200 = 100; the moment
+                // arm passed on is zc - BetaBar.
+                double zc = (m_braces[BraceIndex].ec * m_braces[BraceIndex].TanAngle) - m_braces[BraceIndex].eb;
 
                 Mc = m_designCode.ColumnConnectorEdgeForceMc(
                     Hc, zc - m_braces[BraceIndex].BetaBar);
