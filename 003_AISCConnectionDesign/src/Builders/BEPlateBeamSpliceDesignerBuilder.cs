@@ -49,13 +49,12 @@ namespace AISCConnectionDesign.Builders
         {
             MomentEndPlateAISCDesignGuide guide = new MomentEndPlateAISCDesignGuide16(mDesignCodeAISC, mDesignParameters, mJoint.SupportDesingInfo, mJoint.LeftBeamInfo, mJoint.PlateDesignInfo,
                                                                                mJoint.m_plateData.BEPType, mJoint.BoltsInfoAlert, true);
-            // Haunch info follows the left haunch test, but the bottom stiffener test below uses
-            // IsHaunched, the same check as on the right side.
+            // Haunch info and the bottom stiffener test below both follow the left haunch test.
             if (mJoint.IsLeftHaunched())
                 guide.AssignBeamHaunchInfo(mJoint.LeftHaunchDesingInfo);
             if (mJoint.IncludeStiffener && new ArrayList { ExtendedPlateConfiguration.SINGLESIDEDEXTENDEDWITHSTIFFENER, ExtendedPlateConfiguration.HALFSIDEDEXTENDEDWITHSTIFFENERS }.Contains(mJoint.m_plateData.BEPType))
                 guide.AssignBeamTopStiffener(mJoint.BeamTopStiffenerInfo);
-            if (mJoint.IncludeStiffener && new ArrayList { ExtendedPlateConfiguration.SINGLESIDEDBOTTOMEXTENDEDWITHSTIFFENER, ExtendedPlateConfiguration.HALFSIDEDEXTENDEDWITHSTIFFENERS }.Contains(mJoint.m_plateData.BEPType) && !mJoint.IsHaunched())
+            if (mJoint.IncludeStiffener && new ArrayList { ExtendedPlateConfiguration.SINGLESIDEDBOTTOMEXTENDEDWITHSTIFFENER, ExtendedPlateConfiguration.HALFSIDEDEXTENDEDWITHSTIFFENERS }.Contains(mJoint.m_plateData.BEPType) && !mJoint.IsLeftHaunched())
                 guide.AssignBeamBottomStiffener(mJoint.BeamBottomStiffenerInfo);
             // The left side uses the Inner gusset flags but attaches the same top and bottom
             // gusset plate objects as the right side.
