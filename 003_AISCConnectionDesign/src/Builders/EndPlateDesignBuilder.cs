@@ -145,7 +145,7 @@ namespace AISCConnectionDesign.Builders
                 setbackTop = MathEx.INFINITE;
                 // This is the distance from a bolt line to the flange edge; for example, bf = 10
                 // and SpaH = 5.5 give (10 - 5.5) / 2 = 2.25.
-                setbackBottom = (Math.Max(m_joint.SupportSection.bfTop, m_joint.SupportSection.bfTop) - m_joint.EndPlateSupportSpaH) / 2;
+                setbackBottom = (Math.Max(m_joint.SupportSection.bfTop, m_joint.SupportSection.bfBot) - m_joint.EndPlateSupportSpaH) / 2;
             }
 
             else
