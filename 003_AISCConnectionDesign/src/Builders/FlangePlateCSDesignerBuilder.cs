@@ -187,9 +187,9 @@ namespace AISCConnectionDesign.Builders
 
 		private double GetBottomInteriorFlangePlateWidth()
 		{
-			// This uses the top column's kBot, not a value from the bottom column, so the bottom
-			// interior width depends on the top section.
-			return 0.5 * (GetBottomFlangePlateWidth() - (2 * m_joint.TopColumnSection.kBot));
+			// This uses the bottom column's kBot, so the bottom interior width depends on the
+			// bottom section.
+			return 0.5 * (GetBottomFlangePlateWidth() - (2 * m_joint.BottomColumnSection.kBot));
 		}
 
 		private bool ColumnsOfSameSize()
