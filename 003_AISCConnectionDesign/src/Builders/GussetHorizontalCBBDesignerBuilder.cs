@@ -241,7 +241,7 @@ namespace AISCConnectionDesign.Builders
         private WrapAroundGussetDesignInfo CreateFrontBeamWrapAroundGussetInfo()
         {
             return new WrapAroundGussetDesignInfo(0.0,
-                m_joint.GussetBorderCoordinates[0].x - m_joint.GussetBorderCoordinates[1].y, 0.0, 0.0,
+                m_joint.GussetBorderCoordinates[0].y - m_joint.GussetBorderCoordinates[1].y, 0.0, 0.0,
                 90.0 - m_joint.FrontRightBraceSkewAngle, 0.0, 0.0, XYZ.xyz.ZERO);
         }
 
