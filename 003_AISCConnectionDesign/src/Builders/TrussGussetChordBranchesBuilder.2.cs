@@ -343,9 +343,8 @@ namespace AISCConnectionDesign.Builders
                     return UpperRightBranchVerticalData().ConnectedThickness;
                 case SectionShapes.M:
                 case SectionShapes.MC:
-                    // M and MC report half the connected thickness, while the other rolled shapes
-                    // report the full value.
-                    return 0.5 * UpperRightBranchVerticalData().ConnectedThickness;
+                    // M and MC report the full connected thickness, like the other rolled shapes.
+                    return UpperRightBranchVerticalData().ConnectedThickness;
                 default:
                     throw new ArgumentException( "Brace section shape not allowed" );
             }
