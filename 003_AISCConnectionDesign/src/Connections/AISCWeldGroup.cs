@@ -657,11 +657,11 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public BoltGroupLoadRecord()
         {
-            EccentricityX = ((Double)0).FromDataType(DataType.Force);
-            EccentricityZ = ((Double)0).FromDataType(DataType.Force);
-            Shear = ((Double)0).FromDataType(DataType.Stress);
+            EccentricityX = ((Double)0).FromDataType(DataType.Length);
+            EccentricityZ = ((Double)0).FromDataType(DataType.Length);
+            Shear = ((Double)0).FromDataType(DataType.Force);
             Angle = ((Double)0).FromDataType(DataType.Angle);
-            Axial = ((Double)0).FromDataType(DataType.Stress);
+            Axial = ((Double)0).FromDataType(DataType.Force);
         }
     }
 }
