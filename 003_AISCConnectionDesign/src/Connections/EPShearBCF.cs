@@ -308,6 +308,12 @@ namespace AISCConnectionDesign.Connections
                         return 27;
                     }
                     break;
+                case 22:
+                    if(B.ToDouble() <= 0)
+                    {
+                        return 27;
+                    }
+                    break;
                 case 23:
                     if(tp.ToDouble() <= 0)
                     {
