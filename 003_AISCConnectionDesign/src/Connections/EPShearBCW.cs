@@ -194,9 +194,9 @@ namespace AISCConnectionDesign.Connections
                     if (!ValidMaterial(SupportPlateMaterial)) return 45;
                     break;
                 case 23:
-                    // PelriMex 23 and 25 both test tp; ID 23 still keys L elsewhere, so a nonpositive
-                    // tp reports on both entries.
-                    if (!(tp.ToDouble() > 0)) return 27;
+                    // PelriMex 23 and 25 test L and tp respectively, each reporting a nonpositive
+                    // value on its own entry.
+                    if (!(L.ToDouble() > 0)) return 27;
                     break;
                 case 25:
                     if (!(tp.ToDouble() > 0)) return 27;
