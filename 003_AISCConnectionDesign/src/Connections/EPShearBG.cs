@@ -259,9 +259,9 @@ namespace AISCConnectionDesign.Connections {
                 if (!MatchesShape(SupportSection, SectionShapes.I)) return 22;
                 break;
             case 23:
-                // PelriMex 23 and 25 both test tp. ID 23 is what shows when the connection is welded,
-                // so a zero plate thickness is reported under both PelriMex.
-                if (!(tp.ToDouble() > 0.0)) return 27;
+                // PelriMex 23 and 25 test L and tp. ID 23 is what shows when the connection is welded,
+                // so a zero plate length is reported under it.
+                if (!(L.ToDouble() > 0.0)) return 27;
                 break;
             case 25:
                 if (!(tp.ToDouble() > 0.0)) return 27;
@@ -425,8 +425,7 @@ namespace AISCConnectionDesign.Connections {
                 return false;
             case 23:
                 // ID 23 is the plate-length input, which becomes editable only for welded
-                // connections. In EqualData and AcquireData it maps to L, while HasError checks tp
-                // under the same ID.
+                // connections. In EqualData, AcquireData and HasError it maps to L.
                 return Bolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
             case 24:
                 return Bolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
