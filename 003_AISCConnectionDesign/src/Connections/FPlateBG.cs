@@ -404,9 +404,9 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(18) && oth.TopFPlateTp != TopFPlateTp) return false;
             if (IsActive(19) && !oth.TopFPlateMaterial.Equals(TopFPlateMaterial, StringComparison.OrdinalIgnoreCase)) return false;
             if (IsActive(20) && oth.FPlateBeamPlateBoltsBolted != FPlateBeamPlateBoltsBolted) return false;
-            // FPlateBeamPlateBoltsBolt gets no default in AssignDefaultVariablesValue, so when it
-            // is enabled and unset this call runs on a null string.
-            if (IsActive(21) && !oth.FPlateBeamPlateBoltsBolt.Equals(FPlateBeamPlateBoltsBolt, StringComparison.OrdinalIgnoreCase)) return false;
+            // FPlateBeamPlateBoltsBolt gets no default in AssignDefaultVariablesValue, so it may
+            // be null here; the static comparison handles that.
+            if (IsActive(21) && !string.Equals(oth.FPlateBeamPlateBoltsBolt, FPlateBeamPlateBoltsBolt, StringComparison.OrdinalIgnoreCase)) return false;
             if (IsActive(22) && oth.FPlateBeamPlateBoltsNrow != FPlateBeamPlateBoltsNrow) return false;
             if (IsActive(23) && oth.FPlateBeamPlateBoltsSpah != FPlateBeamPlateBoltsSpah) return false;
             if (IsActive(24) && oth.FPlateBeamPlateBoltsSpav != FPlateBeamPlateBoltsSpav) return false;
