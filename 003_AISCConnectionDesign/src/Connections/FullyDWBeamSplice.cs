@@ -511,7 +511,7 @@ namespace AISCConnectionDesign.Connections
 
 			// Compares only fields active on this instance, so inactive values may differ and
 			// still count as equal. String names compare without regard to case. A null name on
-			// the other instance throws, because Equals is called on it.
+			// the other instance can throw where Equals is called on it.
 			var e = Other as FullyDWBeamSplice;
 			if (IsActive((int)VariablesID.eDesignCode) && e.DesignCode != DesignCode) return false;
 			if (IsActive((int)VariablesID.eIsApex) && e.IsApex != IsApex) return false;
@@ -519,7 +519,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive((int)VariablesID.eType) && e.BeamType != BeamType) return false;
 			if (IsActive((int)VariablesID.eTaperedBeamSection) && !e.BeamSectionTapered.Equals(BeamSectionTapered,
 					StringComparison.OrdinalIgnoreCase)) return false;
-			if (IsActive((int)VariablesID.ePrismaticBeamSection) && !e.BeamSection.Equals(BeamSection,
+			if (IsActive((int)VariablesID.ePrismaticBeamSection) && !string.Equals(e.BeamSection, BeamSection,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eBeamInitialDepth) && e.BeamInitialDepth != BeamInitialDepth) return false;
 			if (IsActive((int)VariablesID.eBeamFinalDepth) && e.BeamFinalDepth != BeamFinalDepth) return false;
