@@ -317,11 +317,11 @@ namespace AISCConnectionDesign.Connections
                             break;
                         //DC_Toe_L
                         case (int)Variables.DC_Toe_L:
-                            // This case returns URBrace_DC_Heel_L under option 166. DC_Heel_L
+                            // This case returns URBrace_DC_Toe_L under option 165. DC_Heel_L
                             // itself has no case at this location, so asking for it here throws.
-                            if (IsActive(166))
+                            if (IsActive(165))
                             {
-                                return new EditionVariableData(166, URBrace_DC_Heel_L.ToUnitSystem().ToSmartString());
+                                return new EditionVariableData(165, URBrace_DC_Toe_L.ToUnitSystem().ToSmartString());
                             }
                             break;
                         //DC_WPD_FilletSize
