@@ -474,8 +474,8 @@ namespace AISCConnectionDesign.Connections
                                 return new EditionVariableData(299, ULBranch_Claw_Leh.ToUnitSystem().ToSmartString());
                             break;
                         case 203:
-                            if (IsActive(BRANCH_UR_CODE))
-                                return new EditionVariableData(BRANCH_UR_CODE, ULBranch_Claw_Lev.ToUnitSystem().ToSmartString());
+                            if (IsActive(300))
+                                return new EditionVariableData(300, ULBranch_Claw_Lev.ToUnitSystem().ToSmartString());
                             break;
                         case 77:
                             if (IsActive(310))
