@@ -1013,11 +1013,10 @@ namespace AISCConnectionDesign.Connections
             targetJoint.FrontLeftBraceTopConnected = FrontLeftBraceTopConnected;
             targetJoint.FrontLeftBraceBraceInvert = FrontLeftBraceBraceInvert;
             // The brace numbering follows AssignModelData, where Brace1 to Brace4 are front right,
-            // rear right, rear left and front left. So 1_3 is the front-right/rear-left pair, yet
-            // it is passed as the rear-right/front-left continuity. The reverse mapping in
-            // AcquireData matches this.
-            targetJoint.ContinuousBraceRearRightAndFrontLeft = OneContinuousBrace1_3;
-            targetJoint.ContinuousBraceRearLeftAndFrontRight = OneContinuousBrace2_4;
+            // rear right, rear left and front left. So 1_3 is the front-right/rear-left pair and
+            // is passed as that continuity. AcquireData reads it back the same way.
+            targetJoint.ContinuousBraceRearLeftAndFrontRight = OneContinuousBrace1_3;
+            targetJoint.ContinuousBraceRearRightAndFrontLeft = OneContinuousBrace2_4;
             targetJoint.BraceGussetPlateL1 = BraceGussetPlateL1.ToDouble();
             targetJoint.BraceGussetPlateL2 = BraceGussetPlateL2.ToDouble();
             targetJoint.GussetThickness = Thickness.ToDouble();
@@ -1114,10 +1113,10 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(31)) FrontLeftBraceLongLegOnGusset = targetJoint.FrontLeftBraceLongLegOnGusset;
             if (IsActive(32)) FrontLeftBraceTopConnected = targetJoint.FrontLeftBraceTopConnected;
             if (IsActive(33)) FrontLeftBraceBraceInvert = targetJoint.FrontLeftBraceBraceInvert;
-            // The mapping is the reverse of AssingData: 1_3 pairs with rear right and front left,
-            // and 2_4 pairs with rear left and front right.
-            if (IsActive(34)) OneContinuousBrace1_3 = targetJoint.ContinuousBraceRearRightAndFrontLeft;
-            if (IsActive(35)) OneContinuousBrace2_4 = targetJoint.ContinuousBraceRearLeftAndFrontRight;
+            // The mapping mirrors AssingData: 1_3 pairs with rear left and front right,
+            // and 2_4 pairs with rear right and front left.
+            if (IsActive(34)) OneContinuousBrace1_3 = targetJoint.ContinuousBraceRearLeftAndFrontRight;
+            if (IsActive(35)) OneContinuousBrace2_4 = targetJoint.ContinuousBraceRearRightAndFrontLeft;
             if (IsActive(36)) BraceGussetPlateL1 = Quantity.FromSample(targetJoint.BraceGussetPlateL1, BraceGussetPlateL1);
             if (IsActive(37)) BraceGussetPlateL2 = Quantity.FromSample(targetJoint.BraceGussetPlateL2, BraceGussetPlateL2);
             if (IsActive(38)) Thickness = Quantity.FromSample(targetJoint.GussetThickness, Thickness);
