@@ -208,7 +208,8 @@ namespace AISCConnectionDesign.Connections
             BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
             BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
             BeamBottomFlangeWeldD = 4;
-            // WebShearWeld receives no name default here. Only its size is set.
+            // WebShearWeld takes the database default name, like the other welds.
+            WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldD = 4;
             HaunchFlangeWeldType = WeldTypeDraw.Fillet;
             HaunchFlangeWeld = mDatabase.Welds.Default.Name;
@@ -715,8 +716,8 @@ namespace AISCConnectionDesign.Connections
                     if (BeamBottomFlangeWeldD <= 0)
                         return 27;
                     break;
-                // WebShearWeld has no default name, so on a fresh connection this check can report
-                // the empty-name code.
+                // WebShearWeld starts from the database default name, so this check reports the
+                // empty-name code only when the name has been cleared.
                 case 47:
                     if (string.IsNullOrWhiteSpace(WebShearWeld))
                         return 56;
