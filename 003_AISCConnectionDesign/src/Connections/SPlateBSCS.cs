@@ -314,7 +314,7 @@ namespace AISCConnectionDesign.Connections
                     break;
                 // The weld setback may be zero, and only a negative value is rejected. Every other
                 // length below must be strictly positive.
-                case 16:
+                case 18:
 
                     if (Weldsetback.ToDouble() < 0)
                         return 26;
