@@ -443,7 +443,7 @@ namespace AISCConnectionDesign.Connections
 			//Compare
 			if (IsActive(2) && ThisOther.DesignCode != DesignCode)
 				return false;
-			if (IsActive(3) && ThisOther.IsCorrosionExposed != IsCorrosionExposed)
+			if (IsActive(2) && ThisOther.IsCorrosionExposed != IsCorrosionExposed)
 				return false;
 			if (IsActive(4) && ThisOther.OppositeConnection != OppositeConnection)
 				return false;
