@@ -958,7 +958,7 @@ namespace AISCConnectionDesign.LanguageStrings
         }
 
         /// <summary>
-        /// StiffenerTypes.None returns DROPDOWN_JOA_00000003, the HSS key in GussetConnectorType.
+        /// StiffenerTypes.None returns DROPDOWN_JOA_00000001, the shared "none" key.
         /// Continuous returns DROPDOWN_JOA_00000080, also used by PRConnectorType.Stiffened and
         /// HollowSectionEndConnectionType.Plate. Any change to those keys' text shows up in all of
         /// these lists.
@@ -969,7 +969,7 @@ namespace AISCConnectionDesign.LanguageStrings
             switch (p)
             {
                 case SteelFrameConnectionElements.StiffenerTypes.None:
-                    return AISCStrings.DROPDOWN_JOA_00000003;
+                    return AISCStrings.DROPDOWN_JOA_00000001;
                 case SteelFrameConnectionElements.StiffenerTypes.Continuous:
                     return AISCStrings.DROPDOWN_JOA_00000080;
                 case SteelFrameConnectionElements.StiffenerTypes.Partial:
