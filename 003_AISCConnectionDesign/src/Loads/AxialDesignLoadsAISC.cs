@@ -93,27 +93,26 @@ namespace AISCConnectionDesign.Loads
         }
 
         /// <summary>
-        /// This method shares the same two cached fields as UpdateMaxAxial. Whichever of the two
-        /// runs first after an Assign decides the cached values.
+        /// This method keeps its own two cached fields, separate from those of UpdateMaxAxial.
         /// </summary>
         private void UpdateMaxAmplifiedAxial()
         {
-            if (mMaxAxialCompression != null || mMaxAxialTension != null)
+            if (mMaxAmplifiedAxialCompression != null || mMaxAmplifiedAxialTension != null)
                 return;
-            mMaxAxialTension = 0;
-            mMaxAxialCompression = 0;
+            mMaxAmplifiedAxialTension = 0;
+            mMaxAmplifiedAxialCompression = 0;
 
             foreach (Load load in mLoads)
             {
                 // Gravity combinations count as zero when seismic provisions are on.
                 double loadAxial =AmplifiedAxial(load.LoadType, load.Axial);
-                double loadAxialCompression = Math.Max(loadAxial, 0.0);
-                double loadAxialTension = Math.Min(loadAxial, 0.0);
+                double loadAxialCompression = Math.Abs(Math.Min(loadAxial, 0.0));
+                double loadAxialTension = Math.Max(loadAxial, 0.0);
 
                 if (loadAxial > 0)
-                    mMaxAxialTension = Math.Max((double)mMaxAxialTension, loadAxialCompression);
+                    mMaxAmplifiedAxialTension = Math.Max((double)mMaxAmplifiedAxialTension, loadAxialTension);
                 else
-                    mMaxAxialCompression = Math.Max((double)mMaxAxialCompression, loadAxialTension);
+                    mMaxAmplifiedAxialCompression = Math.Max((double)mMaxAmplifiedAxialCompression, loadAxialCompression);
             }
 
         }
@@ -132,6 +131,8 @@ namespace AISCConnectionDesign.Loads
         /// </summary>
         private System.Double? mMaxAxialCompression = 0;
         private System.Double? mMaxAxialTension = 0;
+        private System.Double? mMaxAmplifiedAxialCompression = 0;
+        private System.Double? mMaxAmplifiedAxialTension = 0;
 
 
         /// <summary>
@@ -153,6 +154,8 @@ namespace AISCConnectionDesign.Loads
             // Clearing the cache forces the next maximum query to rescan every load.
             mMaxAxialCompression = null;
             mMaxAxialTension = null;
+            mMaxAmplifiedAxialCompression = null;
+            mMaxAmplifiedAxialTension = null;
         }
 
         /// <summary>
@@ -249,7 +252,7 @@ namespace AISCConnectionDesign.Loads
         public double MaxAmplifiedAxialTension()
         {
             UpdateMaxAmplifiedAxial();
-            return (double)mMaxAxialTension;
+            return (double)mMaxAmplifiedAxialTension;
         }
 
         /// <summary>
