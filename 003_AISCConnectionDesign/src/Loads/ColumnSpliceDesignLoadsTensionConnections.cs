@@ -6,8 +6,8 @@ using SteelFrameConnectionElements.Loads;
 namespace AISCConnectionDesign.Loads
 {
     /// <summary>
-    /// Column splice loads carry only an axial force; every moment, maximum and amplified value is
-    /// reported as zero.
+    /// Column splice loads carry only an axial force; every moment, maximum and amplified value other
+    /// than the amplified axial force is reported as zero.
     /// </summary>
     public class ColumnSpliceDesignLoadsTensionConnections : IDesignLoads
     {
@@ -56,7 +56,7 @@ namespace AISCConnectionDesign.Loads
 
         public double AmplifiedRup() => 0.0;
 
-        public double AmplifiedAxial() => 0.0;
+        public double AmplifiedAxial() => AmplifiedLoad(Axial());
 
         public double AmplifiedInPlaneMoment() => 0.0;
 
