@@ -195,10 +195,10 @@ namespace AISCConnectionDesign.Loads
 
         public double MaxPufTension() => Math.Max(GetTension(PufTop()), GetTension(PufBottom()));
         /// <summary>
-        /// Compression values are zero or negative, so this Max gives the one nearer zero; for top
-        /// -5 and bottom -2 it returns -2.
+        /// Compression values are zero or negative, so this Min gives the larger compression; for top
+        /// -5 and bottom -2 it returns -5.
         /// </summary>
-        public double MaxPufCompression() => Math.Max(GetCompression(PufTop()), GetCompression(PufBottom()));
+        public double MaxPufCompression() => Math.Min(GetCompression(PufTop()), GetCompression(PufBottom()));
 
         /// <summary>
         /// Angle in degrees measured from the axial direction toward the shear; zero axial and
