@@ -72,12 +72,12 @@ namespace AISCConnectionDesign.Loads
 			return AmplifiedLoad(mLoads[mLoadsCursor.Current].InPlaneMoment);
 		}
 		/// <summary>
-		/// Uses the raw stored values without the amplified filter, so unlike AmplifiedRup and
-		/// AmplifiedAxial it is never zeroed.
+		/// Uses the filtered values, so like AmplifiedRup and AmplifiedAxial it is zeroed for a
+		/// plain combination when seismic provisions apply.
 		/// </summary>
 		public double AmplifiedForceMagnitude()
 		{
-			return GetForceMagnitude(mLoads[mLoadsCursor.Current].Axial, mLoads[mLoadsCursor.Current].Rup);
+			return GetForceMagnitude(AmplifiedAxial(), AmplifiedRup());
 		}
 		public double AmplifiedForceAngle()
 		{
