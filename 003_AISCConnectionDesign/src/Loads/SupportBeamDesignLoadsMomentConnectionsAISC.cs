@@ -365,9 +365,9 @@ namespace AISCConnectionDesign.Loads
 
         public double MaxPufCompression()
         {
-            // Compression values are zero or negative, so Max picks the smaller magnitude. For
-            // example -5 and -20 give -5.
-            return Math.Max(GetCompression(mLoads[mLoadsCursor.Current].PufTop), GetCompression(mLoads[mLoadsCursor.Current].PufBottom));
+            // Compression values are zero or negative, so Min picks the larger magnitude. For
+            // example -5 and -20 give -20.
+            return Math.Min(GetCompression(mLoads[mLoadsCursor.Current].PufTop), GetCompression(mLoads[mLoadsCursor.Current].PufBottom));
         }
 
         /// <summary>
