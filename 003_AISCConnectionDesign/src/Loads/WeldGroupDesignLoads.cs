@@ -63,7 +63,7 @@ namespace AISCConnectionDesign.Loads
         /// </summary>
         private struct Load
         {
-            public Load(string description, double pux, double puy, double puz, double mux, double muy, double muz)
+            public Load(string description, double pux, double puy, double puz, double mux, double muy, double muz) : this()
             {
                 Description = description;
                 Pux = pux;
