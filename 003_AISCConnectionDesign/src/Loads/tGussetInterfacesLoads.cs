@@ -371,7 +371,7 @@ namespace AISCConnectionDesign.Loads
             if (m_braces[leftBraceIndex] != null)
             {
                 LeftForce = m_interfacesLoads[GetBeamBraceConnectorIndex(leftBraceIndex)].Axial(LoadIndex);
-                LeftArm = m_braces[leftBraceIndex].Xc + GetCenterX(GetChevronConnectorIndex(Position));
+                LeftArm = m_braces[leftBraceIndex].Xc - GetCenterX(GetChevronConnectorIndex(Position));
             }
             return GetChevronMoment(RightForce, LeftForce, RightArm, LeftArm);
         }
