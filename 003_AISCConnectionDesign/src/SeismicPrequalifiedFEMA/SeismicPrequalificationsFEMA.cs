@@ -458,8 +458,8 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 
         private void ReportProtectedZone()
         {
-            // The protected zone length is formatted using the ForceLength data type.
-            ReportNote(string.Format("{0} = {1}", LanguageReport.ProtectedZone, GetProtectedZone().FromDataType(DataType.ForceLength).ToString(true)));
+            // The protected zone length is formatted using the Length data type.
+            ReportNote(string.Format("{0} = {1}", LanguageReport.ProtectedZone, GetProtectedZone().FromDataType(DataType.Length).ToString(true)));
             ReportNote(string.Empty);
         }
 
