@@ -29,9 +29,9 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
 		private SmallDimensionCheckConstrains GetBeamSpanToDepthRatioCheck()
 		{
-			// The ratio is rounded to a whole number before comparison, so a span of 8.6 beam
-			// depths reports as 9 and meets the SMF minimum.
-			return new SmallDimensionCheckConstrains(Math.Round(m_designParameters.LengthBetweenSupports / m_beamInfo.D), GetMinSpanToDepthRatio(), null);
+			// The ratio is compared without rounding, so a span of 8.6 beam depths stays below
+			// the SMF minimum.
+			return new SmallDimensionCheckConstrains(m_designParameters.LengthBetweenSupports / m_beamInfo.D, GetMinSpanToDepthRatio(), null);
 		}
 
 		/// <summary>
@@ -135,6 +135,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 			RequirementList.Add(GetGrooveWeldStatusRequirement(m_platesInfo.WeldType));
 			RequirementList.Add(GetIdenticalPlatesRequirement());
 			RequirementList.Add(GetBoltASTMDesignationStatusRequirement(m_platesInfo.Bolts));
+			RequirementList.Add(GetBoltThreadsExcludedRequirement());
 		}
 
 		private Requirement GetConnectorHoleTypeRequirement(HoleTypes CurrentHoleType)
@@ -189,9 +190,9 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 		protected override void GetBoltGradeChecked(Bolt Bolt, out string Permissible, out bool IsChecked)
 		{
 			Permissible = $"{"A490 SC"}, {"F2280 SC"}";
-			// The permissible text names two grades, but a pretensioned bolt of any of the three
-			// grades listed here passes; a bolt that is not pretensioned always fails.
-			IsChecked = (Bolt.IsPreStressed && (Bolt.Grade == BoltGrade.A490 || Bolt.Grade == BoltGrade.F2280 || Bolt.Grade == BoltGrade.A325));
+			// The permissible text names two grades, and a pretensioned bolt of either of these
+			// grades passes; a bolt that is not pretensioned always fails.
+			IsChecked = (Bolt.IsPreStressed && (Bolt.Grade == BoltGrade.A490 || Bolt.Grade == BoltGrade.F2280));
 		}
 
 		private Requirement GetBoltThreadsExcludedRequirement()
