@@ -60,7 +60,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
         }
         private SmallDimensionCheckConstrains GetBeamSpanToDepthRatioCheck()
         {
-            return new SmallDimensionCheckConstrains(Math.Round(m_designParameters.LengthBetweenSupports / m_beamSection.d), GetMinSpanToDepthRatio(), null);
+            return new SmallDimensionCheckConstrains(m_designParameters.LengthBetweenSupports / m_beamSection.d, GetMinSpanToDepthRatio(), null);
         }
 
         private double GetMinSpanToDepthRatio()
@@ -123,9 +123,8 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
         private SmallDimensionCheckConstrains GetPlateBoltSpaVCheck()
         {
-            // The minimum vertical spacing is the diameter times 8/3, and that product is
-            // multiplied again by the inch unit.
-            return new SmallDimensionCheckConstrains(m_boltsInfo.OuterTopBoltGroupInfo.VerticalSpacing, m_boltsInfo.Bolt.Diameter * 8.0 / 3.0 * Bentley.Structural.Units.GlobalUnitSystem.Length.In, m_parametricLimitations.pbmax);
+            // The minimum vertical spacing is the diameter times 8/3.
+            return new SmallDimensionCheckConstrains(m_boltsInfo.OuterTopBoltGroupInfo.VerticalSpacing, m_boltsInfo.Bolt.Diameter * 8.0 / 3.0, m_parametricLimitations.pbmax);
         }
 
 
