@@ -89,7 +89,7 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
         private SmallDimensionCheckConstrains GetBeamSpanToDepthRatioCheck()
         {
-            return new SmallDimensionCheckConstrains(Math.Round(m_designParameters.LengthBetweenSupports / m_beamSection.d), GetMinSpanToDepthRatio(), null);
+            return new SmallDimensionCheckConstrains(m_designParameters.LengthBetweenSupports / m_beamSection.d, GetMinSpanToDepthRatio(), null);
         }
 
         private double GetMinSpanToDepthRatio()
