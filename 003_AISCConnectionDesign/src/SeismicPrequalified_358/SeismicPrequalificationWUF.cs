@@ -61,9 +61,8 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
         // LRFD 358 S3.3
         protected override double GetProtectedZone()
         {
-            // The protected zone is the sum of RBSa and RBSb taken from the plastic hinge info.
-            // The RBS class uses the same expression.
-            return m_plasticHingeDesignInfo.RBSa + m_plasticHingeDesignInfo.RBSb;
+            // The protected zone extends one beam depth from the support face.
+            return m_beamSection.d;
         }
 
         // LRFD 358 S3.2.1
@@ -76,10 +75,9 @@ namespace AISCConnectionDesign.SeismicPrequalified_358
 
         private SmallDimensionCheckConstrains GetBeamSpanToDepthRatioCheck()
         {
-            // The ratio is rounded to the nearest whole number before it is compared. A ratio of
-            // 6.6 rounds to 7 and passes the SMF minimum of 7, while 6.4 rounds to 6 and fails. A
+            // The ratio is compared without rounding. A ratio of 6.6 fails the SMF minimum of 7. A
             // beam depth of zero gives infinity or NaN here.
-            return new SmallDimensionCheckConstrains(Math.Round(m_designParameters.LengthBetweenSupports / m_beamSection.d), GetMinSpanToDepthRatio(), null);
+            return new SmallDimensionCheckConstrains(m_designParameters.LengthBetweenSupports / m_beamSection.d, GetMinSpanToDepthRatio(), null);
         }
 
         private double GetMinSpanToDepthRatio()
