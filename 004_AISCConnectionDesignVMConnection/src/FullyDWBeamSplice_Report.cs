@@ -74,7 +74,7 @@ namespace AISCConnectionDesignVM.Connections
 			        Reporter.Value(AISCStrings.LABEL_SCR_000001BF, mConnection.IsApex.ToYesNoString());
 
                 if (mConnection.IsActive(4))//SlopeAngle
-			        Reporter.Value(AISCStrings.LABEL_SCR_000000E8, mConnection.SlopeAngle.ToSmartString(DataType.Length));
+			        Reporter.Value(AISCStrings.LABEL_SCR_000000E8, mConnection.SlopeAngle.ToSmartString(DataType.Angle));
 
             // Closes the settings title and the untitled group only; the design title stays open
             // until after the second beam section.
