@@ -528,10 +528,9 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(405, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] ULBeamCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
             {
-                // A null Criteria means no filter, and the full weld collection is returned.
-                if (Criteria == null) return mArticleFactoryULBeamCnx_DW_BP_welds_Weld.CreateCollection();
-                // Any array of length 0 or 1 falls into this branch, so an empty Criteria array
-                // throws IndexOutOfRangeException on Criteria[0]; only null means "no filter".
+                // A null or empty Criteria means no filter, and the full weld collection is returned.
+                if (Criteria == null || Criteria.Length == 0) return mArticleFactoryULBeamCnx_DW_BP_welds_Weld.CreateCollection();
+                // Only an array of length 1 falls into this branch.
                 // With one entry the factory gets a single criterion, and entries past the second
                 // are ignored.
                 if (Criteria.Length <= 1) return mArticleFactoryULBeamCnx_DW_BP_welds_Weld.CreateCollection(Criteria[0]);
