@@ -16,8 +16,8 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			/// <summary>
 			/// Each pick list gets its own factory, even where two share the same source and
 			/// filter, so each list is built independently. The material factories admit only steel
-			/// materials. The section factory admits only HSS or Round shapes. The bolt and weld
-			/// factories are given a null filter.
+			/// materials. The section factory admits only angle shapes (L, the database's angles,
+			/// or Angle). The bolt and weld factories are given a null filter.
 			/// </summary>
 			public GPlateCBB_VM_Zone13 (IGPlateCBB Connection, IConnectionDatabase Database)
 			{
@@ -27,7 +27,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 				mArticleFactoryURColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 				mArticleFactoryURColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				mArticleFactoryURColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-				mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.Round);
+				mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Angle);
 				mArticleFactoryURColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 				mArticleFactoryURColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 				mArticleFactoryURColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
