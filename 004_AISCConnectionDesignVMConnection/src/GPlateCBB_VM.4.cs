@@ -25,7 +25,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // A null array means there are no criteria, so the factory's unfiltered collection
                 // is returned.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRightColumnBolt.CreateCollection();
                 }
