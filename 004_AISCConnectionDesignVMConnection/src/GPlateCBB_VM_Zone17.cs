@@ -69,9 +69,8 @@ namespace AISCConnectionDesignVM.Connections
         [PropertyArticleItemsValues(527, "LABEL_SCR_00000276", typeof(AISCStrings))]
         public NameImagePair[] ULColCnx_SP_MaterialArticleContent(string[] Criteria)
         {
-            // A null array gives the unfiltered collection. A length of 0 would throw on
-            // Criteria[0], so callers pass null rather than an empty array.
-            if (Criteria == null)
+            // A null or empty array gives the unfiltered collection.
+            if (Criteria == null || Criteria.Length == 0)
             return mArticleFactoryULColCnx_SP_Material.CreateCollection();
             else if(Criteria.Length <= 1)
             return mArticleFactoryULColCnx_SP_Material.CreateCollection(Criteria[0]);
