@@ -382,9 +382,9 @@ namespace AISCSpecifications.AISC341
             }
             else
             {
-                // The lever arm adds half the sum of the top plate width and the bottom plate
-                // thickness to the beam depth.
-                SeismicFlangPlateThickness = SeismicMyf(Cy, Mf) / (TopFlangePlateFy * SeismicFlangPlateThickWidth * (BeamSectionD + (TopFlangePlateWidth + BottomFlangePlateThickness) / 2.0));
+                // The lever arm adds the bottom plate thickness to the beam depth, taking the top
+                // plate as equally thick.
+                SeismicFlangPlateThickness = SeismicMyf(Cy, Mf) / (TopFlangePlateFy * SeismicFlangPlateThickWidth * (BeamSectionD + BottomFlangePlateThickness));
             }
             return SeismicFlangPlateThickness;
         }
