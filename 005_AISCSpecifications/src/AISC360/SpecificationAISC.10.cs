@@ -144,7 +144,7 @@ namespace AISCSpecifications.AISC360
                     y = EqWGWeldLineGCY.Calc(d);
                     return;
                 case WeldGroupType.DoubleLine:
-                    x = 0;
+                    x = EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = EqWGWeldLineGCY.Calc(d);
                     return;
                 case WeldGroupType.ChannelsVertical:

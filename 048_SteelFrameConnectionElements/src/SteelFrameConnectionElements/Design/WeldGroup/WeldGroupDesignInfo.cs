@@ -57,7 +57,8 @@ namespace SteelFrameConnectionElements.Design.WeldGroup
         /// <summary>
         /// Width and depth of the rectangle that holds the group, against which the centroid
         /// (DesignCodeCSA.WeldGroupCentroid) is measured. A line and a double line are taken at
-        /// their own axis, as their zero Iwy takes them.
+        /// their own axis, as their zero Iwy takes them; CriticalPoints spreads a double line to
+        /// the width that its code's centroid gives.
         /// </summary>
         public void GetExtent(out double width, out double depth)
         {
@@ -103,6 +104,8 @@ namespace SteelFrameConnectionElements.Design.WeldGroup
 
             Tuple<double, double> c = centroid();
             GetExtent(out double width, out double depth);
+            if (WeldGroupType == FilletWeldGroupType.DoubleLine)
+                width = 2 * c.Item1;
             foreach (double x in new[] { -c.Item1, width - c.Item1 })
                 foreach (double y in new[] { -c.Item2, depth - c.Item2 })
                     yield return Tuple.Create(x, y);
