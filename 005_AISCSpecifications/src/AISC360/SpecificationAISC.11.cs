@@ -325,8 +325,8 @@ namespace AISCSpecifications.AISC360
         }
         /// <summary>
         /// Rounds a minimum gage up to the next workable gage of 3.5, 5.5 or 7.5 in. A tolerance
-        /// lets values equal to a step stay on that step. Anything above 5.5 in becomes 7.5 in,
-        /// even if it is larger than 7.5 in.
+        /// lets values equal to a step stay on that step. Anything above 5.5 in up to 7.5 in
+        /// becomes 7.5 in, and a larger value is kept as it is.
         /// </summary>
         public double GetWorkableGage(double MinimumGage)
         {
@@ -339,7 +339,7 @@ namespace AISCSpecifications.AISC360
             {
                 qResult = 5.5 * GlobalUnitSystem.Length.In;
             }
-            else
+            else if (MinimumGage < 7.5 * GlobalUnitSystem.Length.In + MathEx.ZERO)
             {
                 qResult = 7.5 * GlobalUnitSystem.Length.In;
             }
