@@ -359,7 +359,7 @@ namespace AISCSpecifications.AISC360
 			double tDirection = ConnectedOnFlanges ? tf : tw;
 			// The eccentricity used for shear lag is the centroid distance measured toward the
 			// connected face, Y for flanges and X for the web.
-			double yDirection = ConnectedOnFlanges ? SectionCentroidY(tw, bf, tw, d) : SectionCentroidX(tf, tf, bf, bf, tw, d);
+			double yDirection = ConnectedOnFlanges ? SectionCentroidY(tf, bf, tw, d) : SectionCentroidX(tf, tf, bf, bf, tw, d);
 
 			// Only bolted connections deduct holes. Welded ones take their effective area straight
 			// from the section area.
