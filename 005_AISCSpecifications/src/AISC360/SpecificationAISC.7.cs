@@ -579,10 +579,9 @@ namespace AISCSpecifications.AISC360
             if (Math.Abs(_varAlpha - AlphaBar) > DesignTolerances.Length)
                 Mb = Mb * Math.Sign(_varAlpha - AlphaBar);
 
-            // Mc is already multiplied by Sign(beta - betaBar) here, and the step below multiplies
-            // by it again when the gap is larger than the tolerance. Both multiplications touch
-            // the sign, so moving or removing either one changes the sign of Mc.
-            Mc = Math.Sign(Fx) * Math.Sign(_varBeta - BetaBar) * EqUFMMc.Calc(Hc, _varBeta, BetaBar);
+            // Mc follows the same pattern as Mb: the sign of (beta - betaBar) is applied only when
+            // the gap is larger than the tolerance, so a near-zero gap cannot flip the moment's sign.
+            Mc = Math.Sign(Fx) * EqUFMMc.Calc(Hc, _varBeta, BetaBar);
 
             if (Math.Abs(_varBeta - BetaBar) > DesignTolerances.Length)
                 Mc = Mc * Math.Sign(_varBeta - BetaBar);
