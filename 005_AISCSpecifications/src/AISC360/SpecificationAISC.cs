@@ -115,11 +115,11 @@ namespace AISCSpecifications.AISC360
 
         /// <summary>
         /// Factored tension capacity of one bolt. The strength passed in is the value from the
-        /// yield-strength table.
+        /// tensile-strength table.
         /// </summary>
         private double SingleBoltTensionCapacityFromAS(Bolt Bolt)
         {
-            double fubtio = BoltMinimumYieldingStrengthFromAS(Bolt.Grade);
+            double fubtio = BoltMinimumTensileStrengthForAS(Bolt.Grade);
             double Abti = BoltTensileStressAreaFromAS(Bolt.Diameter, Bolt.PitchOfThread);
             return EqSingleBoltTensionCapacity.Calc(PhiBoltTensionFromAS(), Abti, fubtio);
         }
