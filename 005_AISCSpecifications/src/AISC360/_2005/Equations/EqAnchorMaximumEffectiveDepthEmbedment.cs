@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The literal "4 in" is printed as written, whatever unit the substituted values
                 // are shown in.
                 AddEquationToLog(
-                    "{6} = {7} * (max(2*{8}, {8} - 4 {2}[in]{2})) = {7} * (max(2*{9}, {9} - 4 {2}[in]{2})) = {5}{10}{5}",
+                    "{6} = {7} * (max(2/3*{8}, {8} - 4 {2}[in]{2})) = {7} * (max(2/3*{9}, {9} - 4 {2}[in]{2})) = {5}{10}{5}",
                     new[]
                     {
                         "~*s~",
@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 return;
             }
             AddEquationToLog(
-                "{6} = max(2*{7}, {7} - 4 {2}[in]{2}) = max(2*{8}, {8} - 4 {2}[in]{2}) = {5}{9}{5}",
+                "{6} = max(2/3*{7}, {7} - 4 {2}[in]{2}) = max(2/3*{8}, {8} - 4 {2}[in]{2}) = {5}{9}{5}",
                 new[]
                 {
                     "~*s~",
@@ -65,9 +65,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
         public static double Calc(double TimesFactor, double h_a)
         {
             // 4 * GlobalUnitSystem.Length.In expresses 4 inches in the active length unit, keeping
-            // h_a and the result consistent with it. Example in inches: h_a = 10 gives max(20, 6)
-            // = 20.
-            var Result = TimesFactor * (Max(new[]{2 * h_a, h_a - 4 * GlobalUnitSystem.Length.In}));
+            // h_a and the result consistent with it. Example in inches: h_a = 10 gives max(6.67, 6)
+            // = 6.67.
+            var Result = TimesFactor * (Max(new[]{2.0 / 3.0 * h_a, h_a - 4 * GlobalUnitSystem.Length.In}));
             if (IsLogginActive())
                 WriteToLog(TimesFactor, h_a, Result);
             return Result;
@@ -80,7 +80,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         /// <param name="h_a">Depth of an anchor in a concrete member.</param>
         public static double Calc(double h_a)
         {
-            var Result = Max(new[]{2 * h_a, h_a - 4 * GlobalUnitSystem.Length.In});
+            var Result = Max(new[]{2.0 / 3.0 * h_a, h_a - 4 * GlobalUnitSystem.Length.In});
             if (IsLogginActive())
                 WriteToLog(1, h_a, Result);
             return Result;
