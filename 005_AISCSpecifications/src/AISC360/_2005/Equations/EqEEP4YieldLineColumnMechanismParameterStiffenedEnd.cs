@@ -7,7 +7,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
     /// <summary>
     /// Yield-line parameter with two formulas, chosen by Condition. Each has an overload that
-    /// scales the flange width b_cf by a factor, and every evaluation writes its step to the
+    /// scales the whole expression by a factor, and every evaluation writes its step to the
     /// calculation log.
     /// </summary>
     public class EqEEP4YieldLineColumnMechanismParameterStiffenedEnd : EqEquation
@@ -48,10 +48,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
         public static double CalcFalse(double TimesFactor, double b_cf, double h_1, double s, double p_si, double h_0, double p_s0, double g)
         {
-            // TimesFactor multiplies only b_cf, which means only the first term is scaled and the
-            // 2/g term is not. With the numbers above and TimesFactor=2, the result is 80 + 64 =
-            // 144.
-            double calcFalse = (((TimesFactor * b_cf) / 2d) * ((h_1 * ((1d / s) + (1d / p_si))) + (h_0 * ((1d / s) + (1d / p_s0))))) + ((2d / g) * ((h_1 * (s + p_si)) + (h_0 * (s + p_s0))));
+            // TimesFactor multiplies the whole expression, so both the first term and the 2/g
+            // term are scaled. With the numbers above and TimesFactor=2, the result is 2 * 104 =
+            // 208.
+            double calcFalse = TimesFactor * (((b_cf / 2d) * ((h_1 * ((1d / s) + (1d / p_si))) + (h_0 * ((1d / s) + (1d / p_s0))))) + ((2d / g) * ((h_1 * (s + p_si)) + (h_0 * (s + p_s0)))));
             if (IsLogginActive())
             {
                 WriteCalcFalseToLog(TimesFactor, b_cf, h_1, s, p_si, h_0, p_s0, g, calcFalse);
@@ -74,9 +74,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
         public static double CalcTrue(double TimesFactor, double b_cf, double h_1, double s, double p_si, double h_0, double p_s0, double g, double L_ev)
         {
-            // As in the factored CalcFalse, only the b_cf term is scaled. Here s*2 must stay in
+            // As in the factored CalcFalse, the whole expression is scaled. Here s*2 must stay in
             // the denominator of the h_0 term, and L_ev replaces s only in the second h_0 sum.
-            double calcTrue = (((TimesFactor * b_cf) / 2d) * ((h_1 * ((1d / s) + (1d / p_si))) + (h_0 * ((1d / (s * 2d)) + (1d / p_s0))))) + ((2d / g) * ((h_1 * (s + p_si)) + (h_0 * (L_ev + p_s0))));
+            double calcTrue = TimesFactor * (((b_cf / 2d) * ((h_1 * ((1d / s) + (1d / p_si))) + (h_0 * ((1d / (s * 2d)) + (1d / p_s0))))) + ((2d / g) * ((h_1 * (s + p_si)) + (h_0 * (L_ev + p_s0)))));
             if (IsLogginActive())
             {
                 WriteCalcTrueToLog(TimesFactor, b_cf, h_1, s, p_si, h_0, p_s0, g, L_ev, calcTrue);
