@@ -128,13 +128,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
         /// <returns>Yield line mechanism parameter, Yp [in.] (mm)</returns>
         public static double CalcTrue(double TimesFactor, double b_p, double h_1, double p_fi, double s, double h_0, double p_f0, double g, double d_e)
         {
-            // TimesFactor multiplies only b_p, so it scales the first bracket and leaves the 2/g
-            // term unchanged. The overload without TimesFactor passes 1. Example with b_p=10,
+            // TimesFactor multiplies the whole expression, including the 2/g term. The overload
+            // without TimesFactor passes 1. Example with b_p=10,
             // h_1=20, p_fi=2, s=4, h_0=25, p_f0=2, g=5, d_e=3: 5*(15 + 15.625) + 0.4*(120 + 125) =
             // 153.125 + 98 = 251.125. A zero p_fi, s, p_f0 or g gives an infinite or NaN result,
             // not an exception.
-            double result = (TimesFactor * b_p) / 2 * (h_1 * (1 / p_fi + 1 / s) + h_0 * (1 / p_f0 + 1 / (2 * s)))
-                + 2 / g * (h_1 * (p_fi + s) + h_0 * (d_e + p_f0));
+            double result = TimesFactor * (b_p / 2 * (h_1 * (1 / p_fi + 1 / s) + h_0 * (1 / p_f0 + 1 / (2 * s)))
+                + 2 / g * (h_1 * (p_fi + s) + h_0 * (d_e + p_f0)));
 
             // Logging follows the computation because the report shows the final result. Checking
             // IsLogginActive first avoids building the strings when nothing is recorded.
@@ -175,8 +175,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // and s instead of d_e, so d_e is not needed here. With the same inputs: 5*(15 +
             // 18.75) + 0.4*(120 + 150) = 168.75 + 108 = 276.75. Zero divisors give infinity or
             // NaN, as in CalcTrue.
-            double result = (TimesFactor * b_p) / 2 * (h_1 * (1 / p_fi + 1 / s) + h_0 * (1 / s + 1 / p_f0))
-                    + 2 / g * (h_1 * (p_fi + s) + h_0 * (s + p_f0));
+            double result = TimesFactor * (b_p / 2 * (h_1 * (1 / p_fi + 1 / s) + h_0 * (1 / s + 1 / p_f0))
+                    + 2 / g * (h_1 * (p_fi + s) + h_0 * (s + p_f0)));
             // As in CalcTrue, the result is fixed before logging, and the log call has no effect
             // on what is returned.
             if (IsLogginActive())
