@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     F_yw.ToSmartString(DataType.kip_div_in2, "{2}[", "]{2}"),
                     t_w.ToSmartString(DataType.in_, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.kip_div_in, "{2}[", "]{2}")
+                    Result.ToSmartString(DataType.kip_k_Force, "{2}[", "]{2}")
                 }, "Eq. J10-3");
             else
                 AddEquationToLog(
@@ -67,7 +67,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     F_yw.ToSmartString(DataType.kip_div_in2, "{2}[", "]{2}"),
                     t_w.ToSmartString(DataType.in_, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.kip_div_in, "{2}[", "]{2}")
+                    Result.ToSmartString(DataType.kip_k_Force, "{2}[", "]{2}")
                 }, "Eq. J10-3");
         }
 
@@ -94,7 +94,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     F_yw.ToSmartString(DataType.kip_div_in2, "{2}[", "]{2}"),
                     t_w.ToSmartString(DataType.in_, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.kip_div_in, "{2}[", "]{2}")
+                    Result.ToSmartString(DataType.kip_k_Force, "{2}[", "]{2}")
                 }, "Eq. J10-2");
             else
                 AddEquationToLog(
@@ -112,7 +112,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     F_yw.ToSmartString(DataType.kip_div_in2, "{2}[", "]{2}"),
                     t_w.ToSmartString(DataType.in_, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.kip_div_in, "{2}[", "]{2}")
+                    Result.ToSmartString(DataType.kip_k_Force, "{2}[", "]{2}")
                 }, "Eq. J10-2");
         }
         #endregion
