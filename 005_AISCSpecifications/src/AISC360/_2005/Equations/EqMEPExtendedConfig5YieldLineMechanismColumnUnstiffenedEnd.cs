@@ -124,14 +124,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
         }
 
         /// <summary>
-        /// Overload with a multiplier. In the code, TimesFactor multiplies only the b_cf/2 group,
-        /// so changing it leaves the 2/g group and the g/2 term unchanged.
+        /// Overload with a multiplier. In the code, TimesFactor multiplies the whole expression,
+        /// including the 2/g group and the g/2 term.
         /// </summary>
         public static double CalcTrue(double TimesFactor, double b_cf, double h_0mep, double L_ev, double h_3mep, double s, double g, double p_b, double c_EEP, double h_1mep, double h_2mep)
         {
-            // Here TimesFactor binds to b_cf / 2d * (...). Check this precedence before you change
+            // Here TimesFactor multiplies the whole bracketed expression. Check this precedence before you change
             // how the factor is logged or applied.
-            double result = TimesFactor * b_cf / 2d * (h_0mep * (1d / (2d * L_ev)) + h_3mep * (1d / s)) + 2d / g * (h_0mep * (p_b / 2d + c_EEP + L_ev) + h_1mep * (3d * p_b / 4d) + h_2mep * (3d * p_b / 4d) + h_3mep * s) + g / 2d;
+            double result = TimesFactor * (b_cf / 2d * (h_0mep * (1d / (2d * L_ev)) + h_3mep * (1d / s)) + 2d / g * (h_0mep * (p_b / 2d + c_EEP + L_ev) + h_1mep * (3d * p_b / 4d) + h_2mep * (3d * p_b / 4d) + h_3mep * s) + g / 2d);
 
             if (IsLogginActive())
                 WriteCalcTrueToLog(TimesFactor, b_cf, h_0mep, L_ev, h_3mep, s, g, p_b, c_EEP, h_1mep, h_2mep, result);
@@ -160,13 +160,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
         }
 
         /// <summary>
-        /// Overload with a multiplier. As in CalcTrue, the factor scales only the b_cf/2 group.
+        /// Overload with a multiplier. As in CalcTrue, the factor scales the whole expression.
         /// </summary>
         public static double CalcFalse(double TimesFactor, double b_cf, double h_0mep, double s, double h_3mep, double g, double p_b, double c_EEP, double h_1mep, double h_2mep)
         {
             // This is the Special Case of the equation for Yield Line Mechanism failing. _c4 is always substituted as 's' (because of the condition); the other dimensions remain unchanged 
 
-            double result = TimesFactor * b_cf / 2d * (h_0mep * (1d / s) + h_3mep * (1d / s)) + 2d / g * (h_0mep * (p_b / 2d + c_EEP + s) + h_1mep * (3d * p_b / 4d) + h_2mep * (3d * p_b / 4d) + h_3mep * s) + g / 2d;
+            double result = TimesFactor * (b_cf / 2d * (h_0mep * (1d / s) + h_3mep * (1d / s)) + 2d / g * (h_0mep * (p_b / 2d + c_EEP + s) + h_1mep * (3d * p_b / 4d) + h_2mep * (3d * p_b / 4d) + h_3mep * s) + g / 2d);
 
             if (IsLogginActive())
                 WriteCalcFalseToLog(TimesFactor, b_cf, h_0mep, s, h_3mep, g, p_b, c_EEP, h_1mep, h_2mep, result);
