@@ -118,12 +118,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
         }
 
         /// <summary>
-        /// Overload with a multiplier. TimesFactor binds only to the b_p/2 group, and the 2/g group
-        /// and g/2 are added unscaled.
+        /// Overload with a multiplier. TimesFactor scales the whole expression, including the 2/g
+        /// group and g/2.
         /// </summary>
         public static double CalcTrue(double TimesFactor, double b_p, double h_1mep, double p_fi, double h_3mep, double s, double h_0mep, double p_f0, double g, double p_b, double d_e)
         {
-            double result = TimesFactor * b_p / 2d * (h_1mep * (1d / p_fi) + h_3mep * (1d / s) + h_0mep * (1d / p_f0 + 1d / (2d * s))) + 2d / g * (h_1mep * (p_fi + 1.5 * p_b) + h_3mep * (s + 0.5 * p_b) + h_0mep * (d_e + p_f0)) + g / 2d;
+            double result = TimesFactor * (b_p / 2d * (h_1mep * (1d / p_fi) + h_3mep * (1d / s) + h_0mep * (1d / p_f0 + 1d / (2d * s))) + 2d / g * (h_1mep * (p_fi + 1.5 * p_b) + h_3mep * (s + 0.5 * p_b) + h_0mep * (d_e + p_f0)) + g / 2d);
 
             if (IsLogginActive())
                 WriteCalcTrueToLog(TimesFactor, b_p, h_1mep, p_fi, h_3mep, s, h_0mep, p_f0, g, p_b, d_e, result);
@@ -152,14 +152,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
         }
 
         /// <summary>
-        /// Overload with a multiplier. As in the other overloads, the factor scales only the b_p/2
-        /// group.
+        /// Overload with a multiplier. As in the other overloads, the factor scales the whole
+        /// expression.
         /// </summary>
         public static double CalcFalse(double TimesFactor, double b_p, double h_1mep, double p_fi, double h_3mep, double s, double h_0mep, double p_f0, double g, double p_b)
         {
             // This is the Special Case of the equation for Yield Line Mechanism failing. The _1 Parameter is always substituted as 's' (because of the condition); the same happens to d_e
 
-            double result = TimesFactor * b_p / 2d * (h_1mep * (1d / p_fi) + h_3mep * (1d / s) + h_0mep * (1d / s + 1d / p_f0)) + 2d / g * (h_1mep * (p_fi + 1.5 * p_b) + h_3mep * (s + 0.5 * p_b) + h_0mep * (s + p_f0)) + g / 2d;
+            double result = TimesFactor * (b_p / 2d * (h_1mep * (1d / p_fi) + h_3mep * (1d / s) + h_0mep * (1d / s + 1d / p_f0)) + 2d / g * (h_1mep * (p_fi + 1.5 * p_b) + h_3mep * (s + 0.5 * p_b) + h_0mep * (s + p_f0)) + g / 2d);
 
             if (IsLogginActive())
                 WriteCalcFalseToLog(TimesFactor, b_p, h_1mep, p_fi, h_3mep, s, h_0mep, p_f0, g, p_b, result);
