@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 PhiOmega.ToSmartString(DataType.TYPE_NOT_DEFINED),
                 F_y.ToSmartString(DataType.TYPE_STRESS, "{2}[", "]{2}"),
                 A.ToSmartString(DataType.TYPE_SECTION_AREA, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}") },
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                 "Sec. J10-6",
                 default(EQuationPriority));
             else AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 PhiOmega.ToSmartString(DataType.TYPE_NOT_DEFINED),
                 F_y.ToSmartString(DataType.TYPE_STRESS, "{2}[", "]{2}"),
                 A.ToSmartString(DataType.TYPE_SECTION_AREA, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}") },
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                 "Sec. J10-6",
                 default(EQuationPriority));
         }
