@@ -49,7 +49,7 @@ public class EqWebCrippling : EqEquation
                 t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),  //  ~20     t
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  //  ~21     E
                 F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // ~22      fyw
-                Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
             }, "Eq. J10-4", EQuationPriority.Medium);
             // Stops the unscaled template from being logged as a second entry.
             return;
@@ -80,7 +80,7 @@ public class EqWebCrippling : EqEquation
                 t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),  //  ~19     t
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  //  ~20     E
                 F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // ~21      fyw
-                Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
             }, "Eq. J10-4", EQuationPriority.Medium);
 
     }
