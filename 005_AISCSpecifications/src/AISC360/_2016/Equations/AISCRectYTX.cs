@@ -135,7 +135,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {1} brackets an exponent, so {1}2{1} is a square and {1}0.5{1} is a square root.
                 // {12} and {18} each appear twice because beta occurs in two terms.
-                AddEquationToLog(EquationFormat: "{6} = {7} * ({8}*{9}{1}2{1}*{10}*((1/(2*{11})) + (2/(1 - {12}){1}0.5{1}) + (1/(1 - {12})))*{13}) = {7} * ({14}*{15}{1}2{1}*{16}*((1/(2*{17})) + (2/(1 - {18}){1}0.5{1}) + (1/(1 - {18})))*{19}) = {5}{20}{5}",
+                AddEquationToLog(EquationFormat: "{6} = {7} * ({8}*{9}{1}2{1}*{10}*((1/(2*{11})) + (2/(1 - {12}){1}0.5{1}) + ({11}/(1 - {12})))*{13}) = {7} * ({14}*{15}{1}2{1}*{16}*((1/(2*{17})) + (2/(1 - {18}){1}0.5{1}) + ({17}/(1 - {18})))*{19}) = {5}{20}{5}",
                 Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 TimesFactor.ToSmartString(DataType.NONE),
@@ -157,7 +157,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // This is the unfactored layout. The indices shift down by one from the factored
                 // template, and beta is reused at {11} and {17}.
-                AddEquationToLog(EquationFormat: "{6} = {7}*{8}{1}2{1}*{9}*((1/(2*{10})) + (2/(1 - {11}){1}0.5{1}) + (1/(1 - {11})))*{12} = {13}*{14}{1}2{1}*{15}*((1/(2*{16})) + (2/(1 - {17}){1}0.5{1}) + (1/(1 - {17})))*{18} = {5}{19}{5}",
+                AddEquationToLog(EquationFormat: "{6} = {7}*{8}{1}2{1}*{9}*((1/(2*{10})) + (2/(1 - {11}){1}0.5{1}) + ({10}/(1 - {11})))*{12} = {13}*{14}{1}2{1}*{15}*((1/(2*{16})) + (2/(1 - {17}){1}0.5{1}) + ({16}/(1 - {17})))*{18} = {5}{19}{5}",
                 Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
@@ -191,7 +191,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             // makes the first term infinite. Example: F_y = 50, t = 0.5, H_b = 6, eta = 1, beta =
             // 0.75, Q_f = 1 gives 0.5 + 2/0.5 + 1/0.25 = 8.5, so 50*0.25*6*8.5 = 637.5 before
             // TimesFactor.
-            double Result = TimesFactor * (F_y * Math.Pow(t, 2) * H_b * ((1 / (2 * eta)) + (2 / Math.Pow((1 - beta), 0.5)) + (1 / (1 - beta))) * Q_f);
+            double Result = TimesFactor * (F_y * Math.Pow(t, 2) * H_b * ((1 / (2 * eta)) + (2 / Math.Pow((1 - beta), 0.5)) + (eta / (1 - beta))) * Q_f);
             if(IsLogginActive() == true)WriteToLog(TimesFactor, F_y, t, H_b, eta, beta, Q_f, Result);
             return Result;
         }
@@ -209,7 +209,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             // This is the same expression as the factored overload without the multiplier, and it
             // has the same rules: beta < 1 and eta != 0. The example F_y = 50, t = 0.5, H_b = 6,
             // eta = 1, beta = 0.75, Q_f = 1 gives 637.5.
-            double Result = F_y * Math.Pow(t, 2) * H_b * ((1 / (2 * eta)) + (2 / Math.Pow((1 - beta), 0.5)) + (1 / (1 - beta))) * Q_f;
+            double Result = F_y * Math.Pow(t, 2) * H_b * ((1 / (2 * eta)) + (2 / Math.Pow((1 - beta), 0.5)) + (eta / (1 - beta))) * Q_f;
             // A factor of 1 selects the unfactored log template.
             if(IsLogginActive() == true)WriteToLog(1, F_y, t, H_b, eta, beta, Q_f, Result);
             return Result;
