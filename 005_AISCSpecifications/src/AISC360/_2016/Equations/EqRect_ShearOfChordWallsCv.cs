@@ -20,7 +20,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
         private static void WriteConditionToLog(double h, double t_w, double k_v, double E, double F_y, bool Result)
         {
                 AddEquationToLog(
-                      @"{6}/{7}>1.10*({8}*{9}/{10}){3} ® {3}{11}/{12}>1.10*({13}*{14}/{15}){3} ® {3}{5}{16}{5}",
+                      @"{6}/{7}>1.10*({8}*{9}/{10}){1}0.5{1}{3} ® {3}{11}/{12}>1.10*({13}*{14}/{15}){1}0.5{1}{3} ® {3}{5}{16}{5}",
                   new string[]
                   {
                     "~*s~",
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                      @"{6} = {7} * (1.10*({8}*{9}/{10})/({11}/{12})) = {7} * (1.10*({13}*{14}/{15})/({16}/{17})) = {5}{18}{5}",
+                      @"{6} = {7} * (1.10*({8}*{9}/{10}){1}0.5{1}/({11}/{12})) = {7} * (1.10*({13}*{14}/{15}){1}0.5{1}/({16}/{17})) = {5}{18}{5}",
                   new string[]
                   {
                     "~*s~",
@@ -85,7 +85,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else
             {
                 AddEquationToLog(
-                      @"{6} = 1.10*({7}*{8}/{9})/({10}/{11}) = 1.10*({12}*{13}/{14})/({15}/{16}) = {5}{17}{5}",
+                      @"{6} = 1.10*({7}*{8}/{9}){1}0.5{1}/({10}/{11}) = 1.10*({12}*{13}/{14}){1}0.5{1}/({15}/{16}) = {5}{17}{5}",
                   new string[]
                   {
                     "~*s~",
@@ -164,9 +164,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // MathEx.ZERO is added to the limit, so h/t_w must go beyond the limit by that margin
             // to select the true branch. A ratio exactly at the limit gives false, and the caller
-            // then uses Cv = 1. For example, k_v = 5, E = 200 and F_y = 100 give a limit of 1.1*10
+            // then uses Cv = 1. For example, k_v = 5, E = 200 and F_y = 10 give a limit of 1.1*10
             // = 11, so h/t_w = 24 is true.
-            bool Result = ((h / t_w) > 1.1d* (k_v * E / F_y) + MathEx.ZERO);
+            bool Result = ((h / t_w) > 1.1d* System.Math.Sqrt(k_v * E / F_y) + MathEx.ZERO);
 
             if (IsLogginActive()) WriteConditionToLog(h, t_w, k_v, E, F_y, Result);
 
@@ -179,7 +179,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // Continuing the example, 11/24 gives Cv = 0.458. t_w of 0 makes h/t_w infinite and Cv
             // 0, while F_y of 0 makes Cv infinite.
-            double Result =  1.1d * (k_v * E / F_y) / (h / t_w);
+            double Result =  1.1d * System.Math.Sqrt(k_v * E / F_y) / (h / t_w);
 
             if (IsLogginActive()) WriteCalcTrueToLog(1, k_v, E, F_y, h, t_w, Result);
 
@@ -187,7 +187,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
         }
         public static double CalcTrue(double TimesFactor, double k_v, double E, double F_y, double h, double t_w)
         {
-            double Result = TimesFactor * 1.1d * (k_v * E / F_y) / (h / t_w);
+            double Result = TimesFactor * 1.1d * System.Math.Sqrt(k_v * E / F_y) / (h / t_w);
 
             if (IsLogginActive()) WriteCalcTrueToLog(TimesFactor, k_v, E, F_y, h, t_w, Result);
 
