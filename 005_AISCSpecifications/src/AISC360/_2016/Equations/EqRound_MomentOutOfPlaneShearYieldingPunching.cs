@@ -64,7 +64,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"), //[13]
                     D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), //[14]
                     theta.ToSmartString(DataType.PlainNumbers), //[15]
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[16]
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, //[16]
                     "Eq. K4-4",
                     EQuationPriority.Low);
             else AddEquationToLog(
@@ -85,7 +85,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"), //[12]
                     D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), //[13]
                     theta.ToSmartString(DataType.PlainNumbers), //[14]
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[15]
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, //[15]
                     "Eq. K4-4",
                     EQuationPriority.Low);
         }
