@@ -47,8 +47,7 @@ namespace AISCSpecifications.AISC360._2016
 
         /// <summary>
         /// ConnectorNumber counts the loaded walls: 1 for an I-shape web, 2 for the two side walls
-        /// of a rectangular HSS. Qf is accepted but never passed on; every equation here receives 1
-        /// in its last argument instead.
+        /// of a rectangular HSS. Qf is passed on to every equation here in its last argument.
         /// </summary>
         private double GetWebLocalCrippling(double ConnectorNumber, double PhiCrippling, double d, double tw, double tf, double Fy, double E, bool TopPlateColumnEnd, double n, double Qf)
         {
@@ -59,17 +58,17 @@ namespace AISCSpecifications.AISC360._2016
             {
                 if (EqWebCripplingMemberEnd.Condition(n, d))
                 {
-                    return EqWebCripplingMemberEnd.CalcTrue(PhiCrippling, tw, n, d, tf, E, Fy, 1);
+                    return EqWebCripplingMemberEnd.CalcTrue(PhiCrippling, tw, n, d, tf, E, Fy, Qf);
                 }
-                return EqWebCripplingMemberEnd.CalcFalse(PhiCrippling, tw, n, d, tf, E, Fy, 1);
+                return EqWebCripplingMemberEnd.CalcFalse(PhiCrippling, tw, n, d, tf, E, Fy, Qf);
             }
             // The multi-wall overload is called only when more than one wall takes the load, so
             // the single-web path keeps the plain equation.
             if (ConnectorNumber > 1)
             {
-                return EqWebCrippling.Calc(ConnectorNumber, PhiCrippling, tw, n, d, tf, E, Fy, 1);
+                return EqWebCrippling.Calc(ConnectorNumber, PhiCrippling, tw, n, d, tf, E, Fy, Qf);
             }
-            return EqWebCrippling.Calc(PhiCrippling, tw, n, d, tf, E, Fy, 1);
+            return EqWebCrippling.Calc(PhiCrippling, tw, n, d, tf, E, Fy, Qf);
         }
 
         public override double HSSRectFDTSideWallLocalCrippling(double PhiV, double PhiCrippling, double E, double Fy,
