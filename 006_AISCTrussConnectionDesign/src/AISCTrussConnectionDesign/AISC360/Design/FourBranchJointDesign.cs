@@ -198,13 +198,13 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         double GetProjectedDistanceBetweenBranchesTips_1_3()
         {
             return GetProjectedDistanceBetweenBranchTips(m_branch1.SectionDepth, 
-                m_branch1.SectionDepth, m_branch3.SlopeAngle, m_branch3.SlopeAngle);
+                m_branch3.SectionDepth, m_branch1.SlopeAngle, m_branch3.SlopeAngle);
         }
 
         double GetProjectedDistanceBetweenBranchesTips_2_4()
         {
             return GetProjectedDistanceBetweenBranchTips(m_branch2.SectionDepth, 
-                m_branch2.SectionDepth, m_branch4.SlopeAngle, m_branch4.SlopeAngle);
+                m_branch4.SectionDepth, m_branch2.SlopeAngle, m_branch4.SlopeAngle);
         }
 
         /// <summary>
@@ -242,8 +242,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// Runs the classifier once per load case and routes each brace's share of the load into
         /// the K, overlapped-K, X or Y load sets. The delegate reads m_loads and
         /// LoadsCursor.CurrentID, so it depends on ExecuteMethodAt making load case i the current
-        /// one. warningChecked and notes are overwritten on each call. The values returned out of
-        /// this method are therefore the ones from the last load case processed.
+        /// one. warningChecked and notes are combined over all calls. The values returned out of
+        /// this method therefore reflect every load case processed.
         /// </summary>
         void CalculateBrachJointLoads(List<Tuple<string, IConnectionResult[]>> connectionResultList, out int? warningEquilibrium, out List<string> equilibriumNotes)
         {
@@ -259,6 +259,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                         // passed as they are. The classifier receives the shear
                                         // difference and moment difference across the two chord
                                         // ends, not the separate end values.
+                                        bool caseChecked;
+                                        List<string> caseNotes;
                                         IConnectionResult[] results = new ClassifierFourBranchesLoads(m_branch1.SlopeAngle, m_branch2.SlopeAngle, 
                                                                                                       m_branch3.SlopeAngle, m_branch4.SlopeAngle)
                                                                          .CalculateClassification(m_loads.ChordLeftAxial,
@@ -270,7 +272,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                                                                   GetBranch2Axial(), GetBranch2InPlaneMoment(),
                                                                                                   GetBranch3Axial(), GetBranch3InPlaneMoment(),
                                                                                                   GetBranch4Axial(), -GetBranch4InPlaneMoment(), 
-                                                                                                  out warningChecked, out notes);
+                                                                                                  out caseChecked, out caseNotes);
+                                        warningChecked = warningChecked && caseChecked;
+                                        if (caseNotes != null) notes.AddRange(caseNotes);
                                         // Every load case adds one entry to the list, even when
                                         // the classification is empty. The classification report
                                         // later prints that list.
