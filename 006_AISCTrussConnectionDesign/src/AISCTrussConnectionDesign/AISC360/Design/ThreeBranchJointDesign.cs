@@ -485,6 +485,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                             LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch3.SlopeAngle : m_branch1.SlopeAngle);
 
                         //Calculate connection results
+                        bool combinationChecked;
+                        List<string> combinationNotes;
                         IConnectionResult[] connectionResults =
                         classifierBranchJoints.CalculateClassification(
                           m_loads.ChordLeftAxial,
@@ -505,8 +507,18 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                           GetBranch2Axial(),
                           GetBranch2InPlaneMoment(),
 
-                          out warningChecked,
-                          out notes);
+                          out combinationChecked,
+                          out combinationNotes);
+
+                        // Keep the warning and notes of every combination, not only the last one.
+                        if (!combinationChecked)
+                        {
+                            warningChecked = false;
+                        }
+                        if (combinationNotes != null)
+                        {
+                            notes.AddRange(combinationNotes);
+                        }
 
                         // One entry per combination is kept, labelled with that combination's
                         // description, for the classification report.
@@ -872,18 +884,19 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         private double GetBranch1InteractionRatio()
         {
             double kJointRatio = 0.0;
+            double kJointRatioWithBranch3 = 0.0;
             double otherModeRatio = 0.0;
             double yTXJointRatio = 0.0;
 
-            // Later valid cases overwrite kJointRatio, so for branch 1 the overlapped 1-3 result
-            // wins over 1-2 and any gap result, rather than the largest being taken.
+            // The ratios against branch 2 and branch 3 are kept apart and added, since branch 1
+            // takes part in both pairs.
             if (m_branch1K1loadValid && m_branch2K1loadValid)
             {
                 kJointRatio = m_designerK1Branches_1_2.GetForceRatio();
             }
             if (m_branch1K1loadValid && m_branch3K1loadValid)
             {
-                kJointRatio = m_designerK1Branches_1_3.GetForceRatio();
+                kJointRatioWithBranch3 = m_designerK1Branches_1_3.GetForceRatio();
             }
             if (m_kOverlappedLoadValid12)
             {
@@ -891,12 +904,12 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
             if (m_kOverlappedLoadValid13)
             {
-                kJointRatio = m_designerKov2Branches_1_3.GetOverlappedForceRatio();
+                kJointRatioWithBranch3 = m_designerKov2Branches_1_3.GetOverlappedForceRatio();
             }
 
             // Branch 1 never gets a T/Y/X ratio, so both the other-mode and T/Y/X arguments stay
             // zero here.
-            return m_designCode.TrussModePartialRatio(otherModeRatio, yTXJointRatio, kJointRatio);
+            return m_designCode.TrussModePartialRatio(otherModeRatio, yTXJointRatio, kJointRatio + kJointRatioWithBranch3);
         }
 
         /// <summary>
