@@ -355,11 +355,11 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
 
         /// <summary>
-        /// Any square branch skips this check, whatever the chord shape.
+        /// A square chord skips this check, whatever the branch shape.
         /// </summary>
         double? GetChordShearOfSideWalls()
         {
-            if (IsSquareBranch())
+            if (!m_chord.IsRoundSection && m_chord.SectionDepth.IsApproximatelyEqual(m_chord.SectionWidth))
                 return null;
 
             return GetShearOfChordSideWalls(m_loads.BranchAxial(), m_branch.SlopeAngle);
