@@ -575,9 +575,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             double effectiveLength, strength;
 
-            if (m_overlappingBranch.IsRoundSection)
+            if (m_overlappedBranch.IsRoundSection)
             {
-                // A round overlapping branch sends this through the round weld path, and beta here
+                // A round overlapped branch sends this through the round weld path, and beta here
                 // uses the overlapped branch's width over the chord width.
                 double rectBe = m_designCode.Rectangular_T_Y_Beta(m_overlappedBranch.SectionWidth, m_chord.SectionWidth);
                 effectiveLength = m_designCode.RoundBranchWeldLe(m_overlappedBranch.SectionDepth, m_overlappedBranch.SlopeAngle, rectBe);
