@@ -85,9 +85,16 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private double? MaxSlendernessLimitForBranch(TubularMemberDesignInfo branch)
         {
-            // Tension is tested first, so when both tension and compression are considered, the
-            // tension slenderness limit wins and the compression limit is never applied to
-            // rectangular branches. Round branches, by contrast, report both checks separately.
+            // When both tension and compression are considered, the stricter of the two
+            // slenderness limits is applied to rectangular branches. Round branches, by contrast,
+            // report both checks separately.
+            if (m_considerBranchTension && m_considerBranchCompression)
+            {
+                var tensionLimit = m_designCode.RectBranchTensionMaxWallSlenderness();
+                var compressionLimit = m_designCode.RectangularBranchComp_Kgap_T_Y_X_WallMaxSlenderness(branch.E, branch.Fyn);
+                return compressionLimit < tensionLimit ? compressionLimit : tensionLimit;
+            }
+
             if (m_considerBranchTension)
             {
                 return m_designCode.RectBranchTensionMaxWallSlenderness();
