@@ -318,10 +318,10 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         private IntegerCheckConstrains CheckWeldSize()
         {
             // The weld size is compared as a whole D value against the minimum fillet for the
-            // thicker of the chord and branch walls; no upper limit is given.
+            // thinner of the chord and branch walls; no upper limit is given.
             return new IntegerCheckConstrains(
                 DesignCodeAISC.WeldSizeToWeldD(WeldSize),
-                m_designCode.MinimumDofFilletWelds(System.Math.Max(m_chord.Thickness, m_branch.Thickness)),
+                m_designCode.MinimumDofFilletWelds(System.Math.Min(m_chord.Thickness, m_branch.Thickness)),
                 null);
         }
 
@@ -391,9 +391,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             if (!m_designCode.Rect_YT_X_ShearYieldingApplies(Beta(), Gamma(), m_chord.SectionWidth, m_chord.Thickness))
                 return null;
-            // Punching uses the side-wall design thickness, so side-wall plates raise it but
-            // flange plates do not.
-            var punchingShear = m_designCode.Rect_YT_X_ShearYielding(m_chord.Fyn, GetDesignRectangularChordSideWallThickness(), m_chord.SectionWidth, Eta(), BetaOep(), m_branch.SlopeAngle);
+            // Punching uses the connected-face design Fy and thickness, so flange plates affect it
+            // but side-wall plates do not.
+            var punchingShear = m_designCode.Rect_YT_X_ShearYielding(GetDesignRectangularChordFlangeFy(m_loads.BranchAxial()), GetDesignRectangularChordFlangeWallThickness(m_loads.BranchAxial()), m_chord.SectionWidth, Eta(), BetaOep(), m_branch.SlopeAngle);
             return m_designCode.FactoredShearYieldingPunchingStrength(punchingShear);
         }
 
