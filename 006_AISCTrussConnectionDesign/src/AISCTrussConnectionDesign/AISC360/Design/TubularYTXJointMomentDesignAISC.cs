@@ -344,10 +344,10 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // callers must branch on IsRoundSection first.
             if (m_reinforcedChord && m_reinforcement.Type == TrussReinforcingPlateType.Flange)
             {
-                // With a CFT plate and a branch axial force inside the tolerance, only the plate
-                // thickness is used. With any non-negligible axial force, tension or compression,
-                // the combined reinforced thickness is used.
-                if (!MathEx.IsGreaterThan(Math.Abs(branchAxial), DesignCodeAISC.ToleranceForForces()))
+                // With a CFT plate and a branch in tension or with an axial force inside the
+                // tolerance, only the plate thickness is used. With branch compression beyond the
+                // tolerance, the combined reinforced thickness is used.
+                if (!MathEx.IsLessThan(branchAxial, -DesignCodeAISC.ToleranceForForces()))
                 {
                     return m_reinforcement.Thickness;
                 }
