@@ -186,6 +186,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                     // come from the same branch.
                     double? angle1 = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? (double?)m_branch2.SlopeAngle : m_branch1.SlopeAngle;
                     double? angle2 = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? (double?)m_branch1.SlopeAngle : m_branch2.SlopeAngle;
+                    bool caseChecked;
+                    List<string> caseNotes;
 
                     // When InvertJointLoad is true, chord shear and moment differences and the
                     // vertical joint load are negated together, so the chord loads stay consistent
@@ -201,7 +203,12 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                           AreBranchesOpposite() ? GetBranchInPlaneMoment(m_branch2Orientation) : LoadCalcs.InvertedBranchLoadComponent(m_branch2Orientation, GetBranchInPlaneMoment(m_branch2Orientation), GetBranchInPlaneMoment(m_branch1Orientation)),
                                                           LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2Orientation : m_branch1Orientation),
                                                           LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
-                                                          m_branch2Orientation == BranchOrientation.Right, out warningChecked, out notes, out twoBranchCrossCondition);
+                                                          m_branch2Orientation == BranchOrientation.Right, out caseChecked, out caseNotes, out twoBranchCrossCondition);
+                    warningChecked = warningChecked && caseChecked;
+                    if (caseNotes != null)
+                    {
+                        notes.AddRange(caseNotes);
+                    }
 
                     // The raw classification is kept for every load case, including cases that
                     // create no design load, so the classification report lists them all.
