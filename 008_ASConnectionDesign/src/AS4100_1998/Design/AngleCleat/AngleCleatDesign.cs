@@ -765,9 +765,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
                     if (m_jointType == JointType.BeamToColumnWeb) {
                         if (m_supportBolted) return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(),
                             GetColumnWebEta1Factor(), GetColumWebBeta1Factor(), GetColumnWebGamma1Factor());
-                        // Welded angles use the welded length and the group width against the free
+                        // Welded angles use the angle length and the group width against the free
                         // depth between fillets, with no hole term.
-                        eta1 = m_weldedAngleLength / m_supportInfo.FreeDepthBetweenFillets;
+                        eta1 = GetAngleLength() / m_supportInfo.FreeDepthBetweenFillets;
                         beta1 = GetAnglesToSupportWidth() / m_supportInfo.FreeDepthBetweenFillets;
                         return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(), eta1, beta1, gamma1);
                     }
@@ -780,7 +780,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat {
                         gamma1 = m_designCode.SupportingColumnWebTyingGamma1(GetBoltAngleSupportHoleSize(true), GetHollowSupportFreeWidth());
                         return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(), eta1, beta1, gamma1);
                     } else {
-                        eta1 = m_weldedAngleLength / GetHollowSupportFreeWidth();
+                        eta1 = GetAngleLength() / GetHollowSupportFreeWidth();
                         beta1 = GetAnglesToSupportWidth() / GetHollowSupportFreeWidth();
                         gamma1 = 0.0;
                         return m_designCode.SupportingColumnTyingResistance(GetColumnMplrd(), eta1, beta1, gamma1);
