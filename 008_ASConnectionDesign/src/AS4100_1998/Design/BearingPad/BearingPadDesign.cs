@@ -170,8 +170,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
 
         /// <summary>
         /// Web length welded to the end plate for each alternative. In A with the plate top above
-        /// the beam (depth 400, TfTop 10, top distance 420, length 200), this gives 200 + 20 - 10 =
-        /// 210. In A with the plate top inside the top flange (top distance 395), it gives 200 + 5
+        /// the beam (depth 400, TfTop 10, top distance 420, length 200), this gives 200 - 20 - 10 =
+        /// 170. In A with the plate top inside the top flange (top distance 395), it gives 200 + 5
         /// - 10 = 195. B uses the distance to the plate top less the bottom flange. C uses the
         /// clear web depth between the flanges.
         /// </summary>
@@ -182,7 +182,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             {
                 case BearingPadAlternative.A:
                     if (MathEx.IsGreaterOrEqualThan(m_endPlate.BeamBottomFlangeToEndPlateTopDistance, m_beam.Depth))
-                        width = m_endPlate.Length + (m_endPlate.BeamBottomFlangeToEndPlateTopDistance - m_beam.Depth) - m_beam.TfTop;
+                        width = m_endPlate.Length - (m_endPlate.BeamBottomFlangeToEndPlateTopDistance - m_beam.Depth) - m_beam.TfTop;
                     else if (MathEx.IsGreaterThan(m_endPlate.BeamBottomFlangeToEndPlateTopDistance, m_beam.Depth - m_beam.TfTop))
                         width = m_endPlate.Length + (m_beam.Depth - m_endPlate.BeamBottomFlangeToEndPlateTopDistance) - m_beam.TfTop;
                     else
