@@ -458,7 +458,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         }
         public double GetBottomFlangeWeldLength()
         {
-            return 2 * Math.Min(GetEndPlateWidth(), BeamSection.bfTop) - BeamSection.tw;
+            return 2 * Math.Min(GetEndPlateWidth(), BeamSection.bfBot) - BeamSection.tw;
         }
         /// <summary>
         /// Half the straight web depth, on the slope. For a haunched beam, this includes the haunch
