@@ -42,15 +42,15 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
         }
 
         /// <summary>
-        /// Returns 0 instead of null when the material is missing, so callers that test this for
-        /// null always see a value.
+        /// Returns null when the material is missing, so callers can test this for null to detect
+        /// an absent beam.
         /// </summary>
         public double? BeamMaterialFyn
         {
             get
             {
                 if (m_beamMaterial == null)
-                    return 0.0;
+                    return null;
                 return m_beamMaterial.Fy;
             }
         }
@@ -61,14 +61,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
         }
 
         /// <summary>
-        /// As with BeamMaterialFyn, a null thickness comes back as 0 and never as null.
+        /// As with BeamMaterialFyn, a null thickness comes back as null.
         /// </summary>
         public double? BeamThickness
         {
             get
             {
                 if (m_beamThickness == null)
-                    return 0.0;
+                    return null;
 
                 return m_beamThickness;
             }

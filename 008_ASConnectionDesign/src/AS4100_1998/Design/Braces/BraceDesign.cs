@@ -190,8 +190,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
 
         private double? GetBeamFy()
         {
-            // BeamThickness and BeamMaterialFyn never return null, so this test always passes and
-            // a missing beam is handled as zero values.
+            // A missing beam gives a null BeamThickness or BeamMaterialFyn, and then no yield stress.
             var beamThicknessNotNull = m_membersInfo.BeamThickness != null;
             var beamMaterialFyNotNull = m_membersInfo.BeamMaterialFyn != null;
             if (beamThicknessNotNull && beamMaterialFyNotNull)
