@@ -300,7 +300,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 			var v1 = m_designCode.EndPlateTearOutInEndPlateComponent(EndPlateThickness, boltItem.Diameter, GetEndPlateFu(), aey);
 			var vbt = m_designCode.EndPlateSingleBoltShearCapacity(fnv, v1);
 			// The group size counts two bolts per row.
-			return m_designCode.EndPlateBoltGroupShearCapacity(2 * m_geometry.BoltRowsCount, vbt);
+			return m_designCode.EndPlateBoltGroupShearCapacity(2 * BoltsRows, vbt);
 		}
 
 		double GetTensionPerBolt()
@@ -315,7 +315,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 		double GetSupportTensionCapacity()
 		{
 			var fUni = 1;
-			return m_designCode.BoltsTensionCapacity(m_geometry.BoltRowsCount, 2, GetTensionPerBolt(), fUni);
+			return m_designCode.BoltsTensionCapacity(BoltsRows, 2, GetTensionPerBolt(), fUni);
 		}
 
 		double GetPryingCoefficient()
@@ -323,9 +323,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 			var b = m_designCode.EndPlatePryingB(m_geometry.Bolts.Gage, m_geometry.SupportTw);
 
 			return m_designCode.BoltsPryingCoefficient(m_geometry.EndPlateHoleType, m_geometry.EndPlateSlotDirection,
-													   m_geometry.EndPlateMaterial.Fu, m_geometry.EndPlateThickness,
+													   m_geometry.EndPlateMaterial.Fu, EndPlateThickness,
 													   m_geometry.Bolt.Diameter, m_geometry.EdgeDistanceHorizontal,
-													   m_geometry.BoltRowsCount, m_geometry.Bolts.Spacing, m_geometry.EndDistanceVertical,
+													   BoltsRows, m_geometry.Bolts.Spacing, m_geometry.EndDistanceVertical,
 													   GetTensionPerBolt(), b);
 		}
 		double? GetBoltsTensionCapacityPryingAction()
