@@ -1068,8 +1068,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         }
 
 		/// <summary>
-		/// Returns no brace design when the brace has no connector. The column connector and its
-		/// support plate are read directly, so they must be present here.
+		/// Returns no brace design when the brace has no connector. A missing column connector
+		/// gives a null material, zero thickness and not welded.
 		/// </summary>
 		protected override object CreateBraceReport(BracePosition index, TBrace brace, TConnector connector)
 		{
@@ -1091,10 +1091,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 					 connector is BoltedRoundPlateConnector ? (connector as BoltedRoundPlateConnector).EndPlateComponentType : PlateComponentType.PrimaryStructuralMember,
 					 brace.GussetPlateComponentType),
 				new Braces.AdjacentMembersDesignInfo(
-					brace.ConnectorToColumn.SupportPlate.Material,
+					brace.ConnectorToColumn != null ?
+						brace.ConnectorToColumn.SupportPlate.Material : null,
 					brace.ConnectorToBeam != null ?
 						brace.ConnectorToBeam.SupportPlate.Material : null,
-					brace.ConnectorToColumn.SupportPlate != null ?
+					brace.ConnectorToColumn != null && brace.ConnectorToColumn.SupportPlate != null ?
 						brace.ConnectorToColumn.SupportPlate.tp : 0.0,
 					brace.ConnectorToBeam != null ?
 						brace.ConnectorToBeam.SupportPlate.tp : 0.0,
