@@ -184,7 +184,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             for (int i = 0; i < m_loads.Count; i++)
             {
                 loadsForConnectors.Assign(i, description[i], m_loads.Shear(index, i), m_loads.Axial(index, i), 0.0, loadTypes[i]);
-                if (m_loads.Moment(index, i) > DesignTolerances.Moment)
+                if (Math.Abs(m_loads.Moment(index, i)) > DesignTolerances.Moment)
                     loadsForConnectors.HasMoment = true;
             }
         }
