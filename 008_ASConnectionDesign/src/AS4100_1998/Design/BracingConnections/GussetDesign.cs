@@ -107,13 +107,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         #region public bases methods
 
         /// <summary>
-        /// Load equation callbacks are not set here, so optimising never writes equations.
+        /// The load equation callback is set to do nothing here, so optimising never writes equations.
         /// </summary>
         public virtual void Optimize()
         {            
             m_reporter.OnExecuteBrace = new TOnExecuteGussetObject(POnOptimizeBrace);            
             m_reporter.OnExecuteWebConnector = new TOnExecuteGussetObject(POnOptimizeWebConnector);
             m_reporter.OnExecuteFlangeConnector = new TOnExecuteGussetObject(POnOptimizeFlangeConnector);
+            m_reporter.OnExecuteLoadEquations = new TOnExecuteGussetObject(index => { });
             ExecuteDesignObjects();
         }
         
