@@ -730,14 +730,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         private double ActingMoment()
         {
             // With the preference fixed at 0, the minimum is never applied and the demand is
-            // simply the larger of zero and the in-plane moment, so a negative moment gives zero.
+            // simply the larger of zero and the in-plane moment magnitude, so either sign counts.
             int DesignPreference = 0;
             double minMoment = 0.0;
             if (DesignPreference == 1)
             {
                 minMoment = 0.50 * GetMemberMomentCapacity();		// Section 5.3.1, CIDECT DG21/13-07
             }
-            return Math.Max(minMoment, m_loads.InPlaneMoment());
+            return Math.Max(minMoment, Math.Abs(m_loads.InPlaneMoment()));
         }
         private double ActingAxialTension()
         {
@@ -811,9 +811,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
             }
             if (IsHSSRectangular())
             {
-                // The rectangular bolt check takes the DC5 plate resistance as its tp input, not
-                // the plate thickness. DC5 runs the same tension guard as this method, so it is
-                // not null here.
+                // The rectangular bolt check takes the DC5 plate resistance, a force, as its Nc
+                // input. DC5 runs the same tension guard as this method, so it is not null here.
                 double tp = DC5EndPlateBending().Value;
                 double Qf = m_designCode.EndPlateSpliceRectBoltsCapacityTb(
                     tp, TotalNumberOfBolts(), m_plate.E2, GetEffectiveBoltHolesDiameter(), m_plate.Pitch, m_plate.E1,
