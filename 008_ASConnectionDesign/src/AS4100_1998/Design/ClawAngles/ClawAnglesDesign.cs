@@ -455,7 +455,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             {
                 return null;
             }
-            double edgeDistanceTearOut = m_designCode.BraceEdgeDistanceTearout(m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltAngleLongitudinalHoleSize());
+            double edgeDistanceTearOut = m_designCode.BraceEdgeDistanceTearout(m_angle.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltAngleLongitudinalHoleSize());
             double num = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_angleSection.T, GetAngleFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
