@@ -2407,7 +2407,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				return null;
 			}
 
-			if (m_brace.BoltedHollowBraceSectionThickness == null)
+			if (m_brace.BoltedHollowBraceSectionThickness == null || m_teeCapPlateThickness == null ||
+				m_teeTabPlateToCapWeldSize == null)
 			{
 				return null;
 			}
