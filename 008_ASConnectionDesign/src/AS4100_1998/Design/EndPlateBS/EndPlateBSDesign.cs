@@ -153,10 +153,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
             if (m_member.IsRectangular)
                 return m_endPlate.SpaV;
 
-            // Divides the bolt-circle perimeter by n − 1 rather than n. A single bolt gets the
+            // Divides the closed bolt-circle perimeter by n, the number of gaps. A single bolt gets the
             // full perimeter, which avoids dividing by zero.
             if (TotalNumberOfBolts() > 1)
-                return BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+                return BoltsLinePerimeter() / TotalNumberOfBolts();
             return BoltsLinePerimeter();
         }
 
