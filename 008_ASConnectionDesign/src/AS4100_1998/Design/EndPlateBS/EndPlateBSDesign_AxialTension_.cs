@@ -69,8 +69,6 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
         /// </summary>
         private double DesignCombinedTension()
         {
-            // ActingMoment keeps the sign of the in-plane moment, so a negative moment lowers the
-            // combined value below the axial share.
             var moment = ActingMoment();
             return (ActingAxial() / m_member.SectionArea + moment / m_member.SectionZ) * m_member.SectionArea;
         }
