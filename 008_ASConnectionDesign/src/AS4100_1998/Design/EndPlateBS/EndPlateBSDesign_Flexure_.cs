@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         /// <summary>
         /// The flag is fixed at 0, so the 0.5 × moment-capacity floor never applies. The result is
-        /// the larger of 0 and the signed moment, which clamps negative moments to 0.
+        /// the larger of 0 and the moment magnitude, so a reversed moment keeps its size.
         /// </summary>
         private double ActingMoment()
         {
@@ -59,7 +59,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
             if (useMinimumMoment != 0)
                 minMomentRatio = 0.5 * GetMemberMomentCapacity();
 
-            return Math.Max(minMomentRatio, m_loads.InPlaneMoment());
+            return Math.Max(minMomentRatio, Math.Abs(m_loads.InPlaneMoment()));
         }
 
         /// <summary>
