@@ -892,10 +892,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
             {
                 return m_endPlate.Pitch;
             }
-            // Divides the bolt-line perimeter by n − 1. For example, with 8 bolts, a 0.2 m
-            // diameter and E1 = 0.05 m, π × 0.25 / 7 ≈ 0.112 m. The guard avoids dividing by zero
-            // when there is only one bolt.
-            return TotalNumberOfBolts() > 1 ? BoltsLinePerimeter() / (TotalNumberOfBolts() - 1) : BoltsLinePerimeter();
+            // Divides the bolt-line perimeter by n. For example, with 8 bolts, a 0.2 m
+            // diameter and E1 = 0.05 m, π × 0.25 / 8 ≈ 0.098 m. The guard avoids dividing by zero
+            // when there are no bolts.
+            return TotalNumberOfBolts() > 0 ? BoltsLinePerimeter() / TotalNumberOfBolts() : BoltsLinePerimeter();
         }
         private double GetEffectiveBoltHolesDiameter()
         {
