@@ -1107,9 +1107,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
 
         private double GetInPlanePositiveMoment()
         {
-            // This is the moment plus the axial force times half the flange-centroid distance,
+            // This is the moment minus the axial force times half the flange-centroid distance,
             // clamped at zero. Any non-positive result therefore means no positive moment.
-            return Math.Abs(Math.Max(0.0, m_loads.Mx() + m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
+            return Math.Abs(Math.Max(0.0, m_loads.Mx() - m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
         }
 
         private bool IsMomentCompressingTheTopFlange()
@@ -1554,12 +1554,18 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
         /// </summary>
         private void OptimizationSynchronizerTopFlangeWeldSizeSupport()
         {
-            m_columnPanelZoneDesigner.TopFlangeWeldSize = TopWeldSizeSupport;
+            if (m_columnPanelZoneDesigner != null)
+            {
+                m_columnPanelZoneDesigner.TopFlangeWeldSize = TopWeldSizeSupport;
+            }
         }
 
         private void OptimizationSynchronizerBottomFlangeWeldSizeSupport()
         {
-            m_columnPanelZoneDesigner.BottomFlangeWeldSize = BottomWeldSizeSupport;
+            if (m_columnPanelZoneDesigner != null)
+            {
+                m_columnPanelZoneDesigner.BottomFlangeWeldSize = BottomWeldSizeSupport;
+            }
         }
 
         #endregion
