@@ -286,7 +286,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                                         Math.Min(GetLargerChordCompressionForce(branch1Loads.Value.ChordLeftAxial),
                                                  GetLargerChordCompressionForce(branch1Loads.Value.ChordRigthAxial)),
                                         GetChordShearForceInGap(branch1Loads.Value.Axial, m_branch1.SlopeAngle),
-                                        GetChordMomentOnTheConnectionLocation(m_loads.ChordLeftMoment, m_loads.ChordRightMoment, m_branch2Orientation),
+                                        GetChordMomentOnTheConnectionLocation(m_loads.ChordLeftMoment, m_loads.ChordRightMoment, m_branch1Orientation),
                                         branch1Loads.Value.Axial,
                                         m_loads.LoadType);
                                         m_branch1KloadValid = true;
