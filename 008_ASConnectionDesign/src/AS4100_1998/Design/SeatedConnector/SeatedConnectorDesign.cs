@@ -661,9 +661,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
                 length = m_angleSection.b;
             else
                 length = m_angleSection.a;
-            // The horizontal leg is reduced by the setback, because the gap between the support
-            // and the beam end carries no bearing.
-            return length - m_beamInfo.Setback;
+            // The full horizontal leg is used, because the gap between the support and the beam
+            // end is already counted in the clearance term.
+            return length;
         }
 
         private double AngleLv()
@@ -1015,8 +1015,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
         {
             if (!m_hasStiffener)
                 return;
-            // This list ends with 0, so the final candidate sets a zero stiffener weld size.
-            var weldSizeList = new double[] { 3, 4, 5, 6, 8, 10, 12, 14, 16, 0 };
+            // Sizes are in millimetres and are scaled into the global unit system inside the
+            // setter.
+            var weldSizeList = new double[] { 3, 4, 5, 6, 8, 10, 12, 14, 16 };
             var capacityInfo = new CDesign.CapacityInfo();
             capacityInfo.Reset();
             capacityInfo.AddCapacity(ReportStiffenerWeldCapacity);
