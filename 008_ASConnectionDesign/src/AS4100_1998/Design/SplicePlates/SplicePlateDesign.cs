@@ -303,9 +303,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 			{
 				return null;
 			}
-			// The tear-out end distance for the splice plate uses the brace longitudinal edge
-			// distance rather than the plate's own, combined with the plate hole size.
-			double lej = m_designCode.BraceEdgeDistanceTearout(m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltPlateLongitudinalHoleSize());
+			// The tear-out end distance for the splice plate uses the plate's own longitudinal
+			// edge distance, combined with the plate hole size.
+			double lej = m_designCode.BraceEdgeDistanceTearout(m_plate.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltPlateLongitudinalHoleSize());
 			double vbf = m_designCode.BoltTearOutCapacity(lej, m_plateThickness, GetPlateFu(), 1);
 			return m_designCode.BracingBoltTearOutStrength(vbf, GetKrFactorLapSplice(), GetTotalBoltNumber(), GetConnectorNumber());
 		}
