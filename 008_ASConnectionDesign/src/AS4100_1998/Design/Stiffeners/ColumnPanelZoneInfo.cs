@@ -144,10 +144,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
         public double KcBottom { get { return m_columnSectionI.kBot; } }
 
         /// <summary>
-        /// The beam depth minus the average of its top and bottom k. For example, depth 400 with k
-        /// values 30 and 40 gives 400 - 35 = 365.
+        /// The beam depth minus the average of its top and bottom flange thicknesses. For example,
+        /// depth 400 with flange thicknesses 10 and 14 gives 400 - 12 = 388.
         /// </summary>
-        public double ColumnPanelZoneDepth { get { return m_beamSectionI.d - (m_beamSectionI.kTop + m_beamSectionI.kBot) / 2.0; } }
+        public double ColumnPanelZoneDepth { get { return m_beamSectionI.d - (m_beamSectionI.tfTop + m_beamSectionI.tfBot) / 2.0; } }
         #endregion
 
         #region Transverse Web Stiffeners
