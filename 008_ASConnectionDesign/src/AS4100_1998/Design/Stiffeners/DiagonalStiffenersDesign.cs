@@ -141,6 +141,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
 
         private double? FullLengthYieldResistance()
         {
+            if (m_stiffener.WeldType == WeldTypeDraw.Start) return null;
+
             double fwc = m_designCode.FilletWeldCapacityPerUnitLength(m_stiffener.WeldStrength, m_stiffener.WeldSize);
             double Lcb = 4.0 * m_stiffener.Length;
             return m_designCode.TransverseStiffenerWeldCapacity(fwc, Lcb);
