@@ -124,6 +124,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Stiffeners
                 // The length check is reported with the Thickness data type, the same as the
                 // thickness check.
                 m_designer.ReportCheck(LanguageReport.CPS_WebDoublerLength, CheckDoublerWebPlateLength, DataType.Thickness);
+                m_designer.ReportCheck(LanguageReport.CPS_WebDoublerLength, CheckDoublerWebPlateTensionFlangeLength, DataType.Thickness);
                 
                 m_designer.ReportCheck(LanguageReport.CPS_WebDoublerWeldSize, CheckDoublerWebPlateTopBotWeldSize, DataType.Thickness);
                 m_designer.ReportCheck(LanguageReport.CPS_WebDoublerWeldSize, CheckDoublerWebPlateFlangesWeldSize, DataType.Thickness);
