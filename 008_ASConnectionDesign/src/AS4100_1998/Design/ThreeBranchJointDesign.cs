@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.AS4100_1998.Design.TubularChordBranches;
 using ASConnectionDesign.Loads;
@@ -374,8 +375,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// This method walks every load case in the designer's cursor. It classifies the case into
         /// K (gapped or overlapped) and X sub-joints, and accumulates per-branch loads into the
         /// collections the sub-designers later check. The valid flags are only ever set to true, so
-        /// any single load case that produces a sub-joint enables that designer for all cases. Only
-        /// the last load case's equilibrium result survives in warningEquilibrium and notes.
+        /// any single load case that produces a sub-joint enables that designer for all cases. The
+        /// equilibrium results of all load cases are combined into warningEquilibrium and notes.
         /// </summary>
         private void CalculateBranchJointLoads(List<Tuple<String, IConnectionResult[]>> connectionResultList, out Int32? warningEquilibrium, out List<String> equilibriumNotes)
         {
@@ -390,13 +391,15 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     // When a branch's orientation is inverted, its load role swaps with the
                     // opposite sloped branch. The angles are swapped the same way so that each
                     // angle stays matched to its force.
-                    Double leftAngle = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch3Orientation) ? m_branch1.SlopeAngle : m_branch3.SlopeAngle;
-                    Double rightAngle = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch3.SlopeAngle : m_branch1.SlopeAngle;
+                    Double leftAngle = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch3.SlopeAngle : m_branch1.SlopeAngle;
+                    Double rightAngle = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch3Orientation) ? m_branch1.SlopeAngle : m_branch3.SlopeAngle;
                     // The middle branch is taken as perpendicular to the chord, so its gap shear
                     // equals its full axial force.
                     Double midAngle = 90;
 
                     ClassifierThreeBranchesLoads classifier = new ClassifierThreeBranchesLoads(leftAngle, rightAngle);
+                    Boolean caseChecked;
+                    List<String> caseNotes;
                     
                     // The chord shear and moment given to the classifier are the left-minus-right
                     // differences, meaning the net values the joint carries. The whole set is
@@ -417,7 +420,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
                         -LoadCalcs.InvertedBranchLoadComponent(m_branch1Orientation, GetBranch1InPlaneMoment(), GetBranch3InPlaneMoment()),
                         LoadCalcs.InvertedBranchLoadComponent(m_branch3Orientation, GetBranch3Axial(), GetBranch1Axial()),
                         LoadCalcs.InvertedBranchLoadComponent(m_branch3Orientation, GetBranch3InPlaneMoment(), GetBranch1InPlaneMoment()),
-                        GetBranch2Axial(), GetBranch2InPlaneMoment(), out warningChecked, out notes);
+                        GetBranch2Axial(), GetBranch2InPlaneMoment(), out caseChecked, out caseNotes);
+                    warningChecked = warningChecked && caseChecked;
+                    notes.AddRange(caseNotes.Except(notes));
                     // The raw classification is stored per load case only for the classification
                     // report, before the branch loads are split out.
                     connectionResultList.Add(new Tuple<string, IConnectionResult[]>(m_loads.Description, results));
@@ -578,8 +583,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 }, i);
             }
 
-            // warningChecked comes from the last load case processed, so an imbalance found in an
-            // earlier case is overwritten. 48 is the warning code that Report passes on.
+            // warningChecked is false if any load case was out of equilibrium. 48 is the warning
+            // code that Report passes on.
             if (!warningChecked)
             {
                 warningEquilibrium = 48;
