@@ -423,10 +423,16 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         {
             get
             {
-                // The flexure design-force getters share m_LastDesignID, so a load change seen by
-                // any one of them updates the ID that all of them compare against.
+                // The flexure design-force getters share m_LastDesignID. On an ID change, the cached
+                // results of the other flexure sign are therefore cleared, so they are rebuilt for
+                // the new ID.
                 if (!m_TopDesignForcesPosFlexure.HasValue || m_loads.ID != m_LastDesignID)
                 {
+                    if (m_loads.ID != m_LastDesignID)
+                    {
+                        m_TopDesignForcesNegFlexure = null;
+                        m_BottomDesignForcesNegFlexure = null;
+                    }
                     CalculateDesignLoad(true);
                     m_LastDesignID = m_loads.ID;
                     if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
@@ -445,6 +451,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 if (!m_BottomDesignForcesPosFlexure.HasValue || m_loads.ID != m_LastDesignID)
                 {
+                    if (m_loads.ID != m_LastDesignID)
+                    {
+                        m_TopDesignForcesNegFlexure = null;
+                        m_BottomDesignForcesNegFlexure = null;
+                    }
                     CalculateDesignLoad(true);
                     m_LastDesignID = m_loads.ID;
                     if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))

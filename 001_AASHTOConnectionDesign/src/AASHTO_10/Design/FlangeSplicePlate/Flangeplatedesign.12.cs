@@ -267,6 +267,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // must come from the same CalculateDesignLoad call.
                 if ((m_TopDesignForcesNegFlexure == null) || (m_loads.ID != m_LastDesignID))
                 {
+                    if (m_loads.ID != m_LastDesignID)
+                    {
+                        m_TopDesignForcesPosFlexure = null;
+                        m_BottomDesignForcesPosFlexure = null;
+                    }
                     CalculateDesignLoad(false);
                     if (ReferencesStorage.Enabled == true)
                     {
@@ -296,6 +301,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 if ((m_BottomDesignForcesNegFlexure == null) || (m_loads.ID != m_LastDesignID))
                 {
+                    if (m_loads.ID != m_LastDesignID)
+                    {
+                        m_TopDesignForcesPosFlexure = null;
+                        m_BottomDesignForcesPosFlexure = null;
+                    }
                     CalculateDesignLoad(false);
                     if (ReferencesStorage.Enabled == true)
                     {
