@@ -40,12 +40,7 @@ namespace AASHTOConnectionDesign.Connections
                 case 27: { if (DeckConcreteThickness.ToDouble() > 0.0) break; else return 4; }
                 case 28: { if (HaunchThickness.ToDouble() >= 0.0) break; else return 6; }
                 case 29: { if (!String.IsNullOrWhiteSpace(DeckConcreteMaterial)) { if (mDatabase.Materials[DeckConcreteMaterial] != null) { if (ValidMaterial(DeckConcreteMaterial)) break; else return 3; } else return 1; } else return 0; }
-                // This input is checked here only with ValidMaterial, without the blank-name and
-                // database checks that the next input applies to the same DeckRebarMaterial.
-                case 31: { if (ValidMaterial(DeckRebarMaterial)) break; else return 3; }
-                // This input checks DeckRebarMaterial for a blank name and a database match before
-                // the material test, so a name that fails ValidMaterial gets code 3 under both
-                // this ID and the one above.
+                case 31: { if (DeckRebarArea.ToDouble() > 0.0) break; else return 4; }
                 case 32: { if (!String.IsNullOrWhiteSpace(DeckRebarMaterial)) { if (mDatabase.Materials[DeckRebarMaterial] != null) { if (ValidMaterial(DeckRebarMaterial)) break; else return 3; } else return 1; } else return 0; }
                 case 35: { if (LHybridFactorTopFlange > 0.0) break; else return 4; }
                 case 36: { if (LHybridFactorBottomFlange > 0.0) break; else return 4; }
