@@ -241,7 +241,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     CompositeIyy = Iyy;
 
                     // force compression sign for top flange (negative CG)
-                    CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
+                    CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (CompositeCG + Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
                     // If CompositeCG moves above the top flange (negative), Math.Abs still yields
                     // a compression-signed modulus for the flange top.
                     CompositeSxxTopFlangeTop = -Math.Abs(CompositeIxx / CompositeCG);
@@ -284,7 +284,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                             (Parameters.DeckConcreteWidth / (factor * withModularRatio)) * Parameters.DeckConcreteThickness / 12;
 
                         // force compression sign for top flange (negative CG)
-                        CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
+                        CompositeSxxSlabTop = -Math.Abs(CompositeIxx / (CompositeCG + Parameters.HaunchThickness - tf + Parameters.DeckConcreteThickness));
                         CompositeSxxTopFlangeTop = -Math.Abs(CompositeIxx / CompositeCG);
                         CompositeSxxMidFlangeThicknessTop = -Math.Abs(CompositeIxx / (CompositeCG - tf / 2));
                         CompositeSxxTopWeb = -Math.Abs(CompositeIxx / (CompositeCG - tf));
