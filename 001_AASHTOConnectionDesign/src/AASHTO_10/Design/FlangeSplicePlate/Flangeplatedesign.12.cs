@@ -510,12 +510,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     Equation += Operand;
                 }
             }
-            // The live load always takes MinFactorLL times eta, with no sign test.
-            TotalStress += m_loads.Eta() * m_loads.MinFactorLL() * LLStress; // Negative Moment
+            // The live load always takes MaxFactorLL times eta, with no sign test.
+            TotalStress += m_loads.Eta() * m_loads.MaxFactorLL() * LLStress; // Negative Moment
             if (ReferencesStorage.Enabled == true)
             {
                 Quantity Temp2 = Quantity.FromF_PER_L2(LLStress);
-                Operand = $" + {m_loads.Eta().ToString("F2")} * {m_loads.MinFactorLL().ToString("F2")} * {Temp2.ToSmartString()}";
+                Operand = $" + {m_loads.Eta().ToString("F2")} * {m_loads.MaxFactorLL().ToString("F2")} * {Temp2.ToSmartString()}";
                 Equation += Operand;
             }
             // The equation text is built only while ReferencesStorage is enabled. TotalStress is
