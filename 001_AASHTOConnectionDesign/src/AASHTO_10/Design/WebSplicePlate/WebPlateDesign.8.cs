@@ -314,12 +314,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     strEquation += calcEQ;
                 }
             }
-            // The live load term is always added with Eta * MinFactorLL and has no sign test,
+            // The live load term is always added with Eta * MaxFactorLL and has no sign test,
             // because bLL is the reference sign for the other terms.
-            topStressNeg += m_loads.Eta() * m_loads.MinFactorLL() * bLL;
+            topStressNeg += m_loads.Eta() * m_loads.MaxFactorLL() * bLL;
             if (ReferencesStorage.Enabled)
             {
-                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
+                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                 strEquation += (calcEQ);
             }
 
@@ -504,10 +504,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     strEquation += calcEQ;
                 }
             }
-            bottomStressNeg += m_loads.Eta() * m_loads.MinFactorLL() * bLL;
+            bottomStressNeg += m_loads.Eta() * m_loads.MaxFactorLL() * bLL;
             if (ReferencesStorage.Enabled)
             {
-                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
+                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                 strEquation += (calcEQ);
             }
 
