@@ -160,6 +160,25 @@ namespace AASHTOConnectionDesign.Tests
         }
 
         [Fact]
+        public void TheDefaultDeckRebarAreaDesignsAsTwentyFourSquareInches()
+        {
+            // The composite web splice's default rebar area is 24 in2, so naming it changes nothing.
+            var ratios = new double[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Framework.AASHTOConnectionDesign component;
+                ISteelFrameConnectionElements elements;
+                IConnections connections = NewCdf(out component, out elements).Factory.CreateConnectionsList();
+                Guid id = connections.New("Bentley.AASHTO.WebSplicePlate");
+                if (i == 1)
+                    ((IWebSplicePlate)connections[id]).DeckRebarArea = Quantity.ParsePersistenceString("24 in2");
+                Assert.Null(connections.AssignModelJoint(id, NewJoint(elements, component, StrengthI, DesignLoadType.CalculatedLoads)));
+                ratios[i] = connections.Design(id).CriticalRatio;
+            }
+            Assert.Equal(ratios[1], ratios[0], 9);
+        }
+
+        [Fact]
         public void FlangeSplicePlateComparesTubGirderDataOnlyForTubGirders()
         {
             // The left tub's top Fy has ID 99, which IsActive opens for tub girders only; the
