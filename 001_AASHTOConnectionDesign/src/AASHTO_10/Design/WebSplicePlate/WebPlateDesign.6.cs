@@ -27,6 +27,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             designLoadInfo.Description = m_loads.Description;
             designLoadInfo.TypeOfFlexure = PositiveFlexure;
 
+            // Values of the other flexure sign belong to the previous load once the load changes,
+            // so they are cleared and worked out again by their own getters.
+            if (m_loads.ID != m_LastDesignID)
+            {
+                if (PositiveFlexure) { m_DesignMomentNegFlexure = null; m_DesignHorizontalForceNegFlexure = null; m_DesignShearForceNegFlexure = null; }
+                else { m_DesignMomentPosFlexure = null; m_DesignHorizontalForcePosFlexure = null; m_DesignShearForcePosFlexure = null; }
+            }
+
             // Disable if this load is already logged
             bool original = ReferencesStorage.Enabled;
 

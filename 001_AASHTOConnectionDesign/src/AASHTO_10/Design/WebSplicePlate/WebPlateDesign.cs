@@ -614,9 +614,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				if (!m_DesignHorizontalForcePosFlexure.HasValue || m_loads.ID != m_LastDesignID)
 				{
 					CalculateDesignLoad(true);
-					// m_LastDesignID is shared by all the cached design values. Updating it here
-					// means another property's stale value for a different ID will also fail the
-					// check and be recomputed.
+					// m_LastDesignID is shared by all the cached design values. CalculateDesignLoad
+					// clears the other flexure sign's values on a new ID, so they are recomputed.
 					m_LastDesignID = m_loads.ID;
 
 					if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
