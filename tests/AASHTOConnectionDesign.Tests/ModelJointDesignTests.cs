@@ -179,6 +179,31 @@ namespace AASHTOConnectionDesign.Tests
         }
 
         [Fact]
+        public void NegativeLiveLoadIsFactoredByTheLiveLoadFactorWhateverTheMinimumFactor()
+        {
+            // A negative live load moment loads the flange splice with its LL factor 1.75, so a
+            // minimum LL factor of 0 or 1.75 designs alike.
+            var ratios = new double[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Framework.AASHTOConnectionDesign component;
+                ISteelFrameConnectionElements elements;
+                IConnections connections = NewCdf(out component, out elements).Factory.CreateConnectionsList();
+                IModelJointBeamSplice joint = NewJoint(elements, component, beam =>
+                {
+                    beam.LoadType[0] = (int)DesignLoadType.Design; beam.Eta[0] = 1;
+                    beam.MinFactorDC1[0] = 0.9; beam.MaxFactorDC1[0] = 1.25; beam.MinFactorLL[0] = 1.75 * i; beam.MaxFactorLL[0] = 1.75;
+                    beam.V2DC1[0] = 100e3; beam.M33DC1[0] = -150e6; beam.V2LLNeg[0] = -100e3; beam.M33LLNeg[0] = -300e6;
+                }, DesignLoadType.CalculatedLoads);
+                joint.IsFixed = true;
+                Guid id = connections.New("Bentley.AASHTO.FlangeSplicePlate");
+                Assert.Null(connections.AssignModelJoint(id, joint));
+                ratios[i] = connections.Design(id).CriticalRatio;
+            }
+            Assert.Equal(ratios[1], ratios[0], 9);
+        }
+
+        [Fact]
         public void FlangeSplicePlateComparesTubGirderDataOnlyForTubGirders()
         {
             // The left tub's top Fy has ID 99, which IsActive opens for tub girders only; the
