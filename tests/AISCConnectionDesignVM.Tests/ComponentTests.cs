@@ -203,6 +203,23 @@ namespace AISCConnectionDesignVM.Tests
             Assert.Equal(0, basePlateReport.Depth);
         }
 
+        // An apex splice's slope angle is listed in degrees (10), not read as a length (0.01 m).
+        [Fact]
+        public void FullyDWBeamSpliceReportListsTheSlopeAngleInDegrees()
+        {
+            NewConnections(out IConnectionDatabase database);
+            var connection = new FullyDWBeamSplice(Guid.NewGuid(), database);
+            connection.IsApex = true;
+            connection.SlopeAngle = 10.0;
+            var joint = new FullyWeldedBeamSpliceJoint();
+            connection.AssingData(joint, null);
+
+            var report = new DataReport();
+            new FullyDWBeamSplice_Report(connection, joint).Run(report);
+
+            Assert.Contains(AISCStrings.LABEL_SCR_000000E8 + " = 10", report.Lines);
+        }
+
         // The horizontal gusset reports (IDs and drawing checks written for them) on a new
         // connection, with no design and so no joint: each writes its inputs and closes every
         // heading it opens. GPlateVXB's and GussetPlateTGB's read the designed joint's values.
