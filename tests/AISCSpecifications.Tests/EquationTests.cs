@@ -61,6 +61,14 @@ namespace AISCSpecifications.Tests
         }
 
         [Fact]
+        public void ChordWallShearCoefficientTakesTheRootOfKvEOverFy()
+        {
+            // G2-4: 1.10*sqrt(5*29000/50) = 59.237 < h/tw = 70, so Cv = 59.237/70 = 0.8462.
+            Assert.True(AISCSpecifications.AISC360._2016.Equations.EqRect_ShearOfChordWallsCv.Condition(70.0, 1.0, 5.0, 29000.0, 50.0));
+            Assert.Equal(0.8462, AISCSpecifications.AISC360._2016.Equations.EqRect_ShearOfChordWallsCv.CalcTrue(5.0, 29000.0, 50.0, 70.0, 1.0), 4);
+        }
+
+        [Fact]
         public void OverlappedRoundBranchSideLengthInterpolatesOnTheOverlap()
         {
             // d_side = d_side0 + Ov/100*(d_side100 - d_side0) = 10 + 0.5*(16 - 10) = 13.
