@@ -69,6 +69,13 @@ namespace AISCSpecifications.Tests
         }
 
         [Fact]
+        public void InPlaneChordWallPlastificationScalesTheLastTermByEta()
+        {
+            // K3-6: 50*0.5^2*6*(1/(2*0.5) + 2/(1 - 0.75)^0.5 + 0.5/(1 - 0.75))*1 = 75*(1 + 4 + 2) = 525.
+            Assert.Equal(525.0, AISCSpecifications.AISC360._2016.Equations.EqRect_YT_X_MomentInPlaneChordWallPlastification.Calc(50.0, 0.5, 6.0, 0.5, 0.75, 1.0), 6);
+        }
+
+        [Fact]
         public void OverlappedRoundBranchSideLengthInterpolatesOnTheOverlap()
         {
             // d_side = d_side0 + Ov/100*(d_side100 - d_side0) = 10 + 0.5*(16 - 10) = 13.
