@@ -1,4 +1,5 @@
 using System;
+using AISCSpecifications.AISC341;
 using AISCSpecifications.AISC341._2010;
 using Xunit;
 
@@ -22,6 +23,14 @@ namespace AISCSpecifications.Tests
             Assert.Equal(7.2250, changes.SeismicallyCompactLimitRatio(BracedFrameType.SCBF, SectionShapes.C, 0, 0, 29000.0, 50.0, 1.1), 3);
             Assert.Equal(9.1516, changes.SeismicallyCompactLimitRatio(BracedFrameType.OCBF, SectionShapes.I, 0, 0, 29000.0, 50.0, 1.1), 3);
             Assert.Throws<ArgumentException>(() => changes.SeismicallyCompactLimitRatio(BracedFrameType.None, SectionShapes.L, 0, 0, 29000.0, 50.0, 1.1));
+        }
+
+        [Fact]
+        public void WeldedFlangePlateLeverArmIsTheBeamDepthPlusThePlateThickness()
+        {
+            var spec = new SpecificationAISCSeismic(new AISC360._2010.SpecificationChanges_10(), new SeismicSpecificationChanges_10());
+            // Myf / (Fy b (d + t)) = 1.0*1050 / (50*10*(20 + 1)) = 0.1.
+            Assert.Equal(0.1, spec.SeismicFlangPlateThickness(10.0, 1.0, 12.0, 20.0, 50.0, 1050.0, 1.0, ConnectionTypes.Welded, SectionShapes.I), 9);
         }
     }
 }
