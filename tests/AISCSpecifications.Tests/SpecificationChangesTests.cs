@@ -49,6 +49,15 @@ namespace AISCSpecifications.Tests
         }
 
         [Fact]
+        public void HssSideWallCripplingScalesWithTheChordStressFactor()
+        {
+            // AISC 360-16 K1: Qf multiplies the side wall crippling strength, so Qf = 0.5 halves it.
+            var spec = new AISCSpecifications.AISC360._2016.SpecificationChanges_16();
+            double full = spec.HSSRectFDTSideWallLocalCrippling(1.0, 0.75, 29000.0, 50.0, 8.0, 0.5, 4.0, 1.0, false);
+            Assert.Equal(0.5 * full, spec.HSSRectFDTSideWallLocalCrippling(1.0, 0.75, 29000.0, 50.0, 8.0, 0.5, 4.0, 0.5, false), 6);
+        }
+
+        [Fact]
         public void FourBoltStiffenedYieldLineTakesTheBranchOfEdgeDistance()
         {
             // de = 4 > s = 3: second case, 10/2 (20 (1/2 + 1/3) + 25 (1/3 + 1/2)) + 2/5 (20 * 5 + 25 * 5) = 277.5.
