@@ -26,8 +26,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 "~*I~", "~*B~",
                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.global_P_r),
                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.global_P_c),
-                P_r.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}"),
-                P_c.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}"),
+                P_r.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                P_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Convert.ToString(Result) },
                 "",
                 default(EQuationPriority));
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 F_y.ToSmartString(DataType.TYPE_STRESS, "{2}[", "]{2}"),
                 depth_c.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
                 t_w.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}") },
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                 "Eq. J10-9",
                 default(EQuationPriority));
 
@@ -68,7 +68,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 F_y.ToSmartString(DataType.TYPE_STRESS, "{2}[", "]{2}"),
                 depth_c.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
                 t_w.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}") },
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                 "Eq. J10-9",
                 default(EQuationPriority));
         }
@@ -91,9 +91,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 F_y.ToSmartString(DataType.TYPE_STRESS, "{2}[", "]{2}"),
                 depth_c.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
                 t_w.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
-                P_r.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}"),
-                P_c.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}") },
+                P_r.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                P_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                 "Eq. J10-10",
                 default(EQuationPriority));
 
@@ -114,9 +114,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 F_y.ToSmartString(DataType.TYPE_STRESS, "{2}[", "]{2}"),
                 depth_c.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
                 t_w.ToSmartString(DataType.TYPE_LENGTH_IMPERIAL, "{2}[", "]{2}"),
-                P_r.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}"),
-                P_c.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.TYPE_MOMENT, "{2}[", "]{2}") },
+                P_r.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                P_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                 "Eq. J10-10",
                 default(EQuationPriority));
         }
