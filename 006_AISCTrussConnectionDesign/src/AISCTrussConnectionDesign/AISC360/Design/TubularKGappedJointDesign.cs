@@ -312,9 +312,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 double gamma = m_designCode.RectangularChord_Gamma(m_chord.SectionWidth, m_chord.Thickness);
                 var betaeop = m_designCode.RectangularBetaeop(T_Y_BETA, gamma);
 
-                // Side-wall thickness is used here, so a wrapping plate raises this capacity while
-                // an extension plate does not.
-                result = m_designCode.Rect_Kgap_ShearYieldingPunching(m_chord.Fyn, GetDesignRectangularChordSideWallThickness(), m_chord.SectionWidth, eta, T_Y_BETA, betaeop, branch.SlopeAngle);
+                // The connected face's design Fy and thickness are used, so an extension plate
+                // changes this capacity while a wrapping plate does not.
+                result = m_designCode.Rect_Kgap_ShearYieldingPunching(GetDesignRectangularChordFlangeFy(), GetDesignRectangularChordFlangeWallThickness(), m_chord.SectionWidth, eta, T_Y_BETA, betaeop, branch.SlopeAngle);
             }
 
             return m_designCode.FactoredShearYieldingPunchingStrength(result);
@@ -541,9 +541,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         IntegerCheckConstrains CheckWeldSize()
         {
-            // The minimum fillet size is set by the thicker of the chord and branch walls,
+            // The minimum fillet size is set by the thinner of the chord and branch walls,
             // compared in integer weld-size units.
-            return new IntegerCheckConstrains(DesignCodeAISC.WeldSizeToWeldD(WeldSize), m_designCode.MinimumDofFilletWelds(Math.Max(m_chord.Thickness, m_branch.Thickness)), null);
+            return new IntegerCheckConstrains(DesignCodeAISC.WeldSizeToWeldD(WeldSize), m_designCode.MinimumDofFilletWelds(Math.Min(m_chord.Thickness, m_branch.Thickness)), null);
         }
 
         void ReportLimitsOfApplicabilityForChord()
