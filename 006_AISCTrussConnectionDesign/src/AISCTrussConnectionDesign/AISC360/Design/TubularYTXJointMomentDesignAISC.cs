@@ -470,11 +470,11 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private IntegerCheckConstrains CheckWeldSize()
         {
-            // The weld size must be at least the minimum fillet size set by the thicker of the
+            // The weld size must be at least the minimum fillet size set by the thinner of the
             // chord and branch walls. No upper limit is given.
             return new IntegerCheckConstrains(
                 DesignCodeAISC.WeldSizeToWeldD(WeldSize),
-                m_designCode.MinimumDofFilletWelds(Math.Max(m_chord.Thickness, m_branch.Thickness)),
+                m_designCode.MinimumDofFilletWelds(Math.Min(m_chord.Thickness, m_branch.Thickness)),
                 null);
         }
 
