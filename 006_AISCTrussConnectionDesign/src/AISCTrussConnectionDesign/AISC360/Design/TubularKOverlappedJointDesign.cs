@@ -816,10 +816,12 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         IntegerCheckConstrains CheckWeldSize()
         {
             // The weld size is converted to sixteenths of an inch. The minimum fillet size follows
-            // the thickest of the chord and both branches.
+            // the thinner part of each joint (overlapping or overlapped branch to chord, overlapping
+            // to overlapped branch), the largest of these governing.
             return new IntegerCheckConstrains(DesignCodeAISC.WeldSizeToWeldD(WeldSize),
-                                              m_designCode.MinimumDofFilletWelds(MathEx.Max(m_chord.Thickness, m_overlappingBranch.Thickness,
-                                                                                            m_overlappedBranch.Thickness)),
+                                              m_designCode.MinimumDofFilletWelds(MathEx.Max(Math.Min(m_chord.Thickness, m_overlappingBranch.Thickness),
+                                                                                            Math.Min(m_chord.Thickness, m_overlappedBranch.Thickness),
+                                                                                            Math.Min(m_overlappingBranch.Thickness, m_overlappedBranch.Thickness))),
                                               null);
         }
         #endregion
