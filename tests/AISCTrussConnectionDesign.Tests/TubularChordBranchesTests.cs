@@ -63,7 +63,8 @@ namespace AISCTrussConnectionDesign.Tests
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "[Steel]\n1 A992 345 450 200000 1.1 1.1 7.85e-5\n[SectionHSSRect]\n" +
                 "1 HSS8X8X1/2 8709.7 52.03e6 52.03e6 511.3e3 511.3e3 614.5e3 614.5e3 77.2 203.2 203.2 11.811\n" +
-                "2 HSS4X4X1/4 2174.2 3.2466e6 3.2466e6 63.91e3 63.91e3 76.86e3 76.86e3 38.6 101.6 101.6 5.918\n[Weld]\n1 E70XX 482.6\n");
+                "2 HSS4X4X1/4 2174.2 3.2466e6 3.2466e6 63.91e3 63.91e3 76.86e3 76.86e3 38.6 101.6 101.6 5.918\n" +
+                "3 HSS10X8X1/2 9870 84.9e6 60.8e6 670e3 598e3 821e3 700e3 92.7 254 203.2 11.811\n[Weld]\n1 E70XX 482.6\n");
             new Catalogue(file).PushInto(cdf.Database);
             File.Delete(file);
             Elements = (ISteelFrameConnectionElements)cdf.LoadStructuralType(typeof(ISteelFrameConnectionElements).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
@@ -71,16 +72,18 @@ namespace AISCTrussConnectionDesign.Tests
             return cdf;
         }
 
-        /// <summary>A joint of the given branches, HSS4X4X1/4 at 45 degrees where sloped, one load.</summary>
-        static IDesignResults Design(AISCDesignCode Code, BranchOrientation Branches, Action<IModelJointTubularChordBranches> Forces, out Report Report)
+        /// <summary>A joint of the given branches, HSS4X4X1/4 at 45 degrees where sloped, one load or more.</summary>
+        static IDesignResults Design(AISCDesignCode Code, BranchOrientation Branches, Action<IModelJointTubularChordBranches> Forces, out Report Report,
+            int Loads = 1, string Chord = "HSS8X8X1/2")
         {
             IAISCTrussConnectionDesign component;
             ISteelFrameConnectionElements elements;
             CDF cdf = NewCdf(out component, out elements);
-            IModelJointDesignLoadsInformation loads = elements.TrussModelJointFactory.CreateDesignLoadsInformation(1);
-            loads.Assign(0, "D+L", DesignLoadType.Design);
+            IModelJointDesignLoadsInformation loads = elements.TrussModelJointFactory.CreateDesignLoadsInformation(Loads);
+            for (int i = 0; i < Loads; i++)
+                loads.Assign(i, "D+L " + i, DesignLoadType.Design);
             IModelJointTubularChordBranches joint = elements.TrussModelJointFactory.CreateModelJointTubularChordBranches(1, loads, Branches);
-            joint.Chord.Section = "HSS8X8X1/2";
+            joint.Chord.Section = Chord;
             joint.Chord.Material = "A992";
             foreach (IBranch branch in joint.Branches)
                 if (branch != null)
@@ -171,6 +174,31 @@ namespace AISCTrussConnectionDesign.Tests
             Assert.Equal(880338, report.Capacities["KGapConnectionBranch1HSSKGapChordWallPlastificationTension"].Value, 0);
             Assert.Equal(880338, report.Capacities["KGapConnectionBranch2HSSKGapChordWallPlastificationTension"].Value, 0);
             Assert.True(results.CriticalRatio > 150e3 / 880338);
+        }
+
+        /// <summary>The gapped K joint of the test above, on the given chord, over the given loads.</summary>
+        static IDesignResults DesignKJoint(string Chord, double[] RightChordAxial, out Report Report)
+        {
+            return Design(AISCDesignCode.AISC_16_LRFD, BranchOrientation.TopRight | BranchOrientation.TopLeft, joint =>
+            {
+                for (int i = 0; i < RightChordAxial.Length; i++)
+                {
+                    joint.Branch1.Forces.Ps[i] = 150e3;
+                    joint.Branch3.Forces.Ps[i] = -150e3;
+                    joint.Chord.LeftForces.Ps[i] = -500e3;
+                    joint.Chord.RightForces.Ps[i] = RightChordAxial[i];
+                }
+            }, out Report, RightChordAxial.Length, Chord);
+        }
+
+        [Fact]
+        public void GappedKJointOnARectangularChordChecksTheChordSideWalls()
+        {
+            // Table K3.2, gapped K, chord HSS10X8X1/2 (H = 254, not square): shear yielding of the side walls,
+            // h = H - 3t = 218.567, Aw = 2 h t = 5162.99, Cv = 1, phi = 0.9: 0.9 * 0.6 Fy Aw/sin 45 = 1360282.5 N.
+            Report report;
+            DesignKJoint("HSS10X8X1/2", new[] { -712132.0 }, out report);
+            Assert.Equal(1360282.5, report.Capacities["KGapConnectionBranch1HSSChordShearOfSideWallsTension"].Value, 1);
         }
 
         [Fact]
