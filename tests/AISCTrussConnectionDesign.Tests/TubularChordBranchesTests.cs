@@ -30,6 +30,7 @@ namespace AISCTrussConnectionDesign.Tests
         {
             public readonly Dictionary<string, ICapacity> Capacities = new Dictionary<string, ICapacity>();
             public readonly List<IDoubleCheck> Checks = new List<IDoubleCheck>();
+            public readonly List<string> Texts = new List<string>();
             public void Begin(EParagraphType Paragraph, string Name) { }
             public void End() { }
             public void Capacity(ICapacity Capacity) { Capacities[Capacity.FullName] = Capacity; }
@@ -39,7 +40,7 @@ namespace AISCTrussConnectionDesign.Tests
             public void DataTable(string Name, IDataTable Data) { }
             public void Ratio(string Title, double Ratio) { }
             public void Title(string Title, ETitleType TitleType) { }
-            public void Text(string Text) { }
+            public void Text(string Text) { Texts.Add(Text); }
             public void Bitmap(string Bitmaps) { }
             public void Equations(string Title, IDesignLog DesignLog) { }
             public void DataValue(string Data, string Value) { }
@@ -199,6 +200,15 @@ namespace AISCTrussConnectionDesign.Tests
             Report report;
             DesignKJoint("HSS10X8X1/2", new[] { -712132.0 }, out report);
             Assert.Equal(1360282.5, report.Capacities["KGapConnectionBranch1HSSChordShearOfSideWallsTension"].Value, 1);
+        }
+
+        [Fact]
+        public void EquilibriumWarningOfAnEarlierLoadIsReported()
+        {
+            // The first load's chord forces leave 212 kN unbalanced; the second load is balanced.
+            Report report;
+            DesignKJoint("HSS8X8X1/2", new[] { -500e3, -712132.0 }, out report);
+            Assert.Contains(LanguageStrings.LanguageReport.JointNotInEquilibrium, report.Texts);
         }
 
         [Fact]
