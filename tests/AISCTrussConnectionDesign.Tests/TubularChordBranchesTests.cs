@@ -30,12 +30,13 @@ namespace AISCTrussConnectionDesign.Tests
         {
             public readonly Dictionary<string, ICapacity> Capacities = new Dictionary<string, ICapacity>();
             public readonly List<IDoubleCheck> Checks = new List<IDoubleCheck>();
+            public readonly List<IIntegerCheck> IntegerChecks = new List<IIntegerCheck>();
             public readonly List<string> Texts = new List<string>();
             public void Begin(EParagraphType Paragraph, string Name) { }
             public void End() { }
             public void Capacity(ICapacity Capacity) { Capacities[Capacity.FullName] = Capacity; }
             public void DoubleCheck(IDoubleCheck DoubleCheck) { Checks.Add(DoubleCheck); }
-            public void IntegerCheck(IIntegerCheck IntegerCheck) { }
+            public void IntegerCheck(IIntegerCheck IntegerCheck) { IntegerChecks.Add(IntegerCheck); }
             public void IntermediateResult(IIntermediateResult IntermediateResult) { }
             public void DataTable(string Name, IDataTable Data) { }
             public void Ratio(string Title, double Ratio) { }
@@ -209,6 +210,16 @@ namespace AISCTrussConnectionDesign.Tests
             Report report;
             DesignKJoint("HSS8X8X1/2", new[] { -500e3, -712132.0 }, out report);
             Assert.Contains(LanguageStrings.LanguageReport.JointNotInEquilibrium, report.Texts);
+        }
+
+        [Fact]
+        public void TJointWeldMinimumFollowsTheThinnerWall()
+        {
+            // Table J2.4: the thinner part joined, the branch's 5.918 mm wall (to 1/4 in), sets 1/8 in (D = 2);
+            // the chord's 11.811 mm would set 3/16 in.
+            Report report;
+            DesignTJoint(AISCDesignCode.AISC_16_LRFD, 0, 0, out report);
+            Assert.Equal(2, report.IntegerChecks[0].MinValue);
         }
 
         [Fact]
