@@ -64,11 +64,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         /// </summary>
         double GetTopDistanceOfAxialForceFromCentreOfCompression() { return (m_geometry.GetBeamDepth() - m_geometry.BeamSection.tfTop / 2 - m_geometry.BeamSection.tfBot / 2) / 2 / m_geometry.TopFlange.Angle.CosDeg(); }
         /// <summary>
-        /// The moment is increased by the moment of the axial force about the centre of
+        /// The moment is reduced by the moment of the axial tension about the centre of
         /// compression. The result is clamped at zero, so a net negative value gives 0 rather than
         /// a negative moment.
         /// </summary>
-        double GetInPlanePositiveMoment() { return Math.Abs(Math.Max(0, m_loads.Mx() + m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));  }
+        double GetInPlanePositiveMoment() { return Math.Abs(Math.Max(0, m_loads.Mx() - m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));  }
 
         /// <summary>
         /// When the moment is negligible, the direction comes from axial force instead. Net tension
