@@ -105,6 +105,7 @@ AfterOptimization();
         public override void Optimize()
         {
             m_reporterConnectors.OnExecuteConnector = new TOnExecuteConnectorObject(POnOptimizeConnector);            
+            m_reporterConnectors.OnExecuteLoadEquations = new TOnExecuteConnectorObject(index => { });
             base.Optimize();
         }
         public override void ReportGusset()
