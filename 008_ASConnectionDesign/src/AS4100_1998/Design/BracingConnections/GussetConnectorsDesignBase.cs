@@ -168,7 +168,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                 loadsForConnectors.Assign(i, description[i], this.m_loads.Shear(index, i), this.m_loads.Axial(index, i), 0.0, loadTypes[i]);
                 // Moments at or below DesignTolerances.Moment are treated as none, so rounding
                 // noise does not flag a moment.
-                if (this.m_loads.Moment(index, i) <= DesignTolerances.Moment)
+                if (Math.Abs(this.m_loads.Moment(index, i)) <= DesignTolerances.Moment)
                     continue;
                 loadsForConnectors.HasMoment = true;
             }
