@@ -262,7 +262,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
                            GetBranch2Axial(), GetBranch2InPlaneMoment(),
                            GetBranch3Axial(), GetBranch3InPlaneMoment(),
                            GetBranch4Axial(), -GetBranch4InPlaneMoment(),
-                           out warningChecked, out notes);
+                           out bool caseChecked, out List<string> caseNotes);
+                    warningChecked = warningChecked && caseChecked;
+                    notes.AddRange(caseNotes.Except(notes));
                     connectionResultList.Add(new Tuple<string, IConnectionResult[]>(m_loads.Description, connectionForcesResults));
                     foreach (var connectionRes in connectionForcesResults)
                     {
@@ -470,7 +472,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 }, i);
             }
 
-            // A false flag means the classifier reported the joint out of equilibrium for the last
+            // A false flag means the classifier reported the joint out of equilibrium for any
             // case evaluated. The warning id is only stored here; Report raises it.
             if (warningChecked == false)
             {
