@@ -200,8 +200,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// <param name="twoBranchCrossConnectionCondition"></param>
         private void CalculateTwoBrachJointLoads(List<Tuple<string, IConnectionResult[]>> connectionResultList, out int? warningEquilibrium, out List<string> equilibriumNotes, out bool twoBranchCrossConnectionCondition)
         {
-            // Starts true so that an empty load list reports no equilibrium warning; each call to
-            // the classifier then overwrites it, so only the last load case's outcome survives.
+            // Starts true so that an empty load list reports no equilibrium warning; any load case
+            // out of equilibrium clears it, and the notes of every case are kept.
             bool warningChecked = true;
             List<string> notes = new List<string>();
             bool twoBranchCrossCondition = false;
@@ -233,7 +233,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
                             AreBranchesOpposite() ? GetBranchInPlaneMoment(m_branch2Orientation) : LoadCalcs.InvertedBranchLoadComponent(m_branch2Orientation, GetBranchInPlaneMoment(m_branch2Orientation), GetBranchInPlaneMoment(m_branch1Orientation)),
                             LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2Orientation : m_branch1Orientation),
                             LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
-                            m_branch2Orientation == BranchOrientation.Bottom, out warningChecked, out notes, out twoBranchCrossCondition);
+                            m_branch2Orientation == BranchOrientation.Bottom, out bool caseChecked, out List<string> caseNotes, out twoBranchCrossCondition);
+                        warningChecked = warningChecked && caseChecked;
+                        notes.AddRange(caseNotes.Except(notes));
                         connectionResultList.Add(new Tuple<string, IConnectionResult[]>(m_loads.Description, connectionResult));
                         foreach (IConnectionResult result in connectionResult)
                         {
