@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -33,6 +34,26 @@ namespace ASConnectionDesign.Tests
             // and moment (312, critical) takes (N/A + M/Z) A = 5000 + 10e6 x 3359.2 / 130.6e3.
             Assert.Equal(Math.PI * 168.275 * FilletPerLength, Check(output, 306)[0], 0);
             Assert.Equal(5000 + 10e6 * 3359.2 / 130.6e3, Check(output, 312)[1], 2);
+        }
+
+        /// <summary>
+        /// The round beam splice under the reversed moment, Mr = -10e6: the plate bending under
+        /// tension and moment (312) takes the moment's size, as under +10e6 (it took none); its four
+        /// bolts on the circle pi (168.275 + 70) have four gaps between them (the spacing check,
+        /// min 2.5 d = 50), not three.
+        /// </summary>
+        [Fact]
+        public void RoundBeamSpliceTakesAReversedMomentAndSpacesItsBoltsRoundTheCircle()
+        {
+            string model = Path.Combine(Path.GetTempPath(), "as-end-plate-beam-splice-reversed.txt");
+            File.WriteAllText(model, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                "samples", "as-end-plate-beam-splice.txt")).Replace("Mr=10e6", "Mr=-10e6"));
+            string output = TrussGussetSampleTests.RunStart(model);
+
+            Assert.Equal(5000 + 10e6 * 3359.2 / 130.6e3, Check(output, 312)[1], 2);
+            Match spacing = Regex.Match(output, @": ([0-9.]+), min 50, ");
+            Assert.True(spacing.Success, output);
+            Assert.Equal(Math.PI * (168.275 + 70) / 4, double.Parse(spacing.Groups[1].Value, CultureInfo.InvariantCulture), 2);
         }
 
         [Fact]
