@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -7,7 +9,8 @@ namespace ASConnectionDesign.Tests
     /// <summary>
     /// Jobs through the start (each in its own process, as TrussGussetSampleTests runs it): a hollow
     /// brace in compression on the gusset plate GPlateCBB, the angle branches' areas of the truss
-    /// gusset GussetPlateTGB, and the base plate designed about both axes.
+    /// gusset GussetPlateTGB, the bearing pad's end plate above the beam, and the base plate
+    /// designed about both axes.
     /// </summary>
     public class SampleMendTests
     {
@@ -52,6 +55,22 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(yielding, Check(left, "UpperLeft407")[0], 3);
             Assert.Equal(yielding, Check(right, "Lower407")[0], 3);
             Assert.Equal(yielding, Check(right, "UpperRight407")[0], 3);
+        }
+
+        /// <summary>
+        /// The bearing pad's end plate (200 mm long, the class's default) with its top 320 mm above
+        /// the IPE300's bottom flange, 20 mm above the beam: the web welded to it runs 200 - 20 - tf
+        /// 10.7 = 169.3 mm (not 200 + 20 - 10.7), so the beam's shear capacity (7) is phi 0.6 fy Aw
+        /// = 0.9 x 0.6 x 350 x 7.1 x 169.3.
+        /// </summary>
+        [Fact]
+        public void BearingPadAboveTheBeamCountsTheWebWithinItsEndPlate()
+        {
+            string model = Path.Combine(Path.GetTempPath(), "as-bearingpad-bcf-above.txt");
+            File.WriteAllText(model, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                "samples", "as-bearingpad-bcf.txt")) + "\nBeamBottomFlangeToEndPlateTopDistance=320 mm\n");
+
+            Assert.Equal(0.9 * 0.6 * 350 * 7.1 * 169.3, Check(TrussGussetSampleTests.RunStart(model), " 7")[0], 2);
         }
 
         /// <summary>
