@@ -768,13 +768,12 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
 
         /// <summary>
         /// Web height left for the plate. Above: from the top-edge offset down to the larger of the
-        /// bottom cope and Ktop. Otherwise: between the larger cope or K distance at each flange.
+        /// bottom cope and Kbottom. Otherwise: between the larger cope or K distance at each flange.
         /// </summary>
         private double GetAvailableBeamWebHeight()
         {
-            // The Above branch subtracts Ktop, not Kbottom, at the bottom end.
             double availableHeight = m_endPlateInfo.ConnectionPosition == ConnectionPosition.Above
-                                         ? m_beamInfo.Depth - m_endPlateInfo.DistTopEdge - Math.Max(m_copedInfo.dc2, m_beamInfo.Ktop)
+                                         ? m_beamInfo.Depth - m_endPlateInfo.DistTopEdge - Math.Max(m_copedInfo.dc2, m_beamInfo.Kbottom)
                                          : m_beamInfo.Depth - Math.Max(m_copedInfo.dc1, m_beamInfo.Ktop) - Math.Max(m_copedInfo.dc2, m_beamInfo.Kbottom);
 
             return availableHeight;
