@@ -510,40 +510,40 @@ namespace AISCConnectionDesign.Connections
 			if( !(Other is FullyDWBeamSplice) ) return false;
 
 			// Compares only fields active on this instance, so inactive values may differ and
-			// still count as equal. String names compare without regard to case. A null name on
-			// the other instance can throw where Equals is called on it.
+			// still count as equal. String names compare without regard to case; a null section
+			// or material name compares as different.
 			var e = Other as FullyDWBeamSplice;
 			if (IsActive((int)VariablesID.eDesignCode) && e.DesignCode != DesignCode) return false;
 			if (IsActive((int)VariablesID.eIsApex) && e.IsApex != IsApex) return false;
 			if (IsActive((int)VariablesID.eSlopeAngle) && Math.Abs(e.SlopeAngle - SlopeAngle) > MathEx.ZERO) return false;
 			if (IsActive((int)VariablesID.eType) && e.BeamType != BeamType) return false;
-			if (IsActive((int)VariablesID.eTaperedBeamSection) && !e.BeamSectionTapered.Equals(BeamSectionTapered,
+			if (IsActive((int)VariablesID.eTaperedBeamSection) && !string.Equals(e.BeamSectionTapered, BeamSectionTapered,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.ePrismaticBeamSection) && !string.Equals(e.BeamSection, BeamSection,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eBeamInitialDepth) && e.BeamInitialDepth != BeamInitialDepth) return false;
 			if (IsActive((int)VariablesID.eBeamFinalDepth) && e.BeamFinalDepth != BeamFinalDepth) return false;
 			if (IsActive((int)VariablesID.eBeamLength) && e.BeamLength != BeamLength) return false;
-			if (IsActive((int)VariablesID.eBeamMaterial) && !e.BeamPlateMaterial.Equals(BeamPlateMaterial,
+			if (IsActive((int)VariablesID.eBeamMaterial) && !string.Equals(e.BeamPlateMaterial, BeamPlateMaterial,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eRightFlangePosition) && e.RightBeamFlangePosition != RightBeamFlangePosition) return false;
-			if (IsActive((int)VariablesID.eHaunchSection) && !e.HaunchSection.Equals(HaunchSection,
+			if (IsActive((int)VariablesID.eHaunchSection) && !string.Equals(e.HaunchSection, HaunchSection,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eHaunchInitialDepth) && e.HaunchInitialDepth != HaunchInitialDepth) return false;
 			if (IsActive((int)VariablesID.eHaunchFinalDepth) && e.HaunchFinalDepth != HaunchFinalDepth) return false;
 			if (IsActive((int)VariablesID.eHaunchLength) && e.HaunchLength != HaunchLength) return false;
 			if (IsActive((int)VariablesID.eLeftBeamType) && e.LeftBeamType != LeftBeamType) return false;
-			if (IsActive((int)VariablesID.eLeftTaperedBeamSection) && !e.LeftBeamSectionTapered.Equals(LeftBeamSectionTapered,
+			if (IsActive((int)VariablesID.eLeftTaperedBeamSection) && !string.Equals(e.LeftBeamSectionTapered, LeftBeamSectionTapered,
 					StringComparison.OrdinalIgnoreCase)) return false;
-			if (IsActive((int)VariablesID.eLeftPrismaticBeamSection) && !e.LeftBeamSection.Equals(LeftBeamSection,
+			if (IsActive((int)VariablesID.eLeftPrismaticBeamSection) && !string.Equals(e.LeftBeamSection, LeftBeamSection,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eLeftBeamInitialDepth) && e.LeftBeamInitialDepth != LeftBeamInitialDepth) return false;
 			if (IsActive((int)VariablesID.eLeftBeamFinalDepth) && e.LeftBeamFinalDepth != LeftBeamFinalDepth) return false;
 			if (IsActive((int)VariablesID.eLeftBeamLength) && e.LeftBeamLength != LeftBeamLength) return false;
-			if (IsActive((int)VariablesID.eLeftBeamMaterial) && !e.LeftBeamMaterial.Equals(LeftBeamMaterial,
+			if (IsActive((int)VariablesID.eLeftBeamMaterial) && !string.Equals(e.LeftBeamMaterial, LeftBeamMaterial,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eLeftFlangePosition) && e.LeftBeamFlangePosition != LeftBeamFlangePosition) return false;
-			if (IsActive((int)VariablesID.eLeftHaunchSection) && !e.LeftHaunchSection.Equals(LeftHaunchSection,
+			if (IsActive((int)VariablesID.eLeftHaunchSection) && !string.Equals(e.LeftHaunchSection, LeftHaunchSection,
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eLeftHaunchInitialDepth) && e.LeftHaunchInitialDepth != LeftHaunchInitialDepth) return false;
 			if (IsActive((int)VariablesID.eLeftHaunchFinalDepth) && e.LeftHaunchFinalDepth != LeftHaunchFinalDepth) return false;
@@ -567,7 +567,7 @@ namespace AISCConnectionDesign.Connections
 					StringComparison.OrdinalIgnoreCase)) return false;
 			if (IsActive((int)VariablesID.eHaunchToBeamWeldD) && e.HaunchToBeamWeldD != HaunchToBeamWeldD) return false;
 			if (IsActive((int)VariablesID.ePlateThickness) && e.PlateThickness != PlateThickness) return false;
-			if (IsActive((int)VariablesID.ePlateMaterial) && !e.PlateMaterial.Equals(PlateMaterial,
+			if (IsActive((int)VariablesID.ePlateMaterial) && !string.Equals(e.PlateMaterial, PlateMaterial,
 					StringComparison.OrdinalIgnoreCase)) return false;
 
 			return true;
