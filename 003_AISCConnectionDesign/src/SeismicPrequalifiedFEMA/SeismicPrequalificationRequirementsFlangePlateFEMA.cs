@@ -445,9 +445,8 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 
 		protected override SmallDimensionCheckConstrains GetBeamSpanToDepthRatioCheck()
 		{
-			// The span-to-depth ratio is rounded to a whole number before the minimum is applied.
-			// Example: 300 / 24 = 12.5 rounds to 12 under banker's rounding.
-			return new SmallDimensionCheckConstrains(Math.Round(mDesignParameters.LengthBetweenSupports / m_beamInfo.D), MinValue: GetMinSpanToDepthRatio());
+			// The span-to-depth ratio is compared without rounding. Example: 300 / 24 = 12.5.
+			return new SmallDimensionCheckConstrains(mDesignParameters.LengthBetweenSupports / m_beamInfo.D, MinValue: GetMinSpanToDepthRatio());
 		}
 
 		/// <summary>
