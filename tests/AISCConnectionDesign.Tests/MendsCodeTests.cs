@@ -1,5 +1,13 @@
+using System;
+using System.IO;
+using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Loads;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
+using ConnectionDesignHost;
 using SteelFrameConnectionElements.Loads;
 using Xunit;
 
@@ -49,6 +57,27 @@ namespace AISCConnectionDesign.Tests
             cursor.Current = 0;
 
             Assert.Equal(80, loads.AmplifiedAxial());
+        }
+    
+        [Fact]
+        public void Fresh_splices_compare_equal_without_a_null_name_throwing()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "AISCConnectionDesign.Tests");
+            var cdf = new CDF();
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            var database = (IConnectionDatabase)cdf.Database;
+
+            Assert.True(new FullyDWBeamSplice(Guid.NewGuid(), database).EqualData(new FullyDWBeamSplice(Guid.NewGuid(), database)));
+            Assert.True(new MEPlateBeamSplice(Guid.NewGuid(), database).EqualData(new MEPlateBeamSplice(Guid.NewGuid(), database)));
         }
     }
 }
