@@ -50,8 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         }
 
         /// <summary>
-        /// Minimum tensile strength per grade. It is used only for shear resistance here, while the
-        /// tension paths use the yield value above.
+        /// Minimum tensile strength per grade, used for bolt shear and bolt tension resistance.
         /// </summary>
         private double BoltMinimumTensileStrengthForAS(BoltGrade grade)
         {
@@ -94,15 +93,15 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         }
 
         /// <summary>
-        /// Design tension of one bolt, from the grade's yield stress, the stress area and the
+        /// Design tension of one bolt, from the grade's tensile strength, the stress area and the
         /// tension resistance factor.
         /// </summary>
         private double SingleBoltTensionCapacityFromAS(Bolt Bolt)
         {
-            double fyb = BoltMinimumYieldingStrengthFromAS(Bolt.Grade);
+            double fub = BoltMinimumTensileStrengthForAS(Bolt.Grade);
             double Ai = BoltTensileStressAreaFromAS(Bolt.Diameter, Bolt.PitchOfThread);
 
-            return EqSingleBoltTensionCapacity.Calc(PhiBoltTensionFromAS(), Ai, fyb);
+            return EqSingleBoltTensionCapacity.Calc(PhiBoltTensionFromAS(), Ai, fub);
         }
 
         /// <summary>
