@@ -581,9 +581,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 Mb = Mb * Math.Sign(Alpha - AlphaBar);
             }
-            // Mc is already multiplied by Sign(Beta - BetaBar). Above the tolerance it is
-            // multiplied by the same sign again.
-            Mc = System.Math.Sign(Fx) * System.Math.Sign(Beta - BetaBar) * EqGussetForceDistributionMc.Calc(Hc, Beta, BetaBar);
+            // Mc takes the sign of (Beta - BetaBar) the same way as Mb, only above the tolerance.
+            Mc = System.Math.Sign(Fx) * EqGussetForceDistributionMc.Calc(Hc, Beta, BetaBar);
             if (Math.Abs(Beta - BetaBar) > ToleranceForLengths())
             {
                 Mc = Mc * Math.Sign(Beta - BetaBar);
