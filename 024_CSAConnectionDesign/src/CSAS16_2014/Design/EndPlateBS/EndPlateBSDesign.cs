@@ -627,10 +627,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
             if (m_member.IsRectangular)
                 return m_endPlate.SpaV;
 
-            // The perimeter is divided by one less than the bolt count; with one bolt, the full
-            // perimeter is used to avoid dividing by zero.
+            // The closed bolt circle has as many gaps as bolts; with one bolt, the full
+            // perimeter is used.
             if (TotalNumberOfBolts() > 1)
-                return BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+                return BoltsLinePerimeter() / TotalNumberOfBolts();
             
             else
                 return BoltsLinePerimeter();
