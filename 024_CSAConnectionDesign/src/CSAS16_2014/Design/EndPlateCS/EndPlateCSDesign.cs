@@ -361,11 +361,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         {
             if (IsRectangularSection())
                 return m_endPlate.Pitch;
-            // The perimeter is divided by bolts minus one; with 8 bolts on a 1100 mm line the
-            // spacing is about 157 mm. A single bolt returns the whole perimeter, which also
-            // avoids division by zero.
+            // The perimeter is divided by the bolt count (a closed circle has as many gaps as
+            // bolts); with 8 bolts on a 1100 mm line the spacing is about 137 mm. A single bolt
+            // returns the whole perimeter.
             if (TotalNumberOfBolts() > 1)
-                return BoltsLinePerimeter() / ( TotalNumberOfBolts() - 1);
+                return BoltsLinePerimeter() / TotalNumberOfBolts();
             return BoltsLinePerimeter();
         }
 
