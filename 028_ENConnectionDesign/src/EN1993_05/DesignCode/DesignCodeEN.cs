@@ -571,10 +571,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         Mb = Mb * Math.Sign(Alpha - AlphaBar);
       }
 
-      // Mc carries the signs of both Fx and Beta − BetaBar. If Beta equals BetaBar exactly, the
-      // second sign is 0 and Mc is zero.
-      Mc = (Math.Sign(Fx)) * Math.Sign(Beta - BetaBar) * Equations.EqGussetForceDistributionMc.Calc(Hc, Beta, BetaBar);
-      // This runs only when Beta differs from BetaBar by more than the length tolerance.
+      // Mc takes the sign of Fx, like Mb.
+      Mc = (Math.Sign(Fx)) * Equations.EqGussetForceDistributionMc.Calc(Hc, Beta, BetaBar);
+      // Beyond the length tolerance, Mc also flips with the sign of Beta − BetaBar.
       if (Math.Abs(Beta - BetaBar) > ToleranceForLengths())
       {
         Mc = Mc * Math.Sign(Beta - BetaBar);
