@@ -566,10 +566,10 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
             }
 
             // This guard avoids dividing by zero. With one bolt the whole perimeter is returned.
-            // Example: a 654 mm perimeter with 8 bolts gives 654 / 7 ≈ 93.5 mm.
+            // Example: a 654 mm perimeter with 8 bolts gives 8 gaps of 654 / 8 ≈ 81.8 mm.
             if (TotalNumberOfBolts() > 1)
             {
-                return BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+                return BoltsLinePerimeter() / TotalNumberOfBolts();
             }
 
             return BoltsLinePerimeter();
