@@ -93,14 +93,14 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
       }
 
       /// <summary>
-      /// Rectangular sections use the plate pitch. Otherwise spacing is the perimeter divided by (n
-      /// - 1): depth 200 and DistanceToColumnEdge 40 give π·240 ≈ 754, and 9 bolts give ≈ 94.2. A
-      /// single bolt returns the whole perimeter instead of dividing by zero.
+      /// Rectangular sections use the plate pitch. Otherwise spacing is the perimeter divided by n,
+      /// the gaps of a closed circle: depth 200 and DistanceToColumnEdge 40 give π·240 ≈ 754, and 9
+      /// bolts give ≈ 83.8. A single bolt returns the whole perimeter instead of dividing by zero.
       /// </summary>
       double GetBoltsSpacing()
       {
          if (IsRectangularSection()) return m_endPlate.Pitch;
-         if (TotalNumberOfBolts() > 1) return BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+         if (TotalNumberOfBolts() > 1) return BoltsLinePerimeter() / TotalNumberOfBolts();
 
          return BoltsLinePerimeter();
       }
