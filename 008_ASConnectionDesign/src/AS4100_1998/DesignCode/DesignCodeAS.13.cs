@@ -586,9 +586,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 Mb *= Math.Sign(Alpha - AlphaBar);
             }
 
-            // Mc is already multiplied by the sign of Beta minus BetaBar here, and the following
-            // block multiplies by it again.
-            Mc = Math.Sign(Fx) * Math.Sign(Beta - BetaBar) * EqGussetForceDistributionMc.Calc(Hc, Beta, BetaBar);
+            // Mc takes the sign of Fx, like Mb; the following block adds the sign of Beta minus BetaBar.
+            Mc = Math.Sign(Fx) * EqGussetForceDistributionMc.Calc(Hc, Beta, BetaBar);
             if (Math.Abs(Beta - BetaBar) > ToleranceForLengths())
             {
                 Mc *= Math.Sign(Beta - BetaBar);
