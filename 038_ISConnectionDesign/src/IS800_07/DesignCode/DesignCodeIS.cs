@@ -700,7 +700,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
                 Mb *= Math.Sign(alpha - AlphaBar);
             }
 
-            Mc = SignOfFx * Math.Sign(beta - BetaBar) * EqGussetForceDistributionMc.Calc(Hc, beta, BetaBar);
+            Mc = SignOfFx * EqGussetForceDistributionMc.Calc(Hc, beta, BetaBar);
             if (Math.Abs(beta - BetaBar) > ToleranceForLengths())
             {
                 Mc *= Math.Sign(beta - BetaBar);
