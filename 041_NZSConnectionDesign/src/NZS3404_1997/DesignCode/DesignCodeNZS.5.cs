@@ -67,10 +67,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 Mb *= Math.Sign(factorAlpha - AlphaBar);
             }
 
-            // The sign of (beta - BetaBar) is already applied here, and it is applied again below
-            // when the difference exceeds the tolerance. Changing either place alters the sign of
-            // Mc, so both need to be kept in step.
-            Mc = Math.Sign(Fx) * Math.Sign(factorBeta - BetaBar) * EqGussetForceDistributionMc.Calc(Hc, factorBeta, BetaBar);
+            // Mc takes the sign of Fx, like Mb; the sign of (beta - BetaBar) is applied below when
+            // the difference exceeds the tolerance.
+            Mc = Math.Sign(Fx) * EqGussetForceDistributionMc.Calc(Hc, factorBeta, BetaBar);
             if (Math.Abs(factorBeta - BetaBar) > ToleranceForLengths())
             {
                 Mc *= Math.Sign(factorBeta - BetaBar);
