@@ -146,8 +146,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
     }
     private double SingleBoltTensionCapacityFromAS(Bolt Bolt)
     {
-      // The strength comes from the yield table, not the tensile table.
-      double FnC = BoltMinimumYieldingStrengthFromAS(Bolt.Grade);
+      // The strength comes from the tensile table.
+      double FnC = BoltMinimumTensileStrengthForAS(Bolt.Grade);
       double Ac = BoltTensileStressAreaFromAS(Bolt.Diameter, Bolt.PitchOfThread);
       // The result already includes the bolt tension factor. Callers that need the nominal value
       // divide it back out.
