@@ -956,12 +956,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlate
         }
 
         /// <summary>
-        /// Combines the moment with the axial force times the half lever arm. The sum is clipped to
-        /// positive, so a negative sum gives 0.
+        /// Reduces the moment by the axial tension times the half lever arm. The result is clipped to
+        /// positive, so a negative result gives 0.
         /// </summary>
         private double GetInPlanePositiveMoment()
         {
-            return Math.Abs(Math.Max(0, m_loads.Mx() + m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
+            return Math.Abs(Math.Max(0, m_loads.Mx() - m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
         }
 
         /// <summary>
