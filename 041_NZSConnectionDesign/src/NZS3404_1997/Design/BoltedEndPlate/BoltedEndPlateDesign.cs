@@ -301,13 +301,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         }
 
         /// <summary>
-        /// The axial force is added as a moment about the centre of compression; negative totals
+        /// The axial tension's moment about the centre of compression is subtracted; negative totals
         /// are clamped to zero, so the result is never negative.
         /// </summary>
         private double GetInPlanePositiveMoment()
         {
             return System.Math.Abs(System.Math.Max(0.0.Double(),
-                m_loads.Mx() + m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
+                m_loads.Mx() - m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
         }
 
         /// <summary>
