@@ -158,10 +158,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 
 		private double GetInPlanePositiveMoment()
 		{
-			// Adds the moment from the axial force acting at half the flange-centroid spacing,
-			// then clamps negatives to zero. For example, Mx = -10 with Nx_fr * e = 15 gives 5,
-			// but Mx = -10 with Nx_fr * e = 4 gives 0.
-			return Math.Abs(Math.Max(0.0, m_loads.Mx() + m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
+			// Subtracts the moment from the axial tension acting at half the flange-centroid spacing,
+			// then clamps negatives to zero. For example, Mx = 10 with Nx_fr * e = -5 gives 15,
+			// but Mx = 10 with Nx_fr * e = 15 gives 0.
+			return Math.Abs(Math.Max(0.0, m_loads.Mx() - m_loads.Nx_fr() * GetTopDistanceOfAxialForceFromCentreOfCompression()));
 		}
 
 		private bool IsMomentCompressingTheTopFlange()
