@@ -868,10 +868,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				}
 				else
 				{
-					// Spacing divides the circle perimeter by n − 1. A count of 0 or 1 returns the
-					// full perimeter instead of dividing by zero or a negative. With 6 bolts on
-					// 653.5 mm: about 130.7 mm.
-					return TotalNumberOfBolts() <= 1 ? BoltsLinePerimeter() : BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+					// Spacing divides the closed circle perimeter by n, the number of gaps. A count of
+					// 0 or 1 returns the full perimeter instead of dividing by zero. With 6 bolts on
+					// 653.5 mm: about 108.9 mm.
+					return TotalNumberOfBolts() <= 1 ? BoltsLinePerimeter() : BoltsLinePerimeter() / TotalNumberOfBolts();
 				}
 			}
 
