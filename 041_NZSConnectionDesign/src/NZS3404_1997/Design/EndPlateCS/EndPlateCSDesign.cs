@@ -649,11 +649,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
       }
       else
       {
-        // The perimeter is shared over n − 1 gaps; 754 mm with 8 bolts gives about 107.7 mm. A
+        // The closed perimeter is shared over n gaps; 754 mm with 8 bolts gives about 94.2 mm. A
         // single bolt uses the whole perimeter, which avoids division by zero.
         if (TotalNumberOfBolts() > 1)
         {
-          return BoltsLinePerimeter() / (TotalNumberOfBolts() - 1);
+          return BoltsLinePerimeter() / TotalNumberOfBolts();
         }
         else
           return BoltsLinePerimeter();
