@@ -363,9 +363,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 		private void CalculateBranchJointLoads(List<Tuple<string, IConnectionResult[]>> connectionResultList, out int? warningEquilibrium, out List<string> equilibriumNotes)
 		{
-			// Starts true so that an empty loads cursor reports no equilibrium warning. With
-			// several load cases, only the flag and notes written by the last load case survive
-			// the loop.
+			// Starts true so that an empty loads cursor reports no equilibrium warning. Any load
+			// case out of equilibrium clears it, and the notes of every case are kept.
 			bool warningChecked = true;
 			List<string> notes = new List<string>();
 
@@ -376,8 +375,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 					// The two K1 slope angles swap branch 1 and branch 3 whenever the orientation
 					// asks for the branch components to be inverted. This keeps the angle tied to
 					// the same physical member that the classifier receives in that slot.
-					double k1BranchTheta = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch3Orientation) ? m_branch1.SlopeAngle : m_branch3.SlopeAngle;
-					double k1BranchThetaDave = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch3.SlopeAngle : m_branch1.SlopeAngle;
+					double k1BranchTheta = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch3.SlopeAngle : m_branch1.SlopeAngle;
+					double k1BranchThetaDave = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch3Orientation) ? m_branch1.SlopeAngle : m_branch3.SlopeAngle;
 					// The K2 angle is fixed at 90 degrees, so the shear in the K2 gap and the
 					// branch 3 K1 gap equals the full absolute branch axial force (sin 90 = 1).
 					double k2BranchTheta = 90.0;
@@ -400,9 +399,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 						LoadCalcs.InvertedBranchLoadComponent(m_branch3Orientation, GetBranch3InPlaneMoment(), GetBranch1InPlaneMoment()),
 						GetBranch2Axial(),
 						GetBranch2InPlaneMoment(),
-						out warningChecked,
-						out notes
+						out bool caseChecked,
+						out List<string> caseNotes
 					);
+					warningChecked = warningChecked && caseChecked;
+					notes.AddRange(caseNotes.Except(notes));
 
 					// One entry is added per load case, holding every classification result, so
 					// the classification report lists each load case even when no design check is
