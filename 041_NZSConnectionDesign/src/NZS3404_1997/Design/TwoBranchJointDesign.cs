@@ -187,9 +187,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             bool warningChecked = true;
             List<string> notes = new List<string>();
             bool twoBranchCrossCondition = false;
-            // Each load case is classified separately through the designer's cursor. Whatever a
-            // later case writes into the warning, notes and cross-condition locals replaces what
-            // an earlier case wrote, so only the last case's values reach the out parameters.
+            // Each load case is classified separately through the designer's cursor. Any case out
+            // of equilibrium clears the warning flag and every case's notes are kept; the
+            // cross-condition local holds the last case's value.
             for (int i = 0; i < m_designer.LoadsCursor.Count; i++)
             {
                 m_designer.ExecuteMethodAt(delegate ()
@@ -210,7 +210,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                         (AreBranchesOpposite()) ? GetBranchInPlaneMoment(m_branch2Orientation) : LoadCalcs.InvertedBranchLoadComponent(m_branch2Orientation, GetBranchInPlaneMoment(m_branch2Orientation), GetBranchInPlaneMoment(m_branch1Orientation)),
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2Orientation : m_branch1Orientation),
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
-                        m_branch2Orientation == BranchOrientation.Bottom, out warningChecked, out notes, out twoBranchCrossCondition);
+                        m_branch2Orientation == BranchOrientation.Bottom, out bool caseChecked, out List<string> caseNotes, out twoBranchCrossCondition);
+                    warningChecked = warningChecked && caseChecked;
+                    notes.AddRange(caseNotes.Except(notes));
 
                     // Every load case is recorded with its classification, including cases where
                     // no branch received loads. The report lists them all.
