@@ -13,6 +13,7 @@ using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.TrussConnectionLoadsClassification;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design
 {
@@ -322,9 +323,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 GetBranch3InPlaneMoment(),
                 GetBranch4Axial(),
                 GetBranch4InPlaneMoment(),
-                out warningChecked,
-                out notes
+                out bool caseChecked,
+                out List<string> caseNotes
               );
+              warningChecked = warningChecked && caseChecked;
+              notes.AddRange(caseNotes.Except(notes));
               // One entry is added per load case, labelled with its description. The
               // classification report prints from this list.
               connectionResultList.Add(new Tuple<string, IConnectionResult[]>(m_loads.Description, connectionResult));
