@@ -8,6 +8,7 @@ using TrussConnectionLoadsClassification = SteelFrameConnectionElements.TrussCon
 using Bentley.Structural.Units;
 using NZSConnectionDesign.Design;
 using System.Collections.Generic;
+using System.Linq;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using MathExtensions;
 
@@ -349,7 +350,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         /// </summary>
         private bool JointInEquilibrium(out List<string> listNotes)
         {
-            bool comply = false;
+            bool comply = true;
             System.Collections.Generic.List<TrussConnectionLoadsClassification.Load> branchLoads = new List<TrussConnectionLoadsClassification.Load>();
             TrussConnectionLoadsClassification.Load branchLoad = new TrussConnectionLoadsClassification.Load();
             List<string> notes = new List<string>();
@@ -376,7 +377,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                                                                                         branchLoads,
                                                                                         DesignTolerances.LoadClassificationTolerance(maximumAxial),
                                                                                         DesignTolerances.LoadClassificationToleranceMoments(maximumMoment),
-                                                                                        out notes);
+                                                                                        out List<string> caseNotes) && comply;
+                notes.AddRange(caseNotes.Except(notes));
                 // The list is cleared after each call so that every load case is checked with only
                 // this single branch load.
                 branchLoads.Clear();
