@@ -1,0 +1,49 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace NZSConnectionDesign.Tests
+{
+    public class RoundEndPlateSpliceTests
+    {
+        /// <summary>
+        /// Sixteen M20 bolts round a HSS6.625X0.280 beam splice sit on a closed circle of
+        /// pi (168.275 + 70) = 748.6 mm with sixteen gaps: 46.785 mm, below the least 2.5 d = 50
+        /// (fifteen gaps gave 49.904, which passed).
+        /// </summary>
+        [Fact]
+        public void RoundBeamSpliceSpacesItsBoltsRoundTheWholeCircle()
+        {
+            string model = Path.GetTempFileName();
+            File.WriteAllText(model, string.Join("\n",
+                "joint 1 BeamSplice IsFixed=True",
+                "design CreateModelJointDesignSupportBeamMomentNZS",
+                "member RightBeam HSS6.625X0.280 S355 Length=5000",
+                "member LeftBeam HSS6.625X0.280 S355 Length=5000",
+                "load Ultimate 1.2G + 1.5Q",
+                "force RightBeam Vt=20000 Ps=5000 Mr=10e6",
+                "force LeftBeam Vt=20000 Ps=5000 Mr=10e6",
+                "template EP Bentley.NZS.EndPlateBS",
+                "BeamMaterial=S355",
+                "EndPlateMaterial=S355",
+                "Bolt=M20-10.9",
+                "Nbolts=16"));
+            string start = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConnectionDesignHost.exe");
+            var info = new ProcessStartInfo("mono", "\"" + start + "\" \"" + model + "\"") { RedirectStandardOutput = true, UseShellExecute = false };
+            string output;
+            try
+            {
+                using (Process process = Process.Start(info))
+                {
+                    output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    Assert.Equal(0, process.ExitCode);
+                }
+            }
+            finally { File.Delete(model); }
+
+            Assert.Contains("REPORT_MAR_000000A0: 46.785, min 50, fails", output);
+        }
+    }
+}
