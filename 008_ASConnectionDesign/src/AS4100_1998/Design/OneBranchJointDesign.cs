@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
@@ -684,7 +685,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
         private bool JointInEquilibrium(out List<string> listNotes)
         {
             Load branchLoad = new Load();
-            bool comply = false;
+            bool comply = true;
 
             var branchLoads = new List<Load>();
             List<string> notes = new List<string>();
@@ -726,7 +727,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
                         m_loads.JointLoadVert, m_loads.JointLoadHorz, branchLoads,
                         DesignTolerances.LoadClassificationTolerance(loadForce),
                         DesignTolerances.LoadClassificationToleranceMoments(loadMoment),
-                        out notes);
+                        out List<string> caseNotes) && comply;
+                    notes.AddRange(caseNotes.Except(notes));
 
                     // The list is cleared so repeated runs of this method start from a single
                     // branch load.
