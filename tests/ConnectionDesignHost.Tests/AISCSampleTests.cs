@@ -209,6 +209,21 @@ namespace ConnectionDesignHost.Tests
             Assert.Contains(string.Format(CultureInfo.InvariantCulture, "critical ratio {0:0.000}", demand / capacity), output);
         }
 
+        [Fact]
+        public void StartDesignsTheAISCDoubleLineWeldGroupAboutItsMidWidthCentroid()
+        {
+            // The double line (WeldGroupType 1): two 250 mm lines 200 mm apart (the default B), the
+            // centroid between them; under -5 kNm the lines' ends on both sides are as loaded as under +5 kNm.
+            string file = System.IO.Path.GetTempFileName() + ".ctx";
+            System.IO.File.WriteAllText(file, System.IO.File.ReadAllText(HostTests.Sample("aisc-weld-group.ctx"))
+                .Replace("Loads.Muz.0=5000000", "Loads.Muz.0=-5000000") + "WeldGroupType=1\n");
+            string output;
+            Assert.Equal(0, HostTests.RunStart(out output, file));
+            double iwp = 250.0 * 250 * 250 / 6 + 250 * 100.0 * 100 * 2;
+            double demand = Math.Sqrt(Math.Pow(5e6 * 125 / iwp, 2) + Math.Pow(100000 / 500.0 + 5e6 * 100 / iwp, 2));
+            Assert.Equal(demand, Demand(output, "", 390), 2);
+        }
+
         /// <summary>
         /// Host/samples/aisc-pr-connector.txt: the W12X26 beam's flanges bolted to the W14X90 column's
         /// flange by two L4X4X3/8 angles (PRBCF's defaults), under a 15 kNm moment.
