@@ -56,18 +56,20 @@ namespace SteelFrameConnectionElements.Design.WeldGroup
 
         /// <summary>
         /// Width and depth of the rectangle that holds the group, against which the centroid
-        /// (DesignCodeCSA.WeldGroupCentroid) is measured. A line and a double line are taken at
-        /// their own axis, as their zero Iwy takes them; CriticalPoints spreads a double line to
-        /// the width that its code's centroid gives.
+        /// (DesignCodeCSA.WeldGroupCentroid) is measured. A line is taken at its own axis, as its
+        /// zero Iwy takes it; a double line stands symmetric about its code's centroid x, so twice
+        /// that apart (0 where the code takes both lines at their own axis).
         /// </summary>
-        public void GetExtent(out double width, out double depth)
+        public void GetExtent(double centroidX, out double width, out double depth)
         {
             depth = D;
             switch (WeldGroupType)
             {
                 case FilletWeldGroupType.Line:
-                case FilletWeldGroupType.DoubleLine:
                     width = 0;
+                    break;
+                case FilletWeldGroupType.DoubleLine:
+                    width = 2 * centroidX;
                     break;
                 case FilletWeldGroupType.ChannelUnequalFlanges:
                     width = Math.Max(A, B);
@@ -103,9 +105,7 @@ namespace SteelFrameConnectionElements.Design.WeldGroup
             }
 
             Tuple<double, double> c = centroid();
-            GetExtent(out double width, out double depth);
-            if (WeldGroupType == FilletWeldGroupType.DoubleLine)
-                width = 2 * c.Item1;
+            GetExtent(c.Item1, out double width, out double depth);
             foreach (double x in new[] { -c.Item1, width - c.Item1 })
                 foreach (double y in new[] { -c.Item2, depth - c.Item2 })
                     yield return Tuple.Create(x, y);
