@@ -511,7 +511,7 @@ namespace AISCConnectionDesign.Connections
 
 			// Compares only fields active on this instance, so inactive values may differ and
 			// still count as equal. String names compare without regard to case; a null section
-			// or material name compares as different.
+			// or material name equals only another null.
 			var e = Other as FullyDWBeamSplice;
 			if (IsActive((int)VariablesID.eDesignCode) && e.DesignCode != DesignCode) return false;
 			if (IsActive((int)VariablesID.eIsApex) && e.IsApex != IsApex) return false;

@@ -323,8 +323,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 {
                     shearGrossArea = m_designCode.DirectlyWeldedPlateBCFShearGrossArea(m_gusset.Length,
                                                                                        m_member.WebThickness);
-                    // This uses Depth, as GetSupportClearDepth does.
-                    double supportClearDepth = m_member.Depth - 2 * m_member.SectionK;
+                    double supportClearDepth = GetSupportClearDepth();
                     tensionGrossArea = m_designCode.DirectlyWeldedPlateBCFTensionGrossArea(m_member.GrossArea,
                                                                                            m_member.WebThickness,
                                                                                            supportClearDepth);

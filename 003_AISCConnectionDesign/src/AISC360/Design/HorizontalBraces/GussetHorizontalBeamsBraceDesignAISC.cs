@@ -430,7 +430,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             if (m_rightBeamConnectorType == GussetConnectorType.HorizontalBeam_DirectlyBolted &&
                 m_frontBeamConnectorType == GussetConnectorType.HorizontalBeam_DirectlyBolted)
             {
-                OptimizeDirectlyBoltedBeamsAndGusset();
+                OptimizeDirectlyBoltedBeamsAndGusset(true, m_hasFrontBeam);
             }
             else
             {
@@ -445,14 +445,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                             m_frontBeamDirectlyWeldedDesign.Optimize();
                             break;
                         case GussetConnectorType.HorizontalBeam_DirectlyBolted:
-                        {
-                            CapacityInfo procedures = new CapacityInfo();
-                            procedures.Reset();
-                            OptimizeDirectlyBoltedFrontBeamAndGussetRows(procedures);
-                            OptimizeDirectlyBoltedFrontBeamAndGussetColumns(procedures);
-                            m_optimizer.Run();
+                            OptimizeDirectlyBoltedBeamsAndGusset(false, true);
                             break;
-                        }
                         default:
                             break;
                     }
@@ -468,14 +462,8 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                             m_rightBeamDirectlyWeldedDesign.Optimize();
                             break;
                         case GussetConnectorType.HorizontalBeam_DirectlyBolted:
-                        {
-                            CapacityInfo procedures = new CapacityInfo();
-                            procedures.Reset();
-                            OptimizeDirectlyBoltedRightBeamAndGussetRows(procedures);
-                            OptimizeDirectlyBoltedRightBeamAndGussetColumns(procedures);
-                            m_optimizer.Run();
+                            OptimizeDirectlyBoltedBeamsAndGusset(true, false);
                             break;
-                        }
                         default:
                             break;
                     }
@@ -505,7 +493,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                 GetTotalFastenedConnectorLength(Value, m_frontBeamBoltGroupInfo.LongitudinalSpacing, m_frontBeam.LongitudinalEdgeDistance);
         }
 
-        private void OptimizeDirectlyBoltedBeamsAndGusset()
+        private void OptimizeDirectlyBoltedBeamsAndGusset(bool Right, bool Front)
         {
             // One capacity list is shared across the row and column passes, so checks added for
             // rows stay in force while columns are optimized. All passes are queued and solved in
@@ -513,9 +501,12 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
             CapacityInfo procedures = new CapacityInfo();
             procedures.Reset();
 
-            OptimizeDirectlyBoltedRightBeamAndGussetRows(procedures);
-            OptimizeDirectlyBoltedRightBeamAndGussetColumns(procedures);
-            if (m_hasFrontBeam)
+            if (Right)
+            {
+                OptimizeDirectlyBoltedRightBeamAndGussetRows(procedures);
+                OptimizeDirectlyBoltedRightBeamAndGussetColumns(procedures);
+            }
+            if (Front)
             {
                 OptimizeDirectlyBoltedFrontBeamAndGussetRows(procedures);
                 OptimizeDirectlyBoltedFrontBeamAndGussetColumns(procedures);
