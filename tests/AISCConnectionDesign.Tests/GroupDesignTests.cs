@@ -1,3 +1,5 @@
+using System;
+using AISCConnectionDesign.AISC360.Calculators;
 using AISCConnectionDesign.AISC360.Design;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.Loads;
@@ -108,6 +110,20 @@ namespace AISCConnectionDesign.Tests
             // 0.75 * 26.10 * 3 = 58.73 kips, which governs the 60 kip shear.
             Assert.Equal(67.16, design.ReportBoltShear().Value, 1);
             Assert.Equal(58.73, design.ReportBearingPlate1().Value, 1);
+        }
+
+        [Fact]
+        public void Each_tension_bolt_under_an_eccentric_normal_load_adds_the_inertia_of_a_circle_of_its_diameter()
+        {
+            var group = new TBoltGroupNormalAISC(NewDesignCode(), 6, 4, 0.5, A325X());
+            group.AddBolt(0, 1.5);
+            group.AddBolt(0, 4.5);
+            // 10 k at 3 in on a 6 x 4 x 1/2 in plate: beff = min(4, 8 x 0.5) = 4; the axis from
+            // Ab (6 - 2 na) = 4 na^2 / 2; Ix = 2 pi d^4 / 64 + Ab sum (y - na)^2 + 4 na^3 / 3 (Manual Part 7).
+            double ab = 0.4418;
+            double na = (-2 * ab + Math.Sqrt(4 * ab * ab + 48 * ab)) / 4;
+            double ix = 2 * Math.PI * Math.Pow(0.75, 4) / 64 + ab * (Math.Pow(1.5 - na, 2) + Math.Pow(4.5 - na, 2)) + 4 * Math.Pow(na, 3) / 3;
+            Assert.Equal(10 * 3 * (4.5 - na) / ix * ab, group.Getrt(10, 3), 3);
         }
     }
 }

@@ -1,13 +1,8 @@
 using System;
-using System.IO;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Loads;
-using Bentley.Structural.Units;
-using Bentley.Structural.UnitsApi1;
-using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignHost;
 using SteelFrameConnectionElements.Loads;
 using Xunit;
 
@@ -62,19 +57,7 @@ namespace AISCConnectionDesign.Tests
         [Fact]
         public void Fresh_splices_compare_equal_without_a_null_name_throwing()
         {
-            GlobalUnitSystem.Set(new UnitSystemSpec
-            {
-                Angle = AngleUnit.Degree,
-                Force = ForceUnit.Newton,
-                Length = LengthUnit.Millimeter,
-                Mass = MassUnit.Kilogram,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
-                TemperatureChange = TemperatureChangeUnit.Celsius,
-                Time = TimeUnit.Second,
-            }, "AISCConnectionDesign.Tests");
-            var cdf = new CDF();
-            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
-            var database = (IConnectionDatabase)cdf.Database;
+            var database = TrussGussetTests.CatalogueDatabase();
 
             Assert.True(new FullyDWBeamSplice(Guid.NewGuid(), database).EqualData(new FullyDWBeamSplice(Guid.NewGuid(), database)));
             Assert.True(new MEPlateBeamSplice(Guid.NewGuid(), database).EqualData(new MEPlateBeamSplice(Guid.NewGuid(), database)));

@@ -1,12 +1,5 @@
 using System;
 using System.IO;
-using AISCConnectionDesign.AISC360.Calculators;
-using AISCConnectionDesign.AISC360.DesignCode;
-using AISCSpecifications.AISC360;
-using AISCSpecifications.AISC360._2016;
-using Bentley.Structural.Units;
-using Bentley.Structural.UnitsApi1;
-using ConnectionDesignFramework.Database;
 using Xunit;
 
 namespace AISCConnectionDesign.Tests
@@ -49,54 +42,6 @@ namespace AISCConnectionDesign.Tests
             double an = ag - 2 * 5.84 * 22.225;
             string girderJoint = output.Substring(output.LastIndexOf("\n    48: capacity"));
             Assert.Equal(0.75 * 450 * web / ag * an, MomentEndPlateSampleTests.Capacity(girderJoint, "48"), 1.0);
-        }
-    }
-
-    /// <summary>
-    /// The bolt group under an eccentric normal load (kips, inches).
-    /// </summary>
-    public class MendsBoltGroupNormalTests
-    {
-        public MendsBoltGroupNormalTests()
-        {
-            GlobalUnitSystem.Set(new UnitSystemSpec
-            {
-                Angle = AngleUnit.Degree,
-                Force = ForceUnit.Kip,
-                Length = LengthUnit.Inch,
-                Mass = MassUnit.Pound,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit,
-                TemperatureChange = TemperatureChangeUnit.Fahrenheit,
-                Time = TimeUnit.Second,
-            }, "AISCConnectionDesign.Tests");
-        }
-
-        [Fact]
-        public void Each_tension_bolt_adds_the_inertia_of_a_circle_of_its_diameter()
-        {
-            var bolt = new Bolt(0, 0, 1, "A325", (object sender, int id, string name, out BoltGrade grade, out BoltThreads threads, out bool slipCritical,
-                out BoltSlipClass slipClass, out double d, out double a, out double pretension, out double runOut, out double pitch,
-                out double threadsPerLong, out double shank, out double flats, out double corners, out double head,
-                out double radius, out double washer, out double washerThickness, out double nut) =>
-            {
-                grade = BoltGrade.A325;
-                threads = BoltThreads.Excluded;
-                slipCritical = false;
-                slipClass = BoltSlipClass.ClassNone;
-                d = 0.75;
-                a = 0.4418;
-                pretension = runOut = pitch = threadsPerLong = shank = flats = corners = head = radius = washer = washerThickness = nut = 0;
-            });
-            var group = new TBoltGroupNormalAISC(new TDesignCodeAISC(new CSAConnectionDesign.WeldGroupList(),
-                new SpecificationAISC(new SpecificationChanges_16())), 6, 4, 0.5, bolt);
-            group.AddBolt(0, 1.5);
-            group.AddBolt(0, 4.5);
-            // 10 k at 3 in on a 6 x 4 x 1/2 in plate: beff = min(4, 8 x 0.5) = 4; the axis from
-            // Ab (6 - 2 na) = 4 na^2 / 2; Ix = 2 pi d^4 / 64 + Ab sum (y - na)^2 + 4 na^3 / 3 (Manual Part 7).
-            double ab = 0.4418;
-            double na = (-2 * ab + Math.Sqrt(4 * ab * ab + 48 * ab)) / 4;
-            double ix = 2 * Math.PI * Math.Pow(0.75, 4) / 64 + ab * (Math.Pow(1.5 - na, 2) + Math.Pow(4.5 - na, 2)) + 4 * Math.Pow(na, 3) / 3;
-            Assert.Equal(10 * 3 * (4.5 - na) / ix * ab, group.Getrt(10, 3), 3);
         }
     }
 }

@@ -89,12 +89,8 @@ namespace AISCConnectionDesign.Tests
             Assert.Equal(60000 / boltShear, CriticalRatio(output), 3);
         }
 
-        /// <summary>
-        /// The template's data reach the connection assigned from it and the joint: the lower
-        /// gusset's plate and the upper branches' setbacks included, and come back from the joint.
-        /// </summary>
-        [Fact]
-        public void LowerGussetAndUpperBranchDataGoToTheJointAndBack()
+        /// <summary>The start's catalogue in a new CDF's database, in N and mm.</summary>
+        internal static IConnectionDatabase CatalogueDatabase()
         {
             GlobalUnitSystem.Set(new UnitSystemSpec
             {
@@ -108,7 +104,17 @@ namespace AISCConnectionDesign.Tests
             }, "AISCConnectionDesign.Tests");
             var cdf = new CDF();
             new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
-            var database = (IConnectionDatabase)cdf.Database;
+            return (IConnectionDatabase)cdf.Database;
+        }
+
+        /// <summary>
+        /// The template's data reach the connection assigned from it and the joint: the lower
+        /// gusset's plate and the upper branches' setbacks included, and come back from the joint.
+        /// </summary>
+        [Fact]
+        public void LowerGussetAndUpperBranchDataGoToTheJointAndBack()
+        {
+            var database = CatalogueDatabase();
             var template = new GussetPlateTGB(Guid.NewGuid(), database);
             template.LBranch_GussetPlate_t = Quantity.ParsePersistenceString("14 mm");
             template.ULBranch_s = Quantity.ParsePersistenceString("30 mm");

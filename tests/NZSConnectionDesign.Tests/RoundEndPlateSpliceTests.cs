@@ -1,6 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
 using Xunit;
 
 namespace NZSConnectionDesign.Tests
@@ -15,8 +12,8 @@ namespace NZSConnectionDesign.Tests
         [Fact]
         public void RoundBeamSpliceSpacesItsBoltsRoundTheWholeCircle()
         {
-            string model = Path.GetTempFileName();
-            File.WriteAllText(model, string.Join("\n",
+            string output;
+            Assert.Equal(0, TubularChordBranchesTests.RunModel(out output,
                 "joint 1 BeamSplice IsFixed=True",
                 "design CreateModelJointDesignSupportBeamMomentNZS",
                 "member RightBeam HSS6.625X0.280 S355 Length=5000",
@@ -29,19 +26,6 @@ namespace NZSConnectionDesign.Tests
                 "EndPlateMaterial=S355",
                 "Bolt=M20-10.9",
                 "Nbolts=16"));
-            string start = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConnectionDesignHost.exe");
-            var info = new ProcessStartInfo("mono", "\"" + start + "\" \"" + model + "\"") { RedirectStandardOutput = true, UseShellExecute = false };
-            string output;
-            try
-            {
-                using (Process process = Process.Start(info))
-                {
-                    output = process.StandardOutput.ReadToEnd();
-                    process.WaitForExit();
-                    Assert.Equal(0, process.ExitCode);
-                }
-            }
-            finally { File.Delete(model); }
 
             Assert.Contains("REPORT_MAR_000000A0: 46.785, min 50, fails", output);
         }

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.Tests
         }
 
         /// <summary>The start on a model file of the given lines.</summary>
-        static int RunModel(out string Output, params string[] Lines)
+        internal static int RunModel(out string Output, params string[] Lines)
         {
             string model = Path.GetTempFileName();
             File.WriteAllText(model, string.Join("\n", Lines));
