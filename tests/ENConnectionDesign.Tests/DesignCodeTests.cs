@@ -1,7 +1,9 @@
+using System;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Joint;
 using ENConnectionDesign.EN1993_05.DesignCode;
+using SteelFrameConnectionElements;
 using Xunit;
 
 namespace ENConnectionDesign.Tests
@@ -43,6 +45,17 @@ namespace ENConnectionDesign.Tests
             Assert.Equal(420.0, code.GussetPlateMaximumYieldLineLength(10, true), 9);
             Assert.Equal(140.0, code.GussetPlateMaximumYieldLineLength(10, false), 9);
             Assert.Equal(20.0, code.GussetPlateMaximumThickness(), 9);
+        }
+
+        [Fact]
+        public void ColumnMomentFollowsTheSignOfBetaMinusBetaBar()
+        {
+            // Rigid column: alpha = alphaBar = 200, beta = (200 + 100) / 1 - 100 = 200 < betaBar 500;
+            // r = sqrt(300^2 + 300^2), Hc = 1000 * 100 / r, Mc = Hc * (beta - betaBar) < 0, like Mb.
+            new DesignCodeEN(new DesignParametersEN()).EdgeForces(UFMMomentAppliedToInterface.ToColumn, 1.0, 100, 100, 500, 200, 1000, 0,
+                out _, out double Hc, out _, out _, out _, out double Mc);
+            Assert.Equal(1000 * 100 / (300 * Math.Sqrt(2)), Hc, 6);
+            Assert.Equal(Hc * (200 - 500), Mc, 6);
         }
     }
 }
