@@ -177,7 +177,8 @@ namespace ASConnectionDesign.AS4100_1998.Design
         private SmallDimensionCheckConstrains CheckRHSBranchesWidthsRatioKov()
         {
             return new SmallDimensionCheckConstrains(m_designCode.K_ovRHSBranchesWidthRatio(m_branch.SectionWidth, m_secondBranch.SectionWidth),
-                                                        m_designCode.K_ChordRectBranchMinWidthRatio());
+                                                        m_designCode.K_ovBranchesDimsMinRatio(),
+                                                        m_designCode.K_ovBranchesDimsMaxRatio());
         }
 
         private SmallDimensionCheckConstrains CheckBranchSlopeAngle()
