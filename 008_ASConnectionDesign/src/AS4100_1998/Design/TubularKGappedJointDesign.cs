@@ -176,9 +176,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
         }
         private double GetChordGamma()
         {
-            // The gamma formula is chosen by the branch shape while depth is used for round and
+            // The gamma formula is chosen by the chord shape; depth is used for round and
             // width for rectangular chords.
-            if (m_branch.IsRoundSection)
+            if (m_chord.IsRoundSection)
                 return m_designCode.CHSChordGammaRatio(m_chord.SectionDepth, m_chord.Thickness);
             return m_designCode.RHSChordGammaRatio(m_chord.SectionWidth, m_chord.Thickness);
         }
