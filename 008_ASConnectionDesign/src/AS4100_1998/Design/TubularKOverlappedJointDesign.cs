@@ -87,9 +87,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return 1;
 
             // The ratio is the larger of the chord interaction value and the branch axial load
-            // over the smallest capacity. Math.Abs is applied last, so a compressive load gives a
-            // positive ratio.
-            return Math.Abs(Math.Max(maxDemand, m_loads.OverlappedBranchAxial() / minCapacity));
+            // over the smallest capacity. Math.Abs is applied to the load ratio, so a compressive
+            // load gives a positive ratio.
+            return Math.Max(maxDemand, Math.Abs(m_loads.OverlappedBranchAxial() / minCapacity));
         }
 
         public double GetOverlappingForceRatio()
@@ -121,7 +121,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             if (minCapacity < DesignCodeAS.ToleranceForForces())
                 return 1;
 
-            return Math.Abs(Math.Max(maxDemand, m_loads.OverlappingBranchAxial() / minCapacity));
+            return Math.Max(maxDemand, Math.Abs(m_loads.OverlappingBranchAxial() / minCapacity));
         }
 
         public double GetWeldOverlappedForceRatio()
@@ -392,6 +392,17 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 m_chord.SectionDepth,
                 m_chord.Thickness,
                 GetChordFy(),
+                GetOverlappingBranchFy(),
+                m_overlappingBranch.Thickness,
+                m_overlappingBranch.SectionDepth);
+        }
+
+        private double GetRHSChordToCHSBranchDeov()
+        {
+            return m_designCode.KovRHSChordCHSBranchDeov(
+                m_overlappedBranch.SectionDepth,
+                m_overlappedBranch.Thickness,
+                GetOverlappedBranchFy(),
                 GetOverlappingBranchFy(),
                 m_overlappingBranch.Thickness,
                 m_overlappingBranch.SectionDepth);
@@ -875,15 +886,15 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     {
                         Lweff = m_designCode.KovRHStoCHSLwefflapping100(
                             GetCHSOverlappingDside(),
-                            GetCHSChordToCHSBranchDeov(),
+                            GetRHSChordToCHSBranchDeov(),
                             m_overlappingBranch.Thickness);
                     }
                     else if (GetOverlapPercentage() < 100.0 && GetOverlapPercentage() >= 25)
                     {
                         Lweff = m_designCode.KovRHStoCHSLwefflapping25100(
                             GetCHSOverlappingDside(),
-                            GetCHSChordToCHSBranchDe1(),
-                            GetCHSChordToCHSBranchDeov(),
+                            GetRHSChordToCHSBranchDe1(),
+                            GetRHSChordToCHSBranchDeov(),
                             m_overlappingBranch.Thickness);
                     }
                     else
