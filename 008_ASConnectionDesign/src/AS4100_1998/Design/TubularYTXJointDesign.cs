@@ -417,7 +417,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
             else
             {
                 // Above beta 0.85 an RHS chord is governed by side wall failure instead. The
-                // 0.84999 bound and the 0.85 + 1e-5 bound in GetChordSideWallFailure together make
+                // 0.84999 bound and the same bound in GetChordSideWallFailure together make
                 // sure exactly one of the two checks applies near 0.85.
                 if (GetChordBeta() > 0.84999)
                     return null; // N/A
@@ -441,7 +441,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 return null; //N/A
             // Side wall failure only applies to RHS chords with beta of about 0.85 or more. Below
             // that, chord face plastification governs.
-            if (GetChordBeta() < 0.85 + 1e-5)
+            if (GetChordBeta() <= 0.84999)
                 return null; // N/A
             // The effective length factor is taken as 1.0 for the side wall treated as a column.
             double kfactor = 1.0; // for effective lenth factor ki
