@@ -353,7 +353,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
       // Side wall failure only applies for beta of 0.85 or more, the reverse of the face
       // plastification range; the small margin keeps beta = 0.85 inside this check.
-      if (GetChordBeta() < 0.85001) // Not applicable...
+      if (GetChordBeta() < 0.84999) // Not applicable...
       {
         return null;
       }
