@@ -95,7 +95,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
             // half the group width; for example, 40 + (3 - 1) * 60 / 2 gives 100.
             var rightEccentricity = webPlateRight.IsWelded
                 ? this.m_designCode.WCPWeldGroupCentroid(webPlateRight.WidthToSpliceCentre - webPlateRight.WeldSetback, this.GetPlateLength())
-                : boltsRight.InternalDistanceToSpliceCentre + (RightBoltsRows - 1) * boltsRight.TransverseSpacing / 2.0;
+                : boltsRight.InternalDistanceToSpliceCentre + (RightBoltsColumns - 1) * boltsRight.TransverseSpacing / 2.0;
 
             m_leftDesign.AssignOppositeSidePlateInfo(webPlateRight.WidthToSpliceCentre, rightEccentricity, webPlateRight.IsWelded);
 
@@ -103,7 +103,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
             // length set above.
             var leftEccentricity = webPlateLeft.IsWelded
                 ? this.m_designCode.WCPWeldGroupCentroid(webPlateLeft.WidthToSpliceCentre - webPlateLeft.WeldSetback, this.GetPlateLength())
-                : boltsLeft.InternalDistanceToSpliceCentre + (LeftBoltsRows - 1) * boltsLeft.TransverseSpacing / 2.0;
+                : boltsLeft.InternalDistanceToSpliceCentre + (LeftBoltsColumns - 1) * boltsLeft.TransverseSpacing / 2.0;
 
             m_rightDesign.AssignOppositeSidePlateInfo(webPlateLeft.WidthToSpliceCentre, leftEccentricity, webPlateLeft.IsWelded);
 
