@@ -159,20 +159,20 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
       m_bottomPlateIsWelded = webPlateBottom.IsWelded;
 
       // The opposite plate's group centroid is measured from the splice centre. For bolts it is
-      // the internal distance plus half the spread of the rows, e.g. 50 + (3 - 1) * 60 / 2 = 110.
+      // the internal distance plus half the spread of the columns, e.g. 50 + (3 - 1) * 60 / 2 = 110.
       // For welds it comes from the design code, using the shared plate length, so PlateLength
       // must already hold the welded lengths set above.
       double distToCGTop =
         webPlateTop.IsWelded ?
           designCode.WCPWeldGroupCentroid(webPlateTop.WidthToSpliceCentre - webPlateTop.WeldSetback, GetPlateLength())
-          : boltsTop.InternalDistanceToSpliceCentre + (TopBoltsRows - 1) * boltsTop.TransverseSpacing / 2;
+          : boltsTop.InternalDistanceToSpliceCentre + (TopBoltsColumns - 1) * boltsTop.TransverseSpacing / 2;
 
       m_bottomDesign.AssignOppositeSidePlateInfo(webPlateTop.WidthToSpliceCentre, distToCGTop, webPlateTop.IsWelded);
 
       double distToCGBottom =
         webPlateBottom.IsWelded ?
         designCode.WCPWeldGroupCentroid(webPlateBottom.WidthToSpliceCentre - webPlateBottom.WeldSetback, GetPlateLength())
-        : boltsBottom.InternalDistanceToSpliceCentre + (BottomBoltsRows - 1) * boltsBottom.TransverseSpacing / 2;
+        : boltsBottom.InternalDistanceToSpliceCentre + (BottomBoltsColumns - 1) * boltsBottom.TransverseSpacing / 2;
 
       m_topDesign.AssignOppositeSidePlateInfo(webPlateBottom.WidthToSpliceCentre, distToCGBottom, webPlateBottom.IsWelded);
 
