@@ -28,10 +28,10 @@ namespace ASConnectionDesign.Tests
         {
             string output = TrussGussetSampleTests.RunStart("as-end-plate-beam-splice.txt");
 
-            Assert.Contains("Joint 1: Bentley.AS.EndPlateBS: OK, critical ratio 0.371", output);
+            Assert.Contains("Joint 1: Bentley.AS.EndPlateBS: OK, critical ratio 0.487", output);
             Assert.Contains("Circular plate", output);
             // The fillet all round the tube (306): pi x 168.275 mm; the plate bending under tension
-            // and moment (312, critical) takes (N/A + M/Z) A = 5000 + 10e6 x 3359.2 / 130.6e3.
+            // and moment (312) takes (N/A + M/Z) A = 5000 + 10e6 x 3359.2 / 130.6e3.
             Assert.Equal(Math.PI * 168.275 * FilletPerLength, Check(output, 306)[0], 0);
             Assert.Equal(5000 + 10e6 * 3359.2 / 130.6e3, Check(output, 312)[1], 2);
         }
@@ -64,9 +64,9 @@ namespace ASConnectionDesign.Tests
             // and the report's plate description threw.
             string output = TrussGussetSampleTests.RunStart("as-end-plate-column-splice.txt");
 
-            Assert.Contains("Joint 1: Bentley.AS.EndPlateCS: OK, critical ratio 0.504", output);
+            Assert.Contains("Joint 1: Bentley.AS.EndPlateCS: OK, critical ratio 0.822", output);
             Assert.Contains("PL 0.02 x 0.413 x 0.28", output);
-            // The fillets along the two bolted sides (311, critical): 2 x 203.2 mm, under
+            // The fillets along the two bolted sides (311): 2 x 203.2 mm, under
             // (N/A + M/Z) A = 250000 + 5e6 x 8709.7 / 511.3e3.
             double[] weld = Check(output, 311);
             Assert.Equal(2 * 203.2 * FilletPerLength, weld[0], 0);

@@ -70,7 +70,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// value means tp² already exceeds boltTensionCapacity·factor, so the plate is thick
 			// enough that no prying reduction applies.
 			double ratio = (boltTensionCapacity * factor / Math.Pow(tp, 2.0) - 1.0) * (aPrime / (delta * (e2 + e1 + t)));
-			double b = Math.Max(ratio, 0.0);
+			double b = Math.Min(Math.Max(ratio, 0.0), 1.0);
 			// Result = tp²·(1 + δ·b)·nBolts / factor. With b = 0 this gives nBolts·tp²/factor, the
 			// plate-limited capacity without prying. Since b = (Tb·factor/tp² − 1)·(…), a larger b
 			// raises the result toward the bolt-limited value.
@@ -86,9 +86,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			double f3 = this.DesignBoltFactorF3(d0, e1, t);
 			double r1 = EqEndPlateCSCHSr1Factor.Calc(d0, e1);
-			// This passes t, not e1, as the second argument of the r2 helper. The helper is shared
+			// This passes e1 as the second argument of the r2 helper. The helper is shared
 			// with the f3 path, which passes e1 as that argument.
-			double r2 = this.DesignBoltFactorr2(d0, t);
+			double r2 = this.DesignBoltFactorr2(d0, e1);
 			double kp = EqEndPlateSpliceBoltTensionReductionFactorKp.Calc(f3, r1, r2);
 			double boltTensionCapacity = this.SingleBoltTensionCapacity(bolt);
 			return EqEndPlateSpliceBoltCapacityInTension.Calc((double)Nbolts, kp, boltTensionCapacity);
