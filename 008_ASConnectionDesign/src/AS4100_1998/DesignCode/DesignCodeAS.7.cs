@@ -418,10 +418,10 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             var Qu = EqHSSMemberLocallyNetForcesChordFaceYielding_Qu_Calvalin.Calc(EqHSSMemberLocallyNetForcesChordFaceYielding_eta_Calvalin.Calc(hp, d_o));
             var Npl = HSSMemberLocallyFaceYieldingNplCleat(Ag, fy);
             var Mpl = HSSMemberLocallyFaceYieldingMplCleat(S, fy);
-            var Qf = EqHSSMemberLocallyFaceYieldingQfCleat(N0, Npl, M0, Mpl);
-            var Nh = EqHSSMemberLocallyNetForcesChordFaceYield_Nh_Calvalin.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, theta);
             var n = HSSMemberLocallyFaceYieldingN(N0, Npl, M0, Mpl);
             var c1b = HSSMemberPlateC1FactorCalvalin(n);
+            var Qf = EqHSSMemberLocallyFaceYieldingQf_Cleat.Calc(n, c1b);
+            var Nh = EqHSSMemberLocallyNetForcesChordFaceYield_Nh_Calvalin.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, theta);
             var Mh = EqHSSMemberLocallyNetForcesChordFaceYielding_Mh_Calvalin.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, hp);
             return EqHSSMemberLocallyNetForcesChordFaceYieldingInteraction.Calc(N, Nh, M, Mh);
         }
