@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998
 
             public static double CalcTrue(double TimesFactor, double t_fb, double t_i, double t_fc, double t_fd)
             {
-                double Result = (TimesFactor * t_fb) + (5.0 * (t_i + t_fc + t_fd));
+                double Result = TimesFactor * (t_fb + (5.0 * (t_i + t_fc + t_fd)));
 
                 if (IsLogginActive()) WriteCalcTrueToLog(TimesFactor, t_fb, t_i, t_fc, t_fd, Result);
 
@@ -81,7 +81,7 @@ namespace ASConnectionDesign.AS4100_1998
 
             public static double CalcFalse(double TimesFactor, double t_fb, double t_fc, double t_fd)
             {
-                double Result = (TimesFactor * t_fb) + (5.0 * (t_fc + t_fd));
+                double Result = TimesFactor * (t_fb + (5.0 * (t_fc + t_fd)));
 
                 if (IsLogginActive()) WriteCalcFalseToLog(TimesFactor, t_fb, t_fc, t_fd, Result);
 
