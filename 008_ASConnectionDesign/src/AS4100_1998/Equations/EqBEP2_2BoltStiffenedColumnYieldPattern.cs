@@ -120,7 +120,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         public static double CalcTrue(double TimesFactor, double b_fc, double d_11, double a_h, double s_pi, double d_10, double s_po, double s_g)
         {
             // Basic equation with results in normal SI units
-            double Result = TimesFactor * 0.5 * b_fc * (d_11 / a_h + d_11 / s_pi + d_10 / a_h + d_10 / s_po) + (2 / s_g) * (d_11 * (a_h + s_pi) + d_10 * (a_h + s_po));
+            double Result = TimesFactor * (0.5 * b_fc * (d_11 / a_h + d_11 / s_pi + d_10 / a_h + d_10 / s_po) + (2 / s_g) * (d_11 * (a_h + s_pi) + d_10 * (a_h + s_po)));
 
             // Write to log if activated
             if (IsLogginActive()) { WriteCalcTrueToLog(TimesFactor, b_fc, d_11, a_h, s_pi, d_10, s_po, s_g, Result); }
@@ -156,7 +156,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         public static double CalcFalse(double TimesFactor, double b_fc, double d_11, double a_h, double s_pi, double d_10, double s_po, double s_g)
         {
             // Basic equation with results in normal SI units
-            double Result = TimesFactor * 0.5 * b_fc * (d_11 / a_h + d_11 / s_pi + d_10 / (2 * a_h) + d_10 / s_po) + (2 / s_g) * (d_11 * (a_h + s_pi) + d_10 * (a_h + s_po));
+            double Result = TimesFactor * (0.5 * b_fc * (d_11 / a_h + d_11 / s_pi + d_10 / (2 * a_h) + d_10 / s_po) + (2 / s_g) * (d_11 * (a_h + s_pi) + d_10 * (a_h + s_po)));
 
             // Write to log if activated
             if (IsLogginActive()) { WriteCalcFalseToLog(TimesFactor, b_fc, d_11, a_h, s_pi, d_10, s_po, s_g, Result); }
