@@ -71,10 +71,10 @@
             }
             public static double CalcTrue(double TimesFactor, double b_fc, double d_11, double a_h, double s_pi, double s_g)
             {
-                // TimesFactor multiplies only the 0.5*b_fc term; the (2/s_g) term is added
-                // unscaled. For example, with factor 2 and the inputs in the CalcTrue example, the
-                // result is 2*208.33 + 100 = 516.67.
-                double Result = (TimesFactor * (0.5 * b_fc) * ((d_11 / a_h) + (d_11 / s_pi))) + ((2d / s_g) * (d_11 * (a_h + s_pi)));
+                // TimesFactor multiplies the whole sum, including the (2/s_g) term. For example,
+                // with factor 2 and the inputs in the CalcTrue example, the result is
+                // 2*308.33 = 616.67.
+                double Result = TimesFactor * ((0.5 * b_fc) * ((d_11 / a_h) + (d_11 / s_pi)) + ((2d / s_g) * (d_11 * (a_h + s_pi))));
                 if (IsLogginActive())
                 {
                     WriteCalcTrueToLog(TimesFactor, b_fc, d_11, a_h, s_pi, s_g, Result);
@@ -94,9 +94,9 @@
             }
             public static double CalcFalse(double TimesFactor, double b_fc, double d_11, double a_h, double s_pi, double s_g)
             {
-                // This gives the same arithmetic as the factored CalcTrue: only the 0.5*b_fc term
+                // This gives the same arithmetic as the factored CalcTrue: the whole sum
                 // is scaled.
-                double Result = ((TimesFactor * 0.5) * b_fc) * ((d_11 / a_h) + (d_11 / s_pi)) + ((2d / s_g) * (d_11 * (a_h + s_pi)));
+                double Result = TimesFactor * ((0.5 * b_fc) * ((d_11 / a_h) + (d_11 / s_pi)) + ((2d / s_g) * (d_11 * (a_h + s_pi))));
                 if (IsLogginActive())
                 {
                     WriteCalcFalseToLog(TimesFactor, b_fc, d_11, a_h, s_pi, s_g, Result);
