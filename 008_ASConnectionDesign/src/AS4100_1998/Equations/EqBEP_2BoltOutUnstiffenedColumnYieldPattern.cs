@@ -181,9 +181,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public static double CalcTrue(
       double TimesFactor, double b_fc, double d_10, double a_h, double s_g, double s_po)
     {
-      // TimesFactor multiplies the first term only. The overload without a factor gives the same
+      // TimesFactor multiplies the whole expression. The overload without a factor gives the same
       // value as this one with TimesFactor = 1.
-      double Result = TimesFactor * (0.5 * b_fc * (d_10 / a_h)) + (2 / s_g * (d_10 * (a_h + (0.25 * s_po)) + 0.5 * Math.Pow(s_po, 2))) + 0.5 * s_g;
+      double Result = TimesFactor * ((0.5 * b_fc * (d_10 / a_h)) + (2 / s_g * (d_10 * (a_h + (0.25 * s_po)) + 0.5 * Math.Pow(s_po, 2))) + 0.5 * s_g);
       //--------------------------------------
       if (IsLogginActive())
         WriteCalcTrueToLog(TimesFactor, b_fc, d_10, a_h, s_g, s_po, Result);
@@ -207,8 +207,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public static double CalcFalse(
       double TimesFactor, double b_fc, double d_10, double a_h, double s_g, double s_po)
     {
-      // TimesFactor multiplies the first term only, as in the factored CalcTrue.
-      double Result = TimesFactor * (0.5 * b_fc * (d_10 / (2 * a_h))) + (2 / s_g * (d_10 * (a_h + (0.25 * s_po)) + 0.5 * Math.Pow(s_po, 2))) + 0.5 * s_g;
+      // TimesFactor multiplies the whole expression, as in the factored CalcTrue.
+      double Result = TimesFactor * ((0.5 * b_fc * (d_10 / (2 * a_h))) + (2 / s_g * (d_10 * (a_h + (0.25 * s_po)) + 0.5 * Math.Pow(s_po, 2))) + 0.5 * s_g);
       //--------------------------------------
       if (IsLogginActive())
         WriteCalcFalseToLog(TimesFactor, b_fc, d_10, a_h, s_g, s_po, Result);
