@@ -5,7 +5,7 @@ using System;
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
     /// <summary>
-    /// a_h = 0.5 * sqrt(b_fc - s_g). The log writes the square root as the exponent 1/2.
+    /// a_h = 0.5 * sqrt(b_fc * s_g). The log writes the square root as the exponent 1/2.
     /// </summary>
     public class EqBoltedEndPlateAhDistance : EqEquation
     {
@@ -16,8 +16,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(
-                    "{6} = {7} * (0.5*({8} - {9}){1}1/2{1})" +
-                    " = {7} * (0.5*({10} - {11}){1}1/2{1})" +
+                    "{6} = {7} * (0.5*({8}*{9}){1}1/2{1})" +
+                    " = {7} * (0.5*({10}*{11}){1}1/2{1})" +
                     " = {5}{12}{5}",
                     new string[]
                     {
@@ -34,8 +34,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     EQuationPriority.High);
             else
                 AddEquationToLog(
-                    "{6} = 0.5*({7} - {8}){1}1/2{1}" +
-                    " = 0.5*({9} - {10}){1}1/2{1}" +
+                    "{6} = 0.5*({7}*{8}){1}1/2{1}" +
+                    " = 0.5*({9}*{10}){1}1/2{1}" +
                     " = {5}{11}{5}",
                     new string[]
                     {
@@ -51,12 +51,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     EQuationPriority.High);
         }
         /// <summary>
-        /// Example: b_fc 200, s_g 100 gives 0.5 * 10 = 5. A b_fc equal to s_g gives zero. A b_fc
-        /// below s_g makes Math.Sqrt return NaN, which flows into the log and the return value.
+        /// Example: b_fc 200, s_g 100 gives 0.5 * sqrt(20000) = 70.7.
         /// </summary>
         public static double Calc(double TimesFactor, double b_fc, double s_g)
         {
-            double Result = TimesFactor * (0.5 * Math.Sqrt(b_fc - s_g));
+            double Result = TimesFactor * (0.5 * Math.Sqrt(b_fc * s_g));
             
             if (IsLogginActive())
                 WriteToLog(TimesFactor, b_fc, s_g, Result);
@@ -67,7 +66,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         /// </summary>
         public static double Calc(double b_fc, double s_g)
         {
-            double Result = 0.5 * Math.Sqrt(b_fc - s_g);
+            double Result = 0.5 * Math.Sqrt(b_fc * s_g);
 
             if (IsLogginActive())
                 WriteToLog(1, b_fc, s_g, Result);
