@@ -287,8 +287,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
         public double WeldEllipticalMaxDepthCHS(double d, Angle THETA)
         {
-            // The angle is passed in radians, which is what the equation receives.
-            return EqEllipticalMaxDepth.Calc(d, THETA.Radians);
+            // The angle is passed in degrees, which is what the equation receives.
+            return EqEllipticalMaxDepth.Calc(d, THETA.Degrees);
         }
 
         // this is the circumferential length (r-r coords) effecting the weld group.

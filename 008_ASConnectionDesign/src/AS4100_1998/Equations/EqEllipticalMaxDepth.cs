@@ -55,11 +55,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
         public static double Calc(double TimesFactor, double d, double THETA)
         {
-            // The value of (180 - THETA)/2 goes straight into Math.Cos. Nothing guards the
+            // The value of (180 - THETA)/2 is converted from degrees to radians for Math.Cos. Nothing guards the
             // division: the result grows without bound as the cosine nears zero, becomes infinity
             // at exactly zero and turns negative for a negative cosine. Example: a cosine of 0.5
             // doubles d, so d = 300 gives 600 times the factor.
-            var result = TimesFactor * (d / Math.Cos((180 - THETA) / 2));
+            var result = TimesFactor * (d / Math.Cos((180 - THETA) / 2 * Math.PI / 180));
             if (IsLogginActive())
                 WriteToLog(TimesFactor, d, THETA, result);
             return result;
@@ -68,7 +68,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         public static double Calc(double d, double THETA)
         {
             // Same expression unscaled; logging receives 1 as the factor.
-            var result = d / Math.Cos((180 - THETA) / 2);
+            var result = d / Math.Cos((180 - THETA) / 2 * Math.PI / 180);
             if (IsLogginActive())
                 WriteToLog(1, d, THETA, result);
             return result;
