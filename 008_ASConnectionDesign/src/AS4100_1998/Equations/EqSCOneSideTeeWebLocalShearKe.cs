@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         d_1.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
                         L_h.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
                         L_v.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.GENERAL_INTEGER)
+                        Result.ToString()
                     },
                     "DG6,  Design check 7",
                     EQuationPriority.Low);
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         d_1.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
                         L_h.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
                         L_v.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.GENERAL_INTEGER)
+                        Result.ToString()
                     },
                     "DG6,  Design check 7",
                     EQuationPriority.Low);
