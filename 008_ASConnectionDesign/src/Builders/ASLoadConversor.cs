@@ -713,7 +713,7 @@ namespace ASConnectionDesign.Builders
                 ResultantLoad resultantLoad = resultantLoadsCalculator.Calculate(Axial == null ? 0 : Axial(id), V2 == null ? 0 : V2(id), M33 == null ? 0 : M33(id), 0, 0);
                 // The column web axial is the larger of the two resultants, with sign kept: for
                 // -100 and 40 this gives 40.
-                double resultantColumnWebAxial = Math.Max(resultantLoad.ResultantLeftTopAxial, resultantLoad.ResultantBottomAxial);
+                double resultantColumnWebAxial = Math.Max(resultantLoad.ResultantTopAxial, resultantLoad.ResultantBottomAxial);
                 columnCapDesignLoadsAS.Assign(i, Description(id), resultantLoad.ResultantV2, M33 == null ? 0 : M33(id), resultantLoad.ResultantAxial, resultantColumnWebAxial, loadType(id));
             }
             return columnCapDesignLoadsAS;
