@@ -565,10 +565,14 @@ namespace ConnectionDesignFramework.Model
 
         public static void TubularChordBranches(IModelJointTubularChordBranches modelJoint, IModelJointDesignAS modelJointDesign, ASConnectionDesign.Connections.LoadsChordBranches sheetLoads)
         {
-            // Unlike every other converter here, this loop skips the load type filter, so every
-            // combination in LoadsData gets a sheet row, whatever its design type.
+            // As in every other converter here, only combinations of an allowed design type get
+            // a sheet row.
             for (int i = 0; i < modelJoint.LoadsData.LoadsCount; i++)
             {
+                if (!IsAllowableLoadType(modelJoint.LoadsData.LoadType(i)))
+                {
+                    continue;
+                }
                 int row = sheetLoads.Append();
                 sheetLoads.Description[row] = modelJoint.LoadsData.Description(i);
                 sheetLoads.LeftChordAxial[row] = Quantity.FromF(modelJoint.Chord.LeftForces.Ps[i], GlobalUnitSystem.Force.Unit);
