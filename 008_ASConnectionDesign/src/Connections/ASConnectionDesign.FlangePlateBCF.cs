@@ -1882,7 +1882,7 @@ namespace ASConnectionDesign.Connections
 
             if (!modelJoint.AreMembersPrismatic) listOfErrors.Add(13);
             if (!modelJoint.IsFixed) listOfErrors.Add(14);
-            if (modelJoint.Beam.HasAngles) listOfErrors.Add(15);
+            if (modelJoint.Beam != null && modelJoint.Beam.HasAngles) listOfErrors.Add(15);
 
             Errors = listOfErrors.ToArray();
 
