@@ -2165,7 +2165,7 @@ namespace ASConnectionDesign.Connections
             {
                 Results.Add(13);
             }
-            if (connection.Beam.HasAngles)
+            if (connection.Beam != null && connection.Beam.HasAngles)
             {
                 Results.Add(15);
             }
