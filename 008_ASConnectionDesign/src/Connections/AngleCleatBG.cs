@@ -545,7 +545,7 @@ namespace ASConnectionDesign.Connections
         case 43: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
         case 44: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
         case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-        case 47: return false;
+        case 47: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1;
         case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -1211,7 +1211,7 @@ namespace ASConnectionDesign.Connections
       List<int> result = new List<int>();
       if (!modelJointBG.AreMembersPrismatic)
         result.Add(13);
-      if (modelJointBG.Beam.HasAngles)
+      if (modelJointBG.Beam != null && modelJointBG.Beam.HasAngles)
         result.Add(15);
 
       Errors = result.ToArray();
