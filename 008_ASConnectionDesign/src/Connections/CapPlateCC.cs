@@ -1086,8 +1086,8 @@ namespace ASConnectionDesign.Connections
         /// </summary>
         public override bool CanAssignModelJoint(ConnectionDesignFramework.Model.IModelJoint ModelJoint, out int[] Errors)
         {
-            // The model joint must be a column-cap joint with a non-null Beam, because HasAngles
-            // is read without a null check.
+            // The model joint must be a column-cap joint. HasAngles is read only when a Beam is
+            // attached.
             var vJoint = ModelJoint as ConnectionDesignFramework.Model.IModelJointColumnCap;
             List<int> vErrors = new List<int>();
             if (vJoint.AreMembersPrismatic == false)
@@ -1095,7 +1095,7 @@ namespace ASConnectionDesign.Connections
                 // Code 13 means the members are not prismatic.
                 vErrors.Add(13);
             }
-            if (vJoint.Beam.HasAngles == true)
+            if (vJoint.Beam != null && vJoint.Beam.HasAngles == true)
             {
                 // Code 15 means the beam carries angles.
                 vErrors.Add(15);
