@@ -307,7 +307,7 @@ namespace ASConnectionDesign.Connections
             if (!model.AreMembersPrismatic) errors.Add(13);                                     // RA_Prismatic in .../Model/ConstantData.cs.
             if (!model.IsFixed) errors.Add(14);                                                 // RA_IsFixed in .../Model/ConstantData.cs.
             // This rule applies to the beam splice only; the column splice has no angle check.
-            if (model.RightBeam.HasAngles) errors.Add(15);                                      // RA_MemberAngle in .../Model/ConstantData.cs.
+            if (!(model.RightBeam is null) && model.RightBeam.HasAngles) errors.Add(15);        // RA_MemberAngle in .../Model/ConstantData.cs.
 
             Errors = errors.ToArray();
             return errors.Count == 0;
