@@ -43,15 +43,10 @@ namespace Bentley.Structural.Units
             {
                 if (index >= m_nextFreePosition)
                     throw new InvalidOperationException("Maximum length has been reached in QuantityUnitsArray");
-                // When either exponent has magnitude below one, the exponents are multiplied
-                // instead of added, so a square root combines by product rather than sum. For
-                // example, 2 and 3 give 5, but 0.5 and 2 give 1.
-                if (Math.Abs(amount) < 1 || Math.Abs(m_unitsList[index].Exponent) < 1)
-                    m_unitsList[index] = new UnitExponentPair(m_unitsList[index].Unit,
-                                                              m_unitsList[index].Exponent*amount);
-                else
-                    m_unitsList[index] = new UnitExponentPair(m_unitsList[index].Unit,
-                                                              m_unitsList[index].Exponent + amount);
+                // Exponents are added, fractional ones included, so a square root combines by
+                // sum as well. For example, 2 and 3 give 5, and 0.5 and 2 give 2.5.
+                m_unitsList[index] = new UnitExponentPair(m_unitsList[index].Unit,
+                                                          m_unitsList[index].Exponent + amount);
             }
 
             public UnitExponentPair UnitAt(int index)
