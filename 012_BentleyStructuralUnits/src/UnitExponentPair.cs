@@ -185,7 +185,7 @@ namespace Bentley.Structural.Units
                 exponent =
                     string.IsNullOrEmpty(exponentText)
                     ? 1
-                    : Convert.ToDouble(exponentText.ToString(provider));
+                    : Convert.ToDouble(exponentText, provider);
             }
 
             // A unit written after "/" is a divisor, so its exponent is negated. Example: "/m2"
