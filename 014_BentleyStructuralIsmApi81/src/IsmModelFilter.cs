@@ -238,9 +238,9 @@ namespace Bentley.Structural.Ism.Api_8_1
 
         public override bool KeepObjectType(IsmObjectType ismObjectType)
         {
-            // The second test keeps Unset-typed objects while the cache is still empty, even when
-            // Unset was never added.
-            return m_keeperPropertyNames.ContainsKey(ismObjectType) || ismObjectType == m_cachedLastObjectType;
+            // The second test matches only a type whose property map is cached, so a type that was
+            // never added is not kept.
+            return m_keeperPropertyNames.ContainsKey(ismObjectType) || (ismObjectType == m_cachedLastObjectType && m_cachedKeeperPropertiesForLastObjectType != null);
         }
 
         public override bool KeepObjectTypeProperty(IsmObjectType ismType, string ismPropertyName)
