@@ -77,7 +77,7 @@ namespace General.Core
             var data = new PropertyData(
                      pr.Name,
                      pr.PropertyType,
-                     !pr.CanWrite,
+                     pr.GetSetMethod() == null,
                      new InvokerMethod(pr.GetGetMethod()),
                      new InvokerMethod(pr.GetSetMethod()));
             readerHandler(new PropertyDataInfo(data, new AttributesReader(pr)));
