@@ -16,7 +16,7 @@ namespace General.Core
             var First = Items.First();
             foreach (var Item in Items)
             {
-                if (!Value(First).Equals(Value(Item))) return default(R);
+                if (!object.Equals(Value(First), Value(Item))) return default(R);
             }
             return Value(First);
         }
@@ -30,7 +30,7 @@ namespace General.Core
             var First = Items.First();
             foreach (var Item in Items)
             {
-                if (!Value(First).Equals(Value(Item))) return false;
+                if (!object.Equals(Value(First), Value(Item))) return false;
             }
             return true;
         }
