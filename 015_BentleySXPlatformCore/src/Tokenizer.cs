@@ -103,7 +103,7 @@ namespace General.Core
     private static int HandleNumberToken(string Text, int P)
     {
       Match LMatch = Match(Text.Substring(P));
-      if (LMatch.Captures.Count == 0) return P;
+      if (LMatch.Captures.Count == 0) return P + 1;
       return P + LMatch.Length;
     }
 
@@ -148,6 +148,11 @@ namespace General.Core
           }
           P++;
         }
+        if (P >= Text.Length)
+        {
+          if (!TokenFeatures.IgnorarError) throw new Exception(Resources.LanguageStrings.ERROR_UNFINISHED_UNIT);
+          return;
+        }
         P++;
       }
     }
@@ -163,6 +168,11 @@ namespace General.Core
           P--; break;
         }
         P++;
+      }
+      if (P >= Text.Length)
+      {
+        if (!TokenFeatures.IgnorarError) throw new Exception(Resources.LanguageStrings.ERROR_UNFINISHED_UNIT);
+        return;
       }
       P++;
     }
@@ -199,6 +209,11 @@ namespace General.Core
           P--; break;
         }
         P++;
+      }
+      if (P >= Text.Length)
+      {
+        if (!TokenFeatures.IgnorarError) throw new Exception(Resources.LanguageStrings.ERROR_UNFINISHED_STRING);
+        return;
       }
       P++;
     }
