@@ -589,7 +589,7 @@ namespace General.Core
 
         /// <summary>
         /// Raises the left side to the value of the right side. The exponent is worked out here by
-        /// calling Calculate on the right operand: m^2 gives a length exponent of 0 + 2 = 2.
+        /// calling Calculate on the right operand: m^2 gives a length exponent of 1 * 2 = 2.
         /// Convert.ToSByte rounds that value to the nearest integer and throws OverflowException
         /// outside -128..127.
         /// </summary>
@@ -606,12 +606,12 @@ namespace General.Core
 
             if (lLeftUnits.ForceSymbol.HasValue)
             {
-                Data.AssignForce(lLeftUnits.ForceSymbol.Value, Convert.ToSByte(Data.ForceDimension + lRight.Calculate()));
+                Data.AssignForce(lLeftUnits.ForceSymbol.Value, Convert.ToSByte(lLeftUnits.ForceDimension * lRight.Calculate()));
             }
 
             if (lLeftUnits.LengthSymbol.HasValue)
             {
-                Data.AssignLength(lLeftUnits.LengthSymbol.Value, Convert.ToSByte(Data.LengthDimension + lRight.Calculate()));
+                Data.AssignLength(lLeftUnits.LengthSymbol.Value, Convert.ToSByte(lLeftUnits.LengthDimension * lRight.Calculate()));
             }
 
             return new DoubleOperandArithmeticOperator(lLeft, lRight, Math.Pow);
