@@ -689,9 +689,9 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 	    private double GetBeamHorizontalEdgeDistance()
 	    {
 		    // The distance from the last bolt column to the beam end, limited to zero at the
-		    // bottom. It is the angle leg a, less the end distance, the column spread and the
+		    // bottom. It is the beam-side angle leg, less the end distance, the column spread and the
 		    // setback.
-		    return Math.Max(m_angleSection.a - (m_cleats.BeamSideLeH + (m_beamBoltsColumns - 1) * m_beamBolts.TransverseSpacing + m_beamPlate.SetBack), 0.0);
+		    return Math.Max(GetAngleBeamb() - (m_cleats.BeamSideLeH + (m_beamBoltsColumns - 1) * m_beamBolts.TransverseSpacing + m_beamPlate.SetBack), 0.0);
 	    }
 	
 	    private void OptimizeAngleBeamBoltsNumber()
@@ -919,7 +919,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 	    protected double GetDistanceFromLastBoltToBottomSupportingBeamEdge()
 	    {
 		    if (m_jointType == JointType.BeamToGirder)
-			    return m_supportPlate.Depth - GetDistanceFromFirstBoltToTopSupportingBeamEdge() - (m_supportBoltsRows - 1) * m_beamBolts.LongitudinalSpacing;
+			    return m_supportPlate.Depth - GetDistanceFromFirstBoltToTopSupportingBeamEdge() - (m_supportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing;
 		
 		    return 0.0;
 	    }
