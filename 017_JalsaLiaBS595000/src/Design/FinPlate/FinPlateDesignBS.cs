@@ -520,7 +520,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     break;
                 case GirderBeamAlignment.Top:
 						// For top alignment, only a negative top distance, meaning the beam top is
-						// above the girder, increases the required cope.
+						// inside the girder, changes the required cope, and it reduces it.
 						minimumCopeDepth += Math.Min(0, m_beam.DistanceTopGirder);
 						break;
 				}
@@ -1064,9 +1064,11 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		protected double GetMaxAbsRup()
 		{
 			// Applicability tests compare shear capacity against the larger magnitude of the
-			// tension and compression extremes, so the sign of the governing load does not matter.
-			var maxAxialCompression = m_loads.MaxAxialCompression(); 
-			return Math.Max(Math.Abs(m_loads.MaxAxialTension()), Math.Abs(maxAxialCompression));
+			// shear reaction extremes, so the sign of the governing load does not matter.
+			int index;
+			var min = m_designer.MinimumValue(() => m_loads.Rup(), out index);
+			var max = m_designer.MaximumValue(() => m_loads.Rup(), out index);
+			return Math.Max(Math.Abs(min), Math.Abs(max));
 		}
 
 		protected double GetMaxAbsShearForceBC()
@@ -1116,7 +1118,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 
 		protected double GetBeamWebMomentCapacityBC()
 		{
-            return m_designCode.BeamWebShearAndBendingInteractionMoment(GetPlateDesignStrength(), 
+            return m_designCode.BeamWebShearAndBendingInteractionMoment(GetBeamDesignStrength(), 
                 m_beam.Tw, m_bolts.LongitudinalSpacing, GetBeamWebShearForceBC(), GetBeamWebShearCapacityBC(),
                 m_loads.Rup(), BoltsRows);
 		}
