@@ -391,6 +391,10 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         /// </summary>
         private double GetBoltsDistanceToMinimumLength()
         {
+            // A single row has no pitch, so the length leaves the spacing to the hole-type minimums.
+            if (BoltRows <= 1)
+                return 0;
+
             return (m_designCode.GetMinimumFlangeCoverPlateLength(m_connector.BeamSection.bfTop) -
                     m_designCode.GetMinimumBoltEdgeEndDistance(m_connector.BoltBeam, m_designParameters.ShearedEdges) -
                     m_connector.BottomFlangePlateDistToBeamEdge) / (BoltRows - 1);
