@@ -257,9 +257,9 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
                 return MathEx.INFINITE;
             }
 
-            // The bottom distance is the support depth left below the top bolt. It inherits
+            // The bottom distance is the support depth left below the bottom bolt. It inherits
             // INFINITE handling only through the joint-type guard above.
-            return m_supportInfo.Depth - GetSupportTopBoltEdgeDistance();
+            return m_supportInfo.Depth - GetSupportTopBoltEdgeDistance() - (m_boltRows - 1) * m_boltsInfo.SpaV;
         }
 
         /// <summary>
