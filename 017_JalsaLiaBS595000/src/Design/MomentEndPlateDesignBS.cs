@@ -959,7 +959,7 @@ namespace JalsaLia.BS5950_00.Design
 					// the haunch flange, to the available height.
 					// The haunch group replaces the bottom group in the pattern.
 					ConnectedHeight = m_beamInfo.d - m_beamInfo.tfbot + m_haunchInfo.InitialDepth - m_haunchInfo.SectionTf;
-					TotalBoltsPatternLength += m_boltsDesignInfo.OuterHaunchBoltGroupInfo.DistanceToBeamFlange + (m_boltsDesignInfo.InnerHaunchBoltGroupInfo.RowCount - 1) * m_boltsDesignInfo.InnerHaunchBoltGroupInfo.VerticalSpacing;
+					TotalBoltsPatternLength += m_boltsDesignInfo.InnerHaunchBoltGroupInfo.DistanceToBeamFlange + (m_boltsDesignInfo.InnerHaunchBoltGroupInfo.RowCount - 1) * m_boltsDesignInfo.InnerHaunchBoltGroupInfo.VerticalSpacing;
 					break;
 				
 				default:
@@ -1687,8 +1687,8 @@ namespace JalsaLia.BS5950_00.Design
 		protected double? GetHaunchWebWeldCapacity () {
 			return GetWeldCapacity (
 				m_haunchInfo.MemberLength,
-				m_weldsDesignInfo.Web.Fexx,
-				m_weldsDesignInfo.Web.WeldSize
+				m_weldsHaunchDesignInfo.WebToBeam.Fexx,
+				m_weldsHaunchDesignInfo.WebToBeam.WeldSize
 			);
 		}
 		
