@@ -22,7 +22,7 @@ namespace JalsaLia.BS5950_00.Design
     {
         RRibStiffenerLocations m_locations;
         RRibStiffenerDemands m_demands;
-        RStiffenerTransverseInfo m_transverseStiffenerInfo;
+        RStiffenerRibInfo m_transverseStiffenerInfo;
         readonly TTransverseStiffenerBaseDesignBS m_transverseStiffener;
 
         double[] m_potentialForcesInRowBolt;
@@ -153,6 +153,7 @@ namespace JalsaLia.BS5950_00.Design
             // from the rib plate's basic plate info.
             m_transverseStiffener = new TTransverseStiffenerBaseDesignBS(designCodeBS, designParameters.HasOppositeConnection, supportInfo, ribStiffenerInfo.BasicPlateInfo);
 
+            m_transverseStiffenerInfo = ribStiffenerInfo;
             m_locations = ribStiffenerInfo.Locations;
             m_demands = ribStiffenerInfo.Demands;
             m_designer = designer;
