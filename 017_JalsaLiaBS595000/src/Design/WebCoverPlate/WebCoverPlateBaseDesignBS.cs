@@ -163,15 +163,15 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
 
         private SmallDimensionCheckConstrains CheckWebLongBoltsSpacing()
         {
-            // The minimum spacing here uses the plate hole type. The maximum spacing is governed
+            // The minimum spacing here uses the beam web hole type. The maximum spacing is governed
             // by the web thickness.
-            return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing, GetMinimumPlateBoltsSpacing(),
+            return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing, GetMinimumWebBoltsSpacing(),
                 m_designCode.GetMaximunBoltSpacing(m_beamMember.Tw, m_designParameters.IsCorrosionExposed));
         }
 
         private SmallDimensionCheckConstrains CheckWebTransvBoltsSpacing()
         {
-            return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing, GetMinimumPlateBoltsSpacing(),
+            return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing, GetMinimumWebBoltsSpacing(),
                 m_designCode.GetMaximunBoltSpacing(m_beamMember.Tw, m_designParameters.IsCorrosionExposed));
         }
 
@@ -188,7 +188,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
 
         private SmallDimensionCheckConstrains CheckPlateLongitudinalBoltsSpacing()
         {
-            // The limits on the plate side are the same as on the web side, except that the plate
+            // On the plate side the plate hole type sets the minimum spacing, and the plate
             // thickness sets the maximum spacing.
             return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing, GetMinimumPlateBoltsSpacing(),
                 m_designCode.GetMaximunBoltSpacing(PlateThickness, m_designParameters.IsCorrosionExposed));
@@ -202,13 +202,13 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
 
         private SmallDimensionCheckConstrains CheckPlateLongitudinalEdgeDistance()
         {
-            return new SmallDimensionCheckConstrains(m_bolts.LongitudinalSpacing, m_designCode.GetMinimumBoltEdgeEndDistance(m_bolts.Diameter, m_bolts.IsPreStressed, m_designParameters.ShearedEdges),
+            return new SmallDimensionCheckConstrains(Math.Min(m_webPlate.VerticalTopEdgeDistance, m_webPlate.VerticalBottomEdgeDistance), m_designCode.GetMinimumBoltEdgeEndDistance(m_bolts.Diameter, m_bolts.IsPreStressed, m_designParameters.ShearedEdges),
                 m_designCode.GetMaximumBoltEdgeEndDistance(PlateThickness, m_webPlate.fyn, m_designParameters.IsCorrosionExposed));
         }
 
         private SmallDimensionCheckConstrains CheckPlateTransversalEdgeDistance()
         {
-            return new SmallDimensionCheckConstrains(m_bolts.TransverseSpacing, m_designCode.GetMinimumBoltEdgeEndDistance(m_bolts.Diameter, m_bolts.IsPreStressed, m_designParameters.ShearedEdges),
+            return new SmallDimensionCheckConstrains(m_webPlate.HorizontalEdgeDistance, m_designCode.GetMinimumBoltEdgeEndDistance(m_bolts.Diameter, m_bolts.IsPreStressed, m_designParameters.ShearedEdges),
                 m_designCode.GetMaximumBoltEdgeEndDistance(PlateThickness, m_webPlate.fyn, m_designParameters.IsCorrosionExposed));
         }
         #endregion Checks
@@ -497,7 +497,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
         /// </summary>
         protected Double GetResultantBoltLoad()
         {
-            Double sectmodulus = m_designCode.GetBoltGroupElasticSectionModulus(BoltsRows, m_bolts.TransverseSpacing);
+            Double sectmodulus = m_designCode.GetBoltGroupElasticSectionModulus(BoltsRows, m_bolts.LongitudinalSpacing);
             Double verticalForce = m_designCode.GetBoltOutermostForceDueToMoment(m_loads.Rup(),
                 m_bolts.InternalEdgeDistance, sectmodulus);
             Double verticalForceDueToShear = m_designCode.GetBoltVerticalForceDueToShear
