@@ -29,19 +29,20 @@ namespace ConnectionDesignHost.Tests
             // The component registers its twelve connection classes.
             Assert.Contains("  Bentley.BS.FlexibleEndPlateBG (Beam to girder)", output);
             Assert.Contains("  Bentley.BS.BEPlateBSBCF (Beam to column flange)", output);
-            // The beam web's plain shear governs under the first load's 80 kN: ratio 80000/P_v.
-            double ratio = Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: HasWarnings, critical ratio ([0-9.]+) \(load 0\)");
-            double shearCapacity = Number(output, @"BeamWebPlainShear: capacity ([0-9.]+), demand 80000,");
-            Assert.Equal(80000 / shearCapacity, ratio, 3);
-            // The whole report: the beam's buckling takes Mmax of the joint design (40 kN*m), the
-            // structural integrity checks the tie force, the warnings close the capacities.
-            Assert.Matches(@"BeamLateralTorsionalBuckling: capacity [0-9.]+, demand 40000000,", output);
+            // The beam's buckling (about its minor axis) governs under Mmax of the joint design
+            // (40 kN*m): ratio 40000000/M_b; the web's plain shear takes the first load's 80 kN.
+            double ratio = Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: NoGood, critical ratio ([0-9.]+) \(load 0\)");
+            double bucklingCapacity = Number(output, @"BeamLateralTorsionalBuckling: capacity ([0-9.]+), demand 40000000,");
+            Assert.Equal(40000000 / bucklingCapacity, ratio, 3);
+            double shearRatio = Number(output, @"BeamWebPlainShear: capacity [0-9.]+, demand 80000, ratio ([0-9.]+)");
+            // The whole report: the structural integrity checks the tie force, the warnings close
+            // the capacities.
             Assert.Contains("StructuralIntegritySupportSide", output);
             Assert.Contains("Connection has no structural integrity resitance", output);
 
-            // The same model with every shear doubled: the same check governs at twice the ratio.
+            // The same model with every shear doubled: the web's shear ratio doubles.
             Assert.Equal(0, HostTests.RunStart(out output, HostTests.Doubled(sample, "Vt")));
-            Assert.Equal(2 * ratio, Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: \w+, critical ratio ([0-9.]+) \(load 0\)"), 2);
+            Assert.Equal(2 * shearRatio, Number(output, @"BeamWebPlainShear: capacity [0-9.]+, demand 160000, ratio ([0-9.]+)"), 2);
         }
 
         [Fact]

@@ -690,7 +690,7 @@ namespace JalsaLia.BS5950_00.DesignCode
             double g_0, Kmax;
 
             double hs = Section.d - Section.tf;
-            double ry = this.GetBeamRadiusOfGyrationYY(Section.Ixx, Section.Area);
+            double ry = this.GetBeamRadiusOfGyrationYY(Section.Iyy, Section.Area);
             double gamma = this.GetGammaFactorLTB(Section.Ixx, Section.Iyy);
             double u = this.GetUFactorLTB(Section.Zxx, gamma, Section.Area, hs);
             // w is held at 1.0 here for the λb and final λLT calculations.
