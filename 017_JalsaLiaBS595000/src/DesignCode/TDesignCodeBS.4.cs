@@ -289,10 +289,10 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             // Assume it is a worst buckling case [ Both Ends are Pin and Length is top to bott bolts ]
             double R = Math.Sqrt(Inertia / Area);        // Radius of gyration
-            // The slenderness uses 0.7 times the given length over the radius of gyration. For
+            // The slenderness uses 1.0 times the given length over the radius of gyration. For
             // example, Inertia = 1000 and Area = 10 give R = 10, and Length = 500 gives lamda =
-            // 0.7·500/10 = 35. An Area of zero makes R, and everything after it, non-finite.
-            double lamda = 0.7 * Length / R;
+            // 1.0·500/10 = 50. An Area of zero makes R, and everything after it, non-finite.
+            double lamda = 1.0 * Length / R;
             // Thickness is passed through so that the compressive strength can pick the design
             // strength for that thickness. Fy alone is not enough.
             double Pc = GetCompressiveStrength(Fy, E, lamda, Thickness);
