@@ -152,8 +152,8 @@ namespace JalsaLia.BS5950_00.DesignCode
             double Ke = GetKeCoefficient(Plate.Material, Thickness);
             double Dh = GetHoleDimension(Plate.Bolt, Plate.HoleType, true, Plate.VertSlot);
 
-            // LeV is passed as e3 and SpaH as the gauge g.
-            return BeamWebShearCapacityAtAB(Py, Plate.LeV, Thickness, Ke, Dh, Plate.SpaH, IsSingleLineOfBolts);
+            // LeH is passed as e3 and SpaH as the gauge g.
+            return BeamWebShearCapacityAtAB(Py, Plate.LeH, Thickness, Ke, Dh, Plate.SpaH, IsSingleLineOfBolts);
         }
 
         public double BeamWebShearCapacityAtBC(double Py, double p, double tw, double Ke, double Dh, int n)
