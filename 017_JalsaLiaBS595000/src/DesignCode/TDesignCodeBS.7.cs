@@ -635,8 +635,8 @@ namespace JalsaLia.BS5950_00.DesignCode
         public double WeldPartialPenetrationCapacity(double MaterialFy, double MaterialFu, double ELectrode, double s, double Lw)
         {
             double WeldPartialPenetrationCapacity;
-            // Math.Sin takes radians, so 45 here is read as 45 radians, not degrees.
-            double a = s / Math.Sin(45) - 3 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
+            // Math.Sin takes radians, so 45 degrees is converted to radians here.
+            double a = s / Math.Sin(45 * Math.PI / 180) - 3 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
             double pw = GetWeldDesignStrength(MaterialFy, MaterialFu, ELectrode);
             WeldPartialPenetrationCapacity = this.WeldSimpleMethodCapacity(a, Lw, pw);
             return WeldPartialPenetrationCapacity;
