@@ -78,7 +78,7 @@ namespace JalsaLia.BS5950_00.Equations
             // Math.Sin reads teta_2 in radians. Example: L_1 = 100, teta_2 = π/2, r_c = 10, t = 10
             // gives 100·1 − (10 + 5)/√2 = 100 − 10.607 = 89.39. With a small L_1 or small angle,
             // the root term wins and the result goes negative, which is returned as is.
-            double result = TimesFactor * (L_1 * Math.Sin(teta_2) - (r_c + t / 2) / Math.Sqrt(2));
+            double result = (MustApplyTimesFactor(TimesFactor) ? TimesFactor : 1) * (L_1 * Math.Sin(teta_2) - (r_c + t / 2) / Math.Sqrt(2));
 
             // The result is computed before the logging check, so the returned value is the same
             // whether the report is written or not.
