@@ -75,7 +75,7 @@ namespace JalsaLia.BS5950_00.Equations
             // Writing (n - 1d) makes the bracket floating-point before it is scaled by p_e.
             // Example: e_e = 30, n = 3, p_e = 70, D_h = 22 gives 60 + 140 − 66 = 134. With n = 1
             // this is 2·e_e − D_h. With n = 0 it falls to 2·e_e − p_e.
-            double result = TimesFactor * (2 * e_e + (n - 1d) * p_e - n * D_h);
+            double result = (MustApplyTimesFactor(TimesFactor) ? TimesFactor : 1d) * (2 * e_e + (n - 1d) * p_e - n * D_h);
 
             // Logging happens after the calculation and only reads the result, so turning the
             // report off never changes the value.
