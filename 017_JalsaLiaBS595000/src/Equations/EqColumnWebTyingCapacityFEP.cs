@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Equations
                     eta_1.ToSmartString(),
                     beta_1.ToSmartString(),
                     gamma_1.ToSmartString(),
-                    Result.ToSmartString(DataType.typeExtLength, "{2}[", "]{2}") },                
+                    Result.ToSmartString(DataType.typeForce, "{2}[", "]{2}") },                
                     "BCSA-JSCSC p100",
                     EQuationPriority.High);
             }
@@ -51,7 +51,7 @@ namespace JalsaLia.BS5950_00.Equations
                     eta_1.ToSmartString(),
                     beta_1.ToSmartString(),
                     gamma_1.ToSmartString(),
-                    Result.ToSmartString(DataType.typeExtLength, "{2}[", "]{2}") },
+                    Result.ToSmartString(DataType.typeForce, "{2}[", "]{2}") },
                     "BCSA-JSCSC p100",
                     EQuationPriority.High);
             }
