@@ -19,9 +19,9 @@ namespace JalsaLia.BS5950_00.Equations
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
 				// The template brackets follow the code: both forces are summed before dividing by
-				// p_y, and t_c is subtracted from L_t before that difference is taken away.
+				// p_y, and the product of L_t and t_c is then taken away.
 				EqEquation.AddEquationToLog(
-					"{6} = {7} * (({8} + {9})/{10} - ({11} - {12})) = {7} * (({13} + {14})/{15} - ({16} - {17})) = {5}{18}{5}",
+					"{6} = {7} * (({8} + {9})/{10} - {11} * {12}) = {7} * (({13} + {14})/{15} - {16} * {17}) = {5}{18}{5}",
 					new[] {
 						"~*s~", 
 						"~*S~",
@@ -49,7 +49,7 @@ namespace JalsaLia.BS5950_00.Equations
 			}
 			
 			EqEquation.AddEquationToLog(
-					"{6} = ({7} + {8})/{9} - ({10} - {11}) = ({12} + {13})/{14} - ({15} - {16}) = {5}{17}{5}",
+					"{6} = ({7} + {8})/{9} - {10} * {11} = ({12} + {13})/{14} - {15} * {16} = {5}{17}{5}",
 					new[] {
 						"~*s~", 
 						"~*S~",
@@ -82,10 +82,10 @@ namespace JalsaLia.BS5950_00.Equations
 		/// -------------------------------------------------------------------------------------------------
 		public static double Calc(double TimesFactor, double F_ri, double F_rj, double p_y, double L_t, double t_c)
 		{
-			// The result is not clamped. It becomes negative whenever L_t − t_c exceeds (F_ri +
+			// The result is not clamped. It becomes negative whenever L_t × t_c exceeds (F_ri +
 			// F_rj)/p_y, and p_y = 0 gives infinity. Example: F_ri + F_rj = 300000 and p_y = 275
-			// give 1090.9. With L_t = 500 and t_c = 20, the result is 1090.9 − 480 = 610.9.
-			double Result = TimesFactor * ((F_ri + F_rj) / p_y - (L_t - t_c)); 
+			// give 1090.9. With L_t = 500 and t_c = 20, the result is 1090.9 − 10000 = −8909.1.
+			double Result = TimesFactor * ((F_ri + F_rj) / p_y - L_t * t_c); 
 
 			if (EqEquation.IsLogginActive()) WriteToLog(TimesFactor, F_ri, F_rj, p_y, L_t, t_c, Result);
 
@@ -100,7 +100,7 @@ namespace JalsaLia.BS5950_00.Equations
 		{
 			// This is the unfactored copy of the same expression and must be kept in step with the
 			// factored overload.
-			double Result = (F_ri + F_rj) / p_y - (L_t - t_c);
+			double Result = (F_ri + F_rj) / p_y - L_t * t_c;
 
 			if (EqEquation.IsLogginActive()) WriteToLog(1, F_ri, F_rj, p_y, L_t, t_c, Result);
 
