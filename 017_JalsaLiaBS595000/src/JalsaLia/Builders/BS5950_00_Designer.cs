@@ -109,7 +109,7 @@ namespace JalsaLia.Builders
                                     joint.BottomPlateLeV,
                                     joint.BottomColumnPlateSpaH,
                                     joint.PlateWidth,
-                                    joint.TopColumnPlateNCol,
+                                    joint.BottomColumnPlateNCol,
                                     joint.HasDoublePlate,
                                     joint.PlateThickness,
                                     joint.BottomColumnPlateSpaV,
