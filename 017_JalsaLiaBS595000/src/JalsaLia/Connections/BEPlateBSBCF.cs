@@ -2255,9 +2255,9 @@ namespace JalsaLia.Connections
       Jnt.WebStiffenerWeldType = this.WebStiffenerWeldType;
       Jnt.WebStiffenerWeld = mDatabase.Welds[this.WebStiffenerWeld];
       Jnt.WebStiffenerWeldSize = this.WebStiffenerWeldSize.ToDouble();
-      // This overwrites the BoltColumns value set earlier in the method, so the joint always
-      // receives 2 whatever the input says.
-      Jnt.BoltColumns = 2;
+      // Writes the BoltColumns input again, so the joint receives the column count chosen by the
+      // user.
+      Jnt.BoltColumns = BoltColumns;
 
       // Runs last so that the joint recomputes using the full set of values assigned above.
       Jnt.UpdateData();
