@@ -28,10 +28,10 @@ namespace JalsaLiaVM.Connections
 
         public LoadsCM3M2AxRecord_VM()
         {
-            // The axial quantity is created with DataType.AREA, matching the
+            // The axial quantity is created with DataType.FORCE, matching the
             // QuantitySpecifications on the Axial property, so both need to change together. All
             // three loads start at zero so a new row never holds a null Quantity.
-            mAxial = 0.0.FromDataType(DataType.AREA);
+            mAxial = 0.0.FromDataType(DataType.FORCE);
             mM22 = 0.0.FromDataType(DataType.MOMENT);
             mM33 = 0.0.FromDataType(DataType.MOMENT);
         }
@@ -56,7 +56,7 @@ namespace JalsaLiaVM.Connections
 
         [Indexing(1)]
         [Column("LABEL_SCR_00000003", typeof(BSStrings), Width = 60)]
-        [QuantitySpecifications(DataType.AREA, false)]
+        [QuantitySpecifications(DataType.FORCE, false)]
         public Quantity Axial
         {
             get => mAxial;
