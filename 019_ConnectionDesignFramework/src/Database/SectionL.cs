@@ -167,6 +167,7 @@ namespace ConnectionDesignFramework.Database
         {
             // The radius is derived as k minus thickness. For example, k = 0.75 and t = 0.5 give
             // 0.25.
+            ValidateData();
             return Fk - Ft;
         }
 
