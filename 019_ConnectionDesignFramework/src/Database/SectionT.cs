@@ -112,11 +112,11 @@ namespace ConnectionDesignFramework.Database
         }
 
         /// <summary>
-        /// Reads the fields directly without calling ValidateData, so the result depends on the
-        /// data having been loaded already.
+        /// Calls ValidateData so the fields are loaded before they are read.
         /// </summary>
         protected override double GetThickestElement()
         {
+            ValidateData();
             return Math.Max(m_tw, m_tf);
         }
 
