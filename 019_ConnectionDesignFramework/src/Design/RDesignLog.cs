@@ -44,15 +44,17 @@ namespace ConnectionDesignFramework.Design
 			List<IEquation> mResult;
 			string NewReferences;
 			
-			// Throws if either log has a null equation array, as logs built from references only
-			// do.
-			mResult = new List<IEquation>(log1.mEquations.Length + log2.mEquations.Length);
+			// A log with a null equation array, as logs built from references only have, adds
+			// no equations.
+			mResult = new List<IEquation>((log1.mEquations == null ? 0 : log1.mEquations.Length) + (log2.mEquations == null ? 0 : log2.mEquations.Length));
 			
-			foreach (IEquation Equation in log1.mEquations)
-				mResult.Add(Equation);
+			if (log1.mEquations != null)
+				foreach (IEquation Equation in log1.mEquations)
+					mResult.Add(Equation);
 			
-			foreach (IEquation Equation in log2.mEquations)
-				mResult.Add(Equation);
+			if (log2.mEquations != null)
+				foreach (IEquation Equation in log2.mEquations)
+					mResult.Add(Equation);
 			
 			// Example: references "A" and "B" give "A; B". Empty references still leave the
 			// separator.
