@@ -36,17 +36,19 @@ namespace ConnectionDesignFramework.Design
 		}
 		
 		/// <summary>
-		/// Duplicates are dropped according to Warning's equality. The Contains check makes a
+		/// Duplicates (same owner reference and ID) are dropped. The check makes a
 		/// repeated add a no-op.
 		/// </summary>
 		public void Add(HashSet<Warning> List, object Owner, int ID)
 		{
 			Warning tmpWarning = new Warning(Owner, ID);
 			
-			if (List.Contains(tmpWarning))
-				return;
-			else
-				List.Add(tmpWarning);
+			foreach (Warning tmpExisting in List)
+			{
+				if (tmpExisting.Owner == Owner && tmpExisting.ID == ID)
+					return;
+			}
+			List.Add(tmpWarning);
 		}
 		
 		/// <summary>
