@@ -275,13 +275,14 @@ namespace ConnectionDesignFramework.Framework
 			Type designParametersType = null;
 			foreach (var joint in ModelJoints)
 			{
+				bool firstJoint = modelJoitType == null;
 				if (modelJoitType == null)
 					modelJoitType = joint.GetType();
 				else if (modelJoitType != joint.GetType())
 					throw new ModelJointsMustBeOfEqualTypes();
 
-				if (designParametersType == null && joint.DesignParameters != null)
-					designParametersType = joint.DesignParameters.GetType();
+				if (firstJoint)
+					designParametersType = joint.DesignParameters?.GetType();
 				else if (joint.DesignParameters != null && designParametersType != joint.DesignParameters.GetType())
 					throw new ModelJointsMustBeOfEqualTypes();
 			}
