@@ -18,15 +18,20 @@ namespace ConnectionDesignFramework.Patches
 
         /// <summary>
         /// Reads the stored class name, then patches only the listed variables that actually exist
-        /// in the data. The class name must be a key filled by FillVariables, or the indexer throws
-        /// KeyNotFoundException.
+        /// in the data. A class name that FillVariables did not register is skipped.
         /// </summary>
         public void Patch()
         {
             string varClassName = m_data.Read(CLASS_NAME, "");
             VariableClassInfo classInfo = new VariableClassInfo(varClassName);
 
-            foreach(string varName in m_variables[classInfo.ClassName])
+            List<string> varNames;
+            if (!m_variables.TryGetValue(classInfo.ClassName, out varNames))
+            {
+                return;
+            }
+
+            foreach(string varName in varNames)
             {
                 if (m_data.Exists(varName))
                 {
