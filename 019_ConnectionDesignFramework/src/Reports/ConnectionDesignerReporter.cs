@@ -295,8 +295,8 @@ namespace ConnectionDesignFramework.Reports
 
       try
       {
-        // The loop stops at Count() - 2, so the last nomenclature entry is never reported.
-        for (int i = 0; i < Nomenclature.Count() - 1; i++)
+        // The loop covers every nomenclature entry, the last one included.
+        for (int i = 0; i < Nomenclature.Count(); i++)
         {
           if (Nomenclature.IsUsed(i))
             ReportDataValue(Nomenclature.DisplayName(i), Nomenclature.Description(i));
