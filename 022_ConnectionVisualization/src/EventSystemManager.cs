@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Prism.Events;
 
 namespace ConnectionVisualization
@@ -11,6 +13,8 @@ namespace ConnectionVisualization
     {
         private static IEventAggregator mEventAggregator;
         private static DispatcherEvents mDispatcherEvents;
+        // Holds each payload-ignoring adapter for as long as its subscriber's target is alive.
+        private static readonly ConditionalWeakTable<object, List<object>> mAdapterOwners = new ConditionalWeakTable<object, List<object>>();
 
         private static ThreadOption ConvertToThreadOption(SubscriptionThreadOption Value)
         {
@@ -73,10 +77,19 @@ namespace ConnectionVisualization
         /// </summary>
         public static SubscriptionToken Subscribe<TEvent>(Action action, SubscriptionThreadOption ThreadOption, bool keepSubscriberReferenceAlive)
         {
-            return Subscribe<TEvent>(o =>
+            Action<TEvent> adapter = o =>
                                          {
                                              action();
-                                         }, ThreadOption, keepSubscriberReferenceAlive);
+                                         };
+            if (!keepSubscriberReferenceAlive && action.Target != null)
+            {
+                var owned = mAdapterOwners.GetOrCreateValue(action.Target);
+                lock (owned)
+                {
+                    owned.Add(adapter);
+                }
+            }
+            return Subscribe<TEvent>(adapter, ThreadOption, keepSubscriberReferenceAlive || action.Target == null);
         }
 
         public static SubscriptionToken Subscribe<TEvent>(Action<TEvent> action, SubscriptionThreadOption ThreadOption, bool keepSubscriberReferenceAlive)
