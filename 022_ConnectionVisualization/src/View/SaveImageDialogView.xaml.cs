@@ -28,7 +28,8 @@ namespace ConnectionVisualization.View
         private void btnOK(object sender, RoutedEventArgs e)
         {
             DialogResult = true;
-            this.Close();
+            if (DialogResult.HasValue)
+                this.Close();
         }
 
         private void btnCancel(object sender, RoutedEventArgs e)
