@@ -73,7 +73,7 @@ namespace ConnectionVisualization
     /// </summary>
     private static void DeleteElements(IHTMLElementCollection element)
     {
-      foreach (IHTMLElement e in element)
+      foreach (IHTMLElement e in element.Cast<IHTMLElement>().ToList())
       {
         IHTMLElementCollection collection = (IHTMLElementCollection)e.children;
         if (collection.length > 0)
@@ -150,8 +150,8 @@ namespace ConnectionVisualization
 
     /// <summary>
     /// Returns true when the element lies fully within 0..browserHeight. Otherwise newPosition is
-    /// the scroll target: the element height when it is above the top, or browserHeight minus the
-    /// height when it is below the bottom.
+    /// the scroll target: the element's page offset when it is above the top, or the offset that
+    /// brings its bottom to browserHeight when it is below the bottom.
     /// </summary>
     private static bool InsideBrowser(IHTMLElement element, int browserHeight, out int newPosition)
     {
@@ -162,12 +162,12 @@ namespace ConnectionVisualization
       var eBottom = eTop + eHeight;
       if (eTop < 0)
       {
-        newPosition = eHeight;
+        newPosition = GetYoffsetElement(element);
         return false;
       }
       if (eBottom > browserHeight)
       {
-        newPosition = browserHeight - eHeight;
+        newPosition = GetYoffsetElement(element) + eHeight - browserHeight;
         return false;
       }
       return true;
