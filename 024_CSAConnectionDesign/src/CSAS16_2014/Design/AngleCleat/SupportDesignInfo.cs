@@ -193,10 +193,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         }
 
         /// <summary>
-        /// Uses the section depth minus both flange thicknesses, e.g. 300 - 15 - 15 = 270; fillet
-        /// sizes kTop and kBot are not subtracted here.
+        /// Uses the section depth minus both fillet sizes kTop and kBot, e.g. 300 - 30 - 30 = 240.
         /// </summary>
-        public double FreeDepthBetweenFillets => m_section.Depth - tfTop - tfBot;
+        public double FreeDepthBetweenFillets => m_section.Depth - kTop - kBot;
 
         /// <summary>
         /// Creates the design info that shear connection classes expect.
