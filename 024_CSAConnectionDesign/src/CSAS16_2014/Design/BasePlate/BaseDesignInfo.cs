@@ -111,7 +111,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         /// <summary>
         /// Offset transversal del concreto
         /// </summary>
-        public double TransversalOffsetOnSupport => m_concreteGeometry.LongitudinalOffset;
+        public double TransversalOffsetOnSupport => m_concreteGeometry.TransversalOffset;
 
         /// <summary>
         /// Dimension longitudinal efectiva del concreto
