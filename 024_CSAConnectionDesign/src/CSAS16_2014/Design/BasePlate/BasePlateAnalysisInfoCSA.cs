@@ -141,7 +141,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 m_designCode.CalculateEffectiveBasePlateDimensions(m_basePlate.ColumnShape, m_basePlate.ColumnLength, m_basePlate.ColumnWidth, m_basePlate.Length, m_basePlate.Width, MinArea, out Length, out Width);
 
                 //Area
-                BasePlateArea = new BasePlateEffectiveArea(Length, Width, false).Area;
+                EffectiveInfo = new BasePlateEffectiveArea(Length, Width, false);
+                BasePlateArea = EffectiveInfo.Area;
 
                 //Design log
                 DesignLog = new RDesignLog(ReferencesStorage.DesignLog);
