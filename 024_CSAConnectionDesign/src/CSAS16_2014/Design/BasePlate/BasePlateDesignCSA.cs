@@ -877,15 +877,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             double CantileverM;
             double CantileverN;
 
-            // An offset column cannot use the code cantilever formula. Instead the cantilever runs
-            // from the plate edge to the column face farthest from the plate centre.
+            // An offset column cannot use the code cantilever formula. Instead each cantilever runs
+            // from a plate edge to the nearest column face, and the longer one is used.
             if (Math.Abs(m_column.LongitudinalOffset) > DesignTolerances.Length)
             {
                 double ColumnMaxY = GetColumnCenterCoordinates().y + GetColumnEffectiveDepthAtDesignAxis() / 2d;
                 double ColumnMinY = GetColumnCenterCoordinates().y - GetColumnEffectiveDepthAtDesignAxis() / 2d;
 
-                // For example, N = 600 with column limits at 80 and -200 gives 300 - 200 = 100.
-                CantileverM = GetBasePlateN() / 2d - Math.Max(Math.Abs(ColumnMaxY), Math.Abs(ColumnMinY));
+                // For example, N = 600 with column limits at 80 and -200 gives 300 - 80 = 220.
+                CantileverM = Math.Max(GetBasePlateN() / 2d - ColumnMaxY, GetBasePlateN() / 2d + ColumnMinY);
                 m_designCode.ReportCantileverParallelMoment(CantileverM);
             }
             else
@@ -897,7 +897,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 double ColumnMaxX = GetColumnCenterCoordinates().x + GetColumnEffectiveWidthAtDesignAxis() / 2d;
                 double ColumnMinX = GetColumnCenterCoordinates().x - GetColumnEffectiveWidthAtDesignAxis() / 2d;
 
-                CantileverN = GetBasePlateB() / 2d - Math.Max(Math.Abs(ColumnMaxX), Math.Abs(ColumnMinX));
+                CantileverN = Math.Max(GetBasePlateB() / 2d - ColumnMaxX, GetBasePlateB() / 2d + ColumnMinX);
                 m_designCode.ReportCantileverPerpendicularMoment(CantileverN);
             }
             else
