@@ -213,7 +213,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         }
 
         private double? GetShearLugFlexuralYielding() =>
-            m_designCode.GetShearLugFlexuralStrength(m_basePlateFyn, m_shearLug.Width,m_shearLug.Thickness);
+            m_designCode.GetShearLugFlexuralStrength(m_shearLug.Material.Fy, m_shearLug.Width,m_shearLug.Thickness);
 
         private double? GetShearLugWeldCapacity()
         {
