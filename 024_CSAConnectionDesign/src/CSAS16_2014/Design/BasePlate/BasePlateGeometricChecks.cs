@@ -220,7 +220,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         private bool IsShearLugOverlaped(int Index)
         {
             bool returnValue = false;
-            if (ConsiderShearLug())
+            if (!ConsiderShearLug())
             {
                 return returnValue;
             }
@@ -358,7 +358,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             // its real section outline.
             xyz[] geom = m_designCode.CreateRectangularGeometry(columnCenterCoordinates, m_columnWidthAtDesignAxis, m_columnDepthAtDesignAxis);
 
-            for (int i = 1; i < geom.Length; i++)
+            for (int i = 0; i < geom.Length; i++)
             {
                 if (!MathXYZ.IsPointInPolygon(geom[i], m_basePlate.Coordinates, DesignCodeCSA.ToleranceForLengths()))
                 {
