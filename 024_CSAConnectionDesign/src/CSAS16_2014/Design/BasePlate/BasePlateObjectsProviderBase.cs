@@ -102,21 +102,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         /// <summary>
         /// Pitch is measured across the rows. For an I-section with rectangular geometry it spans
-        /// the transversal dimension; otherwise it spans the longitudinal one. One anchor per row
-        /// or fewer gives 0. Example: transversal 500, LeH 50, 4 rows gives (500 - 100) / 4 = 100.
-        /// The divisor is the row count, not the row count minus one.
+        /// the transversal dimension; otherwise it spans the longitudinal one. One anchor row
+        /// or fewer gives 0. Example: transversal 500, LeH 50, 5 rows gives (500 - 100) / 4 = 100.
+        /// The divisor is the row count minus one.
         /// </summary>
         private double GetBoltPitch()
         {
             double Pitch = 0.0d;
 
-            if (m_joint.BasePlateJointData.AnchorsNrPerRow <= 1) return Pitch;
+            if (m_joint.BasePlateJointData.AnchorsNrRows <= 1) return Pitch;
 
             if (m_joint.GetSupportInfo().Section.Shape == SectionShapes.I && m_joint.AnchorGeometry == BasePlateAnchorsGeometry.Rect)
 
-                Pitch = (m_BPTransversalDim - 2 * m_LeH) / m_joint.BasePlateJointData.AnchorsNrRows;
+                Pitch = (m_BPTransversalDim - 2 * m_LeH) / (m_joint.BasePlateJointData.AnchorsNrRows - 1);
             else
-                Pitch = (m_BPLongitudinalDim - 2 * m_LeV) / m_joint.BasePlateJointData.AnchorsNrRows;
+                Pitch = (m_BPLongitudinalDim - 2 * m_LeV) / (m_joint.BasePlateJointData.AnchorsNrRows - 1);
             return Pitch;
         }
 
@@ -599,8 +599,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         #region base Design
 
         /// <summary>
-        /// Created once and cached. It is not cleared by InvalidateAll, so it keeps the loads
-        /// object it was given when first created. It returns null when there is no designer, and
+        /// Created once and cached until InvalidateAll clears it, so it is rebuilt with the current
+        /// loads and plate dimensions. It returns null when there is no designer, and
         /// ReporAnalysis would then fail.
         /// </summary>
         private TBasePlateAnalysisReporter GetAnalysisReporter()
@@ -742,8 +742,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             if (AddAnchorLocationCheck)
                 procedures.AddCheckBoolean(GetBasePlateDesignMinorAxisAreAnchorsLocationsValid);
 
-            // The minor-axis variant also switches on the major-axis location.
-            switch (GetBasePlateDesignMajorAxisLocation())
+            // The minor-axis variant switches on its own minor-axis location.
+            switch (GetBasePlateDesignMinorAxisLocation())
             {
                 case 25:
                     procedures.AddCheck(GetBasePlateDesignMinorAxisCheckPlateLongitudinalDimension);
@@ -781,9 +781,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             if (AddAnchorLocationCheck)
                 procedures.AddCheckBoolean(GetBasePlateDesignMinorAxisAreAnchorsLocationsValid);
 
-            // This one switches on the major-axis location too, so the minor checks follow the
-            // major location.
-            switch (GetBasePlateDesignMajorAxisLocation())
+            // This one switches on the minor-axis location, so the minor checks follow the
+            // minor location.
+            switch (GetBasePlateDesignMinorAxisLocation())
             {
                 case 25:
                     procedures.AddCheck(GetBasePlateDesignMinorAxisCheckPlateTransversalDimension);
@@ -1149,13 +1149,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 return m_fastener;
             }
-            // A new anchor changes only the anchor checks. The analysis geometry captured the
-            // previous anchor in AnchorsGeometry, but only InvalidateFastenerDesign runs here, so
-            // cached analysis loads keep the anchor that was in place when they were built.
+            // The anchor feeds AnchorsGeometry in the analysis geometry as well as the anchor
+            // design, so everything is rebuilt.
             set
             {
                 m_fastener = value;
-                InvalidateFastenerDesign();
+                InvalidateAll();
             }
         }
 
@@ -1190,10 +1189,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         }
 
         /// <summary>
-        /// Drops every cached result that depends on plate size, edge distances or anchor length:
-        /// plate design, both anchor designs, both per-axis load wrappers and the shared analysis
-        /// loads. All four must be cleared together, because the axis wrappers hold the old
-        /// analysis loads and would otherwise keep serving stale bearing results.
+        /// Drops every cached result that depends on plate size, edge distances, anchor or anchor
+        /// length: plate design, both anchor designs, both per-axis load wrappers, the shared
+        /// analysis loads and the analysis reporter. All must be cleared together, because the axis
+        /// wrappers and the reporter hold the old analysis loads and would otherwise keep serving
+        /// stale bearing results.
         /// </summary>
         private void InvalidateAll()
         {
@@ -1206,11 +1206,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             m_minorLoads = null;
 
             m_loadsBasePlate = null;
+            m_analysisReporter = null;
         }
         /// <summary>
-        /// Clears only the two anchor designs. The analysis loads and plate design stay cached, so
-        /// this is used when only the anchor itself changes and the plate geometry and bearing
-        /// analysis still hold.
+        /// Clears only the two anchor designs. The analysis loads and plate design stay cached;
+        /// InvalidateAll calls this together with clearing the other cached results.
         /// </summary>
         private void InvalidateFastenerDesign()
         {
