@@ -328,7 +328,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I: return m_sectionI.tfBot;
+                case SectionShapes.I: return m_sectionI.tfTop;
                 case SectionShapes.HSS_CALVALIN: return m_section.T;
                 case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
