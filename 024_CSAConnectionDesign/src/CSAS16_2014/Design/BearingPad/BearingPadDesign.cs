@@ -337,7 +337,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
     private double GetBeamWebWeldLength()
     {
       // A worked example with Depth 400, TfTop 15 and plate Length 200. Distance 420 gives the
-      // first case, 200 + 20 - 15 = 205. Distance 390 lies within the top flange and gives 200 +
+      // first case, 200 - 20 - 15 = 165. Distance 390 lies within the top flange and gives 200 +
       // 10 - 15 = 195. Distance 300 gives 200.
       double weldLength = 0;
       switch (GetBearingPadAlternative())
@@ -345,7 +345,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
         case BearingPadAlternative.A:
           if (MathEx.IsGreaterOrEqualThan(m_endPlate.BeamBottomFlangeToEndPlateTopDistance, m_beam.Depth))
           {
-            weldLength = m_endPlate.Length + (m_endPlate.BeamBottomFlangeToEndPlateTopDistance - m_beam.Depth) - m_beam.TfTop;
+            weldLength = m_endPlate.Length - (m_endPlate.BeamBottomFlangeToEndPlateTopDistance - m_beam.Depth) - m_beam.TfTop;
           }
           else if (MathEx.IsGreaterThan(m_endPlate.BeamBottomFlangeToEndPlateTopDistance, m_beam.Depth - m_beam.TfTop))
           {
