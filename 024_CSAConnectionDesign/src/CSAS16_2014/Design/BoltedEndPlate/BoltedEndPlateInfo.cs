@@ -453,7 +453,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
         }
         public double GetBottomFlangeWeldLength()
         {
-            return 2 * Math.Min(GetEndPlateWidth(), BeamSection.bfTop) - BeamSection.tw;
+            return 2 * Math.Min(GetEndPlateWidth(), GetBeam_bfb()) - BeamSection.tw;
         }
         /// <summary>
         /// Half of the web weld region on the plate. For a haunch, that region runs from the beam's
