@@ -297,9 +297,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
               case HollowSectionEndConnectionType.SBVertical:
               case HollowSectionEndConnectionType.STVertical:
                 return m_designCode.ShearLagFactorForRectHSS(m_brace.OutOfPlaneDepth, m_brace.InPlaneDepth, m_hollowBoltedBraceInfo.WeldedLength);
-              // Bolted shop-welded is grouped with the default case for rectangular hollow braces,
-              // so it throws here, even though round hollow sections support it.
+              // Bolted shop-welded uses the same factor as for round hollow sections.
               case HollowSectionEndConnectionType.BoltedShopWelded:
+                return m_designCode.ShearLagFactorCaseII(m_brace.Thickness, GetFastenedLength(m_hollowBoltedBraceInfo.Ncol, m_hollowBoltedBraceInfo.LongitudinalSpacing));
             default:
               throw new ArgumentException("Unknown connection type");
             }
@@ -375,8 +375,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
         case SectionShapes.I:
         case SectionShapes.T:
-          // The claw info objects are read even when their assigned flags are false, so both must
-          // exist for W and T braces.
+          // The claw infos are structs, so one whose assigned flag is false reads as zeros.
           return (m_designCode.ShearLagFactorForIandT(m_clawedMemberFlangeAdditionalInfoAssigned, m_clawedMemberWebAdditionalInfoAssigned,
                         m_brace.Shape, GetFastenedLength(m_clawedMemberFlangeInfo.Nrow, m_clawedMemberFlangeInfo.LongitudinalSpacing), GetFastenedLength(m_clawedMemberWebInfo.Nrow,
                         m_clawedMemberWebInfo.LongitudinalSpacing), m_brace.InPlaneDepth, m_clawedMemberFlangeInfo.FlangeWidth, m_clawedMemberFlangeInfo.FlangeWidth, m_clawedMemberWebInfo.WebThickness,
