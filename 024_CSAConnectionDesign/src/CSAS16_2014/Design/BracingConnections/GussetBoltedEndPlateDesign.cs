@@ -192,9 +192,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         private double GetPryingCoefficientEndPlate()
         {
-            // Horizontal distance from the bolt line to the plate thickness face, measured on each
-            // side of the gage.
-            var edgeDistanceHor = (m_geometry.Bolts.Gage - EndPlateThickness) / 2;
+            // Horizontal distance from the bolt line to the face of the attached gusset or beam web,
+            // measured on each side of the gage.
+            var attachedThickness = m_geometry.EndPlateAttachedToGusset ? m_geometry.GussetThickness : m_geometry.BeamTw;
+            var edgeDistanceHor = (m_geometry.Bolts.Gage - attachedThickness) / 2;
 
             return m_designCode.BoltsPryingCoefficient(
                 m_geometry.EndPlateHoleType, m_geometry.EndPlateSlotDirection, m_geometry.EndPlateMaterial.Fu,
@@ -256,7 +257,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             var ruptureHoleWidth = m_designCode.BoltHoleWidthForRupture(holeVertical);
             // Net length along the vertical bolt line after deducting one rupture hole width per
             // row.
-            var shearNetLength = m_designCode.ShearNetLength(GetEndPlateLength(), BoltsRows, ruptureHoleWidth);
+            var shearNetLength = m_designCode.ShearNetLength(
+                GetEndPlateLength() + 2 * m_geometry.EndDistanceVertical, BoltsRows, ruptureHoleWidth);
 
             return m_designCode.ShearRupture(
                     m_geometry.EndPlateMaterial.Fu,
