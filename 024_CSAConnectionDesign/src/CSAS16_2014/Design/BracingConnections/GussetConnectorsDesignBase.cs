@@ -162,7 +162,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             {
                 connectorLoad.Assign(i, descriptions[i], m_loads.Shear(index, i), m_loads.Axial(index, i), 0);
 
-                if (m_loads.Moment(index, i) > DesignTolerances.Moment)
+                if (Math.Abs(m_loads.Moment(index, i)) > DesignTolerances.Moment)
                     connectorLoad.HasMoment = true;
             }
         }
@@ -178,7 +178,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             {
                 connectorLoad.Assign(i, description[i], m_loads.Shear(index, i), m_loads.Axial(index, i), 0);
 
-                if (m_loads.Moment(index, i) > DesignTolerances.Moment)
+                if (Math.Abs(m_loads.Moment(index, i)) > DesignTolerances.Moment)
                     connectorLoad.HasMoment = true;
             }
         }
