@@ -96,12 +96,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
         /// <summary>
         /// Only the brace and web connector handlers are replaced here. The flange connector and
-        /// load equation handlers keep any value set by an earlier ReportGusset call.
+        /// load equation handlers are cleared, so no value set by an earlier ReportGusset call runs.
         /// </summary>
         public virtual void Optimize()
         {
             m_reporter.OnExecuteBrace = POnOptimizeBrace;
             m_reporter.OnExecuteWebConnector = POnOptimizeWebConnector;
+            m_reporter.OnExecuteFlangeConnector = null;
+            m_reporter.OnExecuteLoadEquations = null;
 
             ExecuteDesignObjects();
         }
