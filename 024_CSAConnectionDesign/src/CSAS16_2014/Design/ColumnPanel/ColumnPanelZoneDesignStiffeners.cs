@@ -54,9 +54,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         #region Boolean checks
         private bool IsMomentCompressingTheTopFlange()
         {
-            // Any in-plane moment whose magnitude is above the tolerance counts as compressing the
-            // top flange, whatever its sign; only a moment within tolerance gives false.
-            if (Math.Abs(m_loads.InPlaneMoment()) > DesignCodeCSA.ToleranceForMoments())
+            // A positive in-plane moment above the tolerance counts as compressing the top flange;
+            // a negative moment or one within tolerance gives false.
+            if (m_loads.InPlaneMoment() > DesignCodeCSA.ToleranceForMoments())
             {
                 return true;
             }
