@@ -128,10 +128,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
         public double KcBottom { get { return m_columnSectionI.kBot; } }
         public double K1c { get { return m_columnSectionI.k1; } }
         /// <summary>
-        /// Beam depth less the mean of its top and bottom k. For example, d = 600 with kTop = 40
-        /// and kBot = 30 gives 600 - 35 = 565.
+        /// Beam depth less the mean of its top and bottom flange thicknesses. For example, d = 600 with tfTop = 40
+        /// and tfBot = 30 gives 600 - 35 = 565.
         /// </summary>
-        public double ColumnPanelZoneDepth { get { return m_beamSectionI.d - (m_beamSectionI.kTop + m_beamSectionI.kBot) / 2.0; } }
+        public double ColumnPanelZoneDepth { get { return m_beamSectionI.d - (m_beamSectionI.tfTop + m_beamSectionI.tfBot) / 2.0; } }
         public TransverseStiffenerLocation TransverseStiffenerLocation { get { return m_transverseStiffenerLocation; } }
         public WebStiffenerType WebStiffenerType { get { return m_webStiffenerType; } }
         public bool IsColumnEnd { get { return m_isColumnEnd; } }
