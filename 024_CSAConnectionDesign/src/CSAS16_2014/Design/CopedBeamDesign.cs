@@ -241,10 +241,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         private double GetCopedBeamFlangeHalfGrossArea()
         {
-            // Half flange outstand beyond half the web, using the bottom flange width for both
-            // flanges. Example: bfBottom 200, tw 10 gives 95.
+            // Half flange outstand beyond half the web, using each flange's own width.
+            // Example: bfBottom 200, tw 10 gives 95.
             double halfBottomFlangeWidth = m_beam.bfBottom / 2 - m_beam.tw / 2;
-            double halfTopFlangeGrossArea = m_beam.tfTop * halfBottomFlangeWidth;
+            double halfTopFlangeWidth = m_beam.bfTop / 2 - m_beam.tw / 2;
+            double halfTopFlangeGrossArea = m_beam.tfTop * halfTopFlangeWidth;
             // A cope only counts against the flange once it reaches past the horizontal edge
             // distance. A cope deeper than the flange thickness removes the whole half flange; a
             // shallower one removes cope depth times the half flange width.
@@ -258,7 +259,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                     }
                     else
                     {
-                        halfTopFlangeGrossArea -= m_beam.TopCopeDepth * halfBottomFlangeWidth;
+                        halfTopFlangeGrossArea -= m_beam.TopCopeDepth * halfTopFlangeWidth;
                     }
                 }
 
