@@ -263,9 +263,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
             double toeWeldLength = MathEx.Round(ERoundingType.RoundUp, (m_brace.Width / 2 + Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * totalWeldLength, PlateThickessOptimization.DeltaThickness);
             double heelWeldLength = MathEx.Round(ERoundingType.RoundUp, (m_brace.Width / 2 - Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * totalWeldLength, PlateThickessOptimization.DeltaThickness);
 
-            // The constructor takes (heel, toe), but this call passes the toe value first, so
-            // HeelWeldLength receives the toe result.
-            m_optimizableParameters = new WeldedBraceOptimizableDesignInfo(toeWeldLength, heelWeldLength);
+            // The constructor takes (heel, toe), so the heel value is passed first.
+            m_optimizableParameters = new WeldedBraceOptimizableDesignInfo(heelWeldLength, toeWeldLength);
 
             // Throws NullReferenceException if no AfterOptimization handler has been assigned.
             AfterOptimization();
