@@ -172,9 +172,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             double g1 = 0;
             double g2 = m_member.SectionT / 2;
             var memberEnd = m_designCode.IsMemberEnd(m_supportElementType, m_location, g1, g2);
-            // Bearing length is flange thickness plus two weld legs. For example, tf 12 and weld 6
+            // Bearing length is plate thickness plus two weld legs. For example, tp 12 and weld 6
             // give 24.
-            var Lg = m_member.FlangeThickness + 2 * m_weldSize;
+            var Lg = m_gusset.Thickness + 2 * m_weldSize;
             return m_designCode.WebLocalYieldStrength(memberEnd, m_member.ThicknessConnectedToGusset, Lg, m_member.FlangeThickness, m_member.MaterialFy, m_member.MaterialE);
         }
 
