@@ -688,9 +688,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate
         }
         private double GetPryingCoefficient()
         {
-            // Lever arm b is half of the gauge less the plate thickness. Example: (90 - 10) / 2 =
+            // Lever arm b is half of the gauge less the beam web thickness. Example: (90 - 10) / 2 =
             // 40.
-            double b = 0.5 * (m_supportBoltsInfo.TransverseSpacing - EndPlateThickness);
+            double b = 0.5 * (m_supportBoltsInfo.TransverseSpacing - m_beamInfo.tw);
             return m_designCode.BoltsPryingCoefficient(m_endPlateInfo.HoleType, m_endPlateInfo.SlotDirection, m_endPlateInfo.Fu,
                 EndPlateThickness, m_supportBoltsInfo.Diameter, EndPlateHorizontalDistance(), SupportBoltRows, EndPlateBoltSpacing(), EndPlateVerticalDistance(),
                 GetEndPlateSupportTensionCapacity(), b);
