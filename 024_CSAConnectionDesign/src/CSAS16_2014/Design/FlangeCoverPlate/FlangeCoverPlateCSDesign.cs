@@ -92,8 +92,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate {
             // smallest of all four flange widths is used.
             m_minimumFlangeWidth = Math.Min(Math.Min(topColumnInfo.TopFlangeWidth, topColumnInfo.BottomFlangeWidth),
                 Math.Min(bottomColumnInfo.TopFlangeWidth, bottomColumnInfo.BottomFlangeWidth));
-            // Uses the smaller k1 of the two members so clearances hold on both sides.
-            m_minimumMemberK1 = Math.Min(topColumnInfo.K1, bottomColumnInfo.K1);
+            // Uses the larger k1 of the two members so clearances hold on both sides.
+            m_minimumMemberK1 = Math.Max(topColumnInfo.K1, bottomColumnInfo.K1);
         }
 
         /// <summary>
