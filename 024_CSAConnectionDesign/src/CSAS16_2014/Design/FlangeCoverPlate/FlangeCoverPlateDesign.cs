@@ -1704,6 +1704,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
             capacities.AddCapacity(ReportBottomFlangePlateBoltSlipCapacity);
             capacities.AddCapacity(ReportTopPlateBearingCapacity);
             capacities.AddCapacity(ReportBottomPlateBearingCapacity);
+            capacities.AddCapacity(ReportTopMemberFlangeBearingCapacity);
+            capacities.AddCapacity(ReportBottomMemberFlangeBearingCapacity);
             capacities.AddCapacity(ReportTopMemberFlangeBlockShearCapacity);
             capacities.AddCapacity(ReportBottomMemberFlangeBlockShearCapacity);
             capacities.AddCapacity(ReportTopInteriorPlateBearingCapacity);
