@@ -681,6 +681,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
         /// </summary>
         private double WeldToSupportCapacity(double weldSize, double weldXu)
         {
+            return WeldToSupportCapacity(weldSize, weldXu, m_topPlate.Width);
+        }
+
+        private double WeldToSupportCapacity(double weldSize, double weldXu, double plateWidth)
+        {
             if (m_support.IsConnectedAtWeb)
             {
                 double webLength = m_support.FreeWebDepth;
@@ -693,7 +698,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
                     weldXu, 0.0, WeldLongitudinalReductionFactor(), 2);
                 return flangeWeldDesign + webWeldDesign;
             }
-            double length = m_topPlate.Width;
+            double length = plateWidth;
             return m_designCode.WeldCapacityForFillets(weldSize, length,
                 weldXu, 90.0, WeldTransversalReductionFactor(), 2);
         }
@@ -956,7 +961,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
             // left out of the report and of the weld-size optimization.
             if (m_supportWelds.BottomPlateWeldType != WeldTypeDraw.None)
                 return null;
-            return WeldToSupportCapacity(m_bottomWeldSizeSupport, m_supportWelds.BottomPlateWeldStrength);
+            return WeldToSupportCapacity(m_bottomWeldSizeSupport, m_supportWelds.BottomPlateWeldStrength, m_bottomPlate.Width);
         }
 
         private RCapacity ReportBottomPlateBoltShearCapacity()
