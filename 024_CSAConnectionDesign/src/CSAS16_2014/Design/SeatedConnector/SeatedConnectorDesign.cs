@@ -76,9 +76,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 
 		private double StiffenedBearingLength()
 		{
-			// For the tee the bearing length is the plate length plus the setback and does not
+			// For the tee the bearing length is the plate length minus the setback and does not
 			// depend on the load.
-			double length_Lb = m_teeInfo.PlateLength + m_beamInfo.Setback;
+			double length_Lb = m_teeInfo.PlateLength - m_beamInfo.Setback;
 			return length_Lb;
 		}
 
