@@ -104,6 +104,28 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             throw new InvalidOperationException();
         }
 
+        /// <summary>
+        /// Computes the ZEB/ZEW of the opposite beam depending on the opposite momentConnectorType
+        /// </summary>
+        private double GetOppositeEffectivePlasticSectionModulus()
+        {
+            double flangeThickness = (m_oppositeBeamMemberInfo.tftop + m_oppositeBeamMemberInfo.tfbot) / 2;
+            // An opposite connector type with no modulus here (e.g. a flange plate left beam of a
+            // welded joint) keeps the near side's type, as before.
+            var connectorType = m_oppositeMomentConnectorType == MomentConnectorTypes.ExtendedShearTab
+                || m_oppositeMomentConnectorType == MomentConnectorTypes.SidePlate
+                || m_oppositeMomentConnectorType == MomentConnectorTypes.DirectlyWelded ? m_oppositeMomentConnectorType : m_momentConnectorType;
+
+            if (connectorType == MomentConnectorTypes.ExtendedShearTab)
+                return m_designCode.BeamFlexuralZeBoltedFlanges(GetTransversalBoltHoleDimension(), m_oppositeBeamMemberInfo.d, flangeThickness, m_oppositeBeamMemberInfo.Section.Zxx, 2);
+
+            if (connectorType == MomentConnectorTypes.SidePlate
+                || connectorType == MomentConnectorTypes.DirectlyWelded)
+                return m_designCode.BeamFlexuralZeWeldedFlanges(m_oppositeBeamMemberInfo.d, Math.Min(m_oppositeBeamMemberInfo.tftop, m_oppositeBeamMemberInfo.tfbot), m_oppositePlasticHingeInfo.RBSc, m_oppositeBeamMemberInfo.Section.Zxx);
+
+            throw new InvalidOperationException();
+        }
+
         public SeismicResultantLoadCalculator(
             DesignCodeCSA designCode, 
             MomentConnectorTypes momentConnectorType,
@@ -150,7 +172,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
             var Mpr = m_designCode.SeismicMpr(cpr, m_beamMemberInfo.MaterialRy, m_beamMemberInfo.MaterialFy, GetEffectivePlasticSectionModulus(m_momentConnectorType));
             // Vh uses the same hinge distance that the moment arm below uses, so the two stay
-            // consistent.
+            // consistent. SeismicVh takes the span and gravity shear from the design parameters,
+            // the values the only caller (CSALoadConversor) passes here.
             var Vh = m_designCode.SeismicVh(Mpr, GetPlasticHingeLocationDistance());
 
             double Mf;
@@ -200,7 +223,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                 cpr,
                 m_oppositeBeamMemberInfo.MaterialRy,
                 m_oppositeBeamMemberInfo.MaterialFy,
-                GetEffectivePlasticSectionModulus(m_momentConnectorType)
+                GetOppositeEffectivePlasticSectionModulus()
                 );
 
             // The shear between hinges is 2Mpr over the clear hinge-to-hinge span, minus the
