@@ -590,6 +590,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         protected double? GetShearPlateShearLocalBuckling()
         {
+            if (!IsExtendedConfiguration() || !PlateLocalBucklingApplies())
+                return null;
             return m_designCode.PlateFlexuralLocalBuckling(m_bolts.Diameter, GetBoltPlateVerticalHoleSize(),
                 m_boltsRows, m_bolts.LongitudinalSpacing, m_plateThickness, GetPlateLength(), m_webSidePlate.Fy, Eccentricity());
         }
@@ -619,7 +621,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private double? GetInteractionLimit()
         {
-            return 1.0;
+            return IsExtendedConfiguration() ? 1.0 : (double?)null;
         }
 
         private void ReportConnectorSupportSideCapacities()
@@ -933,14 +935,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
                                   5.0, 6.0, 8.0, 10.0, 12.0, 16.0, 20.0, 25.0
                               };
 
-            if (IsExtendedConfiguration())
-            {
-                optimizationInfo.AddCapacity(ReportShearPlateShearFlexuralRupture);
-                if (PlateLocalBucklingApplies())
-                {
-                    optimizationInfo.AddCapacity(ReportShearPlateShearLocalBuckling);
-                }
-            }
+            optimizationInfo.AddCapacity(ReportShearPlateShearFlexuralRupture);
+            optimizationInfo.AddCapacity(ReportShearPlateShearLocalBuckling);
             optimizationInfo.AddCapacity(ReportShearPlateTensileYielding);
             optimizationInfo.AddCapacity(ReportShearPlateShearYielding);
             optimizationInfo.AddCapacity(ReportShearPlateShearRupture);
@@ -956,12 +952,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             CapacityInfo optimizationInfo = new CapacityInfo();
             optimizationInfo.Reset();
-            // The set of applicable checks is fixed when this is registered, using the layout at
-            // that moment.
-            if (PlateLocalBucklingApplies())
-            {
-                optimizationInfo.AddCapacity(ReportShearPlateShearLocalBuckling);
-            }
+            optimizationInfo.AddCapacity(ReportShearPlateShearLocalBuckling);
             optimizationInfo.AddCapacity(ReportShearPlateShearFlexuralRupture);
             optimizationInfo.AddCapacity(ReportShearPlateFlexure);
             optimizationInfo.AddCapacity(ReportShearPlateBoltCapacity);
@@ -1008,11 +999,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
             optimizationInfo.AddCapacity(ReportShearPlateBoltCapacity);
             optimizationInfo.AddCapacity(ReportShearPlateBearingCapacity);
-            if (IsExtendedConfiguration())
-            {
-                // only for extended configuration -CSA
-                optimizationInfo.AddCapacity(ReportShearPlateFlexure);
-            }
+            // only for extended configuration -CSA
+            optimizationInfo.AddCapacity(ReportShearPlateFlexure);
             optimizationInfo.AddCapacity(ReportShearPlateTearOutCaseA);
             optimizationInfo.AddCapacity(ReportShearPlateTearOutCaseB);
             optimizationInfo.AddCapacity(ReportShearPlateAxialBearingCapacity);
