@@ -113,9 +113,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
             switch (m_brace.Shape) {
                 case SectionShapes.I: 
                 case SectionShapes.T:
-                    // Compares the plate's longitudinal length with the clear web depth of the
+                    // Compares the plate's transverse width with the clear web depth of the
                     // brace.
-                    if (GetTotalLength() > GetAvailableBraceWebDepth()) 
+                    if (GetPlateWidth() > GetAvailableBraceWebDepth()) 
                         return (int)eWarningList.SplicePlate_WebWidht_B;
                     return null;
                     
@@ -439,12 +439,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
         {
             m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.SplicePlates);
             try {
-                // The check names and the edge-distance or spacing they pass are crossed over;
-                // each label shows the value of the other direction.
-                m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckPlateLeV, DataType.Double);
-                m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckPlateLeH, DataType.Double);
-                m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckPlateSpaH, DataType.Double);
-                m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckPlateSpaV, DataType.Double);
+                // Each check name is reported with the edge-distance or spacing of its own
+                // direction.
+                m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckPlateLeH, DataType.Double);
+                m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckPlateLeV, DataType.Double);
+                m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckPlateSpaV, DataType.Double);
+                m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckPlateSpaH, DataType.Double);
             }
             finally {
                 m_designer.ReportEnd();
