@@ -71,9 +71,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         /// </summary>
         private int? CheckConnectorFitInSupport()
         {
-            // The returned value is not used; null is passed on.
-            WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width);
-            return null;
+            // The returned value is passed on.
+            return WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) ? (int?)null : LanguageStrings.ConnectionWarnings.ConnectorWidthDoesNotFitOnSupport;
         }
 
         public SupportBeamWarnings(object owner, ConnectionDesigner designer, GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, RGeometricLimits limits, JointType supportPositionType, double supportWidth)
