@@ -371,8 +371,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
             this.OptimizeBolts();
             this.OptimizeWeldsSizes();
 
-            // Unlike the column splice, this Optimize never calls OptimizeWeldsLengths, so when
-            // both plates are welded their welded lengths keep the values set in the constructor.
+            // Weld lengths are optimized only when both plates are welded; with any bolted side
+            // the plate length follows from the bolt rows through OptimizationSynchronizerHandler.
+            this.OptimizeWeldsLengths();
             m_optimizer.Run();
         }
 
