@@ -482,11 +482,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
 
         private void ReportColumnPanelZoneCapacities()
         {
+            if (m_columnPanelZoneDesigner == null) return;
             m_columnPanelZoneDesigner.ReportColumnPanelZoneCapacities();
         }
 
         private void ReportStiffenerCapacities()
         {
+            if (m_columnPanelZoneDesigner == null) return;
             m_columnPanelZoneDesigner.ReportTransverseStiffenerCapacities();
             m_columnPanelZoneDesigner.ReportDiagonalStiffenersCapacities();
             m_columnPanelZoneDesigner.ReportDoublerWebPlatesCapacities();
@@ -515,7 +517,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
         /// <summary>
         /// Splits the loads between the web and flanges by stiffness ratio. The web share of area
         /// gives vuw and the axial split; the inertia ratio gives the web moment mw. Here it is the
-        /// axial load P, not V, that feeds vuw.
+        /// shear force V that feeds vuw.
         /// </summary>
         private void GetElasticMethodForces(out double nft, out double nfc, out double mw, out double vuw)
         {
@@ -523,11 +525,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
             double hw = m_beam.Depth - m_beam.tfTop - m_beam.tfBot;
             double ib = m_beam.tw * Math.Pow(hw, 3) / 12.0;
             double aw = m_beam.tw * hw / m_beam.SectionArea;
-            double it = m_beam.tw * Math.Pow(hw, 3) / 12.0 + m_beam.bfBot / 12.0 * (Math.Pow(m_beam.Depth, 3) + Math.Pow(hw, 3));
+            double it = m_beam.tw * Math.Pow(hw, 3) / 12.0 + m_beam.bfBot / 12.0 * (Math.Pow(m_beam.Depth, 3) - Math.Pow(hw, 3));
             double sigma_r = ib / it;
             double naxialWeb = (1.0 - aw) * m_loads.P();
             double mb = (1.0 - sigma_r) * m_loads.InPlaneMoment();
-            vuw = m_loads.P() * aw;
+            vuw = m_loads.V() * aw;
             mw = sigma_r * m_loads.InPlaneMoment();
             nft = mb / hsf + 0.50 * naxialWeb;
             nfc = -mb / hsf + 0.50 * naxialWeb;
