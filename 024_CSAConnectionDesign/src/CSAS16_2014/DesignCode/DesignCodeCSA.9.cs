@@ -622,7 +622,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             double area1 = 1;
             double area2 = length * tp;
-            double shearYieldingS16_01 = Equations.EqShearYielding.Calc(ConnectorNumber, area1, area2, Fy);
+            double shearYieldingS16_01 = Equations.EqShearYielding.Calc(ConnectorNumber, PhiShearYielding, area2, Fy);
             return shearYieldingS16_01;
         }
 
