@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                 // Factored layout: P_t name {8} is reused in three terms, Q_maxo is {9}, d_0 {10},
                 // Q_maxi {11}, d_1 {12}, T_b {13}. Values follow at 14 to 19, and the result is at
                 // 20.
-                AddEquationToLog("{6} = {7} * (Max(2*({8} - {9})*{10} + 2*({8} - {11})*{12}, 2*({8} - {9})*{10} + 2*({13})*{12}, 2*({8} - {9})*{12} + 2*({13})*{10}, 2*({13})*({10} + {12}))) = {7} * (Max(2*({14} - {15})*{16} + 2*({14} - {17})*{18}, 2*({14} - {15})*{16} + 2*({19})*{18}, 2*({14} - {15})*{18} + 2*({19})*{16}, 2*({19})*({16} + {18}))) = {5}{20}{5}",
+                AddEquationToLog("{6} = {7} * (Max(2*({8} - {9})*{10} + 2*({8} - {11})*{12}, 2*({8} - {9})*{10} + 2*({13})*{12}, 2*({8} - {11})*{12} + 2*({13})*{10}, 2*({13})*({10} + {12}))) = {7} * (Max(2*({14} - {15})*{16} + 2*({14} - {17})*{18}, 2*({14} - {15})*{16} + 2*({19})*{18}, 2*({14} - {17})*{18} + 2*({19})*{16}, 2*({19})*({16} + {18}))) = {5}{20}{5}",
                     new string[] {
                         "~*s~",
                         "~*S~",
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
             } else { //Debug only
                 // Unfactored layout: every index drops by one, giving names 7 to 12, values 13 to
                 // 18 and the result at 19.
-                AddEquationToLog("{6} = Max(2*({7} - {8})*{9} + 2*({7} - {10})*{11}, 2*({7} - {8})*{9} + 2*({12})*{11}, 2*({7} - {8})*{11} + 2*({12})*{9}, 2*({12})*({9} + {11})) = Max(2*({13} - {14})*{15} + 2*({13} - {16})*{17}, 2*({13} - {14})*{15} + 2*({18})*{17}, 2*({13} - {14})*{17} + 2*({18})*{15}, 2*({18})*({15} + {17})) = {5}{19}{5}",
+                AddEquationToLog("{6} = Max(2*({7} - {8})*{9} + 2*({7} - {10})*{11}, 2*({7} - {8})*{9} + 2*({12})*{11}, 2*({7} - {10})*{11} + 2*({12})*{9}, 2*({12})*({9} + {11})) = Max(2*({13} - {14})*{15} + 2*({13} - {16})*{17}, 2*({13} - {14})*{15} + 2*({18})*{17}, 2*({13} - {16})*{17} + 2*({18})*{15}, 2*({18})*({15} + {17})) = {5}{19}{5}",
                     new string[] {
                         "~*s~",
                         "~*S~",
@@ -91,20 +91,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
             double Result = TimesFactor * MathEx.Max(new double[] { 
                 2 * (P_t - Q_maxo) * d_0 + 2 * (P_t - Q_maxi) * d_1,
                 2 * (P_t - Q_maxo) * d_0 + 2 * T_b * d_1,
-                2 * (P_t - Q_maxo) * d_1 + 2 * T_b * d_0,
+                2 * (P_t - Q_maxi) * d_1 + 2 * T_b * d_0,
                 2 * T_b * (d_0 + d_1)
             });
 
             //Debug only 
             if (IsLogginActive()) {
                 // The first candidate uses P_t minus Q for both rows. The second pairs P_t minus
-                // Q_maxo with d_0 and T_b with d_1. The third pairs P_t minus Q_maxo with d_1 and
+                // Q_maxo with d_0 and T_b with d_1. The third pairs P_t minus Q_maxi with d_1 and
                 // T_b with d_0. The last uses T_b for both rows.
                 WriteToLog(TimesFactor, P_t, Q_maxo, d_0, Q_maxi, d_1, T_b, Result);
             }
 
             // Example: P_t = 40, Q_maxo = 10, Q_maxi = 5, T_b = 25, d_0 = 500, d_1 = 400. The
-            // candidates are 58000, 50000, 49000 and 45000, so Max is 58000. A factor of 0.9 gives
+            // candidates are 58000, 50000, 53000 and 45000, so Max is 58000. A factor of 0.9 gives
             // 52200.
             return Result;
         }
@@ -119,7 +119,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
             double Result = MathEx.Max(new double[] { 
                 2 * (P_t - Q_maxo) * d_0 + 2 * (P_t - Q_maxi) * d_1,
                 2 * (P_t - Q_maxo) * d_0 + 2 * T_b * d_1,
-                2 * (P_t - Q_maxo) * d_1 + 2 * T_b * d_0,
+                2 * (P_t - Q_maxi) * d_1 + 2 * T_b * d_0,
                 2 * T_b * (d_0 + d_1)
             });
             //Debug only 
@@ -129,8 +129,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                 WriteToLog(1, P_t, Q_maxo, d_0, Q_maxi, d_1, T_b, Result);
             }
 
-            // Q_maxi appears only in the first candidate, so it affects the result only when that
-            // candidate is the largest.
+            // Q_maxi appears only in the first and third candidates, so it affects the result only
+            // when one of those candidates is the largest.
             return Result;
         }
     }
