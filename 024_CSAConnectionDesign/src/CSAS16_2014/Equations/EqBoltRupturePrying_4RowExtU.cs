@@ -23,8 +23,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             string equationLine1, equationLine2, referenceNote;
             if (MustApplyTimesFactor(TimesFactor))
             {
-                equationLine1 = "{6} = {7} * (Max(2*({8} - {9})*{10} + 2*({8} - {11})*{12}, 2*({8} - {9})*{10} + 2*({13})*{12}, 2*({8} - {9})*{12} + 2*({13})*{10}, 2*({13})*({10} + {12})))";
-                equationLine2 = " = {7} * (Max(2*({14} - {15})*{16} + 2*({14} - {17})*{18}, 2*({14} - {15})*{16} + 2*({19})*{18}, 2*({14} - {15})*{18} + 2*({19})*{16}, 2*({19})*({16} + {18}))) = {5}{20}{5}";
+                equationLine1 = "{6} = {7} * (Max(2*({8} - {9})*{10} + 2*({8} - {11})*{12}, 2*({8} - {9})*{10} + 2*({13})*{12}, 2*({8} - {11})*{12} + 2*({13})*{10}, 2*({13})*({10} + {12})))";
+                equationLine2 = " = {7} * (Max(2*({14} - {15})*{16} + 2*({14} - {17})*{18}, 2*({14} - {15})*{16} + 2*({19})*{18}, 2*({14} - {17})*{18} + 2*({19})*{16}, 2*({19})*({16} + {18}))) = {5}{20}{5}";
                 referenceNote = "AISC DG16 Table 4-2";
                 AddEquationToLog(equationLine1 + equationLine2,
                 new[]
@@ -46,8 +46,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             }
             else
             {
-                equationLine1 = "{6} = Max(2*({7} - {8})*{9} + 2*({7} - {10})*{11}, 2*({7} - {8})*{9} + 2*({12})*{11}, 2*({7} - {8})*{11} + 2*({12})*{9}, 2*({12})*({9} + {11}))";
-                equationLine2 = " = Max(2*({13} - {14})*{15} + 2*({13} - {16})*{17}, 2*({13} - {14})*{15} + 2*({18})*{17}, 2*({13} - {14})*{17} + 2*({18})*{15}, 2*({18})*({15} + {17})) = {5}{19}{5}";
+                equationLine1 = "{6} = Max(2*({7} - {8})*{9} + 2*({7} - {10})*{11}, 2*({7} - {8})*{9} + 2*({12})*{11}, 2*({7} - {10})*{11} + 2*({12})*{9}, 2*({12})*({9} + {11}))";
+                equationLine2 = " = Max(2*({13} - {14})*{15} + 2*({13} - {16})*{17}, 2*({13} - {14})*{15} + 2*({18})*{17}, 2*({13} - {16})*{17} + 2*({18})*{15}, 2*({18})*({15} + {17})) = {5}{19}{5}";
                 referenceNote = "AISC DG16 Table 4-2";
                 AddEquationToLog(equationLine1 + equationLine2,
                 new[]
@@ -79,7 +79,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             double calc = TimesFactor * ME.Max(
                   (2 * (P_t - Q_maxo) * d_0 + 2 * (P_t - Q_maxi) * d_1)
                 , (2 * (P_t - Q_maxo) * d_0 + 2 * T_b * d_1)
-                , (2 * (P_t - Q_maxo) * d_1 + 2 * T_b * d_0)
+                , (2 * (P_t - Q_maxi) * d_1 + 2 * T_b * d_0)
                 , (2 * T_b * (d_0 + d_1)));
             // The value written to the log already includes the factor.
             if (IsLogginActive()) { WriteToLog(TimesFactor, P_t, Q_maxo, d_0, Q_maxi, d_1, T_b, calc); }
@@ -94,7 +94,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             double calc = MathExtensions.MathEx.Max(
                 (2 * (P_t - Q_maxo) * d_0 + 2 * (P_t - Q_maxi) * d_1)
                 , (2 * (P_t - Q_maxo) * d_0 + 2 * T_b * d_1)
-                , (2 * (P_t - Q_maxo) * d_1 + 2 * T_b * d_0)
+                , (2 * (P_t - Q_maxi) * d_1 + 2 * T_b * d_0)
                 , (2 * T_b * (d_0 + d_1)));
             if (IsLogginActive()) { WriteToLog(1, P_t, Q_maxo, d_0, Q_maxi, d_1, T_b, calc); }
             return calc;
