@@ -49,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*B~",
                         NomenclatureEPSpliceCSA.DisplayName(70),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") 
+                        DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}") 
                     }, "ASI DG24 Sec. 4.11.6", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 460 {2}[MPa]{2}",
