@@ -81,11 +81,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         public static double Calc(double TimesFactor, double F_y, double k_v, double h, double w)
         {
             // 290 is multiplied by the GlobalUnitSystem N/mm² unit, which expresses the constant
-            // in the internal stress units rather than as a bare number. The product 290·F_y·k_v
+            // in the internal stress units rather than as a bare number. The product 290·√(F_y·k_v)
             // is then divided by the web slenderness h/w. Example: h = 600 mm and w = 10 mm give
-            // h/w = 60, so the result is 290·F_y·k_v/60. w = 0 makes the ratio infinite and the
+            // h/w = 60, so the result is 290·√(F_y·k_v)/60. w = 0 makes the ratio infinite and the
             // result 0; h = 0 makes it infinite. Neither case throws.
-            double Result = TimesFactor * ((290 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm) * (F_y * k_v) / (h / w));
+            double Result = TimesFactor * ((290 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm) * System.Math.Sqrt(F_y * k_v / (GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm)) / (h / w));
             // Logging comes after the calculation, so the report shows the returned stress.
             if (IsLogginActive())
                 WriteToLog(TimesFactor, F_y, k_v, h, w, Result);
@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         public static double Calc(double F_y, double k_v, double h, double w)
         {
             // Same stress without a factor; 1 is logged so the report omits the multiplier.
-            double Result = (290 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm) * (F_y * k_v) / (h / w);
+            double Result = (290 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm) * System.Math.Sqrt(F_y * k_v / (GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm)) / (h / w);
             if (IsLogginActive())
                 WriteToLog(1, F_y, k_v, h, w, Result);
             return Result;
