@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBasePlate.DisplayName(85),
                         NomenclatureBasePlate.DisplayName(80),
                         NomenclatureBasePlate.DisplayName(81),
-                        phiP_ubrg.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), P_a.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
+                        phiP_ubrg.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_y.ToSmartString(DataType.Force, "{2}[", "]{2}"), P_a.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "AISC DG1 Sec 3.5.2", EQuationPriority.Medium);
             }
@@ -36,7 +36,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBasePlate.DisplayName(85),
                         NomenclatureBasePlate.DisplayName(80),
                         NomenclatureBasePlate.DisplayName(81),
-                        phiP_ubrg.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), P_a.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
+                        phiP_ubrg.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_y.ToSmartString(DataType.Force, "{2}[", "]{2}"), P_a.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "AISC DG1 Sec 3.5.2", EQuationPriority.Medium);
             }
