@@ -46,11 +46,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
         public static double Calc(double TimesFactor, double h, double k_v, double F_y)
         {
-            // 439 is multiplied by the unit system's N/mm² so that it is in the same stress units
-            // as F_y. The "439 MPa" in the log is text only and must change with it. In mm and
+            // 439 is multiplied by the square root of the unit system's N/mm² so that it matches
+            // √F_y. The "439 MPa" in the log is text only and must change with it. In mm and
             // MPa, h = 500, k_v = 5.34 and F_y = 350 give 439 × √0.01526 ≈ 54.2, so t ≈ 9.2 mm.
             // k_v = 0 divides by zero, and F_y = 0 returns 0.
-            double Result = TimesFactor * (h/(439.0 * Force.N / Length.mm / Length.mm * Math.Pow(k_v / F_y, 0.5)));
+            double Result = TimesFactor * (h/(439.0 * Math.Sqrt(Force.N / Length.mm / Length.mm) * Math.Pow(k_v / F_y, 0.5)));
             if (IsLogginActive())
                 WriteToLog(TimesFactor, h, k_v, F_y, Result);
 
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         /// </summary>
         public static double Calc(double h, double k_v, double F_y)
         {
-            double Result = h / (439.0 * Force.N / Length.mm / Length.mm * Math.Pow(k_v / F_y, 0.5));
+            double Result = h / (439.0 * Math.Sqrt(Force.N / Length.mm / Length.mm) * Math.Pow(k_v / F_y, 0.5));
             if (IsLogginActive())
                 WriteToLog(1, h, k_v, F_y, Result);
 
