@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(),
                         EquationNomenclatureHSSMitredKnee.DisplayName(46),
                         EquationNomenclatureHSSMitredKnee.DisplayName(22),
-                        V_i.ToSmartString(DataType.WorkPointDataType, "{2}[", "]{2}"),
+                        V_i.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         d_w.ToSmartString(DataType.Diameter, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
@@ -42,7 +42,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         EquationNomenclatureHSSMitredKnee.DisplayName(49),
                         EquationNomenclatureHSSMitredKnee.DisplayName(46),
                         EquationNomenclatureHSSMitredKnee.DisplayName(22),
-                        V_i.ToSmartString(DataType.WorkPointDataType, "{2}[", "]{2}"),
+                        V_i.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         d_w.ToSmartString(DataType.Diameter, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
