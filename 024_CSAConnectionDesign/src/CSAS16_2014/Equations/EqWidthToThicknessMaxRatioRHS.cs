@@ -17,7 +17,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
     private static void WriteToLog(double TimesFactor, double F_y, double Result)
     {
       if (EqEquation.MustApplyTimesFactor(TimesFactor))
-        EqEquation.AddEquationToLog("{6} = {7} * (670 {2}[MPa]{2}*({8}){1}1/2{1}) = {7} * (670 {2}[MPa]{2}*({9}){1}1/2{1}) = {5}{10}{5}", new string[11]
+        EqEquation.AddEquationToLog("{6} = {7} * (670 {2}[MPa]{2}/({8}){1}1/2{1}) = {7} * (670 {2}[MPa]{2}/({9}){1}1/2{1}) = {5}{10}{5}", new string[11]
         {
           "~*s~",
           "~*S~",
@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           Result.ToSmartString(DataType.Unitless)
         }, "Table 1", EQuationPriority.High);
       else
-        EqEquation.AddEquationToLog("{6} = 670 {2}[MPa]{2}*({7}){1}1/2{1} = 670 {2}[MPa]{2}*({8}){1}1/2{1} = {5}{9}{5}", new string[10]
+        EqEquation.AddEquationToLog("{6} = 670 {2}[MPa]{2}/({7}){1}1/2{1} = 670 {2}[MPa]{2}/({8}){1}1/2{1} = {5}{9}{5}", new string[10]
         {
           "~*s~",
           "~*S~",
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
     {
       // The coefficient is expressed in the global unit system, so F_y must be given in that
       // system too. A negative F_y gives NaN from Math.Sqrt.
-      double result = TimesFactor * (670.0 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * Math.Sqrt(F_y));
+      double result = TimesFactor * (670.0 / Math.Sqrt(F_y / (GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm)));
       if (EqEquation.IsLogginActive())
         EqWidthToThicknessMaxRatioRHS.WriteToLog(TimesFactor, F_y, result);
       return result;
@@ -59,7 +59,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
     public static double Calc(double F_y)
     {
-      double result = 670.0 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * Math.Sqrt(F_y);
+      double result = 670.0 / Math.Sqrt(F_y / (GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm));
       if (EqEquation.IsLogginActive())
         EqWidthToThicknessMaxRatioRHS.WriteToLog(1.0, F_y, result);
       return result;
