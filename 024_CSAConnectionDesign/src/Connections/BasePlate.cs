@@ -1297,7 +1297,7 @@ namespace CSAConnectionDesign.Connections {
             var lModelDesignParameters = ModelJoint.DesignParameters;
             List<int> lErrors = new List<int>();
 
-            if (lModelJoint.Column.MemberType == MemberSectionType.T) lErrors.Add(22);
+            if (lModelJoint.Column != null && lModelJoint.Column.MemberType == MemberSectionType.T) lErrors.Add(22);
 
             if (lModelJoint.HasBrace1 || lModelJoint.HasBrace2)
                 lErrors.Add(24);
