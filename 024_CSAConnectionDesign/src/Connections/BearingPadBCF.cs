@@ -856,7 +856,7 @@ namespace CSAConnectionDesign.Connections
             // must stay in step with whatever lists those messages.
             if (!joint.AreMembersPrismatic)
                 result.Add(13);
-            if (joint.Beam.HasAngles)
+            if (joint.Beam != null && joint.Beam.HasAngles)
                 result.Add(15);
             Errors = result.ToArray();
             return result.Count == 0;
