@@ -120,10 +120,11 @@ namespace CSAConnectionDesign.Connections
         /// <param name="target">The target into which this data should be copied.</param>
         public void CopyDataTo(BoltGroupLoad target)
         {
-            // An empty source returns before Clear, so copying from an empty table leaves the
-            // target's existing rows in place instead of emptying it.
+            // An empty source clears the target and returns, so copying from an empty table
+            // leaves the target empty.
             if (this.Count == 0)
             {
+                target.Clear();
                 return;
             }
             // Clearing first makes the target end with exactly the source rows in source order,
