@@ -357,7 +357,7 @@ namespace CSAConnectionDesign.Connections
 			TopFlangePlateWeld = mDatabase.Welds.Default.Name;
 			// This default only takes effect for fully welded connections, because ID 30 is active
 			// only then.
-			WeldsBeamArrangeF = FilletArrangeType.BothSidesOfPlateNotAdjToBeam;
+			WeldsBeamArrangeF = FilletArrangeType.Full;
 			TopFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
 			// The ReinforcingFace default keeps the support weld sizes (PelriMex 33 and 44) active.
 			// Those fields depend on the weld type, not on the connection type.
@@ -1978,7 +1978,7 @@ namespace CSAConnectionDesign.Connections
             {
                 errorsList.Add((int)ModelError.IsFixed);
             }
-            if (model.Beam.HasAngles)
+            if (model.Beam != null && model.Beam.HasAngles)
             {
                 errorsList.Add((int)ModelError.HasAngles);
             }
