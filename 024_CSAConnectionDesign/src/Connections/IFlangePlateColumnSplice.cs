@@ -49,27 +49,27 @@ namespace CSAConnectionDesign.Connections
         Quantity Setback { get; set; }
         
         /// <summary>
-        /// Top-column inputs are placed in the group labelled "Bottom Column" and bottom-column
-        /// inputs in the one labelled "Top Column". The editor shows them under those labels.
+        /// Top-column inputs are placed in the group labelled "Top Column" and bottom-column
+        /// inputs in the one labelled "Bottom Column". The editor shows them under those labels.
         /// </summary>
-        [TabInfo(1, "Design", "Bottom Column", CodeReference.CommonCrossSection, CodeReferenceTopic.General, false, 2)]
+        [TabInfo(1, "Design", "Top Column", CodeReference.CommonCrossSection, CodeReferenceTopic.General, false, 2)]
         string TopColumnSection { get; set; }
 
-        [TabInfo(1, "Design", "Bottom Column", CodeReference.IntroductionPlateMaterial, CodeReferenceTopic.BeamsVerticalPlateOnly, false, 3)]
+        [TabInfo(1, "Design", "Top Column", CodeReference.IntroductionPlateMaterial, CodeReferenceTopic.BeamsVerticalPlateOnly, false, 3)]
         string TopColumnPlateMaterial { get; set; }
         
         [Category("Column Splice parameters")]
-        [TabInfo(1, "Design", "Bottom Column", CodeReference.IntroductionBuiltupSectionAndFlangePlatePosition, CodeReferenceTopic.BeamsBuiltUpI, false, 5)]
+        [TabInfo(1, "Design", "Top Column", CodeReference.IntroductionBuiltupSectionAndFlangePlatePosition, CodeReferenceTopic.BeamsBuiltUpI, false, 5)]
         BuiltUpIFlangePosition TopColumnFlangePosition { get; set; }
         
-        [TabInfo(1, "Design", "Top Column", CodeReference.CommonCrossSection, CodeReferenceTopic.General, false, 7)]
+        [TabInfo(1, "Design", "Bottom Column", CodeReference.CommonCrossSection, CodeReferenceTopic.General, false, 7)]
         string BotColumnSection { get; set; }
 
-        [TabInfo(1, "Design", "Top Column", CodeReference.IntroductionPlateMaterial, CodeReferenceTopic.BeamsVerticalPlateOnly, false, 8)]
+        [TabInfo(1, "Design", "Bottom Column", CodeReference.IntroductionPlateMaterial, CodeReferenceTopic.BeamsVerticalPlateOnly, false, 8)]
         string BotColumnPlateMaterial { get; set; }
         
         [Category("Column Splice parameters")]
-        [TabInfo(1, "Design", "Top Column", CodeReference.IntroductionBuiltupSectionAndFlangePlatePosition, CodeReferenceTopic.BeamsBuiltUpI, false, 10)]
+        [TabInfo(1, "Design", "Bottom Column", CodeReference.IntroductionBuiltupSectionAndFlangePlatePosition, CodeReferenceTopic.BeamsBuiltUpI, false, 10)]
         BuiltUpIFlangePosition BottomColumnFlangePosition { get; set; }
 
         /// <summary>
