@@ -188,7 +188,7 @@ namespace CSAConnectionDesign
 					//line 3
 					WeldGroupEngine.AddFillet(-Fkbot/2, FLw/2, 0+Fktop/2, FLw/2);
 					//line 4
-					WeldGroupEngine.AddFillet(0+Fkbot/2, +FLw/2, Fktop/2, -FLw/2);
+					WeldGroupEngine.AddFillet(0+Fktop/2, +FLw/2, Fkbot/2, -FLw/2);
 					break;
 				// Two vertical lines of length Lw, Fdist apart and centred on x = 0.
 				case WeldArrangeType.waSidesOnly:
