@@ -280,10 +280,9 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				// A null Criteria asks for the full steel-only collection with no narrowing
 				// criteria.
-				if (Criteria == null) return mArticleFactoryLLBrace_GussetPlate_Material.CreateCollection();
-				// Only Criteria[0] is passed when the array holds a single entry. An empty,
-				// non-null array reaches this line and throws IndexOutOfRangeException when it
-				// reads Criteria[0].
+				if (Criteria == null || Criteria.Length == 0) return mArticleFactoryLLBrace_GussetPlate_Material.CreateCollection();
+				// Only Criteria[0] is passed when the array holds a single entry. An empty
+				// array is handled above and never reaches this line.
 				if (Criteria.Length <= 1) return mArticleFactoryLLBrace_GussetPlate_Material.CreateCollection(Criteria[0]);
 				// Only the first two criteria are passed, and any further entries are ignored.
 				return mArticleFactoryLLBrace_GussetPlate_Material.CreateCollection(Criteria[0], Criteria[1]);
