@@ -327,7 +327,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // A null criteria array means no filtering and returns every item that passes the
                 // shape filter.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryULBranch_Section.CreateCollection();
                 // One criterion filters on its first entry. Two or more use only the first two
                 // entries, and any further entries are ignored.
@@ -343,7 +343,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(Properties.ULBranch_Material, "LABEL_DEP_0000004D", typeof(CSAStrings))]
             public NameImagePair[] ULBranch_MaterialArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryULBranch_Material.CreateCollection();
                 return Criteria.Length <= 1
                     ? mArticleFactoryULBranch_Material.CreateCollection(Criteria[0])
