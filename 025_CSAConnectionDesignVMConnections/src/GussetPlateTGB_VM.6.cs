@@ -41,10 +41,10 @@ namespace CSAConnectionDesignVM.Connections
 					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				}));
 				// The end tee section list offers only catalogue sections whose shape is
-				// HSS_ROUND.
+				// T.
 				mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND;
+					return mDatabase.Sections[Item].Shape == SectionShapes.T;
 				}));
 				mArticleFactoryUBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
@@ -64,10 +64,10 @@ namespace CSAConnectionDesignVM.Connections
 				}));
 				mArticleFactoryUBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				mArticleFactoryUBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-				// The claw angle list offers only sections whose shape is HSS_RECT.
+				// The claw angle list offers only sections whose shape is L.
 				mArticleFactoryUBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT;
+					return mDatabase.Sections[Item].Shape == SectionShapes.L;
 				}));
 				mArticleFactoryUBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(delegate(string Item)
 				{
@@ -382,7 +382,7 @@ namespace CSAConnectionDesignVM.Connections
 			#region UBranch_Claw_Angle
 
 			/// <summary>
-			/// Supplies the sections for property id 212. They are filtered to HSS_RECT.
+			/// Supplies the sections for property id 212. They are filtered to L.
 			/// </summary>
 			[PropertyArticleItemsValues(212, "LABEL_DEP_0000004C", typeof(CSAStrings))]
 			public NameImagePair[] UBranch_Claw_AngleArticleContent(string[] Criteria)
@@ -688,7 +688,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 				set
 				{
-					// This name is not checked against the HSS_ROUND filter either.
+					// This name is not checked against the T filter either.
 					if (mConnection.UBranch_DC_EndTeeSection == value)
 						return;
 					mConnection.UBranch_DC_EndTeeSection = value;
