@@ -35,7 +35,7 @@ namespace DataConversor
                 }
 
                 // This check is case-sensitive, unlike the one above.
-                if (line.Contains(mTableNames[i]))
+                if (line.Split('=')[0].Contains(mTableNames[i]))
                 {
                     return new Data(true, i);
                 }
