@@ -58,7 +58,7 @@ namespace DataConversor
             // The pattern has unescaped dots, which match any character, and Match is not
             // anchored, so the prefix may appear anywhere in the name.
             var regex = new Regex(GetStringPattern(ClassName), RegexOptions.IgnoreCase);
-            return regex.Match(ClassName).Success;
+            return regex.Match(ClassName).Success || Regex.IsMatch(ClassName, $"{"Bentley."}{"BS."}", RegexOptions.IgnoreCase);
         }
 
         private string GetStringPattern(string ClassName)
