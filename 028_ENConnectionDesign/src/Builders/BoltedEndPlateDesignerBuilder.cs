@@ -122,7 +122,7 @@ namespace ENConnectionDesign.Builders
             }
             if (m_joint.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
-                plateInfo.AssignTransverseStiffener(new TransverseStiffenerInfo(m_joint.WebStiffenerTp, m_joint.TransStiffenerLength, m_joint.StiffenersWeldSize));
+                plateInfo.AssignTransverseStiffener(new TransverseStiffenerInfo(m_joint.StiffenersTp, m_joint.TransStiffenerLength, m_joint.StiffenersWeldSize));
             }
             return plateInfo;
         }
