@@ -493,7 +493,7 @@ namespace ENConnectionDesign.Builders {
                     V2?.Invoke(nRow) ?? 0.0, 
                     M33?.Invoke(nRow) ?? 0.0, 0.0, 0.0);
                 // The larger of the two resultant axial values is passed to the cap check as tmax.
-                double tmax = Math.Max(res.ResultantLeftTopAxial, res.ResultantBottomAxial);
+                double tmax = Math.Max(res.ResultantTopAxial, res.ResultantBottomAxial);
                 cdLoads.Assign(nLoad, 
                     Description(nRow), 
                     res.ResultantV2, 
