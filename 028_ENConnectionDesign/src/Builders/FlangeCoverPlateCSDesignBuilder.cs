@@ -114,8 +114,8 @@ namespace ENConnectionDesign.Builders
 
         private double GetBottomInteriorFlangePlateWidth()
         {
-            // This reads kBot from the top column section, not the bottom one.
-            return 0.5 * (GetBottomFlangePlateWidth() - 2.0 * m_joint.TopColumnSection.kBot);
+            // This reads kBot from the bottom column section.
+            return 0.5 * (GetBottomFlangePlateWidth() - 2.0 * m_joint.BottomColumnSection.kBot);
         }
 
         private BoltGroupDesignInfo CreateTopBoltGroupDesignInfo()
