@@ -55,7 +55,7 @@ namespace ENConnectionDesign.Builders
                                              IsWeldedMember(m_joint.UpperRightBranchSection)),
                 new ClawAngleOptimizableDesignInfo(m_joint.UpperRightBranchClawAnglesSection,
                                                    m_joint.UpperRightBranchClawAnglesNrow),
-                                                   m_joint.CheckUpperRightBranchSplicePlateBoltsInsideGusset);
+                                                   m_joint.CheckUpperRightBranchClawAngleBoltsInsideGusset);
         }
 
         /// <summary>
