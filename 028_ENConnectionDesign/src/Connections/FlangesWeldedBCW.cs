@@ -329,7 +329,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     else if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    else if (MatchesShape(SupportSection, SectionShapes.I) == false)
+                    else if (MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS) == false)
                         return 8;
                     break;
                 case 41:
@@ -1257,8 +1257,8 @@ namespace ENConnectionDesign.Connections
             {
                 Err.Add(17);
             }
-            // Any skew greater than zero is rejected. A negative skew is not caught by this test.
-            if (ModelJointCast.Beam.SkewAngle > 0)
+            // Any non-zero skew, positive or negative, is rejected.
+            if (Math.Abs(ModelJointCast.Beam.SkewAngle) > 0)
             {
                 Err.Add(18);
             }
