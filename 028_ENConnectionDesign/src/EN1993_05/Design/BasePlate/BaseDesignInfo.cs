@@ -129,9 +129,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         /// </summary>
         public double TransversalOffsetOnSupport
         {
-            // This returns the longitudinal offset, not a transversal one, so both offset
-            // properties give the same value.
-            get { return m_concreteGeometry.LongitudinalOffset; }
+            // This returns the transversal offset of the support.
+            get { return m_concreteGeometry.TransversalOffset; }
         }
 
         /// <summary>
