@@ -900,7 +900,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             if (AddAnchorLocationCheck) 
                 procedures.AddCheckBoolean(GetBasePlateDesignMinorAxisAreAnchorsLocationsValid);
-            switch (GetBasePlateDesignMajorAxis().Location)
+            switch (GetBasePlateDesignMinorAxis().Location)
             {
                 case MajorAxisLocation: procedures.AddCheck(GetBasePlateDesignMinorAxisCheckPlateLongitudinalDimension); break;
                 case MinorAxisLocation: procedures.AddCheck(GetBasePlateDesignMinorAxisCheckPlateTransversalDimension); break;
@@ -934,7 +934,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             if (AddAnchorLocationCheck) 
                 procedures.AddCheckBoolean(GetBasePlateDesignMinorAxisAreAnchorsLocationsValid);
-            switch (GetBasePlateDesignMajorAxis().Location)
+            switch (GetBasePlateDesignMinorAxis().Location)
             {
                 case MajorAxisLocation: procedures.AddCheck(GetBasePlateDesignMinorAxisCheckPlateTransversalDimension); break;
                 case MinorAxisLocation: procedures.AddCheck(GetBasePlateDesignMinorAxisCheckPlateLongitudinalDimension); break;
@@ -957,7 +957,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             procedures.AddCapacity(GetBasePlateDesignMinorAxisFlexuralYieldingAtBearing);
             procedures.AddCapacity(GetBasePlateDesignMinorAxisFlexuralYieldingAtTension);
-            procedures.AddCapacity(GetBasePlateDesignMajorAxisMomentResistance);
+            procedures.AddCapacity(GetBasePlateDesignMinorAxisMomentResistance);
         }
 
         public void AddCapacitiesDiameterMajorAxis(CapacityInfo procedures)
@@ -1112,8 +1112,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         }
 
         /// <summary>
-        /// Changing the anchor clears only the fastener designs. The cached plate designs and
-        /// analysis loads, which were built with the old anchor geometry, stay in place.
+        /// The anchor feeds the analysis geometry and the plate designs, so every cache is
+        /// cleared.
         /// </summary>
         public Anchor Fastener 
         {
@@ -1124,7 +1124,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             set
             {
                 m_fastener = value;
-                InvalidateFastenerDesign();
+                InvalidateAll();
             } 
         }
 
