@@ -173,12 +173,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         /// <summary>
         /// The secondary moment from the shear on the effective depth is turned into a flange
-        /// couple over the key depth and flange thicknesses.
+        /// couple over the section depth and flange thicknesses.
         /// </summary>
         double GetStubFlangeForce()
         {
             double m = GetShearKeySecondaryMoment();
-            return m_designCode.BasePlateStubSecondaryMomentFlangeForce(m, GetShearKeyDepth(), m_shearStub.Section.tfTop, m_shearStub.Section.tfBot);
+            return m_designCode.BasePlateStubSecondaryMomentFlangeForce(m, m_shearStub.Section.Depth, m_shearStub.Section.tfTop, m_shearStub.Section.tfBot);
         }
 
         double GetLugWeldResultantForce()
@@ -350,7 +350,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             return m_designer.ReportCapacity(
                 GetShearLugBendingResistance,
-                GetShearKeySecondaryMoment,
+                GetShearLugCantileverMoment,
                 190,
                 m_location);
         }
