@@ -196,9 +196,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 	        m = result.m;
 	    }
 
-        double GetLbLimit(double nb, double m, double sumleff1)
+        private double GetLbLimit(double nb, double m, double sumleff1, double tf)
         {
-            return m_designCode.BoltElongationLengthLimit(m, m_geometry.Bolt.Area, nb, sumleff1, m_geometry.IsBeamSplice?m_geometry.EndPlateThickness:m_geometry.Column.tfBottom);
+            return m_designCode.BoltElongationLengthLimit(m, m_geometry.Bolt.Area, nb, sumleff1, tf);
         }
 
 	    double GetBoltsRowsCount()
@@ -520,7 +520,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
             double tf = GetPlateTf(plateType);
             double fy = GetMinimumYieldStrength(plateType);
             double Lb = GetLb();
-            double Lbs = GetLbLimit(rows.Length, m, leffnc1);
+            double Lbs = GetLbLimit(rows.Length, m, leffnc1, tf);
 
             // The prying branch depends on the bolt elongation length Lb against the limit
             // computed from the row count and the mode 1 effective length.
