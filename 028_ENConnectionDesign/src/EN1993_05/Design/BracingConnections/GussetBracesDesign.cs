@@ -922,7 +922,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                     m_braces[Index].ConnectorToBeam != null ? m_braces[Index].ConnectorToBeam.SupportPlate.Material : null,
                     m_braces[Index].ConnectorToColumn != null ? m_braces[Index].ConnectorToColumn.SupportPlate.tp : 0,
                     m_braces[Index].ConnectorToBeam != null ? m_braces[Index].ConnectorToBeam.SupportPlate.tp : 0,
-                    m_braces[Index].ConnectorToColumn != null ? IsWeldedMember(m_braces[Index].ConnectorToColumn as TDirectlyBoltedConnector) : false,
+                    m_braces[Index].ConnectorToColumn != null ? IsWeldedMember(m_braces[Index].ConnectorToColumn) : false,
                     m_braces[Index].ConnectorToBeam != null ? IsWeldedMember(m_braces[Index].ConnectorToBeam) : false),
                 m_braces[Index].UnbracedLength,
                 m_braces[Index].CenterLastPoint,
