@@ -373,7 +373,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
         {
             var resistance = m_designCode.SingleBoltHorizontalBearingResistance(m_angle.LongitudinalEdgeDistance, m_angle.TransversalEdgeDistance,
                 m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetAngleFu(), m_bolts.Diameter, GetBoltAngleLongitudinalHoleSize(),
-                m_angleSection.T, m_boltsRowsLongitudinally, GetConnectorNumber(), m_angle.HoleType,
+                m_angleSection.T, GetBoltsRowsTransversely(), GetConnectorNumber(), m_angle.HoleType,
                 m_angle.SlotDirection == SlotDirection.Along);
 
             var ConBearing = m_designCode.BoltGroupConcentricBearingResistance(resistance, GetTotalBoltNumber());
