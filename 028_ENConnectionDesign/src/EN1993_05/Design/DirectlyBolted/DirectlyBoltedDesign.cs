@@ -1649,7 +1649,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             double areaAnt = m_designCode.PlateBlockShearAntCaseIII(m_gusset.Thickness, m_bolts.TransverseSpacing,
                 GetBoltGussetTransversalHoleSize(), m_boltsRowsTransversely);
             double areaAnv = m_designCode.PlateBlockShearAnvCaseII(m_gusset.Thickness,
-                                                                   m_brace.LongitudinalEdgeDistance,
+                                                                   m_gusset.LongitudinalEdgeDistance,
                                                                    m_bolts.LongitudinalSpacing,
                                                                    GetBoltGussetLongitudinalHoleSize(),
                                                                    m_boltsRowsLongitudinally);
@@ -1897,7 +1897,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                 return null;
             }
 
-            if (!m_brace.BoltedHollowBraceSectionThickness.HasValue)
+            if (!m_brace.BoltedHollowBraceSectionThickness.HasValue || !m_teeCapPlateThickness.HasValue
+                || !m_teeTabPlateToCapWeldSize.HasValue)
             {
                 return null;
             }
