@@ -359,12 +359,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetBeta()
         {
-            // Beta is cached on the first call. It depends on the moments of the load case current
-            // at that moment, so later load cases reuse that first value.
-            if (m_beta == null)
-            {
-                m_beta = m_designCode.TransformationParameterRight(m_loads.InPlaneMoment(), m_loads.InPlaneMomentLeft());
-            }
+            // Beta depends on the moments of the current load case, so it is recomputed on each
+            // call.
+            m_beta = m_designCode.TransformationParameterRight(m_loads.InPlaneMoment(), m_loads.InPlaneMomentLeft());
             return m_beta.Value;
         }
 
@@ -380,12 +377,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetStiffenedEffectiveBeamBendingWidthAtTopFlange()
         {
-            return m_beamMember.tfTop;
+            return m_beamMember.bfTop;
         }
 
         double GetStiffenedEffectiveBeamBendingWidthAtBottomFlange()
         {
-            return m_beamMember.tfBot;
+            return m_beamMember.bfBot;
         }
 
         #endregion
@@ -663,9 +660,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetVerticalStiffenerWebWeldLength()
         {
-            // Both notches are counted twice here, which the beam web weld length above does not
-            // do.
-            return 2 * (m_beamMember.Depth - 2 * (m_beamMember.TopNotch + m_beamMember.BottomNotch));
+            // Both notches are subtracted once from each of the two welds.
+            return 2 * (m_beamMember.Depth - (m_beamMember.TopNotch + m_beamMember.BottomNotch));
         }
 
         #endregion
@@ -719,7 +715,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             if(m_columnPanelZoneDesigner.TransverseStiffenersDesigner != null)
             {
                 var b1 = GetStiffenedEffectiveBeamBendingWidthAtTopFlange();
-                // b1 is the flange thickness returned by
+                // b1 is the flange width returned by
                 // GetStiffenedEffectiveBeamBendingWidthAtTopFlange, passed here as the width
                 // argument.
                 return m_designCode.DesignResistanceOfEffectiveBreadthOfBeamFlange(b1, m_beamMember.tfTop
@@ -854,13 +850,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double? GetFilletWeldShearResistance()
         {
-            if (!m_verticalStiffenerDesignInfo.HasVerticalStiffener)
+            if (m_positionType == JointType.BeamToColumnWeb && !m_verticalStiffenerDesignInfo.HasVerticalStiffener)
             {
                 return null;
             }
 
-            // This resistance is null when there is no vertical stiffener, even in a plain
-            // beam-to-column joint.
+            // This resistance is null for an extension joint with no vertical stiffener.
             var fd = GetFilletDesignShearStrength();
             // The 1.0 factor is used for welds along the force, as in web shear. The flange welds
             // below use 1.225 because their load is transverse.
@@ -887,7 +882,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             }
 
             var fd = GetFilletDesignShearStrength();
-            var Fw_Ed = m_designCode.FilletWeldResistancePerUnitLength(fd, GetTensionBeamFlangeWeldThroat(), 1.225);
+            var Fw_Ed = m_designCode.FilletWeldResistancePerUnitLength(fd, GetBeamBottomFlangeWeldSize() / Math.Sqrt(2), 1.225);
             return m_designCode.FilletWeldTotalResistance(Fw_Ed, GetTensionBeamBottomFlangeWeldLength());
         }
 
