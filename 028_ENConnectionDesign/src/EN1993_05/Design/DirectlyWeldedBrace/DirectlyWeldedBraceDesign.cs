@@ -261,9 +261,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
             var delta = PlateThickessOptimization.DeltaThickness;
             var eccentricityFactor = (m_braceInfo.Width / 2 + Math.Abs(m_braceInfo.VerticalEccentricity)) / m_braceInfo.Width;
             var toeWeldLength = MathEx.Round(ERoundingType.RoundUp, eccentricityFactor * numNeededWeldLengths, delta);
-            // If the eccentricity is larger than half the width this factor goes negative, which
-            // gives a negative heel length.
-            eccentricityFactor = (m_braceInfo.Width / 2 - Math.Abs(m_braceInfo.VerticalEccentricity)) / m_braceInfo.Width;
+            // If the eccentricity is larger than half the width this factor would go negative, so
+            // it is held at zero and the heel length becomes zero.
+            eccentricityFactor = Math.Max(0, (m_braceInfo.Width / 2 - Math.Abs(m_braceInfo.VerticalEccentricity)) / m_braceInfo.Width);
             var heelWeldLength = MathEx.Round(ERoundingType.RoundUp, eccentricityFactor * numNeededWeldLengths, delta);
             m_optimizableParameters = new WeldedBraceOptimizableDesignInfo(toeWeldLength, heelWeldLength);
             // Subscribers are told only after the new lengths are stored, so they read the updated
