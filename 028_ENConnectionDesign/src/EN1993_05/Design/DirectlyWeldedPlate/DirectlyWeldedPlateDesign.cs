@@ -176,7 +176,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 			double sign = -Math.Sign(m_loads.ColAxial()); // Positive when in compression
 			// The rectangular chord uses the most compressive stress, while the round chord below
 			// uses the least compressive one.
-			double sigma = m_designCode.HSSRectChordStressMostCompressive(sign * m_loads.ColAxial(),
+			double sigma = m_designCode.HSSRectChordStressMostCompressive(sign * Math.Abs(m_loads.ColAxial()),
 				m_member.GrossArea, Math.Abs(m_loads.ColMoment()), m_member.SectionModulus);
 			return m_designCode.HSSRectChordStressParameterN(sigma, GetMemberFy());
 		}
@@ -184,7 +184,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		private double GetRoundChordCompressiveParameterNp()
 		{
 			double sign = -Math.Sign(m_loads.ColAxial()); // Positive when in compression
-			double sigma = m_designCode.HSSRoundChordStressLeastCompressive(sign * m_loads.ColAxial(), m_member.GrossArea,
+			double sigma = m_designCode.HSSRoundChordStressLeastCompressive(sign * Math.Abs(m_loads.ColAxial()), m_member.GrossArea,
 				Math.Abs(m_loads.ColMoment()), m_member.SectionModulus);
 			return m_designCode.HSSRoundChordStressParameterNp(sigma, GetMemberFy());
 		}
