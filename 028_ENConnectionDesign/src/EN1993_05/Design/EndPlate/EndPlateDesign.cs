@@ -453,11 +453,11 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     return MathX.INFINITE;
                 case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
                     // For a column, this is half of the width left over beside the plate,
-                    // corrected for the beam's horizontal offset, plus the plate's vertical edge
+                    // corrected for the beam's horizontal offset, plus the plate's horizontal edge
                     // distance.
                     return (m_supportingMember.Width - m_endPlate.Width)/2.0 -
                            m_beam.HorizontalEccentricity +
-                           m_endPlate.VerticalEdgeDistance;
+                           m_endPlate.HorizontalEdgeDistance;
                 default:
                     return 0.0;
             }
