@@ -81,14 +81,14 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         }
 
         /// <summary>
-        /// The I-section case returns the bottom flange thickness, the same as GetTfBottom.
+        /// The I-section case returns the top flange thickness.
         /// </summary>
         private double GetTfTop()
         {
             switch (m_section.Shape)
             {
                 case SectionShapes.I:
-                    return m_sectionI.tfBot;
+                    return m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
