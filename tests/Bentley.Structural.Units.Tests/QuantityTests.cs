@@ -64,6 +64,9 @@ namespace Bentley.Structural.Units.Tests
 
             // A plain number divided by seconds gives a frequency; 1 / 0.5 s = 2 1/s.
             Assert.Equal("2 1/s", Text(1 / Quantity.FromT(0.5, TimeUnit.Second)));
+
+            // Fractional exponents add as well: m^0.5 * m2 = m^2.5.
+            Assert.Equal("6 m(5/2)", Text(Quantity.Parse("3 m(1/2)", Quantity.ParseOptions.None, null, CultureInfo.InvariantCulture) * Quantity.FromL2(2, LengthUnit.Meter)));
         }
 
         [Fact]
