@@ -158,10 +158,9 @@ namespace CSAConnectionDesignVM.Connections
                 // filter runs per item against the database when a list is built, not once here.
                 mArticleFactoryULBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
                         (mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
-                // The end tee section list keeps only sections whose shape is Angle; no tee shapes
-                // pass this filter.
+                // The end tee section list keeps only tee sections.
                 mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>
-                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L);
+                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T);
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
                         (mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryULBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -175,10 +174,9 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryULBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryULBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
 
-                // The claw section list allows both double angles and split tees, unlike the end
-                // tee list, which allows single angles only.
+                // The claw section list allows single angles only.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>
-                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.WT);
+                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L);
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                         (mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryULBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
@@ -234,7 +232,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Lists the angle sections allowed for the end tee, id 428.
+            /// Lists the tee sections allowed for the end tee, id 428.
             /// </summary>
             [PropertyArticleItemsValues(428, "LABEL_DEP_0000004C", typeof(CSAStrings))]
             public NameImagePair[] ULBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
@@ -376,7 +374,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Lists double angle and split tee sections for the claw, id 469.
+            /// Lists the angle sections for the claw, id 469.
             /// </summary>
             [PropertyArticleItemsValues(469, "LABEL_DEP_0000004C", typeof(CSAStrings))]
             public NameImagePair[] ULBrace_Claw_AngleArticleContent(string[] Criteria)
