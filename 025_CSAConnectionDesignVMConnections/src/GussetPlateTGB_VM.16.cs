@@ -21,7 +21,7 @@ namespace CSAConnectionDesignVM.Connections
         {
             /// <summary>
             /// Each factory serves one catalogue dropdown. Material lists are limited to steel, the
-            /// tee section list to TEE shapes and the angle list to LU shapes. Welds and bolts get
+            /// tee section list to T shapes and the angle list to L shapes. Welds and bolts get
             /// no filter.
             /// </summary>
             public GussetPlateTGB_VM_Zone15(IGussetPlateTGB Connection, IConnectionDatabase Database)
@@ -33,8 +33,8 @@ namespace CSAConnectionDesignVM.Connections
                 // key must exist in mDatabase.Materials.
                 mArticleFactoryLBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
-                // Only TEE shapes are offered for the end tee connector.
-                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.TEE);
+                // Only T shapes are offered for the end tee connector.
+                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.T);
 
                 mArticleFactoryLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
@@ -50,8 +50,8 @@ namespace CSAConnectionDesignVM.Connections
 
                 mArticleFactoryLBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 
-                // Only LU shapes are offered for the claw angle.
-                mArticleFactoryLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.LUnequal);
+                // Only L shapes are offered for the claw angle.
+                mArticleFactoryLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L);
 
                 mArticleFactoryLBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
