@@ -167,8 +167,8 @@ namespace CSAConnectionDesignVM.Connections
         // Material pickers keep only steel entries; the predicate looks up each item by key in the
         // materials catalogue when the collection is built.
         mArticleFactoryULBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
-        // The end tee section list is limited to HSS tube shapes.
-        mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.HSS);
+        // The end tee section list is limited to tee shapes.
+        mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T);
         mArticleFactoryULBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryULBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // Weld and bolt factories take no predicate, so every catalogue entry is offered.
@@ -221,7 +221,7 @@ namespace CSAConnectionDesignVM.Connections
         return mArticleFactoryULBranch_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
       /// <summary>
-      /// Handle 244 supplies the tube-only section list for the end tee.
+      /// Handle 244 supplies the tee-only section list for the end tee.
       /// </summary>
       [PropertyArticleItemsValues(244, nameof(CSAStrings.LABEL_DEP_0000004C), typeof(CSAStrings))]
       public NameImagePair[] ULBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
