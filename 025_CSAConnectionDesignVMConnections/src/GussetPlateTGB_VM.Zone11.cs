@@ -75,8 +75,8 @@ namespace CSAConnectionDesignVM.Connections
 
         // Section on reg 1 select box
         mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>
-          (mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == DC.SectionShapes.I; });
-        // Claw angles are limited to L shapes while the end tee takes only W shapes; each section
+          (mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == DC.SectionShapes.T; });
+        // Claw angles are limited to L shapes while the end tee takes only T shapes; each section
         // box offers one shape family.
         mArticleFactoryURBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>
           (mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == DC.SectionShapes.L; });
