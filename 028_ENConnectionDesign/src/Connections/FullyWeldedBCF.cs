@@ -1816,7 +1816,7 @@ namespace ENConnectionDesign.Connections
         #endregion
         /// <summary>
         /// Lists the reasons a model joint cannot be used: 17 for members that are not prismatic,
-        /// 18 for a beam skew above zero. Only a positive skew is refused. The joint is accepted
+        /// 18 for a beam skew other than zero, positive or negative. The joint is accepted
         /// when the list is empty.
         /// </summary>
         public override bool CanAssignModelJoint(Model.IModelJoint ModelJoint, out int[] Errors)
@@ -1826,7 +1826,7 @@ namespace ENConnectionDesign.Connections
 
             var resultList = new List<int>();
             if (!joint.AreMembersPrismatic) resultList.Add(17);
-            if (joint.Beam.SkewAngle > 0) resultList.Add(18);
+            if (Math.Abs(joint.Beam.SkewAngle) > 0) resultList.Add(18);
 
             Errors = resultList.ToArray();
             return resultList.Count == 0
