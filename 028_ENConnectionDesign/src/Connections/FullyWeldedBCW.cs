@@ -1070,7 +1070,7 @@ namespace ENConnectionDesign.Connections {
 
         /// <summary>
         /// Reports why a model joint cannot be used. Code 17 means the members are not prismatic.
-        /// Code 18 means the beam has a positive skew angle, so a skew of zero or less passes. The
+        /// Code 18 means the beam has a skew angle, positive or negative, so only zero passes. The
         /// result is true only when no code was added.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors) {
@@ -1078,7 +1078,7 @@ namespace ENConnectionDesign.Connections {
 
             var Errs = new List<int>();
             if (!LocalJoint.AreMembersPrismatic) Errs.Add(17);
-            if (LocalJoint.Beam.SkewAngle > 0.0) Errs.Add(18);
+            if (Math.Abs(LocalJoint.Beam.SkewAngle) > 0.0) Errs.Add(18);
 
             Errors = Errs.ToArray();
             return Errs.Count == 0;
