@@ -1673,7 +1673,7 @@ namespace ENConnectionDesign.Connections
 		/// <returns>Returns true when the joint can be operated.</returns>
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{
-			// ModelJoint must be an IModelJointBeamSplice. A tapered beam or a positive skew on
+			// ModelJoint must be an IModelJointBeamSplice. A tapered beam or a skew on
 			// either side rejects the splice, and each side adds its own entry, so two tapered
 			// beams give two identical errors.
 			var mJoint = ModelJoint as IModelJointBeamSplice;
@@ -1681,8 +1681,8 @@ namespace ENConnectionDesign.Connections
 			List<int> Aux = new List<int>();
 			if (mJoint.LeftBeam.MemberType == MemberSectionType.Tapered) Aux.Add(LanguageStrings.ConnectionErrors.ConnectionDoesNotSupportTaperedBeam);
 			if (mJoint.RightBeam.MemberType == MemberSectionType.Tapered) Aux.Add(LanguageStrings.ConnectionErrors.ConnectionDoesNotSupportTaperedBeam);
-			if (mJoint.LeftBeam.SkewAngle > 0) Aux.Add(18);
-			if (mJoint.RightBeam.SkewAngle > 0) Aux.Add(18);
+			if (Math.Abs(mJoint.LeftBeam.SkewAngle) > 0) Aux.Add(18);
+			if (Math.Abs(mJoint.RightBeam.SkewAngle) > 0) Aux.Add(18);
 			Errors = Aux.ToArray();
 			return Aux.Count == 0;
 		}
