@@ -1986,9 +1986,8 @@ namespace ENConnectionDesign.Connections
             // designed with this connection.
             if (!localModelJoint.AreMembersPrismatic)
                 localErrors.Add(17);
-            // Only a positive skew is rejected, with code 18. A zero or negative skew angle passes
-            // this check.
-            if (localModelJoint.Beam.SkewAngle > 0)
+            // Any non-zero skew, positive or negative, is rejected with code 18.
+            if (Math.Abs(localModelJoint.Beam.SkewAngle) > 0)
                 localErrors.Add(18);
             // Code 26 is added when the model joint is not fixed. This is a moment connection, so
             // it needs a fixed joint.
