@@ -131,5 +131,28 @@ namespace ENConnectionDesign.Tests
             Assert.Equal(31305.0, loads.BeamTensileWeldForce, 1);
             Assert.Equal(17888.5, loads.BeamCompressiveWeldForce, 1);
         }
+
+        [Fact]
+        public void ColumnCapFlangeForceTakesTheTopFlangeInTension()
+        {
+            var section = new ConnectionDesignFramework.Database.SectionI(0, 0, 1, "I", (object sender, int id, string name, out double area, out double ixx, out double iyy,
+                out double sxx, out double syy, out double zxx, out double zyy, out double rz, out double d, out double tw, out double bfTop,
+                out double tfTop, out double bfBot, out double tfBot, out double kTop, out double kBot, out double k1, out double T) =>
+            {
+                area = ixx = iyy = sxx = syy = zxx = zyy = rz = tw = kTop = kBot = k1 = 1.0;
+                d = 510; bfTop = bfBot = 200; tfTop = tfBot = 10; T = 450;
+            });
+            var sheet = new LoadsCM3CV2CAx("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "ULS";
+            sheet[row].Axial = (100000.0).FromDataType(DataType.Force);
+            sheet[row].M33 = (-50e6).FromDataType(DataType.Moment);
+            LoadsCursor cursor = Builders.ENLoadConversor.CreateLoadCursor(1, i => sheet.Description[i]);
+
+            var loads = Builders.ENLoadConversor.ConvertLoadsCM3CV2CAx(cursor, sheet, new ConnectionDesignFramework.Joint.CapPlateJoint { SupportSection = section });
+            cursor.Current = 0;
+            // Arm 510 - 10 = 500: top flange 100000/2 + 50e6/500 = 150000 (tension), bottom 50000 - 100000 = -50000.
+            Assert.Equal(150000.0, loads.Puf(), 6);
+        }
     }
 }
