@@ -1018,15 +1018,15 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public override bool CanAssignModelJoint( IModelJoint ModelJoint, out int[] Errors ) {
             // Both beams are dereferenced without null checks, so the model joint must supply
-            // both. Any positive skew on either side adds eSkewAngleNotSupported, and the same
+            // both. Any skew, positive or negative, on either side adds eSkewAngleNotSupported, and the same
             // code appears twice when both sides are skewed.
             var j = ModelJoint as IModelJointBeamSplice;
             var d = ModelJoint.DesignParameters as IModelJointDesignSupportBeamMomentAISC;
 
             var E = new List<int>();
 
-            if (j.LeftBeam.SkewAngle > 0.0) E.Add( ( int )ErrorsDetected.eSkewAngleNotSupported );
-            if (j.RightBeam.SkewAngle > 0.0) E.Add((int)ErrorsDetected.eSkewAngleNotSupported);
+            if (Math.Abs(j.LeftBeam.SkewAngle) > 0.0) E.Add( ( int )ErrorsDetected.eSkewAngleNotSupported );
+            if (Math.Abs(j.RightBeam.SkewAngle) > 0.0) E.Add((int)ErrorsDetected.eSkewAngleNotSupported);
 
             Errors = E.ToArray();
             return E.Count == 0;
