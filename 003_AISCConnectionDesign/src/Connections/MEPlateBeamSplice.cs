@@ -2278,8 +2278,8 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Each beam with a positive skew adds code 8, so a joint with both beams skewed reports it
-        /// twice. Zero or negative skew passes. Both beams are dereferenced, so the model joint
+        /// Each skewed beam (positive or negative) adds code 8, so a joint with both beams skewed reports it
+        /// twice. Both beams are dereferenced, so the model joint
         /// must have a left and a right beam.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
@@ -2287,9 +2287,9 @@ namespace AISCConnectionDesign.Connections
             IModelJointBeamSplice modelJoint = ModelJoint as IModelJointBeamSplice;
             IModelJointDesignSupportBeamMomentAISC designParameters = ModelJoint.DesignParameters as IModelJointDesignSupportBeamMomentAISC;
             List<int> errors = new List<int>();
-            if (modelJoint.LeftBeam.SkewAngle > 0.0)
+            if (Math.Abs(modelJoint.LeftBeam.SkewAngle) > 0.0)
                 errors.Add(8);
-            if (modelJoint.RightBeam.SkewAngle > 0.0)
+            if (Math.Abs(modelJoint.RightBeam.SkewAngle) > 0.0)
                 errors.Add(8);
 
             Errors = errors.ToArray();
