@@ -1374,7 +1374,7 @@ namespace AISCConnectionDesign.Connections
 				Results.Add(63);
 			if (MODEL.Beam.MemberType != MemberSectionType.IShape)
 				Results.Add(63);
-			if (MODEL.Beam.SkewAngle > 0.0)
+			if (Math.Abs(MODEL.Beam.SkewAngle) > 0.0)
 				Results.Add(8);
 
 			Errors = Results.ToArray();
