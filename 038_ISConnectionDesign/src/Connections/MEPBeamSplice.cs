@@ -1712,10 +1712,10 @@ namespace ISConnectionDesign.Connections
             if (MJoint.RightBeam.MemberType ==  MemberSectionType.Tapered)
                     ListoError.Add(34);
 
-            if (MJoint.LeftBeam.SkewAngle > 0.0)
+            if (Math.Abs(MJoint.LeftBeam.SkewAngle) > 0.0)
                     ListoError.Add(18);
 
-            if (MJoint.RightBeam.SkewAngle > 0.0)
+            if (Math.Abs(MJoint.RightBeam.SkewAngle) > 0.0)
                     ListoError.Add(18);
 
             Errors = ListoError.ToArray();
