@@ -1778,12 +1778,11 @@ namespace NZSConnectionDesign.Connections
                 NotImplementedModelValues.Add(UnsupportedMemberTypeError);
 
 
-            // Any positive skew on either beam is refused; a negative skew angle does not add an
-            // error here.
-            if (BPiModelJoint.LeftBeam.SkewAngle > 0.0)
+            // A skew on either beam, positive or negative, is refused.
+            if (Math.Abs(BPiModelJoint.LeftBeam.SkewAngle) > 0.0)
                 NotImplementedModelValues.Add(SkewedBeamError);
 
-            if (BPiModelJoint.RightBeam.SkewAngle > 0.0)
+            if (Math.Abs(BPiModelJoint.RightBeam.SkewAngle) > 0.0)
                 NotImplementedModelValues.Add(SkewedBeamError);
 
 
