@@ -1460,8 +1460,8 @@ namespace NZSConnectionDesign.Connections
             if (!modelJoint.AreMembersPrismatic)
                 errors.Add(13);
 
-            // Only a skew greater than zero is rejected; a negative skew passes this check.
-            if (modelJoint.Beam.SkewAngle > 0)
+            // A skew other than zero, positive or negative, is rejected.
+            if (Math.Abs(modelJoint.Beam.SkewAngle) > 0)
                 errors.Add(35);
 
             Errors = errors.ToArray();
