@@ -1112,7 +1112,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
             var Ke = m_designCode.GetKeCoefficient(m_beam.Fyn, m_beam.Fun, m_beam.Tw);
 			var holeDimension = m_designCode.GetHoleDimension(m_bolts.Diameter, m_bolts.IsPrestressed,
 				m_beam.HoleType, true, m_beam.SlotDirection);
-            return m_designCode.BeamWebShearCapacityAtAB(GetBeamDesignStrength(), m_beam.VerticalEdgeDistance, m_beam.Tw, Ke,
+            return m_designCode.BeamWebShearCapacityAtAB(GetBeamDesignStrength(), m_beam.HorizontalEdgeDistance, m_beam.Tw, Ke,
                 holeDimension, m_bolts.TransverseSpacing, HasSingleLineOfBolts());
 		}
 
