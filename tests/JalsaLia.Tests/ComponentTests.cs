@@ -146,6 +146,43 @@ namespace JalsaLia.Tests
         }
 
         [Fact]
+        public void CopedBeamBucklingTakesTheMinorAxisRadiusOfGyration()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "Load 0", DesignLoadType.ManualLoads);
+            IModelJointGirderBeam joint = elements.ModelJointFactory.CreateModelJointGirderBeam(1, loadsData, false);
+            joint.Beam.Section = "IPE300";
+            joint.Beam.Material = "S355";
+            joint.Beam.Length = 6000;
+            joint.Beam.Forces.Vt[0] = 80e3;
+            joint.Beam.Forces.Ps[0] = 5e3;
+            joint.Girder.Section = "W14X90";
+            joint.Girder.Material = "S355";
+            IModelJointDesignSupportBeamBS design = component.ModelJointFactory.CreateModelJointDesignSupportBeamBS(1);
+            design.Beam.Forces.Mmax[0] = 40e6;
+            design.Beam.Forces.MLT[0] = 1;
+            joint.DesignParameters = design;
+            Guid id = connections.New("Bentley.BS.FinPlateBG");
+            var finPlate = (FinPlateBG)connections[id];
+            finPlate.PlateMaterial = "S355";
+            finPlate.Bolt = "M20-10.9";
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            finPlate.dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("34.9 mm");
+            finPlate.ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("191.26 mm");
+            connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // The 6 m IPE300 coped at the girder buckles about its minor axis, r_y = (6.04e6/5381)^0.5
+            // = 33.5 mm: lambda = 6000/33.5 = 179 gives M_b = 34.7 kN*m, below the 40 kN*m.
+            Assert.Equal(34699670.711, report.Capacities["BeamLateralTorsionalBuckling"].Value, 3);
+        }
+
+        [Fact]
         public void FlangeCoverPlateWidthFollowsItsBoltLines()
         {
             ISteelFrameConnectionElements elements;
