@@ -1,3 +1,4 @@
+using System;
 using ConnectionDesignFramework.Database;
 using General.Core;
 using JalsaLia.BS5950_00.Design;
@@ -71,6 +72,18 @@ namespace JalsaLia.Tests
             double mc = m_code.BeamWebShearAndBendingInteractionMoment(275, 8, 70, 10000, 177408, 50000, 3);
             Assert.Equal(275 * 8 * 19600 / 6.0, mc, 4);
             Assert.Equal(mc + 52800 * 140, m_code.BeamWebShearAndBendingInteraction(mc, 52800, 70, 3), 4);
+        }
+
+        [Fact]
+        public void PartialPenetrationWeldThroatTakesTheLegOverSin45Degrees()
+        {
+            BaseUnitSystem.Set("JalsaLia.Tests", UnitSystems.SI);
+            double mm = Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
+            double mpa = Bentley.Structural.Units.GlobalUnitSystem.Force.N / (mm * mm);
+            // S355 welded with E42 electrodes: a = 10/sin 45 deg - 3 = 11.142 mm over 100 mm.
+            double pw = m_code.GetWeldDesignStrength(355 * mpa, 490 * mpa, 500 * mpa);
+            Assert.Equal(pw * (10 * Math.Sqrt(2) - 3) * mm * 100 * mm,
+                m_code.WeldPartialPenetrationCapacity(355 * mpa, 490 * mpa, 500 * mpa, 10 * mm, 100 * mm), 6);
         }
 
         [Fact]
