@@ -82,6 +82,14 @@ namespace General.Core.Tests
         }
 
         [Fact]
+        public void TextEndingInsideAStringOrAUnitIsRejected()
+        {
+            // No closing quote or bracket: the tokenizer reports an unfinished string or unit.
+            Assert.Throws<System.Exception>(() => new EquationParser().Parse("2 * 'abc"));
+            Assert.Throws<System.Exception>(() => new EquationParser().Parse("2 [m"));
+        }
+
+        [Fact]
         public void UnknownVariableIsRejectedWhenAssembling()
         {
             var root = new EquationParser().Parse("x + 1").Root;
