@@ -284,11 +284,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private double ActingMoment()
         {
-            // With limit at zero the Max only floors the moment at zero, so a negative in-plane
-            // moment is treated as no moment rather than being reversed.
+            // With limit at zero the Max has no effect; the absolute value means a negative in-plane
+            // moment is designed for the same as a positive one.
             const int limit = 0; // limit not applied because the minimum moment can circle around and appear as the maximum, wrongly
 
-            return Math.Max(limit * GetMemberMomentCapacity(), m_loads.InPlaneMoment());
+            return Math.Max(limit * GetMemberMomentCapacity(), Math.Abs(m_loads.InPlaneMoment()));
         }
 
         private double ActingAxial()
@@ -617,9 +617,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
         private double BoltsLinePerimeter()
         {
-            // Bolt circle diameter is the section diameter plus E1, matching a bolt line at E1/2
+            // Bolt circle diameter is the section diameter plus twice E1, matching a bolt line at E1
             // outside each wall face.
-            return Math.PI * (m_member.SectionDiameter + m_endPlate.E1);
+            return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1);
         }
 
         private double GetBoltsSpacing()
@@ -680,10 +680,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS
 
             capacityInfo.Reset();
             capacityInfo.AddCapacity(ReportBoltsGroupCapacity);
+            capacityInfo.AddCapacity(ReportBoltStrengthCapacity);
             capacityInfo.AddCheckBoolean(() => CheckMinBoltNumber());
             capacityInfo.AddCheckBoolean(() => CheckPlateLength());
 
-            // Row count is searched under group capacity, at least two rows, and a bolt pattern
+            // Row count is searched under group and per-bolt capacity, at least two rows, and a bolt pattern
             // longer than the section depth.
             m_optimizer.OptimizeNRowBolts(null, () => m_boltRows, value => m_boltRows = value, () => true, capacityInfo);
         }
