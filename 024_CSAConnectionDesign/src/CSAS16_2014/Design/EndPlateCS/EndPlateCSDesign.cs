@@ -211,10 +211,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
             bool result = true;
 
             int location;
-            // Only the load case with the largest absolute axial force is checked; if that case is
-            // compressive, the member is reported as not tension only, even when other cases are
-            // in tension.
-            m_designer.MaximumValue(() => Math.Abs(m_loads.Axial()), out location);
+            // Only the load case with the smallest axial force (the most compressive) is checked;
+            // if that case has no tension, the member is reported as not tension only.
+            m_designer.MaximumValue(() => -m_loads.Axial(), out location);
 
             m_designer.ExecuteMethodAt(() => result = IsTensionPresent(), location);
 
