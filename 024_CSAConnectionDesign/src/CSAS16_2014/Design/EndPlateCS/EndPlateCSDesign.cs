@@ -343,9 +343,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         /// <returns>The perimeter of the bolt line.</returns>
         private double BoltsLinePerimeter()
         {
-            // The bolt circle diameter is the column depth plus the distance to the column edge,
-            // so for example a 300 mm depth and 50 mm gives π·350 ≈ 1100 mm.
-            return Math.PI * (m_column.Section.Depth + m_endPlate.DistanceToColumnEdge);
+            // The bolt circle diameter is the column depth plus twice the distance to the column
+            // edge, so for example a 300 mm depth and 50 mm gives π·400 ≈ 1257 mm.
+            return Math.PI * (m_column.Section.Depth + 2 * m_endPlate.DistanceToColumnEdge);
         }
 
         /// <summary>
