@@ -194,5 +194,45 @@ namespace CSAConnectionDesign.Tests
             Assert.Equal(50000.0 * Math.Sin(Math.Atan(0.5)), loads.Normal2(), 3);
             Assert.Equal(50000.0 * Math.Cos(Math.Atan(0.5)), loads.Tangential2(), 3);
         }
+
+        // A 400 deep I section; only its plastic modulus changes between beams.
+        static ConnectionDesignFramework.Database.SectionI SeismicSection(double zxx)
+        {
+            return new ConnectionDesignFramework.Database.SectionI(0, 0, 1, "W400", (object sender, int id, string name, out double area, out double ixx, out double iyy,
+                out double sxx, out double syy, out double z, out double zyy, out double rz, out double d, out double tw, out double bfTop,
+                out double tfTop, out double bfBot, out double tfBot, out double kTop, out double kBot, out double k1, out double T) =>
+            {
+                area = ixx = iyy = sxx = syy = zyy = rz = 1.0;
+                z = zxx; d = 400; tw = 10; bfTop = bfBot = 200; tfTop = tfBot = 15; kTop = kBot = 30; k1 = 20; T = 340;
+            });
+        }
+
+        static SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo SeismicBeam(double zxx)
+        {
+            // Fy 350, Ry 1.1.
+            var steel = new ConnectionDesignFramework.Database.MaterialSteel(0, 0, 1, "350W", (object sender, int id, string name, out double fy, out double fu,
+                out double e, out double ry, out double rt, out double w) => { fy = 350; fu = 450; e = 200000; ry = 1.1; rt = 1.2; w = 0; });
+            return new SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo(new SteelFrameConnectionElements.Design.SectionIInfo(SeismicSection(zxx),
+                SteelFrameConnectionElements.BuiltUpIFlangePosition.None), steel, SteelFrameConnectionElements.MemberSectionType.Prismatic, 0, 0);
+        }
+
+        [Fact]
+        public void SeismicLeftFlangeForceFollowsTheOppositeBeamsOwnModulus()
+        {
+            var code = new DesignCodeCSA(new DesignParametersCSA { FramingSystem = MomentFrameType.D });
+            var hinge = new SteelFrameConnectionElements.Definitions.Connectors.RPlasticHingeInfo(0, 0, 0, 500, 6000, 0, false);
+            var near = SeismicBeam(1.0e6);
+            var loads = new CSAConnectionDesign.CSAS16_2014.Design.SeismicResultantLoadCalculator(code, SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded,
+                near, new SteelFrameConnectionElements.Definitions.Elements.RSupportInfo(SeismicSection(1.0e6), null, SteelFrameConnectionElements.JointType.BeamToColumnFlange),
+                385, 385, hinge, default(CSAConnectionDesign.CSAS16_2014.Design.FlangePlate.BoltInfo), default(CSAConnectionDesign.CSAS16_2014.Design.FlangePlate.HoleInfo), MomentFrameType.D);
+
+            loads.AssignOppositeMemberInfo(SeismicBeam(1.0e6), SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded, hinge);
+            double sameBeam = loads.GetSeismicFlangeForceBottomLeft(6000, 0);
+            // Mpr = Cpr Ry Fy Ze and, without gravity shear, the face moment is Mpr times a span
+            // factor: an opposite beam of twice the modulus gives twice the left force.
+            loads.AssignOppositeMemberInfo(SeismicBeam(2.0e6), SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded, hinge);
+            Assert.True(sameBeam > 0);
+            Assert.Equal(2 * sameBeam, loads.GetSeismicFlangeForceBottomLeft(6000, 0), 6);
+        }
     }
 }
