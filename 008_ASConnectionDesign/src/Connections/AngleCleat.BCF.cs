@@ -1673,8 +1673,8 @@ namespace ASConnectionDesign.Connections
   /// <summary>
   /// Reports all reasons why the model joint cannot take this connection, not just the first. Code
   /// 13 is for non-prismatic members and code 15 for a beam that already has angles. It returns
-  /// true only when the list is empty. ModelJoint must be an IModelJointBeamColumnFlange with a
-  /// beam present, because neither is null-checked.
+  /// true only when the list is empty. ModelJoint must be an IModelJointBeamColumnFlange, because
+  /// that is not null-checked.
   /// </summary>
   public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
   {
@@ -1682,7 +1682,7 @@ namespace ASConnectionDesign.Connections
    var __dp_source = ModelJoint.DesignParameters;
    List<int> __errors = new List<int>();
    if (!__j_source.AreMembersPrismatic) __errors.Add(13);
-   if (__j_source.Beam.HasAngles) __errors.Add(15);
+   if (__j_source.Beam != null && __j_source.Beam.HasAngles) __errors.Add(15);
    Errors = __errors.ToArray();
    return __errors.Count == 0;
   }
