@@ -69,8 +69,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
             errors.Add(13);
         if (!modelJoint.IsFixed)
             errors.Add(14);
-        // Beam is read without a null check, so the model joint must supply a beam.
-        if (modelJoint.Beam.HasAngles)
+        if (modelJoint.Beam != null && modelJoint.Beam.HasAngles)
             errors.Add(15);
         Errors = errors.ToArray();
         return errors.Count == 0;
