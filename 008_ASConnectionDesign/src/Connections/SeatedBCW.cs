@@ -1808,7 +1808,7 @@ namespace ASConnectionDesign.Connections
             System.Collections.Generic.List<int> tErrors = new List<int>();
             if (!tModelJoint.AreMembersPrismatic)
                 tErrors.Add(13);
-            if (tModelJoint.Beam.HasAngles)
+            if (tModelJoint.Beam != null && tModelJoint.Beam.HasAngles)
                 tErrors.Add(15);
             Errors = tErrors.ToArray();
 
