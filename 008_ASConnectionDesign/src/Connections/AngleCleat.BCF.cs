@@ -995,9 +995,7 @@ namespace ASConnectionDesign.Connections
     case 44:
      return   this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
     case 45:
-     // The support-side column count is never editable. It stays at its default or loaded value.
-     // This count is still sent to the joint in AssingData, but it is not read back.
-     return   false;
+     return   this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
     case 46:
      return   this.SupportPlateBoltsBolted == ConnectionTypes.Bolted;
     case 47:
