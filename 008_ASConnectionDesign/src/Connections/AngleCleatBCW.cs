@@ -1021,9 +1021,8 @@ namespace ASConnectionDesign.Connections
                 }
                 case 46:
                 {
-                    // Unlike the beam leg, the support column count is never active, so it keeps
-                    // whatever value was loaded or defaulted.
-                    return false;
+                    return
+                    (SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
                 }
                 case 47:
                 {
