@@ -95,9 +95,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionClass.Compact:
                     return Ze;
                 case SectionClass.NonCompact:
-                    // The deformation limit stands in for the yield limit here; both are set to
-                    // 120 for CHS, so the ratio is at least 1 only up to lambdas 120.
-                    return Z * (lambdase / lambdas);
+                    // Linear interpolation between Ze at the plasticity limit and Z at the yield
+                    // limit.
+                    return Z + (lambdasy - lambdas) / (lambdasy - lambdasp) * (Ze - Z);
                 case SectionClass.Slender:
                     // The smaller of the two expressions governs; with lambdas 240 the ratio is
                     // 0.5, giving Z times about 0.707 against Z times 1.0, so the square-root term
@@ -292,7 +292,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         public double Alpha_90(double h, double b, double t)
         {
             // Table of alpha values indexed by b/t from 5 to 45 in steps of 5 and h/b in five
-            // rows; hbd_ and hdd_ are the nominal spacings used for interpolation.
+            // rows; hbd_ is the b/t spacing and hdd_ the h/b row spacing used for interpolation.
             double[] bt_ = new double[] { 5.0, 10.0, 15.0, 20.0, 25.0, 30.0, 35.0, 40.0, 45.0 };
             double[] hb_ = new double[] { 0.5, 0.6666666666666666, 1.0, 1.5, 2.0 };
             double[,] alpha_ = new double[,] { { 1.0, 0.9, 0.72, 0.615, 0.55, 0.505, 0.47, 0.445, 0.425 }, { 1.0, 0.87, 0.7, 0.615, 0.555, 0.515, 0.485, 0.465, 0.445 }, { 1.0, 0.85, 0.715, 0.633, 0.587, 0.552, 0.528, 0.508, 0.49 }, { 1.0, 0.857, 0.74, 0.677, 0.637, 0.61, 0.59, 0.573, 0.562 }, { 1.0, 0.868, 0.773, 0.717, 0.683, 0.659, 0.641, 0.628, 0.616 } };
@@ -301,14 +301,15 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             double bt = b / t;
             double hb = h / b;
             // Row index for b/t: rounding 0.2 * b/t gives the nearest multiple of 5, so b/t 12
-            // gives index 1 (value 10); values below 2.5 or near 45 and above fall outside the
-            // table.
-            int nbt_ = System.Convert.ToInt32(Math.Round(0.2 * bt)) - 1;
+            // gives index 1 (value 10); values below 2.5 fall outside the table, and near 45 and
+            // above the last interval is used.
+            int nbt_ = Math.Min(System.Convert.ToInt32(Math.Round(0.2 * bt)) - 1, bt_.Length - 2);
             int nbt1_ = nbt_ + 1;
-            // Row index for h/b is rounded from 0.2 * h/b + 3, so h/b between about 0 and 2.5
-            // always lands on row 2; nhb1_ is then the next row.
-            int nhb_ = System.Convert.ToInt32(Math.Round((0.2 * hb) + 3)) - 1;
+            // Row index for h/b is the last row not above h/b, kept within the table so that
+            // nhb1_ is always the next row.
+            int nhb_ = Math.Min(Math.Max(0, Array.FindLastIndex(hb_, v => v <= hb + MathEx.ZERO)), hb_.Length - 2);
             int nhb1_ = nhb_ + 1;
+            hdd_ = hb_[nhb1_] - hb_[nhb_];
             double db1 = bt - bt_[nbt_];
             double dh1 = hb - hb_[nhb_];
             double b1_ = (alpha_[nhb_, nbt1_] - alpha_[nhb_, nbt_]) / hbd_;
