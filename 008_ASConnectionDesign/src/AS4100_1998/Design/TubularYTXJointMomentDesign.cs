@@ -156,7 +156,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
     private double GetChordGamma()
     {
-      if (m_branch.IsRoundSection)
+      if (m_chord.IsRoundSection)
       {
         return m_designCode.CHSChordGammaRatio(m_chord.SectionDepth, m_chord.Thickness);
       }
