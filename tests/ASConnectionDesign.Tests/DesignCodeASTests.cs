@@ -70,5 +70,13 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(550, m_code.BearingPadWeldLength(true, 200, 150), 9);
             Assert.Equal(400, m_code.BearingPadWeldLength(false, 200, 150), 9);
         }
+
+        [Fact]
+        public void NonCompactCHSModulusLiesBetweenElasticAndCompactModuli()
+        {
+            // d/t = 60 at fy 250 is non-compact (limits 50 and 120): Z + (120 - 60)/(120 - 50) *
+            // (min(S, 1.5 Z) - Z) = 100000 + 60/70 * 30000.
+            Assert.Equal(100000 + 60.0 / 70 * 30000, m_code.EffectiveSectionModulusCHS(600, 10, 250, 130000, 100000), 6);
+        }
     }
 }
