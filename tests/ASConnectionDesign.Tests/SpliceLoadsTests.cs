@@ -15,8 +15,8 @@ using Xunit;
 namespace ASConnectionDesign.Tests
 {
     /// <summary>
-    /// The flange plate column splice's loads as ASLoadConversor gives them to its design: a
-    /// W14X90 column (the start's catalogue), N and mm.
+    /// The flange plate column splice's and the column cap's loads as ASLoadConversor gives them
+    /// to their designs: a W14X90 column (the start's catalogue), N and mm.
     /// </summary>
     public class SpliceLoadsTests
     {
@@ -60,6 +60,28 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(684640.2, splice.PufBottom(), 1);
             Assert.Equal(684640.2, splice.MaxPufTension(), 1);
             Assert.Equal(0, splice.MaxPufCompression(), 9);
+        }
+
+        [Fact]
+        public void ColumnCapWebForceIsTheLargerFlangeForce()
+        {
+            var cdf = new CDF();
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            var joint = new CapPlateJoint { SupportSection = ((IConnectionDatabase)cdf.Database).Sections["W14X90"] };
+            var loads = new LoadsCM3CV2CAx("Loads");
+            int row = loads.Append();
+            loads.Description[row] = "ULS";
+            loads.Axial[row] = Quantity.FromF(0, GlobalUnitSystem.Force.Unit);
+            loads.V22[row] = Quantity.FromF(0, GlobalUnitSystem.Force.Unit);
+            loads.M33[row] = Quantity.FromF_L(-1e8, GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
+            LoadsCursor cursor = ASLoadConversor.CreateLoadCursor(loads.Count, i => loads.Description[i], i => DesignLoadType.Ultimate);
+
+            var cap = ASLoadConversor.ConvertLoadsCM3CV2CAx(cursor, loads, joint);
+            cursor.Current = 0;
+
+            // Arm 355.6 - 18.03 = 337.57 mm: the top flange takes +M/arm = 296.235 kN, the bottom
+            // -296.235 kN; the web takes the larger.
+            Assert.Equal(1e8 / 337.57, cap.Puf(), 1);
         }
     }
 }
