@@ -38,7 +38,7 @@ namespace ConnectionDesignFramework.Tests
             Assert.Equal(EUnits.kip_in, cdf.Configuration.Units);
         }
 
-        /// <summary>Host side of the catalogue: answers weld queries and counts them.</summary>
+        /// <summary>Host side of the catalogue: answers weld queries (and counts them) and L and T section queries.</summary>
         class WeldCatalogue : IDatabaseCallback
         {
             public double Fexx = 70.0;
@@ -47,12 +47,12 @@ namespace ConnectionDesignFramework.Tests
             public void GetWeld(int ID, string Name, out double Fexx) { Calls++; Fexx = this.Fexx; }
             public void GetMaterialSteel(int ID, string Name, out double Fy, out double Fu, out double E, out double Ry, out double Rt, out double W) => throw new NotSupportedException();
             public void GetMaterialConcrete(int ID, string Name, out double Fc, out double E) => throw new NotSupportedException();
-            public void GetSectionProperties(int ID, string Name, out double Area, out double Ixx, out double Iyy, out double Sxx, out double Syy, out double Zxx, out double Zyy, out double Rz) => throw new NotSupportedException();
+            public void GetSectionProperties(int ID, string Name, out double Area, out double Ixx, out double Iyy, out double Sxx, out double Syy, out double Zxx, out double Zyy, out double Rz) { Area = Ixx = Iyy = Sxx = Syy = Zxx = Zyy = Rz = 1.0; }
             public void GetSectionI(int ID, string Name, out double D, out double Tw, out double BfTop, out double TfTop, out double BfBot, out double TfBot, out double kTop, out double kBot, out double k1, out double T) => throw new NotSupportedException();
-            public void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf, out double k, out double k1) => throw new NotSupportedException();
+            public void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf, out double k, out double k1) { D = 8.0; Tw = 0.3; Bf = 6.0; Tf = 0.5; k = 1.0; k1 = 0.5; }
             public void GetSectionHSSRect(int ID, string Name, out double a, out double b, out double t) => throw new NotSupportedException();
             public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t) => throw new NotSupportedException();
-            public void GetSectionL(int ID, string Name, out double a, out double b, out double t, out double k) => throw new NotSupportedException();
+            public void GetSectionL(int ID, string Name, out double a, out double b, out double t, out double k) { a = 4.0; b = 3.0; t = 0.5; k = 0.75; }
             public void GetSectionC(int ID, string Name, out double d, out double tw, out double bf, out double tf, out double k) => throw new NotSupportedException();
             public void GetBolt(int ID, string Name, out BoltGrade Designation, out BoltThreads Threads, out bool SlipCritical, out BoltSlipClass SlipClass, out double Diameter, out double Area, out double MimumPretension, out double ThreadRunOut, out double PitchOfThread, out double ThreadsPerLong, out double UnthreadedShankDiameter, out double WidthAcrossFlats, out double WidthAcrossCorners, out double HeadHeight, out double RadiusUnderHead, out double WasherDiameter, out double WasherThickness, out double NutHeight) => throw new NotSupportedException();
             public void GetAnchor(int ID, string Name, out double Diameter, out double Area, out double ThreadsNumber, out double SquareBearingArea, out double HexBearingArea, out double HeavySquareBearingArea, out double HeavyHexBearingArea, out double PitchofThread) => throw new NotSupportedException();
@@ -79,6 +79,22 @@ namespace ConnectionDesignFramework.Tests
             Assert.Equal(1, host.Calls);
             cdf.Database.Invalidate();
             Assert.Equal(80.0, catalogue.Welds["E70XX"].Fexx);
+        }
+
+        [Fact]
+        public void Section_values_read_first_from_the_catalogue_load_the_section_data()
+        {
+            var cdf = new CDF();
+            cdf.Database.Connect(new WeldCatalogue());
+            int database = cdf.Database.AddDataBase("AISC", "", DataBaseElementType.Section);
+            int table = cdf.Database.AddTable(database, "Shapes", "", DataBaseElementType.Section);
+            cdf.Database.AddSection(database, table, 1, "L4X3X1/2", SectionShapes.L);
+            cdf.Database.AddSection(database, table, 2, "WT8", SectionShapes.T);
+
+            // Radius k - t of the angle and thickest element max(tw, tf) of the tee, each read first.
+            var sections = ((IConnectionDatabase)cdf.Database).Sections;
+            Assert.Equal(0.25, sections["L4X3X1/2"].r);
+            Assert.Equal(0.5, sections["WT8"].ThickestElement);
         }
 
         [Fact]
