@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using General.DataRepository;
@@ -95,6 +96,17 @@ namespace ConnectionDesignFramework.Tests
             var sections = ((IConnectionDatabase)cdf.Database).Sections;
             Assert.Equal(0.25, sections["L4X3X1/2"].r);
             Assert.Equal(0.5, sections["WT8"].ThickestElement);
+        }
+
+        [Fact]
+        public void A_design_warning_added_twice_for_the_same_owner_is_listed_once()
+        {
+            var results = new DesignResultsCollector(new PlateTexts());
+            object owner = new object();
+            results.AddWarning(owner, 3, WarningTypes.Design);
+            results.AddWarning(owner, 3, WarningTypes.Design);
+
+            Assert.Single(results.WarningMessages(WarningTypes.Design, owner));
         }
 
         [Fact]
