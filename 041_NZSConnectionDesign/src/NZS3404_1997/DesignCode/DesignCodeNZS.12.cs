@@ -339,15 +339,15 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             double lambdas, lambdasp, lambdasy, lambdase;
             var sectionClass = GetSectionClass(d, t, fy, out lambdas, out lambdasp, out lambdasy, out lambdase);
-            // For circular sections zex is min(S, 1.5Z). NonCompact scales Z by lambdase/lambdas,
-            // and Slender takes the smaller of two reductions.
+            // For circular sections zex is min(S, 1.5Z). NonCompact interpolates between zex at
+            // lambdasp and Z at lambdasy, and Slender takes the smaller of two reductions.
             var zex = Math.Min(S, 1.5*Z);
             switch (sectionClass)
             {
                 case SectionClass.Compact:
                     return zex;
                 case SectionClass.NonCompact:
-                    return Z*(lambdase/lambdas);
+                    return Z + (lambdasy - lambdas)/(lambdasy - lambdasp)*(zex - Z);
                 case SectionClass.Slender:                    
                     return Math.Min(Z * Math.Sqrt(lambdase / lambdas), Z * Math.Pow(2 * lambdase / lambdas, 2));
                 default:
