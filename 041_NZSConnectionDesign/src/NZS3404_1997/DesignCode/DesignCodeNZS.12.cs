@@ -478,17 +478,16 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             };
 
             var arrayResolution = 5; // Divisions of hang
-            const double chiResolution = 0.5; // Divisions of chi values
             var ratioChi = b / t;
             var ratioHang = h / b;
-            // Row and column indices come from rounding 0.2 times each ratio. For example, b/t =
-            // 15 and h/b = 1.0 give chiBottomIndex = round(3) - 1 = 2 and hangBottomIndex =
-            // round(3.2) - 1 = 2. Ratios outside the table's span give indices outside the arrays
-            // and throw IndexOutOfRangeException.
-            var chiBottomIndex = (int)Math.Round((0.2 * ratioChi)) - 1;
+            // The column index comes from rounding 0.2 times b/t (b/t = 15 gives round(3) - 1 = 2),
+            // the last interval being used near 45 and above; the row is the last one not above
+            // h/b, kept within the table. For example, b/t = 15 and h/b = 1.0 give indices 2 and 2.
+            var chiBottomIndex = Math.Min((int)Math.Round((0.2 * ratioChi)) - 1, arrayHang.Length - 2);
             var chiUpperIndex = chiBottomIndex + 1;
-            var hangBottomIndex = (int)Math.Round((0.2 * ratioHang + 3)) - 1;
+            var hangBottomIndex = Math.Min(Math.Max(0, Array.FindLastIndex(arrayChi, v => v <= ratioHang + MathEx.ZERO)), arrayChi.Length - 2);
             var hangUpperIndex = hangBottomIndex + 1;
+            var chiResolution = arrayChi[hangUpperIndex] - arrayChi[hangBottomIndex]; // Row step of the chi values
             // Offsets are measured from the lower grid point. With the b/t = 15, h/b = 1.0 example
             // both offsets are 0, so the result is alpha90Matrix[2, 2] = 0.715.
             var ratioChiDistOverDivision = ratioChi - arrayHang[chiBottomIndex];
@@ -502,7 +501,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                              arrayResolution;
             var alpha90BottomChiBottom = alpha90Matrix[hangBottomIndex, chiBottomIndex] + slopeBottom * ratioChiDistOverDivision;
             var alpha90UpperChiBottom = alpha90Matrix[hangUpperIndex, chiBottomIndex] + slopeUpper * ratioChiDistOverDivision;
-            // alpha1 interpolates along b/t first and then across rows, using a row step of 0.5
+            // alpha1 interpolates along b/t first and then across rows, using the row step
             // (chiResolution).
             var alpha1 = alpha90BottomChiBottom + (alpha90UpperChiBottom - alpha90BottomChiBottom) / chiResolution *
                          ratioHangDistOverDivision;
