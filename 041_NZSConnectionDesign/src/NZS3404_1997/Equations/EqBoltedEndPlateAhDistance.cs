@@ -10,13 +10,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     public class EqBoltedEndPlateAhDistance : EqEquation
     {
         #region Private Methods
-        // (DG12 p.63)(𝑎_h=0.5((𝑏_𝑓𝑐 )−𝑠_𝑔 )1/2)
+        // (DG12 p.63)(𝑎_h=0.5((𝑏_𝑓𝑐 )𝑠_𝑔 )1/2)
         private static void WriteToLog(double TimesFactor, double b_fc, double s_g, double Result)
         {
             // Slot {1} wraps the 1/2 in the printed formula. Values are logged as lengths, while
             // Result is whatever the square root returns.
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (0.5*({8} - {9}){1}1/2{1}) = {7} * (0.5*({10} - {11}){1}1/2{1}) = {5}{12}{5}",
+                AddEquationToLog("{6} = {7} * (0.5*({8}*{9}){1}1/2{1}) = {7} * (0.5*({10}*{11}){1}1/2{1}) = {5}{12}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.id.BoltedEndPlateAhDistance), //6
                         TimesFactor.ToSmartString(), //7
@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 12
                     }, "ASI DG12 p. 63", EQuationPriority.High);
             else
-                AddEquationToLog("{6} = 0.5*({7} - {8}){1}1/2{1} = 0.5*({9} - {10}){1}1/2{1} = {5}{11}{5}",
+                AddEquationToLog("{6} = 0.5*({7}*{8}){1}1/2{1} = 0.5*({9}*{10}){1}1/2{1} = {5}{11}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.id.BoltedEndPlateAhDistance), //6
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.id.FlngDistanceCorrSize), //7
@@ -39,12 +39,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         }
         #endregion
         #region Public Methods
-        // (DG12 p.63)(𝑎_h=0.5((𝑏_𝑓𝑐 )−𝑠_𝑔 )1/2)
+        // (DG12 p.63)(𝑎_h=0.5((𝑏_𝑓𝑐 )𝑠_𝑔 )1/2)
         public static double Calc(double TimesFactor, double b_fc, double s_g)
         {
-            // Example: b_fc=190 and s_g=90 give 0.5*sqrt(100)=5. If s_g exceeds b_fc, Math.Sqrt
-            // returns NaN, which flows into the return value and the log without an exception.
-            double Result = TimesFactor * (0.5 * System.Math.Sqrt(b_fc - s_g));
+            // Example: b_fc=190 and s_g=90 give 0.5*sqrt(17100)=65.4.
+            double Result = TimesFactor * (0.5 * System.Math.Sqrt(b_fc * s_g));
 
             if (IsLogginActive())
                 WriteToLog(TimesFactor, b_fc, s_g, Result);
@@ -53,11 +52,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         }
 
         /// <summary>
-        /// Unfactored overload. The NaN behaviour for s_g greater than b_fc is the same here.
+        /// Unfactored overload.
         /// </summary>
         public static double Calc(double b_fc, double s_g)
         {
-            double Result = 0.5 * System.Math.Sqrt(b_fc - s_g);
+            double Result = 0.5 * System.Math.Sqrt(b_fc * s_g);
 
             if (IsLogginActive())
                 WriteToLog(1.0, b_fc, s_g, Result);
