@@ -301,8 +301,8 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 
         public double WeldEllipticalMaxDepthCHS(double d, Angle THETA)
         {
-            // Angle is passed through in radians, which is what the equation receives.
-            return Equations.EqEllipticalMaxDepth.Calc(d, THETA.Radians);
+            // The equation takes the angle in degrees.
+            return Equations.EqEllipticalMaxDepth.Calc(d, THETA.Degrees);
         }
 
         public double WeldCircunferenceLengthCHS(double rmax, double rmin, double R)

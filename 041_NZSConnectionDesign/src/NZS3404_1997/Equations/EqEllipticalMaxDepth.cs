@@ -20,17 +20,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                     d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), THETA.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double d, double THETA) {
-            // The angle expression goes straight to Math.Cos, which takes radians. With THETA =
+            // THETA is in degrees; the half angle goes to Math.Cos in radians. With THETA =
             // 180 the cosine is 1, so d = 300 gives 300. A cosine near zero makes the result very
             // large, and a negative cosine makes it negative. Neither case is checked here.
-            double temp = TimesFactor * (d / System.Math.Cos((180 - THETA) / 2));
+            double temp = TimesFactor * (d / System.Math.Cos((180 - THETA) / 2 * System.Math.PI / 180));
             if (IsLogginActive())
                 WriteToLog(TimesFactor, d, THETA, temp);
             return temp;
         }
 
         public static double Calc(double d, double THETA) {
-            double temp = d / System.Math.Cos((180 - THETA) / 2);
+            double temp = d / System.Math.Cos((180 - THETA) / 2 * System.Math.PI / 180);
             if (IsLogginActive())
                 WriteToLog(1, d, THETA, temp);
             return temp;
