@@ -61,7 +61,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             // (180 - THETA) / 2 is computed in double because THETA is a double, so the integer
             // 180 causes no truncation. As the cosine nears zero the depth grows without bound,
             // and a zero cosine gives infinity rather than an exception.
-            double EqEllipticalMaxDepth = TimesFactor * (d_0 / System.Math.Cos((180 - THETA) / 2));
+            double EqEllipticalMaxDepth = TimesFactor * (d_0 / System.Math.Cos((180 - THETA) / 2 * System.Math.PI / 180));
             if (IsLogginActive())
             {
                 WriteToLog(TimesFactor, d_0, THETA, EqEllipticalMaxDepth);
@@ -79,7 +79,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
         public static double Calc(double d_0, double THETA)
         {
             // A d_0 of zero gives zero for any nonzero cosine.
-            double EqEllipticalMaxDepth = d_0 / System.Math.Cos((180 - THETA) / 2);
+            double EqEllipticalMaxDepth = d_0 / System.Math.Cos((180 - THETA) / 2 * System.Math.PI / 180);
             if (IsLogginActive())
             {
                 WriteToLog(1.0, d_0, THETA, EqEllipticalMaxDepth);
