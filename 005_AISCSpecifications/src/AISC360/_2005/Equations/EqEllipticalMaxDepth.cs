@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // Example: THETA = 180 makes the angle term 0 and the cosine 1, so the result equals
             // D; D = 10 gives 10. Double division does not throw: as the cosine nears zero the
             // result grows very large, and an exact zero gives infinity.
-            var returnValue = TimesFactor * (D / Math.Cos((180 - THETA) / 2));
+            var returnValue = TimesFactor * (D / Math.Cos((180 - THETA) / 2 * Math.PI / 180));
 
             if (IsLogginActive())
                 WriteToLog(TimesFactor, D, THETA, returnValue);
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             double THETA)
         {
             // Unscaled form; logs with a factor of 1.
-            var returnValue = D / Math.Cos((180 - THETA) / 2);
+            var returnValue = D / Math.Cos((180 - THETA) / 2 * Math.PI / 180);
 
             if (IsLogginActive())
                 WriteToLog(1, D, THETA, returnValue);
