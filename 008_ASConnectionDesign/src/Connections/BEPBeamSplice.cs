@@ -1806,10 +1806,10 @@ namespace ASConnectionDesign.Connections
 			if (target.RightBeam.MemberType == MemberSectionType.Tapered)
 				errors.Add(36);
 			
-			if (target.LeftBeam.SkewAngle > 0)
+			if (Math.Abs(target.LeftBeam.SkewAngle) > 0)
 				errors.Add(35);
 			
-			if (target.RightBeam.SkewAngle > 0)
+			if (Math.Abs(target.RightBeam.SkewAngle) > 0)
 				errors.Add(35);
 			
 			Errors = errors.ToArray();
