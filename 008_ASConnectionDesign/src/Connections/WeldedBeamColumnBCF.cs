@@ -1566,12 +1566,12 @@ namespace ASConnectionDesign.Connections
 				IModelJointBeamColumnFlange jointData = ModelJoint as IModelJointBeamColumnFlange;
 				var result = new List<int>();
 
-				// Error 13 marks non-prismatic members, and error 35 marks a beam skewed at a
-				// positive angle. A negative skew is not reported.
+				// Error 13 marks non-prismatic members, and error 35 marks a skewed beam, at a
+				// positive or negative angle.
 				if (!jointData.AreMembersPrismatic)
 					result.Add(13);
 
-				if (jointData.Beam.SkewAngle > 0)
+				if (Math.Abs(jointData.Beam.SkewAngle) > 0)
 					result.Add(35);
 
 				Errors = result.ToArray();
