@@ -742,7 +742,7 @@ namespace CSAConnectionDesign.Connections
             if (!jm.AreMembersPrismatic)
                 errors.Add(13);
 
-            if (jm.Beam.HasAngles)
+            if (jm.Beam != null && jm.Beam.HasAngles)
                 errors.Add(15);
 
             Errors = errors.ToArray();
