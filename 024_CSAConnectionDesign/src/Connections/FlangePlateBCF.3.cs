@@ -1911,7 +1911,7 @@ namespace CSAConnectionDesign.Connections
 
       if (!model.AreMembersPrismatic) _templist.Add(13);
       if (!model.IsFixed) _templist.Add(14);
-      if (model.Beam.HasAngles) _templist.Add(15);
+      if (model.Beam != null && model.Beam.HasAngles) _templist.Add(15);
 
       Errors = _templist.ToArray();
 
