@@ -289,7 +289,7 @@ namespace CSAConnectionDesign.Connections
 			if (!ModCnx.AreMembersPrismatic) AuxErrors.Add(13);
 
 			// The beam can not have angles
-			if (ModCnx.Beam.HasAngles) AuxErrors.Add(15);
+			if (ModCnx.Beam != null && ModCnx.Beam.HasAngles) AuxErrors.Add(15);
 
 			// Members must have both flanges equal
 			if (!ModCnx.AreSymmetricFlangesMembers) AuxErrors.Add(34);
