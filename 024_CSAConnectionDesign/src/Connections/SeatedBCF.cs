@@ -1351,7 +1351,7 @@ namespace CSAConnectionDesign.Connections
             {
                 ListErrors.Add(13);
             }
-            if (JointBCF.Beam.HasAngles == true)
+            if (JointBCF.Beam != null && JointBCF.Beam.HasAngles == true)
             {
                 ListErrors.Add(15);
             }
