@@ -1289,7 +1289,7 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
 
             List<int> errors = new List<int>();
             if (!joint.AreMembersPrismatic) errors.Add(13);
-            if (joint.Beam.HasAngles) errors.Add(15);
+            if (joint.Beam != null && joint.Beam.HasAngles) errors.Add(15);
             Errors = errors.ToArray();
             return errors.Count == 0;
         }
