@@ -2240,8 +2240,8 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// Accepts a model joint only if its column is neither haunched nor built-up. It reports 22
         /// for a haunched column and 17 for a built-up one; both tests are independent, so each
-        /// applies on its own. The cast and Jt.Column are used without null checks, so the joint
-        /// must be a beam-to-column-flange joint with a column. Errors is always set, and is empty
+        /// applies on its own. The cast is used without a null check, so the joint must be a
+        /// beam-to-column-flange joint. Errors is always set, and is empty
         /// on success.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
@@ -2250,8 +2250,8 @@ namespace CSAConnectionDesign.Connections
             object Dp = ModelJoint.DesignParameters;
 
             List<int> Result = new List<int>();
-            if (Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.Haunched) Result.Add(022);
-            if (Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.BUILT_UP) Result.Add(017);
+            if (Jt.Column != null && Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.Haunched) Result.Add(022);
+            if (Jt.Column != null && Jt.Column.MemberType == SteelFrameConnectionElements.MemberSectionType.BUILT_UP) Result.Add(017);
 
             Errors = Result.ToArray();
 
