@@ -721,8 +721,8 @@ namespace CSAConnectionDesign.Connections
         {
             var modelJoint = ModelJoint as IModelJointBeamColumnFlange;
             var errors = new List<int>();
-            if (modelJoint.Column.MemberType == MemberSectionType.Haunched) errors.Add(022);
-            if (modelJoint.Column.MemberType == MemberSectionType.BUILT_UP) errors.Add(017);
+            if (modelJoint.Column != null && modelJoint.Column.MemberType == MemberSectionType.Haunched) errors.Add(022);
+            if (modelJoint.Column != null && modelJoint.Column.MemberType == MemberSectionType.BUILT_UP) errors.Add(017);
             Errors = errors.ToArray();
             return errors.Count == 0;
         }
