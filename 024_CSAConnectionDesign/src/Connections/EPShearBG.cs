@@ -935,8 +935,8 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// All errors are collected rather than stopping at the first, so the caller can report
         /// every reason together. Code 13 means the members are not prismatic, and code 16 means
-        /// the beam is sloped. ModelJoint must be a girder-beam joint with a beam, because neither
-        /// is checked for null.
+        /// the beam is sloped. ModelJoint must be a girder-beam joint, because the cast is not
+        /// checked for null.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out Int32[] Errors)
         {
@@ -945,7 +945,7 @@ namespace CSAConnectionDesign.Connections
             var ErrorsLst = new List<Int32>();
 
             if (!ModelJointCast.AreMembersPrismatic) ErrorsLst.Add(13);
-            if (ModelJointCast.Beam.HasSlopeAngle) ErrorsLst.Add(16);
+            if (ModelJointCast.Beam != null && ModelJointCast.Beam.HasSlopeAngle) ErrorsLst.Add(16);
 
             Errors = ErrorsLst.ToArray();
 
