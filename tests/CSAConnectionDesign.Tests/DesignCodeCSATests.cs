@@ -87,5 +87,12 @@ namespace CSAConnectionDesign.Tests
             // elasticity does not enter.
             Assert.Equal(65.71, m_code.HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes.HSS_CALVALIN, 200000.0, 350.0), 2);
         }
+
+        [Fact]
+        public void RectangularMitredKneeWallLimitFallsAsTheYieldStressRises()
+        {
+            // By hand for a rectangular tube of Fy 350 MPa: 670 / sqrt(350) = 35.81.
+            Assert.Equal(35.81, m_code.HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes.HSS_RECT, 200000.0, 350.0), 2);
+        }
     }
 }
