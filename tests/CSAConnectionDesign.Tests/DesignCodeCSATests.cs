@@ -94,5 +94,14 @@ namespace CSAConnectionDesign.Tests
             // By hand for a rectangular tube of Fy 350 MPa: 670 / sqrt(350) = 35.81.
             Assert.Equal(35.81, m_code.HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes.HSS_RECT, 200000.0, 350.0), 2);
         }
+
+        [Fact]
+        public void FourRowRuptureWithPryingPairsTheInnerPryingWithTheInnerRows()
+        {
+            // P_t = 40, Q_maxo = 35, Q_maxi = 0, T_b = 20, d_0 = 100, d_1 = 500: inner rows pried and
+            // outer rows at T_b give 2*40*500 + 2*20*100 = 44000, above 2*5*100 + 2*40*500 = 41000.
+            Assert.Equal(44000.0, m_code.BoltRupturePrying_4RowExtendedUnstiffened(40.0, 35.0, 0.0, 20.0, 100.0, 500.0), 6);
+            Assert.Equal(44000.0, m_code.BoltRupturePrying_4RowExtendedStiffened(40.0, 35.0, 0.0, 20.0, 100.0, 500.0), 6);
+        }
     }
 }
