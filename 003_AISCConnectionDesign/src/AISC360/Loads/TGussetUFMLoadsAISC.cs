@@ -126,10 +126,10 @@ namespace AISCConnectionDesign.AISC360.Loads
                     Vb, zb - m_braces[BraceIndex].AlphaBar);
             }
             else if (m_braces[BraceIndex].ConnectorToColumn != null &&
-                m_braces[BraceIndex].Alpha < m_braces[BraceIndex].GussetSetBackColumn + DesignTolerances.Length)
+                m_braces[BraceIndex].AlphaBar < m_braces[BraceIndex].GussetSetBackColumn + DesignTolerances.Length)
             {
-                // Column-only branch: tested against Alpha, not AlphaBar, and only when the
-                // beam-only branch did not apply; beam outputs stay zero.
+                // Column-only branch: tested against AlphaBar, as the beam-only branch tests BetaBar,
+                // and only when the beam-only branch did not apply; beam outputs stay zero.
                 Hc = m_designCode.ColumnConnectorEdgeForceHc(
                     m_loads.BraceAxial(BraceIndex),
                     m_braces[BraceIndex].CosAngle);
