@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.Loads
                 // vertical eccentricity.
                 Mb = this.m_designCode.BeamConnectorEdgeForceMb(Vb, m_braces[braceIndex].ConnectorToBeam.VerticalEccentricity);
             }
-            else if (m_braces[braceIndex].ConnectorToColumn != null && m_braces[braceIndex].Alpha < m_braces[braceIndex].GussetSetBackColumn + MathEx.ZERO)
+            else if (m_braces[braceIndex].ConnectorToColumn != null && m_braces[braceIndex].AlphaBar < m_braces[braceIndex].GussetSetBackColumn + MathEx.ZERO)
             {
                 Hc = this.m_designCode.ColumnConnectorEdgeForceHc(m_loads.BraceAxial(braceIndex), m_braces[braceIndex].CosAngle);
                 Vc = this.m_designCode.ColumnConnectorEdgeForceVc(m_loads.BraceAxial(braceIndex), m_braces[braceIndex].SinAngle);
