@@ -1435,9 +1435,9 @@ namespace CSAConnectionDesign.Connections
 				errors.Add(36);
 			if (joint.RightBeam.MemberType == MemberSectionType.MSTypeTSect)
 				errors.Add(36);
-			if (joint.LeftBeam.SkewAngle > 0.0)
+			if (Math.Abs(joint.LeftBeam.SkewAngle) > 0.0)
 				errors.Add(35);
-			if (joint.RightBeam.SkewAngle > 0.0)
+			if (Math.Abs(joint.RightBeam.SkewAngle) > 0.0)
 				errors.Add(35);
 			Errors = errors.ToArray();
 			return errors.Count == 0;
