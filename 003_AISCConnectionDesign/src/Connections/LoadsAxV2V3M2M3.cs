@@ -122,11 +122,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsAxV2V3M2M3 target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsAxV2V3M2M3Record record in this)
 			{
