@@ -107,13 +107,11 @@ namespace ENConnectionDesign.Connections
         #region IDataTable Members
 
         /// <summary>
-        /// Replaces the target's rows with copies of this table's rows. When this table is empty
-        /// the target is left unchanged rather than cleared.
+        /// Replaces the target's rows with copies of this table's rows; an empty table empties the
+        /// target.
         /// </summary>
         public void CopyDataTo(LoadsAxV2V3M2M3 target)
         {
-            if (Count == 0)
-                return;
             target.Clear();
 
             foreach (ILoadsAxV2V3M2M3Record record in this)
