@@ -69,13 +69,10 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Nothing happens for an empty source, so the target keeps its rows; otherwise the target
-        /// is cleared and rebuilt row by row.
+        /// The target is cleared and rebuilt row by row, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsAxV2V3M2M3 target)
         {
-            if (Count == 0)
-                return;
             target.Clear();
             foreach (ILoadsAxV2V3M2M3Record source in this)
             {
