@@ -171,20 +171,17 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedPlate
 		private double GetRectangularChordCompressiveParameterN()
 		{
 			// The code functions expect compression as positive, so the column axial sign is
-			// flipped; Math.Sign gives zero for zero load and the stress then comes from the
-			// moment alone.
-			double sign = -Math.Sign(m_loads.ColAxial()); // Positive when in compression
+			// flipped.
 			// The rectangular chord uses the most compressive stress, while the round chord below
 			// uses the least compressive one.
-			double sigma = m_designCode.HSSRectChordStressMostCompressive(sign * Math.Abs(m_loads.ColAxial()),
+			double sigma = m_designCode.HSSRectChordStressMostCompressive(-m_loads.ColAxial(),
 				m_member.GrossArea, Math.Abs(m_loads.ColMoment()), m_member.SectionModulus);
 			return m_designCode.HSSRectChordStressParameterN(sigma, GetMemberFy());
 		}
 
 		private double GetRoundChordCompressiveParameterNp()
 		{
-			double sign = -Math.Sign(m_loads.ColAxial()); // Positive when in compression
-			double sigma = m_designCode.HSSRoundChordStressLeastCompressive(sign * Math.Abs(m_loads.ColAxial()), m_member.GrossArea,
+			double sigma = m_designCode.HSSRoundChordStressLeastCompressive(-m_loads.ColAxial(), m_member.GrossArea,
 				Math.Abs(m_loads.ColMoment()), m_member.SectionModulus);
 			return m_designCode.HSSRoundChordStressParameterNp(sigma, GetMemberFy());
 		}
