@@ -78,8 +78,6 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
         #region Beam
 
 
-        double? m_beta;
-
         double? m_Avc;
 
         #region Utilities      
@@ -359,10 +357,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
 
         double GetBeta()
         {
-            // Beta depends on the moments of the current load case, so it is recomputed on each
-            // call.
-            m_beta = m_designCode.TransformationParameterRight(m_loads.InPlaneMoment(), m_loads.InPlaneMomentLeft());
-            return m_beta.Value;
+            // Beta depends on the moments of the current load case, so it is computed on each call.
+            return m_designCode.TransformationParameterRight(m_loads.InPlaneMoment(), m_loads.InPlaneMomentLeft());
         }
 
         double GetOmegaReductionFactorAtTopFlange()
