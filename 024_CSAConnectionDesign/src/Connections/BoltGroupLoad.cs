@@ -120,15 +120,8 @@ namespace CSAConnectionDesign.Connections
         /// <param name="target">The target into which this data should be copied.</param>
         public void CopyDataTo(BoltGroupLoad target)
         {
-            // An empty source clears the target and returns, so copying from an empty table
-            // leaves the target empty.
-            if (this.Count == 0)
-            {
-                target.Clear();
-                return;
-            }
             // Clearing first makes the target end with exactly the source rows in source order,
-            // rather than having them added after its old ones.
+            // rather than having them added after its old ones; an empty source leaves it empty.
             target.Clear();
             foreach (IBoltGroupLoadRecord lRecord in this)
             {

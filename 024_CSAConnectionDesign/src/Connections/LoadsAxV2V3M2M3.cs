@@ -139,14 +139,8 @@ namespace CSAConnectionDesign.Connections
         /// <param name="target">The target into which this data should be copied.</param>
         public void CopyDataTo(LoadsAxV2V3M2M3 target)
         {
-            // An empty source clears the target and returns, so copying from an empty table
-            // leaves the target empty.
-            if (this.Count == 0)
-            {
-                target.Clear();
-                return;
-            }
-            // Clearing first makes the target hold exactly the source rows, in source order.
+            // Clearing first makes the target hold exactly the source rows, in source order; an
+            // empty source leaves it empty.
             target.Clear();
             foreach (ILoadsAxV2V3M2M3Record lRecord in this)
             {
