@@ -679,11 +679,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
         /// welds run both ends of the plate. The flange weld length is 2 × (inner flange depth -
         /// fillet radius). Otherwise, only the plate width is welded transversely with two welds.
         /// </summary>
-        private double WeldToSupportCapacity(double weldSize, double weldXu)
-        {
-            return WeldToSupportCapacity(weldSize, weldXu, m_topPlate.Width);
-        }
-
         private double WeldToSupportCapacity(double weldSize, double weldXu, double plateWidth)
         {
             if (m_support.IsConnectedAtWeb)
@@ -711,7 +706,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
             // left out of the report and of the weld-size optimization.
             if (m_supportWelds.TopPlateWeldType != WeldTypeDraw.None)
                 return null;
-            return WeldToSupportCapacity(m_topWeldSizeSupport, m_supportWelds.TopPlateWeldStrength);
+            return WeldToSupportCapacity(m_topWeldSizeSupport, m_supportWelds.TopPlateWeldStrength, m_topPlate.Width);
         }
 
         /// <summary>
