@@ -297,7 +297,6 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             double[] hb_ = new double[] { 0.5, 0.6666666666666666, 1.0, 1.5, 2.0 };
             double[,] alpha_ = new double[,] { { 1.0, 0.9, 0.72, 0.615, 0.55, 0.505, 0.47, 0.445, 0.425 }, { 1.0, 0.87, 0.7, 0.615, 0.555, 0.515, 0.485, 0.465, 0.445 }, { 1.0, 0.85, 0.715, 0.633, 0.587, 0.552, 0.528, 0.508, 0.49 }, { 1.0, 0.857, 0.74, 0.677, 0.637, 0.61, 0.59, 0.573, 0.562 }, { 1.0, 0.868, 0.773, 0.717, 0.683, 0.659, 0.641, 0.628, 0.616 } };
             double hbd_ = 5.0;
-            double hdd_ = 0.5;
             double bt = b / t;
             double hb = h / b;
             // Row index for b/t: rounding 0.2 * b/t gives the nearest multiple of 5, so b/t 12
@@ -309,7 +308,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // nhb1_ is always the next row.
             int nhb_ = Math.Min(Math.Max(0, Array.FindLastIndex(hb_, v => v <= hb + MathEx.ZERO)), hb_.Length - 2);
             int nhb1_ = nhb_ + 1;
-            hdd_ = hb_[nhb1_] - hb_[nhb_];
+            double hdd_ = hb_[nhb1_] - hb_[nhb_];
             double db1 = bt - bt_[nbt_];
             double dh1 = hb - hb_[nhb_];
             double b1_ = (alpha_[nhb_, nbt1_] - alpha_[nhb_, nbt_]) / hbd_;
