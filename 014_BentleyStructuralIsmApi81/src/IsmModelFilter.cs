@@ -238,9 +238,8 @@ namespace Bentley.Structural.Ism.Api_8_1
 
         public override bool KeepObjectType(IsmObjectType ismObjectType)
         {
-            // The second test matches only a type whose property map is cached, so a type that was
-            // never added is not kept.
-            return m_keeperPropertyNames.ContainsKey(ismObjectType) || (ismObjectType == m_cachedLastObjectType && m_cachedKeeperPropertiesForLastObjectType != null);
+            // Only a type added with AddKeeperObjectType is kept; the cache holds no other type.
+            return m_keeperPropertyNames.ContainsKey(ismObjectType);
         }
 
         public override bool KeepObjectTypeProperty(IsmObjectType ismType, string ismPropertyName)
