@@ -22,11 +22,18 @@ namespace ConnectionDesignFramework.Design
         }
 
         /// <summary>
-        /// A null Owner makes this throw. Equals is not overridden, so the hash is used together
-        /// with reference equality.
+        /// A null Owner makes this throw.
         /// </summary>
         public override int GetHashCode() {
             return ((31 * mID.GetHashCode()) + mOwner.GetHashCode());
+        }
+
+        /// <summary>
+        /// Two warnings are equal for the same owner object (by reference) and ID.
+        /// </summary>
+        public override bool Equals(object obj) {
+            Warning other = obj as Warning;
+            return other != null && ReferenceEquals(other.mOwner, mOwner) && other.mID == mID;
         }
     }
 }

@@ -36,19 +36,17 @@ namespace ConnectionDesignFramework.Design
 		}
 		
 		/// <summary>
-		/// Duplicates (same owner reference and ID) are dropped. The check makes a
+		/// Duplicates are dropped according to Warning's equality. The Contains check makes a
 		/// repeated add a no-op.
 		/// </summary>
 		public void Add(HashSet<Warning> List, object Owner, int ID)
 		{
 			Warning tmpWarning = new Warning(Owner, ID);
 			
-			foreach (Warning tmpExisting in List)
-			{
-				if (tmpExisting.Owner == Owner && tmpExisting.ID == ID)
-					return;
-			}
-			List.Add(tmpWarning);
+			if (List.Contains(tmpWarning))
+				return;
+			else
+				List.Add(tmpWarning);
 		}
 		
 		/// <summary>
