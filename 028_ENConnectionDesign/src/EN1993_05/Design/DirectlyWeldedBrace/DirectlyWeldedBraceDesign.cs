@@ -265,7 +265,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
             // it is held at zero and the heel length becomes zero.
             eccentricityFactor = Math.Max(0, (m_braceInfo.Width / 2 - Math.Abs(m_braceInfo.VerticalEccentricity)) / m_braceInfo.Width);
             var heelWeldLength = MathEx.Round(ERoundingType.RoundUp, eccentricityFactor * numNeededWeldLengths, delta);
-            m_optimizableParameters = new WeldedBraceOptimizableDesignInfo(toeWeldLength, heelWeldLength);
+            // The constructor takes (heel, toe), so the heel value is passed first.
+            m_optimizableParameters = new WeldedBraceOptimizableDesignInfo(heelWeldLength, toeWeldLength);
             // Subscribers are told only after the new lengths are stored, so they read the updated
             // HeelWeldLength and ToeWeldLength.
             AfterOptimization();
