@@ -1073,10 +1073,11 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 double shearResistanceAtSingleNotch = GetBeamShearCapacity();
 
-                // This path always uses the top flange for the tee section, whichever side is
-                // notched.
-                double E_TEE = m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfTop,
-                    m_notch.dnt, m_notch.dnb, m_beam.tfTop, m_beam.tw);
+                // This path uses the flange on the notched side for the tee section.
+                double E_TEE = (BeamHasTopNotch()) ? m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfTop,
+                    m_notch.dnt, m_notch.dnb, m_beam.tfTop, m_beam.tw)
+                    : m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfBottom,
+                    m_notch.dnt, m_notch.dnb, m_beam.tfBottom, m_beam.tw);
                 return m_designCode.MomentResistanceAtSingleNotchedBeam(GetDesignShear(),
                     shearResistanceAtSingleNotch, GetBeamFy(), E_TEE);
             }
