@@ -189,6 +189,10 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
             // Run comes last, after every variable is registered.
             this.m_optimizer.Run();
+
+            // The bottom design takes the optimized thicknesses of the top design.
+            this.m_bottomDesign.TopPlateThickness = this.m_topDesign.TopPlateThickness;
+            this.m_bottomDesign.BottomPlateThickness = this.m_topDesign.BottomPlateThickness;
         }
 
         public void Report()
