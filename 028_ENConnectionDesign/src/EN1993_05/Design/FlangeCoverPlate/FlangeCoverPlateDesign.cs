@@ -689,7 +689,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		private double GetNetTension()
 		{
 			if (NetTensionOccurs())
-				return m_loads.InPlaneMoment() / m_member.Depth - GetCompressiveAxialDueToPermanentLoad() * 0.5;
+				return Math.Abs(m_loads.InPlaneMoment()) / m_member.Depth - GetCompressiveAxialDueToPermanentLoad() * 0.5;
 			return 0.0;
 		}
 
