@@ -248,7 +248,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         {
             double singleBoltHorizontalBearingResistance =
                   m_designCode.SingleBoltHorizontalBearingResistance(m_brace.LongitudinalEdgeDistance, Math.Max(0, GetExtremeBoltMinimumVerticalDistanceToBraceEdge()),
-                  m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetBraceFu(), m_bolts.Diameter, GetBoltPlateLongitudinalHoleSize(), m_brace.WebThickness, m_boltsRowsLongitudinally,
+                  m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetBraceFu(), m_bolts.Diameter, GetBoltBraceLongitudinalHoleSize(), m_brace.WebThickness, m_boltsRowsLongitudinally,
                   m_brace.HoleType, m_brace.SlotDirection == SlotDirection.Longitudinal);
             double bearingResistance = m_designCode.BoltGroupConcentricBearingResistance(1, singleBoltHorizontalBearingResistance, GetTotalBoltNumber());
             return m_designCode.DesignBoltBearingResistanceInCoverSplice(m_bolts.Diameter, GetPackingThicknessBraceSide(), GetSpliceLength(), bearingResistance);
