@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
 
         private bool PanelShearLoadAboveTolerance()
         {
-            if (m_loads.PanelZoneShear() > DesignCodeEN.ToleranceForForces())
+            if (Math.Abs(m_loads.PanelZoneShear()) > DesignCodeEN.ToleranceForForces())
             {
                 return true;
             }
