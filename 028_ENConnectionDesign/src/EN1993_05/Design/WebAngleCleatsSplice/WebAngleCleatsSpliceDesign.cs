@@ -233,8 +233,8 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
                     GetBoltPlateHoleSize(),
                     m_webAngles.AngleThickness,
                     GetConnectorNumber(),
-                    m_webAngles.HoleType,
-                    m_webAngles.SlotDirection == SlotDirection.Vertical);
+                    m_divisionPlate.HoleType,
+                    m_divisionPlate.SlotDirection == SlotDirection.Vertical);
         }
 
         private double GetSingleBoltAngleHorizontalBearingCapacityAtPlateSide()
@@ -511,10 +511,11 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
 
         private int GetMaximumNumberOfDivisionPlateSideBoltRows()
         {
-            // Unlike the member side, the horizontal edge distance is not taken off here, so the
-            // result works out to the current row count minus edge/spacing, truncated.
+            // As on the member side, the horizontal edge distance is taken off here, so the
+            // result works out to the current row count.
             double remainderSpace = m_webAngles.CleatLegLength -
-                                    (PlateBoltsRows - 1) * m_divPlateBoltGroup.TransverseSpacing;
+                                    (PlateBoltsRows - 1) * m_divPlateBoltGroup.TransverseSpacing -
+                                    m_webAngles.DivisionPlateSideHorizontalEdgeDistance;
             return
                 MathEx.Trunc((m_webAngles.CleatLegLength - m_webAngles.DivisionPlateSideHorizontalEdgeDistance - remainderSpace) /
                     m_divPlateBoltGroup.TransverseSpacing + 1.0);
