@@ -847,8 +847,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                                                     int n)
         {
             // The condition compares bearing resistance against shear resistance to choose the
-            // governing branch. For multi-plane connections both branches pass FvRd, and only the
-            // single-connector false branch uses FbRd.
+            // governing branch. The true branch passes FvRd and the false branch passes FbRd, for
+            // both single and multi-plane connections.
             if (EqBoltShearAndBearingCapacity.Condition(FbRd, FvRd))
             {
                 if (connectorNumber > 1)
@@ -864,7 +864,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             {
                 if (connectorNumber > 1)
                 {
-                    return EqBoltShearAndBearingCapacity.CalcFalse(connectorNumber, n, FvRd);
+                    return EqBoltShearAndBearingCapacity.CalcFalse(connectorNumber, n, FbRd);
                 }
                 else
                 {
