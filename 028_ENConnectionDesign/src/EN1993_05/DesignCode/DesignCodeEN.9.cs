@@ -860,10 +860,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
             //step 3, 4
             double lamdap = b / tf / (28.4 * epsilon * Math.Sqrt(kSigima));
-            // Outstand reduction factor (lambda_p − 0.188) / lambda_p². It is used
-            // unconditionally, so it only holds when the flange is slender enough for a reduction
-            // to apply.
-            double rho = (lamdap - 0.188) / Math.Pow(lamdap, 2);
+            // Outstand reduction factor (lambda_p − 0.188) / lambda_p². It applies when
+            // lambda_p exceeds 0.748; at or below that the flange is fully effective.
+            double rho = lamdap <= 0.748 ? 1.0 : (lamdap - 0.188) / Math.Pow(lamdap, 2);
             double ro_b = rho * b;
             b_eff_f = ro_b;
 
@@ -900,6 +899,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double A1 = (b_w_f + bf) * tf + hw * tw; //section geometrical properties
 
             GetMemberClass4CentroidSectionStep1(b_w_f, bf, tf, hw, tw, A1, out double sY, out zS);
+            double sY0 = sY;
 
             double temp_zG = 0;
 
@@ -949,10 +949,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 // The area of the ineffective web strip c × tw is removed from A1 to get the
                 // effective area used for the new centroid.
                 double b_net = A1 - c * tw;
-                // sY is accumulated across passes instead of being reset from the step 2 value.
-                // Because of this, each pass adds the moment of the ineffective web strip c again,
-                // on top of the earlier additions.
-                sY = sY + (c * tw * (hw / 2 - b_1 - c / 2));
+                // sY is reset from the step 2 value on each pass, and the moment of the
+                // ineffective web strip c for this pass is added to it.
+                sY = sY0 + (c * tw * (hw / 2 - b_1 - c / 2));
 
                 temp_zG = sY / b_net;
             }
@@ -1017,9 +1016,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double Wny_1 = I_eff_y / (h1 + tf);
             double Wny_2 = I_eff_y / (h2 + tf);
 
-            // The larger of the two moduli is returned. They differ only through h1 and h2, so
-            // this is the modulus at the fibre closer to the neutral axis.
-            return Math.Max(Wny_1, Wny_2);
+            // The smaller of the two moduli is returned. They differ only through h1 and h2, so
+            // this is the modulus at the fibre further from the neutral axis.
+            return Math.Min(Wny_1, Wny_2);
         }
         #endregion
 
