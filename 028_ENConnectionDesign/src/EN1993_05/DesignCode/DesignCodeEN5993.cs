@@ -36,9 +36,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
             // This uses the same banding scheme as FactorKtiShearLag, with the ratio Ls/sd and
             // boundaries 1.2, 2, 3 and 4. For example, Ls = 60 and sd = 40 give 1.5, which returns
-            // 0.62. Ratios below 1.2 are returned unchanged. If sd is zero, the ratio is infinite
+            // 0.62. Ratios below 1.2 return half the ratio. If sd is zero, the ratio is infinite
             // or NaN and the method returns 1.0.
-            if (Ls / sd + eps < 1.2) return Ls / sd;
+            if (Ls / sd + eps < 1.2) return 0.5 * Ls / sd;
             else if (Ls / sd + eps < 2.0) return 0.62;
             else if (Ls / sd + eps < 3.0) return 0.75;
             else if (Ls / sd + eps < 4.0) return 0.87;
