@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					t_guss.ToSmartString( DataType.Distance, "{2}[", "]{2}" ),
 					mu_tab.ToSmartString(),
 					gamma_M0.ToSmartString(),
-					Result.ToSmartString( DataType.Pressure, "{2}[", "]{2}" ), "SCI P358 p.263", EQuationPriority.Medium );
+					Result.ToSmartString( DataType.Force, "{2}[", "]{2}" ), "SCI P358 p.263", EQuationPriority.Medium );
 			}
 			else
 			{
@@ -56,7 +56,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					t_guss.ToSmartString( DataType.Distance, "{2}[", "]{2}" ),
 					mu_tab.ToSmartString(),
 					gamma_M0.ToSmartString(),
-					Result.ToSmartString( DataType.Pressure, "{2}[", "]{2}" ), "SCI P358 p.263", EQuationPriority.Medium );
+					Result.ToSmartString( DataType.Force, "{2}[", "]{2}" ), "SCI P358 p.263", EQuationPriority.Medium );
 			}
 		}
 
