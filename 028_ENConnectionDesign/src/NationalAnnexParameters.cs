@@ -216,14 +216,18 @@ namespace ENConnectionDesign
 
       public ILinearEquation lambda_LT { get { return m_lambda_LT; } }
 
+      [DataMember]
       public ModificationFactor alphaLTFactorType { get; set; }
 
       public ILinearEquation alpha_LT { get { return m_alpha_LT; } }
 
+      [DataMember]
       public ModificationFactor ModificationFactorType { get; set; }
 
+      [DataMember]
       public double ModificationFactorValue { get; set; }
 
+      [DataMember]
       public double BetaFactor { get; set; }
 
       [DataContract(Namespace = "ENConection Design Data ver 4")]
