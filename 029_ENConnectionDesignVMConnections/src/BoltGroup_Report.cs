@@ -55,7 +55,7 @@ namespace ENConnectionDesignVM.Connections
             //Nivel 2
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000084); //Calculation Report
             if (mConnection.IsActive(4))
-                Reporter.Value(ENStrings.LABEL_GON_00000002, mConnection.PryingFactor.ToSmartString(DataType.FORCE)); //beta
+                Reporter.Value(ENStrings.LABEL_GON_00000002, mConnection.PryingFactor.ToSmartString()); //beta
             Reporter.TitleEnd();
             // Closes the Visualizations block: Calculation Report, the unnamed level, then the
             // top-level title.
