@@ -131,11 +131,13 @@ namespace ENConnectionDesignVM.Connections
                 Reporter.Value(ENStrings.LABEL_SCR_0000010E, mConnection.Cb.ToUnitSystem().ToSmartString());
 
             Reporter.TitleEnd();
-            // The first close ends the notch group and the second ends the member's top section,
-            // which returns the nesting to the level this block started at.
+            // The first close ends the notch group and the next two end the member's group and top
+            // section, which returns the nesting to the level this block started at.
+            Reporter.TitleEnd();
             Reporter.TitleEnd();
 
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000123);
+            Reporter.TitleBegin(string.Empty);
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000087);
             if (mConnection.IsActive(56))
                 Reporter.Value(ENStrings.LABEL_SCR_00000048, mConnection.SupportSection);
