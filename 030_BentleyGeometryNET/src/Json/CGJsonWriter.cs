@@ -150,18 +150,19 @@ namespace Bentley.GeometryNET.Json
             }
 
         /// <summary>
-        /// Only Outer and Inner produce a value. Any other loop type writes the property name, when
-        /// inside an object, with no value after it, which leaves the JSON writer expecting one.
+        /// Only Outer and Inner produce a value. Any other loop type writes nothing, not even the
+        /// property name, so the member is absent from the output.
         /// </summary>
         protected override void SerializeMember(LoopType loopType, string name)
         {
-            WriteConditionalPropertyName(name);
             if (loopType == LoopType.Outer)
             {
+                WriteConditionalPropertyName(name);
                 m_writer.WriteValue("Parity");
             }
             else if (loopType == LoopType.Inner)
             {
+                WriteConditionalPropertyName(name);
                 m_writer.WriteValue("InteriorToLeft");
             }
         }
