@@ -317,8 +317,8 @@ namespace GBConnectionDesignVM.Connections
             // Yield and ultimate strengths also come from the joint and are always printed,
             // whatever the anchor material's active flag says. Each value is tagged with the unit
             // of the sample quantity before it is converted for display.
-            Reporter.Value(GBStrings.LABEL_RCL_0000004B, Quantity.FromSample(mJoint.AnchorFy, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
-            Reporter.Value(GBStrings.LABEL_RCL_0000004C, Quantity.FromSample(mJoint.AnchorFu, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
+            Reporter.Value(GBStrings.LABEL_RCL_0000004B, Quantity.FromSample(mJoint.AnchorFy, Quantity.ParsePersistenceString("0 nw mm-2")).ToUnitSystem().ToSmartString());
+            Reporter.Value(GBStrings.LABEL_RCL_0000004C, Quantity.FromSample(mJoint.AnchorFu, Quantity.ParsePersistenceString("0 nw mm-2")).ToUnitSystem().ToSmartString());
            
             // This closes the anchors title. The next two calls close the empty geometry title and
             // then the base plate title, so the order of TitleEnd calls must match the order of
