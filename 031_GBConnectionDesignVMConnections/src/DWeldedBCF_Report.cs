@@ -153,7 +153,7 @@ namespace GBConnectionDesignVM.Connections
       if (mConnection.IsActive(34)) Reporter.Value(GBStrings.LABEL_RCL_0000007F, mConnection.IsSloped.ToYesNoString());
       //-------------------------------------------
       if (mConnection.TransStiffenerLength_Visible())
-        Reporter.Value(GBStrings.LABEL_RCL_00000093, Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+        Reporter.Value(GBStrings.LABEL_RCL_00000093, Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
       if (mConnection.IsActive(35)) Reporter.Value(GBStrings.LABEL_RCL_00000080, mConnection.Ls.ToUnitSystem().ToSmartString());
       if (mConnection.IsActive(36)) Reporter.Value(GBStrings.LABEL_RCL_00000081, mConnection.Bs.ToUnitSystem().ToSmartString());
       if (mConnection.IsActive(37)) Reporter.Value(GBStrings.LABEL_RCL_00000082, mConnection.CcLength.ToUnitSystem().ToSmartString());
