@@ -518,9 +518,9 @@ namespace GBConnectionDesignVM.Connections
 
             if (mConnection.TransStiffenerLength_Visible())
             {
-                // The sample here is "0 in", not "0 mm", so the stored number is read as inches
-                // before conversion. For example, 12 becomes 12 in.
-                Reporter.Value(LanguageStrings.GBStrings.LABEL_RCL_00000093, Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                // The stored number is read as millimetres before conversion. For example, 300
+                // becomes 300 mm.
+                Reporter.Value(LanguageStrings.GBStrings.LABEL_RCL_00000093, Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.IsActive(57))
