@@ -371,9 +371,8 @@ namespace GBConnectionDesignVM
             {
                // A null criteria array means no filter, and the full collection is returned. One
                // criterion is passed alone and two or more pass only the first two, so any further
-               // entries are ignored. An empty, non-null array still reaches the one-argument
-               // branch and reads Criteria[0], which throws IndexOutOfRangeException.
-               if (Criteria == null)
+               // entries are ignored. An empty, non-null array is treated the same as null.
+               if (Criteria == null || Criteria.Length == 0)
                   return mArticleFactoryURBrace_GussetPlate_Material.CreateCollection();
                else if (Criteria.Length <= 1)
                   return mArticleFactoryURBrace_GussetPlate_Material.CreateCollection(Criteria[0]);
@@ -386,8 +385,8 @@ namespace GBConnectionDesignVM
             {
                // Works the same way as the material list above: null gives every weld, one entry
                // filters on that entry, and two or more use only the first two. An empty non-null
-               // array throws on Criteria[0].
-               if (Criteria == null)
+               // array is treated the same as null.
+               if (Criteria == null || Criteria.Length == 0)
                   return mArticleFactoryURBrace_ReinforcementWeld.CreateCollection();
                else if (Criteria.Length <= 1)
                   return mArticleFactoryURBrace_ReinforcementWeld.CreateCollection(Criteria[0]);
