@@ -512,9 +512,9 @@ namespace GBConnectionDesignVM.Connections
             }
             if (mConnection.TransStiffenerLength_Visible())
             {
-                // The stiffener length takes its unit from an "0 in" sample. Other joint
-                // quantities here use "0 mm", so a raw 3 is read as 3 inches, not millimetres.
-                Reporter.Value(GBStrings.LABEL_RCL_00000093,Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                // The stiffener length takes its unit from a "0 mm" sample, like the other joint
+                // quantities here, so a raw 3 is read as 3 millimetres.
+                Reporter.Value(GBStrings.LABEL_RCL_00000093,Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
             }
             if (mConnection.IsActive(76))
             {
