@@ -227,6 +227,7 @@ namespace General.ControlsBuilder.MatrixToolbar
             // Holds a visibility linker found before the item exists, so it can be attached once
             // the item is created.
             IPropertyLinker<bool> IsVisibleLinker = null;
+            IconAttribute pendingIcon = null;
 
             foreach (var propertyPair in item.Properties)
             {
@@ -266,9 +267,11 @@ namespace General.ControlsBuilder.MatrixToolbar
                 if (propertyPair.Reader.HasAttribute<IconAttribute>())
                 {
                     // The icon goes onto the item made so far; when the icon member comes before
-                    // the item-defining member, generatedItem is still null and
-                    // CreateIconDescriptor throws.
-                    CreateIconDescriptor(propertyPair.Reader.Attribute<IconAttribute>(), generatedItem);
+                    // the item-defining member, it is held until the item exists.
+                    if (generatedItem == null)
+                        pendingIcon = propertyPair.Reader.Attribute<IconAttribute>();
+                    else
+                        CreateIconDescriptor(propertyPair.Reader.Attribute<IconAttribute>(), generatedItem);
                 }
 
                 if (propertyPair.Reader.HasAttribute<MatrixToolbarIsVisibleAttribute>())
@@ -338,6 +341,11 @@ namespace General.ControlsBuilder.MatrixToolbar
                 }
             }
 
+
+            if (pendingIcon != null && generatedItem != null && generatedItem.Icon.IconName == null)
+            {
+                CreateIconDescriptor(pendingIcon, generatedItem);
+            }
 
             // Added even when no member defined an item, in which case a null entry enters the
             // list.
