@@ -199,7 +199,7 @@ namespace General.ControlsBuilder.PreviewReport
 							break;
 
 						case "Print_Paper":
-							this.PrintPaper = Convert.ToString(element.Value);
+							this.PrintPaper = string.Concat(element.Nodes().OfType<XText>().Select(t => t.Value));
 							break;
 
 						case "Landscape":
