@@ -50,9 +50,9 @@ namespace General.ControlsBuilder {
                 else if (action is Action) {
                     if (m_progress != null) {
                         // Plain actions divide by count minus one, so with 5 actions they report
-                        // 0, 0.25, 0.5, 0.75, 1. With a single action the divisor is 0, giving NaN
-                        // for step 0.
-                        m_progress.Progress = step / (double)(m_actionsCount - 1);
+                        // 0, 0.25, 0.5, 0.75, 1. With a single action the divisor is held at 1,
+                        // giving 0 for step 0.
+                        m_progress.Progress = step / (double)Math.Max(1, m_actionsCount - 1);
                     }
                     ((Action)action)();
                     step++;
