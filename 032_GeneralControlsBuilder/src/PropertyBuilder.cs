@@ -633,8 +633,9 @@ namespace General.ControlsBuilder
                 result = CreateComboBoxProperty(properties, propertyName, propertyLabel(propertyName), actionResult, comboItems(propertyName), isVisibleFunc, isEditableCombo);
             }
 
-            // result is null when a table has no rows, and this line then throws.
-            result.PropertyJustification = TextJustification.Right;
+            // result is null when a table has no rows, so the justification is set only on an item.
+            if (result != null)
+                result.PropertyJustification = TextJustification.Right;
             return result;
         }
         #endregion Public Methods

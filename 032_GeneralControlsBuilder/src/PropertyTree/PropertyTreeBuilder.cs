@@ -734,7 +734,8 @@ namespace General.ControlsBuilder.PropertyTree
 								key => ((getIsEditableComboMethod == null) ? (false) : (getIsEditableComboMethod.Invoker.Get<bool>(m_source, key))),
 								(key, value) => ((getValidateMethod == null) ? (string.Empty) : ((string)(getValidateMethod.Invoker.Get(m_source, new object[] { key, value })))), propertyAttribute.IsReadOnly ? null : updateValue);
 
-							treeNodesChildren.Add(new PropertyTreeNode(item));
+							if (item != null)
+								treeNodesChildren.Add(new PropertyTreeNode(item));
 						}
 					}));
 
