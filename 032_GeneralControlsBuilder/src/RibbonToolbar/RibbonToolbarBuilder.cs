@@ -169,6 +169,10 @@ namespace General.ControlsBuilder.RibbonToolbar
                RibbonSplitItemAttribute attribute = element.Reader.Attribute<RibbonSplitItemAttribute>();
                result = new RibbonSplitButtonItem(attribute.Caption, attribute.Hint);
                result.ActionLinker = new MethodLinker(m_source, element.Data.Invoker);
+               if (m_source is Notifier source)
+               {
+                  source.NotifyHandler += result.NotifyChange;
+               }
                if (element.Reader.HasAttribute<IconAttribute>())
                {
                   result.Icon = CreateIconDescriptor(element.Reader);
