@@ -199,10 +199,10 @@ namespace General.Data
                 ISet<Guid> retrieved = new HashSet<Guid>(m_parent[value]);
                 retrieved.ExceptWith(m_toNull);     // Removing the ones that have been set to null
 
-                if (m_toDelete.ContainsKey(value))
+                if (value != null && m_toDelete.ContainsKey(value))
                     retrieved.ExceptWith(m_toDelete[value]);
 
-                if (m_toAdd.ContainsKey(value))
+                if (value != null && m_toAdd.ContainsKey(value))
                     retrieved.UnionWith(m_toAdd[value]);
 
                 foreach (Guid guid in retrieved)
@@ -223,19 +223,9 @@ namespace General.Data
         /// <returns>Returns true if the value is present.</returns>
         public bool Contains(T value)
         {
-            // Any pending delete for a value makes it count as absent, even if other rows still
-            // hold it in the parent.
-            if (m_parent.Contains(value) && m_toDelete.ContainsKey(value))
-                return false;
-
-            if (m_parent.Contains(value) && !m_toDelete.ContainsKey(value))
-                return true;
-
-            // A value known only through pending additions still counts as present.
-            if (!m_parent.Contains(value) && m_toAdd.ContainsKey(value))
-                return true;
-
-            return false;
+            // A value counts as present while at least one existing row still holds it.
+            using (IEnumerator<Guid> rows = this[value].GetEnumerator())
+                return rows.MoveNext();
         }
 
         /// <summary>
