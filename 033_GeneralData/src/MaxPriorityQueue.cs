@@ -7,22 +7,28 @@ namespace General.Data
     {
         /// <summary>
         /// Enumerates by deleting the maximum from a private copy of the heap, so items come out in
-        /// descending order and the source queue is untouched. Each read of Current removes an
-        /// element, so it must be read exactly once per MoveNext.
+        /// descending order and the source queue is untouched. Each MoveNext removes one element,
+        /// which Current then returns.
         /// </summary>
         private class MaxPriorityQueueIterator : IDisposable, IEnumerator<T>
         {
             private MaxPriorityQueue<T> mQueue;
+            private T mCurrent;
             public MaxPriorityQueueIterator(T[] Items,int Count)
             {
                 mQueue = new MaxPriorityQueue<T>(Items, Count);
             }
-            object IEnumerator.Current { get { return mQueue.DeleteMax(); } }
-            T IEnumerator<T>.Current { get { return mQueue.DeleteMax(); } }
+            object IEnumerator.Current { get { return mCurrent; } }
+            T IEnumerator<T>.Current { get { return mCurrent; } }
             void IDisposable.Dispose() { mQueue = null; }
             public bool MoveNext()
             {
-                return !mQueue.Empty;
+                if (mQueue.Empty)
+                {
+                    return false;
+                }
+                mCurrent = mQueue.DeleteMax();
+                return true;
             }
             public void Reset() { throw new InvalidOperationException(); }
         }
