@@ -67,6 +67,7 @@ namespace General.Data
                 mChildNodes = new List<Node<T>>();
             }
             Node.mParent = this;
+            Node.InvalidateLevel();
             mChildNodes.Add(Node);
         }
         public void MoveTo(Node<T> NewParent)
