@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace General.Data
 {
@@ -487,7 +488,7 @@ namespace General.Data
         /// <summary>
         /// Count unselected objects.
         /// </summary>
-        public int UnselectedCount => m_collection.Count - SelectedCount;
+        public int UnselectedCount => Unselected.Count();
 
         /// <summary>
         /// Count active objects.
