@@ -29,9 +29,9 @@ namespace General.Data
         /// <param name="filename">String with the complete file path, including file name and extension.</param>
         public RawDataBinaryFileReader(string filename)
         {
-            // The file is opened with default sharing and stays open until Dispose closes the
-            // reader.
-            FileStream fs = File.Open(filename, FileMode.Open);
+            // The file is opened read-only with read sharing and stays open until Dispose closes
+            // the reader.
+            FileStream fs = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
 
             m_reader = new BinaryReader(fs);
             m_fileLength = m_reader.BaseStream.Length;
