@@ -56,7 +56,7 @@ namespace General.Data
             for (int i = 0; i < rawdata.ColumnCount; i++)
                 foreach (object obj in rawdata.Column(i))
                 {
-                    if (obj == null)
+                    if (obj == null || (obj is RawData && ((RawData)obj).Empty))
                     {
                         m_writer.Write(IsNull);
                         continue;
@@ -101,8 +101,7 @@ namespace General.Data
                 var currPos = m_writer.BaseStream.Position;
                 try
                 {
-                    // m_currentPosition starts at 0 in a new writer, so the first table written in
-                    // append mode patches offset 0 of the file.
+                    // In append mode m_currentPosition starts at the slot of the file's last table.
                     m_writer.BaseStream.Position = m_currentPosition;
                     m_writer.Write(position);
                 }
@@ -116,9 +115,37 @@ namespace General.Data
             m_writer.Write(DefaultPosition);
         }
 
+        /// <summary>
+        /// Follows the chain of next-table offsets to the last table's slot and moves to the end.
+        /// </summary>
+        private long LastSlot()
+        {
+            Stream stream = m_writer.BaseStream;
+            BinaryReader reader = new BinaryReader(stream);    // Not disposed: that would close the stream
+            long slot = DefaultPosition;
+            long position = DefaultPosition;
+            while (position < stream.Length)
+            {
+                stream.Position = position;
+                reader.ReadString();        // Begin marker
+                reader.ReadString();        // Title
+                reader.ReadString();        // Guid
+                reader.ReadInt32();         // Row count
+                reader.ReadInt32();         // Column count
+                slot = stream.Position;
+                position = reader.ReadInt64();
+                if (position == DefaultPosition)
+                    break;
+            }
+            stream.Seek(0, SeekOrigin.End);
+            return slot;
+        }
+
         public RawDataBinaryFileWriter(string filename, bool createFile = true)
         {
-            m_writer = new BinaryWriter(File.Open(filename, createFile ? FileMode.Create : FileMode.Append, FileAccess.Write));
+            m_writer = new BinaryWriter(File.Open(filename, createFile ? FileMode.Create : FileMode.OpenOrCreate, createFile ? FileAccess.Write : FileAccess.ReadWrite));
+            if (!createFile)
+                m_currentPosition = LastSlot();
         }
 
         public void Write(RawData rawdata)
