@@ -56,9 +56,16 @@ namespace General.Data
             {
                 m_rows.Insert(reference, guid);
             }
-            // The handler throws if the ID is taken, after the guid has already been added to
-            // m_rows.
-            m_rowsH.Insert(guid, id);
+            // The handler throws if the ID is taken; the guid is then taken out of m_rows again.
+            try
+            {
+                m_rowsH.Insert(guid, id);
+            }
+            catch
+            {
+                m_rows.Remove(guid);
+                throw;
+            }
             return true;
         }
 
@@ -72,6 +79,10 @@ namespace General.Data
 
         public void DeleteFromChildren(Guid guid)
         {
+            if (m_rows.Contains(guid))
+            {
+                m_rows.Remove(guid);
+            }
             foreach (IRowSet child in m_children)
             {
                 child.DeleteFromChildren(guid);
