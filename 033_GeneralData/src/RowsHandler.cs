@@ -120,7 +120,7 @@ namespace General.Data
             m_dicByGuid[guid] = newID;
             m_dicByInt.Remove(oldID);
             m_dicByInt.Add(newID, guid);
-            GetHighestID(newID);
+            UpdateHighestID();
             // Change itself is the undo callback, so undoing calls it again with the old ID and
             // pushes the reverse entry.
             PushTransaction(guid, oldID, Change);
