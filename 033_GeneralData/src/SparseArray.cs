@@ -222,16 +222,16 @@ namespace General.Data
 
         private void AssignData(Kr row, Kc column, V value)
         {
-            // This tests against default(V), not the configured default. Writing default(V) to a
-            // column that does not exist yet creates nothing.
-            if (IsColumnEmpty(column) && Equals(value, default(V)))
+            // This tests against the configured default. Writing the default to a column that does
+            // not exist yet creates nothing.
+            if (IsColumnEmpty(column) && m_comparer.Equals(value, m_default))
                 return;
             
             EnsureColumnExists(column);
                 
             m_columns[column][row] = value;
             // A write that empties the column drops it, and an empty outer array is dropped too.
-            // With a custom default, the empty column is first created and then dropped.
+            // A column is only created for a value other than the default, so it is dropped here.
             if (m_columns[column].IsEmpty)
             {
                 m_columns[column] = null;
@@ -318,9 +318,9 @@ namespace General.Data
         {
             get
             {
-                // A missing column returns default(V), not the configured default.
+                // A missing column returns the configured default.
                 if (IsColumnEmpty(column))
-                    return default(V);
+                    return m_default;
                 
                 return m_columns[column][row];
             }
