@@ -138,8 +138,8 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Returns the string with its quotes and escape backslashes kept. After a backslash only a
-        /// quote or backslash is copied, so any other escaped character is dropped.
+        /// Returns the string with its quotes and escape backslashes kept. The character after a
+        /// backslash is copied as it is.
         /// </summary>
         private string FindString()
         {
@@ -173,10 +173,7 @@ namespace General.Data
                         break;
 
                     c = m_codedString[m_index++];
-                    if (c == '"' || c == '\\')
-                    {
-                        builder.Append(c);
-                    }
+                    builder.Append(c);
                 }
                 else
                 {
@@ -194,8 +191,8 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Copies everything up to the first ']', so a nested array or a ']' inside a string ends
-        /// it early.
+        /// Copies everything up to the matching ']', passing over nested arrays and brackets inside
+        /// strings.
         /// </summary>
         private string FindArrayString()
         {
@@ -206,6 +203,8 @@ namespace General.Data
 
             char c = m_codedString[m_index++];
             bool done = false;
+            int depth = 0;
+            bool inString = false;
 
             while (!done)
             {
@@ -213,7 +212,7 @@ namespace General.Data
                     break;
 
                 c = m_codedString[m_index++];
-                if (c == ']')
+                if (c == ']' && depth == 0 && !inString)
                 {
                     builder.Append(']');
 
@@ -228,13 +227,17 @@ namespace General.Data
                         break;
 
                     c = m_codedString[m_index++];
-                    if (c == '"' || c == '\\')
-                    {
-                        builder.Append(c);
-                    }
+                    builder.Append(c);
                 }
                 else
                 {
+                    if (c == '"')
+                        inString = !inString;
+                    else if (!inString && c == '[')
+                        depth++;
+                    else if (!inString && c == ']')
+                        depth--;
+
                     builder.Append(c);
                 }
             }
@@ -367,8 +370,7 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Gathers the object body up to '}', then puts the braces back. Nested braces end it
-        /// early, at the first inner '}'.
+        /// Gathers the object body up to its matching '}', then puts the braces back.
         /// </summary>
         private string FindPropertySetForArray()
         {
@@ -393,14 +395,28 @@ namespace General.Data
                 }
 
                 bool internalDone = false;
+                int depth = 0;
+                bool inString = false;
+                bool escaped = false;
                 while (!internalDone)
                 {
-                    internalDone = LookAhead() == TOKEN_CURLY_CLOSE;
+                    internalDone = depth == 0 && !inString && LookAhead() == TOKEN_CURLY_CLOSE;
                     if (internalDone || m_index == m_codedString.Length)
                         break;
 
                     char character = m_codedString[m_index++];
                     builder.Append(character);
+
+                    if (escaped)
+                        escaped = false;
+                    else if (inString && character == '\\')
+                        escaped = true;
+                    else if (character == '"')
+                        inString = !inString;
+                    else if (!inString && character == '{')
+                        depth++;
+                    else if (!inString && character == '}')
+                        depth--;
                 }
 
                 if (!internalDone)
@@ -435,6 +451,10 @@ namespace General.Data
             if (token == TOKEN_SQUARED_OPEN)
             {
                 return FindArrayString();
+            }
+            else if (token == TOKEN_CURLY_OPEN)
+            {
+                return FindPropertySetForArray();
             }
             else if (token == TOKEN_STRING)
             {
