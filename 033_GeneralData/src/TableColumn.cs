@@ -9,6 +9,7 @@ namespace General.Data
         private readonly ITableBuilder m_tableBuilder;              // Builder of default tables
         private readonly ITransactionStack m_transactions;          // Transaction stack
         private readonly TableConversor m_conversor;
+        private ITable m_defaultValue;                              // Default table for comparisons, built on first access
 
         public TableColumn(string name, IRowSet rowSet, ITransactionStack transactions,
                                  ITableBuilder tableBuilder, IConversor conversor) : 
@@ -189,9 +190,14 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Each access builds a new table; it is not cached.
+        /// Each access builds a new table, since a linked column stores it in a cleared cell.
         /// </summary>
         public ITable DefaultValue => m_tableBuilder.BuildTable(Name, m_transactions);
+
+        /// <summary>
+        /// The default table for comparisons is built on first access and cached.
+        /// </summary>
+        internal ITable DefaultForComparison => m_defaultValue ?? (m_defaultValue = DefaultValue);
 
         public bool EqualTo(Guid guid, ITable value) => value.Equals(m_data[guid]);
 
