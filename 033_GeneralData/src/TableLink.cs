@@ -275,8 +275,8 @@ namespace General.Data
 
         public void Insert(System.Guid reference, System.Guid guid, int id)
         {
-            m_rows.Add(guid, id, reference);
-            RowWasAdded(guid, id);
+            if (m_rows.Add(guid, id, reference))
+                RowWasAdded(guid, id);
         }
 
         public void Delete(System.Guid guid)
