@@ -111,6 +111,12 @@ namespace General.Data
                     {
                         change--;
                         verify[guid] = id;
+                        Guid guidWithNewID;
+                        if (m_rows.TryContainsGuid(id, out guidWithNewID) && !verify.ContainsKey(guidWithNewID))
+                        {
+                            verify.Add(guidWithNewID, 0);
+                            change++;
+                        }
                     }
                 }
             }
