@@ -110,7 +110,7 @@ namespace General.DesktopControls.DisplayTable
             // array is passed.
             var results = new List<string>(view.SelectedItems.Count);
 
-            foreach(DataRow row in view.SelectedItems)
+            foreach(DataRowView row in view.SelectedItems)
             {
                 results.Add((string)row[0]);
             }
@@ -229,6 +229,12 @@ namespace General.DesktopControls.DisplayTable
                     || ColumnConfiguration[e.Column.UniqueName].DataType != ColumnDataType.Quantity)
             {
                 e.Cancel = false;
+                return;
+            }
+
+            if ((e.DataControl.ItemsSource as DataTable).Rows.Count == 0)
+            {
+                e.Cancel = true;
                 return;
             }
 
