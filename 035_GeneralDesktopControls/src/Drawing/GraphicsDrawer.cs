@@ -68,6 +68,8 @@ namespace General.DesktopControls.Drawing
             // Each call renders through Draw, which closes the single drawing context, so only the
             // first call on an instance works.
             var updater = Draw(width, height, zoom).UpdaterDrawing;
+            if (updater == null)
+                return new DrawingImage();
             updater.ApplyPanningAndZoom(zoom, panning);
             return new DrawingImage(updater.Drawing);
         }
