@@ -62,9 +62,7 @@ namespace General.DesktopControls.Drawing
         }
 
         /// <summary>
-        /// With no brush yet, black is requested. Since m_backgroungColor starts as White, the
-        /// first call always builds a brush; a later call could return null only if black were
-        /// already the stored colour.
+        /// With no brush yet, black is requested, and a brush is always built.
         /// </summary>
         private Brush GetBackgroungBrush()
         {
@@ -142,8 +140,8 @@ namespace General.DesktopControls.Drawing
 
         private void SetBackgroungColor(RGBAColor backgroungColor)
         {
-            // An equal colour returns early, so the brush is not rebuilt.
-            if (m_backgroungColor.Equals(backgroungColor)) return;
+            // An equal colour returns early once a brush exists, so the brush is not rebuilt.
+            if (m_backgroungBrush != null && m_backgroungColor.Equals(backgroungColor)) return;
 
             m_backgroungColor = backgroungColor;
             m_backgroungBrush = new SolidColorBrush(Color.FromArgb(backgroungColor.alpha, backgroungColor.red, backgroungColor.green, backgroungColor.blue));
@@ -167,7 +165,8 @@ namespace General.DesktopControls.Drawing
             // number format, so the same inputs always give the same key. Different inputs whose
             // digit strings run together could in principle give the same key.
             return lineStyle.ToString() + lineWidth.ToString() + lineScale.ToString() +
-                color.alpha.ToString() + color.red.ToString() + color.green.ToString() + color.blue.ToString();
+                color.alpha.ToString() + color.red.ToString() + color.green.ToString() + color.blue.ToString() +
+                m_PrintingMode.ToString();
         }
 
         /// <summary>
