@@ -292,7 +292,7 @@ namespace General.DesktopControls.Dxf
         }
         private void DrawStakedTexts(xyz location, Texts vertexTexts)
         {
-            TextData[] texts = vertexTexts.Items;
+            TextData[] texts = vertexTexts.Items.ToArray();
             xyz textLocation;
             int dir;
 
@@ -303,9 +303,8 @@ namespace General.DesktopControls.Dxf
             switch (vertexTexts.StackedTextDirection)
             {
                 case StackedTextDirection.UpToDown:
-                    // Array.Reverse acts on the array returned by Items, but the loop draws
-                    // vertexTexts[i], so the order used depends on whether Items shares storage
-                    // with the indexer.
+                    // Array.Reverse acts on a copy of the array returned by Items, and the loop
+                    // draws from that copy, so the stored order is kept for the next redraw.
                     Array.Reverse(texts);
                     dir = -1;
                     break;
@@ -323,7 +322,7 @@ namespace General.DesktopControls.Dxf
             for (int i = 0; i < texts.Length; i++)
             {
                 textLocation = new xyz(location.x, location.y + (heigth * dir * i));
-                DrawTextData(textLocation, vertexTexts[i]);
+                DrawTextData(textLocation, texts[i]);
             }
         }
 
