@@ -177,7 +177,7 @@ namespace General.DesktopControls.Dxf
             }
             else
             {
-                m_CommandList.AddCommand(Mode, m_ActiveBlockID,
+                m_CommandList.AddCommand(Mode, m_BlockActive ? m_ActiveBlockID : 0,
                                         m_StackTransformations.Peek(),
                                         GetCommandAttribes());
             }
