@@ -143,8 +143,13 @@ namespace General.DesktopControls.Dxf
 
             public override bool IsLargeArc
             {
-                // Compares raw angles, so a sweep of exactly 180 counts as small.
-                get { return Math.Abs(m_EndAngle - m_StartAngle) > 180; }
+                // Measures the counter-clockwise sweep, so a sweep of exactly 180 counts as small.
+                get
+                {
+                    double sweep = m_EndAngle - m_StartAngle;
+                    if (sweep < 0) sweep += 360;
+                    return sweep > 180;
+                }
             }
 
         #endregion//Properties
