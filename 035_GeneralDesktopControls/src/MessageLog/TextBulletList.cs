@@ -230,7 +230,7 @@ namespace General.DesktopControls.MessageLog
             set { SetValue(TextCollectionProperty, value); }
         }
 
-        public static readonly DependencyProperty TitleProperty = DependencyProperty.Register("Title", typeof(string), typeof(TextBulletList));
+        public static readonly DependencyProperty TitleProperty = DependencyProperty.Register("Title", typeof(string), typeof(TextBulletList), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsMeasure));
         public string Title
         {
             get { return (string)GetValue(TitleProperty); }
