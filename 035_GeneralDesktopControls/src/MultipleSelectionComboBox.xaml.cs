@@ -132,9 +132,13 @@ namespace General.DesktopControls
         #region Methods
         private void SelectNodes()
         {
-            if (SelectedItems == null)
+            if (SelectedItems == null || m_nodeList.Count == 0)
             {
                 return;
+            }
+            foreach (Node node in m_nodeList)
+            {
+                node.IsSelected = false;
             }
             // Only nodes whose ID matches a key are ticked. Keys with no matching node are
             // ignored.
@@ -146,9 +150,9 @@ namespace General.DesktopControls
                     n.IsSelected = true;
                 }
             }
-            // SelectedItems is read as an array here. Select-all is ticked only when the selected
+            // SelectedItems is counted here. Select-all is ticked only when the selected
             // count equals the number of real entries, for example 5 selected of 6 nodes.
-            if (((DisplayedKeyValuePair<int>[])SelectedItems).Length == m_nodeList.Count - 1)
+            if (SelectedItems.Cast<DisplayedKeyValuePair<int>>().Count() == m_nodeList.Count - 1)
             {
                 Node obj = m_nodeList.FirstOrDefault(i => i.ID == -1);
                 obj.IsSelected = true;
@@ -169,7 +173,7 @@ namespace General.DesktopControls
             {
                 // The select-all node is never stored, so SelectedItems holds only real entries,
                 // in list order.
-                if (n.IsSelected && (n.ID != -1) && ((DisplayedKeyValuePair<int>[])ItemsSource).Length != 0)
+                if (n.IsSelected && (n.ID != -1) && ItemsSource.Cast<DisplayedKeyValuePair<int>>().Any())
                 {
                     m_selectedItems.Add(new DisplayedKeyValuePair<int>(n.ID, n.Title));
 
@@ -188,7 +192,7 @@ namespace General.DesktopControls
             // any real entry.
             Node node = new Node(-1, LanguageStrings.LABEL_SELECT_ALL);
             m_nodeList.Add(node);
-            foreach (DisplayedKeyValuePair<int> pair in ItemsSource)
+            foreach (DisplayedKeyValuePair<int> pair in ItemsSource ?? Enumerable.Empty<DisplayedKeyValuePair<int>>())
             {
                 Node nd = new Node((int)pair.Key, pair.Value);
                 m_nodeList.Add(nd);
