@@ -55,14 +55,14 @@ namespace General.DesktopControls.PropertyEditor
         }
 
         /// <summary>
-        /// The label always shows the new name. The popup lists are rebuilt from the catalogue only
-        /// while no valid selection exists; after that, later names change only the label.
+        /// The label always shows the new name. The popup lists are rebuilt from the catalogue
+        /// while no valid selection exists or when the name differs from the stored selection.
         /// </summary>
         private void UpdateSelectedItem(string ItemName)
         {
             ContentLabel.Content = ItemName;
 
-            if (!IsValidSelectedItem())
+            if (!IsValidSelectedItem() || mSelectedItems.Name != ItemName)
             {
                 // Lookup is by caption. If nothing matches, the selection stays invalid and the
                 // lists are left as they are.
