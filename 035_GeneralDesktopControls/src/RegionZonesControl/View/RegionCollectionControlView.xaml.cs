@@ -92,6 +92,10 @@ namespace General.DesktopControls.RegionZonesControl.View
         /// </summary>
         private void UpdateSelectedProperty(int SelectedPropertyID)
         {
+            if (mRegionViewList == null)
+            {
+                return;
+            }
             foreach (var regionView in mRegionViewList)
             {
                 if (regionView.SelectedPropertyID(SelectedPropertyID))
@@ -131,6 +135,12 @@ namespace General.DesktopControls.RegionZonesControl.View
             {
                 regionView.SelectedChanged += regionView_SelectedChanged;
                 mRegionViewList.Add(regionView);
+            }
+            if (SelectedPropertyID != -1)
+            {
+                // The region views fill their zone lists in their own Loaded handlers, which run
+                // after this one, so a selection set before loading is applied once they have run.
+                Dispatcher.BeginInvoke(new Action(() => UpdateSelectedProperty(SelectedPropertyID)), System.Windows.Threading.DispatcherPriority.Loaded);
             }
         }
 
