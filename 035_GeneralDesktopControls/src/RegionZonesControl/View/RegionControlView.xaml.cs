@@ -136,7 +136,14 @@ namespace General.DesktopControls.RegionZonesControl.View
                 OnMoveDownZone(e);
                 return;
             }
-            mZoneViewList[CurrentZoneIndex + 1].MoveToFirstField();
+            for (int i = CurrentZoneIndex + 1; i < mZoneViewList.Count; i++)
+            {
+                if (mZoneViewList[i].IsZoneActive())
+                {
+                    mZoneViewList[i].MoveToFirstField();
+                    return;
+                }
+            }
         }
         private void ZoneControlView_MoveUpAfterFirstField(object sender, MoveAfterLastFieldEventArgs e)
         {
