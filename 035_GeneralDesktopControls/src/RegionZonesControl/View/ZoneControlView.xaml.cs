@@ -150,13 +150,14 @@ namespace General.DesktopControls.RegionZonesControl.View
 
             int ComboIndex = ZoneContainer.Children.IndexOf(combo);
             IZone ComboItem = combo.SelectedItem as IZone;
-            // The two-way binding always yields an IZone. A null selection, possible when the
-            // items are replaced, would throw here.
+            // The two-way binding normally yields an IZone. A null selection, possible when the
+            // items are replaced, only removes the sub-levels below this combo.
+            if (ComboItem == null)
+            {
+                UpdateSelectedComboItem(null, ComboIndex, false);
+                return;
+            }
             bool IsActive = ComboItem.IsActive;
-            // The rebuild must come first, because it removes the old sub-levels before the new
-            // zone's panel is appended.
-            UpdateSelectedComboItem(ComboItem, ComboIndex, IsActive);
-
             if (mSelectedComboItemInfo == null)
             {
                 mSelectedComboItemInfo = new ComboSelectedItemInfo();
@@ -164,6 +165,10 @@ namespace General.DesktopControls.RegionZonesControl.View
             mSelectedComboItemInfo.Item = ComboItem;
             mSelectedComboItemInfo.ContainerComboIndex = ComboIndex;
             mSelectedComboItemInfo.IsActive = IsActive;
+
+            // The rebuild removes the old sub-levels before the new zone's panel is appended. It
+            // runs after the choice is stored, so a nested combo it creates records its own choice.
+            UpdateSelectedComboItem(ComboItem, ComboIndex, IsActive);
             (ComboItem as Zone).DataValueChanged += POnItemsChanged;
         }
 
@@ -223,8 +228,10 @@ namespace General.DesktopControls.RegionZonesControl.View
             {
                 return;
             }
-            // Builds onto the existing children without clearing, so assigning Zone again appends
-            // a second panel.
+            // Clears the existing children and the old combo choice first, so assigning Zone again
+            // replaces the panel.
+            ZoneView.ZoneContainer.Children.Clear();
+            ZoneView.mSelectedComboItemInfo = null;
             ZoneView.CreateZone(ZoneView.Zone, true);
         }
 
