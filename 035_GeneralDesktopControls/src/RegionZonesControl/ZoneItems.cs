@@ -8,11 +8,10 @@ namespace General.DesktopControls.RegionZonesControl
     public class ZoneItems : BaseViewModel, IEnumerable
     {
         private IZone mSelectedItem;
-        private readonly IZone[] mItems;
+        private readonly IZone[] mItems = new IZone[0];
         public ZoneItems(IZone[] Zones)
         {
-            // For a null or empty array the items stay null, so Count and GetEnumerator would
-            // throw; Zone guards this with its own null check.
+            // For a null or empty array the items stay empty and no item is selected.
             if (Zones != null && Zones.Length > 0)
             {
                 mItems = Zones;
