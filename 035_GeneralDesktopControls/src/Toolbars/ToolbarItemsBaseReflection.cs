@@ -95,12 +95,12 @@ namespace General.DesktopControls.Toolbars
           ToolbarItemAttribute attribu = attrib as ToolbarItemAttribute;
 
           TItem item;
-          // OrderIndex is always set when an entry is created, so IsValid is true for any existing
-          // entry and a repeated Id always throws here.
+          // An entry made by a toggle property is filled in here; any other existing entry
+          // means a repeated Id and throws.
           if(mItems.ContainsKey(attribu.Id))
           {
             item = mItems[attribu.Id];
-            if(item.IsValid())
+            if(item.ItemType != ItemButtonType.Toggle)
               ThrowDuplicateItemDefinitionException(attribu.Id);
           }
           else
