@@ -72,7 +72,9 @@ namespace General.DesktopControls.Worksheet.Columns
 
         public Brush ColorItem(object item)
         {
-            // Unknown categories fall back to Color1, the same brush as alerts.
+            // Unknown categories and missing comment values fall back to Color1, the same brush as alerts.
+            if (DataValue(item) == null)
+                return m_commentControlConf.Color1;
             switch (CategoryItem(item))
             {
                 case CommentCategory.Green:
