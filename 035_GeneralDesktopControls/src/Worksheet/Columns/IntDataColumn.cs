@@ -22,8 +22,10 @@ namespace General.DesktopControls.Worksheet.Columns
 
         protected override object MakeDataValueOperation(object Item, string Value, DataValueOperatorType Operator)
         {
-            // Parsed before the switch, so Signed and the default case still throw on text
-            // Convert.ToInt32 rejects.
+            // Signed needs no operand and is handled first. Parsed before the switch, so the
+            // default case still throws on text Convert.ToInt32 rejects.
+            if (Operator == DataValueOperatorType.Signed)
+                return (DataValue(Item) * -1);
             var value = ConvertStringToDataValue(Value);
             switch (Operator)
             {
