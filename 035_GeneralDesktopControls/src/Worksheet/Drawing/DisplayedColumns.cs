@@ -162,10 +162,11 @@ namespace General.DesktopControls.Worksheet.Drawing
 
         public IEnumerable EnumerateTotalColumns()
         {
-            foreach (var item in EnumerateUnBrokenColumns())
-            {
-                yield return item;
-            }
+            if (mColumns != null)
+                foreach (var item in EnumerateUnBrokenColumns())
+                {
+                    yield return item;
+                }
             if (mLastBrokenColumn != null)
                 yield return mLastBrokenColumn;
         }
