@@ -49,8 +49,8 @@ namespace General.DesktopControls.XYScatterChart {
         }
 
         /// <summary>
-        /// Each side has its own palette indexed by order of appearance, so more than ten series on
-        /// one side overflows the list.
+        /// Each side has its own palette indexed by order of appearance; past its end the colours
+        /// repeat from the start.
         /// </summary>
         private void CalculateTwoAxis() {
             int countLeft = 0;
@@ -60,11 +60,11 @@ namespace General.DesktopControls.XYScatterChart {
                 switch (serie.AxisPosition) {
                     case VerticalAxisPosition.Left:
                         // A duplicate SeriesId makes Add throw.
-                        m_seriesColors.Add(serie.SerieId, m_leftColors[countLeft]);
+                        m_seriesColors.Add(serie.SerieId, m_leftColors[countLeft % m_leftColors.Count]);
                         countLeft++;
                         break;
                     case VerticalAxisPosition.Right:
-                        m_seriesColors.Add(serie.SerieId, m_rightColors[countRight]);
+                        m_seriesColors.Add(serie.SerieId, m_rightColors[countRight % m_rightColors.Count]);
                         countRight++;
                         break;
                     default:
@@ -74,14 +74,14 @@ namespace General.DesktopControls.XYScatterChart {
         }
 
         /// <summary>
-        /// With one axis in use, series take the shared palette in list order; more than ten series
-        /// overflows it.
+        /// With one axis in use, series take the shared palette in list order; past its end the
+        /// colours repeat from the start.
         /// </summary>
         private void CalculateOneAxis() {
             int count = 0;
 
             foreach (ChartSeries serie in m_series) {
-                m_seriesColors.Add(serie.SerieId, m_colors[count]);
+                m_seriesColors.Add(serie.SerieId, m_colors[count % m_colors.Count]);
                 count++;
             }
         }
