@@ -165,9 +165,11 @@ namespace General.DesktopControls.XYScatterChart {
 
         /// <summary>
         /// The structure is set before anything else because every later step reads it; series are
-        /// built once and reused on later runs.
+        /// built once per structure and reused on later runs with the same structure.
         /// </summary>
         public void Run(XYScatterChartStructure structure, XYScatterChart chart) {
+            if (!ReferenceEquals(m_structure, structure))
+                m_series = null;
             m_structure = structure;
 
             chart.HorizontalAxis = CreateHorizontalAxis();
