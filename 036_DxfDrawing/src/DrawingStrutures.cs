@@ -147,11 +147,11 @@ namespace DxfDrawing
 
         /// <summary>
         /// Comparing with the stored colour first means the background pen is only rebuilt when the
-        /// colour changes.
+        /// colour changes or no background pen exists yet.
         /// </summary>
         private void SetBackgroungColor(RGBAColor backgroungColor)
         {
-            if (m_BackgroungColor.Equals(backgroungColor))
+            if (m_BackgroungColor.Equals(backgroungColor) && m_BackgroungPen != null)
             {
                 return;
             }
