@@ -345,11 +345,11 @@ namespace DxfDrawing
         /// <summary>
         /// Lines are spaced 1.1 text heights apart. Downwards reverses the item order and steps
         /// negative; Unstacked puts every line at the same spot; an unknown direction counts as
-        /// Upwards. Array.Reverse acts on the array returned by Items in place.
+        /// Upwards. Array.Reverse acts on a copy of the array returned by Items.
         /// </summary>
         private void DrawStakedTexts(xyz location, Texts vertexTexts)
         {
-            TextData[] texts = vertexTexts.Items;
+            TextData[] texts = vertexTexts.Items.ToArray();
             double offset = m_Command.GetTextHeight() * 1.1;
 
             int stackDirection;
@@ -376,7 +376,7 @@ namespace DxfDrawing
                 // Example: a text height of 10 gives an offset of 11, so line i=2 sits 22 units
                 // above the location when stacking upwards.
                 xyz textLocation = new xyz(location.x, location.y + offset * stackDirection * i);
-                DrawTextData(textLocation, vertexTexts[i]);
+                DrawTextData(textLocation, texts[i]);
             }
         }
 
