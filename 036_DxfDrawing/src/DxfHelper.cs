@@ -159,12 +159,12 @@ namespace DxfDrawing
 			return 7;
 		}
 		/// <summary>
-		/// With alpha 255 ToArgb is negative, so Abs makes it positive. For example, opaque red
-		/// 0xFFFF0000 is -65536 and is returned as 65536.
+		/// ToArgb holds alpha in the high byte, so only the low 24 bits are kept. For example, opaque red
+		/// 0xFFFF0000 is returned as 16711680.
 		/// </summary>
 		public static int GetColorAsDec(RGBAColor color)
 		{
-			return System.Math.Abs(System.Drawing.Color.FromArgb(color.alpha, color.red, color.green, color.blue).ToArgb());
+			return System.Drawing.Color.FromArgb(color.alpha, color.red, color.green, color.blue).ToArgb() & 0x00FFFFFF;
 		}
 		
 		/// <summary>
