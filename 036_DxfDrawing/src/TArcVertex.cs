@@ -137,9 +137,14 @@ namespace DxfDrawing
         {
             get
             {
-                // Uses the raw angle difference, so it assumes the angles are not wrapped, e.g.
-                // 350 to 10 counts as large.
-                return System.Math.Abs(m_EndAngle - m_StartAngle) > 180;
+                // The sweep runs from start to end, wrapping through zero when the end angle is
+                // smaller, e.g. 350 to 10 sweeps 20 degrees and is small.
+                double sweep = m_EndAngle - m_StartAngle;
+                if (sweep < 0)
+                {
+                    sweep += 360;
+                }
+                return sweep > 180;
             }
         }
     }
