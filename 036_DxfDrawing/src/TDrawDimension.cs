@@ -489,7 +489,7 @@ namespace DxfDrawing
                     text,
                     textID,
                     p2,
-                    GetHorizontalJustForTextASide(distancePercentInX),
+                    GetHorizontalJustForTextASide(-distancePercentInX),
                     GetVerticalJustForTextASide(distancePercentInY));
         }
 
