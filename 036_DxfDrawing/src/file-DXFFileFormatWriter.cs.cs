@@ -18,6 +18,10 @@ namespace DxfDrawing
         private RLimits m_DrawingLimits;
         private string[] m_ActiveLayers;
         private StringBuilder m_ListGeneral = new StringBuilder();
+        /// <summary>
+        /// position in the general buffer where the $HANDSEED value is inserted
+        /// </summary>
+        private int m_HandSeedPos;
         private StringBuilder m_ListEntities = new StringBuilder();
         private StringBuilder m_ListDimensions = new StringBuilder();
         private StringBuilder m_ListBlocks = new StringBuilder();
@@ -855,7 +859,9 @@ namespace DxfDrawing
             DXFwrite(9, "$CMLSTYLE");
             DXFwrite(2, "STANDARD");
             DXFwrite(9, "$HANDSEED");
-            DXFwrite(5, "B4");
+            WriteTag(5);
+            // The value is inserted here once all handles have been handed out.
+            m_HandSeedPos = m_ListGeneral.Length;
             DXFwrite(0, "ENDSEC");
         }
         /// <summary>
@@ -1016,6 +1022,7 @@ namespace DxfDrawing
         {
             // Header, tables, blocks and objects are written into the general buffer. Entity,
             // dimension and block text already collected is merged into it by the section methods.
+            m_ListGeneral.Length = 0;
             DXFSectionBegin(DxfFileSection.General);
             try
             {
@@ -1024,6 +1031,7 @@ namespace DxfDrawing
                 DXFfileSectionBlocks();
                 DXFfileSectionEntities();
                 DXFfileSectionObjects();
+                m_ListGeneral.Insert(m_HandSeedPos, (m_DxfHandle + 1).ToString() + Environment.NewLine);
             }
             finally
             {
