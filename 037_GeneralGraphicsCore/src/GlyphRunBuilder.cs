@@ -84,7 +84,10 @@ namespace General.GraphicsCore {
 			// ends it at 0. Vertically, for 3 lines of height h and Y = 0, line 0 sits at baseline
 			// -0.5h.
 			var baselineOrigin	  = new Point(-totalWidth / 2.0 + alignmentSign.X * -totalWidth / 2.0, -fontSize * totalLines / 2.0 + alignmentSign.Y * fontSize * totalLines / 2.0 + fontSize * (lineIndex + 1));
-			return new GlyphRun (glyphTypeFace, 0, false, fontSize, GetPixelsPerDip(), indexes, baselineOrigin, advanceWidths, null, null, null, null, null, null);
+			double emWidth = 0;
+			foreach (ushort index in indexes)
+				emWidth += glyphTypeFace.AdvanceWidths[index];
+			return new GlyphRun (glyphTypeFace, 0, false, totalWidth / emWidth, GetPixelsPerDip(), indexes, baselineOrigin, advanceWidths, null, null, null, null, null, null);
 		}
 
 		/// <summary>
