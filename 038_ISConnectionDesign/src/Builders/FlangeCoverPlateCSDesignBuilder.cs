@@ -147,11 +147,11 @@ namespace ISConnectionDesign.Builders
         }
 
         /// <summary>
-        /// The k value here is read from the top column section, like the top variant above.
+        /// The k value here is read from the bottom column section, as the top variant above reads its own column.
         /// </summary>
         private double GetBottomInteriorFlangePlateWidth()
         {
-            return (0.5) * (GetBottomFlangePlateWidth() - 2 * m_joint.TopColumnSection.kBot);
+            return (0.5) * (GetBottomFlangePlateWidth() - 2 * m_joint.BottomColumnSection.kBot);
         }
 
         /// <summary>
