@@ -27,8 +27,8 @@ namespace ISConnectionDesign.Builders
         readonly DesignParametersIS m_designParameters;
 
         /// <summary>
-        /// Number of bolt rows outside the top flange for each plate type. BackToBack and
-        /// TopExtended give 1, the rest give 0, and unknown types fall back to 0.
+        /// Number of bolt rows outside the top flange for each plate type. BackToBack, ExtendedBoth
+        /// and TopExtended give 1, the rest give 0, and unknown types fall back to 0.
         /// </summary>
         int GetOuterTopBoltNRow()
         {
@@ -37,7 +37,7 @@ namespace ISConnectionDesign.Builders
                 case SteelFrameConnectionElements.ExtendedPlateConfiguration.BackToBack:
                     return 1;
                 case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedBoth:
-                    return 0;
+                    return 1;
                 case SteelFrameConnectionElements.ExtendedPlateConfiguration.Flush:
                     return 0;
                 case SteelFrameConnectionElements.ExtendedPlateConfiguration.ExtendedTop:
