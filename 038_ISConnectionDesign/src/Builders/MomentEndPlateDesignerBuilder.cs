@@ -116,8 +116,8 @@ namespace ISConnectionDesign.Builders
         }
 
         /// <summary>
-        /// Transverse stiffeners are attached only when a location is set. Only Doubler adds web
-        /// plates; Continuity, Both and None add nothing, and values outside the switch fall
+        /// Transverse stiffeners are attached only when a location is set. Doubler and Both add web
+        /// plates; Continuity and None add nothing, and values outside the switch fall
         /// through without error.
         /// </summary>
         private ColumnPanelZoneDesign CreateColumnPanelZoneDesigner()
@@ -137,6 +137,7 @@ namespace ISConnectionDesign.Builders
                 case WebStiffenerType.Continuity:
                     break;
                 case WebStiffenerType.Both:
+                    panelZone.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
                     break;
                 case WebStiffenerType.None:
                     break;
