@@ -1543,8 +1543,8 @@ namespace ISConnectionDesign.Connections
       var jnt = ModelJoint as IModelJointColumnBase;
       var prm = ModelJoint.DesignParameters;
       var lst = new List<int>();
-      // Column is dereferenced without a null check, unlike in AssignModelData.
-      if (jnt.Column.MemberType == MemberSectionType.Channel)
+      // Column may be missing, as in AssignModelData.
+      if (jnt.Column != null && jnt.Column.MemberType == MemberSectionType.Channel)
         lst.Add(37); // Shape
       if (jnt.HasBrace1 || jnt.HasBrace2)
         lst.Add(30); // Braces
