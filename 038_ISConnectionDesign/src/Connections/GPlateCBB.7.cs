@@ -147,15 +147,14 @@ namespace ISConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             // ModelJoint must implement IModelJointColumnBeamBrace. The "as" cast gives null for
-            // any other joint, and the rotation check below reads mj without testing for null, so
-            // such a joint throws instead of returning errors.
+            // any other joint, and the rotation check below then reports error 48 for it.
             IModelJointColumnBeamBrace mj = ModelJoint as IModelJointColumnBeamBrace;
             var code = ModelJoint.DesignParameters;
             var list = new System.Collections.Generic.List<int>();
 
             // Only one error can come out of this check. 48 is added once however many brace
             // rotations are invalid, so callers cannot tell which brace failed.
-            if (mj.ValidBracesRotation == false)
+            if (mj == null || mj.ValidBracesRotation == false)
             {
                 list.Add(48);
             }
