@@ -297,6 +297,11 @@ namespace ISConnectionDesign.Connections
                         return 32;
                     break;
 
+                case 19:
+                    if (HaunchInitialDepth.ToDouble() <= 0)
+                        return 6;
+                    break;
+
                 case 21:
                     if (HaunchLength.ToDouble() <= 0)
                         return 6;
