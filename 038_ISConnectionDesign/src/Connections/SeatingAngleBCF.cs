@@ -379,6 +379,10 @@ namespace ISConnectionDesign.Connections
                     if (!ValidBolt(BeamBolts))
                         return 16;
                     break;
+                case 25:
+                    if (BeamBoltsNcol <= 0)
+                        return 6;
+                    break;
                 case 26:
                     if (!(BeamBoltsSpaH.ToDouble() > 0))
                         return 6;
@@ -417,6 +421,10 @@ namespace ISConnectionDesign.Connections
                     // Only the row count is checked here. SupportBoltsNcol (ID 32), BeamBoltsNcol
                     // (ID 25) and the top angle counts are checked separately.
                     if (SupportBoltsNrow <= 0)
+                        return 6;
+                    break;
+                case 32:
+                    if (SupportBoltsNcol <= 0)
                         return 6;
                     break;
                 case 33:
