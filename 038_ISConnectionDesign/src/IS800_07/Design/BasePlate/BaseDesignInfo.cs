@@ -37,9 +37,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         public double LongitudinalOffsetOnSupport { get { return m_concreteGeometry.LongitudinalOffset; } }
 
         /// <summary>
-        /// Returns the longitudinal offset, the same value as LongitudinalOffsetOnSupport.
+        /// Returns the transversal offset of the support.
         /// </summary>
-        public double TransversalOffsetOnSupport { get { return m_concreteGeometry.LongitudinalOffset; } }
+        public double TransversalOffsetOnSupport { get { return m_concreteGeometry.TransversalOffset; } }
 
         public double EffectiveLongDim { get {return m_concreteGeometry.EffectiveLength; } }
 
