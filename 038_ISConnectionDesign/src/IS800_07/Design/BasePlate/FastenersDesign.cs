@@ -588,8 +588,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         numArray[index] = GetFastenerTension(GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index));
       }
       AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, numArray);
-      ex = eccentricityCalculator.EccentricityInX;
-      ey = eccentricityCalculator.EccentricityInY;
+      ex = Math.Abs(eccentricityCalculator.EccentricityInX);
+      ey = Math.Abs(eccentricityCalculator.EccentricityInY);
     }
 
     /// <summary>
@@ -1397,6 +1397,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleBlowOutFailureResistance()
     {
+      if (!IsHeadedFastener())
+        return new double?();
       double? outCharacteristicResistance = GetFastenerSingleBlowOutCharacteristicFailureResistance(GetCriticalFastenerIndexForBlowOutFailure());
       if (!outCharacteristicResistance.HasValue)
         return new double?();
