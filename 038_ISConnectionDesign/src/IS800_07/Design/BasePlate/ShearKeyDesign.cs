@@ -142,7 +142,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             return m_designCode.BasePlateColumnShearWeldEffectiveLength(
                 m_designAxis == BasePlateAxis.ZZ,
-                m_shearStub.Depth,
+                m_shearStub.Section.Depth,
                 m_shearStub.Section.bf,
                 m_shearStub.Section.kTop,
                 m_shearStub.Section.kBot);
