@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             // The numbers 119, 120 and 121 are report item identifiers passed to the designer;
             // each check keeps its own.
-            return m_designer.ReportCapacity(GetColumnWebPanelShearResistance,m_loads.PanelZoneShear,119,m_location);
+            return m_designer.ReportCapacity(GetColumnWebPanelShearResistance,() => Math.Abs(m_loads.PanelZoneShear()),119,m_location);
         }
         public RCapacity ReportColumnWebInTransverseCompressionResistanceAtTopFlange()
         {
@@ -158,7 +158,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             // If the panel shear is below the force tolerance, the check is skipped and the result
             // is null, not zero.
-            if(m_loads.PanelZoneShear() < DesignCodeIS.ToleranceForForces())
+            if(Math.Abs(m_loads.PanelZoneShear()) < DesignCodeIS.ToleranceForForces())
 			{
                 return null;
 			}
