@@ -417,12 +417,12 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         }
 
         /// <summary>
-        /// Mixes the buckling inertia with the cross-section area. This is the radius the
+        /// Uses the cross-section inertia with the cross-section area. This is the radius the
         /// cross-section strength check uses.
         /// </summary>
         private double GetStiffenerRadiusOfGyrationForCrossSectional()
         {
-            return m_designCode.StiffenerRadiusOfGyration(GetStiffenerInertia(),
+            return m_designCode.StiffenerRadiusOfGyration(GetStiffenerCrossSectionalInertia(),
                                                           GetEffectiveAreaForCrossSectionalResistance());
         }
 
