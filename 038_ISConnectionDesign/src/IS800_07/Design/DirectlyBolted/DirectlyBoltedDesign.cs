@@ -757,7 +757,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             // Brings the centre point into the unrotated brace frame, so bolts can be laid out
             // along x and y before GetBoltsCoordinates rotates them by the total slope angle.
-            var centerLastPointNormal = MathXYZ.RotateAboutZ(-m_brace.SlopeAngle, m_centerLastPoint);
+            var centerLastPointNormal = MathXYZ.RotateAboutZ(-GetTotalBraceSlopeAngle(), m_centerLastPoint);
 
             return GetBoltsCoordinates(m_boltsRowsLongitudinally, m_boltsRowsTransversely,
                                                   centerLastPointNormal.x + m_attachedPlate.LongitudinalEdgeDistance,
@@ -1460,7 +1460,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private double? GetBoltBearingAtGusset()
         {
-            double boltKb = m_designCode.BoltBearingKbFactor(m_bolts.Grade, m_attachedPlate.LongitudinalEdgeDistance, m_bolts.Diameter, m_gusset.HoleType, m_gusset.SlotDirection, m_bolts.LongitudinalSpacing, GetGussetFu());
+            double boltKb = m_designCode.BoltBearingKbFactor(m_bolts.Grade, m_gusset.LongitudinalEdgeDistance, m_bolts.Diameter, m_gusset.HoleType, m_gusset.SlotDirection, m_bolts.LongitudinalSpacing, GetGussetFu());
             double bearingCapacity = m_designCode.BoltNominalBearingCapacity(boltKb, m_bolts.Diameter, m_gusset.Thickness, GetGussetFu());
             double designBearingStrength = m_designCode.BoltDesignBearingStrength(bearingCapacity, m_gusset.HoleType, m_gusset.SlotDirection, true);
             // The gusset is a single plate, so the group bearing is multiplied by 1 rather than by
