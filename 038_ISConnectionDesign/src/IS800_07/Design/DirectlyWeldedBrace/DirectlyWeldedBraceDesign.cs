@@ -148,7 +148,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 			{
 				// The shear path runs along the longer of the two welds plus the setback. Toe 100,
 				// heel 150 and setback 20 give l = 170.
-				double l = Math.Max(m_brace.ToeWeldLength, m_brace.HeelWeldLength) + m_brace.WeldSetback;
+				double l = Math.Max(ToeWeldLength, HeelWeldLength) + m_brace.WeldSetback;
 				double netArea = m_brace.Width * m_gusset.Thickness;
 				// There are two shear planes, one along each side of the brace, so the gross area
 				// is 2 * 170 * t. The tension plane across the brace end is Width * t.
@@ -164,8 +164,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 		private double? GetMaximumWeldForceBraceCanDevelop()
 		{
 			// These use the lengths from the optimizable parameters, so after Optimize they
-			// reflect the new heel and toe. The demand and the block shear read the original
-			// m_brace lengths.
+			// reflect the new heel and toe.
 			double l = HeelWeldLength + ToeWeldLength;
 			int nEffonDesign = GetNumberOfSideFillets();
 			double area = m_designCode.WebSidePlateShearGrossArea(l, m_brace.Thickness);
@@ -186,7 +185,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 
 		private double GetBraceFilletWeldDemand()
 		{
-			double effectiveLength = m_brace.HeelWeldLength + m_brace.ToeWeldLength;
+			double effectiveLength = HeelWeldLength + ToeWeldLength;
 			// The total heel + toe length is spread over one or two sides, as decided by the
 			// section shape.
 			return m_designCode.FilletWeldStressDueToIndividualAxialForce(GetAxial(), m_brace.WeldSize, effectiveLength,
@@ -276,7 +275,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 			// never less than twice the brace width. With ratio 1.2, max 1.0 and current 200, lw =
 			// 240 unless 2*Width is larger.
 			double lw = Math.Max(2 * m_brace.Width,
-				r.Ratio  / DesignCalculator.UserMaxRatio * (m_brace.ToeWeldLength + m_brace.HeelWeldLength));
+				r.Ratio  / DesignCalculator.UserMaxRatio * (ToeWeldLength + HeelWeldLength));
 			// Heel and toe split lw in proportion to their distance from the eccentric centroid.
 			// With Width 100 and eccentricity 10, heel = 0.6*lw and toe = 0.4*lw, each rounded up
 			// to the thickness step. Only the absolute value of the eccentricity is used, so the
