@@ -73,7 +73,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.I: return m_sectionI.tfBot;
+                case SectionShapes.I: return m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT: return m_section.T;
                 case SectionShapes.C: return m_section.T;
                 default: return 0;
