@@ -659,8 +659,8 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 
 		private SmallDimensionCheckConstrains CheckSupportHorizontalBoltSpacing()
 		{
-			// This check uses the longitudinal spacing, the same value as the vertical check.
-			return new SmallDimensionCheckConstrains(m_supportBolts.LongitudinalSpacing,
+			// This check uses the transverse spacing between bolt columns.
+			return new SmallDimensionCheckConstrains(m_supportBolts.TransverseSpacing,
 				m_designCode.MinimumBoltSpacing(m_supportBolts.Diameter),
 				m_designCode.MaximumBoltSpacing(StressType.None, GetSupportConnectedThickness()));
 		}
