@@ -446,13 +446,15 @@ namespace ISConnectionDesign.IS800_07.Design.FlangeCoverPlate
             // geometry.
             m_optimizer.Run();
 
-            // Only the top design's plate thicknesses are registered for optimisation. The bottom
-            // design keeps the thicknesses it was given at construction.
+            // Only the top design's plate thicknesses are registered for optimisation; the bottom
+            // design takes them after the run, as both parts share the plates.
             m_topDesign.OptimizeTopPlateThickness();
             m_topDesign.OptimizeBottomPlateThickness();
 
             // This second run searches only the thicknesses registered since the first run.
             m_optimizer.Run();
+            m_bottomDesign.TopPlateThickness = m_topDesign.TopPlateThickness;
+            m_bottomDesign.BottomPlateThickness = m_topDesign.BottomPlateThickness;
         }
 
         /// <summary>
