@@ -242,13 +242,13 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         }
 
         /// <summary>
-        /// The weakest of the angle Fu, the beam Fu and the electrode Fexx governs the weld
+        /// The weakest of the angle Fu, the support Fu and the electrode Fexx governs the weld
         /// strength per unit length.
         /// </summary>
         private double? GetFilletWeldStressResistance()
         {
             return m_designCode.FilletWeldDesignStrengthPerLength(MathEx.Min(
-                GetAngleFu(), GetBeamFu(), m_supportWeldFexx), m_supportWeldSize);
+                GetAngleFu(), GetSupportFu(), m_supportWeldFexx), m_supportWeldSize);
         }
 
         private SmallDimensionCheckConstrains CheckSupportLeH()
