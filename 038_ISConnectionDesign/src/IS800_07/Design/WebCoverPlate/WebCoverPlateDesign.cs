@@ -757,14 +757,14 @@ namespace ISConnectionDesign.IS800_07.Design.WebCoverPlate
 
         /// <summary>
         /// In shear the block runs down from below the top edge distance. The hole data used are
-        /// the member's, even though the thickness and strength are the plate's.
+        /// the plate's, as are the thickness and strength.
         /// </summary>
         double? GetPlateBlockTearingCapacity()
         {
             double Agv = m_designCode.WebSidePlateShearGrossArea(PlateLength - m_webPlate.VerticalTopEdgeDistance, PlateThickness);
-            double Avn = m_designCode.WebSidePlateBlockShearAreaAvn(PlateThickness, PlateLength, m_webPlate.VerticalTopEdgeDistance, m_bolts.Diameter, m_member.HoleType, m_member.SlotDirection, BoltsRows);
+            double Avn = m_designCode.WebSidePlateBlockShearAreaAvn(PlateThickness, PlateLength, m_webPlate.VerticalTopEdgeDistance, m_bolts.Diameter, m_webPlate.HoleType, m_webPlate.SlotDirection, BoltsRows);
             double Avg = m_designCode.BoltedBeamWebShearAtg(PlateThickness, m_webPlate.HorizontalEdgeDistance, m_bolts.TransverseSpacing,BoltsColumns);
-            double Ant = m_designCode.WebCoverPlateBlockShearAreaAnt(PlateThickness, m_bolts.TransverseSpacing, m_webPlate.HorizontalEdgeDistance, m_bolts.Diameter, BoltsColumns, m_member.HoleType, m_member.SlotDirection);
+            double Ant = m_designCode.WebCoverPlateBlockShearAreaAnt(PlateThickness, m_bolts.TransverseSpacing, m_webPlate.HorizontalEdgeDistance, m_bolts.Diameter, BoltsColumns, m_webPlate.HoleType, m_webPlate.SlotDirection);
             return m_designCode.BlockShearStrength(GetNumberOfShearPlates(), Agv, GetPlateFy(), Ant, GetPlateFu(), Avn, Avg);
         }
 
