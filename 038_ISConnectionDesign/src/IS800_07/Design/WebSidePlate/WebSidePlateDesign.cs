@@ -1077,7 +1077,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
                                                                                   this.GetBoltBeamWebHorizontalHoleSize());
                 double Agv_tens_II = m_designCode.PlateBlockShearAvgTensionCaseII(this.BoltsColumns, this.GetConnectedInterfaceThickness(),
                                                                                   m_beam.HorizontalEdgeDistance, m_bolts.TransverseSpacing);
-                double Agt_tens_II = m_designCode.PlateAtgTension(this.GetConnectedInterfaceThickness(), this.BoltsRows, m_bolts.LongitudinalSpacing, m_webSidePlate.VerticalEdgeDistance);
+                double Agt_tens_II = m_designCode.PlateAtgTension(this.GetConnectedInterfaceThickness(), this.BoltsRows, m_bolts.LongitudinalSpacing, m_beam.VerticalEdgeDistance);
                 double bsTensionCaseII_WB = m_designCode.BlockShearStrength(Agv_tens_II, GetBeamFy(), Atn_tens_II, GetBeamFu(), Anv_tens_II, Agt_tens_II);
 
                 return Math.Min(bsTensionCaseI_WB, bsTensionCaseII_WB);
@@ -1164,8 +1164,8 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         double? GetFilletWeldStressResistance()
         {
-            // The weld strength uses the weakest of plate, beam and electrode ultimate strengths.
-            return m_designCode.FilletWeldDesignStrength(MathEx.Min(this.GetPlateFu(), this.GetBeamFu(), m_weld.Fexx));
+            // The weld strength uses the weakest of plate, support and electrode ultimate strengths.
+            return m_designCode.FilletWeldDesignStrength(MathEx.Min(this.GetPlateFu(), this.GetSupportFu(), m_weld.Fexx));
         }
 
         double GetBeamShearCapacity()
