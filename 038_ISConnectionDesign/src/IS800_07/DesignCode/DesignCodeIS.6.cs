@@ -98,9 +98,10 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			// Area built from b_w_f and bf, each times tf, plus the full web hw * tw, with no web
 			// hole yet.
 			double A1 = (b_w_f + bf) * tf + (hw * tw);
-			// hc receives the first moment from the flange step. It is kept as a running first
-			// moment, so the web hole terms below accumulate onto it.
+			// hc receives the first moment from the flange step. Each pass adds the web hole
+			// term of that pass to this flange moment.
 			GetMemberClass4CentroidSectionStep1(b_w_f, bf, tf, hw, tw, A1, out hc, out zS);
+			double hcFlange = hc;
 			double previousZS = 0.00;
 			for (int i = 0; i <= 100; i++)
 			{
@@ -128,11 +129,10 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				b_1 = be1 + a;
 				steppedZS = (beta - be1 - be2);
 				b_2 = (hw - (beta + a) + be2);
-				// Removes the web hole from the gross area. Its first moment is added to hc with
-				// its lever arm from mid-web. Because hc is never reset, each pass subtracts the
-				// hole again.
+				// Removes the web hole from the gross area. Its first moment is added to the
+				// flange moment with its lever arm from mid-web.
 				double Aeff = A1 - steppedZS * tw;
-				hc += steppedZS * tw * (hw / 2.00 - b_1 - steppedZS / 2.00);
+				hc = hcFlange + steppedZS * tw * (hw / 2.00 - b_1 - steppedZS / 2.00);
 				previousZS = hc / Aeff;
 			}
 		}
@@ -157,7 +157,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 
 		/// <summary>
 		/// Class 4 elastic modulus from the effective section. Distances are taken to the outer
-		/// flange faces (h + tf), and the larger of the two moduli is returned.
+		/// flange faces (h + tf), and the smaller of the two moduli is returned.
 		/// </summary>
 		private double GetMemberClass4SectionModulus(double hw, double bf, double tw, double tf, double a, double epsilon)
 		{
@@ -170,7 +170,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			double Sx_top = I_eff_y / (h1 + tf);
 			double Sx_bot = I_eff_y / (h2 + tf);
 
-			return Math.Max(Sx_top, Sx_bot);
+			return Math.Min(Sx_top, Sx_bot);
 		}
 
 		/// <summary>
