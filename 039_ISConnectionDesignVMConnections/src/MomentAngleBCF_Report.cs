@@ -166,10 +166,10 @@ namespace ISConnectionDesignVM.Connections
             if (mConnection.IsActive(FlangeAnglesPropertySet.AngleShortSideOnBeam))
                 Reporter.Value(ISStrings.LABEL_SER_00000133, mConnection.AngleShortSideOnBeam.ToYesNoString());
             // The horizontal angle length comes from the joint and is always written, with no
-            // IsActive check. FromSample takes the unit of the sample "0 in", so the raw number is
-            // read as inches. For example, 6 becomes 6 in, which is shown as about 152.4 in a
-            // millimetre unit system.
-            Reporter.Value(ISStrings.LABEL_SER_0000013A, Quantity.FromSample(mJoint.LengthHorizontal, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+            // IsActive check. FromSample reads the raw number in the global unit system and takes
+            // only the unit of the sample "0 mm", so ToUnitSystem shows it in the unit of the
+            // other joint lengths.
+            Reporter.Value(ISStrings.LABEL_SER_0000013A, Quantity.FromSample(mJoint.LengthHorizontal, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
 
             Reporter.TitleEnd();
             Reporter.TitleBegin(ISStrings.LABEL_SER_000000A8);
