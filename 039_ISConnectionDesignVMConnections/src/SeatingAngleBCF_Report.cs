@@ -123,9 +123,10 @@ namespace ISConnectionDesignVM.Connections
 				Reporter.Value(ISStrings.LABEL_SER_00000133, mConnection.AngleShortSideOnBeam.ToYesNoString());
 			}
 			// This length is written unconditionally, unlike its neighbours. It comes from the
-			// joint, not the connection. The "0 in" sample supplies the unit the raw joint number
-			// is read in before it is converted to the display unit system.
-			Reporter.Value(ISStrings.LABEL_SER_0000014A, Bentley.Structural.Units.Quantity.FromSample(mJoint.LengthHorizontal, Bentley.Structural.Units.Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+			// joint, not the connection. The raw joint number is in the global unit system; the
+			// "0 mm" sample supplies only its unit, so the display unit system shows it as the
+			// other joint lengths.
+			Reporter.Value(ISStrings.LABEL_SER_0000014A, Bentley.Structural.Units.Quantity.FromSample(mJoint.LengthHorizontal, Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
 			Reporter.TitleEnd();
 			Reporter.TitleBegin(ISStrings.LABEL_SER_000000A8);
 			if (mConnection.IsActive(23))
