@@ -24,8 +24,8 @@ namespace LumenRTExtension
 
     public class UserInfoViewModel : SetupNotifyPropertyChanged
     {
-        string _userName = string.Empty;
-        string _companyName = string.Empty;
+        string _userName = null;
+        string _companyName = null;
         public UserInfoViewModel()
         {
 
@@ -35,9 +35,13 @@ namespace LumenRTExtension
         {
             get
             {
-                // Every read returns the login name, not the last value set. The setup variable is
-                // written only by the setter, so a name left unedited is not stored by this class.
-                _userName = System.Environment.GetEnvironmentVariable("UserName");
+                // The first read takes the login name and stores it in the setup variable; later
+                // reads return the last value set.
+                if (_userName == null)
+                {
+                    _userName = System.Environment.GetEnvironmentVariable("UserName") ?? string.Empty;
+                    WixInstallBA.WixInstallBA.SetupModel.SetStringVariable("LumenRTUserName", _userName);
+                }
                 //This displays the username logged into the machine for the default Logged in User Name textbox.
                 return _userName;
             }
@@ -56,8 +60,12 @@ namespace LumenRTExtension
             get
             { 
                 // USERDOMAIN holds the logon domain, or the computer name for a local account. As
-                // with UserName, every read returns this value and only the setter stores one.
-                _companyName = System.Environment.GetEnvironmentVariable("USERDOMAIN");
+                // with UserName, the first read takes and stores this value; later reads return the last value set.
+                if (_companyName == null)
+                {
+                    _companyName = System.Environment.GetEnvironmentVariable("USERDOMAIN") ?? string.Empty;
+                    WixInstallBA.WixInstallBA.SetupModel.SetStringVariable("LumenRTCompanyName", _companyName);
+                }
                 return _companyName;
             }
             set
