@@ -548,22 +548,23 @@ namespace NZSConnectionDesign.Builders
         }
 
         /// <summary>
-        /// Flange plate column splice. Every row is taken as ultimate, so no splice filter is
-        /// needed.
+        /// Flange plate column splice. Rows are typed, so the splice filter picks serviceability or
+        /// ultimate loads for each capacity.
         /// </summary>
         public IDesign DesignFlangePlateColumnSplice(DesignConfiguration configuration, LoadsCM3Ax loads, FlangePlateColumnSpliceSimpleJoint joint, DesignParametersNZS designParameters)
         {
             var loadCursor = NZSLoadConversor.CreateLoadCursor(
                  loads.Count,
                  loadIndex => loads.Description[loadIndex],
-                 loadIndex => SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate);
+                 loadIndex => (SteelFrameConnectionElements.Loads.DesignLoadType)loads.LoadType[loadIndex]);
 
             ColumnSpliceDesignLoadsMomentConnectionsOnFlangeNZS _load = NZSLoadConversor.ConvertLoadsCM3Ax(loadCursor, loads, joint, designParameters.ShearConnectionExist);
 
             if (_load == null)
                 return null;
 
-            NZS3404_97_DesignObjects designObjects = new NZS3404_97_DesignObjects(configuration, loadCursor, designParameters);
+            NZS3404_97_DesignObjects designObjects = new NZS3404_97_DesignObjects(configuration, loadCursor,
+                (int capacityName, int location, int loadID) => IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)loads.LoadType[loadID], designParameters.ConsiderSlipResistance), designParameters);
 
             FlangePlateCSDesignerBuilder builder = new FlangePlateCSDesignerBuilder(joint, _load, designObjects.Designer,
                 designObjects.Optimizer, designObjects.DesignCode, designParameters, 0);
