@@ -1019,7 +1019,7 @@ namespace NZSConnectionDesign.Builders
                     M33 == null ? 0 : M33(loadIndex),
                     0, 0);
                 // The larger of the two flange resultants is taken as the governing top axial.
-                double topAxial = Math.Max(LoadRes.ResultantLeftTopAxial, LoadRes.ResultantBottomAxial);
+                double topAxial = Math.Max(LoadRes.ResultantTopAxial, LoadRes.ResultantBottomAxial);
                 //given that only one moment is considered, Phi*Mc_inPlane = Phi*Mc_OutPlane = Phi*Mc
                 //for column Cap, there is no moment out of plane
                 DesignLoads.Assign(i,
