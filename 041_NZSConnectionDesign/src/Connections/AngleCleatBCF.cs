@@ -1074,7 +1074,7 @@ namespace NZSConnectionDesign.Connections {
 
       var errors = new List<int>();
       if (!j.AreMembersPrismatic) errors.Add(13);
-      if (j.Beam.HasAngles) errors.Add(15);
+      if (j.Beam != null && j.Beam.HasAngles) errors.Add(15);
 
       Errors = errors.ToArray();
       return (errors.Count == 0);
