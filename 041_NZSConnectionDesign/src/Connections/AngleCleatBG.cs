@@ -450,7 +450,7 @@ namespace NZSConnectionDesign.Connections
                 // angle length comes from the bolt layout instead, and
                 // ConnectorAngleLength_Visible shows it then.
                 case 31: return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;
-                case 33: return PosC == ConnectionPosition.ConnectionStartsAfterCopeOrNoCope;
+                case 33: return PosC != ConnectionPosition.ConnectionStartsAfterCopeOrNoCope;
                 case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
