@@ -1247,7 +1247,7 @@ namespace NZSConnectionDesign.Connections
                 _errors.Add(13);
 
             // Si la viga tiene ínclinación, no se puede solicitar alineación sobre el alma
-            if (_modeljoint.Beam.HasSlopeAngle)
+            if (_modeljoint.Beam != null && _modeljoint.Beam.HasSlopeAngle)
                 _errors.Add(16);
 
             Errors = _errors.ToArray();
