@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.Connections
             Bolt = mDatabase.Bolts.Default.Name;
             Ncol = 2;
             Nrow = 2;
-            Nbolts = 2;
+            Nbolts = 4;
             SpaH = Quantity.ParsePersistenceString("70 mm");
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("30 mm");
@@ -166,8 +166,7 @@ namespace NZSConnectionDesign.Connections
                     break;
                 case 18:
                     // The HSS layout takes a total bolt count, which must be at least 4; the
-                    // default of 2 set in AssignDefaultVariablesValue fails this check until the
-                    // user changes it.
+                    // default set in AssignDefaultVariablesValue meets this minimum.
                     if (Nbolts < 4) { return 59; /*Minimum bolts should be 4.*/ }
                     break;
                 case 19:
