@@ -84,13 +84,14 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns early and leaves the target as it was, so copying an empty table
-        /// does not clear the target.
+        /// An empty source clears the target and returns early, so copying an empty table leaves the
+        /// target empty.
         /// </summary>
         public void CopyDataTo(LoadsV2OpV2 target)
         {
             if (Count == 0)
             {
+                target.Clear();
                 return;
             }
 
