@@ -1383,7 +1383,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool AISCTrussKType46_Visible()
         {
-            return HasLR && HasLL && !HasUR && !HasU && !HasUL;
+            return HasLR && HasLL && !HasL && !HasUR && !HasU && !HasUL;
         }
 
         public bool AISCTrussTType2_Visible()
