@@ -128,13 +128,14 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns before Clear, so the target keeps its old rows. Otherwise the
+        /// An empty source clears the target and returns, so the target holds no rows. Otherwise the
         /// target is replaced row by row.
         /// </summary>
         public void CopyDataTo(WeldGroupLoad target)
         {
             if (Count == 0)
             {
+                target.Clear();
                 return;
             }
 
