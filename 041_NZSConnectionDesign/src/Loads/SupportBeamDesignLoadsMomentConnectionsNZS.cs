@@ -259,12 +259,12 @@ namespace NZSConnectionDesign.Loads
             return Math.Max(GetTension(m_loads[m_loadsCursor.Current].PufTop), GetTension(m_loads[m_loadsCursor.Current].PufBottom));
         }
         /// <summary>
-        /// Both inputs are zero or negative, so Max picks the one closer to zero. Top -50 and
-        /// bottom -30 give -30, not the larger compression.
+        /// Both inputs are zero or negative, so Min picks the larger compression. Top -50 and
+        /// bottom -30 give -50.
         /// </summary>
         public double MaxPufCompression()
         {
-            return Math.Max(GetCompression(m_loads[m_loadsCursor.Current].PufTop), GetCompression(m_loads[m_loadsCursor.Current].PufBottom));
+            return Math.Min(GetCompression(m_loads[m_loadsCursor.Current].PufTop), GetCompression(m_loads[m_loadsCursor.Current].PufBottom));
         }
         public double PufTopLeft()
         {
