@@ -433,7 +433,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         {
             if (m_angleInfo.IsDoubleConnector)
             {
-                double Anvsup = m_designCode.SectionNetArea(GetAngleLength() * AngleThickness(), m_supportBoltsRows, AngleThickness(), GetBoltSupportHoleSize(true));
+                double Anvsup = m_designCode.SectionNetArea(GetAngleLength() * AngleThickness(), m_supportBoltsRows, AngleThickness(), GetBoltAngleSupportHoleSize(true));
                 return m_designCode.ShearRupture(GetAngleFu(), Anvsup, 2);
             }
 
@@ -447,6 +447,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
         private double? GetBeamShearAndBearingPhiVfbw()
         {
+            if (!m_beamBolted)
+                return null;
             double Vf = m_designCode.BoltShearCapacity(m_beamBolts.Grade, m_beamBolts.Diameter, m_beamBolts.PitchOfThread, ConnectorNumber());
             double Vbf1 = m_designCode.BoltSimpleBearingCapacity(m_beamBolts.Diameter, AngleThickness(), GetAngleFu());
             // When a gusset plate is connected, its thickness replaces the beam web for bearing
@@ -1146,9 +1148,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
             m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CA_DC8_WebLegDesignStrenghtLimits);
             try
             {
-                ReportBeamAngleCleatGrossInteractionShearPhiVgwi();
                 if (m_beamBolted)
+                {
+                    ReportBeamAngleCleatGrossInteractionShearPhiVgwi();
                     ReportBeamAngleCleatNetInteractionShearPhiVnwi();
+                }
             }
             finally
             {
