@@ -121,7 +121,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 {
                     refAnchor = coord;
                 }
-                else if (object.Equals(coord.x, refAnchor.x) && MathEx.IsGreaterThan(coord.y, refAnchor.y))
+                else if (MathEx.IsEqual(coord.x, refAnchor.x) && MathEx.IsGreaterThan(coord.y, refAnchor.y))
                     refAnchor = coord;
             }
             return refAnchor;
