@@ -287,10 +287,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             {
                 case BearingPadAlternative.A:
                     // End plate top at or above the beam top. The part of the plate above the beam
-                    // is added and then the top flange is removed. Example: length 200, top height
-                    // 320, depth 300, TfTop 12 gives 200 + 20 - 12 = 208.
+                    // is removed and then the top flange is removed. Example: length 200, top height
+                    // 320, depth 300, TfTop 12 gives 200 - 20 - 12 = 168.
                     if (MathEx.IsGreaterOrEqualThan(m_endPlate.BeamBottomFlangeToEndPlateTopDistance, m_beam.Depth))
-                        a = m_endPlate.Length + (m_endPlate.BeamBottomFlangeToEndPlateTopDistance - m_beam.Depth) - m_beam.TfTop;
+                        a = m_endPlate.Length - (m_endPlate.BeamBottomFlangeToEndPlateTopDistance - m_beam.Depth) - m_beam.TfTop;
                     else
                         if (MathEx.IsGreaterThan(m_endPlate.BeamBottomFlangeToEndPlateTopDistance, m_beam.Depth - m_beam.TfTop))
                         a = m_endPlate.Length + (m_beam.Depth - m_endPlate.BeamBottomFlangeToEndPlateTopDistance) - m_beam.TfTop;//eq.5.2
