@@ -520,7 +520,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
             double ip_br = m_geometry.GetPlateLength();
 
             // C
-            double tfc = m_geometry.ColumnSection.tfBot;
+            double tfc = HasColumn() ? m_geometry.ColumnSection.tfBot : 0;
 
             // D
             double db = m_geometry.GetBeamDepth();
