@@ -275,8 +275,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 
         public double GetBottomFlangeWeldLength()
         {
-            // Uses the top flange width, as the shown code does.
-            return 2 * Math.Min(GetEndPlateWidth(), BeamSection.bfTop) - BeamSection.tw;
+            // Uses the bottom flange width, taken from the haunch for an eave haunch.
+            return 2 * Math.Min(GetEndPlateWidth(), GetBeam_bfb()) - BeamSection.tw;
         }
 
         /// <summary>
