@@ -135,7 +135,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 			{
 				InnerBoltsRowNro = BoltsRows,
 				OuterBoltsRowNro = 0,
-				WeldSize = GussetToEndPlateWeldSize
+				WeldSize = m_geometry.EndPlateAttachedToGusset ? GussetToEndPlateWeldSize : FlangeWeldSize
 			};
 			return plateInfo;
 		}
