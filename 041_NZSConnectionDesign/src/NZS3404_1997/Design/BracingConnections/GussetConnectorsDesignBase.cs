@@ -153,7 +153,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 loads.Assign(load, description[load], m_loads.Shear(index, load), m_loads.Axial(index, load), 0, loadTypes[load]);
                 // HasMoment is set once any load case goes over the tolerance and is never cleared
                 // in this loop, so a single case is enough to set it.
-                if (m_loads.Moment(index, load) > ConnectionDesignFramework.Design.DesignTolerances.Moment)
+                if (Math.Abs(m_loads.Moment(index, load)) > ConnectionDesignFramework.Design.DesignTolerances.Moment)
                 {
                     //Checks if the moment is present significantly
                     loads.HasMoment = true;
