@@ -100,8 +100,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 
         public virtual void Optimize()
         {
-            // No load equation callback is set here, so whatever one an earlier ReportGusset set
-            // is still attached during optimization.
+            // The load equation callback is cleared here, so none set by an earlier ReportGusset
+            // is attached during optimization.
+            m_reporter.OnExecuteLoadEquations = null;
             m_reporter.OnExecuteBrace = POnOptimizeBrace;
             m_reporter.OnExecuteWebConnector = POnOptimizeWebConnector;
             m_reporter.OnExecuteFlangeConnector = POnOptimizeFlangeConnector;
