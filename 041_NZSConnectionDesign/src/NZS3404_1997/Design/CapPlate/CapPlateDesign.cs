@@ -502,12 +502,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
         private double ActingMoment()
         {
             // Overstrength is fixed at zero, so Mos is always 0 and the acting moment is the
-            // larger of 0 and the applied in-plane moment. A negative moment is therefore reported
-            // as 0.
+            // larger of 0 and the magnitude of the applied in-plane moment. A negative moment is
+            // therefore taken by its magnitude.
             var overstrength = 0;
             double Mos = overstrength > 0 ? 0.5 * GetMemberMomentCapacity() : 0.0;
 
-            return Math.Max(Mos, m_loads.InPlaneMoment());
+            return Math.Max(Mos, Math.Abs(m_loads.InPlaneMoment()));
         }
 
         private double ActingAxialTension()
@@ -864,9 +864,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             var bf2 = m_connector.SupportSectionBf;
             var D = m_connector.SupportSectionD;
             var tw = m_connector.SupportSectionTw;
-            // The first term subtracts bf2 from D, not a flange thickness. Both flanges use the
+            // The first term is the web area between the flanges, plus both flange areas. Both flanges use the
             // same section values, so tf1 equals tf2 and bf1 equals bf2.
-            return (D - bf2 - tf2) * tw + tf2 * tf1 + bf2 * bf1;
+            return (D - tf1 - tf2) * tw + tf1 * bf1 + tf2 * bf2;
         }
 
         private RCapacity ReportConnectionDesignShearCapacity()
@@ -945,7 +945,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             var fyi = GetEndPlate_fyi();
             var tp = PlateThickness();
             var fys_tf = GetBeamFlange_fys();
-            var tf = m_connector.SupportSectionTf;
+            var tf = m_connector.BeamSectionTf;
             var d0 = m_bolts.Diameter;
 
             var Ft = m_designCode.GetBoltFt(m_bolts.Grade);
