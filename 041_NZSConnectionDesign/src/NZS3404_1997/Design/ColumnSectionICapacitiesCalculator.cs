@@ -96,13 +96,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
 
         /// <summary>
-        /// When the associated structural system applies, the value returned is a member capacity
-        /// that GetAxialReduction then multiplies by PhiNs.
+        /// When the associated structural system applies, the value returned is the member capacity
+        /// expressed as a fraction of PhiNs, which GetAxialReduction then multiplies by PhiNs.
         /// </summary>
         private double GetAxialReductionColumnSplice()
         {
             if (m_associateStructuralSystem)
-                return GetDesignMemberCompressionCapacity();
+                return GetDesignMemberCompressionCapacity()/m_sectionCapacitiesCalculator.PhiNs();
 
             if (Cat1Cat2Member())
                 return 0.5;
@@ -119,7 +119,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (!m_includeSeismicReduction)
                 return 1;
 
-            return 1 - (appliedAxial/Ns(appliedAxial));
+            return 1 - (System.Math.Abs(appliedAxial)/Ns(appliedAxial));
         }
 
         /// <summary>
