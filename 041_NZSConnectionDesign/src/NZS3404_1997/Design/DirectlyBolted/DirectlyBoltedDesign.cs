@@ -1779,10 +1779,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             {
                 double agvTension = m_designCode.BlockShearAgvTensionCaseA(m_bolts.LongitudinalSpacing, m_gusset.Thickness,
                                                                          m_gusset.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
-                // This line takes the brace longitudinal edge distance, while the other gusset
-                // cases take the gusset edge distance.
+                // This line takes the gusset longitudinal edge distance, as the other gusset
+                // cases do.
                 double anvTension = m_designCode.BlockShearAnvTensionCaseA(m_bolts.LongitudinalSpacing, m_gusset.Thickness, 
-                                                GetBoltGussetLongitudinalHoleSize(), m_brace.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
+                                                GetBoltGussetLongitudinalHoleSize(), m_gusset.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
                 double antTension = m_designCode.BlockShearAntTensionCaseA(m_bolts.TransverseSpacing, m_gusset.Thickness, 
                                                             GetBoltGussetTransversalHoleSize(), m_boltsRowsTransversely);
                 double blockShear = m_designCode.GeneralBlockShear(GetGussetPlateFu(), GetGussetPlateFy(), 
@@ -2115,6 +2115,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             if (!IsBoltedPlateForHollowSection()) return null;
             if (!IsTeeConnector()) return null;
             if (!m_brace.BoltedHollowBraceSectionThickness.HasValue) return null;
+            if (!m_teeCapPlateThickness.HasValue || !m_teeTabPlateToCapWeldSize.HasValue) return null;
             return m_designCode.HSSWallLocalYielding(GetTeeCapPlateToHSSWeldLw(), m_brace.BoltedHollowBraceSectionThickness.Value,
                                                  GetHollowBraceSectionFy());
         }
