@@ -371,6 +371,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
             if (!Math.Abs(GetAxialCompressionCleat()).IsGreaterThan(DesignCodeNZS.ToleranceForForces()))
                 return null;
 
+            if ((m_configuration != NZSGussetConfiguration.Y))
+                return null;
+
             // Without the braced thickness the eccentricity cannot be formed, so the check is
             // skipped instead of throwing.
             if (m_attachedBracedThickness == null)
