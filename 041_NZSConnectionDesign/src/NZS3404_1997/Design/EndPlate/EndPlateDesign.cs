@@ -625,13 +625,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 
         private double? GetSupportMemberBoltBearingCapacity()
         {
-            return m_designCode.BoltGroupSimpleBearingCapacity(m_supportBolts.Diameter, m_support.Tw, GetSupportFu(), GetConnectionTotalBoltsNumber());
+            return m_designCode.BoltGroupSimpleBearingCapacity(m_supportBolts.Diameter, GetSupportConnectedThickness(), GetSupportFu(), GetConnectionTotalBoltsNumber());
         }
 
         private double? GetSupportMemberBoltTearingCapacity()
         {
             double Ae2 = m_designCode.EndPlateAe2(m_supportBolts.LongitudinalSpacing, GetBoltSupportVerticalHoleSize());
-            return m_designCode.BoltGroupTearOutCapacity(Ae2, m_support.Tw, GetSupportFu(), GetConnectionTotalBoltsNumber());
+            return m_designCode.BoltGroupTearOutCapacity(Ae2, GetSupportConnectedThickness(), GetSupportFu(), GetConnectionTotalBoltsNumber());
         }
 
         private double? GetPlateShearCapacity()
