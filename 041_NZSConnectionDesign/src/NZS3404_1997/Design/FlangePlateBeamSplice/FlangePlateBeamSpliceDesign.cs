@@ -227,7 +227,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 
     double? GetInnerPlateGrossTensionYield()
     {
-        double Ag = m_topPlate.Width * m_innerPlateThickness;
+        double Ag = m_innerPlateWidth * (m_beam.Shape == SectionShapes.CL ? 2 : 1) * m_innerPlateThickness;
         return m_designCode.TensionYieldingGrossSection(Ag, InnerPlateFy());
     }
 
@@ -938,7 +938,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
         SmallDimensionCheckConstrains CheckWeldedPlateWidth()
         {
             return new SmallDimensionCheckConstrains(m_topPlate.Width,
-                null, Math.Min(m_beam.TopFlangeWidth, m_beam.BottomFlangeWidth) + 2.0 * m_weldSize);
+                null, Math.Min(m_beam.TopFlangeWidth, m_beam.BottomFlangeWidth) - 2.0 * m_weldSize);
         }
 
         SmallDimensionCheckConstrains CheckPlateCompactness()
