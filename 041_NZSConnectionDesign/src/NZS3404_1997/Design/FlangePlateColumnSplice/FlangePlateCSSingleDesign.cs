@@ -187,9 +187,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		{
 			if (m_designParameters.MinimumDesignActions)
 			{
-				// With minimum design actions both inputs are zero or negative, so Max returns the
-				// value nearer zero, not the larger compression in magnitude.
-				return MathEx.Max(PufTopFlangeCompression(), PufBottomFlangeCompression());
+				// With minimum design actions both inputs are zero or negative, so Min returns the
+				// larger compression in magnitude.
+				return MathEx.Min(PufTopFlangeCompression(), PufBottomFlangeCompression());
 			}
 
 			return m_loads.MaxPufCompression();
@@ -376,7 +376,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		
 		private double? GetInnerPlateGrossTensionYield()
 		{
-			double grossArea = m_plate.Width * m_innerPlateThickness;
+			double grossArea = 2 * m_innerPlateWidth * m_innerPlateThickness;
 			return m_designCode.TensionYieldingGrossSection(grossArea, InnerPlateFy());
 		}
 		
@@ -401,8 +401,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		
 		private double? GetInnerPlateNetTensionUltimate()
 		{
-			double netAreaTension = BoltedPlateTensionNetArea(
-				                        m_innerPlateThickness);
+			double netAreaTension = m_designCode.NetAreaTension(
+				2 * m_innerPlateWidth,
+				m_boltCols,
+				TransversalHoleDimension(m_plateHoles),
+				m_innerPlateThickness);
 			double reductionCoeffShearLag = 1.0;
 			return m_designCode.TensionRuptureNetSection(
 							reductionCoeffShearLag,
