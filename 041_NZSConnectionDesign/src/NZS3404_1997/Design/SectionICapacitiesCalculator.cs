@@ -116,8 +116,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         /// </summary>
         private double Kf()
         {
-            // Subtracting -tw adds the web thickness, so the outstand is (bf + tw)/2.
-            var bfTop = (m_dimensions.bfTop - (-m_dimensions.tw))/2;
+            // Subtracting tw removes the web thickness, so the outstand is (bf - tw)/2.
+            var bfTop = (m_dimensions.bfTop - m_dimensions.tw)/2;
             var fyfTop = m_designCode.MinimumYieldStressMembers(m_dimensions.tfTop, m_fy, m_dimensions.IsBuiltUp);
             // Slenderness is scaled by sqrt(fy/250 MPa); with fy = 250 the factor is 1.
             var rTop =
@@ -130,7 +130,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // Doubled because each flange has two outstands.
             var csaTopFlange = 2.0*projectionTop*m_dimensions.tfTop;
 
-            var bfBot = (m_dimensions.bfBot - (-m_dimensions.tw))/2;
+            var bfBot = (m_dimensions.bfBot - m_dimensions.tw)/2;
             var fyfBot = m_designCode.MinimumYieldStressMembers(m_dimensions.tfBot, m_fy, m_dimensions.IsBuiltUp);
             var rBot =
                 bfBot/m_dimensions.tfBot*Math.Pow(fyfBot/(250*GlobalUnitSystem.Force.N/GlobalUnitSystem.Length.mm/GlobalUnitSystem.Length.mm), 0.5);
@@ -224,18 +224,18 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         }
 
         /// <summary>
-        /// The gross yielding result is overwritten by the net area, so only net section rupture
+        /// The lesser of gross section yielding and net section rupture
         /// with k3 = 0.85 is returned.
         /// </summary>
         private double GetDesignSectionTensionCapacity()
         {
             var area = m_properties.Area;
 
-            var capacity = m_designCode.TensionYieldingGrossSection(area, MinFy());
+            var grossYielding = m_designCode.TensionYieldingGrossSection(area, MinFy());
 
-            capacity = m_netArea;
+            var capacity = m_netArea;
             var k3 = 0.85;
-            capacity = m_designCode.TensionRuptureNetSection(k3, capacity, MinFu());
+            capacity = Math.Min(grossYielding, m_designCode.TensionRuptureNetSection(k3, capacity, MinFu()));
             return capacity;
         }
     }
