@@ -316,7 +316,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
             if (!m_loads.Axial().IsGreaterThan(DesignCodeNZS.ToleranceForForces()))
                 return null;
 
-            double t_ae = m_designCode.BraceEdgeDistanceTearout(m_brace.LongitudinalEdgeDistance,
+            double t_ae = m_designCode.BraceEdgeDistanceTearout(m_plate.LongitudinalEdgeDistance,
                                                                  m_bolts.LongitudinalSpacing,
                                                                  GetBoltPlateLongitudinalHoleSize());
             double t_boltTearOutCapacityPlate = m_designCode.BoltTearOutCapacity(t_ae,
