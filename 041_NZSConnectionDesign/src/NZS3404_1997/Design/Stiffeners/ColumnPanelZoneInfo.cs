@@ -377,9 +377,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         {
             get
             {
-                // Depth uses the beam, not the column: beam depth less the mean of the two beam k
-                // distances. Example: d = 500, kTop = 30, kBot = 40 gives 500 - 35 = 465.
-                return m_beamSectionI.d - (m_beamSectionI.kTop + m_beamSectionI.kBot) / 2.0;
+                // Depth uses the beam, not the column: beam depth less the mean of the two beam flange
+                // thicknesses. Example: d = 500, tfTop = 30, tfBot = 40 gives 500 - 35 = 465.
+                return m_beamSectionI.d - (m_beamSectionI.tfTop + m_beamSectionI.tfBot) / 2.0;
             }
         }
 
