@@ -332,10 +332,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         /// <returns>Capacity</returns>
         private double? FullLengthYieldResistance()
         {
+            if (m_stiffener.WeldType == WeldTypeDraw.None)
+                return null;
             double fw = m_designCode.FilletWeldCapacityPerUnitLength(m_stiffener.WeldStrength, m_stiffener.WeldSize);
             // Factor 2 x 2 counts both stiffeners of the pair, each welded on two sides along its
-            // full length. Example: length 400 gives le = 1600. Unlike the tension version, this
-            // does not check for NoWeld.
+            // full length. Example: length 400 gives le = 1600. Like the tension version, this
+            // returns null for NoWeld.
             double le = 2 * 2 * m_stiffener.Length;
             return m_designCode.TransverseStiffenerWeldCapacity(fw, le);
         }
