@@ -95,6 +95,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             return new SmallDimensionCheckConstrains(WeldSize, m_designCode.MinimumFilletWeldSize(m_chord.Thickness), m_designCode.MaximumFilletWeldSize(m_chord.Thickness));
         }
 
+        private SmallDimensionCheckConstrains CheckPlateWeldSizeOf(double weldSize)
+        {
+            return new SmallDimensionCheckConstrains(weldSize, m_designCode.MinimumFilletWeldSize(m_chord.Thickness), m_designCode.MaximumFilletWeldSize(m_chord.Thickness));
+        }
+
         /// <summary>
         /// Each joint designer that exists gets its own optimizer run, in order one to four
         /// branches. The optimizer is shared, so each run is set up again with OptimizeWeldSize
@@ -130,10 +135,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // The min/max size check is added after the joint's own capacity checks, so a
             // candidate size must pass both strength and the size range.
             capacityInfo.AddCheck(CheckPlateWeldSize);
-            // The getter reads back through WeldSize, so it reports the size of the first non-null
-            // designer, while the setter writes only this designer. When more than one designer
-            // exists, the optimizer may read a different joint's size than the one it sets.
-            m_optimizer.OptimizeWeldSize(null, () => WeldSize, delegate (double value)
+            // The getter and the setter both work on this designer only, so the optimizer reads
+            // back the same joint's size that it sets.
+            m_optimizer.OptimizeWeldSize(null, () => m_oneBranchJointDesigner.WeldSize, delegate (double value)
             {
                 m_oneBranchJointDesigner.WeldSize = value;
             }, () => true, capacityInfo, m_designCode.AllowedWeldSizes());
@@ -148,8 +152,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // Joints with more than one branch also add an interaction check across their welds,
             // which the one-branch case has no need of.
             m_twoBranchesJointDesigner.FillWeldCapacitiesInteraction(capacityInfo);
-            capacityInfo.AddCheck(CheckPlateWeldSize);
-            m_optimizer.OptimizeWeldSize(null, () => WeldSize, delegate (double value)
+            capacityInfo.AddCheck(() => CheckPlateWeldSizeOf(m_twoBranchesJointDesigner.WeldSize));
+            m_optimizer.OptimizeWeldSize(null, () => m_twoBranchesJointDesigner.WeldSize, delegate (double value)
             {
                 m_twoBranchesJointDesigner.WeldSize = value;
             }, () => true, capacityInfo, m_designCode.AllowedWeldSizes());
@@ -162,8 +166,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             capacityInfo.Reset();
             m_threeBranchesJointDesigner.FillCapacitiesForWeldsOptimization(capacityInfo);
             m_threeBranchesJointDesigner.FillWeldCapacitiesInteraction(capacityInfo);
-            capacityInfo.AddCheck(CheckPlateWeldSize);
-            m_optimizer.OptimizeWeldSize(null, () => WeldSize, delegate (double value)
+            capacityInfo.AddCheck(() => CheckPlateWeldSizeOf(m_threeBranchesJointDesigner.WeldSize));
+            m_optimizer.OptimizeWeldSize(null, () => m_threeBranchesJointDesigner.WeldSize, delegate (double value)
             {
                 m_threeBranchesJointDesigner.WeldSize = value;
             }, () => true, capacityInfo, m_designCode.AllowedWeldSizes());
@@ -176,8 +180,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             capacityInfo.Reset();
             m_fourBranchesJointDesigner.FillCapacitiesForWeldsOptimization(capacityInfo);
             m_fourBranchesJointDesigner.FillWeldCapacitiesInteraction(capacityInfo);
-            capacityInfo.AddCheck(CheckPlateWeldSize);
-            m_optimizer.OptimizeWeldSize(null, () => WeldSize, delegate (double value)
+            capacityInfo.AddCheck(() => CheckPlateWeldSizeOf(m_fourBranchesJointDesigner.WeldSize));
+            m_optimizer.OptimizeWeldSize(null, () => m_fourBranchesJointDesigner.WeldSize, delegate (double value)
             {
                 m_fourBranchesJointDesigner.WeldSize = value;
             }, () => true, capacityInfo, m_designCode.AllowedWeldSizes());
