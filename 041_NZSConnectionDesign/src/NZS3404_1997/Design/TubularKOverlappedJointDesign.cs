@@ -184,9 +184,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 			// The ratio is the larger of the chord interaction and the axial ratio, taken as an
 			// absolute value so a compressive load gives a positive ratio. For example, an
 			// interaction of 0.4 and 120 / 200 = 0.6 gives 0.6.
-			return Math.Abs(
-				Math.Max(lcDemand,
-				m_loads.OverlappedBranchAxial() / forceCapacity
+			return Math.Max(lcDemand,
+				Math.Abs(m_loads.OverlappedBranchAxial() / forceCapacity
 				));
 		}
 
@@ -224,9 +223,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 			}
 
 			if (forceCapacity < DesignCodeNZS.ToleranceForForces()) return 1.0;
-			return Math.Abs(
-				Math.Max(lcDemand,
-				m_loads.OverlappingBranchAxial() / forceCapacity
+			return Math.Max(lcDemand,
+				Math.Abs(m_loads.OverlappingBranchAxial() / forceCapacity
 				));
 		}
 
@@ -735,7 +733,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				{
 					// OVL equation for shear
 					return m_designCode.KovCHS_CHSShearCapacityOvlimit100(
-						GetOverlappingBranchFy(), GetOverlapPercentage(), m_overlappingBranch.SectionDepth,
+						GetOverlappingBranchFu(), GetOverlapPercentage(), m_overlappingBranch.SectionDepth,
 						GetCHSChordToCHSBranchDe1(), m_overlappingBranch.Thickness,
 						m_overlappingBranch.SlopeAngle, GetOverlappedBranchFu(), m_overlappedBranch.SectionDepth,
 						GetHiddenToeWeldedFactorCs(), De2, m_overlappedBranch.Thickness,
