@@ -502,9 +502,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 return null;
             }
 
-            // The 0.00002 margin puts the lower bound just above the face plastification cut-off
-            // of 0.84999, so a beta right at the boundary is not handled by both checks.
-            if (GetChordBeta() < (0.84999 + 0.00002))
+            // The lower bound matches the face plastification cut-off of 0.84999, so a beta right
+            // at the boundary is handled by exactly one of the two checks.
+            if (GetChordBeta() <= 0.84999)
             {
                 return null;
             }
