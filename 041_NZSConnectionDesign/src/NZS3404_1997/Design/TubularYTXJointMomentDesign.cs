@@ -478,7 +478,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                                                                               m_branch.SectionDepth,
                                                                               m_branch.Thickness);
             return m_designCode.RHSChordMomentBranchLocalYielding(GetBranchFy(),
-                                                                  m_chord.PlasticSectionModulusZx,
+                                                                  m_branch.PlasticSectionModulusZx,
                                                                   m_branch.SectionDepth,
                                                                   m_branch.Thickness,
                                                                   effYieldingLen,
