@@ -553,8 +553,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 			if (m_webWeldType == WeldTypeDraw.None)
 				return;
 
-			// The capacity list is empty here, so no capacity check is added to constrain the web
-			// weld size.
+			// The web weld capacity check constrains the web weld size.
+			capacityInfo.AddCapacity(ReportWebWeldResistance);
 			m_optimizer.OptimizeWeldSize(null, () => WebWeldSize, value => WebWeldSize = value, () => true, capacityInfo, m_designCode.AllowedWeldSizes());
 		}
 
