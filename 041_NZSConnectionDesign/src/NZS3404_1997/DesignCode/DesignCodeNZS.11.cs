@@ -740,10 +740,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // plates twice.
             var ns = DesignCompressiveStrength(kf, area, fy);
             // Radius of gyration about the thin axis: r = sqrt((b*t^3/12)/(b*t)) = t/sqrt(12),
-            // taking connectorNumber as 1. For t = 12 mm, r is about 3.46 mm. This is only valid
-            // when connectorNumber is 1. For larger counts the area in the denominator grows while
-            // the inertia does not, so r shrinks.
-            var r = Math.Sqrt((b * Math.Pow(t, 3) / 12.0) / area);
+            // taking the single-plate values. For t = 12 mm, r is about 3.46 mm. The ratio is the
+            // same for any connectorNumber, since inertia and area both scale with the plate count.
+            var r = Math.Sqrt((b * Math.Pow(t, 3) / 12.0) / (b * t));
 
             // Fixed order of steps: modified slenderness, then alphaA, then slenderness lambda
             // with alphaB, then the imperfection factor, then epsilon, then alphaC. Each step
