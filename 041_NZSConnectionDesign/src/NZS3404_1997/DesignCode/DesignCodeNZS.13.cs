@@ -108,14 +108,15 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         #endregion
 
         /// <summary>
-        /// Membership here decides the slip-resistance splice check; grade 4.6 is listed among the
-        /// grades returning true.
+        /// Membership here decides the slip-resistance splice check; grade 4.6 is not a
+        /// high-strength grade and returns false.
         /// </summary>
         public bool IsHighStrengthBolt(BoltGrade boltGrade)
         {
             switch (boltGrade)
             {
                 case BoltGrade.Bolt_4_6:
+                    return false;
                 case BoltGrade.Bolt_8_8:
                 case BoltGrade.Bolt_A325:
                 case BoltGrade.Bolt_A3254:
