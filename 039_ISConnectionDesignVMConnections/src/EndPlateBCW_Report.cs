@@ -61,7 +61,7 @@ namespace ISConnectionDesignVM.Connections
       // each must match the field that the following line prints; renumbering on the connection
       // side silently hides or shows the wrong rows.
       if (mConnection.IsActive(9)) // Friction coefficient
-        Reporter.Value(ISStrings.LABEL_SER_00000078, mConnection.FrictionCoefficient.ToSmartString(DataType.Inches)); // Friction coefficient
+        Reporter.Value(ISStrings.LABEL_SER_00000078, mConnection.FrictionCoefficient.ToSmartString()); // Friction coefficient
       Reporter.TitleEnd();
       Reporter.TitleEnd();
       Reporter.TitleEnd();
