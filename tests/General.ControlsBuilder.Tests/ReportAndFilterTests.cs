@@ -33,6 +33,23 @@ namespace General.ControlsBuilder.Tests
         }
 
         [Fact]
+        public void GeneralStyle_ExportThenImport_KeepsCustomPaperAndItsSize()
+        {
+            ISxGeneralStyle style = StyleManager.DefaultGeneral.Clone();
+            style.PrintPaper = "Custom";
+            style.PageWidth = 900;
+            style.PageHeight = 1200;
+            var xml = new XElement("General");
+            style.Export(xml);
+
+            ISxGeneralStyle read = StyleManager.DefaultGeneral.Clone();
+            read.Import(xml);
+            Assert.Equal("Custom", read.PrintPaper);
+            Assert.Equal(900, read.PageWidth);
+            Assert.Equal(1200, read.PageHeight);
+        }
+
+        [Fact]
         public void QuantityFilter_ParsesTextAndComparesUnitlessValuesByNumberOnly()
         {
             var converter = TypeDescriptor.GetConverter(typeof(QuantityFilterColumn));
