@@ -136,9 +136,9 @@ namespace ISConnectionDesignVM.Connections
 				Reporter.Value(ISStrings.LABEL_SER_0000013D, mConnection.AngleLengthWhenWelded.ToUnitSystem().ToSmartString());
 			}
 			// This row has no IsActive or visibility check, so it is printed for every connection.
-			// The joint's LengthHorizontal is a plain number; the parsed "0 in" quantity serves
+			// The joint's LengthHorizontal is a plain number; the parsed "0 mm" quantity serves
 			// only as the sample whose unit it takes before ToUnitSystem converts it for display.
-			Reporter.Value(ISStrings.LABEL_SER_0000014A, Quantity.FromSample(mJoint.LengthHorizontal, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+			Reporter.Value(ISStrings.LABEL_SER_0000014A, Quantity.FromSample(mJoint.LengthHorizontal, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
 			Reporter.TitleEnd();
 			Reporter.TitleBegin(ISStrings.LABEL_SER_000000A8);
 			if (mConnection.IsActive(ISSeatingAngleBCW_CI.BeamConnectionType))
