@@ -1226,10 +1226,10 @@ namespace NZSConnectionDesign.Connections
             IModelJointDesignSupportBeamNZS fDesignParameters = ModelJoint.DesignParameters as IModelJointDesignSupportBeamNZS;
 
             List<int> fErrors = new List<int>();
-            // fData and its Beam are read without null checks, so the model joint must be an
-            // IModelJointBeamColumnWeb that has a beam.
+            // fData is read without a null check, so the model joint must be an
+            // IModelJointBeamColumnWeb; a joint with no beam gets no code 15.
             if (!fData.AreMembersPrismatic) fErrors.Add(13);
-            if (fData.Beam.HasAngles)
+            if (fData.Beam != null && fData.Beam.HasAngles)
                 fErrors.Add(15);
 
             Errors = fErrors.ToArray();
