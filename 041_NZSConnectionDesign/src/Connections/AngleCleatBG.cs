@@ -1050,8 +1050,8 @@ namespace NZSConnectionDesign.Connections
 
         /// <summary>
         /// Non-prismatic members add error 13, and a beam that already has angles adds error 15.
-        /// The joint can be assigned only when no error is found. Beam is dereferenced without a
-        /// null check, so a model joint with no beam throws.
+        /// The joint can be assigned only when no error is found. A joint with no beam
+        /// gets no error 15.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
@@ -1059,7 +1059,7 @@ namespace NZSConnectionDesign.Connections
             var ModelDesignParameters = ModelJoint.DesignParameters;
             List<int> ErrorList = new List<int>();
             if (!ModelJointGirderBeam.AreMembersPrismatic) ErrorList.Add(13);
-            if (ModelJointGirderBeam.Beam.HasAngles) ErrorList.Add(15);
+            if (ModelJointGirderBeam.Beam != null && ModelJointGirderBeam.Beam.HasAngles) ErrorList.Add(15);
             Errors = ErrorList.ToArray();
             return ErrorList.Count == 0;
         }
