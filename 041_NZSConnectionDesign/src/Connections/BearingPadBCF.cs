@@ -976,7 +976,7 @@ namespace NZSConnectionDesign.Connections
 			List<int> ErrorsAsList=new List<int>();
 			if(!TypedModelJoint.AreMembersPrismatic)
 				ErrorsAsList.Add(13);
-			if(TypedModelJoint.Beam.HasAngles)
+			if(TypedModelJoint.Beam!=null && TypedModelJoint.Beam.HasAngles)
 				ErrorsAsList.Add(15);
 			Errors=ErrorsAsList.ToArray();
 			return ErrorsAsList.Count==0;
