@@ -878,8 +878,8 @@ namespace NZSConnectionDesign.Connections
 
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
-            // The model joint must be an IModelJointBeamColumnWeb with a beam; otherwise Model or
-            // Model.Beam is null and the checks throw.
+            // The model joint must be an IModelJointBeamColumnWeb; otherwise Model is null and
+            // the checks throw.
             IModelJointBeamColumnWeb Model = ModelJoint as IModelJointBeamColumnWeb;
 
             List<int> E = new List<int>();
@@ -888,7 +888,7 @@ namespace NZSConnectionDesign.Connections
             // list means the model joint can be assigned.
             if (!Model.AreMembersPrismatic)
                 E.Add(13);
-            if (Model.Beam.HasAngles)
+            if (Model.Beam != null && Model.Beam.HasAngles)
                 E.Add(15);
 
             Errors = E.ToArray();
