@@ -913,7 +913,7 @@ namespace NZSConnectionDesign.Connections
 			// These checks assume the model joint is an IModelJointColumnCap.
 			if(!ActualModelJoint.AreMembersPrismatic)
 				ErrorsList.Add(13);
-			if(ActualModelJoint.Beam.HasAngles)
+			if(ActualModelJoint.Beam != null && ActualModelJoint.Beam.HasAngles)
 				ErrorsList.Add(15);
 			if(!ActualModelJoint.AreSymmetricFlangesMembers)
 				ErrorsList.Add(34);
