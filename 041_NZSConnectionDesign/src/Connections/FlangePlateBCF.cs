@@ -2221,8 +2221,7 @@ namespace NZSConnectionDesign.Connections
         Error.Add(13);
       if (!joint.IsFixed)
         Error.Add(14);
-      // Beam is dereferenced here without a null test, unlike AssignModelData.
-      if(joint.Beam.HasAngles)
+      if(joint.Beam != null && joint.Beam.HasAngles)
         Error.Add(15);
       Errors = Error.ToArray();
       // The joint can be assigned only when the error list is empty. Errors is always set, and is
