@@ -1511,7 +1511,7 @@ namespace NZSConnectionDesign.Connections
             {
                 errors.Add(14);
             }
-            if (modelJoint.Beam.HasAngles)
+            if (modelJoint.Beam != null && modelJoint.Beam.HasAngles)
             {
                 errors.Add(15);
             }
