@@ -2046,7 +2046,7 @@ namespace NZSConnectionDesign.Connections
 			// already carry angles. Both errors are collected so that the user sees every reason
 			// together.
 			if (!j.AreMembersPrismatic) lErrors.Add(13);
-			if (j.Beam.HasAngles) lErrors.Add(15);
+			if (j.Beam != null && j.Beam.HasAngles) lErrors.Add(15);
 
 			Errors = lErrors.ToArray();
 			return lErrors.Count == 0;
