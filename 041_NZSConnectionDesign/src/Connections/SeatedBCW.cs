@@ -2070,8 +2070,7 @@ namespace NZSConnectionDesign.Connections
             if (!mjBhbcw.AreMembersPrismatic)
                 err.Add(13);
 
-            // This assumes the model joint always has a beam.
-            if (mjBhbcw.Beam.HasAngles)
+            if (mjBhbcw.Beam != null && mjBhbcw.Beam.HasAngles)
                 err.Add(15);
 
             Errors = err.ToArray();
