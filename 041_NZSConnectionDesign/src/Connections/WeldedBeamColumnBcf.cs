@@ -1445,9 +1445,9 @@ namespace NZSConnectionDesign.Connections
         #region ISupportingBeamColumn Members
 
         /// <summary>
-        /// The model joint is expected to be an IModelJointBeamColumnFlange with a Beam, because
-        /// neither is checked for null. Code 13 means the members are not prismatic, and code 35
-        /// means the beam skew is above zero. The joint can be assigned only when no codes are
+        /// The model joint is expected to be an IModelJointBeamColumnFlange, because
+        /// the joint is not checked for null. Code 13 means the members are not prismatic, and code 35
+        /// means the beam skew is not zero. The joint can be assigned only when no codes are
         /// collected.
         /// </summary>
         public override bool CanAssignModelJoint(ConnectionDesignFramework.Model.IModelJoint ModelJoint, out int[] Errors)
@@ -1461,7 +1461,7 @@ namespace NZSConnectionDesign.Connections
                 errors.Add(13);
 
             // A skew other than zero, positive or negative, is rejected.
-            if (Math.Abs(modelJoint.Beam.SkewAngle) > 0)
+            if (modelJoint.Beam != null && Math.Abs(modelJoint.Beam.SkewAngle) > 0)
                 errors.Add(35);
 
             Errors = errors.ToArray();
