@@ -2221,8 +2221,8 @@ namespace NZSConnectionDesign.Connections
 		
 		/// <summary>
 		/// Lists every reason the model joint cannot be used, rather than stopping at the first
-		/// one. It returns true only when the list is empty. Column and Beam are dereferenced
-		/// without a check, so a model joint missing either would throw here.
+		/// one. It returns true only when the list is empty. Column is dereferenced
+		/// without a check, so a model joint missing it would throw here.
 		/// </summary>
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{ 
@@ -2235,7 +2235,7 @@ namespace NZSConnectionDesign.Connections
 				l.Add(22);
 			if (j.Column.MemberType == MemberSectionType.Combined)
 				l.Add(17);
-			if (j.Beam.MemberType == MemberSectionType.Combined)
+			if (j.Beam != null && j.Beam.MemberType == MemberSectionType.Combined)
 				l.Add(36);
 			Errors = l.ToArray();
 			return l.Count == 0;
