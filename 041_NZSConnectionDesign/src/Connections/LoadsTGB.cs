@@ -230,10 +230,6 @@ namespace NZSConnectionDesign.Connections
 
 		public void CopyDataTo (LoadsTGB target)
 		{
-			// With no source rows the method returns before clearing, so the target keeps whatever
-			// rows it already had.
-			if (this.Count == 0)
-				return;
 			// Delete all rows in target
 			target.Clear();
 			// Copy all rows to target
