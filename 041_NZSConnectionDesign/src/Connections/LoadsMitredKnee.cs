@@ -83,14 +83,11 @@ namespace NZSConnectionDesign.Connections
             Descriptor.AddColumn("Mx", DataValueType.Quantity);
         }
         /// <summary>
-        /// An empty source leaves the target untouched. Otherwise the target is cleared and
+        /// The target is cleared (an empty source empties it) and
         /// refilled in source order with field-by-field copies, so no record object is shared.
         /// </summary>
         public void CopyDataTo(LoadsMitredKnee target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsMitredKneeRecord record in this)
             {
