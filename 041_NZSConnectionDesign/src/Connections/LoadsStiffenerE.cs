@@ -186,10 +186,6 @@ namespace NZSConnectionDesign.Connections
 
 		public void CopyDataTo (LoadsStiffenerE target)
 		{
-			// An empty source leaves the target untouched instead of clearing it, so copying an
-			// empty table never wipes existing target rows.
-			if (this.Count == 0)
-				return;
 			// Delete all rows in target
 			target.Clear();
 			// Copy all rows to target
