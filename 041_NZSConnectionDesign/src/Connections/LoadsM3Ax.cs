@@ -84,15 +84,11 @@ namespace NZSConnectionDesign.Connections
             Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
         /// <summary>
-        /// An empty source leaves the target untouched, so copying an empty table never wipes
-        /// existing rows. Otherwise the target is cleared first and rebuilt row by row in source
-        /// order.
+        /// The target is cleared first and rebuilt row by row in source order, so an empty source
+        /// empties it.
         /// </summary>
         public void CopyDataTo(LoadsM3Ax target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsM3AxRecord record in this)
             {
