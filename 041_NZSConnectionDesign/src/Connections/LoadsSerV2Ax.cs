@@ -83,14 +83,11 @@ namespace NZSConnectionDesign.Connections
             Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
         /// <summary>
-        /// An empty source leaves the target untouched. Otherwise the target is cleared and
+        /// The target is cleared (an empty source empties it) and
         /// refilled in source order with field-by-field copies, so no record object is shared.
         /// </summary>
         public void CopyDataTo(LoadsSerV2Ax target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsSerV2AxRecord record in this)
             {
