@@ -83,14 +83,11 @@ namespace NZSConnectionDesign.Connections
            }
 
         /// <summary>
-        /// An empty source returns before Clear, so copying an empty table leaves the target's rows
-        /// in place. Otherwise the target is replaced row by row. Quantities are assigned, not
+        /// The target is cleared and replaced row by row, so an empty source empties it. Quantities are assigned, not
         /// rebuilt.
         /// </summary>
         public void CopyDataTo(LoadsCM3Ax target)
         {
-            if (this.Count == 0) return;
-
             target.Clear();
 
             foreach (ILoadsCM3AxRecord source in this)
