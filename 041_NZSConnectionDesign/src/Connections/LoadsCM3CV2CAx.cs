@@ -81,13 +81,10 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// If the source has no rows, the method returns before Clear, so the target keeps its old
-        /// rows. With rows, the target is cleared and refilled in the same order.
+        /// The target is cleared and refilled in the same order, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsCM3CV2CAx target)
         {
-            if (this.Count == 0) return;
-
             target.Clear();
 
             foreach (ILoadsCM3CV2CAxRecord source in this)
