@@ -55,12 +55,10 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target as it is; otherwise the target gets exactly these rows.
+        /// The target gets exactly these rows; an empty source empties it.
         /// </summary>
         public void CopyDataTo(heBPAnchorGeometry target)
         {
-            if (this.Count == 0)
-                return;
             target.Clear();
             foreach (IheBPAnchorGeometryRecord record in this)
             {
