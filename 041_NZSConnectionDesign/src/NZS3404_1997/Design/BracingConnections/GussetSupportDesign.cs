@@ -84,6 +84,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         {
             // The connector callback has to be set before base.Optimize, which runs the executer.
             m_reporterConnectors.OnExecuteConnector = POnOptimizeConnector;
+            // A load equation callback left by an earlier ReportGusset is cleared.
+            m_reporterConnectors.OnExecuteLoadEquations = null;
             base.Optimize();
         }
 
