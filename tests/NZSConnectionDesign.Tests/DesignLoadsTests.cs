@@ -36,5 +36,18 @@ namespace NZSConnectionDesign.Tests
             Assign(loads, 1, -5);
             Assert.Equal(-10, loads.MaxAxialCompression());
         }
+
+        [Fact]
+        public void MaxPufCompressionIsTheLargerFlangeCompression()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(1, "Case 1");
+            var loads = new SupportBeamDesignLoadsMomentConnectionsNZS(cursor);
+            // Top flange -50, bottom flange -30 (both in compression): -50 governs.
+            loads.Assign(0, "Case 1", 10, 0, -50, -30, 0, 0, 0, 0, 0, 0, DesignLoadType.Design);
+
+            cursor.Current = 0;
+            Assert.Equal(-50, loads.MaxPufCompression());
+        }
     }
 }
