@@ -114,5 +114,16 @@ namespace NZSConnectionDesign.Tests
 
             Assert.Equal(280, design.GetResultantForcePerUnitLength(), 6);
         }
+
+        [Fact]
+        public void CopyingAnEmptyLoadTableEmptiesTheTarget()
+        {
+            var target = new WeldGroupLoad("Loads");
+            target[target.Append()].Description = "Old";
+
+            new WeldGroupLoad("Loads").CopyDataTo(target);
+
+            Assert.Equal(0, target.Count);
+        }
     }
 }
