@@ -1,6 +1,11 @@
 using System;
+using System.IO;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignHost;
 using General.Core;
 using NZSConnectionDesign.Builders;
 using NZSConnectionDesign.Connections;
@@ -77,6 +82,28 @@ namespace NZSConnectionDesign.Tests
             Assert.Equal(100000.0 * Math.Sin(Math.Atan(2.0)), loads.VJ1(), 3);
             Assert.Equal(50000.0 * Math.Sin(Math.Atan(0.5)), loads.PJ2(), 3);
             Assert.Equal(50000.0 * Math.Cos(Math.Atan(0.5)), loads.VJ2(), 3);
+        }
+
+        [Fact]
+        public void ColumnCapFlangeForceIsTheLargerOfTheTopAndBottomFlangeForces()
+        {
+            var cdf = new CDF();
+            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            var joint = new CapPlateJoint();
+            joint.SupportSection = ((IConnectionDatabase)cdf.Database).Sections["W14X90"];
+            var sheet = new LoadsCM3CV2CAx("Loads");
+            int row = sheet.Append();
+            sheet[row].Description = "1.2G+1.5Q";
+            sheet[row].Axial = (0.0).FromDataType(DataType.Force);
+            sheet[row].V22 = (0.0).FromDataType(DataType.Force);
+            sheet[row].M33 = (-33.757e6).FromDataType(DataType.Moment);
+            var cursor = NZSLoadConversor.CreateLoadCursor(sheet.Count, i => sheet.Description[i], i => DesignLoadType.Ultimate);
+
+            var loads = NZSLoadConversor.ConvertLoadsCM3CV2CAx(cursor, sheet, joint);
+
+            cursor.Current = 0;
+            // Arm 355.6 - 18.03 = 337.57: a negative moment puts +100000 on the top flange.
+            Assert.Equal(100000.0, loads.Puf(), 3);
         }
     }
 }
