@@ -187,8 +187,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
     {
       return GetProjectedDistanceBetweenBranchTips(
         m_branch1.SectionDepth,
-        m_branch1.SectionDepth,
-        m_branch3.SlopeAngle,
+        m_branch3.SectionDepth,
+        m_branch1.SlopeAngle,
         m_branch3.SlopeAngle
       );
     }
@@ -197,8 +197,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
     {
       return GetProjectedDistanceBetweenBranchTips(
         m_branch2.SectionDepth,
-        m_branch2.SectionDepth,
-        m_branch4.SlopeAngle,
+        m_branch4.SectionDepth,
+        m_branch2.SlopeAngle,
         m_branch4.SlopeAngle
       );
     }
@@ -354,7 +354,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                            m_loads.Description,
                            Math.Min(GetLargerChordCompressionForce(b1.Value.ChordLeftAxial), GetLargerChordCompressionForce(b1.Value.ChordRigthAxial)),
                            GetChordShearForceInGap(b1.Value.Axial, m_branch1.SlopeAngle),
-                           GetChordMomentOnTheConnectionLocation(m_loads.ChordLeftMoment, m_loads.ChordRightMoment, m_branch2Orientation),
+                           GetChordMomentOnTheConnectionLocation(m_loads.ChordLeftMoment, m_loads.ChordRightMoment, m_branch1Orientation),
                            b1.Value.Axial,
                            m_loads.LoadType
                          );
