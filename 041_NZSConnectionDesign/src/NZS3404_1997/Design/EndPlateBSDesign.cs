@@ -401,9 +401,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 			private double ActingMoment()
 			{
 				double ReductionFactor = 0.0;
-				// Negative (hogging) moments are clamped to zero, so only positive in-plane moment
-				// reaches the checks.
-				return Math.Max(ReductionFactor, m_loads.InPlaneMoment());
+				// Negative (hogging) moments enter the checks by their magnitude, as for the axial
+				// force.
+				return Math.Max(ReductionFactor, Math.Abs(m_loads.InPlaneMoment()));
 			}
 
 			private double ActingAxial()
