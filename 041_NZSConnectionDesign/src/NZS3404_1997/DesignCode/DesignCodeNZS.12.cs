@@ -30,14 +30,14 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 case BoltGrade.GRADE4_6:
                 case BoltGrade.GRADE_250:
+                case BoltGrade.GRADE4_8:
                     return 400 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.GRADE8_8:
                 case BoltGrade.GRADE_A307:                  
                     return 500 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE8_8_3:
                     return 500 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_HIGH_STRENGTH:
-                case BoltGrade.GRADE4_8:
+                case BoltGrade.GRADE8_8:
                 case BoltGrade.GRADE_F3125_g60:                    
                     return 830 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
@@ -56,13 +56,13 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case BoltGrade.GRADE4_6:
                 case BoltGrade.GRADE_250:
                     return 240 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.GRADE8_8:
+                case BoltGrade.GRADE4_8:
                 case BoltGrade.GRADE_A307:
                     return 240 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE8_8_3:                    
                     return 240 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_HIGH_STRENGTH:
-                case BoltGrade.GRADE4_8:                
+                case BoltGrade.GRADE8_8:                
                         return 660 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
                 case BoltGrade.G10_9:
@@ -284,10 +284,10 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             var de1 = d * Math.Sqrt(lambdaey / lambdae);
             var de2 = d * Math.Pow(3 * lambdaey / lambdae, 2);
             // The smaller of the two diameter reductions governs. The area is then that of an
-            // annulus with outer diameter de and inner diameter de - t.
+            // annulus with outer diameter de and inner diameter de - 2t.
             var de = Math.Min(de1, de2);
 
-            return (Math.PI * Math.Pow(de, 2) / 4) - (Math.PI * Math.Pow(de - t, 2) / 4);
+            return (Math.PI * Math.Pow(de, 2) / 4) - (Math.PI * Math.Pow(de - 2 * t, 2) / 4);
         }
 
         private double GetLambdaeForCHS(double d, double t, double fy)
