@@ -1235,9 +1235,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 
 		private SmallDimensionCheckConstrains CheckWeldedPlateWidth()
 		{
-			// A welded plate may be at most the narrower flange width plus one weld size on each
+			// A welded plate may be at most the narrower flange width less one weld size on each
 			// side.
-			double max = MathEx.Min(m_column.TopFlangeWidth, m_column.BottomFlangeWidth) + 2*m_weldSize;
+			double max = MathEx.Min(m_column.TopFlangeWidth, m_column.BottomFlangeWidth) - 2*m_weldSize;
 			return new SmallDimensionCheckConstrains(m_plate.Width, null, max);
 		}
 
