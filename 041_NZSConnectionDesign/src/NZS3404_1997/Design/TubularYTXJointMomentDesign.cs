@@ -342,9 +342,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_chord.IsRoundSection)
                 return null;
 
-            // Applies only to rectangular chords with beta at or above 0.85, the complement of the
+            // Applies only to rectangular chords with beta above 0.84999, the complement of the
             // face plastification range.
-            if (GetChordBeta() < 0.85001)
+            if (GetChordBeta() <= 0.84999)
                 return null;
 
             // Passed as 1.0 to the slenderness calculation as the web yield factor for the
@@ -417,8 +417,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                     capacityOfBSW);
             }
             
-            // Reached only if beta lies just under 0.85001 but not above 0.84999, a band narrower
-            // than the tolerance.
+            // Not reached: beta at or below 0.84999 has already returned.
             return null;
 
         }
