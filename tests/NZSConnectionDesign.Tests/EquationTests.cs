@@ -1,7 +1,11 @@
 using System;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Joint;
+using NZSConnectionDesign.NZS3404_1997.Design;
+using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using NZSConnectionDesign.NZS3404_1997.Equations;
 using Xunit;
 
@@ -199,6 +203,43 @@ namespace NZSConnectionDesign.Tests
             nomenclature.ClearUsed();
             Assert.False(NomenclatureCleatAngle.IsUsed(47));
             Assert.Equal(0, NomenclatureCleatAngle.Count());
+        }
+
+        [Fact]
+        public void CompactISectionIsFullyEffectiveAndTensionTakesTheLesserOfYieldAndRupture()
+        {
+            // 300 x 150 x 10.7 flanges, 8 web: A = 2*150*10.7 + 278.6*8 = 5438.8 mm2. Outstands (150 - 8)/2
+            // and the full-depth web add up to A, so k_f = 1; with (150 + 8)/2 they gave k_f = 1.063.
+            var code = new DesignCodeNZS(new DesignParametersNZS());
+            var calc = new SectionICapacitiesCalculator(code, new SectionDimensionsInfo(300, 150, 150, 10.7, 10.7, 25, 25, 20, 8, 250),
+                new SectionPropertiesInfo(SectionShapes.I, 5438.8, 85e6, 570e3, 570e3, 80e3, 80e3, 630e3, 125e3), true, 300, 5438.8, 0);
+            double fy = code.MinimumYieldStressMembers(8, 300);
+            Assert.Equal(code.DesignCompressiveStrength(1.0, 5438.8, fy), calc.PhiNs(), 3);
+            // Gross yield 0.9*A*f_y is below net rupture 0.9*0.85*A*f_u here, so it governs.
+            Assert.Equal(code.TensionYieldingGrossSection(5438.8, fy), calc.PhiNt(), 3);
+        }
+
+        [Fact]
+        public void BoltGradesTakeTheirOwnTensileStrength()
+        {
+            var code = new DesignCodeNZS(new DesignParametersNZS());
+            // f_uf: 8.8 is 830 MPa like the high-strength row, 4.8 is 400 MPa like 4.6.
+            Assert.Equal(830.0 / 400, code.SingleBoltTensionCapacity(20, 2.5, BoltGrade.GRADE8_8) / code.SingleBoltTensionCapacity(20, 2.5, BoltGrade.GRADE4_6), 9);
+            Assert.Equal(code.SingleBoltTensionCapacity(20, 2.5, BoltGrade.GRADE4_6), code.SingleBoltTensionCapacity(20, 2.5, BoltGrade.GRADE4_8), 6);
+            // Slip resistance is for high-strength bolts only: 8.8, not 4.6.
+            Assert.True(code.IsHighStrengthBolt(BoltGrade.Bolt_8_8));
+            Assert.False(code.IsHighStrengthBolt(BoltGrade.Bolt_4_6));
+        }
+
+        [Fact]
+        public void ChsEffectiveAreaAndPlatePairCompression()
+        {
+            var code = new DesignCodeNZS(new DesignParametersNZS());
+            // d/t = 82 at 250 MPa: d_e = d, so the area is the full annulus pi/4*(410^2 - 400^2).
+            Assert.Equal(Math.PI / 4 * (410.0 * 410 - 400 * 400), code.SectionEffectiveAreaForCHS(410, 5, 250), 6);
+            // Two plates buckle as one (same r = t/sqrt(12)), so they carry twice one plate.
+            double one = code.DesignPlateCompressiveStrength(100, 10, 250, 300, 1.0, 1.0, 0.5, 1);
+            Assert.Equal(2 * one, code.DesignPlateCompressiveStrength(100, 10, 250, 300, 1.0, 1.0, 0.5, 2), 6);
         }
 
         private static IEquation[] Logged(Action Run)
