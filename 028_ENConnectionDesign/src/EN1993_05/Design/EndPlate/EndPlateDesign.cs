@@ -328,14 +328,14 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     m_beam.bfTop,
                     m_notch.dnt,
                     m_notch.dnb,
-                    m_beam.tfBottom,
+                    m_beam.tfTop,
                     m_beam.tw);
         }
 
         private double GetElasticModulusOfTheTeeSectionAtTheBottomNotch()
         {
             return m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth,
-                m_beam.bfTop,
+                m_beam.bfBottom,
                 m_notch.dnt,
                 m_notch.dnb,
                 m_beam.tfBottom,
