@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             // The integer before the location is passed through to the designer's capacity report
             // and differs per check (30 shear, 31 bottom, 32 top).
-            return m_designer.ReportCapacity(GetColumnWebPanelShearResistance, m_loads.PanelZoneShear, 30, m_location);
+            return m_designer.ReportCapacity(GetColumnWebPanelShearResistance, () => Math.Abs(m_loads.PanelZoneShear()), 30, m_location);
         }
 
         public RCapacity ReportColumnWebInTransverseCompressionResistanceAtTopFlange()
@@ -407,10 +407,9 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
 
         public double? GetColumnWebPanelShearResistance()
         {
-            // No resistance is reported when the shear is below the force tolerance. This is a
-            // signed comparison, so negative shear also returns null. A slender web returns null
-            // as well, and a warning is raised for it.
-            if (m_loads.PanelZoneShear() < DesignCodeEN.ToleranceForForces())
+            // No resistance is reported when the shear magnitude is below the force tolerance. A
+            // slender web returns null as well, and a warning is raised for it.
+            if (Math.Abs(m_loads.PanelZoneShear()) < DesignCodeEN.ToleranceForForces())
             {
                 return null;
             }
