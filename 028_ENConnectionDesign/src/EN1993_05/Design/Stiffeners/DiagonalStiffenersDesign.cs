@@ -196,7 +196,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             // The unstiffened web panel resistance delegate must be assigned before reporting, or
             // this call throws.
-            return m_designCode.DiagonalStiffenerShearDemand(m_loads.PanelZoneShear(), m_unestiffenedColumnWebPanelResistance());
+            return m_designCode.DiagonalStiffenerShearDemand(Math.Abs(m_loads.PanelZoneShear()), m_unestiffenedColumnWebPanelResistance());
         }
 
         private double GetCompressionForce()
