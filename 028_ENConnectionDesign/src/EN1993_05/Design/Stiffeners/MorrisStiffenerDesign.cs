@@ -176,7 +176,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
 
         private double GetShearDemand()
         {
-            return m_designCode.DiagonalStiffenerShearDemand(m_loads.PanelZoneShear(), m_unestiffenedColumnWebPanelResistance());
+            return m_designCode.DiagonalStiffenerShearDemand(Math.Abs(m_loads.PanelZoneShear()), m_unestiffenedColumnWebPanelResistance());
         }
 
         private double GetTopTensionForce()
