@@ -257,7 +257,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         {
             double singleBoltHorizontalBearingResistance =
                   m_designCode.SingleBoltHorizontalBearingResistance(m_gusset.LongitudinalEdgeDistance, Math.Max(0, GetExtremeBoltMinimumVerticalDistanceToBraceEdge()),
-                  m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetGussetPlateFu(), m_bolts.Diameter, GetBoltPlateLongitudinalHoleSize(), m_gusset.Thickness, m_boltsRowsLongitudinally,
+                  m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetGussetPlateFu(), m_bolts.Diameter, GetBoltGussetLongitudinalHoleSize(), m_gusset.Thickness, m_boltsRowsLongitudinally,
                   m_gusset.HoleType, m_gusset.SlotDirection == SlotDirection.Longitudinal);
             double bearingResistance = m_designCode.BoltGroupConcentricBearingResistance(1, singleBoltHorizontalBearingResistance, GetTotalBoltNumber());
             return m_designCode.DesignBoltBearingResistanceInCoverSplice(m_bolts.Diameter, GetPackingThicknessGussetSide(), GetSpliceLength(), bearingResistance);
@@ -301,13 +301,13 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
             // Otherwise only the inner-bolt pattern can form.
             if (BraceMemberWithJustOneFlange())
             {
-                braceAnv = m_designCode.PlateBlockShearAnvCaseI(m_brace.WebThickness, m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltPlateLongitudinalHoleSize(), m_boltsRowsLongitudinally);
-                braceAnt = m_designCode.PlateBlockShearAntCaseI(m_brace.WebThickness, GetCalculatedTeeBraceFreeEdgeDistance(), m_bolts.TransverseSpacing, GetBoltPlateTransversalHoleSize(), m_boltsRowsTransversely);
+                braceAnv = m_designCode.PlateBlockShearAnvCaseI(m_brace.WebThickness, m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltBraceLongitudinalHoleSize(), m_boltsRowsLongitudinally);
+                braceAnt = m_designCode.PlateBlockShearAntCaseI(m_brace.WebThickness, GetCalculatedTeeBraceFreeEdgeDistance(), m_bolts.TransverseSpacing, GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
             }
             else
             {
-                braceAnv = m_designCode.PlateBlockShearAnvCaseII(m_brace.WebThickness, m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltPlateLongitudinalHoleSize(), m_boltsRowsLongitudinally);
-                braceAnt = m_designCode.PlateBlockShearAntCaseIII(m_brace.WebThickness, m_bolts.TransverseSpacing, GetBoltPlateTransversalHoleSize(), m_boltsRowsTransversely);
+                braceAnv = m_designCode.PlateBlockShearAnvCaseII(m_brace.WebThickness, m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltBraceLongitudinalHoleSize(), m_boltsRowsLongitudinally);
+                braceAnt = m_designCode.PlateBlockShearAntCaseIII(m_brace.WebThickness, m_bolts.TransverseSpacing, GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
             }
             return m_designCode.DesignConcentricBlockTearingResistance(GetBraceFy(), GetBraceFu(), braceAnt, braceAnv, 1);
         }
@@ -315,8 +315,8 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         {
             if (!m_loads.Axial().IsGreaterThan(DesignCode.DesignCodeEN.ToleranceForForces()))
                 return null;
-            double gussetAnvCaseII = m_designCode.PlateBlockShearAnvCaseII(m_gusset.Thickness, m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltPlateLongitudinalHoleSize(), m_boltsRowsLongitudinally);
-            double gussetAntCaseIII = m_designCode.PlateBlockShearAntCaseIII(m_gusset.Thickness, m_bolts.TransverseSpacing, GetBoltPlateTransversalHoleSize(), m_boltsRowsTransversely);
+            double gussetAnvCaseII = m_designCode.PlateBlockShearAnvCaseII(m_gusset.Thickness, m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltGussetLongitudinalHoleSize(), m_boltsRowsLongitudinally);
+            double gussetAntCaseIII = m_designCode.PlateBlockShearAntCaseIII(m_gusset.Thickness, m_bolts.TransverseSpacing, GetBoltGussetTransversalHoleSize(), m_boltsRowsTransversely);
             return m_designCode.DesignConcentricBlockTearingResistance(GetGussetPlateFy(), GetGussetPlateFu(), gussetAntCaseIII, gussetAnvCaseII, 1);
         }
         /// <summary>
