@@ -250,8 +250,8 @@ namespace ENConnectionDesign.EN1993_05.Design.WebAngleCleatsSplice
                 GetBoltPlateHoleSize(),
                 m_webAngles.AngleThickness,
                 PlateBoltsRows,
-                m_webAngles.HoleType,
-                m_webAngles.SlotDirection == SlotDirection.Horizontal);
+                m_divisionPlate.HoleType,
+                m_divisionPlate.SlotDirection == SlotDirection.Horizontal);
         }
 
         private double GetPlateSideFistBoltColumnDistanceToSupport()
