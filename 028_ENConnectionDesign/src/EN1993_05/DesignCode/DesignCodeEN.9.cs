@@ -931,8 +931,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 //step 4
                 var lamda_p = b / tw / (28.4 * epsilon * Math.Sqrt(k_sigma));
                 // Web reduction factor for an internal element, (lambda_p − 0.055(3 + psi)) /
-                // lambda_p².
-                var lamda_p_2 = (lamda_p - 0.055 * (3 + PSi)) / Math.Pow(lamda_p, 2);
+                // lambda_p², when lambda_p exceeds 0.5 + sqrt(0.085 − 0.055 psi); at or below that
+                // the web is fully effective.
+                var lamda_p_2 = lamda_p <= 0.5 + Math.Sqrt(0.085 - 0.055 * PSi) ? 1.0 : (lamda_p - 0.055 * (3 + PSi)) / Math.Pow(lamda_p, 2);
 
                 double l = b / 2 + zS;
                 // b / (1 − psi) is the width of the compressed part of the web. Its effective
