@@ -94,8 +94,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
 
       /// <summary>
       /// Rectangular sections use the plate pitch. Otherwise spacing is the perimeter divided by n,
-      /// the gaps of a closed circle: depth 200 and DistanceToColumnEdge 40 give π·240 ≈ 754, and 9
-      /// bolts give ≈ 83.8. A single bolt returns the whole perimeter instead of dividing by zero.
+      /// the gaps of a closed circle: depth 200 and DistanceToColumnEdge 40 give π·280 ≈ 879.6, and
+      /// 9 bolts give ≈ 97.7. A single bolt returns the whole perimeter instead of dividing by zero.
       /// </summary>
       double GetBoltsSpacing()
       {
@@ -106,12 +106,12 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
       }
 
       /// <summary>
-      /// Circumference of a circle whose diameter is Depth + DistanceToColumnEdge.
-      /// DistanceToColumnEdge is added once to the depth.
+      /// Circumference of a circle whose diameter is Depth + 2 × DistanceToColumnEdge.
+      /// DistanceToColumnEdge is added on both sides of the depth.
       /// </summary>
       double BoltsLinePerimeter()
       {
-         return Math.PI * (m_column.Section.Depth + m_endPlate.DistanceToColumnEdge);
+         return Math.PI * (m_column.Section.Depth + 2 * m_endPlate.DistanceToColumnEdge);
       }
 
       /// <summary>
