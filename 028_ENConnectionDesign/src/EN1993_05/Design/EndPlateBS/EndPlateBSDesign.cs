@@ -553,9 +553,9 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
 
         private double BoltsLinePerimeter()
         {
-            // The bolt line is a circle of diameter D + e1. Example: D = 168.3 mm and e1 = 40 mm
-            // give a perimeter of about 654 mm.
-            return Math.PI * (m_member.SectionDiameter + m_endPlate.E1);
+            // The bolt line is a circle of diameter D + 2·e1. Example: D = 168.3 mm and e1 = 40 mm
+            // give a perimeter of about 780 mm.
+            return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1);
         }
 
         private double GetBoltsSpacing()
