@@ -1,6 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using SteelFrameConnectionElements;
@@ -56,6 +57,32 @@ namespace ENConnectionDesign.Tests
                 out _, out double Hc, out _, out _, out _, out double Mc);
             Assert.Equal(1000 * 100 / (300 * Math.Sqrt(2)), Hc, 6);
             Assert.Equal(Hc * (200 - 500), Mc, 6);
+        }
+
+        [Fact]
+        public void MultiPlaneBoltGroup_TakesBearingWhereItGoverns()
+        {
+            // Two planes, 4 bolts, Fb 50 kN <= 0.8 Fv = 80 kN: bearing governs, 2 * 4 * 50 kN = 400 kN.
+            Assert.Equal(400e3, new DesignCodeEN(new DesignParametersEN()).BoltShearAndBearingResistance(2, 100e3, 50e3, 4), 6);
+        }
+
+        [Fact]
+        public void ShearLag_ShortConnectionReducesTheOuterArea()
+        {
+            // Ls = 100, d = 200, sd = 100: kti = Ls/d = 0.5 and kto = Ls/(2 sd) = 0.5 (below Ls/sd = 1.2);
+            // 0.85 * (0.5 * 2000 + 2 * 0.5 * 1000) * 490 / 1.1 = 757272.7 N.
+            Assert.Equal(757272.7, new DesignCodeEN(new DesignParametersEN()).AxialTensionShearLagCapacity(490, 10, 100, 100, 200, 1), 1);
+        }
+
+        [Fact]
+        public void Class4Bending_StaysBelowTheGrossElasticResistance()
+        {
+            // Welded I 616 x 300, tf 8, tw 12, S355: flange outstand (150 - 6) / 8 = 18 > 14 eps, so class 4,
+            // while the web (600 / 12 = 50) is fully effective. Gross W_el = 2141631 mm3; the effective
+            // section (compression flange rho = 0.709, web rho = 1) gives W_eff = min(W1, W2) = 1821567 mm3.
+            double m = new DesignCodeEN(new DesignParametersEN()).BendingDesignResistance(SectionShapes.I, 300, 616, 8, 12, 8, 6, 2141631, 2400000, 355);
+            Assert.InRange(m, 0, 2141631 * 355.0);
+            Assert.Equal(1821567, m / 355, 0);
         }
     }
 }
