@@ -15,8 +15,10 @@ namespace General.DesktopControls.Worksheet.Columns
 
         protected override object MakeDataValueOperation(object Item, string Value, DataValueOperatorType Operator)
         {
-            // The text is parsed before the switch, so even Signed and the default case need a
-            // string the converter accepts.
+            // Signed needs no operand and is handled first. The text is parsed before the switch,
+            // so the default case still needs a string the converter accepts.
+            if (Operator == DataValueOperatorType.Signed)
+                return (DataValue(Item) * -1);
             var value = ConvertStringToDataValue(Value);
             switch (Operator)
             {
