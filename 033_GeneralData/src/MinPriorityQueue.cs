@@ -7,22 +7,27 @@ namespace General.Data
     {
         /// <summary>
         /// Enumerates by deleting the minimum from a private copy of the heap, so items come out in
-        /// ascending order. Each read of Current removes an element, so it must be read exactly
-        /// once per MoveNext.
+        /// ascending order. Each MoveNext removes one element, which Current then returns.
         /// </summary>
         private class MinPriorityQueueIterator : IDisposable, IEnumerator<T>
         {
             private MinPriorityQueue<T> mQueue;
+            private T mCurrent;
             public MinPriorityQueueIterator(T[] Items, int Count)
             {
                 mQueue = new MinPriorityQueue<T>(Items, Count);
             }
-            object IEnumerator.Current { get { return mQueue.DeleteMin(); } }
-            T IEnumerator<T>.Current { get { return mQueue.DeleteMin(); } }
+            object IEnumerator.Current { get { return mCurrent; } }
+            T IEnumerator<T>.Current { get { return mCurrent; } }
             void IDisposable.Dispose() { mQueue = null; }
             public bool MoveNext()
             {
-                return !mQueue.Empty;
+                if (mQueue.Empty)
+                {
+                    return false;
+                }
+                mCurrent = mQueue.DeleteMin();
+                return true;
             }
             public void Reset() { throw new InvalidOperationException(); }
         }
