@@ -54,7 +54,18 @@ namespace General.Data
             else
                 m_rows.Insert(reference, guid);
             if (!m_rowsH.Contains(guid))
-                m_rowsH.Insert(guid, id);
+            {
+                // The handler throws if the ID is taken; the guid is then taken out of m_rows again.
+                try
+                {
+                    m_rowsH.Insert(guid, id);
+                }
+                catch
+                {
+                    m_rows.Remove(guid);
+                    throw;
+                }
+            }
             return true;
         }
 
