@@ -18,6 +18,7 @@ namespace General.Data
         private readonly ITransactionStack m_transactions;
         private readonly RowSetLink m_rowSet;
         private readonly TableConversor m_conversor;
+        private ITable m_defaultValue;      // Default table for comparisons, built on first access
         
         /// <summary>
         /// The parent column must supply ITable values, or any lazy build throws.
@@ -181,10 +182,11 @@ namespace General.Data
             
             // Two default cells count as equal, and exactly one default cell counts as unequal,
             // before the tables themselves are compared.
-            if (IsDefault(row) && other[otherRow].Equals(other.DefaultValue))
+            ITable otherDefault = (otherColumn as TableColumnLink)?.DefaultForComparison ?? (otherColumn as TableColumn)?.DefaultForComparison ?? other.DefaultValue;
+            if (IsDefault(row) && other[otherRow].Equals(otherDefault))
                 return true;
             
-            if (IsDefault(row) || other[otherRow].Equals(other.DefaultValue))
+            if (IsDefault(row) || other[otherRow].Equals(otherDefault))
                 return false;
             
             return EqualTo(row, other[otherRow]);
@@ -194,7 +196,7 @@ namespace General.Data
         {
             // IsDefault builds the table first, so calling it has a side effect.
             LinkedTableFor(guid);
-            return m_data[guid].Equals(DefaultValue);
+            return m_data[guid].Equals(DefaultForComparison);
         }
         
         public override ColumnDataType WriteToRaw(IColumnWriter writer)
@@ -245,10 +247,12 @@ namespace General.Data
         }
         
         /// <summary>
-        /// Builds a new table on every call, so the default comparisons depend on ITable.Equals
-        /// rather than on reference identity.
+        /// Builds a new table on every call, since Clear stores it in the cell; comparisons use
+        /// DefaultForComparison, built once, and depend on ITable.Equals.
         /// </summary>
         public ITable DefaultValue => m_tableBuilder.BuildTable(AsIColumnData().DefaultValue, m_transactions);
+
+        internal ITable DefaultForComparison => m_defaultValue ?? (m_defaultValue = DefaultValue);
         
         public override IConversor Conversor => m_conversor;
         #endregion
