@@ -82,6 +82,35 @@ namespace General.Data.Tests
         }
 
         [Fact]
+        public void TableAppendedToAFileIsFoundByTheReader()
+        {
+            var first = new Table("A", Guid.NewGuid(), new TransactionStack());
+            first.AddColumn<double>("Value")[first.Append()] = 1.0;
+            var second = new Table("B", Guid.NewGuid(), new TransactionStack());
+            second.AddColumn<double>("Value")[second.Append()] = 2.0;
+
+            var file = Path.GetTempFileName();
+            try
+            {
+                using (var writer = new RawDataBinaryFileWriter(file))
+                    writer.Write(RawDataHandler.ExtractFrom(first));
+                using (var writer = new RawDataBinaryFileWriter(file, false))
+                    writer.Write(RawDataHandler.ExtractFrom(second));
+
+                var copy = new Table("B", second.Guid, new TransactionStack());
+                copy.AddColumn<double>("Value");
+                using (var reader = new RawDataBinaryFileReader(file))
+                    RawDataHandler.AssignTo(copy, reader.Read(second.Guid));
+
+                Assert.True(second.Equals(copy));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AssigningAColumnOfAnotherStoredTypeIsRefused()
         {
             var source = new Table("T");
