@@ -109,5 +109,23 @@ namespace General.Data.Tests
             stack.Undo();
             Assert.Equal(new[] { first }, code.Find("P1").ToArray());
         }
+
+        [Fact]
+        public void LinkedIndexerKeepsAValueAnotherRowStillHoldsAndTakesNull()
+        {
+            var table = new Table("Plates");
+            var first = table.Append();
+            var second = table.Append();
+            var index = new ColumnIndexer<string>("Code", table.RowSet, null, null, IndexerType.MultipleReference);
+            index.Add("P1", first);
+            index.Add("P1", second);
+            var link = new ColumnIndexerLink<string>("Code", index, table.RowSet);
+
+            link.Delete("P1", first);
+            link.Add("P2", first);
+
+            Assert.True(link.Contains("P1"));
+            Assert.False(link.Contains(null));
+        }
     }
 }
