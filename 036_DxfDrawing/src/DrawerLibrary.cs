@@ -91,6 +91,8 @@ namespace DxfDrawing
             // Draw already fits the drawing to the canvas; the zoom and panning are applied again
             // on top of that fit by the updater.
             IUpdaterDrawing drawingResult = Draw(width, height, zoom).UpdaterDrawing;
+            if (drawingResult == null)
+                return new DrawingImage();
             drawingResult.ApplyPanningAndZoom(zoom, panning);
             return new DrawingImage(drawingResult.Drawing);
         }
