@@ -171,7 +171,8 @@ namespace DxfDrawing
         private string BuildPenID(LineStyles lineStyle, LineWidth lineWidth, double lineScale, RGBAColor color)
         {
             return lineStyle.ToString() + lineWidth.ToString() + lineScale.ToString() +
-                (color.alpha.ToString()) + (color.red.ToString()) + (color.green.ToString()) + (color.blue.ToString());
+                (color.alpha.ToString()) + (color.red.ToString()) + (color.green.ToString()) + (color.blue.ToString()) +
+                m_PrintingMode.ToString();
         }
 
         private Color PenColorToMediaColor(RGBAColor penColor)
