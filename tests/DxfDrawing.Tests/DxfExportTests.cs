@@ -223,6 +223,29 @@ namespace DxfDrawing.Tests
         }
 
         [Fact]
+        public void HandleSeedIsAboveEveryHandleWritten()
+        {
+            DXFDrawer drawer = new DXFDrawer();
+            IDxfDrawer dxf = drawer;
+            dxf.Begin(EElement.Lines);
+            for (int i = 0; i < 100; i++)
+            {
+                dxf.Vertex(0, i); dxf.Vertex(1, i);
+            }
+            dxf.End();
+
+            string[] lines = Export(drawer).Replace("\r\n", "\n").Split('\n');
+            var pairs = Enumerable.Range(0, lines.Length / 2).Select(i => new { Code = lines[2 * i].Trim(), Value = lines[2 * i + 1] }).ToList();
+            int seedIndex = pairs.FindIndex(p => p.Value == "$HANDSEED") + 1;
+
+            // Handles (codes 5 and 105) are read as hexadecimal; a reader hands out new handles
+            // from $HANDSEED on, so it must lie above the 100 lines' and the tables' handles.
+            int seed = Convert.ToInt32(pairs[seedIndex].Value, 16);
+            Assert.All(pairs.Where((p, i) => i != seedIndex && (p.Code == "5" || p.Code == "105")),
+                p => Assert.True(Convert.ToInt32(p.Value, 16) < seed, p.Value));
+        }
+
+        [Fact]
         public void BeginAndEndMustPair()
         {
             IDxfDrawer dxf = new DXFDrawer();
