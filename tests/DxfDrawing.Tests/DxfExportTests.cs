@@ -246,6 +246,27 @@ namespace DxfDrawing.Tests
         }
 
         [Fact]
+        public void AsideDimensionTextRunsAwayFromTheLineAtEitherEnd()
+        {
+            DXFDrawer drawer = new DXFDrawer();
+            IDxfDrawer dxf = drawer;
+            dxf.DimStyle(EDimStyles.ForceTextASide);
+            dxf.Begin(EElement.Dim);
+            dxf.Text("A"); dxf.Vertex(0, 0); dxf.Vertex(100, 0);
+            dxf.Vertex(0, 10); dxf.Text("B"); dxf.Vertex(100, 10);
+            dxf.End();
+
+            List<Entity> texts = Section(Export(drawer), "BLOCKS").Where(e => e.Type == "TEXT").ToList();
+
+            // A sits before its dimension's first vertex and is right-justified (72 = 2); B sits
+            // past its second vertex and is left-justified (72 = 0), so neither runs back over
+            // the dimension line.
+            Entity a = texts.Single(e => e.S(1) == "A"), b = texts.Single(e => e.S(1) == "B");
+            Assert.True(b.D(10) - a.D(10) > 100);
+            Assert.Equal(new[] { "2", "0" }, new[] { a.S(72), b.S(72) });
+        }
+
+        [Fact]
         public void BeginAndEndMustPair()
         {
             IDxfDrawer dxf = new DXFDrawer();
