@@ -359,10 +359,10 @@ namespace GBConnectionDesignVM.Connections
                             Reporter.Value(GBStrings.LABEL_RCL_0000001F, mConnection.AnchorMaterial);
 
                         // These two anchor values are also always written and also read from the
-                        // joint. They are wrapped in the same way, with a millimetre sample.
-                        Reporter.Value(GBStrings.LABEL_RCL_0000004B,  Quantity.FromSample(mJoint.AnchorFy, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
+                        // joint. They are wrapped in the same way, with a stress sample.
+                        Reporter.Value(GBStrings.LABEL_RCL_0000004B,  Quantity.FromSample(mJoint.AnchorFy, Quantity.ParsePersistenceString("0 nw mm-2")).ToUnitSystem().ToSmartString());
 
-                        Reporter.Value(GBStrings.LABEL_RCL_0000004C,  Quantity.FromSample(mJoint.AnchorFu, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(GBStrings.LABEL_RCL_0000004C,  Quantity.FromSample(mJoint.AnchorFu, Quantity.ParsePersistenceString("0 nw mm-2")).ToUnitSystem().ToSmartString());
 
 					Reporter.TitleEnd();
             
