@@ -34,6 +34,7 @@ namespace GBConnectionDesign.Tests
         internal class DataReport : IDataReporterCallback
         {
             public readonly List<string> Values = new List<string>();
+            public readonly Dictionary<string, string> Named = new Dictionary<string, string>();
             public readonly List<string> Bitmaps = new List<string>();
             public int Depth, Titles;
             public void Bitmap(string Description, string FileName) { Bitmaps.Add(FileName); }
@@ -41,7 +42,7 @@ namespace GBConnectionDesign.Tests
             public void DataTable(string Name, IDataTable Data) { }
             public void TitleBegin(string Title) { Depth++; Titles++; }
             public void TitleEnd() { Depth--; }
-            public void Value(string Name, string Value) { Values.Add(Value); }
+            public void Value(string Name, string Value) { Values.Add(Value); Named[Name] = Value; }
         }
 
         static IConnections NewConnections()
@@ -191,6 +192,21 @@ namespace GBConnectionDesign.Tests
                 }
             }
             Assert.Equal(825, ids.Count);
+        }
+
+        // The anchor rods' yield and ultimate strengths come from the joint as plain numbers in N/mm2
+        // (345 and 450 for the catalogue's A992) and print as stresses, as EN's and IS's do.
+        [Theory]
+        [InlineData(typeof(BasePlate))]
+        [InlineData(typeof(GPlateBP))]
+        public void BasePlateReportsPrintTheAnchorStrengthsAsStresses(Type ConnectionType)
+        {
+            IConnections connections = NewConnections();
+            Guid id = New(connections, ConnectionType);
+            var report = new DataReport();
+            connections.DataReport(id, report);
+            Assert.Equal("34500 N/cm2", report.Named[GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000004B]);
+            Assert.Equal("45000 N/cm2", report.Named[GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000004C]);
         }
 
         [Fact]
