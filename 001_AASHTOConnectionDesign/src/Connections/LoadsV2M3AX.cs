@@ -872,14 +872,11 @@ namespace AASHTOConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Copies every row into target, field by field, after clearing it. When this table has no
-        /// rows the method returns before Clear, so target keeps whatever rows it already had. A
-        /// new field added to the record has to be added here too, or it will not be copied.
+        /// Copies every row into target, field by field, after clearing it, so an empty table
+        /// empties target. A new field added to the record has to be added here too, or it will not be copied.
         /// </summary>
         public void CopyDataTo(LoadsV2M3Ax target)
         {
-            if (Count == 0) return;
-
             target.Clear();
             foreach (ILoadsV2M3AxRecord ARecord in this)
             {
