@@ -47,15 +47,14 @@ namespace AISCConnectionDesign.Tests
         }
 
         [Fact]
-        public void Copying_an_empty_column_load_table_leaves_the_target_as_it_was()
+        public void Copying_an_empty_column_load_table_empties_the_target()
         {
             var target = new LoadsCM3CV2CAx("Loads");
             target[target.Append()].Axial = (10.0).FromDataType(DataType.Force);
 
             new LoadsCM3CV2CAx("Loads").CopyDataTo(target);
 
-            Assert.Equal(1, target.Count);
-            Assert.Equal(10.0, target[0].Axial.ToDouble(), 9);
+            Assert.Equal(0, target.Count);
         }
     }
 }

@@ -524,13 +524,10 @@ namespace AISCConnectionDesign.Connections
             Descriptor.AddColumn("Axial", DataValueType.Quantity);
         }
         /// <summary>
-        /// An empty source returns at once and leaves the target unchanged. A non-empty source
-        /// replaces every row in the target.
+        /// The source replaces every row in the target, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(BoltGroupLoad target)
         {
-            if (Count == 0)
-                return;
             target.Clear();
             foreach (IBoltGroupLoadRecord Record in this)
             {

@@ -144,11 +144,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsCAxCV2CV3CM2CM3BrAx1BrAx2 target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsCAxCV2CV3CM2CM3BrAx1BrAx2Record record in this)
 			{

@@ -199,11 +199,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsCBB target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsCBBRecord record in this)
 			{

@@ -98,12 +98,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsCM3CV2CAx target)
 		{
-			// An empty source returns here and leaves the target as it was, rather than clearing
-			// it.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsCM3CV2CAxRecord record in this)
 			{

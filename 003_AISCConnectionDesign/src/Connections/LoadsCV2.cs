@@ -78,11 +78,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsCV2 target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsCV2Record record in this)
 			{

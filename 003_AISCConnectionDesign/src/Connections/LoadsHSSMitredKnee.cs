@@ -160,11 +160,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsHSSMitredKnee target)
 		{
-			// An empty source leaves the target unchanged, not cleared.
-			if (Count == 0)
-			{
-				return;
-			}
 			// Otherwise the target is cleared first, then refilled in source order with one
 			// appended row per record.
 			target.Clear();

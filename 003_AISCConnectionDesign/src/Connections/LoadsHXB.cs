@@ -111,11 +111,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsHXB target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsHXBRecord record in this)
 			{

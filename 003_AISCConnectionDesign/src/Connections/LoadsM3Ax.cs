@@ -89,11 +89,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsM3Ax target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsM3AxRecord record in this)
 			{

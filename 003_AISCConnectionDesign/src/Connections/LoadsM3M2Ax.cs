@@ -100,11 +100,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsM3M2Ax target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsM3M2AxRecord record in this)
 			{

@@ -144,11 +144,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsStiffenerE target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsStiffenerERecord record in this)
 			{

@@ -155,11 +155,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsStiffenerEKnee target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsStiffenerEKneeRecord record in this)
 			{

@@ -133,11 +133,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsStiffenerM target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsStiffenerMRecord record in this)
 			{

@@ -188,11 +188,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsTGB target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsTGBRecord record in this)
 			{

@@ -111,11 +111,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsV2AxCAxCM2 target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsV2AxCAxCM2Record record in this)
 			{

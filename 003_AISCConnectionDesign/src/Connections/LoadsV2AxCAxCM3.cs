@@ -111,11 +111,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsV2AxCAxCM3 target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsV2AxCAxCM3Record record in this)
 			{

@@ -100,11 +100,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsV2M3Ax target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsV2M3AxRecord record in this)
 			{

@@ -111,11 +111,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsVXB target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (ILoadsVXBRecord record in this)
 			{

@@ -122,11 +122,6 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(WeldGroupLoad target)
 		{
-			// An empty source leaves the target as it was.
-			if (Count == 0)
-			{
-				return;
-			}
 			target.Clear();
 			foreach (IWeldGroupLoadRecord record in this)
 			{

@@ -42,14 +42,10 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target as it was.
+        /// An empty source empties the target.
         /// </summary>
         public void CopyDataTo(heBoltsCoordinates target)
         {
-            if (Count == 0)
-            {
-                return;
-            }
             target.Clear();
             foreach (IheBoltsCoordinatesRecord record in this)
             {
