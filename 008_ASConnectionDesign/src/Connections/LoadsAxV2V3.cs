@@ -64,14 +64,11 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target untouched; otherwise the target is cleared and rebuilt
-        /// row by row in source order.
+        /// The target is cleared and rebuilt row by row in source order, so an empty source empties
+        /// it.
         /// </summary>
         public void CopyDataTo(LoadsAxV2V3 target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsAxV2V3Record record in this)
             {

@@ -94,13 +94,10 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns early without clearing, so the target's existing rows stay.
-        /// Otherwise all six quantities and the description are copied for each row.
+        /// The target is cleared first, so an empty source empties it; all six quantities and the description are copied for each row.
         /// </summary>
         public void CopyDataTo(LoadsHSSMitredKnee target)
         {
-            if (this.Count == 0) return;
-
             target.Clear();
 
             foreach (ILoadsHSSMitredKneeRecord source in this)

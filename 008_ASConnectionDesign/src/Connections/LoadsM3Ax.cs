@@ -63,14 +63,11 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target untouched; otherwise the target is cleared and rebuilt
-        /// row by row in source order.
+        /// The target is cleared and rebuilt row by row in source order, so an empty source empties
+        /// it.
         /// </summary>
         public void CopyDataTo(LoadsM3Ax target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsM3AxRecord record in this)
             {

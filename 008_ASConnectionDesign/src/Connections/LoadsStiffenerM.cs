@@ -87,14 +87,11 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target untouched; otherwise the target is cleared and rebuilt
-        /// row by row in source order.
+        /// The target is cleared and rebuilt row by row in source order, so an empty source empties
+        /// it.
         /// </summary>
         public void CopyDataTo(LoadsStiffenerM target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsStiffenerMRecord record in this)
             {

@@ -58,14 +58,11 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target untouched; otherwise the target is cleared and rebuilt
-        /// row by row in source order.
+        /// The target is cleared and rebuilt row by row in source order, so an empty source empties
+        /// it.
         /// </summary>
         public void CopyDataTo(LoadsV2OpV2 target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
             foreach (ILoadsV2OpV2Record record in this)
             {
