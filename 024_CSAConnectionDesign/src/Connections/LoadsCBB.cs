@@ -319,16 +319,11 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Replaces the target's rows with copies of this table's rows, field by field. When this
-        /// table is empty the target is left untouched rather than cleared, so an empty source
-        /// never wipes existing data.
+        /// Replaces the target's rows with copies of this table's rows, field by field, so an empty
+        /// source empties the target.
         /// </summary>
         public void CopyDataTo(LoadsCBB target)
         {
-            if (this.Count == 0)
-                return;
-            // Cleared only after the empty check, so the target keeps its old rows when there is
-            // nothing to copy.
             target.Clear();
             foreach (ILoadsCBBRecord loadsCbbRecord in this)
             {

@@ -118,13 +118,10 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Overwrites the target with field copies of each row, but an empty source returns early
-        /// and leaves the target as it was.
+        /// Overwrites the target with field copies of each row, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsCM3CV2CAx target)
         {
-            if (this.Count == 0)
-                return;
             target.Clear();
             foreach (ILoadsCM3CV2CAxRecord loadsCm3CV2CaxRecord in this)
             {

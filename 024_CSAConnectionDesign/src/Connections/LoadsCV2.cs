@@ -63,14 +63,10 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target untouched instead of clearing it, so copying an empty
-        /// table never wipes existing rows.
+        /// The target is cleared first, so copying an empty table empties it.
         /// </summary>
         public void CopyDataTo(LoadsCV2 target)
         {
-            if (Count == 0)
-                return;
-
             // The target is cleared first so the copy replaces its rows rather than appending to
             // them.
             target.Clear();

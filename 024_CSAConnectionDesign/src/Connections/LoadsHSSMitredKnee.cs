@@ -84,14 +84,10 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns early on an empty source, so the target keeps its old rows rather than being
-        /// cleared.
+        /// The target is cleared first, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsHSSMitredKnee target)
         {
-            if (Count == 0)
-                return;
-
             // Clearing first makes the copy a replacement of the target's rows, not an addition.
             target.Clear();
 

@@ -85,12 +85,10 @@ namespace CSAConnectionDesign.Connections
             Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.Int);
         }
         /// <summary>
-        /// An empty source returns early and leaves the target as it was; otherwise the target is
-        /// replaced row by row.
+        /// The target is replaced row by row, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsM3Ax target)
         {
-            if (this.Count == 0) { return; }
             target.Clear();
             foreach (ILoadsM3AxRecord rec in this)
             {

@@ -67,14 +67,10 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Nothing happens when this table is empty, so an existing target is not wiped by copying
-        /// an empty table.
+        /// The target is cleared first, so copying an empty table empties it.
         /// </summary>
         public void CopyDataTo(LoadsMitredKnee target)
         {
-            if (Count == 0)
-                return;
-
             // Clearing makes the copy replace the target's rows.
             target.Clear();
 

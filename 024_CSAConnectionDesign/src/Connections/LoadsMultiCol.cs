@@ -93,12 +93,6 @@ namespace CSAConnectionDesign.Connections
         /// <param name="target">The target into which this data should be copied.</param>
         public void CopyDataTo(LoadsCAx target)
         {
-            // An empty source returns before Clear, so the target keeps its existing rows instead
-            // of being emptied.
-            if (this.Count == 0)
-            {
-                return;
-            }
             // Clearing first leaves the target with exactly the source rows, in the same order.
             target.Clear();
             foreach (ILoadsCAxRecord lRecord in this)

@@ -78,13 +78,10 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns before clearing, so the target keeps its rows.
+        /// The target is cleared first, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsPVM_BS target)
         {
-            if (Count == 0)
-                return;
-
             // The target is cleared so its rows are replaced, not appended to.
             target.Clear();
 

@@ -131,12 +131,10 @@ namespace CSAConnectionDesign.Connections
             Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.Int);
         }
         /// <summary>
-        /// An empty source returns early and leaves the target as it was; otherwise the target is
-        /// cleared and all nine fields are copied for each row.
+        /// The target is cleared and all nine fields are copied for each row.
         /// </summary>
         public void CopyDataTo(LoadsStiffenerE target)
         {
-            if (this.Count == 0) { return; }
             target.Clear();
             // A field added to the record must also be added here, or copies will hold its default
             // value.

@@ -263,10 +263,6 @@ namespace CSAConnectionDesign.Connections
         public void CopyDataTo(LoadsStiffenerM target)
         {
 
-            // An empty source returns before Clear, so copying an empty table leaves the target's
-            // rows in place instead of emptying it.
-            if (Count == 0) return;
-
             target.Clear();
 
             IEnumerator iterator = GetEnumerator();

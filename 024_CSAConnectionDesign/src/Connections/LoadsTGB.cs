@@ -287,10 +287,6 @@ namespace CSAConnectionDesign.Connections
 
         public void CopyDataTo(LoadsTGB target)
         {
-            // An empty source returns early and leaves the target untouched, including any rows
-            // the target already has. A non-empty source replaces all target rows.
-            if (this.Count == 0) return;
-
             target.Clear();
 
             foreach (ILoadsTGBRecord row in this)

@@ -78,10 +78,6 @@ namespace CSAConnectionDesign.Connections
 
         public void CopyDataTo(LoadsV2 target)
         {
-            // An empty source leaves the target as it is. Otherwise the target is cleared and
-            // refilled row by row in source order.
-            if (Count == 0) return;
-
             target.Clear();
 
             foreach (ILoadsV2Record row in this)

@@ -131,9 +131,6 @@ namespace CSAConnectionDesign.Connections
         public void CopyDataTo(LoadsV2Ax target)
         {
 
-            // An empty source returns before Clear, so the target keeps its existing rows.
-            if (Count == 0) return;
-
             target.Clear();
 
             IEnumerator iterator = GetEnumerator();

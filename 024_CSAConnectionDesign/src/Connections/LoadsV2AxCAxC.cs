@@ -135,10 +135,6 @@ namespace CSAConnectionDesign.Connections
 
         public void CopyDataTo(LoadsV2AxCAxCM2 target)
         {
-            // An empty source leaves the target untouched. A non-empty source replaces all target
-            // rows.
-            if (Count == 0) return;
-
             target.Clear();
 
             foreach (ILoadsV2AxCAxCM2Record row in this)

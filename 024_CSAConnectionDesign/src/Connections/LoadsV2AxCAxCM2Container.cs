@@ -144,19 +144,14 @@ namespace CSAConnectionDesign.Connections
                                  DataValueType.Int);
         }
         /// <summary>
-        /// An empty source returns at once and leaves the target's existing rows untouched.
-        /// Otherwise the target is cleared and refilled in source order, one appended row per
-        /// record.
+        /// The target is cleared and refilled in source order, one appended row per record, so an
+        /// empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsCM3Ax target)
         {
             int RowIndex;
 
 
-            if (Count == 0)
-            {
-                return;
-            }
             target.Clear();
             foreach (ILoadsCM3AxRecord Record in this)
             {

@@ -114,18 +114,13 @@ namespace CSAConnectionDesign.Connections
                                  DataValueType.Quantity);
         }
         /// <summary>
-        /// An empty source leaves the target as it was, without clearing it. A non-empty source
-        /// replaces all target rows, keeping their order.
+        /// The source replaces all target rows, keeping their order, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsV2AxCAxCM3 target)
         {
             int RowIndex;
 
 
-            if (Count == 0)
-            {
-                return;
-            }
             target.Clear();
             foreach (ILoadsV2AxCAxCM3Record Record in this)
             {

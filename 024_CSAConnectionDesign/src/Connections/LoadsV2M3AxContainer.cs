@@ -101,18 +101,13 @@ namespace CSAConnectionDesign.Connections
                                  DataValueType.Quantity);
         }
         /// <summary>
-        /// If this table has no rows, the call returns without touching the target, so the target
-        /// keeps its old rows. Otherwise the target ends with exactly this table's rows.
+        /// The target ends with exactly this table's rows, none if this table has none.
         /// </summary>
         public void CopyDataTo(LoadsV2M3Ax target)
         {
             int RowIndex;
 
 
-            if (Count == 0)
-            {
-                return;
-            }
             target.Clear();
             foreach (ILoadsV2M3AxRecord Record in this)
             {

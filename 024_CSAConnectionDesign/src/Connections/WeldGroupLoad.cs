@@ -249,13 +249,6 @@ namespace CSAConnectionDesign.Connections
         }
         public void CopyDataTo(WeldGroupLoad target)
         {
-            // If this table is empty, the target is left as it is, not cleared. Copying an empty
-            // table never wipes the target.
-            if (Count == 0)
-            {
-                return;
-            }
-
             // Clear before appending, so the target ends with exactly this table's rows in the
             // same order and no old rows.
             target.Clear();

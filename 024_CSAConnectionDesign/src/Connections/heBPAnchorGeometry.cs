@@ -66,12 +66,10 @@ namespace CSAConnectionDesign.Connections
             Descriptor.AddColumn("YCoord", General.DataRepository.DataValueType.Quantity);
         }
         /// <summary>
-        /// An empty source returns early and leaves the target untouched, so copying an empty table
-        /// never wipes existing target rows.
+        /// The target is cleared first, so copying an empty table empties it.
         /// </summary>
         public void CopyDataTo(heBPAnchorGeometry target)
         {
-            if (this.Count == 0) { return; }
             target.Clear();
             foreach (IheBPAnchorGeometryRecord rec in this)
             {

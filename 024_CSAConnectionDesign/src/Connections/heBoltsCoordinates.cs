@@ -78,12 +78,6 @@ namespace CSAConnectionDesign.Connections
         /// <param name="target">The target into which this data should be copied.</param>
         public void CopyDataTo(heBoltsCoordinates target)
         {
-            // An empty source returns before Clear, so the target keeps whatever bolts it already
-            // had.
-            if (this.Count == 0)
-            {
-                return;
-            }
             // Clearing first leaves the target with exactly the source bolts, in the same order.
             target.Clear();
             foreach (IheBoltsCoordinatesRecord lRecord in this)
