@@ -195,13 +195,11 @@ namespace ENConnectionDesign.Connections
         #region IDataTable Members
 
         /// <summary>
-        /// Replaces the target's rows with copies of this table's rows. When this table is empty
-        /// the target is left unchanged rather than cleared.
+        /// Replaces the target's rows with copies of this table's rows, so an empty table leaves the
+        /// target empty.
         /// </summary>
         public void CopyDataTo(LoadsTGB target)
         {
-            if (Count == 0)
-                return;
             target.Clear();
 
             foreach (ILoadsTGBRecord record in this)

@@ -111,13 +111,11 @@ namespace ENConnectionDesign.Connections
         #region IDataTable Members
 
         /// <summary>
-        /// Replaces the target's rows with copies of this table's rows. When this table is empty
-        /// the target is left unchanged rather than cleared.
+        /// Replaces the target's rows with copies of this table's rows, so an empty table leaves the
+        /// target empty.
         /// </summary>
         public void CopyDataTo(LoadsV2AxMmaxMLT target)
         {
-            if (Count == 0)
-                return;
             // Clearing before appending keeps the target's row count equal to this table's row
             // count.
             target.Clear();

@@ -136,14 +136,10 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns before Clear, so copying an empty table leaves the target's
-        /// existing rows untouched rather than emptying it.
+        /// The target is cleared first, so copying an empty table empties it.
         /// </summary>
         public void CopyDataTo(WeldGroupLoad target)
         {
-            if (this.Count == 0)
-                return;
-
             target.Clear();
 
             // Each row is appended and filled field by field; Quantity values are assigned as they
