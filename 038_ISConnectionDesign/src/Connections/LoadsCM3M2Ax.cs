@@ -60,13 +60,10 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Nothing happens for an empty source, so the target keeps its rows; otherwise the target
-        /// is cleared and rebuilt row by row.
+        /// The target is cleared and rebuilt row by row, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsCM3M2Ax target)
         {
-            if (Count == 0)
-                return;
             target.Clear();
             foreach (ILoadsCM3M2AxRecord source in this)
             {

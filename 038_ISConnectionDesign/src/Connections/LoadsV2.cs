@@ -93,14 +93,10 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns before Clear, so copying an empty table leaves the target's old
-        /// rows in place instead of emptying it.
+        /// The target is cleared first, so copying an empty table empties it.
         /// </summary>
         public void CopyDataTo(LoadsV2 target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
 
             IEnumerator iEnumerator = GetEnumerator();

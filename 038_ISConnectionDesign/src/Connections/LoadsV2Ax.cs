@@ -104,14 +104,10 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Nothing happens for an empty source, so the target keeps its rows; otherwise the target
-        /// is cleared and rebuilt row by row.
+        /// The target is cleared and rebuilt row by row, so an empty source empties it.
         /// </summary>
         public void CopyDataTo(LoadsV2Ax target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
 
             IEnumerator iEnumerator = GetEnumerator();

@@ -115,14 +115,10 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source returns early without clearing, so the target's rows survive; otherwise
-        /// every field, including LeftBeamV2, is copied per row.
+        /// The target is cleared first, so an empty source empties it; every field, including LeftBeamV2, is copied per row.
         /// </summary>
         public void CopyDataTo(LoadsV2AxOpV2 target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
 
             IEnumerator iEnumerator = GetEnumerator();

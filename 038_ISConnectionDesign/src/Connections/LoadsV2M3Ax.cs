@@ -115,14 +115,11 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source leaves the target untouched; a non-empty one replaces all target rows
-        /// with copies of these five fields.
+        /// The source replaces all target rows with copies of these five fields, so an empty source
+        /// empties the target.
         /// </summary>
         public void CopyDataTo(LoadsV2M3Ax target)
         {
-            if (Count == 0)
-                return;
-
             target.Clear();
 
             IEnumerator iEnumerator = GetEnumerator();
