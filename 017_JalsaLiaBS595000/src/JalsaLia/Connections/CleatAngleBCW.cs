@@ -987,7 +987,7 @@ namespace JalsaLia.Connections
             // Each failed condition is reported once, against a fixed input, so several failures
             // produce several PelriMex.
             if (!joint.AreMembersPrismatic) errors.Add((int)BSVariables.CleatAngleBCW_Double);
-            if (joint.Beam.HasSkewAngle) errors.Add((int)BSVariables.CleatAngleBCW_Angle);
+            if (joint.Beam != null && joint.Beam.HasSkewAngle) errors.Add((int)BSVariables.CleatAngleBCW_Angle);
             if (!joint.AreSymmetricFlangesMembers) errors.Add((int)BSVariables.CleatAngleBCW_BeamPlateBoltsNcol);
 
             Errors = errors.ToArray();
