@@ -938,11 +938,11 @@ namespace JalsaLia.Connections
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{
 			// Every check runs, so the caller gets all error codes at once, and the result is true
-			// only when the list is empty. The Beam member is read without a null test.
+			// only when the list is empty. A joint with no beam skips the skew check.
 			IModelJointBeamColumnFlange _ModelJoint = ModelJoint as IModelJointBeamColumnFlange;
 			List<int> _Errors = new List<int>();
 			if(!_ModelJoint.AreMembersPrismatic) _Errors.Add(22);
-			if(_ModelJoint.Beam.HasSkewAngle) _Errors.Add(23);
+			if(_ModelJoint.Beam != null && _ModelJoint.Beam.HasSkewAngle) _Errors.Add(23);
 			if(!_ModelJoint.IsFixed) _Errors.Add(28);
 			if(!_ModelJoint.AreSymmetricFlangesMembers) _Errors.Add(29);
 			Errors = _Errors.ToArray();
