@@ -740,7 +740,7 @@ namespace JalsaLia.Connections
             List<int> errors = new List<int>();
             if (!joint.AreMembersPrismatic) errors.Add(22);
             if (!joint.AreSymmetricFlangesMembers) errors.Add(29);
-            if (joint.Beam.HasSlopeAngle) errors.Add(30);
+            if (joint.Beam != null && joint.Beam.HasSlopeAngle) errors.Add(30);
             Errors = errors.ToArray();
             return errors.Count == 0;
         }
