@@ -116,6 +116,8 @@ namespace  CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             // The handler must be assigned before base.Optimize runs, because it replaces whatever
             // handler ReportGusset left in place.
             m_reporterConnectors.OnExecuteConnector = POnOptimizeConnector;
+            // A load equation callback left by an earlier ReportGusset is cleared.
+            m_reporterConnectors.OnExecuteLoadEquations = null;
             base.Optimize();
         }
 
