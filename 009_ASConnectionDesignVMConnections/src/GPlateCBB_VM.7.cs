@@ -99,17 +99,14 @@ namespace ASConnectionDesignVM.Connections
 
                 mArticleFactoryLColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(Database.Welds);
 
-                // Despite the Angle name, this filter admits only welded and rolled channel
-                // shapes; any other shape is left out of the list.
+                // This filter admits only angle (L) sections; any other shape is left out of the
+                // list.
                 mArticleFactoryLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     Database.Sections,
                     delegate(string Item)
                     {
-                        // Both channel shapes must be listed here; dropping one would hide those
-                        // sections from the dropdown without any error.
                         return (
-                            Database.Sections[Item].Shape == SectionShapes.C ||
-                            Database.Sections[Item].Shape == SectionShapes.C
+                            Database.Sections[Item].Shape == SectionShapes.L
                         );
                     }
                 );
