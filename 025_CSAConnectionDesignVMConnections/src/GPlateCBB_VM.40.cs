@@ -48,10 +48,10 @@ namespace CSAConnectionDesignVM.Connections
                (mDatabase.Welds, null);
             mArticleFactoryLRBeamCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Weld, WeldFilter>
                (mDatabase.Welds, null);
-            // Cleat angle choices accept both angle sections and round pipe sections; any other
-            // shape is left out of the pick list.
+            // Cleat angle choices accept angle sections; any other shape is left out of the pick
+            // list.
             mArticleFactoryLRBeamCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>
-               (mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.PipeSection; });
+               (mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Angle; });
             // Uses its own factory rather than sharing the shear plate one, although the steel
             // filter is the same, so each pick list is built independently.
             mArticleFactoryLRBeamCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>
