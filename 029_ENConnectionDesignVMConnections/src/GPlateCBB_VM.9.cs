@@ -337,11 +337,10 @@ namespace ENConnectionDesignVM.Connections
 				// Welds.
 				this.mArticleFactoryURBrace_DC_TieRod_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
 				this.mArticleFactoryURBrace_DC_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
-				// The claw section list accepts two shapes, LegLarger and HSS. Any other shape is
-				// excluded.
+				// The claw section list accepts angle (L) sections. Any other shape is excluded.
 				this.mArticleFactoryURBrace_Claw_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(this.mDatabase.Sections, (string Item) =>
 				{
-					return (this.mDatabase.Sections[Item]).Shape == ConnectionDesignFramework.Database.SectionShapes.LegLarger || (this.mDatabase.Sections[Item]).Shape == ConnectionDesignFramework.Database.SectionShapes.HSS;
+					return (this.mDatabase.Sections[Item]).Shape == ConnectionDesignFramework.Database.SectionShapes.L;
 				}
 				);
 				this.mArticleFactoryURBrace_Claw_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(this.mDatabase.Materials, (string Item) =>
