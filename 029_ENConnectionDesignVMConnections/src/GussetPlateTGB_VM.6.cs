@@ -371,10 +371,10 @@ namespace ENConnectionDesignVM.Connections
                     });
                 this.mArticleFactoryURBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 this.mArticleFactoryURBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-                // Offers only sections whose shape is WeldedBUHollowSection.
+                // Offers only sections whose shape is L.
                 this.mArticleFactoryURBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.WeldedBUHollowSection;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.L;
                     });
                 this.mArticleFactoryURBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
