@@ -170,10 +170,10 @@ namespace ISConnectionDesignVM.Connections
 				mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
 				mArticleFactoryLRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
 				mArticleFactoryLRColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
-				// The angle list keeps only sections whose Shape is STEEL_I or STEEL_RECTANGULAR;
-				// every other shape is left out of the dropdown.
+				// The angle list keeps only sections whose Shape is L; every other shape is left out
+				// of the dropdown.
 				mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,
-					(string Item) => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.I) || (this.mDatabase.Sections[Item].Shape == SectionShapes.Rectangular); });
+					(string Item) => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.L); });
 				// Clip-angle materials use the same steel-only rule as the shear plate material,
 				// through a separate factory.
 				mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,
