@@ -28,9 +28,7 @@ namespace ISConnectionDesignVM.Connections
                 this.mArticleFactoryRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 this.mArticleFactoryRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
                 this.mArticleFactoryRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
-                // Two shape lookups per item; both must refer to the same key in the Sections
-                // table.
-                this.mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.SHC || this.mDatabase.Sections[Item].Shape == SectionShapes.SLC); });
+                this.mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => { return (this.mDatabase.Sections[Item].Shape == SectionShapes.L); });
                 this.mArticleFactoryRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 this.mArticleFactoryRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
                 this.mArticleFactoryRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
