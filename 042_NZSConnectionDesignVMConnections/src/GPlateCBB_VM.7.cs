@@ -76,10 +76,10 @@ namespace NZSConnectionDesignVM.Connections
 			   		 null);
 			   	mArticleFactoryLColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds,
 			   		 null);
-			   	// The section list is limited to shapes C and MC. Other shapes in
+			   	// The section list is limited to angle (L) sections. Other shapes in
 			   	// mDatabase.Sections never show up in this pick list.
 			   	mArticleFactoryLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-			   		 item => mDatabase.Sections[item].Shape == SectionShapes.C || mDatabase.Sections[item].Shape == SectionShapes.C);
+			   		 item => mDatabase.Sections[item].Shape == SectionShapes.L);
 			   	mArticleFactoryLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 			   		 item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 			   	mArticleFactoryLColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts,
