@@ -209,9 +209,10 @@ namespace ConnectionVisualization.ViewModels
                     }
 
                     var updaterDrawing = mDxfRender.UpdaterDrawing;
-                    updaterDrawing.ApplyPanningAndZoom(m_DxfConfig3D.ZoomFactor, new MathExtensions.XYZ.xyz(m_DxfConfig3D.PanDelta.X, m_DxfConfig3D.PanDelta.Y));
+                    // Before layout the canvas has no size and the render has no updater, so no image.
+                    updaterDrawing?.ApplyPanningAndZoom(m_DxfConfig3D.ZoomFactor, new MathExtensions.XYZ.xyz(m_DxfConfig3D.PanDelta.X, m_DxfConfig3D.PanDelta.Y));
 
-                    mImageSource = updaterDrawing.Image;
+                    mImageSource = updaterDrawing?.Image;
                     break;
 
                 case StageSelected.Analysis:
