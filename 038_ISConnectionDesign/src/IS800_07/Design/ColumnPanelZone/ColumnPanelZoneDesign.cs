@@ -118,6 +118,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
                 case WebStiffenerType.None:
                     return m_panelZoneInfo.twc;
                 case WebStiffenerType.Doubler:
+                case WebStiffenerType.Both:
                     // Only supplementary web plates change the effective web thickness; opposed
                     // and bilateral stiffeners keep the bare twc.
                     return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates((m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.OneSide),
@@ -167,6 +168,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
                 case WebStiffenerType.None:
                    return UnstiffenedColumnWebPanelShearRersistance();
                 case WebStiffenerType.Doubler:
+                case WebStiffenerType.Both:
                    return StiffenedColumnWebPanelShearRersistance();
                 case WebStiffenerType.Opposed:
                     // Opposed and bilateral stiffeners have no panel shear check, so null is
@@ -186,7 +188,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         {
             // The doubler area counts only one plate thickness here, even when the plates are
             // two-sided.
-            double shearArea = GetShearArea() + ((m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Doubler) ? (m_supplementaryWebPlatesDesigner.DesignWidth * m_supplementaryWebPlatesDesigner.Thickness) : 0.0);
+            double shearArea = GetShearArea() + ((m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Doubler || m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Both) ? (m_supplementaryWebPlatesDesigner.DesignWidth * m_supplementaryWebPlatesDesigner.Thickness) : 0.0);
             double Fy = GetColumnFy();
             // The load spreads through the end plate on both sides, so it uses twice the plate
             // thickness; a 20 mm plate gives ZP = 40 mm.
