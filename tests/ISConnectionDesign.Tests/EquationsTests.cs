@@ -115,6 +115,13 @@ namespace ISConnectionDesign.Tests
         }
 
         [Fact]
+        public void ElasticCriticalShearStressOfTheWebTakesPiSquared()
+        {
+            // Cl. 8.4.2.2(a): 5.35*pi^2*200000/(12*(1 - 0.3^2)*(600/6)^2) = 96.7077.
+            Assert.Equal(96.7077, EqElasticCriticalShearStressOfTheWeb.Calc(5.35, 200000, 0.3, 600, 6), 4);
+        }
+
+        [Fact]
         public void BoltNominalBearingCapacityIsLoggedInFixedUnits()
         {
             // Cl. 10.3.4: 2.5*k_b*d*t*f_u = 2.5*0.5*20*10*410 = 102500.
