@@ -107,12 +107,13 @@ namespace ISConnectionDesign.Tests
         {
             var code = new DesignCodeIS(new DesignParametersIS());
 
-            // 1500 x 400 x 16 flanges, 6 web, fy 250: web d/tw = 250 > 126, class 4. The effective
-            // section, governed by its compression fibre, gives about 2504.9 kNm, below the gross
-            // elastic 2614.9 kNm (Sxx 11.506e6 mm3 * 250/1.10).
+            // 1500 x 400 x 16 flanges, 6 web, fy 250: web d/tw = 250 > 126, class 4, while the
+            // flange outstand (p1 = 0.661) is fully effective. The effective section, governed by
+            // its compression fibre, gives about 2342.9 kNm, below the gross elastic 2614.9 kNm
+            // (Sxx 11.506e6 mm3 * 250/1.10).
             double mdb = code.BendingDesignResistance(SectionShapes.I, 400, 1500, 16, 6, 0, 0, 0, 0, 250);
 
-            Assert.InRange(mdb, 2500e6, 2510e6);
+            Assert.InRange(mdb, 2340e6, 2346e6);
         }
 
         [Fact]

@@ -69,15 +69,15 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		/// <summary>
 		/// Effective width of one compression flange outstand, using the 0.43 buckling coefficient
 		/// of an outstand. b is the clear outstand beyond half the web and the weld size a. b_w_f
-		/// is the flange width kept: two effective outstands plus web and weld. A slenderness p1
-		/// below 0.188 makes ro negative, and ro is not capped at 1.
+		/// is the flange width kept: two effective outstands plus web and weld. At or below a
+		/// slenderness p1 of 0.748 the outstand is fully effective (ro = 1).
 		/// </summary>
 		private void GetMemberClass4EffectiveWidthOfFlange(double bf, double tw, double tf, double a, double epsilon, out double b_eff_f, out double b_w_f)
 		{
 			double b = (bf / 2.0d) - (tw / 2.0d) - a;
 			double kSigmaCompressionFlange = 0.43d;
 			double p1 = b / tf / (28.4 * epsilon * Math.Sqrt(kSigmaCompressionFlange));
-			double ro = (p1 - 0.188) / (Math.Pow(p1, 2.0d));
+			double ro = p1 <= 0.748 ? 1.0 : (p1 - 0.188) / (Math.Pow(p1, 2.0d));
 			b_eff_f = ro * b;
 			b_w_f = ((2.0d * b_eff_f) + tw + a);
 		}
@@ -105,9 +105,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			double previousZS = 0.00;
 			for (int i = 0; i <= 100; i++)
 			{
-				// Stops once the recomputed centroid equals the one used. On the first pass
-				// previousZS is 0, so a section with zS = 0 exits without sizing the web.
-				if (MathEx.IsApproximatelyEqual(previousZS, zS)) { break; }
+				// Stops once the recomputed centroid equals the one used. The first pass always
+				// sizes the web, also for a fully effective flange (zS = 0).
+				if (i != 0 && MathEx.IsApproximatelyEqual(previousZS, zS)) { break; }
 				// Later passes use the centroid from the pass before. The first pass keeps the
 				// value from the flange step.
 				if (i != 0) { zS = previousZS; }
@@ -116,7 +116,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				double longiHWeb = hw - (2 * a);
 				double kSigma = GetMemberClass4kSigma(pSi);
 				double lamdap = (longiHWeb) / tw / (28.4 * epsilon * Math.Sqrt(kSigma));
-				double ro = (lamdap - (0.055 * (3 + pSi))) / Math.Pow(lamdap, 2.0d);
+				double ro = lamdap <= 0.5 + Math.Sqrt(0.085 - 0.055 * pSi) ? 1.0 : (lamdap - (0.055 * (3 + pSi))) / Math.Pow(lamdap, 2.0d);
 				// Compressed web depth measured from the weld toe to the shifted neutral axis.
 				double beta = (hw - (2 * a)) / 2.0d + zS;
 
