@@ -124,7 +124,9 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         public virtual void Optimize()
         {
             // Assigns callbacks to the shared reporter. The last call to Optimize or ReportGusset
-            // wins, so the two must not run at the same time.
+            // wins, so the two must not run at the same time. The load equation callback an
+            // earlier ReportGusset set is cleared.
+            m_reporter.OnExecuteLoadEquations = null;
             m_reporter.OnExecuteBrace = POnOptimizeBrace;
             m_reporter.OnExecuteWebConnector = POnOptimizeWebConnector;
             m_reporter.OnExecuteFlangeConnector = POnOptimizeFlangeConnector;
