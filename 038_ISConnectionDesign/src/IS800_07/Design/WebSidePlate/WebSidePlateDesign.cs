@@ -927,7 +927,8 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
                                                                         m_beam.Tw, m_beam.Depth, m_notch.dnt, m_notch.dnb);
             }
             double Vy2 = this.GetBeamShearCapacity();
-            double Zy = m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfTop, m_notch.dnt, m_notch.dnb, m_beam.TfTop, m_beam.Tw);
+            double Zy = (this.BeamHasTopNotch()) ? m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfTop, m_notch.dnt, m_notch.dnb, m_beam.TfTop, m_beam.Tw)
+                : m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfBottom, m_notch.dnt, m_notch.dnb, m_beam.TfBottom, m_beam.Tw);
             return m_designCode.MomentResistanceAtSingleNotchedBeam(this.GetDesignShear(),
                                                                 Vy2,
                                                                 GetBeamFy(), Zy);
