@@ -1298,7 +1298,7 @@ namespace AISCConnectionDesign.Connections
 			var errorsList = new System.Collections.Generic.List<int>();
 
 			// Error 14 is added for a column whose member type is BuiltUp.
-			if( mjnt.Column.MemberType == MemberSectionType.BUILT_UP ) errorsList.Add( 14 );
+			if( mjnt.Column != null && mjnt.Column.MemberType == MemberSectionType.BUILT_UP ) errorsList.Add( 14 );
 
 			// Brace member.
 			if( mjnt.HasBrace1 || mjnt.HasBrace2 ) errorsList.Add( 62 ); // Braced column.
