@@ -800,7 +800,7 @@ namespace AISCConnectionDesign.Connections
 
             var l = new System.Collections.Generic.List<int>();
             if (!mj.AreMembersPrismatic) l.Add(16);
-            if (mj.Beam.HasAngles) l.Add(11);
+            if (mj.Beam != null && mj.Beam.HasAngles) l.Add(11);
             if (!mj.AreSymmetricFlangesMembers) l.Add(66);
 
             Errors = l.ToArray();

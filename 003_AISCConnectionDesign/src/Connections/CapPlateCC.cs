@@ -824,7 +824,7 @@ namespace AISCConnectionDesign.Connections
             var errors = new List<int>();
             if (!modelJoint.AreMembersPrismatic)
                 errors.Add(16);
-            if (modelJoint.Beam.HasAngles)
+            if (modelJoint.Beam != null && modelJoint.Beam.HasAngles)
                 errors.Add(11);
             if (!modelJoint.AreSymmetricFlangesMembers)
                 errors.Add(66);

@@ -1263,8 +1263,8 @@ namespace AISCConnectionDesign.Connections {
             // Every failing condition is collected, so the caller receives all error codes, not
             // just the first. An empty array means the joint can be assigned.
             if (!joint.AreMembersPrismatic) Lerrors.Add(16);
-            // This assumes the joint has a beam, since joint.Beam is read without a null check.
-            if (joint.Beam.HasSlopeAngle) Lerrors.Add(9);
+            // A joint with no beam skips the slope check.
+            if (joint.Beam != null && joint.Beam.HasSlopeAngle) Lerrors.Add(9);
             Errors = Lerrors.ToArray();
             return Lerrors.Count == 0;
         }

@@ -968,8 +968,8 @@ namespace AISCConnectionDesign.Connections
             if (!ModelJointGrdBeam.AreMembersPrismatic)
                 errorList.Add(16);
 
-            // Beam is used here without a null check.
-            if (ModelJointGrdBeam.Beam.HasSlopeAngle)
+            // A joint with no beam skips the slope check.
+            if (ModelJointGrdBeam.Beam != null && ModelJointGrdBeam.Beam.HasSlopeAngle)
                 errorList.Add(9);
 
             if (!ModelJointGrdBeam.IsFixed)

@@ -312,8 +312,8 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Each failed check appends its own numeric error code, so one joint can report several
         /// codes at once. The joint is accepted only when no code was added. cvrJoint is
-        /// dereferenced without a null check, so ModelJoint must implement IModelJointCVR, and Beam
-        /// must be non-null because HasRotationAngle is read on it.
+        /// dereferenced without a null check, so ModelJoint must implement IModelJointCVR; a joint
+        /// with no beam skips the rotation check.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         // Override of the CanAssignModelJoint function: it collects the errors.
@@ -328,7 +328,7 @@ namespace AISCConnectionDesign.Connections
             if (!cvrJoint.ValidBracesRotation) error.Add(85);
             // This check differs from the others. A beam that has a rotation angle is rejected,
             // whereas the other checks reject when a condition is false.
-            if (cvrJoint.Beam.HasRotationAngle)
+            if (cvrJoint.Beam != null && cvrJoint.Beam.HasRotationAngle)
                 error.Add(10);
             // Errors is always assigned, and it is an empty array when the joint is accepted, so
             // callers can read it without a null check.

@@ -286,10 +286,10 @@ namespace AISCConnectionDesign.Connections
 				errors.Add(15);
 			}
 			//MEP is also designed to not work for Beam parts with skewed and shape type category 105 members
-			if (modelJoint.Beam.HasSkewAngle) {
+			if (modelJoint.Beam != null && modelJoint.Beam.HasSkewAngle) {
 				// Either unsupported beam type adds a single code 80, so the beam check never adds
 				// duplicates.
-				if (modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.CustomizeSection || modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory) {
+				if (modelJoint.Beam != null && (modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.CustomizeSection || modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory)) {
 					errors.Add(80);
 				}
 			}

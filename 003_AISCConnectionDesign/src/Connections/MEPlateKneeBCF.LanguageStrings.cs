@@ -1372,9 +1372,9 @@ namespace AISCConnectionDesign.Connections
 			List<int> Results = new List<int>();
 			if (MODEL.Column.MemberType != MemberSectionType.IShape)
 				Results.Add(63);
-			if (MODEL.Beam.MemberType != MemberSectionType.IShape)
+			if (MODEL.Beam != null && MODEL.Beam.MemberType != MemberSectionType.IShape)
 				Results.Add(63);
-			if (Math.Abs(MODEL.Beam.SkewAngle) > 0.0)
+			if (MODEL.Beam != null && Math.Abs(MODEL.Beam.SkewAngle) > 0.0)
 				Results.Add(8);
 
 			Errors = Results.ToArray();

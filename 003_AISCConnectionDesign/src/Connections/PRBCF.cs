@@ -2352,7 +2352,7 @@ namespace AISCConnectionDesign.Connections
             if (!iModel.AreMembersPrismatic)
                 ErrorList.Add(16);
 
-            if (iModel.Beam.HasAngles)
+            if (iModel.Beam != null && iModel.Beam.HasAngles)
                 ErrorList.Add(11);
 
             if (!iModel.IsFixed)

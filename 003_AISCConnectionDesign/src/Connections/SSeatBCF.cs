@@ -1677,7 +1677,7 @@ namespace AISCConnectionDesign.Connections
             List<int> toret = new List<int>();
             if (!target.AreMembersPrismatic)
                 toret.Add(16);
-            if (target.Beam.HasAngles)
+            if (target.Beam != null && target.Beam.HasAngles)
                 toret.Add(11);
             if (!target.AreSymmetricFlangesMembers)
                 toret.Add(66);

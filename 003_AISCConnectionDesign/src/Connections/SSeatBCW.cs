@@ -1347,7 +1347,7 @@ namespace AISCConnectionDesign.Connections
 				mErrors.Add(16);
 
 			// Beam is read without a null check here, unlike AssignModelData.
-			if (mJoint.Beam.HasAngles)
+			if (mJoint.Beam != null && mJoint.Beam.HasAngles)
 				mErrors.Add(11);
 
 			if (!mJoint.AreSymmetricFlangesMembers)

@@ -969,7 +969,7 @@ namespace AISCConnectionDesign.Connections
             List<Int32> variables = new List<int>();
 
             if (MJ.AreMembersPrismatic == false) variables.Add(16);
-            if (MJ.Beam.HasAngles == true) variables.Add(11);
+            if (MJ.Beam != null && MJ.Beam.HasAngles == true) variables.Add(11);
             if (MJ.AreSymmetricFlangesMembers == false) variables.Add(66);
             Errors = variables.ToArray();
             return variables.Count == 0;

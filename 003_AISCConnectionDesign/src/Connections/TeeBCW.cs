@@ -1052,7 +1052,7 @@ namespace AISCConnectionDesign.Connections
 
             System.Collections.Generic.List<int> errors = new System.Collections.Generic.List<int>();
             if (!joint.AreMembersPrismatic) errors.Add(16);
-            if (joint.Beam.HasAngles) errors.Add(11);
+            if (joint.Beam != null && joint.Beam.HasAngles) errors.Add(11);
             if (!joint.AreSymmetricFlangesMembers) errors.Add(66);
             Errors = errors.ToArray();
             return errors.Count == 0;

@@ -1472,7 +1472,7 @@ namespace AISCConnectionDesign.Connections
             List<int> errors = new List<int>();
 
             if (!MjGirderBeam.AreMembersPrismatic) { errors.Add(16); }
-            if (MjGirderBeam.Beam.HasAngles) { errors.Add(11); }
+            if (MjGirderBeam.Beam != null && MjGirderBeam.Beam.HasAngles) { errors.Add(11); }
             if (!MjGirderBeam.AreSymmetricFlangesMembers) { errors.Add(66); }
 
             Errors = errors.ToArray();

@@ -804,7 +804,7 @@ namespace AISCConnectionDesign.Connections
             List<int> CheckErrors = new List<int>();
 
             if (!TheJoint.AreMembersPrismatic) CheckErrors.Add(16); //Non prismatic members not supported
-            if (TheJoint.Beam.HasAngles) CheckErrors.Add(11); //There should not be any Fitting
+            if (TheJoint.Beam != null && TheJoint.Beam.HasAngles) CheckErrors.Add(11); //There should not be any Fitting
             if (!TheJoint.AreSymmetricFlangesMembers) CheckErrors.Add(66); //Only symmetrical flanges
 
             Errors = CheckErrors.ToArray();

@@ -914,7 +914,7 @@ namespace AISCConnectionDesign.Connections
       var dsn = ModelJoint.DesignParameters;
       var vErrors = new System.Collections.Generic.List<int>();
       if (!jnt.AreMembersPrismatic) vErrors.Add(16);
-      if (jnt.Beam.HasAngles) vErrors.Add(11);
+      if (jnt.Beam != null && jnt.Beam.HasAngles) vErrors.Add(11);
       Errors = vErrors.ToArray();
       return vErrors.Count == 0;
     }

@@ -987,7 +987,7 @@ namespace AISCConnectionDesign.Connections {
 			List<int> Err = new List<int>();
 			if(!Joint.AreMembersPrismatic)
 				Err.Add(16);
-			if(Joint.Beam.HasAngles)
+			if(Joint.Beam != null && Joint.Beam.HasAngles)
 				Err.Add(11);
 			Errors = Err.ToArray();
 			return Err.Count==0;

@@ -1284,7 +1284,7 @@ namespace AISCConnectionDesign.Connections
 			IModelJointDesignSupportBeamMomentAISC options = ModelJoint.DesignParameters as IModelJointDesignSupportBeamMomentAISC;
 			List<int> errors = new List<int>();
 			if(!joint.AreMembersPrismatic)	errors.Add(16);
-			if(joint.Beam.HasAngles)	errors.Add(11);
+			if(joint.Beam != null && joint.Beam.HasAngles)	errors.Add(11);
 			if(!joint.AreSymmetricFlangesMembers)	errors.Add(66);
 			Errors = errors.ToArray();
 			return errors.Count == 0;

@@ -1177,7 +1177,7 @@ namespace AISCConnectionDesign.Connections
 			if (!ModelSteelJoint.AreMembersPrismatic)
 				Reasons.Add(16);
 			// A beam that already carries angles is rejected for this connection.
-			if (ModelSteelJoint.Beam.HasAngles)
+			if (ModelSteelJoint.Beam != null && ModelSteelJoint.Beam.HasAngles)
 				Reasons.Add(11);
 			if (!ModelSteelJoint.AreSymmetricFlangesMembers) 
 				Reasons.Add(66);
