@@ -1389,7 +1389,7 @@ using ConnectionDesignFramework.Registry;
 			if (!modelJnt.AreMembersPrismatic)
 				lst.Add(17);
 			// Only a positive skew is tested here. A negative skew does not add error 18.
-			if(modelJnt.Beam.SkewAngle>MathEx.ZERO)
+			if(modelJnt.Beam != null && modelJnt.Beam.SkewAngle>MathEx.ZERO)
 				lst.Add(18);
 			Errors = lst.ToArray();
 			return lst.Count == 0;

@@ -1275,7 +1275,7 @@ namespace ISConnectionDesign.Connections
 
             // Only a positive skew above MathEx.ZERO adds code 18. A negative skew is not reported
             // here.
-            if (joint.Beam.SkewAngle > MathEx.ZERO)
+            if (joint.Beam != null && joint.Beam.SkewAngle > MathEx.ZERO)
                 errors.Add(18);
 
             // Errors is always set, possibly to an empty array, so callers need not test it for

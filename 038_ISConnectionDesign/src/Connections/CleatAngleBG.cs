@@ -1840,7 +1840,7 @@ namespace ISConnectionDesign.Connections
       }
 
       // Only a positive skew above MathEx.ZERO adds error 18; a zero or negative skew does not.
-      if (model.Beam.SkewAngle > MathExtensions::MathExtensions.MathEx.ZERO)
+      if (model.Beam != null && model.Beam.SkewAngle > MathExtensions::MathExtensions.MathEx.ZERO)
       {
         errors.Add(18);
       }

@@ -946,7 +946,7 @@ namespace ISConnectionDesign.Connections
             var modelJoint = ModelJoint as IModelJointGirderBeam; var modelDesignParameters = ModelJoint.DesignParameters as IModelJointDesignSupportBeamIS;
             List<int> errors = new List<int>();
             if (!(modelJoint.AreMembersPrismatic)) errors.Add(17);
-            if (modelJoint.Beam.HasSlopeAngle) errors.Add(39);
+            if (modelJoint.Beam != null && modelJoint.Beam.HasSlopeAngle) errors.Add(39);
             Errors = errors.ToArray();
             return errors.Count == 0;
         }

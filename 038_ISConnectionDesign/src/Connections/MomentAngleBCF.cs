@@ -1483,7 +1483,7 @@ namespace ISConnectionDesign.Connections {
 
             if (!spMJoint.AreMembersPrismatic) Lis.Add(17);
 
-            if (spMJoint.Beam.HasAngles) Lis.Add(19);
+            if (spMJoint.Beam != null && spMJoint.Beam.HasAngles) Lis.Add(19);
 
             Errors = Lis.ToArray();
 

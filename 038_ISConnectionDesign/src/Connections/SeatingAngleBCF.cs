@@ -2046,7 +2046,7 @@ namespace ISConnectionDesign.Connections
 
             // Beam must not be null here, because it is read without a check, unlike in
             // AssignModelData.
-            if (MJI.Beam.HasAngles)
+            if (MJI.Beam != null && MJI.Beam.HasAngles)
                 ErrorList.Add(19);
 
             Errors = ErrorList.ToArray();

@@ -1588,7 +1588,7 @@ namespace ISConnectionDesign.Connections
 			if(!tmpModelJoint.AreMembersPrismatic)
 				lst.Add(17);
 			// Code 19 is added when the beam already carries angles.
-			if(tmpModelJoint.Beam.HasAngles)
+			if(tmpModelJoint.Beam != null && tmpModelJoint.Beam.HasAngles)
 				lst.Add(19);
 			if(!tmpModelJoint.AreSymmetricFlangesMembers)
 				lst.Add(31);
