@@ -3678,7 +3678,7 @@ namespace JalsaLia.Connections
 
       System.Collections.Generic.List<int> Res = new System.Collections.Generic.List<int>();
 
-      if (Jnt.Beam.MemberType == MemberSectionType.NONE)
+      if (Jnt.Beam != null && Jnt.Beam.MemberType == MemberSectionType.NONE)
       {
         Res.Add(26);
       }

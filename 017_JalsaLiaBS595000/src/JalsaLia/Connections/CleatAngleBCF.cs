@@ -1065,7 +1065,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
        List<int> E = new List<int>();
 
        if (!JM.AreMembersPrismatic) E.Add(22);
-       if (JM.Beam.HasSkewAngle) E.Add(23);
+       if (JM.Beam != null && JM.Beam.HasSkewAngle) E.Add(23);
        if (!JM.AreSymmetricFlangesMembers) E.Add(29);      
    
        Errors = E.ToArray();

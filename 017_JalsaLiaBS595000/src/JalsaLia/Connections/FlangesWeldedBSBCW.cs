@@ -623,7 +623,7 @@ namespace JalsaLia.Connections
       List<int> errors = new List<int>();
       if (!modelJoint.AreMembersPrismatic)
         errors.Add(22);
-      if (modelJoint.Beam.HasSkewAngle)
+      if (modelJoint.Beam != null && modelJoint.Beam.HasSkewAngle)
         errors.Add(23);
       if (!modelJoint.IsFixed)
         errors.Add(28);

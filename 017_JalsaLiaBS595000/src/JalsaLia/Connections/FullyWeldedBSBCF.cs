@@ -1414,7 +1414,7 @@ namespace JalsaLia.Connections
             List<Int32> res = new List<Int32>();
             if (!typedJoint.AreMembersPrismatic)
                 res.Add(22);
-            if (typedJoint.Beam.HasSkewAngle)
+            if (typedJoint.Beam != null && typedJoint.Beam.HasSkewAngle)
                 res.Add(23);
             if (!typedJoint.AreSymmetricFlangesMembers)
                 res.Add(29);

@@ -715,7 +715,7 @@ namespace JalsaLia.Connections
                 InvalidFeatures.Add(22);
             }
 
-            if (Model.Beam.HasSkewAngle)
+            if (Model.Beam != null && Model.Beam.HasSkewAngle)
             {
                 InvalidFeatures.Add(23);
             }
