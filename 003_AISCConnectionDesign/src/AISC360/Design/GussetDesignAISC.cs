@@ -162,8 +162,8 @@ namespace AISCConnectionDesign.AISC360.Design
         ///</summary>
         public virtual void Optimize()
         {
-            // The load equations callback is not replaced here, so one left over from an earlier
-            // report run stays on the reporter.
+            // The load equations callback left over from an earlier report run is cleared.
+            m_reporter.OnExecuteLoadEquations = null;
             m_reporter.OnExecuteBrace = POnOptimizeBrace;
             m_reporter.OnExecuteWebConnector = POnOptimizeWebConnector;
             m_reporter.OnExecuteFlangeConnector = POnOptimizeFlangeConnector;
