@@ -122,6 +122,8 @@ namespace AISCConnectionDesign.AISC360.Design
             // The connector callback is set before base.Optimize, which sets the brace callbacks
             // and then runs the executer, so all callbacks are in place when execution starts.
             m_reporterConnectors.OnExecuteConnector = POnOptimizeConnector;
+            // A load equation callback left by an earlier report run is cleared.
+            m_reporterConnectors.OnExecuteLoadEquations = null;
             base.Optimize();
         }
 
