@@ -186,7 +186,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice
 
     double? GetInnerPlateGrossTensionYield()
     {
-        double Ag = m_topPlate.Width * m_innerPlateThickness;
+        double Ag = m_innerPlateWidth * 2 * m_innerPlateThickness;
         return m_designCode.TensionYieldingGrossSection(Ag, InnerPlateFy());
     }
 
@@ -887,7 +887,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice
         SmallDimensionCheckConstrains CheckWeldedPlateWidth()
         {
             return new SmallDimensionCheckConstrains(m_topPlate.Width,
-                null, Math.Min(m_beam.TopFlangeWidth, m_beam.BottomFlangeWidth) + 2.0 * m_weldSize);
+                null, Math.Min(m_beam.TopFlangeWidth, m_beam.BottomFlangeWidth) - 2.0 * m_weldSize);
         }
 
         SmallDimensionCheckConstrains CheckPlateCompactness()
