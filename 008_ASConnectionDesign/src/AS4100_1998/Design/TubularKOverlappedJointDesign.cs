@@ -682,7 +682,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 else if (GetOverlapPercentage() < 100.0 && GetOverlapPercentage() >= GetOverlapLimit())
                 {
                     return m_designCode.KovCHS_CHSShearCapacityOvlimit100(
-                        GetOverlappingBranchFy(),
+                        GetOverlappingBranchFu(),
                         GetOverlapPercentage(),
                         m_overlappingBranch.SectionDepth,
                         GetCHSChordToCHSBranchDe1(),
@@ -730,8 +730,6 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     if (AreBothBranchesRound())//CHS on RHS
                     {
 
-                        // The partial overlap formula for a rectangular chord takes the
-                        // overlapping branch Fu, while the round chord formula above takes its Fy.
                         return m_designCode.KovRHS_CHSShearCapacityOvlimit100(
                             GetOverlappingBranchFu(),
                             GetOverlapPercentage(),
