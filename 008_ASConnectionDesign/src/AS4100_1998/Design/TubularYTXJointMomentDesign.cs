@@ -456,7 +456,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
       double Be = m_designCode.RHSEffectiveFaceWidthBe(m_chord.SectionWidth, m_chord.Thickness, GetChordFy(), GetBranchFy(), m_branch.Thickness, m_branch.SectionWidth);
       double Lbeff = m_designCode.RHSMomentEffectiveYieldingLbeff(Be, m_branch.SectionWidth, m_branch.SectionDepth, m_branch.Thickness);
 
-      return m_designCode.RHSChordMomentBranchLocalYielding(GetBranchFy(), m_chord.PlasticSectionModulusZx, m_branch.SectionDepth, m_branch.Thickness, Lbeff, GetChordFy(), Wad1);
+      return m_designCode.RHSChordMomentBranchLocalYielding(GetBranchFy(), m_branch.PlasticSectionModulusZx, m_branch.SectionDepth, m_branch.Thickness, Lbeff, GetChordFy(), Wad1);
     }
 
     public double? GetWeldToHSSMember()
