@@ -30,11 +30,11 @@ namespace ASConnectionDesign.Tests
         [Fact]
         public void BoltNominalTensileStressFollowsTheGradeTable()
         {
-            // 0.75 f_uf: 8.8 row 830 MPa gives 622.5; 10.9 row 1000 MPa gives 750; the 500 MPa row
-            // (MAX_THICKNESS) gives 375; a grade the table lacks takes 830 MPa.
+            // 0.75 f_uf: 8.8 row 830 MPa gives 622.5; 10.9 row 1000 MPa gives 750; a grade the
+            // table lacks takes 830 MPa.
             Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.GRADE_HIGH_STRENGTH), 9);
             Assert.Equal(750, m_code.GetBoltFt(BoltGrade.G10_9), 9);
-            Assert.Equal(375, m_code.GetBoltFt(BoltGrade.GRADE8_8), 9);
+            Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.GRADE8_8), 9);
             Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.A325), 9);
         }
 

@@ -880,8 +880,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             {
                 case BoltGrade.GRADE4_6:
                 case BoltGrade.GRADE_250:
+                case BoltGrade.GRADE4_8:
                     return 400 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.GRADE8_8:
                 case BoltGrade.GRADE_A307:
                     // The tensile strength for these grades is taken from the MAX_THICKNESS
                     // constant scaled by MPa, so changing that constant also changes these bolt
@@ -890,7 +890,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case BoltGrade.GRADE8_8_3:
                     return MAX_THICKNESS * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_HIGH_STRENGTH:
-                case BoltGrade.GRADE4_8:
+                case BoltGrade.GRADE8_8:
                     return 830 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
                 case BoltGrade.G10_9:
@@ -914,13 +914,13 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case BoltGrade.GRADE4_6:
                 case BoltGrade.GRADE_250:
                     return 240 * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.GRADE8_8:
+                case BoltGrade.GRADE4_8:
                 case BoltGrade.GRADE_A307:
                     return 240 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE8_8_3:
                     return 240 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_HIGH_STRENGTH:
-                case BoltGrade.GRADE4_8:
+                case BoltGrade.GRADE8_8:
                     return 660 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_F3125_g70:
                 case BoltGrade.G10_9:
