@@ -76,8 +76,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         }
         /// <summary>
         /// This follows the same scheme as the kti factor, but on Ls / sd with wider bands at 4, 3,
-        /// 2 and 1.2. Ls / sd = 1.0 returns 1.0 itself, which is lower than the 0.62 of the band
-        /// above it.
+        /// 2 and 1.2. Below 1.2 half the ratio is returned, so Ls / sd = 1.0 gives 0.5.
         /// </summary>
         private double FactorKtoShearLag(double Ls, double sd)
         {
@@ -99,7 +98,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             }
             else
             {
-                return Ls / sd;
+                return 0.5 * Ls / sd;
             }
         }
         /// <summary>
