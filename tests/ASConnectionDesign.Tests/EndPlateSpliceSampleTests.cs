@@ -39,7 +39,7 @@ namespace ASConnectionDesign.Tests
         /// <summary>
         /// The round beam splice under the reversed moment, Mr = -10e6: the plate bending under
         /// tension and moment (312) takes the moment's size, as under +10e6 (it took none); its four
-        /// bolts on the circle pi (168.275 + 70) have four gaps between them (the spacing check,
+        /// bolts on the circle pi (168.275 + 2 x 70) have four gaps between them (the spacing check,
         /// min 2.5 d = 50), not three.
         /// </summary>
         [Fact]
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(5000 + 10e6 * 3359.2 / 130.6e3, Check(output, 312)[1], 2);
             Match spacing = Regex.Match(output, @": ([0-9.]+), min 50, ");
             Assert.True(spacing.Success, output);
-            Assert.Equal(Math.PI * (168.275 + 70) / 4, double.Parse(spacing.Groups[1].Value, CultureInfo.InvariantCulture), 2);
+            Assert.Equal(Math.PI * (168.275 + 2 * 70) / 4, double.Parse(spacing.Groups[1].Value, CultureInfo.InvariantCulture), 2);
         }
 
         [Fact]

@@ -145,7 +145,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 
         private double BoltsLinePerimeter()
         {
-            return Math.PI * (m_member.SectionDiameter + m_endPlate.E1);
+            return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1);
         }
 
         private double GetBoltsSpacing()
