@@ -877,8 +877,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
 
         private double BoltsLinePerimeter()
         {
-            // Circumference through the bolt line, using the section diameter plus E1.
-            return Math.PI * (m_member.SectionDiameter + m_endPlate.E1);
+            // Circumference through the bolt line, using the section diameter plus E1 on each side.
+            return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1);
         }
         private double PlateFy()
         {
@@ -893,7 +893,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
                 return m_endPlate.Pitch;
             }
             // Divides the bolt-line perimeter by n. For example, with 8 bolts, a 0.2 m
-            // diameter and E1 = 0.05 m, π × 0.25 / 8 ≈ 0.098 m. The guard avoids dividing by zero
+            // diameter and E1 = 0.05 m, π × 0.3 / 8 ≈ 0.118 m. The guard avoids dividing by zero
             // when there are no bolts.
             return TotalNumberOfBolts() > 0 ? BoltsLinePerimeter() / TotalNumberOfBolts() : BoltsLinePerimeter();
         }
