@@ -707,15 +707,15 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
             {
                 return m_plate.Pitch;
             }
-            // For circular sections the bolts sit on a circle of diameter D + E1. The
-            // circumference is split into (n − 1) gaps. For example, D = 200, E1 = 40 and 4 bolts
-            // give π × 240 / 3 ≈ 251.
-            double spacing = Math.PI * (m_member.SectionDiameter + m_plate.E1);
+            // For circular sections the bolts sit on a circle of diameter D + 2·E1. The closed
+            // circumference is split into n gaps. For example, D = 200, E1 = 40 and 4 bolts
+            // give π × 280 / 4 ≈ 220.
+            double spacing = Math.PI * (m_member.SectionDiameter + 2 * m_plate.E1);
             // With one bolt or fewer the full circumference is returned, which also avoids a
             // division by zero.
             if (TotalNumberOfBolts() > 1)
             {
-                spacing /= (TotalNumberOfBolts() - 1);
+                spacing /= TotalNumberOfBolts();
             }
             return spacing;
         }
