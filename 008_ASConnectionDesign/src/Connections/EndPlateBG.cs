@@ -1214,9 +1214,8 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Lists the reasons a model joint cannot take this connection: 13 for non-prismatic
-        /// members and 16 for a sloped beam. The joint must be a girder-beam joint with a beam
-        /// present, because both are used without checks. It returns true only when no errors were
-        /// found.
+        /// members and 16 for a sloped beam. The joint must be a girder-beam joint, because it is
+        /// used without a check. It returns true only when no errors were found.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out Int32[] Errors) {
             var aJoint = ModelJoint as IModelJointGirderBeam;
@@ -1230,7 +1229,7 @@ namespace ASConnectionDesign.Connections
             //
             // The beam element cannot have a slope
             //
-            if (aJoint.Beam.HasSlopeAngle) {
+            if (aJoint.Beam != null && aJoint.Beam.HasSlopeAngle) {
                 errors.Add(16);
             }
             Errors = errors.ToArray();
