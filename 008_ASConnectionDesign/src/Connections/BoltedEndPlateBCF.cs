@@ -2628,7 +2628,7 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         /// <summary>
         /// Refuses model joints whose column is haunched (22) or U-shaped (17), or whose beam is
         /// U-shaped (36). Every matching code is collected, and assignment is allowed only when the
-        /// list is empty. The column and beam are dereferenced without null checks.
+        /// list is empty. The column is dereferenced without a null check.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out Int32[] Errors)
         {
@@ -2637,7 +2637,7 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
             List<int> Lista = new List<int>();
             if (moConn.Column.MemberType == MemberSectionType.Haunched) Lista.Add(22);
             if (moConn.Column.MemberType == MemberSectionType.Combined) Lista.Add(17);
-            if (moConn.Beam.MemberType == MemberSectionType.Combined) Lista.Add(36);
+            if (moConn.Beam != null && moConn.Beam.MemberType == MemberSectionType.Combined) Lista.Add(36);
             Errors = Lista.ToArray();
 
             return Lista.Count == 0;
