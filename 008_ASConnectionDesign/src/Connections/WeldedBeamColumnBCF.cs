@@ -1561,8 +1561,7 @@ namespace ASConnectionDesign.Connections
 			public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 			{
 				// jointData is used without a null check, so a joint that is not an
-				// IModelJointBeamColumnFlange, or one with no Beam, throws instead of reporting
-				// errors.
+				// IModelJointBeamColumnFlange throws instead of reporting errors.
 				IModelJointBeamColumnFlange jointData = ModelJoint as IModelJointBeamColumnFlange;
 				var result = new List<int>();
 
@@ -1571,7 +1570,7 @@ namespace ASConnectionDesign.Connections
 				if (!jointData.AreMembersPrismatic)
 					result.Add(13);
 
-				if (Math.Abs(jointData.Beam.SkewAngle) > 0)
+				if (jointData.Beam != null && Math.Abs(jointData.Beam.SkewAngle) > 0)
 					result.Add(35);
 
 				Errors = result.ToArray();
