@@ -170,7 +170,7 @@ namespace ASConnectionDesign.Loads {
         }
 
         /// <summary>
-        /// One report row per case; the raw and factored axial columns both use column index 1.
+        /// One report row per case; each reported property uses its own column index.
         /// </summary>
         private struct Load {
             public Load(string Description,
@@ -214,7 +214,7 @@ namespace ASConnectionDesign.Loads {
                 }
             }
 
-            [DataTableColumn(1, "N* (factored)", General.Core.DataType.Load)]
+            [DataTableColumn(5, "N* (factored)", General.Core.DataType.Load)]
             [DataTableColumnTopHeading("REPORT_SER_00000382", typeof(ASStrings))]
             public double FactoredAxial {
                 get {
