@@ -30,11 +30,12 @@ namespace ASConnectionDesign.Tests
         [Fact]
         public void BoltNominalTensileStressFollowsTheGradeTable()
         {
-            // 0.75 f_uf: 8.8 row 830 MPa gives 622.5; 10.9 row 1000 MPa gives 750; a grade the
-            // table lacks takes 830 MPa.
+            // 0.75 f_uf: 8.8 row 830 MPa gives 622.5; 10.9 row 1000 MPa gives 750; 4.8 with 4.6 at
+            // 400 MPa gives 300; a grade the table lacks takes 830 MPa.
             Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.GRADE_HIGH_STRENGTH), 9);
             Assert.Equal(750, m_code.GetBoltFt(BoltGrade.G10_9), 9);
             Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.GRADE8_8), 9);
+            Assert.Equal(300, m_code.GetBoltFt(BoltGrade.GRADE4_8), 9);
             Assert.Equal(622.5, m_code.GetBoltFt(BoltGrade.A325), 9);
         }
 
@@ -77,6 +78,15 @@ namespace ASConnectionDesign.Tests
             // d/t = 60 at fy 250 is non-compact (limits 50 and 120): Z + (120 - 60)/(120 - 50) *
             // (min(S, 1.5 Z) - Z) = 100000 + 60/70 * 30000.
             Assert.Equal(100000 + 60.0 / 70 * 30000, m_code.EffectiveSectionModulusCHS(600, 10, 250, 130000, 100000), 6);
+        }
+
+        [Fact]
+        public void ShortConnectionOuterAreaShearLagFactorIsHalfTheRatio()
+        {
+            // d = 50 keeps kti = 1; sd = 100, tp = 10: Ls = 100 gives kto = 0.5 * 100/100 (the kti
+            // bands at twice the ratio), Ls = 120 the 0.62 band: (500 + 2*0.5*1000) / (500 + 2*0.62*1000).
+            Assert.Equal(1500.0 / 1740, m_code.AxialTensionShearLagCapacity(400, 10, 100, 100, 50, 1)
+                / m_code.AxialTensionShearLagCapacity(400, 10, 120, 100, 50, 1), 9);
         }
     }
 }
