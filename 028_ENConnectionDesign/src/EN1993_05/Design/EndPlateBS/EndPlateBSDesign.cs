@@ -245,8 +245,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateBS
         private double ActingMoment()
         {
             double designMoment = 0.0;
-            // A negative in-plane moment is clamped to zero rather than reversed in sign.
-            return Math.Max(designMoment, m_loads.InPlaneMoment());
+            // A negative in-plane moment enters by its magnitude, as the axial force does.
+            return Math.Max(designMoment, Math.Abs(m_loads.InPlaneMoment()));
         }
 
         private double ActingAxial()
