@@ -82,10 +82,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
         }
 
         /// <summary>
-        /// Optimize sets no load-equation callback. Whatever ReportGusset set before stays in
-        /// place.
+        /// Optimize clears the load-equation callback, so none set by an earlier ReportGusset
+        /// runs during optimization.
         /// </summary>
         public virtual void Optimize() {
+            m_reporter.OnExecuteLoadEquations = null;
             m_reporter.OnExecuteBrace = POnOptimizeBrace;
             m_reporter.OnExecuteWebConnector = POnOptimizeWebConnector;
             m_reporter.OnExecuteFlangeConnector = POnOptimizeFlangeConnector;
