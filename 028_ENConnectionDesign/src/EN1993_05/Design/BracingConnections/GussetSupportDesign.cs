@@ -112,6 +112,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
             // and runs the executer, so the order the executer chooses decides what is optimized
             // first.
             m_reporterConnectors.OnExecuteConnector = POnOptimizeConnector;
+            // A load equation callback left by an earlier ReportGusset is cleared.
+            m_reporterConnectors.OnExecuteLoadEquations = null;
             base.Optimize();
         }
 
