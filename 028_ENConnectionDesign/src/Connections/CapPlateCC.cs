@@ -1329,9 +1329,9 @@ namespace ENConnectionDesign.Connections
 
             // Code 17: members must be prismatic.
             if (!modelJoint.AreMembersPrismatic) errors.Add(17);
-            // Code 23: a beam with angles is refused. modelJoint and its Beam are used without
-            // null checks, so the model joint must be a column cap joint with a beam.
-            if (modelJoint.Beam.HasAngles) errors.Add(23);
+            // Code 23: a beam with angles is refused. modelJoint is used without a null check,
+            // so the model joint must be a column cap joint; a missing beam is skipped.
+            if (modelJoint.Beam != null && modelJoint.Beam.HasAngles) errors.Add(23);
 
             Errors = errors.ToArray();
 
