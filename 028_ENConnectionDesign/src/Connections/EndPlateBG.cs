@@ -1703,8 +1703,8 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// Lists every reason the model joint is refused instead of stopping at the first one; an
-        /// empty list means it can be taken. The beam is read without a null check, so the joint
-        /// must be an IModelJointGirderBeam with a beam.
+        /// empty list means it can be taken. The joint must be an IModelJointGirderBeam; a missing
+        /// beam is skipped, as AssignModelData skips it.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
@@ -1712,7 +1712,7 @@ namespace ENConnectionDesign.Connections
             var B20 = new List<int>();
             if (!T.AreMembersPrismatic)
                 B20.Add(17);
-            if (T.Beam.HasSlopeAngle)
+            if (T.Beam != null && T.Beam.HasSlopeAngle)
                 B20.Add(42);
             Errors = B20.ToArray();
             return B20.Count == 0;
