@@ -80,7 +80,7 @@ namespace ENConnectionDesign.Connections
             // Error codes are fixed integers that callers map to messages: 21 means the beam is a
             // deck member and 22 means the column is a deck member. Keep the numbers stable,
             // because changing them would change which message is reported.
-            if (Model.Beam.MemberType == MemberSectionType.Deck)
+            if (Model.Beam != null && Model.Beam.MemberType == MemberSectionType.Deck)
                 err.Add(21);
             // Both checks always run, so a joint with a deck beam and a deck column reports both
             // codes, giving Errors = {21, 22}.
