@@ -2423,7 +2423,7 @@ namespace ENConnectionDesign.Connections
 		/// <summary>
 		/// Refuses a model joint with non-prismatic members (17) or a beam skew above the tolerance
 		/// (18). It returns true only when no code was added. ModelJoint is cast and dereferenced
-		/// without a check, as is its Beam.
+		/// without a check; a missing Beam is skipped.
 		/// </summary>
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{
@@ -2433,7 +2433,7 @@ namespace ENConnectionDesign.Connections
 			if (!mJoint.AreMembersPrismatic)
 				errors.Add(17);
 			// Only a positive skew is tested here; the sign is not removed as it is in HasError.
-			if (mJoint.Beam.SkewAngle > MathEx.ZERO)
+			if (mJoint.Beam != null && mJoint.Beam.SkewAngle > MathEx.ZERO)
 				errors.Add(18);
 
 			Errors = errors.ToArray();
