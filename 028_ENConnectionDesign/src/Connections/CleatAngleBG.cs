@@ -1837,7 +1837,7 @@ namespace ENConnectionDesign.Connections
             if (!lModelJoint.AreMembersPrismatic) { lErrors.Add(17);}
             // Only a positive skew above the tolerance is reported here. Zero and values within
             // MathEx.ZERO pass.
-            if (lModelJoint.Beam.SkewAngle > MathEx.ZERO) { lErrors.Add(18); }
+            if (lModelJoint.Beam != null && lModelJoint.Beam.SkewAngle > MathEx.ZERO) { lErrors.Add(18); }
 
             Errors = lErrors.ToArray();
             return lErrors.Count == 0;
