@@ -1247,7 +1247,7 @@ namespace ENConnectionDesign.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             // Every failed check is collected, so the caller sees all the reasons at once rather
-            // than only the first. Beam is used without a null check.
+            // than only the first. A missing Beam is skipped.
             var ModelJointCast = ModelJoint as IModelJointBeamColumnWeb;
             var ModelParameters = ModelJoint.DesignParameters;
 
@@ -1258,7 +1258,7 @@ namespace ENConnectionDesign.Connections
                 Err.Add(17);
             }
             // Any non-zero skew, positive or negative, is rejected.
-            if (Math.Abs(ModelJointCast.Beam.SkewAngle) > 0)
+            if (ModelJointCast.Beam != null && Math.Abs(ModelJointCast.Beam.SkewAngle) > 0)
             {
                 Err.Add(18);
             }
