@@ -1826,7 +1826,7 @@ namespace ENConnectionDesign.Connections
 
             var resultList = new List<int>();
             if (!joint.AreMembersPrismatic) resultList.Add(17);
-            if (Math.Abs(joint.Beam.SkewAngle) > 0) resultList.Add(18);
+            if (joint.Beam is not null && Math.Abs(joint.Beam.SkewAngle) > 0) resultList.Add(18);
 
             Errors = resultList.ToArray();
             return resultList.Count == 0
