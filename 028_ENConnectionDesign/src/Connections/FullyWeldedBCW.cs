@@ -1078,7 +1078,7 @@ namespace ENConnectionDesign.Connections {
 
             var Errs = new List<int>();
             if (!LocalJoint.AreMembersPrismatic) Errs.Add(17);
-            if (Math.Abs(LocalJoint.Beam.SkewAngle) > 0.0) Errs.Add(18);
+            if (LocalJoint.Beam != null && Math.Abs(LocalJoint.Beam.SkewAngle) > 0.0) Errs.Add(18);
 
             Errors = Errs.ToArray();
             return Errs.Count == 0;
