@@ -77,13 +77,13 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         double FactorKtoShearLag(double Ls, double sd)
         {
             // Same stepping for the outstand area (Anto = sd * tp), but with thresholds twice as
-            // long: 4.0, 3.0, 2.0 and 1.2 replace 2.0, 1.5, 1.0 and 0.6. Ls = 150 with sd = 50
-            // gives a ratio of 3.0 and so 0.87.
+            // long: 4.0, 3.0, 2.0 and 1.2 replace 2.0, 1.5, 1.0 and 0.6, and below 1.2 half the
+            // ratio is returned. Ls = 150 with sd = 50 gives a ratio of 3.0 and so 0.87.
             if (Ls / sd >= 4.0) return 1.0;
             if (Ls / sd >= 3.0) return 0.87;
             if (Ls / sd >= 2.0) return 0.75;
             if (Ls / sd >= 1.2) return 0.62;
-            return Ls / sd;
+            return 0.5 * Ls / sd;
         }
 
         public double AxialTensionShearLagCapacity(double fu, double tp, double Ls, double sd, double d,
