@@ -6,8 +6,8 @@ namespace NZSConnectionDesign.Tests
     {
         /// <summary>
         /// Sixteen M20 bolts round a HSS6.625X0.280 beam splice sit on a closed circle of
-        /// pi (168.275 + 70) = 748.6 mm with sixteen gaps: 46.785 mm, below the least 2.5 d = 50
-        /// (fifteen gaps gave 49.904, which passed).
+        /// pi (168.275 + 2 x 70) = 968.5 mm with sixteen gaps: 60.53 mm, above the least 2.5 d = 50
+        /// (fifteen gaps gave 64.565).
         /// </summary>
         [Fact]
         public void RoundBeamSpliceSpacesItsBoltsRoundTheWholeCircle()
@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.Tests
                 "Bolt=M20-10.9",
                 "Nbolts=16"));
 
-            Assert.Contains("REPORT_MAR_000000A0: 46.785, min 50, fails", output);
+            Assert.Contains("REPORT_MAR_000000A0: 60.53, min 50, passes", output);
         }
     }
 }

@@ -855,9 +855,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 			private double BoltsLinePerimeter()
 			{
-				// Bolt circle diameter is the section diameter plus e1. With 168 mm and 40 mm:
-				// π·208 ≈ 653.5 mm.
-				return Math.PI * (m_member.SectionDiameter + m_endPlate.E1);
+				// Bolt circle diameter is the section diameter plus e1 on each side. With 168 mm and
+				// 40 mm: π·248 ≈ 779.1 mm.
+				return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1);
 			}
 
 			private double GetBoltsSpacing()
@@ -870,7 +870,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				{
 					// Spacing divides the closed circle perimeter by n, the number of gaps. A count of
 					// 0 or 1 returns the full perimeter instead of dividing by zero. With 6 bolts on
-					// 653.5 mm: about 108.9 mm.
+					// 779.1 mm: about 129.9 mm.
 					return TotalNumberOfBolts() <= 1 ? BoltsLinePerimeter() : BoltsLinePerimeter() / TotalNumberOfBolts();
 				}
 			}
