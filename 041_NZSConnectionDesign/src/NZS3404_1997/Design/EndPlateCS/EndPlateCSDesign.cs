@@ -631,9 +631,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
 
     double BoltsLinePerimeter()
     {
-      // This is the circumference of a circle of diameter D + e1. For example, D = 200 and e1 = 40
-      // give about 754 mm.
-      return Math.PI * (m_member.SectionDiameter + m_endPlate.E1);
+      // This is the circumference of a circle of diameter D + 2·e1. For example, D = 200 and e1 =
+      // 40 give about 879.6 mm.
+      return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1);
     }
 
     double PlateFy()
@@ -649,8 +649,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
       }
       else
       {
-        // The closed perimeter is shared over n gaps; 754 mm with 8 bolts gives about 94.2 mm. A
-        // single bolt uses the whole perimeter, which avoids division by zero.
+        // The closed perimeter is shared over n gaps; 879.6 mm with 8 bolts gives about 110.0 mm.
+        // A single bolt uses the whole perimeter, which avoids division by zero.
         if (TotalNumberOfBolts() > 1)
         {
           return BoltsLinePerimeter() / TotalNumberOfBolts();
