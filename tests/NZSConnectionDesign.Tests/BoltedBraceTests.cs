@@ -80,5 +80,14 @@ namespace NZSConnectionDesign.Tests
             Assert.Equal(155823.0, code.BoltShearCapacity(BoltGrade.Grade_1000, 20, 2.5), 0);
             Assert.Equal(129333.1, code.BoltShearCapacity(BoltGrade.Grade_800, 20, 2.5), 1);
         }
+
+        [Fact]
+        public void ShearLag_ShortConnectionReducesTheOuterArea()
+        {
+            // Ls = 100, d = 200, sd = 100: kti = Ls/d = 0.5 and kto = Ls/(2 sd) = 0.5 (below Ls/sd = 1.2);
+            // 0.9 x 0.85 x (0.5 x 2000 + 2 x 0.5 x 1000) x 490 = 749700 N.
+            var code = new DesignCodeNZS(new DesignParametersNZS());
+            Assert.Equal(749700.0, code.AxialTensionShearLagCapacity(490, 10, 100, 100, 200, 1), 1);
+        }
     }
 }
