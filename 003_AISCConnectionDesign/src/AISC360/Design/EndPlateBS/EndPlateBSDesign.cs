@@ -533,7 +533,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
         private double GetRectangularEndPlateWidth() { return m_bolts.BoltsOnFourSides ? Math.Max(m_endPlate.SpaH * (m_boltColumns - 1) + 2 * m_endPlate.E2, m_endPlate.E2 * 2 + m_endPlate.E1 * 2 + m_member.SectionWidth) : m_considerAsMomentEndPlate ? m_endPlate.SpaH * (m_boltColumns - 1) + 2 * m_endPlate.E2 : m_endPlate.E2 * 2 + m_endPlate.E1 * 2 + m_member.SectionWidth; }
         /// <summary> Bolt line cross-sec. perimeter.</summary>
         /// <returns> The bolt line cross-sec. perimeter.</returns>
-        private double BoltsLinePerimeter() { return Math.PI * (m_member.SectionDiameter + m_endPlate.E1); }
+        private double BoltsLinePerimeter() { return Math.PI * (m_member.SectionDiameter + 2 * m_endPlate.E1); }
         /// <summary> Gets the entered bolts spacing.</summary>
         /// <returns> The entered bolts spacing.</returns>
         private double GetBoltsSpacing() { return m_member.IsRectangular ? m_endPlate.SpaV : TotalNumberOfBolts() > 1 ? BoltsLinePerimeter() / TotalNumberOfBolts() : BoltsLinePerimeter(); }
