@@ -194,12 +194,12 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
         }
 
         /// <summary>
-        /// Circumference through the bolt centres, taken as depth + distance to wall; for example
-        /// depth 300, distance 50 gives pi*350 ≈ 1099.6.
+        /// Circumference through the bolt centres, taken as depth + twice the distance to wall; for
+        /// example depth 300, distance 50 gives pi*400 ≈ 1256.6.
         /// </summary>
         private double BoltsLinePerimeter()
         {
-            return Math.PI * (m_column.Section.Depth + m_endPlate.DistanceToColumnEdge);
+            return Math.PI * (m_column.Section.Depth + 2 * m_endPlate.DistanceToColumnEdge);
         }
 
         private double GetBoltsSpacing()
