@@ -1073,13 +1073,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 double shearResistanceAtSingleNotch = GetBeamShearCapacity();
 
-                // This path uses the flange on the notched side for the tee section.
-                double E_TEE = (BeamHasTopNotch()) ? m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfTop,
-                    m_notch.dnt, m_notch.dnb, m_beam.tfTop, m_beam.tw)
-                    : m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfBottom,
-                    m_notch.dnt, m_notch.dnb, m_beam.tfBottom, m_beam.tw);
                 return m_designCode.MomentResistanceAtSingleNotchedBeam(GetDesignShear(),
-                    shearResistanceAtSingleNotch, GetBeamFy(), E_TEE);
+                    shearResistanceAtSingleNotch, GetBeamFy(), GetTeeSectionModulusAtNotch());
             }
         }
 
@@ -1123,16 +1118,21 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 double shearResistanceAtSingleNotch = m_designCode.ShearResistanceAtSingleNotch(grossShear,
                     m_beam.Fyn, m_beam.tw);
 
-                // For a single notch, the tee section uses the flange on the notched side. A top
-                // notch uses the top flange and a bottom notch uses the bottom flange.
-                double E_TEE = (BeamHasTopNotch()) ? m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfTop,
-                    m_notch.dnt, m_notch.dnb, m_beam.tfTop, m_beam.tw)
-                    : m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfBottom,
-                    m_notch.dnt, m_notch.dnb, m_beam.tfBottom, m_beam.tw);
-
                 return m_designCode.MomentResistanceAtSingleNotchedBeam(GetDesignShear(),
-                    shearResistanceAtSingleNotch, m_beam.Fyn, m_beam.tw, E_TEE);
+                    shearResistanceAtSingleNotch, m_beam.Fyn, m_beam.tw, GetTeeSectionModulusAtNotch());
             }
+        }
+
+        /// <summary>
+        /// For a single notch, the tee section uses the flange on the notched side. A top notch
+        /// uses the top flange and a bottom notch uses the bottom flange.
+        /// </summary>
+        private double GetTeeSectionModulusAtNotch()
+        {
+            return (BeamHasTopNotch()) ? m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfTop,
+                m_notch.dnt, m_notch.dnb, m_beam.tfTop, m_beam.tw)
+                : m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.bfBottom,
+                m_notch.dnt, m_notch.dnb, m_beam.tfBottom, m_beam.tw);
         }
 
         private double? GetSingleNotchedBeamLateralTorsionalBucklingCapacity()

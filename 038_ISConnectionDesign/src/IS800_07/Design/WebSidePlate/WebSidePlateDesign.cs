@@ -927,11 +927,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
                                                                         m_beam.Tw, m_beam.Depth, m_notch.dnt, m_notch.dnb);
             }
             double Vy2 = this.GetBeamShearCapacity();
-            double Zy = (this.BeamHasTopNotch()) ? m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfTop, m_notch.dnt, m_notch.dnb, m_beam.TfTop, m_beam.Tw)
-                : m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfBottom, m_notch.dnt, m_notch.dnb, m_beam.TfBottom, m_beam.Tw);
             return m_designCode.MomentResistanceAtSingleNotchedBeam(this.GetDesignShear(),
                                                                 Vy2,
-                                                                GetBeamFy(), Zy);
+                                                                GetBeamFy(), this.GetTeeSectionModulusAtNotch());
         }
 
         double? GetBeamShearAndBendingInteractionAtNotch()
@@ -958,19 +956,22 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
             double Agv2 = this.GetBeamShearGrossSection();
             double Vyr2 = m_designCode.ShearResistanceAtSingleNotch(Agv2, GetBeamFy());
-            double Zy;
-            if (this.BeamHasTopNotch())
-            {
-                Zy = m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfTop, m_notch.dnt, m_notch.dnb, m_beam.TfTop, m_beam.Tw);
-            }
-            else
-            {
-                // With only a bottom cope, the remaining tee is built from the bottom flange.
-                Zy = m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfBottom, m_notch.dnt, m_notch.dnb, m_beam.TfBottom, m_beam.Tw);
-            }
             return m_designCode.MomentResistanceAtSingleNotchedBeam(this.GetDesignShear(),
                                                                 Vyr2,
-                                                                GetBeamFy(), Zy);
+                                                                GetBeamFy(), this.GetTeeSectionModulusAtNotch());
+        }
+
+        /// <summary>
+        /// The tee left at a single notch is built from the flange on the notched side: with only
+        /// a bottom cope, from the bottom flange.
+        /// </summary>
+        double GetTeeSectionModulusAtNotch()
+        {
+            if (this.BeamHasTopNotch())
+            {
+                return m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfTop, m_notch.dnt, m_notch.dnb, m_beam.TfTop, m_beam.Tw);
+            }
+            return m_designCode.ElasticModulusOfTheTeeSectionAtTheNotch(m_beam.Depth, m_beam.BfBottom, m_notch.dnt, m_notch.dnb, m_beam.TfBottom, m_beam.Tw);
         }
 
         double? GetPlateNetAreaTensionCapacity()
