@@ -88,15 +88,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             m_fourBranchesJointDesigner.Report();
         }
 
-        private SmallDimensionCheckConstrains CheckPlateWeldSize()
+        private SmallDimensionCheckConstrains CheckPlateWeldSize(double weldSize)
         {
             // The min and max fillet sizes are taken from the chord wall thickness, not the
             // branch, so every branch weld on this chord shares the same limits.
-            return new SmallDimensionCheckConstrains(WeldSize, m_designCode.MinimumFilletWeldSize(m_chord.Thickness), m_designCode.MaximumFilletWeldSize(m_chord.Thickness));
-        }
-
-        private SmallDimensionCheckConstrains CheckPlateWeldSizeOf(double weldSize)
-        {
             return new SmallDimensionCheckConstrains(weldSize, m_designCode.MinimumFilletWeldSize(m_chord.Thickness), m_designCode.MaximumFilletWeldSize(m_chord.Thickness));
         }
 
@@ -134,7 +129,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             m_oneBranchJointDesigner.FillCapacitiesForWeldsOptimization(capacityInfo);
             // The min/max size check is added after the joint's own capacity checks, so a
             // candidate size must pass both strength and the size range.
-            capacityInfo.AddCheck(CheckPlateWeldSize);
+            capacityInfo.AddCheck(() => CheckPlateWeldSize(m_oneBranchJointDesigner.WeldSize));
             // The getter and the setter both work on this designer only, so the optimizer reads
             // back the same joint's size that it sets.
             m_optimizer.OptimizeWeldSize(null, () => m_oneBranchJointDesigner.WeldSize, delegate (double value)
@@ -152,7 +147,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             // Joints with more than one branch also add an interaction check across their welds,
             // which the one-branch case has no need of.
             m_twoBranchesJointDesigner.FillWeldCapacitiesInteraction(capacityInfo);
-            capacityInfo.AddCheck(() => CheckPlateWeldSizeOf(m_twoBranchesJointDesigner.WeldSize));
+            capacityInfo.AddCheck(() => CheckPlateWeldSize(m_twoBranchesJointDesigner.WeldSize));
             m_optimizer.OptimizeWeldSize(null, () => m_twoBranchesJointDesigner.WeldSize, delegate (double value)
             {
                 m_twoBranchesJointDesigner.WeldSize = value;
@@ -166,7 +161,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             capacityInfo.Reset();
             m_threeBranchesJointDesigner.FillCapacitiesForWeldsOptimization(capacityInfo);
             m_threeBranchesJointDesigner.FillWeldCapacitiesInteraction(capacityInfo);
-            capacityInfo.AddCheck(() => CheckPlateWeldSizeOf(m_threeBranchesJointDesigner.WeldSize));
+            capacityInfo.AddCheck(() => CheckPlateWeldSize(m_threeBranchesJointDesigner.WeldSize));
             m_optimizer.OptimizeWeldSize(null, () => m_threeBranchesJointDesigner.WeldSize, delegate (double value)
             {
                 m_threeBranchesJointDesigner.WeldSize = value;
@@ -180,7 +175,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             capacityInfo.Reset();
             m_fourBranchesJointDesigner.FillCapacitiesForWeldsOptimization(capacityInfo);
             m_fourBranchesJointDesigner.FillWeldCapacitiesInteraction(capacityInfo);
-            capacityInfo.AddCheck(() => CheckPlateWeldSizeOf(m_fourBranchesJointDesigner.WeldSize));
+            capacityInfo.AddCheck(() => CheckPlateWeldSize(m_fourBranchesJointDesigner.WeldSize));
             m_optimizer.OptimizeWeldSize(null, () => m_fourBranchesJointDesigner.WeldSize, delegate (double value)
             {
                 m_fourBranchesJointDesigner.WeldSize = value;
