@@ -391,7 +391,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		private double? GetPlateNetTensionUltimate()
 		{
 			double netAreaTension = BoltedPlateTensionNetArea(
-				                        m_plateThickness);
+				                        m_plate.Width, m_plateThickness);
 			double reductionCoeffShearLag = 1.0;
 			return m_designCode.TensionRuptureNetSection(
 							reductionCoeffShearLag,
@@ -401,11 +401,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 		
 		private double? GetInnerPlateNetTensionUltimate()
 		{
-			double netAreaTension = m_designCode.NetAreaTension(
-				2 * m_innerPlateWidth,
-				m_boltCols,
-				TransversalHoleDimension(m_plateHoles),
-				m_innerPlateThickness);
+			double netAreaTension = BoltedPlateTensionNetArea(
+				                        2 * m_innerPlateWidth, m_innerPlateThickness);
 			double reductionCoeffShearLag = 1.0;
 			return m_designCode.TensionRuptureNetSection(
 							reductionCoeffShearLag,
@@ -413,10 +410,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 							InnerPlateFu());
 		}
 
-		private double BoltedPlateTensionNetArea(double plateThickness)
+		private double BoltedPlateTensionNetArea(double plateWidth, double plateThickness)
 		{
 			double holeTransvSize = TransversalHoleDimension(m_plateHoles);
-			return m_designCode.NetAreaTension(m_plate.Width, m_boltCols, holeTransvSize, plateThickness);
+			return m_designCode.NetAreaTension(plateWidth, m_boltCols, holeTransvSize, plateThickness);
 		}
 
 		private RCapacity ReportPlateTotalGrossNetTension()
