@@ -518,8 +518,8 @@ namespace GBConnectionDesignVM.Connections
 
             if (mConnection.TransStiffenerLength_Visible())
             {
-                // The stored number is read as millimetres before conversion. For example, 300
-                // becomes 300 mm.
+                // FromSample reads the stored number in the global unit system; the "0 mm" sample
+                // gives it the unit of the other joint lengths before conversion.
                 Reporter.Value(LanguageStrings.GBStrings.LABEL_RCL_00000093, Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
             }
 

@@ -512,8 +512,8 @@ namespace GBConnectionDesignVM.Connections
             }
             if (mConnection.TransStiffenerLength_Visible())
             {
-                // The stiffener length takes its unit from a "0 mm" sample, like the other joint
-                // quantities here, so a raw 3 is read as 3 millimetres.
+                // The stiffener length takes its display unit from a "0 mm" sample, like the other
+                // joint quantities here; FromSample reads the number in the global unit system.
                 Reporter.Value(GBStrings.LABEL_RCL_00000093,Quantity.FromSample(mJoint.TransStiffenerLength, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
             }
             if (mConnection.IsActive(76))
