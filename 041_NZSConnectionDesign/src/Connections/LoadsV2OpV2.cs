@@ -84,17 +84,10 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source clears the target and returns early, so copying an empty table leaves the
-        /// target empty.
+        /// The target is cleared first, so copying an empty table leaves the target empty.
         /// </summary>
         public void CopyDataTo(LoadsV2OpV2 target)
         {
-            if (Count == 0)
-            {
-                target.Clear();
-                return;
-            }
-
             // The target is cleared before appending so repeated copies do not pile up duplicate
             // rows.
             target.Clear();

@@ -128,17 +128,10 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// An empty source clears the target and returns, so the target holds no rows. Otherwise the
-        /// target is replaced row by row.
+        /// The target is replaced row by row, so an empty source leaves it with no rows.
         /// </summary>
         public void CopyDataTo(WeldGroupLoad target)
         {
-            if (Count == 0)
-            {
-                target.Clear();
-                return;
-            }
-
             // Clearing first makes the target an exact copy rather than an append, so running the
             // copy twice gives the same rows.
             target.Clear();
