@@ -442,14 +442,12 @@ namespace NZSConnectionDesign.Connections
 
 		/// <summary>
 		/// Replaces the target's rows with a field-by-field copy of every row in this table, kept
-		/// in the same order. When this table has no rows the method returns before Clear, so the
-		/// target keeps whatever rows it already had rather than being emptied. Any field added to
+		/// in the same order, so an empty table empties the target. Any field added to
 		/// the record has to be added to this list too, or copies will leave it at the new record's
 		/// default.
 		/// </summary>
 		public void CopyDataTo(LoadsChordBranches target)
 		{
-			if (Count == 0) { return; }
 			// Clearing first makes the target hold exactly this table's rows afterwards, instead
 			// of the copies being added after its old ones.
 			target.Clear();
