@@ -306,7 +306,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // directly for Kp, so all four depend on the same hole diameter d0.
             double F3 = DesignBoltFactorF3(d0, e1, t);
             double r1 = EqEndPlateCSCHSr1Factor.Calc(d0, e1);
-            double r2 = DesignBoltFactorr2(d0, t);
+            double r2 = DesignBoltFactorr2(d0, e1);
             // Kp reduces the group capacity for prying. It combines the plate factor F3 with the
             // two geometry ratios r1 and r2.
             double Kp = EqEndPlateSpliceBoltTensionReductionFactorKp.Calc(F3, r1, r2);
