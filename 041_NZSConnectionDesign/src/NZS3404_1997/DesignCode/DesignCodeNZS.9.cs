@@ -549,9 +549,8 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             double kl;
             // Length reduction factor kl: full capacity up to 1.7 m, linear drop of 0.06 per metre
-            // up to 8 m, then a floor of 0.62. Example: lw = 5 m gives kl = 1 - 0.30 = 0.70; at 8
-            // m the linear form gives 0.52, yet any longer weld gets 0.62, so kl rises when lw
-            // passes 8 m.
+            // up to 8 m, then a floor of 0.62. Example: lw = 5 m gives kl = 1.10 - 0.30 = 0.80; at 8
+            // m the linear form gives 0.62, matching the value any longer weld gets.
             if (lw < 1.7 * GlobalUnitSystem.Length.m + ToleranceForLengths())
             {
                 kl = 1.0;
@@ -560,7 +559,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 // lw is divided by one metre in the global unit system so the 0.06 factor applies
                 // per metre whatever the base length unit is.
-                kl = 1 - 0.06 * (lw / GlobalUnitSystem.Length.m);
+                kl = 1.10 - 0.06 * (lw / GlobalUnitSystem.Length.m);
             }
             else
             {
