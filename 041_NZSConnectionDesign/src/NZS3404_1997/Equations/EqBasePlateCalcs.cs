@@ -272,7 +272,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(EquationFormat: "{6} = {7} * ((2*{8} - 2*{8}*{9} + 4*{10}{1}2{1})/(4*{10}*{11})) = {7} * ((2*{12} - 2*{12}*{13} + 4*{14}{1}2{1})/(4*{14}*{15})) = {5}{16}{5}", Values: new string[17]
+				AddEquationToLog(EquationFormat: "{6} = {7} * ((2*{8}{1}2{1} - 2*{8}*{9} + 4*{10}{1}2{1})/(4*{10}*{11})) = {7} * ((2*{12}{1}2{1} - 2*{12}*{13} + 4*{14}{1}2{1})/(4*{14}*{15})) = {5}{16}{5}", Values: new string[17]
 				{
 					"~*s~",
 					"~*S~",
@@ -295,7 +295,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			}
 			else
 			{
-				AddEquationToLog(EquationFormat: "{6} = (2*{7} - 2*{7}*{8} + 4*{9}{1}2{1})/(4*{9}*{10}) = (2*{11} - 2*{11}*{12} + 4*{13}{1}2{1})/(4*{13}*{14}) = {5}{15}{5}", Values: new string[16]
+				AddEquationToLog(EquationFormat: "{6} = (2*{7}{1}2{1} - 2*{7}*{8} + 4*{9}{1}2{1})/(4*{9}*{10}) = (2*{11}{1}2{1} - 2*{11}*{12} + 4*{13}{1}2{1})/(4*{13}*{14}) = {5}{15}{5}", Values: new string[16]
 				{
 					"~*s~",
 					"~*S~",
@@ -322,10 +322,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double b_fc1, double d_h, double y_2, double x_2)
 		{
-			// Worked: b_fc1 = 200, d_h = 20, y_2 = 100 and x_2 = 80 give (400 − 8000 + 40000) /
-			// 32000 ≈ 1.01. If y_2 or x_2 is zero, the double division gives an infinity or NaN
+			// Worked: b_fc1 = 200, d_h = 20, y_2 = 100 and x_2 = 80 give (80000 − 8000 + 40000) /
+			// 32000 = 3.5. If y_2 or x_2 is zero, the double division gives an infinity or NaN
 			// rather than an exception.
-			double lastEquation = TimesFactor * ((2.0 * b_fc1 - 2.0 * b_fc1 * d_h + 4.0 * Math.Pow(y_2, 2.0)) / (4.0 * y_2 * x_2));
+			double lastEquation = TimesFactor * ((2.0 * Math.Pow(b_fc1, 2.0) - 2.0 * b_fc1 * d_h + 4.0 * Math.Pow(y_2, 2.0)) / (4.0 * y_2 * x_2));
 			if (IsLogginActive())
 			{
 				WriteToLog(TimesFactor, b_fc1, d_h, y_2, x_2, lastEquation);
@@ -338,7 +338,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		/// </summary>
 		public static double Calc(double b_fc1, double d_h, double y_2, double x_2)
 		{
-			double lastEquation = (2.0 * b_fc1 - 2.0 * b_fc1 * d_h + 4.0 * Math.Pow(y_2, 2.0)) / (4.0 * y_2 * x_2);
+			double lastEquation = (2.0 * Math.Pow(b_fc1, 2.0) - 2.0 * b_fc1 * d_h + 4.0 * Math.Pow(y_2, 2.0)) / (4.0 * y_2 * x_2);
 			if (IsLogginActive())
 			{
 				WriteToLog(1.0, b_fc1, d_h, y_2, x_2, lastEquation);
