@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                  T_b.ToSmartString( DataType.Force, "{2}[", "]{2}"),
                                  N_bolts.ToSmartString( DataType.Unitless ),
                                  t_p.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-                                 Result.ToSmartString( DataType.Length, "{2}[", "]{2}") },
+                                 Result.ToSmartString( DataType.Unitless ) },
                                  "ASI DG24 Sec. 3.11.5", EQuationPriority.High
                                 );
             }
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                  T_b.ToSmartString( DataType.Force, "{2}[", "]{2}"),
                                  N_bolts.ToSmartString( DataType.Unitless ),
                                  t_p.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-                                 Result.ToSmartString( DataType.Length, "{2}[", "]{2}") },
+                                 Result.ToSmartString( DataType.Unitless ) },
                                  "ASI DG24 Sec. 3.11.5", EQuationPriority.High
                                 );
             }
