@@ -36,9 +36,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(314), //-{10}-"t_p"
                         NomenclatureMembers.DisplayName(126), //-{11}-"h_p"
                         phi.ToSmartString(DataType.Unitless), //-{12}-
-                        f_y.ToSmartString(DataType.AREA, "{2}[", "]{2}"), //-{13}-
-                        t_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{14}-
-                        h_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{15}-
+                        f_y.ToSmartString(DataType.STRESS, "{2}[", "]{2}"), //-{13}-
+                        t_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{14}-
+                        h_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{15}-
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}"), //-{16}-
                     }, 
                     "ASI DG22 Sec. 4.11",
@@ -61,9 +61,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(314), //-{9}-"t_p"
                         NomenclatureMembers.DisplayName(126), //-{10}-"h_p"
                         phi.ToSmartString(DataType.Unitless), //-{11}-
-                        f_y.ToSmartString(DataType.AREA, "{2}[", "]{2}"), //-{12}-
-                        t_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{13}-
-                        h_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{14}-
+                        f_y.ToSmartString(DataType.STRESS, "{2}[", "]{2}"), //-{12}-
+                        t_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{13}-
+                        h_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{14}-
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}"), //-{15}-
                     }, 
                     "ASI DG22 Sec. 4.11",
