@@ -32,9 +32,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(314), //-{10}-"t_p"
                         NomenclatureMembers.DisplayName(111), //-{11}-"f_y"
                         phi.ToSmartString(DataType.Unitless), //-{12}-
-                        h_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{13}-
-                        t_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{14}-
-                        f_y.ToSmartString(DataType.AREA, "{2}[", "]{2}"), //-{15}-
+                        h_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{13}-
+                        t_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{14}-
+                        f_y.ToSmartString(DataType.STRESS, "{2}[", "]{2}"), //-{15}-
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), //-{16}-
                     }, 
                     "ASI DG22 Sec. 4.11",
@@ -57,9 +57,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(314), //-{9}-"t_p"
                         NomenclatureMembers.DisplayName(111), //-{10}-"f_y"
                         phi.ToSmartString(DataType.Unitless), //-{11}-
-                        h_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{12}-
-                        t_p.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{13}-
-                        f_y.ToSmartString(DataType.AREA, "{2}[", "]{2}"), //-{14}-
+                        h_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{12}-
+                        t_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), //-{13}-
+                        f_y.ToSmartString(DataType.STRESS, "{2}[", "]{2}"), //-{14}-
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), //-{15}-
                     }, 
                     "ASI DG22 Sec. 4.11",
