@@ -115,7 +115,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		                                double a,
 		                                double d_ct)
 		  {
-			double Result = TimesFactor*a - d_ct;
+			double Result = TimesFactor*(a - d_ct);
 			if (IsLogginActive())
 				WriteCalcTrueToLog(TimesFactor, a, d_ct, Result);
 
