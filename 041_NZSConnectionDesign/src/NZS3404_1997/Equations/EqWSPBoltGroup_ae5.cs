@@ -138,7 +138,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		                                double s_p,
 		                                double d_cb)
 		  {
-			double Result = TimesFactor*d - a - (n_p - 1)*s_p - d_cb; 
+			double Result = TimesFactor*(d - a - (n_p - 1)*s_p - d_cb); 
 			if (IsLogginActive())
 				WriteCalcTrueToLog(TimesFactor, d, a, n_p, s_p, d_cb, Result);
 
