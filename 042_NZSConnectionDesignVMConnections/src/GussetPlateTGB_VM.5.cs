@@ -379,9 +379,9 @@ namespace NZSConnectionDesignVM.Connections
 
                 // Every material list in this zone is limited to steel.
                 mArticleFactoryURBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, ((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
-                // End tee sections are limited to rectangular shapes, while claw angles are
+                // End tee sections are limited to tee shapes, while claw angles are
                 // limited to angles.
-                mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, ((Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Rectangular; }));
+                mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, ((Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.T; }));
                 mArticleFactoryURBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, ((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, ((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 // Weld and bolt factories are built with a null filter argument, unlike the
@@ -421,7 +421,7 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Choices for property 106, limited to rectangular sections by the factory filter.
+            /// Choices for property 106, limited to tee sections by the factory filter.
             /// </summary>
             [PropertyArticleItemsValues(106, nameof(NZSStrings.LABEL_CAR_00000039), typeof(NZSStrings))]
             public NameImagePair[] URBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
