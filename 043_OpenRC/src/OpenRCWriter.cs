@@ -358,9 +358,9 @@ namespace OpenRC
         }
         public void WriteAttribute(string name, double value)
         {
-            // Unlike the load values, this uses the current culture, so on some systems the
-            // decimal separator may be a comma.
-            xmlWriter.WriteAttributeString(name, value.ToString());
+            // Like the load values, this uses a period separator regardless of the machine's
+            // culture.
+            xmlWriter.WriteAttributeString(name, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public void WriteElement(string name, string value)
@@ -373,9 +373,9 @@ namespace OpenRC
         }
         public void WriteElement(string name, double value)
         {
-            // Formatted with the current culture, in the same way as the double attribute
+            // Formatted with the invariant culture, in the same way as the double attribute
             // overload.
-            WriteElement(name, value.ToString());
+            WriteElement(name, value.ToString(CultureInfo.InvariantCulture));
         }
         public void WriteElement(string name, bool value)
         {
