@@ -44,10 +44,16 @@ namespace RAMConnectionIsmFilter
             SyncMembersAlignment = true;
             SyncSteelConnections = true;
 
-            // Arguments are split on every '-', so a value that itself contains a hyphen, such as
-            // a path, is cut apart. A repeated key throws from Add.
+            // Arguments are split on '-', and a piece without '=' is joined back onto the previous
+            // value, so a value such as a path may contain a hyphen. A repeated key throws from Add.
             SortedDictionary<string, string> tArguments = new SortedDictionary<string, string>();
-            foreach (string tArg in Args.Split('-'))
+            List<string> tParts = new List<string>();
+            foreach (string tPart in Args.Split('-'))
+            {
+                if (tPart.Contains("=") || tParts.Count == 0) tParts.Add(tPart);
+                else tParts[tParts.Count - 1] += "-" + tPart;
+            }
+            foreach (string tArg in tParts)
             {
                 string[] a = tArg.Split('=');
                 if (a.Length == 2) tArguments.Add(RemoveQuotes(a[0].Trim()), RemoveQuotes(a[1].Trim()));
