@@ -94,6 +94,10 @@ namespace Ram.Feeds
 							m_CurrentFeedItemEnum = FeedItem.NotHandled_Enum;
 							item = null;
 						}
+						else if (item != null && m_CurrentFeedItemEnum == FeedItem.Description_Enum)
+						{
+							item.description = reader.Value;
+						}
 						break;
 					case XmlNodeType.Comment:
 						outText += GetIndent(indent);
@@ -314,6 +318,11 @@ namespace Ram.Feeds
 									m_CurrentFeedItemEnum = FeedItem.NotHandled_Enum;
 									item = null;
 									break;
+								case FeedItem.rss_description_Enum:
+									m_FeedItems.description = reader.Value;
+									m_CurrentFeedItemEnum = FeedItem.NotHandled_Enum;
+									item = null;
+									break;
 								case FeedItem.rss_link_Enum:
 									m_FeedItems.link = reader.Value;
 									m_CurrentFeedItemEnum = FeedItem.NotHandled_Enum;
@@ -518,7 +527,7 @@ namespace Ram.Feeds
 					}
 					m_NotifyLoadStatus(RamRSSFeedLoadResult.URL_Is_null);
 				}
-				// Throws after notifying, so on the background thread this exception is unhandled.
+				// Throws after notifying; on the background thread the worker catches and logs it.
 				throw new Exception("URL is null");
 			}
 		}
@@ -532,6 +541,7 @@ namespace Ram.Feeds
 			try
 			{
 				m_FeedItems = new RamRSSFeed();
+				m_CurrentFeedItemEnum = FeedItem.NotHandled_Enum;
 				GetFeedText(URL);
 			}
 			catch (WebException webEx)
@@ -572,7 +582,18 @@ namespace Ram.Feeds
 
 			try
 			{
-				Thread loadThread = new Thread(LoadFeeds);
+				Thread loadThread = new Thread(() =>
+				{
+					try
+					{
+						LoadFeeds();
+					}
+					catch (Exception loadEx)
+					{
+						if (m_ShowMessageBoxes)
+							WriteLog(loadEx.Message);
+					}
+				});
 				loadThread.Start();
 			}
 			catch (Exception ex)
