@@ -104,9 +104,9 @@ namespace SetupPagesLib
 
             // Saving runs before the clear because it reads the current path and parameters from
             // the view model.
+            VerifyPackageName.AddedPackPath = _addedPackageViewModel.AddedPackagePath;
             _addedPackageViewModel.SavePackageDetails();
-            // The file ID is taken from the path last stored by the browse check, not from the
-            // text box.
+            // The file ID is taken from the current package path stored just above.
             VerifyPackageName.AddPackage(VerifyPackageName.GetFileID(VerifyPackageName.AddedPackPath));
             ClearPackageValues();
             Grid parentPage = WixInstallBA.WixInstallBA.SetupView.GetPageByName(WixInstallBA.WixInstallBA.SetupModel.SafeStringVariable("AddedPackagePageName"));
