@@ -74,9 +74,9 @@ namespace SetupPagesLib
             if (watch.IsRunning)
                 watch.Stop();
 
-            // Read from the engine's callback thread; Visibility is a dependency property, and
-            // reading it off the UI thread can throw.
-            if (CancelPage.Visibility == System.Windows.Visibility.Visible)
+            // Read from the engine's callback thread; the gate is closed exactly while the cancel
+            // page is shown, and it can be checked safely from any thread.
+            if (!_resetCancelHoldProgressEvent.WaitOne(0))
             {
                 watch.Start();
                 WixInstallBA.SetupModel.Engine.Log(LogLevel.Standard, "WaitCancelStarted");
