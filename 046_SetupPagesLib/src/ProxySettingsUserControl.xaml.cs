@@ -76,18 +76,16 @@ namespace SetupPagesLib
         }
 
         /// <summary>
-        /// Polls roughly every millisecond until the progress page is current, so the modal opens
-        /// on top of it. Gives up after about 5000 iterations; Sleep(1) often lasts longer than 1
-        /// ms, so the real wait can exceed five seconds.
+        /// Polls roughly every millisecond, without blocking the calling thread, until the
+        /// progress page is current, so the modal opens on top of it. Gives up after five seconds.
         /// </summary>
-        private static void CheckAndWaitForProgressPageAsLastPage()
+        private static async System.Threading.Tasks.Task CheckAndWaitForProgressPageAsLastPage()
         {
             WixInstallBA.WixInstallBA.SetupModel.Engine.Log(LogLevel.Verbose, "Wait for CheckAndWaitForProgressPageAsLastPage");
             uint maxWaitTimeInMs = 5 * 1000;
-            uint waitTimeInMs = 0;
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             while (true)
             {
-                waitTimeInMs += 1;
                 // With no progress page or no current page there is nothing to wait for.
                 if (null == WixInstallBA.WixInstallBA.SetupView.ProgressPage)
                     return;
@@ -95,25 +93,25 @@ namespace SetupPagesLib
                     return;
                 if (WixInstallBA.WixInstallBA.SetupView.CurrentPage.Name == WixInstallBA.WixInstallBA.SetupView.ProgressPage.Name)
                     break;
-                if (waitTimeInMs > maxWaitTimeInMs)
+                if (watch.ElapsedMilliseconds > maxWaitTimeInMs)
                     break;
-                System.Threading.Thread.Sleep(1);
+                await System.Threading.Tasks.Task.Delay(1);
             }
             WixInstallBA.WixInstallBA.SetupModel.Engine.Log(LogLevel.Verbose, "Wait Completed for CheckAndWaitForProgressPageAsLastPage");
         }
 
         /// <summary>
-        /// Runs when the bound flag changes. This blocks the calling thread while it waits for the
-        /// progress page, then opens this page as a modal.
+        /// Runs when the bound flag changes. This waits asynchronously for the progress page,
+        /// then opens this page as a modal.
         /// </summary>
-        private static void IsProxyAuthenticationNeededChangedCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static async void IsProxyAuthenticationNeededChangedCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ProxySettingsUserControl maintenanceControl = d as ProxySettingsUserControl;
             WixInstallBA.WixInstallBA.SetupModel.Engine.Log(LogLevel.Verbose, "Display Page=ProxySettingsPage");
             if (null != WixInstallBA.WixInstallBA.SetupView && null != maintenanceControl)
             {
                 //proxy control page will be next page
-                CheckAndWaitForProgressPageAsLastPage();
+                await CheckAndWaitForProgressPageAsLastPage();
                 WixInstallBA.WixInstallBA.SetupView.ButtonClick_PageChange_Modal(null, null, maintenanceControl.ProxySettingsPage, false);
                 WixInstallBA.WixInstallBA.SetupModel.Engine.Log(LogLevel.Verbose, "Display called Page=ProxySettingsPage");
             }
