@@ -192,7 +192,7 @@ namespace SetupPagesLib
 
             // Visibility is read, not IsVisible, so a page hidden by a collapsed parent still
             // waits until the reset event is set.
-            if (this.WarningPage.Visibility == System.Windows.Visibility.Visible)
+            if ((System.Windows.Visibility)this.WarningPage.Dispatcher.Invoke(new Func<System.Windows.Visibility>(() => this.WarningPage.Visibility)) == System.Windows.Visibility.Visible)
             {
                 _stopwatchEntireInstallRepairTime.Start();
                 //Only wait on Warning page render
