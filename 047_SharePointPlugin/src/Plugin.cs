@@ -359,6 +359,7 @@ namespace SharePointPlugin
         {
             s_logger.Info("In GetYammerGroupProductMapping method of Plugin");
             List<YammerGroupProductMapping> yammerGroupProducts = new List<YammerGroupProductMapping>();
+            PluginConfigManager.groupId = string.Empty;
             try
             {
                 string yammerMappingDocUrl = PluginConfigManager.yammerUrl + "/api/v1/uploaded_files/" + PluginConfigManager.yammerFileID + "/download";
@@ -650,8 +651,8 @@ namespace SharePointPlugin
                     //Setting wise Title, Link, Unique ID
                     TreeItem treeData = new TreeItem();
                     treeData.Title = title;
-                    // Items that are neither files nor folders keep a null Type, so the
-                    // f.Type.Equals check for video items throws on them.
+                    // Items that are neither files nor folders keep a null Type, which the
+                    // checks for video items allow for.
                     if (item.FileSystemObjectType.ToString() == "File")
                     {
                         if (item[PluginConfigManager.relativeUrl] != null && item[PluginConfigManager.fileDirectory] != null)
@@ -737,17 +738,18 @@ namespace SharePointPlugin
                     // Each mp4 or wmv item takes its parent's place: the parent's UniqueId is
                     // queued for removal and the video is re-linked to the grandparent, so the
                     // video appears where its folder was. A video whose parent is not in
-                    // spLibraryData makes parent null and throws, which drops the whole tree
-                    // through the outer catch.
-                    foreach (var mp4item in spLibraryData.FindAll(f => f.Type.Equals("mp4") || f.Type.Equals("wmv")))
+                    // spLibraryData keeps its own parent link.
+                    foreach (var mp4item in spLibraryData.FindAll(f => f.Type == "mp4" || f.Type == "wmv"))
                     {
                         TreeItem parent = spLibraryData.Find(i => i.UniqueId == mp4item.ParentUniqueId);
+                        if (parent == null)
+                            continue;
                         removeitems.Add(parent.UniqueId);
                         
                         mp4item.ParentUniqueId = parent.ParentUniqueId;
                     }
                     if (removeitems.Count > 0)
-                        spLibraryData.RemoveAll(t => removeitems.Contains(t.UniqueId)||t.Type.Equals("wmv"));
+                        spLibraryData.RemoveAll(t => removeitems.Contains(t.UniqueId)||t.Type == "wmv");
 
                     returntreeItem = FillTreeRecursively(spLibraryData, rootFolderId);
                 }
