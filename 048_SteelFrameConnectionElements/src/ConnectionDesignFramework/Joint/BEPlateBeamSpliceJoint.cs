@@ -1296,7 +1296,7 @@ namespace ConnectionDesignFramework.Joint
             if (HasSymmetricalMembers())
                 return HaunchDataReport();
             else
-                return new RDataReportHaunch(LeftHaunchSection.Name, GetLeftHaunchDepthOnBeam(), LeftHaunchFinalDepth, LeftHaunchLength);
+                return new RDataReportHaunch(LeftHaunchSection.Name, GetLeftHaunchDepthOnBeam(), LeftHaunchFinalDepth, GetLeftHaunchLengthOnBeam());
         }
         private RDataReportTapered LeftTaperDataReport()
         {
@@ -1443,7 +1443,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private RDrawingTaperedData GetLeftHaunchTaperedDrawingData()
         {
-            return new RDrawingTaperedData(GetLeftHaunchDepthOnBeam(), GetLeftHaunchTaperedDrawingDataGetFinalDepth(), LeftHaunchLength, SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
+            return new RDrawingTaperedData(GetLeftHaunchDepthOnBeam(), GetLeftHaunchTaperedDrawingDataGetFinalDepth(), GetLeftHaunchLengthOnBeam(), SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
         }
         private MemberSectionType GetBeamTypeInfo()
         {
@@ -1757,7 +1757,7 @@ namespace ConnectionDesignFramework.Joint
                 SectionIInfo sectionInfo = new SectionIInfo(BeamSection, RightBeamFlangePosition);
                 return new RSectionIDimensions(sectionInfo.d, sectionInfo.tw, sectionInfo.k1, sectionInfo.bfTop, sectionInfo.tfTop, sectionInfo.kTop, sectionInfo.bfBot, sectionInfo.tfBot, sectionInfo.kBot);
             }
-            return default(RSectionIDimensions);
+            return new RSectionIDimensions(BeamSection.d, BeamSection.tw, BeamSection.k1, BeamSection.bfTop, BeamSection.tfTop, BeamSection.kTop, BeamSection.bfBot, BeamSection.tfBot, BeamSection.kBot);
         }
         private RSectionIDimensions GetRightTaperedBeamSectionDimensions()
         {
@@ -1777,7 +1777,7 @@ namespace ConnectionDesignFramework.Joint
                 SectionIInfo sectionInfo = new SectionIInfo(LeftBeamSection, LeftBeamFlangePosition);
                 return new RSectionIDimensions(sectionInfo.d, sectionInfo.tw, sectionInfo.k1, sectionInfo.bfTop, sectionInfo.tfTop, sectionInfo.kTop, sectionInfo.bfBot, sectionInfo.tfBot, sectionInfo.kBot);
             }
-            return default(RSectionIDimensions);
+            return new RSectionIDimensions(LeftBeamSection.d, LeftBeamSection.tw, LeftBeamSection.k1, LeftBeamSection.bfTop, LeftBeamSection.tfTop, LeftBeamSection.kTop, LeftBeamSection.bfBot, LeftBeamSection.tfBot, LeftBeamSection.kBot);
         }
         private RSectionIDimensions GetLeftTaperedBeamSectionDimensions()
         {
