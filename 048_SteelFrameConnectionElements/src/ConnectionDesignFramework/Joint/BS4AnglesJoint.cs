@@ -866,8 +866,8 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// Later rules override earlier ones. When UseUserLengthRight is set, the user length is
         /// returned unchanged. Otherwise the value starts as the larger of the user length and the
-        /// support bolt group length. A bolted right beam then replaces it with the right-beam bolt
-        /// group length, dropping that maximum. A welded left beam together with a welded support
+        /// support bolt group length. A bolted right beam then raises it to at least the right-beam
+        /// bolt group length. A welded left beam together with a welded support
         /// restores the user length. Every position and weld length that uses ConnectorAngleLength
         /// follows these rules, so reordering them moves the angles in the drawing.
         /// </summary>
@@ -880,7 +880,7 @@ namespace ConnectionDesignFramework.Joint
                 if (m_useUserLengthRight) return ret;
                 ret = MathEx.Max(ret, GetLength(SteelFrameConnectionElements.ConnectionTypes.Bolted, AngleSupportNrow, AngleSupportSpaV, AngleSupportLeV, AngleLength));
                 if (RightBeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
-                    ret = GetLength(RightBeamConnectionType, RightAngleBeamNrow, RightAngleBeamSpaV, RightAngleBeamLeV, AngleLength);
+                    ret = MathEx.Max(ret, GetLength(RightBeamConnectionType, RightAngleBeamNrow, RightAngleBeamSpaV, RightAngleBeamLeV, AngleLength));
                 if (LeftBeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded && SupportConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
                     ret = m_userLengthRight;
                 return ret;
