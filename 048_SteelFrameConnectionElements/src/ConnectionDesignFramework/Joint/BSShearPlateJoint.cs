@@ -1606,7 +1606,7 @@ namespace ConnectionDesignFramework.Joint
 
 			set 
 			{
-				if (LeftBeamConnectionType == ConnectionTypes.Bolted)
+				if (RightBeamConnectionType == ConnectionTypes.Bolted)
 				{
 					m_userLength = value;
 				}
