@@ -834,7 +834,7 @@ namespace ConnectionDesignFramework.Joint
 
 		private RDataReportSupport GetSupportDataReport()
 		{
-			return new RDataReportSupport(GetSupportInfo().Section.Name, SupportMaterial.Name);
+			return new RDataReportSupport(GetSupportInfo().Section.Name, ColumnMaterial.Name);
 		}
 
 		private RDataReportTapered GetSupportTaperDataReport()
