@@ -903,6 +903,19 @@ namespace ConnectionDesignFramework.Joint
 		}
 
 		/// <summary>
+		/// Same rule as GetTopBoltLength, using the bottom flanges and the bottom outside plate.
+		/// </summary>
+		private double GetBottomBoltLength()
+		{
+			SectionIInfo bottomLeftSection = CreateLeftSection();
+			SectionIInfo bottomRightSection = CreateRightSection();
+
+			double beamSeparation = Math.Abs(bottomLeftSection.d / 2 - bottomLeftSection.tfBot - (bottomRightSection.d / 2 - bottomRightSection.tfBot));
+
+			return BottomFlangeOutsidePlateThickness + beamSeparation;
+		}
+
+		/// <summary>
 		/// Filler covers only one beam's side of the splice, so the half-setback that the plate
 		/// length adds is removed again.
 		/// </summary>
@@ -1777,7 +1790,7 @@ namespace ConnectionDesignFramework.Joint
 					bgelementInfo[GetBoltGroupNumber() - 1] = BoltGroupElementInfo(BottomFlangeUniformBolts,
 						BottomFlangeUniformBoltNrows,
 						BottomFlangeUniformBoltNcols * 2,
-						GetTopBoltLength(),
+						GetBottomBoltLength(),
 						LocationDescriptors.Description(0),
 						ElementLocations.BeamSideBottom);
 					break;
@@ -1786,7 +1799,7 @@ namespace ConnectionDesignFramework.Joint
 					bgelementInfo[GetBoltGroupNumber() - 1] = BoltGroupElementInfo(BottomFlangeStaggeredBolts,
 						BottomFlangeStaggeredBoltNrows / 2,
 						BottomFlangeStaggeredBoltNcols * 2,
-						GetTopBoltLength(),
+						GetBottomBoltLength(),
 						LocationDescriptors.Description(0),
 						ElementLocations.BeamSideBottom);
 					break;
@@ -1795,13 +1808,13 @@ namespace ConnectionDesignFramework.Joint
 					bgelementInfo[GetBoltGroupNumber() - 2] = BoltGroupElementInfo(BottomFlangeUniformBolts,
 						BottomFlangeUniformBoltNrows,
 						BottomFlangeUniformBoltNcols * 2,
-						GetTopBoltLength(),
+						GetBottomBoltLength(),
 						LocationDescriptors.Description(0),
 						ElementLocations.BeamSideBottom);
 					bgelementInfo[GetBoltGroupNumber() - 1] = BoltGroupElementInfo(BottomFlangeStaggeredBolts,
 						BottomFlangeStaggeredBoltNrows / 2,
 						BottomFlangeStaggeredBoltNcols * 2,
-						GetTopBoltLength(),
+						GetBottomBoltLength(),
 						LocationDescriptors.Description(0),
 						ElementLocations.BeamSideBottom);
 					break;
