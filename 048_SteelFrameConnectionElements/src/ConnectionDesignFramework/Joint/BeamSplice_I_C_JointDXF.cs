@@ -257,7 +257,7 @@ namespace ConnectionDesignFramework.Joint
             }
             else if (m_rightBeam_C_Drawing != null)
             {
-                m_rightBeam_C_Drawing.DrawDXFLateral(m_separation, -m_jointData.RightBeamData.Length / 4, m_flipRightBeam);
+                m_rightBeam_C_Drawing.DrawDXFLateral(m_separation, -m_jointData.RightChannelBeamData.Length / 4, m_flipRightBeam);
             }
 
             m_dxf.PushMatrix();
@@ -269,7 +269,7 @@ namespace ConnectionDesignFramework.Joint
             }
             else if (m_leftBeam_C_Drawing != null)
             {
-                m_leftBeam_C_Drawing.DrawDXFLateral(m_separation, -m_jointData.LeftBeamData.Length / 4, m_flipLeftBeam);
+                m_leftBeam_C_Drawing.DrawDXFLateral(m_separation, -m_jointData.LeftChannelBeamData.Length / 4, m_flipLeftBeam);
             }
 
             m_dxf.PopMatrix();
