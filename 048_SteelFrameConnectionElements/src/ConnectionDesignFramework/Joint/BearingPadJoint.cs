@@ -347,11 +347,11 @@ namespace ConnectionDesignFramework.Joint
             // The support is drawn centred on the origin, so its in-plane size and its depth both
             // extend to the negative x side.
             Aminx = -GetSupportDrawingInPlaneLength() / 2 - SupportSection.Depth / 2;
-            Aminy = -GetSupportDrawingLength() / 2;
+            Aminy = -GetSupportDrawingLength() / 2 - GetSupportVerticalEccentricityForDrawing();
             Aminz = Math.Min(-GetSupportDrawingOutOfPlaneDepth() / 2, -BeamSection.Width / 2 + HorizontalEccentricity);
 
             Amaxx = GetSupportBeamJointGeometry().BeamDrawingLength + Setback;
-            Amaxy = GetSupportDrawingLength() / 2;
+            Amaxy = GetSupportDrawingLength() / 2 - GetSupportVerticalEccentricityForDrawing();
             Amaxz = Math.Max(GetSupportDrawingOutOfPlaneDepth() / 2, BeamSection.Width / 2 + HorizontalEccentricity);
 
             double xmin, ymin, zmin, xmax, ymax, zmax;
