@@ -1277,7 +1277,7 @@ namespace ConnectionDesignFramework.Joint
                         verticalOffset += this.StiffenersTp / 2.0 + (this.StiffenerWeldType == WeldTypeDraw.Fillet ? this.StiffenersWeldSize - this.WebStiffenerWeldSize : 0.0);
                 }
                 else
-                    verticalOffset = this.PlateBehaviour == MEPConnectionDesignType.BS ? verticalOffset - (this.DoublersExtensionLength) : verticalOffset - (3.0 * this.SupportSection.kTop + this.ConnectionPlateThickness);
+                    verticalOffset = this.PlateBehaviour == MEPConnectionDesignType.AISC_DG4 || this.PlateBehaviour == MEPConnectionDesignType.AISC_DG16 || this.PlateBehaviour == MEPConnectionDesignType.AS || this.PlateBehaviour == MEPConnectionDesignType.NZS ? verticalOffset - (this.DoublersExtensionLength) : verticalOffset - (3.0 * this.SupportSection.kTop + this.ConnectionPlateThickness);
             }
             return verticalOffset;
         }
@@ -1781,7 +1781,7 @@ namespace ConnectionDesignFramework.Joint
           string ConnectorLocation,
           string ElementLocation) => new RBoltGroupElementReportInfo[1]
         {
-            new RBoltGroupElementReportInfo(this.BoltsSupport.Name, this.BoltsSupport.Grade, this.GetTotalRowCount(), 2, this.GetBoltLength(), this.BoltsSupport.Diameter, ConnectorLocation, ElementLocation)
+            new RBoltGroupElementReportInfo(this.BoltsSupport.Name, this.BoltsSupport.Grade, this.GetTotalRowCount(), this.BoltColumns, this.GetBoltLength(), this.BoltsSupport.Diameter, ConnectorLocation, ElementLocation)
         };
 
         private RWeldsSectionILengthsInfo CreateWeldsSectionILengthsInfo() => this.BeamType == MemberSectionType.Haunched || this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch ? new RWeldsSectionILengthsInfo(this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition), this.m_beamData.CreateHaunchDrawingData(), this.SlopeAngle) : new RWeldsSectionILengthsInfo(this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition), this.SlopeAngle);
