@@ -254,7 +254,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private void SetBracketNcol(int Value)
         {
-            FConnector.BracketNcol = 1;
+            FConnector.BracketNcol = Value;
         }
         private double GetBracketLeH()
         {
