@@ -170,9 +170,10 @@ namespace ConnectionDesignFramework.Joint
             double TopPlateTransversalDimension = 0;
             double BottomPlateTransversalDimension = 0;
 
-            // A user width overrides the computed value; the flag is raised only in the UserWidth
-            // setter when both sides are welded.
-            if (m_useUserWidth)
+            // A user width overrides the computed value while both sides are welded; the flag is
+            // raised only in the UserWidth setter when both sides are welded.
+            if (m_useUserWidth && TopColumnConnectionType == ConnectionTypes.Welded &&
+                BottomColumnConnectionType == ConnectionTypes.Welded)
                 return UserWidth;
 
             // A welded top side counts here only in a symmetrical joint; with both sides welded
@@ -398,17 +399,17 @@ namespace ConnectionDesignFramework.Joint
         }        
 
         /// <summary>
-        /// Bolt grip on one side: one or two plate thicknesses plus that column's web. Fillers are
-        /// not included here.
+        /// Bolt grip on one side: one or two plate thicknesses plus that column's web, plus two
+        /// fillers when that side has them.
         /// </summary>
         private double GetBoltLength(ColumnWebLocation location)
         {
             switch(location)
             {
                 case ColumnWebLocation.Top:
-                    return (DoublePlate? 2 : 1) * PlateThickness + m_topColumnSection.tw;
+                    return (DoublePlate? 2 : 1) * PlateThickness + m_topColumnSection.tw + (HasTopFiller() ? 2 * GetFillerThickness() : 0);
                 case ColumnWebLocation.Bottom:
-                    return (DoublePlate? 2 : 1) * PlateThickness + m_bottomColumnSection.tw;
+                    return (DoublePlate? 2 : 1) * PlateThickness + m_bottomColumnSection.tw + (HasBottomFiller() ? 2 * GetFillerThickness() : 0);
                 default:
                     // Only reachable for a value outside the two enum members.
                     throw new ArgumentException();
