@@ -187,13 +187,13 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// Half the beam depth, less the connection plate excess over the beam flange when a
+        /// Half the beam depth, plus the connection plate excess over the beam flange when a
         /// connection plate exists, plus the cap plate thickness. For example, a depth of 300,
-        /// plate 12, flange 10 and cap 20 give 150 - 2 + 20 = 168. Note that the plate excess is
-        /// subtracted here but added in GetCapPlateSetback.
+        /// plate 12, flange 10 and cap 20 give 150 + 2 + 20 = 172. Note that the plate excess is
+        /// added here as it is in GetCapPlateSetback.
         /// </summary>
         protected override double GetConnectorOffset()
-            => this.Beam.SectionDepth / 2.0 -
+            => this.Beam.SectionDepth / 2.0 +
                (this.ConnectionPlateThickness > MathEx.ZERO ? this.FConnector.ConnectionPlateThickness - this.FConnector.BeamPlate.Section.tf : 0) +
                this.CapPlateThickness;
 
