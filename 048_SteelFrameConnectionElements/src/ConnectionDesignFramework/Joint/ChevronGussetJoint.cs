@@ -1298,12 +1298,12 @@ namespace ConnectionDesignFramework.Joint
             switch (Position)
             {
                 case ChevronPosition.Upper:
-                    // True for Left, Right or any value other than Both, so the chevron is handled
-                    // as a single plate rather than merged.
-                    return UpperBracesMembersAvailable != CVRBracesAvailable.Both;
+                    // True for Left, Right or any value other than Both, or when one of the two
+                    // braces is missing, so the chevron is handled as a single plate rather than merged.
+                    return UpperBracesMembersAvailable != CVRBracesAvailable.Both || !(HasUpperLeftBrace && HasUpperRightBrace);
 
                 case ChevronPosition.Lower:
-                    return LowerBracesMembersAvailable != CVRBracesAvailable.Both;
+                    return LowerBracesMembersAvailable != CVRBracesAvailable.Both || !(HasLowerLeftBrace && HasLowerRightBrace);
 
                 default:
                     // An unknown position never counts as having only one brace.
