@@ -1783,9 +1783,9 @@ namespace ConnectionDesignFramework.Joint
         {
             get
             {
-                // The allowed length is capped by both the cope-reduced connector length and the
+                // The allowed length is capped by both the cope-reduced beam depth and the
                 // clear web depth T.
-                return Math.Min(this.ConnectorAngleLength - this.TopCopeDepth - this.BottomCopeDepth, this.GetBeamSectionT());
+                return Math.Min(this.BeamSection.d - this.TopCopeDepth - this.BottomCopeDepth, this.GetBeamSectionT());
             }
         }
 
