@@ -1278,8 +1278,8 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// GetArm always divides by the cosine of this joint's own SlopeAngle and never uses the
-        /// slope argument, so an opposite beam's arm is scaled by the right beam's slope. For
+        /// GetArm divides by the cosine of the slope argument, so each beam's arm is scaled by
+        /// that beam's own slope. For
         /// welded or end-plate connectors the arm is the flange-centre distance: d=500,
         /// tfTop=tfBot=20, slope 0 gives 500-10-10 = 480. For flange plates and PR connectors it is
         /// d plus the plate thickness: 500+15 = 515.
@@ -1294,12 +1294,12 @@ namespace ConnectionDesignFramework.Joint
                     // flange thickness comes off the depth. Dividing by cos(slope) gives the
                     // vertical projection of a sloped beam, so a 480 arm at 30 degrees becomes
                     // 480/0.866, about 554.
-                    return (section.d - section.tfTop / 2 - section.tfBot / 2) / MathEx.CosDeg(SlopeAngle);
+                    return (section.d - section.tfTop / 2 - section.tfBot / 2) / MathEx.CosDeg(slope);
                 case MomentConnectorTypes.FlangePlate:
                 case MomentConnectorTypes.PrConnector:
                     // Flange plates sit outside the beam flanges, so the plate thickness is added
                     // to the full depth.
-                    return (section.d + thickness) / MathEx.CosDeg(SlopeAngle);
+                    return (section.d + thickness) / MathEx.CosDeg(slope);
                 default:
                     throw new ArgumentException("Invalid moment connector type");
             }
@@ -2016,7 +2016,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The inner check repeats the outer condition. The bottom flange weld length uses bfTop
         /// plus bfBot minus 2k1. Web weld length is twice the access-hole depth, and it is sized
-        /// with the flange weld size.
+        /// with the web weld size.
         /// </summary>
         void AddBasicPlatesElement(TConnectionElementList ConnectionElementList)
         {
@@ -2044,7 +2044,7 @@ namespace ConnectionDesignFramework.Joint
                                                    BeamWebWeld.Fexx,
                                                    (Math.Min(2 * GlobalUnitSystem.Length.In, Math.Max(1.5 * BeamSection.tw,
                                                    GlobalUnitSystem.Length.In)) + BeamSection.tfTop) * 2,
-                                                   BeamFlangeWeldSize,
+                                                   BeamWebWeldSize,
                                                    LocationDescriptors.Description(2),
                                                    ElementLocations.BeamSide);
         }
