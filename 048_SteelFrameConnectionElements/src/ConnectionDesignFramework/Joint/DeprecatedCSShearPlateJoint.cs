@@ -24,18 +24,18 @@ namespace ConnectionDesignFramework.Joint
         private double m_bottomLongDistToEdge;
         private double m_topPlateLength;
         private double m_bottomPlateLength;
+        private double m_weldSetback;
         /// <summary>
-        /// Returns the top setback if the top is welded, otherwise the bottom one if that is
-        /// welded, otherwise 0.
+        /// Returns the weld setback last set if the top or the bottom is welded, otherwise 0.
         /// </summary>
         private double GetWeldSetback()
         {
             if (m_singlePlateTop.BeamPlate.PlateType == ConnectionTypes.Welded)
-                return m_singlePlateTop.WeldSetback;
+                return m_weldSetback;
             else
             {
                 if (m_singlePlateBottom.BeamPlate.PlateType == ConnectionTypes.Welded)
-                    return m_singlePlateBottom.WeldSetback;
+                    return m_weldSetback;
                 else return 0.0;
             }
         }
@@ -454,11 +454,12 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// Only welded sides take the value. If neither side is welded, nothing is stored and the
-        /// getter returns 0.
+        /// Only welded sides take the value. If neither side is welded, the connectors keep their
+        /// values and the getter returns 0.
         /// </summary>
         private void SetWeldSetback(double Value)
         {
+            m_weldSetback = Value;
             if (m_singlePlateTop.BeamPlate.PlateType == ConnectionTypes.Welded)
                 m_singlePlateTop.WeldSetback = Value;
             if (m_singlePlateBottom.BeamPlate.PlateType == ConnectionTypes.Welded)
