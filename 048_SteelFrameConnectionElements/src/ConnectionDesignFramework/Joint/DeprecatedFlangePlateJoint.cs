@@ -342,7 +342,7 @@ namespace ConnectionDesignFramework.Joint
             }
             /// <summary>
             /// Only the column-flange connector stores a bottom plate weld type. Every other
-            /// connector reports None.
+            /// connector reports Fillet.
             /// </summary>
             private WeldTypeDraw GetBottomFlangePlateWeldType()
             {
@@ -352,7 +352,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 else
                 {
-                    return WeldTypeDraw.None;
+                    return WeldTypeDraw.Fillet;
                 }
             }
             /// <summary>
@@ -1042,6 +1042,8 @@ namespace ConnectionDesignFramework.Joint
                 // and weld value held by the previous connector is dropped and starts again from
                 // the new connector's own defaults.
                 FConnector = CreateConnector(Value);
+                FConnector.SlopeAngle = this.SlopeAngle;
+                FConnector.SkewAngle = this.SkewAngle;
 
                 base.SetSupportPositionType(Value);
             }
