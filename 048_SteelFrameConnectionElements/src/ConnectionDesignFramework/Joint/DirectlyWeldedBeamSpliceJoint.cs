@@ -216,7 +216,7 @@ namespace ConnectionDesignFramework.Joint
         {
             double LengthTopFlangeWeld = BeamSection.bfTop * 2 - BeamSection.tw;
             double LengthBottomFlangeWeld = BeamSection.bfBot * 2 - BeamSection.tw;
-            double LengthWebWeld = 2 * BeamSection.d- BeamSection.kTop - BeamSection.kBot;
+            double LengthWebWeld = 2 * (BeamSection.d - BeamSection.kTop - BeamSection.kBot);
             double TotalLengthWelds = LengthTopFlangeWeld + LengthBottomFlangeWeld + LengthWebWeld;
             ConnectionElementList.AddWeldGroup(string.Empty,
                                                WeldType.FullPenetration,
