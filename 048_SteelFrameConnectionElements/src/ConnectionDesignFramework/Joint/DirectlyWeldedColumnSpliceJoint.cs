@@ -394,10 +394,10 @@ namespace ConnectionDesignFramework.Joint
             double elementBConnectionLength = ColumnSection.bfBot * 2 - ColumnSection.tw;
             // The web is welded on both sides along the depth, excluding the k zones at each
             // flange.
-            double elementCConnectionLength = 2 * ColumnSection.d - ColumnSection.kTop - ColumnSection.kBot;
+            double elementCConnectionLength = 2 * (ColumnSection.d - ColumnSection.kTop - ColumnSection.kBot);
 
-            // For example, bf = 200, tw = 10, d = 300 and k = 30 at both ends give 390 + 390 + 540
-            // = 1320.
+            // For example, bf = 200, tw = 10, d = 300 and k = 30 at both ends give 390 + 390 + 480
+            // = 1260.
             double connectionLength = elementAConnectionLength + elementBConnectionLength + elementCConnectionLength;
 
             //create one weld elememt with a full joint penetration joint.
