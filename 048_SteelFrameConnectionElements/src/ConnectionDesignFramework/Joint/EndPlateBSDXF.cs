@@ -506,17 +506,17 @@ namespace ConnectionDesignFramework.Joint
                 }
                 else if (!m_mainBoltsLocatedLaterally)
                 {
-                    // When columns are the main bolts, the dimension starts at -SpaH / 2 and spans
-                    // one SpaH. The branch below scales the start by (Cols - 1) instead.
+                    // When columns are the main bolts, the dimension starts at -SpaH / 2 * (Cols - 1),
+                    // the first of the centred columns, and spans one SpaH.
                     m_dxf.dxfConnectionDim(m_onDxfVariable, 160, m_location, 25,
-                          new XYZ.xyz(-m_boltInfo.SpaH / 2, m_section.Depth / 2 + m_plateInfo.DistanceToColumn),
+                          new XYZ.xyz(-m_boltInfo.SpaH / 2 * (m_boltInfo.Cols - 1), m_section.Depth / 2 + m_plateInfo.DistanceToColumn),
                           new XYZ.xyz(m_boltInfo.SpaH, 0),
                           -m_plateInfo.LeV - GetVerticalSizeForDims() / 2);
 
                     if (m_boltInfo.BoltOnFourSides)
                     {
                         m_dxf.dxfConnectionDim(m_onDxfVariable, 163, m_location, 26,
-                           new XYZ.xyz(m_section.Width / 2 + m_plateInfo.DistanceToColumn, -m_boltInfo.SpaV / 2),
+                           new XYZ.xyz(m_section.Width / 2 + m_plateInfo.DistanceToColumn, -m_boltInfo.SpaV / 2 * (m_boltInfo.Rows - 1)),
                            new XYZ.xyz(0, m_boltInfo.SpaV),
                            m_plateInfo.LeH + GetVerticalSizeForDims());
                     }
@@ -623,14 +623,21 @@ namespace ConnectionDesignFramework.Joint
 
                 dxfBoltedInfo.OnDxfVariablesInfo = new SteelFrameConnectionElements.Drawing.Dxf.TOnDxfVariablesBoltInfo(PonDxfVariablesForInfoBolt);
 
-                // The bolt count passed is Rows * Cols.
+                // The bolt count passed is the number of bolts drawn in the front view.
                 dxfBoltedInfo.Draw(23, BoltInfoStartPoint(),
-                    m_section.Width / 2, m_section.Width / 4, m_boltInfo.Rows * m_boltInfo.Cols);
+                    m_section.Width / 2, m_section.Width / 4, GetDrawnBoltsCount());
             }
             finally
             {
                 m_dxf.PopMatrix();
             }
+        }
+
+        private int GetDrawnBoltsCount()
+        {
+            if (m_section.IsCircular) return m_boltInfo.BoltsNumberForCircularArray;
+            if (m_boltInfo.BoltOnFourSides) return 2 * m_boltInfo.Rows + 2 * m_boltInfo.Cols;
+            return m_mainBoltsLocatedLaterally ? 2 * m_boltInfo.Rows : 2 * m_boltInfo.Cols;
         }
 
         private XYZ.xyz BoltInfoStartPoint()
