@@ -397,7 +397,7 @@ namespace ConnectionDesignFramework.Joint
                 LocationDescriptors.Description(1), ElementLocations.SupportSide);
 
             ConnectionElementList.AddWeldGroup(m_beamWeldData.Weld.Name, SteelConnectionElements.WeldType.Fillet,
-                m_beamWeldData.Weld.Fexx, FullPerimeterWeldLength(), m_beamWeldData.WeldSize,
+                m_beamWeldData.Weld.Fexx, 2 * FullPerimeterWeldLength(), m_beamWeldData.WeldSize,
                 LocationDescriptors.Description(1), ElementLocations.SupportSide);
         }
 
