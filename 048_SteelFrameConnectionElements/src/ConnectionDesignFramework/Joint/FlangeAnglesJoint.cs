@@ -529,7 +529,7 @@ namespace ConnectionDesignFramework.Joint {
                 // For example, a 150 leg with a setback of 20 gives 65.
                 double Lev = (AngleGeometryInfo().LegToBeam - Setback) / 2;
                 return new AngleBoltDrawingInfo(SIMPLIFIED_BEAM_BOLTROWS, SIMPLIFIED_BEAM_BOLTCOLS, BeamBolts.Diameter, 0, 
-                                                BeamBoltsSpaH, Leh, Lev, supportMemberThickness);
+                                                BeamBoltsSpaH, Lev, Leh, supportMemberThickness);
             }
             return new AngleBoltDrawingInfo(BeamBoltsNrow, BeamBoltsNcol, BeamBolts.Diameter, BeamBoltsSpaV, BeamBoltsSpaH, 
                                             AngleBeamBoltsLeV, AngleBeamBoltsLeH, supportMemberThickness);
