@@ -218,7 +218,7 @@ namespace ConnectionDesignFramework.Joint
                 LanguageStrings.LocationDescriptors.Description(this.Location),
                 LanguageStrings.ElementLocations.BeamSideTop);
             list.AddBoltGroup(Boletero);
-            if (WeldedAtOneSide)
+            if (!WeldedAtOneSide)
             {
                 list.AddBoltGroup(Boletero);
             }
@@ -228,7 +228,7 @@ namespace ConnectionDesignFramework.Joint
                 LanguageStrings.LocationDescriptors.Description(this.Location),
                 LanguageStrings.ElementLocations.BeamSideBottom);
             list.AddBoltGroup(Boletero2);
-            if (WeldedAtOneSide)
+            if (!WeldedAtOneSide)
             {
                 list.AddBoltGroup(Boletero2);
             }
