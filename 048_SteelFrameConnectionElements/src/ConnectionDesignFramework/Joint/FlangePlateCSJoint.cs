@@ -353,7 +353,9 @@ namespace ConnectionDesignFramework.Joint
 				PlateDescription, PlateDescription,
 				MathEx.IsLessThan(
 					BottomColumnSection.d,
-					TopColumnSection.d) ? FillerThickness : 0);
+					TopColumnSection.d) ? MathEx.Round(ERoundingType.RoundUp,
+						0.5 * (TopColumnSection.Depth - BottomColumnSection.Depth) - 0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In,
+						0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In) : 0);
 		}
 
 		FlangePlateMembersDrawingInfo CreateBottomColumnFlangePlateMembersDrawingInfo()
@@ -363,7 +365,7 @@ namespace ConnectionDesignFramework.Joint
 				BottomColumnSection, 0, 0, 0, 0, 0, GetSetbackForDrawing(),
 				JointType.ColumnSplice, m_transformer, m_copeData, false, true,
 				ExistsBottomFiller, ConsiderPackingThickness, DevelopedFillers, UserPlatesWidth, UserPlatesSeparation,
-				TopColumnFlangePosition);
+				BottomColumnFlangePosition);
 		}
 
 		double GetSetbackForDrawing()
