@@ -422,13 +422,13 @@ namespace ConnectionDesignFramework.Joint
 				case SteelFrameConnectionElements.MomentConnectorTypes.DirectlyWelded:
 					// Welded and end-plate connectors take forces at the flange centroids, e.g. d
 					// 12 in. with 1 in. flanges gives 11 in. at zero slope.
-					return (section.d - section.tfTop / 2.0 - section.tfBot / 2.0) / GetCosSlope();
+					return (section.d - section.tfTop / 2.0 - section.tfBot / 2.0) / MathEx.CosDeg(slope);
 				case SteelFrameConnectionElements.MomentConnectorTypes.FlangePlate:
 				case SteelFrameConnectionElements.MomentConnectorTypes.PrConnector:
 					// Flange-plate connectors take forces at the plate centroids outside the beam,
 					// e.g. d 12 in. with 1 in. plates gives 13 in. Dividing by cos(slope)
 					// lengthens the arm for sloped beams.
-					return (section.d + topThickness / 2.0 + bottomThickness / 2.0) / GetCosSlope();
+					return (section.d + topThickness / 2.0 + bottomThickness / 2.0) / MathEx.CosDeg(slope);
 				default:
 					// Any connector type not listed throws, so new enum values must be added here.
 					throw new ArgumentException("Invalid moment connector type");
@@ -3320,7 +3320,7 @@ namespace ConnectionDesignFramework.Joint
 			// from the bolt pattern, so these two lines only change welded plates. Copes are
 			// adjusted first, and only for beam-to-girder joints.
 			this.TopFlangePlateWidth = BeamSection.bfTop - 4.0 * this.TopFlangePlateBeamWeldSize;
-			this.BottomFlangePlateWidth = BeamSection.bfBot + 4.0 * this.TopFlangePlateBeamWeldSize;
+			this.BottomFlangePlateWidth = BeamSection.bfBot + 4.0 * this.BottomFlangePlateBeamWeldSize;
 		}
 
 		public bool SymmPlateSupportWelds
