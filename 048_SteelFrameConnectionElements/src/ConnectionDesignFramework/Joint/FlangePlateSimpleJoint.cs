@@ -517,10 +517,13 @@ namespace ConnectionDesignFramework.Joint
          double innerSidesLength = 2 * (TopFlangePlateCalculatedLength() - Setback);
          double transverseWeldLength = TopFlangePlateCalculatedWidth();
          double actualWeldLength = innerSidesLength;
-         // With the full arrangement the top plate also gets the transverse end weld. The bottom
-         // group always uses the two side welds only.
+         double bottomWeldLength = 2 * (BottomFlangePlateCalculatedLength() - Setback);
+         // With the full arrangement each plate also gets the transverse end weld.
          if (WeldsBeamArrangeF == FilletArrangeType.Full)
+         {
             actualWeldLength += transverseWeldLength;
+            bottomWeldLength += BottomFlangePlateCalculatedWidth();
+         }
 
          var topBeamSideWeldGroup = new CWeldGroup
             (m_topPlateBeamWeld.Weld.Name
@@ -537,7 +540,7 @@ namespace ConnectionDesignFramework.Joint
             (m_bottomPlateBeamWeld.Weld.Name
             , WeldType.Fillet
             , m_bottomPlateBeamWeld.Weld.Fexx
-            , innerSidesLength
+            , bottomWeldLength
             , BottomFlangePlateBeamWeldSize
             , LocationDescriptors.Description(Location)
             , ElementLocations.BeamSideBottom);
@@ -1282,8 +1285,8 @@ namespace ConnectionDesignFramework.Joint
 
       #region Plate Width
       /// <summary>
-      /// This spans a single SpaH with two edge distances, so it matches
-      /// TopFlangePlateCalculatedWidth only for two bolt columns. The plate description is built
+      /// This spans all column spacings with two edge distances, so it matches
+      /// TopFlangePlateCalculatedWidth. The plate description is built
       /// from this value.
       /// </summary>
       public double CalculatedTopPlateWidth
@@ -1292,7 +1295,7 @@ namespace ConnectionDesignFramework.Joint
          {
             if (BeamConnectionType == ConnectionTypes.Bolted)
             {
-               return FlangePlateBeamSpaH + 2 * TopFlangePlateBeamLeH;
+               return (FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2 * TopFlangePlateBeamLeH;
             }
 
             return TopFlangePlateWidth;
@@ -1305,7 +1308,7 @@ namespace ConnectionDesignFramework.Joint
          {
             if (BeamConnectionType == ConnectionTypes.Bolted)
             {
-               return FlangePlateBeamSpaH + 2 * BottomFlangePlateBeamLeH;
+               return (FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2 * BottomFlangePlateBeamLeH;
             }
 
             return BottomFlangePlateWidth;
