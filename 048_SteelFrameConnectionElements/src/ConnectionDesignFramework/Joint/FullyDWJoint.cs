@@ -129,7 +129,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private double GetBeamY()
         {
-            double alpha2 = MathEx.CosDeg(Math.Abs(SlopeAngle));
+            double alpha2 = Math.Abs(SlopeAngle) * Math.PI / 180;
             double beamY = m_beamData.Section.d / 2 * Math.Sin(GetBetaBeamAngle() + alpha2) / Math.Sin(GetBetaBeamAngle());
             return beamY;
         }
@@ -427,7 +427,7 @@ namespace ConnectionDesignFramework.Joint
         private void Draw3DColumnStiffeners(Drawing._3D.Id3d d3d)
         {
             Drawing._3D.TColumnStiffenersDrawer3D stiffenerDrawer;
-            stiffenerDrawer = new Drawing._3D.TColumnStiffenersDrawer3D(d3d, this.SupportSection, this.SupportFlangePosition, CreateTransverseStiffenersGeometry(), CreateTransverseWeldInfo(), CreateDiagonalWeldInfo(), CreateDoublerWeldInfo(), CreateDoublerWeldInfo(), this.TransverseStiffenersLocation, this.WebPanelZoneStiffenersType);
+            stiffenerDrawer = new Drawing._3D.TColumnStiffenersDrawer3D(d3d, this.SupportSection, this.SupportFlangePosition, CreateTransverseStiffenersGeometry(), CreateTransverseWeldInfo(), CreateDiagonalWeldInfo(), CreateDoublerWeldInfo(), CreateDoublerWebWeldInfo(), this.TransverseStiffenersLocation, this.WebPanelZoneStiffenersType);
             // Same rule as in the DXF drawer: doubler geometry only for the doubler panel zone
             // type.
             if (this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
