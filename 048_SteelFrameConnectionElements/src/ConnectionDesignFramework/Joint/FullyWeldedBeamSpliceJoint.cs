@@ -618,9 +618,10 @@ namespace ConnectionDesignFramework.Joint
                         num2 = Math.Max(LeftBeamSectionTapered.bfTop, LeftBeamSectionTapered.bfBot);
                         break;
                     case MemberSectionType.Haunched:
-                        // For a haunched left beam only the haunch flange width counts, not the
-                        // beam flanges.
-                        num2 = GetLeftHaunchSectionDimensions().bfbot;
+                        // For a haunched left beam the wider of the beam flanges and the haunch
+                        // flange counts.
+                        num2 = Math.Max(LeftBeamSection.bfTop, LeftBeamSection.bfBot);
+                        num2 = Math.Max(num2, GetLeftHaunchSectionDimensions().bfbot);
                         break;
                     default:
                         num2 = LeftBeamSection.d;
@@ -914,7 +915,7 @@ namespace ConnectionDesignFramework.Joint
             MaxZ = 0.0;
         }
 
-        public double RightArm => m_rightBeamData.Arm(m_leftBeamFlangePosition);
+        public double RightArm => m_rightBeamData.Arm(m_rightBeamFlangePosition);
         public double LeftArm => HasOppositeBeam ? m_leftBeamData.Arm(m_leftBeamFlangePosition) : 0;
 
         public double HorizontalEccentricity
