@@ -113,7 +113,11 @@ namespace ConnectionDesignFramework.Joint
                 return;
             }
 
-            m_beams[Index] = new TBeam();
+            if (GetBeam(Index) == null)
+            {
+                m_beams[Index] = new TBeam();
+            }
+
             m_beams[Index].Location = CreateBeams_GetLocation(Index);
         }
 
@@ -435,9 +439,9 @@ namespace ConnectionDesignFramework.Joint
         /// <param name="Value">New section.</param>
         private void SetBeamSection(BeamPosition Index, Section Value)
         {
-            // CreateBeams replaces any existing beam with a new TBeam when the position is
-            // enabled. Setting a section therefore discards that beam's earlier material, setback
-            // and copes.
+            // CreateBeams creates a new TBeam only when the position is enabled and has no beam
+            // yet. Setting a section therefore keeps an existing beam's material, setback and
+            // copes.
             CreateBeams(Index, Value);
 
             if (GetBeam(Index) == null)
