@@ -183,13 +183,13 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// Unlike its right-side counterpart, this reads the AngleBeam leg, not AngleSupport.
+        /// Like its right-side counterpart, this reads the AngleSupport leg, not AngleBeam.
         /// </summary>
         public double LeftBeamColumnPlateConnectorAngleLength
         {
             get
             {
-                return this.GetClipAngle(SteelFrameConnectionElements.ConnectorPosition.LeftColumn).AngleBeam.L;
+                return this.GetClipAngle(SteelFrameConnectionElements.ConnectorPosition.LeftColumn).AngleSupport.L;
             }
         }
 
