@@ -772,7 +772,7 @@ namespace ConnectionDesignFramework.Joint
             int result = 0;
             if (GetClipAngle(Index) != null)
             {
-                result = GetClipAngle(Index).AngleSupportNcol;
+                result = GetClipAngle(Index).AngleBeamNcol;
             }
             return result;
         }
