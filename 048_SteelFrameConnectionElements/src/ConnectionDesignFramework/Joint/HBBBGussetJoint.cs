@@ -509,7 +509,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool CanBeDiagonalCutFrontBeamSide(xyz innerCutCoord, xyz edgeCoordinate)
         {
-            double xgussetaux = (edgeCoordinate.y - innerCutCoord.y) / MathEx.SinDeg(BraceConnectorSkewAngle());
+            double xgussetaux = (-edgeCoordinate.y + innerCutCoord.y) / MathEx.CosDeg(BraceConnectorSkewAngle());
             return xgussetaux > BraceConnectorLongitudinalTotalDistance();
         }
 
@@ -646,7 +646,7 @@ namespace ConnectionDesignFramework.Joint
             //************CORRECTION FOR BIG DIAGONAL CUT IN THE RIGHT BEAM SIDE****************
 
             RightDiagonalCutOnBraceSide = coordinates[3].y < coordinates[4].y;
-            FrontDiagonalCutOnBraceSide = coordinates[2].x > coordinates[1].y;
+            FrontDiagonalCutOnBraceSide = coordinates[2].x > coordinates[1].x;
             DiagonalCutOnRightSideTooBig = !(RightDiagonalCutOnBraceSide && FrontDiagonalCutOnBraceSide);
 
             // If the cut points do not fall inside both edges, the cut is dropped and the
@@ -2130,7 +2130,7 @@ namespace ConnectionDesignFramework.Joint
             }
             set
             {
-                m_gusset.ConsiderDiagonalCutOnGirderSide = false;
+                m_gusset.ConsiderDiagonalCutOnGirderSide = value;
             }
         }
         public double GussetDistanceExternalCutToBolts
