@@ -611,7 +611,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool CanBeDiagonalCutFrontBeamSide(xyz innerCutCoord, xyz edgeCoordinate)
         {
-            double XDistance = (edgeCoordinate.y - innerCutCoord.y) / MathEx.SinDeg(BraceConnectorSkewAngle());
+            double XDistance = (innerCutCoord.y - edgeCoordinate.y) / MathEx.CosDeg(BraceConnectorSkewAngle());
             return XDistance > BraceConnectorLongitudinalTotalDistance();
         }
 
@@ -805,7 +805,7 @@ namespace ConnectionDesignFramework.Joint
             // If the cut points fall outside the rectangle, the code falls back to the square
             // corner so the polygon does not fold over itself.
             bool xminPositive = coordinates[3].y < coordinates[4].y;
-            bool yminPositive = coordinates[2].x > coordinates[1].y;
+            bool yminPositive = coordinates[2].x > coordinates[1].x;
             if (!xminPositive || !yminPositive)
             {
                 coordinates[2] = new xyz(
