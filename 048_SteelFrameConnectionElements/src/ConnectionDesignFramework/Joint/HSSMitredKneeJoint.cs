@@ -564,7 +564,7 @@ namespace ConnectionDesignFramework.Joint
             // mitre line in the XY plane. The offset is applied along that perpendicular.
             if (!DMatrix3d.TryOrthogonalFrameFromZXVectors(-DVector3d.UnitZ, pointTop - pointBottom, out matrix))
             {
-                return DPoint2d.Zero;
+                return DPoint3d.Zero;
             }
 
             return offset*matrix.ColumnY;
