@@ -51,14 +51,14 @@ namespace ConnectionDesignFramework.Joint {
 		private double m_rearLeftSetback;
 		private double m_frontLeftSetback;
 		/// <summary>
-		/// Latches true the first time the rear-left/front-right pair is zeroed and is never reset.
-		/// After that, m_rearLeftSetback and m_frontRightSetback are no longer re-read from the
+		/// Set true when the rear-left/front-right pair is zeroed and cleared once its setbacks are
+		/// restored. While set, m_rearLeftSetback and m_frontRightSetback are not re-read from the
 		/// properties.
 		/// </summary>
 		private bool m_updatedBraceData1;
 		/// <summary>
-		/// Latches true the first time the rear-right/front-left pair is zeroed and is never reset,
-		/// so the saved setbacks for that pair stay frozen from then on.
+		/// Set true when the rear-right/front-left pair is zeroed and cleared once its setbacks are
+		/// restored, so the saved setbacks for that pair stay frozen meanwhile.
 		/// </summary>
 		private bool m_updatedBraceData2;
 
@@ -286,8 +286,8 @@ namespace ConnectionDesignFramework.Joint {
 		/// the public setback properties, so calling it has side effects on inputs.
 		/// </summary>
 		private void UpdateBracesData() {
-			// The setbacks are captured only until the pair is first made continuous. Capturing
-			// after zeroing would save 0 and lose the user value.
+			// The setbacks are captured only while the pair is not zeroed. Capturing after
+			// zeroing would save 0 and lose the user value.
 			if (!m_updatedBraceData1) {
 				m_rearLeftSetback = RearLeftBraceSetback;
 				m_frontRightSetback = FrontRightBraceSetback;
@@ -311,6 +311,7 @@ namespace ConnectionDesignFramework.Joint {
 				m_frontRightBrace.Setback = m_frontRightSetback;
 				RearLeftBraceSetback = m_rearLeftSetback;
 				FrontRightBraceSetback = m_frontRightSetback;
+				m_updatedBraceData1 = false;
 			}
 
 			if (ContinuousBraceRearRightAndFrontLeft) {
@@ -325,6 +326,7 @@ namespace ConnectionDesignFramework.Joint {
 				m_frontLeftBrace.Setback = m_frontLeftSetback;
 				RearRightBraceSetback = m_rearRightSetback;
 				FrontLeftBraceSetback = m_frontLeftSetback;
+				m_updatedBraceData2 = false;
 			}
 		}
 
