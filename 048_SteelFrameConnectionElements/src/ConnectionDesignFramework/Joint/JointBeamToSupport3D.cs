@@ -363,7 +363,7 @@ namespace ConnectionDesignFramework.Joint
         m_oppositeTaperedData.Section      = m_connectionDatabase.Sections[OppositeBeam.Section];
         m_oppositeTaperedData.InitialDepth = beamTaperedMemberParameters.InitialDepth;
         m_oppositeTaperedData.FinalDepth   = beamTaperedMemberParameters.FinalDepth;
-        m_oppositeTaperedData.Length       = beamTaperedMemberParameters.InitialDepth*3.0;
+        m_oppositeTaperedData.Length       = beamTaperedMemberParameters.InitialDepth*2.0;
       }
     }
 
@@ -468,7 +468,7 @@ namespace ConnectionDesignFramework.Joint
         return new RDrawingTaperedData(m_oppositeBeamData.Section.d / m_oppositeBeamCosSlopeAngle, m_oppositeBeamData.Section.d / m_oppositeBeamCosSlopeAngle, GetSupportBeamJointGeometry().BeamDrawingLength, m_oppositeBeamData.SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
       }
 
-      return new RDrawingTaperedData(m_oppositeTaperedData.InitialDepth, m_oppositeTaperedData.FinalDepth, m_oppositeTaperedData.Length, m_beam.SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
+      return new RDrawingTaperedData(m_oppositeTaperedData.InitialDepth, m_oppositeTaperedData.FinalDepth, m_oppositeTaperedData.Length, m_oppositeBeamData.SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
     }
 
     private RDrawingTaperedData CreateSupportTaperedDrawingData()
