@@ -137,7 +137,7 @@ namespace ConnectionDesignFramework.Joint
             this.m_dxf.Translate( -this.GetOffsetDistanceTitle() , 0 );
             // Lateral and front titles go below the view, so the negative bottom position moves
             // them down.
-            this.m_dxf.Translate( 0 , -this.GetPositionBottom() );
+            this.m_dxf.Translate( 0 , this.GetPositionBottom() );
             this.m_dxf.dxfTitleForView( Title );
             this.m_dxf.PopMatrix();
         }
@@ -155,7 +155,7 @@ namespace ConnectionDesignFramework.Joint
         {
             this.m_dxf.PushMatrix();
             this.m_dxf.Translate( -this.GetOffsetDistanceTitle() , 0 );
-            this.m_dxf.Translate( 0 , -this.GetPositionBottom() );
+            this.m_dxf.Translate( 0 , this.GetPositionBottom() );
             this.m_dxf.dxfTitleForView( Title );
             this.m_dxf.PopMatrix();
         }
