@@ -534,9 +534,9 @@ namespace ConnectionDesignFramework.Joint
                 beamSection.GetBottomFlangeWeldLength(width, FlangeWeldType),
                FlangeWeldSize, location, LanguageStrings.ElementLocations.BeamSideBottom);
 
-            connectionElementList.AddWeldGroup(FlangeWeld.Name, FlangeWeldType.ToWeldType(), FlangeWeld.Fexx,
-                beamSection.GetWebWeldLength(FlangeWeldType),
-                FlangeWeldSize, location, LanguageStrings.ElementLocations.BeamSide);
+            connectionElementList.AddWeldGroup(WebWeld.Name, WebWeldType.ToWeldType(), WebWeld.Fexx,
+                beamSection.GetWebWeldLength(WebWeldType),
+                WebWeldSize, location, LanguageStrings.ElementLocations.BeamSide);
 
             if (BeamType == MemberSectionType.Haunched)
             {
@@ -544,9 +544,9 @@ namespace ConnectionDesignFramework.Joint
                     beamSection.HaunchSection.GetBottomFlangeWeldLength(width, FlangeWeldType),
                     FlangeWeldSize, location, LanguageStrings.ElementLocations.BeamSideBottom);
 
-                connectionElementList.AddWeldGroup(FlangeWeld.Name, FlangeWeldType.ToWeldType(), FlangeWeld.Fexx,
-                    beamSection.GetWebWeldLength(FlangeWeldType),
-                    FlangeWeldSize, location, LanguageStrings.ElementLocations.BeamSide);
+                connectionElementList.AddWeldGroup(WebWeld.Name, WebWeldType.ToWeldType(), WebWeld.Fexx,
+                    beamSection.HaunchSection.GetWebWeldLength(WebWeldType),
+                    WebWeldSize, location, LanguageStrings.ElementLocations.BeamSide);
             }
 
             SectionGeometry columnSection = CreateColumnSectionGeometry();
@@ -558,9 +558,9 @@ namespace ConnectionDesignFramework.Joint
                 columnSection.GetBottomFlangeWeldLength(width, FlangeWeldType),
                 FlangeWeldSize, location, LanguageStrings.ElementLocations.SupportSideBottom);
 
-            connectionElementList.AddWeldGroup(FlangeWeld.Name, FlangeWeldType.ToWeldType(), FlangeWeld.Fexx,
-                beamSection.GetWebWeldLength(FlangeWeldType),
-                FlangeWeldSize, location, LanguageStrings.ElementLocations.SupportSide);
+            connectionElementList.AddWeldGroup(WebWeld.Name, WebWeldType.ToWeldType(), WebWeld.Fexx,
+                columnSection.GetWebWeldLength(WebWeldType),
+                WebWeldSize, location, LanguageStrings.ElementLocations.SupportSide);
         }
 
         public bool HasOppositeConnection { get; set; }
