@@ -1295,7 +1295,7 @@ namespace ConnectionDesignFramework.Joint
                 double yOut1 = yOut0 + bolts.BoltsSpacingOuter * (bolts.BoltsQttyOuter - 1);
                 double yEdge = yOut1 + bolts.EdgeVertical;
 
-                double yIn0 = bolts.BoltsQttyInner == 0 ? 0 : -tf - bolts.FlangeSpacingInner;
+                double yIn0 = bolts.BoltsQttyInner == 0 ? 0 : -(bolts.FromOuterEdge ? 0 : tf) - bolts.FlangeSpacingInner;
 
                 // Top dimensions grow upward from y and bottom dimensions grow downward.
                 double sign = top ? 1 : -1;
