@@ -374,7 +374,9 @@ namespace ConnectionDesignFramework.Joint
         }
         void SetAngleSupportVertSlot(SteelFrameConnectionElements.SlotDirection Value)
         {
+            FClipAngleRight.AngleSupportVertSlot = Value;
             FClipAngleRight.SupportVertSlot = Value;
+            FClipAngleLeft.AngleSupportVertSlot = Value;
             FClipAngleLeft.SupportVertSlot = Value;
             FClipAngleRight.SupportPlate.VertSlot = Value;
             FClipAngleLeft.SupportPlate.VertSlot = Value;
