@@ -177,7 +177,8 @@ namespace ConnectionDesignFramework.Joint
                 -m_jointData.RightBeamData.Length/4.0);
             if (IsHaunched()) {
                 m_dxf.PushMatrix();
-                m_dxf.Translate(m_jointData.LeftBeamData.HorizontalEccentricity,0);
+                m_dxf.Translate(m_jointData.RightBeamData.HorizontalEccentricity,
+                    m_jointData.RightBeamData.VerticalEccentricity);
                 // The haunch is lengthened by half the depth times the tangent of the slope to
                 // cover the sloped end. For example, depth 400 and a 10 degree slope add about
                 // 35.3.
