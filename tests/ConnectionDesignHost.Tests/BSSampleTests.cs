@@ -29,11 +29,13 @@ namespace ConnectionDesignHost.Tests
             // The component registers its twelve connection classes.
             Assert.Contains("  Bentley.BS.FlexibleEndPlateBG (Beam to girder)", output);
             Assert.Contains("  Bentley.BS.BEPlateBSBCF (Beam to column flange)", output);
-            // The beam's buckling (about its minor axis) governs under Mmax of the joint design
-            // (40 kN*m): ratio 40000000/M_b; the web's plain shear takes the first load's 80 kN.
-            double ratio = Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: NoGood, critical ratio ([0-9.]+) \(load 0\)");
-            double bucklingCapacity = Number(output, @"BeamLateralTorsionalBuckling: capacity ([0-9.]+), demand 40000000,");
-            Assert.Equal(40000000 / bucklingCapacity, ratio, 3);
+            // The beam is centred on the deeper girder, so both flanges are coped by the same
+            // 7.1 mm, and the shear and bending at the notch governs; the web's plain shear takes
+            // the first load's 80 kN.
+            Assert.Contains("Dc1 = 0.71 cm", output);
+            Assert.Contains("Dc2 = 0.71 cm", output);
+            double ratio = Number(output, @"Joint 1: Bentley.BS.FlexibleEndPlateBG: HasWarnings, critical ratio ([0-9.]+) \(load 0\)");
+            Assert.Equal(Number(output, @"BeamShearBendingInteractionAtNotch: capacity [0-9.]+, demand [0-9.]+, ratio ([0-9.]+)"), ratio, 3);
             double shearRatio = Number(output, @"BeamWebPlainShear: capacity [0-9.]+, demand 80000, ratio ([0-9.]+)");
             // The whole report: the structural integrity checks the tie force, the warnings close
             // the capacities.

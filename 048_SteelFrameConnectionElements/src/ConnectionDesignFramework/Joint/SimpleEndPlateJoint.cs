@@ -247,11 +247,11 @@ namespace ConnectionDesignFramework.Joint
         #region Geometry Helpers
 
         /// <summary>
-        /// Only a beam framing into a girder counts as inside the support.
+        /// A beam framing into a girder or a column web counts as inside the support.
         /// </summary>
         private bool IsBeamInsideSupport()
         {
-            if (this.SupportPositionType == JointType.BeamToGirder)
+            if (this.SupportPositionType == JointType.BeamToGirder || this.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 return true;
             }
@@ -282,7 +282,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// This is 0 for beams inside a girder. Otherwise it equals the flange free length, so the
+        /// This is 0 for beams inside a girder or column web. Otherwise it equals the flange free length, so the
         /// cope lengths below come out as 0.
         /// </summary>
         private double GetLengthToSupportFlanges()
@@ -320,14 +320,14 @@ namespace ConnectionDesignFramework.Joint
 
         /// <summary>
         /// For a girder, the cope depth is how far the beam flange reaches past the girder's clear
-        /// web region, measured from the top or the bottom. Vertical alignment is ignored here, so
-        /// the copes assume the members are centered. Example: girder Depth 24, T 21, beam Depth =
+        /// web region, measured from the top or the bottom. The vertical alignment offset of the
+        /// beam is included. Example: top aligned, girder Depth 24, T 21, beam Depth =
         /// d = 12 gives dc1 = 6 + 6 - 10.5 = 1.5.
         /// </summary>
         private void GetMinimumCopedBGCoped(ref double dc1, ref double ct, ref double dc2, ref double cb)
         {
-            dc1 = Math.Max(0, (SupportSection.Depth - BeamSection.Depth) / 2.0 + BeamSection.d / 2.0 - SupportSection.T / 2.0);
-            dc2 = Math.Max(0, -((SupportSection.Depth - BeamSection.Depth) / 2.0) + BeamSection.d / 2.0 - SupportSection.T / 2.0);
+            dc1 = Math.Max(0, GetVerticalDifference() + BeamSection.d / 2.0 - SupportSection.T / 2.0);
+            dc2 = Math.Max(0, -GetVerticalDifference() + BeamSection.d / 2.0 - SupportSection.T / 2.0);
             if (dc1 > MathEx.ZERO)
             {
                 ct = Math.Max(0, GetSupportFlangeFreeLength() - GetLengthToSupportFlanges() - m_setBack);
@@ -999,7 +999,7 @@ namespace ConnectionDesignFramework.Joint
                 cope = RCope.NO_COPE;
             }
 
-            return SteelFrameConnectionElements.WarningsChecks.MembersCompatibility(m_support.Section, m_beam.Section, m_support.PositionType, m_isBeamInsideSupport, GetVerticalDifference(), m_setBack, cope);
+            return SteelFrameConnectionElements.WarningsChecks.MembersCompatibility(m_support.Section, m_beam.Section, m_support.PositionType, IsBeamInsideSupport(), GetVerticalDifference(), m_setBack, cope);
         }
         /// <summary>
         /// Checks whether connector fits in the beam height, considering min edge and end distances.
