@@ -711,7 +711,7 @@ namespace ConnectionDesignFramework.Joint
             }
             else if (HasUpperRightBranch && !HasUpperLeftBranch && HasUpperBranch)
             {
-                double dcHalfWidthConnected = GetUpperRightBranchFullWidthConnectedOverGusset();
+                double dcHalfWidthConnected = GetUpperBranchFullWidthConnectedOverGusset();
                 xyz dcRightIntersection = GetUpperRightBranchGussetAxisIntersection();
                 xyz dcCenterIntersection = GetUpperBranchGussetAxisIntersection();
                 double dcRightOutsideExtreme = dcRightIntersection.y + dcRightOutside * CosDeg(UpperRightBranchSimpleSlopeAngle);
