@@ -209,10 +209,9 @@ namespace ConnectionDesignFramework.Joint
             }
             maxWidth = 0;
             minWidth = 0;
-            // Starts the lower side from zero instead of from the chord face. The lower vertical
-            // length can therefore come out negative when the branch extends less than half the
-            // chord depth.
-            maxDepth = 0;
+            // The lower depth also starts at the chord face, so with no deeper branch the
+            // vertical plate length works out to zero.
+            maxDepth = chordDepth;
             if (HasLowerGusset)
             {
                 if (HasLowerRightBranch)
