@@ -238,7 +238,7 @@ namespace ConnectionDesignFramework.Joint
             double fullWidth = GetLowerBranchFullWidthConnectedOverGusset();
             MathExtensions.XYZ.xyz ptFull = GetLowerOffsetToOrigin() +
                 new MathExtensions.XYZ.xyz(fullWidth / 2 * MathEx.SinDeg(LowerBranchSimpleSlopeAngle),
-                -1 * fullWidth / 2 * MathEx.CosDeg(LowerBranchSimpleSlopeAngle));
+                fullWidth / 2 * MathEx.CosDeg(LowerBranchSimpleSlopeAngle));
             return !(ptFull.y > -1 * Chord().InPlaneDepth / 2 - GetChordLowerLimit() + DesignTolerances.SectionDimension);
         }
         public bool CheckLowerRightBranchCollisionWithChord()
