@@ -37,7 +37,7 @@ namespace ConnectionDesignFramework.Joint
 			// The z value is half the gusset thickness plus the angle thickness, which is the
 			// outer face of the angle leg lying on the gusset. The grip length passed with this
 			// point in the drawing info is gusset thickness plus two angle thicknesses.
-			insertionPoint.z = 0.5 * UpperGussetThickness + LowerRightBranchClawAnglesSection.T;
+			insertionPoint.z = 0.5 * LowerGussetThickness + LowerRightBranchClawAnglesSection.T;
 
 			return insertionPoint;
 		}
