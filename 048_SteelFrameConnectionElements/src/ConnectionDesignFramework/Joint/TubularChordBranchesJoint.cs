@@ -891,6 +891,7 @@ namespace ConnectionDesignFramework.Joint
         private SteelTrussConnectionElements.TrussMemberData[] GetBranchesData()
         {
             List<SteelTrussConnectionElements.TrussMemberData> membersData = new List<SteelTrussConnectionElements.TrussMemberData>();
+            m_branchesOrientations.Clear();
             SteelFrameConnectionElements.TrussBranchValidConfiguration configuration = GetBranchValidConfiguration();
             // The members are listed top face first, then right before left, and the face and
             // report lists use the same order for the same configuration. A layout reported as
