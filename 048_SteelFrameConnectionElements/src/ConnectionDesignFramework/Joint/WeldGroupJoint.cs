@@ -563,10 +563,12 @@ namespace ConnectionDesignFramework.Joint
                 dxf.LineWidth(LineWidth.Normal);
                 dxf.LineStyle(LineStyles.Continuous);
                 dxf.Begin(EElement.LineStrip);
-                foreach (var vert in GetPlateCoordinates())
+                var corners = GetPlateCoordinates();
+                foreach (var vert in corners)
                 {
                     dxf.Vertex(vert.X, vert.Y);
                 }
+                dxf.Vertex(corners[0].X, corners[0].Y);
                 dxf.End();
             }
             finally
