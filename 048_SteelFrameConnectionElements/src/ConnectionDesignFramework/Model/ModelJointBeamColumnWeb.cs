@@ -46,9 +46,11 @@ namespace ConnectionDesignFramework.Model
 
             var other = Joint as IModelJointBeamColumnWeb;
 
-            // Fixity is compared first; the opposite beam and the column-end flag are not compared
-            // at all, so joints differing only in those count as equal.
+            // Fixity is compared first; the column-end flag is not compared
+            // at all, so joints differing only in it count as equal.
             if ( m_isFixed != other.IsFixed )             return false;
+            if ( HasOppositeConnection != other.HasOppositeConnection ) return false;
+            if ( HasOppositeConnection && !m_oppositeBeam.Equals ( other.OppositeBeam, ComparisonMethod ) ) return false;
             if ( !m_beam.Equals ( other.Beam, ComparisonMethod ) )    return false;
             if ( !m_column.Equals ( other.Column, ComparisonMethod ) ) return false;
 
