@@ -13,7 +13,7 @@ namespace SteelConnectionElements.Elements
        
         /// <summary>
         /// Equality is not overridden here, so reference equality still applies even though the
-        /// hash is shared by groups with equal type and Fexx.
+        /// hash is shared by groups with equal type, Fexx and size.
         /// </summary>
         private readonly string FWeldName;
 
@@ -54,10 +54,10 @@ namespace SteelConnectionElements.Elements
         /// <returns></returns>
         private int CalculateHashCode()
         {
-            // The hash reads the weld type and the Fexx text twice; weld name, size, length and
+            // The hash reads the weld type, the Fexx text and the size text; weld name, length and
             // locations never enter it, so groups that differ only in those share a hash.
             return StringExtension.CalculateHash(string.Format("{0}{1}{2}",
-                FWeldType, WeldFexxStr, WeldFexxStr));
+                FWeldType, WeldFexxStr, WeldSizeStr));
         }
 
         /// <summary>
