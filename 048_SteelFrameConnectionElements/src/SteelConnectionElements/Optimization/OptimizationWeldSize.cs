@@ -49,12 +49,13 @@ namespace SteelConnectionElements.Optimization
             }
         }
         /// <summary>
-        /// Unlike the other optimizers this does not call DoUpdateData, on Reset or on Step.
+        /// Calls DoUpdateData on Reset and on Step after each new weld size is applied.
         /// </summary>
         public override void Reset()
         {
             m_onSetWeldSize(m_weldSizes[0]);
             m_currentIndex = 0;
+            DoUpdateData();
         }
         public override bool Step()
         {
@@ -63,6 +64,7 @@ namespace SteelConnectionElements.Optimization
             if (m_currentIndex == m_weldSizes.Length)
                 return false;
             m_onSetWeldSize(m_weldSizes[m_currentIndex]);
+            DoUpdateData();
             // The validity callback is optional here; when it is null every size in the list is
             // accepted.
             if (m_onGetValidStep != null && !m_onGetValidStep())
@@ -70,6 +72,7 @@ namespace SteelConnectionElements.Optimization
                 // Returns to the previous size so the last accepted weld stays applied.
                 m_currentIndex--;
                 m_onSetWeldSize(m_weldSizes[m_currentIndex]);
+                DoUpdateData();
                 return false;
             }
             return true;
