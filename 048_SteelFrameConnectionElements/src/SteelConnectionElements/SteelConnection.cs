@@ -497,7 +497,7 @@ namespace SteelConnectionElements
 
             // only two branches connected. Must be coplanar
             bool DiagonalsAndVerticals_Combo_1 = branch_2 && !branch_1 && !branch_3 && !branch_4 && !branch_5 && !branch_6;
-            bool DiagonalsAndVerticals_Combo_2 = branch_4 && !branch_1 && !branch_2 && !branch_3 && !branch_5 && !branch_6;
+            bool DiagonalsAndVerticals_Combo_2 = branch_5 && !branch_1 && !branch_2 && !branch_3 && !branch_4 && !branch_6;
             bool DiagonalsAndVerticals = DiagonalsAndVerticals_Combo_1 || DiagonalsAndVerticals_Combo_2;
 
             // three branches connected
