@@ -472,7 +472,7 @@ namespace SteelFrameConnectionElements.Analysis
         {
             m_stiffener = new Stiffener(
                 thickness,
-                s);
+                m_effectiveLengths.WeldEdgeDistance(s));
         }
 
         /// <summary>
