@@ -20,7 +20,7 @@ public class TBasePlateCurve : TBasePlatePoint
     {
         xyz aa;
         xyz? bb = null;
-        if (P1.y <= 0 && P2.y < 0)
+        if (P1.y <= 0 && P2.y <= 0)
         {
             return;
         }
