@@ -291,6 +291,8 @@ namespace SteelFrameConnectionElements.Analysis
                 Area = -Area * FMaxConcreteStress;
                 Load.Add(Area, Area*GravityCenterXY.y, -Area*GravityCenterXY.x);
             }
+
+            MomentToGlobal(ref Load);
         }
 
         private void Calculate()
@@ -312,7 +314,7 @@ namespace SteelFrameConnectionElements.Analysis
             for(int i=0; i<FCurves.Count; i++)
                 for(int j=0; j<FCurves[i].Count; j++)
                 {
-                    xyz P = MathXYZ.RotateAboutZ(Angle, FCurves[i][j]);
+                    xyz P = MathXYZ.RotateAboutZ(-Angle, FCurves[i][j]);
                     MaxY = Math.Max(MaxY, P.y);
                     MinY = Math.Min(MinY, P.y);
                 }
@@ -324,8 +326,8 @@ namespace SteelFrameConnectionElements.Analysis
             MinY = 0;
             if (FAnchors.Count == 0) return;
 
-            // Rotates by -Angle, while CalculateMaxMinCurvesY rotates by +Angle, so the curves and
-            // anchors are measured in different frames.
+            // Rotates by -Angle, as CalculateMaxMinCurvesY does, so the curves and anchors are
+            // measured in the same frame.
             MinY = MathXYZ.RotateAboutZ(-Angle, FAnchors[0]).y;
 
             for (int j = 1; j < FAnchors.Count; j++)
