@@ -53,8 +53,8 @@ public abstract class TBasePlatePoint
             return;
         }
         List<xyz> trimmedList = new List<xyz>();
-        xyz[] FTransformedPoint = new xyz[FList.Count];
-        for (int i = 0; i < Count; i++)
+        xyz[] FTransformedPoint = new xyz[FLocalPoints.Length];
+        for (int i = 0; i < FLocalPoints.Length; i++)
         {
             // Trimming works in axis-local coordinates, so the points kept are those on the
             // positive-y side of the line P1-P2.
@@ -112,7 +112,7 @@ public abstract class TBasePlatePoint
     }
     public void TranslateLocalPoints(double Y)
     {
-        for (int i = 0; i < FList.Count; i++)
+        for (int i = 0; i < FLocalPoints.Length; i++)
         {
             FLocalPoints[i] = new xyz(FLocalPoints[i].x, FLocalPoints[i].y + Y);
         }
