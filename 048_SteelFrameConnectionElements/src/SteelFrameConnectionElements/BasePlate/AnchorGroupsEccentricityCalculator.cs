@@ -40,9 +40,10 @@ namespace SteelFrameConnectionElements.BasePlate
                 Sum_txi = Sum_txi + m_anchorTension[i] * m_anchorGroup[i].x;
             }
             // For example, anchors at x = -1 and +1 with tensions 1 and 3 give (−1 + 3)/4 = 0.5. A
-            // total tension of zero gives a division by zero.
-            m_eccentricityInX = Sum_txi / GetAnchorGroupTension();
-            m_eccentricityInY = Sum_tyi / GetAnchorGroupTension();
+            // total tension of zero gives zero eccentricity.
+            double totalTension = GetAnchorGroupTension();
+            m_eccentricityInX = totalTension == 0 ? 0 : Sum_txi / totalTension;
+            m_eccentricityInY = totalTension == 0 ? 0 : Sum_tyi / totalTension;
         }
 
         private double GetAnchorGroupTension()
