@@ -211,9 +211,9 @@ namespace SteelFrameConnectionElements.BasePlate
 
         private void DXFWeldDims(IDxf Dxf, ViewType View, TOnDxfVariable OnDXFVariable)
         {
-            // Weld dimensions are drawn only in the lateral view; other views return without
+            // Weld dimensions are drawn only in the top view; other views return without
             // drawing anything.
-            if (View != ViewType.Lateral)
+            if (View != ViewType.Top)
                 return;
             Dxf.PushMatrix();
             var weldsGroup = new TWeldsGroupDimBaseDXF(Dxf, OnDXFVariable, StubOriginLeaders(), 3, 0, 1016);
