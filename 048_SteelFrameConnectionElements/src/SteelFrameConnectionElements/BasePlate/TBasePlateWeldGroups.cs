@@ -138,7 +138,9 @@ namespace SteelFrameConnectionElements.BasePlate
             {
                 // The center group is the starting candidate; the loop below starts at enum
                 // position 1, which skips the first enum value.
-                double lDistance = MinimumDistanceToWelds(FAnchors[i], WeldGroupPosition.Center);
+                double lDistance = (FWelds[WeldGroupPosition.Center] != null && FWelds[WeldGroupPosition.Center].Length >= 1)
+                    ? MinimumDistanceToWelds(FAnchors[i], WeldGroupPosition.Center)
+                    : double.MaxValue;
                 WeldGroupPosition lPosition = WeldGroupPosition.Center;
 
                 for (int WeldPosition = 1; WeldPosition < Enum.GetValues(typeof(WeldGroupPosition)).Length; WeldPosition++)
