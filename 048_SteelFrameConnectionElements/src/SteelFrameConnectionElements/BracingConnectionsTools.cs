@@ -583,13 +583,16 @@ namespace SteelFrameConnectionElements
                                                           bool reinforceBrace)
         {
             // The section is fetched before the reinforcement flag is checked, so a blank name
-            // throws even when no reinforcement is asked for, and an unknown name throws on Shape
-            // below.
+            // throws even when no reinforcement is asked for, and an unknown name returns false
+            // when reinforcement is asked for.
             Section Section = GetSection(database, sectionName);
 
             // If we do not have reinforcement we have nothing more to do
             if (reinforceBrace == false)
                 return true;
+
+            if (Section == null)
+                return false;
 
             switch (Section.Shape)
             {
@@ -753,9 +756,9 @@ namespace SteelFrameConnectionElements
             if (HasCurrentBrace == false)
                 return true;
 
-            // With neither a complementary brace nor a beam, the lower limit drops to 0, so the
+            // With a complementary brace or a beam, the lower limit drops to 0, so the
             // allowed range becomes 0 to 70, for example 10 passes here but fails otherwise.
-            if (HasComplementaryBrace == false && HasBeam == false)
+            if (HasComplementaryBrace == true || HasBeam == true)
                 Angle0 = 0;
 
             if (SlopeAngle < Angle0)
