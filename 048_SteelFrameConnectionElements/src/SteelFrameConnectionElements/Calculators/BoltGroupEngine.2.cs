@@ -218,10 +218,10 @@ namespace SteelFrameConnectionElements.Calculators
                 {
                     ResX = ResX + FForces[I].P * Math.Cos(FForces[I].Beta);
                     ResY = ResY + FForces[I].P * Math.Sin(FForces[I].Beta);
-                    // ResX and ResY are running sums, so each moment term uses the accumulated
-                    // totals, not only this force's components.
-                    ResM = ResM + ResX * ((FForces[I].y - C.y)) +
-                           ResY * ((FForces[I].x - C.x));
+                    // Each moment term uses only this force's own components about the elastic
+                    // centre.
+                    ResM = ResM + FForces[I].P * Math.Cos(FForces[I].Beta) * ((FForces[I].y - C.y)) -
+                           FForces[I].P * Math.Sin(FForces[I].Beta) * ((FForces[I].x - C.x));
                 }
                 var LenRes = Math.Sqrt(Math.Pow(ResX, 2) + Math.Pow(ResY, 2));
                 var AngRes = Math.Atan2(ResY, ResX);
@@ -515,6 +515,7 @@ namespace SteelFrameConnectionElements.Calculators
                 FPu = GetBoltGroupShearCapacity_GetInitialPu();
                 FL0 = GetBoltGroupShearCapacity_GetInitialL0(I);
                 Fm0 = GetBoltGroupShearCapacity_GetInitialm0();
+                InvalidateCalculation();
                 if (FNewton.Root())
                 {
                     return FPu;
@@ -566,6 +567,7 @@ namespace SteelFrameConnectionElements.Calculators
             set
             {
                 FPhiRn = value;
+                InvalidateCalculation();
             }
         }
 
@@ -627,7 +629,7 @@ namespace SteelFrameConnectionElements.Calculators
             if (IsConcentricConnection())
             {
                 var resultant = GetResultant();
-                var forceDirection = DVector2d.FromXY(resultant.Px, resultant.Py);
+                var forceDirection = DVector2d.FromXY(resultant.P * FCosBeta, resultant.P * FSinBeta);
                 forceDirection.NormalizeInPlace();
 
                 // Concentric case: every bolt takes PhiRn opposite the resultant direction.
