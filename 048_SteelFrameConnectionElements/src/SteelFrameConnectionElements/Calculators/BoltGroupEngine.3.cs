@@ -55,10 +55,10 @@ namespace SteelFrameConnectionElements.Calculators
                 double e = Math.Abs(pm / pr);
                 double sin = py / pr;
                 double cos = px / pr;
-                // The resultant's point of action is moved e from the centre along (sin, cos) of
-                // the resultant's direction.
+                // The resultant's point of action is moved e from the centre along (sin, -cos),
+                // perpendicular to the resultant's direction.
                 double x = BoltsGC.x + e * sin;
-                double y = BoltsGC.y + e * cos;
+                double y = BoltsGC.y - e * cos;
                 ret = new Force(x, y, pr, alpha);
             }
             return ret;
