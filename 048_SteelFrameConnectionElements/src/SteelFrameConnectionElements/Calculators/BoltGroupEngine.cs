@@ -243,6 +243,7 @@ namespace SteelFrameConnectionElements.Calculators
 		{
 			this.m_bolts.Add(DPoint2d.FromXY(x, y));
 			this.m_elasticCenter = null;
+			this.m_transform = null;
 			this.InvalidateCalculation();
 		}
 
@@ -250,6 +251,7 @@ namespace SteelFrameConnectionElements.Calculators
 		{
 			this.m_forces.Add(new ForceLocation(DPoint2d.FromXY(x, y), P * DVector2d.UnitX.Rotate(Angle.FromDegrees(Beta))));
 			this.m_resultant = null;
+			this.m_transform = null;
 			this.InvalidateCalculation();
 		}
 
