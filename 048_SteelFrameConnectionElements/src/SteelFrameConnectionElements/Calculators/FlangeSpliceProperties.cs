@@ -67,8 +67,8 @@ namespace SteelFrameConnectionElements.Calculators
                     break;
                 case SpliceGirderAlignment.InsideBottomFlange:
                     {
-                        m_rightDelta = -m_beamGeometry.RightSectionDepth / 2.0 + m_beamGeometry.RightSectionTfTop;
-                        m_leftDelta = -m_beamGeometry.LeftSectionDepth / 2.0 + m_beamGeometry.LeftSectionTfTop;
+                        m_rightDelta = -m_beamGeometry.RightSectionDepth / 2.0 + m_beamGeometry.RightSectionTfBot;
+                        m_leftDelta = -m_beamGeometry.LeftSectionDepth / 2.0 + m_beamGeometry.LeftSectionTfBot;
                         maxY = Math.Min(m_leftDelta, m_rightDelta);
                     }
                     break;
@@ -129,7 +129,7 @@ namespace SteelFrameConnectionElements.Calculators
 
         private double GetLeftInnerBottomY()
         {
-            return -m_beamGeometry.LeftSectionDepth / 2.0 + m_beamGeometry.LeftSectionTfTop + m_leftDelta;
+            return -m_beamGeometry.LeftSectionDepth / 2.0 + m_beamGeometry.LeftSectionTfBot + m_leftDelta;
         }
 
         private double GetLeftOuterTopY()
@@ -149,7 +149,7 @@ namespace SteelFrameConnectionElements.Calculators
 
         private double GetRightInnerBottomY()
         {
-            return -m_beamGeometry.RightSectionDepth / 2.0 + m_beamGeometry.RightSectionTfTop + m_rightDelta;
+            return -m_beamGeometry.RightSectionDepth / 2.0 + m_beamGeometry.RightSectionTfBot + m_rightDelta;
         }
 
         public FlangeSpliceProperties(SpliceGirderAlignment girderAlignment, bool hasInterorPlates,
@@ -236,7 +236,7 @@ namespace SteelFrameConnectionElements.Calculators
                 }
 
                 UpdateDeltaAlignment();
-                return GetFillerThickess(-m_beamGeometry.RightSectionDepth / 2.0 + m_beamGeometry.RightSectionTfTop + m_rightDelta, GetLeftInnerBottomY());
+                return GetFillerThickess(-m_beamGeometry.RightSectionDepth / 2.0 + m_beamGeometry.RightSectionTfBot + m_rightDelta, GetLeftInnerBottomY());
             }
         }
 
@@ -282,7 +282,7 @@ namespace SteelFrameConnectionElements.Calculators
                 }
 
                 UpdateDeltaAlignment();
-                return GetFillerThickess(-m_beamGeometry.LeftSectionDepth / 2.0 + m_beamGeometry.LeftSectionTfTop + m_leftDelta, GetRightInnerBottomY());
+                return GetFillerThickess(-m_beamGeometry.LeftSectionDepth / 2.0 + m_beamGeometry.LeftSectionTfBot + m_leftDelta, GetRightInnerBottomY());
             }
         }
 
@@ -437,8 +437,8 @@ namespace SteelFrameConnectionElements.Calculators
             {
                 UpdateDeltaAlignment();
                 return -Math.Min(
-                    m_beamGeometry.RightSectionDepth / 2.0 - m_beamGeometry.RightSectionTfTop - m_rightDelta,
-                    m_beamGeometry.LeftSectionDepth / 2.0 - m_beamGeometry.LeftSectionTfTop - m_leftDelta);
+                    m_beamGeometry.RightSectionDepth / 2.0 - m_beamGeometry.RightSectionTfBot - m_rightDelta,
+                    m_beamGeometry.LeftSectionDepth / 2.0 - m_beamGeometry.LeftSectionTfBot - m_leftDelta);
             }
         }
     }
