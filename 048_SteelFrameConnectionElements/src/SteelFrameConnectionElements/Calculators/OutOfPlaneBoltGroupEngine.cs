@@ -109,7 +109,7 @@ namespace SteelFrameConnectionElements.Calculators
             }
 
             double I0 = pi * m_boltArea * m_boltArea;
-            double I = beff * Math.Pow(fc, 3);
+            double I = beff * Math.Pow(fc, 3) / 3.0;
 
             double y = y0 + sign * fc;
 
