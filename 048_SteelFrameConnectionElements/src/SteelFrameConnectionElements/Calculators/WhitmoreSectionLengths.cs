@@ -61,8 +61,8 @@ namespace SteelFrameConnectionElements.Calculators
 
         /// <summary>
         /// Intersects the mirrored edge with the line through initialPoint perpendicular to
-        /// Vertex1-Vertex2 in the XY plane. The direction uses the unmirrored vertices while the
-        /// edge uses mirrored ones. Parallel lines give an INFINITE point.
+        /// Vertex1-Vertex2 in the XY plane. The direction and the edge both use the mirrored
+        /// vertices. Parallel lines give an INFINITE point.
         /// </summary>
         private void GetIntersectionPerpendicular(xyz initialPoint, xyz Vertex1, xyz Vertex2, out xyz Intersection)
         {
@@ -70,7 +70,7 @@ namespace SteelFrameConnectionElements.Calculators
             var beam = Vertex2;
             ApplySigns(ref limb);
             ApplySigns(ref beam);
-            var vector = Vertex2.SubtractU(Vertex1);
+            var vector = beam.SubtractU(limb);
             var direction = vector.CrossBy(new xyz(0, 0, 1)).Unitary();
             var otherPoint = initialPoint + direction;
 
