@@ -36,7 +36,7 @@ namespace SteelFrameConnectionElements.ColumnPanelZone
 		}
 		private double GetCornerClipWidth()
 		{
-			return FCornerClipLength;
+			return FCornerClipWidth;
 		}
 		private bool[] GetRibsLocations()
 		{
