@@ -124,14 +124,17 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                // The vertical case does not check m_isBoltedSupportSide, so it draws bolts from
-                // m_supportBoltInfo even when that side is welded.
-                m_dxf.Translate(-(m_supportBoltInfo.SupportThickness - m_angleInfo.Thickness)/2,
-                    -m_angleInfo.LegToSupport + m_supportBoltInfo.LeV);
+                // The vertical case draws bolts from m_supportBoltInfo only when that side is
+                // bolted.
+                if (m_isBoltedSupportSide)
+                {
+                    m_dxf.Translate(-(m_supportBoltInfo.SupportThickness - m_angleInfo.Thickness)/2,
+                        -m_angleInfo.LegToSupport + m_supportBoltInfo.LeV);
 
-                var bolt = new TDxfBolted(m_dxf);
-                bolt.dxfRectangularBolts(m_supportBoltInfo.Rows, m_supportBoltInfo.RowsSpacing, m_supportBoltInfo.Diameter,
-                    m_supportBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                    var bolt = new TDxfBolted(m_dxf);
+                    bolt.dxfRectangularBolts(m_supportBoltInfo.Rows, m_supportBoltInfo.RowsSpacing, m_supportBoltInfo.Diameter,
+                        m_supportBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                }
             }
             m_dxf.PopAll();
         }
@@ -193,14 +196,16 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                // The vertical case has no bolted-side check, so the beam bolt info is used even
-                // when that side is welded.
-                m_dxf.Translate(m_angleInfo.LegToBeam - m_beamBoltInfo.LeV,
-                    -(m_beamBoltInfo.Cols - 1) * m_beamBoltInfo.ColumnsSpacing / 2);
-                m_dxf.Rotate(90);
+                // The vertical case uses the beam bolt info only when that side is bolted.
+                if (m_isBoltedBeamSide)
+                {
+                    m_dxf.Translate(m_angleInfo.LegToBeam - m_beamBoltInfo.LeV,
+                        -(m_beamBoltInfo.Cols - 1) * m_beamBoltInfo.ColumnsSpacing / 2);
+                    m_dxf.Rotate(90);
 
-                var bolt = new TDxfBolted(m_dxf);
-                bolt.dxfCircularBolts(m_beamBoltInfo.Rows, m_beamBoltInfo.Cols, m_beamBoltInfo.RowsSpacing, m_beamBoltInfo.ColumnsSpacing, m_beamBoltInfo.Diameter);                
+                    var bolt = new TDxfBolted(m_dxf);
+                    bolt.dxfCircularBolts(m_beamBoltInfo.Rows, m_beamBoltInfo.Cols, m_beamBoltInfo.RowsSpacing, m_beamBoltInfo.ColumnsSpacing, m_beamBoltInfo.Diameter);
+                }
             }
             m_dxf.PopAll();
         }
@@ -221,14 +226,16 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                // The vertical case has no bolted-side check, so the support bolt info is used
-                // even when that side is welded.
-                m_dxf.Translate(-(m_supportBoltInfo.SupportThickness - m_angleInfo.Thickness)/2,
-                    -(m_supportBoltInfo.Cols - 1)*m_supportBoltInfo.ColumnsSpacing/2);
+                // The vertical case uses the support bolt info only when that side is bolted.
+                if (m_isBoltedSupportSide)
+                {
+                    m_dxf.Translate(-(m_supportBoltInfo.SupportThickness - m_angleInfo.Thickness)/2,
+                        -(m_supportBoltInfo.Cols - 1)*m_supportBoltInfo.ColumnsSpacing/2);
 
-                var bolt = new TDxfBolted(m_dxf);
-                bolt.dxfRectangularBolts(m_supportBoltInfo.Cols, m_supportBoltInfo.ColumnsSpacing, m_supportBoltInfo.Diameter,
-                    m_supportBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                    var bolt = new TDxfBolted(m_dxf);
+                    bolt.dxfRectangularBolts(m_supportBoltInfo.Cols, m_supportBoltInfo.ColumnsSpacing, m_supportBoltInfo.Diameter,
+                        m_supportBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                }
             }
             m_dxf.PopAll();
         }
@@ -285,15 +292,18 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                // The vertical case has no bolted-side check; the rotation by 180 degrees turns
+                // The vertical case draws only on a bolted side; the rotation by 180 degrees turns
                 // the bolt row to face the other way.
-                m_dxf.Translate((m_beamBoltInfo.SupportThickness - m_angleInfo.Thickness) / 2,
-                    (m_beamBoltInfo.Cols - 1) * m_beamBoltInfo.ColumnsSpacing / 2);
-                m_dxf.Rotate(180);
+                if (m_isBoltedBeamSide)
+                {
+                    m_dxf.Translate((m_beamBoltInfo.SupportThickness - m_angleInfo.Thickness) / 2,
+                        (m_beamBoltInfo.Cols - 1) * m_beamBoltInfo.ColumnsSpacing / 2);
+                    m_dxf.Rotate(180);
 
-                var bolt = new TDxfBolted(m_dxf);
-                bolt.dxfRectangularBolts(m_beamBoltInfo.Cols, m_beamBoltInfo.ColumnsSpacing, m_beamBoltInfo.Diameter,
-                    m_beamBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                    var bolt = new TDxfBolted(m_dxf);
+                    bolt.dxfRectangularBolts(m_beamBoltInfo.Cols, m_beamBoltInfo.ColumnsSpacing, m_beamBoltInfo.Diameter,
+                        m_beamBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                }
             }
             m_dxf.PopAll();
         }
@@ -314,14 +324,17 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                // The vertical case has no bolted-side check. The bolt line sits LeV in from the
+                // The vertical case draws only on a bolted side. The bolt line sits LeV in from the
                 // end of the support leg.
-                m_dxf.Translate(-m_angleInfo.LegToSupport + m_supportBoltInfo.LeV,
-                    -(m_supportBoltInfo.Cols - 1)*m_supportBoltInfo.ColumnsSpacing/2);
-                m_dxf.Rotate(90);
+                if (m_isBoltedSupportSide)
+                {
+                    m_dxf.Translate(-m_angleInfo.LegToSupport + m_supportBoltInfo.LeV,
+                        -(m_supportBoltInfo.Cols - 1)*m_supportBoltInfo.ColumnsSpacing/2);
+                    m_dxf.Rotate(90);
 
-                var bolt = new TDxfBolted(m_dxf);
-                bolt.dxfCircularBolts(m_supportBoltInfo.Rows, m_supportBoltInfo.Cols, m_supportBoltInfo.RowsSpacing, m_supportBoltInfo.ColumnsSpacing, m_supportBoltInfo.Diameter);
+                    var bolt = new TDxfBolted(m_dxf);
+                    bolt.dxfCircularBolts(m_supportBoltInfo.Rows, m_supportBoltInfo.Cols, m_supportBoltInfo.RowsSpacing, m_supportBoltInfo.ColumnsSpacing, m_supportBoltInfo.Diameter);
+                }
             }
             m_dxf.PopAll();
         }
