@@ -331,15 +331,15 @@ namespace SteelFrameConnectionElements.Connector
     }
 
     /// <summary>
-    /// A single group in which every row counts two bolts. The row count sums all four stored row
-    /// counts, and the grip comes from BoltLength.
+    /// A single group in which every row counts two bolts. The row count sums the rows that are
+    /// drawn, and the grip comes from BoltLength.
     /// </summary>
     private RBoltGroupElementReportInfo[] GetBoltGroupElementReportInfo(string ConnectorLocation, string ElementLocation)
     {
       return new RBoltGroupElementReportInfo[]
       {
         new RBoltGroupElementReportInfo(Bolts.Name, Bolts.Grade,
-          BoltOuterTopRow + BoltInnerTopRow + BoltInnerBottomRow + BoltOuterBottomRow, 2, BoltLength(), Bolts.Diameter,
+          GetBoltOuterTopRow() + BoltInnerTopRow + (ConnectedToGusset ? 0 : BoltInnerBottomRow) + GetBoltOuterBottomRow(), 2, BoltLength(), Bolts.Diameter,
           ConnectorLocation, ElementLocation)
       };
     }
