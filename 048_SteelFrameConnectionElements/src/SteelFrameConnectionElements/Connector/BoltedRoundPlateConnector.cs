@@ -97,7 +97,7 @@ namespace SteelFrameConnectionElements.Connector
                 // This is half the mean circumference of the round wall plus both wall
                 // thicknesses. It uses section d, not BraceDepth, because a flattened end is
                 // treated as a round tube.
-                return (Math.PI * (0.5 * GetBeamSection().d - GetBeamSection().T)) + 2 * GetBeamSection().T;
+                return (Math.PI * (0.5 * GetBeamSection().d - 0.5 * GetBeamSection().T)) + 2 * GetBeamSection().T;
             }
             else
             {
@@ -653,7 +653,7 @@ namespace SteelFrameConnectionElements.Connector
 
                     // There are two cover plates, one on each side of the gusset. Filler plates
                     // are not listed here.
-                    ConnectionElementList.AddPlate(EndTeeConnectorMaterial.Name,
+                    ConnectionElementList.AddPlate(CoverPlateMaterial.Name,
                                             PlateTools.BuildPlateDescription(new double[] { GetBoltedCoverPlateLength(), BoltedPlateWidth, CoverPlatesThickness }),
                                             GetBoltedCoverPlateLength(),
                                             BoltedPlateWidth,
@@ -661,7 +661,7 @@ namespace SteelFrameConnectionElements.Connector
                                             LocationDescriptors.Description(Location),
                                             ElementLocations.BeamSide);
 
-                    ConnectionElementList.AddPlate(EndTeeConnectorMaterial.Name,
+                    ConnectionElementList.AddPlate(CoverPlateMaterial.Name,
                                             PlateTools.BuildPlateDescription(new double[] { GetBoltedCoverPlateLength(), BoltedPlateWidth, CoverPlatesThickness }),
                                             GetBoltedCoverPlateLength(),
                                             BoltedPlateWidth,
