@@ -135,8 +135,8 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private double GetHorizontalSizeForDims()
         {
-            double sectionBeamHorizontalSize = m_membersInfo.SectionBeam.d;
-            if (sectionBeamHorizontalSize < MathEx.ZERO)
+            double sectionBeamHorizontalSize = m_membersInfo.SectionBeam != null ? m_membersInfo.SectionBeam.d : 0;
+            if (m_membersInfo.SectionBeam == null || sectionBeamHorizontalSize < MathEx.ZERO)
                 sectionBeamHorizontalSize = 10 * GlobalUnitSystem.Length.In;
             return sectionBeamHorizontalSize;
         }
@@ -205,12 +205,12 @@ namespace SteelFrameConnectionElements.Connector
         } // DrawTopViewEndPlateThicknessDimension
 
         /// <summary>
-        /// The bolt note in the top view is only drawn for sloped or skewed beams. Otherwise the
-        /// front view carries it.
+        /// The bolt note in the top view is only drawn for sloped or skewed beams that are not
+        /// splices. Otherwise the front view carries it.
         /// </summary>
         private void DrawTopViewBoltInfo()
         {
-            if (ExistSlantedBeam())
+            if (ExistSlantedBeam() && m_membersInfo.SupportPositionType != JointType.BeamSplice)
             {
                 xyz leaderStart = new xyz(0, -m_endPlateInfo.Width / 2 + m_endPlateInfo.LeH);
                 // Draw takes the leader end relative to its start, so the start is subtracted.
