@@ -265,19 +265,23 @@ namespace SteelFrameConnectionElements.Connector
             m_dxf.cdxfGeneralPlate(m_angleInfo.LegToBeam, m_angleInfo.Length, m_angleInfo.Thickness);
             m_dxf.PopMatrix();
 
-            m_dxf.PushMatrix();
-            // Reads the beam and support bolt infos without checking the flags, so both Add calls
-            // are needed before a full top view is drawn.
-            m_dxf.Translate(LateralViewBeamDistanceToFirstRowOfBolt(), -(m_beamBottomBoltInfo.Cols - 1) * m_beamBottomBoltInfo.ColumnsSpacing / 2);
-            var beamBolt = new TDxfBolted(m_dxf);
-            beamBolt.dxfCircularBolts(m_beamBottomBoltInfo.Cols, m_beamBottomBoltInfo.Rows, m_beamBottomBoltInfo.ColumnsSpacing, m_beamBottomBoltInfo.RowsSpacing, m_beamBottomBoltInfo.Diameter);
-            m_dxf.PopMatrix();
+            if (m_boltedBeamSide)
+            {
+                m_dxf.PushMatrix();
+                m_dxf.Translate(LateralViewBeamDistanceToFirstRowOfBolt(), -(m_beamBottomBoltInfo.Cols - 1) * m_beamBottomBoltInfo.ColumnsSpacing / 2);
+                var beamBolt = new TDxfBolted(m_dxf);
+                beamBolt.dxfCircularBolts(m_beamBottomBoltInfo.Cols, m_beamBottomBoltInfo.Rows, m_beamBottomBoltInfo.ColumnsSpacing, m_beamBottomBoltInfo.RowsSpacing, m_beamBottomBoltInfo.Diameter);
+                m_dxf.PopMatrix();
+            }
 
-            m_dxf.PushMatrix();
-            m_dxf.Translate(-(m_supportBoltInfo.SupportThickness - m_angleInfo.Thickness) / 2, -(m_supportBoltInfo.Cols - 1) * m_supportBoltInfo.ColumnsSpacing / 2);
-            var supportBolt = new TDxfBolted(m_dxf);
-            supportBolt.dxfRectangularBolts(m_supportBoltInfo.Cols, m_supportBoltInfo.ColumnsSpacing, m_supportBoltInfo.Diameter, m_supportBoltInfo.SupportThickness + m_angleInfo.Thickness);
-            m_dxf.PopMatrix();
+            if (m_boltedSupportSide)
+            {
+                m_dxf.PushMatrix();
+                m_dxf.Translate(-(m_supportBoltInfo.SupportThickness - m_angleInfo.Thickness) / 2, -(m_supportBoltInfo.Cols - 1) * m_supportBoltInfo.ColumnsSpacing / 2);
+                var supportBolt = new TDxfBolted(m_dxf);
+                supportBolt.dxfRectangularBolts(m_supportBoltInfo.Cols, m_supportBoltInfo.ColumnsSpacing, m_supportBoltInfo.Diameter, m_supportBoltInfo.SupportThickness + m_angleInfo.Thickness);
+                m_dxf.PopMatrix();
+            }
 
             m_dxf.PopMatrix();
         }
