@@ -432,8 +432,8 @@ namespace SteelFrameConnectionElements.Connector
 
 		/// <summary>
 		/// With two rows or fewer, the staggered spacing dimension starts at the first row.
-		/// Otherwise it starts one spacing further in. The choice reads the top first-quadrant
-		/// staggered row count for both flanges, so that group must have a value.
+		/// Otherwise it starts one spacing further in. The choice reads the row count of the group
+		/// passed in.
 		/// </summary>
 		private void DrawTranverseStaggeredSpacingDimension(BoltedStaggeredPlate outsidePlate, BoltGroupInfo boltInfo, int dxfVarName)
 		{
@@ -442,7 +442,7 @@ namespace SteelFrameConnectionElements.Connector
 			root1 = boltInfo.InsertionPoint.y;
 			root2 = boltInfo.InsertionPoint.y + boltInfo.VerticalSpacing;
 
-			RDimensionValues dimensions = new RDimensionValues(m_dxf, GetCompleteDimensionID(50), -outsidePlate.Width, (MathEx.IsLessOrEqualThan(m_firstTopQuadrantStaggeredBoltsDrawingInfo.Value.RowCount, 2)) ? root1 : root2);
+			RDimensionValues dimensions = new RDimensionValues(m_dxf, GetCompleteDimensionID(50), -outsidePlate.Width, (MathEx.IsLessOrEqualThan(boltInfo.RowCount, 2)) ? root1 : root2);
 			m_dxf.PushAttrib();
 			m_dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
 			dimensions.DrawInY(boltInfo.VerticalSpacing, 5.0 * GlobalUnitSystem.Length.In, this.OnDxfVariable, m_location, dxfVarName);
@@ -450,7 +450,7 @@ namespace SteelFrameConnectionElements.Connector
 		}
 
 		/// <summary>
-		/// Starts at the first column when the top first-quadrant staggered group has more than one
+		/// Starts at the first column when the group passed in has more than one
 		/// row. Otherwise it starts one horizontal spacing further in.
 		/// </summary>
 		private void DrawLongitudinalStaggeredSpacingDimension(BoltedStaggeredPlate outsidePlate, BoltGroupInfo boltInfo, int dxfVarName)
@@ -460,7 +460,7 @@ namespace SteelFrameConnectionElements.Connector
 			root1 = boltInfo.InsertionPoint.x;
 			root2 = boltInfo.InsertionPoint.x + boltInfo.HorizontalSpacing;
 
-			RDimensionValues dimensions = new RDimensionValues(m_dxf, GetCompleteDimensionID(50), (m_firstTopQuadrantStaggeredBoltsDrawingInfo.Value.RowCount > 1) ? root1 : root2, -outsidePlate.Length);
+			RDimensionValues dimensions = new RDimensionValues(m_dxf, GetCompleteDimensionID(50), (boltInfo.RowCount > 1) ? root1 : root2, -outsidePlate.Length);
 			m_dxf.PushAttrib();
 			m_dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
 			dimensions.DrawInX(boltInfo.HorizontalSpacing, -5.0 * GlobalUnitSystem.Length.In, this.OnDxfVariable, m_location, dxfVarName);
@@ -967,21 +967,27 @@ namespace SteelFrameConnectionElements.Connector
 
 		private void DrawLateralOuterFillerPlates()
 		{
-			// The right and left outer fillers are both placed at +x. Only their y positions come
-			// from the filler properties.
+			// The right outer fillers are placed at +x and the left ones are mirrored to -x. Only
+			// their y positions come from the filler properties.
 			DrawLateralViewOuterFillerPlates(m_topFillerLength, m_fillerProperties.RightOuterTopFillerThickness, m_fillerProperties.RightOuterTopFillerY);
+			m_dxf.PushMatrix();
+			m_dxf.FlipHorizontal();
 			DrawLateralViewOuterFillerPlates(m_topFillerLength, m_fillerProperties.LeftOuterTopFillerThickness, m_fillerProperties.LeftOuterTopFillerY);
+			m_dxf.PopMatrix();
 			DrawLateralViewOuterFillerPlates(m_bottomFillerLength, m_fillerProperties.RightOuterBottomFillerThickness, m_fillerProperties.RightOuterBottomFillerY);
+			m_dxf.PushMatrix();
+			m_dxf.FlipHorizontal();
 			DrawLateralViewOuterFillerPlates(m_bottomFillerLength, m_fillerProperties.LeftOuterBottomFillerThickness, m_fillerProperties.LeftOuterBottomFillerY);
+			m_dxf.PopMatrix();
 		}
 
 		/// <summary>
-		/// Both sides draw only when a top inside plate exists, including for the bottom flange
-		/// call. The left filler mirrors the right one in x.
+		/// The caller draws each flange's fillers only when that flange's inside plate exists. The
+		/// left filler mirrors the right one in x.
 		/// </summary>
 		private void DrawLateralViewInnerFillerPlates(double fillerLength, double rightInnerFillerThickness, double rightInnerFillerYPosition, double leftInnerFillerThickness, double leftInnerFillerYPosition)
 		{
-			if ((m_insideTopPlate != null) && MathEx.IsGreaterThan(rightInnerFillerThickness, MathEx.ZERO))
+			if (MathEx.IsGreaterThan(rightInnerFillerThickness, MathEx.ZERO))
 			{
 				m_dxf.PushMatrix();
 				m_dxf.Translate((m_setback / 2.0) + (fillerLength / 2.0), rightInnerFillerYPosition);
@@ -989,7 +995,7 @@ namespace SteelFrameConnectionElements.Connector
 				m_dxf.PopMatrix();
 			}
 
-			if ((m_insideTopPlate != null) && MathEx.IsGreaterThan(leftInnerFillerThickness, MathEx.ZERO))
+			if (MathEx.IsGreaterThan(leftInnerFillerThickness, MathEx.ZERO))
 			{
 				m_dxf.PushMatrix();
 				m_dxf.Translate(-(m_setback / 2.0) - (fillerLength / 2.0), leftInnerFillerYPosition);
@@ -1000,8 +1006,10 @@ namespace SteelFrameConnectionElements.Connector
 
 		private void DrawLateralInnerFillerPlates()
 		{
-			DrawLateralViewInnerFillerPlates(m_topFillerLength, m_fillerProperties.RightInnerTopFillerThickness, m_fillerProperties.RightInnerTopFillerY, m_fillerProperties.LeftInnerTopFillerThickness, m_fillerProperties.LeftInnerTopFillerY);
-			DrawLateralViewInnerFillerPlates(m_bottomFillerLength, m_fillerProperties.RightInnerBottomFillerThickness, m_fillerProperties.RightInnerBottomFillerY, m_fillerProperties.LeftInnerBottomFillerThickness, m_fillerProperties.LeftInnerBottomFillerY);
+			if (m_insideTopPlate != null)
+				DrawLateralViewInnerFillerPlates(m_topFillerLength, m_fillerProperties.RightInnerTopFillerThickness, m_fillerProperties.RightInnerTopFillerY, m_fillerProperties.LeftInnerTopFillerThickness, m_fillerProperties.LeftInnerTopFillerY);
+			if (m_insideBottomPlate != null)
+				DrawLateralViewInnerFillerPlates(m_bottomFillerLength, m_fillerProperties.RightInnerBottomFillerThickness, m_fillerProperties.RightInnerBottomFillerY, m_fillerProperties.LeftInnerBottomFillerThickness, m_fillerProperties.LeftInnerBottomFillerY);
 		}
 		#endregion
 
@@ -1016,7 +1024,7 @@ namespace SteelFrameConnectionElements.Connector
 			m_dxf.Translate(boltGroupInfo.InsertionPoint.y, (m_firstQuadrantTopOutsidePlate.Thickness - boltGroupInfo.BoltLength) / 2.0);
 			m_dxf.FlipHorizontal();
 			m_dxf.Rotate(90.0);
-			m_dxfBolted.dxfRectangularBolts(boltGroupInfo.RowCount, boltGroupInfo.HorizontalSpacing, boltGroupInfo.Diameter, boltGroupInfo.BoltLength);
+			m_dxfBolted.dxfRectangularBolts(boltGroupInfo.RowCount, boltGroupInfo.VerticalSpacing, boltGroupInfo.Diameter, boltGroupInfo.BoltLength);
 			m_dxf.PopMatrix();
 		}
 
@@ -1025,7 +1033,7 @@ namespace SteelFrameConnectionElements.Connector
 			m_dxf.PushMatrix();
 			m_dxf.Translate(boltGroupInfo.InsertionPoint.y, -((m_firstQuadrantBottomOutsidePlate.Thickness - boltGroupInfo.BoltLength) / 2.0));
 			m_dxf.Rotate(-90.0);
-			m_dxfBolted.dxfRectangularBolts(boltGroupInfo.RowCount, boltGroupInfo.HorizontalSpacing, boltGroupInfo.Diameter, boltGroupInfo.BoltLength);
+			m_dxfBolted.dxfRectangularBolts(boltGroupInfo.RowCount, boltGroupInfo.VerticalSpacing, boltGroupInfo.Diameter, boltGroupInfo.BoltLength);
 			m_dxf.PopMatrix();
 		}
 
@@ -1223,12 +1231,12 @@ namespace SteelFrameConnectionElements.Connector
 		}
 
 		/// <summary>
-		/// Drawn only when a top inside plate exists and the right inner top filler has positive
-		/// thickness. The thickness passed in is used only for the drawn shape.
+		/// Drawn only when the thickness passed in is positive; the caller draws each flange's
+		/// filler only when that flange's inside plate exists.
 		/// </summary>
 		private void DrawFrontViewInnerFillerPlates(double fillerWidth, double innerFillerThickness, double innerFillerYPosition)
 		{
-			if ((m_insideTopPlate != null) && MathEx.IsGreaterThan(m_fillerProperties.RightInnerTopFillerThickness, MathEx.ZERO))
+			if (MathEx.IsGreaterThan(innerFillerThickness, MathEx.ZERO))
 			{
 				m_dxf.PushMatrix();
 				m_dxf.Translate(0, innerFillerYPosition);
@@ -1239,8 +1247,10 @@ namespace SteelFrameConnectionElements.Connector
 
 		private void DrawFrontInnerFillerPlates()
 		{
-			DrawFrontViewInnerFillerPlates(m_topFillerWidth, m_fillerProperties.RightInnerTopFillerThickness, m_fillerProperties.RightInnerTopFillerY);
-			DrawFrontViewInnerFillerPlates(m_bottomFillerWidth, m_fillerProperties.RightInnerBottomFillerThickness, m_fillerProperties.RightInnerBottomFillerY);
+			if (m_insideTopPlate != null)
+				DrawFrontViewInnerFillerPlates(m_topFillerWidth, m_fillerProperties.RightInnerTopFillerThickness, m_fillerProperties.RightInnerTopFillerY);
+			if (m_insideBottomPlate != null)
+				DrawFrontViewInnerFillerPlates(m_bottomFillerWidth, m_fillerProperties.RightInnerBottomFillerThickness, m_fillerProperties.RightInnerBottomFillerY);
 		}
 		#endregion
 
@@ -1302,7 +1312,11 @@ namespace SteelFrameConnectionElements.Connector
 				// No weld length dimension is drawn when the setback exceeds the plate length. The
 				// method returns early at that point.
 				if (MathEx.IsGreaterThan(m_weldInfo.TopFlangePlateBeamWeldSetback, m_firstQuadrantTopOutsidePlate.Length))
+				{
+					DrawOutsidePlateDescription(m_firstQuadrantTopOutsidePlate, m_topPlateDescription);
+					m_dxf.PopMatrix();
 					return;
+				}
 
 				m_dxf.PushAttrib();
 				SetWeldedProperties();
@@ -1371,7 +1385,11 @@ namespace SteelFrameConnectionElements.Connector
 			else
 			{
 				if (Math.Max(m_setback, m_weldInfo.BottomFlangePlateBeamWeldSetback) > m_firstQuadrantBottomOutsidePlate.Width)
+				{
+					DrawOutsidePlateDescription(m_firstQuadrantBottomOutsidePlate, m_bottomPlateDescription);
+					m_dxf.PopMatrix();
 					return;
+				}
 
 				m_dxf.PushAttrib();
 				SetWeldedProperties();
