@@ -231,10 +231,9 @@ namespace SteelFrameConnectionElements.Connector
 
         private double GetUserFillPlatelength(ConnectionTypes connectionType, double plateLength, bool developedFillers)
         {
-            double result = 0;
-            // The length stays 0 unless the top plate has a filler thickness. A fill plate that
-            // exists only because of the separation gap therefore gets zero length here. This uses
-            // the top plate's filler for both members.
+            double result = plateLength;
+            // Callers draw a fill plate only when one exists, whether from the separation gap or
+            // from a filler thickness, so the length starts as the plate length.
             if (mTopPlateInfo.FillerThickness > 0)
             {
                 result = plateLength;
@@ -485,12 +484,11 @@ namespace SteelFrameConnectionElements.Connector
             double plateLength, bool developedFillers, bool topColumnMember)
         {
             mDxf.PushMatrix();
-            // Only the depth term is signed by member. The half fill thickness is always added in
-            // the positive direction.
-            mDxf.Translate(0.0, (topColumnMember ? 1 : -1) * GetLateralDistanceToBeamEdge(memberDepth, memberCosSlope) + GetUserFillPlateThickness(fillerThickness, userPlatesSeparation, memberDepth) / 2);
+            // Both the depth term and the half fill thickness are signed by member.
+            mDxf.Translate(0.0, (topColumnMember ? 1 : -1) * (GetLateralDistanceToBeamEdge(memberDepth, memberCosSlope) + GetUserFillPlateThickness(fillerThickness, userPlatesSeparation, memberDepth) / 2));
             // The fill plate begins at the setback from the splice and is centred along its own
             // length.
-            mDxf.Translate(GetUserFillPlatelength(connectionType, plateLength, developedFillers) / 2 + mTopMembersInfo.Setback, 0.0);
+            mDxf.Translate((topColumnMember ? 1 : -1) * (GetUserFillPlatelength(connectionType, plateLength, developedFillers) / 2 + mTopMembersInfo.Setback), 0.0);
             mDxf.cdxfGeneralPlate(GetUserFillPlatelength(connectionType, plateLength, developedFillers), GetUserFillPlateThickness(fillerThickness, userPlatesSeparation, memberDepth), 0.0, false);
             mDxf.PopMatrix();
         }
