@@ -122,10 +122,10 @@ namespace SteelFrameConnectionElements.Connector
 			m_viewPositions = viewPosition;
 			m_location = location;
 			m_flangePlate = flangePlate;
-			m_leftBottomConnectedThickness = leftTopConnectedThickness;
-			m_rightBottomConnectedThickness = rightTopConnectedThickness;
-			m_leftTopConnectedThickness = leftBottomConnectedThickness;
-			m_rightTopConnectedThickness = rightBottomConnectedThickness;
+			m_leftBottomConnectedThickness = leftBottomConnectedThickness;
+			m_rightBottomConnectedThickness = rightBottomConnectedThickness;
+			m_leftTopConnectedThickness = leftTopConnectedThickness;
+			m_rightTopConnectedThickness = rightTopConnectedThickness;
 			m_bottomColumnDepth = bottomColumnDepth;
 			m_topColumnDepth = topColumnDepth;
 		}
@@ -243,10 +243,8 @@ namespace SteelFrameConnectionElements.Connector
 
 			// first group
 
-			if (!m_oneSideWelded)
 			{
-				// The first end is drawn only when it is bolted. On a welded end there are no
-				// bolts to show.
+				// Both flanges carry bolts at the bolted end, so this flange is always drawn.
 				m_dxf.PushMatrix();
 
 				try
