@@ -979,7 +979,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                oDim.DrawInX(plateLength, 5 * GlobalUnitSystem.Length.In, this.OnDxfVariable, 0, varNamePlate);
+                oDim.DrawInX(plateLength, 5 * GlobalUnitSystem.Length.In, this.OnDxfVariable, this.m_location, varNamePlate);
             }
 
             this.m_dxf.PopMatrix();
@@ -3214,7 +3214,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="isTopPlate">Indicates if is top plate</param>
         private void DrawDxfDetailingSupportSideTopBottomView(WeldTypeDraw weldType, XYZ startPoint, bool isTopPlate)
         {
-            this.m_dxf.PushAttrib();
+            this.m_dxf.PushAll();
             this.m_dxf.ConnectorDimension();
             // The bottom support weld reuses the top weld's variable when the support welds are
             // symmetric, so both show the same value. Otherwise it has its own variable.
@@ -3232,7 +3232,7 @@ namespace SteelFrameConnectionElements.Connector
                 this.DrawDxfWeldFilletBasic(new XYZ[] { new XYZ(0, 0), startPoint }, this.m_location, varName, 3);
             }
 
-            this.m_dxf.PopAttrib();
+            this.m_dxf.PopAll();
         }
 
         /// <summary>
@@ -3346,9 +3346,9 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                // In the welded branch this translation is not wrapped in PushMatrix, so it
-                // remains in effect after the method returns. Callers surround the call with their
-                // own matrix push.
+                // In the welded branch this translation is wrapped in its own matrix push, so it
+                // does not remain in effect after the method returns.
+                this.m_dxf.PushMatrix();
                 this.m_dxf.Translate(0, (isTopPlate ? -1 : 1) * this.m_membersInfo.HorizontalEccentricity);
 
                 if (isTopPlate)
@@ -3359,6 +3359,8 @@ namespace SteelFrameConnectionElements.Connector
                 {
                     this.DrawWeldBeamSideForDetailingBottom();
                 }
+
+                this.m_dxf.PopMatrix();
             }
         }
 
