@@ -458,10 +458,10 @@ namespace SteelFrameConnectionElements.Connector
     protected override void DrawFrontDimension()
     {
       m_dxf.PushAll();
-      // Undoes the view's vertical translate while keeping the girder eccentricity, because the
-      // dimension origins are computed from the beam centre rather than the plate centre.
+      // Applies only the girder eccentricity, because the dimension origins are computed from the
+      // beam centre rather than the plate centre.
       m_dxf.Translate(-m_membersInfo.HorizontalEccentricity,
-        -GetVerticalTranslate() + m_membersInfo.VerticalEccentricityForGirderBeams);
+        m_membersInfo.VerticalEccentricityForGirderBeams);
       DrawEndPlateDimensionsFrontView();
       m_dxf.PopAll();
     }
