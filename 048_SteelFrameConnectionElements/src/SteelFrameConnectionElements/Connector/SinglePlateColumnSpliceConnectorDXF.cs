@@ -441,7 +441,7 @@ namespace SteelFrameConnectionElements.Connector
             // This shared endpoint is where the weld symbol and the extra leaders meet. It lies 2
             // in outside half the column depth and 5 in along the plate.
             if (BottomColumn) return new xyz(-(m_membersInfo.SectionBottomColumn.d / 2 + 2 * GlobalUnitSystem.Length.In),
-                                             m_singlePlateCSInfo.BottomPlateLength / 2 + 5 * GlobalUnitSystem.Length.In);
+                                             - m_singlePlateCSInfo.BottomPlateLength / 2 + 5 * GlobalUnitSystem.Length.In);
 
             else return new xyz(-(m_membersInfo.SectionTopColumn.d / 2 + 2 * GlobalUnitSystem.Length.In),
                                 - m_singlePlateCSInfo.TopPlateLength / 2 + 5 * GlobalUnitSystem.Length.In);
@@ -602,7 +602,7 @@ namespace SteelFrameConnectionElements.Connector
             m_dxf.PushMatrix();
 
             RDimensionValues dimValues = new RDimensionValues(m_dxf, GetBottomColumnCompleteCommandID(113), m_singlePlateCSInfo.PlateWidth / 2, m_membersInfo.Setback / 2 + m_weldInfoCS.WeldSetback);
-            dimValues.DrawInY(-m_weldInfoCS.WeldSetback, (m_membersInfo.SectionBottomColumn.d - m_singlePlateCSInfo.TopPlateLength) / 2 + 2 * GlobalUnitSystem.Length.In, OnDxfVariable, m_bottomColumnLocation, 82);
+            dimValues.DrawInY(-m_weldInfoCS.WeldSetback, (m_membersInfo.SectionBottomColumn.d - m_singlePlateCSInfo.PlateWidth) / 2 + 2 * GlobalUnitSystem.Length.In, OnDxfVariable, m_bottomColumnLocation, 82);
 
             m_dxf.PopMatrix();
         }
