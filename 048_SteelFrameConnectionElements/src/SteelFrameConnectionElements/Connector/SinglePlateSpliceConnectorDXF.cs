@@ -291,7 +291,6 @@ namespace SteelFrameConnectionElements.Connector
       // zero. Example: width 10, setback 0.5 gives 9.5.
       double setback = MathEx.Max(0, m_singlePlateInfo.PlateWidthOnRightBeam - m_membersInfo.Setback);
 
-      m_dxf.FlipHorizontal();
       m_dxf.cdxfGeneralPlateWithDashed(m_singlePlateInfo.PlateWidthOnRightBeam,
                                        m_singlePlateInfo.FillerThickness,
                                        -setback, false);
