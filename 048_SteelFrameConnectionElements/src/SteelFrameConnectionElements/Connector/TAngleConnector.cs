@@ -88,8 +88,11 @@ namespace SteelFrameConnectionElements.Connector
                 d3d.Translate(0.0, BeamPlate.Section.tw / 2.0, -(BeamPlate.Section.T - GetAngleLength()) / 2.0);
             }
 
-            d3d.DrawAngle(FAngleSupport.b, FAngleBeam.b, FAngleBeam.Section.T, FAngleBeam.Section.k, GetAngleLength(),
-                AngleType.Auxiliar);
+            if (FAngleBeam.Section != null)
+            {
+                d3d.DrawAngle(FAngleSupport.b, FAngleBeam.b, FAngleBeam.Section.T, FAngleBeam.Section.k, GetAngleLength(),
+                    AngleType.Auxiliar);
+            }
 
             if (FAngleBeam.PlateType == ConnectionTypes.Bolted)
             {
