@@ -233,16 +233,16 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Scale text is a ratio with a whole number. Example: factor 4 gives "1:4" and factor 0.25
-        /// gives "4:1". A factor of exactly 1 takes the second branch and gives "1:1". A zero
+        /// Scale text is a ratio with a whole number. Example: factor 4 gives "4:1" and factor 0.25
+        /// gives "1:4". A factor of exactly 1 takes the second branch and gives "1:1". A zero
         /// factor would divide by zero.
         /// </summary>
         private string GetTitleDetailingViewScaleStr()
         {
             if (m_detailingFactor > 1)
-                return string.Format("1:{0}", Math.Round(m_detailingFactor));
+                return string.Format("{0}:1", Math.Round(m_detailingFactor));
             else
-                return string.Format("{0}:1", Math.Round(1.0 / m_detailingFactor));
+                return string.Format("1:{0}", Math.Round(1.0 / m_detailingFactor));
         }
         #region implemented abstract members of TViewTemplateDXF
 
