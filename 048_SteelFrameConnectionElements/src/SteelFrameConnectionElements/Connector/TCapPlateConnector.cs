@@ -205,7 +205,7 @@ namespace SteelFrameConnectionElements.Connector
         private double DrawBeamStiffenersSectionBelowStiffener()
         {
             if (SupportPlate.Section.Shape == SectionShapes.I)
-                return SupportPlate.Section.d;
+                return this.SupportOrientation == SupportOrientation.Transversal ? SupportPlate.Section.bf : SupportPlate.Section.d;
             else if (this.SupportOrientation == SupportOrientation.Longitudinal)
                 return SupportPlate.Section.a;
             else
