@@ -89,8 +89,8 @@ namespace SteelFrameConnectionElements.Connector
         {
             if (this.DoubleConnector == true)
                 return this.GetBeamSideLeg() -(this.FGage - this.SupportPlate.tp) / (this.DoubleConnector ? 2 : 1);
-            // A single angle keeps whatever LeV was last written to FAngleBeam.
-            return this.FAngleBeam.LeV;
+            // A single angle uses the LeV the user set, which the support angle holds.
+            return this.FAngleSupport.LeV;
         }
 
         private void SetLeH(double Value)
