@@ -96,6 +96,9 @@ namespace SteelFrameConnectionElements.Connector
                                             FilletArrangeType.Lateral, FilletArrangeType.BottomLateral,
                                             FilletArrangeType.Full, FilletArrangeType.TopLateral
                                         };
+                AngleBeam.SideFillet = 0;
+                AngleBeam.TopFillet = 0;
+                AngleBeam.BottomFillet = 0;
                 if (oArrangeLat.Contains(m_weldArrangeType))
                 {
                     AngleBeam.SideFillet = AngleBeam.L;
