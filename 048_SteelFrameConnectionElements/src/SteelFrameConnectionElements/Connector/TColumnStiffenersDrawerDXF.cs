@@ -119,9 +119,10 @@ namespace SteelFrameConnectionElements.Connector
         private RDrawOffset GetDrawDoublerOffset()
         {
             // The horizontal offset uses the k distance of the flange this view is drawn from. The
-            // doubler's centre sits half of its thickness plus the web thickness toward the back;
-            // with tw = 10 and thickness 8 that is -9.
-            return new RDrawOffset(m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? -m_columnSection.kTop : -m_columnSection.kBot, -(m_doublerGeometry.Thickness + m_columnSection.tw) / 2, m_doublerVerticalOffset);
+            // doubler's centre sits half of its thickness plus the web thickness toward the front;
+            // with tw = 10 and thickness 8 that is 9. Doublers on both sides start from the back
+            // one, since the second plate is drawn one web plus one plate further on.
+            return new RDrawOffset(m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? -m_columnSection.kTop : -m_columnSection.kBot, (m_doublerGeometry.Location == WebDoublerLocation.BothSide ? -1 : 1) * (m_doublerGeometry.Thickness + m_columnSection.tw) / 2, m_doublerVerticalOffset);
         }
 
         private void DrawTransverseStiffener(RStiffenerGeometry Geometry, RWeldInfo WeldInfo, bool DrawTopView, bool hasBottomView)
