@@ -52,6 +52,11 @@ namespace SteelFrameConnectionElements.Connector
         private TConnectorTemplateDXFOld m_connectorTemplateDxfOld = null;
 
         /// <summary>
+        /// Dxf file the drawing template was built for
+        /// </summary>
+        private IDxf m_templateDxf = null;
+
+        /// <summary>
         /// Flag for included the support view or not
         /// </summary>
         private bool m_includeSupportSide;
@@ -296,7 +301,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="Y"></param>
         private void POnGetDxfEccentricityTopViewExecute(out double X, out double Y)
         {
-            GetDxfEccentricityLateralView(out X, out Y);
+            GetDxfEccentricityTopView(out X, out Y);
         }
 
         /// <summary>
@@ -773,12 +778,12 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="Dxf">Dxf File</param>
         protected void UpdateDxf(IDxf Dxf)
         {
-            // Only the first call builds the template. A later call returns here even when it
-            // passes a different Dxf, so the template made from the first Dxf is kept and later
-            // Dxf arguments are not handed to it. Every member that reads
+            // The template is built on the first call and rebuilt when a different Dxf is
+            // passed; a later call with the same Dxf returns here. Every member that reads
             // m_connectorTemplateDxfOld needs this method to have run first; before that the field
             // is null.
-            if (m_connectorTemplateDxfOld != null) return;
+            if (m_connectorTemplateDxfOld != null && ReferenceEquals(m_templateDxf, Dxf)) return;
+            m_templateDxf = Dxf;
 
             // The template draws nothing itself. Each delegate wired below forwards to a private
             // handler, which calls the abstract or virtual member that a subclass overrides. This
