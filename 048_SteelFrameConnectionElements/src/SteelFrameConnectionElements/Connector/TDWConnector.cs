@@ -544,13 +544,14 @@ namespace SteelFrameConnectionElements.Connector
         {
             get
             {
-                // The thickness is stored on the top extension plate and read from there by every
-                // drawing routine.
+                // The thickness is stored on both extension plates and read from the top one by
+                // every drawing routine.
                 return m_topExtensionPlate.tp;
             }
             set
             {
                 m_topExtensionPlate.tp = value;
+                m_bottomExtensionPlate.tp = value;
             }
         }
 
