@@ -326,13 +326,13 @@ namespace SteelFrameConnectionElements.Connector
     {
       if (!this.IsValidExtentionPlate())
         return;
-      Dxf.PushAttrib();
+      Dxf.PushAll();
       this.SetWeldedProperties(Dxf);
       Dxf.Translate(0.0, this.HorizontalEccentricity);
       // The leader and the weld arrow share the common point on the support flange edge.
       Dxf.cdxfLeader(new xyz[2]{new xyz(0.2 * this.SupportPlate.Section.bf, -this.SupportPlate.Section.d / 2.0 + this.SupportPlate.Section.tf), this.GetTopSupportSideCommonPoint()});
       dxfWeldFilletBasic(Dxf, new xyz[2]{this.GetTopSupportSideArrowPointTop(), this.GetTopSupportSideCommonPoint()}, this.Location, 560, 3);
-      Dxf.PopAttrib();
+      Dxf.PopAll();
     }
 
     protected override double GeConnectorVerticalEccentricity()
