@@ -68,15 +68,14 @@ namespace SteelFrameConnectionElements.Connector
             DrawHeadTee(LineStyles.Continuous);
 
             // Setback strictly between tf and d puts the bolt face inside the fillet or stem, so
-            // those parts split into solid and hidden pieces. When Setback equals tf exactly, no
-            // branch matches and only the flange is drawn.
+            // those parts split into solid and hidden pieces.
             if (Setback < d && Setback > tf)
             {
                 DrawTeeBCForBCW_DrawAnglesWithSetback(Setback);
                 DrawTeeBCForBCW_DrawStickWithSetback(Setback);
             }
-            // Setback below the flange thickness means everything past the flange is hidden.
-            if (Setback < tf)
+            // Setback at or below the flange thickness means everything past the flange is hidden.
+            if (Setback <= tf)
             {
                 DrawAnglesTee(LineStyles.Dashed);
                 DrawStickTee(LineStyles.Dashed);
