@@ -389,7 +389,7 @@ namespace SteelFrameConnectionElements.Connector
             if (FEndPlateSupport.PlateType == ConnectionTypes.Welded)
             {
                 FEndPlateSupport.b = FEndPlateWidth;
-                FEndPlateSupport.SideFillet = FEndPlateSupport.L;
+                FEndPlateSupport.SideFillet = 2 * FEndPlateSupport.L;
                 FEndPlateSupport.TopFillet = 0.0;
                 FEndPlateSupport.BottomFillet = 0.0;
             }
