@@ -74,7 +74,7 @@ namespace SteelFrameConnectionElements.Connector {
                 // OnDxfVariable entry (515 here).
                 Dim.DrawInX(TopFPLength, 5 * UnitSystem.Length.In);
             } else {
-                Dim.DrawInX(TopFPLength, 5 * UnitSystem.Length.In, OnDxfVariable, 0, 515);
+                Dim.DrawInX(TopFPLength, 5 * UnitSystem.Length.In, OnDxfVariable, (int)Location, 515);
             }
             Dxf.PopMatrix();
         }
