@@ -161,7 +161,7 @@ namespace SteelFrameConnectionElements.Connector
             if (this.IsColumnSplice)
             {
                 //Calculation of filler influence on breaking length of a packing plate
-                double PSUM = (1.0 - 0.4 * (FillerThickness - 0.25 * GlobalUnitSystem.Length.In)); //Reduction Factor
+                double PSUM = (1.0 - 0.4 * (FillerThickness - 0.25 * GlobalUnitSystem.Length.In) / GlobalUnitSystem.Length.In); //Reduction Factor
                 // Uses the thicker beam flange. With inch lengths, t = 0.5 and tf = 0.5 give 1 /
                 // (1 + 0.5 / 1.0) = 0.667.
                 double BreakingLengthRatio1 = 1.0 / (1.0 + FillerThickness /
