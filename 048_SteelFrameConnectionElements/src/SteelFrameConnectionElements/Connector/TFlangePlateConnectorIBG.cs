@@ -97,7 +97,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 d3d.RotateAboutY(90);
                 // The end weld sits at the plate length plus half the girder flange width.
-                d3d.Translate(-TopFlangePlateWidth / 2, BeamPlate.Section.d / 2, TopFlangePlateLength + SupportPlate.Section.bf / 2);
+                d3d.Translate(-TopFlangePlateWidth / 2, BeamPlate.Section.d / 2 + VerticalEccentricity, TopFlangePlateLength + SupportPlate.Section.bf / 2);
                 d3d.DrawWeldFillet(TopFlangePlateBeamWeldSize, TopFlangePlateWidth, 0, false);
                 // Full adds a longitudinal weld over the part of the plate beyond the weld
                 // setback.
