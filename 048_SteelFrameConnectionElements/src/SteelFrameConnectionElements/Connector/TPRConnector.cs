@@ -705,9 +705,12 @@ public abstract class TPRConnector : TConnectorDXF
             DrawBeamSideDrawWelded(d3d);
         }
 
-        // After the flip the welded routine always runs, even for a bolted beam side.
+        // After the flip the welded routine runs again only for a welded beam side.
         d3d.RotateAboutX(180.0);
-        DrawBeamSideDrawWelded(d3d);
+        if (PRConnectorBeam.PlateType != ConnectionTypes.Bolted)
+        {
+            DrawBeamSideDrawWelded(d3d);
+        }
         d3d.PopMatrix();
     }
 
@@ -1021,12 +1024,11 @@ public abstract class TPRConnector : TConnectorDXF
         {
             if (PRConnectorBeam.PlateType == ConnectionTypes.Bolted)
             {
-                // The extra gauge term uses the support column count and support SpaH2, not the
-                // beam ones, so beam and support layouts are tied here.
+                // The extra gauge term uses the beam column count and beam SpaH2.
                 m_calculedWidthBeamSideConnector = 2.0 * FillPRConnectorBeamMomentTeeLeH() + PRConnectorBeamSpaH + 2.0 *
-                                                   (PRConnectorSupportNcol == 2
+                                                   (PRConnectorBeamNcol == 2
                                                        ? 0.0
-                                                       : PRConnectorSupportSpaH2);
+                                                       : PRConnectorBeamSpaH2);
             }
             else
             {
