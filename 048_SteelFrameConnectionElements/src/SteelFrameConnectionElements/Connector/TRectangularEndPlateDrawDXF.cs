@@ -615,7 +615,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                this.DXFButtWeldBasic(Origin, 0, VarName, this.GetWeldGroupDimsWeldType(VarName));
+                this.DXFButtWeldBasic(Origin, this.FLocation, VarName, this.GetWeldGroupDimsWeldType(VarName));
             }
         }
 
