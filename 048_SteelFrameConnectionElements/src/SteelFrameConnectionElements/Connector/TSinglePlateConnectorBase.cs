@@ -332,7 +332,7 @@ namespace SteelFrameConnectionElements.Connector
                 // The horizontal edge distance on the beam removes the skew offset of half the
                 // web-plus-plate thickness and the setback projected by the skew. With no skew and
                 // no setback it equals DistanceBoltLineWeldLine.
-                BeamPlate.LeH = this.DistanceBoltLineWeldLine - (BeamPlate.tp + m_shearPlateBeam.tp / 2) * SinSkew() - BeamPlate.Setback / CosSkew();
+                BeamPlate.LeH = this.DistanceBoltLineWeldLine - (BeamPlate.tp + m_shearPlateBeam.tp) / 2 * SinSkew() - BeamPlate.Setback / CosSkew();
             }
 
         }
@@ -848,6 +848,7 @@ namespace SteelFrameConnectionElements.Connector
                 else
                 {
                     this.m_shearPlateBeam.L = value;
+                    this.m_userLength = value;
                 }
             }
         }
