@@ -229,10 +229,12 @@ namespace SteelFrameConnectionElements.Connector
                 return;
 
             Dxf.PushMatrix();
-                // Only a single plate shifts the bolts; with a double plate they are drawn at the
-                // origin.
+                // Only a single plate shifts the bolts sideways; with a double plate they stay on
+                // the web centreline. Both shift by the vertical eccentricity.
                 if (!this.DoublePlate)
                     Dxf.Translate(-ShearPlateTp / 2, VerticalEccentricity);
+                else
+                    Dxf.Translate(0, VerticalEccentricity);
 
                 dxfBoltsForBeamWeb(Dxf, ShearPlateBeam, ViewType.Front);
                 dxfBoltedInfoForBeamWebFrontal(Dxf, ShearPlateBeam);
