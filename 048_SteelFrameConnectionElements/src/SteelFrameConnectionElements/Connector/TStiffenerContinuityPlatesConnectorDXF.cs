@@ -282,15 +282,17 @@ namespace SteelFrameConnectionElements.Connector
         {
             m_dxf.PushAll();
             m_dxf.StiffenerGeometry();
-            // The cap translation is not pushed, so the plates drawn below start from the cap's
-            // height rather than the view origin.
+            // The cap translation is pushed, so the plates drawn below start from the view origin
+            // rather than the cap's height.
             if (m_isCapPlate)
             {
+                m_dxf.PushMatrix();
                 m_dxf.Translate(0.0, m_verticalEccentricity + m_offsetToColumnTop + m_leverArmDistance/2.0 +
                                      m_stiffenerTransverseConnectorData.PlateThickness/2.0);
                 m_dxf.cdxfGeneralPlate(
                     GetCapPlateStiffenerWidth(),
                     m_stiffenerTransverseConnectorData.PlateThickness);
+                m_dxf.PopMatrix();
             }
            
             // Plates are drawn in front view only on the beam side; otherwise only the cap, if
