@@ -39,9 +39,9 @@ namespace SteelFrameConnectionElements.Connector
         private double GetStiffenerLength(ViewType View)
         {
             double Length = FStiffenerGeometry.Length;
-            // In the lateral view the length is projected by the slope cosine; for length 200 at
+            // In the top view the length is projected by the slope cosine; for length 200 at
             // angle 150 the factor is cos(-30), about 0.866, giving about 173.2.
-            if (View == ViewType.Lateral)
+            if (View == ViewType.Top)
                 Length *= FCosSlopeAngle;
             return Length;
         }
@@ -50,7 +50,7 @@ namespace SteelFrameConnectionElements.Connector
             double length = FStiffenerGeometry.CornerClipLength;
             // The clip length is scaled by the same factor as the length, so the clip stays in
             // proportion on the projected plate.
-            if (View == ViewType.Lateral)
+            if (View == ViewType.Top)
                 length *= FCosSlopeAngle;
             return length;
         }
@@ -182,10 +182,9 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PushAll();
             mDxf.Translate(FStiffenerGeometry.InsertionPoint.x, FStiffenerGeometry.InsertionPoint.y);
             // The stiffener is rotated by its slope minus 180, then moved back by its full length
-            // so its far end sits on the insertion point.
+            // so its far end sits on the insertion point; the rotated plate is drawn at its full
+            // length.
             mDxf.Rotate(FStiffenerGeometry.Angle - 180);
-            // The unprojected length is used here, while the plate itself is drawn with the
-            // projected length.
             mDxf.Translate(-FStiffenerGeometry.Length, FStiffenerGeometry.Thickness / 2);
             DrawStiffener(ViewType.Lateral, 70, OnDxfVariable);
             mDxf.PopAll();
