@@ -72,7 +72,12 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private double GetBoltEdgeDistanceX(double Spacing, int RowCount)
         {
-            double vLv = mTopAngleCleatInfo.Length / 2;
+            return GetBoltEdgeDistanceXForLength(mTopAngleCleatInfo.Length, Spacing, RowCount);
+        }
+
+        private double GetBoltEdgeDistanceXForLength(double Length, double Spacing, int RowCount)
+        {
+            double vLv = Length / 2;
             double vLvToCenter = 0.5d * (RowCount - 1) * Spacing;
             return Math.Max(0, vLv - vLvToCenter);
         }
@@ -104,7 +109,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private double GetBottomBoltLateralViewEdgeDistanceX()
         {
-            return GetBoltEdgeDistanceX(mBottomBoltGroup[0].VerticalSpacing, mBottomBoltGroup[0].RowCount);
+            return GetBoltEdgeDistanceXForLength(mBottomAngleCleatInfo.Length, mBottomBoltGroup[0].VerticalSpacing, mBottomBoltGroup[0].RowCount);
         }
 
         private double GetBottomBoltLateralViewEdgeDistanceY()
