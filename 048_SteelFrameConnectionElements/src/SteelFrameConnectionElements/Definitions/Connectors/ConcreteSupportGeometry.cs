@@ -209,15 +209,15 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
             if (deltax < deltay - MathEx.ZERO)
             {
                 CalculateEffectiveDimsWithCriticalWidth(BPLength, BPWidth, out EffectiveLength, out EffectiveWidth, deltax);
-                // Scaling from the width can make the length larger than the support length, so
-                // the length is then taken as the limiting axis.
-                if (MathEx.IsGreaterThan(EffectiveLength, Math.Abs(maxY - minY)))
+                // Scaling from the width can make the length larger than the plate plus twice the
+                // free edge along Y, so the length is then taken as the limiting axis.
+                if (MathEx.IsGreaterThan(EffectiveLength, BPLength + 2.0 * deltay))
                     CalculateEffectiveDimsWithCriticalLength(BPLength, BPWidth, out EffectiveLength, out EffectiveWidth, deltay);
             }
             else
             {
                 CalculateEffectiveDimsWithCriticalLength(BPLength, BPWidth, out EffectiveLength, out EffectiveWidth, deltay);
-                if (MathEx.IsGreaterThan(EffectiveWidth, Math.Abs(maxX - minX)))
+                if (MathEx.IsGreaterThan(EffectiveWidth, BPWidth + 2.0 * deltax))
                     CalculateEffectiveDimsWithCriticalWidth(BPLength, BPWidth, out EffectiveLength, out EffectiveWidth, deltax);
             }
 
