@@ -123,7 +123,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         #region Private functions
         private bool GetIsValid()
         {
-            return m_coordinates != null && m_coordinates != null;
+            return m_coordinates != null && m_coordinates() != null;
         }
 
         private double GetLengthOnSupport()
@@ -975,7 +975,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         private double GetBeamT()
         {
             if (IsBuiltUpI())
-                return m_taperedInitialDepth - m_section.tfTop - m_section.tfBot;
+                return GetBeamInitialDepth() - m_section.tfTop - m_section.tfBot;
             return m_section.T;
         }
 
