@@ -137,7 +137,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                     m_curves.Add(rClip.ToArray());
                 }
             }
-            // Marks the cache as built. No code path shown ever resets this flag to false.
+            // Marks the cache as built. Adding an opening resets this flag to false.
             m_validCurves = true;
         }
 
@@ -206,7 +206,11 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
             }
             // Null inputs and shapes with 3 points or fewer are skipped without any error.
             if (opening != null && opening.Length > 3)
+            {
                 m_openings.Add(opening);
+                m_curves.Clear();
+                m_validCurves = false;
+            }
         }
     }
 
