@@ -59,8 +59,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
 
         private MathXYZ.xyz[,] GetSectionI2CWelds()
         {
-            MathXYZ.xyz[,] Coordinates ={ {new MathXYZ.xyz(WebThickness, Depth/2 - SectionIK), new MathXYZ.xyz(WebThickness, -Depth/2 + SectionIK)},
-                                              {new MathXYZ.xyz(-WebThickness, Depth/2 - SectionIK), new MathXYZ.xyz(-WebThickness, -Depth/2 + SectionIK)},
+            MathXYZ.xyz[,] Coordinates ={ {new MathXYZ.xyz(WebThickness/2, Depth/2 - SectionIK), new MathXYZ.xyz(WebThickness/2, -Depth/2 + SectionIK)},
+                                              {new MathXYZ.xyz(-WebThickness/2, Depth/2 - SectionIK), new MathXYZ.xyz(-WebThickness/2, -Depth/2 + SectionIK)},
                                               { new MathXYZ.xyz(-TopFlangeLength / 2, Depth / 2), new MathXYZ.xyz(TopFlangeLength/2, Depth/2)},
                                               { new MathXYZ.xyz(-BotFlangeLength / 2, -Depth / 2), new MathXYZ.xyz(BotFlangeLength/2, -Depth/2)},
                                               {new MathXYZ.xyz(-TopFlangeLength / 2, Depth / 2 - SectionIK), new MathXYZ.xyz(-SectionIK1, Depth/2 - SectionIK)},
@@ -112,14 +112,13 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
             //Demo of the use of ellipse - Apply just to curved shapes such as HSS Round (tube and pipe)
             MathXYZ.xyz[] CircleArray = MathXYZ.EllipsePoints.Points(this.Radius, this.Radius, 0, 360);
 
-            // The second dimension is the number of points, so odd indexes and the last ones stay
-            // default. Any code that reads this array must cope with those empty slots.
-            MathXYZ.xyz[,] Coordinates = new MathXYZ.xyz[2, CircleArray.Length];
+            // The first dimension is the number of segments, the second holds start and end.
+            MathXYZ.xyz[,] Coordinates = new MathXYZ.xyz[(CircleArray.Length - 1) / 2, 2];
             // Pairs point i with point i + 2. The loop stops before i + 2 would run past the end.
             for (int i = 0; i < CircleArray.Length - 2; i += 2)
             {
-                Coordinates[0, i] = CircleArray[i];
-                Coordinates[1, i] = CircleArray[i + 2];
+                Coordinates[i / 2, 0] = CircleArray[i];
+                Coordinates[i / 2, 1] = CircleArray[i + 2];
             }
 
             return Coordinates;
