@@ -55,9 +55,8 @@ namespace SteelFrameConnectionElements.Definitions.Graphics
         {
             get
             {
-                // The top row of the centre and right columns is shifted vertically by the
-                // second-column delta, so the right column shares the centre column's vertical
-                // shift.
+                // The top row of the centre column is shifted vertically by the second-column
+                // delta, and the right column by the third-column delta.
                 return new xyz(m_topCenterHorizontalOffset, m_secondColumnVerticalDelta);
             }
         }
@@ -66,7 +65,7 @@ namespace SteelFrameConnectionElements.Definitions.Graphics
         {
             get
             {
-                return new xyz(m_topRightHorizontalOffset, m_secondColumnVerticalDelta);
+                return new xyz(m_topRightHorizontalOffset, m_thirdColumnVerticalDelta);
             }
         }
 
