@@ -200,8 +200,8 @@ namespace SteelFrameConnectionElements.Definitions
 
         private RStiffenerGeometry GetDiagonal()
         {
-            // Diagonal runs to the far flange at x = tfTop - d at the top left height.
-            var tmpPoint = new xyz(m_columnSection.tfTop - m_columnSection.d, GetTopLeftBeamPoint().y);
+            // Diagonal runs to the far flange at x = tfBot - d at the top left height.
+            var tmpPoint = new xyz(m_columnSection.tfBot - m_columnSection.d, GetTopLeftBeamPoint().y);
 
             return GetStiffenerGeometry(GetBottomRightBeamPoint(), tmpPoint,
                                          m_diagonalWidth, m_diagonalThickness,
