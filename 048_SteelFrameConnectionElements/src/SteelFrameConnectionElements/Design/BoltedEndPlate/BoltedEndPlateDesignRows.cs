@@ -704,7 +704,7 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
 						foreach (ResistancesList resistance in m_resistances)
 							m_minimumEffective = Resistance.Minimum(m_minimumEffective, resistance.Effective);
 					}
-					return (Resistance) m_minimumEffective;
+					return m_minimumEffective ?? new Resistance();
 				}
 			}
 
