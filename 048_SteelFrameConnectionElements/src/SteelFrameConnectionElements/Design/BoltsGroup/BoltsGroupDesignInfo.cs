@@ -115,8 +115,8 @@ using ConnectionDesignFramework.Database;
             if (bolts.Count < 2)
                 return;
 
-            // Line keys within 1 mm of each other count as equal, but the hash uses the exact
-            // value, so near-equal keys only merge when their hashes collide.
+            // Line keys within 1 mm of each other count as equal; the hash is constant, so
+            // near-equal keys always merge.
             Dictionary<double, SortedList<double, DPoint2d>> sortedData = new Dictionary<double, SortedList<double, DPoint2d>>(new DistanceEqualityComparer(1 * GlobalUnitSystem.Length.mm));
             
             // set up sorted pre-sorted data
@@ -218,7 +218,7 @@ using ConnectionDesignFramework.Database;
 
             public int GetHashCode(double obj)
             {
-                return obj.GetHashCode();
+                return 0;
             }
         }
         
@@ -276,9 +276,9 @@ using ConnectionDesignFramework.Database;
             switch (this.ArrangementType)
             {
                 case ArrangementType.Matrix:
-                    // Does not subtract the bolts skipped by staggering, so this can differ from
+                    // Subtracts the bolts skipped by staggering, so this matches
                     // GetBoltCoordinates().Count.
-                    return this.Ncol * this.Nrow;
+                    return this.IsStaggered() ? (this.Ncol * this.Nrow + 1) / 2 : this.Ncol * this.Nrow;
                 
                 case ArrangementType.Custom:
                     return this.CustomBolts.Count;
