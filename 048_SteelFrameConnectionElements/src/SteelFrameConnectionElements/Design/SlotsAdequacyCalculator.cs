@@ -35,9 +35,9 @@ namespace SteelFrameConnectionElements.Design
         {
             bool slotsAdequate;
 
-            // The moment rules apply only to column splices carrying a positive in-plane moment;
-            // every other case, including a negative moment, uses the shear rules.
-            if (plateSlotsAdequacyInfo.SupportPositionType == JointType.ColumnSplice && inPlaneMoment > MathEx.ZERO)
+            // The moment rules apply only to column splices carrying a non-zero in-plane moment;
+            // every other case uses the shear rules.
+            if (plateSlotsAdequacyInfo.SupportPositionType == JointType.ColumnSplice && Math.Abs(inPlaneMoment) > MathEx.ZERO)
                 slotsAdequate = SlottedHolesAdequateForMomentConnectionLoads(axial, shear, inPlaneMoment, plateSlotsAdequacyInfo.PlateType,
                                                                              plateSlotsAdequacyInfo.VertSlot, position);
             else
