@@ -45,9 +45,11 @@ namespace SteelFrameConnectionElements.Drawing.Brace
             {
                 // The second channel is shifted across the gusset and both separations, then
                 // mirrored so the two backs face the plate.
+                Dxf.PushAll();
                 Dxf.Translate(2*GetReinforcementSeparation()+GussetPlate.tp, 0.0);
                 Dxf.FlipHorizontal();
                 DrawDxfMemberFrontView_DrawSingleC(Dxf);
+                Dxf.PopAll();
             }
         }
 
