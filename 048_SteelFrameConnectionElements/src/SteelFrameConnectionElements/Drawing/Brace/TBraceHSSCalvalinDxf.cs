@@ -146,8 +146,10 @@ namespace SteelFrameConnectionElements.Drawing.Brace
             // Two 90° arcs, the second mirrored, make up the two curved plates on opposite sides
             // of the tube.
             Dxf.dxfCurvedPlate(sec.d, ReinforcementThickness, 90);
+            Dxf.PushMatrix();
             Dxf.FlipHorizontal();
             Dxf.dxfCurvedPlate(sec.d, ReinforcementThickness, 90);
+            Dxf.PopMatrix();
             Dxf.PopAttrib();
         }
 
