@@ -34,12 +34,13 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         }
 
         /// <summary>
-        /// Drawn turned -90 degrees inside an attribute push; the matrix is not saved, so the turn
-        /// stays in effect afterwards.
+        /// Drawn turned -90 degrees inside an attribute push; the matrix is saved and restored, so
+        /// the turn ends with the drawing.
         /// </summary>
         public void dxfTaperedISectionFrontal(double BfTop, double BfBot, double Tw, double Length, double BrokenX, double BrokenY, bool LittleFlangeDashed)
         {
             this.PushAttrib();
+            this.PushMatrix();
             this.Rotate(-90);
             dxfMemberBeamBase(Length, dxfTaperedISectionFrontal_GetMaxWidth(BfTop, BfBot), BrokenX, BrokenY);
 
@@ -67,6 +68,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
                 this.PopAttrib();
             }
 
+            this.PopMatrix();
             this.PopAttrib();
         }
 
