@@ -24,8 +24,8 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.End();
 
             // top horizontal side
-            cdxfGeneralPlateCut_DrawTopLine(XSide, YSide, brokenLineTop, .1);
-            cdxfGeneralPlateCut_DrawBotLine(XSide, YSide, brokenLineBottom, .1);
+            cdxfGeneralPlateCut_DrawTopLine(XSide, YSide, brokenLineBottom, .1);
+            cdxfGeneralPlateCut_DrawBotLine(XSide, YSide, brokenLineTop, .1);
 
             // Line in Middle X
             this.PushAttrib();
