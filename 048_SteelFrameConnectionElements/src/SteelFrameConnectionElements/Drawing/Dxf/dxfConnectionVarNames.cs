@@ -99,7 +99,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         public const int ConnectorSectionL = 57;
         public const int ConnectorSectionLLength = 58;
-        public const int ConnectorSectionT = 58;
+        public const int ConnectorSectionT = 59;
         public const int ConnectorSectionTLength = 60;
 
         /// <summary>
