@@ -36,8 +36,12 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
 
         private bool m_innerCutsAssigned;
 
+        private double m_connectedLength;
+
+        private double m_braceSkewAngle;
+
         /// <summary>
-        /// Rebuilds every point from the stored offsets, which also resets any cut vertices set by
+        /// Rebuilds every point from the stored offsets and reapplies the external cut recorded by
         /// HasExternalCut. Throws if the column-side cuts were never defined.
         /// </summary>
         private void CreateBaseGeometry()
@@ -52,6 +56,16 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
             m_points[4] = new xyz((m_cutToFlangeSide + m_lengthOnRightBeam), m_horizontalAxisOffset);
             m_points[5] = new xyz(m_cutToFlangeSide, m_horizontalAxisOffset);
             m_points[6] = new xyz(m_cutToFlangeSide, m_cutToWebSide);
+            if (m_considerExternalCut)
+                ApplyExternalCut();
+        }
+
+        private void ApplyExternalCut()
+        {
+            var sinSkew = MathEx.SinDeg(m_braceSkewAngle);
+            var cosSkew = MathEx.CosDeg(m_braceSkewAngle);
+            CreateFrontBeamCutVertex(m_connectedLength, cosSkew, sinSkew);
+            CreateRightBeamCutVertex(m_connectedLength, cosSkew, sinSkew);
         }
 
         /// <summary>
@@ -152,16 +166,14 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
         }
 
         /// <summary>
-        /// Sets the cut vertices from the current m_points. These are overwritten the next time
-        /// Geometry or IsGeometryValid calls CreateBaseGeometry.
+        /// Records the external cut. The cut vertices are set each time Geometry or
+        /// IsGeometryValid calls CreateBaseGeometry.
         /// </summary>
         public void HasExternalCut(double connectedLength, double braceSkewAngle)
         {
             m_considerExternalCut = true;
-            var sinSkew = MathEx.SinDeg(braceSkewAngle);
-            var cosSkew = MathEx.CosDeg(braceSkewAngle);
-            CreateFrontBeamCutVertex(connectedLength, cosSkew, sinSkew);
-            CreateRightBeamCutVertex(connectedLength, cosSkew, sinSkew);
+            m_connectedLength = connectedLength;
+            m_braceSkewAngle = braceSkewAngle;
         }
 
         public bool IsGeometryValid
