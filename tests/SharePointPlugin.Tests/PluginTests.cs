@@ -280,6 +280,22 @@ namespace SharePointPlugin.Tests
         }
 
         [Fact]
+        public void YammerPosts_OfAProductWithoutAGroup_AreNotThoseOfThePreviousProductsGroup()
+        {
+            using (YammerServer yammer = new YammerServer())
+            {
+                IPluginCA plugin = StartWithYammer(yammer, new KeyValuePair<string, string>("YammerFileID", "9001"));
+                yammer.AddGroup(501, "Structural users");
+                yammer.AddFile(9001, "1001_Structural,501");
+                yammer.Post(2, 501, "Which bolt grade?");
+
+                plugin.GetYammerGroupProductMapping("1001");
+                plugin.GetYammerGroupProductMapping("1003");
+                Assert.Empty(plugin.getYammerData());
+            }
+        }
+
+        [Fact]
         public void YammerAccessToken_ComesFromTheHostAndIsClearedWhenMissing()
         {
             IPluginCA plugin = Start();
