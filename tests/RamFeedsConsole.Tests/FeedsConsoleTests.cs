@@ -69,6 +69,23 @@ namespace RamFeedsConsole.Tests
         }
 
         [Fact]
+        public void FeedManager_ReadsChannelAndItemDescriptions_AgainOnASecondLoad()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(file, "<rss version=\"2.0\"><channel><title>News</title><description>About</description><link>http://a</link>" +
+                "<item><title>First</title><description><![CDATA[<b>Body</b>]]></description><category>c</category></item></channel></rss>");
+            var manager = new RamRSSFeedMgr();
+
+            foreach (int load in new[] { 1, 2 })
+            {
+                RamRSSFeed feed = manager.GetRssFeedSynch(file);
+                Assert.Equal("2.0|News|About|http://a|1", feed.version + "|" + feed.title + "|" + feed.description + "|" + feed.link + "|" + feed.Count);
+                Assert.Equal("First|<b>Body</b>", feed[0].title + "|" + feed[0].description);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ConsoleRejectsALogFolderThatDoesNotExist()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
