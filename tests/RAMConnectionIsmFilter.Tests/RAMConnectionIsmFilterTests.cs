@@ -84,6 +84,19 @@ namespace RAMConnectionIsmFilter.Tests
         }
 
         [Fact]
+        public void ReadRepository_WithAHyphenInTheOmissionPath_WritesTheLogAtThatPath()
+        {
+            // An empty model, so that no omission is counted (the counts are kept for the process).
+            string log = Path.Combine(Path.GetTempPath(), "Ram-Connection-Omissions.txt"), empty = Path.GetTempFileName();
+            File.Delete(log);
+            IsmEntryPoint.GetIsmApi().ReadRepositoryWithoutUi(empty,
+                typeof(CFilter).Assembly.Location, typeof(CFilter).FullName,
+                "-OmissionPath=\"" + log + "\" -ConsiderLoads=true -SyncMembersAlignment=false -SyncSteelConnections=true");
+            File.Delete(empty);
+            Assert.True(File.Exists(log));
+        }
+
+        [Fact]
         public void Initialize_WithAKeyMissingOrAFlagNotTrueOrFalse_Throws()
         {
             Assert.Throws<KeyNotFoundException>(() => new CFilter().Initialize("-OmissionPath=log.txt -ConsiderLoads=true -SyncMembersAlignment=true"));
