@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using OpenRC;
 using Xunit;
@@ -44,6 +46,30 @@ namespace OpenRC.Tests
             var cases = model.Element("Data").Element("LoadConditions").Elements("LoadCase").ToList();
             Assert.Equal(new[] { "1", "2" }, cases.Select(c => (string)c.Attribute("ID")));
             Assert.Equal("Dead", (string)cases[0].Attribute("Name"));
+        }
+
+        [Fact]
+        public void NumbersAreWrittenWithAPeriod_WhateverTheMachinesCulture()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var writer = new OpenRCWriter();
+                writer.Initialize(path, "tests", "kN-m", "1", "DE");
+                writer.WriteAttribute("Length", 2.5);
+                writer.WriteElement("Depth", 0.75);
+                writer.Save();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            XElement data = XDocument.Load(path).Root.Element("Data");
+            File.Delete(path);
+            Assert.Equal("2.5|0.75", (string)data.Attribute("Length") + "|" + (string)data.Element("Depth"));
         }
     }
 }
