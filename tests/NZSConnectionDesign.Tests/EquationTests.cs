@@ -242,6 +242,28 @@ namespace NZSConnectionDesign.Tests
             Assert.Equal(2 * one, code.DesignPlateCompressiveStrength(100, 10, 250, 300, 1.0, 1.0, 0.5, 2), 6);
         }
 
+        [Fact]
+        public void LongFilletWeldReductionStartsAt110()
+        {
+            // k_l = 1.10 - 0.06*l_w (l_w in m) between 1.7 and 8 m: 5 m gives 0.80 of the short weld's capacity.
+            var code = new DesignCodeNZS(new DesignParametersNZS());
+            Assert.Equal(0.80, code.FilletWeldCapacityPerUnitLength(480, 6, 5000.0) / code.FilletWeldCapacityPerUnitLength(480, 6, 1000.0), 9);
+        }
+
+        [Fact]
+        public void TwoBoltBasePlateAlphaSquaresTheFlangeWidth()
+        {
+            // (2*200^2 - 2*200*20 + 4*100^2)/(4*100*80) = 112000/32000 = 3.5.
+            Assert.Equal(3.5, EqBasePlateISectionWithTwoBoltsAlpha.Calc(200, 20, 100, 80), 9);
+        }
+
+        [Fact]
+        public void OverlapShearCapacityTakesTheStressOnTheOverlappedBraceWidth()
+        {
+            // 0.9*pi/4*(0.58*450*(0.2*200 + 60)*5 + 0.58*450*260*5) = 332082.05 N.
+            Assert.Equal(332082.05, EqKovRHS_CHSShearCapacityOvl100.Calc(0.9, 450, 80, 100, 60, 5, 90, 450, 100, 1, 60, 5, 90), 2);
+        }
+
         private static IEquation[] Logged(Action Run)
         {
             ReferencesStorage.Enabled = true;
