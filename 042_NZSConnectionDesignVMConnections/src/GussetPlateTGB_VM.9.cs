@@ -48,8 +48,8 @@ namespace NZSConnectionDesignVM.Connections
         // when the collection is built, not when the factory is created. Every material list here
         // is restricted to steel.
         mArticleFactoryUBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
-        // End tee sections are limited to rectangular hollow sections.
-        mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT));
+        // End tee sections are limited to tee sections.
+        mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.T));
         mArticleFactoryUBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
         mArticleFactoryUBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
         // A null delegate applies no activity filter, so every weld in the database is listed. The
