@@ -111,7 +111,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			);				mArticleFactoryLLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
 				{
-					if (mDatabase.Sections[Item].Shape != SectionShapes.RCHS)
+					if (mDatabase.Sections[Item].Shape != SectionShapes.T)
 					{
 						return false;
 					}
