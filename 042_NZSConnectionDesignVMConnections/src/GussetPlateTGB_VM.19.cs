@@ -38,9 +38,9 @@ namespace NZSConnectionDesignVM.Connections
                 // list. The same filter is repeated for every plate, angle and splice material
                 // factory.
                 mArticleFactoryLBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
-                // The end tee section list keeps only hollow sections. A change to this filter
+                // The end tee section list keeps only tee sections. A change to this filter
                 // changes which sections the user can pick for property 406.
-                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.HollowSection; });
+                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.T; });
                 mArticleFactoryLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryLBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // Weld and bolt factories get no filter delegate, unlike the material and section
@@ -100,7 +100,7 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Serves property 406 with the hollow-section list built in the constructor.
+            /// Serves property 406 with the tee-section list built in the constructor.
             /// </summary>
             [PropertyArticleItemsValues(406, "LABEL_CAR_00000039", typeof(NZSStrings))]
             public NameImagePair[] LBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
@@ -550,7 +550,7 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The section is kept by name and picked from the hollow-section list of property 406.
+            /// The section is kept by name and picked from the tee-section list of property 406.
             /// </summary>
             [Property(406,
                       "LABEL_CAR_0000005F", typeof(NZSStrings),
