@@ -235,7 +235,7 @@ namespace NZSConnectionDesignVM.Connections {
         mArticleFactoryLRBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
           mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Material);
         mArticleFactoryLRBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
-          mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.CC_UDLG);
+          mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T);
         mArticleFactoryLRBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
           mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Material);
         mArticleFactoryLRBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
