@@ -2149,7 +2149,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetBeamY()
         {
-            double Auxcos = MathEx.CosDeg(Math.Abs(SlopeAngle));
+            double Auxcos = MathEx.DegToRad(Math.Abs(SlopeAngle));
             return (BeamDesignInfo.d / 2) * Math.Sin(GetBetaBeamAngle() + Auxcos) / Math.Sin(GetBetaBeamAngle());
 
         }
