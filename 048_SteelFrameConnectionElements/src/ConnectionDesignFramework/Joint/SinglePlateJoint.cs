@@ -176,12 +176,12 @@ namespace ConnectionDesignFramework.Joint
 
         private void GetMinimumCopedBGCoped(ref double dc1,ref double ct,ref double dc2,ref double cb)
         {
-            // The top cope depth is how far the beam, centred on the girder, reaches past the
-            // girder's clear T region. For example, a 600 mm girder with T 520 and a 400 mm beam
-            // with d 400 gives 100 + 200 − 260 = 40 mm. The bottom uses the opposite sign of the
-            // depth difference.
-            dc1 = Math.Max(0.0, ((SupportSection.Depth - BeamSection.Depth) / 2.0 + BeamSection.d / 2.0 - SupportSection.T / 2.0));
-            dc2 = Math.Max(0.0, -((SupportSection.Depth - BeamSection.Depth) / 2.0) + BeamSection.d / 2.0 - SupportSection.T / 2.0);
+            // The top cope depth is how far the beam, at its vertical alignment offset, reaches
+            // past the girder's clear T region. For example, top aligned, a 600 mm girder with T
+            // 520 and a 400 mm beam with d 400 gives 100 + 200 − 260 = 40 mm. The bottom uses the
+            // opposite sign of the offset.
+            dc1 = Math.Max(0.0, (GetBeamVerticalEccentricityForDrawing() + BeamSection.d / 2.0 - SupportSection.T / 2.0));
+            dc2 = Math.Max(0.0, -GetBeamVerticalEccentricityForDrawing() + BeamSection.d / 2.0 - SupportSection.T / 2.0);
             if (dc1 > MathExtensions.MathEx.ZERO)
                 ct = Math.Max(0.0, GetSupportFlangeFreeLength() - GetLengthToSupportFlanges() - Setback);
             if (dc2 > MathExtensions.MathEx.ZERO)
