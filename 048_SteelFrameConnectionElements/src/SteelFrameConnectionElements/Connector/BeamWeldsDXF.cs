@@ -129,11 +129,11 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawWeldGroupDims(int VarName, xyz[] Origin)
         {
             // Fillet welds get a group dimension callout. Every other type goes through the butt
-            // weld path with location 0.
+            // weld path, with the same location.
             if (GetWeldGroupDimsWeldType(VarName) == WeldTypeDraw.Fillet)
                 DrawWeldGroupDimsFilletWeld(VarName, Origin);
             else
-                DXFButtWeldBasic(Origin, 0, VarName, GetWeldGroupDimsWeldType(VarName));
+                DXFButtWeldBasic(Origin, m_location, VarName, GetWeldGroupDimsWeldType(VarName));
         }
 
         // Draw welds group dimensions in the FRONT view
