@@ -1005,8 +1005,10 @@ public abstract class TPRConnector : TConnectorDXF
         if (m_pRConnectorBeam.PlateType == ConnectionTypes.Welded)
         {
             m_pRConnectorBeam.SideFillet = PRConnectorLength;
-            // Top and bottom fillets are set only for a full arrangement; otherwise they keep
-            // earlier values.
+            // Top and bottom fillets are set only for a full arrangement; otherwise they are
+            // cleared.
+            m_pRConnectorBeam.BottomFillet = 0.0;
+            m_pRConnectorBeam.TopFillet = 0.0;
             if (m_weldsBeamArrangeF == FilletArrangeType.Full)
             {
                 m_pRConnectorBeam.BottomFillet = m_pRConnectorBeam.b - BeamPlate.Setback - m_pRConnectorWeldSetback;
