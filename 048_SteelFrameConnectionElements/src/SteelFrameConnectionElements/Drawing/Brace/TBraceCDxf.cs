@@ -45,9 +45,11 @@ namespace SteelFrameConnectionElements.Drawing.Brace
             {
                 // Offset across the gusset and both separations before mirroring the second
                 // channel.
+                Dxf.PushAll();
                 Dxf.Translate(2 * GetReinforcementSeparation() + GussetPlate.tp,0.0);
                 Dxf.FlipHorizontal();
                 DrawDxfMemberFrontView_DrawSingleC(Dxf);
+                Dxf.PopAll();
             }
         }
 
