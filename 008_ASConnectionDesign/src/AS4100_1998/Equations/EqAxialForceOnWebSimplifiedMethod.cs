@@ -19,7 +19,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             // logged.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
+                AddEquationToLog("{6} = {7} * ({9}*N) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new[]
                     {
                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+                AddEquationToLog("{6} = {8}*N = {9}*{10} = {5}{11}{5}",
                     new[]
                     {
                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
