@@ -17,14 +17,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Values {10} and {11} are A_e then A_g, so the numbers shown follow the order of
                 // the arguments.
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
-                "ColumnFormFactor", TimesFactor.ToSmartString(), "ColumnGrossShearArea", "ColumnEffectiveShearArea",
+                "ColumnFormFactor", TimesFactor.ToSmartString(), "ColumnEffectiveShearArea", "ColumnGrossShearArea",
                 A_e.ToSmartString(DataType.AreaDouble,"{2}[", "]{2}"), A_g.ToSmartString(DataType.AreaDouble, "{2}[", "]{2}"),
                 Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
-                "ColumnFormFactor",  "ColumnGrossShearArea", "ColumnEffectiveShearArea",
+                "ColumnFormFactor",  "ColumnEffectiveShearArea", "ColumnGrossShearArea",
                 A_e.ToSmartString(DataType.AreaDouble,"{2}[", "]{2}"), A_g.ToSmartString(DataType.AreaDouble, "{2}[", "]{2}"),
                 Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Medium);
             }
