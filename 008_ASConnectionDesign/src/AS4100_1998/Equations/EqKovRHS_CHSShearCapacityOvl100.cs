@@ -21,10 +21,10 @@ public class EqKovRHS_CHSShearCapacityOvl100 : EqEquation
 	{
 		if (MustApplyTimesFactor(TimesFactor))
 		{
-			// The grouping shown here matches Calc: 0.58*f_u1 multiplies only the (100 -
-			// Ov)/100*2*d_1 part, and d_e1 is added outside it. Change the string and the formula
+			// The grouping shown here matches Calc: 0.58*f_u1 multiplies the sum of the (100 -
+			// Ov)/100*2*d_1 part and d_e1. Change the string and the formula
 			// together.
-			AddEquationToLog(@"{6} = {7} * ({8}*π/4*((0.58*{9}*((100 - {10})/100)*2*{11} + {12})*{13}/SinDeg({14}) + 0.58*{15}*(2*{16} + {17}*{18})*{19}/SinDeg({20}))) = {7} * ({21}*π/4*((0.58*{22}*((100 - {23})/100)*2*{24} + {25})*{26}/SinDeg({27}) + 0.58*{28}*(2*{29} + {30}*{31})*{32}/SinDeg({33}))) = {5}{34}{5}", new string[35]
+			AddEquationToLog(@"{6} = {7} * ({8}*π/4*(0.58*{9}*((100 - {10})/100*2*{11} + {12})*{13}/SinDeg({14}) + 0.58*{15}*(2*{16} + {17}*{18})*{19}/SinDeg({20}))) = {7} * ({21}*π/4*(0.58*{22}*((100 - {23})/100*2*{24} + {25})*{26}/SinDeg({27}) + 0.58*{28}*(2*{29} + {30}*{31})*{32}/SinDeg({33}))) = {5}{34}{5}", new string[35]
 			{
 				"~*s~",
 				"~*S~",
@@ -65,7 +65,7 @@ public class EqKovRHS_CHSShearCapacityOvl100 : EqEquation
 		}
 		else
 		{
-			AddEquationToLog(@"{6} = {7}*π/4*((0.58*{8}*((100 - {9})/100)*2*{10} + {11})*{12}/SinDeg({13}) + 0.58*{14}*(2*{15} + {16}*{17})*{18}/SinDeg({19})) = {20}*π/4*((0.58*{21}*((100 - {22})/100)*2*{23} + {24})*{25}/SinDeg({26}) + 0.58*{27}*(2*{28} + {29}*{30})*{31}/SinDeg({32})) = {5}{33}{5}", new string[34]
+			AddEquationToLog(@"{6} = {7}*π/4*(0.58*{8}*((100 - {9})/100*2*{10} + {11})*{12}/SinDeg({13}) + 0.58*{14}*(2*{15} + {16}*{17})*{18}/SinDeg({19})) = {20}*π/4*(0.58*{21}*((100 - {22})/100*2*{23} + {24})*{25}/SinDeg({26}) + 0.58*{27}*(2*{28} + {29}*{30})*{31}/SinDeg({32})) = {5}{33}{5}", new string[34]
 			{
 				"~*s~",
 				"~*S~",
@@ -107,15 +107,15 @@ public class EqKovRHS_CHSShearCapacityOvl100 : EqEquation
 
 	/// <summary>
 	/// Ov is a percentage. At Ov = 100 the 2*d_1 contribution vanishes, leaving
-	/// d_e1*t_1/sin(theta_1) in the first part. Both angles are in degrees, and either angle near 0
+	/// 0.58*f_u1*d_e1*t_1/sin(theta_1) in the first part. Both angles are in degrees, and either angle near 0
 	/// sends its part toward infinity.
 	/// </summary>
 	public static double Calc(double TimesFactor, double phi, double f_u1, double Ov, double d_1, double d_e1, double t_1, double theta_1, double f_u2, double d_2, double c_s, double d_e2, double t_2, double theta_2)
 	{
 		// Example: phi 0.9, f_u 450 for both braces, Ov 80, d 100, d_e 60, t 5, c_s 1, both angles
-		// 90. The first part is (0.58*450*0.2*200 + 60)*5 = 52500. The second part is
-		// 0.58*450*260*5 = 339300. Multiplying the sum by 0.9*π/4 gives ≈ 2.77e5.
-		double num = TimesFactor * (phi * Math.PI / 4.0 * ((0.58 * f_u1 * ((100.0 - Ov) / 100.0) * 2.0 * d_1 + d_e1) * t_1 / MathEx.SinDeg(theta_1) + 0.58 * f_u2 * (2.0 * d_2 + c_s * d_e2) * t_2 / MathEx.SinDeg(theta_2)));
+		// 90. The first part is 0.58*450*(0.2*200 + 60)*5 = 130500. The second part is
+		// 0.58*450*260*5 = 339300. Multiplying the sum by 0.9*π/4 gives ≈ 3.32e5.
+		double num = TimesFactor * (phi * Math.PI / 4.0 * (0.58 * f_u1 * ((100.0 - Ov) / 100.0 * 2.0 * d_1 + d_e1) * t_1 / MathEx.SinDeg(theta_1) + 0.58 * f_u2 * (2.0 * d_2 + c_s * d_e2) * t_2 / MathEx.SinDeg(theta_2)));
 		if (IsLogginActive())
 		{
 			WriteToLog(TimesFactor, phi, f_u1, Ov, d_1, d_e1, t_1, theta_1, f_u2, d_2, c_s, d_e2, t_2, theta_2, num);
@@ -128,7 +128,7 @@ public class EqKovRHS_CHSShearCapacityOvl100 : EqEquation
 	/// </summary>
 	public static double Calc(double phi, double f_u1, double Ov, double d_1, double d_e1, double t_1, double theta_1, double f_u2, double d_2, double c_s, double d_e2, double t_2, double theta_2)
 	{
-		double num = phi * Math.PI / 4.0 * ((0.58 * f_u1 * ((100.0 - Ov) / 100.0) * 2.0 * d_1 + d_e1) * t_1 / MathEx.SinDeg(theta_1) + 0.58 * f_u2 * (2.0 * d_2 + c_s * d_e2) * t_2 / MathEx.SinDeg(theta_2));
+		double num = phi * Math.PI / 4.0 * (0.58 * f_u1 * ((100.0 - Ov) / 100.0 * 2.0 * d_1 + d_e1) * t_1 / MathEx.SinDeg(theta_1) + 0.58 * f_u2 * (2.0 * d_2 + c_s * d_e2) * t_2 / MathEx.SinDeg(theta_2));
 		if (IsLogginActive())
 		{
 			WriteToLog(1.0, phi, f_u1, Ov, d_1, d_e1, t_1, theta_1, f_u2, d_2, c_s, d_e2, t_2, theta_2, num);
