@@ -931,7 +931,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
                     if (m_minimumEffective == null)
                         foreach (ResistancesList list in m_resistances)
                             m_minimumEffective = Resistance.Minimum(m_minimumEffective, list.Effective);
-                    return m_minimumEffective.Value;
+                    return m_minimumEffective ?? new Resistance();
                 }
             }
 
