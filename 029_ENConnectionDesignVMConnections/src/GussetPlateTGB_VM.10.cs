@@ -31,10 +31,10 @@ namespace ENConnectionDesignVM.Connections
                 mArticleFactoryUBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Metal);
 
-                // The tee section list is limited to the SquareHSS shape. The predicate looks each
+                // The tee section list is limited to the tee shape. The predicate looks each
                 // candidate key up again in mDatabase.Sections.
                 mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.HSSSquare);
+                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.T);
 
                 // Material factories filter on MaterialType == Metal. Each list gets its own
                 // factory instance even though the predicates are identical.
