@@ -419,7 +419,7 @@ namespace ENConnectionDesignVM.Connections
                 });
                 mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.I;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.T;
                 });
                 mArticleFactoryLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {
