@@ -349,10 +349,10 @@ namespace ENConnectionDesignVM.Connections
                     {
                         return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
-                // Offers only sections whose shape is WeldedSQHollowBox.
+                // Offers only sections whose shape is T.
                 this.mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.WeldedSQHollowBox;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.T;
                     });
                 this.mArticleFactoryURBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                     {
