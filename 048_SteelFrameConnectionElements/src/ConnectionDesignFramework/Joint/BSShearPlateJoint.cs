@@ -812,11 +812,11 @@ namespace ConnectionDesignFramework.Joint
 		switch (location)
 		{
 			case BeamWebLocation.Left:
-				// The grip is the web plus one or two plate thicknesses. Washers and fillers are
-				// not added.
-				return (DoublePlate ? 2 : 1) * PlateThickness + m_leftBeamSection.tw;
+				// The grip is the web plus one or two plate thicknesses and the fillers of that
+				// side. Washers are not added.
+				return (DoublePlate ? 2 : 1) * PlateThickness + m_leftBeamSection.tw + (HasLeftFiller() ? 2 * GetFillerThickness() : 0.0);
 			case BeamWebLocation.Right:
-				return (DoublePlate ? 2 : 1) * PlateThickness + m_rightBeamSection.tw;
+				return (DoublePlate ? 2 : 1) * PlateThickness + m_rightBeamSection.tw + (HasRightFiller() ? 2 * GetFillerThickness() : 0.0);
 			default:
 				// Only reached if an undefined enum value is passed.
 				throw new ArgumentException();
