@@ -405,7 +405,9 @@ namespace ConnectionDesignFramework.Joint
         {
             if (IsBeamRectangular())
             {
-                return CalculatedBoltColumns();
+                // Rows sit on two opposite sides; bolts on four sides are reported as one column
+                // holding every bolt.
+                return ConsiderBoltsOnFourSides() ? 1 : 2;
             }
 
             // Bolts on a circular plate are reported as a single column holding every bolt.
@@ -416,7 +418,7 @@ namespace ConnectionDesignFramework.Joint
         {
             if (IsBeamRectangular())
             {
-                return CalculatedBoltRows();
+                return ConsiderBoltsOnFourSides() ? 2 * CalculatedBoltRows() + 2 * CalculatedBoltColumns() : CalculatedBoltRows();
             }
 
             return m_boltsData.BoltsNumber;
