@@ -409,7 +409,7 @@ namespace SteelFrameConnectionElements.Connector
             // For example, bfTop 200 with a weld size of 8 gives 168. For bolted plates the setter
             // ignores this value and uses the bolt layout instead.
             TopFlangePlateWidth = BeamPlate.Section.bfTop - 4 * TopFlangePlateBeamWeldSize;
-            BottomFlangePlateWidth = BeamPlate.Section.bfBot + 4 * TopFlangePlateBeamWeldSize;
+            BottomFlangePlateWidth = BeamPlate.Section.bfBot + 4 * BottomFlangePlateBeamWeldSize;
         }
 
         /// <summary>
