@@ -219,7 +219,7 @@ namespace ConnectionDesignFramework.Joint
 					BoltInfoStartPoint(),
 					BoltInfoDistanceX(),
 					BoltInfoDistanceY(),
-					m_boltInfo.Rows * m_boltInfo.Cols
+					!IsMemberRectangular() ? m_boltInfo.BoltsNumberForCircularArray : 2 * m_boltInfo.Cols + (m_boltInfo.BoltOnFourSides ? 2 * m_boltInfo.Rows : 0)
 				   );
 			}
 			finally
