@@ -516,15 +516,17 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private int BoltsColumnForPartsReport()
         {
+            // A rectangular plate holds two rows of columns, and bolts on four sides are reported
+            // as one column holding every bolt.
             if (IsColumnRectangular())
-                return m_boltsData.Cols;
+                return m_boltsData.BoltsOnFourSides ? 1 : m_boltsData.Cols;
             return 1;
         }
 
         private int BoltsRowForPartsReport()
         {
             if (IsColumnRectangular())
-                return m_boltsData.Rows;
+                return m_boltsData.BoltsOnFourSides ? 2 * m_boltsData.Cols + 2 * m_boltsData.Rows : 2;
             return m_boltsData.BoltsNumber;
         }
         /// <summary>
