@@ -1348,9 +1348,9 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetBeamY()
         {
-            var num = MathEx.CosDeg(Math.Abs(this.SlopeAngle));
-            // The cosine of the slope is added to the angle beta in radians. The result feeds only
-            // the Y drawing limits.
+            var num = MathEx.DegToRad(Math.Abs(this.SlopeAngle));
+            // The slope in radians is added to the angle beta. The result feeds only the Y drawing
+            // limits.
             return this.m_beamData.Section.d / 2.0 * Math.Sin(this.GetBetaBeamAngle() + num) / Math.Sin(this.GetBetaBeamAngle());
         }
 
@@ -2241,7 +2241,7 @@ namespace ConnectionDesignFramework.Joint
 
         private void Draw3DColumnStiffeners(Id3d d3d)
         {
-            TColumnStiffenersDrawer3D columnStiffenersDrawer = new TColumnStiffenersDrawer3D(d3d, this.SupportSection, this.ColumnFlangePosition, this.CreateTransverseStiffenersGeometry(), this.CreateTransverseWeldInfo(), this.CreateDiagonalWeldInfo(), this.CreateDoublerWeldInfo(), this.CreateDoublerWeldInfo(), this.TransverseStiffenersLocation, this.WebPanelZoneStiffenersType);
+            TColumnStiffenersDrawer3D columnStiffenersDrawer = new TColumnStiffenersDrawer3D(d3d, this.SupportSection, this.ColumnFlangePosition, this.CreateTransverseStiffenersGeometry(), this.CreateTransverseWeldInfo(), this.CreateDiagonalWeldInfo(), this.CreateDoublerWeldInfo(), this.CreateDoublerWebWeldInfo(), this.TransverseStiffenersLocation, this.WebPanelZoneStiffenersType);
             if (this.MorrisStiffenerApplies())
                 columnStiffenersDrawer.AssignMorrisStiffenerGeometryData(this.CreateDiagonalMorrisGeometry(), this.CreateHorizontalMorrisGeometry(), this.CreateMorrisStiffenerInfo().WeldInfo);
             if (this.RibStiffenersExists())
