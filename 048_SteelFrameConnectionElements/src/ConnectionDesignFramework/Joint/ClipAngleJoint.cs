@@ -386,11 +386,11 @@ namespace ConnectionDesignFramework.Joint
             ref double cb)
         {
 
-            // For girder supports, the cope depths assume the beam and girder are centred in
-            // depth. The girder flange thickness sets how far each beam flange has to be cut back.
-            dc1 = Math.Max(0, (this.SupportSection.Depth - this.BeamSection.Depth) / 2 +
+            // For girder supports, the cope depths take the beam at its vertical alignment offset.
+            // The girder flange thickness sets how far each beam flange has to be cut back.
+            dc1 = Math.Max(0, this.GetBeamVerticalEccentricityForDrawing() +
                 this.BeamSection.d / 2 - this.SupportSection.T / 2);
-            dc2 = Math.Max(0, -(this.SupportSection.Depth - this.BeamSection.Depth) / 2 +
+            dc2 = Math.Max(0, -this.GetBeamVerticalEccentricityForDrawing() +
                 this.BeamSection.d / 2 - this.SupportSection.T / 2);
 
             // A cope length is computed only where a cope depth is needed. Otherwise the length
