@@ -1144,9 +1144,9 @@ namespace ConnectionDesignFramework.Joint
 				// developed.
 				if (ConsiderPackingThickness)
 					return false;
-				// Friction factor falls by 0.4 for each unit of filler above 1/4 in; with a 1/2 in
+				// Friction factor falls by 0.4 for each inch of filler above 1/4 in; with a 1/2 in
 				// filler it is 1 - 0.4 * 0.25 = 0.9.
-				double friction = 1 - 0.4 * (FillerThickness - 0.25 * Bentley.Structural.Units.GlobalUnitSystem.Length.In);
+				double friction = 1 - 0.4 * (FillerThickness - 0.25 * Bentley.Structural.Units.GlobalUnitSystem.Length.In) / Bentley.Structural.Units.GlobalUnitSystem.Length.In;
 				// Ratio of one to one plus the filler's share of filler plus the thicker top
 				// flange; a 1/2 in filler on a 1/2 in flange gives 1 / (1 + 0.5) = 0.667.
 				double rapport = 1 / (1 + (FillerThickness / (FillerThickness + Math.Max(TopColumnSection.tfTop, TopColumnSection.tfBot))));
