@@ -190,9 +190,9 @@ namespace SetupPagesLib
             if (_stopwatchEntireInstallRepairTime.IsRunning)
                 _stopwatchEntireInstallRepairTime.Stop();
 
-            // Visibility is read, not IsVisible, so a page hidden by a collapsed parent still
-            // waits until the reset event is set.
-            if ((System.Windows.Visibility)this.WarningPage.Dispatcher.Invoke(new Func<System.Windows.Visibility>(() => this.WarningPage.Visibility)) == System.Windows.Visibility.Visible)
+            // Read from the engine's callback thread; the gate is closed exactly while the warning
+            // page is shown, and it can be checked safely from any thread.
+            if (!_resetWarningHoldProgressEvent.WaitOne(0))
             {
                 _stopwatchEntireInstallRepairTime.Start();
                 //Only wait on Warning page render
