@@ -353,9 +353,7 @@ namespace ConnectionDesignFramework.Joint
 				PlateDescription, PlateDescription,
 				MathEx.IsLessThan(
 					BottomColumnSection.d,
-					TopColumnSection.d) ? MathEx.Round(ERoundingType.RoundUp,
-						0.5 * (TopColumnSection.Depth - BottomColumnSection.Depth) - 0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In,
-						0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In) : 0);
+					TopColumnSection.d) ? GetFillerThickness(TopColumnSection.Depth, BottomColumnSection.Depth) : 0);
 		}
 
 		FlangePlateMembersDrawingInfo CreateBottomColumnFlangePlateMembersDrawingInfo()
@@ -1179,9 +1177,7 @@ namespace ConnectionDesignFramework.Joint
 					// 1/8 in; for example bottom depth 14 in and top 12 in gives 0.5*2 - 0.125 =
 					// 0.875 in, already a multiple of 1/8. The expression is signed, so when the
 					// top column is deeper the result is zero or negative.
-					thickness = MathEx.Round(ERoundingType.RoundUp,
-						0.5 * (BottomColumnSection.Depth - TopColumnSection.Depth) - 0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In,
-						0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In);
+					thickness = GetFillerThickness(BottomColumnSection.Depth, TopColumnSection.Depth);
 					return thickness;
 				}
 
@@ -1195,6 +1191,18 @@ namespace ConnectionDesignFramework.Joint
 				if (value > MathEx.ZERO)
 					m_fillerExists = true;
 			}
+		}
+
+		/// <summary>
+		/// Filler beside the column of depth shallowerDepth facing a column of depth deeperDepth:
+		/// half the depth difference less 1/8 in, rounded up to the next 1/8 in (zero or negative
+		/// when shallowerDepth is the deeper one).
+		/// </summary>
+		private static double GetFillerThickness(double deeperDepth, double shallowerDepth)
+		{
+			return MathEx.Round(ERoundingType.RoundUp,
+				0.5 * (deeperDepth - shallowerDepth) - 0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In,
+				0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In);
 		}
 
 		public bool ExistsBottomFiller
