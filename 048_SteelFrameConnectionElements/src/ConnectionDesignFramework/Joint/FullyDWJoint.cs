@@ -129,7 +129,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private double GetBeamY()
         {
-            double alpha2 = Math.Abs(SlopeAngle) * Math.PI / 180;
+            double alpha2 = MathEx.DegToRad(Math.Abs(SlopeAngle));
             double beamY = m_beamData.Section.d / 2 * Math.Sin(GetBetaBeamAngle() + alpha2) / Math.Sin(GetBetaBeamAngle());
             return beamY;
         }
