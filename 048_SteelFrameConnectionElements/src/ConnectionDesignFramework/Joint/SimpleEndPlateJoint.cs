@@ -39,7 +39,6 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         double? m_endPlateLength;
         double? m_endPlateWidth;
-        bool m_isBeamInsideSupport = true;
         double m_horizontalEccentricity;
         double m_distTopGirder;
         double m_distTopEdge;
