@@ -234,10 +234,6 @@ namespace SteelFrameConnectionElements.Connector
             double result = plateLength;
             // Callers draw a fill plate only when one exists, whether from the separation gap or
             // from a filler thickness, so the length starts as the plate length.
-            if (mTopPlateInfo.FillerThickness > 0)
-            {
-                result = plateLength;
-            }
             // Welded fillers, and bolted fillers marked as developed, extend 1.3 times the plate
             // length. For example, 10 becomes 13. A zero length stays zero.
             if ((connectionType != ConnectionTypes.Bolted) || (connectionType == ConnectionTypes.Bolted & developedFillers))
