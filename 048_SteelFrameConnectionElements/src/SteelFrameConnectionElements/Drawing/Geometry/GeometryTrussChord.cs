@@ -19,7 +19,7 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
                 switch (m_section.Shape)
                 {
                     case SectionShapes.I:
-                        return m_section.tw;
+                        return m_section.bf;
                     case SectionShapes.T2L:
                     case SectionShapes.L:
                         return m_section.Width;
