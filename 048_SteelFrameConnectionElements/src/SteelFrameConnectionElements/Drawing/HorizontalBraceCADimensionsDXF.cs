@@ -208,9 +208,8 @@ namespace SteelFrameConnectionElements.Drawing
 
                     //bolt group space vertical
                     position = new xyz(-x1, y1);
-                    // The spacing offset reads the beam-side vertical spacing, not the
-                    // support-side value.
-                    offset = new xyz(m_angle.BeamSideBoltsSpaV, 0);
+                    // The spacing offset reads the support-side vertical spacing.
+                    offset = new xyz(m_angle.SupportSideBoltsSpaV, 0);
                     m_dxf.dxfConnectionDim(m_onDXFVariable, GetCompleteCommandID(12, m_location), m_location,
                     25, position, offset, 2.0 * m_angle.SupportSideBoltsAngleLeH);
 
