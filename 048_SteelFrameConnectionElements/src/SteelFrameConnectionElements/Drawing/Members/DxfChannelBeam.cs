@@ -258,7 +258,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             dxfSlantedBeam.DrawWebLine(m_section.tw, GetDeltaEndBeam(), LineStyles.Dot);
             m_dxf.PopMatrix();
         }
-        private void DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped()
+        private void DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped(bool bottomView = false)
         {
             // Skipped only when the size is negative, which Math.Abs never gives, so it always
             // draws, even a zero-length piece when the copes match.
@@ -274,7 +274,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             dxfSlantedCutBeam.DrawLeftLine(LineStyles.Dashed);
 
             m_dxf.Translate(0, m_section.bf / 2 - m_section.tw / 2);
-            if (m_coped.ct > m_coped.cb - MathEx.ZERO)
+            if (bottomView ? m_coped.cb > m_coped.ct - MathEx.ZERO : m_coped.ct > m_coped.cb - MathEx.ZERO)
                 dxfSlantedCutBeam.DrawWebLine(m_section.tw, 0, LineStyles.Dashed);
             else
                 dxfSlantedCutBeam.DrawWebLine(m_section.tw, 0, LineStyles.Dot);
@@ -310,7 +310,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             var dxfSlantedBeam = new TDxfDrawSlantedBeam(m_dxf, (m_length - Math.Max(m_coped.ct, m_coped.cb)) * GetCosSlope(), m_section.bf, m_skewAngle);
 
-            if (m_coped.ct > m_coped.cb - MathEx.ZERO)
+            if (m_coped.cb > m_coped.ct - MathEx.ZERO)
                 dxfSlantedBeam.Draw(GetBrokenX(), GetBrokenY());
             else
             {
@@ -324,12 +324,12 @@ namespace SteelFrameConnectionElements.Drawing.Members
             m_dxf.PopMatrix();
         }
         /// <summary>
-        /// Bottom view reuses the top-view cope pieces unchanged, including the top-versus-bottom
-        /// cope choice of line style.
+        /// Bottom view reuses the top-view cope pieces, with the web line style chosen as seen from
+        /// below.
         /// </summary>
         private void DrawBeamBottomViewForCoped()
         {
-            DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped();
+            DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped(bottomView: true);
             DrawBeamTopViewForCopedSMallBeamForCoped();
         }
         #endregion Beam Drawing in Bottom view
