@@ -79,12 +79,11 @@ namespace SteelFrameConnectionElements.Drawing.Members
                     brace.Continuous,
                     false);
 
-                // Only the first angle is doubled in length for continuous braces; this second
-                // angle keeps the single length.
+                // Both angles are doubled in length for continuous braces.
                 m_dxf.Translate(0.0, -brace.AngleLegA - 2 * CtoLDist);
                 m_dxf.FlipVertical();
                 m_dxf.dxfMemberLFlange(
-                    brace.Length,
+                    brace.Continuous ? 2 * brace.Length : brace.Length,
                     brace.AngleLegA,
                     brace.Section.T,
                     false,
