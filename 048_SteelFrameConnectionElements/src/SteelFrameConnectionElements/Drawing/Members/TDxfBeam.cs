@@ -18,6 +18,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         private readonly double m_slopeAngle;
         private readonly SectionIInfo m_section;
         private readonly BuiltUpIFlangePosition m_flangePosition;
+        private double m_dogBoneFlangeWidth;
         /// <summary>
         /// Number of chord segments used to approximate each reduced flange arc, so each arc gets
         /// SEGMENT_COUNT + 1 vertices.
@@ -170,13 +171,14 @@ namespace SteelFrameConnectionElements.Drawing.Members
         }
         private double GetDogBoneTopViewHeightOfSement(int ISegment, RDrawingDogBone DogBone, double RBSRatio)
         {
-            return bfTop - 2d * GetDrawDogBoneTopViewCy(ISegment, DogBone, RBSRatio);
+            return m_dogBoneFlangeWidth - 2d * GetDrawDogBoneTopViewCy(ISegment, DogBone, RBSRatio);
         }
         /// <summary>
         /// Draws the span between the shorter and the longer cope, where only one flange is left.
-        /// The web is drawn solid when the top cope is the longer one and hidden otherwise.
+        /// The web is drawn solid when the cope on the viewed side is the longer one and hidden
+        /// otherwise.
         /// </summary>
-        private void DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped()
+        private void DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped(bool BottomView = false)
         {
             // Abs never returns a negative value, so this guard never returns early. Equal copes
             // still draw a zero-length piece.
@@ -189,7 +191,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 YSide: bfTop, Angle: m_skewAngle);
             dxfSlantedCutBeam.DrawOutLine();
             dxfSlantedCutBeam.DrawLeftLine(LineStyles.Continuous);
-            if (CopedCT > CopedCB - MathEx.ZERO)
+            if (BottomView ? CopedCB > CopedCT - MathEx.ZERO : CopedCT > CopedCB - MathEx.ZERO)
                 dxfSlantedCutBeam.DrawWebLine(tw, 0d, LineStyles.Continuous);
             else
                 dxfSlantedCutBeam.DrawWebLine(tw, 0d, LineStyles.Dashed);
@@ -316,7 +318,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 }
             // Restores the full size after the arc loop so the last vertex is the real far corner.
             // Without this it would be the last segment corner.
-            dxfDrawBeam.AssignNewSize(XSide: MemberLength * CosSlope, YSide: bfTop);
+            dxfDrawBeam.AssignNewSize(XSide: MemberLength * CosSlope, YSide: m_dogBoneFlangeWidth);
             var point3 = dxfDrawBeam.GetBottomRightPoint();
             m_dxf.Vertex(point3.x, point3.y);
         }
@@ -358,7 +360,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 XSide: (MemberLength - System.Math.Max(CopedCT, CopedCB)) * CosSlope,
                 YSide: BuiltupIFlangePosition == BuiltUpIFlangePosition.TopFlange ? bfBot : bfTop,
                 Angle: m_skewAngle);
-            if (CopedCT > CopedCB - MathEx.ZERO)
+            if (CopedCB > CopedCT - MathEx.ZERO)
                 dxfDrawBeam.Draw(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
             else
             {
@@ -370,12 +372,12 @@ namespace SteelFrameConnectionElements.Drawing.Members
             m_dxf.PopMatrix();
         }
         /// <summary>
-        /// Uses the same coped drawing as the top view, so the coped part of the bottom view always
-        /// uses bfTop widths.
+        /// Uses the same coped drawing as the top view, with the web seen from below; the coped part
+        /// of the bottom view always uses bfTop widths.
         /// </summary>
         protected void DrawBeamBottomViewForCoped()
         {
-            DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped();
+            DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped(BottomView: true);
             DrawBeamTopViewForCopedSMallBeamForCoped();
         }
         /// <summary>
@@ -441,6 +443,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             // Radius of the circle through a chord of length RBSb with depth RBSc, r = (4c² +
             // b²)/(8c). With b 200 and c 50, r = 125. An RBSc of zero divides by zero.
             var RBSRatio = (4 * DogBone.RBSc * DogBone.RBSc + DogBone.RBSb * DogBone.RBSb) / (8 * DogBone.RBSc);
+            m_dogBoneFlangeWidth = bfTop;
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSlope, YSide: bfTop, Angle: m_skewAngle);
             m_dxf.PushMatrix();
             m_dxf.Translate(x: Setback, y: Setback * TanSkew);
@@ -455,6 +458,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         public void DrawDogBoneBottomView(RDrawingDogBone DogBone)
         {
             var RBSRatio = (4 * DogBone.RBSc * DogBone.RBSc + DogBone.RBSb * DogBone.RBSb) / (8 * DogBone.RBSc);
+            m_dogBoneFlangeWidth = bfBot;
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSlope, YSide: bfBot, Angle: m_skewAngle);
             m_dxf.PushMatrix();
             m_dxf.Translate(x: Setback, y: Setback * TanSkew);
