@@ -112,7 +112,7 @@ namespace SteelFrameConnectionElements.Drawing
             switch (m_alignment)
             {
                 case TaperedAlignment.Center:
-                    lSlopeAngle = -(GetCorrectedSlopeAngle() - GetBeta());
+                    lSlopeAngle = GetCorrectedSlopeAngle() + GetBeta();
                     break;
 
                 case TaperedAlignment.InnerFlange:
