@@ -240,14 +240,15 @@ namespace SteelFrameConnectionElements.Drawing._2D
         void UpdateDrawers()
         {
             UpdateSections();
+            InvalidateDrawers();
             UpdateSectionDrawer();
             UpdateSectionStressDrawer();
         }
         void UpdateSectionDrawer()
         {
             // The drawers are built once and reused until InvalidateDrawers clears them. Section
-            // data is still re-read on every Draw, but a cached drawer keeps the arrays it was
-            // given.
+            // data is re-read on every Draw, and the drawers are cleared then so they take the
+            // fresh arrays.
             if (FSectionDrawer != null)
             {
                 return;
