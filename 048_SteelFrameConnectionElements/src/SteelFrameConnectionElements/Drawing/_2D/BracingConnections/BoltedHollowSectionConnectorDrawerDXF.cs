@@ -61,7 +61,20 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                     // location so that command PelriMex and variables line up.
                     if (includeDimensions)
                     {
-                        DrawConnectorDimensionsLateralView(data.Value, location);
+                        this.m_dxf.PushAll();
+                        try
+                        {
+                            // Rotate about the connector's vertical origin so the dimensions follow
+                            // the same slope as the geometry.
+                            this.m_dxf.Translate(0, data.Value.OffsetToOriginY);
+                            this.m_dxf.Rotate(data.Key);
+                            this.m_dxf.Translate(0, -data.Value.OffsetToOriginY);
+                            DrawConnectorDimensionsLateralView(data.Value, location);
+                        }
+                        finally
+                        {
+                            this.m_dxf.PopAll();
+                        }
                     }
                 }
             }
@@ -792,8 +805,8 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         }
 
         /// <summary>
-        /// The dimensions use the same vertical origin as the geometry but are not rotated by the
-        /// slope angle. The cover plate offset is worked out the same way as in
+        /// The dimensions use the same vertical origin as the geometry. The caller rotates them by
+        /// the slope angle about that origin. The cover plate offset is worked out the same way as in
         /// DrawConnectorLateralView so that the dimensions follow the shifted stem.
         /// </summary>
         private void DrawConnectorDimensionsLateralView(BoltedHollowSectionDrawingInfo connector, int location)
