@@ -38,6 +38,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// handlers check for that and return without writing anything.
         /// </summary>
         private readonly TOnDxfVariable m_onDxfVariable;
+        private DrawingConnectionDetail m_detail = DrawingConnectionDetail.BothTogether;
       
         public ClawAngleAndSplicePlateConnectorDrawerDXF(IDxf dxf, TOnDxfVariable onDXFVariable)
         {
@@ -818,8 +819,8 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         }
 
         /// <summary>
-        /// When both parts exist they are drawn as separate details, so the bolt label is shifted
-        /// by the separated-detail offset for this plate. With only a plate it is shifted along by
+        /// When both parts exist and are drawn as separate details, the bolt label is shifted
+        /// by the separated-detail offset for this plate. Otherwise it is shifted along by
         /// the length of the web-bolt line. The flip argument is not used.
         /// </summary>
         private void DrawSplicePlatesBoltGroupDimensionsDetailDxf(ClawAngleAndSplicePlateDrawingInfo connector, int location, bool flip)
@@ -828,7 +829,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
             try
             {
                 m_dxf.PushAll();
-                if (connector.HasClawAngles && connector.HasSplicePlate)
+                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     m_dxf.Translate(this.GetSeparatedDetailLongitudinalOffset(connector.SplicePlate.Length, connector.MemberLength), 0);
                 }
@@ -840,7 +841,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                 m_dxf.PopAll();
                     
                 m_dxf.PushAll();
-                if (connector.HasClawAngles && connector.HasSplicePlate)
+                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     // This dimension shift leaves out the plate half-length (plateLength 0) and
                     // subtracts setback/2. That follows the plate centre rather than the label
@@ -860,8 +861,8 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         }
         
         /// <summary>
-        /// Places the plate description and the plate size dimensions. Without angles both are
-        /// moved to the plate's left end: centre (total setback - setback/2) minus length/2.
+        /// Places the plate description and the plate size dimensions. Unless drawn as a separate
+        /// detail, both are moved to the plate's left end: centre (total setback - setback/2) minus length/2.
         /// </summary>
         private void DrawSplicePlatesDimensionsDxf(ClawAngleAndSplicePlateDrawingInfo connector, int location)
         {
@@ -869,7 +870,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
             try
             {
                 m_dxf.PushAll();
-                if (connector.HasClawAngles && connector.HasSplicePlate)
+                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     m_dxf.Translate(connector.BranchTotalSetback + GetSeparatedDetailLongitudinalOffset(0, connector.MemberLength),0);
                 }
@@ -881,7 +882,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                 m_dxf.PopAll();
 
                 m_dxf.PushAll();
-                if (connector.HasClawAngles && connector.HasSplicePlate)
+                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     m_dxf.Translate(connector.BranchTotalSetback + GetSeparatedDetailLongitudinalOffset(0, connector.MemberLength) - connector.Setback / 2.0, 0);
                 }
@@ -1127,6 +1128,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// </summary>
         public void DrawLateralView(DrawingConnectionDetail detail, bool includeDimensions, int location)
         {
+            m_detail = detail;
             m_dxf.PushAll();
             try
             {
