@@ -14,7 +14,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 {
 	/// <summary>
 	/// Feeds BasePlateAnalysisDrawer through callbacks: geometry and values come from the analysis
-	/// data built on the first valid update, and column and stiffener outlines are added on top.
+	/// data built on the latest valid update, and column and stiffener outlines are added on top.
 	/// </summary>
 	public class TBasePlateStressDrawer
 	{
@@ -88,12 +88,13 @@ namespace SteelFrameConnectionElements.Drawing._2D
 		}
 
 		/// <summary>
-		/// Replaces the stored values, but the analysis data is rebuilt only if it does not exist
-		/// yet.
+		/// Replaces the stored values and rebuilds the analysis data from them.
 		/// </summary>
 		public void UpdateAnalysisData(RValues Values)
 		{
 			mValues = Values;
+			FAnalysisResults = null;
+			FData = null;
 			this.Update(mValues);
 		}
 
@@ -126,8 +127,8 @@ namespace SteelFrameConnectionElements.Drawing._2D
 		}
 
 		/// <summary>
-		/// Builds the analysis data once; later calls return early, so new loads or axis values do
-		/// not reach FData or FAnalysisResults.
+		/// Builds the analysis data if it does not exist yet; callers clear it first so new loads
+		/// or axis values reach FData and FAnalysisResults.
 		/// </summary>
 		private void Update(RValues Values)
 		{
