@@ -68,6 +68,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 				return;
 			}
 			DrawCurves();
+			DrawOpenings();
 			DrawBars();
 			DrawAxis();
 		}
