@@ -111,10 +111,10 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
             if (m_endPlateInfo.FullDepthEndPlate)
             {
-                // Both offsets are zero unless the top flange is at least as wide as the plate.
-                // The bottom offset is also gated by the top flange width.
+                // Each offset is zero unless its flange is at least as wide as the plate.
+                // The bottom offset is gated by the bottom flange width.
                 double topFlangeOffset = MathEx.IsGreaterOrEqualThan(GetSectionBeamBfTop(), m_endPlateInfo.Width) ? (GetSectionBeamBfTop() - m_endPlateInfo.Width) / 2.0 : 0.0;
-                double bottomFlangeOffset = MathEx.IsGreaterOrEqualThan(GetSectionBeamBfTop(), m_endPlateInfo.Width) ? (GetSectionBeamBfBot() - m_endPlateInfo.Width) / 2.0 : 0.0;
+                double bottomFlangeOffset = MathEx.IsGreaterOrEqualThan(GetSectionBeamBfBot(), m_endPlateInfo.Width) ? (GetSectionBeamBfBot() - m_endPlateInfo.Width) / 2.0 : 0.0;
 
                 d3d.SectionIWelded(
                     new RSectionIDimensions(
