@@ -463,12 +463,14 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// <param name="d3d">Drawing class</param>
         private void DrawBeamBoltsIBCF(Id3d d3d)
         {
+            d3d.PushMatrix();
             d3d.Translate(0, 0, m_membersInfo.HorizontalEccentricity);
             d3d.RotateAboutY(m_membersInfo.SkewAngle);
             DrawBeamBoltsBCF(d3d, m_boltInfo.TopFlangePlateDistToBeamEdge, m_plateInfo.TopFlangePlateThickness,
                              m_boltInfo.TopFlangePlateBoltLength, true);
             DrawBeamBoltsBCF(d3d, m_boltInfo.BottomFlangePlateDistToBeamEdge, m_plateInfo.BottomFlangePlateThickness,
                              m_boltInfo.BottomFlangePlateBoltLength, false);
+            d3d.PopMatrix();
         }
 
         private void DrawBeamWeldsBottomFlangePlateBCF(Id3d d3d)
