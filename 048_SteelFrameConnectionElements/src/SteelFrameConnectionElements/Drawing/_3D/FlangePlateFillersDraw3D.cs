@@ -145,9 +145,9 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 // The half turn about Z flips both X and Y, so the bottom set is drawn with the
                 // same code as the top set.
                 m_d3d.RotateAboutZ(180.0);
-                // This uses the top length for the bottom set as well, so both sets are placed as
-                // if they had the same length.
-                m_d3d.Translate(0.0, m_topInfo.Length / 2.0 + m_gap / 2.0);
+                // This uses the bottom length for the bottom set, so each set is placed by its
+                // own length.
+                m_d3d.Translate(0.0, m_bottomInfo.Length / 2.0 + m_gap / 2.0);
                 DrawFillers(m_bottomInfo);
             }
             finally
