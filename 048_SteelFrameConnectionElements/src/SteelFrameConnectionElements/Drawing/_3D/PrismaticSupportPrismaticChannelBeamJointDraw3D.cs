@@ -56,6 +56,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             // Translation to beam c/g eccentricity
             m_d3d.Translate(m_jointData.Beam.LateralEccentricity, m_jointData.Beam.VerticalEccentricity, m_jointData.Beam.HorizontalEccentricity); // allways
 
+            m_d3d.Translate(m_beamSetback, 0.0, 0.0);
             m_beamDrawing.Draw(0, m_jointData.Beam.IsBeveled, flipMemberHorizontally);
 
             // No try/finally here, so if beam drawing throws, the matrix stack is left pushed.
