@@ -100,9 +100,9 @@ public class TBeamSpliceJointDraw3D
     public void DrawDeprecated(double Separation)
     {
         md3d.PushMatrix();
-        // Takes the right beam's eccentricity from RightBeamData even when the right beam is a
+        // Takes the right beam's eccentricity from the channel data when the right beam is a
         // channel.
-        md3d.Translate(Separation, FJointData.RightBeamData.VerticalEccentricity, 0);
+        md3d.Translate(Separation, FJointData.RightBeamIsChannelShaped ? FJointData.GetRightDrawingChannelBeamData().VerticalEccentricity : FJointData.RightBeamData.VerticalEccentricity, 0);
         DrawRightBeam();
         md3d.PopMatrix();
 
