@@ -139,9 +139,9 @@ namespace SteelFrameConnectionElements.Drawing._3D
             if ((m_jointType == JointType.BeamToColumnFlange) || (m_jointType == JointType.ColumnSplice) || (m_jointType == JointType.ColumnCap) || (m_jointType == JointType.HorizontalColumnBeamsBrace))
                 m_d3d.RotateAboutY(90);
 
-            // ColumnToBase matches both this test and the next one, so its Rotation is applied
-            // twice.
-            if ((m_jointType == JointType.ColumnToBase) || (m_jointType == JointType.ColumnCap))
+            // ColumnToBase is handled by the next test only, so its Rotation is applied
+            // once.
+            if (m_jointType == JointType.ColumnCap)
                 m_d3d.RotateAboutY(m_data.Rotation);
 
             if ((m_jointType == JointType.ColumnBeamBraces) || (m_jointType == JointType.ColumnToBase) || (m_jointType == JointType.ChordBranches))
