@@ -89,6 +89,8 @@ namespace SteelFrameConnectionElements.Drawing._3D
   private void DrawWelds()
   {
    var points = GetWeldPoints();
+   if (points == null)
+    return;
    // The translation is not inside a push/pop, so it stays until Draw pops the matrix.
    if (FGeometry.Width > m_columnFlangeInteriorClearWidth)
     md3d.Translate(FGeometry.Width - m_columnFlangeInteriorClearWidth, 0, 0);
