@@ -334,7 +334,7 @@ namespace SteelFrameConnectionElements.Loads
                 case BasePlateAxis.Major:
                     return GetAnalysisResults(Axis, LoadIndex).ConcreteStress(0, Y);
                 case BasePlateAxis.Minor:
-                    return GetAnalysisResults(Axis, LoadIndex).ConcreteStress(X, 0);
+                    return GetAnalysisResults(Axis, LoadIndex).ConcreteStress(0, X);
                 default:
                     return 0;
             }
