@@ -166,9 +166,9 @@ namespace SteelFrameConnectionElements.Members
 			drLength = MathEx.Max(GetSection().d, GetBeamSectionBfTop(), GetBeamSectionBfBot());
 			drLength = Math.Max(drLength, length - GetSetback());
 			// Dog-bone span is a + b + 5 in plus tan(slope) times half the largest dimension; for
-			// a = 6, b = 12, slope 0 this gives 23 in. A null dog bone throws here, since
-			// ExistsDogBone is not checked.
-			drLength = Math.Max(drLength, m_dogBone.RBSa + m_dogBone.RBSb + 5.0 * GlobalUnitSystem.Length.In + Math.Abs(SinSlope() / CosSlope()) * MathEx.Max(GetSection().d, GetBeamSectionBfTop(), GetBeamSectionBfBot()) / 2.0);
+			// a = 6, b = 12, slope 0 this gives 23 in. A null dog bone adds no span.
+			if(m_dogBone != null)
+				drLength = Math.Max(drLength, m_dogBone.RBSa + m_dogBone.RBSb + 5.0 * GlobalUnitSystem.Length.In + Math.Abs(SinSlope() / CosSlope()) * MathEx.Max(GetSection().d, GetBeamSectionBfTop(), GetBeamSectionBfBot()) / 2.0);
 			return drLength;
 		}
 	}
