@@ -130,18 +130,18 @@ namespace SteelFrameConnectionElements.Members
             return GetPointFlange();
         }
         /// <summary>
-        /// At 180 the claw side lies below the axis, so the claw projection and reinforcement count
+        /// At any nonzero rotation the claw side lies below the axis, so the claw projection and reinforcement count
         /// downward. Otherwise the stem depth beyond the centroid counts downward.
         /// </summary>
         private double GetLengthDownWithSide()
         {
-            if (Math.Abs(Rotation - 180) < MathEx.ZERO)
+            if (Math.Abs(Rotation) > MathEx.ZERO)
                 return GetCG() + GetClawLengthOverGusset() + ReinforcementThickness;
             return GetSectionDepth() - GetCG();
         }
         private double GetLengthUpWithSide()
         {
-            if (Math.Abs(Rotation - 180) < MathEx.ZERO)
+            if (Math.Abs(Rotation) > MathEx.ZERO)
                 return GetSectionDepth() - GetCG();
             return GetCG() + GetClawLengthOverGusset() + ReinforcementThickness;
         }
