@@ -133,6 +133,7 @@ namespace SteelFrameConnectionElements.Optimization
         {
             FOnSetAnchorDiameter(mAnchorDiameters[0]);
             FCurrentIndex = 0;
+            this.DoUpdateData();
         }
 
         public override bool Step()
@@ -144,13 +145,15 @@ namespace SteelFrameConnectionElements.Optimization
 
             FCurrentIndex++;
             FOnSetAnchorDiameter(mAnchorDiameters[FCurrentIndex]);
+            this.DoUpdateData();
 
             // A rejected diameter is undone by moving the index back and setting that diameter
-            // again. Unlike the other optimizers, neither Reset nor Step here calls DoUpdateData.
+            // again. Like the other optimizers, Reset and Step here call DoUpdateData.
             if (!FOnGetValidStep())
             {
                 FCurrentIndex--;
                 FOnSetAnchorDiameter(mAnchorDiameters[FCurrentIndex]);
+                this.DoUpdateData();
 
                 return false;
             }
@@ -229,9 +232,9 @@ namespace SteelFrameConnectionElements.Optimization
         public override bool Step()
         {
             // Stops when one more step would pass the maximum; MathEx.ZERO gives a small tolerance
-            // so a length landing just on the maximum is not taken. With a 30 mm start and a 100
+            // so a length landing just on the maximum is still taken. With a 30 mm start and a 100
             // mm maximum the last length tried is 100 mm.
-            if (FOnGetAnchorLength() + GetDeltaLenght() > (FDimensionInfo.Maximum - MathEx.ZERO))
+            if (FOnGetAnchorLength() + GetDeltaLenght() > (FDimensionInfo.Maximum + MathEx.ZERO))
                 return false;
 
             FOnSetAnchorLength(FOnGetAnchorLength() + GetDeltaLenght());
@@ -535,6 +538,7 @@ namespace SteelFrameConnectionElements.Optimization
                 {
                     // Restore original configuration
                     StepRestore(lc, ln);
+                    this.DoUpdateData();
 
                     // Nothing else left, finish
                     return false;
