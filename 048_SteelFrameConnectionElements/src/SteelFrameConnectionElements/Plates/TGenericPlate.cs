@@ -239,13 +239,14 @@ namespace SteelFrameConnectionElements.Plates
         {
             // Transposing swaps row and column counts together with their spacings and edge
             // distances, so the bolt grid turns by 90 degrees consistently. The fields are written
-            // directly, so the cached bolt groups are not invalidated here.
+            // directly, so the cached bolt groups are invalidated afterwards.
             Utilities.Swap(ref Fnrow, ref Fncol);
             Utilities.Swap(ref FSpaV, ref FSpaH);
             Utilities.Swap(ref FLeV, ref FLeH);
             // The slot direction flips only when requested, because a slot fixed relative to the
             // force may need to stay as it is.
             if (ChangeVertSlot) FVertSlot = VertSlot.Tranposed();
+            InvalidateBoltsGroups();
         }
 
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/public/WeldDToWeldSize[@name="path"]'/>
@@ -841,8 +842,8 @@ namespace SteelFrameConnectionElements.Plates
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/UpdateWeldsGroups/*'/>
         private void UpdateWeldsGroups()
         {
-            // Bolted plates never build weld groups. Changes to fillets, L, b or the one-sided
-            // setting do not invalidate this cache; only SetWeld and SetWeldSize do.
+            // Bolted plates never build weld groups. Changes to the weld, weld size, fillets, L, b
+            // or the one-sided setting invalidate this cache.
             if (FWeldsGroups != null || IsBoltedPlate()) return;            
             FWeldsGroups = new List<TWeldsGroup>();           
             RFillet top, side, bottom;
@@ -879,15 +880,18 @@ namespace SteelFrameConnectionElements.Plates
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/b/*'/>        
         private void Setb(double Value)
         {
-            // Changes within the ZERO tolerance are ignored. This setter does not invalidate the
-            // bolt groups, even though the insertion X depends on b.
+            // Changes within the ZERO tolerance are ignored. This setter invalidates the bolt and
+            // weld groups, since the insertion X and the weld geometry depend on b.
             if (Math.Abs(Fb - Value) < MathEx.ZERO) return;
+            InvalidateBoltsGroups();
+            InvalidateWeldsGroups();
             Fb = Value;            
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/Bolt/*'/>                
         private void SetBolt(Bolt Value)
         {
             if(FBolt == Value) return;
+            InvalidateBoltsGroups();
             FBolt = Value;            
         }
 
@@ -912,6 +916,7 @@ namespace SteelFrameConnectionElements.Plates
         {
             if (Math.Abs(FBottomFillet - Value) < MathEx.ZERO) return;
             FBottomFillet = Value;
+            InvalidateWeldsGroups();
             
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/Coped/*'/>
@@ -969,6 +974,8 @@ namespace SteelFrameConnectionElements.Plates
         {
             if (Math.Abs(FL - Value) < MathEx.ZERO) return;
             FL = Value;
+            InvalidateBoltsGroups();
+            InvalidateWeldsGroups();
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/LeH/*'/>        
         private void SetLeH(double Value)
@@ -1024,6 +1031,7 @@ namespace SteelFrameConnectionElements.Plates
         private void SetOneSidedWeld(bool Value)
         {
             if(FOneSidedWeld == Value) return;
+            InvalidateWeldsGroups();
             FOneSidedWeld = Value;            
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/Pf/*'/>        
@@ -1049,6 +1057,7 @@ namespace SteelFrameConnectionElements.Plates
         private void SetSideFillet(double Value)
         {
             if (Math.Abs(FSideFillet - Value) < MathEx.ZERO) return;
+            InvalidateWeldsGroups();
             FSideFillet = Value;            
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/SpaH/*'/>        
@@ -1071,6 +1080,7 @@ namespace SteelFrameConnectionElements.Plates
         {
             if(Math.Abs(FTopFillet - Value) < MathEx.ZERO) return;
             FTopFillet = Value;
+            InvalidateWeldsGroups();
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/tp/*'/>        
         private void Settp(double Value)
@@ -1125,9 +1135,9 @@ namespace SteelFrameConnectionElements.Plates
         public ConnectionTypes PlateType
         {
             get { return FType; }
-            // This setter writes the field directly, so switching between bolted and welded leaves
-            // any cached groups of the other kind as they are.
-            set { FType = value; }
+            // This setter writes the field directly and clears any cached bolt and weld groups, so
+            // switching between bolted and welded leaves no stale groups.
+            set { FType = value; InvalidateBoltsGroups(); InvalidateWeldsGroups(); }
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/Section/*'/>
         public Section Section
@@ -1463,9 +1473,9 @@ namespace SteelFrameConnectionElements.Plates
         public bool MirrorBoltGroup
         {
             get { return F_mirrorBoltGroup; }
-            // Toggling the mirror flag does not invalidate the cache, so existing bolt groups are
-            // kept until another change clears them.
-            set { F_mirrorBoltGroup = value; }
+            // Toggling the mirror flag invalidates the cache, so the bolt groups are rebuilt on
+            // the next access.
+            set { F_mirrorBoltGroup = value; InvalidateBoltsGroups(); }
         }
     
     }
