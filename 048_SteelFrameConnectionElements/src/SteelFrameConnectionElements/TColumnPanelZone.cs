@@ -247,8 +247,8 @@ namespace SteelFrameConnectionElements
             }
         }
         /// <summary>
-        /// Same test as the top stiffener but compares depths less half the bottom flange. Note the
-        /// Math.Abs covers only the right beam term, so the difference keeps its sign.
+        /// Same test as the top stiffener but compares depths less half the bottom flange, taking
+        /// the absolute difference.
         /// </summary>
         public bool IsBottomStiffenerFullDepth
         {
@@ -268,7 +268,7 @@ namespace SteelFrameConnectionElements
                     {
                         var connectedBeam = this.CreateSectionInfo(LeftBeamPlate.Section, BeamFlangePosition);
                         var beam = this.CreateSectionInfo(BeamPlate.Section, BeamFlangePosition);
-                        var difTop = Math.Abs(beam.d - beam.tfBot / 2) - (connectedBeam.d - connectedBeam.tfBot / 2);
+                        var difTop = Math.Abs((beam.d - beam.tfBot / 2) - (connectedBeam.d - connectedBeam.tfBot / 2));
                         return (difTop < this.TransverseStiffenersTp + MathEx.ZERO && 
                             this.TransverseStiffenersLength > GetMinimumStiffenerFullDepthLength() - MathEx.ZERO);
                     }
@@ -424,7 +424,7 @@ namespace SteelFrameConnectionElements
         {
             var left = this.CreateSectionInfo(FLeftBeamPlate.Section, BeamFlangePosition);
             var right = this.CreateSectionInfo(this.BeamPlate.Section, BeamFlangePosition);
-            return Math.Abs(right.d - right.tfTop - (left.d - left.tfTop)/2);
+            return Math.Abs(right.d - right.tfTop - (left.d - left.tfTop))/2;
         }
         private bool GetCenteredBeamStiffenersCross()
         {
