@@ -45,7 +45,7 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
         }
 
         /// <summary>
-        /// True when brace 1 and brace 2 share a sense, and brace 3 and brace 4 share a sense. The
+        /// True when brace 1 and brace 2 share a sense, and brace 3 and brace 4 share the opposite sense. The
         /// all-compression case is already caught earlier by the caller.
         /// </summary>
         private bool OneSideInTensionAndTheOtherInCompression(Load brace1Load, Load brace2Load, Load brace3Load, Load brace4Load)
@@ -54,7 +54,7 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
                           (brace1Load.AxialType == AxialType.Tension && brace2Load.AxialType == AxialType.Tension);
             bool check2 = (brace3Load.AxialType == AxialType.Compression && brace4Load.AxialType == AxialType.Compression) ||
                           (brace3Load.AxialType == AxialType.Tension && brace4Load.AxialType == AxialType.Tension);
-            return check1 && check2;
+            return check1 && check2 && brace1Load.AxialType != brace3Load.AxialType;
         }
 
         private void AddXBraceConnectionsResults(double chordLoadLeft, double chordLoadRigth, double jointLoad, double brace1Axial, double brace2Axial, double brace3Axial, double brace4Axial, ConnectionResult XConnection)
