@@ -25,15 +25,24 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
                                                                   double chordLoadLeft, double chordLoadRigth,
                                                                   ConnectionResult KConnection1, ConnectionResult KConnection2, Load brace1Load)
         {
-            KConnection1.Add(BranchNumber.Branch1, 100, brace1Axial, chordLoadLeft, chordLoadRigth, jointLoad);
+            CalculateKConnectionsForSameAxialTypeBranches(jointLoad, brace1Axial, brace2Axial, brace3Axial, chordLoadLeft, chordLoadRigth,
+                                                          KConnection1, KConnection2, brace1Load, BranchNumber.Branch1, BranchNumber.Branch2, m_brace2Angle.Value);
+        }
+
+        private void CalculateKConnectionsForSameAxialTypeBranches(double jointLoad, double brace1Axial, double brace2Axial, double brace3Axial,
+                                                                  double chordLoadLeft, double chordLoadRigth,
+                                                                  ConnectionResult KConnection1, ConnectionResult KConnection2, Load brace1Load,
+                                                                  BranchNumber firstBranch, BranchNumber secondBranch, double secondBraceAngle)
+        {
+            KConnection1.Add(firstBranch, 100, brace1Axial, chordLoadLeft, chordLoadRigth, jointLoad);
 
             // The axial needed in brace 2 to cancel brace 1's vertical component. For example, Ver
             // = 50 at 30 degrees gives -50 / 0.5 = -100.
-            double axialBrace2 = -brace1Load.Ver / Math.Sin(LoadCalcs.DegToRad(m_brace2Angle.Value));
+            double axialBrace2 = -brace1Load.Ver / Math.Sin(LoadCalcs.DegToRad(secondBraceAngle));
             double percentageBrace2 = LoadCalcs.Percentage(brace2Axial, axialBrace2);
 
-            KConnection1.Add(BranchNumber.Branch2, percentageBrace2, axialBrace2, chordLoadLeft, chordLoadRigth, jointLoad);
-            KConnection2.Add(BranchNumber.Branch2, 100 - percentageBrace2, brace2Axial - axialBrace2, chordLoadLeft, chordLoadRigth, jointLoad);
+            KConnection1.Add(secondBranch, percentageBrace2, axialBrace2, chordLoadLeft, chordLoadRigth, jointLoad);
+            KConnection2.Add(secondBranch, 100 - percentageBrace2, brace2Axial - axialBrace2, chordLoadLeft, chordLoadRigth, jointLoad);
             double percentageBrace3 = LoadCalcs.Percentage(brace3Axial, brace3Axial - jointLoad);
             KConnection2.Add(BranchNumber.Branch3, percentageBrace3, brace3Axial - jointLoad, chordLoadLeft, chordLoadRigth, jointLoad);
         }
@@ -118,7 +127,8 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
                 {
                     CalculateKConnectionsForSameAxialTypeBranches(jointLoadVert, branch2Axial, branch1Axial, branch3Axial,
                                                                      chordLeftAxial, chordRightAxial,
-                                                                     KConnection1, KConnection2, B2L);
+                                                                     KConnection1, KConnection2, B2L,
+                                                                     BranchNumber.Branch2, BranchNumber.Branch1, m_brace1Angle.Value);
                 }
 
                 // A vertical joint load adds brace 3 to X at 100 percent with the joint load as
