@@ -35,8 +35,8 @@ namespace SteelFrameConnectionElements
 				//If not inside leaves only the distance from the center line to the fillet inside
 				if (IsBeamInsideSupport)
 					return flangeMaxLength;
-				// A beam outside the support demands no extra flange clearance.
-				return 0.0d;
+				// A beam outside the support demands only half the web thickness.
+				return SupportSection.tw / 2;
 			}
 		}
 
