@@ -213,8 +213,7 @@ namespace SteelTrussConnectionElements.Drawing {
                 for (int i = 0; i < developmentPoints.Count; ++i) {
                     int nexti = (i + 1) % developmentPoints.Count;
 
-                    // A fresh array for each edge, but all four quads of one edge share it, so a
-                    // consumer must copy each quad before the next is produced.
+                    // A fresh array for each quad, so a consumer may keep the quads it receives.
                     DPoint3d[] points = new DPoint3d[4];
 
                     // Side faces
@@ -225,6 +224,7 @@ namespace SteelTrussConnectionElements.Drawing {
 
                     yield return points;
 
+                    points = new DPoint3d[4];
                     points[0] = insideDev[i];
                     points[1] = insideDev[nexti];
                     points[2] = developmentPoints[nexti];
@@ -232,6 +232,7 @@ namespace SteelTrussConnectionElements.Drawing {
 
                     yield return points;
 
+                    points = new DPoint3d[4];
                     points[0] = insideDev[i];
                     points[1] = faceInside[i];
                     points[2] = faceInside[nexti];
@@ -239,6 +240,7 @@ namespace SteelTrussConnectionElements.Drawing {
 
                     yield return points;
 
+                    points = new DPoint3d[4];
                     points[0] = face[nexti];
                     points[1] = faceInside[nexti];
                     points[2] = faceInside[i];
