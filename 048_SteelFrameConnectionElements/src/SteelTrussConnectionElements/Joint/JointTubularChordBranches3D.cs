@@ -53,6 +53,8 @@ namespace SteelTrussConnectionElements.Joint
         /// </summary>
         public void SetMembers(IChord Chord, IBranch[] Branches)
         {
+            m_topJoint = null;
+            m_bottomJoint = null;
             if (Chord != null)
             {
                 m_chordData.Section = m_connectionDatabase.Sections[Chord.Section];
