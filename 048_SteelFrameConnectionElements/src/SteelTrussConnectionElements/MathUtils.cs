@@ -60,7 +60,7 @@ namespace SteelTrussConnectionElements
             var integerPart = Math.Truncate(inches + eps);
             var decimalPart = inches - integerPart;
 
-            if (decimalPart == 0)
+            if (Math.Abs(decimalPart) < eps)
             {
                 return $"{integerPart}\"";
             }
@@ -78,8 +78,8 @@ namespace SteelTrussConnectionElements
                 {
                     // found 1/2, 1/4, 1/8, 1/16
                     return integerPart > 0
-                               ? $"{integerPart} {fraction}/{parts}\""
-                               : $"{fraction}/{parts}\"";
+                               ? $"{integerPart} {Math.Round(fraction, 0)}/{parts}\""
+                               : $"{Math.Round(fraction, 0)}/{parts}\"";
                 }
             }
 
