@@ -50,15 +50,15 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
        
 
         /// <summary>
-        /// Dimensions are drawn with only the Y offset applied and no rotation, unlike the bolts
-        /// themselves.
+        /// Dimensions are shifted and rotated to the brace slope the same way as the bolts.
         /// </summary>
-        private void DrawBoltGroupDimensionsLateralView(DirectlyBoltedConnectorDrawingInfo connector, int location, bool flip)
+        private void DrawBoltGroupDimensionsLateralView(double angle, DirectlyBoltedConnectorDrawingInfo connector, int location, bool flip)
         {
             m_dxf.PushAll();
             try
             {
                 m_dxf.Translate(0, connector.OffsetToOriginY);
+                m_dxf.Rotate(angle);
                 DrawBoltGroupDimensionsDetailDxf(connector, location, flip);
             }
             finally
@@ -288,7 +288,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                     DrawBoltGroupLateralView(kpair.Key, kpair.Value);
 
                     if (includeDimensions)
-                        DrawBoltGroupDimensionsLateralView(kpair.Value, location, flip);
+                        DrawBoltGroupDimensionsLateralView(kpair.Key, kpair.Value, location, flip);
                 }
             }
             finally
