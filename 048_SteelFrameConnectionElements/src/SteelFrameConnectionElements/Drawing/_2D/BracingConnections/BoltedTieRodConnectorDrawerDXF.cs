@@ -381,12 +381,13 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
 
         #region 01.5 General
 
-        private void DrawConnectorDimensionsLateralView(BoltedTieRodDrawingInfo connector, int location)
+        private void DrawConnectorDimensionsLateralView(double totalSlopeAngle, BoltedTieRodDrawingInfo connector, int location)
         {
             m_dxf.PushAll();
             try
             {
                 m_dxf.Translate(0, connector.OffsetToOriginY);
+                m_dxf.Rotate(totalSlopeAngle);
                 DrawBoltGroupDimensionsDetailDxf(connector, location);
                 DrawPlatesDimensionsDxf(connector, location);
                 DrawWeldsDimensionsDxf(connector, location);
@@ -428,10 +429,9 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                     DrawConnectorLateralView(keyValue.Key, keyValue.Value);
                     if (includeDimensions)
                     {
-                        // Dimensions are drawn after the connector's geometry but outside its
-                        // rotation, so they are placed in the unrotated frame, shifted only by
-                        // OffsetToOriginY.
-                        DrawConnectorDimensionsLateralView(keyValue.Value, location);
+                        // Dimensions are drawn after the connector's geometry, shifted by
+                        // OffsetToOriginY and rotated to the slope the same way.
+                        DrawConnectorDimensionsLateralView(keyValue.Key, keyValue.Value, location);
                     }
                 }
             }
