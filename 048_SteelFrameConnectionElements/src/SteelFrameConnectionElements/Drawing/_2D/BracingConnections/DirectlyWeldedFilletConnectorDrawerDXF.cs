@@ -141,12 +141,16 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
             m_dxf.PopAll();
         }
 
-        private void DrawFilletsDimensionsLateralView(DirectlyWeldedFilletDrawingInfo connector, int location)
+        private void DrawFilletsDimensionsLateralView(double angle, DirectlyWeldedFilletDrawingInfo connector, int location)
         {
            
                 m_dxf.PushAll();
                 try
                 {
+                    // Rotated about the connector's vertical origin, as the welds are.
+                    m_dxf.Translate(0, connector.OffsetToOriginY);
+                    m_dxf.Rotate(angle);
+                    m_dxf.Translate(0, -connector.OffsetToOriginY);
                     DrawDxfLateralDimension(connector, location);
                 }
                 finally
@@ -179,7 +183,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                     DrawFilletsLateralView(kpair.Key, kpair.Value);
 
                     if(includeDimensions)
-                       DrawFilletsDimensionsLateralView(kpair.Value, location);
+                       DrawFilletsDimensionsLateralView(kpair.Key, kpair.Value, location);
                 }
             }
             finally
