@@ -113,8 +113,9 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
 
         private void DrawDxfLateralDimension(DirectlyWeldedFilletDrawingInfo connector, int location)
         {
-            // The callouts use the brace-end translation, which is removed before the length
-            // dimensions, so those are drawn from the origin offset only.
+            // The callouts and the length dimensions all start at the brace end, where the welds
+            // start: the PopMatrix after the electrode leader pops only that leader's matrix, and
+            // the closing PopAll undoes the brace-end translation with the leader's attributes.
             m_dxf.PushMatrix();
             m_dxf.Translate(connector.BranchEndPoint,connector.OffsetToOriginY);
             m_dxf.PushAll();
