@@ -553,10 +553,12 @@ namespace SteelFrameConnectionElements.Drawing._3D
             }
             else
             {
+                d3d.PushMatrix();
                 d3d.Translate(0, 0, m_membersInfo.HorizontalEccentricity);
                 d3d.RotateAboutY(m_membersInfo.SkewAngle);
                 DrawBeamWeldsTopFlangePlateBCF(d3d);
                 DrawBeamWeldsBottomFlangePlateBCF(d3d);
+                d3d.PopMatrix();
             }
         }
 
