@@ -289,7 +289,7 @@ namespace AISCConnectionDesign.Connections
 			if (modelJoint.Beam != null && modelJoint.Beam.HasSkewAngle) {
 				// Either unsupported beam type adds a single code 80, so the beam check never adds
 				// duplicates.
-				if (modelJoint.Beam != null && (modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.CustomizeSection || modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory)) {
+				if (modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.CustomizeSection || modelJoint.Beam.MemberType == SteelFrameConnectionElements.MemberSectionType.ShapeCategory) {
 					errors.Add(80);
 				}
 			}
