@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.Connections
 
 		public void CopyDataTo(LoadsHSSMitredKnee target)
 		{
-			// Otherwise the target is cleared first, then refilled in source order with one
+			// The target is cleared first, then refilled in source order with one
 			// appended row per record.
 			target.Clear();
 			foreach (ILoadsHSSMitredKneeRecord record in this)

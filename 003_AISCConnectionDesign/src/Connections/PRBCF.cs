@@ -2341,8 +2341,8 @@ namespace AISCConnectionDesign.Connections
         /// Lists every reason the model joint cannot be used, not just the first. Code 16 is for
         /// non-prismatic members, 11 for a beam that has angles, and 23 for a joint that is not
         /// fixed. Returns true only with an empty list. The joint must be an
-        /// IModelJointBeamColumnFlange with a non-null Beam; otherwise the cast throws or the Beam
-        /// access fails.
+        /// IModelJointBeamColumnFlange, otherwise the cast throws; a joint with no beam skips the
+        /// angle check.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

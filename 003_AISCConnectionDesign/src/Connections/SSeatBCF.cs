@@ -1667,8 +1667,8 @@ namespace AISCConnectionDesign.Connections
         }
         /// <summary>
         /// Lists the reasons the model joint cannot be used, and returns true only when there are
-        /// none. ModelJoint must be a beam to column flange joint that has a beam, because neither
-        /// is checked for null.
+        /// none. ModelJoint must be a beam to column flange joint, because the cast is not checked
+        /// for null.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

@@ -1346,7 +1346,6 @@ namespace AISCConnectionDesign.Connections
 			if (!mJoint.AreMembersPrismatic)
 				mErrors.Add(16);
 
-			// Beam is read without a null check here, unlike AssignModelData.
 			if (mJoint.Beam != null && mJoint.Beam.HasAngles)
 				mErrors.Add(11);
 

@@ -1043,8 +1043,8 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Lists the model-joint conditions this connection cannot take, as error codes:
         /// non-prismatic members (16), beams with angles (11) and non-symmetric flanges (66). The
-        /// joint is accepted only when the list is empty. The casted joint and its Beam are used
-        /// without a null check.
+        /// joint is accepted only when the list is empty. The casted joint is used without a null
+        /// check.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

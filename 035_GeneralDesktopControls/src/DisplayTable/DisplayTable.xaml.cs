@@ -254,7 +254,6 @@ namespace General.DesktopControls.DisplayTable
                 m_columnsSortingState.Remove(e.Column.UniqueName);
                 m_columnsSortingState.Add(e.Column.UniqueName, ColumnSortingDirection.Ascending);
 
-                // CopyToDataTable throws InvalidOperationException when the table has no rows.
                 ItemsSource = view.Table.AsEnumerable().OrderBy(x => x.Field<QuantityFilterColumn>(e.Column.UniqueName), new QuantityComparator(true)).CopyToDataTable();
             }
             else if(e.OldSortingState == SortingState.Ascending)

@@ -938,8 +938,8 @@ namespace ISConnectionDesign.Connections
 
         /// <summary>
         /// Collects every reason the model joint cannot be used, rather than stopping at the first:
-        /// code 17 for non-prismatic members and code 39 for a sloped beam. The beam must be
-        /// present, or the slope test throws.
+        /// code 17 for non-prismatic members and code 39 for a sloped beam. A missing beam is
+        /// skipped.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors) {
             // The design-parameter cast is never used.

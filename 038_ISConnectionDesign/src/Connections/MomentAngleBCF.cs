@@ -1471,8 +1471,8 @@ namespace ISConnectionDesign.Connections {
         #region Validacion del modelo
         /// <summary>
         /// Lists model error codes: 17 when members are not prismatic and 19 when the beam already
-        /// has angles. The joint is assignable only when the list is empty. spMJoint and
-        /// spMJoint.Beam are dereferenced without null tests.
+        /// has angles. The joint is assignable only when the list is empty. spMJoint is
+        /// dereferenced without a null test; a missing beam is skipped.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint,out Int32[] Errors)
         {

@@ -2044,8 +2044,7 @@ namespace ISConnectionDesign.Connections
             if (!MJI.AreMembersPrismatic)
                 ErrorList.Add(17);
 
-            // Beam must not be null here, because it is read without a check, unlike in
-            // AssignModelData.
+            // A missing beam is skipped, as in AssignModelData.
             if (MJI.Beam != null && MJI.Beam.HasAngles)
                 ErrorList.Add(19);
 

@@ -1578,7 +1578,7 @@ namespace ISConnectionDesign.Connections
 		/// <summary>
 		/// Checks whether a model joint can use this connection. Every failing rule adds its code
 		/// instead of stopping at the first, so the caller gets the full list. True only when the
-		/// list is empty. The joint and its beam are used without null tests.
+		/// list is empty. The joint is used without a null test; a missing beam is skipped.
 		/// </summary>
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
 		{

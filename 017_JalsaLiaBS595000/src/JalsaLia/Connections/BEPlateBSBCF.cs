@@ -3670,7 +3670,7 @@ namespace JalsaLia.Connections
     /// <summary>
     /// Lists the reasons a model joint cannot be assigned: 26 when the beam has no section, 29 when
     /// the flanges are not symmetric, 27 when the column has no section. It returns true only when
-    /// none apply. Jnt, Beam and Column are dereferenced without checks.
+    /// none apply. Jnt and Column are dereferenced without checks; a missing beam is skipped.
     /// </summary>
     public override bool CanAssignModelJoint(ConnectionDesignFramework.Model.IModelJoint ModelJoint, out int[] Errors)
     {

@@ -1054,8 +1054,8 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    
    /// <summary>
    /// Rejects members that are non-prismatic, skewed or have unequal flanges, returning codes 22,
-   /// 23 and 29. The result is true only when no code was added. JM and JM.Beam are used without
-   /// null checks.
+   /// 23 and 29. The result is true only when no code was added. JM is used without a null
+   /// check; a missing beam is skipped.
    /// </summary>
    public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
        {

@@ -977,7 +977,7 @@ namespace JalsaLia.Connections
         /// <returns><see langword="true" /> if there is no errors; otherwise <see langword="false" />.</returns>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
-            // The model joint is assumed to be a beam-to-column-web joint with a non-null beam.
+            // The model joint is assumed to be a beam-to-column-web joint; a missing beam is skipped.
             // The reported errors are input PelriMex, used to flag a field, and are not HasError codes.
             var joint = ModelJoint as IModelJointBeamColumnWeb;
             var designParameters = ModelJoint.DesignParameters;

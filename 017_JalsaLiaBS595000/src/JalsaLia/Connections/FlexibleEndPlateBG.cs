@@ -729,8 +729,8 @@ namespace JalsaLia.Connections
         /// <summary>
         /// Lists every reason the model joint cannot be used, not just the first. Code 22 means the
         /// members are not prismatic, 29 means the flanges are not symmetric and 30 means the beam
-        /// has a slope angle. ModelJoint must be an IModelJointGirderBeam with a beam, because both
-        /// are dereferenced without a check.
+        /// has a slope angle. ModelJoint must be an IModelJointGirderBeam, because it is
+        /// dereferenced without a check; a missing beam is skipped.
         /// </summary>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

@@ -839,8 +839,8 @@ namespace SteelFrameConnectionElements.Connector
             }
             set
             {
-                // Bolted plates store the value as the user length, which is only read while
-                // UseUserLength is true. Welded plates write the plate's own length.
+                // The value is stored as the user length, which is only read while UseUserLength is
+                // true. Welded plates also write the plate's own length.
                 if (this.m_shearPlateBeam.PlateType == ConnectionTypes.Bolted)
                 {
                     this.m_userLength = value;

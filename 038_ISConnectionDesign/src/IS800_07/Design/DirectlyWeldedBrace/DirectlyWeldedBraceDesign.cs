@@ -377,8 +377,8 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 	internal struct WeldedBraceOptimizableDesignInfo
 	{
 		/// <summary>
-		/// These are the results of Optimize. They replace the input lengths for the two maximum
-		/// weld force checks.
+		/// These are the results of Optimize. Every weld length read in the design uses them, not
+		/// the input lengths.
 		/// </summary>
 		public WeldedBraceOptimizableDesignInfo(double heelWeldLength, double toeWeldLength)
 		{

@@ -7,8 +7,8 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
 
     /// <summary>
     /// Outline of a horizontal gusset plate as seven points. Call AssignInnerOffsetsAtBeamsSide and
-    /// DefineCutsOnColumnSide before reading Geometry or IsGeometryValid. Call HasExternalCut after
-    /// them if it is used.
+    /// DefineCutsOnColumnSide before reading Geometry or IsGeometryValid. HasExternalCut, if it is
+    /// used, may be called at any time before them.
     /// </summary>
     public class GeometryHorizontalGusset
     {
