@@ -19,14 +19,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             // logged.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({9}*N) = {7} * ({10}*{11}) = {5}{12}{5}",
+                AddEquationToLog("{6} = {7} * ({8}*N) = {7} * ({9}*{10}) = {5}{11}{5}",
                     new[]
                     {
                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
                         EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         "AxialForceOnWebSimplifiedMethod",
                         TimesFactor.ToSmartString(),
-                        "k_b",
                         "k_w",
                         k_w.ToSmartString(),
                         N_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"),
@@ -36,13 +35,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             }
             else
             {
-                AddEquationToLog("{6} = {8}*N = {9}*{10} = {5}{11}{5}",
+                AddEquationToLog("{6} = {7}*N = {8}*{9} = {5}{10}{5}",
                     new[]
                     {
                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
                         EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         "AxialForceOnWebSimplifiedMethod",
-                        "k_b",
                         "k_w",
                         k_w.ToSmartString(),
                         N_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"),
