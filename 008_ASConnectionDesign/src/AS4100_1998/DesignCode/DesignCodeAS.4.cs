@@ -883,11 +883,10 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case BoltGrade.GRADE4_8:
                     return 400 * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_A307:
+                case BoltGrade.GRADE8_8_3:
                     // The tensile strength for these grades is taken from the MAX_THICKNESS
                     // constant scaled by MPa, so changing that constant also changes these bolt
                     // strengths.
-                    return MAX_THICKNESS * GlobalUnitSystem.Stress.MPa;
-                case BoltGrade.GRADE8_8_3:
                     return MAX_THICKNESS * GlobalUnitSystem.Stress.MPa;
                 case BoltGrade.GRADE_HIGH_STRENGTH:
                 case BoltGrade.GRADE8_8:
