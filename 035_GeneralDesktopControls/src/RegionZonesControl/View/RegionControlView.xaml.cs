@@ -105,22 +105,6 @@ namespace General.DesktopControls.RegionZonesControl.View
         }
 
         /// <summary>
-        /// Uses IsZoneActive as visibility. It is also true for the last zone in the list.
-        /// </summary>
-        private bool IsZoneTheLastVisible(int ZoneIndex)
-        {
-            for (int i = ZoneIndex + 1; i < mZoneViewList.Count; i++)
-            {
-                //If we have another visible zone
-                if (mZoneViewList[i].IsZoneActive())
-                {
-                    return false;
-                }
-            }
-            return true;
-        }
-
-        /// <summary>
         /// When no later zone is active, the move goes up to the region level so the next expanded
         /// region can take focus.
         /// </summary>
@@ -131,19 +115,16 @@ namespace General.DesktopControls.RegionZonesControl.View
             {
                 return;
             }
-            if (IsZoneTheLastVisible(CurrentZoneIndex))
-            {
-                OnMoveDownZone(e);
-                return;
-            }
             for (int i = CurrentZoneIndex + 1; i < mZoneViewList.Count; i++)
             {
+                //If we have another visible zone
                 if (mZoneViewList[i].IsZoneActive())
                 {
                     mZoneViewList[i].MoveToFirstField();
                     return;
                 }
             }
+            OnMoveDownZone(e);
         }
         private void ZoneControlView_MoveUpAfterFirstField(object sender, MoveAfterLastFieldEventArgs e)
         {
