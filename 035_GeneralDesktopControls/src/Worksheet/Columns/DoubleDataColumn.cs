@@ -15,8 +15,9 @@ namespace General.DesktopControls.Worksheet.Columns
 
         protected override object MakeDataValueOperation(object Item, string Value, DataValueOperatorType Operator)
         {
-            // Signed needs no operand and is handled first. The text is parsed before the switch,
-            // so the default case still needs a string the converter accepts.
+            // Signed negates the current value, needs no operand and is handled first. The text is
+            // parsed before the switch, so the default case still needs a string the converter
+            // accepts.
             if (Operator == DataValueOperatorType.Signed)
                 return (DataValue(Item) * -1);
             var value = ConvertStringToDataValue(Value);
@@ -34,9 +35,6 @@ namespace General.DesktopControls.Worksheet.Columns
                     return DataValue(Item) / value;
                 case DataValueOperatorType.Equal:
                     return (value);
-                case DataValueOperatorType.Signed:
-                    // Signed negates the current value and ignores Value.
-                    return (DataValue(Item) * -1);
                 default:
                     return DataValue(Item);
             }

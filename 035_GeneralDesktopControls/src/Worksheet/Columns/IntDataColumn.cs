@@ -41,8 +41,6 @@ namespace General.DesktopControls.Worksheet.Columns
                     return DataValue(Item) / value;
                 case DataValueOperatorType.Equal:
                     return value;
-                case DataValueOperatorType.Signed:
-                    return (DataValue(Item) * -1);
                 default:
                     return DataValue(Item);
             }
