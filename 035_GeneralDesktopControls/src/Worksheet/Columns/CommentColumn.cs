@@ -73,9 +73,10 @@ namespace General.DesktopControls.Worksheet.Columns
         public Brush ColorItem(object item)
         {
             // Unknown categories and missing comment values fall back to Color1, the same brush as alerts.
-            if (DataValue(item) == null)
+            var comment = DataValue(item);
+            if (comment == null)
                 return m_commentControlConf.Color1;
-            switch (CategoryItem(item))
+            switch (comment.Category)
             {
                 case CommentCategory.Green:
                     return m_commentControlConf.Color1;
