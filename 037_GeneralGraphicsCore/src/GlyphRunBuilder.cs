@@ -15,15 +15,17 @@ namespace General.GraphicsCore {
 
 		#region ChineseBestFitGlyphTypeFace
 
-		private bool TryGetGlyphTypeFaceInfo (string text, double size, out GlyphTypeface glyphTypeFace, out ushort[] indexes, out double[] advanceWidths, out double totalWidth) {
+		private bool TryGetGlyphTypeFaceInfo (string text, double size, out GlyphTypeface glyphTypeFace, out ushort[] indexes, out double[] advanceWidths, out double totalWidth, out double emSize) {
 			glyphTypeFace = null;
 			indexes       = null;
 			advanceWidths = null;
 			totalWidth	  = 0;
+			emSize		  = 0;
 
 			foreach (Tuple<string, double> fontFamilyName in FontFamilyNames) {
 				var typeFace = new Typeface(new System.Windows.Media.FontFamily (fontFamilyName.Item1).ToString());
-				if (typeFace.TryGetGlyphTypeface(out glyphTypeFace) && TryCalculateIndexSizes (text, fontFamilyName.Item2 * size, glyphTypeFace, out indexes, out advanceWidths, out totalWidth))
+				emSize = fontFamilyName.Item2 * size;
+				if (typeFace.TryGetGlyphTypeface(out glyphTypeFace) && TryCalculateIndexSizes (text, emSize, glyphTypeFace, out indexes, out advanceWidths, out totalWidth))
 					return true;
 			}
 
@@ -69,7 +71,7 @@ namespace General.GraphicsCore {
 		#endregion
 
 		public GlyphRun Create (string text, double size, HorizontalTextAlignment hAlignment, VerticalTextAlignment vAlignment, int lineIndex, int totalLines) {
-			if (!TryGetGlyphTypeFaceInfo (text, size, out GlyphTypeface glyphTypeFace, out ushort[] indexes, out double[] advanceWidths, out double totalWidth))
+			if (!TryGetGlyphTypeFaceInfo (text, size, out GlyphTypeface glyphTypeFace, out ushort[] indexes, out double[] advanceWidths, out double totalWidth, out double emSize))
 				throw new InvalidOperationException ("No glyphtypeface found");
 
 			// Empty text or zero-width glyphs yield null rather than a run; callers must handle
@@ -84,10 +86,7 @@ namespace General.GraphicsCore {
 			// ends it at 0. Vertically, for 3 lines of height h and Y = 0, line 0 sits at baseline
 			// -0.5h.
 			var baselineOrigin	  = new Point(-totalWidth / 2.0 + alignmentSign.X * -totalWidth / 2.0, -fontSize * totalLines / 2.0 + alignmentSign.Y * fontSize * totalLines / 2.0 + fontSize * (lineIndex + 1));
-			double emWidth = 0;
-			foreach (ushort index in indexes)
-				emWidth += glyphTypeFace.AdvanceWidths[index];
-			return new GlyphRun (glyphTypeFace, 0, false, totalWidth / emWidth, GetPixelsPerDip(), indexes, baselineOrigin, advanceWidths, null, null, null, null, null, null);
+			return new GlyphRun (glyphTypeFace, 0, false, emSize, GetPixelsPerDip(), indexes, baselineOrigin, advanceWidths, null, null, null, null, null, null);
 		}
 
 		/// <summary>
