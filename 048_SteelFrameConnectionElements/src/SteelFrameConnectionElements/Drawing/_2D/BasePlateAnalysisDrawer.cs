@@ -240,29 +240,18 @@ namespace SteelFrameConnectionElements.Drawing._2D
         void UpdateDrawers()
         {
             UpdateSections();
-            InvalidateDrawers();
             UpdateSectionDrawer();
             UpdateSectionStressDrawer();
         }
         void UpdateSectionDrawer()
         {
-            // The drawers are built once and reused until InvalidateDrawers clears them. Section
-            // data is re-read on every Draw, and the drawers are cleared then so they take the
-            // fresh arrays.
-            if (FSectionDrawer != null)
-            {
-                return;
-            }
+            // Section data is re-read on every Draw, so the drawers are built again then and take
+            // the fresh arrays.
             FSectionDrawer = new TBiaxialSectionDrawer(mDrawer, mContourn, mBars);
         }
         void UpdateSectionStressDrawer()
         {
-            if (FSectionsStressDrawer != null)
-            {
-                return;
-            }
-            // The limits are fixed when this drawer is created. That is why toggling either stress
-            // flag must invalidate it.
+            // The limits are fixed when this drawer is created, from the stress flags of this Draw.
             FSectionsStressDrawer = new TBiaxialStressedSectionDrawer(mDrawer, mStressedContourn, mBars, mColors, GetLimits());
             FSectionsStressDrawer.OnGetSectionValue = POnGetSectionValue;
             FSectionsStressDrawer.OnGetBarValue = POnGetBarValue;
@@ -301,17 +290,10 @@ namespace SteelFrameConnectionElements.Drawing._2D
         void SetCountourFillStress(bool value)
         {
             mCountourFillStress = value;
-            InvalidateDrawers();
         }
         void SetBarsStress(bool value)
         {
             mBarsStress = value;
-            InvalidateDrawers();
-        }
-        void InvalidateDrawers()
-        {
-            FSectionDrawer = null;
-            FSectionsStressDrawer = null;
         }
         double GetPenWidthToInitializeDrawings()
         {

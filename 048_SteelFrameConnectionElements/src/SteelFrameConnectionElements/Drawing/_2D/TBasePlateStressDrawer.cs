@@ -93,8 +93,6 @@ namespace SteelFrameConnectionElements.Drawing._2D
 		public void UpdateAnalysisData(RValues Values)
 		{
 			mValues = Values;
-			FAnalysisResults = null;
-			FData = null;
 			this.Update(mValues);
 		}
 
@@ -127,15 +125,13 @@ namespace SteelFrameConnectionElements.Drawing._2D
 		}
 
 		/// <summary>
-		/// Builds the analysis data if it does not exist yet; callers clear it first so new loads
-		/// or axis values reach FData and FAnalysisResults.
+		/// Rebuilds the analysis data, so new loads or axis values reach FData and
+		/// FAnalysisResults; invalid values leave none.
 		/// </summary>
 		private void Update(RValues Values)
 		{
-			if (FAnalysisResults != null && FData != null)
-			{
-				return;
-			}
+			FAnalysisResults = null;
+			FData = null;
 			if (!Values.IsValid())
 			{
 				return;
