@@ -61,20 +61,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                     // location so that command PelriMex and variables line up.
                     if (includeDimensions)
                     {
-                        this.m_dxf.PushAll();
-                        try
-                        {
-                            // Rotate about the connector's vertical origin so the dimensions follow
-                            // the same slope as the geometry.
-                            this.m_dxf.Translate(0, data.Value.OffsetToOriginY);
-                            this.m_dxf.Rotate(data.Key);
-                            this.m_dxf.Translate(0, -data.Value.OffsetToOriginY);
-                            DrawConnectorDimensionsLateralView(data.Value, location);
-                        }
-                        finally
-                        {
-                            this.m_dxf.PopAll();
-                        }
+                        DrawConnectorDimensionsLateralView(data.Key, data.Value, location);
                     }
                 }
             }
@@ -805,16 +792,17 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         }
 
         /// <summary>
-        /// The dimensions use the same vertical origin as the geometry. The caller rotates them by
-        /// the slope angle about that origin. The cover plate offset is worked out the same way as in
+        /// The dimensions use the same vertical origin as the geometry and are rotated by the slope
+        /// angle about it. The cover plate offset is worked out the same way as in
         /// DrawConnectorLateralView so that the dimensions follow the shifted stem.
         /// </summary>
-        private void DrawConnectorDimensionsLateralView(BoltedHollowSectionDrawingInfo connector, int location)
+        private void DrawConnectorDimensionsLateralView(double totalSlopeAngle, BoltedHollowSectionDrawingInfo connector, int location)
         {
             this.m_dxf.PushAll();
             try
             {
                 this.m_dxf.Translate(0, connector.OffsetToOriginY);
+                this.m_dxf.Rotate(totalSlopeAngle);
                 double longitudinalOffset = (connector.WithCoverPlates ? connector.CoverPlates.LongitudinalOffsetForMainConnector : 0);
                 this.DrawBoltGroupDimensionsDetailDxf(connector, location, longitudinalOffset);
                 this.DrawPlatesDimensionsDxf(connector, location, longitudinalOffset);
