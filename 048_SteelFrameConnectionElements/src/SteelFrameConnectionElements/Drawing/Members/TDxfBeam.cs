@@ -18,7 +18,6 @@ namespace SteelFrameConnectionElements.Drawing.Members
         private readonly double m_slopeAngle;
         private readonly SectionIInfo m_section;
         private readonly BuiltUpIFlangePosition m_flangePosition;
-        private double m_dogBoneFlangeWidth;
         /// <summary>
         /// Number of chord segments used to approximate each reduced flange arc, so each arc gets
         /// SEGMENT_COUNT + 1 vertices.
@@ -169,9 +168,9 @@ namespace SteelFrameConnectionElements.Drawing.Members
         {
             return DogBone.RBSa + ISegment * DogBone.RBSb / SEGMENT_COUNT;
         }
-        private double GetDogBoneTopViewHeightOfSement(int ISegment, RDrawingDogBone DogBone, double RBSRatio)
+        private double GetDogBoneTopViewHeightOfSement(int ISegment, RDrawingDogBone DogBone, double RBSRatio, double FlangeWidth)
         {
-            return m_dogBoneFlangeWidth - 2d * GetDrawDogBoneTopViewCy(ISegment, DogBone, RBSRatio);
+            return FlangeWidth - 2d * GetDrawDogBoneTopViewCy(ISegment, DogBone, RBSRatio);
         }
         /// <summary>
         /// Draws the span between the shorter and the longer cope, where only one flange is left.
@@ -287,7 +286,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         /// Emits the right end first and then walks the arc from far to near, so that together with
         /// the bottom pass the vertices form one closed outline.
         /// </summary>
-        private void DrawDogBoneTopViewGeneratePointTop(TDxfDrawSlantedBeam dxfDrawBeam, RDrawingDogBone DogBone, double RBSRatio)
+        private void DrawDogBoneTopViewGeneratePointTop(TDxfDrawSlantedBeam dxfDrawBeam, RDrawingDogBone DogBone, double RBSRatio, double FlangeWidth)
         {
             var point = dxfDrawBeam.GetTopRightPoint();
             m_dxf.Vertex(point.x, point.y);
@@ -295,14 +294,14 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 for (var i = SEGMENT_COUNT; i >= 0; --i)
                 {
                     dxfDrawBeam.AssignNewSize(XSide: GetDogBoneTopViewLengthOfSegment(i, DogBone),
-                        YSide: GetDogBoneTopViewHeightOfSement(i, DogBone, RBSRatio));
+                        YSide: GetDogBoneTopViewHeightOfSement(i, DogBone, RBSRatio, FlangeWidth));
                     point = dxfDrawBeam.GetTopRightPoint();
                     m_dxf.Vertex(point.x, point.y);
                 }
             var point2 = dxfDrawBeam.GetTopLeftPoint();
             m_dxf.Vertex(point2.x, point2.y);
         }
-        private void DrawDogBoneTopViewGeneratePointBottom(TDxfDrawSlantedBeam dxfDrawBeam, RDrawingDogBone DogBone, double RBSRatio)
+        private void DrawDogBoneTopViewGeneratePointBottom(TDxfDrawSlantedBeam dxfDrawBeam, RDrawingDogBone DogBone, double RBSRatio, double FlangeWidth)
         {
             var point = dxfDrawBeam.GetBottomLeftPoint();
             m_dxf.Vertex(point.x, point.y);
@@ -311,14 +310,14 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 {
                     dxfDrawBeam.AssignNewSize(
                         XSide: GetDogBoneTopViewLengthOfSegment(i, DogBone),
-                        YSide: GetDogBoneTopViewHeightOfSement(i, DogBone, RBSRatio));
+                        YSide: GetDogBoneTopViewHeightOfSement(i, DogBone, RBSRatio, FlangeWidth));
 
                     var point2 = dxfDrawBeam.GetBottomRightPoint();
                     m_dxf.Vertex(point2.x, point2.y);
                 }
             // Restores the full size after the arc loop so the last vertex is the real far corner.
             // Without this it would be the last segment corner.
-            dxfDrawBeam.AssignNewSize(XSide: MemberLength * CosSlope, YSide: m_dogBoneFlangeWidth);
+            dxfDrawBeam.AssignNewSize(XSide: MemberLength * CosSlope, YSide: FlangeWidth);
             var point3 = dxfDrawBeam.GetBottomRightPoint();
             m_dxf.Vertex(point3.x, point3.y);
         }
@@ -443,13 +442,12 @@ namespace SteelFrameConnectionElements.Drawing.Members
             // Radius of the circle through a chord of length RBSb with depth RBSc, r = (4c² +
             // b²)/(8c). With b 200 and c 50, r = 125. An RBSc of zero divides by zero.
             var RBSRatio = (4 * DogBone.RBSc * DogBone.RBSc + DogBone.RBSb * DogBone.RBSb) / (8 * DogBone.RBSc);
-            m_dogBoneFlangeWidth = bfTop;
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSlope, YSide: bfTop, Angle: m_skewAngle);
             m_dxf.PushMatrix();
             m_dxf.Translate(x: Setback, y: Setback * TanSkew);
             m_dxf.Begin(DxfDrawing.EElement.Solid);
-            DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio);
-            DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio);
+            DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio, bfTop);
+            DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio, bfTop);
             m_dxf.End();
             dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.Dashed);
             dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
@@ -458,13 +456,12 @@ namespace SteelFrameConnectionElements.Drawing.Members
         public void DrawDogBoneBottomView(RDrawingDogBone DogBone)
         {
             var RBSRatio = (4 * DogBone.RBSc * DogBone.RBSc + DogBone.RBSb * DogBone.RBSb) / (8 * DogBone.RBSc);
-            m_dogBoneFlangeWidth = bfBot;
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSlope, YSide: bfBot, Angle: m_skewAngle);
             m_dxf.PushMatrix();
             m_dxf.Translate(x: Setback, y: Setback * TanSkew);
             m_dxf.Begin(DxfDrawing.EElement.Solid);
-            DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio);
-            DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio);
+            DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio, bfBot);
+            DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio, bfBot);
             m_dxf.End();
             dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.Dashed);
             dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());

@@ -38,7 +38,6 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// handlers check for that and return without writing anything.
         /// </summary>
         private readonly TOnDxfVariable m_onDxfVariable;
-        private DrawingConnectionDetail m_detail = DrawingConnectionDetail.BothTogether;
       
         public ClawAngleAndSplicePlateConnectorDrawerDXF(IDxf dxf, TOnDxfVariable onDXFVariable)
         {
@@ -286,7 +285,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// Draws the dimension set for whichever parts the connector has, at the same origin offset
         /// used for its geometry.
         /// </summary>
-        private void DrawConnectorDimensionsLateralView(ClawAngleAndSplicePlateDrawingInfo connector, int location)
+        private void DrawConnectorDimensionsLateralView(DrawingConnectionDetail detail, ClawAngleAndSplicePlateDrawingInfo connector, int location)
         {
             m_dxf.PushAll();
             try
@@ -300,7 +299,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
 
                 if (connector.HasSplicePlate)
                 {
-                    this.DrawSplicePlatesDimensionsLateralView(connector, location);
+                    this.DrawSplicePlatesDimensionsLateralView(detail, connector, location);
                 }
             }
             finally
@@ -810,11 +809,11 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
             }
         }
 
-        private void DrawSplicePlatesDimensionsLateralView(ClawAngleAndSplicePlateDrawingInfo connector, int location)
+        private void DrawSplicePlatesDimensionsLateralView(DrawingConnectionDetail detail, ClawAngleAndSplicePlateDrawingInfo connector, int location)
         {
             m_dxf.PushAll();
-            this.DrawSplicePlatesBoltGroupDimensionsDetailDxf(connector, location, false);            
-            this.DrawSplicePlatesDimensionsDxf(connector, location);
+            this.DrawSplicePlatesBoltGroupDimensionsDetailDxf(detail, connector, location, false);            
+            this.DrawSplicePlatesDimensionsDxf(detail, connector, location);
             m_dxf.PopAll();
         }
 
@@ -823,13 +822,13 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// by the separated-detail offset for this plate. Otherwise it is shifted along by
         /// the length of the web-bolt line. The flip argument is not used.
         /// </summary>
-        private void DrawSplicePlatesBoltGroupDimensionsDetailDxf(ClawAngleAndSplicePlateDrawingInfo connector, int location, bool flip)
+        private void DrawSplicePlatesBoltGroupDimensionsDetailDxf(DrawingConnectionDetail detail, ClawAngleAndSplicePlateDrawingInfo connector, int location, bool flip)
         {
             m_dxf.PushAll();
             try
             {
                 m_dxf.PushAll();
-                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
+                if (detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     m_dxf.Translate(this.GetSeparatedDetailLongitudinalOffset(connector.SplicePlate.Length, connector.MemberLength), 0);
                 }
@@ -841,7 +840,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                 m_dxf.PopAll();
                     
                 m_dxf.PushAll();
-                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
+                if (detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     // This dimension shift leaves out the plate half-length (plateLength 0) and
                     // subtracts setback/2. That follows the plate centre rather than the label
@@ -864,13 +863,13 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// Places the plate description and the plate size dimensions. Unless drawn as a separate
         /// detail, both are moved to the plate's left end: centre (total setback - setback/2) minus length/2.
         /// </summary>
-        private void DrawSplicePlatesDimensionsDxf(ClawAngleAndSplicePlateDrawingInfo connector, int location)
+        private void DrawSplicePlatesDimensionsDxf(DrawingConnectionDetail detail, ClawAngleAndSplicePlateDrawingInfo connector, int location)
         {
             m_dxf.PushAll();
             try
             {
                 m_dxf.PushAll();
-                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
+                if (detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     m_dxf.Translate(connector.BranchTotalSetback + GetSeparatedDetailLongitudinalOffset(0, connector.MemberLength),0);
                 }
@@ -882,7 +881,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                 m_dxf.PopAll();
 
                 m_dxf.PushAll();
-                if (m_detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
+                if (detail == DrawingConnectionDetail.Separeted && connector.HasClawAngles && connector.HasSplicePlate)
                 {
                     m_dxf.Translate(connector.BranchTotalSetback + GetSeparatedDetailLongitudinalOffset(0, connector.MemberLength) - connector.Setback / 2.0, 0);
                 }
@@ -1128,7 +1127,6 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         /// </summary>
         public void DrawLateralView(DrawingConnectionDetail detail, bool includeDimensions, int location)
         {
-            m_detail = detail;
             m_dxf.PushAll();
             try
             {
@@ -1137,7 +1135,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                     this.DrawConnectorLateralView(detail, connector.Key, connector.Value);
                     if (includeDimensions)
                     {
-                        this.DrawConnectorDimensionsLateralView(connector.Value, location);
+                        this.DrawConnectorDimensionsLateralView(detail, connector.Value, location);
                     }
                 }
             }
