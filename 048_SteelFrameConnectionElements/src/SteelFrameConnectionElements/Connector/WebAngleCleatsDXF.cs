@@ -70,14 +70,9 @@ namespace SteelFrameConnectionElements.Connector
         /// 75 = 75. It is clamped to 0 when the row spread exceeds the length, so dimensions never
         /// get a negative value. A single row gives half the length.
         /// </summary>
-        private double GetBoltEdgeDistanceX(double Spacing, int RowCount)
+        private double GetBoltEdgeDistanceX(double AngleLength, double Spacing, int RowCount)
         {
-            return GetBoltEdgeDistanceXForLength(mTopAngleCleatInfo.Length, Spacing, RowCount);
-        }
-
-        private double GetBoltEdgeDistanceXForLength(double Length, double Spacing, int RowCount)
-        {
-            double vLv = Length / 2;
+            double vLv = AngleLength / 2;
             double vLvToCenter = 0.5d * (RowCount - 1) * Spacing;
             return Math.Max(0, vLv - vLvToCenter);
         }
@@ -97,7 +92,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private double GetTopBoltLateralViewEdgeDistanceX()
         {
-            return GetBoltEdgeDistanceX(mTopBoltGroup[0].VerticalSpacing, mTopBoltGroup[0].RowCount);
+            return GetBoltEdgeDistanceX(mTopAngleCleatInfo.Length, mTopBoltGroup[0].VerticalSpacing, mTopBoltGroup[0].RowCount);
         }
 
         private double GetTopBoltLateralViewEdgeDistanceY()
@@ -109,7 +104,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private double GetBottomBoltLateralViewEdgeDistanceX()
         {
-            return GetBoltEdgeDistanceXForLength(mBottomAngleCleatInfo.Length, mBottomBoltGroup[0].VerticalSpacing, mBottomBoltGroup[0].RowCount);
+            return GetBoltEdgeDistanceX(mBottomAngleCleatInfo.Length, mBottomBoltGroup[0].VerticalSpacing, mBottomBoltGroup[0].RowCount);
         }
 
         private double GetBottomBoltLateralViewEdgeDistanceY()
@@ -119,7 +114,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private double GetConnectionBoltTopViewEdgeDistanceX()
         {
-            return GetBoltEdgeDistanceX(mConnectionBoltGroup[0].VerticalSpacing, mConnectionBoltGroup[0].RowCount);
+            return GetBoltEdgeDistanceX(mTopAngleCleatInfo.Length, mConnectionBoltGroup[0].VerticalSpacing, mConnectionBoltGroup[0].RowCount);
         }
 
         private double GetConnectionBoltTopViewEdgeDistanceY()
