@@ -136,7 +136,7 @@ namespace SteelFrameConnectionElements.Connector
         private double GetHorizontalSizeForDims()
         {
             double sectionBeamHorizontalSize = m_membersInfo.SectionBeam != null ? m_membersInfo.SectionBeam.d : 0;
-            if (m_membersInfo.SectionBeam == null || sectionBeamHorizontalSize < MathEx.ZERO)
+            if (sectionBeamHorizontalSize < MathEx.ZERO)
                 sectionBeamHorizontalSize = 10 * GlobalUnitSystem.Length.In;
             return sectionBeamHorizontalSize;
         }
