@@ -453,7 +453,7 @@ namespace SteelTrussConnectionElements.Drawing
             // With no vertical branch the reference line is the global Y axis through the origin.
             var yAxisSegment = m_vertical == null ?
                 new DSegment3d(DPoint2d.Zero, DPoint2d.UnitY) :
-                new DSegment3d(m_vertical.Transform * DPoint2d.FromXY(0, 0), m_vertical.Transform * DPoint2d.FromXY(0, 0) + DVector2d.UnitY);
+                new DSegment3d(m_vertical.Transform.Translation, m_vertical.Transform.Translation + DVector2d.UnitY);
 
             DSegment3d segment1, segment2;
             if (m_left != null && m_right != null)
