@@ -1285,9 +1285,8 @@ namespace ConnectionDesignFramework.Joint
 
       #region Plate Width
       /// <summary>
-      /// This spans all column spacings with two edge distances, so it matches
-      /// TopFlangePlateCalculatedWidth. The plate description is built
-      /// from this value.
+      /// A bolted plate takes TopFlangePlateCalculatedWidth, all column spacings with two edge
+      /// distances. The plate description is built from this value.
       /// </summary>
       public double CalculatedTopPlateWidth
       {
@@ -1295,7 +1294,7 @@ namespace ConnectionDesignFramework.Joint
          {
             if (BeamConnectionType == ConnectionTypes.Bolted)
             {
-               return (FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2 * TopFlangePlateBeamLeH;
+               return TopFlangePlateCalculatedWidth();
             }
 
             return TopFlangePlateWidth;
@@ -1308,7 +1307,7 @@ namespace ConnectionDesignFramework.Joint
          {
             if (BeamConnectionType == ConnectionTypes.Bolted)
             {
-               return (FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2 * BottomFlangePlateBeamLeH;
+               return BottomFlangePlateCalculatedWidth();
             }
 
             return BottomFlangePlateWidth;
