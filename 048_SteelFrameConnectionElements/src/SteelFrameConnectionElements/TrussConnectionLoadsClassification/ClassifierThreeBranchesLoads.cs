@@ -17,18 +17,10 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
         readonly double? m_brace3Angle;
 
         /// <summary>
-        /// The brace passed first is carried fully in K1. Brace 2 takes the axial that balances
-        /// brace 1's vertical component, and its leftover goes to K2. Brace 3, minus the joint
-        /// load, also goes to K2.
+        /// The brace passed first (firstBranch) is carried fully in K1. The second (secondBranch, at
+        /// secondBraceAngle) takes the axial that balances the first one's vertical component, and
+        /// its leftover goes to K2. Brace 3, minus the joint load, also goes to K2.
         /// </summary>
-        private void CalculateKConnectionsForSameAxialTypeBranches(double jointLoad, double brace1Axial, double brace2Axial, double brace3Axial,
-                                                                  double chordLoadLeft, double chordLoadRigth,
-                                                                  ConnectionResult KConnection1, ConnectionResult KConnection2, Load brace1Load)
-        {
-            CalculateKConnectionsForSameAxialTypeBranches(jointLoad, brace1Axial, brace2Axial, brace3Axial, chordLoadLeft, chordLoadRigth,
-                                                          KConnection1, KConnection2, brace1Load, BranchNumber.Branch1, BranchNumber.Branch2, m_brace2Angle.Value);
-        }
-
         private void CalculateKConnectionsForSameAxialTypeBranches(double jointLoad, double brace1Axial, double brace2Axial, double brace3Axial,
                                                                   double chordLoadLeft, double chordLoadRigth,
                                                                   ConnectionResult KConnection1, ConnectionResult KConnection2, Load brace1Load,
@@ -121,7 +113,8 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
                 {
                     CalculateKConnectionsForSameAxialTypeBranches(jointLoadVert, branch1Axial, branch2Axial, branch3Axial,
                                                                      chordLeftAxial, chordRightAxial,
-                                                                     KConnection1, KConnection2, B1L);
+                                                                     KConnection1, KConnection2, B1L,
+                                                                     BranchNumber.Branch1, BranchNumber.Branch2, m_brace2Angle.Value);
                 }
                 else
                 {
