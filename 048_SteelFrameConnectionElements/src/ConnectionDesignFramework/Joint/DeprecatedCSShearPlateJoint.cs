@@ -30,14 +30,10 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetWeldSetback()
         {
-            if (m_singlePlateTop.BeamPlate.PlateType == ConnectionTypes.Welded)
+            if (m_singlePlateTop.BeamPlate.PlateType == ConnectionTypes.Welded ||
+                m_singlePlateBottom.BeamPlate.PlateType == ConnectionTypes.Welded)
                 return m_weldSetback;
-            else
-            {
-                if (m_singlePlateBottom.BeamPlate.PlateType == ConnectionTypes.Welded)
-                    return m_weldSetback;
-                else return 0.0;
-            }
+            return 0.0;
         }
         private Database.Material GetPlateMaterial()
         {
