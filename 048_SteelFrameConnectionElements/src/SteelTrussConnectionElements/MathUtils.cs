@@ -73,13 +73,14 @@ namespace SteelTrussConnectionElements
             foreach (var parts in setOfInches)
             {
                 var fraction = decimalPart * parts;
+                var numerator = Math.Round(fraction, 0);
 
-                if (Math.Abs(Math.Round(fraction, 0) - fraction) < eps)
+                if (Math.Abs(numerator - fraction) < eps)
                 {
                     // found 1/2, 1/4, 1/8, 1/16
                     return integerPart > 0
-                               ? $"{integerPart} {Math.Round(fraction, 0)}/{parts}\""
-                               : $"{Math.Round(fraction, 0)}/{parts}\"";
+                               ? $"{integerPart} {numerator}/{parts}\""
+                               : $"{numerator}/{parts}\"";
                 }
             }
 

@@ -216,12 +216,14 @@ namespace SteelFrameConnectionElements.Calculators
                 var C = GetElasticCenter();
                 for (int I = 0; I < FForces.Count; I++)
                 {
-                    ResX = ResX + FForces[I].P * Math.Cos(FForces[I].Beta);
-                    ResY = ResY + FForces[I].P * Math.Sin(FForces[I].Beta);
+                    double ForceX = FForces[I].P * Math.Cos(FForces[I].Beta);
+                    double ForceY = FForces[I].P * Math.Sin(FForces[I].Beta);
+                    ResX = ResX + ForceX;
+                    ResY = ResY + ForceY;
                     // Each moment term uses only this force's own components about the elastic
                     // centre.
-                    ResM = ResM + FForces[I].P * Math.Cos(FForces[I].Beta) * ((FForces[I].y - C.y)) -
-                           FForces[I].P * Math.Sin(FForces[I].Beta) * ((FForces[I].x - C.x));
+                    ResM = ResM + ForceX * ((FForces[I].y - C.y)) -
+                           ForceY * ((FForces[I].x - C.x));
                 }
                 var LenRes = Math.Sqrt(Math.Pow(ResX, 2) + Math.Pow(ResY, 2));
                 var AngRes = Math.Atan2(ResY, ResX);
