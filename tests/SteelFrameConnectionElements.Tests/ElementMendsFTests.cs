@@ -67,18 +67,6 @@ namespace SteelFrameConnectionElements.Tests
             }
         }
 
-        // W18X50-like: d 18, tw 0.355, bf 7.5, tf 0.57, k 0.972, T 15.5 (in).
-        private static SectionI W18()
-        {
-            return new SectionI(0, 0, 1, "W18X50", (object sender, int id, string name, out double area, out double ixx, out double iyy,
-                out double sxx, out double syy, out double zxx, out double zyy, out double rz, out double d, out double tw, out double bfTop,
-                out double tfTop, out double bfBot, out double tfBot, out double kTop, out double kBot, out double k1, out double t) =>
-            {
-                area = 14.7; ixx = iyy = sxx = syy = zxx = zyy = rz = 1.0;
-                d = 18.0; tw = 0.355; bfTop = bfBot = 7.5; tfTop = tfBot = 0.57; kTop = kBot = 0.972; k1 = 0.8125; t = 15.5;
-            });
-        }
-
         // A built-up I 18 deep with a 6 in top flange and a 10 in bottom flange.
         private static SectionI UnequalFlanges()
         {
@@ -124,7 +112,7 @@ namespace SteelFrameConnectionElements.Tests
         public void AColumnOnItsBaseIsTurnedOnceByItsRotation()
         {
             var recording = new Recording3D();
-            var column = new RDrawingSupportData(W18(), new REccentricity(0, 0, 0), 36.0, 0.0, 30.0, 0, PlateDirection.NotConsidered,
+            var column = new RDrawingSupportData(JointMendsATests.W18(), new REccentricity(0, 0, 0), 36.0, 0.0, 30.0, 0, PlateDirection.NotConsidered,
                 BuiltUpIFlangePosition.None);
 
             new TSupport3DDrawing(recording.D3d, column, JointType.ColumnToBase).Draw();
@@ -140,8 +128,8 @@ namespace SteelFrameConnectionElements.Tests
             var recording = new Recording3D();
             var joint = new ConnectionDesignFramework.Joint.FlangePlateJoint();
             joint.SupportPositionType = JointType.BeamToColumnFlange;
-            joint.SupportSection = W18();
-            joint.BeamSection = W18();
+            joint.SupportSection = JointMendsATests.W18();
+            joint.BeamSection = JointMendsATests.W18();
             joint.BeamConnectionType = ConnectionTypes.Bolted;
             joint.SupportConnectionType = ConnectionTypes.Welded;
             joint.BoltsBeam = A325();
@@ -162,7 +150,7 @@ namespace SteelFrameConnectionElements.Tests
             var recording = new Recording3D();
             var joint = new ConnectionDesignFramework.Joint.SimpleEndPlateJoint();
             joint.SupportPositionType = JointType.BeamToColumnFlange;
-            joint.SupportSection = W18();
+            joint.SupportSection = JointMendsATests.W18();
             joint.BeamSection = UnequalFlanges();
             joint.BoltsSupport = A325();
             joint.FullDepthEndPlate = true;

@@ -12,7 +12,7 @@ namespace SteelFrameConnectionElements.Tests
         }
 
         // W18X50-like: d 18, tw 0.355, bf 7.5, tf 0.57, k 0.972, T 15.5 (in).
-        private static SectionI W18()
+        internal static SectionI W18()
         {
             return new SectionI(0, 0, 1, "W18X50", (object sender, int id, string name, out double area, out double ixx, out double iyy,
                 out double sxx, out double syy, out double zxx, out double zyy, out double rz, out double d, out double tw, out double bfTop,
