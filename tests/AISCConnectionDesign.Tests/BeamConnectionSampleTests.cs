@@ -8,12 +8,12 @@ namespace AISCConnectionDesign.Tests
     /// Designs through the start (N, mm; A992: Fu 450; W12X26: d 309.9, tw 5.84, bf 164.8, tf 9.65,
     /// k 17.27).
     /// </summary>
-    public class MendsDesignTests
+    public class BeamConnectionSampleTests
     {
         [Fact]
         public void A_clip_angle_welded_to_the_beam_and_bolted_to_the_horizontal_gusset_is_designed()
         {
-            string model = Path.Combine(Path.GetTempPath(), "mends-hbbb-welded-beam-side.txt");
+            string model = Path.Combine(Path.GetTempPath(), "hbbb-welded-beam-side.txt");
             File.WriteAllText(model, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples",
                 "aisc-horizontal-gusset-bbb.txt")) + "RightBeamToGussetAngleBeamSideConnectionType=2\nFrontBeamToGussetAngleBeamSideConnectionType=2\n");
             string output;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace AISCConnectionDesign.Tests
 {
-    public class MendsCodeTests
+    public class DesignLoadsAndSpliceDataTests
     {
         static LoadsCursor Cursor(int count)
         {

@@ -12,7 +12,7 @@ namespace ASConnectionDesign.Tests
     /// gusset GussetPlateTGB, the bearing pad's end plate above the beam, and the base plate
     /// designed about both axes.
     /// </summary>
-    public class SampleMendTests
+    public class SampleDesignTests
     {
         static double[] Check(string Output, string Name)
         {

@@ -5,9 +5,9 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsATests
+    public class AnalysisCalculatorTests
     {
-        public ElementMendsATests()
+        public AnalysisCalculatorTests()
         {
             KipInchUnits.Set();
         }

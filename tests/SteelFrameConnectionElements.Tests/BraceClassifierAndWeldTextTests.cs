@@ -8,9 +8,9 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsHTests
+    public class BraceClassifierAndWeldTextTests
     {
-        public ElementMendsHTests()
+        public BraceClassifierAndWeldTextTests()
         {
             KipInchUnits.Set();
         }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsCTests
+    public class ConcreteAreaAndSlotTests
     {
         [Fact]
         public void EffectiveConcreteAreaStaysWithinTheNearSupportEdge()

@@ -15,9 +15,9 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsFTests
+    public class Drawing3DTests
     {
-        public ElementMendsFTests()
+        public Drawing3DTests()
         {
             KipInchUnits.Set();
         }
@@ -112,7 +112,7 @@ namespace SteelFrameConnectionElements.Tests
         public void AColumnOnItsBaseIsTurnedOnceByItsRotation()
         {
             var recording = new Recording3D();
-            var column = new RDrawingSupportData(JointMendsATests.W18(), new REccentricity(0, 0, 0), 36.0, 0.0, 30.0, 0, PlateDirection.NotConsidered,
+            var column = new RDrawingSupportData(JointGeometryTests.W18(), new REccentricity(0, 0, 0), 36.0, 0.0, 30.0, 0, PlateDirection.NotConsidered,
                 BuiltUpIFlangePosition.None);
 
             new TSupport3DDrawing(recording.D3d, column, JointType.ColumnToBase).Draw();
@@ -128,8 +128,8 @@ namespace SteelFrameConnectionElements.Tests
             var recording = new Recording3D();
             var joint = new ConnectionDesignFramework.Joint.FlangePlateJoint();
             joint.SupportPositionType = JointType.BeamToColumnFlange;
-            joint.SupportSection = JointMendsATests.W18();
-            joint.BeamSection = JointMendsATests.W18();
+            joint.SupportSection = JointGeometryTests.W18();
+            joint.BeamSection = JointGeometryTests.W18();
             joint.BeamConnectionType = ConnectionTypes.Bolted;
             joint.SupportConnectionType = ConnectionTypes.Welded;
             joint.BoltsBeam = A325();
@@ -150,7 +150,7 @@ namespace SteelFrameConnectionElements.Tests
             var recording = new Recording3D();
             var joint = new ConnectionDesignFramework.Joint.SimpleEndPlateJoint();
             joint.SupportPositionType = JointType.BeamToColumnFlange;
-            joint.SupportSection = JointMendsATests.W18();
+            joint.SupportSection = JointGeometryTests.W18();
             joint.BeamSection = UnequalFlanges();
             joint.BoltsSupport = A325();
             joint.FullDepthEndPlate = true;

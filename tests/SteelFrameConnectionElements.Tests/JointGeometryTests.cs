@@ -4,9 +4,9 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class JointMendsATests
+    public class JointGeometryTests
     {
-        public JointMendsATests()
+        public JointGeometryTests()
         {
             KipInchUnits.Set();
         }

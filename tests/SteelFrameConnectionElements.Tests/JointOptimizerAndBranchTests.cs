@@ -6,7 +6,7 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class JointMendsBTests
+    public class JointOptimizerAndBranchTests
     {
         [Fact]
         public void TheWeldSizeOptimizerJudgesEachSizeOnDataRecalculatedForIt()

@@ -9,9 +9,9 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsGTests
+    public class ModelRecalculationTests
     {
-        public ElementMendsGTests()
+        public ModelRecalculationTests()
         {
             KipInchUnits.Set();
         }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsETests
+    public class TaperedDrawingTests
     {
         [Fact]
         public void TheBottomFlangeAngleOfACentreAlignedSlopedTaperFollowsTheDrawnOutline()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SteelFrameConnectionElements.Tests
 {
-    public class ElementMendsBTests
+    public class ThroughPlateTests
     {
         [Fact]
         public void AWeldedThroughPlateKeepsTheLengthGivenToIt()
