@@ -4,7 +4,7 @@ namespace AISCConnectionDesign.Connections
     {
         /// <summary>
         /// Variable IDs of the design options, braces and column that the view model's first zones name:
-        /// each is the ID of the property of that name (the properties' order in GPlateBP.5.cs, from 2).
+        /// each is the ID of the property of that name (the properties' order in GPlateBP.MainPropertiesAndModelData.cs, from 2).
         /// </summary>
         public enum enDataLabel
         {

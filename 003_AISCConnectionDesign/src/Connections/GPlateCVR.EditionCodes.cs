@@ -3,8 +3,8 @@ namespace AISCConnectionDesign.Connections
     public partial class GPlateCVR
     {
         /// <summary>
-        /// The member locations that ObtainEditionVariableData (GPlateCVR.6.cs) is asked about: the
-        /// location codes the gusset drawings pass, as GPlateCBB.5.cs and GPlateVXB.6.cs read them
+        /// The member locations that ObtainEditionVariableData (GPlateCVR.EditionVariableData.cs) is asked about: the
+        /// location codes the gusset drawings pass, as GPlateCBB.EditionVariableData.cs and GPlateVXB.EditionVariableData.cs read them
         /// (5, 7, 9, 10 the upper right, upper left, lower left and lower right braces; 11 the upper
         /// right beam connection; 17 the lower right beam connection).
         /// </summary>
@@ -19,7 +19,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The variable codes of the gusset drawings, numbered as GPlateCBB.5.cs and GPlateVXB.6.cs read
+        /// The variable codes of the gusset drawings, numbered as GPlateCBB.EditionVariableData.cs and GPlateVXB.EditionVariableData.cs read
         /// the same fields (a beam connection's codes at 11 and 17, a brace's at 5 to 10; 048's
         /// TVariablesOnDXF names the brace connectors' 200 to 235). The codes are per location, so a
         /// beam connection's weld and a brace's weld share 260 and 261.

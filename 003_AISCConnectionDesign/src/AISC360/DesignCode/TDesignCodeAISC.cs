@@ -17,7 +17,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// type enums are converted to the specification's own types at each call. The unit type is
         /// handed to the base class.
         /// </summary>
-        // The constructor is TDesignCodeAISC(WeldGroupList, SpecificationAISC) in TDesignCodeAISC.11.cs (the one
+        // The constructor is TDesignCodeAISC(WeldGroupList, SpecificationAISC) in TDesignCodeAISC.ConstructorAndEndPlateSplice.cs (the one
         // AISC360_05_DesignObjects calls); a form taking StrUnitType (declared nowhere, no DesignCodeBase constructor) stood here.
         #region Steel design parametes
         /// <summary>
