@@ -17,8 +17,8 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// type enums are converted to the specification's own types at each call. The unit type is
         /// handed to the base class.
         /// </summary>
-        // The constructor is TDesignCodeAISC(WeldGroupList, SpecificationAISC) in TDesignCodeAISC.ConstructorAndEndPlateSplice.cs (the one
-        // AISC360_05_DesignObjects calls); a form taking StrUnitType (declared nowhere, no DesignCodeBase constructor) stood here.
+        // The constructor is TDesignCodeAISC(WeldGroupList, SpecificationAISC) in TDesignCodeAISC.ConstructorAndEndPlateSplice.cs
+        // (the one AISC360_05_DesignObjects calls).
         #region Steel design parametes
         /// <summary>
         /// Reports Base Plate Area
