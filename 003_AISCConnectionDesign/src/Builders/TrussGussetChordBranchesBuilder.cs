@@ -84,20 +84,20 @@ namespace AISCConnectionDesign.Builders
 			m_designer.ExecuteMethod(delegate
 			{
 				int current = m_designer.LoadsCursor.Current;
-				double branchHorizontalLoadComponent = GetBranchHorizontalLoadComponent(m_joint.HasUpperRightBranch, m_loads.Branch1Axial, m_joint.UpperRightBranchTotalSlopeAngle);
-				double branchHorizontalLoadComponent2 = GetBranchHorizontalLoadComponent(m_joint.HasUpperBranch, m_loads.Branch2Axial, m_joint.UpperBranchTotalSlopeAngle);
-				double branchHorizontalLoadComponent3 = GetBranchHorizontalLoadComponent(m_joint.HasUpperLeftBranch, m_loads.Branch3Axial, m_joint.UpperLeftBranchTotalSlopeAngle);
-				double value = m_designCode.ChordGussetInterfaceShear(branchHorizontalLoadComponent, branchHorizontalLoadComponent2, branchHorizontalLoadComponent3);
-				double branchVerticalLoadComponent = GetBranchVerticalLoadComponent(m_joint.HasUpperRightBranch, m_loads.Branch1Axial, m_joint.UpperRightBranchTotalSlopeAngle);
-				double branchVerticalLoadComponent2 = GetBranchVerticalLoadComponent(m_joint.HasUpperBranch, m_loads.Branch2Axial, m_joint.UpperBranchTotalSlopeAngle);
-				double branchVerticalLoadComponent3 = GetBranchVerticalLoadComponent(m_joint.HasUpperLeftBranch, m_loads.Branch3Axial, m_joint.UpperLeftBranchTotalSlopeAngle);
-				double value2 = m_designCode.ChordGussetInterfaceAxial(branchVerticalLoadComponent, branchVerticalLoadComponent2, branchVerticalLoadComponent3);
+				double rightHorizontalComponent = GetBranchHorizontalLoadComponent(m_joint.HasUpperRightBranch, m_loads.Branch1Axial, m_joint.UpperRightBranchTotalSlopeAngle);
+				double middleHorizontalComponent = GetBranchHorizontalLoadComponent(m_joint.HasUpperBranch, m_loads.Branch2Axial, m_joint.UpperBranchTotalSlopeAngle);
+				double leftHorizontalComponent = GetBranchHorizontalLoadComponent(m_joint.HasUpperLeftBranch, m_loads.Branch3Axial, m_joint.UpperLeftBranchTotalSlopeAngle);
+				double shear = m_designCode.ChordGussetInterfaceShear(rightHorizontalComponent, middleHorizontalComponent, leftHorizontalComponent);
+				double rightVerticalComponent = GetBranchVerticalLoadComponent(m_joint.HasUpperRightBranch, m_loads.Branch1Axial, m_joint.UpperRightBranchTotalSlopeAngle);
+				double middleVerticalComponent = GetBranchVerticalLoadComponent(m_joint.HasUpperBranch, m_loads.Branch2Axial, m_joint.UpperBranchTotalSlopeAngle);
+				double leftVerticalComponent = GetBranchVerticalLoadComponent(m_joint.HasUpperLeftBranch, m_loads.Branch3Axial, m_joint.UpperLeftBranchTotalSlopeAngle);
+				double axial = m_designCode.ChordGussetInterfaceAxial(rightVerticalComponent, middleVerticalComponent, leftVerticalComponent);
 				// This is the lever arm from the chord half depth down to the gusset working
 				// point. It feeds the interface moment together with the chord offset.
-				double v = Chord().InPlaneDepth / 2.0 - m_joint.UpperGussetWorkingPointY;
+				double leverArm = Chord().InPlaneDepth / 2.0 - m_joint.UpperGussetWorkingPointY;
 				double chordUpperDifference = m_joint.ChordUpperDifference;
-				double value3 = m_designCode.ChordUpperGussetInterfaceMoment(branchHorizontalLoadComponent, branchHorizontalLoadComponent2, branchHorizontalLoadComponent3, branchVerticalLoadComponent, branchVerticalLoadComponent2, branchVerticalLoadComponent3, v, chordUpperDifference);
-				m_upperGussetTInterfaceLoads.AssignLoad(current, value2, value, value3);
+				double moment = m_designCode.ChordUpperGussetInterfaceMoment(rightHorizontalComponent, middleHorizontalComponent, leftHorizontalComponent, rightVerticalComponent, middleVerticalComponent, leftVerticalComponent, leverArm, chordUpperDifference);
+				m_upperGussetTInterfaceLoads.AssignLoad(current, axial, shear, moment);
 				// Equations are only stored when ReferencesStorage is enabled. This happens during
 				// report generation, not during normal design.
 				AddEquationsToLog(LoadsEquationPosition.UpperChordGussetInterface, current);
@@ -113,20 +113,20 @@ namespace AISCConnectionDesign.Builders
 				// The lower side pairs Branch6 with the right, Branch5 with the middle and Branch4
 				// with the left. This is the reverse of the upper side, where the numbers run 1,
 				// 2, 3 from right to left.
-				double branchHorizontalLoadComponent = GetBranchHorizontalLoadComponent(m_joint.HasLowerRightBranch, m_loads.Branch6Axial, m_joint.LowerRightBranchTotalSlopeAngle);
-				double branchHorizontalLoadComponent2 = GetBranchHorizontalLoadComponent(m_joint.HasLowerBranch, m_loads.Branch5Axial, m_joint.LowerBranchTotalSlopeAngle);
-				double branchHorizontalLoadComponent3 = GetBranchHorizontalLoadComponent(m_joint.HasLowerLeftBranch, m_loads.Branch4Axial, m_joint.LowerLeftBranchTotalSlopeAngle);
-				double value = m_designCode.ChordGussetInterfaceShear(branchHorizontalLoadComponent, branchHorizontalLoadComponent2, branchHorizontalLoadComponent3);
-				double branchVerticalLoadComponent = GetBranchVerticalLoadComponent(m_joint.HasLowerRightBranch, m_loads.Branch6Axial, m_joint.LowerRightBranchTotalSlopeAngle);
-				double branchVerticalLoadComponent2 = GetBranchVerticalLoadComponent(m_joint.HasLowerBranch, m_loads.Branch5Axial, m_joint.LowerBranchTotalSlopeAngle);
-				double branchVerticalLoadComponent3 = GetBranchVerticalLoadComponent(m_joint.HasLowerLeftBranch, m_loads.Branch4Axial, m_joint.LowerLeftBranchTotalSlopeAngle);
-				double value2 = m_designCode.ChordGussetInterfaceAxial(branchVerticalLoadComponent, branchVerticalLoadComponent2, branchVerticalLoadComponent3);
+				double rightHorizontalComponent = GetBranchHorizontalLoadComponent(m_joint.HasLowerRightBranch, m_loads.Branch6Axial, m_joint.LowerRightBranchTotalSlopeAngle);
+				double middleHorizontalComponent = GetBranchHorizontalLoadComponent(m_joint.HasLowerBranch, m_loads.Branch5Axial, m_joint.LowerBranchTotalSlopeAngle);
+				double leftHorizontalComponent = GetBranchHorizontalLoadComponent(m_joint.HasLowerLeftBranch, m_loads.Branch4Axial, m_joint.LowerLeftBranchTotalSlopeAngle);
+				double shear = m_designCode.ChordGussetInterfaceShear(rightHorizontalComponent, middleHorizontalComponent, leftHorizontalComponent);
+				double rightVerticalComponent = GetBranchVerticalLoadComponent(m_joint.HasLowerRightBranch, m_loads.Branch6Axial, m_joint.LowerRightBranchTotalSlopeAngle);
+				double middleVerticalComponent = GetBranchVerticalLoadComponent(m_joint.HasLowerBranch, m_loads.Branch5Axial, m_joint.LowerBranchTotalSlopeAngle);
+				double leftVerticalComponent = GetBranchVerticalLoadComponent(m_joint.HasLowerLeftBranch, m_loads.Branch4Axial, m_joint.LowerLeftBranchTotalSlopeAngle);
+				double axial = m_designCode.ChordGussetInterfaceAxial(rightVerticalComponent, middleVerticalComponent, leftVerticalComponent);
 				// Same lever arm as the upper side, but measured to the lower gusset working
 				// point.
-				double v = Chord().InPlaneDepth / 2.0 - m_joint.LowerGussetWorkingPointY;
+				double leverArm = Chord().InPlaneDepth / 2.0 - m_joint.LowerGussetWorkingPointY;
 				double chordLowerDifference = m_joint.ChordLowerDifference;
-				double value3 = m_designCode.ChordLowerGussetInterfaceMoment(branchHorizontalLoadComponent, branchHorizontalLoadComponent2, branchHorizontalLoadComponent3, branchVerticalLoadComponent, branchVerticalLoadComponent2, branchVerticalLoadComponent3, v, chordLowerDifference);
-				m_lowerGussetTInterfaceLoads.AssignLoad(current, value2, value, value3);
+				double moment = m_designCode.ChordLowerGussetInterfaceMoment(rightHorizontalComponent, middleHorizontalComponent, leftHorizontalComponent, rightVerticalComponent, middleVerticalComponent, leftVerticalComponent, leverArm, chordLowerDifference);
+				m_lowerGussetTInterfaceLoads.AssignLoad(current, axial, shear, moment);
 				AddEquationsToLog(LoadsEquationPosition.LowerChordGussetInterface, current);
 			});
 		}
@@ -296,14 +296,14 @@ namespace AISCConnectionDesign.Builders
 				{
 					return m_loads.Branch1Axial;
 				}
-				double num = m_joint.UpperRightBranchSection.tf * m_joint.UpperRightBranchSection.bf;
+				double flangeArea = m_joint.UpperRightBranchSection.tf * m_joint.UpperRightBranchSection.bf;
 				// A WTShape has one flange, other shapes are counted with two, so the splice-plate
 				// share is the area left after taking out one or two flanges of tf * bf each.
-				double num2 = ((m_joint.UpperRightBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
+				double flangeCount = ((m_joint.UpperRightBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
 				// Example: Area = 10, tf = 0.5, bf = 8 gives 10 - 2 * 4 = 2 for two flanges, or 10
 				// - 4 = 6 for a WTShape. Nothing stops this from going to zero or below if the
 				// flanges make up the whole area.
-				double portionArea = area - num2 * num;
+				double portionArea = area - flangeCount * flangeArea;
 				double branchAxial = ((!m_joint.HasUpperRightBranch) ? 0.0 : m_loads.Branch1Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
 			});
@@ -318,9 +318,9 @@ namespace AISCConnectionDesign.Builders
 				{
 					return m_loads.Branch2Axial;
 				}
-				double num = m_joint.UpperBranchSection.tf * m_joint.UpperBranchSection.bf;
-				double num2 = ((m_joint.UpperBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
-				double portionArea = area - num2 * num;
+				double flangeArea = m_joint.UpperBranchSection.tf * m_joint.UpperBranchSection.bf;
+				double flangeCount = ((m_joint.UpperBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
+				double portionArea = area - flangeCount * flangeArea;
 				double branchAxial = ((!m_joint.HasUpperBranch) ? 0.0 : m_loads.Branch2Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
 			});
@@ -335,9 +335,9 @@ namespace AISCConnectionDesign.Builders
 				{
 					return m_loads.Branch3Axial;
 				}
-				double num = m_joint.UpperLeftBranchSection.tf * m_joint.UpperLeftBranchSection.bf;
-				double num2 = ((m_joint.UpperLeftBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
-				double portionArea = area - num2 * num;
+				double flangeArea = m_joint.UpperLeftBranchSection.tf * m_joint.UpperLeftBranchSection.bf;
+				double flangeCount = ((m_joint.UpperLeftBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
+				double portionArea = area - flangeCount * flangeArea;
 				double branchAxial = ((!m_joint.HasUpperLeftBranch) ? 0.0 : m_loads.Branch3Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
 			});
@@ -352,9 +352,9 @@ namespace AISCConnectionDesign.Builders
 				{
 					return m_loads.Branch4Axial;
 				}
-				double num = m_joint.LowerLeftBranchSection.tf * m_joint.LowerLeftBranchSection.bf;
-				double num2 = ((m_joint.LowerLeftBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
-				double portionArea = area - num2 * num;
+				double flangeArea = m_joint.LowerLeftBranchSection.tf * m_joint.LowerLeftBranchSection.bf;
+				double flangeCount = ((m_joint.LowerLeftBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
+				double portionArea = area - flangeCount * flangeArea;
 				double branchAxial = ((!m_joint.HasLowerLeftBranch) ? 0.0 : m_loads.Branch4Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
 			});
@@ -369,9 +369,9 @@ namespace AISCConnectionDesign.Builders
 				{
 					return m_loads.Branch5Axial;
 				}
-				double num = m_joint.LowerBranchSection.tf * m_joint.LowerBranchSection.bf;
-				double num2 = ((m_joint.LowerBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
-				double portionArea = area - num2 * num;
+				double flangeArea = m_joint.LowerBranchSection.tf * m_joint.LowerBranchSection.bf;
+				double flangeCount = ((m_joint.LowerBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
+				double portionArea = area - flangeCount * flangeArea;
 				double branchAxial = ((!m_joint.HasLowerBranch) ? 0.0 : m_loads.Branch5Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
 			});
@@ -386,9 +386,9 @@ namespace AISCConnectionDesign.Builders
 				{
 					return m_loads.Branch6Axial;
 				}
-				double num = m_joint.LowerRightBranchSection.tf * m_joint.LowerRightBranchSection.bf;
-				double num2 = ((m_joint.LowerRightBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
-				double portionArea = area - num2 * num;
+				double flangeArea = m_joint.LowerRightBranchSection.tf * m_joint.LowerRightBranchSection.bf;
+				double flangeCount = ((m_joint.LowerRightBranchSection.Shape != SectionShapes.WT) ? 2.0 : 1.0);
+				double portionArea = area - flangeCount * flangeArea;
 				double branchAxial = ((!m_joint.HasLowerRightBranch) ? 0.0 : m_loads.Branch6Axial);
 				return GetProratedLoad(branchAxial, area, portionArea);
 			});
@@ -720,8 +720,8 @@ namespace AISCConnectionDesign.Builders
 			// Removes the two flange outstands beyond the web, each tf * (bf - tw) / 2 wide,
 			// leaving web plus the flange strip over it. Example: tf = 0.5, bf = 8, tw = 0.3, Area
 			// = 10 gives 10 - 3.85 = 6.15. Any shape other than WShape throws ArgumentException.
-			double num = 2.0 * braceSection.tf * (braceSection.bf - braceSection.tw) / 2.0;
-			return braceSection.Area - num;
+			double outstandsArea = 2.0 * braceSection.tf * (braceSection.bf - braceSection.tw) / 2.0;
+			return braceSection.Area - outstandsArea;
 		}
 	}
 }
