@@ -99,7 +99,7 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	private double SeismicTotalTopWeldLength()
 	{
-		double num = m_plateInfo.TopPlateWidth;
+		double weldLength = m_plateInfo.TopPlateWidth;
 		// When the beam flange is narrower than the plate, the weld across the plate end can only
 		// run along the flange, so the flange width sets the length. MathEx.ZERO is a tolerance so
 		// that equal widths fall to the else branch.
@@ -107,13 +107,13 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 		{
 			// One inch is taken off at each end of the weld: a 10 in flange under a 12 in plate
 			// gives 10 - 2 = 8 in. A flange no wider than 2 in gives zero or a negative length.
-			num = m_beamInfo.bfTop - 2.0 * GlobalUnitSystem.Length.In;
+			weldLength = m_beamInfo.bfTop - 2.0 * GlobalUnitSystem.Length.In;
 		}
 		else
 		{
-			num -= 2.0 * GlobalUnitSystem.Length.In;
+			weldLength -= 2.0 * GlobalUnitSystem.Length.In;
 		}
-		return num;
+		return weldLength;
 	}
 
 	private double SidesFilletWeldLength()
@@ -693,16 +693,16 @@ public class FlangePlateDesignIBCFAISCSeismic : FlangePlateDesignBaseAISC
 
 	protected double GetSeismicTotalTopWeldLength()
 	{
-		double num = m_plateInfo.TopPlateWidth;
+		double weldLength = m_plateInfo.TopPlateWidth;
 		if (m_beamInfo.bfTop < m_plateInfo.TopPlateWidth - MathEx.ZERO)
 		{
-			num = m_beamInfo.bfTop - 2.0 * GlobalUnitSystem.Length.In;
+			weldLength = m_beamInfo.bfTop - 2.0 * GlobalUnitSystem.Length.In;
 		}
 		else
 		{
-			num -= 2.0 * GlobalUnitSystem.Length.In;
+			weldLength -= 2.0 * GlobalUnitSystem.Length.In;
 		}
-		return num;
+		return weldLength;
 	}
 
 	protected double? GetFailMomentElongationBoltHoles()
