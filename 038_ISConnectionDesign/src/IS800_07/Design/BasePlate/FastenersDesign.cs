@@ -379,20 +379,20 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         ReferencesStorage.Enabled = false;
         CapacityDemand capacityDemand1 = new CapacityDemand(CapacityFunction(0), Demand(0));
         double ratio = capacityDemand1.Ratio;
-        int num = 0;
+        int criticalIndex = 0;
         for (int Index = 1; Index < Count; ++Index)
         {
           capacityDemand1 = new CapacityDemand(CapacityFunction(Index), Demand(Index));
-          double index = capacityDemand1.Ratio;
+          double candidateRatio = capacityDemand1.Ratio;
           // Strictly greater wins, so on equal ratios the lower index is kept. A NaN ratio also
           // passes this test and replaces the current pick.
-          if (!(index <= ratio))
+          if (!(candidateRatio <= ratio))
           {
-            ratio = index;
-            num = Index;
+            ratio = candidateRatio;
+            criticalIndex = Index;
           }
         }
-        return num;
+        return criticalIndex;
       }
       finally
       {
@@ -407,32 +407,32 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleConcreteConeCharacteristicFailureResistance(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      double num5;
-      int num6;
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
-      double num7 = m_designCode.FastenerSingleCorrectedEffectiveDepth(num6 > 2, num5, m_fasteners.EffectiveDepth);
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double bottomLimit;
+      double cmax;
+      int edgesCount;
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out bottomLimit, out cmax, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       // Recomputing is skipped when the correction leaves the depth unchanged, within MathEx.ZERO.
-      if (Math.Abs(num7 - m_fasteners.EffectiveDepth) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteConeProjectionLimits(num7, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
+      if (Math.Abs(hef - m_fasteners.EffectiveDepth) > MathEx.ZERO)
+        CalculateFastenerSingleConcreteConeProjectionLimits(hef, out edgesCount, out leftLimit, out rightLimit, out topLimit, out bottomLimit, out cmax, fastenerIndex);
       double minimumEdgeDistance = GetMinimumEdgeDistance(fastenerIndex);
-      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(num7);
-      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(num1, num2, num3, num4);
-      double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(num7);
+      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(hef);
+      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(leftLimit, rightLimit, topLimit, bottomLimit);
+      double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(hef);
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(minimumEdgeDistance, referenceEdgeDistance);
-      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(num7);
-      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(num7, minimumEdgeDistance));
+      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(hef);
+      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(hef, minimumEdgeDistance));
       double compressionForce = GetCompressionForceResultant();
       double fastenerTension = GetFastenerTension(fastenerIndex);
       // The compression force factor depends on whether the fixture compression may be counted,
       // which GetCompressionForceBetweenFixtureAndConcreteApply decides from edge distance, load
       // ratio and lever arm.
-      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(minimumEdgeDistance, num7, compressionForce, fastenerTension, leverArm), leverArm, num7);
+      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(minimumEdgeDistance, hef, compressionForce, fastenerTension, leverArm), leverArm, hef);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, num7);
+      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
       // The fixed 1.0 is the group eccentricity factor, because a single fastener has no load
       // eccentricity.
       double concreteConeCharacteristicResistance = m_designCode.FastenerConcreteConeCharacteristicResistance(coneCharacteristicResistance, projectedArea, forFailure, distributionFactor, shellSpailingFactor, 1.0, forceFactor);
@@ -464,14 +464,14 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private double GetFastenerSingleConcreteConeCharacteristicResistanceForSplittingFailure(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      double num5;
-      int num6;
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(num6 > 2, num5, m_fasteners.EffectiveDepth);
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double bottomLimit;
+      double cmax;
+      int edgesCount;
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out bottomLimit, out cmax, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
       double num7 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
       return num7;
@@ -488,8 +488,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double? GetFastenerGroupConcreteConeCharacteristicFailureResistance(int groupIndex)
     {
-      double index = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
-      double referenceProjectedArea = m_designCode.FastenerConcreteConeReferenceProjectedArea(index);
+      double limitingDistance = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
+      double referenceProjectedArea = m_designCode.FastenerConcreteConeReferenceProjectedArea(limitingDistance);
       // The actual projected area is the group's own area, capped by the code using the reference
       // area and the anchor count.
       double projectedArea = m_designCode.FastenerGroupConcreteConeActualProjectedArea(GetFastenerGroupsForConcreteConeFailure().AnchorGroupArea(groupIndex), referenceProjectedArea, GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex));
@@ -497,21 +497,21 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double ey;
       CalculateFastenerGroupEccentricitiesForConcreteConeResistance(groupIndex, out ex, out ey);
       double groupTensileBreakoutDistance = GetGroupMinimunEdgeDistanceForConcreteConeFailure(groupIndex);
-      double referenceSpacing = m_designCode.FastenerReferenceSpacing(index);
-      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(index);
+      double referenceSpacing = m_designCode.FastenerReferenceSpacing(limitingDistance);
+      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(limitingDistance);
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(groupTensileBreakoutDistance, referenceEdgeDistance);
-      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(index);
+      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(limitingDistance);
       double groupLoadEccentricityFactor1 = m_designCode.FastenerLoadEccentricityFactor(ey, referenceSpacing);
       double groupLoadEccentricityFactor2 = m_designCode.FastenerLoadEccentricityFactor(ex, referenceSpacing);
       double forFastenerGroup = m_designCode.FastenerGroupLoadEccentricityFactor(groupLoadEccentricityFactor2, groupLoadEccentricityFactor1);
-      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(index, groupTensileBreakoutDistance));
+      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(limitingDistance, groupTensileBreakoutDistance));
       // The group check uses the compression resultant from the load object, while the single
       // fastener check builds it in GetCompressionForceResultant.
       double compressionResultant = m_loads.CompressionResultant;
       double fastenerGroupTension = GetFastenerGroupTensionForConcreteConeFailure(groupIndex);
-      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(groupTensileBreakoutDistance, index, compressionResultant, fastenerGroupTension, leverArm), leverArm, index);
+      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(groupTensileBreakoutDistance, limitingDistance, compressionResultant, fastenerGroupTension, leverArm), leverArm, limitingDistance);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, index);
+      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, limitingDistance);
       double concreteConeCharacteristicResistance = m_designCode.FastenerConcreteConeCharacteristicResistance(coneCharacteristicResistance, projectedArea, referenceProjectedArea, distributionFactor, shellSpailingFactor, forFastenerGroup, forceFactor);
       return concreteConeCharacteristicResistance;
     }
@@ -599,21 +599,21 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleSplittingCharacteristicFailureResistance(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      int num5;
-      double num6;
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double bottomLimit;
+      int edgesCount;
+      double cmax;
       // The projection limits for splitting use the minimum member thickness derived from hef in
       // place of hef itself.
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth), out num5, out num1, out num2, out num3, out num4, out num6, fastenerIndex);
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth), out edgesCount, out leftLimit, out rightLimit, out topLimit, out bottomLimit, out cmax, fastenerIndex);
       // Only the top and bottom limits are used as edge distances for splitting.
-      double minimumEdgeDistance = Math.Min(num3, num4);
+      double minimumEdgeDistance = Math.Min(topLimit, bottomLimit);
       double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       if (MathEx.IsGreaterOrEqualThan(minimumEdgeDistance, 1.0 * referenceEdgeDistance) && (MathEx.IsGreaterOrEqualThan(m_concreteBase.Thickness, m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth)) && m_designCode.CrackedConcrete))
         return new double?();
-      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(num1, num2, num3, num4);
+      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(leftLimit, rightLimit, topLimit, bottomLimit);
       double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(minimumEdgeDistance, m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
@@ -826,28 +826,28 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     private double? GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(int fastenerIndex)
     {
       double shearDistance = GetFastenerMinimumTopBottomDistance(fastenerIndex);
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      int fastenersCount;
-      CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out fastenersCount, out num1, out num2, out num3, out num4, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, num1, m_concreteBase.Thickness);
-      if (Math.Abs(shearDistance - hef) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteEdgeProjectionLimits(hef, m_concreteBase.Thickness, out fastenersCount, out num1, out num2, out num3, out num4, fastenerIndex);
-      double projectedArea1 = num2 + num3;
-      double projectedArea2 = m_designCode.FastenerConcreteEdgeActualProjectedArea(projectedArea1, m_concreteBase.Thickness, hef);
-      double referenceProjectedArea = m_designCode.FastenerConcreteEdgeReferenceProjectedArea(hef);
-      double minimumEdgeDistance = Math.Min(num2, num3);
-      double distributionFactor = m_designCode.FastenerShearStressDistributionFactor(hef, minimumEdgeDistance);
-      double resisatanceReductionFactor = m_designCode.FastenerShearResistanceReductionFactor(hef, m_concreteBase.Thickness);
+      double camax;
+      double leftLimit;
+      double rightLimit;
+      double depth;
+      int edgesCloserCount;
+      CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out edgesCloserCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double correctedEdgeDistance = m_designCode.FastenerSingleCorrectedEdgeDistance(edgesCloserCount > 2, shearDistance, camax, m_concreteBase.Thickness);
+      if (Math.Abs(shearDistance - correctedEdgeDistance) > MathEx.ZERO)
+        CalculateFastenerSingleConcreteEdgeProjectionLimits(correctedEdgeDistance, m_concreteBase.Thickness, out edgesCloserCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double projectedArea1 = leftLimit + rightLimit;
+      double projectedArea2 = m_designCode.FastenerConcreteEdgeActualProjectedArea(projectedArea1, m_concreteBase.Thickness, correctedEdgeDistance);
+      double referenceProjectedArea = m_designCode.FastenerConcreteEdgeReferenceProjectedArea(correctedEdgeDistance);
+      double minimumEdgeDistance = Math.Min(leftLimit, rightLimit);
+      double distributionFactor = m_designCode.FastenerShearStressDistributionFactor(correctedEdgeDistance, minimumEdgeDistance);
+      double resisatanceReductionFactor = m_designCode.FastenerShearResistanceReductionFactor(correctedEdgeDistance, m_concreteBase.Thickness);
       double groupEffectFactor = 1.0;
       double shearAngleFactor = 1.0;
       double shearReinforcementFactor = m_designCode.FastenerShearEdgeReinforcementFactor(m_reinforcement.HasShearReinforcement);
       double factor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceFactor();
-      double alphaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceAlphaFactor(hef, m_fasteners.EffectiveDepth);
-      double betaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceBetaFactor(hef, m_fasteners.Diameter);
-      double concreteEdgeCharacteristicResistance = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistance(factor, m_fasteners.Diameter, alphaFactor, m_fasteners.EffectiveDepth, betaFactor, m_concreteBase.fck, hef);
+      double alphaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceAlphaFactor(correctedEdgeDistance, m_fasteners.EffectiveDepth);
+      double betaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceBetaFactor(correctedEdgeDistance, m_fasteners.Diameter);
+      double concreteEdgeCharacteristicResistance = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistance(factor, m_fasteners.Diameter, alphaFactor, m_fasteners.EffectiveDepth, betaFactor, m_concreteBase.fck, correctedEdgeDistance);
       double edgeCharacteristicResistance = m_designCode.FastenerConcreteEdgeCharacteristicResistance(concreteEdgeCharacteristicResistance, projectedArea2, referenceProjectedArea, distributionFactor, resisatanceReductionFactor, groupEffectFactor, shearAngleFactor, shearReinforcementFactor);
       return edgeCharacteristicResistance;
     }
@@ -1491,24 +1491,24 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double GetFastenerSteelFailureTensionAndShearInteraction()
     {
-      double num1 = 0.0;
-      double num2 = 0.0;
-      double num3 = 0.0;
-      double num4 = 0.0;
+      double tension = 0.0;
+      double tensionResistance = 0.0;
+      double shear = 0.0;
+      double shearResistance = 0.0;
       bool textReference = ReferencesStorage.Enabled;
       try
       {
         ReferencesStorage.Enabled = false;
-        num1 = GetMaximumFastenerTension();
-        num2 = GetFastenerTensionSteelResistance().Value;
-        num3 = GetMaximumFastenerShear();
-        num4 = GetFastenerShearSteelResistance().Value;
+        tension = GetMaximumFastenerTension();
+        tensionResistance = GetFastenerTensionSteelResistance().Value;
+        shear = GetMaximumFastenerShear();
+        shearResistance = GetFastenerShearSteelResistance().Value;
       }
       finally
       {
         ReferencesStorage.Enabled = textReference;
       }
-      return m_designCode.FastenerSteelFailureTensionAndShearInteraction(num1, num2, num3, num4);
+      return m_designCode.FastenerSteelFailureTensionAndShearInteraction(tension, tensionResistance, shear, shearResistance);
     }
 
     /// <summary>
@@ -1661,16 +1661,16 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double GetAnchorMinimumSpacing()
     {
-      double num = m_concreteBase.LongitudinalDim;
+      double minimumSpacing = m_concreteBase.LongitudinalDim;
       for (int index1 = 0; index1 <= m_fasteners.Count - 2; ++index1)
       {
         for (int index2 = index1 + 1; index2 < m_fasteners.Count; ++index2)
         {
-          if (num > GetAnchorSpacing(index1, index2))
-            num = GetAnchorSpacing(index1, index2);
+          if (minimumSpacing > GetAnchorSpacing(index1, index2))
+            minimumSpacing = GetAnchorSpacing(index1, index2);
         }
       }
-      return num;
+      return minimumSpacing;
     }
 
     private double GetAnchorSpacing(int AnchorIndex1, int AnchorIndex2)
