@@ -31,8 +31,8 @@ namespace ISConnectionDesign.Builders
             ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(BeamAngle, LeftBeamAngle, MomentArm, LeftMomentArm, HasOppositeMember);
             ColumnWebResultantLoadsCalculator columnWebResultantLoadsCalculator = new ColumnWebResultantLoadsCalculator(MomentArm, LeftMomentArm, HasOppositeMember, IsCenteredMembers);
             SupportBeamDesignLoadsMomentConnectionsIS supportBeamDesignLoadsMomentConnectionsIS = new SupportBeamDesignLoadsMomentConnectionsIS(LoadsCursor);
-            int num = LoadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = LoadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 // Every missing delegate stands for a zero load, so one routine can serve joints
                 // with or without left beam, shear or moment columns.
                 ResultantLoad resultantLoad = resultantLoadsCalculator.Calculate((Axial == null) ? 0.0 : Axial(i), (V2 == null) ? 0.0 : V2(i), (M33 == null) ? 0.0 : M33(i), (LeftAxial == null) ? 0.0 : LeftAxial(i), (LeftV2 == null) ? 0.0 : LeftV2(i), (LeftM33 == null) ? 0.0 : LeftM33(i));
@@ -58,8 +58,8 @@ namespace ISConnectionDesign.Builders
             // and the opposite beam shape the resultant here.
             ResultantLoadsCalculator resultantLoadsCalculator = new ResultantLoadsCalculator(BeamAngle, LeftBeamAngle, 0.0, 0.0, HasOppositeMember);
             SupportBeamDesignLoadsShearConnectionsIS supportBeamDesignLoadsShearConnectionsIS = new SupportBeamDesignLoadsShearConnectionsIS(LoadsCursor);
-            int num = LoadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = LoadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 // M33 is passed to the calculator but the left shear delegate is the only left
                 // value used. For the clip angle path M33 and LeftAxial are always null, so both
                 // are zero.
@@ -101,8 +101,8 @@ namespace ISConnectionDesign.Builders
         public static SupportBeamDesignLoadsShearConnectionsIS ConvertLoadsV2Ax(LoadsCursor loadsCursor, LoadsV2Ax sheetLoads)
         {
             SupportBeamDesignLoadsShearConnectionsIS supportBeamDesignLoadsShearConnectionsIS = new SupportBeamDesignLoadsShearConnectionsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 supportBeamDesignLoadsShearConnectionsIS.Assign(i, sheetLoads.Description[i], sheetLoads.Axial[i].ToDouble(), sheetLoads.V2[i].ToDouble(), 0.0, 0.0);
             }
             return supportBeamDesignLoadsShearConnectionsIS;
@@ -118,8 +118,8 @@ namespace ISConnectionDesign.Builders
         public static SupportBeamDesignLoadsSimpleShearConnectionsIS ConvertLoadsV2(LoadsCursor loadsCursor, LoadsV2 sheetLoads)
         {
             SupportBeamDesignLoadsSimpleShearConnectionsIS supportBeamDesignLoadsSimpleShearConnectionsIS = new SupportBeamDesignLoadsSimpleShearConnectionsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 supportBeamDesignLoadsSimpleShearConnectionsIS.Assign(i, sheetLoads.Description[i], sheetLoads.V2[i].ToDouble());
             }
             return supportBeamDesignLoadsSimpleShearConnectionsIS;
@@ -138,8 +138,8 @@ namespace ISConnectionDesign.Builders
         public static SupportBeamDesignLoadsShearConnectionsIS ConvertLoadsV2AxOpV2(LoadsCursor loadsCursor, LoadsV2AxOpV2 sheetLoads, SinglePlateJoint joint)
         {
             SupportBeamDesignLoadsShearConnectionsIS supportBeamDesignLoadsShearConnectionsIS = new SupportBeamDesignLoadsShearConnectionsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 supportBeamDesignLoadsShearConnectionsIS.Assign(i, sheetLoads.Description[i], sheetLoads.Axial[i].ToDouble(), sheetLoads.V2[i].ToDouble(), sheetLoads.LeftBeamV2[i].ToDouble(), 0.0);
             }
             return supportBeamDesignLoadsShearConnectionsIS;
@@ -152,8 +152,8 @@ namespace ISConnectionDesign.Builders
         public static SupportBeamDesignLoadsShearConnectionsIS ConvertLoadsV2AxOpV2(LoadsCursor loadsCursor, LoadsV2AxOpV2 sheetLoads, SimpleEndPlateJoint joint)
         {
             SupportBeamDesignLoadsShearConnectionsIS supportBeamDesignLoadsShearConnectionsIS = new SupportBeamDesignLoadsShearConnectionsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 supportBeamDesignLoadsShearConnectionsIS.Assign(i, sheetLoads.Description[i], sheetLoads.Axial[i].ToDouble(), sheetLoads.V2[i].ToDouble(), sheetLoads.LeftBeamV2[i].ToDouble(), 0.0);
             }
             return supportBeamDesignLoadsShearConnectionsIS;
@@ -169,8 +169,8 @@ namespace ISConnectionDesign.Builders
         public static MemberDesignLoadsM3M2AxConnectionsIS ConvertLoadsM3M2Ax(LoadsCursor loadsCursor, LoadsM3M2Ax loads)
         {
             MemberDesignLoadsM3M2AxConnectionsIS memberDesignLoadsM3M2AxConnectionsIS = new MemberDesignLoadsM3M2AxConnectionsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 memberDesignLoadsM3M2AxConnectionsIS.Assign(i, loads.Description[i], loads.Axial[i].ToDouble(), loads.M33[i].ToDouble(), loads.M22[i].ToDouble());
             }
             return memberDesignLoadsM3M2AxConnectionsIS;
@@ -183,8 +183,8 @@ namespace ISConnectionDesign.Builders
         public static MemberDesignLoadsM3M2AxConnectionsIS ConvertLoadsCM3M2Ax(LoadsCursor loadsCursor, LoadsCM3M2Ax loads)
         {
             MemberDesignLoadsM3M2AxConnectionsIS memberDesignLoadsM3M2AxConnectionsIS = new MemberDesignLoadsM3M2AxConnectionsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 memberDesignLoadsM3M2AxConnectionsIS.Assign(i, loads.Description[i], loads.Axial[i].ToDouble(), loads.M33[i].ToDouble(), loads.M22[i].ToDouble());
             }
             return memberDesignLoadsM3M2AxConnectionsIS;
@@ -193,8 +193,8 @@ namespace ISConnectionDesign.Builders
         public static MemberDesignLoadsAxV2M3ConnectionIS ConvertLoadsAxV2M3(LoadsCursor loadsCursor, LoadsV2M3Ax loads)
         {
             MemberDesignLoadsAxV2M3ConnectionIS memberDesignLoadsAxV2M3ConnectionIS = new MemberDesignLoadsAxV2M3ConnectionIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 memberDesignLoadsAxV2M3ConnectionIS.Assign(i, loads.Description[i], loads.Axial[i].ToDouble(), loads.V2[i].ToDouble(), loads.M33[i].ToDouble());
             }
             return memberDesignLoadsAxV2M3ConnectionIS;
@@ -203,8 +203,8 @@ namespace ISConnectionDesign.Builders
         public static MemberDesignLoadsAxV2M3ConnectionIS ConvertLoadsCAxV2M3(LoadsCursor loadsCursor, LoadsCV2M3Ax loads)
         {
             MemberDesignLoadsAxV2M3ConnectionIS memberDesignLoadsAxV2M3ConnectionIS = new MemberDesignLoadsAxV2M3ConnectionIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 memberDesignLoadsAxV2M3ConnectionIS.Assign(i, loads.Description[i], loads.Axial[i].ToDouble(), loads.V2[i].ToDouble(), loads.M33[i].ToDouble());
             }
             return memberDesignLoadsAxV2M3ConnectionIS;
@@ -237,29 +237,29 @@ namespace ISConnectionDesign.Builders
         public static ColumnBaseDesignLoadsIS ConvertLoadsAxv2V3M2M3(LoadsCursor loadsCursor, LoadsAxV2V3M2M3 sheetLoads)
         {
             ColumnBaseDesignLoadsIS columnBaseDesignLoadsIS = new ColumnBaseDesignLoadsIS(loadsCursor);
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 // The cursor position and the row read from the sheet can differ here: position i
                 // receives the sheet row whose ID the cursor holds at i, so a filtered or
                 // reordered cursor still picks the right rows. Most other converters in this class
                 // index the sheet by position directly.
-                int num2 = loadsCursor.ID(i);
-                columnBaseDesignLoadsIS.Assign(i, sheetLoads.Description[num2], sheetLoads.ColAxial[num2].ToDouble(), sheetLoads.ColV2[num2].ToDouble(), sheetLoads.ColV3[num2].ToDouble(), sheetLoads.ColM22[num2].ToDouble(), sheetLoads.ColM33[num2].ToDouble());
+                int loadIndex = loadsCursor.ID(i);
+                columnBaseDesignLoadsIS.Assign(i, sheetLoads.Description[loadIndex], sheetLoads.ColAxial[loadIndex].ToDouble(), sheetLoads.ColV2[loadIndex].ToDouble(), sheetLoads.ColV3[loadIndex].ToDouble(), sheetLoads.ColM22[loadIndex].ToDouble(), sheetLoads.ColM33[loadIndex].ToDouble());
             }
             return columnBaseDesignLoadsIS;
         }
 
         public static void FillLoadsCBB(LoadsCursor loadsCursor, LoadsCBB sheetLoads, GussetCBBDesignLoadsIS designLoads)
         {
-            int num = loadsCursor.Count - 1;
-            for (int i = 0; i <= num; i++) {
+            int lastIndex = loadsCursor.Count - 1;
+            for (int i = 0; i <= lastIndex; i++) {
                 // Sheet columns are read at the cursor's ID for position i, while the result is
                 // written at position i. The cursor may therefore select or reorder a subset of
                 // sheet rows.
-                int num2 = loadsCursor.ID(i);
+                int loadIndex = loadsCursor.ID(i);
                 // The stored load type is cast straight to DesignLoadType, so each stored value
                 // must match a member of that enum for the result to be meaningful.
-                designLoads.Assign(i, sheetLoads.Description[num2], sheetLoads.Axial[num2].ToDouble(), sheetLoads.V2[num2].ToDouble(), sheetLoads.M33[num2].ToDouble(), sheetLoads.LeftBeamAxial[num2].ToDouble(), sheetLoads.LeftBeamV2[num2].ToDouble(), sheetLoads.LeftBeamM3[num2].ToDouble(), sheetLoads.ColAxial[num2].ToDouble(), sheetLoads.ColV2[num2].ToDouble(), sheetLoads.ColM3[num2].ToDouble(), sheetLoads.ColM2[num2].ToDouble(), sheetLoads.Brace1Axial[num2].ToDouble(), sheetLoads.Brace2Axial[num2].ToDouble(), sheetLoads.Brace3Axial[num2].ToDouble(), sheetLoads.Brace4Axial[num2].ToDouble(), (DesignLoadType)sheetLoads.LoadType[num2]);
+                designLoads.Assign(i, sheetLoads.Description[loadIndex], sheetLoads.Axial[loadIndex].ToDouble(), sheetLoads.V2[loadIndex].ToDouble(), sheetLoads.M33[loadIndex].ToDouble(), sheetLoads.LeftBeamAxial[loadIndex].ToDouble(), sheetLoads.LeftBeamV2[loadIndex].ToDouble(), sheetLoads.LeftBeamM3[loadIndex].ToDouble(), sheetLoads.ColAxial[loadIndex].ToDouble(), sheetLoads.ColV2[loadIndex].ToDouble(), sheetLoads.ColM3[loadIndex].ToDouble(), sheetLoads.ColM2[loadIndex].ToDouble(), sheetLoads.Brace1Axial[loadIndex].ToDouble(), sheetLoads.Brace2Axial[loadIndex].ToDouble(), sheetLoads.Brace3Axial[loadIndex].ToDouble(), sheetLoads.Brace4Axial[loadIndex].ToDouble(), (DesignLoadType)sheetLoads.LoadType[loadIndex]);
             }
         }
     }
