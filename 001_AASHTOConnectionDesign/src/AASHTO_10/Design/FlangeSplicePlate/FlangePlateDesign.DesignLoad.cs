@@ -37,36 +37,34 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 ReferencesStorage.Enabled = false;
             }
 
-            // Four records, one per flange. The name digits read row then column: the first digit
-            // is 1 for top and 2 for bottom, and the second is 1 for left and 2 for right. So
-            // obj12 is the right top flange and obj21 is the left bottom flange.
-            DesignLoadDetails obj11 = new DesignLoadDetails();
-            obj11.LoadID = m_loads.ID;
-            obj11.Description = m_loads.Description;
-            obj11.TypeOfFlexure = PositiveFlexure;
-            obj11.Left = true;
-            obj11.Top = true;
+            // Four records, one per flange.
+            DesignLoadDetails leftTop = new DesignLoadDetails();
+            leftTop.LoadID = m_loads.ID;
+            leftTop.Description = m_loads.Description;
+            leftTop.TypeOfFlexure = PositiveFlexure;
+            leftTop.Left = true;
+            leftTop.Top = true;
 
-            DesignLoadDetails obj12 = new DesignLoadDetails();
-            obj12.LoadID = m_loads.ID;
-            obj12.Description = m_loads.Description;
-            obj12.TypeOfFlexure = PositiveFlexure;
-            obj12.Left = false;
-            obj12.Top = true;
+            DesignLoadDetails rightTop = new DesignLoadDetails();
+            rightTop.LoadID = m_loads.ID;
+            rightTop.Description = m_loads.Description;
+            rightTop.TypeOfFlexure = PositiveFlexure;
+            rightTop.Left = false;
+            rightTop.Top = true;
 
-            DesignLoadDetails obj21 = new DesignLoadDetails();
-            obj21.LoadID = m_loads.ID;
-            obj21.Description = m_loads.Description;
-            obj21.TypeOfFlexure = PositiveFlexure;
-            obj21.Left = true;
-            obj21.Top = false;
+            DesignLoadDetails leftBottom = new DesignLoadDetails();
+            leftBottom.LoadID = m_loads.ID;
+            leftBottom.Description = m_loads.Description;
+            leftBottom.TypeOfFlexure = PositiveFlexure;
+            leftBottom.Left = true;
+            leftBottom.Top = false;
 
-            DesignLoadDetails obj22 = new DesignLoadDetails();
-            obj22.LoadID = m_loads.ID;
-            obj22.Description = m_loads.Description;
-            obj22.TypeOfFlexure = PositiveFlexure;
-            obj22.Left = false;
-            obj22.Top = false;
+            DesignLoadDetails rightBottom = new DesignLoadDetails();
+            rightBottom.LoadID = m_loads.ID;
+            rightBottom.Description = m_loads.Description;
+            rightBottom.TypeOfFlexure = PositiveFlexure;
+            rightBottom.Left = false;
+            rightBottom.Top = false;
 
             // Captured after the possible 2015 switch-off. For 2015 and later, the restore at the
             // end of force derivation therefore brings back false, and only the last restore
@@ -129,54 +127,54 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 flangeStressRatios[3] = m_designCode.BendingStressAtFlangeRatio(flangeStresses[3], (flangeStresses[3] >= 0 ? 1 : YieldStressReductionFactorBottomNeg), RightBeam.IsPlateGirderSection ? RightBeam.fynPGBot : RightBeam.fyn, FlangeLocation.RightBottomFlange);
             }
 
-            // The records map to array slots crosswise, not in name order. obj21 (left bottom)
-            // takes slot 1 and obj12 (right top) takes slot 2.
-            obj11.FlangeStress = flangeStresses[0];
-            obj21.FlangeStress = flangeStresses[1];
-            obj12.FlangeStress = flangeStresses[2];
-            obj22.FlangeStress = flangeStresses[3];
+            // The records map to array slots crosswise, not in declaration order: leftBottom takes
+            // slot 1 and rightTop takes slot 2.
+            leftTop.FlangeStress = flangeStresses[0];
+            leftBottom.FlangeStress = flangeStresses[1];
+            rightTop.FlangeStress = flangeStresses[2];
+            rightBottom.FlangeStress = flangeStresses[3];
 
-            obj11.Rh = LeftBeam.Parameters.LHybridFactorTopFlange;
-            obj21.Rh = LeftBeam.Parameters.LHybridFactorBottomFlange;
-            obj12.Rh = RightBeam.Parameters.LHybridFactorTopFlange;
-            obj22.Rh = RightBeam.Parameters.LHybridFactorBottomFlange;
+            leftTop.Rh = LeftBeam.Parameters.LHybridFactorTopFlange;
+            leftBottom.Rh = LeftBeam.Parameters.LHybridFactorBottomFlange;
+            rightTop.Rh = RightBeam.Parameters.LHybridFactorTopFlange;
+            rightBottom.Rh = RightBeam.Parameters.LHybridFactorBottomFlange;
 
             // Alpha follows the same rule as the ratio calls above. It is 1.0 for a tensile or
             // zero stress and the reduction factor for a compressive stress, so a zero-stress
             // flange is treated as tension.
-            obj21.Alpha = obj12.Alpha = obj22.Alpha = obj11.Alpha = 1.0;
-            if (PositiveFlexure == true && obj11.FlangeStress < 0)
+            leftBottom.Alpha = rightTop.Alpha = rightBottom.Alpha = leftTop.Alpha = 1.0;
+            if (PositiveFlexure == true && leftTop.FlangeStress < 0)
             {
-                obj11.Alpha = YieldStressReductionFactorTopPos;
+                leftTop.Alpha = YieldStressReductionFactorTopPos;
             }
-            else if (PositiveFlexure == false && obj11.FlangeStress < 0)
+            else if (PositiveFlexure == false && leftTop.FlangeStress < 0)
             {
-                obj11.Alpha = YieldStressReductionFactorTopNeg;
+                leftTop.Alpha = YieldStressReductionFactorTopNeg;
             }
-            if (PositiveFlexure == true && obj21.FlangeStress < 0)
+            if (PositiveFlexure == true && leftBottom.FlangeStress < 0)
             {
-                obj21.Alpha = YieldStressReductionFactorBottomPos;
+                leftBottom.Alpha = YieldStressReductionFactorBottomPos;
             }
-            else if (PositiveFlexure == false && obj21.FlangeStress < 0)
+            else if (PositiveFlexure == false && leftBottom.FlangeStress < 0)
             {
-                obj21.Alpha = YieldStressReductionFactorBottomNeg;
+                leftBottom.Alpha = YieldStressReductionFactorBottomNeg;
             }
 
-            if (PositiveFlexure == true && obj12.FlangeStress < 0)
+            if (PositiveFlexure == true && rightTop.FlangeStress < 0)
             {
-                obj12.Alpha = YieldStressReductionFactorTopPos;
+                rightTop.Alpha = YieldStressReductionFactorTopPos;
             }
-            else if (PositiveFlexure == false && obj12.FlangeStress < 0)
+            else if (PositiveFlexure == false && rightTop.FlangeStress < 0)
             {
-                obj12.Alpha = YieldStressReductionFactorTopNeg;
+                rightTop.Alpha = YieldStressReductionFactorTopNeg;
             }
-            if (PositiveFlexure == true && obj22.FlangeStress < 0)
+            if (PositiveFlexure == true && rightBottom.FlangeStress < 0)
             {
-                obj22.Alpha = YieldStressReductionFactorBottomPos;
+                rightBottom.Alpha = YieldStressReductionFactorBottomPos;
             }
-            else if (PositiveFlexure == false && obj22.FlangeStress < 0)
+            else if (PositiveFlexure == false && rightBottom.FlangeStress < 0)
             {
-                obj22.Alpha = YieldStressReductionFactorBottomNeg;
+                rightBottom.Alpha = YieldStressReductionFactorBottomNeg;
             }
 
             // The defaults assume the left top flange controls. The comparisons below then move
@@ -219,10 +217,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             // Marker rule: 1 marks the controlling flange and 0 marks the opposite flange on the
             // same segment. -1 marks a flange that is not recorded; those are dropped at the end.
-            obj11.ControllingFlange = 1;
-            obj12.ControllingFlange = -1;
-            obj21.ControllingFlange = 0;
-            obj22.ControllingFlange = -1;
+            leftTop.ControllingFlange = 1;
+            rightTop.ControllingFlange = -1;
+            leftBottom.ControllingFlange = 0;
+            rightBottom.ControllingFlange = -1;
 
             // The comparisons use strict less-than, so on a tie the flange checked earlier keeps
             // control. For example, equal ratios of 0.8 on left top and right top leave the left
@@ -257,10 +255,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 yieldStress = (LeftBeam.IsPlateGirderSection) ? LeftBeam.fynPGBot : LeftBeam.fyn;
                 stressRatio = flangeStressRatios[1];
 
-                obj11.ControllingFlange = 0;
-                obj12.ControllingFlange = -1;
-                obj21.ControllingFlange = 1;
-                obj22.ControllingFlange = -1;
+                leftTop.ControllingFlange = 0;
+                rightTop.ControllingFlange = -1;
+                leftBottom.ControllingFlange = 1;
+                rightBottom.ControllingFlange = -1;
             }
             // This compares against the running maximum, not against flange 0. The result is the
             // largest of the four ratios, not a pairwise winner.
@@ -272,7 +270,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 nonControlFlangeOpp = FlangeLocation.LeftBottomFlange;
 
 
-                // The right-beam branches read the R-prefixed hybrid factors. The obj12 and obj22
+                // The right-beam branches read the R-prefixed hybrid factors. The rightTop and rightBottom
                 // Rh values above were taken from the L-prefixed properties of RightBeam.
                 hybridFactor = RightBeam.Parameters.RHybridFactorTopFlange;
                 reductionFactorControlFlange = 1.0;
@@ -299,10 +297,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
                 // Once control moves to the right segment, both left records are marked -1 so they
                 // are not stored.
-                obj11.ControllingFlange = -1;
-                obj12.ControllingFlange = 1;
-                obj21.ControllingFlange = -1;
-                obj22.ControllingFlange = 0;
+                leftTop.ControllingFlange = -1;
+                rightTop.ControllingFlange = 1;
+                leftBottom.ControllingFlange = -1;
+                rightBottom.ControllingFlange = 0;
             }
             if (stressRatio < flangeStressRatios[3])
             {
@@ -334,10 +332,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 yieldStress = RightBeam.IsPlateGirderSection ? RightBeam.fynPGBot : RightBeam.fyn;
                 stressRatio = flangeStressRatios[3];
 
-                obj11.ControllingFlange = -1;
-                obj12.ControllingFlange = 0;
-                obj21.ControllingFlange = -1;
-                obj22.ControllingFlange = 1;
+                leftTop.ControllingFlange = -1;
+                rightTop.ControllingFlange = 0;
+                leftBottom.ControllingFlange = -1;
+                rightBottom.ControllingFlange = 1;
             }
 
             // Restores the state captured before the silent first pass. That state may itself be
@@ -508,36 +506,36 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // anyway.
             if (controlFlange == FlangeLocation.LeftTopFlange)
             {
-                obj11.Fcf = controlFlangeDesignStress;
+                leftTop.Fcf = controlFlangeDesignStress;
             }
             else if (controlFlange == FlangeLocation.RightTopFlange)
             {
-                obj12.Fcf = controlFlangeDesignStress;
+                rightTop.Fcf = controlFlangeDesignStress;
             }
             else if (controlFlange == FlangeLocation.LeftBottomFlange)
             {
-                obj21.Fcf = controlFlangeDesignStress;
+                leftBottom.Fcf = controlFlangeDesignStress;
             }
             else if (controlFlange == FlangeLocation.RightBottomFlange)
             {
-                obj22.Fcf = controlFlangeDesignStress;
+                rightBottom.Fcf = controlFlangeDesignStress;
             }
 
             if (controlFlangeOpp == FlangeLocation.LeftTopFlange)
             {
-                obj11.Fcf = nonControlFlangeDesignStress2;
+                leftTop.Fcf = nonControlFlangeDesignStress2;
             }
             else if (controlFlangeOpp == FlangeLocation.RightTopFlange)
             {
-                obj12.Fcf = nonControlFlangeDesignStress2;
+                rightTop.Fcf = nonControlFlangeDesignStress2;
             }
             else if (controlFlangeOpp == FlangeLocation.LeftBottomFlange)
             {
-                obj21.Fcf = nonControlFlangeDesignStress2;
+                leftBottom.Fcf = nonControlFlangeDesignStress2;
             }
             else if (controlFlangeOpp == FlangeLocation.RightBottomFlange)
             {
-                obj22.Fcf = nonControlFlangeDesignStress2;
+                rightBottom.Fcf = nonControlFlangeDesignStress2;
             }
             // A zero stress counts as tension here too, which keeps the force sign consistent with
             // the alpha rule above.
@@ -552,7 +550,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 if (PositiveFlexure == true)
                 {
 
-                    DesignForces obj1 = new DesignForces();
+                    DesignForces controllingForces = new DesignForces();
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("Horizontal Force on Controlling Flange (Top Flange):"));
@@ -560,11 +558,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     // The last argument is true only when Location equals 1. The tension flag is
                     // passed so the area can differ between tension and compression.
                     double effectiveArea = AreaOfFlange(3, isControlFlangeInTension, false, Location == 1);
-                    obj1.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
+                    controllingForces.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
                     // FlangeDesignForce gives a magnitude, and the sign is applied afterwards:
                     // positive for tension and negative for compression. For example, 30 ksi on 20
                     // in² becomes +600 kips in tension or -600 kips in compression.
-                    obj1.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
+                    controllingForces.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("[{0}]", isControlFlangeInTension ? "Tensile" : "Compressive"));
@@ -572,12 +570,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
                     // The outer and inner plate shares are split from the signed force, so both
                     // carry the same sign as the flange force.
-                    obj1.HorizontalForceOuterPlate = OuterPlateForce(3, obj1.HorizontalForce);
-                    obj1.HorizontalForceInnerPlate = InnerPlateForce(3, obj1.HorizontalForce);
+                    controllingForces.HorizontalForceOuterPlate = OuterPlateForce(3, controllingForces.HorizontalForce);
+                    controllingForces.HorizontalForceInnerPlate = InnerPlateForce(3, controllingForces.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
 
 
@@ -585,386 +583,386 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     // record. Only the top flange lateral moment receives it, while the bottom
                     // flange moment calls always pass false.
                     bool isSectionCompositeInLLCombination = IsSectionCompositeInLLCombination(LeftBeam, true);
-                    obj1.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
-                    obj1.Moment = FactoredLateralBendingTopUnderPosFlexure(isSectionCompositeInLLCombination, false);
+                    controllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                    controllingForces.Moment = FactoredLateralBendingTopUnderPosFlexure(isSectionCompositeInLLCombination, false);
                     // The single & evaluates both sides. Either way, the moment is written only
                     // when both are true.
                     if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.Moment, DataType.Moment).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.Moment, DataType.Moment).ToSmartString()));
                         ReferencesStorage.AddEquation(string.Format(""));
                     }
 
                     // Top and bottom results are kept separately for each flexure sign. Each call
                     // overwrites the previous load's results for that sign.
-                    TopDesignForcesPosFlexure = obj1;
+                    TopDesignForcesPosFlexure = controllingForces;
 
                     // In this branch, a top flange that is not the left top flange must be the
-                    // right top flange, so the else branch fills obj12.
+                    // right top flange, so the else branch fills rightTop.
                     if (controlFlange == FlangeLocation.LeftTopFlange)
                     {
-                        obj11.EffectiveArea = effectiveArea;
-                        obj11.Pcf = obj1.HorizontalForce;
-                        obj11.MLateral = obj1.Moment;
-                        obj11.PcfOuter = obj1.HorizontalForceOuterPlate;
-                        obj11.PcfInner = obj1.HorizontalForceInnerPlate;
-                        obj11.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                        leftTop.EffectiveArea = effectiveArea;
+                        leftTop.Pcf = controllingForces.HorizontalForce;
+                        leftTop.MLateral = controllingForces.Moment;
+                        leftTop.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                        leftTop.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                        leftTop.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                     }
                     else
                     {
-                        obj12.EffectiveArea = effectiveArea;
-                        obj12.Pcf = obj1.HorizontalForce;
-                        obj12.MLateral = obj1.Moment;
-                        obj12.PcfOuter = obj1.HorizontalForceOuterPlate;
-                        obj12.PcfInner = obj1.HorizontalForceInnerPlate;
-                        obj12.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                        rightTop.EffectiveArea = effectiveArea;
+                        rightTop.Pcf = controllingForces.HorizontalForce;
+                        rightTop.MLateral = controllingForces.Moment;
+                        rightTop.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                        rightTop.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                        rightTop.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                     }
 
-                    DesignForces obj2 = new DesignForces();
+                    DesignForces nonControllingForces = new DesignForces();
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("Horizontal Force on Non-Controlling Flange (Bottom Flange):"));
                     }
                     effectiveArea = AreaOfFlange(4, isNonControlFlangeInTension, false, Location == 1);
-                    obj2.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
-                    obj2.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
+                    nonControllingForces.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
+                    nonControllingForces.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("[{0}]", isNonControlFlangeInTension ? "Tensile" : "Compressive"));
                     }
 
-                    obj2.HorizontalForceOuterPlate = OuterPlateForce(4, obj2.HorizontalForce);
-                    obj2.HorizontalForceInnerPlate = InnerPlateForce(4, obj2.HorizontalForce);
+                    nonControllingForces.HorizontalForceOuterPlate = OuterPlateForce(4, nonControllingForces.HorizontalForce);
+                    nonControllingForces.HorizontalForceInnerPlate = InnerPlateForce(4, nonControllingForces.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
-                    obj2.Moment = FactoredLateralBendingBottomUnderPosFlexure(false, false);
-                    obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                    nonControllingForces.Moment = FactoredLateralBendingBottomUnderPosFlexure(false, false);
+                    nonControllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
 
-                    BottomDesignForcesPosFlexure = obj2;
+                    BottomDesignForcesPosFlexure = nonControllingForces;
 
                     // The opposite flange is on the controlling segment, so left top control gives
-                    // left bottom (obj21). Otherwise it is right bottom (obj22).
+                    // left bottom (leftBottom). Otherwise it is right bottom (rightBottom).
                     if (controlFlange == FlangeLocation.LeftTopFlange)
                     {
-                        obj21.EffectiveArea = effectiveArea;
-                        obj21.Pcf = obj2.HorizontalForce;
-                        obj21.MLateral = obj2.Moment;
-                        obj21.PcfOuter = obj2.HorizontalForceOuterPlate;
-                        obj21.PcfInner = obj2.HorizontalForceInnerPlate;
-                        obj21.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                        leftBottom.EffectiveArea = effectiveArea;
+                        leftBottom.Pcf = nonControllingForces.HorizontalForce;
+                        leftBottom.MLateral = nonControllingForces.Moment;
+                        leftBottom.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                        leftBottom.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                        leftBottom.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                     }
                     else
                     {
-                        obj22.EffectiveArea = effectiveArea;
-                        obj22.Pcf = obj2.HorizontalForce;
-                        obj22.MLateral = obj2.Moment;
-                        obj22.PcfOuter = obj2.HorizontalForceOuterPlate;
-                        obj22.PcfInner = obj2.HorizontalForceInnerPlate;
-                        obj22.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                        rightBottom.EffectiveArea = effectiveArea;
+                        rightBottom.Pcf = nonControllingForces.HorizontalForce;
+                        rightBottom.MLateral = nonControllingForces.Moment;
+                        rightBottom.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                        rightBottom.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                        rightBottom.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                     }
                 }
                 else
                 {
-                    DesignForces obj1 = new DesignForces();
+                    DesignForces controllingForces = new DesignForces();
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("Horizontal Force on Controlling Flange (Top Flange):"));
                     }
                     double effectiveArea = AreaOfFlange(3, isControlFlangeInTension, false, Location == 1);
-                    obj1.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
-                    obj1.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
+                    controllingForces.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
+                    controllingForces.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("[{0}]", isControlFlangeInTension ? "Tensile" : "Compressive"));
                     }
 
-                    obj1.HorizontalForceOuterPlate = OuterPlateForce(3, obj1.HorizontalForce);
-                    obj1.HorizontalForceInnerPlate = InnerPlateForce(3, obj1.HorizontalForce);
+                    controllingForces.HorizontalForceOuterPlate = OuterPlateForce(3, controllingForces.HorizontalForce);
+                    controllingForces.HorizontalForceInnerPlate = InnerPlateForce(3, controllingForces.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
                     // For negative flexure, the composite check is made with false, paired with
                     // the negative live-load lateral moment below.
                     bool isSectionCompositeInLLCombination = IsSectionCompositeInLLCombination(LeftBeam, false);
-                    obj1.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
-                    obj1.Moment = FactoredLateralBendingTopUnderNegFlexure(isSectionCompositeInLLCombination, false);
+                    controllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                    controllingForces.Moment = FactoredLateralBendingTopUnderNegFlexure(isSectionCompositeInLLCombination, false);
                     if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.Moment, DataType.Moment).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.Moment, DataType.Moment).ToSmartString()));
                         ReferencesStorage.AddEquation(string.Format(""));
                     }
 
-                    TopDesignForcesNegFlexure = obj1;
+                    TopDesignForcesNegFlexure = controllingForces;
 
                     if (controlFlange == FlangeLocation.LeftTopFlange)
                     {
-                        obj11.EffectiveArea = effectiveArea;
-                        obj11.Pcf = obj1.HorizontalForce;
-                        obj11.MLateral = obj1.Moment;
-                        obj11.PcfOuter = obj1.HorizontalForceOuterPlate;
-                        obj11.PcfInner = obj1.HorizontalForceInnerPlate;
-                        obj11.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                        leftTop.EffectiveArea = effectiveArea;
+                        leftTop.Pcf = controllingForces.HorizontalForce;
+                        leftTop.MLateral = controllingForces.Moment;
+                        leftTop.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                        leftTop.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                        leftTop.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                     }
                     else
                     {
-                        obj12.EffectiveArea = effectiveArea;
-                        obj12.Pcf = obj1.HorizontalForce;
-                        obj12.MLateral = obj1.Moment;
-                        obj12.PcfOuter = obj1.HorizontalForceOuterPlate;
-                        obj12.PcfInner = obj1.HorizontalForceInnerPlate;
-                        obj12.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                        rightTop.EffectiveArea = effectiveArea;
+                        rightTop.Pcf = controllingForces.HorizontalForce;
+                        rightTop.MLateral = controllingForces.Moment;
+                        rightTop.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                        rightTop.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                        rightTop.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                     }
 
-                    DesignForces obj2 = new DesignForces();
+                    DesignForces nonControllingForces = new DesignForces();
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("Horizontal Force on Non-Controlling Flange (Bottom Flange):"));
                     }
                     effectiveArea = AreaOfFlange(4, isNonControlFlangeInTension, false, Location == 1);
-                    obj2.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
-                    obj2.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
+                    nonControllingForces.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
+                    nonControllingForces.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
                     if (ReferencesStorage.Enabled == true)
                     {
                         ReferencesStorage.AddEquation(string.Format("[{0}]", isNonControlFlangeInTension ? "Tensile" : "Compressive"));
                     }
 
-                    obj2.HorizontalForceOuterPlate = OuterPlateForce(4, obj2.HorizontalForce);
-                    obj2.HorizontalForceInnerPlate = InnerPlateForce(4, obj2.HorizontalForce);
+                    nonControllingForces.HorizontalForceOuterPlate = OuterPlateForce(4, nonControllingForces.HorizontalForce);
+                    nonControllingForces.HorizontalForceInnerPlate = InnerPlateForce(4, nonControllingForces.HorizontalForce);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                        ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                     }
 
-                    obj2.Moment = FactoredLateralBendingBottomUnderNegFlexure(false, false);
-                    obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                    nonControllingForces.Moment = FactoredLateralBendingBottomUnderNegFlexure(false, false);
+                    nonControllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
 
-                    BottomDesignForcesNegFlexure = obj2;
+                    BottomDesignForcesNegFlexure = nonControllingForces;
 
                     if (controlFlange == FlangeLocation.LeftTopFlange)
                     {
-                        obj21.EffectiveArea = effectiveArea;
-                        obj21.Pcf = obj2.HorizontalForce;
-                        obj21.MLateral = obj2.Moment;
-                        obj21.PcfOuter = obj2.HorizontalForceOuterPlate;
-                        obj21.PcfInner = obj2.HorizontalForceInnerPlate;
-                        obj21.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                        leftBottom.EffectiveArea = effectiveArea;
+                        leftBottom.Pcf = nonControllingForces.HorizontalForce;
+                        leftBottom.MLateral = nonControllingForces.Moment;
+                        leftBottom.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                        leftBottom.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                        leftBottom.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                     }
                     else
                     {
-                        obj22.EffectiveArea = effectiveArea;
-                        obj22.Pcf = obj2.HorizontalForce;
-                        obj22.MLateral = obj2.Moment;
-                        obj22.PcfOuter = obj2.HorizontalForceOuterPlate;
-                        obj22.PcfInner = obj2.HorizontalForceInnerPlate;
-                        obj22.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                        rightBottom.EffectiveArea = effectiveArea;
+                        rightBottom.Pcf = nonControllingForces.HorizontalForce;
+                        rightBottom.MLateral = nonControllingForces.Moment;
+                        rightBottom.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                        rightBottom.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                        rightBottom.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                     }
                 }
             }
             else if (PositiveFlexure == true)
             {
-                DesignForces obj1 = new DesignForces();
+                DesignForces controllingForces = new DesignForces();
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("Horizontal Force on Controlling Flange (Bottom Flange):"));
                 }
                 double effectiveArea = AreaOfFlange(4, isControlFlangeInTension, false, Location == 1);
-                obj1.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
-                obj1.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
+                controllingForces.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
+                controllingForces.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("[{0}]", isControlFlangeInTension ? "Tensile" : "Compressive"));
                 }
 
-                obj1.HorizontalForceOuterPlate = OuterPlateForce(4, obj1.HorizontalForce);
-                obj1.HorizontalForceInnerPlate = InnerPlateForce(4, obj1.HorizontalForce);
+                controllingForces.HorizontalForceOuterPlate = OuterPlateForce(4, controllingForces.HorizontalForce);
+                controllingForces.HorizontalForceInnerPlate = InnerPlateForce(4, controllingForces.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
                 // This bottom moment is taken before the composite check and never depends on it.
                 // The flag computed next is used only for the top flange moment and the stored
                 // records.
-                obj1.Moment = FactoredLateralBendingBottomUnderPosFlexure(false, false);
+                controllingForces.Moment = FactoredLateralBendingBottomUnderPosFlexure(false, false);
                 bool isSectionCompositeInLLCombination = IsSectionCompositeInLLCombination(LeftBeam, true);
-                obj1.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                controllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
 
-                BottomDesignForcesPosFlexure = obj1;
+                BottomDesignForcesPosFlexure = controllingForces;
 
                 if (controlFlange == FlangeLocation.LeftBottomFlange)
                 {
-                    obj21.EffectiveArea = effectiveArea;
-                    obj21.Pcf = obj1.HorizontalForce;
-                    obj21.MLateral = obj1.Moment;
-                    obj21.PcfOuter = obj1.HorizontalForceOuterPlate;
-                    obj21.PcfInner = obj1.HorizontalForceInnerPlate;
-                    obj21.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                    leftBottom.EffectiveArea = effectiveArea;
+                    leftBottom.Pcf = controllingForces.HorizontalForce;
+                    leftBottom.MLateral = controllingForces.Moment;
+                    leftBottom.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                    leftBottom.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                    leftBottom.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                 }
                 else
                 {
-                    obj22.EffectiveArea = effectiveArea;
-                    obj22.Pcf = obj1.HorizontalForce;
-                    obj22.MLateral = obj1.Moment;
-                    obj22.PcfOuter = obj1.HorizontalForceOuterPlate;
-                    obj22.PcfInner = obj1.HorizontalForceInnerPlate;
-                    obj22.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                    rightBottom.EffectiveArea = effectiveArea;
+                    rightBottom.Pcf = controllingForces.HorizontalForce;
+                    rightBottom.MLateral = controllingForces.Moment;
+                    rightBottom.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                    rightBottom.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                    rightBottom.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                 }
 
-                DesignForces obj2 = new DesignForces();
+                DesignForces nonControllingForces = new DesignForces();
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("Horizontal Force on Non-Controlling Flange (Top Flange):"));
                 }
                 effectiveArea = AreaOfFlange(3, isNonControlFlangeInTension, false, Location == 1);
-                obj2.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
-                obj2.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
+                nonControllingForces.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
+                nonControllingForces.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("[{0}]", isNonControlFlangeInTension ? "Tensile" : "Compressive"));
                 }
 
-                obj2.HorizontalForceOuterPlate = OuterPlateForce(3, obj2.HorizontalForce);
-                obj2.HorizontalForceInnerPlate = InnerPlateForce(3, obj2.HorizontalForce);
+                nonControllingForces.HorizontalForceOuterPlate = OuterPlateForce(3, nonControllingForces.HorizontalForce);
+                nonControllingForces.HorizontalForceInnerPlate = InnerPlateForce(3, nonControllingForces.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
-                obj2.Moment = FactoredLateralBendingTopUnderPosFlexure(isSectionCompositeInLLCombination, false);
-                obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                nonControllingForces.Moment = FactoredLateralBendingTopUnderPosFlexure(isSectionCompositeInLLCombination, false);
+                nonControllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
                 if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.Moment, DataType.Moment).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.Moment, DataType.Moment).ToSmartString()));
                     ReferencesStorage.AddEquation(string.Format(""));
                 }
 
-                TopDesignForcesPosFlexure = obj2;
+                TopDesignForcesPosFlexure = nonControllingForces;
 
-                // With left bottom control, the opposite is left top (obj11). Otherwise control is
-                // right bottom and the opposite is right top (obj12).
+                // With left bottom control, the opposite is left top (leftTop). Otherwise control is
+                // right bottom and the opposite is right top (rightTop).
                 if (controlFlange == FlangeLocation.LeftBottomFlange)
                 {
-                    obj11.EffectiveArea = effectiveArea;
-                    obj11.Pcf = obj2.HorizontalForce;
-                    obj11.MLateral = obj2.Moment;
-                    obj11.PcfOuter = obj2.HorizontalForceOuterPlate;
-                    obj11.PcfInner = obj2.HorizontalForceInnerPlate;
-                    obj11.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                    leftTop.EffectiveArea = effectiveArea;
+                    leftTop.Pcf = nonControllingForces.HorizontalForce;
+                    leftTop.MLateral = nonControllingForces.Moment;
+                    leftTop.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                    leftTop.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                    leftTop.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                 }
                 else
                 {
-                    obj12.EffectiveArea = effectiveArea;
-                    obj12.Pcf = obj2.HorizontalForce;
-                    obj12.MLateral = obj2.Moment;
-                    obj12.PcfOuter = obj2.HorizontalForceOuterPlate;
-                    obj12.PcfInner = obj2.HorizontalForceInnerPlate;
-                    obj12.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                    rightTop.EffectiveArea = effectiveArea;
+                    rightTop.Pcf = nonControllingForces.HorizontalForce;
+                    rightTop.MLateral = nonControllingForces.Moment;
+                    rightTop.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                    rightTop.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                    rightTop.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                 }
             }
             else
             {
-                DesignForces obj1 = new DesignForces();
+                DesignForces controllingForces = new DesignForces();
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("Horizontal Force on Controlling Flange (Bottom Flange):"));
                 }
                 double effectiveArea = AreaOfFlange(4, isControlFlangeInTension, false, Location == 1);
-                obj1.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
-                obj1.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
+                controllingForces.HorizontalForce = m_designCode.FlangeDesignForce(controlFlangeDesignStress, effectiveArea);
+                controllingForces.HorizontalForce *= isControlFlangeInTension ? +1 : -1;
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("[{0}]", isControlFlangeInTension ? "Tensile" : "Compressive"));
                 }
 
-                obj1.HorizontalForceOuterPlate = OuterPlateForce(4, obj1.HorizontalForce);
-                obj1.HorizontalForceInnerPlate = InnerPlateForce(4, obj1.HorizontalForce);
+                controllingForces.HorizontalForceOuterPlate = OuterPlateForce(4, controllingForces.HorizontalForce);
+                controllingForces.HorizontalForceInnerPlate = InnerPlateForce(4, controllingForces.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj1.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(controllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
-                obj1.Moment = FactoredLateralBendingBottomUnderNegFlexure(false, false);
+                controllingForces.Moment = FactoredLateralBendingBottomUnderNegFlexure(false, false);
                 bool isSectionCompositeInLLCombination = IsSectionCompositeInLLCombination(LeftBeam, false);
-                obj1.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                controllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
 
-                BottomDesignForcesNegFlexure = obj1;
+                BottomDesignForcesNegFlexure = controllingForces;
 
                 if (controlFlange == FlangeLocation.LeftBottomFlange)
                 {
-                    obj21.EffectiveArea = effectiveArea;
-                    obj21.Pcf = obj1.HorizontalForce;
-                    obj21.MLateral = obj1.Moment;
-                    obj21.PcfOuter = obj1.HorizontalForceOuterPlate;
-                    obj21.PcfInner = obj1.HorizontalForceInnerPlate;
-                    obj21.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                    leftBottom.EffectiveArea = effectiveArea;
+                    leftBottom.Pcf = controllingForces.HorizontalForce;
+                    leftBottom.MLateral = controllingForces.Moment;
+                    leftBottom.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                    leftBottom.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                    leftBottom.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                 }
                 else
                 {
-                    obj22.EffectiveArea = effectiveArea;
-                    obj22.Pcf = obj1.HorizontalForce;
-                    obj22.MLateral = obj1.Moment;
-                    obj22.PcfOuter = obj1.HorizontalForceOuterPlate;
-                    obj22.PcfInner = obj1.HorizontalForceInnerPlate;
-                    obj22.IsSectionCompositeInLLCombination = obj1.IsSectionCompositeInLLCombination;
+                    rightBottom.EffectiveArea = effectiveArea;
+                    rightBottom.Pcf = controllingForces.HorizontalForce;
+                    rightBottom.MLateral = controllingForces.Moment;
+                    rightBottom.PcfOuter = controllingForces.HorizontalForceOuterPlate;
+                    rightBottom.PcfInner = controllingForces.HorizontalForceInnerPlate;
+                    rightBottom.IsSectionCompositeInLLCombination = controllingForces.IsSectionCompositeInLLCombination;
                 }
 
-                DesignForces obj2 = new DesignForces();
+                DesignForces nonControllingForces = new DesignForces();
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("Horizontal Force on Non-Controlling Flange (Top Flange):"));
                 }
                 effectiveArea = AreaOfFlange(3, isNonControlFlangeInTension, false, Location == 1);
-                obj2.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
-                obj2.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
+                nonControllingForces.HorizontalForce = m_designCode.FlangeDesignForce(nonControlFlangeDesignStress2, effectiveArea);
+                nonControllingForces.HorizontalForce *= isNonControlFlangeInTension ? +1 : -1;
                 if (ReferencesStorage.Enabled == true)
                 {
                     ReferencesStorage.AddEquation(string.Format("[{0}]", isNonControlFlangeInTension ? "Tensile" : "Compressive"));
                 }
 
-                obj2.HorizontalForceOuterPlate = OuterPlateForce(3, obj2.HorizontalForce);
-                obj2.HorizontalForceInnerPlate = InnerPlateForce(3, obj2.HorizontalForce);
+                nonControllingForces.HorizontalForceOuterPlate = OuterPlateForce(3, nonControllingForces.HorizontalForce);
+                nonControllingForces.HorizontalForceInnerPlate = InnerPlateForce(3, nonControllingForces.HorizontalForce);
                 if (ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
-                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceOuterPlate, DataType.ShearIffective).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.HorizontalForceInnerPlate, DataType.ShearIffective).ToSmartString()));
                 }
 
-                obj2.Moment = FactoredLateralBendingTopUnderNegFlexure(isSectionCompositeInLLCombination, false);
-                obj2.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
+                nonControllingForces.Moment = FactoredLateralBendingTopUnderNegFlexure(isSectionCompositeInLLCombination, false);
+                nonControllingForces.IsSectionCompositeInLLCombination = isSectionCompositeInLLCombination;
                 if (isSectionCompositeInLLCombination & ReferencesStorage.Enabled == true)
                 {
-                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(obj2.Moment, DataType.Moment).ToSmartString()));
+                    ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", EquationStyles.BOLD, QuantityExtensions.FromDataType(nonControllingForces.Moment, DataType.Moment).ToSmartString()));
                     ReferencesStorage.AddEquation(string.Format(""));
                 }
 
-                TopDesignForcesNegFlexure = obj2;
+                TopDesignForcesNegFlexure = nonControllingForces;
 
                 if (controlFlange == FlangeLocation.LeftBottomFlange)
                 {
-                    obj11.EffectiveArea = effectiveArea;
-                    obj11.Pcf = obj2.HorizontalForce;
-                    obj11.MLateral = obj2.Moment;
-                    obj11.PcfOuter = obj2.HorizontalForceOuterPlate;
-                    obj11.PcfInner = obj2.HorizontalForceInnerPlate;
-                    obj11.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                    leftTop.EffectiveArea = effectiveArea;
+                    leftTop.Pcf = nonControllingForces.HorizontalForce;
+                    leftTop.MLateral = nonControllingForces.Moment;
+                    leftTop.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                    leftTop.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                    leftTop.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                 }
                 else
                 {
-                    obj12.EffectiveArea = effectiveArea;
-                    obj12.Pcf = obj2.HorizontalForce;
-                    obj12.MLateral = obj2.Moment;
-                    obj12.PcfOuter = obj2.HorizontalForceOuterPlate;
-                    obj12.PcfInner = obj2.HorizontalForceInnerPlate;
-                    obj12.IsSectionCompositeInLLCombination = obj2.IsSectionCompositeInLLCombination;
+                    rightTop.EffectiveArea = effectiveArea;
+                    rightTop.Pcf = nonControllingForces.HorizontalForce;
+                    rightTop.MLateral = nonControllingForces.Moment;
+                    rightTop.PcfOuter = nonControllingForces.HorizontalForceOuterPlate;
+                    rightTop.PcfInner = nonControllingForces.HorizontalForceInnerPlate;
+                    rightTop.IsSectionCompositeInLLCombination = nonControllingForces.IsSectionCompositeInLLCombination;
                 }
             }
             // Undoes the already-reported suppression, bringing back the state captured before it.
@@ -972,21 +970,21 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
             // Only the two flanges marked 1 or 0 are stored. The Contains check keeps a record
             // from being added twice, and it depends on how DesignLoadDetails defines equality.
-            if (!mDesignLoadDetails.Contains(obj11) && obj11.ControllingFlange != -1)
+            if (!mDesignLoadDetails.Contains(leftTop) && leftTop.ControllingFlange != -1)
             {
-                mDesignLoadDetails.Add(obj11);
+                mDesignLoadDetails.Add(leftTop);
             }
-            if (!mDesignLoadDetails.Contains(obj21) && obj21.ControllingFlange != -1)
+            if (!mDesignLoadDetails.Contains(leftBottom) && leftBottom.ControllingFlange != -1)
             {
-                mDesignLoadDetails.Add(obj21);
+                mDesignLoadDetails.Add(leftBottom);
             }
-            if (!mDesignLoadDetails.Contains(obj12) && obj12.ControllingFlange != -1)
+            if (!mDesignLoadDetails.Contains(rightTop) && rightTop.ControllingFlange != -1)
             {
-                mDesignLoadDetails.Add(obj12);
+                mDesignLoadDetails.Add(rightTop);
             }
-            if (!mDesignLoadDetails.Contains(obj22) && obj22.ControllingFlange != -1)
+            if (!mDesignLoadDetails.Contains(rightBottom) && rightBottom.ControllingFlange != -1)
             {
-                mDesignLoadDetails.Add(obj22);
+                mDesignLoadDetails.Add(rightBottom);
             }
             // This final restore, applied only for 2015 and later, brings back the caller's
             // logging state that was switched off at the start.
