@@ -111,7 +111,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 
         static public double CalcTrue()
         {
-            double Result = (double)1.0;
+            double Result = 1.0;
 
             if (IsLogginActive())
             {
@@ -124,7 +124,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         static public double CalcTrue(double TimesFactor)
         {
             // Example: a factor of 0.5 gives 0.5 here and 1.0 from CalcFalse.
-            double Result = TimesFactor * (double)1.0;
+            double Result = TimesFactor * 1.0;
 
             if (IsLogginActive())
             {
@@ -136,7 +136,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 
         static public double CalcFalse()
         {
-            double Result = (double)2.0;
+            double Result = 2.0;
 
             if (IsLogginActive())
             {
@@ -149,7 +149,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         static public double CalcFalse(double TimesFactor)
         {
             // Example: a factor of 1.5 gives 3.0.
-            double Result = TimesFactor * (double)2.0;
+            double Result = TimesFactor * 2.0;
 
             if (IsLogginActive())
             {

@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 
         public static double Calc()
         {
-            double Result = (double)0.76;
+            double Result = 0.76;
             if (IsLogginActive()) WriteToLog(1, Result);
             return Result;
         }

@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 
         public static double Calc()
         {
-            double Result = (double)0.6;
+            double Result = 0.6;
             if (IsLogginActive()) WriteToLog(1, Result);
             return Result;
         }
