@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
         /// </summary>
         public static double Calc(double TimesFactor, double L_TF3top, double L_TF3bot)
         {
-            double num = TimesFactor * MathEx.Min(new double[]
+            double result = TimesFactor * MathEx.Min(new double[]
             {
                 L_TF3top,
                 L_TF3bot
@@ -67,9 +67,9 @@ namespace AISCSpecifications.AISC341._2005.Equations
             bool flag = EqEquation.IsLogginActive();
             if (flag)
             {
-                EqMinimumRatioToTransferMoment.WriteToLog(TimesFactor, L_TF3top, L_TF3bot, num);
+                EqMinimumRatioToTransferMoment.WriteToLog(TimesFactor, L_TF3top, L_TF3bot, result);
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// This overload has the same result as Calc(1.0, top, bottom). It logs through the same
@@ -77,7 +77,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
         /// </summary>
         public static double Calc(double L_TF3top, double L_TF3bot)
         {
-            double num = MathEx.Min(new double[]
+            double result = MathEx.Min(new double[]
             {
                 L_TF3top,
                 L_TF3bot
@@ -85,9 +85,9 @@ namespace AISCSpecifications.AISC341._2005.Equations
             bool flag = EqEquation.IsLogginActive();
             if (flag)
             {
-                EqMinimumRatioToTransferMoment.WriteToLog(1.0, L_TF3top, L_TF3bot, num);
+                EqMinimumRatioToTransferMoment.WriteToLog(1.0, L_TF3top, L_TF3bot, result);
             }
-            return num;
+            return result;
         }
     }
 }

@@ -76,13 +76,13 @@ namespace AISCSpecifications.AISC341._2005.Equations
             // with F_ub=65, Z_b=100, d=0.75, t_fb=0.5, depth_b=18 and L_TF3=1, the term is
             // 2*0.8125*0.5*17.5 = 14.22, which gives 65*85.78 ≈ 5576. If the holes are large
             // enough, the bracket goes negative and the result has the opposite sign.
-            double num = TimesFactor * (F_ub * (Z_b - 2.0 * (d + 0.0625 * GlobalUnitSystem.Length.In) * t_fb * (depth_b - t_fb)) * L_TF3);
+            double result = TimesFactor * (F_ub * (Z_b - 2.0 * (d + 0.0625 * GlobalUnitSystem.Length.In) * t_fb * (depth_b - t_fb)) * L_TF3);
             bool flag = EqEquation.IsLogginActive();
             if (flag)
             {
-                EqMomentFailBeamFlange.WriteToLog(TimesFactor, F_ub, Z_b, d, t_fb, depth_b, L_TF3, num);
+                EqMomentFailBeamFlange.WriteToLog(TimesFactor, F_ub, Z_b, d, t_fb, depth_b, L_TF3, result);
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// This overload repeats the expression without the factor. Keep it identical to the line
@@ -90,14 +90,14 @@ namespace AISCSpecifications.AISC341._2005.Equations
         /// </summary>
         public static double Calc(double F_ub, double Z_b, double d, double t_fb, double depth_b, double L_TF3)
         {
-            double num = F_ub * (Z_b - 2.0 * (d + 0.0625 * GlobalUnitSystem.Length.In) * t_fb * (depth_b - t_fb)) * L_TF3;
+            double result = F_ub * (Z_b - 2.0 * (d + 0.0625 * GlobalUnitSystem.Length.In) * t_fb * (depth_b - t_fb)) * L_TF3;
             // The value is logged only when logging is active, and it is returned either way.
             bool flag = EqEquation.IsLogginActive();
             if (flag)
             {
-                EqMomentFailBeamFlange.WriteToLog(1.0, F_ub, Z_b, d, t_fb, depth_b, L_TF3, num);
+                EqMomentFailBeamFlange.WriteToLog(1.0, F_ub, Z_b, d, t_fb, depth_b, L_TF3, result);
             }
-            return num;
+            return result;
         }
     }
 }

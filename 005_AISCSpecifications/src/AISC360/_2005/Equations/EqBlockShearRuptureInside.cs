@@ -78,7 +78,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			// The second term of each sum, U_bs*F_u*A_nt, is the same, so the min only compares
 			// 0.6*F_u*A_nv with 0.6*F_y*A_gv. Example: F_u=58, A_nv=2, F_y=36, A_gv=3 gives 69.6
 			// against 64.8, so the gross-area yield term governs.
-			double num = TimesFactor * (PhiOmega * MathEx.Min(new double[]
+			double result = TimesFactor * (PhiOmega * MathEx.Min(new double[]
 			{
 				0.6 * F_u * A_nv + U_bs * F_u * A_nt,
 				0.6 * F_y * A_gv + U_bs * F_u * A_nt
@@ -88,9 +88,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			bool flag = EqEquation.IsLogginActive();
 			if (flag)
 			{
-				EqBlockShearRuptureInside.WriteToLog(TimesFactor, PhiOmega, F_u, A_nv, U_bs, A_nt, F_y, A_gv, num);
+				EqBlockShearRuptureInside.WriteToLog(TimesFactor, PhiOmega, F_u, A_nv, U_bs, A_nt, F_y, A_gv, result);
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 		/// </summary>
 		public static double Calc(double PhiOmega, double F_u, double A_nv, double U_bs, double A_nt, double F_y, double A_gv)
 		{
-			double num = PhiOmega * MathEx.Min(new double[]
+			double result = PhiOmega * MathEx.Min(new double[]
 			{
 				0.6 * F_u * A_nv + U_bs * F_u * A_nt,
 				0.6 * F_y * A_gv + U_bs * F_u * A_nt
@@ -107,9 +107,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			bool flag = EqEquation.IsLogginActive();
 			if (flag)
 			{
-				EqBlockShearRuptureInside.WriteToLog(1.0, PhiOmega, F_u, A_nv, U_bs, A_nt, F_y, A_gv, num);
+				EqBlockShearRuptureInside.WriteToLog(1.0, PhiOmega, F_u, A_nv, U_bs, A_nt, F_y, A_gv, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -22,23 +22,23 @@ public class EqCombinedMomentAndAxial : EqEquation
     {
         // TimesFactor scales the summed ratio, not each term. A zero Phi, F_yi, A_i or Z_i gives
         // Infinity, or NaN when the matching numerator is also zero.
-        double num = TimesFactor * (Math.Abs(P_i / (Phi * F_yi * A_i)) + Math.Abs(M_ip / (Phi * F_yi * Z_i)));
+        double result = TimesFactor * (Math.Abs(P_i / (Phi * F_yi * A_i)) + Math.Abs(M_ip / (Phi * F_yi * Z_i)));
         if (IsLogginActive())
         {
-            WriteToLog(TimesFactor, P_i, Phi, F_yi, A_i, M_ip, Z_i, num);
+            WriteToLog(TimesFactor, P_i, Phi, F_yi, A_i, M_ip, Z_i, result);
         }
-        return num;
+        return result;
     }
 
     public static double Calc(double P_i, double Phi, double F_yi, double A_i, double M_ip, double Z_i)
     {
-        double num = Math.Abs(P_i / (Phi * F_yi * A_i)) + Math.Abs(M_ip / (Phi * F_yi * Z_i));
+        double result = Math.Abs(P_i / (Phi * F_yi * A_i)) + Math.Abs(M_ip / (Phi * F_yi * Z_i));
         if (IsLogginActive())
         {
             // Logged with a factor of 1.0. Whether the factored text appears is decided by
             // MustApplyTimesFactor.
-            WriteToLog(1.0, P_i, Phi, F_yi, A_i, M_ip, Z_i, num);
+            WriteToLog(1.0, P_i, Phi, F_yi, A_i, M_ip, Z_i, result);
         }
-        return num;
+        return result;
     }
 }

@@ -208,12 +208,12 @@ public class EqMEPExtendedConfig3YieldLineMechanismColumnUnstiffenedEnd:EqEquati
 			// rather than an exception. For example, b_cf=200, h_0mep=400, L_ev=50, h_2mep=300,
 			// s=100, g=100, c_EEP=40, h_1mep=350, p_b=80 gives 100*(4+3) +
 			// 0.02*(36000+28000+30000) + 50 = 700 + 1880 + 50 = 2630.
-			double num = b_cf / 2.0 * (h_0mep * (1.0 / (2.0 * L_ev)) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (L_ev + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0;
+			double result = b_cf / 2.0 * (h_0mep * (1.0 / (2.0 * L_ev)) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (L_ev + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0;
 			if (IsLogginActive())
 			{
-				WriteCalcTrueToLog(1.0, b_cf, h_0mep, L_ev, h_2mep, s, g, c_EEP, h_1mep, p_b, num);
+				WriteCalcTrueToLog(1.0, b_cf, h_0mep, L_ev, h_2mep, s, g, c_EEP, h_1mep, p_b, result);
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>
@@ -222,12 +222,12 @@ public class EqMEPExtendedConfig3YieldLineMechanismColumnUnstiffenedEnd:EqEquati
 		/// </summary>
 		public static double CalcTrue(double TimesFactor, double b_cf, double h_0mep, double L_ev, double h_2mep, double s, double g, double c_EEP, double h_1mep, double p_b)
 		{
-			double num = TimesFactor * (b_cf / 2.0 * (h_0mep * (1.0 / (2.0 * L_ev)) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (L_ev + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0);
+			double result = TimesFactor * (b_cf / 2.0 * (h_0mep * (1.0 / (2.0 * L_ev)) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (L_ev + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0);
 			if (IsLogginActive())
 			{
-				WriteCalcTrueToLog(TimesFactor, b_cf, h_0mep, L_ev, h_2mep, s, g, c_EEP, h_1mep, p_b, num);
+				WriteCalcTrueToLog(TimesFactor, b_cf, h_0mep, L_ev, h_2mep, s, g, c_EEP, h_1mep, p_b, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double CalcFalse(double b_cf, double h_0mep, double s, double h_2mep, double g, double c_EEP, double h_1mep, double p_b)
@@ -235,22 +235,22 @@ public class EqMEPExtendedConfig3YieldLineMechanismColumnUnstiffenedEnd:EqEquati
 			// The 1/(2*L_ev) term of CalcTrue becomes 1/s here, with no factor of 2. With the
 			// CalcTrue example values, the result is 100*(4+3) + 0.02*(56000+28000+30000) + 50 =
 			// 2930.
-			double num = b_cf / 2.0 * (h_0mep * (1.0 / s) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (s + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0;
+			double result = b_cf / 2.0 * (h_0mep * (1.0 / s) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (s + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0;
 			if (IsLogginActive())
 			{
-				WriteCalcFalseToLog(1.0, b_cf, h_0mep, s, h_2mep, g, c_EEP, h_1mep, p_b, num);
+				WriteCalcFalseToLog(1.0, b_cf, h_0mep, s, h_2mep, g, c_EEP, h_1mep, p_b, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double CalcFalse(double TimesFactor, double b_cf, double h_0mep, double s, double h_2mep, double g, double c_EEP, double h_1mep, double p_b)
 		{
-			double num = TimesFactor * (b_cf / 2.0 * (h_0mep * (1.0 / s) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (s + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0);
+			double result = TimesFactor * (b_cf / 2.0 * (h_0mep * (1.0 / s) + h_2mep * (1.0 / s)) + 2.0 / g * (h_0mep * (s + c_EEP) + h_1mep * p_b + h_2mep * s) + g / 2.0);
 			if (IsLogginActive())
 			{
-				WriteCalcFalseToLog(TimesFactor, b_cf, h_0mep, s, h_2mep, g, c_EEP, h_1mep, p_b, num);
+				WriteCalcFalseToLog(TimesFactor, b_cf, h_0mep, s, h_2mep, g, c_EEP, h_1mep, p_b, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -94,22 +94,22 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			// total. Example: b_p=250, h_1mep=400, p_fi=50, h_2mep=300, s=100, h_0mep=500,
 			// p_f0=50, g=125, p_b=80 gives 125*(8+3+10-0.5) + 0.016*(400*110 + 300*120) + 62.5 =
 			// 2562.5 + 1280 + 62.5 = 3905. Zero p_fi, s, p_f0 or g yields infinity or NaN.
-			double num = TimesFactor * (b_p / 2.0 * (h_1mep * (1.0 / p_fi) + h_2mep * (1.0 / s) + h_0mep * (1.0 / p_f0) - 0.5) + 2.0 / g * (h_1mep * (p_fi + 0.75 * p_b) + h_2mep * (s + 0.25 * p_b)) + g / 2.0);
+			double result = TimesFactor * (b_p / 2.0 * (h_1mep * (1.0 / p_fi) + h_2mep * (1.0 / s) + h_0mep * (1.0 / p_f0) - 0.5) + 2.0 / g * (h_1mep * (p_fi + 0.75 * p_b) + h_2mep * (s + 0.25 * p_b)) + g / 2.0);
 			if (IsLogginActive())
 			{
-				WriteToLog(TimesFactor, b_p, h_1mep, p_fi, h_2mep, s, h_0mep, p_f0, g, p_b, num);
+				WriteToLog(TimesFactor, b_p, h_1mep, p_fi, h_2mep, s, h_0mep, p_f0, g, p_b, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double b_p, double h_1mep, double p_fi, double h_2mep, double s, double h_0mep, double p_f0, double g, double p_b)
 		{
-			double num = b_p / 2.0 * (h_1mep * (1.0 / p_fi) + h_2mep * (1.0 / s) + h_0mep * (1.0 / p_f0) - 0.5) + 2.0 / g * (h_1mep * (p_fi + 0.75 * p_b) + h_2mep * (s + 0.25 * p_b)) + g / 2.0;
+			double result = b_p / 2.0 * (h_1mep * (1.0 / p_fi) + h_2mep * (1.0 / s) + h_0mep * (1.0 / p_f0) - 0.5) + 2.0 / g * (h_1mep * (p_fi + 0.75 * p_b) + h_2mep * (s + 0.25 * p_b)) + g / 2.0;
 			if (IsLogginActive())
 			{
-				WriteToLog(1.0, b_p, h_1mep, p_fi, h_2mep, s, h_0mep, p_f0, g, p_b, num);
+				WriteToLog(1.0, b_p, h_1mep, p_fi, h_2mep, s, h_0mep, p_f0, g, p_b, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

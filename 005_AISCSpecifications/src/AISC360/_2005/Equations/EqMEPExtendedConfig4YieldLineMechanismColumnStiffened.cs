@@ -93,22 +93,22 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			// Example: b_cf=300, h_1mep=400, p_si=50, h_3mep=200, s=100, h_0mep=500, p_s0=50,
 			// g=100, p_b=80 gives 150*(8+2+15) + 0.02*(400*170 + 200*140 + 500*150) + 50 = 3750 +
 			// 3420 + 50 = 7220. A zero p_si, s, p_s0 or g gives a non-finite result.
-			double num = TimesFactor * (b_cf / 2.0 * (h_1mep * (1.0 / p_si) + h_3mep * (1.0 / s) + h_0mep * (1.0 / s + 1.0 / p_s0)) + 2.0 / g * (h_1mep * (p_si + 3.0 * p_b / 2.0) + h_3mep * (s + p_b / 2.0) + h_0mep * (s + p_s0)) + g / 2.0);
+			double result = TimesFactor * (b_cf / 2.0 * (h_1mep * (1.0 / p_si) + h_3mep * (1.0 / s) + h_0mep * (1.0 / s + 1.0 / p_s0)) + 2.0 / g * (h_1mep * (p_si + 3.0 * p_b / 2.0) + h_3mep * (s + p_b / 2.0) + h_0mep * (s + p_s0)) + g / 2.0);
 			if (IsLogginActive())
 			{
-				WriteToLog(TimesFactor, b_cf, h_1mep, p_si, h_3mep, s, h_0mep, p_s0, g, p_b, num);
+				WriteToLog(TimesFactor, b_cf, h_1mep, p_si, h_3mep, s, h_0mep, p_s0, g, p_b, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double b_cf, double h_1mep, double p_si, double h_3mep, double s, double h_0mep, double p_s0, double g, double p_b)
 		{
-			double num = b_cf / 2.0 * (h_1mep * (1.0 / p_si) + h_3mep * (1.0 / s) + h_0mep * (1.0 / s + 1.0 / p_s0)) + 2.0 / g * (h_1mep * (p_si + 3.0 * p_b / 2.0) + h_3mep * (s + p_b / 2.0) + h_0mep * (s + p_s0)) + g / 2.0;
+			double result = b_cf / 2.0 * (h_1mep * (1.0 / p_si) + h_3mep * (1.0 / s) + h_0mep * (1.0 / s + 1.0 / p_s0)) + 2.0 / g * (h_1mep * (p_si + 3.0 * p_b / 2.0) + h_3mep * (s + p_b / 2.0) + h_0mep * (s + p_s0)) + g / 2.0;
 			if (IsLogginActive())
 			{
-				WriteToLog(1.0, b_cf, h_1mep, p_si, h_3mep, s, h_0mep, p_s0, g, p_b, num);
+				WriteToLog(1.0, b_cf, h_1mep, p_si, h_3mep, s, h_0mep, p_s0, g, p_b, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		public static double Calc(double TimesFactor, double pPrying, double spa_V, double b)
 		{
 			// TimesFactor scales the chosen minimum, not each candidate.
-			double num = TimesFactor * MathEx.Min(new double[]
+			double result = TimesFactor * MathEx.Min(new double[]
 			{
 				pPrying,
 				spa_V,
@@ -66,14 +66,14 @@ namespace AISCSpecifications.AISC360._2010.Equations
 			});
 			if (EqEquation.IsLogginActive())
 			{
-				EqOuterTributaryLength.WriteToLog(TimesFactor, pPrying, spa_V, b, num);
+				EqOuterTributaryLength.WriteToLog(TimesFactor, pPrying, spa_V, b, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc(double pPrying, double spa_V, double b)
 		{
-			double num = MathEx.Min(new double[]
+			double result = MathEx.Min(new double[]
 			{
 				pPrying,
 				spa_V,
@@ -81,9 +81,9 @@ namespace AISCSpecifications.AISC360._2010.Equations
 			});
 			if (EqEquation.IsLogginActive())
 			{
-				EqOuterTributaryLength.WriteToLog(1.0, pPrying, spa_V, b, num);
+				EqOuterTributaryLength.WriteToLog(1.0, pPrying, spa_V, b, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

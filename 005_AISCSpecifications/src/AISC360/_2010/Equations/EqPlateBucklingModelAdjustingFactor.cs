@@ -123,44 +123,44 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		public static double CalcTrue(double c, double d)
 		{
 			// Example: c = 3 and d = 12 give c/d = 0.25 and a result of 2 * 0.25 = 0.5.
-			double num = 2.0 * c / d;
+			double result = 2.0 * c / d;
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlateBucklingModelAdjustingFactor.WriteCalcTrueToLog(1.0, c, d, num);
+				EqPlateBucklingModelAdjustingFactor.WriteCalcTrueToLog(1.0, c, d, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double CalcTrue(double TimesFactor, double c, double d)
 		{
-			double num = TimesFactor * 2.0 * c / d;
+			double result = TimesFactor * 2.0 * c / d;
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlateBucklingModelAdjustingFactor.WriteCalcTrueToLog(TimesFactor, c, d, num);
+				EqPlateBucklingModelAdjustingFactor.WriteCalcTrueToLog(TimesFactor, c, d, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double CalcFalse(double c, double d)
 		{
 			// Example: c = 18 and d = 12 give 1 + 1.5 = 2.5.
-			double num = 1.0 + c / d;
+			double result = 1.0 + c / d;
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlateBucklingModelAdjustingFactor.WriteCalcFalseToLog(1.0, c, d, num);
+				EqPlateBucklingModelAdjustingFactor.WriteCalcFalseToLog(1.0, c, d, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double CalcFalse(double TimesFactor, double c, double d)
 		{
 			// The parentheses make TimesFactor scale the whole 1 + c/d, not just the constant 1.
-			double num = TimesFactor * (1.0 + c / d);
+			double result = TimesFactor * (1.0 + c / d);
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlateBucklingModelAdjustingFactor.WriteCalcFalseToLog(TimesFactor, c, d, num);
+				EqPlateBucklingModelAdjustingFactor.WriteCalcFalseToLog(TimesFactor, c, d, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -127,45 +127,45 @@ namespace AISCSpecifications.AISC360._2010.Equations
 			// When Condition holds, h_o/c is at least about 1, so the power lifts the result above
 			// 2.2. Example: h_o/c = 2 gives 2.2 * 2^1.65, which is about 2.2 * 3.14, or about
 			// 6.90.
-			double num = 2.2 * Math.Pow(h_o / c, 1.65);
+			double result = 2.2 * Math.Pow(h_o / c, 1.65);
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlatebucklingCoefficient.WriteCalcTrueToLog(1.0, h_o, c, num);
+				EqPlatebucklingCoefficient.WriteCalcTrueToLog(1.0, h_o, c, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double CalcTrue(double TimesFactor, double h_o, double c)
 		{
 			// TimesFactor multiplies the whole result, which matches the bracketed form written to
 			// the log.
-			double num = TimesFactor * 2.2 * Math.Pow(h_o / c, 1.65);
+			double result = TimesFactor * 2.2 * Math.Pow(h_o / c, 1.65);
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlatebucklingCoefficient.WriteCalcTrueToLog(TimesFactor, h_o, c, num);
+				EqPlatebucklingCoefficient.WriteCalcTrueToLog(TimesFactor, h_o, c, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double CalcFalse(double h_o, double c)
 		{
 			// This form is linear in h_o/c. Example: h_o/c = 2 gives 4.4, and h_o/c = 1 gives 2.2.
-			double num = 2.2 * h_o / c;
+			double result = 2.2 * h_o / c;
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlatebucklingCoefficient.WriteCalcFalseToLog(1.0, h_o, c, num);
+				EqPlatebucklingCoefficient.WriteCalcFalseToLog(1.0, h_o, c, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double CalcFalse(double TimesFactor, double h_o, double c)
 		{
-			double num = TimesFactor * 2.2 * h_o / c;
+			double result = TimesFactor * 2.2 * h_o / c;
 			if (EqEquation.IsLogginActive())
 			{
-				EqPlatebucklingCoefficient.WriteCalcFalseToLog(TimesFactor, h_o, c, num);
+				EqPlatebucklingCoefficient.WriteCalcFalseToLog(TimesFactor, h_o, c, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -41,22 +41,22 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		
 		public static double Calc(double TimesFactor)
 		{
-			double num = TimesFactor * 1.0;
+			double result = TimesFactor * 1.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqQFactor1.WriteToLog(TimesFactor, num);
+				EqQFactor1.WriteToLog(TimesFactor, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc()
 		{
-			double num = 1.0;
+			double result = 1.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqQFactor1.WriteToLog(1.0, num);
+				EqQFactor1.WriteToLog(1.0, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

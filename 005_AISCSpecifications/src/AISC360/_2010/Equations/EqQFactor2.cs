@@ -45,22 +45,22 @@ namespace AISCSpecifications.AISC360._2010.Equations
 			// The result is linear in lambda. Example: lambda = 1 gives 1.34 - 0.486 = 0.854, and
 			// each further 0.1 of lambda lowers it by 0.0486. It drops below zero once lambda
 			// passes about 2.76.
-			double num = TimesFactor * (1.34 - 0.486 * lambda);
+			double result = TimesFactor * (1.34 - 0.486 * lambda);
 			if (EqEquation.IsLogginActive())
 			{
-				EqQFactor2.WriteToLog(TimesFactor, lambda, num);
+				EqQFactor2.WriteToLog(TimesFactor, lambda, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc(double lambda)
 		{
-			double num = 1.34 - 0.486 * lambda;
+			double result = 1.34 - 0.486 * lambda;
 			if (EqEquation.IsLogginActive())
 			{
-				EqQFactor2.WriteToLog(1.0, lambda, num);
+				EqQFactor2.WriteToLog(1.0, lambda, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

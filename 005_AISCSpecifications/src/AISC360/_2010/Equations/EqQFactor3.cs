@@ -47,22 +47,22 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		{
 			// Q falls with the square of lambda. Example: lambda = 2 gives 1.3 / 4 = 0.325. A
 			// lambda of zero divides by zero and returns positive infinity.
-			double num = TimesFactor * (1.3 / Math.Pow(lambda, 2.0));
+			double result = TimesFactor * (1.3 / Math.Pow(lambda, 2.0));
 			if (EqEquation.IsLogginActive())
 			{
-				EqQFactor3.WriteToLog(TimesFactor, lambda, num);
+				EqQFactor3.WriteToLog(TimesFactor, lambda, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc(double lambda)
 		{
-			double num = 1.3 / Math.Pow(lambda, 2.0);
+			double result = 1.3 / Math.Pow(lambda, 2.0);
 			if (EqEquation.IsLogginActive())
 			{
-				EqQFactor3.WriteToLog(1.0, lambda, num);
+				EqQFactor3.WriteToLog(1.0, lambda, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

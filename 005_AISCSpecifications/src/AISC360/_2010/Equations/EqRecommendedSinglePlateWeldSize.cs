@@ -47,22 +47,22 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		
 		public static double Calc(double TimesFactor, double t_p)
 		{
-			double num = TimesFactor * (0.625 * t_p);
+			double result = TimesFactor * (0.625 * t_p);
 			if (EqEquation.IsLogginActive())
 			{
-				EqRecommendedSinglePlateWeldSize.WriteToLog(TimesFactor, t_p, num);
+				EqRecommendedSinglePlateWeldSize.WriteToLog(TimesFactor, t_p, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc(double t_p)
 		{
-			double num = 0.625 * t_p;
+			double result = 0.625 * t_p;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRecommendedSinglePlateWeldSize.WriteToLog(1.0, t_p, num);
+				EqRecommendedSinglePlateWeldSize.WriteToLog(1.0, t_p, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -52,22 +52,22 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		
 		public static double Calc(double TimesFactor, double d, double d_c)
 		{
-			double num = TimesFactor * (d - d_c);
+			double result = TimesFactor * (d - d_c);
 			if (EqEquation.IsLogginActive())
 			{
-				EqReducedBeamDepth.WriteToLog(TimesFactor, d, d_c, num);
+				EqReducedBeamDepth.WriteToLog(TimesFactor, d, d_c, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc(double d, double d_c)
 		{
-			double num = d - d_c;
+			double result = d - d_c;
 			if (EqEquation.IsLogginActive())
 			{
-				EqReducedBeamDepth.WriteToLog(1.0, d, d_c, num);
+				EqReducedBeamDepth.WriteToLog(1.0, d, d_c, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

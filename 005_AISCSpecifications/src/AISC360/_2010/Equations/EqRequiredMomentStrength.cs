@@ -53,22 +53,22 @@ namespace AISCSpecifications.AISC360._2010.Equations
 		{
 			// Scaling the product by TimesFactor gives the same result as scaling either Vr or ecc
 			// alone.
-			double num = TimesFactor * (Vr * ecc);
+			double result = TimesFactor * (Vr * ecc);
 			if (EqEquation.IsLogginActive())
 			{
-				EqRequiredMomentStrength.WriteToLog(TimesFactor, Vr, ecc, num);
+				EqRequiredMomentStrength.WriteToLog(TimesFactor, Vr, ecc, result);
 			}
-			return num;
+			return result;
 		}
 		
 		public static double Calc(double Vr, double ecc)
 		{
-			double num = Vr * ecc;
+			double result = Vr * ecc;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRequiredMomentStrength.WriteToLog(1.0, Vr, ecc, num);
+				EqRequiredMomentStrength.WriteToLog(1.0, Vr, ecc, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -29,24 +29,24 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			// gives infinity or NaN, not an exception. Example: B_I=1, a_p=50, M_2p=1000, M_b=500,
 			// e_1prima=50, h=1, M_4p=1000, M_1p=1000, d_prima=100, d=400, t=20 gives (21 + 31 +
 			// 20) * 380 = 27360.
-			double num = TimesFactor * (((2.0 * B_I * a_p + M_2p + 2.0 * M_b) / (a_p + e_1prima) + 2.0 * ((h * B_I * a_p + M_4p + M_b) / (a_p + e_1prima)) + (M_1p + M_2p) / d_prima) * (d - t));
+			double result = TimesFactor * (((2.0 * B_I * a_p + M_2p + 2.0 * M_b) / (a_p + e_1prima) + 2.0 * ((h * B_I * a_p + M_4p + M_b) / (a_p + e_1prima)) + (M_1p + M_2p) / d_prima) * (d - t));
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sIntPlate2.WriteToLog(TimesFactor, B_I, a_p, M_2p, M_b, e_1prima, h, M_4p, M_1p, d_prima, d, t, num);
+				EqEPSpliceM4sIntPlate2.WriteToLog(TimesFactor, B_I, a_p, M_2p, M_b, e_1prima, h, M_4p, M_1p, d_prima, d, t, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double B_I, double a_p, double M_2p, double M_b, double e_1prima, double h, double M_4p, double M_1p, double d_prima, double d, double t)
 		{
-			double num = ((2.0 * B_I * a_p + M_2p + 2.0 * M_b) / (a_p + e_1prima) + 2.0 * ((h * B_I * a_p + M_4p + M_b) / (a_p + e_1prima)) + (M_1p + M_2p) / d_prima) * (d - t);
+			double result = ((2.0 * B_I * a_p + M_2p + 2.0 * M_b) / (a_p + e_1prima) + 2.0 * ((h * B_I * a_p + M_4p + M_b) / (a_p + e_1prima)) + (M_1p + M_2p) / d_prima) * (d - t);
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0 as the factor, and MustApplyTimesFactor decides whether it is
 				// printed.
-				EqEPSpliceM4sIntPlate2.WriteToLog(1.0, B_I, a_p, M_2p, M_b, e_1prima, h, M_4p, M_1p, d_prima, d, t, num);
+				EqEPSpliceM4sIntPlate2.WriteToLog(1.0, B_I, a_p, M_2p, M_b, e_1prima, h, M_4p, M_1p, d_prima, d, t, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

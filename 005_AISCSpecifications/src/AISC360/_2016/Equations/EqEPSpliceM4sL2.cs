@@ -21,24 +21,24 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			// Example: b_prima=100, e_1prima=40, e_2=30 gives 100 + 2*(40+30) = 240. The factor
 			// scales the whole sum, not only b_prima.
-			double num = TimesFactor * (b_prima + 2.0 * (e_1prima + e_2));
+			double result = TimesFactor * (b_prima + 2.0 * (e_1prima + e_2));
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sL2.WriteToLog(TimesFactor, b_prima, e_1prima, e_2, num);
+				EqEPSpliceM4sL2.WriteToLog(TimesFactor, b_prima, e_1prima, e_2, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double b_prima, double e_1prima, double e_2)
 		{
-			double num = b_prima + 2.0 * (e_1prima + e_2);
+			double result = b_prima + 2.0 * (e_1prima + e_2);
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0, leaving it to MustApplyTimesFactor whether a factor shows in the
 				// report.
-				EqEPSpliceM4sL2.WriteToLog(1.0, b_prima, e_1prima, e_2, num);
+				EqEPSpliceM4sL2.WriteToLog(1.0, b_prima, e_1prima, e_2, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

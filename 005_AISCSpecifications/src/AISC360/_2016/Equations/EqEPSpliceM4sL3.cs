@@ -23,23 +23,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			// If k_ep*e_1prima + e_2 is zero, double division gives infinity or NaN instead of
 			// throwing. With k_ep = 1 the fraction reduces to 2*e_2. For example, b_prima=200,
 			// g_ep=60, e_2=30, e_1prima=40 gives 200 - 120 + 60 = 140.
-			double num = TimesFactor * (b_prima - 2.0 * g_ep + 2.0 * e_2 * (e_1prima + e_2 + g_ep * (1.0 - k_ep)) / (k_ep * e_1prima + e_2));
+			double result = TimesFactor * (b_prima - 2.0 * g_ep + 2.0 * e_2 * (e_1prima + e_2 + g_ep * (1.0 - k_ep)) / (k_ep * e_1prima + e_2));
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sL3.WriteToLog(TimesFactor, b_prima, g_ep, e_2, e_1prima, k_ep, num);
+				EqEPSpliceM4sL3.WriteToLog(TimesFactor, b_prima, g_ep, e_2, e_1prima, k_ep, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double b_prima, double g_ep, double e_2, double e_1prima, double k_ep)
 		{
-			double num = b_prima - 2.0 * g_ep + 2.0 * e_2 * (e_1prima + e_2 + g_ep * (1.0 - k_ep)) / (k_ep * e_1prima + e_2);
+			double result = b_prima - 2.0 * g_ep + 2.0 * e_2 * (e_1prima + e_2 + g_ep * (1.0 - k_ep)) / (k_ep * e_1prima + e_2);
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0, so MustApplyTimesFactor decides whether the factor is printed.
-				EqEPSpliceM4sL3.WriteToLog(1.0, b_prima, g_ep, e_2, e_1prima, k_ep, num);
+				EqEPSpliceM4sL3.WriteToLog(1.0, b_prima, g_ep, e_2, e_1prima, k_ep, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -21,23 +21,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			// Example: d_prima=100, e_1prima=40, e_2=30 gives 170, and TimesFactor 0.5 gives 85.
 			// Inputs are used as given, with no range check.
-			double num = TimesFactor * (d_prima + e_1prima + e_2);
+			double result = TimesFactor * (d_prima + e_1prima + e_2);
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sL4.WriteToLog(TimesFactor, d_prima, e_1prima, e_2, num);
+				EqEPSpliceM4sL4.WriteToLog(TimesFactor, d_prima, e_1prima, e_2, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double d_prima, double e_1prima, double e_2)
 		{
-			double num = d_prima + e_1prima + e_2;
+			double result = d_prima + e_1prima + e_2;
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0, leaving it to MustApplyTimesFactor whether the factor appears.
-				EqEPSpliceM4sL4.WriteToLog(1.0, d_prima, e_1prima, e_2, num);
+				EqEPSpliceM4sL4.WriteToLog(1.0, d_prima, e_1prima, e_2, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -24,24 +24,24 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			// A zero denominator gives infinity or NaN, not an exception. Example with k_ep=1,
 			// e_1prima=40, e_2=30, d=300, g_ep=60, d_prima=100: (40*270 + 30*70) / 70 = 12900/70 ≈
 			// 184.3.
-			double num = TimesFactor * ((e_1prima * ((d - g_ep) * k_ep + e_2) + e_2 * (e_2 + d_prima - k_ep * g_ep)) / (k_ep * e_1prima + e_2));
+			double result = TimesFactor * ((e_1prima * ((d - g_ep) * k_ep + e_2) + e_2 * (e_2 + d_prima - k_ep * g_ep)) / (k_ep * e_1prima + e_2));
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sL5.WriteToLog(TimesFactor, e_1prima, d, g_ep, k_ep, e_2, d_prima, num);
+				EqEPSpliceM4sL5.WriteToLog(TimesFactor, e_1prima, d, g_ep, k_ep, e_2, d_prima, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double e_1prima, double d, double g_ep, double k_ep, double e_2, double d_prima)
 		{
-			double num = (e_1prima * ((d - g_ep) * k_ep + e_2) + e_2 * (e_2 + d_prima - k_ep * g_ep)) / (k_ep * e_1prima + e_2);
+			double result = (e_1prima * ((d - g_ep) * k_ep + e_2) + e_2 * (e_2 + d_prima - k_ep * g_ep)) / (k_ep * e_1prima + e_2);
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0 as the factor, and MustApplyTimesFactor decides whether it is
 				// printed.
-				EqEPSpliceM4sL5.WriteToLog(1.0, e_1prima, d, g_ep, k_ep, e_2, d_prima, num);
+				EqEPSpliceM4sL5.WriteToLog(1.0, e_1prima, d, g_ep, k_ep, e_2, d_prima, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -18,23 +18,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			// Example: t_p=20, f_pl=300, l_1=100 gives 0.25*400*300*100 = 3,000,000. In mm and MPa
 			// that is N·mm. Squaring hides the sign of t_p.
-			double num = TimesFactor * (0.25 * Math.Pow(t_p, 2.0) * f_pl * l_1);
+			double result = TimesFactor * (0.25 * Math.Pow(t_p, 2.0) * f_pl * l_1);
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sM1p.WriteToLog(TimesFactor, t_p, f_pl, l_1, num);
+				EqEPSpliceM4sM1p.WriteToLog(TimesFactor, t_p, f_pl, l_1, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double t_p, double f_pl, double l_1)
 		{
-			double num = 0.25 * Math.Pow(t_p, 2.0) * f_pl * l_1;
+			double result = 0.25 * Math.Pow(t_p, 2.0) * f_pl * l_1;
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0, leaving it to MustApplyTimesFactor whether a factor shows.
-				EqEPSpliceM4sM1p.WriteToLog(1.0, t_p, f_pl, l_1, num);
+				EqEPSpliceM4sM1p.WriteToLog(1.0, t_p, f_pl, l_1, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -18,23 +18,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			// Example: t_p=20, f_pl=300, l_2=240 gives 0.25*400*300*240 = 7,200,000, in N·mm for
 			// mm and MPa inputs. Squaring hides the sign of t_p.
-			double num = TimesFactor * (0.25 * Math.Pow(t_p, 2.0) * f_pl * l_2);
+			double result = TimesFactor * (0.25 * Math.Pow(t_p, 2.0) * f_pl * l_2);
 			if (EqEquation.IsLogginActive())
 			{
-				EqEPSpliceM4sM2p.WriteToLog(TimesFactor, t_p, f_pl, l_2, num);
+				EqEPSpliceM4sM2p.WriteToLog(TimesFactor, t_p, f_pl, l_2, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double t_p, double f_pl, double l_2)
 		{
-			double num = 0.25 * Math.Pow(t_p, 2.0) * f_pl * l_2;
+			double result = 0.25 * Math.Pow(t_p, 2.0) * f_pl * l_2;
 			if (EqEquation.IsLogginActive())
 			{
 				// Passes 1.0, leaving it to MustApplyTimesFactor whether a factor shows.
-				EqEPSpliceM4sM2p.WriteToLog(1.0, t_p, f_pl, l_2, num);
+				EqEPSpliceM4sM2p.WriteToLog(1.0, t_p, f_pl, l_2, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

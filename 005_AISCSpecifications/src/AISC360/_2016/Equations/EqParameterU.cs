@@ -69,12 +69,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             // The absolute value is taken after the sum, so opposite-signed terms cancel. Example:
             // P_ro=100, F_c=50, A_g=10, M_ro=200, S=20 gives 0.2 + 0.2 = 0.4, while P_ro=-100
             // gives 0. A zero F_c, A_g or S gives infinity or NaN, not an exception.
-            double num = TimesFactor * Math.Abs(P_ro / (F_c * A_g) + M_ro / (F_c * S));
+            double result = TimesFactor * Math.Abs(P_ro / (F_c * A_g) + M_ro / (F_c * S));
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, P_ro, F_c, A_g, M_ro, S, num);
+                WriteToLog(TimesFactor, P_ro, F_c, A_g, M_ro, S, result);
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -82,12 +82,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
         /// </summary>
         public static double Calc(double P_ro, double F_c, double A_g, double M_ro, double S)
         {
-            double num = Math.Abs(P_ro / (F_c * A_g) + M_ro / (F_c * S));
+            double result = Math.Abs(P_ro / (F_c * A_g) + M_ro / (F_c * S));
             if (IsLogginActive())
             {
-                WriteToLog(1.0, P_ro, F_c, A_g, M_ro, S, num);
+                WriteToLog(1.0, P_ro, F_c, A_g, M_ro, S, result);
             }
-            return num;
+            return result;
         }
     }
 }

@@ -54,12 +54,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // Example: PhiOmega=0.75 and F_nw=60 give 45, and TimesFactor=2 makes it 90. The
             // result keeps the stress units of F_nw.
-            double num = TimesFactor * (PhiOmega * F_nw);
+            double result = TimesFactor * (PhiOmega * F_nw);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, PhiOmega, F_nw, num);
+                WriteToLog(TimesFactor, PhiOmega, F_nw, result);
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -67,12 +67,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
         /// </summary>
         public static double Calc(double PhiOmega, double F_nw)
         {
-            double num = PhiOmega * F_nw;
+            double result = PhiOmega * F_nw;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, PhiOmega, F_nw, num);
+                WriteToLog(1.0, PhiOmega, F_nw, result);
             }
-            return num;
+            return result;
         }
     }
 }

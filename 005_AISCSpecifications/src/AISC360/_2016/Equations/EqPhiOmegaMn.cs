@@ -54,12 +54,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // Example: PhiOmega=0.9 and M_n=100 give 90, and TimesFactor=0.5 makes it 45. The
             // result keeps the moment units of M_n.
-            double num = TimesFactor * (PhiOmega * M_n);
+            double result = TimesFactor * (PhiOmega * M_n);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, PhiOmega, M_n, num);
+                WriteToLog(TimesFactor, PhiOmega, M_n, result);
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -67,12 +67,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
         /// </summary>
         public static double Calc(double PhiOmega, double M_n)
         {
-            double num = PhiOmega * M_n;
+            double result = PhiOmega * M_n;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, PhiOmega, M_n, num);
+                WriteToLog(1.0, PhiOmega, M_n, result);
             }
-            return num;
+            return result;
         }
     }
 }

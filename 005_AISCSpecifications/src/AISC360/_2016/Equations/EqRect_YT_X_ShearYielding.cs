@@ -94,12 +94,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
       // Example with SinDeg(theta) = 1: F_y = 50, t = 0.5, B = 10, eta = 0.5, beta_eop = 0.4 gives
       // 0.6*50*0.5*10*(1 + 0.8) = 270. If the sine is zero, the double division gives infinity or
       // NaN rather than throwing.
-      double num = TimesFactor * (0.6 * F_y * t * B * (2.0 * eta + 2.0 * beta_eop) / MathEx.SinDeg(theta));
+      double result = TimesFactor * (0.6 * F_y * t * B * (2.0 * eta + 2.0 * beta_eop) / MathEx.SinDeg(theta));
       // The log is written after the value is computed, so it shows the final, already factored
       // result.
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_ShearYielding.WriteToLog(TimesFactor, F_y, t, B, eta, beta_eop, theta, num);
-      return num;
+        EqRect_YT_X_ShearYielding.WriteToLog(TimesFactor, F_y, t, B, eta, beta_eop, theta, result);
+      return result;
     }
 
     public static double Calc(
@@ -110,10 +110,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
       double beta_eop, 
       double theta)
     {
-      double num = 0.6 * F_y * t * B * (2.0 * eta + 2.0 * beta_eop) / MathEx.SinDeg(theta);
+      double result = 0.6 * F_y * t * B * (2.0 * eta + 2.0 * beta_eop) / MathEx.SinDeg(theta);
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_ShearYielding.WriteToLog(1.0, F_y, t, B, eta, beta_eop, theta, num);
-      return num;
+        EqRect_YT_X_ShearYielding.WriteToLog(1.0, F_y, t, B, eta, beta_eop, theta, result);
+      return result;
     }
   }
 }

@@ -79,11 +79,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
       // Example with SinDeg(theta) = 1: t_w = 0.25, H_b = 6, B_e = 2 gives 0.25/3*36 + 0.25*2*6 =
       // 3 + 3 = 6. The projected length is squared in the first term and linear in the second. For
       // positive inputs, a smaller sine therefore gives a larger result.
-      double num = TimesFactor * (t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta)));
+      double result = TimesFactor * (t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta)));
       // The log is written after the value is computed, so it shows the scaled result.
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_WeldInPlaneEffectiveElasticSectionModulus.WriteToLog(TimesFactor, t_w, H_b, theta, B_e, num);
-      return num;
+        EqRect_YT_X_WeldInPlaneEffectiveElasticSectionModulus.WriteToLog(TimesFactor, t_w, H_b, theta, B_e, result);
+      return result;
     }
 
     public static double Calc(
@@ -92,10 +92,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
       double theta, 
       double B_e)
     {
-      double num = t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta));
+      double result = t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta));
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_WeldInPlaneEffectiveElasticSectionModulus.WriteToLog(1.0, t_w, H_b, theta, B_e, num);
-      return num;
+        EqRect_YT_X_WeldInPlaneEffectiveElasticSectionModulus.WriteToLog(1.0, t_w, H_b, theta, B_e, result);
+      return result;
     }
   }
 }

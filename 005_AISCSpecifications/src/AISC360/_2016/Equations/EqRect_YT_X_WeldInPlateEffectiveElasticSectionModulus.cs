@@ -78,10 +78,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
     {
       // Example with SinDeg(theta) = 0.5: t_w = 0.25, H_b = 3, B_e = 2 gives a projected length of
       // 6, so 0.25/3*36 + 0.25*2*6 = 6. TimesFactor scales the whole sum.
-      double num = TimesFactor * (t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta)));
+      double result = TimesFactor * (t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta)));
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_WeldInPlateEffectiveElasticSectionModulus.WriteToLog(TimesFactor, t_w, H_b, theta, B_e, num);
-      return num;
+        EqRect_YT_X_WeldInPlateEffectiveElasticSectionModulus.WriteToLog(TimesFactor, t_w, H_b, theta, B_e, result);
+      return result;
     }
 
     public static double Calc(
@@ -90,10 +90,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
       double theta, 
       double B_e)
     {
-      double num = t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta));
+      double result = t_w / 3.0 * Math.Pow(H_b / MathEx.SinDeg(theta), 2.0) + t_w * B_e * (H_b / MathEx.SinDeg(theta));
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_WeldInPlateEffectiveElasticSectionModulus.WriteToLog(1.0, t_w, H_b, theta, B_e, num);
-      return num;
+        EqRect_YT_X_WeldInPlateEffectiveElasticSectionModulus.WriteToLog(1.0, t_w, H_b, theta, B_e, result);
+      return result;
     }
   }
 }

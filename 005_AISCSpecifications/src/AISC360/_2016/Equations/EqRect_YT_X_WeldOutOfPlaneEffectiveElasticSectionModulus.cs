@@ -86,10 +86,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
       // 0.25/3*27/6 = 12 - 0.375 = 11.625. When B_e equals B_b, the last term is zero. Math.Pow
       // keeps the sign of a cube, so B_e > B_b turns the subtraction into an addition. B_b = 0
       // divides by zero and yields infinity or NaN.
-      double num = TimesFactor * (t_w * (H_b / MathEx.SinDeg(theta)) * B_b + t_w / 3.0 * Math.Pow(B_b, 2.0) - t_w / 3.0 * Math.Pow(B_b - B_e, 3.0) / B_b);
+      double result = TimesFactor * (t_w * (H_b / MathEx.SinDeg(theta)) * B_b + t_w / 3.0 * Math.Pow(B_b, 2.0) - t_w / 3.0 * Math.Pow(B_b - B_e, 3.0) / B_b);
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_WeldOutOfPlaneEffectiveElasticSectionModulus.WriteToLog(TimesFactor, t_w, H_b, theta, B_b, B_e, num);
-      return num;
+        EqRect_YT_X_WeldOutOfPlaneEffectiveElasticSectionModulus.WriteToLog(TimesFactor, t_w, H_b, theta, B_b, B_e, result);
+      return result;
     }
 
     public static double Calc(
@@ -101,10 +101,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
     {
       // Same expression as the factored overload without the multiplier. The two must change
       // together.
-      double num = t_w * (H_b / MathEx.SinDeg(theta)) * B_b + t_w / 3.0 * Math.Pow(B_b, 2.0) - t_w / 3.0 * Math.Pow(B_b - B_e, 3.0) / B_b;
+      double result = t_w * (H_b / MathEx.SinDeg(theta)) * B_b + t_w / 3.0 * Math.Pow(B_b, 2.0) - t_w / 3.0 * Math.Pow(B_b - B_e, 3.0) / B_b;
       if (EqEquation.IsLogginActive())
-        EqRect_YT_X_WeldOutOfPlaneEffectiveElasticSectionModulus.WriteToLog(1.0, t_w, H_b, theta, B_b, B_e, num);
-      return num;
+        EqRect_YT_X_WeldOutOfPlaneEffectiveElasticSectionModulus.WriteToLog(1.0, t_w, H_b, theta, B_b, B_e, result);
+      return result;
     }
   }
 }

@@ -55,19 +55,19 @@ namespace AISCSpecifications.AISC360._2016.Equations
     {
       // Example: t = 0.5 and t_pre = 0.25 give 0.75, and TimesFactor = 0.9 gives 0.675. The factor
       // scales the sum, not t_pre alone.
-      double num = TimesFactor * (t + t_pre);
+      double result = TimesFactor * (t + t_pre);
       if (EqEquation.IsLogginActive())
-        EqReinforcedWallThickness.WriteToLog(TimesFactor, t, t_pre, num);
-      return num;
+        EqReinforcedWallThickness.WriteToLog(TimesFactor, t, t_pre, result);
+      return result;
     }
 
     public static double Calc(double t, double t_pre)
     {
       // Passing 1.0 keeps the log consistent with the unscaled return value.
-      double num = t + t_pre;
+      double result = t + t_pre;
       if (EqEquation.IsLogginActive())
-        EqReinforcedWallThickness.WriteToLog(1.0, t, t_pre, num);
-      return num;
+        EqReinforcedWallThickness.WriteToLog(1.0, t, t_pre, result);
+      return result;
     }
   }
 }

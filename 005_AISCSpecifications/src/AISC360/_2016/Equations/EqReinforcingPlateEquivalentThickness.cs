@@ -65,20 +65,20 @@ namespace AISCSpecifications.AISC360._2016.Equations
       // Example: t_pr = 0.5, F_ypr = 36, F_y = 50 gives 0.5*0.72 = 0.36. A weaker plate yields a
       // thinner equivalent. F_y = 0 makes the ratio infinity or NaN, which flows on into any t_wr
       // built from it.
-      double num = TimesFactor * (t_pr * (F_ypr / F_y));
+      double result = TimesFactor * (t_pr * (F_ypr / F_y));
       if (EqEquation.IsLogginActive())
-        EqReinforcingPlateEquivalentThickness.WriteToLog(TimesFactor, t_pr, F_ypr, F_y, num);
-      return num;
+        EqReinforcingPlateEquivalentThickness.WriteToLog(TimesFactor, t_pr, F_ypr, F_y, result);
+      return result;
     }
 
     public static double Calc(double t_pr, double F_ypr, double F_y)
     {
       // Same ratio without the factor. Keep the two expressions identical apart from the
       // multiplier.
-      double num = t_pr * (F_ypr / F_y);
+      double result = t_pr * (F_ypr / F_y);
       if (EqEquation.IsLogginActive())
-        EqReinforcingPlateEquivalentThickness.WriteToLog(1.0, t_pr, F_ypr, F_y, num);
-      return num;
+        EqReinforcingPlateEquivalentThickness.WriteToLog(1.0, t_pr, F_ypr, F_y, result);
+      return result;
     }
   }
 }

@@ -51,19 +51,19 @@ namespace AISCSpecifications.AISC360._2016.Equations
     {
       // Example: t_b = 0.375 gives 0.75, and TimesFactor = 0.9 gives 0.675. The factor applies
       // after doubling.
-      double num = TimesFactor * (2.0 * t_b);
+      double result = TimesFactor * (2.0 * t_b);
       if (EqEquation.IsLogginActive())
-        EqReinforcingPlateMaximumThickness_K.WriteToLog(TimesFactor, t_b, num);
-      return num;
+        EqReinforcingPlateMaximumThickness_K.WriteToLog(TimesFactor, t_b, result);
+      return result;
     }
 
     public static double Calc(double t_b)
     {
       // Passing 1.0 to the log makes the record match the unscaled return value.
-      double num = 2.0 * t_b;
+      double result = 2.0 * t_b;
       if (EqEquation.IsLogginActive())
-        EqReinforcingPlateMaximumThickness_K.WriteToLog(1.0, t_b, num);
-      return num;
+        EqReinforcingPlateMaximumThickness_K.WriteToLog(1.0, t_b, result);
+      return result;
     }
   }
 }

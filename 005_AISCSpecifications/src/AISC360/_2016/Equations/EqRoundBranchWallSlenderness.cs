@@ -13,22 +13,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // A zero t_b yields infinity, or NaN when D_b is also zero. Neither throws, and the
             // value is returned and logged as is.
-            double num = TimesFactor * (D_b / t_b);
+            double result = TimesFactor * (D_b / t_b);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, D_b, t_b, num);
+                WriteToLog(TimesFactor, D_b, t_b, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double D_b, double t_b)
         {
-            double num = D_b / t_b;
+            double result = D_b / t_b;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, D_b, t_b, num);
+                WriteToLog(1.0, D_b, t_b, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double D_b, double t_b, double Result)

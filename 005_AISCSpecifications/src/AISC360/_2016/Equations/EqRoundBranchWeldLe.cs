@@ -15,24 +15,24 @@ namespace AISCSpecifications.AISC360._2016.Equations
         /// </summary>
         public static double Calc(double TimesFactor, double D_b, double K_a)
         {
-            double num = TimesFactor * (6.2831853071795862 * D_b / 2.0 * K_a);
+            double result = TimesFactor * (6.2831853071795862 * D_b / 2.0 * K_a);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, D_b, K_a, num);
+                WriteToLog(TimesFactor, D_b, K_a, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double D_b, double K_a)
         {
-            double num = (6.2831853071795862 * D_b / 2.0) * K_a;
+            double result = (6.2831853071795862 * D_b / 2.0) * K_a;
             if (IsLogginActive())
             {
                 // 1.0 is the neutral factor; MustApplyTimesFactor picks which report form is
                 // written.
-                WriteToLog(1.0, D_b, K_a, num);
+                WriteToLog(1.0, D_b, K_a, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double D_b, double K_a, double Result)

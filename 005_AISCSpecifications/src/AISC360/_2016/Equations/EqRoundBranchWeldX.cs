@@ -14,22 +14,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // As the sine nears zero the result grows without bound. A zero sine yields infinity
             // in double arithmetic, not an exception.
-            double num = TimesFactor * (1.0 / (6.2831853071795862 * MathEx.SinDeg(theta)));
+            double result = TimesFactor * (1.0 / (6.2831853071795862 * MathEx.SinDeg(theta)));
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, theta, num);
+                WriteToLog(TimesFactor, theta, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double theta)
         {
-            double num = 1.0 / (6.2831853071795862 * MathEx.SinDeg(theta));
+            double result = 1.0 / (6.2831853071795862 * MathEx.SinDeg(theta));
             if (IsLogginActive())
             {
-                WriteToLog(1.0, theta, num);
+                WriteToLog(1.0, theta, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double theta, double Result)

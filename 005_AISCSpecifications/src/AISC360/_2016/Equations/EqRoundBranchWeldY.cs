@@ -14,23 +14,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // The denominator is zero at β² = 2 and negative beyond it. Only the square enters, so
             // the sign of beta has no effect.
-            double num = TimesFactor * (0.10610329539459689 * (3.0 - Math.Pow(beta, 2.0)) / (2.0 - Math.Pow(beta, 2.0)));
+            double result = TimesFactor * (0.10610329539459689 * (3.0 - Math.Pow(beta, 2.0)) / (2.0 - Math.Pow(beta, 2.0)));
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, beta, num);
+                WriteToLog(TimesFactor, beta, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double beta)
         {
             // Must stay identical to the scaled overload apart from the factor.
-            double num = 0.10610329539459689 * (3.0 - Math.Pow(beta, 2.0)) / (2.0 - Math.Pow(beta, 2.0));
+            double result = 0.10610329539459689 * (3.0 - Math.Pow(beta, 2.0)) / (2.0 - Math.Pow(beta, 2.0));
             if (IsLogginActive())
             {
-                WriteToLog(1.0, beta, num);
+                WriteToLog(1.0, beta, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double beta, double Result)

@@ -13,22 +13,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // Argument order matters: swapping F_y and F_u returns the reciprocal, about 1.26
             // instead of 0.793. A zero F_u yields infinity rather than an exception.
-            double num = TimesFactor * (F_y / F_u);
+            double result = TimesFactor * (F_y / F_u);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, F_y, F_u, num);
+                WriteToLog(TimesFactor, F_y, F_u, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double F_y, double F_u)
         {
-            double num = F_y / F_u;
+            double result = F_y / F_u;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, F_y, F_u, num);
+                WriteToLog(1.0, F_y, F_u, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double F_y, double F_u, double Result)

@@ -13,22 +13,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // A zero t yields infinity, or NaN if D is also zero, instead of throwing. The value
             // is returned and logged unchanged.
-            double num = TimesFactor * (D / t);
+            double result = TimesFactor * (D / t);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, D, t, num);
+                WriteToLog(TimesFactor, D, t, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double D, double t)
         {
-            double num = D / t;
+            double result = D / t;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, D, t, num);
+                WriteToLog(1.0, D, t, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double D, double t, double Result)

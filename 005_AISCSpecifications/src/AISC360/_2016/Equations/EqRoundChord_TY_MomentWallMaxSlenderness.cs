@@ -11,22 +11,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
     {
         public static double Calc(double TimesFactor)
         {
-            double num = TimesFactor * 50.0;
+            double result = TimesFactor * 50.0;
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, num);
+                WriteToLog(TimesFactor, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc()
         {
-            double num = 50.0;
+            double result = 50.0;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, num);
+                WriteToLog(1.0, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double Result)

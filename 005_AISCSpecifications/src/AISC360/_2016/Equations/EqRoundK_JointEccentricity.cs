@@ -13,22 +13,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
         public static double Calc(double TimesFactor, double e, double D)
         {
             // A zero D yields infinity or NaN rather than an exception.
-            double num = TimesFactor * (e / D);
+            double result = TimesFactor * (e / D);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, e, D, num);
+                WriteToLog(TimesFactor, e, D, result);
             }
-            return num;
+            return result;
         }
 
         public static double Calc(double e, double D)
         {
-            double num = e / D;
+            double result = e / D;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, e, D, num);
+                WriteToLog(1.0, e, D, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double e, double D, double Result)

@@ -46,22 +46,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			// Building 52 from kip and inch units expresses it in the active unit system, so
 			// compare it only with stresses in that same system.
-			double num = TimesFactor * (52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In);
+			double result = TimesFactor * (52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In);
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMaxMaterialStrength.WriteToLog(TimesFactor, num);
+				EqRoundMaxMaterialStrength.WriteToLog(TimesFactor, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc()
 		{
-			double num = 52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In;
+			double result = 52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMaxMaterialStrength.WriteToLog(1.0, num);
+				EqRoundMaxMaterialStrength.WriteToLog(1.0, result);
 			}
-			return num;
+			return result;
 		}
 
 		public EqRoundMaxMaterialStrength()

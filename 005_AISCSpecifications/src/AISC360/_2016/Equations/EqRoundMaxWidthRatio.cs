@@ -42,12 +42,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
 		public static double Calc(double TimesFactor)
 		{
-			double num = TimesFactor * 1.0;
+			double result = TimesFactor * 1.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMaxWidthRatio.WriteToLog(TimesFactor, num);
+				EqRoundMaxWidthRatio.WriteToLog(TimesFactor, result);
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>
@@ -55,12 +55,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		/// </summary>
 		public static double Calc()
 		{
-			double num = 1.0;
+			double result = 1.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMaxWidthRatio.WriteToLog(1.0, num);
+				EqRoundMaxWidthRatio.WriteToLog(1.0, result);
 			}
-			return num;
+			return result;
 		}
 
 		public EqRoundMaxWidthRatio()

@@ -54,22 +54,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		public static double Calc(double TimesFactor, double D, double beta)
 		{
 			// The result is zero at beta = 2.5 and negative above it.
-			double num = TimesFactor * (D * (1.25 - beta / 2.0));
+			double result = TimesFactor * (D * (1.25 - beta / 2.0));
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMinEndDistance.WriteToLog(TimesFactor, D, beta, num);
+				EqRoundMinEndDistance.WriteToLog(TimesFactor, D, beta, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double D, double beta)
 		{
-			double num = D * (1.25 - beta / 2.0);
+			double result = D * (1.25 - beta / 2.0);
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMinEndDistance.WriteToLog(1.0, D, beta, num);
+				EqRoundMinEndDistance.WriteToLog(1.0, D, beta, result);
 			}
-			return num;
+			return result;
 		}
 
 		public EqRoundMinEndDistance()

@@ -43,22 +43,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
 		public static double Calc(double TimesFactor)
 		{
-			double num = TimesFactor * 0.8;
+			double result = TimesFactor * 0.8;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMomentMaxDuctilityRatio.WriteToLog(TimesFactor, num);
+				EqRoundMomentMaxDuctilityRatio.WriteToLog(TimesFactor, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc()
 		{
-			double num = 0.8;
+			double result = 0.8;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMomentMaxDuctilityRatio.WriteToLog(1.0, num);
+				EqRoundMomentMaxDuctilityRatio.WriteToLog(1.0, result);
 			}
-			return num;
+			return result;
 		}
 
 		public EqRoundMomentMaxDuctilityRatio()

@@ -44,22 +44,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			// The factor scales the value after its conversion to the active unit system, so it
 			// stays a plain multiplier on the stress.
-			double num = TimesFactor * (52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In);
+			double result = TimesFactor * (52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In);
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMomentMaxMaterialStrength.WriteToLog(TimesFactor, num);
+				EqRoundMomentMaxMaterialStrength.WriteToLog(TimesFactor, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc()
 		{
-			double num = 52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In;
+			double result = 52.0 * GlobalUnitSystem.Force.Kip / GlobalUnitSystem.Length.In / GlobalUnitSystem.Length.In;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMomentMaxMaterialStrength.WriteToLog(1.0, num);
+				EqRoundMomentMaxMaterialStrength.WriteToLog(1.0, result);
 			}
-			return num;
+			return result;
 		}
 
 		public EqRoundMomentMaxMaterialStrength()

@@ -43,22 +43,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
 		public static double Calc(double TimesFactor)
 		{
-			double num = TimesFactor * 0.2;
+			double result = TimesFactor * 0.2;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMomentMinWidthRatio.WriteToLog(TimesFactor, num);
+				EqRoundMomentMinWidthRatio.WriteToLog(TimesFactor, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc()
 		{
-			double num = 0.2;
+			double result = 0.2;
 			if (EqEquation.IsLogginActive())
 			{
-				EqRoundMomentMinWidthRatio.WriteToLog(1.0, num);
+				EqRoundMomentMinWidthRatio.WriteToLog(1.0, result);
 			}
-			return num;
+			return result;
 		}
 
 		public EqRoundMomentMinWidthRatio()
