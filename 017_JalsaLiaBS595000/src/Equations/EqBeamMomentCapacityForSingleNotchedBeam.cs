@@ -150,26 +150,26 @@ namespace JalsaLia.BS5950_00.Equations
 
         public static double CalcTrue(double p_y, double Z_N)
         {
-            double num = p_y * Z_N;
+            double result = p_y * Z_N;
             if (EqEquation.IsLogginActive())
             {
                 // 1.0 stands for "no factor" here. Whether it appears in the log is decided by
                 // MustApplyTimesFactor.
-                WriteCalcTrueToLog(1.0, p_y, Z_N, num);
+                WriteCalcTrueToLog(1.0, p_y, Z_N, result);
             }
 
-            return num;
+            return result;
         }
 
         public static double CalcTrue(double TimesFactor, double p_y, double Z_N)
         {
-            double num = TimesFactor * p_y * Z_N;
+            double result = TimesFactor * p_y * Z_N;
             if (EqEquation.IsLogginActive())
             {
-                WriteCalcTrueToLog(TimesFactor, p_y, Z_N, num);
+                WriteCalcTrueToLog(TimesFactor, p_y, Z_N, result);
             }
 
-            return num;
+            return result;
         }
 
         public static double CalcFalse(double p_y, double Z_N, double F_v, double P_vN)
@@ -177,25 +177,25 @@ namespace JalsaLia.BS5950_00.Equations
             // Gives NaN when |F_v| exceeds P_vN. At F_v/P_vN = 0.75, 1.5*sqrt(1 - 0.5625) ≈ 0.99,
             // so the result nearly matches CalcTrue at the boundary. At a ratio of 0.8 it gives
             // 1.5*0.6 = 0.9 times p_y*Z_N.
-            double num = 1.5 * p_y * Z_N * Math.Sqrt(1.0 - Math.Pow(F_v / P_vN, 2.0));
+            double result = 1.5 * p_y * Z_N * Math.Sqrt(1.0 - Math.Pow(F_v / P_vN, 2.0));
             if (EqEquation.IsLogginActive())
             {
-                WriteCalcFalseToLog(1.0, p_y, Z_N, F_v, P_vN, num);
+                WriteCalcFalseToLog(1.0, p_y, Z_N, F_v, P_vN, result);
             }
 
-            return num;
+            return result;
         }
 
         public static double CalcFalse(double TimesFactor, double p_y, double Z_N, double F_v, double P_vN)
         {
             // TimesFactor scales the whole reduced capacity, not just one term.
-            double num = TimesFactor * 1.5 * p_y * Z_N * Math.Sqrt(1.0 - Math.Pow(F_v / P_vN, 2.0));
+            double result = TimesFactor * 1.5 * p_y * Z_N * Math.Sqrt(1.0 - Math.Pow(F_v / P_vN, 2.0));
             if (EqEquation.IsLogginActive())
             {
-                WriteCalcFalseToLog(TimesFactor, p_y, Z_N, F_v, P_vN, num);
+                WriteCalcFalseToLog(TimesFactor, p_y, Z_N, F_v, P_vN, result);
             }
 
-            return num;
+            return result;
         }
     }
 }

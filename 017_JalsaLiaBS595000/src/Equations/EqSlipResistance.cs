@@ -11,12 +11,12 @@ namespace JalsaLia.BS5950_00.Equations
         /// </summary>
         public static double Calc(double TimesFactor, double k_s, double mu, double P_o)
         {
-            double num = TimesFactor * ((k_s * mu) * P_o);
+            double result = TimesFactor * ((k_s * mu) * P_o);
             if (EqEquation.IsLogginActive())
             {
-                WriteToLog(TimesFactor, k_s, mu, P_o, num);
+                WriteToLog(TimesFactor, k_s, mu, P_o, result);
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -25,12 +25,12 @@ namespace JalsaLia.BS5950_00.Equations
         /// </summary>
         public static double Calc(double k_s, double mu, double P_o)
         {
-            double num = (k_s * mu) * P_o;
+            double result = (k_s * mu) * P_o;
             if (EqEquation.IsLogginActive())
             {
-                WriteToLog(1.0, k_s, mu, P_o, num);
+                WriteToLog(1.0, k_s, mu, P_o, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double k_s, double mu, double P_o, double Result)

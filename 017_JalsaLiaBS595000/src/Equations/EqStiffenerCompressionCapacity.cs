@@ -11,12 +11,12 @@ namespace JalsaLia.BS5950_00.Equations
         /// </summary>
         public static double Calc(double TimesFactor, double b_sn, double t_s, double P_ys)
         {
-            double num = TimesFactor * (b_sn * t_s * P_ys / 0.8);
+            double result = TimesFactor * (b_sn * t_s * P_ys / 0.8);
             if (EqEquation.IsLogginActive())
             {
-                WriteToLog(TimesFactor, b_sn, t_s, P_ys, num);
+                WriteToLog(TimesFactor, b_sn, t_s, P_ys, result);
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -25,12 +25,12 @@ namespace JalsaLia.BS5950_00.Equations
         /// </summary>
         public static double Calc(double b_sn, double t_s, double P_ys)
         {
-            double num = b_sn * t_s * P_ys / 0.8;
+            double result = b_sn * t_s * P_ys / 0.8;
             if (EqEquation.IsLogginActive())
             {
-                WriteToLog(1.0, b_sn, t_s, P_ys, num);
+                WriteToLog(1.0, b_sn, t_s, P_ys, result);
             }
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double b_sn, double t_s, double P_ys, double Result)

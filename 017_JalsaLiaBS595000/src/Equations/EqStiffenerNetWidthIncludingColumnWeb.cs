@@ -53,14 +53,14 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double b_sn, double t_c)
 		{
-			double num = TimesFactor * (b_sn + t_c);
+			double result = TimesFactor * (b_sn + t_c);
 			// The value is computed before the log check, so turning logging on or off never
 			// changes the result.
 			if (IsLogginActive())
 			{
-				EqStiffenerNetWidthIncludingColumnWeb.WriteToLog(TimesFactor, b_sn, t_c, num);
+				EqStiffenerNetWidthIncludingColumnWeb.WriteToLog(TimesFactor, b_sn, t_c, result);
 			}
-			return num;
+			return result;
 		}
 		/// <summary>
 		/// Unfactored form, e.g. 100 + 10 = 110. It passes 1.0 as the factor and leaves the choice
@@ -68,12 +68,12 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double b_sn, double t_c)
 		{
-			double num = b_sn + t_c;
+			double result = b_sn + t_c;
 			if (IsLogginActive())
 			{
-				EqStiffenerNetWidthIncludingColumnWeb.WriteToLog(1.0, b_sn, t_c, num);
+				EqStiffenerNetWidthIncludingColumnWeb.WriteToLog(1.0, b_sn, t_c, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -53,12 +53,12 @@ namespace JalsaLia.BS5950_00.Equations
 		}
 		public static double Calc(double TimesFactor, double L, double r_y)
 		{
-			double num = TimesFactor * (0.7 * L / r_y);
+			double result = TimesFactor * (0.7 * L / r_y);
 			if (IsLogginActive())
 			{
-				EqStiffenerSlenderness.WriteToLog(TimesFactor, L, r_y, num);
+				EqStiffenerSlenderness.WriteToLog(TimesFactor, L, r_y, result);
 			}
-			return num;
+			return result;
 		}
 		/// <summary>
 		/// e.g. L 300, r_y 15 gives 0.7 * 300 / 15 = 14. An r_y of zero gives infinity, or NaN when
@@ -66,12 +66,12 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double L, double r_y)
 		{
-			double num = 0.7 * L / r_y;
+			double result = 0.7 * L / r_y;
 			if (IsLogginActive())
 			{
-				EqStiffenerSlenderness.WriteToLog(1.0, L, r_y, num);
+				EqStiffenerSlenderness.WriteToLog(1.0, L, r_y, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -60,21 +60,21 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double b_sn, double t_s, double P_ys)
 		{
-			double num = TimesFactor * (b_sn * t_s * P_ys);
+			double result = TimesFactor * (b_sn * t_s * P_ys);
 			if (IsLogginActive())
 			{
-				EqStiffenerTensionCapacity.WriteToLog(TimesFactor, b_sn, t_s, P_ys, num);
+				EqStiffenerTensionCapacity.WriteToLog(TimesFactor, b_sn, t_s, P_ys, result);
 			}
-			return num;
+			return result;
 		}
 		public static double Calc(double b_sn, double t_s, double P_ys)
 		{
-			double num = b_sn * t_s * P_ys;
+			double result = b_sn * t_s * P_ys;
 			if (IsLogginActive())
 			{
-				EqStiffenerTensionCapacity.WriteToLog(1.0, b_sn, t_s, P_ys, num);
+				EqStiffenerTensionCapacity.WriteToLog(1.0, b_sn, t_s, P_ys, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

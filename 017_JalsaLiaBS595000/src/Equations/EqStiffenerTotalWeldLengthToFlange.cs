@@ -57,12 +57,12 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double L_sg, double cc, double s)
 		{
-			double num = TimesFactor * (4.0 * (L_sg - cc - 2.0 * s));
+			double result = TimesFactor * (4.0 * (L_sg - cc - 2.0 * s));
 			if (IsLogginActive())
 			{
-				EqStiffenerTotalWeldLengthToFlange.WriteToLog(TimesFactor, L_sg, cc, s, num);
+				EqStiffenerTotalWeldLengthToFlange.WriteToLog(TimesFactor, L_sg, cc, s, result);
 			}
-			return num;
+			return result;
 		}
 		/// <summary>
 		/// Same formula with no factor. The 4 and the 2 also appear in both logged strings, so keep
@@ -70,12 +70,12 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double L_sg, double cc, double s)
 		{
-			double num = 4.0 * (L_sg - cc - 2.0 * s);
+			double result = 4.0 * (L_sg - cc - 2.0 * s);
 			if (IsLogginActive())
 			{
-				EqStiffenerTotalWeldLengthToFlange.WriteToLog(1.0, L_sg, cc, s, num);
+				EqStiffenerTotalWeldLengthToFlange.WriteToLog(1.0, L_sg, cc, s, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -62,7 +62,7 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double F_c, double d, double t_w, double p_yw)
 		{
-			double num = TimesFactor * MathEx.Min(new double[]
+			double result = TimesFactor * MathEx.Min(new double[]
 			{
 				MathEx.Max(new double[]
 				{
@@ -73,9 +73,9 @@ namespace JalsaLia.BS5950_00.Equations
 			});
 			if (IsLogginActive())
 			{
-				EqStressRatioR1.WriteToLog(TimesFactor, F_c, d, t_w, p_yw, num);
+				EqStressRatioR1.WriteToLog(TimesFactor, F_c, d, t_w, p_yw, result);
 			}
-			return num;
+			return result;
 		}
 		/// <summary>
 		/// e.g. F_c 275000, d 200, t_w 10, p_yw 275 gives -275000 / 550000 = -0.5, while F_c
@@ -84,7 +84,7 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double F_c, double d, double t_w, double p_yw)
 		{
-			double num = MathEx.Min(new double[]
+			double result = MathEx.Min(new double[]
 			{
 				MathEx.Max(new double[]
 				{
@@ -95,9 +95,9 @@ namespace JalsaLia.BS5950_00.Equations
 			});
 			if (IsLogginActive())
 			{
-				EqStressRatioR1.WriteToLog(1.0, F_c, d, t_w, p_yw, num);
+				EqStressRatioR1.WriteToLog(1.0, F_c, d, t_w, p_yw, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -53,12 +53,12 @@ namespace JalsaLia.BS5950_00.Equations
 		}
 		public static double Calc(double TimesFactor, double F_c, double A_g, double p_yw)
 		{
-			double num = TimesFactor * (-F_c / (A_g * p_yw));
+			double result = TimesFactor * (-F_c / (A_g * p_yw));
 			if (IsLogginActive())
 			{
-				EqStressRatioR2.WriteToLog(TimesFactor, F_c, A_g, p_yw, num);
+				EqStressRatioR2.WriteToLog(TimesFactor, F_c, A_g, p_yw, result);
 			}
-			return num;
+			return result;
 		}
 		/// <summary>
 		/// e.g. F_c 275000, A_g 2000, p_yw 275 gives -275000 / 550000 = -0.5. A_g or p_yw of zero
@@ -66,12 +66,12 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double F_c, double A_g, double p_yw)
 		{
-			double num = -F_c / (A_g * p_yw);
+			double result = -F_c / (A_g * p_yw);
 			if (IsLogginActive())
 			{
-				EqStressRatioR2.WriteToLog(1.0, F_c, A_g, p_yw, num);
+				EqStressRatioR2.WriteToLog(1.0, F_c, A_g, p_yw, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -74,21 +74,21 @@ namespace JalsaLia.BS5950_00.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double p_y, double P_c, double f_c, double S, double L_z, double L_e)
 		{
-			double num = TimesFactor * ((p_y / P_c - 1.0) * f_c * S * System.Math.Sin(180.0 * L_z / L_e * 3.1415926535897931 / 180.0));
+			double result = TimesFactor * ((p_y / P_c - 1.0) * f_c * S * System.Math.Sin(180.0 * L_z / L_e * 3.1415926535897931 / 180.0));
 			if (IsLogginActive())
 			{
-				EqStrutAction.WriteToLog(TimesFactor, p_y, P_c, f_c, S, L_z, L_e, num);
+				EqStrutAction.WriteToLog(TimesFactor, p_y, P_c, f_c, S, L_z, L_e, result);
 			}
-			return num;
+			return result;
 		}
 		public static double Calc(double p_y, double P_c, double f_c, double S, double L_z, double L_e)
 		{
-			double num = (p_y / P_c - 1.0) * f_c * S * System.Math.Sin(180.0 * L_z / L_e * 3.1415926535897931 / 180.0);
+			double result = (p_y / P_c - 1.0) * f_c * S * System.Math.Sin(180.0 * L_z / L_e * 3.1415926535897931 / 180.0);
 			if (IsLogginActive())
 			{
-				EqStrutAction.WriteToLog(1.0, p_y, P_c, f_c, S, L_z, L_e, num);
+				EqStrutAction.WriteToLog(1.0, p_y, P_c, f_c, S, L_z, L_e, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

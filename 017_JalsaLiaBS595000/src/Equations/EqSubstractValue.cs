@@ -49,24 +49,24 @@ namespace JalsaLia.BS5950_00.Equations
 		}
 		public static double Calc(double TimesFactor, double P_si, double P_sl)
 		{
-			double num = TimesFactor * (P_si - P_sl);
+			double result = TimesFactor * (P_si - P_sl);
 			if (IsLogginActive())
 			{
-				EqSubstractValue.WriteToLog(TimesFactor, P_si, P_sl, num);
+				EqSubstractValue.WriteToLog(TimesFactor, P_si, P_sl, result);
 			}
-			return num;
+			return result;
 		}
 		/// <summary>
 		/// e.g. P_si 500, P_sl 320 gives 180, and with TimesFactor 2 the other overload gives 360.
 		/// </summary>
 		public static double Calc(double P_si, double P_sl)
 		{
-			double num = P_si - P_sl;
+			double result = P_si - P_sl;
 			if (IsLogginActive())
 			{
-				EqSubstractValue.WriteToLog(1.0, P_si, P_sl, num);
+				EqSubstractValue.WriteToLog(1.0, P_si, P_sl, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }
