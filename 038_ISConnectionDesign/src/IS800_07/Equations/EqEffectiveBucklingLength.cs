@@ -47,10 +47,10 @@ namespace ISConnectionDesign.IS800_07.Equations
     public static double Calc(double TimesFactor, double L_s)
     {
       // Example: L_s = 1000 with factor 1.5 gives 1.5 * 700 = 1050.
-      double num = TimesFactor * (0.7 * L_s);
+      double result = TimesFactor * (0.7 * L_s);
       if (EqEquation.IsLogginActive())
-        EqEffectiveBucklingLength.WriteToLog(TimesFactor, L_s, num);
-      return num;
+        EqEffectiveBucklingLength.WriteToLog(TimesFactor, L_s, result);
+      return result;
     }
 
     /// <summary>
@@ -58,10 +58,10 @@ namespace ISConnectionDesign.IS800_07.Equations
     /// </summary>
     public static double Calc(double L_s)
     {
-      double num = 0.7 * L_s;
+      double result = 0.7 * L_s;
       if (EqEquation.IsLogginActive())
-        EqEffectiveBucklingLength.WriteToLog(1.0, L_s, num);
-      return num;
+        EqEffectiveBucklingLength.WriteToLog(1.0, L_s, result);
+      return result;
     }
   }
 }

@@ -68,18 +68,18 @@ namespace ISConnectionDesign.IS800_07.Equations
     {
       // h_x must be nonzero, since zero makes the second term infinite or NaN. Example: F_trRd =
       // 100, F_txRd = 120, h_r = 200, h_x = 300 gives Min(100, 80) = 80.
-      double num = TimesFactor * MathEx.Min(F_trRd, F_txRd * h_r / h_x);
+      double result = TimesFactor * MathEx.Min(F_trRd, F_txRd * h_r / h_x);
       if (EqEquation.IsLogginActive())
-        EqEffectiveDesignTensionResistance.WriteToLog(TimesFactor, F_trRd, F_txRd, h_r, h_x, num);
-      return num;
+        EqEffectiveDesignTensionResistance.WriteToLog(TimesFactor, F_trRd, F_txRd, h_r, h_x, result);
+      return result;
     }
 
     public static double Calc(double F_trRd, double F_txRd, double h_r, double h_x)
     {
-      double num = MathEx.Min(F_trRd, F_txRd * h_r / h_x);
+      double result = MathEx.Min(F_trRd, F_txRd * h_r / h_x);
       if (EqEquation.IsLogginActive())
-        EqEffectiveDesignTensionResistance.WriteToLog(1.0, F_trRd, F_txRd, h_r, h_x, num);
-      return num;
+        EqEffectiveDesignTensionResistance.WriteToLog(1.0, F_trRd, F_txRd, h_r, h_x, result);
+      return result;
     }
   }
 }

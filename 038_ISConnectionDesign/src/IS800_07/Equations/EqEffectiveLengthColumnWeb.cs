@@ -46,18 +46,18 @@ namespace ISConnectionDesign.IS800_07.Equations
     {
       // The code multiplies by 40.0 while the log prints 2*20.0, so both must change together or
       // the report stops matching the value. Example: t_wc = 8 gives 320.
-      double num = TimesFactor * (40.0 * t_wc);
+      double result = TimesFactor * (40.0 * t_wc);
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthColumnWeb.WriteToLog(TimesFactor, t_wc, num);
-      return num;
+        EqEffectiveLengthColumnWeb.WriteToLog(TimesFactor, t_wc, result);
+      return result;
     }
 
     public static double Calc(double t_wc)
     {
-      double num = 40.0 * t_wc;
+      double result = 40.0 * t_wc;
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthColumnWeb.WriteToLog(1.0, t_wc, num);
-      return num;
+        EqEffectiveLengthColumnWeb.WriteToLog(1.0, t_wc, result);
+      return result;
     }
   }
 }

@@ -53,18 +53,18 @@ namespace ISConnectionDesign.IS800_07.Equations
     public static double Calc(double TimesFactor, double k_e, double l)
     {
       // Example: k_e = 0.65 and l = 3000 give 1950, or 3900 with a factor of 2.
-      double num = TimesFactor * (k_e * l);
+      double result = TimesFactor * (k_e * l);
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthForCompression.WriteToLog(TimesFactor, k_e, l, num);
-      return num;
+        EqEffectiveLengthForCompression.WriteToLog(TimesFactor, k_e, l, result);
+      return result;
     }
 
     public static double Calc(double k_e, double l)
     {
-      double num = k_e * l;
+      double result = k_e * l;
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthForCompression.WriteToLog(1.0, k_e, l, num);
-      return num;
+        EqEffectiveLengthForCompression.WriteToLog(1.0, k_e, l, result);
+      return result;
     }
   }
 }

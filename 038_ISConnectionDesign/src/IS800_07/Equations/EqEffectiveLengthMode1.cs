@@ -56,18 +56,18 @@ namespace ISConnectionDesign.IS800_07.Equations
     {
       // Example: l_effnc = 250 and l_effcp = 310 give 250, or 125 with factor 0.5. Equal inputs
       // return that common value.
-      double num = TimesFactor * MathEx.Min(l_effnc, l_effcp);
+      double result = TimesFactor * MathEx.Min(l_effnc, l_effcp);
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthMode1.WriteToLog(TimesFactor, l_effnc, l_effcp, num);
-      return num;
+        EqEffectiveLengthMode1.WriteToLog(TimesFactor, l_effnc, l_effcp, result);
+      return result;
     }
 
     public static double Calc(double l_effnc, double l_effcp)
     {
-      double num = MathEx.Min(l_effnc, l_effcp);
+      double result = MathEx.Min(l_effnc, l_effcp);
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthMode1.WriteToLog(1.0, l_effnc, l_effcp, num);
-      return num;
+        EqEffectiveLengthMode1.WriteToLog(1.0, l_effnc, l_effcp, result);
+      return result;
     }
   }
 }

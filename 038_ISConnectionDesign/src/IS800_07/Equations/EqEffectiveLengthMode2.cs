@@ -43,20 +43,20 @@ namespace ISConnectionDesign.IS800_07.Equations
 
     public static double Calc(double TimesFactor, double l_effnc)
     {
-      double num = TimesFactor * l_effnc;
+      double result = TimesFactor * l_effnc;
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthMode2.WriteToLog(TimesFactor, l_effnc, num);
-      return num;
+        EqEffectiveLengthMode2.WriteToLog(TimesFactor, l_effnc, result);
+      return result;
     }
 
     public static double Calc(double l_effnc)
     {
       // Unlike mode 1, there is no Min with l_effcp, so Calc(x) returns x unchanged. Example:
       // Calc(250) returns 250, and Calc(2.0, 250) returns 500.
-      double num = l_effnc;
+      double result = l_effnc;
       if (EqEquation.IsLogginActive())
-        EqEffectiveLengthMode2.WriteToLog(1.0, l_effnc, num);
-      return num;
+        EqEffectiveLengthMode2.WriteToLog(1.0, l_effnc, result);
+      return result;
     }
   }
 }

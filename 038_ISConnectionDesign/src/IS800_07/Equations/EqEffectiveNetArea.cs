@@ -52,18 +52,18 @@ namespace ISConnectionDesign.IS800_07.Equations
     {
       // Example: A_net = 1200 and U = 0.85 give 1020. Nothing here bounds U, so a U above 1
       // enlarges the area.
-      double num = TimesFactor * (A_net * U);
+      double result = TimesFactor * (A_net * U);
       if (EqEquation.IsLogginActive())
-        EqEffectiveNetArea.WriteToLog(TimesFactor, A_net, U, num);
-      return num;
+        EqEffectiveNetArea.WriteToLog(TimesFactor, A_net, U, result);
+      return result;
     }
 
     public static double Calc(double A_net, double U)
     {
-      double num = A_net * U;
+      double result = A_net * U;
       if (EqEquation.IsLogginActive())
-        EqEffectiveNetArea.WriteToLog(1.0, A_net, U, num);
-      return num;
+        EqEffectiveNetArea.WriteToLog(1.0, A_net, U, result);
+      return result;
     }
   }
 }

@@ -72,18 +72,18 @@ namespace ISConnectionDesign.IS800_07.Equations
     {
       // r and E must be nonzero, and a negative ratio makes the root NaN. Example: f_y = 250, L_cr
       // = 3000, r = 30, E = 200000 gives sqrt(2.5e6/1973921) ≈ 1.125.
-      double num = TimesFactor * Math.Pow(f_y * Math.Pow(L_cr / r, 2.0) / (Math.Pow(Math.PI, 2.0) * E), 0.5);
+      double result = TimesFactor * Math.Pow(f_y * Math.Pow(L_cr / r, 2.0) / (Math.Pow(Math.PI, 2.0) * E), 0.5);
       if (EqEquation.IsLogginActive())
-        EqEffectiveSlendernessRatio.WriteToLog(TimesFactor, f_y, L_cr, r, E, num);
-      return num;
+        EqEffectiveSlendernessRatio.WriteToLog(TimesFactor, f_y, L_cr, r, E, result);
+      return result;
     }
 
     public static double Calc(double f_y, double L_cr, double r, double E)
     {
-      double num = Math.Pow(f_y * Math.Pow(L_cr / r, 2.0) / (Math.Pow(Math.PI, 2.0) * E), 0.5);
+      double result = Math.Pow(f_y * Math.Pow(L_cr / r, 2.0) / (Math.Pow(Math.PI, 2.0) * E), 0.5);
       if (EqEquation.IsLogginActive())
-        EqEffectiveSlendernessRatio.WriteToLog(1.0, f_y, L_cr, r, E, num);
-      return num;
+        EqEffectiveSlendernessRatio.WriteToLog(1.0, f_y, L_cr, r, E, result);
+      return result;
     }
   }
 }

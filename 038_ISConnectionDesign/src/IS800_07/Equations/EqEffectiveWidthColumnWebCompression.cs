@@ -78,18 +78,18 @@ namespace ISConnectionDesign.IS800_07.Equations
       // t_fc and s share the factor 5, s_f is doubled, and t_fb and s_p count once. Example: 10,
       // 6, 12, 15, 20 gives 10 + 12 + 135 + 20 = 177. Zero inputs drop their term, and nothing
       // here clamps negative inputs.
-      double num = TimesFactor * (t_fb + 2.0 * s_f + 5.0 * (t_fc + s) + s_p);
+      double result = TimesFactor * (t_fb + 2.0 * s_f + 5.0 * (t_fc + s) + s_p);
       if (EqEquation.IsLogginActive())
-        EqEffectiveWidthColumnWebCompression.WriteToLog(TimesFactor, t_fb, s_f, t_fc, s, s_p, num);
-      return num;
+        EqEffectiveWidthColumnWebCompression.WriteToLog(TimesFactor, t_fb, s_f, t_fc, s, s_p, result);
+      return result;
     }
 
     public static double Calc(double t_fb, double s_f, double t_fc, double s, double s_p)
     {
-      double num = t_fb + 2.0 * s_f + 5.0 * (t_fc + s) + s_p;
+      double result = t_fb + 2.0 * s_f + 5.0 * (t_fc + s) + s_p;
       if (EqEquation.IsLogginActive())
-        EqEffectiveWidthColumnWebCompression.WriteToLog(1.0, t_fb, s_f, t_fc, s, s_p, num);
-      return num;
+        EqEffectiveWidthColumnWebCompression.WriteToLog(1.0, t_fb, s_f, t_fc, s, s_p, result);
+      return result;
     }
   }
 }

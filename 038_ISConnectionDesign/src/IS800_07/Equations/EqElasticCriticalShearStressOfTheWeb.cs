@@ -75,18 +75,18 @@ namespace ISConnectionDesign.IS800_07.Equations
       // A t_w of zero makes d_c/t_w infinite and the result zero or NaN. A d_c of zero, or mu of 1
       // or -1, leaves a zero denominator. Example: K_v = 5.35, E = 200000, mu = 0.3, d_c = 600,
       // t_w = 6 gives about 10560476/109200 ≈ 96.7.
-      double num = TimesFactor * (K_v * Math.Pow(Math.PI, 2.0) * E / (12.0 * (1.0 - Math.Pow(mu, 2.0)) * Math.Pow(d_c / t_w, 2.0)));
+      double result = TimesFactor * (K_v * Math.Pow(Math.PI, 2.0) * E / (12.0 * (1.0 - Math.Pow(mu, 2.0)) * Math.Pow(d_c / t_w, 2.0)));
       if (EqEquation.IsLogginActive())
-        EqElasticCriticalShearStressOfTheWeb.WriteToLog(TimesFactor, K_v, E, mu, d_c, t_w, num);
-      return num;
+        EqElasticCriticalShearStressOfTheWeb.WriteToLog(TimesFactor, K_v, E, mu, d_c, t_w, result);
+      return result;
     }
 
     public static double Calc(double K_v, double E, double mu, double d_c, double t_w)
     {
-      double num = K_v * Math.Pow(Math.PI, 2.0) * E / (12.0 * (1.0 - Math.Pow(mu, 2.0)) * Math.Pow(d_c / t_w, 2.0));
+      double result = K_v * Math.Pow(Math.PI, 2.0) * E / (12.0 * (1.0 - Math.Pow(mu, 2.0)) * Math.Pow(d_c / t_w, 2.0));
       if (EqEquation.IsLogginActive())
-        EqElasticCriticalShearStressOfTheWeb.WriteToLog(1.0, K_v, E, mu, d_c, t_w, num);
-      return num;
+        EqElasticCriticalShearStressOfTheWeb.WriteToLog(1.0, K_v, E, mu, d_c, t_w, result);
+      return result;
     }
   }
 }

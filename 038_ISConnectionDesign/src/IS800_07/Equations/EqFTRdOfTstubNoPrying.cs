@@ -52,22 +52,22 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			// Example: M_pl1Rd = 5 and m = 0.05 give 2 * 5 / 0.05 = 200. Units follow whatever the
 			// caller passes. A zero m gives an infinite or NaN result rather than an exception.
-			double num = TimesFactor * (2.0 * M_pl1Rd / m);
+			double result = TimesFactor * (2.0 * M_pl1Rd / m);
 			if (EqEquation.IsLogginActive())
 			{
-				EqFTRdOfTstubNoPrying.WriteToLog(TimesFactor, M_pl1Rd, m, num);
+				EqFTRdOfTstubNoPrying.WriteToLog(TimesFactor, M_pl1Rd, m, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double M_pl1Rd, double m)
 		{
-			double num = 2.0 * M_pl1Rd / m;
+			double result = 2.0 * M_pl1Rd / m;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFTRdOfTstubNoPrying.WriteToLog(1.0, M_pl1Rd, m, num);
+				EqFTRdOfTstubNoPrying.WriteToLog(1.0, M_pl1Rd, m, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

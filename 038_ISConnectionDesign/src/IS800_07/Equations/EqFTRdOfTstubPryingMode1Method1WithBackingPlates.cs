@@ -57,23 +57,23 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// Example: M_pl1Rd = 5, M_bpRd = 2 and m = 0.05 give (20 + 4)/0.05 = 480. With M_bpRd
 			// = 0 the result is twice the EqFTRdOfTstubNoPrying value for the same M_pl1Rd and m:
 			// 400 here against 200 there.
-			double num = TimesFactor * ((4.0 * M_pl1Rd + 2.0 * M_bpRd) / m);
+			double result = TimesFactor * ((4.0 * M_pl1Rd + 2.0 * M_bpRd) / m);
 			if (EqEquation.IsLogginActive())
 			{
-				EqFTRdOfTstubPryingMode1Method1WithBackingPlates.WriteToLog(TimesFactor, M_pl1Rd, M_bpRd, m, num);
+				EqFTRdOfTstubPryingMode1Method1WithBackingPlates.WriteToLog(TimesFactor, M_pl1Rd, M_bpRd, m, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double M_pl1Rd, double M_bpRd, double m)
 		{
 			// A zero m gives an infinite or NaN result rather than an exception.
-			double num = (4.0 * M_pl1Rd + 2.0 * M_bpRd) / m;
+			double result = (4.0 * M_pl1Rd + 2.0 * M_bpRd) / m;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFTRdOfTstubPryingMode1Method1WithBackingPlates.WriteToLog(1.0, M_pl1Rd, M_bpRd, m, num);
+				EqFTRdOfTstubPryingMode1Method1WithBackingPlates.WriteToLog(1.0, M_pl1Rd, M_bpRd, m, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -64,24 +64,24 @@ namespace ISConnectionDesign.IS800_07.Equations
 		/// </summary>
 		public static double Calc(double TimesFactor, double t_p, double e_1, double n_1, double p_1, double d_0)
 		{
-			double num = TimesFactor * (2.0 * t_p * (e_1 + (n_1 - 1.0) * p_1 - (n_1 - 0.5) * d_0));
+			double result = TimesFactor * (2.0 * t_p * (e_1 + (n_1 - 1.0) * p_1 - (n_1 - 0.5) * d_0));
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlangePlateNetShearArea.WriteToLog(TimesFactor, t_p, e_1, n_1, p_1, d_0, num);
+				EqFlangePlateNetShearArea.WriteToLog(TimesFactor, t_p, e_1, n_1, p_1, d_0, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double t_p, double e_1, double n_1, double p_1, double d_0)
 		{
-			double num = 2.0 * t_p * (e_1 + (n_1 - 1.0) * p_1 - (n_1 - 0.5) * d_0);
+			double result = 2.0 * t_p * (e_1 + (n_1 - 1.0) * p_1 - (n_1 - 0.5) * d_0);
 			if (EqEquation.IsLogginActive())
 			{
 				// Logs with a factor of 1.0, so this unscaled result shares the same log path as
 				// the factored overload.
-				EqFlangePlateNetShearArea.WriteToLog(1.0, t_p, e_1, n_1, p_1, d_0, num);
+				EqFlangePlateNetShearArea.WriteToLog(1.0, t_p, e_1, n_1, p_1, d_0, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -126,25 +126,25 @@ namespace ISConnectionDesign.IS800_07.Equations
 		public static double CalcTrue(double b_p, double b_c)
 		{
 			// Example: b_p = 400 and b_c = 250 give (400 - 250)/2 = 75.
-			double num = (b_p - b_c) / 2.0;
+			double result = (b_p - b_c) / 2.0;
 			if (EqEquation.IsLogginActive())
 			{
 				// 1.0 marks an unscaled result. MustApplyTimesFactor decides which log form is
 				// written.
-				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcTrueToLog(1.0, b_p, b_c, num);
+				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcTrueToLog(1.0, b_p, b_c, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double CalcTrue(double TimesFactor, double b_p, double b_c)
 		{
 			// This equals (b_p - b_c)/2 times the factor, so factor 2 with 400 and 250 gives 150.
-			double num = TimesFactor * (b_p - b_c) / 2.0;
+			double result = TimesFactor * (b_p - b_c) / 2.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcTrueToLog(TimesFactor, b_p, b_c, num);
+				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcTrueToLog(TimesFactor, b_p, b_c, result);
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>
@@ -152,22 +152,22 @@ namespace ISConnectionDesign.IS800_07.Equations
 		/// </summary>
 		public static double CalcFalse(double b_p, double h_c)
 		{
-			double num = (b_p - h_c) / 2.0;
+			double result = (b_p - h_c) / 2.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcFalseToLog(1.0, b_p, h_c, num);
+				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcFalseToLog(1.0, b_p, h_c, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double CalcFalse(double TimesFactor, double b_p, double h_c)
 		{
-			double num = TimesFactor * (b_p - h_c) / 2.0;
+			double result = TimesFactor * (b_p - h_c) / 2.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcFalseToLog(TimesFactor, b_p, h_c, num);
+				EqFlexuralYieldingBearingStiffenerDistToEdge.WriteCalcFalseToLog(TimesFactor, b_p, h_c, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

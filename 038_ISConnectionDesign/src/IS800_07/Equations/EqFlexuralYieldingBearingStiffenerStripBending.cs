@@ -53,21 +53,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			// The factor is applied after the maximum is taken. M_1 = 12 and M_2 = 15 with factor
 			// 1.1 give 16.5.
-			double num = TimesFactor * MathEx.Max(new double[]
+			double result = TimesFactor * MathEx.Max(new double[]
 			{
 				M_1,
 				M_2
 			});
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStiffenerStripBending.WriteToLog(TimesFactor, M_1, M_2, num);
+				EqFlexuralYieldingBearingStiffenerStripBending.WriteToLog(TimesFactor, M_1, M_2, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double M_1, double M_2)
 		{
-			double num = MathEx.Max(new double[]
+			double result = MathEx.Max(new double[]
 			{
 				M_1,
 				M_2
@@ -76,9 +76,9 @@ namespace ISConnectionDesign.IS800_07.Equations
 			{
 				// 1.0 marks an unscaled result. MustApplyTimesFactor picks which log form is
 				// written.
-				EqFlexuralYieldingBearingStiffenerStripBending.WriteToLog(1.0, M_1, M_2, num);
+				EqFlexuralYieldingBearingStiffenerStripBending.WriteToLog(1.0, M_1, M_2, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

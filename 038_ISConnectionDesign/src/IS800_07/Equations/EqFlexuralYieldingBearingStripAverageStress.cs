@@ -52,23 +52,23 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			// Example: f_p = 6 and f_pmax = 10 give 8, and factor 1.5 makes that 12. Input order
 			// does not change the result.
-			double num = TimesFactor * ((f_p + f_pmax) / 2.0);
+			double result = TimesFactor * ((f_p + f_pmax) / 2.0);
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStripAverageStress.WriteToLog(TimesFactor, f_p, f_pmax, num);
+				EqFlexuralYieldingBearingStripAverageStress.WriteToLog(TimesFactor, f_p, f_pmax, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double f_p, double f_pmax)
 		{
 			// Equal inputs return that same value, so a uniform stress passes through unchanged.
-			double num = (f_p + f_pmax) / 2.0;
+			double result = (f_p + f_pmax) / 2.0;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStripAverageStress.WriteToLog(1.0, f_p, f_pmax, num);
+				EqFlexuralYieldingBearingStripAverageStress.WriteToLog(1.0, f_p, f_pmax, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

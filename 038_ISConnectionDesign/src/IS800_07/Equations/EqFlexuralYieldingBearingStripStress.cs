@@ -64,22 +64,22 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// Example: f_pmin = 2, f_pmax = 10, B_eff = 50 and Y = 200 give 2 + 8 * 0.75 = 8.
 			// Nothing is clamped, so a B_eff beyond Y falls below f_pmin. Y = 0 gives an infinite
 			// or NaN result rather than an exception.
-			double num = TimesFactor * (f_pmin + (f_pmax - f_pmin) * (1.0 - B_eff / Y));
+			double result = TimesFactor * (f_pmin + (f_pmax - f_pmin) * (1.0 - B_eff / Y));
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStripStress.WriteToLog(TimesFactor, f_pmin, f_pmax, B_eff, Y, num);
+				EqFlexuralYieldingBearingStripStress.WriteToLog(TimesFactor, f_pmin, f_pmax, B_eff, Y, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double f_pmin, double f_pmax, double B_eff, double Y)
 		{
-			double num = f_pmin + (f_pmax - f_pmin) * (1.0 - B_eff / Y);
+			double result = f_pmin + (f_pmax - f_pmin) * (1.0 - B_eff / Y);
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingBearingStripStress.WriteToLog(1.0, f_pmin, f_pmax, B_eff, Y, num);
+				EqFlexuralYieldingBearingStripStress.WriteToLog(1.0, f_pmin, f_pmax, B_eff, Y, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -54,22 +54,22 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			// Example: M_strip = 3000 over b_eff = 250 gives 12. Because this is double division,
 			// a zero b_eff gives an infinite or NaN result, not an exception.
-			double num = TimesFactor * (M_strip / b_eff);
+			double result = TimesFactor * (M_strip / b_eff);
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingTensionPlainEffectiveBending.WriteToLog(TimesFactor, M_strip, b_eff, num);
+				EqFlexuralYieldingTensionPlainEffectiveBending.WriteToLog(TimesFactor, M_strip, b_eff, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double M_strip, double b_eff)
 		{
-			double num = M_strip / b_eff;
+			double result = M_strip / b_eff;
 			if (EqEquation.IsLogginActive())
 			{
-				EqFlexuralYieldingTensionPlainEffectiveBending.WriteToLog(1.0, M_strip, b_eff, num);
+				EqFlexuralYieldingTensionPlainEffectiveBending.WriteToLog(1.0, M_strip, b_eff, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

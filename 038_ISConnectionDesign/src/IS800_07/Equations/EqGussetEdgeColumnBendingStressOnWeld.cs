@@ -32,24 +32,24 @@ namespace ISConnectionDesign.IS800_07.Equations
 		public static double Calc(double TimesFactor, double M_cg, double t_p, double l)
 		{
 			// A zero t_p or l does not throw, because double division yields Infinity or NaN.
-			double num = TimesFactor * (M_cg / (t_p * Math.Pow(l, 2.0) / 6.0));
+			double result = TimesFactor * (M_cg / (t_p * Math.Pow(l, 2.0) / 6.0));
 			if (EqEquation.IsLogginActive())
 			{
-				WriteToLog(TimesFactor, M_cg, t_p, l, num);
+				WriteToLog(TimesFactor, M_cg, t_p, l, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double M_cg, double t_p, double l)
 		{
-			double num = M_cg / (t_p * Math.Pow(l, 2.0) / 6.0);
+			double result = M_cg / (t_p * Math.Pow(l, 2.0) / 6.0);
 			if (EqEquation.IsLogginActive())
 			{
 				// A factor of 1.0 leaves the result unchanged and is passed only so WriteToLog can
 				// pick its layout.
-				WriteToLog(1.0, M_cg, t_p, l, num);
+				WriteToLog(1.0, M_cg, t_p, l, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -30,22 +30,22 @@ namespace ISConnectionDesign.IS800_07.Equations
 		public static double Calc(double TimesFactor, double V_c, double t_p, double l)
 		{
 			// A zero t_p or l gives Infinity or NaN rather than an exception.
-			double num = TimesFactor * (V_c / (t_p * l));
+			double result = TimesFactor * (V_c / (t_p * l));
 			if (EqEquation.IsLogginActive())
 			{
-				WriteToLog(TimesFactor, V_c, t_p, l, num);
+				WriteToLog(TimesFactor, V_c, t_p, l, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double V_c, double t_p, double l)
 		{
-			double num = V_c / (t_p * l);
+			double result = V_c / (t_p * l);
 			if (EqEquation.IsLogginActive())
 			{
-				WriteToLog(1.0, V_c, t_p, l, num);
+				WriteToLog(1.0, V_c, t_p, l, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -29,23 +29,23 @@ namespace ISConnectionDesign.IS800_07.Equations
 		public static double Calc(double TimesFactor, double N, double alpha_UFM, double r_UFM)
 		{
 			// A zero r_UFM gives Infinity or NaN, not an exception.
-			double num = TimesFactor * (N * alpha_UFM / r_UFM);
+			double result = TimesFactor * (N * alpha_UFM / r_UFM);
 			if (EqEquation.IsLogginActive())
 			{
-				WriteToLog(TimesFactor, N, alpha_UFM, r_UFM, num);
+				WriteToLog(TimesFactor, N, alpha_UFM, r_UFM, result);
 			}
-			return num;
+			return result;
 		}
 
 		public static double Calc(double N, double alpha_UFM, double r_UFM)
 		{
-			double num = N * alpha_UFM / r_UFM;
+			double result = N * alpha_UFM / r_UFM;
 			if (EqEquation.IsLogginActive())
 			{
 				// A factor of 1.0 is neutral here and only selects the log layout.
-				WriteToLog(1.0, N, alpha_UFM, r_UFM, num);
+				WriteToLog(1.0, N, alpha_UFM, r_UFM, result);
 			}
-			return num;
+			return result;
 		}
 	}
 }

@@ -12,13 +12,13 @@ namespace ISConnectionDesign.IS800_07.Equations
             // two stiffeners double it. For b_c=250, t_wc=10, cc=15, t_s=12 this gives
             // 2*(120-15)*12 = 2520 before the factor. The result is not clamped, so a clip wider
             // than the outstand yields a negative area.
-            double num = TimesFactor * (2.0 * ((b_c - t_wc) / 2.0 - cc) * t_s);
+            double result = TimesFactor * (2.0 * ((b_c - t_wc) / 2.0 - cc) * t_s);
             if (IsLogginActive())
             {
-                WriteToLog(TimesFactor, b_c, t_wc, cc, t_s, num);
+                WriteToLog(TimesFactor, b_c, t_wc, cc, t_s, result);
             }
 
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -27,13 +27,13 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double b_c, double t_wc, double cc, double t_s)
         {
-            double num = 2.0 * ((b_c - t_wc) / 2.0 - cc) * t_s;
+            double result = 2.0 * ((b_c - t_wc) / 2.0 - cc) * t_s;
             if (IsLogginActive())
             {
-                WriteToLog(1.0, b_c, t_wc, cc, t_s, num);
+                WriteToLog(1.0, b_c, t_wc, cc, t_s, result);
             }
 
-            return num;
+            return result;
         }
 
         private static void WriteToLog(double TimesFactor, double b_c, double t_wc, double cc, double t_s, double Result)
