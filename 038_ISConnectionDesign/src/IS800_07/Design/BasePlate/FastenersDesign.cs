@@ -473,8 +473,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out bottomLimit, out cmax, fastenerIndex);
       double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double num7 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
-      return num7;
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
     }
 
     private int GetCriticalFastenerIndexForConcreteConeFailure()
@@ -541,8 +540,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     {
       double num1 = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double num2 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, num1);
-      return num2;
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, num1);
     }
 
     private int GetCriticalGroupIndexForConcreteConeFailure()
