@@ -453,8 +453,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private double GetConcreteBaseEffectiveDepth(double hef, double c1)
     {
-      double num = m_reinforcement.HasShearReinforcement ? m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, GetShearReinforcementDiameter()) : m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, 0.0);
-      return m_designCode.FastenerConcreteBaseMaximumEffectiveDepth(num, hef, c1);
+      double effectiveDepth = m_reinforcement.HasShearReinforcement ? m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, GetShearReinforcementDiameter()) : m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, 0.0);
+      return m_designCode.FastenerConcreteBaseMaximumEffectiveDepth(effectiveDepth, hef, c1);
     }
 
     private double GetShearReinforcementDiameter()
@@ -538,9 +538,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private double GetFastenerGroupConcreteConeCharacteristicResistanceForSplittingFailure(int groupIndex)
     {
-      double num1 = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
+      double limitingDistance = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, num1);
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, limitingDistance);
     }
 
     private int GetCriticalGroupIndexForConcreteConeFailure()
@@ -551,13 +551,13 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     private void CalculateFastenerGroupEccentricitiesForConcreteConeResistance(int groupIndex, out double ex, out double ey)
     {
       xyz[] coordinates = new xyz[GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex)];
-      double[] numArray = new double[GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex)];
+      double[] tensions = new double[GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex)];
       for (int index = 0; index < GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex); ++index)
       {
         coordinates[index] = m_fasteners.Coordinates[GetFastenerGroupsForConcreteConeFailure().Anchor(groupIndex, index)];
-        numArray[index] = GetFastenerTension(GetFastenerGroupsForConcreteConeFailure().Anchor(groupIndex, index));
+        tensions[index] = GetFastenerTension(GetFastenerGroupsForConcreteConeFailure().Anchor(groupIndex, index));
       }
-      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, numArray);
+      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, tensions);
       ex = Math.Abs(eccentricityCalculator.EccentricityInX);
       ey = Math.Abs(eccentricityCalculator.EccentricityInY);
     }
@@ -577,15 +577,15 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private void CalculateFastenerGroupEccentricitiesForBlowOutResistance(int groupIndex, out double ex, out double ey)
     {
-      int num = GetFastenerGroupsForBlowOutFailure().AnchorCount(groupIndex);
-      xyz[] coordinates = new xyz[num];
-      double[] numArray = new double[num];
-      for (int index = 0; index < num; ++index)
+      int anchorCount = GetFastenerGroupsForBlowOutFailure().AnchorCount(groupIndex);
+      xyz[] coordinates = new xyz[anchorCount];
+      double[] tensions = new double[anchorCount];
+      for (int index = 0; index < anchorCount; ++index)
       {
         coordinates[index] = m_fasteners.Coordinates[GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index)];
-        numArray[index] = GetFastenerTension(GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index));
+        tensions[index] = GetFastenerTension(GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index));
       }
-      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, numArray);
+      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, tensions);
       ex = Math.Abs(eccentricityCalculator.EccentricityInX);
       ey = Math.Abs(eccentricityCalculator.EccentricityInY);
     }
@@ -775,16 +775,16 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     {
       double steelFactor = m_designCode.FastenerShearSteelCharacteristicResistanceFactor(GetFastenerfuk());
       double characteristicResistance = m_designCode.FastenerShearSteelCharacteristicResistance(steelFactor, GetFastenerAs(), GetFastenerfuk());
-      double num1 = m_designCode.FastenerShearNonDuctileSteelResistanceFactor();
+      double nonDuctileFactor = m_designCode.FastenerShearNonDuctileSteelResistanceFactor();
       // A grout layer no thicker than half the diameter always takes the non-ductile reduction,
       // whether or not grouting is flagged.
       if (MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, m_fasteners.Diameter / 2.0))
-        return m_designCode.FastenerShearNonDuctileSteelCharacteristicResistance(num1, characteristicResistance);
+        return m_designCode.FastenerShearNonDuctileSteelCharacteristicResistance(nonDuctileFactor, characteristicResistance);
       if (!m_concreteBase.HasGrouting)
         return characteristicResistance;
       // Grout up to 40 mm reduces the resistance through its thickness; thicker grout keeps the
       // unreduced value.
-      return MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, 40.0 * GlobalUnitSystem.Length.mm) ? m_designCode.FastenerShearSteelCharacteristicResistanceWithGrouting(characteristicResistance, num1, m_concreteBase.GroutingThickness) : characteristicResistance;
+      return MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, 40.0 * GlobalUnitSystem.Length.mm) ? m_designCode.FastenerShearSteelCharacteristicResistanceWithGrouting(characteristicResistance, nonDuctileFactor, m_concreteBase.GroutingThickness) : characteristicResistance;
     }
 
     /// <summary>
@@ -892,8 +892,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double GetShearAngleAlphaV()
     {
-      double num = Math.Abs(Math.Atan(m_loads.Shear / m_loads.TransversalShear));
-      return Math.PI / 2.0 - num;
+      double shearAngle = Math.Abs(Math.Atan(m_loads.Shear / m_loads.TransversalShear));
+      return Math.PI / 2.0 - shearAngle;
     }
 
     private int GetCriticalGroupIndexForConcreteEdgeFailure()
@@ -943,18 +943,18 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private double GetFastenerGroupTension(TAnchorGroups fastenerGroups, int groupIndex)
     {
-      double num = 0.0;
+      double groupTension = 0.0;
       for (int FastenerIndex = 0; FastenerIndex < fastenerGroups.AnchorCount(groupIndex); ++FastenerIndex)
-        num += GetFastenerTension(fastenerGroups.Anchor(groupIndex, FastenerIndex));
-      return num;
+        groupTension += GetFastenerTension(fastenerGroups.Anchor(groupIndex, FastenerIndex));
+      return groupTension;
     }
 
     private double GetFastenerGroupShear(TAnchorGroups fastenerGroups, int groupIndex)
     {
-      double num = 0.0;
+      double groupShear = 0.0;
       for (int AnchorIndex = 0; AnchorIndex < fastenerGroups.AnchorCount(groupIndex); ++AnchorIndex)
-        num += GetFastenerShear(fastenerGroups.Anchor(groupIndex, AnchorIndex));
-      return num;
+        groupShear += GetFastenerShear(fastenerGroups.Anchor(groupIndex, AnchorIndex));
+      return groupShear;
     }
 
     private double GetFastenerGroupTensionForConcreteConeFailure(int groupIndex)
@@ -1263,10 +1263,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     private double GetMaximumFastenerShear()
     {
-      double num = 0.0;
+      double maximumShear = 0.0;
       if (GetFastenerShearCapacitiesApply())
-        num = m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.ResultantAxis ? GetFastenerShear(0) : GetFastenerShearResultant();
-      return num;
+        maximumShear = m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.ResultantAxis ? GetFastenerShear(0) : GetFastenerShearResultant();
+      return maximumShear;
     }
 
     private double GetFastenerSinglePryOutFailureCriticalShear()
