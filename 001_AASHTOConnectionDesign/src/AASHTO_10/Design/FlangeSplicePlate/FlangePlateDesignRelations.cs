@@ -118,32 +118,27 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 			// Magnitudes are used, so negative-flexure forces give the same stress as positive
 			// ones of equal size.
-			var stress = EqCombinedStress.Calc(Math.Abs(H), A, Math.Abs(M), S);
-			return stress;
+			return EqCombinedStress.Calc(Math.Abs(H), A, Math.Abs(M), S);
 		}
 
 		private double GetNetSectionInnerTopPlate()
 		{
-			var A = PlateNetArea(FlangeLocation.LeftTopFlange, PlateLocation.Inner);
-			return A;
+			return PlateNetArea(FlangeLocation.LeftTopFlange, PlateLocation.Inner);
 		}
 
 		private double GetNetSectionOuterTopPlate()
 		{
-			var A = PlateNetArea(FlangeLocation.LeftTopFlange, PlateLocation.Outer);
-			return A;
+			return PlateNetArea(FlangeLocation.LeftTopFlange, PlateLocation.Outer);
 		}
 
 		private double GetNetSectionInnerBottomPlate()
 		{
-			var A = PlateNetArea(FlangeLocation.LeftBottomFlange, PlateLocation.Inner);
-			return A;
+			return PlateNetArea(FlangeLocation.LeftBottomFlange, PlateLocation.Inner);
 		}
 
 		private double GetNetSectionOuterBottomPlate()
 		{
-			var A = PlateNetArea(FlangeLocation.LeftBottomFlange, PlateLocation.Outer);
-			return A;
+			return PlateNetArea(FlangeLocation.LeftBottomFlange, PlateLocation.Outer);
 		}
 
 		/// <summary>
@@ -152,26 +147,22 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 		/// </summary>
 		private double GetCombinedYieldingStressOfNetSectionInnerTopPlatePositiveFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Inner, true);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Inner, true);
 		}
 
 		private double GetCombinedYieldingStressOfNetSectionInnerTopPlateNegativeFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Inner, false);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Inner, false);
 		}
 
 		private double GetCombinedYieldingStressOfNetSectionOuterTopPlatePositiveFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Outer, true);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Outer, true);
 		}
 
 		private double GetCombinedYieldingStressOfNetSectionOuterTopPlateNegativeFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Outer, false);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftTopFlange, PlateLocation.Outer, false);
 		}
 
 		private double GetYieldingStressOfNetSectionFlangePlate(FlangeLocation flangeSpliceLoc, bool PositiveFlexure)
@@ -242,26 +233,22 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 		private double GetCombinedYieldingStressOfNetSectionInnerBottomPlatePositiveFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, true);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, true);
 		}
 
 		private double GetCombinedYieldingStressOfNetSectionInnerBottomPlateNegativeFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, false);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, false);
 		}
 
 		private double GetCombinedYieldingStressOfNetSectionOuterBottomPlatePositiveFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, true);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, true);
 		}
 
 		private double GetCombinedYieldingStressOfNetSectionOuterBottomPlateNegativeFlexure()
 		{
-			var fb = GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, false);
-			return fb;
+			return GetCombinedYieldingStressOfNetSection(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, false);
 		}
 
 		/// <summary>
@@ -359,80 +346,67 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			}
 
 			// Magnitudes again, so the sign of the design forces does not change the stress.
-			var stress = EqCombinedStress.Calc(Math.Abs(H), t, Math.Abs(M), S);
-			return stress;
+			return EqCombinedStress.Calc(Math.Abs(H), t, Math.Abs(M), S);
 		}
 
 		private double GetCombinedBlockShearStressTopInnerPlatePos()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Inner, true);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Inner, true);
 		}
 
 		private double GetCombinedBlockShearStressTopInnerPlateNeg()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Inner, false);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Inner, false);
 		}
 
 		private double GetCombinedBlockShearStressTopOuterPlatePos()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Outer, true);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Outer, true);
 		}
 
 		private double GetCombinedBlockShearStressTopOuterPlateNeg()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Outer, false);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Outer, false);
 		}
 
 		private double GetCombinedBlockShearStressTopFlangePlatePos()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Flange, true);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Flange, true);
 		}
 
 		private double GetCombinedBlockShearStressTopFlangePlateNeg()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Flange, false);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftTopFlange, PlateLocation.Flange, false);
 		}
 
 		private double GetCombinedBlockShearStressBottomInnerPlatePos()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, true);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, true);
 		}
 
 		private double GetCombinedBlockShearStressBottomInnerPlateNeg()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, false);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, false);
 		}
 
 		private double GetCombinedBlockShearStressBottomOuterPlatePos()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, true);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, true);
 		}
 
 		private double GetCombinedBlockShearStressBottomOuterPlateNeg()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, false);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, false);
 		}
 
 		private double GetCombinedBlockShearStressBottomFlangePlatePos()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, true);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, true);
 		}
 
 		private double GetCombinedBlockShearStressBottomFlangePlateNeg()
 		{
-			var fb = GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, false);
-			return fb;
+			return GetCombinedBlockShearStress(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, false);
 		}
 
 		/// <summary>
@@ -518,74 +492,62 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 		private double GetTensileForceForBlockShearCheckTopInnerPlatePos()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Inner, true);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Inner, true);
 		}
 
 		private double GetTensileForceForBlockShearCheckTopInnerPlateNeg()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Inner, false);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Inner, false);
 		}
 
 		private double GetTensileForceForBlockShearCheckTopOuterPlatePos()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Outer, true);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Outer, true);
 		}
 
 		private double GetTensileForceForBlockShearCheckTopOuterPlateNeg()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Outer, false);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Outer, false);
 		}
 
 		private double GetTensileForceForBlockShearCheckTopFlangePlatePos()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Flange, true);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Flange, true);
 		}
 
 		private double GetTensileForceForBlockShearCheckTopFlangePlateNeg()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Flange, false);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftTopFlange, PlateLocation.Flange, false);
 		}
 
 		private double GetTensileForceForBlockShearCheckBottomInnerPlatePos()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, true);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, true);
 		}
 
 		private double GetTensileForceForBlockShearCheckBottomInnerPlateNeg()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, false);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Inner, false);
 		}
 
 		private double GetTensileForceForBlockShearCheckBottomOuterPlatePos()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, true);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, true);
 		}
 
 		private double GetTensileForceForBlockShearCheckBottomOuterPlateNeg()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, false);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Outer, false);
 		}
 
 		private double GetTensileForceForBlockShearCheckBottomFlangePlatePos()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, true);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, true);
 		}
 
 		private double GetTensileForceForBlockShearCheckBottomFlangePlateNeg()
 		{
-			var fb = GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, false);
-			return fb;
+			return GetTensileForceForBlockShearCheck(FlangeLocation.LeftBottomFlange, PlateLocation.Flange, false);
 		}
 
 		/// <summary>
@@ -686,26 +648,22 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 		private double GetMaxBoltShearTopPos()
 		{
-			var fb = GetMaxBoltShear(FlangeLocation.LeftTopFlange, true);
-			return fb;
+			return GetMaxBoltShear(FlangeLocation.LeftTopFlange, true);
 		}
 
 		private double GetMaxBoltShearTopNeg()
 		{
-			var fb = GetMaxBoltShear(FlangeLocation.LeftTopFlange, false);
-			return fb;
+			return GetMaxBoltShear(FlangeLocation.LeftTopFlange, false);
 		}
 
 		private double GetMaxBoltShearBottomPos()
 		{
-			var fb = GetMaxBoltShear(FlangeLocation.LeftBottomFlange, true);
-			return fb;
+			return GetMaxBoltShear(FlangeLocation.LeftBottomFlange, true);
 		}
 
 		private double GetMaxBoltShearBottomNeg()
 		{
-			var fb = GetMaxBoltShear(FlangeLocation.LeftBottomFlange, false);
-			return fb;
+			return GetMaxBoltShear(FlangeLocation.LeftBottomFlange, false);
 		}
 
 
@@ -731,8 +689,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 		/// </summary>
 		private double GetPfyTop()
 		{
-			var value = StrengthDesignForcesLRFD8.PfyTop;
-			return value;
+			return StrengthDesignForcesLRFD8.PfyTop;
 		}
 
 		private double GetPfyBot()
@@ -742,8 +699,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
 		private double GetTInnerTop()
 		{
-			var value = StrengthDesignForcesLRFD8.TInnerTop;
-			return value;
+			return StrengthDesignForcesLRFD8.TInnerTop;
 		}
 
 		private double GetTInnerBot()
@@ -880,14 +836,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 		/// </summary>
 		private double GetMaxBoltSBearingForceOnFlangePlateTopPos()
 		{
-			var P = GetMaxBoltShear(FlangeLocation.LeftTopFlange, true);
-			return P;
+			return GetMaxBoltShear(FlangeLocation.LeftTopFlange, true);
 		}
 
 		private double GetMaxBoltSBearingForceOnFlangePlateTopNeg()
 		{
-			var P = GetMaxBoltShear(FlangeLocation.LeftTopFlange, false);
-			return P;
+			return GetMaxBoltShear(FlangeLocation.LeftTopFlange, false);
 		}
 
 		/// <summary>

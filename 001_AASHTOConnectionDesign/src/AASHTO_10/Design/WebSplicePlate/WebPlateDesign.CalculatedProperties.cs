@@ -640,8 +640,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
         private double GetFactoredBoltShearResistance()
         {
             // A null resistance is treated as zero.
-            var val = GetShearCapacityOfBolt()?? 0.0;
-            return val;
+            return GetShearCapacityOfBolt()?? 0.0;
         }
 
         private double GetBoltVerticalForcePositiveFlexure()
