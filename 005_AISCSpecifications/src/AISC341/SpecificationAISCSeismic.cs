@@ -18,8 +18,7 @@ namespace AISCSpecifications.AISC341
         {
             // The extra width only counts against rectangular HSS supports; for every other shape
             // it is zero.
-            double RetExtraWidthForHSSColumns = (supportShape == SectionShapes.HSS_RECT) ? ExtraWidth : 0.0;
-            return RetExtraWidthForHSSColumns;
+            return (supportShape == SectionShapes.HSS_RECT) ? ExtraWidth : 0.0;
         }
 
         public double GetS1 (double plateLength, double spaV, double leV, int nrow, SectionShapes supportShape, double ExtraWidth)
@@ -28,8 +27,7 @@ namespace AISCSpecifications.AISC341
             // spacings, the end distance, and the HSS extra width added back. Example: L = 20,
             // spaV = 3, nrow = 4, leV = 1.5, no HSS gives 20 - (9 + 1.5) = 9.5. When nrow is 0 the
             // spacing term becomes negative.
-            double RetS1 = plateLength - (spaV * (nrow - 1) + leV - GetExtraWidthForHSSColumns(supportShape, ExtraWidth));
-            return RetS1;
+            return plateLength - (spaV * (nrow - 1) + leV - GetExtraWidthForHSSColumns(supportShape, ExtraWidth));
         }
 
         #endregion
@@ -39,20 +37,17 @@ namespace AISCSpecifications.AISC341
         {
             // ExtraWidth is filtered for HSS here and again inside GetS1. The filter is
             // idempotent, so filtering twice gives the same value.
-            double L1 = EqRatioToTransferMomentLTF1.Calc(LengthBetweenSupports, supportD, GetS1 (plateL, plateSpaV, plateLev, plateNrow, supportShape, GetExtraWidthForHSSColumns (supportShape, ExtraWidth)), S3);
-            return L1;
+            return EqRatioToTransferMomentLTF1.Calc(LengthBetweenSupports, supportD, GetS1 (plateL, plateSpaV, plateLev, plateNrow, supportShape, GetExtraWidthForHSSColumns (supportShape, ExtraWidth)), S3);
         }
 
         public double GetLengthRatio2(SectionShapes supportShape, double SupportD, double plateLength, double plateSpaV, double plateLeV, int plateNrow, double S3, double LengthBetweenSupports, double ExtraWidth)
         {
-            double L2 = EqRatioToTransferMomentLTF2.Calc(LengthBetweenSupports, SupportD, GetS1 (plateLength, plateSpaV, plateLeV, plateNrow, supportShape, GetExtraWidthForHSSColumns (supportShape, ExtraWidth)));
-            return L2;
+            return EqRatioToTransferMomentLTF2.Calc(LengthBetweenSupports, SupportD, GetS1 (plateLength, plateSpaV, plateLeV, plateNrow, supportShape, GetExtraWidthForHSSColumns (supportShape, ExtraWidth)));
         }
 
         public double GetLengthRatio3(SectionShapes supportShape, double supportD, double plateL, double plateSpaV, double plateLeV, int plateNrow, double S3, double LengthBetweenSupports, double ExtraWidth)
         {
-            double L3 = EqRatioToTransferMoment.Calc(LengthBetweenSupports, supportD, GetS1 (plateL, plateSpaV, plateLeV, plateNrow, supportShape, GetExtraWidthForHSSColumns (supportShape, ExtraWidth)), S3);
-            return L3;
+            return EqRatioToTransferMoment.Calc(LengthBetweenSupports, supportD, GetS1 (plateL, plateSpaV, plateLeV, plateNrow, supportShape, GetExtraWidthForHSSColumns (supportShape, ExtraWidth)), S3);
         }
 
         public double GetTn(SectionShapes supportShape, double beamFu, double beamSetback, double beamtf, double topPlateTp, double topPlateL, double topPlateSpaV, double topPlateLeV, double topPlateFu, int topNrow, double bottomPlateTp, double bottomPlateL, double bottomPlateSpaV, double bottomPlateLeV, double bottomPlateFu, int bottomNrow, double S3, double ExtraWidth)
@@ -63,8 +58,7 @@ namespace AISCSpecifications.AISC341
             double BeamTn = EqNominalBeamTensionForce.Calc(beamFu, S3, Math.Min(GetS1 (topPlateL, topPlateSpaV, topPlateLeV, topNrow, supportShape, extraWidthForHSSColumns), GetS1 (bottomPlateL, bottomPlateSpaV, bottomPlateLeV, bottomNrow, supportShape, extraWidthForHSSColumns)), beamSetback, beamtf);
             double TopPlateTn = EqNominalPlateTopTensionForce.Calc(topPlateFu, S3, topPlateLeV, topPlateTp);
             double BottomPlateTn = EqNominalPlateBotTensionForce.Calc(bottomPlateFu, S3, bottomPlateLeV, bottomPlateTp);
-            double RetTn = EqNominalTensionForce.Calc(BeamTn, TopPlateTn, BottomPlateTn);
-            return RetTn;
+            return EqNominalTensionForce.Calc(BeamTn, TopPlateTn, BottomPlateTn);
         }
 
         #endregion

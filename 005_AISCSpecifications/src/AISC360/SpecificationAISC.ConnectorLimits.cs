@@ -30,8 +30,7 @@ namespace AISCSpecifications.AISC360
     {
       // The plate length serves as the buckling width.
       double width = length;
-      var bucklingSlenderness = GetPlateBucklingSlenderness(width, fy, tp, eccentricity);
-      return bucklingSlenderness;
+      return GetPlateBucklingSlenderness(width, fy, tp, eccentricity);
     }
 
     #region Flexural
@@ -109,37 +108,32 @@ namespace AISCSpecifications.AISC360
     /// <returns> Maximum length of the angle [L]</returns>
     public double GetAngleMaximumLength(double d, double k, double dct, double dcb)
     {
-      var maximumLength = EqAngleMaximumLength.Calc(d, k, dct, dcb);
-      return maximumLength;
+      return EqAngleMaximumLength.Calc(d, k, dct, dcb);
     }
 
 
     public double GetAngleMinimumLength(double T)
     {
-      var minimumLength = EqAngleMinimumLength.Calc(T);
-      return minimumLength;
+      return EqAngleMinimumLength.Calc(T);
     }
 
     public double GetAngleMaximumThickness()
     {
-      var maximumThickness = EqAngleMaximumThickness.Calc();
-      return maximumThickness;
+      return EqAngleMaximumThickness.Calc();
     }
     #endregion
 
     #region Connector attached to supports
     public double GetDuctileMinimumWeldSizeToSupport(double Fexx, double Fy, double tf, double b, double L, double s)
     {
-      var minimumWeldSize = EqDuctilityConnectorAttachedToSupportMinimumWeldSize.Calc(Fexx, Fy, tf, b, L, s);
-      return minimumWeldSize;
+      return EqDuctilityConnectorAttachedToSupportMinimumWeldSize.Calc(Fexx, Fy, tf, b, L, s);
     }
 
     public double GetDuctileMinimumBoltDiameterToSupport(double Fy, double tf, double b, double L, double ts)
     {
       // tf and Fy are passed in the opposite order to this method's parameters, to match the
       // equation's signature.
-      var minimumBoltDiameter = EqDuctilityConnectorAttachedToSupportMinimumBoltDiameter.Calc(tf, Fy, b, L, ts);
-      return minimumBoltDiameter;
+      return EqDuctilityConnectorAttachedToSupportMinimumBoltDiameter.Calc(tf, Fy, b, L, ts);
     }
     #endregion
 
@@ -147,24 +141,20 @@ namespace AISCSpecifications.AISC360
 
     public double GetDuctileConnectorMaximumThicknessToBeam(double db)
     {
-      var DuctileConnectorMaximumThickness = EqDuctilityConnectorAttachedToBeamMaximumThickness.Calc(db);
-      return DuctileConnectorMaximumThickness;
+      return EqDuctilityConnectorAttachedToBeamMaximumThickness.Calc(db);
     }
 
     public double GetMaxBeamTOPcopeDepth(double d, double dtop, double w)
     {
-      var maxBeamTopCopeDepth = EqMaxBeamTOPcopeDepth.Calc(d, dtop, w);
-      return maxBeamTopCopeDepth;
+      return EqMaxBeamTOPcopeDepth.Calc(d, dtop, w);
     }
     public double GetMaxBeamBottomcopeDepth(double d, double L, double dtop, double w)
     {
-      var maxBeamBottomCopeDepth = EqMaxBeamBottomcopeDepth.Calc(d, L, dtop, w);
-      return maxBeamBottomCopeDepth;
+      return EqMaxBeamBottomcopeDepth.Calc(d, L, dtop, w);
     }
     public double GetMaxBeamCopeLength(double d)
     {
-      var maxBeamCopeLength = EqMaxBeamCopeLength.Calc(d);
-      return maxBeamCopeLength;
+      return EqMaxBeamCopeLength.Calc(d);
     }
     #endregion
 
@@ -183,26 +173,22 @@ namespace AISCSpecifications.AISC360
     {
       // The argument order differs from the parameter list: ktop is paired with dct and kbot with
       // dcb.
-      var maximumLength = EqEndPlateMaximumLength.Calc(d, ktop, dct, kbot, dcb);
-      return maximumLength;
+      return EqEndPlateMaximumLength.Calc(d, ktop, dct, kbot, dcb);
     }
     public double GetEndPlateMinimumLength(double T)
     {
-      var minimumLength = EqEndPlateMinimumLength.Calc(T);
-      return minimumLength;
+      return EqEndPlateMinimumLength.Calc(T);
     }
 
     public double EndPlatePryingB(double g, double tw)
     {
       // Coe and Munse equation in Example II-2 (citation in Section II-3 (d))
-      var B = EqEndPlatePryingB.Calc(g, tw);
-      return B;
+      return EqEndPlatePryingB.Calc(g, tw);
     }
 
     public double EndPlateEccentricity(double c, double tp)
     {
-      var eccentricity = EqEndPlateEccentricity.Calc(c, tp);
-      return eccentricity;
+      return EqEndPlateEccentricity.Calc(c, tp);
     }
 
     #endregion
@@ -212,8 +198,7 @@ namespace AISCSpecifications.AISC360
 
     public double StiffenedSeatedMinimumThickness()
     {
-      var minimumThickness = EqStiffenedSeatedMinimumThickness.Calc();
-      return minimumThickness;
+      return EqStiffenedSeatedMinimumThickness.Calc();
     }
     #endregion
 
@@ -221,8 +206,7 @@ namespace AISCSpecifications.AISC360
 
     public double StiffenedSeatedMinimumTopAngleThickness()
     {
-      var minimumThickness = EqStiffenedSeatedMinimumTopAngleThickness.Calc();
-      return minimumThickness;
+      return EqStiffenedSeatedMinimumTopAngleThickness.Calc();
     }
 
     #endregion
@@ -242,8 +226,7 @@ namespace AISCSpecifications.AISC360
       var t_local_buckling = EqMinStiffenerThicknessLocalBuckling.Calc(stiffenerWidth, E, fyStiffener);
       // All three minimum thicknesses (horizontal edge, vertical edge and local buckling) go into
       // one combining equation whose result is returned.
-      var medium = EqMinStiffenerThickness.Calc(t_horizontal, t_vertical, t_local_buckling);
-      return medium;
+      return EqMinStiffenerThickness.Calc(t_horizontal, t_vertical, t_local_buckling);
     }
 
     #endregion
@@ -256,8 +239,7 @@ namespace AISCSpecifications.AISC360
 
     public double StiffenedSeatedMinimumTopAngleVerticalLeg()
     {
-      var minimumLeg = EqStiffenedSeatedMinimumTopAngleVerticalLeg.Calc();
-      return minimumLeg;
+      return EqStiffenedSeatedMinimumTopAngleVerticalLeg.Calc();
     }
 
     #endregion
@@ -365,38 +347,32 @@ namespace AISCSpecifications.AISC360
     #region Local buckling
     public double WidthLengthRatioBracketPlate(double Width, double Length)
     {
-      var widthLength = EqWidthLengthRatioBracketPlate.Calc(Width, Length);
-      return widthLength;
+      return EqWidthLengthRatioBracketPlate.Calc(Width, Length);
     }
 
     public double WidthLengthRatioBracketTee(double Depth, double FlangeThickness, double TeeLength)
     {
-      var widthLength = EqWidthLengthRatioBracketTee.Calc(Depth, FlangeThickness, TeeLength);
-      return widthLength;
+      return EqWidthLengthRatioBracketTee.Calc(Depth, FlangeThickness, TeeLength);
     }
 
     public double WidthThicknessRatioBracketPlate(double Width, double Thickness)
     {
-      var widthTHickness = EqWidthThicknessRatioBracketPlate.Calc(Width, Thickness);
-      return widthTHickness;
+      return EqWidthThicknessRatioBracketPlate.Calc(Width, Thickness);
     }
 
     public double WidthThicknessRatioBracketTee(double Depth, double FlangeThickness, double WebThickness)
     {
-      var widthThickness = EqWidthThicknessRatioBracketTee.Calc(Depth, FlangeThickness, WebThickness);
-      return widthThickness;
+      return EqWidthThicknessRatioBracketTee.Calc(Depth, FlangeThickness, WebThickness);
     }
 
     public double LocalBucklingWidthLengthMaxRatio()
     {
-      var max = EqLocalBucklingWidthLengthMaxRatio.Calc();
-      return max;
+      return EqLocalBucklingWidthLengthMaxRatio.Calc();
     }
 
     public double LocalBucklingWidthLengthMinRatio()
     {
-      var min = EqLocalBucklingWidthLengthMinRatio.Calc();
-      return min;
+      return EqLocalBucklingWidthLengthMinRatio.Calc();
     }
 
     public double LocalBucklingWidthThicknessMaxRatio(double WidthLengthRatio, double Fy)
@@ -416,14 +392,12 @@ namespace AISCSpecifications.AISC360
     public double FlexuralYieldingOnFreeEdge(double b, double L, double Fy, double tp)
     {
       var factorZ = EqFactorZ.Calc(b, L);
-      var momentMax = EqFlexuralYieldingOnFreeEdge.Calc(PhiTensionYielding, Fy, factorZ, b, tp);
-      return momentMax;
+      return EqFlexuralYieldingOnFreeEdge.Calc(PhiTensionYielding, Fy, factorZ, b, tp);
     }
 
     public double BracketPlateFlexuralYielding(double Fy, double Z)
     {
-      var max = EqBracketPlateFlexuralYielding.Calc(PhiTensionYielding, Fy, Z);
-      return max;
+      return EqBracketPlateFlexuralYielding.Calc(PhiTensionYielding, Fy, Z);
     }
 
     #endregion
@@ -450,8 +424,7 @@ namespace AISCSpecifications.AISC360
 
     public double FlexuralRuptureBracketPlate(double Fu, double Znet)
     {
-      var max = EqFlexuralRuptureBracketPlate.Calc(PhiV, Fu, Znet);
-      return max;
+      return EqFlexuralRuptureBracketPlate.Calc(PhiV, Fu, Znet);
     }
 
     #endregion
@@ -463,8 +436,7 @@ namespace AISCSpecifications.AISC360
 
     public double GetStandardTeeMinimumLength(double T)
     {
-      var minimumLength = EqTeeMinimumLength.Calc(T);
-      return minimumLength;
+      return EqTeeMinimumLength.Calc(T);
     }
 
     /// <summary>
@@ -478,8 +450,7 @@ namespace AISCSpecifications.AISC360
     /// <returns>Maximun lenght of the Tee [L]</returns>
     public double GetStandardTeeMaximumLength(double Tbeam, double d, double k, double dct, double dcb)
     {
-      var maximumLength = EqTeeMaximumLength.Calc(Tbeam, d, k, dct, dcb);
-      return maximumLength;
+      return EqTeeMaximumLength.Calc(Tbeam, d, k, dct, dcb);
     }
 
     /// <summary>
@@ -492,8 +463,7 @@ namespace AISCSpecifications.AISC360
     /// <returns>Maximun lenght of the Tee [L]</returns>
     public double GetStandardTeeBGMaximumLength(double Tgirder, double Lmax)
     {
-      var maximumLength = EqTeeBGMaximumLength.Calc(Tgirder, Lmax);
-      return maximumLength;
+      return EqTeeBGMaximumLength.Calc(Tgirder, Lmax);
     }
 
     #endregion
@@ -508,8 +478,7 @@ namespace AISCSpecifications.AISC360
     /// <returns>Maximum thickness of the Tee stem [L]</returns>
     public double GetStandardTeeMaximumStemThickness(double BoltDiameter)
     {
-      var maximunthickness = EqTeeMaximumStemThickness.Calc(BoltDiameter);
-      return maximunthickness;
+      return EqTeeMaximumStemThickness.Calc(BoltDiameter);
     }
 
     #endregion
@@ -591,8 +560,7 @@ namespace AISCSpecifications.AISC360
 
     public double StiffenedSeatedBearingLength(double W, double SetBack)
     {
-      var bearingLength = EqStiffenedSeatedBearingLength.Calc(W, SetBack);
-      return bearingLength;
+      return EqStiffenedSeatedBearingLength.Calc(W, SetBack);
     }
     #endregion
 
@@ -601,14 +569,12 @@ namespace AISCSpecifications.AISC360
     {
       //Additional setback is considered half the angle thickness
       //using half bolt diameter to maximize the toe of the angle setback
-      var eccentricity = EqUnstiffenedSeatedFlexuralEccentricity.Calc(BearingLength, Setback, Thickness);
-      return eccentricity;
+      return EqUnstiffenedSeatedFlexuralEccentricity.Calc(BearingLength, Setback, Thickness);
     }
 
     public double UnstiffenedFlexuralYielding(double Thickness, double Fy, double AngleLength, double Eccentricity)
     {
-      var flexuralYielding = EqUnstiffenedSeatedFlexuralYielding.Calc(PhiYieldingFactor, Fy, AngleLength, Thickness, Eccentricity);
-      return flexuralYielding;
+      return EqUnstiffenedSeatedFlexuralYielding.Calc(PhiYieldingFactor, Fy, AngleLength, Thickness, Eccentricity);
     }
 
     public double UnstiffenedBearingLength(SectionShapes sectionShape, double Fy, double E, double d, double tf,
@@ -649,8 +615,7 @@ namespace AISCSpecifications.AISC360
 
     public double UnstiffenedSupportWeldEccentricity(double b, double SetBack)
     {
-      var weldEccentricity = EqUnstiffenedSeatedWeldEccentricity.Calc(b, SetBack);
-      return weldEccentricity;
+      return EqUnstiffenedSeatedWeldEccentricity.Calc(b, SetBack);
     }
     #endregion
 

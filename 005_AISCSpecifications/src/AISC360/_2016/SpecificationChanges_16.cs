@@ -409,8 +409,7 @@ namespace AISCSpecifications.AISC360._2016
         {
             // (5k + N)*Fyw*tw, with no resistance factor and no log entry, unlike the Eq-based
             // checks.
-            double Ywc = (5 * k + N) * Fyw * tw;
-            return Ywc;
+            return (5 * k + N) * Fyw * tw;
         }
 
         public override double AvailableShearDueOutOfPlaneBraceBuckling(double MaterialRy, double MaterialFy, double Thickness, double AlphaS)
@@ -423,8 +422,7 @@ namespace AISCSpecifications.AISC360._2016
             // Heel and toe weld lengths are combined into one equivalent length before the shear
             // lag factor is found. The argument l is not used.
             double equivalentLength = EqShearLagCaseIVLength.Calc(heelWeldLength, toeWeldLength);
-            double U3 = EqShearLagCaseIV.Calc(equivalentLength, w, x_ecc);
-            return U3;
+            return EqShearLagCaseIV.Calc(equivalentLength, w, x_ecc);
         }
 
         public override double GetNominalHoleDimension(double boltDiameter, HoleTypes HoleType, bool LF,
