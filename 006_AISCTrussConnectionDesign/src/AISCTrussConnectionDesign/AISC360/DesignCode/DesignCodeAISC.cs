@@ -442,8 +442,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
         public double ReinforcingPlateMinimumLength_K(double Hb1, double theta1, double g, double Hb2, double theta2)
         {
             // The minimum plate length for a K joint spans both branch footprints plus the gap g.
-            double L = m_specifications.ReinforcingPlateMinimumLength_K(Hb1, theta1, g, Hb2, theta2);
-            return L;
+            return m_specifications.ReinforcingPlateMinimumLength_K(Hb1, theta1, g, Hb2, theta2);
         }
         #endregion
         #region MaxAllowedReinforcementPlateThickness
@@ -1334,8 +1333,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
             double x = m_specifications.RoundBranchWeldX(theta);
             double y = m_specifications.RoundBranchWeldY(beta);
             double Kparameter = m_specifications.RoundBranchWeldKa(x, y);
-            double Le = m_specifications.RoundBranchWeldLe(Db, Kparameter);
-            return Le;
+            return m_specifications.RoundBranchWeldLe(Db, Kparameter);
         }
 
         public double RoundOverlappedWeld_Pj100along(double Puj, double thetaj, double Pui, double thetai)
