@@ -186,8 +186,7 @@ namespace JalsaLia.BS5950_00.Design
             // needs valid diagonal capacities before null is returned.
             if (!lUnreinforcedColumnWebPanelCapacity.HasValue) return null;
 
-            var lReturnValue = lUnreinforcedColumnWebPanelCapacity.Value + lDiagonalContribution;
-            return lReturnValue;
+            return lUnreinforcedColumnWebPanelCapacity.Value + lDiagonalContribution;
         }
 
         private double? GetColumnWebPanelInShearWithMorrisStiffeners()
@@ -202,8 +201,7 @@ namespace JalsaLia.BS5950_00.Design
 
             if (!lUnreinforcedColumnWebPanelCapacity.HasValue) return null;
 
-            var lReturnValue = lUnreinforcedColumnWebPanelCapacity.Value + lMorrisContribution;
-            return lReturnValue;
+            return lUnreinforcedColumnWebPanelCapacity.Value + lMorrisContribution;
         }
 
         private RCapacity GetColumnWebPanelShearCapacity()
@@ -317,18 +315,15 @@ namespace JalsaLia.BS5950_00.Design
 
         private double GetPanelZoneShearForce()
         {
-            var lReturnValue = m_columnPanelZoneLoads.PanelZoneShear();
-            return lReturnValue;
+            return m_columnPanelZoneLoads.PanelZoneShear();
         }
         private double GetMaxPufTension()
         {
-            var lMaxTension = m_columnPanelZoneLoads.MaxPufTension();
-            return lMaxTension;
+            return m_columnPanelZoneLoads.MaxPufTension();
         }
         private double GetMaxPufCompression()
         {
-            var lMaxCompression = m_columnPanelZoneLoads.MaxPufCompression();
-            return lMaxCompression;
+            return m_columnPanelZoneLoads.MaxPufCompression();
         }
         private double? GetColumnFlangeBending()
         {

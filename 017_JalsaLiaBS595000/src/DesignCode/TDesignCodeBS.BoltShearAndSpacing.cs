@@ -679,8 +679,7 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             double term1 = 2 * bf * Math.Pow(tf, 3);
             double term2 = (d - tf) * Math.Pow(tw, 3);
-            double J = (term1 + term2) / 3;
-            return J;
+            return (term1 + term2) / 3;
         }
 
         private double GetEquivalentSlendernessRatioLTB(LateralTorsionalSectionInfo Section, double Lb, double c, double Sxeff, double Zxeff, SectionClassification sectionClass)

@@ -30,8 +30,7 @@ namespace JalsaLia.BS5950_00.DesignCode
         /// </summary>
         public double GetLeffBoltRowsCombinationCaseIII(double e, double m, double alpha, double p, int Rowf, int Rowi)
         {
-            double GetLeffBoltRowsCombinationCaseIII = EqLeffTopOrBottomRowOfAGroupNextToStiffener.Calc(GetLeffPatternII(m, e), GetLeffPatternIII(alpha, m), p, (Rowf - Rowi) + 1);
-            return GetLeffBoltRowsCombinationCaseIII;
+            return EqLeffTopOrBottomRowOfAGroupNextToStiffener.Calc(GetLeffPatternII(m, e), GetLeffPatternIII(alpha, m), p, (Rowf - Rowi) + 1);
         }
         /// <summary>
         /// Effective length of a bolt-row group next to a free edge; AccumulatedRowsDistance is the
@@ -39,18 +38,15 @@ namespace JalsaLia.BS5950_00.DesignCode
         /// </summary>
         public double GetLeffBoltRowsCombinationCaseIV(double e, double ex, double m, double AccumulatedRowsDistance)
         {
-            double GetLeffBoltRowsCombinationCaseIV = EqLeffTopOrBottomRowOfAGroupNextToFreeEdge.Calc(ex, GetLeffPatternII(m, e), AccumulatedRowsDistance);
-            return GetLeffBoltRowsCombinationCaseIV;
+            return EqLeffTopOrBottomRowOfAGroupNextToFreeEdge.Calc(ex, GetLeffPatternII(m, e), AccumulatedRowsDistance);
         }
         public double GetBasicTensileLengthOfWeb(double g)
         {
-            double GetBasicTensileLengthOfWeb = EqBasicTensileLength.Calc(g);
-            return GetBasicTensileLengthOfWeb;
+            return EqBasicTensileLength.Calc(g);
         }
         public double GetTotalEffectiveTensileLengthOfWeb(double Lt1, double Lt2)
         {
-            double GetTotalEffectiveTensileLengthOfWeb = EqTotalTensileLength.Calc(Lt1, Lt2);
-            return GetTotalEffectiveTensileLengthOfWeb;
+            return EqTotalTensileLength.Calc(Lt1, Lt2);
         }
         public double GetFlowDrillBoltTensionCapacity(TGenericPlate SupportPlate)
         {
@@ -227,13 +223,11 @@ namespace JalsaLia.BS5950_00.DesignCode
         }
         public double GetColumnDesignTensileStrength(double Us)
         {
-            double GetColumnDesignTensileStrength = EqColumnDesignTensileStrength.Calc(Us);
-            return GetColumnDesignTensileStrength;
+            return EqColumnDesignTensileStrength.Calc(Us);
         }
         protected double GetParameterE(double Fy, double t)
         {
-            double GetParameterE = EqEpsilonConstant.Calc(GetDesignStrength(Fy, t));
-            return GetParameterE;
+            return EqEpsilonConstant.Calc(GetDesignStrength(Fy, t));
         }
         /// <summary>
         /// Reduces the nominal yield strength for plate thickness. The grade row is the first entry
@@ -368,8 +362,7 @@ namespace JalsaLia.BS5950_00.DesignCode
         }
         private double GetColumnWebAreaForBuckling(double tc)
         {
-            double GetColumnWebAreaForBucklingReturn = EqColumnWebAreaForBuckling.Calc( tc);
-            return GetColumnWebAreaForBucklingReturn;
+            return EqColumnWebAreaForBuckling.Calc( tc);
         }
         /// <summary>
         /// Rolled sections use a single eta expression. Other sections are split into bands at 1, 2
@@ -438,8 +431,7 @@ namespace JalsaLia.BS5950_00.DesignCode
 
         protected double GetCompressiveStrength(double MaterialFy, double MaterialE, double Lambda, double Thickness)
         {
-            double GetCompressiveStrength = GetNominalStrength(MaterialFy, MaterialE, Lambda, Thickness, false);
-            return GetCompressiveStrength;
+            return GetNominalStrength(MaterialFy, MaterialE, Lambda, Thickness, false);
         }
         /// <summary>
         /// Web buckling capacity of a stiffened column: radius of gyration of the web strip plus
@@ -539,8 +531,7 @@ namespace JalsaLia.BS5950_00.DesignCode
         }
         private double GetTotalEffectiveLenghtOfTheWeld(double l, double s)
         {
-            double GetTotalEffectiveLenghtOfTheWeld = EqWeldEffectiveLength.Calc(l, s);
-            return GetTotalEffectiveLenghtOfTheWeld;
+            return EqWeldEffectiveLength.Calc(l, s);
         }
         /// <summary>
         /// Matches the electrode strength within tolerance against 440, 500 and 560 N/mm². Any

@@ -440,14 +440,12 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
         /// </summary>
         private double GetForceOnTopFlange()
         {
-            double value = m_designCode.GetTopFlangeForce(IsNonBearingSplice(), m_loads.InPlaneMoment(), m_loads.Axial(), GetBeamSectionDepth(), GetBeamSectionTf(), GetBeamFlangeArea(), GetBeamSectionArea());
-            return value;
+            return m_designCode.GetTopFlangeForce(IsNonBearingSplice(), m_loads.InPlaneMoment(), m_loads.Axial(), GetBeamSectionDepth(), GetBeamSectionTf(), GetBeamFlangeArea(), GetBeamSectionArea());
         }
 
         private double GetForceOnBottomFlange()
         {
-            double value = m_designCode.GetBottomFlangeForce(IsNonBearingSplice(), m_loads.InPlaneMoment(), m_loads.Axial(), GetBeamSectionDepth(), GetBeamSectionTf(), GetBeamFlangeArea(), GetBeamSectionArea());
-            return value;
+            return m_designCode.GetBottomFlangeForce(IsNonBearingSplice(), m_loads.InPlaneMoment(), m_loads.Axial(), GetBeamSectionDepth(), GetBeamSectionTf(), GetBeamFlangeArea(), GetBeamSectionArea());
         }
 
         /// <summary>
