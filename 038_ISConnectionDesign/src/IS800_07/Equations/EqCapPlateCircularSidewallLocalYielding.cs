@@ -116,8 +116,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double f_y, double t, double t_cp, double l_b, double A_g, double gamma_M5)
         {
-            double P_cp = Calc(1, f_y, t, t_cp, l_b, A_g, gamma_M5);
-            return P_cp;
+            return Calc(1, f_y, t, t_cp, l_b, A_g, gamma_M5);
         }
         #endregion
 

@@ -94,8 +94,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         public static double Calc(double m, double p)
         {
             //[EC3-8] Tables 6.4, 6.5, 6.6
-            double resultL1 = Calc(1.0, m, p);
-            return resultL1;
+            return Calc(1.0, m, p);
         }
         #endregion
         #endregion

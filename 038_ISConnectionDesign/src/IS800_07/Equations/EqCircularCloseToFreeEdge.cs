@@ -93,8 +93,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         public static double Calc(double e_1, double p)
         {
             //[EC3-8] Tables 6.4, 6.5
-            double resultL2 = Calc(1.0, e_1, p);
-            return resultL2;
+            return Calc(1.0, e_1, p);
         }
         #endregion
         #endregion

@@ -90,8 +90,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double m_x, double w)
         {
-            double resultI6 = Calc(1.0, m_x, w);
-            return resultI6;
+            return Calc(1.0, m_x, w);
         }
         #endregion
         #endregion

@@ -89,8 +89,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double m, double e_1)
         {
-            double resultI3 = Calc(1.0, m, e_1);
-            return resultI3;
+            return Calc(1.0, m, e_1);
         }
         #endregion
         #endregion

@@ -90,8 +90,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double m_x, double e_x)
         {
-            double resultI7 = Calc(1.0, m_x, e_x);
-            return resultI7;
+            return Calc(1.0, m_x, e_x);
         }
         #endregion
         #endregion

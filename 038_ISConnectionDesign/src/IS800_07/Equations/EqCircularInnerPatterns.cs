@@ -83,8 +83,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double p)
         {
-            double resultI4 = Calc(1.0, p);
-            return resultI4;
+            return Calc(1.0, p);
         }
         #endregion
 

@@ -85,8 +85,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         public static double Calc(double m)
         {
-            double resultI9 = Calc(1.0, m);
-            return resultI9;
+            return Calc(1.0, m);
         }
         #endregion
         #endregion

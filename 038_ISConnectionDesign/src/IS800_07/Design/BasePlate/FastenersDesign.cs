@@ -767,8 +767,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double restraint = m_designCode.FastenerShearSteelDistanceToAssumedRestraint(m_fasteners.Diameter);
       double concreteSurface = m_designCode.FastenerShearSteelDistanceBetweenShearAndConcreteSurface(m_concreteBase.GroutingThickness, m_basePlate.Thickness);
       double leverArm = m_designCode.FastenerShearSteelLeverArm(restraint, concreteSurface);
-      double resistanceWithLeverArm = m_designCode.FastenerShearSteelCharacteristicResistanceWithLeverArm(fixtureRestraintFactor, bendingCharacteristicResistance, leverArm);
-      return resistanceWithLeverArm;
+      return m_designCode.FastenerShearSteelCharacteristicResistanceWithLeverArm(fixtureRestraintFactor, bendingCharacteristicResistance, leverArm);
     }
 
     private double GetFastenerShearSteelCharacteristicResistanceWithoutLeverArm()
@@ -856,8 +855,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double GetFastenerMinimumTopBottomDistance(int fastenerIndex)
     {
-      double result = m_loads.Shear >= 0.0 ? GetTopEdgeDistance(fastenerIndex) : GetBottomEdgeDistance(fastenerIndex);
-      return result;
+      return m_loads.Shear >= 0.0 ? GetTopEdgeDistance(fastenerIndex) : GetBottomEdgeDistance(fastenerIndex);
     }
 
     private int GetCriticalFastenerIndexForConcreteEdgeFailure()

@@ -54,8 +54,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
         private double GetColumnFy()
         {
             double thickness = MathExtensions.MathEx.Max(new double[] { m_panelZoneInfo.tfcTop, m_panelZoneInfo.tfcBottom, m_panelZoneInfo.twc });
-            double MinimumYieldStrenghth = m_designCode.MinimumYieldStrength(thickness, m_panelZoneInfo.fyc);
-            return MinimumYieldStrenghth;
+            return m_designCode.MinimumYieldStrength(thickness, m_panelZoneInfo.fyc);
         }
         /// <summary>
         /// The web alone governs panel shear, so only twc sets the yield strength here.
@@ -92,8 +91,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
             double PanelShearNominalStregth = m_designCode.UnstiffenedNominalPanelZoneShearResistance(m_panelZoneInfo.ClearDepthColumn, m_panelZoneInfo.twc, GetColumnFyw(),
                                                         m_panelZoneInfo.Ec, m_panelZoneInfo.PoissonRatio, GetShearArea(), GetTransverseStiffenerSpacing(),
                                                        m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both);
-            double PanelShearDesignStregth = m_designCode.CrossSectionDesignShearStregth(PanelShearNominalStregth);
-            return PanelShearDesignStregth;
+            return m_designCode.CrossSectionDesignShearStregth(PanelShearNominalStregth);
 
         }
         private double StiffenedColumnWebPanelShearRersistance()
@@ -102,8 +100,7 @@ namespace ISConnectionDesign.IS800_07.Design.ColumnPanelZone
             // thickness of 20 mm, while one plate gives 10 mm.
             double tePlate = (m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.BothSide ? 2 : 1) * m_supplementaryWebPlatesDesigner.Thickness;
             double PanelShearNominalStregth = m_designCode.StiffenedNominalPanelZoneShearResistance(GetShearArea(), m_supplementaryWebPlatesDesigner.DesignWidth, tePlate, GetColumnFyw());
-            double PanelShearDesignStregth = m_designCode.CrossSectionDesignShearStregth(PanelShearNominalStregth);
-            return PanelShearDesignStregth;
+            return m_designCode.CrossSectionDesignShearStregth(PanelShearNominalStregth);
         }
         private double GetBeta()
         {

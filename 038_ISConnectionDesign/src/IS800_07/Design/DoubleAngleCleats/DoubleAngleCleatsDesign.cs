@@ -886,24 +886,21 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       // An edge distance of double.MaxValue keeps the end distance term from limiting kb for the
       // support, leaving spacing and strength to govern.
       var kb = m_designCode.BoltBearingKbFactor( m_supportBolts.Grade, double.MaxValue, m_supportBolts.Diameter, m_support.HoleType, m_support.SlotDirection, m_supportBolts.LongitudinalSpacing, GetSupportFu() );
-      var value = m_designCode.BoltNominalBearingCapacity( kb, m_supportBolts.Diameter, GetSupportConnectedThickness(), GetSupportFu() );
-      return value;
+      return m_designCode.BoltNominalBearingCapacity( kb, m_supportBolts.Diameter, GetSupportConnectedThickness(), GetSupportFu() );
     }
 
     double GetSingleBoltBeamWebVerticalBearingCapacity()
     {
       var dia = m_designCode.BoltHoleDimension( m_beamBolts.Diameter, m_beam.HoleType, true, m_beam.SlotDirection );
       var kb = m_designCode.BoltBearingKbFactor( m_beamBolts.Grade, m_beam.VerticalEdgeDistance, m_beamBolts.Diameter, m_beam.HoleType, m_beam.SlotDirection, m_beamBolts.LongitudinalSpacing, GetBeamFu() );
-      var value = m_designCode.BoltNominalBearingCapacity( kb, m_beamBolts.Diameter, GetConnectedInterfaceThickness(), GetBeamFu() );
-      return value;
+      return m_designCode.BoltNominalBearingCapacity( kb, m_beamBolts.Diameter, GetConnectedInterfaceThickness(), GetBeamFu() );
     }
 
     double GetSingleBoltBeamWebHorizontalBearingCapacity()
     {
       var dia = m_designCode.BoltHoleDimension( m_beamBolts.Diameter, m_beam.HoleType, false, m_beam.SlotDirection );
       var kb = m_designCode.BoltBearingKbFactor( m_beamBolts.Grade, GetBeamHorizontalEdgeDistance(), m_beamBolts.Diameter, m_beam.HoleType, m_beam.SlotDirection, m_beamBolts.LongitudinalSpacing, GetBeamFu() );
-      var value = m_designCode.BoltNominalBearingCapacity( kb, m_beamBolts.Diameter, GetConnectedInterfaceThickness(), GetBeamFu() );
-      return value;
+      return m_designCode.BoltNominalBearingCapacity( kb, m_beamBolts.Diameter, GetConnectedInterfaceThickness(), GetBeamFu() );
     }
 
     /// <summary>
@@ -1299,8 +1296,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       // The tension is split evenly between the angles.
       var tensForce = GetTensionForce() / nAngles;
       var distanceToHalfRadious = GetDistanceFromBoltColumnToHalfRadius();
-      var value = m_designCode.PlateYieldingMomentDueToPrying( tensForce, distanceToHalfRadious );
-      return value;
+      return m_designCode.PlateYieldingMomentDueToPrying( tensForce, distanceToHalfRadious );
     }
 
     double GetBoltTensionDueToPrying()
@@ -1520,8 +1516,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
       if( BeamHasDoubleNotch() )
       {
-        var shearWithMoment = m_designCode.MomentResistanceAtDoubleNotchedBeam( shear, shearRes, GetBeamFy(), GetConnectedInterfaceThickness(), m_beam.Depth, m_notch.dnt, m_notch.dnb );
-        return shearWithMoment;
+        return m_designCode.MomentResistanceAtDoubleNotchedBeam( shear, shearRes, GetBeamFy(), GetConnectedInterfaceThickness(), m_beam.Depth, m_notch.dnt, m_notch.dnb );
       }
 
       double elasticModulus;
@@ -1551,8 +1546,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         var ag = GetBeamShearGrossSection();
         var shearRes = m_designCode.ShearResistanceAtDoubleNotch( ag, GetBeamFy() );
 
-        var notchedBeamMomentResistance = m_designCode.MomentResistanceAtDoubleNotchedBeam( GetDesignShear(), shearRes, GetBeamFy(), GetConnectedInterfaceThickness(), m_beam.Depth, m_notch.dnt, m_notch.dnb );
-        return notchedBeamMomentResistance;
+        return m_designCode.MomentResistanceAtDoubleNotchedBeam( GetDesignShear(), shearRes, GetBeamFy(), GetConnectedInterfaceThickness(), m_beam.Depth, m_notch.dnt, m_notch.dnb );
       }
       else
       {
@@ -1781,8 +1775,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       atg = m_designCode.PlateAtgTension( GetAngleThickness(), m_beamBoltRows, m_beamBolts.LongitudinalSpacing, m_cleatAngles.BeamSideLeH );
       var blockTearingPath2 = GetSimpleBlockTearingTensionCapacity( GetAngleFy(), GetAngleFu(), avg, atn, avn, atg );
 
-      var resValue = Math.Min( blockTearingPath1, blockTearingPath2 );
-      return resValue;
+      return Math.Min( blockTearingPath1, blockTearingPath2 );
     }
 
     double? GetBeamWebBlockTearingTensionCapacity()
@@ -1803,8 +1796,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         avn = m_designCode.PlateBlockShearAvnTensionCaseII( m_beamBolts.Columns, GetConnectedInterfaceThickness(), GetBeamHorizontalEdgeDistance(), m_beamBolts.TransverseSpacing, GetBeamWebBoltHoleSize() );
         atg = m_designCode.PlateAtgTension( GetConnectedInterfaceThickness(), m_beamBoltRows, m_beamBolts.LongitudinalSpacing, GetBeamHorizontalEdgeDistance() );
         var blockTearingPath2 = GetSimpleBlockTearingTensionCapacity( GetBeamFy(), GetBeamFu(), avg, atn, avn, atg );
-        var resValue2 = Math.Min( blockTearingPath1, blockTearingPath2 );
-        return resValue2;
+        return Math.Min( blockTearingPath1, blockTearingPath2 );
       }
       else
         return blockTearingPath1;

@@ -203,8 +203,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
 			// Example: a 300 flange, 200 angle, 40 bolt edge distance and 10 eccentricity give 150
 			// - 100 + 40 - 10 = 80.
-			double result = halfColumnWidth - halfAngleLength + distToBolt - supportOffset;
-			return result;
+			return halfColumnWidth - halfAngleLength + distToBolt - supportOffset;
 		}
 
 		/// <summary>
