@@ -36,8 +36,8 @@ namespace AISCConnectionDesignVM.Connections
 					// to ID 38; only the list and its visibility are declared in this file.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)0, AISCStrings.DROPDOWN_JOA_00000082),
-						new DisplayedKeyValuePair<int>((int)1, AISCStrings.DROPDOWN_JOA_00000083)
+						new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000082),
+						new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000083)
 					};
 				}
 			}

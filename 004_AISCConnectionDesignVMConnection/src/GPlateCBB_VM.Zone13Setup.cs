@@ -156,7 +156,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			/// OrderIndex sets the editor order of this zone's fields, from 0 here to 13 for
 			/// URColCnx_SP_a. A new field needs an index that fits into this sequence.
 			/// </summary>
-			[Property(344, "LABEL_SCR_0000017A", typeof(AISCStrings), OrderIndex = (int)0, Html = "CnxType", IsLeading = false)]
+			[Property(344, "LABEL_SCR_0000017A", typeof(AISCStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
 			public int URColCnx_ClipType
 			{
 				// Convert.ToInt32 exposes the enum's underlying number, which must match the keys
@@ -188,7 +188,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 				// IsAnyDataActive reads that same state.
 				get { return ((IConnection)mConnection).IsActive(344); }
 			}
-			[Property(345, "LABEL_SCR_0000017B", typeof(AISCStrings), OrderIndex = (int)1, Html = "Setback", IsLeading = false)]
+			[Property(345, "LABEL_SCR_0000017B", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
 			[QuantitySpecifications("1.5 in")]
 			public Quantity URBrace_GussetPlate_sC
 			{
@@ -204,7 +204,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURBrace_GussetPlate_sC {
 				get { return ((IConnection)mConnection).IsActive(345); }
 			}
-			[Property(346, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = (int)2, Html = "Single_plate", IsLeading = false)]
+			[Property(346, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("0.25 in")]
 			public Quantity URColCnx_SP_tp
 			{
@@ -224,7 +224,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			/// This holds the material name as a string. It must be a name offered by the
 			/// steel-only material list, which has the same id, 347.
 			/// </summary>
-			[Property(347, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = (int)3, Html = "Material", IsLeading = false)]
+			[Property(347, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
 			public string URColCnx_SP_Material
 			{
 				get { return mConnection.URColCnx_SP_Material; }
@@ -243,7 +243,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			/// This holds the bolt name as a string. Its choices come from the bolt list with the
 			/// same id, 348.
 			/// </summary>
-			[Property(348, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = (int)4, Html = "Bolt", IsLeading = false)]
+			[Property(348, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
 			public string URColCnx_SP_BP_bolts_bolt
 			{
 				get { return mConnection.URColCnx_SP_BP_bolts_bolt; }
@@ -258,7 +258,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_bolts_bolt {
 				get { return ((IConnection)mConnection).IsActive(348); }
 			}
-			[Property(349, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = (int)5, Html = "HoleSlotAllCodes", IsLeading = false)]
+			[Property(349, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int URColCnx_SP_BP_bolts_bolt_HT
 			{
 				// The value is exposed as the numeric HoleTypes, to match the keys 0 to 3 of
@@ -278,7 +278,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_bolts_bolt_HT {
 				get { return ((IConnection)mConnection).IsActive(349); }
 			}
-			[Property(350, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = (int)6, Html = "HoleSlotAllCodes", IsLeading = false)]
+			[Property(350, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int URColCnx_SP_BP_bolts_bolt_VertSlot
 			{
 				// The value is exposed as the numeric SlotDirection. The list offers only 0 and 1.
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			/// The bolt row count is passed through unchanged. This view model applies no lower
 			/// bound, so zero and negative counts reach the connection.
 			/// </summary>
-			[Property(351, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = (int)7, Html = "Single_plate", IsLeading = false)]
+			[Property(351, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 7, Html = "Single_plate", IsLeading = false)]
 			public int URColCnx_SP_BP_bolts_nrow
 			{
 				get { return mConnection.URColCnx_SP_BP_bolts_nrow; }
@@ -318,7 +318,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			/// <summary>
 			/// The bolt column count is likewise passed through without bounds.
 			/// </summary>
-			[Property(352, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = (int)8, Html = "Single_plate", IsLeading = false)]
+			[Property(352, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 8, Html = "Single_plate", IsLeading = false)]
 			public int URColCnx_SP_BP_bolts_ncol
 			{
 				get { return mConnection.URColCnx_SP_BP_bolts_ncol; }
@@ -333,7 +333,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_bolts_ncol {
 				get { return ((IConnection)mConnection).IsActive(352); }
 			}
-			[Property(353, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = (int)9, Html = "Single_plate", IsLeading = false)]
+			[Property(353, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 9, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
 			public Quantity URColCnx_SP_BP_bolts_spaH
 			{
@@ -349,7 +349,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_bolts_spaH {
 				get { return ((IConnection)mConnection).IsActive(353); }
 			}
-			[Property(354, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = (int)10, Html = "Single_plate", IsLeading = false)]
+			[Property(354, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 10, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
 			public Quantity URColCnx_SP_BP_bolts_spaV
 			{
@@ -365,7 +365,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_bolts_spaV {
 				get { return ((IConnection)mConnection).IsActive(354); }
 			}
-			[Property(355, "LABEL_SCR_00000084", typeof(AISCStrings), OrderIndex = (int)11, Html = "Single_plate", IsLeading = false)]
+			[Property(355, "LABEL_SCR_00000084", typeof(AISCStrings), OrderIndex = 11, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("2.0 in")]
 			public Quantity URColCnx_SP_BP_Lev
 			{
@@ -381,7 +381,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_Lev {
 				get { return ((IConnection)mConnection).IsActive(355); }
 			}
-			[Property(356, "LABEL_SCR_00000085", typeof(AISCStrings), OrderIndex = (int)12, Html = "Single_plate", IsLeading = false)]
+			[Property(356, "LABEL_SCR_00000085", typeof(AISCStrings), OrderIndex = 12, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("2.0 in")]
 			public Quantity URColCnx_SP_BP_Leh
 			{
@@ -397,7 +397,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_SP_BP_Leh {
 				get { return ((IConnection)mConnection).IsActive(356); }
 			}
-			[Property(357, "LABEL_SCR_0000017C", typeof(AISCStrings), OrderIndex = (int)13, Html = "Single_plate", IsLeading = false)]
+			[Property(357, "LABEL_SCR_0000017C", typeof(AISCStrings), OrderIndex = 13, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
 			public Quantity URColCnx_SP_a
 			{

@@ -58,7 +58,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The id passed to IsActive must be the same id used in the Property and
                 // PropertyVisible attributes, 115. A mismatch would tie this field's visibility to
                 // another field's state.
-                get { return mConnection.IsActive((int)115); }
+                get { return mConnection.IsActive(115); }
             }
 
             /// <summary>
@@ -84,7 +84,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(116)]
             public bool IsVisibleURBrace_Splice_Bolts_ncol
             {
-                get { return mConnection.IsActive((int)116); }
+                get { return mConnection.IsActive(116); }
             }
 
             /// <summary>
@@ -107,7 +107,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(117)]
             public bool IsVisibleURBrace_Splice_Bolts_nrow
             {
-                get { return mConnection.IsActive((int)117); }
+                get { return mConnection.IsActive(117); }
             }
 
             /// <summary>
@@ -133,7 +133,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(118)]
             public bool IsVisibleURBrace_Splice_Bolts_spaH
             {
-                get { return mConnection.IsActive((int)118); }
+                get { return mConnection.IsActive(118); }
             }
 
             /// <summary>
@@ -157,7 +157,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(119)]
             public bool IsVisibleURBrace_Splice_Bolts_spaV
             {
-                get { return mConnection.IsActive((int)119); }
+                get { return mConnection.IsActive(119); }
             }
 
             /// <summary>
@@ -181,7 +181,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(120)]
             public bool IsVisibleURBrace_Splice_Leh
             {
-                get { return mConnection.IsActive((int)120); }
+                get { return mConnection.IsActive(120); }
             }
 
             /// <summary>
@@ -205,7 +205,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(121)]
             public bool IsVisibleURBrace_Splice_Lev
             {
-                get { return mConnection.IsActive((int)121); }
+                get { return mConnection.IsActive(121); }
             }
 
             /// <summary>
@@ -229,7 +229,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(122)]
             public bool IsVisibleURBrace_Splice_t
             {
-                get { return mConnection.IsActive((int)122); }
+                get { return mConnection.IsActive(122); }
             }
 
             /// <summary>
@@ -254,7 +254,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(123)]
             public bool IsVisibleURBrace_Splice_Double
             {
-                get { return mConnection.IsActive((int)123); }
+                get { return mConnection.IsActive(123); }
             }
 
             /// <summary>
@@ -279,7 +279,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(124)]
             public bool IsVisibleURBrace_Splice_Ecc
             {
-                get { return mConnection.IsActive((int)124); }
+                get { return mConnection.IsActive(124); }
             }
         }
 

@@ -365,11 +365,11 @@ namespace AISCConnectionDesignVM.Connections
                     // The keys must match the underlying values of BraceRotationAngle, because the
                     // setter casts the selected key directly. A new array is built on each read.
                     return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)0, AISCStrings.DROPDOWN_JOA_0000006E),
-                        new DisplayedKeyValuePair<int>((int)1, AISCStrings.DROPDOWN_JOA_0000006F),
-                        new DisplayedKeyValuePair<int>((int)2, AISCStrings.DROPDOWN_JOA_00000070),
-                        new DisplayedKeyValuePair<int>((int)3, AISCStrings.DROPDOWN_JOA_00000071),
-                        new DisplayedKeyValuePair<int>((int)4, AISCStrings.DROPDOWN_JOA_00000072),
+                    { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000006E),
+                        new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000006F),
+                        new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_00000070),
+                        new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_00000071),
+                        new DisplayedKeyValuePair<int>(4, AISCStrings.DROPDOWN_JOA_00000072),
                     };
                 }
             }
@@ -795,11 +795,11 @@ namespace AISCConnectionDesignVM.Connections
                     // The keys 0 to 4 must stay aligned with BraceRotationAngle, as in
                     // ULBrace_RotationList.
                     return new DisplayedKeyValuePair<int>[]
-                    { new DisplayedKeyValuePair<int>((int)0, AISCStrings.DROPDOWN_JOA_0000006E),
-                        new DisplayedKeyValuePair<int>((int)1, AISCStrings.DROPDOWN_JOA_0000006F),
-                        new DisplayedKeyValuePair<int>((int)2, AISCStrings.DROPDOWN_JOA_00000070),
-                        new DisplayedKeyValuePair<int>((int)3, AISCStrings.DROPDOWN_JOA_00000071),
-                        new DisplayedKeyValuePair<int>((int)4, AISCStrings.DROPDOWN_JOA_00000072),
+                    { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000006E),
+                        new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000006F),
+                        new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_00000070),
+                        new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_00000071),
+                        new DisplayedKeyValuePair<int>(4, AISCStrings.DROPDOWN_JOA_00000072),
                     };
                 }
             }
