@@ -59,10 +59,7 @@ namespace AISCConnectionDesignVM.Connections
 
                     // A new array is returned on every read, so the editor never shares one
                     // instance between calls.
-                    var SourceList = SourceListAll.ToArray();
-
-
-                    return SourceList;
+                    return SourceListAll.ToArray();
                 }
             }
 
