@@ -529,7 +529,7 @@ public partial class GPlateCBB_VM : IConnectionViewModel
 		/// This shares its label key with the end weld setting, so both appear with the same
 		/// caption.
 		/// </summary>
-		[Property(448, "LABEL_SCR_0000005D", typeof(ENStrings), OrderIndex = 35, Html = "TieRodBrace", IsLeading = false)]
+		[Property((int)PropId.LRBrace_DC_TieRod_Weld, "LABEL_SCR_0000005D", typeof(ENStrings), OrderIndex = 35, Html = "TieRodBrace", IsLeading = false)]
 		public string LRBrace_DC_TieRod_Weld {
 			get { return mConnection.LRBrace_DC_TieRod_Weld; }
 			set {

@@ -18,10 +18,10 @@ namespace ENConnectionDesignVM.Connections
             /// Each visibility property shares its id with the PropertyAttribute it controls; the
             /// setting is hidden whenever the connection reports that id as inactive.
             /// </summary>
-            [PropertyVisible(478)]
+            [PropertyVisible((int)PropId.LRBrace_Splice_Bolts_bolt_HT)]
             public bool IsVisibleLRBrace_Splice_Bolts_bolt_HT
             {
-                get { return mConnection.IsActive(478); }
+                get { return mConnection.IsActive((int)PropId.LRBrace_Splice_Bolts_bolt_HT); }
             }
             [PropertyAttribute(479, "LABEL_SCR_0000012B", typeof(ENStrings), OrderIndex = 66, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBrace_Splice_Bolts_bolt_VertSlot

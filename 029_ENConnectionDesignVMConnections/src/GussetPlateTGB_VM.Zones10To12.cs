@@ -44,7 +44,7 @@ namespace ENConnectionDesignVM.Connections
                 get { return this.mConnection.IsActive(118); }
             }
 
-            [Property(119, "LABEL_SCR_00000155", typeof(ENConnectionDesign.LanguageStrings.ENStrings),
+            [Property((int)GussetPlateTGBItems.UChordCnx_DW_BP_welds_Weld, "LABEL_SCR_00000155", typeof(ENConnectionDesign.LanguageStrings.ENStrings),
                        OrderIndex = 5, Html = "FilletWeldEN", IsLeading = false)]
             public string UChordCnx_DW_BP_welds_Weld
             {
@@ -58,10 +58,10 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(119)]
+            [PropertyVisible((int)GussetPlateTGBItems.UChordCnx_DW_BP_welds_Weld)]
             public bool IsVisibleUChordCnx_DW_BP_welds_Weld
             {
-                get { return this.mConnection.IsActive(119); }
+                get { return this.mConnection.IsActive((int)GussetPlateTGBItems.UChordCnx_DW_BP_welds_Weld); }
             }
 
             [Property(120, "LABEL_SCR_0000005E", typeof(ENConnectionDesign.LanguageStrings.ENStrings),
