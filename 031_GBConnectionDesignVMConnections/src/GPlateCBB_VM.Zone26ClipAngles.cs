@@ -53,7 +53,7 @@ namespace GBConnectionDesignVM.Connections
             /// Weld settings store a plain string that is passed through unchanged. This view model
             /// offers no dropdown and does no checking for it.
             /// </summary>
-            [PropertyAttribute(799, "LABEL_RCL_000000B6", typeof(LanguageStrings.GBStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_SP_SP_welds_WeldIndex, "LABEL_RCL_000000B6", typeof(LanguageStrings.GBStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
             public string	LRBeamCnx_SP_SP_welds_Weld
             {
                 get { return mConnection.LRBeamCnx_SP_SP_welds_Weld; }
@@ -70,7 +70,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(799)]
             public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld
             {
-                get { return mConnection.IsActive(799); }
+                get { return mConnection.IsActive(LRBeamCnx_SP_SP_welds_WeldIndex); }
             }
 
             /// <summary>
@@ -123,7 +123,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return mConnection.IsActive(801); }
             }
 
-            [PropertyAttribute(802, "LABEL_RCL_000000B6", typeof(LanguageStrings.GBStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_DW_BP_welds_WeldIndex, "LABEL_RCL_000000B6", typeof(LanguageStrings.GBStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
             public string	LRBeamCnx_DW_BP_welds_Weld
             {
                 get { return mConnection.LRBeamCnx_DW_BP_welds_Weld; }
@@ -140,7 +140,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(802)]
             public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld
             {
-                get { return mConnection.IsActive(802); }
+                get { return mConnection.IsActive(LRBeamCnx_DW_BP_welds_WeldIndex); }
             }
 
             [PropertyAttribute(803, "LABEL_RCL_000001FF", typeof(LanguageStrings.GBStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
@@ -163,7 +163,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return mConnection.IsActive(803); }
             }
 
-            [PropertyAttribute(804, "LABEL_RCL_00000057", typeof(LanguageStrings.GBStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_CA_AngleIndex, "LABEL_RCL_00000057", typeof(LanguageStrings.GBStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
             public string	LRBeamCnx_CA_Angle
             {
                 get { return mConnection.LRBeamCnx_CA_Angle; }
@@ -180,10 +180,10 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(804)]
             public bool IsVisibleLRBeamCnx_CA_Angle
             {
-                get { return mConnection.IsActive(804); }
+                get { return mConnection.IsActive(LRBeamCnx_CA_AngleIndex); }
             }
 
-            [PropertyAttribute(805, "LABEL_RCL_0000001F", typeof(LanguageStrings.GBStrings), OrderIndex = 20, Html = "Material", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_CA_MaterialIndex, "LABEL_RCL_0000001F", typeof(LanguageStrings.GBStrings), OrderIndex = 20, Html = "Material", IsLeading = false)]
             public string	LRBeamCnx_CA_Material
             {
                 get { return mConnection.LRBeamCnx_CA_Material; }
@@ -200,7 +200,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(805)]
             public bool IsVisibleLRBeamCnx_CA_Material
             {
-                get { return mConnection.IsActive(805); }
+                get { return mConnection.IsActive(LRBeamCnx_CA_MaterialIndex); }
             }
 
             /// <summary>
@@ -317,7 +317,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return mConnection.IsActive(809); }
             }
 
-            [PropertyAttribute(810, "LABEL_RCL_0000005D", typeof(LanguageStrings.GBStrings), OrderIndex = 25, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_CA_SP_bolts_boltIndex, "LABEL_RCL_0000005D", typeof(LanguageStrings.GBStrings), OrderIndex = 25, Html = "Bolt", IsLeading = false)]
             public string	LRBeamCnx_CA_SP_bolts_bolt
             {
                 get { return mConnection.LRBeamCnx_CA_SP_bolts_bolt; }
@@ -334,7 +334,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(810)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt
             {
-                get { return mConnection.IsActive(810); }
+                get { return mConnection.IsActive(LRBeamCnx_CA_SP_bolts_boltIndex); }
             }
 
             /// <summary>
@@ -561,7 +561,7 @@ namespace GBConnectionDesignVM.Connections
             /// These weld settings belong to the clip angle on the SP side. The label key differs
             /// from the plate weld at id 799, but the FilletWeld group is the same.
             /// </summary>
-            [PropertyAttribute(819, "LABEL_RCL_000001F2", typeof(LanguageStrings.GBStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_CA_SP_welds_WeldIndex, "LABEL_RCL_000001F2", typeof(LanguageStrings.GBStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
             public string	LRBeamCnx_CA_SP_welds_Weld
             {
                 get { return mConnection.LRBeamCnx_CA_SP_welds_Weld; }
@@ -578,7 +578,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(819)]
             public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld
             {
-                get { return mConnection.IsActive(819); }
+                get { return mConnection.IsActive(LRBeamCnx_CA_SP_welds_WeldIndex); }
             }
 
             [PropertyAttribute(820, "LABEL_RCL_000001FC", typeof(LanguageStrings.GBStrings), OrderIndex = 35, Html = "FilletWeld", IsLeading = false)]
@@ -643,7 +643,7 @@ namespace GBConnectionDesignVM.Connections
             /// The clip angle's BP-side bolt settings repeat the SP-side set, using pelrimex 822 and
             /// above and the same label keys. Each copy has to be edited on its own.
             /// </summary>
-            [PropertyAttribute(822, "LABEL_RCL_0000005D", typeof(LanguageStrings.GBStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute(LRBeamCnx_CA_BP_bolts_boltIndex, "LABEL_RCL_0000005D", typeof(LanguageStrings.GBStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
             public string	LRBeamCnx_CA_BP_bolts_bolt
             {
                 get { return mConnection.LRBeamCnx_CA_BP_bolts_bolt; }
@@ -660,7 +660,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisibleAttribute(822)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt
             {
-                get { return mConnection.IsActive(822); }
+                get { return mConnection.IsActive(LRBeamCnx_CA_BP_bolts_boltIndex); }
             }
 
             /// <summary>

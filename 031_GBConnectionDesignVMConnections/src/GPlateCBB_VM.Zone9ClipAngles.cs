@@ -22,17 +22,17 @@ namespace GBConnectionDesignVM.Connections
             /// PropertyVisible and PropertyValues by id. OrderIndex alone sets the display order
             /// within the zone.
             /// </summary>
-            [PropertyVisible(109)]
+            [PropertyVisible((int)EItemId.RColCnx_SP_a)]
             public bool IsVisibleRColCnx_SP_a
             {
                 // mConnection is cast to IConnection to reach IsActive. The result depends
                 // entirely on the connection's state for the given id.
-                get { return ((IConnection)mConnection).IsActive(109); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_SP_a); }
             }
 
             //---------------------EXPOSING EDITABLE PROPERTIES-------------------
 
-            [Property(110, "LABEL_RCL_000001B5", typeof(GBStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
+            [Property((int)EItemId.RColCnx_SP_SP_welds_Weld, "LABEL_RCL_000001B5", typeof(GBStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
             public string RColCnx_SP_SP_welds_Weld
             {
                 get
@@ -53,10 +53,10 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(110)]
+            [PropertyVisible((int)EItemId.RColCnx_SP_SP_welds_Weld)]
             public bool IsVisibleRColCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(110); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_SP_SP_welds_Weld); }
             }
 
             [Property(111, "LABEL_RCL_000001FC", typeof(GBStrings), OrderIndex = 15, Html = "FilletWeld", IsLeading = false)]
@@ -111,7 +111,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(112); }
             }
 
-            [Property(113, "LABEL_RCL_00000057", typeof(GBStrings), OrderIndex = 17, Html = "AnglesG", IsLeading = false)]
+            [Property((int)EItemId.RColCnx_CA_Angle, "LABEL_RCL_00000057", typeof(GBStrings), OrderIndex = 17, Html = "AnglesG", IsLeading = false)]
             public string RColCnx_CA_Angle
             {
                 get
@@ -127,13 +127,13 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(113)]
+            [PropertyVisible((int)EItemId.RColCnx_CA_Angle)]
             public bool IsVisibleRColCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(113); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_Angle); }
             }
 
-            [Property(114, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 18, Html = "Material", IsLeading = false)]
+            [Property((int)EItemId.RColCnx_CA_Material, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 18, Html = "Material", IsLeading = false)]
             public string RColCnx_CA_Material
             {
                 get
@@ -149,10 +149,10 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(114)]
+            [PropertyVisible((int)EItemId.RColCnx_CA_Material)]
             public bool IsVisibleRColCnx_CA_Material
             {
-                get { return ((IConnection)mConnection).IsActive(114); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_Material); }
             }
 
             [Property(115, "LABEL_RCL_000001B8", typeof(GBStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
@@ -280,7 +280,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(118); }
             }
 
-            [Property(119, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
+            [Property((int)EItemId.RColCnx_CA_SP_bolts_bolt, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
             public string RColCnx_CA_SP_bolts_bolt
             {
                 get
@@ -296,10 +296,10 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(119)]
+            [PropertyVisible((int)EItemId.RColCnx_CA_SP_bolts_bolt)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(119); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_SP_bolts_bolt); }
             }
 
             [Property(120, "LABEL_RCL_000001A2", typeof(GBStrings), OrderIndex = 24, Html = "HTSlot", IsLeading = false)]
@@ -534,7 +534,7 @@ namespace GBConnectionDesignVM.Connections
             /// The weld entries for the CA plate use the same labels as the SP ones at pelrimex 110 and
             /// 111. They differ only in id and OrderIndex.
             /// </summary>
-            [Property(128, "LABEL_RCL_000001B5", typeof(GBStrings), OrderIndex = 32, Html = "FilletWeld", IsLeading = false)]
+            [Property((int)EItemId.RColCnx_CA_SP_welds_Weld, "LABEL_RCL_000001B5", typeof(GBStrings), OrderIndex = 32, Html = "FilletWeld", IsLeading = false)]
             public string RColCnx_CA_SP_welds_Weld
             {
                 get
@@ -550,10 +550,10 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(128)]
+            [PropertyVisible((int)EItemId.RColCnx_CA_SP_welds_Weld)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(128); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_SP_welds_Weld); }
             }
 
             [Property(129, "LABEL_RCL_000001FC", typeof(GBStrings), OrderIndex = 33, Html = "FilletWeld", IsLeading = false)]
@@ -617,7 +617,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(130); }
             }
 
-            [Property(131, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 35, Html = "Bolt", IsLeading = false)]
+            [Property((int)EItemId.RColCnx_CA_BP_bolts_bolt, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 35, Html = "Bolt", IsLeading = false)]
             public string RColCnx_CA_BP_bolts_bolt
             {
                 get
@@ -633,10 +633,10 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(131)]
+            [PropertyVisible((int)EItemId.RColCnx_CA_BP_bolts_bolt)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(131); }
+                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_BP_bolts_bolt); }
             }
 
             [Property(132, "LABEL_RCL_000001A2", typeof(GBStrings), OrderIndex = 36, Html = "HTSlot", IsLeading = false)]

@@ -129,7 +129,7 @@ namespace GBConnectionDesignVM.Connections
 			/// The weld is stored as a catalogue name string. This zone offers no article list for
 			/// it; the weld list factories are set up in Zone10.
 			/// </summary>
-			[PropertyAttribute(140, "LABEL_RCL_000001F2", typeof(GBStrings), OrderIndex = 44, Html = "FilletWeld", IsLeading = false)]
+			[PropertyAttribute((int)EItemId.RColCnx_CA_BP_welds_Weld, "LABEL_RCL_000001F2", typeof(GBStrings), OrderIndex = 44, Html = "FilletWeld", IsLeading = false)]
 			public string RColCnx_CA_BP_welds_Weld
 			{
 				get
@@ -149,12 +149,12 @@ namespace GBConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[PropertyVisible(140)]
+			[PropertyVisible((int)EItemId.RColCnx_CA_BP_welds_Weld)]
 			public bool IsVisibleRColCnx_CA_BP_welds_Weld
 			{
 				get
 				{
-					return this.mConnection.IsActive(140);
+					return this.mConnection.IsActive((int)EItemId.RColCnx_CA_BP_welds_Weld);
 				}
 			}
 

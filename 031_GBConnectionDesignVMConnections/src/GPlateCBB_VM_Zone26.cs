@@ -212,7 +212,7 @@ namespace GBConnectionDesignVM.Connections
             /// equality, which is case-sensitive, and a null assignment is passed through
             /// unchanged.
             /// </summary>
-            [Property(831, nameof(GBStrings.LABEL_RCL_000001BE), typeof(GBStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
+            [Property(LRBeamCnx_CA_BP_welds_WeldIndex, nameof(GBStrings.LABEL_RCL_000001BE), typeof(GBStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
             public string LRBeamCnx_CA_BP_welds_Weld
             {
                 get
@@ -227,12 +227,12 @@ namespace GBConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(831)]
+            [PropertyVisible(LRBeamCnx_CA_BP_welds_WeldIndex)]
             public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld
             {
                 get
                 {
-                    return mConnection.IsActive(831);
+                    return mConnection.IsActive(LRBeamCnx_CA_BP_welds_WeldIndex);
                 }
             }
             /// <summary>
