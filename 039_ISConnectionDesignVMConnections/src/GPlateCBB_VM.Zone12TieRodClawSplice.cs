@@ -656,7 +656,7 @@ namespace ISConnectionDesignVM.Connections
 			/// URBrace_Splice_Bolts_spaH shares LABEL_SER_000001D1 with URBrace_Claw_Bolts_spaV
 			/// (300), and is distinguished only by id 310 and OrderIndex 63.
 			/// </summary>
-			[Property(310, "LABEL_SER_000001D1", typeof(ISStrings), OrderIndex = 63, Html = "BoltGroupEN")]  
+			[Property((int)ISProperties.URBrace_Splice_Bolts_spaH, "LABEL_SER_000001D1", typeof(ISStrings), OrderIndex = 63, Html = "BoltGroupEN")]  
 			[QuantitySpecifications("70 mm")]
 			public Quantity URBrace_Splice_Bolts_spaH
 			{

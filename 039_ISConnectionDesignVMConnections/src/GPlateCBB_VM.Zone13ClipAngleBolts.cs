@@ -110,7 +110,7 @@ namespace ISConnectionDesignVM.Connections
       /// Weld and bolt choices are held as plain strings. Comparison is ordinal string equality, so
       /// a value that differs only in case or spacing counts as a change.
       /// </summary>
-      [Property(353, "LABEL_SER_000001E6", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 34)]
+      [Property((int)ISProperties.URColCnx_CA_SP_welds_Weld, "LABEL_SER_000001E6", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 34)]
       public string URColCnx_CA_SP_welds_Weld
       {
         get => mConnection.URColCnx_CA_SP_welds_Weld;
@@ -123,8 +123,8 @@ namespace ISConnectionDesignVM.Connections
         }
       }
 
-      [PropertyVisible(353)]
-      public bool IsVisibleURColCnx_CA_SP_welds_Weld => ((IConnection) mConnection).IsActive(353);
+      [PropertyVisible((int)ISProperties.URColCnx_CA_SP_welds_Weld)]
+      public bool IsVisibleURColCnx_CA_SP_welds_Weld => ((IConnection) mConnection).IsActive((int)ISProperties.URColCnx_CA_SP_welds_Weld);
 
       /// <summary>
       /// This weld size row and the one at id 366 share label LABEL_SER_00000039 and the 3.0 mm
@@ -359,7 +359,7 @@ namespace ISConnectionDesignVM.Connections
       [PropertyVisible(364)]
       public bool IsVisibleURColCnx_CA_BP_Lev => ((IConnection) mConnection).IsActive(364);
 
-      [Property(365, "LABEL_SER_000001E6", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 46)]
+      [Property((int)ISProperties.URColCnx_CA_BP_welds_Weld, "LABEL_SER_000001E6", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 46)]
       public string URColCnx_CA_BP_welds_Weld
       {
         get => mConnection.URColCnx_CA_BP_welds_Weld;
@@ -372,8 +372,8 @@ namespace ISConnectionDesignVM.Connections
         }
       }
 
-      [PropertyVisible(365)]
-      public bool IsVisibleURColCnx_CA_BP_welds_Weld => ((IConnection) mConnection).IsActive(365);
+      [PropertyVisible((int)ISProperties.URColCnx_CA_BP_welds_Weld)]
+      public bool IsVisibleURColCnx_CA_BP_welds_Weld => ((IConnection) mConnection).IsActive((int)ISProperties.URColCnx_CA_BP_welds_Weld);
 
       [Property(366, "LABEL_SER_00000039", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 47)]
       [QuantitySpecifications("3.0 mm")]

@@ -57,7 +57,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(321)]
             public bool IsVisibleURColCnx_SP_tp => ((IConnection)mConnection).IsActive(321);
 
-            [Property(322, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 3, Html = "MaterialIS", IsLeading = false)]
+            [Property((int)ISProperties.URColCnx_SP_Material, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 3, Html = "MaterialIS", IsLeading = false)]
             public string URColCnx_SP_Material
             {
                 get { return mConnection.URColCnx_SP_Material; }
@@ -68,8 +68,8 @@ namespace ISConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(322)]
-            public bool IsVisibleURColCnx_SP_Material => ((IConnection)mConnection).IsActive(322);
+            [PropertyVisible((int)ISProperties.URColCnx_SP_Material)]
+            public bool IsVisibleURColCnx_SP_Material => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_SP_Material);
 
             [Property(323, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 4, Html = "BoltsIS", IsLeading = false)]
             public string URColCnx_SP_BP_bolts_bolt
@@ -264,7 +264,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(332)]
             public bool IsVisibleURColCnx_SP_a => ((IConnection)mConnection).IsActive(332);
 
-            [Property(333, "LABEL_SER_000000C7", typeof(ISStrings), OrderIndex = 14, Html = "FilletWeldEN", IsLeading = false)]
+            [Property((int)ISProperties.URColCnx_SP_SP_welds_Weld, "LABEL_SER_000000C7", typeof(ISStrings), OrderIndex = 14, Html = "FilletWeldEN", IsLeading = false)]
             public string URColCnx_SP_SP_welds_Weld
             {
                 get { return mConnection.URColCnx_SP_SP_welds_Weld; }
@@ -275,8 +275,8 @@ namespace ISConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(333)]
-            public bool IsVisibleURColCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(333);
+            [PropertyVisible((int)ISProperties.URColCnx_SP_SP_welds_Weld)]
+            public bool IsVisibleURColCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_SP_SP_welds_Weld);
 
             [Property(334, "LABEL_SER_000001E5", typeof(ISStrings), OrderIndex = 15, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("3.0 mm")]
             public Quantity URColCnx_SP_SP_welds_Weld_Size
@@ -316,7 +316,7 @@ namespace ISConnectionDesignVM.Connections
             /// The direct welded fields use pelrimex 336 and 337; when the connection marks them active,
             /// the single-plate fields are expected to be hidden through their own pelrimex.
             /// </summary>
-            [Property(336, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17, Html = "FilletWeldEN", IsLeading = false)]
+            [Property((int)ISProperties.URColCnx_DW_BP_welds_Weld, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17, Html = "FilletWeldEN", IsLeading = false)]
             public string URColCnx_DW_BP_welds_Weld
             {
                 get { return mConnection.URColCnx_DW_BP_welds_Weld; }
@@ -327,8 +327,8 @@ namespace ISConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(336)]
-            public bool IsVisibleURColCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(336);
+            [PropertyVisible((int)ISProperties.URColCnx_DW_BP_welds_Weld)]
+            public bool IsVisibleURColCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_DW_BP_welds_Weld);
 
             [Property(337, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 18, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("3.0 mm")]
             public Quantity URColCnx_DW_BP_welds_Weld_Size
@@ -347,7 +347,7 @@ namespace ISConnectionDesignVM.Connections
             #endregion
 
             #region Single Plate Angled
-            [Property(338, "LABEL_SER_00000131", typeof(ISStrings), OrderIndex = 19, Html = "AnglesGussetInterfaces", IsLeading = false)]
+            [Property((int)ISProperties.URColCnx_CA_Angle, "LABEL_SER_00000131", typeof(ISStrings), OrderIndex = 19, Html = "AnglesGussetInterfaces", IsLeading = false)]
             public string URColCnx_CA_Angle
             {
                 get { return mConnection.URColCnx_CA_Angle; }
@@ -358,10 +358,10 @@ namespace ISConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(338)]
-            public bool IsVisibleURColCnx_CA_Angle => ((IConnection)mConnection).IsActive(338);
+            [PropertyVisible((int)ISProperties.URColCnx_CA_Angle)]
+            public bool IsVisibleURColCnx_CA_Angle => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_CA_Angle);
 
-            [Property(339, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20, Html = "MaterialIS", IsLeading = false)]
+            [Property((int)ISProperties.URColCnx_CA_Material, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20, Html = "MaterialIS", IsLeading = false)]
             public string URColCnx_CA_Material
             {
                 get { return mConnection.URColCnx_CA_Material; }
@@ -372,8 +372,8 @@ namespace ISConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(339)]
-            public bool IsVisibleURColCnx_CA_Material => ((IConnection)mConnection).IsActive(339);
+            [PropertyVisible((int)ISProperties.URColCnx_CA_Material)]
+            public bool IsVisibleURColCnx_CA_Material => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_CA_Material);
 
             /// <summary>
             /// Because this is a bool, the grid shows it as a check box; no value list is needed.

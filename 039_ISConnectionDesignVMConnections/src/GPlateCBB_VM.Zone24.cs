@@ -23,10 +23,10 @@ namespace ISConnectionDesignVM.Connections
             /// is true. The pelrimex in the two attributes must match, or the input will follow the
             /// wrong rule. Id 804 has only a visibility entry here.
             /// </summary>
-            [PropertyVisible(804)]
+            [PropertyVisible((int)View25.LRBrace_DC_TieRod_PlateThickness)]
             public bool IsVisibleLRBrace_DC_TieRod_PlateThickness
             {
-                get { return mConnection.IsActive(804); }
+                get { return mConnection.IsActive((int)View25.LRBrace_DC_TieRod_PlateThickness); }
             }
             #endregion
 

@@ -323,7 +323,7 @@ namespace ISConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyAttribute(776, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 7, Html = "MaterialIS", IsLeading = false)]
+			[PropertyAttribute((int)View25.LRBrace_DC_EndTeeConnectorMaterial, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 7, Html = "MaterialIS", IsLeading = false)]
 			public string LRBrace_DC_EndTeeConnectorMaterial
 			{
 				get

@@ -25,7 +25,7 @@ namespace ISConnectionDesignVM.Connections {
                 /// shows them. All three must keep the same id, or the dropdown loses its values or
                 /// its visibility rule.
                 /// </summary>
-                [PropertyValues(846)]
+                [PropertyValues((int)IGPlateCBB_Handles.LRColCnx_SP_BP_bolts_bolt_HT)]
                 public DisplayedKeyValuePair<int>[] LRColCnx_SP_BP_bolts_bolt_HTList {
                     // A new array is built on every read, so callers never share or change one
                     // list. The order of entries sets the dropdown order, and each key is the
@@ -46,9 +46,9 @@ namespace ISConnectionDesignVM.Connections {
                 /// The field shows only while the connection reports id 846 as active. Visibility
                 /// is asked of the model each time and never cached here.
                 /// </summary>
-                [PropertyVisible(846)]
+                [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_SP_BP_bolts_bolt_HT)]
                 public bool IsVisibleLRColCnx_SP_BP_bolts_bolt_HT {
-                    get { return mConnection.IsActive(846); }
+                    get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_SP_BP_bolts_bolt_HT); }
                 }
 
                 #endregion
@@ -341,7 +341,7 @@ namespace ISConnectionDesignVM.Connections {
                 /// The weld is held as a string. The string is compared with == for equality, and
                 /// null is passed on to the model unchanged.
                 /// </summary>
-                [PropertyAttribute(855, "LABEL_SER_000000C7", typeof(ISStrings), OrderIndex = 14,
+                [PropertyAttribute((int)IGPlateCBB_Handles.LRColCnx_SP_SP_welds_Weld, "LABEL_SER_000000C7", typeof(ISStrings), OrderIndex = 14,
                 Html = "FilletWeldEN", IsLeading = false)]
                 public string LRColCnx_SP_SP_welds_Weld {
                     // This reads the weld from the model.
@@ -361,9 +361,9 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The weld field shows only while id 855 is active.
                 /// </summary>
-                [PropertyVisible(855)]
+                [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_SP_SP_welds_Weld)]
                 public bool IsVisibleLRColCnx_SP_SP_welds_Weld {
-                    get { return mConnection.IsActive(855); }
+                    get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_SP_SP_welds_Weld); }
                 }
 
 
@@ -435,7 +435,7 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// This second weld writes the DW_BP weld, not the SP_SP weld at id 855.
                 /// </summary>
-                [PropertyAttribute(858, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17,
+                [PropertyAttribute((int)IGPlateCBB_Handles.LRColCnx_DW_BP_welds_Weld, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17,
                 Html = "FilletWeldEN", IsLeading = false)]
                 public string LRColCnx_DW_BP_welds_Weld {
                     // This reads the DW_BP weld from the model.
@@ -454,9 +454,9 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// This weld shows only while id 858 is active.
                 /// </summary>
-                [PropertyVisible(858)]
+                [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_DW_BP_welds_Weld)]
                 public bool IsVisibleLRColCnx_DW_BP_welds_Weld {
-                    get { return mConnection.IsActive(858); }
+                    get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_DW_BP_welds_Weld); }
                 }
 
 
@@ -497,7 +497,7 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The angle is held as a string and passed to the model unchanged.
                 /// </summary>
-                [PropertyAttribute(860, "LABEL_SER_00000131", typeof(ISStrings), OrderIndex = 19,
+                [PropertyAttribute((int)IGPlateCBB_Handles.LRColCnx_CA_Angle, "LABEL_SER_00000131", typeof(ISStrings), OrderIndex = 19,
                 Html = "AnglesGussetInterfaces", IsLeading = false)]
                 public string LRColCnx_CA_Angle {
                     // This reads the angle from the model.
@@ -516,9 +516,9 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The angle shows only while id 860 is active.
                 /// </summary>
-                [PropertyVisible(860)]
+                [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_CA_Angle)]
                 public bool IsVisibleLRColCnx_CA_Angle {
-                    get { return mConnection.IsActive(860); }
+                    get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_CA_Angle); }
                 }
 
 
@@ -529,7 +529,7 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The material is held as a string and passed to the model unchanged.
                 /// </summary>
-                [PropertyAttribute(861, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20,
+                [PropertyAttribute((int)IGPlateCBB_Handles.LRColCnx_CA_Material, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20,
                 Html = "MaterialIS", IsLeading = false)]
                 public string LRColCnx_CA_Material {
                     // This reads the material from the model.
@@ -548,9 +548,9 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The material shows only while id 861 is active.
                 /// </summary>
-                [PropertyVisible(861)]
+                [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_CA_Material)]
                 public bool IsVisibleLRColCnx_CA_Material {
-                    get { return mConnection.IsActive(861); }
+                    get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_CA_Material); }
                 }
                 #endregion
 
@@ -699,7 +699,7 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The bolt is held as a string and passed to the model unchanged.
                 /// </summary>
-                [PropertyAttribute(866, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 25,
+                [PropertyAttribute((int)IGPlateCBB_Handles.LRColCnx_CA_SP_bolts_bolt, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 25,
                 Html = "BoltsIS", IsLeading = false)]
                 public string LRColCnx_CA_SP_bolts_bolt {
                     // This reads the bolt from the model.
@@ -718,9 +718,9 @@ namespace ISConnectionDesignVM.Connections {
                 /// <summary>
                 /// The bolt shows only while id 866 is active.
                 /// </summary>
-                [PropertyVisible(866)]
+                [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_CA_SP_bolts_bolt)]
                 public bool IsVisibleLRColCnx_CA_SP_bolts_bolt {
-                    get { return mConnection.IsActive(866); }
+                    get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_CA_SP_bolts_bolt); }
                 }
                 #endregion
 

@@ -18,12 +18,12 @@ namespace ISConnectionDesignVM.Connections
 			/// The group header uses 936 while the weld size uses 937, so the header and field can
 			/// be shown or hidden separately.
 			/// </summary>
-			[PropertyVisible(936)]
+			[PropertyVisible((int)ConnectionProperty.LRBeamCnx_CA_BP_welds_Weld)]
 			public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld
 			{
 				get 
 				{ 
-					return mConnection.IsActive(936);
+					return mConnection.IsActive((int)ConnectionProperty.LRBeamCnx_CA_BP_welds_Weld);
 				}
 			}
 			

@@ -18,7 +18,7 @@ namespace ISConnectionDesignVM.Connections
             /// integer id in its attributes (here 120 to 145). A getter and its IsVisible partner
             /// must carry the same id, or the field shows or hides by the wrong rule.
             /// </summary>
-            [PropertyEditor.PropertyVisible(120)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_bolt)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt
             {
                 // Visibility is decided entirely by the connection's IsActive check for the
@@ -32,7 +32,7 @@ namespace ISConnectionDesignVM.Connections
             /// converts the enum to its number and the setter casts it back, so the dropdown keys
             /// in the matching list must equal the enum's numeric values.
             /// </summary>
-            [PropertyEditor.Property(121, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 36, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_HT, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 36, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RColCnx_CA_BP_bolts_bolt_HT
             {
                 get { return Convert.ToInt32(mConnection.RColCnx_CA_BP_bolts_bolt_HT); }
@@ -56,7 +56,7 @@ namespace ISConnectionDesignVM.Connections
             /// entries here without matching the enum would store a different hole type from the
             /// one the user picked.
             /// </summary>
-            [PropertyEditor.PropertyValues(121)]
+            [PropertyEditor.PropertyValues(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] RColCnx_CA_BP_bolts_bolt_HTList
             {
                 // A new array is built on every read. Callers get a fresh copy each time and
@@ -64,7 +64,7 @@ namespace ISConnectionDesignVM.Connections
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_0000003C), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_0000003D), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_0000003E), new DisplayedKeyValuePair<int>(3, ISStrings.DROPDOWN_SER_0000003F), }; }
             }
 
-            [PropertyEditor.PropertyVisible(121)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_HT)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt_HT
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_HT); }
@@ -74,7 +74,7 @@ namespace ISConnectionDesignVM.Connections
             /// Same id-based wiring as the hole type above, with the int cast to and from
             /// SlotDirection. The value list offers only keys 0 and 1.
             /// </summary>
-            [PropertyEditor.Property(122, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 37, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_VertSlot, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 37, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RColCnx_CA_BP_bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.RColCnx_CA_BP_bolts_bolt_VertSlot); }
@@ -87,7 +87,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyValues(122)]
+            [PropertyEditor.PropertyValues(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] RColCnx_CA_BP_bolts_bolt_VertSlotList
             {
                 // The keys 0 and 1 must stay equal to the SlotDirection numeric values, since the
@@ -95,7 +95,7 @@ namespace ISConnectionDesignVM.Connections
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_00000056), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_00000057), }; }
             }
 
-            [PropertyEditor.PropertyVisible(122)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_VertSlot)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt_VertSlot
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_bolts_bolt_VertSlot); }
@@ -106,7 +106,7 @@ namespace ISConnectionDesignVM.Connections
             /// made here, so zero or negative counts reach the connection unchanged, and any limits
             /// are left to the connection.
             /// </summary>
-            [PropertyEditor.Property(123, "LABEL_SER_000001A5", typeof(ISStrings), OrderIndex = 38, Html = "BoltGroupEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_bolts_nrow, "LABEL_SER_000001A5", typeof(ISStrings), OrderIndex = 38, Html = "BoltGroupEN", IsLeading = false)]
             public int RColCnx_CA_BP_bolts_nrow
             {
                 get { return mConnection.RColCnx_CA_BP_bolts_nrow; }
@@ -119,13 +119,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(123)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_nrow)]
             public bool IsVisibleRColCnx_CA_BP_bolts_nrow
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_bolts_nrow); }
             }
 
-            [PropertyEditor.Property(124, "LABEL_SER_000001A6", typeof(ISStrings), OrderIndex = 39, Html = "BoltGroupEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_bolts_ncol, "LABEL_SER_000001A6", typeof(ISStrings), OrderIndex = 39, Html = "BoltGroupEN", IsLeading = false)]
             public int RColCnx_CA_BP_bolts_ncol
             {
                 get { return mConnection.RColCnx_CA_BP_bolts_ncol; }
@@ -138,7 +138,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(124)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_ncol)]
             public bool IsVisibleRColCnx_CA_BP_bolts_ncol
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_bolts_ncol); }
@@ -149,7 +149,7 @@ namespace ISConnectionDesignVM.Connections
             /// this field, here 70.0 mm. The getter and setter themselves work on Quantity values
             /// with no unit conversion.
             /// </summary>
-            [PropertyEditor.Property(125, "LABEL_SER_000001A7", typeof(ISStrings), OrderIndex = 40, Html = "BoltGroupEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_bolts_spaH, "LABEL_SER_000001A7", typeof(ISStrings), OrderIndex = 40, Html = "BoltGroupEN", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Quantity RColCnx_CA_BP_bolts_spaH
             {
@@ -166,13 +166,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(125)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_spaH)]
             public bool IsVisibleRColCnx_CA_BP_bolts_spaH
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_bolts_spaH); }
             }
 
-            [PropertyEditor.Property(126, "LABEL_SER_000001A8", typeof(ISStrings), OrderIndex = 41, Html = "BoltGroupEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_bolts_spaV, "LABEL_SER_000001A8", typeof(ISStrings), OrderIndex = 41, Html = "BoltGroupEN", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Quantity RColCnx_CA_BP_bolts_spaV
             {
@@ -186,7 +186,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(126)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_bolts_spaV)]
             public bool IsVisibleRColCnx_CA_BP_bolts_spaV
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_bolts_spaV); }
@@ -196,7 +196,7 @@ namespace ISConnectionDesignVM.Connections
             /// The edge distances Leh and Lev share the 35.0 mm specification and the bolt-group
             /// help page with the spacings above. Their labels are separate strings.
             /// </summary>
-            [PropertyEditor.Property(127, "LABEL_SER_000001AC", typeof(ISStrings), OrderIndex = 42, Html = "BoltGroupEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_Leh, "LABEL_SER_000001AC", typeof(ISStrings), OrderIndex = 42, Html = "BoltGroupEN", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Quantity RColCnx_CA_BP_Leh
             {
@@ -210,13 +210,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(127)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_Leh)]
             public bool IsVisibleRColCnx_CA_BP_Leh
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_Leh); }
             }
 
-            [PropertyEditor.Property(128, "LABEL_SER_000001AA", typeof(ISStrings), OrderIndex = 43, Html = "BoltGroupEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_Lev, "LABEL_SER_000001AA", typeof(ISStrings), OrderIndex = 43, Html = "BoltGroupEN", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Quantity RColCnx_CA_BP_Lev
             {
@@ -230,7 +230,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(128)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_Lev)]
             public bool IsVisibleRColCnx_CA_BP_Lev
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_Lev); }
@@ -241,7 +241,7 @@ namespace ISConnectionDesignVM.Connections
             /// null string is stored as given, because the equality check treats it like any other
             /// value.
             /// </summary>
-            [PropertyEditor.Property(129, "LABEL_SER_000001AD", typeof(ISStrings), OrderIndex = 44, Html = "FilletWeldEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_welds_Weld, "LABEL_SER_000001AD", typeof(ISStrings), OrderIndex = 44, Html = "FilletWeldEN", IsLeading = false)]
             public string RColCnx_CA_BP_welds_Weld
             {
                 get { return mConnection.RColCnx_CA_BP_welds_Weld; }
@@ -254,7 +254,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(129)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_welds_Weld)]
             public bool IsVisibleRColCnx_CA_BP_welds_Weld
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_welds_Weld); }
@@ -264,7 +264,7 @@ namespace ISConnectionDesignVM.Connections
             /// The weld size specification is 3.0 mm, while the other weld sizes in this zone use
             /// 10 mm or 8 mm. Each field's specification is independent of the others.
             /// </summary>
-            [PropertyEditor.Property(130, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 45, Html = "FilletWeldEN", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_BP_welds_Weld_Size, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 45, Html = "FilletWeldEN", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
             public Quantity RColCnx_CA_BP_welds_Weld_Size
             {
@@ -278,7 +278,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(130)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_BP_welds_Weld_Size)]
             public bool IsVisibleRColCnx_CA_BP_welds_Weld_Size
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_BP_welds_Weld_Size); }
@@ -288,7 +288,7 @@ namespace ISConnectionDesignVM.Connections
             /// This field uses the LengthCnx help page instead of the bolt or weld pages used by
             /// its neighbours. The Html name only selects the help shown for the field.
             /// </summary>
-            [PropertyEditor.Property(131, "LABEL_SER_000001AE", typeof(ISStrings), OrderIndex = 46, Html = "LengthCnx", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RColCnx_CA_SP_L, "LABEL_SER_000001AE", typeof(ISStrings), OrderIndex = 46, Html = "LengthCnx", IsLeading = false)]
             [QuantitySpecifications("200.0 mm")]
             public Quantity RColCnx_CA_SP_L
             {
@@ -302,7 +302,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(131)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RColCnx_CA_SP_L)]
             public bool IsVisibleRColCnx_CA_SP_L
             {
                 get { return mConnection.IsActive(ISCnxProperties.RColCnx_CA_SP_L); }
@@ -313,7 +313,7 @@ namespace ISConnectionDesignVM.Connections
             /// covers every property, changing this type can switch which of the end-plate fields
             /// below are active and shown.
             /// </summary>
-            [PropertyEditor.Property(132, "LABEL_SER_00000081", typeof(ISStrings), OrderIndex = 47, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBEPlateType, "LABEL_SER_00000081", typeof(ISStrings), OrderIndex = 47, Html = "BEPGussetInterfaces", IsLeading = false)]
             public int RightColumnBEPlateType
             {
                 get { return Convert.ToInt32(mConnection.RightColumnBEPlateType); }
@@ -326,7 +326,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyValues(132)]
+            [PropertyEditor.PropertyValues(ISCnxProperties.RightColumnBEPlateType)]
             public DisplayedKeyValuePair<int>[] RightColumnBEPlateTypeList
             {
                 // The four keys 0 to 3 must match the ExtendedPlateConfiguration numeric values,
@@ -334,7 +334,7 @@ namespace ISConnectionDesignVM.Connections
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_00000038), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_00000080), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_00000069), new DisplayedKeyValuePair<int>(3, ISStrings.DROPDOWN_SER_0000003A), }; }
             }
 
-            [PropertyEditor.PropertyVisible(132)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBEPlateType)]
             public bool IsVisibleRightColumnBEPlateType
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBEPlateType); }
@@ -344,7 +344,7 @@ namespace ISConnectionDesignVM.Connections
             /// Material is stored as a string name, with no list of choices in this class. Any
             /// string the editor supplies is passed through.
             /// </summary>
-            [PropertyEditor.Property(133, "LABEL_SER_00000083", typeof(ISStrings), OrderIndex = 48, Html = "MaterialIS", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnEndplateMaterial, "LABEL_SER_00000083", typeof(ISStrings), OrderIndex = 48, Html = "MaterialIS", IsLeading = false)]
             public string RightColumnEndplateMaterial
             {
                 get { return mConnection.RightColumnEndplateMaterial; }
@@ -357,7 +357,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(133)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnEndplateMaterial)]
             public bool IsVisibleRightColumnEndplateMaterial
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnEndplateMaterial); }
@@ -367,7 +367,7 @@ namespace ISConnectionDesignVM.Connections
             /// The specifications here are written "20 mm" with no decimal, unlike the "70.0 mm"
             /// style above. Both forms appear in this zone and are passed through as given.
             /// </summary>
-            [PropertyEditor.Property(134, "LABEL_SER_00000082", typeof(ISStrings), OrderIndex = 49, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnTp, "LABEL_SER_00000082", typeof(ISStrings), OrderIndex = 49, Html = "BEPGussetInterfaces", IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Quantity RightColumnTp
             {
@@ -381,7 +381,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(134)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnTp)]
             public bool IsVisibleRightColumnTp
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnTp); }
@@ -391,7 +391,7 @@ namespace ISConnectionDesignVM.Connections
             /// This distance is only meaningful for some plate types. Its visibility follows
             /// IsActive, which is rechecked after the plate type changes.
             /// </summary>
-            [PropertyEditor.Property(135, "LABEL_SER_000000F7", typeof(ISStrings), OrderIndex = 50, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnFlushExtensionDistance, "LABEL_SER_000000F7", typeof(ISStrings), OrderIndex = 50, Html = "BEPGussetInterfaces", IsLeading = false)]
             [QuantitySpecifications("15 mm")]
             public Quantity RightColumnFlushExtensionDistance
             {
@@ -405,7 +405,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(135)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnFlushExtensionDistance)]
             public bool IsVisibleRightColumnFlushExtensionDistance
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnFlushExtensionDistance); }
@@ -415,7 +415,7 @@ namespace ISConnectionDesignVM.Connections
             /// The top and bottom flange weld types share one WeldTypeDraw list with keys 0 to 2.
             /// Both lists must change together if the enum changes.
             /// </summary>
-            [PropertyEditor.Property(136, "LABEL_SER_000001AF", typeof(ISStrings), OrderIndex = 51, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBeamTopFlangeWeldType, "LABEL_SER_000001AF", typeof(ISStrings), OrderIndex = 51, Html = "BEPGussetInterfaces", IsLeading = false)]
             public int RightColumnBeamTopFlangeWeldType
             {
                 get { return Convert.ToInt32(mConnection.RightColumnBeamTopFlangeWeldType); }
@@ -428,7 +428,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyValues(136)]
+            [PropertyEditor.PropertyValues(ISCnxProperties.RightColumnBeamTopFlangeWeldType)]
             public DisplayedKeyValuePair<int>[] RightColumnBeamTopFlangeWeldTypeList
             {
                 // Keys 0 to 2 are cast straight to WeldTypeDraw, so they must follow that enum's
@@ -436,7 +436,7 @@ namespace ISConnectionDesignVM.Connections
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_0000001E), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_0000001F), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_0000003B), }; }
             }
 
-            [PropertyEditor.PropertyVisible(136)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBeamTopFlangeWeldType)]
             public bool IsVisibleRightColumnBeamTopFlangeWeldType
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBeamTopFlangeWeldType); }
@@ -446,7 +446,7 @@ namespace ISConnectionDesignVM.Connections
             /// Each flange weld is described by three fields: a type, a designation string and a
             /// size. Each has its own IsActive key, so they may show independently.
             /// </summary>
-            [PropertyEditor.Property(137, "LABEL_SER_000001B0", typeof(ISStrings), OrderIndex = 52, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBeamTopFlangeWeld, "LABEL_SER_000001B0", typeof(ISStrings), OrderIndex = 52, Html = "BEPGussetInterfaces", IsLeading = false)]
             public string RightColumnBeamTopFlangeWeld
             {
                 get { return mConnection.RightColumnBeamTopFlangeWeld; }
@@ -459,13 +459,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(137)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBeamTopFlangeWeld)]
             public bool IsVisibleRightColumnBeamTopFlangeWeld
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBeamTopFlangeWeld); }
             }
 
-            [PropertyEditor.Property(138, "LABEL_SER_000001B1", typeof(ISStrings), OrderIndex = 53, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBeamTopFlangeWeldSize, "LABEL_SER_000001B1", typeof(ISStrings), OrderIndex = 53, Html = "BEPGussetInterfaces", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
             public Quantity RightColumnBeamTopFlangeWeldSize
             {
@@ -479,7 +479,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(138)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBeamTopFlangeWeldSize)]
             public bool IsVisibleRightColumnBeamTopFlangeWeldSize
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBeamTopFlangeWeldSize); }
@@ -489,7 +489,7 @@ namespace ISConnectionDesignVM.Connections
             /// This field mirrors the top flange weld type with its own connection property and id
             /// 139. An edit to one flange does not copy to the other.
             /// </summary>
-            [PropertyEditor.Property(139, "LABEL_SER_000001B2", typeof(ISStrings), OrderIndex = 54, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBeamBottomFlangeWeldType, "LABEL_SER_000001B2", typeof(ISStrings), OrderIndex = 54, Html = "BEPGussetInterfaces", IsLeading = false)]
             public int RightColumnBeamBottomFlangeWeldType
             {
                 get { return Convert.ToInt32(mConnection.RightColumnBeamBottomFlangeWeldType); }
@@ -502,19 +502,19 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyValues(139)]
+            [PropertyEditor.PropertyValues(ISCnxProperties.RightColumnBeamBottomFlangeWeldType)]
             public DisplayedKeyValuePair<int>[] RightColumnBeamBottomFlangeWeldTypeList
             {
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_0000001E), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_0000001F), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_0000003B), }; }
             }
 
-            [PropertyEditor.PropertyVisible(139)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBeamBottomFlangeWeldType)]
             public bool IsVisibleRightColumnBeamBottomFlangeWeldType
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBeamBottomFlangeWeldType); }
             }
 
-            [PropertyEditor.Property(140, "LABEL_SER_000001B3", typeof(ISStrings), OrderIndex = 55, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBeamBottomFlangeWeld, "LABEL_SER_000001B3", typeof(ISStrings), OrderIndex = 55, Html = "BEPGussetInterfaces", IsLeading = false)]
             public string RightColumnBeamBottomFlangeWeld
             {
                 get { return mConnection.RightColumnBeamBottomFlangeWeld; }
@@ -527,13 +527,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(140)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBeamBottomFlangeWeld)]
             public bool IsVisibleRightColumnBeamBottomFlangeWeld
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBeamBottomFlangeWeld); }
             }
 
-            [PropertyEditor.Property(141, "LABEL_SER_000001B4", typeof(ISStrings), OrderIndex = 56, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBeamBottomFlangeWeldSize, "LABEL_SER_000001B4", typeof(ISStrings), OrderIndex = 56, Html = "BEPGussetInterfaces", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
             public Quantity RightColumnBeamBottomFlangeWeldSize
             {
@@ -547,13 +547,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(141)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBeamBottomFlangeWeldSize)]
             public bool IsVisibleRightColumnBeamBottomFlangeWeldSize
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBeamBottomFlangeWeldSize); }
             }
 
-            [PropertyEditor.Property(142, "LABEL_SER_0000008C", typeof(ISStrings), OrderIndex = 57, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnWebShearWeld, "LABEL_SER_0000008C", typeof(ISStrings), OrderIndex = 57, Html = "BEPGussetInterfaces", IsLeading = false)]
             public string RightColumnWebShearWeld
             {
                 get { return mConnection.RightColumnWebShearWeld; }
@@ -566,13 +566,13 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(142)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnWebShearWeld)]
             public bool IsVisibleRightColumnWebShearWeld
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnWebShearWeld); }
             }
 
-            [PropertyEditor.Property(143, "LABEL_SER_0000008D", typeof(ISStrings), OrderIndex = 58, Html = "BEPGussetInterfaces", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnWebShearWeldSize, "LABEL_SER_0000008D", typeof(ISStrings), OrderIndex = 58, Html = "BEPGussetInterfaces", IsLeading = false)]
             [QuantitySpecifications("8 mm")]
             public Quantity RightColumnWebShearWeldSize
             {
@@ -586,7 +586,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(143)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnWebShearWeldSize)]
             public bool IsVisibleRightColumnWebShearWeldSize
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnWebShearWeldSize); }
@@ -597,7 +597,7 @@ namespace ISConnectionDesignVM.Connections
             /// follows uses a separate connection property from the RColCnx_CA_BP hole type above,
             /// although the dropdown entries are the same.
             /// </summary>
-            [PropertyEditor.Property(144, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 59, Html = "BoltsIS", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnBolt, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 59, Html = "BoltsIS", IsLeading = false)]
             public string RightColumnBolt
             {
                 get { return mConnection.RightColumnBolt; }
@@ -610,7 +610,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyVisible(144)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnBolt)]
             public bool IsVisibleRightColumnBolt
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnBolt); }
@@ -620,7 +620,7 @@ namespace ISConnectionDesignVM.Connections
             /// The keys 0 to 3 and their labels repeat the list used with id 121, and both are cast
             /// to HoleTypes. The two lists must be kept the same when hole types change.
             /// </summary>
-            [PropertyEditor.Property(145, "LABEL_SER_000000BB", typeof(ISStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyEditor.Property(ISCnxProperties.RightColumnColumnPlateBoltsBoltHT, "LABEL_SER_000000BB", typeof(ISStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightColumnColumnPlateBoltsBoltHT
             {
                 get { return Convert.ToInt32(mConnection.RightColumnColumnPlateBoltsBoltHT); }
@@ -633,7 +633,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyEditor.PropertyValues(145)]
+            [PropertyEditor.PropertyValues(ISCnxProperties.RightColumnColumnPlateBoltsBoltHT)]
             public DisplayedKeyValuePair<int>[] RightColumnColumnPlateBoltsBoltHTList
             {
                 // The entries duplicate the list used with id 121. Editing one without the other
@@ -641,7 +641,7 @@ namespace ISConnectionDesignVM.Connections
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_0000003C), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_0000003D), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_0000003E), new DisplayedKeyValuePair<int>(3, ISStrings.DROPDOWN_SER_0000003F), }; }
             }
 
-            [PropertyEditor.PropertyVisible(145)]
+            [PropertyEditor.PropertyVisible(ISCnxProperties.RightColumnColumnPlateBoltsBoltHT)]
             public bool IsVisibleRightColumnColumnPlateBoltsBoltHT
             {
                 get { return mConnection.IsActive(ISCnxProperties.RightColumnColumnPlateBoltsBoltHT); }

@@ -667,7 +667,7 @@ namespace ISConnectionDesignVM.Connections {
       /// This property has no PropertyVisible member, so unlike the others here its row does not
       /// follow IsActive.
       /// </summary>
-      [Property(120, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 35, Html = "BoltsIS",
+      [Property(ISCnxProperties.RColCnx_CA_BP_bolts_bolt, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 35, Html = "BoltsIS",
         IsLeading = false)]
       public string RColCnx_CA_BP_bolts_bolt {
         get { return mConnection.RColCnx_CA_BP_bolts_bolt; }

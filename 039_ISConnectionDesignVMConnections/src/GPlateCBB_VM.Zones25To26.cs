@@ -51,7 +51,7 @@ namespace ISConnectionDesignVM.Connections
       public bool IsVisibleLRColCnx_CA_SP_Lev { get { return mConnection.IsActive(874); } }
 
 
-      [Property(875, "LABEL_SER_000001E6", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 34, Html = "FilletWeldEN", IsLeading = false)]
+      [Property((int)IGPlateCBB_Handles.LRColCnx_CA_SP_welds_Weld, "LABEL_SER_000001E6", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 34, Html = "FilletWeldEN", IsLeading = false)]
       public string LRColCnx_CA_SP_welds_Weld
       {
         get { return mConnection.LRColCnx_CA_SP_welds_Weld; }
@@ -61,8 +61,8 @@ namespace ISConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       } // endproperty
-      [PropertyVisible(875)]
-      public bool IsVisibleLRColCnx_CA_SP_welds_Weld { get { return mConnection.IsActive(875); } }
+      [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_CA_SP_welds_Weld)]
+      public bool IsVisibleLRColCnx_CA_SP_welds_Weld { get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_CA_SP_welds_Weld); } }
 
 
       /// <summary>
@@ -111,7 +111,7 @@ namespace ISConnectionDesignVM.Connections
       public bool IsVisibleLRColCnx_CA_WeldedToBeam { get { return mConnection.IsActive(877); } }
 
 
-      [Property(878, "LABEL_SER_00000093", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 37, Html = "BoltsIS", IsLeading = false)]
+      [Property((int)IGPlateCBB_Handles.LRColCnx_CA_BP_bolts_bolt, "LABEL_SER_00000093", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 37, Html = "BoltsIS", IsLeading = false)]
       public string LRColCnx_CA_BP_bolts_bolt
       {
         get { return mConnection.LRColCnx_CA_BP_bolts_bolt; }
@@ -121,8 +121,8 @@ namespace ISConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       } // endproperty
-      [PropertyVisible(878)]
-      public bool IsVisibleLRColCnx_CA_BP_bolts_bolt { get { return mConnection.IsActive(878); } }
+      [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_CA_BP_bolts_bolt)]
+      public bool IsVisibleLRColCnx_CA_BP_bolts_bolt { get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_CA_BP_bolts_bolt); } }
 
 
       [Property(879, "LABEL_SER_00000196", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -267,7 +267,7 @@ namespace ISConnectionDesignVM.Connections
       public bool IsVisibleLRColCnx_CA_BP_Lev { get { return mConnection.IsActive(886); } }
 
 
-      [Property(887, "LABEL_SER_000001E6", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 46, Html = "FilletWeldEN", IsLeading = false)]
+      [Property((int)IGPlateCBB_Handles.LRColCnx_CA_BP_welds_Weld, "LABEL_SER_000001E6", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 46, Html = "FilletWeldEN", IsLeading = false)]
       public string LRColCnx_CA_BP_welds_Weld
       {
         get { return mConnection.LRColCnx_CA_BP_welds_Weld; }
@@ -277,8 +277,8 @@ namespace ISConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       } // endproperty
-      [PropertyVisible(887)]
-      public bool IsVisibleLRColCnx_CA_BP_welds_Weld { get { return mConnection.IsActive(887); } }
+      [PropertyVisible((int)IGPlateCBB_Handles.LRColCnx_CA_BP_welds_Weld)]
+      public bool IsVisibleLRColCnx_CA_BP_welds_Weld { get { return mConnection.IsActive((int)IGPlateCBB_Handles.LRColCnx_CA_BP_welds_Weld); } }
 
 
       [Property(888, "LABEL_SER_00000039", typeof(ISConnectionDesign.LanguageStrings.ISStrings), OrderIndex = 47, Html = "FilletWeldEN", IsLeading = false)]
