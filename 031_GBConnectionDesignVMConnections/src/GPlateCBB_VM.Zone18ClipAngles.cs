@@ -30,8 +30,7 @@ namespace GBConnectionDesignVM.Connections
 					// The setter writes through and raises a change only when the value actually
 					// differs. Setting the same value again is a no-op, so a refresh that
 					// re-applies current values does not start a new round of notifications.
-					bool flag = this.mConnection.ULBeamCnx_SP_a == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_SP_a != value)
 					{
 						this.mConnection.ULBeamCnx_SP_a = value;
 						// NotifyPropertiesChanged carries no property name. Every visibility
@@ -71,8 +70,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_SP_SP_welds_Weld == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_SP_SP_welds_Weld != value)
 					{
 						this.mConnection.ULBeamCnx_SP_SP_welds_Weld = value;
 						base.NotifyPropertiesChanged();
@@ -98,8 +96,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_SP_SP_welds_Weld_D == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_SP_SP_welds_Weld_D != value)
 					{
 						this.mConnection.ULBeamCnx_SP_SP_welds_Weld_D = value;
 						base.NotifyPropertiesChanged();
@@ -130,8 +127,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_SP_Eccentricity == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_SP_Eccentricity != value)
 					{
 						this.mConnection.ULBeamCnx_SP_Eccentricity = value;
 						base.NotifyPropertiesChanged();
@@ -157,8 +153,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_DW_BP_welds_Weld == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_DW_BP_welds_Weld != value)
 					{
 						this.mConnection.ULBeamCnx_DW_BP_welds_Weld = value;
 						base.NotifyPropertiesChanged();
@@ -184,8 +179,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_DW_BP_welds_Weld_D == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_DW_BP_welds_Weld_D != value)
 					{
 						this.mConnection.ULBeamCnx_DW_BP_welds_Weld_D = value;
 						base.NotifyPropertiesChanged();
@@ -211,8 +205,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_Angle == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_Angle != value)
 					{
 						this.mConnection.ULBeamCnx_CA_Angle = value;
 						base.NotifyPropertiesChanged();
@@ -238,8 +231,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_Material == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_Material != value)
 					{
 						this.mConnection.ULBeamCnx_CA_Material = value;
 						base.NotifyPropertiesChanged();
@@ -265,8 +257,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_LongSideOnSupport == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_LongSideOnSupport != value)
 					{
 						this.mConnection.ULBeamCnx_CA_LongSideOnSupport = value;
 						base.NotifyPropertiesChanged();
@@ -293,8 +284,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_Eccentricity == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_Eccentricity != value)
 					{
 						this.mConnection.ULBeamCnx_CA_Eccentricity = value;
 						base.NotifyPropertiesChanged();
@@ -328,8 +318,7 @@ namespace GBConnectionDesignVM.Connections
 					// The comparison is done on the int form so that it matches the key the editor
 					// sends. The cast at the assignment below does no range check, so an int
 					// outside the list would still be stored as a ConnectionTypes value.
-					bool flag = (int)this.mConnection.ULBeamCnx_CA_WeldedToSupport == value;
-					if (!flag)
+					if ((int)this.mConnection.ULBeamCnx_CA_WeldedToSupport != value)
 					{
 						this.mConnection.ULBeamCnx_CA_WeldedToSupport = (ConnectionTypes)value;
 						base.NotifyPropertiesChanged();
@@ -372,8 +361,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_Gage == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_Gage != value)
 					{
 						this.mConnection.ULBeamCnx_CA_Gage = value;
 						base.NotifyPropertiesChanged();
@@ -399,8 +387,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_bolts_bolt == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_bolts_bolt != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_bolt = value;
 						base.NotifyPropertiesChanged();
@@ -431,8 +418,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = (int)this.mConnection.ULBeamCnx_CA_SP_bolts_bolt_HT == value;
-					if (!flag)
+					if ((int)this.mConnection.ULBeamCnx_CA_SP_bolts_bolt_HT != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_bolt_HT = (HoleTypes)value;
 						base.NotifyPropertiesChanged();
@@ -481,8 +467,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = (int)this.mConnection.ULBeamCnx_CA_SP_bolts_bolt_VertSlot == value;
-					if (!flag)
+					if ((int)this.mConnection.ULBeamCnx_CA_SP_bolts_bolt_VertSlot != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_bolt_VertSlot = (SlotDirection)value;
 						base.NotifyPropertiesChanged();
@@ -525,8 +510,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_bolts_nrow == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_bolts_nrow != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_nrow = value;
 						base.NotifyPropertiesChanged();
@@ -552,8 +536,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_bolts_ncol == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_bolts_ncol != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_ncol = value;
 						base.NotifyPropertiesChanged();
@@ -580,8 +563,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_bolts_spaH == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_bolts_spaH != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_spaH = value;
 						base.NotifyPropertiesChanged();
@@ -608,8 +590,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_bolts_spaV == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_bolts_spaV != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_bolts_spaV = value;
 						base.NotifyPropertiesChanged();
@@ -636,8 +617,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_Leh == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_Leh != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_Leh = value;
 						base.NotifyPropertiesChanged();
@@ -664,8 +644,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_Lev == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_Lev != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_Lev = value;
 						base.NotifyPropertiesChanged();
@@ -691,8 +670,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_welds_Weld == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_welds_Weld != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_welds_Weld = value;
 						base.NotifyPropertiesChanged();
@@ -718,8 +696,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_SP_welds_Weld_D == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_SP_welds_Weld_D != value)
 					{
 						this.mConnection.ULBeamCnx_CA_SP_welds_Weld_D = value;
 						base.NotifyPropertiesChanged();
@@ -750,8 +727,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = (int)this.mConnection.ULBeamCnx_CA_WeldedToBeam == value;
-					if (!flag)
+					if ((int)this.mConnection.ULBeamCnx_CA_WeldedToBeam != value)
 					{
 						this.mConnection.ULBeamCnx_CA_WeldedToBeam = (ConnectionTypes)value;
 						base.NotifyPropertiesChanged();
@@ -791,8 +767,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = this.mConnection.ULBeamCnx_CA_BP_bolts_bolt == value;
-					if (!flag)
+					if (this.mConnection.ULBeamCnx_CA_BP_bolts_bolt != value)
 					{
 						this.mConnection.ULBeamCnx_CA_BP_bolts_bolt = value;
 						base.NotifyPropertiesChanged();
@@ -818,8 +793,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = (int)this.mConnection.ULBeamCnx_CA_BP_bolts_bolt_HT == value;
-					if (!flag)
+					if ((int)this.mConnection.ULBeamCnx_CA_BP_bolts_bolt_HT != value)
 					{
 						this.mConnection.ULBeamCnx_CA_BP_bolts_bolt_HT = (HoleTypes)value;
 						base.NotifyPropertiesChanged();
@@ -865,8 +839,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 				set
 				{
-					bool flag = (int)this.mConnection.ULBeamCnx_CA_BP_bolts_bolt_VertSlot == value;
-					if (!flag)
+					if ((int)this.mConnection.ULBeamCnx_CA_BP_bolts_bolt_VertSlot != value)
 					{
 						this.mConnection.ULBeamCnx_CA_BP_bolts_bolt_VertSlot = (SlotDirection)value;
 						base.NotifyPropertiesChanged();
