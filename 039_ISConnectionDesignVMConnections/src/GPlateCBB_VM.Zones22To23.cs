@@ -43,8 +43,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(755);
-				return Check;
+				return mConnection.IsActive(755);
 			}
 		}	
         [Property(756, "LABEL_SER_000001DF", typeof(ISStrings), OrderIndex = 40, Html = "BoltGroupEN", IsLeading = false)]
@@ -67,8 +66,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(756);
-				return Check;
+				return mConnection.IsActive(756);
 			}
 		}	
         [Property(757, "LABEL_SER_000001A6", typeof(ISStrings), OrderIndex = 41, Html = "BoltGroupEN", IsLeading = false)]
@@ -87,8 +85,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(757);
-				return Check;
+				return mConnection.IsActive(757);
 			}
 		}	
         /// <summary>
@@ -114,8 +111,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(758);
-				return Check;
+				return mConnection.IsActive(758);
 			}
 		}	
         [QuantitySpecifications("70.0 mm")]
@@ -135,8 +131,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(759);
-				return Check;
+				return mConnection.IsActive(759);
 			}
 		}	
         /// <summary>
@@ -160,8 +155,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(760);
-				return Check;
+				return mConnection.IsActive(760);
 			}
 		}	
         [QuantitySpecifications("35.0 mm")]
@@ -181,8 +175,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(761);
-				return Check;
+				return mConnection.IsActive(761);
 			}
 		}	
         /// <summary>
@@ -204,8 +197,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(762);
-				return Check;
+				return mConnection.IsActive(762);
 			}
 		}	
         /// <summary>
@@ -228,8 +220,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(763);
-				return Check;
+				return mConnection.IsActive(763);
 			}
 		}	
         /// <summary>
@@ -253,8 +244,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(764);
-				return Check;
+				return mConnection.IsActive(764);
 			}
 		}	
         #endregion
@@ -341,8 +331,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(765);
-				return Check;
+				return mConnection.IsActive(765);
 			}
 		}	
         [Property(766, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 1, Html = "MaterialIS", IsLeading = false)]
@@ -363,8 +352,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(766);
-				return Check;
+				return mConnection.IsActive(766);
 			}
 		}	
         [QuantitySpecifications("400 mm")]
@@ -384,8 +372,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(767);
-				return Check;
+				return mConnection.IsActive(767);
 			}
 		}	
         [QuantitySpecifications("400 mm")]
@@ -405,8 +392,7 @@ namespace ISConnectionDesignVM.Connections
 		{
 			get
 			{       
-				var Check = mConnection.IsActive(768);
-				return Check;
+				return mConnection.IsActive(768);
 			}
 		}	
         #endregion

@@ -469,8 +469,7 @@ namespace ISConnectionDesignVM.Connections
                     // Each key is the enum value cast to int, matching what the ColumnOrientation
                     // getter returns, so the drop-down can select the current entry. A new array
                     // is built on every read.
-                    DisplayedKeyValuePair<int>[] aKVPArr = new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)SupportOrientation.Vertical, ISStrings.DROPDOWN_SER_00000056), new DisplayedKeyValuePair<int>((int)SupportOrientation.Horizontal, ISStrings.DROPDOWN_SER_00000057)};
-                    return aKVPArr;
+                    return new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)SupportOrientation.Vertical, ISStrings.DROPDOWN_SER_00000056), new DisplayedKeyValuePair<int>((int)SupportOrientation.Horizontal, ISStrings.DROPDOWN_SER_00000057)};
                 }
             }
 
@@ -522,8 +521,7 @@ namespace ISConnectionDesignVM.Connections
                 get {
                     // Only Left and Right are offered, with keys equal to the enum's integer
                     // values.
-                    DisplayedKeyValuePair<int>[] aKVPArr = new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Left, ISStrings.DROPDOWN_SER_00000049), new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Right, ISStrings.DROPDOWN_SER_0000004A)};
-                    return aKVPArr;
+                    return new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Left, ISStrings.DROPDOWN_SER_00000049), new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Right, ISStrings.DROPDOWN_SER_0000004A)};
                 }
             }
 
@@ -666,8 +664,7 @@ namespace ISConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] RightBeamFlangePositionList
             {
                 get {
-                    DisplayedKeyValuePair<int>[] aKVPArr = new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Left, ISStrings.DROPDOWN_SER_00000049), new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Right, ISStrings.DROPDOWN_SER_0000004A)};
-                    return aKVPArr;
+                    return new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Left, ISStrings.DROPDOWN_SER_00000049), new DisplayedKeyValuePair<int>((int)BuiltUpIFlangePosition.Right, ISStrings.DROPDOWN_SER_0000004A)};
                 }
             }
 
