@@ -30,10 +30,10 @@ namespace ENConnectionDesignVM.Connections
 				{
 					// The keys run from 0 to 6. Key 0 is a choice of its own here, while the
 					// haunch row list below starts at 1.
-					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)0, ENStrings.DROPDOWN_SCR_0000004C),
-						new DisplayedKeyValuePair<int>((int)1, ENStrings.DROPDOWN_SCR_00000046), new DisplayedKeyValuePair<int>((int)2, ENStrings.DROPDOWN_SCR_00000047),
-						new DisplayedKeyValuePair<int>((int)3, ENStrings.DROPDOWN_SCR_00000048), new DisplayedKeyValuePair<int>((int)4, ENStrings.DROPDOWN_SCR_00000049),
-						new DisplayedKeyValuePair<int>((int)5, ENStrings.DROPDOWN_SCR_0000004A), new DisplayedKeyValuePair<int>((int)6, ENStrings.DROPDOWN_SCR_0000004B) };
+					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000004C),
+						new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_00000046), new DisplayedKeyValuePair<int>(2, ENStrings.DROPDOWN_SCR_00000047),
+						new DisplayedKeyValuePair<int>(3, ENStrings.DROPDOWN_SCR_00000048), new DisplayedKeyValuePair<int>(4, ENStrings.DROPDOWN_SCR_00000049),
+						new DisplayedKeyValuePair<int>(5, ENStrings.DROPDOWN_SCR_0000004A), new DisplayedKeyValuePair<int>(6, ENStrings.DROPDOWN_SCR_0000004B) };
 				}
 			}
 
@@ -178,8 +178,8 @@ namespace ENConnectionDesignVM.Connections
 				{
 					// Only keys 1 to 3 are offered. If the stored InnerHaunchBoltRow is outside
 					// that range, it has no matching entry in the list.
-					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)1, ENStrings.DROPDOWN_SCR_00000046),
-						new DisplayedKeyValuePair<int>((int)2, ENStrings.DROPDOWN_SCR_00000047), new DisplayedKeyValuePair<int>((int)3, ENStrings.DROPDOWN_SCR_00000048) };
+					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_00000046),
+						new DisplayedKeyValuePair<int>(2, ENStrings.DROPDOWN_SCR_00000047), new DisplayedKeyValuePair<int>(3, ENStrings.DROPDOWN_SCR_00000048) };
 				}
 			}
 			[PropertyVisible(108)]

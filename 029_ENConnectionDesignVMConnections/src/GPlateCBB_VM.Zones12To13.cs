@@ -119,7 +119,7 @@ namespace ENConnectionDesignVM.Connections
 					// An equal value returns before the write, so no change notification is raised
 					// when nothing changed. The other setters follow the same pattern.
 					if (this.mConnection.URBrace_GussetPlate_t == value) return;
-					this.mConnection.URBrace_GussetPlate_t = (Bentley.Structural.Units.Quantity)value;
+					this.mConnection.URBrace_GussetPlate_t = value;
 					// This runs only after the connection has stored the new value, so anything
 					// that reads it after the notification sees the new thickness.
 					NotifyPropertiesChanged();
@@ -146,7 +146,7 @@ namespace ENConnectionDesignVM.Connections
 					// String comparison with == is ordinal. A material name that differs only in
 					// case counts as a change and raises a notification.
 					if (this.mConnection.URBrace_GussetPlate_Material == value) return;
-					this.mConnection.URBrace_GussetPlate_Material = (string)value;
+					this.mConnection.URBrace_GussetPlate_Material = value;
 					NotifyPropertiesChanged();
 				}
 			}
@@ -164,7 +164,7 @@ namespace ENConnectionDesignVM.Connections
 				set
 				{
 					if (this.mConnection.URBrace_GussetPlate_VerLength == value) return;
-					this.mConnection.URBrace_GussetPlate_VerLength = (Bentley.Structural.Units.Quantity)value;
+					this.mConnection.URBrace_GussetPlate_VerLength = value;
 					NotifyPropertiesChanged();
 				}
 			}
@@ -182,7 +182,7 @@ namespace ENConnectionDesignVM.Connections
 				set
 				{
 					if (this.mConnection.URBrace_GussetPlate_HorLength == value) return;
-					this.mConnection.URBrace_GussetPlate_HorLength = (Bentley.Structural.Units.Quantity)value;
+					this.mConnection.URBrace_GussetPlate_HorLength = value;
 					NotifyPropertiesChanged();
 				}
 			}
@@ -200,7 +200,7 @@ namespace ENConnectionDesignVM.Connections
 				{
 					// An unchanged weld name skips both the write and the notification.
 					if (this.mConnection.URColCnx_DW_BP_welds_Weld == value) return;
-					this.mConnection.URColCnx_DW_BP_welds_Weld = (string)value;
+					this.mConnection.URColCnx_DW_BP_welds_Weld = value;
 					NotifyPropertiesChanged();
 				}
 			}
@@ -220,7 +220,7 @@ namespace ENConnectionDesignVM.Connections
 					// Quantity equality decides whether the weld size changed. An equal value
 					// leaves the connection untouched.
 					if (this.mConnection.URColCnx_DW_BP_welds_Weld_Size == value) return;
-					this.mConnection.URColCnx_DW_BP_welds_Weld_Size = (Bentley.Structural.Units.Quantity)value;
+					this.mConnection.URColCnx_DW_BP_welds_Weld_Size = value;
 					NotifyPropertiesChanged();
 				}
 			}
@@ -237,7 +237,7 @@ namespace ENConnectionDesignVM.Connections
 				set
 				{
 					if (this.mConnection.URBeamCnx_DW_BP_welds_Weld == value) return;
-					this.mConnection.URBeamCnx_DW_BP_welds_Weld = (string)value;
+					this.mConnection.URBeamCnx_DW_BP_welds_Weld = value;
 					NotifyPropertiesChanged();
 				}
 			}
@@ -255,7 +255,7 @@ namespace ENConnectionDesignVM.Connections
 				set
 				{
 					if (this.mConnection.URBeamCnx_DW_BP_welds_Weld_Size == value) return;
-					this.mConnection.URBeamCnx_DW_BP_welds_Weld_Size = (Bentley.Structural.Units.Quantity)value;
+					this.mConnection.URBeamCnx_DW_BP_welds_Weld_Size = value;
 					NotifyPropertiesChanged();
 				}
 			}

@@ -31,10 +31,10 @@ namespace GBConnectionDesignVM.Connections
                     // gets saved.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000022),
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000084),
-                    new DisplayedKeyValuePair<int>((int)2, GBStrings.DROPDOWN_RCL_00000085),
-                    new DisplayedKeyValuePair<int>((int)3, GBStrings.DROPDOWN_RCL_00000086)
+                    new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000022),
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000084),
+                    new DisplayedKeyValuePair<int>(2, GBStrings.DROPDOWN_RCL_00000085),
+                    new DisplayedKeyValuePair<int>(3, GBStrings.DROPDOWN_RCL_00000086)
                     };
                 }
             }
@@ -219,10 +219,10 @@ namespace GBConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000018),
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000019),
-                    new DisplayedKeyValuePair<int>((int)2, GBStrings.DROPDOWN_RCL_0000001A),
-                    new DisplayedKeyValuePair<int>((int)3, GBStrings.DROPDOWN_RCL_0000001B)
+                    new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000018),
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000019),
+                    new DisplayedKeyValuePair<int>(2, GBStrings.DROPDOWN_RCL_0000001A),
+                    new DisplayedKeyValuePair<int>(3, GBStrings.DROPDOWN_RCL_0000001B)
                     };
                 }
             }
@@ -265,8 +265,8 @@ namespace GBConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000011),
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000012)
+                    new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000011),
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000012)
                     };
                 }
             }
@@ -793,8 +793,8 @@ namespace GBConnectionDesignVM.Connections
                     // connection type.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000089),
-                    new DisplayedKeyValuePair<int>((int)2, GBStrings.DROPDOWN_RCL_0000008A)
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000089),
+                    new DisplayedKeyValuePair<int>(2, GBStrings.DROPDOWN_RCL_0000008A)
                     };
                 }
             }
@@ -904,10 +904,10 @@ namespace GBConnectionDesignVM.Connections
                     // stay aligned with HoleTypes for the same reason.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000018),
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000019),
-                    new DisplayedKeyValuePair<int>((int)2, GBStrings.DROPDOWN_RCL_0000001A),
-                    new DisplayedKeyValuePair<int>((int)3, GBStrings.DROPDOWN_RCL_0000001B)
+                    new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000018),
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000019),
+                    new DisplayedKeyValuePair<int>(2, GBStrings.DROPDOWN_RCL_0000001A),
+                    new DisplayedKeyValuePair<int>(3, GBStrings.DROPDOWN_RCL_0000001B)
                     };
                 }
             }
@@ -949,8 +949,8 @@ namespace GBConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000011),
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000012)
+                    new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000011),
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000012)
                     };
                 }
             }

@@ -29,8 +29,8 @@ namespace GBConnectionDesignVM.Connections
                 {
                    return new DisplayedKeyValuePair<int>[] 
                 {
-                    new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000011),
-                    new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000012)
+                    new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000011),
+                    new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000012)
                 };
                 }
             }

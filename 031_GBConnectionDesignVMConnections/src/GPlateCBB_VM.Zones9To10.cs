@@ -520,8 +520,8 @@ namespace GBConnectionDesignVM.Connections
 				{
 					// A new array is built on every read, so callers always receive a fresh copy
 					// that they are free to change.
-					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000084),
-					new DisplayedKeyValuePair<int>((int)2, GBStrings.DROPDOWN_RCL_00000085),
+					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000084),
+					new DisplayedKeyValuePair<int>(2, GBStrings.DROPDOWN_RCL_00000085),
 					 };
 				}
 			}
@@ -726,10 +726,10 @@ namespace GBConnectionDesignVM.Connections
 			{
 				get
 				{
-					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)0, GBStrings.DROPDOWN_RCL_00000018),
-					new DisplayedKeyValuePair<int>((int)1, GBStrings.DROPDOWN_RCL_00000019),
-					new DisplayedKeyValuePair<int>((int)2, GBStrings.DROPDOWN_RCL_0000001A),
-					new DisplayedKeyValuePair<int>((int)3, GBStrings.DROPDOWN_RCL_0000001B),
+					return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, GBStrings.DROPDOWN_RCL_00000018),
+					new DisplayedKeyValuePair<int>(1, GBStrings.DROPDOWN_RCL_00000019),
+					new DisplayedKeyValuePair<int>(2, GBStrings.DROPDOWN_RCL_0000001A),
+					new DisplayedKeyValuePair<int>(3, GBStrings.DROPDOWN_RCL_0000001B),
 					 };
 				}
 			}

@@ -123,7 +123,7 @@ namespace ISConnectionDesignVM.Connections
                     // The cast is a no-op because value is already a Quantity, so the check relies
                     // only on Quantity equality; an equal value skips the write and the
                     // notification.
-                    if (mConnection.RightColumnSpaH == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnSpaH == value) return;
                     // Writing to the connection before NotifyPropertiesChanged means the refresh
                     // reads the new value, including any IsActive results that depend on it.
                     mConnection.RightColumnSpaH = value;
@@ -145,7 +145,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnLev;
                 set
                 {
-                    if (mConnection.RightColumnLev == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnLev == value) return;
                     mConnection.RightColumnLev = value;
                     NotifyPropertiesChanged();
                 }
@@ -161,7 +161,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnLeh;
                 set
                 {
-                    if (mConnection.RightColumnLeh == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnLeh == value) return;
                     mConnection.RightColumnLeh = value;
                     NotifyPropertiesChanged();
                 }
@@ -182,7 +182,7 @@ namespace ISConnectionDesignVM.Connections
                 {
                     // The (int) cast does not change anything because value is already an int, so
                     // this is a plain equality check that stops redundant notifications.
-                    if (mConnection.RightColumnOuterTopBoltRow == (int)value) return;
+                    if (mConnection.RightColumnOuterTopBoltRow == value) return;
                     mConnection.RightColumnOuterTopBoltRow = value;
                     NotifyPropertiesChanged();
                 }
@@ -202,7 +202,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnOuterTopBoltSpaV;
                 set
                 {
-                    if (mConnection.RightColumnOuterTopBoltSpaV == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnOuterTopBoltSpaV == value) return;
                     mConnection.RightColumnOuterTopBoltSpaV = value;
                     NotifyPropertiesChanged();
                 }
@@ -218,7 +218,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnOuterTopBoltBeamFlangeDistance;
                 set
                 {
-                    if (mConnection.RightColumnOuterTopBoltBeamFlangeDistance == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnOuterTopBoltBeamFlangeDistance == value) return;
                     mConnection.RightColumnOuterTopBoltBeamFlangeDistance = value;
                     NotifyPropertiesChanged();
                 }
@@ -233,7 +233,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnInnerTopBoltRow;
                 set
                 {
-                    if (mConnection.RightColumnInnerTopBoltRow == (int)value) return;
+                    if (mConnection.RightColumnInnerTopBoltRow == value) return;
                     mConnection.RightColumnInnerTopBoltRow = value;
                     NotifyPropertiesChanged();
                 }
@@ -249,7 +249,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnInnerTopBoltBeamFlangeDistance;
                 set
                 {
-                    if (mConnection.RightColumnInnerTopBoltBeamFlangeDistance == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnInnerTopBoltBeamFlangeDistance == value) return;
                     mConnection.RightColumnInnerTopBoltBeamFlangeDistance = value;
                     NotifyPropertiesChanged();
                 }
@@ -265,7 +265,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnInnerTopBoltSpaV;
                 set
                 {
-                    if (mConnection.RightColumnInnerTopBoltSpaV == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnInnerTopBoltSpaV == value) return;
                     mConnection.RightColumnInnerTopBoltSpaV = value;
                     NotifyPropertiesChanged();
                 }
@@ -280,7 +280,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnInnerBottomBoltRow;
                 set
                 {
-                    if (mConnection.RightColumnInnerBottomBoltRow == (int)value) return;
+                    if (mConnection.RightColumnInnerBottomBoltRow == value) return;
                     mConnection.RightColumnInnerBottomBoltRow = value;
                     NotifyPropertiesChanged();
                 }
@@ -296,7 +296,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnInnerBottomBoltBeamFlangeDistance;
                 set
                 {
-                    if (mConnection.RightColumnInnerBottomBoltBeamFlangeDistance == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnInnerBottomBoltBeamFlangeDistance == value) return;
                     mConnection.RightColumnInnerBottomBoltBeamFlangeDistance = value;
                     NotifyPropertiesChanged();
                 }
@@ -312,7 +312,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnInnerBottomBoltSpaV;
                 set
                 {
-                    if (mConnection.RightColumnInnerBottomBoltSpaV == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnInnerBottomBoltSpaV == value) return;
                     mConnection.RightColumnInnerBottomBoltSpaV = value;
                     NotifyPropertiesChanged();
                 }
@@ -331,7 +331,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnOuterBottomBoltRow;
                 set
                 {
-                    if (mConnection.RightColumnOuterBottomBoltRow == (int)value) return;
+                    if (mConnection.RightColumnOuterBottomBoltRow == value) return;
                     mConnection.RightColumnOuterBottomBoltRow = value;
                     NotifyPropertiesChanged();
                 }
@@ -347,7 +347,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnOuterBottomBoltSpaV;
                 set
                 {
-                    if (mConnection.RightColumnOuterBottomBoltSpaV == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnOuterBottomBoltSpaV == value) return;
                     mConnection.RightColumnOuterBottomBoltSpaV = value;
                     NotifyPropertiesChanged();
                 }
@@ -367,7 +367,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnOuterBottomBeamFlangeDistance;
                 set
                 {
-                    if (mConnection.RightColumnOuterBottomBeamFlangeDistance == (Bentley.Structural.Units.Quantity)value) return;
+                    if (mConnection.RightColumnOuterBottomBeamFlangeDistance == value) return;
                     mConnection.RightColumnOuterBottomBeamFlangeDistance = value;
                     NotifyPropertiesChanged();
                 }

@@ -38,7 +38,7 @@ namespace ISConnectionDesignVM.Connections
           if (mConnection.LRColCnx_CA_SP_Lev == value) { return; }
           // The cast keeps the setter in the same form as the other Quantity setters; the value is
           // stored straight on the connection.
-          mConnection.LRColCnx_CA_SP_Lev = (Quantity)value;
+          mConnection.LRColCnx_CA_SP_Lev = value;
           // Notifies all properties because a change here can switch other properties on or off
           // through IsActive.
           NotifyPropertiesChanged();
@@ -76,7 +76,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_SP_welds_Weld_Size; }
         set {
           if (mConnection.LRColCnx_CA_SP_welds_Weld_Size == value) { return; }
-          mConnection.LRColCnx_CA_SP_welds_Weld_Size = (Quantity)value;
+          mConnection.LRColCnx_CA_SP_welds_Weld_Size = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
@@ -214,7 +214,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_BP_bolts_spaH; }
         set {
           if (mConnection.LRColCnx_CA_BP_bolts_spaH == value) { return; }
-          mConnection.LRColCnx_CA_BP_bolts_spaH = (Quantity)value;
+          mConnection.LRColCnx_CA_BP_bolts_spaH = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
@@ -229,7 +229,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_BP_bolts_spaV; }
         set {
           if (mConnection.LRColCnx_CA_BP_bolts_spaV == value) { return; }
-          mConnection.LRColCnx_CA_BP_bolts_spaV = (Quantity)value;
+          mConnection.LRColCnx_CA_BP_bolts_spaV = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
@@ -244,7 +244,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_BP_Leh; }
         set {
           if (mConnection.LRColCnx_CA_BP_Leh == value) { return; }
-          mConnection.LRColCnx_CA_BP_Leh = (Quantity)value;
+          mConnection.LRColCnx_CA_BP_Leh = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
@@ -259,7 +259,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_BP_Lev; }
         set {
           if (mConnection.LRColCnx_CA_BP_Lev == value) { return; }
-          mConnection.LRColCnx_CA_BP_Lev = (Quantity)value;
+          mConnection.LRColCnx_CA_BP_Lev = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
@@ -288,7 +288,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_BP_welds_Weld_Size; }
         set {
           if (mConnection.LRColCnx_CA_BP_welds_Weld_Size == value) { return; }
-          mConnection.LRColCnx_CA_BP_welds_Weld_Size = (Quantity)value;
+          mConnection.LRColCnx_CA_BP_welds_Weld_Size = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
@@ -308,7 +308,7 @@ namespace ISConnectionDesignVM.Connections
         get { return mConnection.LRColCnx_CA_SP_L; }
         set {
           if (mConnection.LRColCnx_CA_SP_L == value) { return; }
-          mConnection.LRColCnx_CA_SP_L = (Quantity)value;
+          mConnection.LRColCnx_CA_SP_L = value;
           NotifyPropertiesChanged();
         }
       } // endproperty
