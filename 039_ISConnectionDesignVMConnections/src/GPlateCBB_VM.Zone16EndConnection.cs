@@ -172,13 +172,13 @@ namespace ISConnectionDesignVM.Connections {
                 // so reordering entries changes only how they are shown. Changing a key changes
                 // which enum member is stored.
                 get { return new[]{
-                         new DisplayedKeyValuePair<Int32>( 0, ISStrings.DROPDOWN_SER_00000070),
-                         new DisplayedKeyValuePair<Int32>( 2, ISStrings.DROPDOWN_SER_00000081),
-                         new DisplayedKeyValuePair<Int32>( 4, ISStrings.DROPDOWN_SER_00000082),
-                         new DisplayedKeyValuePair<Int32>( 1, ISStrings.DROPDOWN_SER_00000071),
-                         new DisplayedKeyValuePair<Int32>( 3, ISStrings.DROPDOWN_SER_00000083),
-                         new DisplayedKeyValuePair<Int32>( 5, ISStrings.DROPDOWN_SER_00000084),
-                         new DisplayedKeyValuePair<Int32>( 6, ISStrings.DROPDOWN_SER_00000085) 
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.NoEndConnection, ISStrings.DROPDOWN_SER_00000070),
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.EndPlate, ISStrings.DROPDOWN_SER_00000081),
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.EndPlateCoverPlate, ISStrings.DROPDOWN_SER_00000082),
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.EndTee, ISStrings.DROPDOWN_SER_00000071),
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.EndTeeEndPlate, ISStrings.DROPDOWN_SER_00000083),
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.EndTeeCoverPlate, ISStrings.DROPDOWN_SER_00000084),
+                         new DisplayedKeyValuePair<Int32>( (int)EndConnectionType.EndTeeEndPlateCoverPlate, ISStrings.DROPDOWN_SER_00000085) 
 						};
                 }
             }

@@ -259,13 +259,13 @@ namespace ISConnectionDesignVM.Connections
 					// the key directly to that enum.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_00000070),
-						new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_00000081),
-						new DisplayedKeyValuePair<int>(4, ISStrings.DROPDOWN_SER_00000082),
-						new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_00000071),
-						new DisplayedKeyValuePair<int>(3, ISStrings.DROPDOWN_SER_00000083),
-						new DisplayedKeyValuePair<int>(5, ISStrings.DROPDOWN_SER_00000084),
-						new DisplayedKeyValuePair<int>(6, ISStrings.DROPDOWN_SER_00000085)
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.NoEndConnection, ISStrings.DROPDOWN_SER_00000070),
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.EndPlate, ISStrings.DROPDOWN_SER_00000081),
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.EndPlateCoverPlate, ISStrings.DROPDOWN_SER_00000082),
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.EndTee, ISStrings.DROPDOWN_SER_00000071),
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.EndTeeEndPlate, ISStrings.DROPDOWN_SER_00000083),
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.EndTeeCoverPlate, ISStrings.DROPDOWN_SER_00000084),
+						new DisplayedKeyValuePair<int>((int)EndConnectionType.EndTeeEndPlateCoverPlate, ISStrings.DROPDOWN_SER_00000085)
 					};
 				}
 			}
