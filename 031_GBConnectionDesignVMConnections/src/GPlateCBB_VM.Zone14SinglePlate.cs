@@ -673,7 +673,7 @@ namespace GBConnectionDesignVM.Connections
 
 
 
-#if GPLATECBB_ZONE14_FIRST_LAYOUT // fields 316-348 in an earlier layout; GPlateCBB_VM.14.cs and .15.cs hold them as built
+#if GPLATECBB_ZONE14_FIRST_LAYOUT // fields 316-348 in an earlier layout; GPlateCBB_VM.Zone14ClipAngles.cs and .Zones14To15.cs hold them as built
             /// <summary>
             /// This weld size has its own visibility property with ID 316, which also matches its
             /// pick list.
