@@ -921,7 +921,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The end connection type is stored as HollowSectionEndConnectionType and exposed as
             /// an int, like the other enum fields.
             /// </summary>
-            [PropertyAttribute(455, "LABEL_JOA_0000001E", typeof(AISCStrings), OrderIndex = 35, Html = "EndConnectionType", IsLeading = false)]
+            [PropertyAttribute(PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList, "LABEL_JOA_0000001E", typeof(AISCStrings), OrderIndex = 35, Html = "EndConnectionType", IsLeading = false)]
             public int LRBrace_DC_EndConnectionType
             {
                 get { return Convert.ToInt32(mConnection.LRBrace_DC_EndConnectionType); }

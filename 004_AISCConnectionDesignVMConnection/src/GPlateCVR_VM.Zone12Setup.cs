@@ -145,7 +145,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_DC_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(457, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -156,7 +156,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(458, "LABEL_SCR_00000275", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_DC_EndTeeSection, "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -167,7 +167,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(462, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_DC_EndPlateMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_DC_EndPlateMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -178,7 +178,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(464, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -189,7 +189,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(467, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_DC_EndWeld, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_DC_EndWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -200,7 +200,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_DC_EndWeld.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(473, "LABEL_SCR_00000275", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_Claw_Angle, "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_Claw_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -211,7 +211,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(474, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_Claw_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_Claw_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -222,7 +222,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(476, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -233,7 +233,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(485, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(UIHook.LRBrace_Splice_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_Splice_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -244,7 +244,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBrace_Splice_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(486, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(UIHook.LRBrace_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LRBrace_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)

@@ -675,7 +675,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return mConnection.IsActive(247); }
             }
 
-            [Property(248, "LABEL_JOA_0000001E", typeof(AISCStrings), Html = "EndConnectionType", IsLeading = false, OrderIndex = 35)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType, "LABEL_JOA_0000001E", typeof(AISCStrings), Html = "EndConnectionType", IsLeading = false, OrderIndex = 35)]
             public int ULBrace_DC_EndConnectionType
             {
                 // The underlying number of the end connection enum is what the editor shows and

@@ -114,7 +114,7 @@ namespace AISCConnectionDesignVM.Connections
 				return Criteria == null ? mArticleFactoryULBrace_DC_Weld.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_DC_Weld.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_DC_Weld.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(250, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_DC_EndTeeConnectorMaterial.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0], Criteria[1]);
@@ -124,25 +124,25 @@ namespace AISCConnectionDesignVM.Connections
 			/// The result comes from the ST-only section factory, so the criteria narrow a list
 			/// that already holds only tees.
 			/// </summary>
-			[PropertyArticleItemsValues(251, "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection, "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_DC_EndTeeSection.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_DC_EndTeeSection.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(255, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_DC_EndPlateMaterialArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_DC_EndPlateMaterial.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(257, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(260, "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld, "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_DC_EndWeldArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_DC_EndWeld.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_DC_EndWeld.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_DC_EndWeld.CreateCollection(Criteria[0], Criteria[1]);
@@ -152,19 +152,19 @@ namespace AISCConnectionDesignVM.Connections
 			/// The result comes from the angle-only section factory, so the criteria narrow a list
 			/// of AL and CAL shapes.
 			/// </summary>
-			[PropertyArticleItemsValues(266, "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_Claw_Angle, "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_Claw_AngleArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_Claw_Angle.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_Claw_Angle.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(267, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_Claw_Material, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_Claw_MaterialArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_Claw_Material.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_Claw_Material.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
 			}
 
-			[PropertyArticleItemsValues(269, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+			[PropertyArticleItemsValues(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] ULBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
 			{
 				return Criteria == null ? mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection() : Criteria.Length <= 1 ? mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0]) : mArticleFactoryULBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
