@@ -429,7 +429,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// The connector type chooses between direct welding and the angle layout. This class
 			/// shows no PropertyVisible for it, so nothing here hides the field.
 			/// </summary>
-			[Property(87, "LABEL_SER_00000005", typeof(AISCStrings), OrderIndex = 0, Html = "HorizontalGussetConnectorType", IsLeading = false)]
+			[Property((int)ePropertyType.FrontBeamToGussetConnectorType, "LABEL_SER_00000005", typeof(AISCStrings), OrderIndex = 0, Html = "HorizontalGussetConnectorType", IsLeading = false)]
 			public int FrontBeamToGussetConnectorType
             {
 				get
@@ -450,7 +450,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// The id 88 links this article list to the weld property with the same id on the
 			/// connection.
 			/// </summary>
-			[PropertyArticleItemsValues(88, "LABEL_SCR_00000277", typeof(AISCStrings))]
+			[PropertyArticleItemsValues((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeld, "LABEL_SCR_00000277", typeof(AISCStrings))]
 			public NameImagePair[] FrontBeamToGussetDirectlyWeldedWeldArticleContent(string[] Criteria)
 			{
 				// A null Criteria lists every article the factory allows. One element narrows by
@@ -467,7 +467,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// <summary>
 			/// The id 92 links these angle sections to the angle section property.
 			/// </summary>
-			[PropertyArticleItemsValues(92, "LABEL_SCR_00000275", typeof(AISCStrings))]
+			[PropertyArticleItemsValues((int)ePropertyType.FrontBeamToGussetAngleSection, "LABEL_SCR_00000275", typeof(AISCStrings))]
 			public NameImagePair[] FrontBeamToGussetAngleSectionArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -481,7 +481,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// <summary>
 			/// The id 93 links these materials to the angle material property.
 			/// </summary>
-			[PropertyArticleItemsValues(93, "LABEL_SCR_00000276", typeof(AISCStrings))]
+			[PropertyArticleItemsValues((int)ePropertyType.FrontBeamToGussetAngleMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
 			public NameImagePair[] FrontBeamToGussetAngleMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -495,7 +495,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// <summary>
 			/// The id 99 links these bolts to the angle's beam-side bolt property.
 			/// </summary>
-			[PropertyArticleItemsValues(99, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+			[PropertyArticleItemsValues((int)ePropertyType.FrontBeamToGussetAngleBeamSideBolts, "LABEL_SCR_0000007F", typeof(AISCStrings))]
 			public NameImagePair[] FrontBeamToGussetAngleBeamSideBoltsArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -509,7 +509,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// <summary>
 			/// The id 110 links these welds to the angle's beam-side weld property.
 			/// </summary>
-			[PropertyArticleItemsValues(110, "LABEL_SCR_00000277", typeof(AISCStrings))]
+			[PropertyArticleItemsValues((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeld, "LABEL_SCR_00000277", typeof(AISCStrings))]
 			public NameImagePair[] FrontBeamToGussetAngleBeamSideWeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)

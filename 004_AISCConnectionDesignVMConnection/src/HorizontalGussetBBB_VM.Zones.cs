@@ -23,7 +23,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Property entry for 112 is not in this part of the class, so the keys 1 and 2 must
             /// match whatever that property stores.
             /// </summary>
-            [PropertyValues(112)]
+            [PropertyValues((int)ePropertyType.FrontBeamToGussetAngleSupportSideConnectionType)]
             public DisplayedKeyValuePair<int>[] FrontBeamToGussetAngleSupportSideConnectionTypeList
             {
                 get
@@ -39,10 +39,10 @@ namespace AISCConnectionDesignVM.Connections
             /// means the connection model, not the form, decides which fields appear for the
             /// current configuration.
             /// </summary>
-            [PropertyVisible(112)]
+            [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleSupportSideConnectionType)]
             public bool IsVisibleFrontBeamToGussetAngleSupportSideConnectionType
             {
-                get { return mConnection.IsActive(112); }
+                get { return mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleSupportSideConnectionType); }
             }
 
 
