@@ -123,7 +123,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Material is held as a plain string name, passed to the model unchanged and compared
             /// by ordinal string equality. Different casing counts as a change.
             /// </summary>
-            [PropertyAttribute(394, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 7, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 7, Html = "Material", IsLeading = false)]
             public string LBranch_DC_EndTeeConnectorMaterial
             {
                 get { return mConnection.LBranch_DC_EndTeeConnectorMaterial; }
@@ -136,13 +136,13 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(394)]
+            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial)]
             public bool IsVisibleLBranch_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(394); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial); }
             }
 
-            [PropertyAttribute(395, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]
+            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]
             public string LBranch_DC_EndTeeSection
             {
                 get { return mConnection.LBranch_DC_EndTeeSection; }
@@ -155,10 +155,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(395)]
+            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndTeeSection)]
             public bool IsVisibleLBranch_DC_EndTeeSection
             {
-                get { return ((IConnection)mConnection).IsActive(395); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndTeeSection); }
             }
 
             /// <summary>
@@ -212,7 +212,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The end plate material is separate from the tee connector material above, although
             /// both use the same label key.
             /// </summary>
-            [PropertyAttribute(398, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 11, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 11, Html = "Material", IsLeading = false)]
             public string LBranch_DC_EndPlateMaterial
             {
                 get { return mConnection.LBranch_DC_EndPlateMaterial; }
@@ -225,10 +225,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(398)]
+            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial)]
             public bool IsVisibleLBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(398); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial); }
             }
 
             [PropertyAttribute(399, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 12, Html = "EndConnectionType", IsLeading = false)]
@@ -251,7 +251,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(399); }
             }
 
-            [PropertyAttribute(400, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 13, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 13, Html = "Material", IsLeading = false)]
             public string LBranch_DC_CoverPlatesMaterial
             {
                 get { return mConnection.LBranch_DC_CoverPlatesMaterial; }
@@ -264,10 +264,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(400)]
+            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial)]
             public bool IsVisibleLBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(400); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial); }
             }
 
             [PropertyAttribute(401, "LABEL_SER_0000006D", typeof(AISCStrings), OrderIndex = 14, Html = "EndConnectionType", IsLeading = false)]
@@ -310,7 +310,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(402); }
             }
 
-            [PropertyAttribute(403, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
             public string LBranch_DC_EndWeld
             {
                 get { return mConnection.LBranch_DC_EndWeld; }
@@ -323,10 +323,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(403)]
+            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndWeld)]
             public bool IsVisibleLBranch_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive(403); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndWeld); }
             }
 
             [PropertyAttribute(404, "LABEL_SER_0000006F", typeof(AISCStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
@@ -467,7 +467,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(409); }
             }
 
-            [PropertyAttribute(410, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
             public string LBranch_DC_Bolts_bolt
             {
                 get { return mConnection.LBranch_DC_Bolts_bolt; }
@@ -480,10 +480,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(410)]
+            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_Bolts_bolt)]
             public bool IsVisibleLBranch_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(410); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_Bolts_bolt); }
             }
 
             [PropertyAttribute(411, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 24, Html = "HoleSlotAllCodes", IsLeading = false)]
