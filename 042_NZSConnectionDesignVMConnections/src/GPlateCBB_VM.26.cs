@@ -1,8 +1,0 @@
-using ConnectionDesignFrameworkVM;
-
-namespace NZSConnectionDesignVM.Connections
-{
-    public partial class GPlateCBB_VM : IConnectionViewModel
-    {
-    }
-}
