@@ -2,7 +2,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
 {
     /// <summary>
     /// Dxf variable codes of the claw-angle and splice-plate brace drawing. They are the codes the
-    /// first-commit connector drawings pass for the same values (TClawAngleConnectorDXF: 200 bolt
+    /// connector drawings pass for the same values (TClawAngleConnectorDXF: 200 bolt
     /// spacing, 203 LeV, 204 LeH, 205 bolts, 206 hole type; TSplicePlateConnectorDXF and
     /// TDirectlyBoltedConnectorDXF: 230 to 235) and that the gusset connections'
     /// ObtainEditionVariableData reads at a brace location (207 claw angle section, 208 its material).
