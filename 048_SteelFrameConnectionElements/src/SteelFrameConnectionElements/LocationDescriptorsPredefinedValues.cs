@@ -17,6 +17,6 @@ namespace SteelFrameConnectionElements
     /// </summary>
     public static class DxfPositionTypes
     {
-        public const int SIDE = (int)ConnectorLocation.MainSide;
+        public const int SIDE = ConnectorLocation.MainSide;
     }
 }

@@ -59,7 +59,7 @@ namespace SteelFrameConnectionElements
         }
         protected override void SetQuantity(Quantity Value)
         {
-            FValue = ((Bentley.Structural.Units.Quantity)Value).ToDouble();
+            FValue = Value.ToDouble();
         }
         protected override void SetGuid(Guid Value)
         {

@@ -57,7 +57,7 @@ namespace SteelFrameConnectionElements
         }
         protected override void SetQuantity(Quantity Value)
         {
-            FValue = (int)((Bentley.Structural.Units.Quantity)Value).ToDouble();
+            FValue = (int)Value.ToDouble();
         }
         protected override void SetGuid(Guid Value)
         {

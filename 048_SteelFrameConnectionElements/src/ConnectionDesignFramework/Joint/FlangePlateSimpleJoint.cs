@@ -939,7 +939,7 @@ namespace ConnectionDesignFramework.Joint
       {
          get
          {
-            return (int)SteelFrameConnectionElements.ConnectorLocation.MainSide;
+            return SteelFrameConnectionElements.ConnectorLocation.MainSide;
          }
       }
 
@@ -1794,7 +1794,7 @@ namespace ConnectionDesignFramework.Joint
              , WebPanelZoneStiffenersType
              , DoublerLocation, DiagonalStiffenerLength, WebStiffenerWidth
             , 0.0, 0.0
-            , LocationDescriptors.Description((int)ConnectorLocation.MainSide), ElementLocations.SupportSide);
+            , LocationDescriptors.Description(ConnectorLocation.MainSide), ElementLocations.SupportSide);
          partsCollector.PanelStiffenersPartsCollector(connectionElementList);
       }
 

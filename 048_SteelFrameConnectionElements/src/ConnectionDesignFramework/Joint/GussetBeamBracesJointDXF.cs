@@ -135,7 +135,7 @@ namespace ConnectionDesignFramework.Joint
 
          // The cast throws if the clip angle at this position is not a
          // TClipAngleGussetConnectorDXF.
-         TClipAngleGussetConnectorDXF clipAngle = (TClipAngleGussetConnectorDXF) this.GetClipAngle( ConnectorPosition );
+         TClipAngleGussetConnectorDXF clipAngle = this.GetClipAngle( ConnectorPosition );
          // Applied after the rotation, so this shift runs along the rotated axes: half the leg
          // width across and the clip angle's own vertical eccentricity.
          Dxf.Translate( clipAngle.AngleBeam.b/2.0 , clipAngle.VerticalEccentricity );

@@ -228,7 +228,7 @@ namespace ConnectionDesignFramework.Joint
     private bool GetIsBeamRotated90Degrees()
     {
       // True when the beam rotation is within tolerance of 90.
-      return (Quantity.FromA(Math.Abs(m_beam.Rotation - 90), AngleUnit.Radian) as Quantity).IsLessThanTolerance();
+      return Quantity.FromA(Math.Abs(m_beam.Rotation - 90), AngleUnit.Radian).IsLessThanTolerance();
     }
 
     private bool GetIsColumnRotated()

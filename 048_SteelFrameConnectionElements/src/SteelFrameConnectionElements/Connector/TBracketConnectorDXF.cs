@@ -49,7 +49,7 @@ namespace SteelFrameConnectionElements.Connector
             // Pelrimex 6 to 20 are offset by the location value so that brackets at different locations
             // get different command pelrimex. They stay distinct only while location values differ by
             // more than the id range. For example, id 11 at a location worth L gives 11 + L.
-            return Id + (int)Location;
+            return Id + Location;
         }
 
         // draw top view of bolted plate
@@ -331,7 +331,7 @@ namespace SteelFrameConnectionElements.Connector
                 -PlateSetback,
                 7 * GlobalUnitSystem.Length.In,
                 OnDxfVariable,
-                (int)Location,
+                Location,
                 82);
         }
 
@@ -347,7 +347,7 @@ namespace SteelFrameConnectionElements.Connector
                 -BracketSpaH,
                 Section.d + 2 * GlobalUnitSystem.Length.In,
                 OnDxfVariable,
-                (int)Location,
+                Location,
                 26);
         }
 
@@ -379,7 +379,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                dim.DrawInY(-BracketLength, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 51);
+                dim.DrawInY(-BracketLength, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 51);
             }
         }
 
@@ -391,7 +391,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(15),
                 PlateThickness,
                 -BracketLength / 2);
-            dim.DrawInX(-PlateThickness, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 77);
+            dim.DrawInX(-PlateThickness, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 77);
         }
 
         // weld details for tee front view
@@ -407,7 +407,7 @@ namespace SteelFrameConnectionElements.Connector
                     MathExtensions.XYZ.xyz.ZERO,
                     new MathExtensions.XYZ.xyz(4 * GlobalUnitSystem.Length.In, 5 * GlobalUnitSystem.Length.In)
                 },
-                (int)Location,
+                Location,
                 37,
                 2);
             Dxf.PopMatrix();
@@ -431,7 +431,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(16),
                 GetBracketPlateWidthTotal(),
                 BracketLength / 2);
-            dim.DrawInX(-PlateWidth, -8 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 79);
+            dim.DrawInX(-PlateWidth, -8 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 79);
         }
 
         // plate front view dims for start width
@@ -442,7 +442,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(17),
                 GetSupportSectionBf() / 2 + PlateStartWidth,
                 -BracketLength / 2);
-            dim.DrawInX(-PlateStartWidth, 3 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 80);
+            dim.DrawInX(-PlateStartWidth, 3 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 80);
         }
 
         // plate front view dims for length (bolted and welded)
@@ -460,7 +460,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                dim.DrawInY(BracketLength, -8 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 78);
+                dim.DrawInY(BracketLength, -8 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 78);
             }
         }
 
@@ -472,7 +472,7 @@ namespace SteelFrameConnectionElements.Connector
                 GetCompleteCommandID(19),
                 GetBracketPlateWidthTotal(),
                 BracketLength / 2 - PlateStartLength);
-            dim.DrawInY(PlateStartLength, -5 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 81);
+            dim.DrawInY(PlateStartLength, -5 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 81);
         }
 
         // plate front view dims for welded length
@@ -485,7 +485,7 @@ namespace SteelFrameConnectionElements.Connector
                 -BracketLength / 2);
             // PreText must be set before DrawInX to appear in the label.
             dim.PreText = GetWeldLengthLabel();
-            dim.DrawInX(-HorizontalFilletsLength, 8 * GlobalUnitSystem.Length.In, OnDxfVariable, (int)Location, 83);
+            dim.DrawInX(-HorizontalFilletsLength, 8 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 83);
         }
 
         // draw bolts at support side for bolted bracket in front view

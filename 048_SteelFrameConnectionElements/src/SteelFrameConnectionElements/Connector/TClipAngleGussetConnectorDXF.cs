@@ -85,16 +85,16 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Support-side bolt info uses variables 30 to 32 at this location; the beam side uses
             // 6 to 8, so the two sets never overwrite each other.
-            DoDxfVariable(Location, 30, ((string) (BoltsCount.ToString() + GetBoltLabel())), string.Empty);
-            DoDxfVariable(Location, 31, ((string) (GetConnectorBoltHoleTypeLabel())), string.Empty);
-            DoDxfVariable(Location, 32, ((string) (GetBoltDirectionSlotLabel())), string.Empty);
+            DoDxfVariable(Location, 30, BoltsCount.ToString() + GetBoltLabel(), string.Empty);
+            DoDxfVariable(Location, 31, GetConnectorBoltHoleTypeLabel(), string.Empty);
+            DoDxfVariable(Location, 32, GetBoltDirectionSlotLabel(), string.Empty);
         }
 
         protected override void PonDxfVariablesForInfoBoltBeam(object Sender, int BoltsCount)
         {
-            DoDxfVariable(Location, 6, ((string) (BoltsCount.ToString() + GetBoltLabel())), string.Empty);
-            DoDxfVariable(Location, 7, ((string) (GetConnectorBoltHoleTypeLabel())), string.Empty);
-            DoDxfVariable(Location, 8, ((string) (GetBoltDirectionSlotLabel())), string.Empty);
+            DoDxfVariable(Location, 6, BoltsCount.ToString() + GetBoltLabel(), string.Empty);
+            DoDxfVariable(Location, 7, GetConnectorBoltHoleTypeLabel(), string.Empty);
+            DoDxfVariable(Location, 8, GetBoltDirectionSlotLabel(), string.Empty);
         }
 
         public override void DrawDxfLateralViewWithoutSection(Drawing.Dxf.IDxf Dxf)

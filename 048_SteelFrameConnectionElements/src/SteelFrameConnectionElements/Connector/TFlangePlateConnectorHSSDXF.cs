@@ -26,7 +26,7 @@ namespace SteelFrameConnectionElements.Connector {
         /// different locations gets distinct PelriMex.
         /// </summary>
         private int GetCompleteDimensionID (int Id) {
-            return Id + (int)this.Location;
+            return Id + this.Location;
         }
 
         private void DrawDxfWeldSupport (IDxf Dxf, int VarName) {
@@ -56,14 +56,14 @@ namespace SteelFrameConnectionElements.Connector {
                 Dxf.DimStyle(DxfDrawing.EDimStyles.TextNormal);
 
             // Measures the extra width from the support edge down to the plate's outer edge.
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(193), (int)Location, 80, new xyz(0, 0), new xyz(0, -FlangePlateExtraWidth), 3 * UnitSystem.Length.In);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(193), Location, 80, new xyz(0, 0), new xyz(0, -FlangePlateExtraWidth), 3 * UnitSystem.Length.In);
             Dxf.PopAll();
         }
         private void DrawDimExtraLengthForDetailing (IDxf Dxf) {
             // Starts at the plate's lower outer edge and runs back toward the support by the extra
             // length. It sets no transform of its own, so it depends on the caller's.
             xyz StartPointC = new xyz(0, -(GetBaseY() / 2 + FlangePlateExtraWidth));
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(194), (int)Location, 81, StartPointC, new xyz(-FlangePlateExtraLength, 0), -5 * UnitSystem.Length.In);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(194), Location, 81, StartPointC, new xyz(-FlangePlateExtraLength, 0), -5 * UnitSystem.Length.In);
         }
         private void DrawTopDimensionLength (IDxf Dxf) {
             Dxf.PushMatrix();
@@ -74,7 +74,7 @@ namespace SteelFrameConnectionElements.Connector {
                 // OnDxfVariable entry (515 here).
                 Dim.DrawInX(TopFPLength, 5 * UnitSystem.Length.In);
             } else {
-                Dim.DrawInX(TopFPLength, 5 * UnitSystem.Length.In, OnDxfVariable, (int)Location, 515);
+                Dim.DrawInX(TopFPLength, 5 * UnitSystem.Length.In, OnDxfVariable, Location, 515);
             }
             Dxf.PopMatrix();
         }
@@ -87,7 +87,7 @@ namespace SteelFrameConnectionElements.Connector {
             if(IsTopFlangePlateBolted()) {
                 Dim.DrawInY(-TopFPWidth, 7 * UnitSystem.Length.In);
             } else {
-                Dim.DrawInY(-TopFPWidth, 7 * UnitSystem.Length.In, OnDxfVariable, (int)Location, 516);
+                Dim.DrawInY(-TopFPWidth, 7 * UnitSystem.Length.In, OnDxfVariable, Location, 516);
             }
             Dxf.PopMatrix();
         }
@@ -106,7 +106,7 @@ namespace SteelFrameConnectionElements.Connector {
             if(IsBottomFlangePlateBolted()) {
                 Dim.DrawInX(BottomFPLength, 5 * UnitSystem.Length.In);
             } else {
-                Dim.DrawInX(BottomFPLength, 5 * UnitSystem.Length.In, OnDxfVariable, (int)Location, 544);
+                Dim.DrawInX(BottomFPLength, 5 * UnitSystem.Length.In, OnDxfVariable, Location, 544);
             }
             Dxf.PopMatrix();
         }
@@ -117,7 +117,7 @@ namespace SteelFrameConnectionElements.Connector {
             if(IsBottomFlangePlateBolted()) {
                 Dim.DrawInY(-BottomFPWidth, 7 * UnitSystem.Length.In);
             } else {
-                Dim.DrawInY(-BottomFPWidth, 7 * UnitSystem.Length.In, OnDxfVariable, (int)Location, 545);
+                Dim.DrawInY(-BottomFPWidth, 7 * UnitSystem.Length.In, OnDxfVariable, Location, 545);
             }
             Dxf.PopMatrix();
         }
@@ -145,19 +145,19 @@ namespace SteelFrameConnectionElements.Connector {
             xyz StartPoint = new xyz(-FlangePlateExtraLength, BeamPlate.Section.d / 2);
             // Starts at the plate's support end on the beam top face and measures the plate
             // thickness upward.
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(189), (int)Location, 517, StartPoint, new xyz(0, TopFPThickness), -3 * UnitSystem.Length.In);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(189), Location, 517, StartPoint, new xyz(0, TopFPThickness), -3 * UnitSystem.Length.In);
         }
         private void DrawLateralDimensionTopBoltToBeamEdge (IDxf Dxf) {
             xyz StartPoint = new xyz(BeamPlate.Setback, BeamPlate.Section.d / 2 + TopFPThickness);
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(190), (int)Location, 518, StartPoint, new xyz(TopFlangePlateDistToBeamEdge, 0), -3 * UnitSystem.Length.In);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(190), Location, 518, StartPoint, new xyz(TopFlangePlateDistToBeamEdge, 0), -3 * UnitSystem.Length.In);
         }
         private void DrawLateralDimensionBottomTickness (IDxf Dxf) {
             xyz StartPoint = new xyz(-FlangePlateExtraLength, -BeamPlate.Section.d / 2);
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(191), (int)Location, 546, StartPoint, new xyz(0, -BottomFPThickness), 3 * UnitSystem.Length.In);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(191), Location, 546, StartPoint, new xyz(0, -BottomFPThickness), 3 * UnitSystem.Length.In);
         }
         private void DrawLateralDimensionBottomBoltToBeamEdge (IDxf Dxf) {
             xyz StartPoint = new xyz(BeamPlate.Setback, -(BeamPlate.Section.d / 2 + BottomFPThickness));
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(192), (int)Location, 547, StartPoint, new xyz(BottomFlangePlateDistToBeamEdge, 0), 3 * UnitSystem.Length.In);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteDimensionID(192), Location, 547, StartPoint, new xyz(BottomFlangePlateDistToBeamEdge, 0), 3 * UnitSystem.Length.In);
         }
         private void DrawLateralDimensionBottomSetbackForWelded (IDxf Dxf) {
             // A zero setback would give a zero-length dimension, so nothing is drawn.
@@ -167,7 +167,7 @@ namespace SteelFrameConnectionElements.Connector {
             Dim.PosText = GetWeldSetbackLabel();
             // Drawn from x = setback back to x = 0, with the value text replaced by the
             // weld-setback label.
-            Dim.DrawInX(-BottomFlangePlateWeldSetback, 3 * UnitSystem.Length.In, OnDxfVariable, (int)Location, 542);
+            Dim.DrawInX(-BottomFlangePlateWeldSetback, 3 * UnitSystem.Length.In, OnDxfVariable, Location, 542);
         }
 
         private void DrawWeldSupportLeaderSideTop (IDxf Dxf) {

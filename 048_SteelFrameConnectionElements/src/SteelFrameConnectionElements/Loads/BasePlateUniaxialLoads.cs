@@ -224,7 +224,7 @@ namespace SteelFrameConnectionElements.Loads
         protected override TBasePlateAnalysisResults GetAnalysisResults(BasePlateAxis Axis, int LoadIndex)
         {
             UpdateAnalysisResults(Axis, LoadIndex);
-            return m_analysisResults[Axis][LoadIndex] as TBasePlateAnalysisResults;
+            return m_analysisResults[Axis][LoadIndex];
         }
         protected override RBasePlateEffectiveResults GetEffectiveResults(BasePlateAxis Axis, int LoadIndex)
         {

@@ -1087,8 +1087,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         public d3d(IDrawing3DCallback Drawing3D)
         {
             this.m_drawing3DBase = Drawing3D;
-            // This "as" cast is to the same interface, so it gives the same reference.
-            this.mDrawing3D = Drawing3D as IDrawing3DCallback;
+            this.mDrawing3D = Drawing3D;
             this.mDrawing3DWireFrame = Drawing3D as IDrawing3DDebugCallback;
         }
 
