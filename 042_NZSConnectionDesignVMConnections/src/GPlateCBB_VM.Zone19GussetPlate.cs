@@ -22,7 +22,7 @@ namespace NZSConnectionDesignVM.Connections
             /// connection's IsActive check; the three must stay equal or the field shows or hides
             /// by another input's state.
             /// </summary>
-            [Property(608, "LABEL_CAR_0000001A", typeof(Str), OrderIndex = (int)1, Html = "MaterialAS-NZS", IsLeading = (bool)false)]
+            [Property(608, "LABEL_CAR_0000001A", typeof(Str), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = false)]
             public String LLBrace_GussetPlate_Material
             {
                 get { return mConnection.LLBrace_GussetPlate_Material; }
@@ -47,7 +47,7 @@ namespace NZSConnectionDesignVM.Connections
             #endregion
 
             #region LLGussetPlateType
-            [Property(609, "LABEL_CAR_000000A7", typeof(Str), OrderIndex = (int)2, Html = "PlateComponentType", IsLeading = (bool)false)]
+            [Property(609, "LABEL_CAR_000000A7", typeof(Str), OrderIndex = 2, Html = "PlateComponentType", IsLeading = false)]
             public Int32 LLGussetPlateType
             {
                 // The enum is exposed as an Int32 so the editor can match it against the integer
@@ -92,7 +92,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The quantity specification gives 400 mm as the default entry for this length; the
             /// horizontal length below uses the same figure.
             /// </summary>
-            [Property(610, "LABEL_SER_00000047", typeof(Str), OrderIndex = (int)3, Html = "GussetAS", IsLeading = (bool)false)]
+            [Property(610, "LABEL_SER_00000047", typeof(Str), OrderIndex = 3, Html = "GussetAS", IsLeading = false)]
             [QuantitySpecifications(@"400 mm")]
             public Quantity LLBrace_GussetPlate_VerLength
             {
@@ -113,7 +113,7 @@ namespace NZSConnectionDesignVM.Connections
             #endregion
 
             #region LLBrace_GussetPlate_HorLength
-            [Property(611, "LABEL_SER_00000048", typeof(Str), OrderIndex = (int)4, Html = "GussetAS", IsLeading = (bool)false)]
+            [Property(611, "LABEL_SER_00000048", typeof(Str), OrderIndex = 4, Html = "GussetAS", IsLeading = false)]
             [QuantitySpecifications(@"400 mm")]
             public Quantity LLBrace_GussetPlate_HorLength
             {

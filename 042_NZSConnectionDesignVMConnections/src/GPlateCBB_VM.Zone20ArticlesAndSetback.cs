@@ -286,7 +286,7 @@ namespace NZSConnectionDesignVM.Connections
             /// This is the leading property of its group and has an order index of 0, so it appears
             /// first; its default setback is 20 mm.
             /// </summary>
-            [Property(612, "LABEL_JOA_0000000B", typeof(Str), OrderIndex = (int)0, Html = "Setback", IsLeading = (bool)true)]
+            [Property(612, "LABEL_JOA_0000000B", typeof(Str), OrderIndex = 0, Html = "Setback", IsLeading = true)]
             [QuantitySpecifications(@"20 mm")]
             public Quantity LLBrace_s
             {

@@ -97,8 +97,7 @@ namespace NZSConnectionDesignVM.Connections
                     // is treated as no change and sends no notification.
                     if (mConnection.LLBrace_GussetPlate_sB == value)
                         return;
-                    // value is already a Quantity, so this cast has no effect on the result.
-                    mConnection.LLBrace_GussetPlate_sB = (Quantity)value;
+                    mConnection.LLBrace_GussetPlate_sB = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -153,7 +152,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_DW_BP_welds_Weld_Size == value)
                         return;
-                    mConnection.LLBeamCnx_DW_BP_welds_Weld_Size = (Quantity)value;
+                    mConnection.LLBeamCnx_DW_BP_welds_Weld_Size = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -215,7 +214,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_tp == value)
                         return;
-                    mConnection.LLBeamCnx_SP_tp = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_tp = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -423,7 +422,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_BP_bolts_spaH == value)
                         return;
-                    mConnection.LLBeamCnx_SP_BP_bolts_spaH = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_BP_bolts_spaH = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -447,7 +446,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_BP_bolts_spaV == value)
                         return;
-                    mConnection.LLBeamCnx_SP_BP_bolts_spaV = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_BP_bolts_spaV = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -474,7 +473,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_BP_Lev == value)
                         return;
-                    mConnection.LLBeamCnx_SP_BP_Lev = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_BP_Lev = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -498,7 +497,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_BP_Leh == value)
                         return;
-                    mConnection.LLBeamCnx_SP_BP_Leh = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_BP_Leh = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -522,7 +521,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_a == value)
                         return;
-                    mConnection.LLBeamCnx_SP_a = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_a = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -569,7 +568,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_SP_welds_Weld_Size == value)
                         return;
-                    mConnection.LLBeamCnx_SP_SP_welds_Weld_Size = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_SP_welds_Weld_Size = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -597,7 +596,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_SP_Eccentricity == value)
                         return;
-                    mConnection.LLBeamCnx_SP_Eccentricity = (Quantity)value;
+                    mConnection.LLBeamCnx_SP_Eccentricity = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -696,7 +695,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_CA_Eccentricity == value)
                         return;
-                    mConnection.LLBeamCnx_CA_Eccentricity = (Quantity)value;
+                    mConnection.LLBeamCnx_CA_Eccentricity = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -765,7 +764,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     if (mConnection.LLBeamCnx_CA_Gage == value)
                         return;
-                    mConnection.LLBeamCnx_CA_Gage = (Quantity)value;
+                    mConnection.LLBeamCnx_CA_Gage = value;
                     NotifyPropertiesChanged();
                 }
             }

@@ -60,9 +60,9 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("100 mm")]
                 public Quantity ULBrace_Claw_Gage
                 {
-                    // The stored value is cast to Quantity for the editor. Writes compare and
+                    // The stored Quantity goes to the editor as it is. Writes compare and
                     // assign the Quantity back directly.
-                    get { return (Quantity)mConnection.ULBrace_Claw_Gage; }
+                    get { return mConnection.ULBrace_Claw_Gage; }
                     set
                     {
                         if (mConnection.ULBrace_Claw_Gage == value) return;
@@ -83,7 +83,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("70 mm")]
                 public Quantity ULBrace_Claw_Bolts_spaV
                 {
-                    get { return (Quantity)mConnection.ULBrace_Claw_Bolts_spaV; }
+                    get { return mConnection.ULBrace_Claw_Bolts_spaV; }
                     set
                     {
                         if (mConnection.ULBrace_Claw_Bolts_spaV == value) return;
@@ -190,7 +190,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("40 mm")]
                 public Quantity ULBrace_Claw_Leh
                 {
-                    get { return (Quantity)mConnection.ULBrace_Claw_Leh; }
+                    get { return mConnection.ULBrace_Claw_Leh; }
                     set
                     {
                         if (mConnection.ULBrace_Claw_Leh == value) return;
@@ -211,7 +211,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("40 mm")]
                 public Quantity ULBrace_Claw_Lev
                 {
-                    get { return (Quantity)mConnection.ULBrace_Claw_Lev; }
+                    get { return mConnection.ULBrace_Claw_Lev; }
                     set
                     {
                         if (mConnection.ULBrace_Claw_Lev == value) return;
@@ -236,7 +236,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("0.0 mm")]
                 public Quantity ULBrace_Claw_Ecc
                 {
-                    get { return (Quantity)mConnection.ULBrace_Claw_Ecc; }
+                    get { return mConnection.ULBrace_Claw_Ecc; }
                     set
                     {
                         if (mConnection.ULBrace_Claw_Ecc == value) return;
@@ -386,7 +386,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("70 mm")]
                 public Quantity ULBrace_Splice_Bolts_spaH
                 {
-                    get { return (Quantity)mConnection.ULBrace_Splice_Bolts_spaH; }
+                    get { return mConnection.ULBrace_Splice_Bolts_spaH; }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Bolts_spaH == value) return;
@@ -407,7 +407,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("70 mm")]
                 public Quantity ULBrace_Splice_Bolts_spaV
                 {
-                    get { return (Quantity)mConnection.ULBrace_Splice_Bolts_spaV; }
+                    get { return mConnection.ULBrace_Splice_Bolts_spaV; }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Bolts_spaV == value) return;
@@ -428,7 +428,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("40 mm")]
                 public Quantity ULBrace_Splice_Leh
                 {
-                    get { return (Quantity)mConnection.ULBrace_Splice_Leh; }
+                    get { return mConnection.ULBrace_Splice_Leh; }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Leh == value) return;
@@ -449,7 +449,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("40 mm")]
                 public Quantity ULBrace_Splice_Lev
                 {
-                    get { return (Quantity)mConnection.ULBrace_Splice_Lev; }
+                    get { return mConnection.ULBrace_Splice_Lev; }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Lev == value) return;
@@ -474,7 +474,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("10 mm")]
                 public Quantity ULBrace_Splice_t
                 {
-                    get { return (Quantity)mConnection.ULBrace_Splice_t; }
+                    get { return mConnection.ULBrace_Splice_t; }
                     set
                     {
                         if (mConnection.ULBrace_Splice_t == value) return;
@@ -591,7 +591,7 @@ namespace NZSConnectionDesignVM.Connections
                 [QuantitySpecifications("0.0 mm")]
                 public Quantity ULBrace_Splice_Ecc
                 {
-                    get { return (Quantity)mConnection.ULBrace_Splice_Ecc; }
+                    get { return mConnection.ULBrace_Splice_Ecc; }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Ecc == value) return;

@@ -21,7 +21,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_Lev property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_Lev)]
-            public bool IsVisibleLBranch_DC_Lev => mConnection.IsActive((int)PropertyId.LBranch_DC_Lev);
+            public bool IsVisibleLBranch_DC_Lev => mConnection.IsActive(PropertyId.LBranch_DC_Lev);
 
             #endregion LBranch_DC_Lev
 
@@ -56,7 +56,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_PlateMaterial property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_PlateMaterial)]
-            public bool IsVisibleLBranch_DC_TieRod_PlateMaterial => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_PlateMaterial);
+            public bool IsVisibleLBranch_DC_TieRod_PlateMaterial => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_PlateMaterial);
 
             #endregion LBranch_DC_TieRod_PlateMaterial
 
@@ -90,7 +90,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_PlateThickness property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_PlateThickness)]
-            public bool IsVisibleLBranch_DC_TieRod_PlateThickness => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_PlateThickness);
+            public bool IsVisibleLBranch_DC_TieRod_PlateThickness => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_PlateThickness);
 
             #endregion LBranch_DC_TieRod_PlateThickness
 
@@ -135,7 +135,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_PlateComponentType property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_PlateComponentType)]
-            public bool IsVisibleLBranch_DC_TieRod_PlateComponentType => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_PlateComponentType);
+            public bool IsVisibleLBranch_DC_TieRod_PlateComponentType => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_PlateComponentType);
 
             #endregion LBranch_DC_TieRod_PlateComponentType
 
@@ -167,7 +167,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_Setback property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_Setback)]
-            public bool IsVisibleLBranch_DC_TieRod_Setback => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_Setback);
+            public bool IsVisibleLBranch_DC_TieRod_Setback => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_Setback);
 
             #endregion LBranch_DC_TieRod_Setback
 
@@ -198,7 +198,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_Weld property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_Weld)]
-            public bool IsVisibleLBranch_DC_TieRod_Weld => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_Weld);
+            public bool IsVisibleLBranch_DC_TieRod_Weld => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_Weld);
 
             #endregion LBranch_DC_TieRod_Weld
 
@@ -229,7 +229,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_WeldSize property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_WeldSize)]
-            public bool IsVisibleLBranch_DC_TieRod_WeldSize => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_WeldSize);
+            public bool IsVisibleLBranch_DC_TieRod_WeldSize => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_WeldSize);
 
             #endregion LBranch_DC_TieRod_WeldSize
 
@@ -259,7 +259,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_WeldLength property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_WeldLength)]
-            public bool IsVisibleLBranch_DC_TieRod_WeldLength => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_WeldLength);
+            public bool IsVisibleLBranch_DC_TieRod_WeldLength => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_WeldLength);
 
             #endregion LBranch_DC_TieRod_WeldLength
 
@@ -289,7 +289,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_TieRod_WeldClearance property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_TieRod_WeldClearance)]
-            public bool IsVisibleLBranch_DC_TieRod_WeldClearance => mConnection.IsActive((int)PropertyId.LBranch_DC_TieRod_WeldClearance);
+            public bool IsVisibleLBranch_DC_TieRod_WeldClearance => mConnection.IsActive(PropertyId.LBranch_DC_TieRod_WeldClearance);
 
             #endregion LBranch_DC_TieRod_WeldClearance
 
@@ -319,7 +319,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_FlattenedEndClearance property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_FlattenedEndClearance)]
-            public bool IsVisibleLBranch_FlattenedEndClearance => mConnection.IsActive((int)PropertyId.LBranch_FlattenedEndClearance);
+            public bool IsVisibleLBranch_FlattenedEndClearance => mConnection.IsActive(PropertyId.LBranch_FlattenedEndClearance);
 
             #endregion LBranch_FlattenedEndClearance
 
@@ -349,7 +349,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_Toe_L property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_Toe_L)]
-            public bool IsVisibleLBranch_DC_Toe_L => mConnection.IsActive((int)PropertyId.LBranch_DC_Toe_L);
+            public bool IsVisibleLBranch_DC_Toe_L => mConnection.IsActive(PropertyId.LBranch_DC_Toe_L);
 
             #endregion LBranch_DC_Toe_L
 
@@ -377,7 +377,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_Heel_L property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_Heel_L)]
-            public bool IsVisibleLBranch_DC_Heel_L => mConnection.IsActive((int)PropertyId.LBranch_DC_Heel_L);
+            public bool IsVisibleLBranch_DC_Heel_L => mConnection.IsActive(PropertyId.LBranch_DC_Heel_L);
 
             #endregion LBranch_DC_Heel_L
 
@@ -406,7 +406,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_Weld property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_Weld)]
-            public bool IsVisibleLBranch_DC_Weld => mConnection.IsActive((int)PropertyId.LBranch_DC_Weld);
+            public bool IsVisibleLBranch_DC_Weld => mConnection.IsActive(PropertyId.LBranch_DC_Weld);
 
             #endregion LBranch_DC_Weld
 
@@ -434,7 +434,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_Weld_Size property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_Weld_Size)]
-            public bool IsVisibleLBranch_DC_Weld_Size => mConnection.IsActive((int)PropertyId.LBranch_DC_Weld_Size);
+            public bool IsVisibleLBranch_DC_Weld_Size => mConnection.IsActive(PropertyId.LBranch_DC_Weld_Size);
 
             #endregion LBranch_DC_Weld_Size
 
@@ -464,7 +464,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_DC_s property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_DC_s)]
-            public bool IsVisibleLBranch_DC_s => mConnection.IsActive((int)PropertyId.LBranch_DC_s);
+            public bool IsVisibleLBranch_DC_s => mConnection.IsActive(PropertyId.LBranch_DC_s);
 
             #endregion LBranch_DC_s
 
@@ -493,7 +493,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Angle property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Angle)]
-            public bool IsVisibleLBranch_Claw_Angle => mConnection.IsActive((int)PropertyId.LBranch_Claw_Angle);
+            public bool IsVisibleLBranch_Claw_Angle => mConnection.IsActive(PropertyId.LBranch_Claw_Angle);
 
             #endregion LBranch_Claw_Angle
 
@@ -523,7 +523,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Material property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Material)]
-            public bool IsVisibleLBranch_Claw_Material => mConnection.IsActive((int)PropertyId.LBranch_Claw_Material);
+            public bool IsVisibleLBranch_Claw_Material => mConnection.IsActive(PropertyId.LBranch_Claw_Material);
 
             #endregion LBranch_Claw_Material
 
@@ -554,7 +554,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_LSOGus property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_LSOGus)]
-            public bool IsVisibleLBranch_Claw_LSOGus => mConnection.IsActive((int)PropertyId.LBranch_Claw_LSOGus);
+            public bool IsVisibleLBranch_Claw_LSOGus => mConnection.IsActive(PropertyId.LBranch_Claw_LSOGus);
 
             #endregion LBranch_Claw_LSOGus
 
@@ -582,7 +582,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Bolts_bolt property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Bolts_bolt)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt => mConnection.IsActive((int)PropertyId.LBranch_Claw_Bolts_bolt);
+            public bool IsVisibleLBranch_Claw_Bolts_bolt => mConnection.IsActive(PropertyId.LBranch_Claw_Bolts_bolt);
 
             #endregion LBranch_Claw_Bolts_bolt
 
@@ -611,7 +611,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Bolts_nrow property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Bolts_nrow)]
-            public bool IsVisibleLBranch_Claw_Bolts_nrow => mConnection.IsActive((int)PropertyId.LBranch_Claw_Bolts_nrow);
+            public bool IsVisibleLBranch_Claw_Bolts_nrow => mConnection.IsActive(PropertyId.LBranch_Claw_Bolts_nrow);
 
             #endregion LBranch_Claw_Bolts_nrow
 
@@ -640,7 +640,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Gage property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Gage)]
-            public bool IsVisibleLBranch_Claw_Gage => mConnection.IsActive((int)PropertyId.LBranch_Claw_Gage);
+            public bool IsVisibleLBranch_Claw_Gage => mConnection.IsActive(PropertyId.LBranch_Claw_Gage);
 
             #endregion LBranch_Claw_Gage
 
@@ -669,7 +669,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Bolts_spaV property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Bolts_spaV)]
-            public bool IsVisibleLBranch_Claw_Bolts_spaV => mConnection.IsActive((int)PropertyId.LBranch_Claw_Bolts_spaV);
+            public bool IsVisibleLBranch_Claw_Bolts_spaV => mConnection.IsActive(PropertyId.LBranch_Claw_Bolts_spaV);
 
             #endregion LBranch_Claw_Bolts_spaV
 
@@ -714,7 +714,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Bolts_bolt_HT property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Bolts_bolt_HT)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt_HT => mConnection.IsActive((int)PropertyId.LBranch_Claw_Bolts_bolt_HT);
+            public bool IsVisibleLBranch_Claw_Bolts_bolt_HT => mConnection.IsActive(PropertyId.LBranch_Claw_Bolts_bolt_HT);
 
             #endregion LBranch_Claw_Bolts_bolt_HT
 
@@ -757,7 +757,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Bolts_bolt_VertSlot property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Bolts_bolt_VertSlot)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt_VertSlot => mConnection.IsActive((int)PropertyId.LBranch_Claw_Bolts_bolt_VertSlot);
+            public bool IsVisibleLBranch_Claw_Bolts_bolt_VertSlot => mConnection.IsActive(PropertyId.LBranch_Claw_Bolts_bolt_VertSlot);
 
             #endregion LBranch_Claw_Bolts_bolt_VertSlot
 
@@ -787,7 +787,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Leh property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Leh)]
-            public bool IsVisibleLBranch_Claw_Leh => mConnection.IsActive((int)PropertyId.LBranch_Claw_Leh);
+            public bool IsVisibleLBranch_Claw_Leh => mConnection.IsActive(PropertyId.LBranch_Claw_Leh);
 
             #endregion LBranch_Claw_Leh
 
@@ -815,7 +815,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Lev property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Lev)]
-            public bool IsVisibleLBranch_Claw_Lev => mConnection.IsActive((int)PropertyId.LBranch_Claw_Lev);
+            public bool IsVisibleLBranch_Claw_Lev => mConnection.IsActive(PropertyId.LBranch_Claw_Lev);
 
             #endregion LBranch_Claw_Lev
 
@@ -845,7 +845,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Claw_Ecc property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Claw_Ecc)]
-            public bool IsVisibleLBranch_Claw_Ecc => mConnection.IsActive((int)PropertyId.LBranch_Claw_Ecc);
+            public bool IsVisibleLBranch_Claw_Ecc => mConnection.IsActive(PropertyId.LBranch_Claw_Ecc);
 
             #endregion LBranch_Claw_Ecc
 
@@ -874,7 +874,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Splice_Material property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Splice_Material)]
-            public bool IsVisibleLBranch_Splice_Material => mConnection.IsActive((int)PropertyId.LBranch_Splice_Material);
+            public bool IsVisibleLBranch_Splice_Material => mConnection.IsActive(PropertyId.LBranch_Splice_Material);
 
             #endregion LBranch_Splice_Material
 
@@ -913,7 +913,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Splice_PlatesComponentType property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Splice_PlatesComponentType)]
-            public bool IsVisibleLBranch_Splice_PlatesComponentType => mConnection.IsActive((int)PropertyId.LBranch_Splice_PlatesComponentType);
+            public bool IsVisibleLBranch_Splice_PlatesComponentType => mConnection.IsActive(PropertyId.LBranch_Splice_PlatesComponentType);
 
             #endregion LBranch_Splice_PlatesComponentType
 
@@ -942,7 +942,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Gets or sets a value indicating whether true to showLBranch_Splice_Bolts_bolt property
             /// </summary>
             [PropertyVisible(PropertyId.LBranch_Splice_Bolts_bolt)]
-            public bool IsVisibleLBranch_Splice_Bolts_bolt => mConnection.IsActive((int)PropertyId.LBranch_Splice_Bolts_bolt);
+            public bool IsVisibleLBranch_Splice_Bolts_bolt => mConnection.IsActive(PropertyId.LBranch_Splice_Bolts_bolt);
 
             #endregion LBranch_Splice_Bolts_bolt
 

@@ -45,7 +45,7 @@ namespace NZSConnectionDesignVM.Connections
                     // so an editor that writes back the value it just read causes no refresh. The
                     // same guard is used in every setter in this zone.
                     if (mConnection.LRBranch_Claw_Angle == value) return;
-                    mConnection.LRBranch_Claw_Angle = (string)value;
+                    mConnection.LRBranch_Claw_Angle = value;
                     // The setter notifies after mConnection has been updated, so listeners that
                     // re-read this zone, including the IsVisible flags, see the new value.
                     NotifyPropertiesChanged();
@@ -68,7 +68,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Material == value) return;
-                    mConnection.LRBranch_Claw_Material = (string)value;
+                    mConnection.LRBranch_Claw_Material = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -96,7 +96,7 @@ namespace NZSConnectionDesignVM.Connections
 				set
 				{
 					if (mConnection.LRBranch_Claw_LSOGus == value) return;
-						mConnection.LRBranch_Claw_LSOGus = (bool)value;
+						mConnection.LRBranch_Claw_LSOGus = value;
 						NotifyPropertiesChanged();
 				}
 			}
@@ -119,7 +119,7 @@ namespace NZSConnectionDesignVM.Connections
             set
             {
                 if (mConnection.LRBranch_Claw_Bolts_bolt == value) return;
-                mConnection.LRBranch_Claw_Bolts_bolt = (string)value;
+                mConnection.LRBranch_Claw_Bolts_bolt = value;
                 NotifyPropertiesChanged();
             }
         }
@@ -141,7 +141,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Bolts_nrow == value) return;
-                    mConnection.LRBranch_Claw_Bolts_nrow = (int)value;
+                    mConnection.LRBranch_Claw_Bolts_nrow = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -168,7 +168,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Gage == value) return;
-                    mConnection.LRBranch_Claw_Gage = (Quantity)value;
+                    mConnection.LRBranch_Claw_Gage = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -190,7 +190,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Bolts_spaV == value) return;
-                    mConnection.LRBranch_Claw_Bolts_spaV = (Quantity)value;
+                    mConnection.LRBranch_Claw_Bolts_spaV = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -304,7 +304,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Leh == value) return;
-                    mConnection.LRBranch_Claw_Leh = (Quantity)value;
+                    mConnection.LRBranch_Claw_Leh = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -326,7 +326,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Lev == value) return;
-                    mConnection.LRBranch_Claw_Lev = (Quantity)value;
+                    mConnection.LRBranch_Claw_Lev = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -352,7 +352,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Claw_Ecc == value) return;
-                    mConnection.LRBranch_Claw_Ecc = (Quantity)value;
+                    mConnection.LRBranch_Claw_Ecc = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -379,7 +379,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Material == value) return;
-                    mConnection.LRBranch_Splice_Material = (string)value;
+                    mConnection.LRBranch_Splice_Material = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -447,7 +447,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Bolts_bolt == value) return;
-                    mConnection.LRBranch_Splice_Bolts_bolt = (string)value;
+                    mConnection.LRBranch_Splice_Bolts_bolt = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -469,7 +469,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Bolts_ncol == value) return;
-                    mConnection.LRBranch_Splice_Bolts_ncol = (int)value;
+                    mConnection.LRBranch_Splice_Bolts_ncol = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -490,7 +490,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Bolts_nrow == value) return;
-                    mConnection.LRBranch_Splice_Bolts_nrow = (int)value;
+                    mConnection.LRBranch_Splice_Bolts_nrow = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -516,7 +516,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Bolts_spaH == value) return;
-                    mConnection.LRBranch_Splice_Bolts_spaH = (Quantity)value;
+                    mConnection.LRBranch_Splice_Bolts_spaH = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -538,7 +538,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Bolts_spaV == value) return;
-                    mConnection.LRBranch_Splice_Bolts_spaV = (Quantity)value;
+                    mConnection.LRBranch_Splice_Bolts_spaV = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -560,7 +560,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Leh == value) return;
-                    mConnection.LRBranch_Splice_Leh = (Quantity)value;
+                    mConnection.LRBranch_Splice_Leh = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -582,7 +582,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Lev == value) return;
-                    mConnection.LRBranch_Splice_Lev = (Quantity)value;
+                    mConnection.LRBranch_Splice_Lev = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -608,7 +608,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_t == value) return;
-                    mConnection.LRBranch_Splice_t = (Quantity)value;
+                    mConnection.LRBranch_Splice_t = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -715,7 +715,7 @@ namespace NZSConnectionDesignVM.Connections
 				set
 				{
 					if (mConnection.LRBranch_Splice_Double == value) return;
-						mConnection.LRBranch_Splice_Double = (bool)value;
+						mConnection.LRBranch_Splice_Double = value;
 						NotifyPropertiesChanged();
 				}
 			}
@@ -741,7 +741,7 @@ namespace NZSConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.LRBranch_Splice_Ecc == value) return;
-                    mConnection.LRBranch_Splice_Ecc = (Quantity)value;
+                    mConnection.LRBranch_Splice_Ecc = value;
                     NotifyPropertiesChanged();
                 }
             }
