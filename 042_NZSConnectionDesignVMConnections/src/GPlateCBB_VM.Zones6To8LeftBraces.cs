@@ -24,7 +24,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Rotation of brace
             /// </summary>
-            [PropertyValues(45)]
+            [PropertyValues((int)RK.ULBrace_Rotation)]
             public DisplayedKeyValuePair<int>[] ULBrace_RotationList
             {
                 get
@@ -46,21 +46,21 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Rotation of brace
             /// </summary>
-            [PropertyVisible(45)]
+            [PropertyVisible((int)RK.ULBrace_Rotation)]
             public Boolean IsVisibleULBrace_Rotation
             {
                 get
                 {
                     // Visibility is read from the connection on every access, so it follows the
                     // connection state without being cached here.
-                    return mConnection.IsActive(45);
+                    return mConnection.IsActive((int)RK.ULBrace_Rotation);
                 }
             }
             
             /// <summary>
             /// Rotation about OSL
             /// </summary>
-            [Property(46, "LABEL_SER_00000016", typeof(NZSStrings), OrderIndex = 4, Html = "BraceOrientEN", IsLeading = true)]
+            [Property((int)RK.ULBrace_OSL, "LABEL_SER_00000016", typeof(NZSStrings), OrderIndex = 4, Html = "BraceOrientEN", IsLeading = true)]
             public Boolean ULBrace_OSL
             {
                 get
@@ -87,19 +87,19 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Rotation about OSL
             /// </summary>
-            [PropertyVisible(46)]
+            [PropertyVisible((int)RK.ULBrace_OSL)]
             public Boolean IsVisibleULBrace_OSL
             {
                 get
                 {
-                    return mConnection.IsActive(46);
+                    return mConnection.IsActive((int)RK.ULBrace_OSL);
                 }
             }
             
             /// <summary>
             /// About LSO grain
             /// </summary>
-            [Property(47, "LABEL_SER_00000017", typeof(NZSStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+            [Property((int)RK.ULBrace_LSOG, "LABEL_SER_00000017", typeof(NZSStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
             public Boolean ULBrace_LSOG
             {
                 get
@@ -122,19 +122,19 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Input 47 is shown only while the connection reports it active.
             /// </summary>
-            [PropertyVisible(47)]
+            [PropertyVisible((int)RK.ULBrace_LSOG)]
             public Boolean IsVisibleULBrace_LSOG
             {
                 get
                 {
-                    return mConnection.IsActive(47);
+                    return mConnection.IsActive((int)RK.ULBrace_LSOG);
                 }
             }
             
             /// <summary>
             /// Whether the bracket is inverted             
             /// </summary>
-            [Property(48, "LABEL_SER_00000018", typeof(NZSStrings), OrderIndex = 6, IsLeading = true)]
+            [Property((int)RK.ULBrace_Invert, "LABEL_SER_00000018", typeof(NZSStrings), OrderIndex = 6, IsLeading = true)]
             public Boolean ULBrace_Invert
             {
                 get
@@ -157,12 +157,12 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Input 48 is shown only while the connection reports it active.
             /// </summary>
-            [PropertyVisible(48)]
+            [PropertyVisible((int)RK.ULBrace_Invert)]
             public Boolean IsVisibleULBrace_Invert
             {
                 get
                 {
-                    return mConnection.IsActive(48);
+                    return mConnection.IsActive((int)RK.ULBrace_Invert);
                 }
             }
     
@@ -170,7 +170,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Vertical distance between (connection) horizontal force and the splices of gusset 
             /// </summary>
-            [Property(49, "LABEL_SER_00000019", typeof(NZSStrings), OrderIndex = 7, Html = "VerForceEN", IsLeading = false)]
+            [Property((int)RK.ULBrace_dV, "LABEL_SER_00000019", typeof(NZSStrings), OrderIndex = 7, Html = "VerForceEN", IsLeading = false)]
             [QuantitySpecifications("0 kn")]
             public Quantity ULBrace_dV
             {
@@ -196,19 +196,19 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Vertical distance between (connection) horizontal force and the splices of gusset 
             /// </summary>
-            [PropertyVisible(49)]
+            [PropertyVisible((int)RK.ULBrace_dV)]
             public Boolean IsVisibleULBrace_dV
             {
                 get
                 {
-                    return mConnection.IsActive(49);
+                    return mConnection.IsActive((int)RK.ULBrace_dV);
                 }
             }
             
             /// <summary>
             /// Intersection point axial force of brace        
             /// </summary>
-            [Property(50, "LABEL_SER_0000001A", typeof(NZSStrings), OrderIndex = 8, Html = "BraceDisplAS", IsLeading = false)]
+            [Property((int)RK.ULBrace_WP_x, "LABEL_SER_0000001A", typeof(NZSStrings), OrderIndex = 8, Html = "BraceDisplAS", IsLeading = false)]
             [QuantitySpecifications("0 mm")]
             public Quantity ULBrace_WP_x
             {
@@ -232,19 +232,19 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Intersection point axial force of brace         
             /// </summary>
-            [PropertyVisible(50)]
+            [PropertyVisible((int)RK.ULBrace_WP_x)]
             public Boolean IsVisibleULBrace_WP_x
             {
                 get
                 {
-                    return mConnection.IsActive(50);
+                    return mConnection.IsActive((int)RK.ULBrace_WP_x);
                 }
             }
             
             /// <summary>
             /// Distance e : Eccentricity of gusset
             /// </summary>
-            [Property(51, "LABEL_SER_0000001B", typeof(NZSStrings), OrderIndex = 9, Html = "BraceDisplAS", IsLeading = false)]
+            [Property((int)RK.ULBrace_WP_y, "LABEL_SER_0000001B", typeof(NZSStrings), OrderIndex = 9, Html = "BraceDisplAS", IsLeading = false)]
             [QuantitySpecifications("0 mm")]
             public Quantity ULBrace_WP_y
             {
@@ -268,19 +268,19 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Distance e : Eccentricity of gusset
             /// </summary>
-            [PropertyVisible(51)]
+            [PropertyVisible((int)RK.ULBrace_WP_y)]
             public Boolean IsVisibleULBrace_WP_y
             {
                 get
                 {
-                    return mConnection.IsActive(51);
+                    return mConnection.IsActive((int)RK.ULBrace_WP_y);
                 }
             }
             
             /// <summary>
             /// Distance Le : Distance lh from the intersection of the axial forces to the toe of gusset
             /// </summary>
-            [Property(52, "LABEL_SER_0000001C", typeof(NZSStrings), OrderIndex = 10, Html = "GussetLAS", IsLeading = false)]
+            [Property((int)RK.ULBrace_GussetPlate_Le, "LABEL_SER_0000001C", typeof(NZSStrings), OrderIndex = 10, Html = "GussetLAS", IsLeading = false)]
             [QuantitySpecifications("25 mm")]
             public Quantity ULBrace_GussetPlate_Le
             {
@@ -304,19 +304,19 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Distance Le : Distance lh from the intersection of the axial forces to the toe of gusset
             /// </summary>
-            [PropertyVisible(52)]
+            [PropertyVisible((int)RK.ULBrace_GussetPlate_Le)]
             public Boolean IsVisibleULBrace_GussetPlate_Le
             {
                 get
                 {
-                    return mConnection.IsActive(52);
+                    return mConnection.IsActive((int)RK.ULBrace_GussetPlate_Le);
                 }
             }
             
             /// <summary>
             /// Distance Le : Distance lh from the intersection of the axial forces to the toe of gusset
             /// </summary>
-            [Property(53, "LABEL_SER_0000001D", typeof(NZSStrings), OrderIndex = 11, Html = "GussetLAS", IsLeading = false)]
+            [Property((int)RK.ULBrace_GussetPlate_LeS, "LABEL_SER_0000001D", typeof(NZSStrings), OrderIndex = 11, Html = "GussetLAS", IsLeading = false)]
             [QuantitySpecifications("50 mm")]
             public Quantity ULBrace_GussetPlate_LeS
             {
@@ -340,12 +340,12 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Distance Le : Distance lh from the intersection of the axial forces to the toe of gusset
             /// </summary>
-            [PropertyVisible(53)]
+            [PropertyVisible((int)RK.ULBrace_GussetPlate_LeS)]
             public Boolean IsVisibleULBrace_GussetPlate_LeS
             {
                 get
                 {
-                    return mConnection.IsActive(53);
+                    return mConnection.IsActive((int)RK.ULBrace_GussetPlate_LeS);
                 }
             }
 
@@ -353,7 +353,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Distance Le : Distance lh from the intersection of the axial forces to the toe of gusset
             /// </summary>
-            [Property(54, "LABEL_SER_0000001E", typeof(NZSStrings), OrderIndex = 12, Html = "GussetLAS", IsLeading = false)]
+            [Property((int)RK.ULBrace_GussetPlate_LeI, "LABEL_SER_0000001E", typeof(NZSStrings), OrderIndex = 12, Html = "GussetLAS", IsLeading = false)]
             [QuantitySpecifications("50 mm")]
             public Quantity ULBrace_GussetPlate_LeI
             {
@@ -377,12 +377,12 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Distance Le : Distance lh from the intersection of the axial forces to the toe of gusset
             /// </summary>
-            [PropertyVisible(54)]
+            [PropertyVisible((int)RK.ULBrace_GussetPlate_LeI)]
             public Boolean IsVisibleULBrace_GussetPlate_LeI
             {
                 get
                 {
-                    return mConnection.IsActive(54);
+                    return mConnection.IsActive((int)RK.ULBrace_GussetPlate_LeI);
                 }
             }
         }
