@@ -89,7 +89,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// that are not declared in this zone. The pelrimex must still match the Property pelrimex
 			/// wherever those properties are declared.
 			/// </summary>
-			[PropertyArticleItemsValues(273, "LABEL_CAR_00000021", typeof(NZSStrings))]//Article values
+			[PropertyArticleItemsValues(ConnectionAttribute.ULBranch_DC_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings))]//Article values
 			public NameImagePair[] ULBranch_DC_Bolts_boltArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -103,7 +103,7 @@ namespace NZSConnectionDesignVM.Connections
 			#endregion
 			#region ULBranch_DC_TieRod_PlateMaterial ComboBox
 
-			[PropertyArticleItemsValues(284, "LABEL_CAR_0000003A", typeof(NZSStrings))]//Article values
+			[PropertyArticleItemsValues(ConnectionAttribute.ULBranch_DC_TieRod_PlateMaterial, "LABEL_CAR_0000003A", typeof(NZSStrings))]//Article values
 			public NameImagePair[] ULBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -117,7 +117,7 @@ namespace NZSConnectionDesignVM.Connections
 			#endregion
 			#region ULBranch_DC_TieRod_Weld ComboBox
 
-			[PropertyArticleItemsValues(288, "LABEL_CAR_0000003E", typeof(NZSStrings))]//Article values
+			[PropertyArticleItemsValues(ConnectionAttribute.ULBranch_DC_TieRod_Weld, "LABEL_CAR_0000003E", typeof(NZSStrings))]//Article values
 			public NameImagePair[] ULBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)

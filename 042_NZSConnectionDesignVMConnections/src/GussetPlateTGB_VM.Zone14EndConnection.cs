@@ -895,7 +895,7 @@ namespace NZSConnectionDesignVM.Connections
             /// SlotDirection for the gusset bolts, using the same int-to-enum cast as the brace
             /// slot field.
             /// </summary>
-            [Property(352,
+            [Property((int)GussetPlateTGB.present_Gus_LL_DC_Bolts_bolt_VertSlot,
                       "LABEL_JOA_00000009",
                       typeof(NZSStrings),
                       OrderIndex = 28,

@@ -160,7 +160,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_DC_Bolts_bolt.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(434, "LABEL_CAR_0000003A", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_DC_TieRod_PlateMaterial, "LABEL_CAR_0000003A", typeof(NZSStrings))]
             public NameImagePair[] LBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -171,7 +171,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(438, "LABEL_CAR_0000003E", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_DC_TieRod_Weld, "LABEL_CAR_0000003E", typeof(NZSStrings))]
             public NameImagePair[] LBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -182,7 +182,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_DC_TieRod_Weld.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(445, "LABEL_CAR_0000003E", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_DC_Weld, "LABEL_CAR_0000003E", typeof(NZSStrings))]
             public NameImagePair[] LBranch_DC_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -193,7 +193,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_DC_Weld.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(448, "LABEL_CAR_00000039", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_Claw_Angle, "LABEL_CAR_00000039", typeof(NZSStrings))]
             public NameImagePair[] LBranch_Claw_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -204,7 +204,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_Claw_Angle.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(449, "LABEL_CAR_0000003A", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_Claw_Material, "LABEL_CAR_0000003A", typeof(NZSStrings))]
             public NameImagePair[] LBranch_Claw_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -215,7 +215,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_Claw_Material.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(451, "LABEL_CAR_00000021", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_Claw_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings))]
             public NameImagePair[] LBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -226,7 +226,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_Claw_Bolts_bolt.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(460, "LABEL_CAR_0000003A", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_Splice_Material, "LABEL_CAR_0000003A", typeof(NZSStrings))]
             public NameImagePair[] LBranch_Splice_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -237,7 +237,7 @@ namespace NZSConnectionDesignVM.Connections
                     return mArticleFactoryLBranch_Splice_Material.CreateCollection(Criteria[0]);
             }
 
-            [PropertyArticleItemsValues(462, "LABEL_CAR_00000021", typeof(NZSStrings))]
+            [PropertyArticleItemsValues(PropertyId.LBranch_Splice_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings))]
             public NameImagePair[] LBranch_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)

@@ -24,7 +24,7 @@ namespace NZSConnectionDesignVM.Connections
         /// GussetPlateTGB id as the matching property. The PropertyVisible numbers run from 522 to
         /// 548 in step with the properties, so inserting a property shifts that sequence.
         /// </summary>
-        [PropertyVisible(522)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_DC_s)]
         public bool IsVisibleLRBranch_DC_s { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_DC_s); } }
             #endregion
 
@@ -54,7 +54,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(523)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Angle)]
         public bool IsVisibleLRBranch_Claw_Angle { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Angle); } }
             #endregion
 
@@ -75,7 +75,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(524)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Material)]
         public bool IsVisibleLRBranch_Claw_Material { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Material); } }
             #endregion
 
@@ -103,7 +103,7 @@ namespace NZSConnectionDesignVM.Connections
 
         #region IsVisible
 
-        [PropertyVisible(525)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_LSOGus)]
         public bool IsVisibleLRBranch_Claw_LSOGus { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_LSOGus); } }
         #endregion
 
@@ -126,7 +126,7 @@ namespace NZSConnectionDesignVM.Connections
 
         #region IsVisible
 
-        [PropertyVisible(526)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt)]
         public bool IsVisibleLRBranch_Claw_Bolts_bolt { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt); } }
         #endregion
 
@@ -148,7 +148,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(527)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Bolts_nrow)]
         public bool IsVisibleLRBranch_Claw_Bolts_nrow { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Bolts_nrow); } }
             #endregion
 
@@ -175,7 +175,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(528)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Gage)]
         public bool IsVisibleLRBranch_Claw_Gage { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Gage); } }
             #endregion
 
@@ -197,7 +197,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(529)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Bolts_spaV)]
         public bool IsVisibleLRBranch_Claw_Bolts_spaV { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Bolts_spaV); } }
             #endregion
 
@@ -250,7 +250,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(530)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt_HT)]
         public bool IsVisibleLRBranch_Claw_Bolts_bolt_HT { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt_HT); } }
             #endregion
 
@@ -288,7 +288,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(531)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt_VertSlot)]
         public bool IsVisibleLRBranch_Claw_Bolts_bolt_VertSlot { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt_VertSlot); } }
             #endregion
 
@@ -311,7 +311,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(532)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Leh)]
         public bool IsVisibleLRBranch_Claw_Leh { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Leh); } }
             #endregion
 
@@ -333,7 +333,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(533)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Lev)]
         public bool IsVisibleLRBranch_Claw_Lev { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Lev); } }
             #endregion
 
@@ -359,7 +359,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(534)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Claw_Ecc)]
         public bool IsVisibleLRBranch_Claw_Ecc { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Claw_Ecc); } }
             #endregion
 
@@ -386,7 +386,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(535)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Material)]
         public bool IsVisibleLRBranch_Splice_Material { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Material); } }
             #endregion
 
@@ -428,7 +428,7 @@ namespace NZSConnectionDesignVM.Connections
 
         #region IsVisible
 
-        [PropertyVisible(536)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_PlatesComponentType)]
         public bool IsVisibleLRBranch_Splice_PlatesComponentType { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_PlatesComponentType); } }
         #endregion
 
@@ -454,7 +454,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(537)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt)]
         public bool IsVisibleLRBranch_Splice_Bolts_bolt { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt); } }
             #endregion
 
@@ -476,7 +476,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(538)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_ncol)]
         public bool IsVisibleLRBranch_Splice_Bolts_ncol { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_ncol); } }
             #endregion
 
@@ -497,7 +497,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(539)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_nrow)]
         public bool IsVisibleLRBranch_Splice_Bolts_nrow { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_nrow); } }
             #endregion
 
@@ -523,7 +523,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(540)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_spaH)]
         public bool IsVisibleLRBranch_Splice_Bolts_spaH { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_spaH); } }
             #endregion
 
@@ -545,7 +545,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(541)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_spaV)]
         public bool IsVisibleLRBranch_Splice_Bolts_spaV { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_spaV); } }
             #endregion
 
@@ -567,7 +567,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(542)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Leh)]
         public bool IsVisibleLRBranch_Splice_Leh { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Leh); } }
             #endregion
 
@@ -589,7 +589,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(543)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Lev)]
         public bool IsVisibleLRBranch_Splice_Lev { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Lev); } }
             #endregion
 
@@ -615,7 +615,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(544)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_t)]
         public bool IsVisibleLRBranch_Splice_t { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_t); } }
             #endregion
 
@@ -656,7 +656,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(545)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt_HT)]
         public bool IsVisibleLRBranch_Splice_Bolts_bolt_HT { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt_HT); } }
             #endregion
 
@@ -694,7 +694,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(546)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt_VertSlot)]
         public bool IsVisibleLRBranch_Splice_Bolts_bolt_VertSlot { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt_VertSlot); } }
             #endregion
 
@@ -722,7 +722,7 @@ namespace NZSConnectionDesignVM.Connections
 
         #region IsVisible
 
-        [PropertyVisible(547)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Double)]
         public bool IsVisibleLRBranch_Splice_Double { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Double); } }
         #endregion
 
@@ -748,7 +748,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region IsVisible
 
-        [PropertyVisible(548)]
+        [PropertyVisible((int)GussetPlateTGB.LRBranch_Splice_Ecc)]
         public bool IsVisibleLRBranch_Splice_Ecc { get { return mConnection.IsActive((int)GussetPlateTGB.LRBranch_Splice_Ecc); } }
             #endregion
 

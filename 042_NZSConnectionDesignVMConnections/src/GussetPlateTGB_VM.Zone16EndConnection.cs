@@ -98,7 +98,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Same criteria handling as the other catalogue methods. Only the factory behind it
             /// differs.
             /// </summary>
-            [PropertyArticleItemsValues(523, "LABEL_CAR_00000039", typeof(NZSStrings))]
+            [PropertyArticleItemsValues((int)GussetPlateTGB.LRBranch_Claw_Angle, "LABEL_CAR_00000039", typeof(NZSStrings))]
             public NameImagePair[] LRBranch_Claw_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -116,7 +116,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyArticleItemsValues(524, "LABEL_CAR_0000003A", typeof(NZSStrings))]
+            [PropertyArticleItemsValues((int)GussetPlateTGB.LRBranch_Claw_Material, "LABEL_CAR_0000003A", typeof(NZSStrings))]
             public NameImagePair[] LRBranch_Claw_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -138,7 +138,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The bolt catalogue for the claw. It uses the same label key as the splice bolt list
             /// further down, so only the id 526 tells them apart.
             /// </summary>
-            [PropertyArticleItemsValues(526, "LABEL_CAR_00000021", typeof(NZSStrings))]
+            [PropertyArticleItemsValues((int)GussetPlateTGB.LRBranch_Claw_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings))]
             public NameImagePair[] LRBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -156,7 +156,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyArticleItemsValues(535, "LABEL_CAR_0000003A", typeof(NZSStrings))]
+            [PropertyArticleItemsValues((int)GussetPlateTGB.LRBranch_Splice_Material, "LABEL_CAR_0000003A", typeof(NZSStrings))]
             public NameImagePair[] LRBranch_Splice_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -177,7 +177,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// The splice bolt catalogue. Its label key is shared with the claw bolt list above.
             /// </summary>
-            [PropertyArticleItemsValues(537, "LABEL_CAR_00000021", typeof(NZSStrings))]
+            [PropertyArticleItemsValues((int)GussetPlateTGB.LRBranch_Splice_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings))]
             public NameImagePair[] LRBranch_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)

@@ -300,7 +300,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyArticleItemsValues(359, "LABEL_CAR_0000003A", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
+			[PropertyArticleItemsValues((int)GussetPlateTGB.present_LL_DC_TieRod_PlateMaterial, "LABEL_CAR_0000003A", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
 			public NameImagePair[] LLBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -317,7 +317,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyArticleItemsValues(363, "LABEL_CAR_0000003E", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
+			[PropertyArticleItemsValues((int)GussetPlateTGB.present_LL_DC_TieRod_Weld, "LABEL_CAR_0000003E", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
 			public NameImagePair[] LLBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -334,7 +334,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyArticleItemsValues(370, "LABEL_CAR_0000003E", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
+			[PropertyArticleItemsValues((int)GussetPlateTGB.present_LL_DC_Weld, "LABEL_CAR_0000003E", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
 			public NameImagePair[] LLBranch_DC_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -351,7 +351,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyArticleItemsValues(373, "LABEL_CAR_00000039", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
+			[PropertyArticleItemsValues((int)GussetPlateTGB.present_LL_Claw_Angle, "LABEL_CAR_00000039", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
 			public NameImagePair[] LLBranch_Claw_AngleArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -368,7 +368,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyArticleItemsValues(374, "LABEL_CAR_0000003A", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
+			[PropertyArticleItemsValues((int)GussetPlateTGB.present_LL_Claw_Material, "LABEL_CAR_0000003A", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
 			public NameImagePair[] LLBranch_Claw_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
@@ -385,7 +385,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 
-			[PropertyArticleItemsValues(376, "LABEL_CAR_00000021", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
+			[PropertyArticleItemsValues((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings))]
 			public NameImagePair[] LLBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)

@@ -17,8 +17,8 @@ namespace NZSConnectionDesignVM.Connections {
       /// Visibility for a property is looked up by its id on the connection, so the number in
       /// PropertyVisible must match the id in the matching PropertyAttribute.
       /// </summary>
-      [PropertyVisible(463)]
-      public bool IsVisibleLBranch_Splice_Bolts_ncol => mConnection.IsActive(463);
+      [PropertyVisible(PropertyId.LBranch_Splice_Bolts_ncol)]
+      public bool IsVisibleLBranch_Splice_Bolts_ncol => mConnection.IsActive(PropertyId.LBranch_Splice_Bolts_ncol);
       
       [PropertyAttribute(464, nameof(NZSStrings.LABEL_SER_00000056), typeof(NZSStrings), OrderIndex = 65, Html =
         "BoltsGroupAS")]
