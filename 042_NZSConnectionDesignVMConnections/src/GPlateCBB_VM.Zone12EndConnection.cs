@@ -127,8 +127,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(250);
-					return check;
+					return mConnection.IsActive(250);
 				}
 			}
 
@@ -153,8 +152,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(251);
-					return check;
+					return mConnection.IsActive(251);
 				}
 			}
 
@@ -178,8 +176,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(252);
-					return check;
+					return mConnection.IsActive(252);
 				}
 			}
 
@@ -203,8 +200,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(253);
-					return check;
+					return mConnection.IsActive(253);
 				}
 			}
 
@@ -250,8 +246,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(254);
-					return check;
+					return mConnection.IsActive(254);
 				}
 			}
 
@@ -301,8 +296,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(255);
-					return check;
+					return mConnection.IsActive(255);
 				}
 			}
 
@@ -342,8 +336,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(256);
-					return check;
+					return mConnection.IsActive(256);
 				}
 			}
 
@@ -371,8 +364,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(257);
-					return check;
+					return mConnection.IsActive(257);
 				}
 			}
 
@@ -396,8 +388,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(258);
-					return check;
+					return mConnection.IsActive(258);
 				}
 			}
 
@@ -426,8 +417,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(259);
-					return check;
+					return mConnection.IsActive(259);
 				}
 			}
 
@@ -452,8 +442,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(260);
-					return check;
+					return mConnection.IsActive(260);
 				}
 			}
 
@@ -477,8 +466,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(261);
-					return check;
+					return mConnection.IsActive(261);
 				}
 			}
 
@@ -503,8 +491,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(262);
-					return check;
+					return mConnection.IsActive(262);
 				}
 			}
 
@@ -546,8 +533,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(263);
-					return check;
+					return mConnection.IsActive(263);
 				}
 			}
 
@@ -571,8 +557,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(264);
-					return check;
+					return mConnection.IsActive(264);
 				}
 			}
 
@@ -597,8 +582,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(265);
-					return check;
+					return mConnection.IsActive(265);
 				}
 			}
 
@@ -623,8 +607,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(266);
-					return check;
+					return mConnection.IsActive(266);
 				}
 			}
 
@@ -665,8 +648,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(267);
-					return check;
+					return mConnection.IsActive(267);
 				}
 			}
 
@@ -690,8 +672,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(268);
-					return check;
+					return mConnection.IsActive(268);
 				}
 			}
 
@@ -716,8 +697,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(269);
-					return check;
+					return mConnection.IsActive(269);
 				}
 			}
 
@@ -757,8 +737,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(270);
-					return check;
+					return mConnection.IsActive(270);
 				}
 			}
 
@@ -783,8 +762,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					bool check=mConnection.IsActive(271);
-					return check;
+					return mConnection.IsActive(271);
 				}
 			}
 			#endregion // Group: LABEL_CAR_00000037

@@ -1132,16 +1132,14 @@ namespace ConnectionDesignFramework.Joint
             double num1 = rbeamIinfo.d / 2.0 - rbeamIinfo.tftop - this.InnerTopBoltBeamFlangeDistance;
             // A gusset between bolts sits half a spacing past the first inner row. Otherwise it
             // sits one full spacing plus the set distance past that row.
-            double num2 = this.InnerTopWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? num1 - this.GetInnerTopBoltSpaV() - this.InnerTopWebGussetPlateDistance : num1 - (this.GetInnerTopBoltSpaV() / 2.0);
-            return num2;
+            return this.InnerTopWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? num1 - this.GetInnerTopBoltSpaV() - this.InnerTopWebGussetPlateDistance : num1 - (this.GetInnerTopBoltSpaV() / 2.0);
         }
 
         private double GetDistanceToBottomStiffener()
         {
             RBeamIInfo rbeamIinfo = this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition);
             double num1 = rbeamIinfo.d / 2.0 - rbeamIinfo.tfbot - this.InnerBottomBoltBeamFlangeDistance;
-            double num2 = this.InnerBottomWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? num1 - this.GetInnerBottomBoltSpaV() - this.InnerBottomWebGussetPlateDistance : num1 - this.GetInnerBottomBoltSpaV() / 2.0;
-            return num2;
+            return this.InnerBottomWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? num1 - this.GetInnerBottomBoltSpaV() - this.InnerBottomWebGussetPlateDistance : num1 - this.GetInnerBottomBoltSpaV() / 2.0;
         }
 
         private double GetLeftBeamToColumnConnectorThickness(double FlangeThickness)

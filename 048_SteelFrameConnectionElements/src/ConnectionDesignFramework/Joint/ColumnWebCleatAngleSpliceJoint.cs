@@ -448,8 +448,7 @@ namespace ConnectionDesignFramework.Joint
         private double GetBearingPlateLength()
         {
             double columnLength = Math.Max(GetTopColumnSection().d, GetBottomColumnSection().d);
-            double plateLength = columnLength;
-            return plateLength;
+            return columnLength;
         }
 
         /// <summary>
