@@ -1129,17 +1129,17 @@ namespace ConnectionDesignFramework.Joint
         private double GetDistanceToTopStiffener()
         {
             RBeamIInfo rbeamIinfo = this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition);
-            double num1 = rbeamIinfo.d / 2.0 - rbeamIinfo.tftop - this.InnerTopBoltBeamFlangeDistance;
+            double firstInnerRowY = rbeamIinfo.d / 2.0 - rbeamIinfo.tftop - this.InnerTopBoltBeamFlangeDistance;
             // A gusset between bolts sits half a spacing past the first inner row. Otherwise it
             // sits one full spacing plus the set distance past that row.
-            return this.InnerTopWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? num1 - this.GetInnerTopBoltSpaV() - this.InnerTopWebGussetPlateDistance : num1 - (this.GetInnerTopBoltSpaV() / 2.0);
+            return this.InnerTopWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? firstInnerRowY - this.GetInnerTopBoltSpaV() - this.InnerTopWebGussetPlateDistance : firstInnerRowY - (this.GetInnerTopBoltSpaV() / 2.0);
         }
 
         private double GetDistanceToBottomStiffener()
         {
             RBeamIInfo rbeamIinfo = this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition);
-            double num1 = rbeamIinfo.d / 2.0 - rbeamIinfo.tfbot - this.InnerBottomBoltBeamFlangeDistance;
-            return this.InnerBottomWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? num1 - this.GetInnerBottomBoltSpaV() - this.InnerBottomWebGussetPlateDistance : num1 - this.GetInnerBottomBoltSpaV() / 2.0;
+            double firstInnerRowY = rbeamIinfo.d / 2.0 - rbeamIinfo.tfbot - this.InnerBottomBoltBeamFlangeDistance;
+            return this.InnerBottomWebGussetPlatePosition != MEPBeamWebGussetPosition.GussetBetweenBolts ? firstInnerRowY - this.GetInnerBottomBoltSpaV() - this.InnerBottomWebGussetPlateDistance : firstInnerRowY - this.GetInnerBottomBoltSpaV() / 2.0;
         }
 
         private double GetLeftBeamToColumnConnectorThickness(double FlangeThickness)
@@ -1165,34 +1165,34 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetMorrisDepth()
         {
-            var num1 = 0.0;
+            var offsetFromFlange = 0.0;
             switch (this.MorrisStiffenerLocation)
             {
                 case StiffenerLocation.AtFlange:
-                    num1 = 0.0;
+                    offsetFromFlange = 0.0;
                     break;
                 case StiffenerLocation.AtBolts_1_2:
                     // Morris stiffener positions step by odd multiples of half the inner spacing,
                     // so each one falls midway between consecutive inner bolt rows.
-                    num1 = this.GetDistFromFlangeCenterLineToFirstBolt() + this.GetInnerTopBoltSpaV() / 2.0;
+                    offsetFromFlange = this.GetDistFromFlangeCenterLineToFirstBolt() + this.GetInnerTopBoltSpaV() / 2.0;
                     break;
                 case StiffenerLocation.AtBolts_2_3:
-                    num1 = this.GetDistFromFlangeCenterLineToFirstBolt() + 3.0 * this.GetInnerTopBoltSpaV() / 2.0;
+                    offsetFromFlange = this.GetDistFromFlangeCenterLineToFirstBolt() + 3.0 * this.GetInnerTopBoltSpaV() / 2.0;
                     break;
                 case StiffenerLocation.AtBolts_3_4:
-                    num1 = this.GetDistFromFlangeCenterLineToFirstBolt() + 5.0 * this.GetInnerTopBoltSpaV() / 2.0;
+                    offsetFromFlange = this.GetDistFromFlangeCenterLineToFirstBolt() + 5.0 * this.GetInnerTopBoltSpaV() / 2.0;
                     break;
                 case StiffenerLocation.AtBolts_4_5:
-                    num1 = this.GetDistFromFlangeCenterLineToFirstBolt() + 7.0 * this.GetInnerTopBoltSpaV() / 2.0;
+                    offsetFromFlange = this.GetDistFromFlangeCenterLineToFirstBolt() + 7.0 * this.GetInnerTopBoltSpaV() / 2.0;
                     break;
                 case StiffenerLocation.AtBolts_5_6:
-                    num1 = this.GetDistFromFlangeCenterLineToFirstBolt() + 9.0 * this.GetInnerTopBoltSpaV() / 2.0;
+                    offsetFromFlange = this.GetDistFromFlangeCenterLineToFirstBolt() + 9.0 * this.GetInnerTopBoltSpaV() / 2.0;
                     break;
             }
-            var num2 = this.RightArm - num1;
+            var morrisDepth = this.RightArm - offsetFromFlange;
             if (this.m_beamData.IsHaunched())
-                num2 -= this.m_beamData.HaunchDepthOnBeam;
-            return num2;
+                morrisDepth -= this.m_beamData.HaunchDepthOnBeam;
+            return morrisDepth;
         }
 
         /// <summary>
@@ -1328,28 +1328,28 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetMinX()
         {
-            var num = -this.CreateSupportInfo().ConnectedDepth;
+            var minX = -this.CreateSupportInfo().ConnectedDepth;
             if (this.HasOppositeBeam)
-                num -= Math.Max(this.GetOppositeBeamDepth(), this.m_oppositeBeamData.Section.bfTop);
-            return num;
+                minX -= Math.Max(this.GetOppositeBeamDepth(), this.m_oppositeBeamData.Section.bfTop);
+            return minX;
         }
 
         private double GetSupportY()
         {
-            var num = this.CreateSupportBeamJointGeometry().SupportDrawingLength / 2.0;
+            var supportY = this.CreateSupportBeamJointGeometry().SupportDrawingLength / 2.0;
             if (this.m_beamData.IsHaunched())
-                num -= this.m_beamData.HaunchDepthOnBeam / 2.0;
-            return num;
+                supportY -= this.m_beamData.HaunchDepthOnBeam / 2.0;
+            return supportY;
         }
 
         private double GetBeamMaxY() => this.SlopeAngle > MathEx.ZERO ? this.GetBeamY() : 0.0;
 
         private double GetBeamY()
         {
-            var num = MathEx.DegToRad(Math.Abs(this.SlopeAngle));
+            var slopeRadians = MathEx.DegToRad(Math.Abs(this.SlopeAngle));
             // The slope in radians is added to the angle beta. The result feeds only the Y drawing
             // limits.
-            return this.m_beamData.Section.d / 2.0 * Math.Sin(this.GetBetaBeamAngle() + num) / Math.Sin(this.GetBetaBeamAngle());
+            return this.m_beamData.Section.d / 2.0 * Math.Sin(this.GetBetaBeamAngle() + slopeRadians) / Math.Sin(this.GetBetaBeamAngle());
         }
 
         private double GetBeamMinZ() => MathEx.MaxAbs(this.m_beamData.Section.bfTop, this.m_beamData.Section.bfBot) / 2.0;
@@ -1718,21 +1718,21 @@ namespace ConnectionDesignFramework.Joint
 
         private int GetTotalRowCount()
         {
-            int num;
+            int extraRows;
             switch (this.PlateBehaviour)
             {
                 case MEPConnectionDesignType.AS:
                 case MEPConnectionDesignType.NZS:
-                    num = this.IncludeStitchBolts ? 1 : 0;
+                    extraRows = this.IncludeStitchBolts ? 1 : 0;
                     break;
                 default:
                     // In the default path haunch inner rows count only for a full haunch or a
                     // prismatic beam with a mini-haunch. Under AS and NZS only the stitch row is
                     // added.
-                    num = this.BeamType == MemberSectionType.Haunched || this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch ? this.InnerHaunchBoltRow : 0;
+                    extraRows = this.BeamType == MemberSectionType.Haunched || this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch ? this.InnerHaunchBoltRow : 0;
                     break;
             }
-            return num + this.OuterTopBoltNRow + this.InnerTopBoltNRow + this.InnerBottomBoltNRow + this.OuterBottomBoltNRow;
+            return extraRows + this.OuterTopBoltNRow + this.InnerTopBoltNRow + this.InnerBottomBoltNRow + this.OuterBottomBoltNRow;
         }
 
         private RWeldGroupElementReportInfo GetBeamTopFlangeWeldElementReportInfo(
@@ -2119,22 +2119,22 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetBottomFlangeHaunchAngle()
         {
-            var num1 = this.HaunchLength * MathEx.CosDeg(this.SlopeAngle);
-            var num2 = this.HaunchInitialDepth + num1 * MathEx.SinDeg(this.SlopeAngle) - this.HaunchFinalDepth;
-            var num3 = num2 * num2 + num1 * num1;
-            var num4 = -2.0 * this.HaunchSection.tf * num2;
-            var num5 = this.HaunchSection.tf * this.HaunchSection.tf - num1 * num1;
+            var run = this.HaunchLength * MathEx.CosDeg(this.SlopeAngle);
+            var drop = this.HaunchInitialDepth + run * MathEx.SinDeg(this.SlopeAngle) - this.HaunchFinalDepth;
+            var a = drop * drop + run * run;
+            var b = -2.0 * this.HaunchSection.tf * drop;
+            var c = this.HaunchSection.tf * this.HaunchSection.tf - run * run;
             // Positive root of the quadratic in the cosine of the haunch bottom-flange angle,
-            // built from the horizontal haunch run (num1) and the vertical drop between its two
-            // ends (num2). The root is then passed to Math.Acos, so it has to land in [-1, 1]; a
+            // built from the horizontal haunch run and the vertical drop between its two
+            // ends. The root is then passed to Math.Acos, so it has to land in [-1, 1]; a
             // negative discriminant gives NaN.
-            var num6 = (-num4 + Math.Sqrt(num4 * num4 - 4.0 * num3 * num5)) / (2.0 * num3);
-            var num7 = this.HaunchSection.tf / num6;
-            var d = Math.Acos(num6);
+            var cosAngle = (-b + Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a);
+            var tfOverCos = this.HaunchSection.tf / cosAngle;
+            var d = Math.Acos(cosAngle);
             // When the final haunch depth is at least tf divided by that cosine, the plain slope
             // Atan2(drop, run) replaces the Acos result. The returned angle is always in degrees.
-            if (this.HaunchFinalDepth >= num7)
-                d = Math.Atan2(num2, num1);
+            if (this.HaunchFinalDepth >= tfOverCos)
+                d = Math.Atan2(drop, run);
             return MathEx.RadToDeg(d);
         }
 
