@@ -111,14 +111,14 @@ namespace SteelFrameConnectionElements.Calculators
 
 		private double GetBoltsS()
 		{
-			double num = double.PositiveInfinity;
+			double minSpacing = double.PositiveInfinity;
 			// Only neighbors next to each other in insertion order are compared. With fewer than
 			// two bolts the result stays +infinity.
 			for (int i = 1; i < m_bolts.Count; i++)
 			{
-				num = Math.Min(num, m_bolts[i].DistanceXY(m_bolts[i - 1]));
+				minSpacing = Math.Min(minSpacing, m_bolts[i].DistanceXY(m_bolts[i - 1]));
 			}
-			return num;
+			return minSpacing;
 		}
 
 		private double GetInitial_l0(int iteration)
@@ -137,10 +137,10 @@ namespace SteelFrameConnectionElements.Calculators
 
 		private double GetInitial_m0(int iteration, double count, double l0)
 		{
-			double num = l0 * this.GetPu().X / this.GetPu().Magnitude;
-			// Slides the along-load offset from +0.5*num to -0.3*num as the iteration goes from 0
+			double alongLoad = l0 * this.GetPu().X / this.GetPu().Magnitude;
+			// Slides the along-load offset from +0.5*alongLoad to -0.3*alongLoad as the iteration goes from 0
 			// to 4 with count 5.
-			return 0.5 * num - (double)iteration / count * num;
+			return 0.5 * alongLoad - (double)iteration / count * alongLoad;
 		}
 
 		private double GetDeltaMax()
@@ -178,12 +178,12 @@ namespace SteelFrameConnectionElements.Calculators
 			{
 				// Load-deformation curve R = PhiRn*(1 - e^(-10*delta))^0.55. The farthest bolt
 				// reaches deltaMax = 0.34, which gives R of about 0.98*PhiRn.
-				double num = PhiRn * Math.Pow(1.0 - Math.Exp(-10.0 * this.GetDelta(bolt)), 0.55);
+				double boltForce = PhiRn * Math.Pow(1.0 - Math.Exp(-10.0 * this.GetDelta(bolt)), 0.55);
 				// The force acts perpendicular to the radius from the IC, and its rotation sense
 				// is set against the applied moment.
 				DVector2d dVector2d = (double)(-this.GetSign()) * (bolt - this.GetInstantaneousCenter()).Rotate90CCW();
 				dVector2d.NormalizeInPlace();
-				m_boltForces.Add(num * dVector2d);
+				m_boltForces.Add(boltForce * dVector2d);
 			}
 		}
 
@@ -220,16 +220,16 @@ namespace SteelFrameConnectionElements.Calculators
 		private double Equilibrium3()
 		{
 			UpdateBoltForces();
-			double num = 0.0;
+			double boltMoment = 0.0;
 			DPoint2d elasticCenter = GetElasticCenter();
 			for (int i = 0; i < m_bolts.Count; i++)
 			{
 				DVector2d dVector2d = m_bolts[i] - elasticCenter;
-				num += 0.0 - m_boltForces[i].X * dVector2d.Y + m_boltForces[i].Y * dVector2d.X;
+				boltMoment += 0.0 - m_boltForces[i].X * dVector2d.Y + m_boltForces[i].Y * dVector2d.X;
 			}
 			// The applied moment is Pu times the eccentricity. The bolt moments must cancel it, so
 			// the residual is zero at equilibrium.
-			return num + this.m_pu * this.GetResultant().Eccentricity;
+			return boltMoment + this.m_pu * this.GetResultant().Eccentricity;
 		}
 
 		private void InvalidateCalculation()
@@ -281,14 +281,14 @@ namespace SteelFrameConnectionElements.Calculators
 			// The search steps the capacity guess down from 5/5 to 1/5 of n*PhiRn and tries 5x30
 			// IC guesses at each level. It returns the first root that converges, or 0 when none
 			// does.
-			for (int num = 5; num > 0; num--)
+			for (int fifths = 5; fifths > 0; fifths--)
 			{
 				for (int i = 0; i < 5; i++)
 				{
 					for (int j = 0; j < 30; j++)
 					{
 						// m_pu is reset on every try because the solver changes it.
-						m_pu = this.GetInitial_Pu() * (double)num / 5.0;
+						m_pu = this.GetInitial_Pu() * (double)fifths / 5.0;
 						m_l0 = this.GetInitial_l0(j);
 						m_m0 = this.GetInitial_m0(i, 5.0, m_l0);
 						if (new CNewtonRaphson(this).Root(1E-05, 100, false))
@@ -350,25 +350,25 @@ namespace SteelFrameConnectionElements.Calculators
 		{
 			DPoint2d ec = GetElasticCenter();
 			double maxDistance = GetMaxDistance();
-			double num = 0.0;
+			double sum = 0.0;
 			foreach (DPoint2d bolt in m_bolts)
 			{
-				double num2 = ec.DistanceXY(bolt);
+				double distance = ec.DistanceXY(bolt);
 				// This is the same curve as in UpdateBoltForces, but measured about the elastic
 				// center rather than the IC.
-				num += num2 * Math.Pow(1.0 - Math.Exp((0.0 - 10.0 * num2 * GetDeltaMax()) / maxDistance), 0.55);
+				sum += distance * Math.Pow(1.0 - Math.Exp((0.0 - 10.0 * distance * GetDeltaMax()) / maxDistance), 0.55);
 			}
-			return num;
+			return sum;
 		}
 
 		public double GetInertia()
 		{
-			double num = 0.0;
+			double inertia = 0.0;
 			foreach (DPoint2d bolt in m_bolts)
 			{
-				num += Math.Pow(GetElasticCenter().DistanceXY(bolt), 2.0);
+				inertia += Math.Pow(GetElasticCenter().DistanceXY(bolt), 2.0);
 			}
-			return num;
+			return inertia;
 		}
 
 		public double PhiRn { get; set; }
@@ -376,43 +376,43 @@ namespace SteelFrameConnectionElements.Calculators
 		public void GetBoltGroupProperties(out int Npos, out double Ymax, out double dm, out double Io)
 		{
 			Ymax = double.NegativeInfinity;
-			double num = double.PositiveInfinity;
-			double num2 = 0.0;
-			double num3 = 0.0;
-			double num4 = 0.0;
+			double minY = double.PositiveInfinity;
+			double sumY2 = 0.0;
+			double sumYAbove = 0.0;
+			double sumYBelow = 0.0;
 			Npos = 0;
-			int num5 = 0;
-			double num6 = 0.0;
-			double num7 = 0.0;
+			int nBelow = 0;
+			double meanYAbove = 0.0;
+			double meanYBelow = 0.0;
 			foreach (DPoint2d bolt in m_bolts)
 			{
 				Ymax = Math.Max(Ymax, bolt.Y);
-				num = Math.Min(num, bolt.Y);
-				num2 += Math.Pow(bolt.Y, 2.0);
+				minY = Math.Min(minY, bolt.Y);
+				sumY2 += Math.Pow(bolt.Y, 2.0);
 				// Bolts within 0.1 mm of Y = 0 are counted neither above nor below.
 				if (bolt.Y > 0.1 * GlobalUnitSystem.Length.mm)
 				{
-					num3 += bolt.Y;
+					sumYAbove += bolt.Y;
 					Npos++;
 				}
 				if (bolt.Y < -0.1 * GlobalUnitSystem.Length.mm)
 				{
-					num4 += bolt.Y;
-					num5++;
+					sumYBelow += bolt.Y;
+					nBelow++;
 				}
 			}
 			if (Npos > 0)
 			{
-				num6 = num3 / (double)Npos;
+				meanYAbove = sumYAbove / (double)Npos;
 			}
-			if (num5 > 0)
+			if (nBelow > 0)
 			{
-				num7 = num4 / (double)num5;
+				meanYBelow = sumYBelow / (double)nBelow;
 			}
 			// dm is the gap between the mean Y above and the mean Y below the axis. A side with no
 			// bolts counts as 0.
-			dm = num6 - num7;
-			Io = num2;
+			dm = meanYAbove - meanYBelow;
+			Io = sumY2;
 		}
 
 		public DPoint2d? InstananeusCenter
