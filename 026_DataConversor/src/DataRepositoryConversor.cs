@@ -74,28 +74,28 @@ namespace DataConversor
         {
             // Module pass: keys other than the class name and tables are numeric property PelriMex that
             // are turned into names, and values are kept as they are.
-            foreach (System.Collections.Generic.KeyValuePair<string, object> item1 in ( System.Collections.IEnumerable )SourceData)
+            foreach (System.Collections.Generic.KeyValuePair<string, object> entry in ( System.Collections.IEnumerable )SourceData)
             {                
-                if( item1.Key.Equals( CLASS_NAME, StringComparison.OrdinalIgnoreCase ) )
+                if( entry.Key.Equals( CLASS_NAME, StringComparison.OrdinalIgnoreCase ) )
                 {
-                    WriteData( ResultData , item1.Key , item1.Value , DataValueType.String );
+                    WriteData( ResultData , entry.Key , entry.Value , DataValueType.String );
                     continue;
                 }
                 
-                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
+                if (SourceData.ValueType(entry.Key) == DataValueType.Table)
                 {
-                    WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType (item1.Key));
+                    WriteData(ResultData, entry.Key, SourceData[entry.Key], SourceData.ValueType (entry.Key));
                     continue;
                 }
                 // Convert.ToInt32 throws FormatException on a non-numeric key, so every remaining
                 // key must be an integer ID.
-                string newPropertyName = m_propertyIDNames.Name (System.Convert.ToInt32 (item1.Key));
-                object value = SourceData[item1.Key];
+                string newPropertyName = m_propertyIDNames.Name (System.Convert.ToInt32 (entry.Key));
+                object value = SourceData[entry.Key];
                 object newValue = value;
                 // Null values are dropped from the result rather than written empty.
                 if (value == null)
                     continue;
-                DataValueType type = SourceData.ValueType(item1.Key);
+                DataValueType type = SourceData.ValueType(entry.Key);
                
                 WriteData (ResultData, newPropertyName, newValue, type);
 
@@ -107,9 +107,9 @@ namespace DataConversor
         /// </summary>
         private void ConvertData(IData SourceData, IData ResultData)
         {
-            foreach (System.Collections.Generic.KeyValuePair<string, object> item1 in (System.Collections.IEnumerable)SourceData)
+            foreach (System.Collections.Generic.KeyValuePair<string, object> entry in (System.Collections.IEnumerable)SourceData)
             {                
-                if (item1.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
+                if (entry.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
                 {
                     // The class name has to come first in the source, because it selects the
                     // change tables used by every later key of the record.
@@ -117,17 +117,17 @@ namespace DataConversor
                     General.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
                     continue;
                 }
-                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
+                if (SourceData.ValueType(entry.Key) == DataValueType.Table)
                 {
-                    WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType(item1.Key));
+                    WriteData(ResultData, entry.Key, SourceData[entry.Key], SourceData.ValueType(entry.Key));
                     continue;
                 }
-                string newPropertyName = m_propertyIDNames.Name (System.Convert.ToInt32 (item1.Key));
-                object value = SourceData[item1.Key];
+                string newPropertyName = m_propertyIDNames.Name (System.Convert.ToInt32 (entry.Key));
+                object value = SourceData[entry.Key];
                 object newValue = value;
                 if (value == null)
                     continue;
-                DataValueType type = SourceData.ValueType (item1.Key);
+                DataValueType type = SourceData.ValueType (entry.Key);
                 if (mClassPropertyChanges != null)
                 {
                     // Values are matched against the name from the ID, before any rename, so the
@@ -153,36 +153,36 @@ namespace DataConversor
         /// </summary>
         private void ConnectionConvertDataVersion0(IData SourceData, IData ResultData)
         {
-            foreach (System.Collections.Generic.KeyValuePair<string, object> item1 in (System.Collections.IEnumerable)SourceData)
+            foreach (System.Collections.Generic.KeyValuePair<string, object> entry in (System.Collections.IEnumerable)SourceData)
             {
-                if (item1.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
+                if (entry.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
                 {
                     ResultData.Write (CLASS_NAME, GetClassNameVersion0(SourceData[CLASS_NAME].ToString()));
                     General.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
                     continue;
                 }
                 
-                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
+                if (SourceData.ValueType(entry.Key) == DataValueType.Table)
                 {
-                    WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType (item1.Key));
+                    WriteData(ResultData, entry.Key, SourceData[entry.Key], SourceData.ValueType (entry.Key));
                     continue;
                 }
 
-                DataValueType type = SourceData.ValueType(item1.Key);
-                object value = SourceData[item1.Key];
+                DataValueType type = SourceData.ValueType(entry.Key);
+                object value = SourceData[entry.Key];
                 
                 if (value == null)
                     continue;
                 
                 // The action writes into the result itself; the plain write is skipped so the
                 // value is not also stored under its old key.
-                if (m_propertychanges != null && m_propertychanges[item1.Key] != null)
+                if (m_propertychanges != null && m_propertychanges[entry.Key] != null)
                 {
-                    Action action = m_propertychanges[item1.Key];
-                    action(item1.Key, value, ResultData);
+                    Action action = m_propertychanges[entry.Key];
+                    action(entry.Key, value, ResultData);
                     continue;
                 }
-                WriteData(ResultData, item1.Key, value, type);                
+                WriteData(ResultData, entry.Key, value, type);                
             }
         }
         /// <summary>
@@ -191,10 +191,10 @@ namespace DataConversor
         /// </summary>
         private void ConnectionConvertDataVersion2(IData SourceData, IData ResultData)
         {
-            foreach (System.Collections.Generic.KeyValuePair<string, object> item1 in (System.Collections.IEnumerable)SourceData)
+            foreach (System.Collections.Generic.KeyValuePair<string, object> entry in (System.Collections.IEnumerable)SourceData)
             {
-                string propertyName = item1.Key;
-                if (item1.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
+                string propertyName = entry.Key;
+                if (entry.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
                 {
                     ResultData.Write(CLASS_NAME, SourceData[CLASS_NAME].ToString());
                     General.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
@@ -203,13 +203,13 @@ namespace DataConversor
 
                     continue;
                 }
-                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
+                if (SourceData.ValueType(entry.Key) == DataValueType.Table)
                 {
-                    WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType(item1.Key));
+                    WriteData(ResultData, entry.Key, SourceData[entry.Key], SourceData.ValueType(entry.Key));
                     continue;
                 }
 
-                object value = SourceData[item1.Key];
+                object value = SourceData[entry.Key];
                 object newValue = value;
                 
                 if (value == null)
@@ -217,7 +217,7 @@ namespace DataConversor
 
                 if (mClassPropertyChanges != null)
                 {
-                    var changes = mClassPropertyChanges[item1.Key];
+                    var changes = mClassPropertyChanges[entry.Key];
                     if (changes != null)
                     {
                         newValue = GetPropertyValue (changes, value.ToString());
@@ -240,10 +240,10 @@ namespace DataConversor
         /// </summary>
         private void ConnectionConvertDataVersion3(IData sourceData, IData resultData)
         {
-            foreach (System.Collections.Generic.KeyValuePair<string, object> item1 in (System.Collections.IEnumerable)sourceData)
+            foreach (System.Collections.Generic.KeyValuePair<string, object> entry in (System.Collections.IEnumerable)sourceData)
             {
-                string propertyName = item1.Key;
-                if (item1.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
+                string propertyName = entry.Key;
+                if (entry.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
                 {
                     var className = GetClaasName(sourceData[CLASS_NAME].ToString());
                     resultData.Write(CLASS_NAME, sourceData[CLASS_NAME].ToString());
@@ -252,25 +252,25 @@ namespace DataConversor
                     continue;
                 }
 
-                if (sourceData.ValueType(item1.Key) == DataValueType.Table)
+                if (sourceData.ValueType(entry.Key) == DataValueType.Table)
                 {
-                    WriteData(resultData, item1.Key, sourceData[item1.Key], sourceData.ValueType(item1.Key));
+                    WriteData(resultData, entry.Key, sourceData[entry.Key], sourceData.ValueType(entry.Key));
                     continue;
                 }
 
-                DataValueType type = sourceData.ValueType(item1.Key);
-                object value = sourceData[item1.Key];
+                DataValueType type = sourceData.ValueType(entry.Key);
+                object value = sourceData[entry.Key];
 
                 if (value == null)
                     continue;
 
-                if (m_propertychanges != null && m_propertychanges[item1.Key] != null)
+                if (m_propertychanges != null && m_propertychanges[entry.Key] != null)
                 {
-                    Action action = m_propertychanges[item1.Key];
-                    action(item1.Key, value, resultData);
+                    Action action = m_propertychanges[entry.Key];
+                    action(entry.Key, value, resultData);
                     continue;
                 }
-                WriteData(resultData, item1.Key, value, type);
+                WriteData(resultData, entry.Key, value, type);
             }
         }
         /// <summary>
