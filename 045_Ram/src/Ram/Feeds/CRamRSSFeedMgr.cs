@@ -453,24 +453,24 @@ namespace Ram.Feeds
 
 			WriteLog("2 items added");
 
-			RamRSSFeedItem item3 = m_FeedItems[0];
-			if (item3 != null)
+			RamRSSFeedItem readItem = m_FeedItems[0];
+			if (readItem != null)
 			{
-				if (item3.author.Equals("Gomer Pile")
-					&& item3.category.Equals("RSS")
-					&& item3.comments.Equals("First test feed item")
-					&& item3.description.Equals("Click on me the first feed item test description")
-					&& item3.link.Equals("http:\\gomer.pile.com")
-					&& item3.title.Equals("Gomer Lives!")
+				if (readItem.author.Equals("Gomer Pile")
+					&& readItem.category.Equals("RSS")
+					&& readItem.comments.Equals("First test feed item")
+					&& readItem.description.Equals("Click on me the first feed item test description")
+					&& readItem.link.Equals("http:\\gomer.pile.com")
+					&& readItem.title.Equals("Gomer Lives!")
 					)
 				{
-					item3 = m_FeedItems[1];
-					if (item3.author.Equals("Elmer Fud")
-						&& item3.category.Equals("RSS")
-						&& item3.comments.Equals("Second test feed item")
-						&& item3.description.Equals("Click on me the second feed item test description")
-						&& item3.link.Equals("http:\\elmer.fud.com")
-						&& item3.title.Equals("Elmer Lives!")
+					readItem = m_FeedItems[1];
+					if (readItem.author.Equals("Elmer Fud")
+						&& readItem.category.Equals("RSS")
+						&& readItem.comments.Equals("Second test feed item")
+						&& readItem.description.Equals("Click on me the second feed item test description")
+						&& readItem.link.Equals("http:\\elmer.fud.com")
+						&& readItem.title.Equals("Elmer Lives!")
 					)
 					{
 						WriteLog("Test data read back succeeded");
