@@ -673,7 +673,7 @@ namespace SharePointPlugin
 
                                 if (metalist != null)
                                 {
-                                    var shorturl = metalist.ToList().Find(item1 => item1.Contains("vti_shortcuturl"));
+                                    var shorturl = metalist.ToList().Find(line => line.Contains("vti_shortcuturl"));
                                     if (!string.IsNullOrEmpty(shorturl))
                                     {
                                         // The metadata line is taken to look like "key|value" and
