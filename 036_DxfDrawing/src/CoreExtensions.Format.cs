@@ -43,10 +43,10 @@ namespace DxfDrawing
         public static string ToSmartStringDXF(this double value, DataType dataType)
         {
             Quantity qty = value.FromDataType(dataType);
-            double value1 = qty.Value;  //From E to check tolerance
+            double shownValue = qty.Value;  //From E to check tolerance
             // Both the format and the printed number use the converted quantity value, so the
             // tolerance is checked in the same units that are shown.
-            return value1.ToString(GetFormat(qty.Value, qty.Tolerance().Value));
+            return shownValue.ToString(GetFormat(qty.Value, qty.Tolerance().Value));
         }
 
         public static string ToSmartStringDXF(this double value)
@@ -61,9 +61,9 @@ namespace DxfDrawing
         public static string ToSmartStringDXF(this double value, DataType dataType, IFormatProvider provider)
         {
             Quantity qty = value.FromDataType(dataType);
-            double value1 = (double)qty.Value;  //From E to check tolerance
+            double shownValue = (double)qty.Value;  //From E to check tolerance
             
-            return value1.ToString(GetFormat(qty.Value, qty.Tolerance().Value), provider);
+            return shownValue.ToString(GetFormat(qty.Value, qty.Tolerance().Value), provider);
         }
     }
 }
