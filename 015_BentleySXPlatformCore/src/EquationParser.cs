@@ -130,8 +130,7 @@ namespace General.Core
 			// Reached when several tokens have no operator between them, such as "a b".
 			if (TokenLowPriority == null)
 				throw new EquationNotAnOperatorException (Tokenizer.ConcatenateTokens (Tokens, Range));
-			EquationNode Result = CreateOperator (Tokens, Range, TokenLowPriority.Index, Variables);
-			return Result;
+			return CreateOperator (Tokens, Range, TokenLowPriority.Index, Variables);
 		}
 		#endregion
 
