@@ -110,8 +110,7 @@ namespace ConnectionVisualization.View
       var Unit = QuantityExtensions.FromDataType(1d, DataType.DATATYPE_LENGTH_EXTERIOR);
       double UnitValue = Unit.Value;
 
-      double Casted = Value / UnitValue;
-      return Casted;
+      return Value / UnitValue;
     }
 
     public double StartingPointXValue { get; set; }
