@@ -178,8 +178,7 @@ namespace DataConversor
         {
             // If Find is not in Source, LastIndexOf returns -1 and Remove throws.
             int place = Source.LastIndexOf(Find);
-            string Result = Source.Remove(place, Find.Length).Insert(place, Replace);
-            return Result;
+            return Source.Remove(place, Find.Length).Insert(place, Replace);
         }
 
         private PropertyNameValueData GetPropertyNameAndValue(string line)
