@@ -21,8 +21,7 @@ namespace Bentley.GeometryNET.FB
         public static IGeometry ReadAndSimplify(byte[] bytes, AbstractFactory factory)
             {
             var g = Read(bytes, factory);
-            var g1 = AbstractFactory.RemapToStrongCGType(g, factory);
-            return g1;
+            return AbstractFactory.RemapToStrongCGType(g, factory);
             }
         }
     }
