@@ -54,8 +54,7 @@ namespace General.DesktopControls.Worksheet.Columns
         ICommentInfo DataValue(object item)
         {
             // Null when the row value is missing or is not an ICommentInfo.
-            var value = GetDataValue(item) as ICommentInfo;
-            return value;
+            return GetDataValue(item) as ICommentInfo;
         }
 
 

@@ -56,8 +56,7 @@ namespace General.DesktopControls.Worksheet.Columns
             {
                 // "G" follows the current culture, so the decimal separator matches the user's
                 // locale. A null value copies as an empty string, whereas the display gives null.
-                string cbFormat = ((double)value).ToString("G");
-                return cbFormat;
+                return ((double)value).ToString("G");
             }
             else
             {
