@@ -119,8 +119,7 @@ namespace DxfDrawing
         private Texts GetTexts()
         {
             DxfAttributes da = m_StackAttributes.Peek();
-            Texts value = new Texts(m_Texts.Items, da.StackedTextDirection);
-            return value;
+            return new Texts(m_Texts.Items, da.StackedTextDirection);
         }
         private void ExceptionMissingBeginCommand()
         {

@@ -210,8 +210,7 @@ namespace DxfDrawing
 
         private xyz GetDrawingPointForArrowHead(double angle, TVertex v)
         {
-            xyz xyz = new xyz(v.Location.x + Math.Abs(v.Radius) * MathEx.CosDeg(angle), v.Location.y + Math.Abs(v.Radius2) * MathEx.SinDeg(angle), v.Location.z);
-            return xyz;
+            return new xyz(v.Location.x + Math.Abs(v.Radius) * MathEx.CosDeg(angle), v.Location.y + Math.Abs(v.Radius2) * MathEx.SinDeg(angle), v.Location.z);
         }
 
         /// <summary>
