@@ -127,16 +127,16 @@ namespace General.DataRepository
             int recordindex = -1;
             for (int index = 1; index < TableLines.Count; index++)
             {
-                TableValueSplitter splitter1 = new TableValueSplitter(TableLines[index]);
+                TableValueSplitter rowSplitter = new TableValueSplitter(TableLines[index]);
                 // A new record starts whenever the row index changes, so rows must be grouped by
                 // index; "1,2,1" gives three records, not two.
-                if (recordindex != splitter1.RecordIndex)
+                if (recordindex != rowSplitter.RecordIndex)
                 {
                     recordContent = new TableRecordContents();
                     tableContents.AddRecord(recordContent);
                 }
-                recordContent.Add(splitter1.Property);
-                recordindex = splitter1.RecordIndex;
+                recordContent.Add(rowSplitter.Property);
+                recordindex = rowSplitter.RecordIndex;
             }
             return tableContents;
         }
