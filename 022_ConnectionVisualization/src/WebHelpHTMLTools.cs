@@ -209,11 +209,11 @@ namespace ConnectionVisualization
     {
       if (!File.Exists(HtmlName))
         return "";
-      XmlDocument doc0 = new XmlDocument();
+      XmlDocument doc = new XmlDocument();
       // A null resolver stops external DTDs and entities from being fetched while loading.
-      doc0.XmlResolver = null;
-      doc0.Load(HtmlName);
-      XmlNodeList xnList = doc0.GetElementsByTagName(NODE_ARTICLE);
+      doc.XmlResolver = null;
+      doc.Load(HtmlName);
+      XmlNodeList xnList = doc.GetElementsByTagName(NODE_ARTICLE);
       if (xnList.Count == 0)
         return "";
       XmlNode Node = xnList[0];
