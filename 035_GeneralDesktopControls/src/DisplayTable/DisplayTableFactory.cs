@@ -32,13 +32,13 @@ namespace General.DesktopControls.DisplayTable
             for (int i = 0; i < structure.ColumnCount; i++)
             {
                 ColumnConfiguration currentColumn = structure.Columns[i];
-                string temporaryColumn = ColumnHeader(currentColumn.Header, currentColumn.DisplayUnit);
+                string headerText = ColumnHeader(currentColumn.Header, currentColumn.DisplayUnit);
                 // The key is the raw Header, which is also the DataTable column name the grid
                 // matches on. A duplicate header makes Add throw ArgumentException.
                 temporaryDictionary.Add(currentColumn.Header,
                     new ColumnLayoutConfiguration(currentColumn.Alignment,
                                                   currentColumn.Width,
-                                                  temporaryColumn,
+                                                  headerText,
                                                   currentColumn.DataType,
                                                   currentColumn.DataFormatter));
             }
