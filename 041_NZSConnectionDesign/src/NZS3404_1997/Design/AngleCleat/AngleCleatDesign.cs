@@ -524,10 +524,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 
             // Whether threads count in the shear plane depends on the ply thicknesses. The second
             // shear value always assumes threads are included.
-            bool includeThreadsInCalc = (m_designCode as DesignCodeNZS).CleatAngleIncludeThreadsOnBoltShearCalc(AngleThickness(), twtf);
+            bool includeThreadsInCalc = m_designCode.CleatAngleIncludeThreadsOnBoltShearCalc(AngleThickness(), twtf);
             double PhiVfbwn1 = m_designCode.BoltShearCapacity(m_beamBolts.Bolt, 1, includeThreadsInCalc);
             double PhiVfbwn2 = m_designCode.BoltShearCapacity(m_beamBolts.Bolt, 1, true);
-            double PhiVs = (m_designCode as DesignCodeNZS).CleatAngleShearPerBoltPhiVfw(PhiVfbwn1, PhiVfbwn2, ConnectorNumber());
+            double PhiVs = m_designCode.CleatAngleShearPerBoltPhiVfw(PhiVfbwn1, PhiVfbwn2, ConnectorNumber());
 
             return m_designCode.CleatAngleBoltGroupCapacityVb(BeamWebBoltFactorZbw(), PhiVs);
         }
