@@ -407,32 +407,32 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleConcreteConeCharacteristicFailureResistance(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      double num5;
-      int num6;
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
-      double num7 = m_designCode.FastenerSingleCorrectedEffectiveDepth(num6 > 2, num5, m_fasteners.EffectiveDepth);
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double botLimit;
+      double cmax;
+      int edgesCount;
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       // Recomputing is skipped when the correction leaves the depth unchanged, within MathEx.ZERO.
-      if (Math.Abs(num7 - m_fasteners.EffectiveDepth) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteConeProjectionLimits(num7, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
+      if (Math.Abs(hef - m_fasteners.EffectiveDepth) > MathEx.ZERO)
+        CalculateFastenerSingleConcreteConeProjectionLimits(hef, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
       double minimumEdgeDistance = GetMinimumEdgeDistance(fastenerIndex);
-      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(num7);
-      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(num1, num2, num3, num4);
-      double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(num7);
+      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(hef);
+      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(leftLimit, rightLimit, topLimit, botLimit);
+      double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(hef);
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(minimumEdgeDistance, referenceEdgeDistance);
-      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(num7);
-      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(num7, minimumEdgeDistance));
+      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(hef);
+      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(hef, minimumEdgeDistance));
       double compressionForce = GetCompressionForceResultant();
       double fastenerTension = GetFastenerTension(fastenerIndex);
       // The compression force factor depends on whether the fixture compression may be counted,
       // which GetCompressionForceBetweenFixtureAndConcreteApply decides from edge distance, load
       // ratio and lever arm.
-      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(minimumEdgeDistance, num7, compressionForce, fastenerTension, leverArm), leverArm, num7);
+      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(minimumEdgeDistance, hef, compressionForce, fastenerTension, leverArm), leverArm, hef);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, num7);
+      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
       // The fixed 1.0 is the group eccentricity factor, because a single fastener has no load
       // eccentricity.
       double concreteConeCharacteristicResistance = m_designCode.FastenerConcreteConeCharacteristicResistance(coneCharacteristicResistance, projectedArea, forFailure, distributionFactor, shellSpailingFactor, 1.0, forceFactor);
@@ -464,17 +464,17 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
     private double GetFastenerSingleConcreteConeCharacteristicResistanceForSplittingFailure(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      double num5;
-      int num6;
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(num6 > 2, num5, m_fasteners.EffectiveDepth);
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double botLimit;
+      double cmax;
+      int edgesCount;
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double num7 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
-      return num7;
+      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
+      return coneCharacteristicResistance;
     }
 
     private int GetCriticalFastenerIndexForConcreteConeFailure()
@@ -539,10 +539,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
     private double GetFastenerGroupConcreteConeCharacteristicResistanceForSplittingFailure(int groupIndex)
     {
-      double num1 = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
+      double limitingDistance = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double num2 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, num1);
-      return num2;
+      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, limitingDistance);
+      return coneCharacteristicResistance;
     }
 
     private int GetCriticalGroupIndexForConcreteConeFailure()
@@ -599,21 +599,21 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleSplittingCharacteristicFailureResistance(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      int num5;
-      double num6;
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double botLimit;
+      int edgesCount;
+      double cmax;
       // The projection limits for splitting use the minimum member thickness derived from hef in
       // place of hef itself.
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth), out num5, out num1, out num2, out num3, out num4, out num6, fastenerIndex);
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth), out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
       // Only the top and bottom limits are used as edge distances for splitting.
-      double minimumEdgeDistance = Math.Min(num3, num4);
+      double minimumEdgeDistance = Math.Min(topLimit, botLimit);
       double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       if (MathEx.IsGreaterOrEqualThan(minimumEdgeDistance, 1.0 * referenceEdgeDistance) && (MathEx.IsGreaterOrEqualThan(m_concreteBase.Thickness, m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth)) && m_designCode.CrackedConcrete))
         return new double?();
-      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(num1, num2, num3, num4);
+      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(leftLimit, rightLimit, topLimit, botLimit);
       double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(minimumEdgeDistance, m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
@@ -777,16 +777,16 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
     {
       double steelFactor = m_designCode.FastenerShearSteelCharacteristicResistanceFactor(GetFastenerfuk());
       double characteristicResistance = m_designCode.FastenerShearSteelCharacteristicResistance(steelFactor, GetFastenerAs(), GetFastenerfuk());
-      double num1 = m_designCode.FastenerShearNonDuctileSteelResistanceFactor();
+      double nonDuctileFactor = m_designCode.FastenerShearNonDuctileSteelResistanceFactor();
       // A grout layer no thicker than half the diameter always takes the non-ductile reduction,
       // whether or not grouting is flagged.
       if (MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, m_fasteners.Diameter / 2.0))
-        return m_designCode.FastenerShearNonDuctileSteelCharacteristicResistance(num1, characteristicResistance);
+        return m_designCode.FastenerShearNonDuctileSteelCharacteristicResistance(nonDuctileFactor, characteristicResistance);
       if (!m_concreteBase.HasGrouting)
         return characteristicResistance;
       // Grout up to 40 mm reduces the resistance through its thickness; thicker grout keeps the
       // unreduced value.
-      return MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, 40.0 * GlobalUnitSystem.Length.mm) ? m_designCode.FastenerShearSteelCharacteristicResistanceWithGrouting(characteristicResistance, num1, m_concreteBase.GroutingThickness) : characteristicResistance;
+      return MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, 40.0 * GlobalUnitSystem.Length.mm) ? m_designCode.FastenerShearSteelCharacteristicResistanceWithGrouting(characteristicResistance, nonDuctileFactor, m_concreteBase.GroutingThickness) : characteristicResistance;
     }
 
     /// <summary>
@@ -826,19 +826,19 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
     private double? GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(int fastenerIndex)
     {
       double shearDistance = GetFastenerMinimumTopBottomDistance(fastenerIndex);
-      double num1;
-      double num2;
-      double num3;
-      double num4;
+      double camax;
+      double leftLimit;
+      double rightLimit;
+      double depth;
       int fastenersCount;
-      CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out fastenersCount, out num1, out num2, out num3, out num4, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, num1, m_concreteBase.Thickness);
+      CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, camax, m_concreteBase.Thickness);
       if (Math.Abs(shearDistance - hef) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteEdgeProjectionLimits(hef, m_concreteBase.Thickness, out fastenersCount, out num1, out num2, out num3, out num4, fastenerIndex);
-      double projectedArea1 = num2 + num3;
+        CalculateFastenerSingleConcreteEdgeProjectionLimits(hef, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double projectedArea1 = leftLimit + rightLimit;
       double projectedArea2 = m_designCode.FastenerConcreteEdgeActualProjectedArea(projectedArea1, m_concreteBase.Thickness, hef);
       double referenceProjectedArea = m_designCode.FastenerConcreteEdgeReferenceProjectedArea(hef);
-      double minimumEdgeDistance = Math.Min(num2, num3);
+      double minimumEdgeDistance = Math.Min(leftLimit, rightLimit);
       double distributionFactor = m_designCode.FastenerShearStressDistributionFactor(hef, minimumEdgeDistance);
       double resisatanceReductionFactor = m_designCode.FastenerShearResistanceReductionFactor(hef, m_concreteBase.Thickness);
       double groupEffectFactor = 1.0;
@@ -1489,24 +1489,24 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
     /// </summary>
     private double GetFastenerSteelFailureTensionAndShearInteraction()
     {
-      double num1 = 0.0;
-      double num2 = 0.0;
-      double num3 = 0.0;
-      double num4 = 0.0;
+      double tension = 0.0;
+      double tensionResistance = 0.0;
+      double shear = 0.0;
+      double shearResistance = 0.0;
       bool textReference = ReferencesStorage.Enabled;
       try
       {
         ReferencesStorage.Enabled = false;
-        num1 = GetMaximumFastenerTension();
-        num2 = GetFastenerTensionSteelResistance().Value;
-        num3 = GetMaximumFastenerShear();
-        num4 = GetFastenerShearSteelResistance().Value;
+        tension = GetMaximumFastenerTension();
+        tensionResistance = GetFastenerTensionSteelResistance().Value;
+        shear = GetMaximumFastenerShear();
+        shearResistance = GetFastenerShearSteelResistance().Value;
       }
       finally
       {
         ReferencesStorage.Enabled = textReference;
       }
-      return m_designCode.FastenerSteelFailureTensionAndShearInteraction(num1, num2, num3, num4);
+      return m_designCode.FastenerSteelFailureTensionAndShearInteraction(tension, tensionResistance, shear, shearResistance);
     }
 
     /// <summary>
