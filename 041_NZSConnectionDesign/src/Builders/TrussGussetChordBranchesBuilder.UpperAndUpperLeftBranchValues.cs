@@ -12,7 +12,7 @@ namespace NZSConnectionDesign.Builders
 	{
 		#region Upper
 
-		#region Upper Right Branch
+		#region Upper Branch
 
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace NZSConnectionDesign.Builders
 			// give infinity or NaN instead of throwing.
 			return m_joint.UpperBranchConnectionChordSidePoint.x - ((Chord().InPlaneDepth / 2.0 - m_joint.UpperGussetWorkingPointY) / MathEx.SinDeg(m_joint.UpperBranchSimpleSlopeAngle));
 		}
-		#endregion Upper Right Branch
+		#endregion Upper Branch
 
 		#region Upper Left Branch
 
