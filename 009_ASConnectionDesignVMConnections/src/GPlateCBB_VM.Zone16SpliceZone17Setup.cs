@@ -21,9 +21,9 @@ namespace ASConnectionDesignVM.Connections
             /// The field appears only while the connection reports id 491 active. The property is
             /// read again whenever the editor refreshes.
             /// </summary>
-            [PropertyVisible(491)]
+            [PropertyVisible(EditorPropertyID.ULBrace_Claw_Bolts_bolt_VertSlot)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot =>
-                  mConnection.IsActive(491);
+                  mConnection.IsActive(EditorPropertyID.ULBrace_Claw_Bolts_bolt_VertSlot);
             /// <summary>
             /// The first argument is the data id. It must match the id in the PropertyVisible
             /// attribute and in IsActive, or the field is shown or hidden by the wrong rule.
