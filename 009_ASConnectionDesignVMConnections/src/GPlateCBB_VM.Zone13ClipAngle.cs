@@ -244,7 +244,7 @@ namespace ASConnectionDesignVM.Connections
                 // The editor works with plain ints, so the stored ConnectionTypes value is cast to
                 // int here and back to the enum in the setter. The int keys offered in the list
                 // below are the values the editor hands back.
-                get { return Convert.ToInt32((ConnectionTypes)mConnection.URColCnx_CA_WeldedToSupport); }
+                get { return Convert.ToInt32(mConnection.URColCnx_CA_WeldedToSupport); }
                 set
                 {
                     // The stored enum is cast to int before comparing, so equality is checked on
@@ -328,7 +328,7 @@ namespace ASConnectionDesignVM.Connections
                 // HoleTypes is exposed as an int for the dropdown. The getter casts the stored
                 // value and the setter casts back, so the four keys in the list below are the only
                 // values the editor offers.
-                get { return Convert.ToInt32((HoleTypes)mConnection.URColCnx_CA_SP_bolts_bolt_HT); }
+                get { return Convert.ToInt32(mConnection.URColCnx_CA_SP_bolts_bolt_HT); }
                 set
                 {
                     // The comparison is done on the integer form, so it matches the keys in
@@ -368,7 +368,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // SlotDirection is exposed as an int in the same way as the hole type. The two
                 // dropdown keys are the enum values cast to int.
-                get { return Convert.ToInt32((SlotDirection)mConnection.URColCnx_CA_SP_bolts_bolt_VertSlot); }
+                get { return Convert.ToInt32(mConnection.URColCnx_CA_SP_bolts_bolt_VertSlot); }
                 set
                 {
                     if ((int)mConnection.URColCnx_CA_SP_bolts_bolt_VertSlot == value)
@@ -552,7 +552,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // This setting reuses the Weld/Bolt choice used at 352 but stores it separately,
                 // so support and beam attachment are chosen independently.
-                get { return Convert.ToInt32((ConnectionTypes)mConnection.URColCnx_CA_WeldedToBeam); }
+                get { return Convert.ToInt32(mConnection.URColCnx_CA_WeldedToBeam); }
                 set
                 {
                     if ((int)mConnection.URColCnx_CA_WeldedToBeam == value)
@@ -605,7 +605,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // This is the same int and HoleTypes mapping as at 295, applied to the bolts that
                 // id 367 controls.
-                get { return Convert.ToInt32((HoleTypes)mConnection.URColCnx_CA_BP_bolts_bolt_HT); }
+                get { return Convert.ToInt32(mConnection.URColCnx_CA_BP_bolts_bolt_HT); }
                 set
                 {
                     if ((int)mConnection.URColCnx_CA_BP_bolts_bolt_HT == value)
@@ -643,7 +643,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // This is the same SlotDirection and int mapping as at 327, applied to the bolt
                 // group that id 368 controls.
-                get { return Convert.ToInt32((SlotDirection)mConnection.URColCnx_CA_BP_bolts_bolt_VertSlot); }
+                get { return Convert.ToInt32(mConnection.URColCnx_CA_BP_bolts_bolt_VertSlot); }
                 set
                 {
                     if ((int)mConnection.URColCnx_CA_BP_bolts_bolt_VertSlot == value)

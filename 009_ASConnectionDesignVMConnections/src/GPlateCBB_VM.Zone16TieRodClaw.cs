@@ -28,7 +28,7 @@ namespace ASConnectionDesignVM.Connections
                     // The editor works with plain ints, so the enum is turned into its underlying
                     // number here. Each dropdown key must equal that number, for example key 1
                     // selects whatever the enum value 1 is.
-                    return Convert.ToInt32((SteelFrameConnectionElements.SlotDirection)mConnection.ULGusset_DC_Bolts_bolt_VertSlot); 
+                    return Convert.ToInt32(mConnection.ULGusset_DC_Bolts_bolt_VertSlot); 
                 }
                 set
                 {
@@ -261,7 +261,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // The enum's underlying number is returned, so the dropdown key that matches it
                 // appears selected.
-                get { return Convert.ToInt32((SteelFrameConnectionElements.PlateComponentType)mConnection.ULBrace_DC_TieRod_PlateComponentType); }
+                get { return Convert.ToInt32(mConnection.ULBrace_DC_TieRod_PlateComponentType); }
                 set
                 {
                     // The stored enum is read as an int so it can be compared with the incoming
@@ -708,7 +708,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // Convert.ToInt32 on the boxed enum gives its underlying number. That is the key
                 // the hole-type list uses.
-                get { return Convert.ToInt32((SteelFrameConnectionElements.HoleTypes)mConnection.ULBrace_Claw_Bolts_bolt_HT); }
+                get { return Convert.ToInt32(mConnection.ULBrace_Claw_Bolts_bolt_HT); }
                 set
                 {
                     // Comparing as int avoids a write and refresh when the same hole type is
@@ -744,7 +744,7 @@ namespace ASConnectionDesignVM.Connections
             [Property(EditorPropertyID.ULBrace_Claw_Bolts_bolt_VertSlot, "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 59, Html = "HoleSlotAllCodes")]
             public int ULBrace_Claw_Bolts_bolt_VertSlot
             {
-                get { return Convert.ToInt32((SteelFrameConnectionElements.SlotDirection)mConnection.ULBrace_Claw_Bolts_bolt_VertSlot); }
+                get { return Convert.ToInt32(mConnection.ULBrace_Claw_Bolts_bolt_VertSlot); }
                 set
                 {
                     // An unchanged selection returns before the write, so the panel does not
