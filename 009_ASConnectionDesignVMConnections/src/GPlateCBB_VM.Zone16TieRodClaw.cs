@@ -111,8 +111,7 @@ namespace ASConnectionDesignVM.Connections
                 {
                     if (mConnection.ULBrace_DC_Bolts_nrow == value) return;
 
-                    // The cast to int is an identity cast here, because value is already an int.
-                    mConnection.ULBrace_DC_Bolts_nrow = (int)value;
+                    mConnection.ULBrace_DC_Bolts_nrow = value;
 
                     NotifyPropertiesChanged();
                 }
@@ -135,9 +134,7 @@ namespace ASConnectionDesignVM.Connections
                     // Quantity values are compared with its own == operator, so only the equality
                     // that type defines counts as "unchanged".
                     if (mConnection.ULBrace_DC_Bolts_spaH == value) return;
-                    // The cast to Quantity is an identity cast, because value already has that
-                    // type.
-                    mConnection.ULBrace_DC_Bolts_spaH = (Quantity)value;
+                    mConnection.ULBrace_DC_Bolts_spaH = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -153,7 +150,7 @@ namespace ASConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.ULBrace_DC_Bolts_spaV == value) return;
-                    mConnection.ULBrace_DC_Bolts_spaV = (Quantity)value;
+                    mConnection.ULBrace_DC_Bolts_spaV = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -173,7 +170,7 @@ namespace ASConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.ULBrace_DC_Leh == value) return;
-                    mConnection.ULBrace_DC_Leh = (Quantity)value;
+                    mConnection.ULBrace_DC_Leh = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -189,7 +186,7 @@ namespace ASConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.ULBrace_DC_Lev == value) return;
-                    mConnection.ULBrace_DC_Lev = (Quantity)value;
+                    mConnection.ULBrace_DC_Lev = value;
                     NotifyPropertiesChanged();
                 }
             }

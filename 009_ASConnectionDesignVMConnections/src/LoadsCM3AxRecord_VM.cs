@@ -64,7 +64,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mAxial.Equals(value)) return;
-				this.mAxial = (Quantity)value;
+				this.mAxial = value;
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mM33.Equals(value)) return;
-				this.mM33 = (Quantity)value;
+				this.mM33 = value;
 			}
 		}
 

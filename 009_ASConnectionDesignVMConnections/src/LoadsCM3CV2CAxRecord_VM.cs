@@ -56,7 +56,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mAxial.Equals(value)) return;
-				this.mAxial = (Quantity)value;
+				this.mAxial = value;
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mM33.Equals(value)) return;
-				this.mM33 = (Quantity)value;
+				this.mM33 = value;
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mV22.Equals(value)) return;
-				this.mV22 = (Quantity)value;
+				this.mV22 = value;
 			}
 		}
 	}

@@ -63,7 +63,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mNx_2.Equals(value)) return;
-				this.mNx_2 = (Quantity)value;
+				this.mNx_2 = value;
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mVx_2.Equals(value)) return;
-				this.mVx_2 = (Quantity)value;
+				this.mVx_2 = value;
 			}
 		}
 
@@ -89,7 +89,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mMx_2.Equals(value)) return;
-				this.mMx_2 = (Quantity)value;
+				this.mMx_2 = value;
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mNx_1.Equals(value)) return;
-				this.mNx_1 = (Quantity)value;
+				this.mNx_1 = value;
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mVx_1.Equals(value)) return;
-				this.mVx_1 = (Quantity)value;
+				this.mVx_1 = value;
 			}
 		}
 
@@ -128,7 +128,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mMx_1.Equals(value)) return;
-				this.mMx_1 = (Quantity)value;
+				this.mMx_1 = value;
 			}
 		}
 	}

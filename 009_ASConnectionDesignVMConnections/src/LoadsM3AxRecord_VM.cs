@@ -63,7 +63,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mNx.Equals(value)) return;
-				this.mNx = (Quantity)value;
+				this.mNx = value;
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mMx.Equals(value)) return;
-				this.mMx = (Quantity)value;
+				this.mMx = value;
 			}
 		}
 

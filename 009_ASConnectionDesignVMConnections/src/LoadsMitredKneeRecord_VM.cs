@@ -55,7 +55,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mNx_1.Equals(value)) return;
-				this.mNx_1 = (Quantity)value;
+				this.mNx_1 = value;
 			}
 		}
 
@@ -68,7 +68,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mVx_1.Equals(value)) return;
-				this.mVx_1 = (Quantity)value;
+				this.mVx_1 = value;
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mMx.Equals(value)) return;
-				this.mMx = (Quantity)value;
+				this.mMx = value;
 			}
 		}
 	}

@@ -60,7 +60,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mAxial.Equals(value)) return;
-				this.mAxial = (Quantity)value;
+				this.mAxial = value;
 			}
 		}
 
@@ -73,7 +73,7 @@ namespace ASConnectionDesignVM.Connections
 			set
 			{
 				if (this.mV2.Equals(value)) return;
-				this.mV2 = (Quantity)value;
+				this.mV2 = value;
 			}
 		}
 

@@ -350,7 +350,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.URBrace_GussetPlate_sC = (Quantity)value;
+                    mConnection.URBrace_GussetPlate_sC = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -373,7 +373,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.URColCnx_SP_tp = (Quantity)value;
+                    mConnection.URColCnx_SP_tp = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -573,7 +573,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.URColCnx_SP_BP_bolts_spaH = (Quantity)value;
+                    mConnection.URColCnx_SP_BP_bolts_spaH = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -599,7 +599,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.URColCnx_SP_BP_bolts_spaV = (Quantity)value;
+                    mConnection.URColCnx_SP_BP_bolts_spaV = value;
                     NotifyPropertiesChanged();
                 }
             }
