@@ -69,8 +69,7 @@ namespace ASConnectionDesignVM.Connections
 				// A null Criteria gives the full filtered list. Otherwise Criteria must hold at
 				// least one element, because Criteria[0] is read without a length check. Only the
 				// first two elements reach the factory, and any further ones are ignored.
-				NameImagePair[] result = ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Section.CreateCollection(Criteria[0]) : mArticleFactoryLRBrace_Section.CreateCollection(Criteria[0], Criteria[1])) : mArticleFactoryLRBrace_Section.CreateCollection());
-				return result;
+				return ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Section.CreateCollection(Criteria[0]) : mArticleFactoryLRBrace_Section.CreateCollection(Criteria[0], Criteria[1])) : mArticleFactoryLRBrace_Section.CreateCollection());
 			}
 
 			[PropertyArticleItemsValues(70, "LABEL_SER_00000053", typeof (ASStrings))]
@@ -78,8 +77,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				// Same criteria rule as the section list: null gives every steel material,
 				// otherwise one or two criteria are passed on and the rest are dropped.
-				NameImagePair[] result = ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Material.CreateCollection(Criteria[0]) : mArticleFactoryLRBrace_Material.CreateCollection(Criteria[0], Criteria[1])) : mArticleFactoryLRBrace_Material.CreateCollection());
-				return result;
+				return ((Criteria != null) ? ((Criteria.Length <= 1) ? mArticleFactoryLRBrace_Material.CreateCollection(Criteria[0]) : mArticleFactoryLRBrace_Material.CreateCollection(Criteria[0], Criteria[1])) : mArticleFactoryLRBrace_Material.CreateCollection());
 			}
 
 			[Property(69, "LABEL_SER_00000076", typeof (ASStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
