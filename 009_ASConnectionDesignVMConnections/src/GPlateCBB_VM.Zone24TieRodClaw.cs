@@ -121,10 +121,9 @@ namespace ASConnectionDesignVM.Connections
             {
                 get
                 {
-                    DisplayedKeyValuePair<int>[] types = new DisplayedKeyValuePair<int>[2]{
+                    return new DisplayedKeyValuePair<int>[2]{
                         new DisplayedKeyValuePair<int>((int)PlateComponentType.TopFlange, ASStrings.DROPDOWN_SER_00000043),
                         new DisplayedKeyValuePair<int>((int)PlateComponentType.BottomFlange,ASStrings.DROPDOWN_SER_00000044) };
-                    return types;
                 }
             }
             [PropertyVisible(833)]
@@ -362,12 +361,11 @@ namespace ASConnectionDesignVM.Connections
             {
                 get
                 {
-                    DisplayedKeyValuePair<int>[] types = new DisplayedKeyValuePair<int>[4]{
+                    return new DisplayedKeyValuePair<int>[4]{
                         new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ASStrings.DROPDOWN_SER_0000000D),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ASStrings.DROPDOWN_SER_0000000E),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.NSL,ASStrings.DROPDOWN_SER_0000000F),
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,ASStrings.DROPDOWN_SER_00000010) };
-                    return types;
                 }
             }
             [PropertyVisible(852)]
@@ -409,10 +407,9 @@ namespace ASConnectionDesignVM.Connections
             {
                 get
                 {
-                    DisplayedKeyValuePair<int>[] types = new DisplayedKeyValuePair<int>[2]{
+                    return new DisplayedKeyValuePair<int>[2]{
                         new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, ASStrings.DROPDOWN_SER_0000005C),
                         new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,ASStrings.DROPDOWN_SER_0000005B) };
-                    return types;
                 }
             }
             [PropertyVisible(853)]

@@ -167,12 +167,11 @@
                   // A new array is built on every read, so callers may keep or change the result
                   // without affecting later reads. The order here is the order shown in the
                   // dropdown.
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
+                  return new DisplayedKeyValuePair<int>[2]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(BraceConnectorType.HSSMember)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000099),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(BraceConnectorType.ClawAngle)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000009A),
             };
-                  return templist;
                }
             }
             [PropertyVisible(480)]
@@ -207,12 +206,11 @@
             {
                get
                {
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
+                  return new DisplayedKeyValuePair<int>[2]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(ConnectionTypes.Bolted)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000B),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(ConnectionTypes.Welded)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000000C),
             };
-                  return templist;
                }
             }
             [PropertyVisible(481)]
@@ -249,7 +247,7 @@
                {
                   // There are seven entries, one per end detail the editor offers, and the array
                   // size must match the initializer count or compilation fails.
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[7]
+                  return new DisplayedKeyValuePair<int>[7]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.None)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000064),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.Center)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008C),
@@ -259,7 +257,6 @@
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.OverlapBoth)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000008F),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(HollowSectionEndConnectionType.AngleSingleSided)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000090),
             };
-                  return templist;
                }
             }
             [PropertyVisible(482)]
@@ -382,12 +379,11 @@
             {
                get
                {
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
+                  return new DisplayedKeyValuePair<int>[2]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(EndTeeConnectorType.Bolted)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000066),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(EndTeeConnectorType.Welded)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000067),
             };
-                  return templist;
                }
             }
             [PropertyVisible(486)]
@@ -570,12 +566,11 @@
                {
                   // There are two choices, automatic optimal size or user defined size. The keys
                   // are the enum values converted to int.
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
+                  return new DisplayedKeyValuePair<int>[2]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.TopFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000043),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.BottomFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
             };
-                  return templist;
                }
             }
             [PropertyVisible(493)]
@@ -683,12 +678,11 @@
                {
                   // This repeats the LRPlateTypeList entries. The two lists are kept separate so
                   // that each can change alone.
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
+                  return new DisplayedKeyValuePair<int>[2]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.TopFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000043),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(PlateComponentType.BottomFlange)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
             };
-                  return templist;
                }
             }
             [PropertyVisible(497)]
@@ -773,12 +767,11 @@
                get
                {
                   // Butt comes first, then Fillet. The dropdown shows them in this order.
-                  DisplayedKeyValuePair<int>[] templist = new DisplayedKeyValuePair<int>[2]
+                  return new DisplayedKeyValuePair<int>[2]
             {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(WeldTypeDraw.Butt)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000002F),
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(WeldTypeDraw.Fillet)    , ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000030),
             };
-                  return templist;
                }
             }
          }
