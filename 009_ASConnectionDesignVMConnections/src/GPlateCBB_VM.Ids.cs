@@ -1,7 +1,7 @@
 namespace ASConnectionDesign.Connections
 {
     /// <summary>
-    /// Variable IDs of the upper right brace's gusset plate and connection (zone 11), as GPlateCBB.VariableName numbers them.
+    /// Variable IDs of the upper right brace's gusset plate (zone 11) and connection (zone 12), as GPlateCBB.VariableName numbers them.
     /// </summary>
     internal enum DescriptionGPlateCBB
     {
@@ -25,7 +25,7 @@ namespace ASConnectionDesign.Connections
     }
 
     /// <summary>
-    /// Variable IDs of the left column connection (zone 8), as GPlateCBB.VariableName numbers them.
+    /// Variable IDs of the left column connection (zone 10), as GPlateCBB.VariableName numbers them.
     /// </summary>
     internal enum CBBWorksheetRows
     {
