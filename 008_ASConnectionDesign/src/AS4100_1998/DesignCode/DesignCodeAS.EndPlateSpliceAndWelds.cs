@@ -356,19 +356,19 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		/// </summary>
 		public double[] AllowedWeldSizes()
 		{
-			double[] array = new double[11];
-			array[0] = 3.0 * GlobalUnitSystem.Length.mm;
-			array[1] = 4.0 * GlobalUnitSystem.Length.mm;
-			array[2] = 5.0 * GlobalUnitSystem.Length.mm;
-			array[3] = 6.0 * GlobalUnitSystem.Length.mm;
-			array[4] = 8.0 * GlobalUnitSystem.Length.mm;
-			array[5] = 10.0 * GlobalUnitSystem.Length.mm;
-			array[6] = 12.0 * GlobalUnitSystem.Length.mm;
-			array[7] = 15.0 * GlobalUnitSystem.Length.mm;
-			array[8] = 18.0 * GlobalUnitSystem.Length.mm;
-			array[9] = 20.0 * GlobalUnitSystem.Length.mm;
-			array[10] = 22.0 * GlobalUnitSystem.Length.mm;
-			return array;
+			double[] weldSizes = new double[11];
+			weldSizes[0] = 3.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[1] = 4.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[2] = 5.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[3] = 6.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[4] = 8.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[5] = 10.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[6] = 12.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[7] = 15.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[8] = 18.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[9] = 20.0 * GlobalUnitSystem.Length.mm;
+			weldSizes[10] = 22.0 * GlobalUnitSystem.Length.mm;
+			return weldSizes;
 		}
 		public double[] AllowedWeldSizesAccordingToWebSidePlateThickness()
 		{

@@ -418,32 +418,32 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleConcreteConeCharacteristicFailureResistance(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      double num5;
-      int num6;
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
-      double num7 = m_designCode.FastenerSingleCorrectedEffectiveDepth(num6 > 2, num5, m_fasteners.EffectiveDepth);
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double botLimit;
+      double cmax;
+      int edgesCount;
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       // Recomputing is skipped when the correction leaves the depth unchanged, within MathEx.ZERO.
-      if (Math.Abs(num7 - m_fasteners.EffectiveDepth) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteConeProjectionLimits(num7, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
+      if (Math.Abs(hef - m_fasteners.EffectiveDepth) > MathEx.ZERO)
+        CalculateFastenerSingleConcreteConeProjectionLimits(hef, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
       double minimumEdgeDistance = GetMinimumEdgeDistance(fastenerIndex);
-      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(num7);
-      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(num1, num2, num3, num4);
-      double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(num7);
+      double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(hef);
+      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(leftLimit, rightLimit, topLimit, botLimit);
+      double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(hef);
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(minimumEdgeDistance, referenceEdgeDistance);
-      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(num7);
-      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(num7, minimumEdgeDistance));
+      double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(hef);
+      double leverArm = m_designCode.FastenerLeverArm(GetConcreteBaseEffectiveDepth(hef, minimumEdgeDistance));
       double compressionForce = GetCompressionForceResultant();
       double fastenerTension = GetFastenerTension(fastenerIndex);
       // The compression force factor depends on whether the fixture compression may be counted,
       // which GetCompressionForceBetweenFixtureAndConcreteApply decides from edge distance, load
       // ratio and lever arm.
-      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(minimumEdgeDistance, num7, compressionForce, fastenerTension, leverArm), leverArm, num7);
+      double forceFactor = m_designCode.FastenerCompressionForceFactor(GetCompressionForceBetweenFixtureAndConcreteApply(minimumEdgeDistance, hef, compressionForce, fastenerTension, leverArm), leverArm, hef);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, num7);
+      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, hef);
       // The fixed 1.0 is the group eccentricity factor, because a single fastener has no load
       // eccentricity.
       double concreteConeCharacteristicResistance = m_designCode.FastenerConcreteConeCharacteristicResistance(coneCharacteristicResistance, projectedArea, forFailure, distributionFactor, shellSpailingFactor, 1.0, forceFactor);
@@ -475,17 +475,17 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
     private double GetFastenerSingleConcreteConeCharacteristicResistanceForSplittingFailure(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      double num5;
-      int num6;
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out num6, out num1, out num2, out num3, out num4, out num5, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(num6 > 2, num5, m_fasteners.EffectiveDepth);
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double botLimit;
+      double cmax;
+      int edgesCount;
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double num7 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, hef);
-      return num7;
+      double characteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, hef);
+      return characteristicResistance;
     }
 
     private int GetCriticalFastenerIndexForConcreteConeFailure()
@@ -536,24 +536,24 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     {
       if (MathEx.IsLessThan(c, 1.5 * hef))
         return false;
-      double val1 = m_loads.Moment;
-      if (MathEx.IsZero(val1) || MathEx.IsLessOrEqualThan(m_loads.Axial, MathEx.ZERO))
+      double moment = m_loads.Moment;
+      if (MathEx.IsZero(moment) || MathEx.IsLessOrEqualThan(m_loads.Axial, MathEx.ZERO))
         return false;
       // The tension Ned must be non-zero here, otherwise the division gives infinity or NaN.
       // Example: Ced 90 and Ned 100 give 0.9, which passes the 0.8 test.
-      double val2 = Ced / Ned;
-      if (MathEx.IsLessThan(val2, 0.8))
+      double compressionToTension = Ced / Ned;
+      if (MathEx.IsLessThan(compressionToTension, 0.8))
         return false;
-      double val3 = z / hef;
-      return !MathEx.IsGreaterOrEqualThan(val3, 0.8);
+      double leverArmRatio = z / hef;
+      return !MathEx.IsGreaterOrEqualThan(leverArmRatio, 0.8);
     }
 
     private double GetFastenerGroupConcreteConeCharacteristicResistanceForSplittingFailure(int groupIndex)
     {
-      double num1 = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
+      double limitingDistance = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double num2 = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, num1);
-      return num2;
+      double characteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, limitingDistance);
+      return characteristicResistance;
     }
 
     private int GetCriticalGroupIndexForConcreteConeFailure()
@@ -610,21 +610,21 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleSplittingCharacteristicFailureResistance(int fastenerIndex)
     {
-      double num1;
-      double num2;
-      double num3;
-      double num4;
-      int num5;
-      double num6;
+      double leftLimit;
+      double rightLimit;
+      double topLimit;
+      double botLimit;
+      int edgesCount;
+      double cmax;
       // The projection limits for splitting use the minimum member thickness derived from hef in
       // place of hef itself.
-      CalculateFastenerSingleConcreteConeProjectionLimits(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth), out num5, out num1, out num2, out num3, out num4, out num6, fastenerIndex);
+      CalculateFastenerSingleConcreteConeProjectionLimits(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth), out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
       // Only the top and bottom limits are used as edge distances for splitting.
-      double minimumEdgeDistance = Math.Min(num3, num4);
+      double minimumEdgeDistance = Math.Min(topLimit, botLimit);
       double referenceEdgeDistance = m_designCode.FastenerReferenceEdgeDistance(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       if (MathEx.IsGreaterOrEqualThan(minimumEdgeDistance, 1.0 * referenceEdgeDistance) && (MathEx.IsGreaterOrEqualThan(m_concreteBase.Thickness, m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth)) && m_designCode.CrackedConcrete))
         return new double?();
-      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(num1, num2, num3, num4);
+      double projectedArea = m_designCode.FastenerConcreteConeActualProjectedArea(leftLimit, rightLimit, topLimit, botLimit);
       double forFailure = m_designCode.FastenerConcreteConeReferenceProjectedArea(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       double distributionFactor = m_designCode.FastenerStressDistributionFactor(minimumEdgeDistance, m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
       double shellSpailingFactor = m_designCode.FastenerShellSpailingFactor(m_designCode.FastenerSplittingActualMemberMinimumThickness(m_fasteners.EffectiveDepth));
@@ -688,23 +688,23 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleBlowOutCharacteristicFailureResistance(int fastenerIndex)
     {
-      double val2 = Math.Min(GetTopEdgeDistance(fastenerIndex), GetBottomEdgeDistance(fastenerIndex));
-      if (!GetBlowOutFailureApply(val2))
+      double edgeDistance = Math.Min(GetTopEdgeDistance(fastenerIndex), GetBottomEdgeDistance(fastenerIndex));
+      if (!GetBlowOutFailureApply(edgeDistance))
         return new double?();
-      double referenceProjectedArea = m_designCode.FastenerBlowOutReferenceProjectedArea(val2);
+      double referenceProjectedArea = m_designCode.FastenerBlowOutReferenceProjectedArea(edgeDistance);
       double c1Top;
       double c1Bot;
       double c2Left;
       double c2Right;
-      CalculateEdgeDistancesSingleFastenerForBlowOutFailure(fastenerIndex, val2, m_concreteBase.Thickness, m_fasteners.EffectiveDepth, out c1Top, out c1Bot, out c2Left, out c2Right);
+      CalculateEdgeDistancesSingleFastenerForBlowOutFailure(fastenerIndex, edgeDistance, m_concreteBase.Thickness, m_fasteners.EffectiveDepth, out c1Top, out c1Bot, out c2Left, out c2Right);
       double projectedArea = m_designCode.FastenerBlowOutActualArea(c1Top, c1Bot, c2Left, c2Right);
       double blowOutDistance = Math.Min(c2Left, c2Right);
-      double distributionFactor = m_designCode.FastenerBlowOutStressDistributionFactor(blowOutDistance, val2);
+      double distributionFactor = m_designCode.FastenerBlowOutStressDistributionFactor(blowOutDistance, edgeDistance);
       // For a single fastener the group factor and the eccentricity factor are both 1.0.
       double longitudinalFactor = 1.0;
       double shellSpailingFactor = 1.0;
       double factor = m_designCode.FastenerBlowOutFailureFactor();
-      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, val2, GetFastenerAh(), m_concreteBase.fc);
+      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, edgeDistance, GetFastenerAh(), m_concreteBase.fc);
       return m_designCode.FastenerBlowOutCharacteristicResistance(minimumSpacing, projectedArea, referenceProjectedArea, distributionFactor, longitudinalFactor, shellSpailingFactor);
     }
 
@@ -788,16 +788,16 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     {
       double steelFactor = m_designCode.FastenerShearSteelCharacteristicResistanceFactor(GetFastenerfuk());
       double characteristicResistance = m_designCode.FastenerShearSteelCharacteristicResistance(steelFactor, GetFastenerAs(), GetFastenerfuk());
-      double num1 = m_designCode.FastenerShearNonDuctileSteelResistanceFactor();
+      double nonDuctileFactor = m_designCode.FastenerShearNonDuctileSteelResistanceFactor();
       // A grout layer no thicker than half the diameter always takes the non-ductile reduction,
       // whether or not grouting is flagged.
       if (MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, m_fasteners.Diameter / 2.0))
-        return m_designCode.FastenerShearNonDuctileSteelCharacteristicResistance(num1, characteristicResistance);
+        return m_designCode.FastenerShearNonDuctileSteelCharacteristicResistance(nonDuctileFactor, characteristicResistance);
       if (!m_concreteBase.HasGrouting)
         return characteristicResistance;
       // Grout up to 40 mm reduces the resistance through its thickness; thicker grout keeps the
       // unreduced value.
-      return MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, 40.0 * GlobalUnitSystem.Length.mm) ? m_designCode.FastenerShearSteelCharacteristicResistanceWithGrouting(characteristicResistance, num1, m_concreteBase.GroutingThickness) : characteristicResistance;
+      return MathEx.IsLessOrEqualThan(m_concreteBase.GroutingThickness, 40.0 * GlobalUnitSystem.Length.mm) ? m_designCode.FastenerShearSteelCharacteristicResistanceWithGrouting(characteristicResistance, nonDuctileFactor, m_concreteBase.GroutingThickness) : characteristicResistance;
     }
 
     /// <summary>
@@ -837,19 +837,19 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     private double? GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(int fastenerIndex)
     {
       double shearDistance = GetFastenerMinimumTopBottomDistance(fastenerIndex);
-      double num1;
-      double num2;
-      double num3;
-      double num4;
+      double camax;
+      double leftLimit;
+      double rightLimit;
+      double depth;
       int fastenersCount;
-      CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out fastenersCount, out num1, out num2, out num3, out num4, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, num1, m_concreteBase.Thickness);
+      CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double hef = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, camax, m_concreteBase.Thickness);
       if (Math.Abs(shearDistance - hef) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteEdgeProjectionLimits(hef, m_concreteBase.Thickness, out fastenersCount, out num1, out num2, out num3, out num4, fastenerIndex);
-      double projectedArea1 = num2 + num3;
+        CalculateFastenerSingleConcreteEdgeProjectionLimits(hef, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double projectedArea1 = leftLimit + rightLimit;
       double projectedArea2 = m_designCode.FastenerConcreteEdgeActualProjectedArea(projectedArea1, m_concreteBase.Thickness, hef);
       double referenceProjectedArea = m_designCode.FastenerConcreteEdgeReferenceProjectedArea(hef);
-      double minimumEdgeDistance = Math.Min(num2, num3);
+      double minimumEdgeDistance = Math.Min(leftLimit, rightLimit);
       double distributionFactor = m_designCode.FastenerShearStressDistributionFactor(hef, minimumEdgeDistance);
       double resisatanceReductionFactor = m_designCode.FastenerShearResistanceReductionFactor(hef, m_concreteBase.Thickness);
       double groupEffectFactor = 1.0;
@@ -1517,24 +1517,24 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double GetFastenerSteelFailureTensionAndShearInteraction()
     {
-      double num1 = 0.0;
-      double num2 = 0.0;
-      double num3 = 0.0;
-      double num4 = 0.0;
+      double fastenerTension = 0.0;
+      double tensionSteelResistance = 0.0;
+      double fastenerShear = 0.0;
+      double shearSteelResistance = 0.0;
       bool textReference = ReferencesStorage.Enabled;
       try
       {
         ReferencesStorage.Enabled = false;
-        num1 = GetMaximumFastenerTension();
-        num2 = GetFastenerTensionSteelResistance().Value;
-        num3 = GetMaximumFastenerShear();
-        num4 = GetFastenerShearSteelResistance().Value;
+        fastenerTension = GetMaximumFastenerTension();
+        tensionSteelResistance = GetFastenerTensionSteelResistance().Value;
+        fastenerShear = GetMaximumFastenerShear();
+        shearSteelResistance = GetFastenerShearSteelResistance().Value;
       }
       finally
       {
         ReferencesStorage.Enabled = textReference;
       }
-      return m_designCode.FastenerSteelFailureTensionAndShearInteraction(num1, num2, num3, num4);
+      return m_designCode.FastenerSteelFailureTensionAndShearInteraction(fastenerTension, tensionSteelResistance, fastenerShear, shearSteelResistance);
     }
 
     /// <summary>
