@@ -106,8 +106,7 @@ namespace CSAConnectionDesign.Builders
 																		objects.Optimizer, objects.DesignCode,
 																		designParameters, 0);
 
-			var designerDone = builder.CreateDesigner();
-			return designerDone;
+			return builder.CreateDesigner();
 		}
 
 		public IDesign DesignSinglePlateBG(
@@ -135,8 +134,7 @@ namespace CSAConnectionDesign.Builders
 																		objects.Optimizer, objects.DesignCode,
 																		designParameters, 0);
 
-			var designerDone = builder.CreateDesigner();
-			return designerDone;
+			return builder.CreateDesigner();
 		}
 
 		/// <summary>
@@ -200,8 +198,7 @@ namespace CSAConnectionDesign.Builders
 																	objects.Optimizer, objects.DesignCode,
 																	designParameters, 0);
 
-			var designerDone = builder.CreateDesigner();
-			return designerDone;
+			return builder.CreateDesigner();
 		}
 
 		/// <summary>

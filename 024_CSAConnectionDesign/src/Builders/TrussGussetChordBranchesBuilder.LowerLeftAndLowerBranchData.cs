@@ -465,8 +465,7 @@ namespace CSAConnectionDesign.Builders {
                 out double chordSideLength,
                 out double middleLength
             );
-            var d = new CSAS16_2014.Design.Braces.GussetDispersionWidthInfo(outsideLength, chordSideLength, middleLength);
-            return d;
+            return new CSAS16_2014.Design.Braces.GussetDispersionWidthInfo(outsideLength, chordSideLength, middleLength);
         }
         private int[] GetLowerLeftBranchChordSideIndexes()
         {

@@ -24,8 +24,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         protected override ILoadsCV2Record CreateRecord()
         {
-            ILoadsCV2Record result = new LoadsCV2Record();
-            return result;
+            return new LoadsCV2Record();
         }
 
         private String GetDescription(int Row) { return this[Row].Description; }

@@ -30,8 +30,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         protected override ILoadsHSSMitredKneeRecord CreateRecord()
         {
-            ILoadsHSSMitredKneeRecord result = new LoadsHSSMitredKneeRecord();
-            return result;
+            return new LoadsHSSMitredKneeRecord();
         }
 
         private String GetDescription(int Row) { return this[Row].Description; }

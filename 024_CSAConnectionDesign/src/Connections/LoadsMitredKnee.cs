@@ -27,8 +27,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         protected override ILoadsMitredKneeRecord CreateRecord()
         {
-            ILoadsMitredKneeRecord result = new LoadsMitredKneeRecord();
-            return result;
+            return new LoadsMitredKneeRecord();
         }
 
         private String GetDescription(int Row) { return this[Row].Description; }

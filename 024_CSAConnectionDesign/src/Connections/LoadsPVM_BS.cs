@@ -28,8 +28,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         protected override ILoadsPVM_BSRecord CreateRecord()
         {
-            ILoadsPVM_BSRecord result = new LoadsPVM_BSRecord();
-            return result;
+            return new LoadsPVM_BSRecord();
         }
 
         private String GetDescription(int Row) { return this[Row].Description; }

@@ -63,8 +63,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             var gcy = m_designCode.WeldGroupXGravCenter(m_welds.Fexx, m_weldSize, m_connectorDepthOnSupport, m_welds.TopWeldLength, m_welds.BottomWeldLength, m_loads.ForceAngle());
             // The eccentricity runs from the weld group's centroid to the load line: connector
             // width plus the given weld eccentricity, minus the centroid offset gcy.
-            var result = m_connectorWidthOnSupport + m_weldEccentricity - gcy;
-            return result;
+            return m_connectorWidthOnSupport + m_weldEccentricity - gcy;
         }
 
         double GetSupportWeldMinimumRequired()
@@ -200,8 +199,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         RCapacity ReportSupportBearingCapacity()
         {
-            var result = m_designer.ReportCapacity(GetSupportBearingCapacity, m_loads.Shear, 60, m_location);
-            return result;
+            return m_designer.ReportCapacity(GetSupportBearingCapacity, m_loads.Shear, 60, m_location);
         }
 
         double? GetSupportBearingCapacity()
@@ -219,8 +217,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         RCapacity ReportSupportRuptureStrengthAtWelds()
         {
-            var result = m_designer.ReportCapacity(GetSupportRuptureStrengthAtWelds, GetSupportRuptureRequiredStrengthAtWelds, 56, m_location);
-            return result;
+            return m_designer.ReportCapacity(GetSupportRuptureStrengthAtWelds, GetSupportRuptureRequiredStrengthAtWelds, 56, m_location);
 
         }
 
@@ -244,8 +241,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         RCapacity ReportSupportWebCrippling()
         {
-            var result = m_designer.ReportCapacity(GetSupportWebCrippling, m_loads.AxialCompression, 61, m_location);
-            return result;
+            return m_designer.ReportCapacity(GetSupportWebCrippling, m_loads.AxialCompression, 61, m_location);
         }
 
         double? GetSupportWebCrippling()
@@ -274,8 +270,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         RCapacity ReportSupportChordPlastification()
         {
-            var result = m_designer.ReportCapacity(GetSupportChordPlastification, m_loads.Axial, 129, m_location);
-            return result;
+            return m_designer.ReportCapacity(GetSupportChordPlastification, m_loads.Axial, 129, m_location);
         }
 
         double? GetSupportChordPlastification()
@@ -323,8 +318,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         {
             // The wall width is HSSRectA for weak-axis joints and HSSRectB for strong-axis ones,
             // e.g. 200 / 8 gives 25, within the limit of 40.
-            var result = (IsMinorAxis() ? m_supportInfo.HSSRectA : m_supportInfo.HSSRectB) / m_supportInfo.HSSThickness;
-            return result;
+            return (IsMinorAxis() ? m_supportInfo.HSSRectA : m_supportInfo.HSSRectB) / m_supportInfo.HSSThickness;
         }
 
         double GetMomentAccordingToCurrentAxis()
@@ -373,8 +367,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
         RCapacity ReportSupportPunchingShear()
         {
-            var result = m_designer.ReportCapacity(GetSupportPunchingShear, m_loads.Shear, 130, m_location);
-            return result;
+            return m_designer.ReportCapacity(GetSupportPunchingShear, m_loads.Shear, 130, m_location);
         }
 
         double? GetSupportPunchingShear()

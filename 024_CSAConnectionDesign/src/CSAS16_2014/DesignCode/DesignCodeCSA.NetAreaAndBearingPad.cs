@@ -428,8 +428,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
       // together with alpha.
       double delta = EqEndPlateCSDeltaFactor.Calc(d0, p);
       double alpha = EqEndPlateCSAlphaFactor.Calc(b, d, t, fyp, p, Pr, n, tp);
-      double resistance = EqEndPlateCSTensionResistanceTStub.Calc(tp, delta, alpha, n, b, d, t, fyp, p);
-      return resistance;
+      return EqEndPlateCSTensionResistanceTStub.Calc(tp, delta, alpha, n, b, d, t, fyp, p);
     }
 
     //DESIGN TENSION RESISTANCE OF RECTANGULAR HSS ENDPLATES WITH FOUR SIDES BOLTING
@@ -459,8 +458,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         EqEndPlateCSFourSidesAlpha1Factor.CalcFalse(delta, beta);
       }
 
-      double tu1 = EqEndPlateCSFourSidesRigidTensionResistance.Calc(tp, delta1, fyp, n, b1);            
-      return tu1;
+      return EqEndPlateCSFourSidesRigidTensionResistance.Calc(tp, delta1, fyp, n, b1);
     }
 
     public double RectangularBoltStrength(double ae, double b, double d, double t, double fyp, double p, double pr, int n, double tp)

@@ -129,8 +129,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
         public double BoltShearCapacityBEP(int n, double Ab, double Fu)
         {
-            var bF = EqFactoredBoltShearResistance.Calc(PhinSeismic, n, Ab, Fu);
-            return bF;
+            return EqFactoredBoltShearResistance.Calc(PhinSeismic, n, Ab, Fu);
         }
 
         public double BoltBearingFailureEndPlate(int n_i, int n_o, double d_e, double p_b, double d_h, double t, double F_u, double d_bt, bool positiveShear)

@@ -869,8 +869,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double GetFastenerMinimumTopBottomDistance(int fastenerIndex)
     {
-      double result = m_loads.Shear >= 0.0 ? GetTopEdgeDistance(fastenerIndex) : GetBottomEdgeDistance(fastenerIndex);
-      return result;
+      return m_loads.Shear >= 0.0 ? GetTopEdgeDistance(fastenerIndex) : GetBottomEdgeDistance(fastenerIndex);
     }
 
     private int GetCriticalFastenerIndexForConcreteEdgeFailure()

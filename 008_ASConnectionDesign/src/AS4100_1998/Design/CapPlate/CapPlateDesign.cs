@@ -177,16 +177,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
         {
             double Mx = m_loads.InPlaneMoment();
             double AxialMoment = GetAxialMoment(Mx);
-            double eqMom = m_designCode.EquivalentMoment(Mx, AxialMoment);
-            return eqMom;
+            return m_designCode.EquivalentMoment(Mx, AxialMoment);
         }
 
         private double GetAxialMoment(double Mx)
         {
             // Compression is clamped to zero, so only tensile axial force adds to the equivalent
             // moment and a compressive column never lowers it.
-            double axMom = m_designCode.AxialMoment(Math.Max(m_loads.ColumnAxial(), 0), m_connector.SupportSectionD, m_connector.SupportSectionTf, Mx);
-            return axMom;
+            return m_designCode.AxialMoment(Math.Max(m_loads.ColumnAxial(), 0), m_connector.SupportSectionD, m_connector.SupportSectionTf, Mx);
         }
 
         private RCapacity ReportEndPlateShearYieldingCapacity()

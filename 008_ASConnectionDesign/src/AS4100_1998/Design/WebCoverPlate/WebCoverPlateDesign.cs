@@ -889,8 +889,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
             if ((GetAxial()).IsGreaterThan(DesignCodeAS.ToleranceForForces()))
                 return null;
             var area = PlateLength * PlateThickness;
-            var compression = m_designCode.DesignCompressiveStrength(1.0, area, GetPlateFy(), GetConnectorNumber());
-            return compression;
+            return m_designCode.DesignCompressiveStrength(1.0, area, GetPlateFy(), GetConnectorNumber());
         }
 
         private double? GetPlateBendingAndAxialCapacity()

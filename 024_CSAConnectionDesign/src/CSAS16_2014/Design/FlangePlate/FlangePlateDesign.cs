@@ -838,8 +838,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
             // setback and the beam-hole edge distance.
             double pc = 2.0 * (plateLength - m_beam.Setback - m_beamHoles.LongitudinalEdgeDistance) * plateThickness;
             double ps = Math.Min(p1, p2);
-            double capacity = m_designCode.BlockShear(1.0, ps, fu, pc, fy);
-            return capacity;
+            return m_designCode.BlockShear(1.0, ps, fu, pc, fy);
         }
 
         /// <summary>
@@ -854,8 +853,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
             // edge distance.
             double net = (m_bolts.TransversalSpacing - 0.5 * boltHoleWidthRupture + holes.TransversalEdgeDistance) * plateThickness;
             double gross = (plateLength - m_beam.Setback - m_beamHoles.LongitudinalEdgeDistance) * plateThickness;
-            double capacity = m_designCode.BlockShear(1.0, net, fu, gross, fy);
-            return capacity;
+            return m_designCode.BlockShear(1.0, net, fu, gross, fy);
         }
 
         private RCapacity ReportTopBeamFlangeBlockShearCapacity()

@@ -162,8 +162,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 			double legLengthOutBeam = AngleSupportSideLength();
 			double eccentricity = EccentricityEf();
 
-			double value = m_designCode.SeatWeldCapacity(Fexx, weldSize, legLengthOutBeam, eccentricity);
-			return value;
+			return m_designCode.SeatWeldCapacity(Fexx, weldSize, legLengthOutBeam, eccentricity);
 		}
 
 		private RCapacity ReportAngleBoltCapacity()
@@ -177,8 +176,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 			double area = m_bolts.Area;
 			BoltGrade grade = m_bolts.Grade;
 			double d = m_bolts.Diameter;
-			double value = m_designCode.UnstiffenedSeatBoltCombined(boltRows, area, grade, d);
-			return value;
+			return m_designCode.UnstiffenedSeatBoltCombined(boltRows, area, grade, d);
 		}
 
 		#endregion
@@ -265,8 +263,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 		private double? GetStiffenerTopSideBearing()
 		{
 			double Lb = BearingLength();
-			double value = m_designCode.TopSideBoltBearing(Lb, m_teeInfo.PlateThickness, m_teeInfo.Fy);
-			return value;
+			return m_designCode.TopSideBoltBearing(Lb, m_teeInfo.PlateThickness, m_teeInfo.Fy);
 		}
 
 		private RCapacity ReportTeeWeldCapacity()
@@ -295,8 +292,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 		{
 			// A factor of 1.0 uses the full stiffener area in shear.
 			const double AREAFACTOR = 1.0;
-			double value = m_designCode.ShearYielding(m_teeInfo.Fy, m_stiffenerThickness, m_plateVerticalDepth, AREAFACTOR);
-			return value;
+			return m_designCode.ShearYielding(m_teeInfo.Fy, m_stiffenerThickness, m_plateVerticalDepth, AREAFACTOR);
 		}
 
 		#endregion

@@ -187,8 +187,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
         private double GetPlateTensionNetArea()
         {
             double boltTransversalEdgeWidthRupture = m_designCode.BoltHoleWidthForRupture(GetBoltTransversalHoleSize());
-            double result = m_designCode.TensionNetArea(GetPlateWidth(), m_boltsRowsTransversely, boltTransversalEdgeWidthRupture, m_plateThickness);
-            return result;
+            return m_designCode.TensionNetArea(GetPlateWidth(), m_boltsRowsTransversely, boltTransversalEdgeWidthRupture, m_plateThickness);
         }
 
         private double GetBoltTransversalHoleSize()

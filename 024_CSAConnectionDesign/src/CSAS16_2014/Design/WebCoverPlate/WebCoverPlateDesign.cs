@@ -523,8 +523,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
             var vrb = m_designCode.BoltShearSlipCritical(PlatesNumber(), 
                                                          1, //k h Factor 
                                                          m_bolts.Grade, m_bolts.Area, fnt);
-            var capacity = m_designCode.BoltGroupShearCapacityConsideringEccentriccity(vrb, BoltGroupCFactor(), 1);
-            return capacity; 
+            return m_designCode.BoltGroupShearCapacityConsideringEccentriccity(vrb, BoltGroupCFactor(), 1); 
         }
 
         private RCapacity ReportShearPlateBearingCapacity()
